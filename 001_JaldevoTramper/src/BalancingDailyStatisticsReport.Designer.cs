@@ -1,0 +1,29 @@
+using System;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraPrinting;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Linq;
+using Jaldevo.App.Report;
+
+public partial class BalancingDailyStatisticsReport : DevExpress.XtraReports.UI.XtraReport, IReport
+{
+    private string BuildReportDateCaption()
+    {
+        DateTime? НаДату = ReportDates.GetReportDate(ReportDataSource.GetDataSource(this));
+        string датаТекст = NullableDateChecker.HasValue(ref НаДату)
+            ? StringFormatter3.Format(StringTable2.StringResolver(232251), (object)ReportDates.GetReportDate(ReportDataSource.GetDataSource(this)))
+            : string.Empty;
+        return StringFormatter2.Format(StringTable2.StringResolver(232373), датаТекст);
+    }
+
+    private string BuildReportDateNote()
+    {
+        DateTime? НаДату = ReportDates.GetReportDate(ReportDataSource.GetDataSource(this));
+        string датаТекст = NullableDateChecker.HasValue(ref НаДату)
+            ? StringFormatter3.Format(StringTable2.StringResolver(232399), (object)ReportDates.GetReportDate(ReportDataSource.GetDataSource(this)))
+            : string.Empty;
+        return StringFormatter2.Format(StringTable2.StringResolver(232445), датаТекст);
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.Types.CargoRelet;
+using Jaldevo.Tramper.ViewModel.Estimation;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+	/// <summary>
+	/// CargoReletPort.xaml에 대한 상호 작용 논리
+	/// </summary>
+	public partial class CargoReletPortControl : UserControl
+	{
+		#region [ Contructor ]
+
+		public CargoReletPortControl()
+		{
+			InitializeComponent();
+		}
+
+		#endregion
+
+		#region [ Dependency Properties & Routed Event ]
+
+		/// <summary>
+		/// Defaults to 0 until a focused port is set.
+		/// </summary>
+		public static readonly DependencyProperty FocusedPortSyncIdProperty = DependencyProperty.Register(
+			nameof(FocusedPortSyncId), typeof(int), typeof(CargoReletPortControl),
+			new FrameworkPropertyMetadata(0));
+
+		/// <summary>
+		/// Port 정보를 변경하는 ViewModel의 인스턴스의 PortSyncID
+		/// </summary>
+		public int FocusedPortSyncId
+		{
+			get => (int)GetValue(FocusedPortSyncIdProperty);
+			set => SetValue(FocusedPortSyncIdProperty, value);
+		}
+
+		private KeyEventHandler focusChangedHandler;
+
+		public event KeyEventHandler FocusChanged
+		{
+			add => focusChangedHandler += value;
+			remove => focusChangedHandler -= value;
+		}
+
+		public event EventHandler GetDistanceClick;
+
+		public event EventHandler ToDistanceClick;
+
+		public event EditValueChangedEventHandler TimeTypeChanged;
+
+		private EventHandler ClearRequested;
+
+		public event EventHandler ClearClick
+		{
+			add => ClearRequested += value;
+			remove => ClearRequested -= value;
+		}
+
+		#endregion
+
+		#region [ Properties ]
+
+		private double rowHeight = 0;
+
+		/// <summary>
+		/// Throws InvalidCastException unless DataContext is a CargoReletVM or null.
+		/// </summary>
+		private CargoReletVM ViewModel => (CargoReletVM)DataContext;
+
+		/// <summary>
+		/// FocusedColumn may be null, so the null-conditional yields null and the cast then gives a
+		/// null section; a column whose Data is not a CargoReletPortSection throws
+		/// InvalidCastException.
+		/// </summary>
+		private CargoReletPortSection PortSection => ((CargoReletPortSection)((GridColumn)tvTableView.FocusedColumn)?.Data);
+		
+		/// <summary>
+		/// Throws InvalidCastException if ItemsSource is bound to anything other than an
+		/// ObservableCollection of CargoReletPortItem; yields null when no source is set.
+		/// </summary>
+		private ObservableCollection<CargoReletPortItem> PortItems => (ObservableCollection<CargoReletPortItem>)gcGridControl.ItemsSource;
+
+		#endregion
+	}
+}

@@ -1,0 +1,28 @@
+using Jaldevo.Tramper.ViewModel.Ets;
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Data;
+using System.Windows.Markup;
+
+namespace Jaldevo.Tramper.Controls.Ets
+{
+    public partial class ExpanderVisibilityConverter : MarkupExtension, IValueConverter
+    {
+        /// <summary>
+        /// Writing back is unsupported and always throws.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw ExceptionFactory2.Create();
+        }
+
+        /// <summary>
+        /// Used directly as a XAML markup extension, returning itself.
+        /// </summary>
+        public override object ProvideValue(IServiceProvider serviceProvider)
+        {
+            return this;
+        }
+    }
+}

@@ -1,0 +1,411 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using DevExpress.Utils;
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.Types.Bunker;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    public partial class TimeCharterPortControl : UserControl
+    {
+        private void ProcessKeyDown(ref TimeCharterPortControl.KeyDownArgs a)
+        {
+            BaseEdit activeEditor = EditorLocator.azur(this.tvTableView);
+            // With no editor open, Enter on the arrival or departure cell either opens the editor
+            // or raises the change event. Other columns fall through with the key unhandled.
+            if (activeEditor == null)
+            {
+                if (this.gcGridControl.CurrentColumn == this.gcArrival)
+                {
+                    // The row handle is turned into a list index. ElementAtOrDefault returns null
+                    // when the index is outside the port list, so the checks below must accept a
+                    // null item.
+                    int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                    // When this holds, the cell is edited in place. Otherwise the arrival change
+                    // handler is raised with the original key arguments.
+                    if (SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) && !ItemStateChecker.bfjk(PortCollectionReader.bfhq(SingletonHolder1706.cebj(this))))
+                    {
+                        SingletonHolder2236.cefl(this.tvTableView);
+                    }
+                    else
+                    {
+                        SingletonHolder1806.cecd(this, this.ArrivalChangedHandler, a.KeyArgs);
+                    }
+                    // The key is marked handled on both branches so the grid does not act on it a
+                    // second time.
+                    a.KeyArgs.Handled = true;
+                    return;
+                }
+                if (this.gcGridControl.CurrentColumn == this.gcDeparture)
+                {
+                    int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                    // Departure uses its own item and predicate checks, which differ from the
+                    // arrival rule above.
+                    if (PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) && !ItemPredicate.bfiy(item))
+                    {
+                        SingletonHolder2236.cefl(this.tvTableView);
+                    }
+                    else
+                    {
+                        SingletonHolder1806.cecd(this, this.DepartureChangedHandler, a.KeyArgs);
+                    }
+                    a.KeyArgs.Handled = true;
+                }
+                return;
+            }
+
+            // When the active editor does not hold focus, the key is first routed through the
+            // shared handler, and then the advance logic below runs.
+            if (!EditorFocusQuery.azup(this.tvTableView))
+            {
+                SingletonHolder1946.cedf(this, ref a);
+            }
+            // The port and rotation-type columns keep focus on Enter; only the other columns
+            // advance to the next row.
+            if (KeyEventChecker.azsj(a.KeyArgs) || this.gcGridControl.CurrentColumn == this.gcPort || this.gcGridControl.CurrentColumn == this.gcRotationType)
+            {
+                return;
+            }
+            // Nothing to advance into, so the key is left unhandled for the grid's default
+            // behaviour.
+            if (!SingletonHolder5404.cdnx(this.tvTableView) || GridEmptyChecker.balx(this.tvTableView))
+            {
+                return;
+            }
+            // Moves down one row inside the current port block, then chooses the first column that
+            // applies on the new row: port idle, then port, then sea.
+            this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle + 1;
+            if (SingletonHolder3143.bwhl(this.gcPortIdle))
+            {
+                this.gcGridControl.CurrentColumn = this.gcPortIdle;
+            }
+            else if (SingletonHolder3143.bwhl(this.gcPort))
+            {
+                this.gcGridControl.CurrentColumn = this.gcPort;
+            }
+            else
+            {
+                InstanceHolder213.bjcg(this.gcGridControl, this.gcSea);
+            }
+            a.KeyArgs.Handled = true;
+        }
+
+        private void ProcessCellValueEdit(ref TimeCharterPortControl.KeyDownArgs a)
+        {
+            // Clears the current cell. It does nothing while the view is in delete handling or
+            // when the column is explicitly not editable. DefaultBoolean.Default still counts as
+            // editable here.
+            if (DataViewDeleteChecker.aztr(this.tvTableView))
+            {
+                return;
+            }
+            if (ColumnEditabilityReader.bcgy(this.gcGridControl.CurrentColumn) == DefaultBoolean.False)
+            {
+                return;
+            }
+
+            if (this.gcGridControl.CurrentColumn == this.gcPort)
+            {
+                SingletonHolder2246.cefn(this, a.sender, a.KeyArgs);
+            }
+            else if (this.gcGridControl.CurrentColumn == this.gcPortConsumptionOption
+                || this.gcGridControl.CurrentColumn == this.gcSpeedConsumptionOption
+                || this.gcGridControl.CurrentColumn == this.gcRoutingPoint)
+            {
+                // These option and routing columns are never cleared from the keyboard, and the
+                // key stays unhandled.
+                return;
+            }
+            else if (this.gcGridControl.CurrentColumn == this.gcArrival)
+            {
+                int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                // Arrival is cleared only under the same condition that allows editing it in
+                // ProcessKeyDown. This condition is the inverse of that one.
+                if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) || ItemStateChecker.bfjk(PortCollectionReader.bfhq(SingletonHolder1706.cebj(this))))
+                {
+                    return;
+                }
+                // Clearing sets the arrival to a null DateTime? rather than to a default date.
+                SingletonHolder2096.ceej(SingletonHolder1766.cebv(this), default(DateTime?));
+            }
+            else if (this.gcGridControl.CurrentColumn == this.gcDeparture)
+            {
+                int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) || ItemPredicate.bfiy(item))
+                {
+                    return;
+                }
+                SingletonHolder2116.ceen(SingletonHolder1766.cebv(this), default(DateTime?));
+            }
+            else if (this.gcGridControl.CurrentColumn == this.gcRotationType)
+            {
+                // Rotation type is cleared only while the row has no port value.
+                if (SingletonHolder5424.cdob(this.gcGridControl, this.gcPort) != null)
+                {
+                    return;
+                }
+                ColumnFocusSetter.azsf(this.gcGridControl, this.gcRotationType, null);
+            }
+            else
+            {
+                SingletonHolder2006.cedr(this, null);
+            }
+
+            // Reached only after a successful clear. The row is refreshed so the emptied cell is
+            // redrawn at once.
+            a.KeyArgs.Handled = true;
+            GridRefresher.azsh(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+        }
+
+        private void MoveNextPort(ref TimeCharterPortControl.KeyDownArgs a)
+        {
+            if (EditorFocusQuery.azup(this.tvTableView))
+            {
+                return;
+            }
+            TimeCharterPortItem item = this.gcGridControl.CurrentItem as TimeCharterPortItem;
+            if (item == null)
+            {
+                return;
+            }
+            // For an item that fails the first check, both the second check and the insert check
+            // must pass before focus may move to the next port.
+            if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item))
+            {
+                if (!SingletonHolder4492.bmrw(SingletonHolder1706.cebj(this), item))
+                {
+                    return;
+                }
+                if (!InsertAllowedChecker.bumn(SingletonHolder1706.cebj(this), item))
+                {
+                    return;
+                }
+            }
+            // Each port occupies five grid rows, so stepping by 5 moves to the same column of the
+            // next port. The new handle is not range-checked here; the guards above decide whether
+            // a next port exists.
+            this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle + 5;
+            a.KeyArgs.Handled = true;
+        }
+
+        private void MovePreviousPort(ref TimeCharterPortControl.KeyDownArgs a)
+        {
+            if (EditorFocusQuery.azup(this.tvTableView))
+            {
+                return;
+            }
+            TimeCharterPortItem item = this.gcGridControl.CurrentItem as TimeCharterPortItem;
+            if (item == null)
+            {
+                return;
+            }
+            if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item))
+            {
+                return;
+            }
+            // Steps back one port (five rows). It runs only when the check on the current item
+            // passes, which keeps the handle from moving above the first port.
+            this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle - 5;
+            a.KeyArgs.Handled = true;
+        }
+
+        private void ApplyPortEditForward(ref TimeCharterPortControl.KeyDownArgs a)
+        {
+            TimeCharterPortItem item = this.gcGridControl.CurrentItem as TimeCharterPortItem;
+            if (item == null)
+            {
+                return;
+            }
+            if (!SingletonHolder3003.bwgj(this.tvTableView))
+            {
+                return;
+            }
+            if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item))
+            {
+                if (!SingletonHolder4492.bmrw(SingletonHolder1706.cebj(this), item))
+                {
+                    return;
+                }
+                if (!InsertAllowedChecker.bumn(SingletonHolder1706.cebj(this), item))
+                {
+                    return;
+                }
+            }
+            // Moves forward one port (five rows) and then picks the column for the new row. The
+            // row is changed before the column is set, so the column lookup sees the new focused
+            // row.
+            this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle + 5;
+            this.gcGridControl.CurrentColumn = SingletonHolder3013.bwgl(this.tvTableView);
+            a.KeyArgs.Handled = true;
+        }
+
+        private void ApplyPortEditBackward(ref TimeCharterPortControl.KeyDownArgs a)
+        {
+            TimeCharterPortItem item = this.gcGridControl.CurrentItem as TimeCharterPortItem;
+            if (item == null)
+            {
+                return;
+            }
+            if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item))
+            {
+                return;
+            }
+            if (!SingletonHolder3023.bwgn(this.tvTableView))
+            {
+                return;
+            }
+            // Mirrors the forward move: back five rows to the previous port, then set the column
+            // for that row.
+            this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle - 5;
+            this.gcGridControl.CurrentColumn = GridRowBinder.banl(this.tvTableView);
+            a.KeyArgs.Handled = true;
+        }
+
+        private void OnKeyDown(ref TimeCharterPortControl.KeyDownArgs a)
+        {
+            // Tab goes to its own handler and all other keys go to the shared handler. The two
+            // paths are exclusive.
+            if (KeyCodeConverter.azub(KeyEventSource.aztz(a.KeyArgs)) == Key.Tab)
+            {
+                SingletonHolder1956.cedh(this, ref a);
+                return;
+            }
+            SingletonHolder1946.cedf(this, ref a);
+        }
+
+        private string GetSyncId(GridColumn syncIdColumn)
+        {
+            object cellValue = this.gcGridControl.GetCellValue(this.tvTableView.FocusedRowHandle, syncIdColumn);
+            // A null cell yields null rather than an empty string; any other value is converted
+            // with Convert.ToString.
+            if ((cellValue == null ? 0 : 1) == 0)
+            {
+                return null;
+            }
+
+            return Convert.ToString(cellValue);
+        }
+
+        #region List Helpers
+
+        private TimeCharterPortItem FindLastPortItem()
+        {
+            // Returns null when the grid is not bound to an ObservableCollection of port items.
+            ObservableCollection<TimeCharterPortItem> items = this.gcGridControl.ItemsSource as ObservableCollection<TimeCharterPortItem>;
+            if (items == null)
+            {
+                return null;
+            }
+            // Takes the last item that matches the filter. If that item also satisfies njl.buoh,
+            // it is replaced by another item chosen from the list.
+            TimeCharterPortItem port = items.LastOrDefault(p => InstanceHolder2253.bpid(p));
+            if (port != null && njl.buoh(port))
+            {
+                port = SingletonHolder1446.cdzj(items, port);
+            }
+            return port;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Static delegate fields are held next to a single shared instance, so predicates can be
+        /// stored and reused instead of being rebuilt on every query.
+        /// </summary>
+        internal sealed class PredicateCache
+        {
+            public static Func<TimeCharterPortItem, bool> TimeCharterPortSecondFilter;
+            public static Func<TimeCharterPortItem, bool> TimeCharterPortThirdFilter;
+            public static Func<PortSupplyItem, bool> PortSupplyFilterA;
+            public static Func<PortBunkerItem, bool> PortBunkerFilterA;
+            public static Func<PortSupplyItem, bool> PortSupplyFilterB;
+            public static Func<PortBunkerItem, bool> PortBunkerFilterB;
+            public static Func<PortSupplyItem, bool> PortSupplyFilterC;
+            public static Func<PortBunkerItem, bool> PortBunkerFilterC;
+            public static Func<PortSupplyItem, bool> PortSupplyFilterD;
+            public static Func<PortBunkerItem, bool> PortBunkerFilterD;
+            public static readonly PredicateCache Instance = new PredicateCache();
+
+            internal bool IsPortItemValid(TimeCharterPortItem i)
+            {
+                return !njl.buoh(i);
+            }
+
+            /// <summary>
+            /// All four supply predicates currently apply the same negated test and return
+            /// identical results.
+            /// </summary>
+            internal bool IsPortSupplyAvailable(PortSupplyItem i)
+            {
+                return !SingletonHolder2266.cefr(i);
+            }
+
+            internal bool IsPortSupplyPending(PortSupplyItem i)
+            {
+                return !SingletonHolder2266.cefr(i);
+            }
+
+            internal bool IsPortSupplyLoaded(PortSupplyItem i)
+            {
+                return !SingletonHolder2266.cefr(i);
+            }
+
+            internal bool IsPortSupplyReady(PortSupplyItem i)
+            {
+                return !SingletonHolder2266.cefr(i);
+            }
+        }
+
+        internal sealed class CellAppearanceHandler
+        {
+            public TimeCharterPortControl Owner;
+            public int rowHandle;
+
+            internal void ApplyCellAppearance(GridColumn c)
+            {
+                // The appearance is applied before editability is set, so both use the same owner
+                // and row handle.
+                SelfHolder050.axag(c, SingletonHolder1796.cecb(this.Owner, c, this.rowHandle));
+                // A cell is editable only when both the owner-level flag and the per-cell rule
+                // hold. AllowEditing is always set to True or False, never left at Default.
+                bool editable = SingletonHolder539.bfek(SingletonHolder1766.cebv(this.Owner)) && SingletonHolder2206.ceff(this.Owner, c, this.rowHandle);
+                c.AllowEditing = editable ? DefaultBoolean.True : DefaultBoolean.False;
+            }
+        }
+
+        internal struct CellAppearanceArgs
+        {
+            public TimeCharterPortControl Owner;
+            public CustomCellAppearanceEventArgs CellArgs;
+            public TimeCharterPortItem item;
+        }
+
+        /// <summary>
+        /// Passed by ref so handlers in the chain share one copy, and setting Handled on its
+        /// KeyArgs is seen by the caller.
+        /// </summary>
+        internal struct KeyDownArgs
+        {
+            public TimeCharterPortControl Owner;
+            public KeyEventArgs KeyArgs;
+            public object sender;
+        }
+
+        internal struct PortSyncState
+        {
+            public TimeCharterPortControl Owner;
+            public string syncId;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using DevExpress.Data;
+using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Editors.Settings;
+using DevExpress.Xpf.Grid;
+using DevExpress.Xpf.Grid.TreeList;
+using Jaldevo.App.Controls;
+using System;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using Jaldevo.App.Shared;
+using Jaldevo.App.Dialogs.Objects;
+using Jaldevo.Tramper.ViewModel.TimeCharter.Interface;
+using Jaldevo.App.Events;
+using Jaldevo.Tramper.Dialogs.Operation.TimeCharter.TimeCharterOut;
+using Jaldevo.Tramper.UtilFuncs;
+using Jaldevo.Tramper.Dialogs.Operation.TimeCharter.TimeCharterOut.Weather;
+using Jaldevo.App.Shared.Security;
+using Jaldevo.Tramper.Constants;
+using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.Messages;
+using Jaldevo.Tramper.Dialogs.Operation;
+using Jaldevo.Tramper.Dialogs.Operation.TimeCharter.TimeCharterIn.TimeCharter;
+using Jaldevo.App.Shared.Input;
+using Jaldevo.Tramper.Controls.Operation.TimeCharterOut;
+using Jaldevo.Tramper.Dialogs.ECA;
+using Jaldevo.Tramper.Dialogs.Operation.TimeCharterOut;
+using MessageBox = Jaldevo.App.Dialogs.MessageBox;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    /// <summary>
+    /// TimeCharterPortControl.xaml에 대한 상호 작용 논리
+    /// </summary>
+    public partial class TimeCharterPortControl : UserControl
+    {
+        /// <summary>
+        /// Two-way bindable id of the focused port row; null means no port is focused. Each change
+        /// runs OnFocusedPortSyncIdChanged.
+        /// </summary>
+        public static readonly DependencyProperty FocusedPortSyncIdProperty =
+           DependencyProperty.Register(nameof(FocusedPortSyncId),
+               typeof(long?),
+               typeof(TimeCharterPortControl),
+               new PropertyMetadata(null, OnFocusedPortSyncIdChanged));
+
+        /// <summary>
+        /// Binds two-way by default, so a plain binding writes changes back to the source without
+        /// needing Mode=TwoWay.
+        /// </summary>
+        public static readonly DependencyProperty InitialSheetProperty =
+            DependencyProperty.Register(nameof(InitialSheet),
+                typeof(bool),
+                typeof(TimeCharterPortControl),
+                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        /// <summary>
+        /// The cast throws if DataContext is set to anything other than a TimeCharterVM, and yields
+        /// null while DataContext is null.
+        /// </summary>
+        TimeCharterVM ViewModel => (TimeCharterVM)DataContext;
+        /// <summary>
+        /// Assumes the grid's ItemsSource is an ObservableCollection of TimeCharterPortItem; any
+        /// other source makes this cast throw.
+        /// </summary>
+        private ObservableCollection<TimeCharterPortItem> PortItems => (ObservableCollection<TimeCharterPortItem>)gcGridControl.ItemsSource;
+        /// <summary>
+        /// Starts at zero, meaning no row height has been recorded yet.
+        /// </summary>
+        private double rowHeight = 0;
+
+        public event KeyEventHandler FocusChanged;
+        public event EventHandler GetDistanceClick;
+        public event EventHandler ToDistanceClick;
+        public event EditValueChangedEventHandler TimeTypeChanged;
+        public event EventHandler ClearClick;
+        public event EventHandler InsertClick;
+    }
+}

@@ -1,0 +1,267 @@
+using DevExpress.Xpf.Grid;
+using Jaldevo.Seal.Controls.RibbonPages;
+using Jaldevo.Tramper.Controls.ClaimSettlement;
+using Jaldevo.Tramper.Model.Operation;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using Jaldevo.Core;
+using Jaldevo.Core.Tools;
+using System.Collections.Generic;
+using Jaldevo.Tramper.Efficient.NewPartialInterfaces;
+using Jaldevo.Tramper.Model.Stowage;
+using Jaldevo.Seal.Efficient.PopupMenu;
+using Jaldevo.Tramper.Model.Portal;
+using Jaldevo.Tramper.Pages;
+using DevExpress.Xpf.Ribbon;
+using DevExpress.Xpf.Docking;
+using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Printing;
+using System.Windows.Threading;
+using DevExpress.Xpf.Editors.Popups;
+using Jaldevo.Tramper.Controls.Base;
+using System.Xml.Serialization;
+using Jaldevo.Tramper.Controls.Archiving;
+using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.Units;
+using Jaldevo.Factor;
+using Jaldevo.Tramper.Pages.DevPage;
+using Jaldevo.Tramper.Controls.Balancing;
+using Jaldevo.Tramper.Controls.Other;
+using System.Runtime.CompilerServices;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+	/// <summary>
+	/// Логика взаимодействия для VoyagePortControl.xaml
+	/// </summary>
+	public partial class VoyagePortControl : UserControl
+	{
+		/// <summary>
+		/// Every event below uses the same lock-free add and remove pattern as this one. Each has
+		/// its own backing field, so subscriptions to one event never touch another's list.
+		/// </summary>
+		public event EventHandler ToDistanceClick
+		{
+			add
+			{
+				// The field is read once before the loop. After a failed swap, the value
+				// CompareExchange returns becomes the next snapshot, so the field is not read
+				// again.
+				EventHandler current = atrg;
+				EventHandler original;
+				do
+				{
+					original = current;
+					// Delegates are immutable, so Combine builds a new invocation list and leaves
+					// the published one unchanged. Readers that already copied the field keep a
+					// consistent list. A null value gives back the original, and subscribing the
+					// same handler twice makes it run twice.
+					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
+					// The swap only succeeds if the backing field still holds the snapshot taken
+					// for this pass. If another thread subscribed in between, CompareExchange
+					// returns that newer list and the loop tries again on top of it, so neither
+					// subscription is lost.
+					current = System.Threading.Interlocked.CompareExchange(ref atrg, combined, original);
+				}
+				while (current != original);
+			}
+			remove
+			{
+				EventHandler current = atrg;
+				EventHandler original;
+				do
+				{
+					original = current;
+					// Remove drops the last matching entry from the list. A handler that was never
+					// added leaves the list as it is, and removing the only handler leaves null.
+					// Raisers of this event must therefore check for null.
+					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrg, reduced, original);
+				}
+				while (current != original);
+			}
+		}
+
+		public event EventHandler ClearClick
+		{
+			add
+			{
+				EventHandler current = atrh;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrh, combined, original);
+				}
+				while (current != original);
+			}
+			remove
+			{
+				EventHandler current = atrh;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrh, reduced, original);
+				}
+				while (current != original);
+			}
+		}
+
+		public event EventHandler AppendClick
+		{
+			add
+			{
+				EventHandler current = atri;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atri, combined, original);
+				}
+				while (current != original);
+			}
+			remove
+			{
+				EventHandler current = atri;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atri, reduced, original);
+				}
+				while (current != original);
+			}
+		}
+
+		/// <summary>
+		/// This event follows the same pattern through a separately named backing field. Its add
+		/// and remove must stay paired on that field, or a removal would miss the list it was added
+		/// to.
+		/// </summary>
+		public event EventHandler InsertClick
+		{
+			add
+			{
+				EventHandler current = insertClickHandler;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref insertClickHandler, combined, original);
+				}
+				while (current != original);
+			}
+			remove
+			{
+				EventHandler current = insertClickHandler;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref insertClickHandler, reduced, original);
+				}
+				while (current != original);
+			}
+		}
+
+		public event EventHandler RemoveClick
+		{
+			add
+			{
+				EventHandler current = atrk;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrk, combined, original);
+				}
+				while (current != original);
+			}
+			remove
+			{
+				EventHandler current = atrk;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrk, reduced, original);
+				}
+				while (current != original);
+			}
+		}
+
+		/// <summary>
+		/// This event follows the same pattern, but its delegate type is FocusedRowMoveHandler. The
+		/// casts after Combine and Remove must match that type.
+		/// </summary>
+		public event FocusedRowMoveHandler FocusedRowMove
+		{
+			add
+			{
+				FocusedRowMoveHandler current = atrl;
+				FocusedRowMoveHandler original;
+				do
+				{
+					original = current;
+					FocusedRowMoveHandler combined = (FocusedRowMoveHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrl, combined, original);
+				}
+				while (current != original);
+			}
+			remove
+			{
+				FocusedRowMoveHandler current = atrl;
+				FocusedRowMoveHandler original;
+				do
+				{
+					original = current;
+					FocusedRowMoveHandler reduced = (FocusedRowMoveHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrl, reduced, original);
+				}
+				while (current != original);
+			}
+		}
+
+		/// <summary>
+		/// This event uses the same retry loop. Changing one accessor without its pair would let
+		/// add and remove race differently.
+		/// </summary>
+		public event EventHandler ArrivalCalendarClick
+		{
+			add
+			{
+				EventHandler current = atrm;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrm, combined, original);
+				}
+				while (current != original);
+			}
+			remove
+			{
+				EventHandler current = atrm;
+				EventHandler original;
+				do
+				{
+					original = current;
+					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref atrm, reduced, original);
+				}
+				while (current != original);
+			}
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Data;
+using System.Globalization;
+using System.Windows.Markup;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Controls.Vessel.Chart {
+    public partial class CiiRatingChartPositionToTextConverter : MarkupExtension, IValueConverter {
+        /// <summary>
+        /// The conversion runs one way only, so bindings must not turn label text back into a
+        /// position.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Returns itself so the converter can be used directly as a markup extension.
+        /// </summary>
+        public override object ProvideValue(IServiceProvider serviceProvider) {
+            return this;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+using System.Windows.Markup;
+
+namespace Jaldevo.Tramper.Converters
+{
+    public partial class ExcludedStatisticsStatusToDescriptionConverter : MarkupExtension, IValueConverter
+    {
+        /// <summary>
+        /// One-way only; a reverse binding throws NotSupportedException.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override object ProvideValue(IServiceProvider serviceProvider)
+        {
+            return this;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+using System.Windows.Markup;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Converters {
+    public partial class LocalExchangeRateConverter : MarkupExtension, IValueConverter {
+
+        #region IValueConverter 成员
+
+        /// <summary>
+        /// Convert sits in another part of this partial class. Converting back is not supported.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) {
+            throw new NotSupportedException();
+        }
+
+        #endregion
+
+        #region MarkupExtension 成员
+
+        /// <summary>
+        /// Returns itself for inline XAML use.
+        /// </summary>
+        public override object ProvideValue(IServiceProvider serviceProvider) {
+            return this;
+        }
+
+        #endregion
+    }
+}

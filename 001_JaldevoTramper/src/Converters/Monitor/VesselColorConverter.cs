@@ -1,0 +1,22 @@
+using Jaldevo.Tramper.Types.Monitor;
+using System;
+using System.Classes;
+using System.Windows.Data;
+using System.Windows.Markup;
+
+namespace Jaldevo.Tramper.Converters.Monitor
+{
+    /// <summary>
+    /// 선박 컬러 컨버터.
+    /// </summary>
+    public partial class VesselColorConverter : MarkupExtension, IValueConverter
+    {
+        /// <summary>
+        /// Returns this same instance, so XAML usages share it.
+        /// </summary>
+        public override object ProvideValue(IServiceProvider serviceProvider)
+        {
+            return this;
+        }
+    }
+}

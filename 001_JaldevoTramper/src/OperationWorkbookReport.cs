@@ -1,0 +1,536 @@
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+public partial class OperationWorkbookReport : XtraReport, global::Jaldevo.App.Report.IReport
+{
+	/// <summary>
+	/// The two flags and the text field are state outside the designer control set. Nothing in
+	/// these declarations sets them, so they hold false, false and null until code elsewhere in
+	/// this class assigns them.
+	/// </summary>
+	private bool primaryFlag;
+	private bool secondaryFlag;
+	private string reportText;
+	/// <summary>
+	/// The explicit null matches the field default. Until something assigns a container, any code
+	/// that disposes through this field has to check for null first.
+	/// </summary>
+	private IContainer components = null;
+	/// <summary>
+	/// A report holds at most one top margin band and one bottom margin band, and they fill the
+	/// page margins.
+	/// </summary>
+	private TopMarginBand topMarginBand1;
+	private BottomMarginBand bottomMarginBand1;
+	/// <summary>
+	/// A report owns exactly one DetailBand directly. The other DetailBand fields belong to the
+	/// nested DetailReportBands, and each of those also holds only one.
+	/// </summary>
+	private DetailBand detailBand1;
+	/// <summary>
+	/// A DetailReportBand bound to a member of one of these lists prints its DetailBand once for
+	/// each item in that list.
+	/// </summary>
+	private BindingSource bindingSource1;
+	private BindingSource bindingSource2;
+	private XRLabel xrLabel1;
+	/// <summary>
+	/// Nested detail reports print in the order of their Level property, not in the order these
+	/// fields are declared, so moving a declaration does not move a section on the page.
+	/// </summary>
+	private DetailReportBand detailReportBand1;
+	private DetailBand detailBand2;
+	/// <summary>
+	/// These sections and PortCharge carry names rather than numbered defaults. A rename has to
+	/// reach every place in this class that refers to them.
+	/// </summary>
+	private DetailReportBand CargoSection;
+	private DetailBand detailBand3;
+	private DetailReportBand detailReportBand2;
+	private DetailBand detailBand4;
+	private DetailReportBand PortSection;
+	private DetailBand detailBand5;
+	private DetailReportBand detailReportBand3;
+	private DetailReportBand ResultSection;
+	private XRLabel xrLabel2;
+	private XRLabel xrLabel3;
+	private XRLabel xrLabel4;
+	private XRLabel xrLabel5;
+	private XRLabel xrLabel6;
+	private XRLabel xrLabel7;
+	private XRLabel xrLabel8;
+	private XRLabel xrLabel9;
+	private XRLabel xrLabel10;
+	private XRTable xrTable1;
+	/// <summary>
+	/// Cells in one row share the row's height, and their widths together span the table, so
+	/// widening one cell narrows others in the same row.
+	/// </summary>
+	private XRTableRow xrTableRow1;
+	private XRTableCell xrTableCell1;
+	private XRTableCell xrTableCell2;
+	private XRTableCell xrTableCell3;
+	private XRTableRow xrTableRow2;
+	private XRTableCell xrTableCell4;
+	private XRTableCell xrTableCell5;
+	private XRTableCell xrTableCell6;
+	private XRTable xrTable2;
+	private XRTableRow xrTableRow3;
+	private XRTableCell xrTableCell7;
+	private XRTableCell xrTableCell8;
+	private XRTableCell xrTableCell9;
+	private XRTableCell xrTableCell10;
+	private XRTableCell xrTableCell11;
+	private XRTableRow xrTableRow4;
+	private XRTableCell xrTableCell12;
+	private XRTableCell xrTableCell13;
+	private XRTableCell xrTableCell14;
+	private XRTableCell xrTableCell15;
+	private XRTableCell xrTableCell16;
+	private XRTable xrTable3;
+	private XRTableRow xrTableRow5;
+	private XRTableCell xrTableCell17;
+	private XRTableCell xrTableCell18;
+	private XRTableCell xrTableCell19;
+	private XRTableCell xrTableCell20;
+	private XRTableCell xrTableCell21;
+	private XRTableRow xrTableRow6;
+	private XRTableCell xrTableCell22;
+	private XRTableCell xrTableCell23;
+	private XRTableCell xrTableCell24;
+	private XRTableCell xrTableCell25;
+	private XRTableCell xrTableCell26;
+	private XRTable xrTable4;
+	private XRTableRow xrTableRow7;
+	private XRTableCell xrTableCell27;
+	private XRTableCell xrTableCell28;
+	private XRTableCell xrTableCell29;
+	private XRTableCell xrTableCell30;
+	private XRTableRow xrTableRow8;
+	private XRTableCell xrTableCell31;
+	private XRTableCell xrTableCell32;
+	private XRTableCell xrTableCell33;
+	private XRTableCell xrTableCell34;
+	private XRTable xrTable5;
+	private XRTableRow xrTableRow9;
+	private XRTableCell xrTableCell35;
+	private XRTableCell xrTableCell36;
+	private XRTableCell xrTableCell37;
+	private XRTableCell xrTableCell38;
+	private XRTableRow xrTableRow10;
+	private XRTableCell xrTableCell39;
+	private XRTableCell xrTableCell40;
+	private XRTableCell xrTableCell41;
+	private XRTableCell xrTableCell42;
+	/// <summary>
+	/// Report header and footer bands print once for the report or detail report that holds them,
+	/// not once per page.
+	/// </summary>
+	private ReportHeaderBand reportHeaderBand1;
+	private ReportFooterBand reportFooterBand1;
+	private DetailBand detailBand6;
+	private ReportHeaderBand reportHeaderBand2;
+	private ReportFooterBand reportFooterBand2;
+	private XRLabel xrLabel11;
+	private XRTable xrTable6;
+	private XRTableRow xrTableRow11;
+	private XRTableCell xrTableCell43;
+	private XRTableCell xrTableCell44;
+	private XRTableCell xrTableCell45;
+	private XRTableCell xrTableCell46;
+	private XRTableCell xrTableCell47;
+	private XRTableCell xrTableCell48;
+	private XRTableCell xrTableCell49;
+	private XRTableCell xrTableCell50;
+	private XRTableCell xrTableCell51;
+	private XRTableCell xrTableCell52;
+	private XRTableCell xrTableCell53;
+	private XRTableCell xrTableCell54;
+	private XRTableCell xrTableCell55;
+	private XRTableCell xrTableCell56;
+	private XRTableCell PortCharge;
+	private XRTable xrTable7;
+	private XRTableRow xrTableRow12;
+	private XRTableCell xrTableCell57;
+	private XRTableCell xrTableCell58;
+	private XRTableCell xrTableCell59;
+	private XRTableCell xrTableCell60;
+	private XRTableCell xrTableCell61;
+	private XRTableCell xrTableCell62;
+	private XRTableCell xrTableCell63;
+	private XRTableCell xrTableCell64;
+	private XRTableCell xrTableCell65;
+	private XRTableCell xrTableCell66;
+	private XRTableCell xrTableCell67;
+	private XRTableCell xrTableCell68;
+	private XRTableCell xrTableCell69;
+	private XRTableCell xrTableCell70;
+	private XRTableCell xrTableCell71;
+	private XRTable xrTable8;
+	private XRTableRow xrTableRow13;
+	private XRTableCell xrTableCell72;
+	private XRTableCell xrTableCell73;
+	private XRTableCell xrTableCell74;
+	private XRTableCell xrTableCell75;
+	private XRTableCell xrTableCell76;
+	private XRTableCell xrTableCell77;
+	private XRTableCell xrTableCell78;
+	private XRTableCell xrTableCell79;
+	private XRTableCell xrTableCell80;
+	private XRTableCell xrTableCell81;
+	private XRTableCell xrTableCell82;
+	private XRTableCell xrTableCell83;
+	private XRTableCell xrTableCell84;
+	private XRTableCell xrTableCell85;
+	private XRTableCell xrTableCell86;
+	private XRTableCell xrTableCell87;
+	private XRTableCell xrTableCell88;
+	/// <summary>
+	/// Parameter values are read when the document is created. A value changed after that shows
+	/// only once the document is built again.
+	/// </summary>
+	private Parameter parameter1;
+	private Parameter parameter2;
+	private XRLabel xrLabel12;
+	private DetailReportBand detailReportBand4;
+	private DetailBand detailBand7;
+	private XRTable xrTable9;
+	private XRTableRow xrTableRow14;
+	private XRTableCell xrTableCell89;
+	private XRTableCell xrTableCell90;
+	private XRTableRow xrTableRow15;
+	private XRTableCell xrTableCell91;
+	private XRTableCell xrTableCell92;
+	private XRTableRow xrTableRow16;
+	private XRTableCell xrTableCell93;
+	private XRTableCell xrTableCell94;
+	private XRTableRow xrTableRow17;
+	private XRTableCell xrTableCell95;
+	private XRTableCell xrTableCell96;
+	private XRTableRow xrTableRow18;
+	private XRTableCell xrTableCell97;
+	private XRTableCell xrTableCell98;
+	private XRTableRow xrTableRow19;
+	private XRTableCell xrTableCell99;
+	private XRTableCell xrTableCell100;
+	private XRTableRow xrTableRow20;
+	private XRTableCell xrTableCell101;
+	private XRTableCell xrTableCell102;
+	private XRTableRow xrTableRow21;
+	private XRTableCell xrTableCell103;
+	private XRTableCell xrTableCell104;
+	private XRTableRow xrTableRow22;
+	private XRTableCell xrTableCell105;
+	private XRTableCell xrTableCell106;
+	private XRTableRow xrTableRow23;
+	private XRTableCell xrTableCell107;
+	private XRTableCell xrTableCell108;
+	private XRTableRow xrTableRow24;
+	private XRTableCell xrTableCell109;
+	private XRTableCell xrTableCell110;
+	private XRTable xrTable10;
+	private XRTableRow xrTableRow25;
+	private XRTableCell xrTableCell111;
+	private XRTableCell xrTableCell112;
+	private XRTableRow xrTableRow26;
+	private XRTableCell xrTableCell113;
+	private XRTableCell xrTableCell114;
+	private XRTableRow xrTableRow27;
+	private XRTableCell xrTableCell115;
+	private XRTableCell xrTableCell116;
+	private XRTableRow xrTableRow28;
+	private XRTableCell xrTableCell117;
+	private XRTableCell xrTableCell118;
+	private XRTableRow xrTableRow29;
+	private XRTableCell xrTableCell119;
+	private XRTableCell xrTableCell120;
+	private XRTableRow xrTableRow30;
+	private XRTableCell xrTableCell121;
+	private XRTableCell xrTableCell122;
+	private XRTableRow xrTableRow31;
+	private XRTableCell xrTableCell123;
+	private XRTableCell xrTableCell124;
+	private XRTableRow xrTableRow32;
+	private XRTableCell xrTableCell125;
+	private XRTableCell xrTableCell126;
+	private XRTableRow xrTableRow33;
+	private XRTableCell xrTableCell127;
+	private XRTableCell xrTableCell128;
+	private XRTableRow xrTableRow34;
+	private XRTableCell xrTableCell129;
+	private XRTableCell xrTableCell130;
+	private DetailBand detailBand8;
+	/// <summary>
+	/// XRPageInfo takes its value from the page it lands on when the document is built, not from
+	/// bound data.
+	/// </summary>
+	private XRPageInfo xrPageInfo1;
+	private XRLabel xrLabel13;
+	private XRLabel xrLabel14;
+	private XRTable xrTable11;
+	private XRTableRow xrTableRow35;
+	private XRTableCell xrTableCell131;
+	private XRTableCell xrTableCell132;
+	private XRTableRow xrTableRow36;
+	private XRTableCell xrTableCell133;
+	private XRTableCell xrTableCell134;
+	private XRTableRow xrTableRow37;
+	private XRTableCell xrTableCell135;
+	private XRTableCell xrTableCell136;
+	private XRTableRow xrTableRow38;
+	private XRTableCell xrTableCell137;
+	private XRTableCell xrTableCell138;
+	private XRTableRow xrTableRow39;
+	private XRTableCell xrTableCell139;
+	private XRTableCell xrTableCell140;
+	private XRTableRow xrTableRow40;
+	private XRTableCell xrTableCell141;
+	private XRTableCell xrTableCell142;
+	private XRTableRow xrTableRow41;
+	private XRTableCell xrTableCell143;
+	private XRTableCell xrTableCell144;
+	private XRTableRow xrTableRow42;
+	private XRTableCell xrTableCell145;
+	private XRTableCell xrTableCell146;
+	private XRTableRow xrTableRow43;
+	private XRTableCell xrTableCell147;
+	private XRTableCell xrTableCell148;
+	private XRTableRow xrTableRow44;
+	private XRTableCell xrTableCell149;
+	private XRTableCell xrTableCell150;
+	private XRTable xrTable12;
+	private XRTableRow xrTableRow45;
+	private XRTableCell xrTableCell151;
+	private XRTableCell xrTableCell152;
+	private XRTableRow xrTableRow46;
+	private XRTableCell xrTableCell153;
+	private XRTableCell xrTableCell154;
+	private XRTableRow xrTableRow47;
+	private XRTableCell xrTableCell155;
+	private XRTableCell xrTableCell156;
+	private XRTableRow xrTableRow48;
+	private XRTableCell xrTableCell157;
+	private XRTableCell xrTableCell158;
+	private XRTableRow xrTableRow49;
+	private XRTableCell xrTableCell159;
+	private XRTableCell xrTableCell160;
+	private XRTableRow xrTableRow50;
+	private XRTableCell xrTableCell161;
+	private XRTableCell xrTableCell162;
+	private XRTableRow xrTableRow51;
+	private XRTableCell xrTableCell163;
+	private XRTableCell xrTableCell164;
+	private XRTableRow xrTableRow52;
+	private XRTableCell xrTableCell165;
+	private XRTableCell xrTableCell166;
+	private XRTableRow xrTableRow53;
+	private XRTableCell xrTableCell167;
+	private XRTableCell xrTableCell168;
+	private XRTableRow xrTableRow54;
+	private XRTableCell xrTableCell169;
+	private XRTableCell xrTableCell170;
+	private XRLine xrLine1;
+	private XRLabel xrLabel15;
+	private XRLabel xrLabel16;
+	private XRTableRow xrTableRow55;
+	private XRTableCell xrTableCell171;
+	private XRTableCell xrTableCell172;
+	private Parameter parameter3;
+	private Parameter parameter4;
+	private Parameter parameter5;
+	private Parameter parameter6;
+	private Parameter parameter7;
+	private XRTable xrTable13;
+	private XRTableRow xrTableRow56;
+	private XRTableCell xrTableCell173;
+	private XRTableCell xrTableCell174;
+	private XRTableCell xrTableCell175;
+	private XRTableCell xrTableCell176;
+	private XRTableCell xrTableCell177;
+	private XRTableCell xrTableCell178;
+	private XRTableCell xrTableCell179;
+	private XRTableCell xrTableCell180;
+	private XRTableCell xrTableCell181;
+	private XRTableCell xrTableCell182;
+	private XRTableCell xrTableCell183;
+	private XRTableCell xrTableCell184;
+	private XRLabel xrLabel17;
+	private XRTable xrTable14;
+	private XRTableRow xrTableRow57;
+	private XRTableCell xrTableCell185;
+	private XRTableCell xrTableCell186;
+	private XRTableCell xrTableCell187;
+	private XRTableCell xrTableCell188;
+	private XRTableCell xrTableCell189;
+	private XRTableCell xrTableCell190;
+	private XRTableCell xrTableCell191;
+	private XRTableCell xrTableCell192;
+	private XRTableCell xrTableCell193;
+	private XRTableCell xrTableCell194;
+	private XRTableCell xrTableCell195;
+	private XRTableCell xrTableCell196;
+	private XRTableCell xrTableCell197;
+	private XRTable xrTable15;
+	private XRTableRow xrTableRow58;
+	private XRTableCell xrTableCell198;
+	private XRTableCell xrTableCell199;
+	private XRTableCell xrTableCell200;
+	private XRTableCell xrTableCell201;
+	private XRTableCell xrTableCell202;
+	private XRTableCell xrTableCell203;
+	private XRTableCell xrTableCell204;
+	private XRTableCell xrTableCell205;
+	private XRTableCell xrTableCell206;
+	private XRTableCell xrTableCell207;
+	private XRTableCell xrTableCell208;
+	private XRTableCell xrTableCell209;
+	private XRTableCell xrTableCell210;
+	private XRTableRow xrTableRow59;
+	private XRTableCell xrTableCell211;
+	private XRTableCell xrTableCell212;
+	private XRTableRow xrTableRow60;
+	private XRTableCell xrTableCell213;
+	private XRTableCell xrTableCell214;
+	/// <summary>
+	/// Control styles are shared by reference, so editing one changes every control that uses it.
+	/// </summary>
+	private XRControlStyle xrControlStyle1;
+	private Parameter parameter8;
+	private XRControlStyle xrControlStyle2;
+	private XRControlStyle xrControlStyle3;
+	private Parameter parameter9;
+	private XRTable xrTable16;
+	private XRTableRow xrTableRow61;
+	private XRTableCell xrTableCell215;
+	private XRTableCell xrTableCell216;
+	private XRTableCell xrTableCell217;
+	private XRTableRow xrTableRow62;
+	private XRTableCell xrTableCell218;
+	private XRTableCell xrTableCell219;
+	private XRTableCell xrTableCell220;
+	private XRLabel xrLabel18;
+	private XRLabel xrLabel19;
+	private XRLabel xrLabel20;
+	private XRLabel xrLabel21;
+	private XRTable xrTable17;
+	private XRTableRow xrTableRow63;
+	private XRTableCell xrTableCell221;
+	private XRTableCell xrTableCell222;
+	private XRTableCell xrTableCell223;
+	private XRTableCell xrTableCell224;
+	private XRTableRow xrTableRow64;
+	private XRTableCell xrTableCell225;
+	private XRTableCell xrTableCell226;
+	private XRTableCell xrTableCell227;
+	private XRTableCell xrTableCell228;
+	private XRTableRow xrTableRow65;
+	private XRTableCell xrTableCell229;
+	private XRTableCell xrTableCell230;
+	private XRTableCell xrTableCell231;
+	private XRTableCell xrTableCell232;
+	private XRTableRow xrTableRow66;
+	private XRTableCell xrTableCell233;
+	private XRTableCell xrTableCell234;
+	private XRTableCell xrTableCell235;
+	private XRTableCell xrTableCell236;
+	private XRTableRow xrTableRow67;
+	private XRTableCell xrTableCell237;
+	private XRTableCell xrTableCell238;
+	private XRTableCell xrTableCell239;
+	private XRTableCell xrTableCell240;
+	private XRTableRow xrTableRow68;
+	private XRTableCell xrTableCell241;
+	private XRTableCell xrTableCell242;
+	private XRTableCell xrTableCell243;
+	private XRTableCell xrTableCell244;
+	private XRTable xrTable18;
+	private XRTableRow xrTableRow69;
+	private XRTableCell xrTableCell245;
+	private XRTableCell xrTableCell246;
+	private XRTableCell xrTableCell247;
+	private XRTableCell xrTableCell248;
+	private XRTableCell xrTableCell249;
+	private XRTableRow xrTableRow70;
+	private XRTableCell xrTableCell250;
+	private XRTableCell xrTableCell251;
+	private XRTableCell xrTableCell252;
+	private XRTableCell xrTableCell253;
+	private XRTableCell xrTableCell254;
+	private Parameter parameter10;
+	private Parameter parameter11;
+	private Parameter parameter12;
+	private XRTableCell xrTableCell255;
+	private XRTableCell xrTableCell256;
+	private XRLabel xrLabel22;
+	private XRLabel xrLabel23;
+	private XRLabel xrLabel24;
+	private XRLabel xrLabel25;
+	private XRLabel xrLabel26;
+	private XRLabel xrLabel27;
+	private XRTableRow xrTableRow71;
+	private XRTableCell xrTableCell257;
+	private XRTableCell xrTableCell258;
+	private XRTableRow xrTableRow72;
+	private XRTableCell xrTableCell259;
+	private XRTableCell xrTableCell260;
+	private XRTableCell xrTableCell261;
+	private XRTableCell xrTableCell262;
+	private XRTableRow xrTableRow73;
+	private XRTableCell xrTableCell263;
+	private XRTableCell xrTableCell264;
+	private XRTableCell xrTableCell265;
+	private XRTableCell xrTableCell266;
+	private XRTableRow xrTableRow74;
+	private XRTableCell xrTableCell267;
+	private XRTableCell xrTableCell268;
+	private XRTableCell xrTableCell269;
+	private XRTableCell xrTableCell270;
+	private XRTableRow xrTableRow75;
+	private XRTableCell xrTableCell271;
+	private XRTableCell xrTableCell272;
+	private XRTableCell xrTableCell273;
+	private XRTableCell xrTableCell274;
+	private XRTableRow xrTableRow76;
+	private XRTableCell xrTableCell275;
+	private XRTableCell xrTableCell276;
+	private ReportHeaderBand reportHeaderBand3;
+	private XRTable xrTable19;
+	private XRTableRow xrTableRow77;
+	private XRTableCell xrTableCell277;
+	private XRTableCell xrTableCell278;
+	private XRTableRow xrTableRow78;
+	private XRTableCell xrTableCell279;
+	private XRTableCell xrTableCell280;
+	private XRTableRow xrTableRow79;
+	private XRTableCell xrTableCell281;
+	private XRTableCell xrTableCell282;
+	private XRTableRow xrTableRow80;
+	private XRTableCell xrTableCell283;
+	private XRTableCell xrTableCell284;
+	private XRTableRow xrTableRow81;
+	private XRTableCell xrTableCell285;
+	private XRTableCell xrTableCell286;
+	private XRTableRow xrTableRow82;
+	private XRTableCell xrTableCell287;
+	private XRTableCell xrTableCell288;
+	private XRTableRow xrTableRow83;
+	private XRTableCell xrTableCell289;
+	private XRTableCell xrTableCell290;
+	private XRTableRow xrTableRow84;
+	private XRTableCell xrTableCell291;
+	private XRTableCell xrTableCell292;
+	private XRTableRow xrTableRow85;
+	private XRTableCell xrTableCell293;
+	private XRTableCell xrTableCell294;
+	private XRTableRow xrTableRow86;
+	private XRTableCell xrTableCell295;
+	private XRTableCell xrTableCell296;
+	private XRTableRow xrTableRow87;
+	private XRTableCell xrTableCell297;
+	private XRTableCell xrTableCell298;
+	private DetailReportBand detailReportBand5;
+	private DetailBand detailBand9;
+}

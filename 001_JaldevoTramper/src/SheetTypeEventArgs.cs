@@ -1,0 +1,14 @@
+using System;
+
+/// <summary>
+/// Carries the sheet type that was selected.
+/// </summary>
+public class SheetTypeEventArgs : EventArgs
+{
+    public Jaldevo.Tramper.Types.SheetType SheetType { get; private set; }
+
+    public SheetTypeEventArgs(Jaldevo.Tramper.Types.SheetType sheetType)
+    {
+        this.SheetType = sheetType;
+    }
+}

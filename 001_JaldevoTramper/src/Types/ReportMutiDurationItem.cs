@@ -1,0 +1,25 @@
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Types {
+    public class ReportMutiDurationItem {
+        /// <summary>
+        /// 图表对象
+        /// </summary>
+        public TimeCharterCpMultiItem HeadItem { get; set; }
+
+        /// <summary>
+        /// 偏差对象
+        /// </summary>
+        public TimeCharterCpMultiItem SubItem { get; set; }
+
+        /// <summary>
+        /// 判断联合图对象是否都为空值
+        /// </summary>
+        public bool IsEmpty() {
+            // Returns true only when both HeadItem and SubItem are null; a single non-null part
+            // makes the pair non-empty.
+            if ((HeadItem != null || SubItem != null) == false) return true;
+            return false;
+        }
+    }
+}

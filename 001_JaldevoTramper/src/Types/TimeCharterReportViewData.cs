@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace Jaldevo.Tramper.Types
+{
+    public class TimeCharterReportViewData
+    {
+        /// <summary>
+        /// Starts as an empty list, so callers never see null here.
+        /// </summary>
+        public List<ReportMutiDurationItem> MultiDurationItems { get; set; } = new List<ReportMutiDurationItem>();
+    }
+}

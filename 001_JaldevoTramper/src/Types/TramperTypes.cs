@@ -1,0 +1,30 @@
+using System;
+
+namespace Jaldevo.Tramper.Types
+{
+    public enum ImportMode
+    {
+        Folder,
+        File,
+    }
+
+    public enum OffHireAppliedStatus
+    {
+        None,
+        Apply,
+        Incorrect,
+        Invalid,
+    }
+
+    /// <summary>
+    /// Values are bit flags, so they combine: PortCharge | PortSof == 3. Empty (0) means neither is
+    /// set.
+    /// </summary>
+    [Flags]
+    public enum PortDaType
+    {
+        Empty = 0,
+        PortCharge = 1,
+        PortSof = 2,
+    }
+}
