@@ -20,14 +20,15 @@ namespace NisFinder
         /// One shared client, so it listens for replies on the same local port it sent from.
         /// </summary>
         static readonly UdpClient Udp = new UdpClient();
-        public static FindServerResponse Send(int port = 25101)
+        /// <param name="serverAddress">The one address to ask; null asks every broadcast address.</param>
+        public static FindServerResponse Send(int port = 25101, IPAddress serverAddress = null)
         {
             Udp.EnableBroadcast = true;
             // Each Receive waits at most 3 seconds; on timeout it throws and the inner catch moves
             // on to the next address.
             Udp.Client.ReceiveTimeout = 3000;
             int retryCount = 0;
-            IEnumerable<IPAddress> addresses = GetDirectedBroadcastAddresses();
+            IEnumerable<IPAddress> addresses = serverAddress != null ? new[] { serverAddress } : GetDirectedBroadcastAddresses();
 
             JObject buff = new JObject();
             buff.Add("Service", "FindServerIp");

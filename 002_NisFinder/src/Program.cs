@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 
 namespace NisFinder
 {
@@ -6,8 +7,9 @@ namespace NisFinder
     {
         static void Main(string[] args)
         {
-            // Blocks until a server answers, or throws after ten silent rounds.
-            var buff = FindServerIp.Send();
+            // Blocks until a server answers, or throws after ten silent rounds. An address given as
+            // the first argument is asked alone instead of the broadcast addresses.
+            var buff = FindServerIp.Send(serverAddress: args.Length > 0 ? IPAddress.Parse(args[0]) : null);
             Console.WriteLine(buff.port);
             // Throws if the reply had no ipList.
             foreach (var i in buff.ipList)
