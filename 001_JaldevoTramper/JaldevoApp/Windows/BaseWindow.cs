@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+
+namespace Jaldevo.App.Windows
+{
+    /// <summary>
+    /// Base class of the application's windows: keeps the list of open windows, places the window
+    /// from a <see cref="Windows.WindowPosition" /> and raises <see cref="Shown" /> once it is first rendered.
+    /// </summary>
+    public class BaseWindow : Window
+    {
+        private static readonly List<BaseWindow> openWindows = new List<BaseWindow>();
+
+        public static readonly DependencyProperty WindowResizeModeProperty = DependencyProperty.Register(
+            nameof(WindowResizeMode), typeof(ResizeMode), typeof(BaseWindow),
+            new PropertyMetadata(ResizeMode.CanResize, (d, e) => ((Window)d).ResizeMode = (ResizeMode)e.NewValue));
+
+        private ClientService clientService;
+        private bool isShown;
+
+        public BaseWindow()
+        {
+        }
+
+        public BaseWindow(WindowPosition windowPosition)
+        {
+            InitializeWindow(windowPosition, this);
+        }
+
+        /// <summary>
+        /// Raised once, when the window's content is first rendered.
+        /// </summary>
+        public event EventHandler Shown;
+
+        /// <summary>
+        /// The windows that are shown and not closed yet, in the order they were shown.
+        /// </summary>
+        public static IReadOnlyList<BaseWindow> OpenWindows => openWindows.AsReadOnly();
+
+        public ResizeMode WindowResizeMode
+        {
+            get => (ResizeMode)GetValue(WindowResizeModeProperty);
+            set => SetValue(WindowResizeModeProperty, value);
+        }
+
+        public WindowPosition WindowPosition { get; private set; }
+
+        public bool IsClosed { get; protected set; }
+
+        protected void InitializeWindow(WindowPosition windowPosition, Window window)
+        {
+            WindowPosition = windowPosition;
+            windowPosition?.SetWindow(window);
+        }
+
+        public ClientService GetClientService() => clientService ??= new ClientService();
+
+        public void RemoveFromOpenWindows() => openWindows.Remove(this);
+
+        public void ShowMessage(string format, params object[] args) =>
+            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
+
+        public void ShowErrorMessage(string format, params object[] args) =>
+            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+
+        public void ShowErrorMessage(Exception exception) => ShowErrorMessage(exception.Message);
+
+        protected override void OnSourceInitialized(EventArgs e)
+        {
+            base.OnSourceInitialized(e);
+            if (openWindows.Contains(this) == false)
+            {
+                openWindows.Add(this);
+            }
+        }
+
+        protected override void OnContentRendered(EventArgs e)
+        {
+            base.OnContentRendered(e);
+            if (isShown == false)
+            {
+                isShown = true;
+                Shown?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            IsClosed = true;
+            RemoveFromOpenWindows();
+            base.OnClosed(e);
+        }
+
+        private static string Format(string format, object[] args) =>
+            args == null || args.Length == 0 ? format : string.Format(format, args);
+    }
+}
