@@ -16,8 +16,12 @@ namespace Jaldevo.App.Windows
             nameof(WindowResizeMode), typeof(ResizeMode), typeof(BaseWindow),
             new PropertyMetadata(ResizeMode.CanResize, (d, e) => ((Window)d).ResizeMode = (ResizeMode)e.NewValue));
 
+        public static readonly DependencyProperty IsExecutingProperty = DependencyProperty.RegisterAttached(
+            "IsExecuting", typeof(bool), typeof(BaseWindow), new PropertyMetadata(false));
+
         private ClientService clientService;
         private bool isShown;
+        private bool isLocked;
 
         public BaseWindow()
         {
@@ -34,6 +38,11 @@ namespace Jaldevo.App.Windows
         public event EventHandler Shown;
 
         /// <summary>
+        /// Raised when <see cref="IsLocked" /> changes.
+        /// </summary>
+        public event EventHandler LockedChanged;
+
+        /// <summary>
         /// The windows that are shown and not closed yet, in the order they were shown.
         /// </summary>
         public static IReadOnlyList<BaseWindow> OpenWindows => openWindows.AsReadOnly();
@@ -46,7 +55,29 @@ namespace Jaldevo.App.Windows
 
         public WindowPosition WindowPosition { get; private set; }
 
-        public bool IsClosed { get; protected set; }
+        public bool IsClosed { get; set; }
+
+        public bool IsLocked
+        {
+            get => isLocked;
+            set
+            {
+                if (isLocked != value)
+                {
+                    isLocked = value;
+                    LockedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public static bool IsExecuting(DependencyObject window) => (bool)window.GetValue(IsExecutingProperty);
+
+        public static void SetExecuting(DependencyObject window, bool value) => window.SetValue(IsExecutingProperty, value);
+
+        /// <summary>
+        /// A position for a window that this window owns.
+        /// </summary>
+        public WindowPosition GetWindowPosition(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
 
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {

@@ -1,0 +1,22 @@
+using System;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// The date and time before and after a change in a <see cref="UtcDateTimeEdit" />.
+    /// </summary>
+    public class DateTimeChangeEventArgs : EventArgs
+    {
+        public DateTimeChangeEventArgs(DateTime? oldValue, DateTime? newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public DateTime? OldValue { get; }
+
+        public DateTime? NewValue { get; }
+
+        public DateTime? DateTime => NewValue;
+    }
+}

@@ -1,0 +1,4 @@
+namespace Jaldevo.App.Controls
+{
+    public delegate void DateTimeChangeEventHandler(object sender, DateTimeChangeEventArgs e);
+}

@@ -1,0 +1,45 @@
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// The application's numeric editor.
+    /// </summary>
+    public class GeneralSpinEdit : SpinEdit
+    {
+        public static readonly DependencyProperty IsFloatValueProperty = DependencyProperty.Register(
+            nameof(IsFloatValue), typeof(bool), typeof(GeneralSpinEdit), new PropertyMetadata(true));
+
+        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register(
+            nameof(Maximum), typeof(decimal?), typeof(GeneralSpinEdit), new PropertyMetadata(null));
+
+        public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register(
+            nameof(Minimum), typeof(decimal?), typeof(GeneralSpinEdit), new PropertyMetadata(null));
+
+        /// <summary>
+        /// False when the editor takes whole numbers only.
+        /// </summary>
+        public bool IsFloatValue
+        {
+            get => (bool)GetValue(IsFloatValueProperty);
+            set => SetValue(IsFloatValueProperty, value);
+        }
+
+        public decimal? Maximum
+        {
+            get => (decimal?)GetValue(MaximumProperty);
+            set => SetValue(MaximumProperty, value);
+        }
+
+        public decimal? Minimum
+        {
+            get => (decimal?)GetValue(MinimumProperty);
+            set => SetValue(MinimumProperty, value);
+        }
+
+        public bool IsEmpty() => EditValue == null || EditValue as string == string.Empty;
+
+        public void FocusAndSelectAll() => Focus();
+    }
+}

@@ -1,0 +1,33 @@
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// The application's text editor.
+    /// </summary>
+    public class GeneralTextEdit : TextEdit
+    {
+        public static readonly DependencyProperty IsEnterKeyEnabledProperty = DependencyProperty.Register(
+            nameof(IsEnterKeyEnabled), typeof(bool), typeof(GeneralTextEdit), new PropertyMetadata(false));
+
+        /// <summary>
+        /// The font size of the application's text editors.
+        /// </summary>
+        public static double TextEditFontSize => SystemFonts.MessageFontSize;
+
+        public bool IsEnterKeyEnabled
+        {
+            get => (bool)GetValue(IsEnterKeyEnabledProperty);
+            set => SetValue(IsEnterKeyEnabledProperty, value);
+        }
+
+        public string GetText() => EditValue as string;
+
+        public void SetText(string text) => EditValue = text;
+
+        public bool IsEditValueNotEmpty() => string.IsNullOrEmpty(EditValue?.ToString()) == false;
+
+        public void FocusAndSelectAll() => Focus();
+    }
+}

@@ -1,0 +1,11 @@
+using DevExpress.Xpf.Grid;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// A grid control that shows its records as columns.
+    /// </summary>
+    public class VerticalGridControl : GridControl
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress TextEdit: holds values and raises events only.
+
+namespace DevExpress.Xpf.Editors
+{
+    public class TextEdit : BaseEdit
+    {
+    }
+}
