@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// Lets a handler set the question that a button asks before it acts; no question means no asking.
+    /// </summary>
+    public class CustomQuestionEventArgs : HandledEventArgs
+    {
+        public string Question { get; set; }
+
+        public string Message
+        {
+            get => Question;
+            set => Question = value;
+        }
+
+        public string Content
+        {
+            get => Question;
+            set => Question = value;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Controls;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// A folder tree whose commands (add, rename, delete, move, copy, select) are raised as events.
+    /// </summary>
+    public class FolderControl : UserControl
+    {
+        public event EventHandler Add;
+
+        public event EventHandler AddEvent;
+
+        public event EventHandler CustomAddEvent;
+
+        public event EventHandler Rename;
+
+        public event EventHandler RenameEvent;
+
+        public event EventHandler DeleteEvent;
+
+        public event EventHandler MoveFolderEvent;
+
+        public event EventHandler CopyFolderEvent;
+
+        public event EventHandler SelectEvent;
+
+        public event EventHandler DroppedOverFolder;
+
+        public event EventHandler CustomMenuClick;
+
+        protected void OnAdd()
+        {
+            Add?.Invoke(this, EventArgs.Empty);
+            AddEvent?.Invoke(this, EventArgs.Empty);
+            CustomAddEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected void OnRename()
+        {
+            Rename?.Invoke(this, EventArgs.Empty);
+            RenameEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected void OnDelete() => DeleteEvent?.Invoke(this, EventArgs.Empty);
+
+        protected void OnMoveFolder() => MoveFolderEvent?.Invoke(this, EventArgs.Empty);
+
+        protected void OnCopyFolder() => CopyFolderEvent?.Invoke(this, EventArgs.Empty);
+
+        protected void OnSelect() => SelectEvent?.Invoke(this, EventArgs.Empty);
+
+        protected void OnDroppedOverFolder() => DroppedOverFolder?.Invoke(this, EventArgs.Empty);
+
+        protected void OnCustomMenuClick() => CustomMenuClick?.Invoke(this, EventArgs.Empty);
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// An editor that picks a port.
+    /// </summary>
+    public class PortEdit : PopupBaseEdit
+    {
+        public static readonly DependencyProperty PortProperty = DependencyProperty.Register(
+            nameof(Port), typeof(object), typeof(PortEdit),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                (d, e) => ((PortEdit)d).PortChanged?.Invoke(d, new EditValueChangedEventArgs(e.OldValue, e.NewValue))));
+
+        public static readonly DependencyProperty PortTypeProperty = DependencyProperty.Register(
+            nameof(PortType), typeof(PortEditType), typeof(PortEdit), new PropertyMetadata(PortEditType.None));
+
+        /// <summary>
+        /// Raised when <see cref="Port" /> changes.
+        /// </summary>
+        public event EditValueChangedEventHandler PortChanged;
+
+        /// <summary>
+        /// Raised before the port is cleared.
+        /// </summary>
+        public event EventHandler PortDeleting;
+
+        /// <summary>
+        /// Raised when entering a port by its coordinates is cancelled.
+        /// </summary>
+        public event EventHandler CoordinateCanceled;
+
+        public object Port
+        {
+            get => GetValue(PortProperty);
+            set => SetValue(PortProperty, value);
+        }
+
+        public PortEditType PortType
+        {
+            get => (PortEditType)GetValue(PortTypeProperty);
+            set => SetValue(PortTypeProperty, value);
+        }
+
+        public bool IsNullOrEmpty() => Port == null && EditValue == null;
+
+        /// <summary>
+        /// Clears the port, after <see cref="PortDeleting" />.
+        /// </summary>
+        public void ClearPort()
+        {
+            PortDeleting?.Invoke(this, EventArgs.Empty);
+            Port = null;
+            EditValue = null;
+        }
+
+        protected void OnCoordinateCanceled() => CoordinateCanceled?.Invoke(this, EventArgs.Empty);
+    }
+}

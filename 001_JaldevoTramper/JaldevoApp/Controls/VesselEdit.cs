@@ -1,0 +1,85 @@
+using System;
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// An editor that picks a vessel, with buttons to add, edit, clear and show the vessel.
+    /// </summary>
+    public class VesselEdit : PopupBaseEdit
+    {
+        public static readonly DependencyProperty VesselProperty = DependencyProperty.Register(
+            nameof(Vessel), typeof(object), typeof(VesselEdit),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                (d, e) => ((VesselEdit)d).VesselChanged?.Invoke(d, new EditValueChangedEventArgs(e.OldValue, e.NewValue))));
+
+        public static readonly DependencyProperty VesselContainerWidthProperty = DependencyProperty.Register(
+            nameof(VesselContainerWidth), typeof(double), typeof(VesselEdit), new PropertyMetadata(double.NaN));
+
+        public static readonly DependencyProperty VesselTypeContainerWidthProperty = DependencyProperty.Register(
+            nameof(VesselTypeContainerWidth), typeof(double), typeof(VesselEdit), new PropertyMetadata(double.NaN));
+
+        public static readonly DependencyProperty VesselTypeVisibilityProperty = DependencyProperty.Register(
+            nameof(VesselTypeVisibility), typeof(Visibility), typeof(VesselEdit), new PropertyMetadata(Visibility.Collapsed));
+
+        public event EditValueChangedEventHandler VesselChanged;
+
+        public event EventHandler AddButtonClick;
+
+        public event EventHandler EditButtonClick;
+
+        public event EventHandler ClearButtonClick;
+
+        public event EventHandler DetailButtonClick;
+
+        public event EventHandler DetailClick;
+
+        public event EventHandler ViewDetailButtonClick;
+
+        public object Vessel
+        {
+            get => GetValue(VesselProperty);
+            set => SetValue(VesselProperty, value);
+        }
+
+        public double VesselContainerWidth
+        {
+            get => (double)GetValue(VesselContainerWidthProperty);
+            set => SetValue(VesselContainerWidthProperty, value);
+        }
+
+        public double VesselTypeContainerWidth
+        {
+            get => (double)GetValue(VesselTypeContainerWidthProperty);
+            set => SetValue(VesselTypeContainerWidthProperty, value);
+        }
+
+        public Visibility VesselTypeVisibility
+        {
+            get => (Visibility)GetValue(VesselTypeVisibilityProperty);
+            set => SetValue(VesselTypeVisibilityProperty, value);
+        }
+
+        public bool IsNullOrEmpty() => Vessel == null && EditValue == null;
+
+        public bool IsAssigned() => IsNullOrEmpty() == false;
+
+        protected void OnAddButtonClick() => AddButtonClick?.Invoke(this, EventArgs.Empty);
+
+        protected void OnEditButtonClick() => EditButtonClick?.Invoke(this, EventArgs.Empty);
+
+        protected void OnClearButtonClick()
+        {
+            Vessel = null;
+            ClearButtonClick?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected void OnDetailButtonClick()
+        {
+            DetailButtonClick?.Invoke(this, EventArgs.Empty);
+            DetailClick?.Invoke(this, EventArgs.Empty);
+            ViewDetailButtonClick?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}
