@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Input;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// The application's drag-and-drop manager of a tree list.
+    /// </summary>
+    public class TreeListDragDropManager : DevExpress.Xpf.Grid.DragDrop.TreeListDragDropManager
+    {
+        /// <summary>
+        /// True when the drop copies rather than moves: the control key is held.
+        /// </summary>
+        public bool IsCopy => (Keyboard.Modifiers & ModifierKeys.Control) != 0;
+
+        protected override Freezable CreateInstanceCore() => new TreeListDragDropManager();
+    }
+}
