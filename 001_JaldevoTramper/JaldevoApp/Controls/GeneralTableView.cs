@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Media;
 using DevExpress.Xpf.Grid;
 
@@ -51,6 +52,10 @@ namespace Jaldevo.App.Controls
 
         public bool IsLastRowFocused() => FocusedRowHandle == GetRowCount() - 1;
 
+        public bool IsFirstRow() => FocusedRowHandle <= 0;
+
+        public bool IsLastRow() => FocusedRowHandle >= GetRowCount() - 1;
+
         public void FocusFirstCell()
         {
             Focus();
@@ -58,6 +63,66 @@ namespace Jaldevo.App.Controls
             {
                 FocusedRowHandle = 0;
             }
+        }
+
+        public void FocusLastCell()
+        {
+            Focus();
+            SelectLastItem();
+        }
+
+        public void FocusCurrentCell() => Focus();
+
+        public void SelectLastItem()
+        {
+            if (HasRows())
+            {
+                FocusedRowHandle = GetRowCount() - 1;
+            }
+        }
+
+        /// <summary>
+        /// True when <paramref name="e" /> moves the focus out of the view: Tab, Enter or Down on the
+        /// last row, Shift+Tab or Up on the first.
+        /// </summary>
+        public bool CanLeaveCell(KeyEventArgs e) => LeavesView(e, out _);
+
+        public bool CanMoveFocusByKey(KeyEventArgs e) => LeavesView(e, out _);
+
+        /// <summary>
+        /// Moves the focus to <paramref name="previous" /> or <paramref name="next" /> when
+        /// <paramref name="e" /> leaves the view (see <see cref="CanLeaveCell" />).
+        /// </summary>
+        public void MoveFocus(KeyEventArgs e, UIElement previous, UIElement next) =>
+            MoveFocus(e, () => previous?.Focus(), () => next?.Focus());
+
+        public void MoveFocus(KeyEventArgs e, Action previous, Action next)
+        {
+            if (e.Handled || LeavesView(e, out bool forward) == false)
+            {
+                return;
+            }
+
+            Action move = forward ? next : previous;
+            if (move != null)
+            {
+                move();
+                e.Handled = true;
+            }
+        }
+
+        public void SelectFocusColumn(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        public void NavigateFocus(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        public void MoveFocusByKey(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        private bool LeavesView(KeyEventArgs e, out bool forward)
+        {
+            bool shift = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;
+            forward = e.Key == Key.Down || e.Key == Key.Enter || (e.Key == Key.Tab && shift == false);
+            bool backward = e.Key == Key.Up || (e.Key == Key.Tab && shift);
+            return (forward && IsLastRow()) || (backward && IsFirstRow());
         }
 
         protected void OnWhenCellValueChanged(EventArgs e) => WhenCellValueChanged?.Invoke(this, e);
