@@ -1,0 +1,29 @@
+// Stand-in for DevExpress LoadingDecorator: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Core
+{
+    public class LoadingDecorator : Decorator
+    {
+        public static readonly DependencyProperty IsSplashScreenShownProperty = DependencyProperty.Register(nameof(IsSplashScreenShown), typeof(bool?), typeof(LoadingDecorator), new PropertyMetadata(default(bool?)));
+        public bool? IsSplashScreenShown { get => (bool?)GetValue(IsSplashScreenShownProperty); set => SetValue(IsSplashScreenShownProperty, value); }
+        public static readonly DependencyProperty OwnerLockProperty = DependencyProperty.Register(nameof(OwnerLock), typeof(LoadingDecoratorOwnerLock), typeof(LoadingDecorator), new PropertyMetadata(default(LoadingDecoratorOwnerLock)));
+        public LoadingDecoratorOwnerLock OwnerLock { get => (LoadingDecoratorOwnerLock)GetValue(OwnerLockProperty); set => SetValue(OwnerLockProperty, value); }
+        public static readonly DependencyProperty SplashScreenTemplateProperty = DependencyProperty.Register(nameof(SplashScreenTemplate), typeof(DataTemplate), typeof(LoadingDecorator), new PropertyMetadata(default(DataTemplate)));
+        public DataTemplate SplashScreenTemplate { get => (DataTemplate)GetValue(SplashScreenTemplateProperty); set => SetValue(SplashScreenTemplateProperty, value); }
+        public static readonly DependencyProperty SplashScreenDataContextProperty = DependencyProperty.Register(nameof(SplashScreenDataContext), typeof(object), typeof(LoadingDecorator), new PropertyMetadata(default(object)));
+        public object SplashScreenDataContext { get => (object)GetValue(SplashScreenDataContextProperty); set => SetValue(SplashScreenDataContextProperty, value); }
+    }
+}

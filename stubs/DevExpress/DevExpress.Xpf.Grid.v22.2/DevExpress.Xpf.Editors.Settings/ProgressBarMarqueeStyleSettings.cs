@@ -1,0 +1,23 @@
+// Stand-in for DevExpress ProgressBarMarqueeStyleSettings: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Editors.Settings
+{
+    public class ProgressBarMarqueeStyleSettings : ProgressBarStyleSettings
+    {
+        public static readonly DependencyProperty AccelerateRatioProperty = DependencyProperty.Register(nameof(AccelerateRatio), typeof(double), typeof(ProgressBarMarqueeStyleSettings), new PropertyMetadata(default(double)));
+        public double AccelerateRatio { get => (double)GetValue(AccelerateRatioProperty); set => SetValue(AccelerateRatioProperty, value); }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for DevExpress ValidationEventArgs: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Editors.Validation
+{
+    public class ValidationEventArgs : RoutedEventArgs
+    {
+        public object Value { get; set; }
+        public bool IsValid { get; set; } = true;
+        public object ErrorContent { get; set; }
+        public ErrorType ErrorType { get; set; }
+        public CultureInfo Culture { get; set; }
+        public void SetError(object errorContent) { IsValid = false; ErrorContent = errorContent; }
+        public void SetError(object errorContent, ErrorType errorType) { IsValid = false; ErrorContent = errorContent; ErrorType = errorType; }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for DevExpress EnumItemsSourceExtension: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Editors
+{
+    public class EnumItemsSourceExtension : MarkupExtension
+    {
+        public Type EnumType { get; set; }
+        public bool UseNumericEnumValue { get; set; }
+        public override object ProvideValue(IServiceProvider serviceProvider) => EnumType != null ? Enum.GetValues(EnumType) : null;
+    }
+}

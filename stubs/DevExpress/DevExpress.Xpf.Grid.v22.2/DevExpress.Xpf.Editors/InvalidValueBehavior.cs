@@ -1,0 +1,9 @@
+// Stand-in for DevExpress InvalidValueBehavior: holds values and raises events only.
+namespace DevExpress.Xpf.Editors
+{
+    public enum InvalidValueBehavior
+    {
+        WaitForValidValue,
+        AllowLeaveEditor
+    }
+}

@@ -1,0 +1,42 @@
+// Stand-in for DevExpress PopupBaseEdit: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Editors
+{
+    public class PopupBaseEdit : ButtonEdit
+    {
+        public static readonly DependencyProperty IsPopupOpenProperty = DependencyProperty.Register(nameof(IsPopupOpen), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(default(bool)));
+        public bool IsPopupOpen { get => (bool)GetValue(IsPopupOpenProperty); set => SetValue(IsPopupOpenProperty, value); }
+        public static readonly DependencyProperty PopupContentTemplateProperty = DependencyProperty.Register(nameof(PopupContentTemplate), typeof(ControlTemplate), typeof(PopupBaseEdit), new PropertyMetadata(default(ControlTemplate)));
+        public ControlTemplate PopupContentTemplate { get => (ControlTemplate)GetValue(PopupContentTemplateProperty); set => SetValue(PopupContentTemplateProperty, value); }
+        public static readonly DependencyProperty PopupWidthProperty = DependencyProperty.Register(nameof(PopupWidth), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(double.NaN));
+        public double PopupWidth { get => (double)GetValue(PopupWidthProperty); set => SetValue(PopupWidthProperty, value); }
+        public static readonly DependencyProperty PopupHeightProperty = DependencyProperty.Register(nameof(PopupHeight), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(double.NaN));
+        public double PopupHeight { get => (double)GetValue(PopupHeightProperty); set => SetValue(PopupHeightProperty, value); }
+        public static readonly DependencyProperty PopupMinWidthProperty = DependencyProperty.Register(nameof(PopupMinWidth), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(default(double)));
+        public double PopupMinWidth { get => (double)GetValue(PopupMinWidthProperty); set => SetValue(PopupMinWidthProperty, value); }
+        public static readonly RoutedEvent PopupClosedEvent = EventManager.RegisterRoutedEvent(nameof(PopupClosed), RoutingStrategy.Bubble, typeof(ClosePopupEventHandler), typeof(PopupBaseEdit));
+        public event ClosePopupEventHandler PopupClosed { add => AddHandler(PopupClosedEvent, value); remove => RemoveHandler(PopupClosedEvent, value); }
+        public static readonly RoutedEvent PopupClosingEvent = EventManager.RegisterRoutedEvent(nameof(PopupClosing), RoutingStrategy.Bubble, typeof(ClosingPopupEventHandler), typeof(PopupBaseEdit));
+        public event ClosingPopupEventHandler PopupClosing { add => AddHandler(PopupClosingEvent, value); remove => RemoveHandler(PopupClosingEvent, value); }
+        public static readonly RoutedEvent PopupOpenedEvent = EventManager.RegisterRoutedEvent(nameof(PopupOpened), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(PopupBaseEdit));
+        public event RoutedEventHandler PopupOpened { add => AddHandler(PopupOpenedEvent, value); remove => RemoveHandler(PopupOpenedEvent, value); }
+        public static readonly RoutedEvent PopupOpeningEvent = EventManager.RegisterRoutedEvent(nameof(PopupOpening), RoutingStrategy.Bubble, typeof(OpenPopupEventHandler), typeof(PopupBaseEdit));
+        public event OpenPopupEventHandler PopupOpening { add => AddHandler(PopupOpeningEvent, value); remove => RemoveHandler(PopupOpeningEvent, value); }
+        public void ShowPopup() => IsPopupOpen = true;
+        public void ClosePopup() => IsPopupOpen = false;
+        public void CancelPopup() => IsPopupOpen = false;
+    }
+}

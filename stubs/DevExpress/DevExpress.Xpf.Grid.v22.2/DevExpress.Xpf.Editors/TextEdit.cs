@@ -1,0 +1,29 @@
+// Stand-in for DevExpress TextEdit: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Editors
+{
+    public class TextEdit : TextEditBase
+    {
+        public static readonly DependencyProperty MaskProperty = DependencyProperty.Register(nameof(Mask), typeof(string), typeof(TextEdit), new PropertyMetadata(default(string)));
+        public string Mask { get => (string)GetValue(MaskProperty); set => SetValue(MaskProperty, value); }
+        public static readonly DependencyProperty MaskTypeProperty = DependencyProperty.Register(nameof(MaskType), typeof(MaskType), typeof(TextEdit), new PropertyMetadata(default(MaskType)));
+        public MaskType MaskType { get => (MaskType)GetValue(MaskTypeProperty); set => SetValue(MaskTypeProperty, value); }
+        public static readonly DependencyProperty MaskUseAsDisplayFormatProperty = DependencyProperty.Register(nameof(MaskUseAsDisplayFormat), typeof(bool), typeof(TextEdit), new PropertyMetadata(default(bool)));
+        public bool MaskUseAsDisplayFormat { get => (bool)GetValue(MaskUseAsDisplayFormatProperty); set => SetValue(MaskUseAsDisplayFormatProperty, value); }
+        public static readonly DependencyProperty ShowNullTextForEmptyValueProperty = DependencyProperty.Register(nameof(ShowNullTextForEmptyValue), typeof(bool), typeof(TextEdit), new PropertyMetadata(default(bool)));
+        public bool ShowNullTextForEmptyValue { get => (bool)GetValue(ShowNullTextForEmptyValueProperty); set => SetValue(ShowNullTextForEmptyValueProperty, value); }
+    }
+}

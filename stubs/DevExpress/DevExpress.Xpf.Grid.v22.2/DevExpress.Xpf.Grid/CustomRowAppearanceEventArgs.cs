@@ -1,0 +1,28 @@
+// Stand-in for DevExpress CustomRowAppearanceEventArgs: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Grid
+{
+    public class CustomRowAppearanceEventArgs : RoutedEventArgs
+    {
+        public int RowHandle { get; set; }
+        public object Row { get; set; }
+        public DependencyProperty Property { get; set; }
+        public object OriginalValue { get; set; }
+        public object ConditionalValue { get; set; }
+        public object Result { get; set; }
+        public SelectionState RowSelectionState { get; set; }
+    }
+}

@@ -1,0 +1,89 @@
+// Stand-in for DevExpress DataViewBase: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Xpf.Editors;
+
+namespace DevExpress.Xpf.Grid
+{
+    public class DataViewBase : Control
+    {
+        public static readonly DependencyProperty AllowEditingProperty = DependencyProperty.Register(nameof(AllowEditing), typeof(bool), typeof(DataViewBase), new PropertyMetadata(true));
+        public bool AllowEditing { get => (bool)GetValue(AllowEditingProperty); set => SetValue(AllowEditingProperty, value); }
+        public static readonly DependencyProperty NavigationStyleProperty = DependencyProperty.Register(nameof(NavigationStyle), typeof(GridViewNavigationStyle), typeof(DataViewBase), new PropertyMetadata(GridViewNavigationStyle.Cell));
+        public GridViewNavigationStyle NavigationStyle { get => (GridViewNavigationStyle)GetValue(NavigationStyleProperty); set => SetValue(NavigationStyleProperty, value); }
+        public static readonly DependencyProperty ShowFocusedRectangleProperty = DependencyProperty.Register(nameof(ShowFocusedRectangle), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));
+        public bool ShowFocusedRectangle { get => (bool)GetValue(ShowFocusedRectangleProperty); set => SetValue(ShowFocusedRectangleProperty, value); }
+        public static readonly DependencyProperty ColumnHeaderTemplateProperty = DependencyProperty.Register(nameof(ColumnHeaderTemplate), typeof(DataTemplate), typeof(DataViewBase), new PropertyMetadata(default(DataTemplate)));
+        public DataTemplate ColumnHeaderTemplate { get => (DataTemplate)GetValue(ColumnHeaderTemplateProperty); set => SetValue(ColumnHeaderTemplateProperty, value); }
+        public static readonly DependencyProperty ShowColumnHeadersProperty = DependencyProperty.Register(nameof(ShowColumnHeaders), typeof(bool), typeof(DataViewBase), new PropertyMetadata(true));
+        public bool ShowColumnHeaders { get => (bool)GetValue(ShowColumnHeadersProperty); set => SetValue(ShowColumnHeadersProperty, value); }
+        public static readonly DependencyProperty ShowTotalSummaryProperty = DependencyProperty.Register(nameof(ShowTotalSummary), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));
+        public bool ShowTotalSummary { get => (bool)GetValue(ShowTotalSummaryProperty); set => SetValue(ShowTotalSummaryProperty, value); }
+        public static readonly DependencyProperty ShowFixedTotalSummaryProperty = DependencyProperty.Register(nameof(ShowFixedTotalSummary), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));
+        public bool ShowFixedTotalSummary { get => (bool)GetValue(ShowFixedTotalSummaryProperty); set => SetValue(ShowFixedTotalSummaryProperty, value); }
+        public static readonly DependencyProperty AllowSortingProperty = DependencyProperty.Register(nameof(AllowSorting), typeof(bool), typeof(DataViewBase), new PropertyMetadata(true));
+        public bool AllowSorting { get => (bool)GetValue(AllowSortingProperty); set => SetValue(AllowSortingProperty, value); }
+        public static readonly DependencyProperty AllowColumnFilteringProperty = DependencyProperty.Register(nameof(AllowColumnFiltering), typeof(bool), typeof(DataViewBase), new PropertyMetadata(true));
+        public bool AllowColumnFiltering { get => (bool)GetValue(AllowColumnFilteringProperty); set => SetValue(AllowColumnFilteringProperty, value); }
+        public static readonly DependencyProperty AllowColumnMovingProperty = DependencyProperty.Register(nameof(AllowColumnMoving), typeof(bool), typeof(DataViewBase), new PropertyMetadata(true));
+        public bool AllowColumnMoving { get => (bool)GetValue(AllowColumnMovingProperty); set => SetValue(AllowColumnMovingProperty, value); }
+        public static readonly DependencyProperty AllowPerPixelScrollingProperty = DependencyProperty.Register(nameof(AllowPerPixelScrolling), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));
+        public bool AllowPerPixelScrolling { get => (bool)GetValue(AllowPerPixelScrollingProperty); set => SetValue(AllowPerPixelScrollingProperty, value); }
+        public static readonly DependencyProperty EditorButtonShowModeProperty = DependencyProperty.Register(nameof(EditorButtonShowMode), typeof(EditorButtonShowMode), typeof(DataViewBase), new PropertyMetadata(default(EditorButtonShowMode)));
+        public EditorButtonShowMode EditorButtonShowMode { get => (EditorButtonShowMode)GetValue(EditorButtonShowModeProperty); set => SetValue(EditorButtonShowModeProperty, value); }
+        public static readonly DependencyProperty ShowSearchPanelModeProperty = DependencyProperty.Register(nameof(ShowSearchPanelMode), typeof(ShowSearchPanelMode), typeof(DataViewBase), new PropertyMetadata(default(ShowSearchPanelMode)));
+        public ShowSearchPanelMode ShowSearchPanelMode { get => (ShowSearchPanelMode)GetValue(ShowSearchPanelModeProperty); set => SetValue(ShowSearchPanelModeProperty, value); }
+        public static readonly DependencyProperty FocusedRowHandleProperty = DependencyProperty.Register(nameof(FocusedRowHandle), typeof(int), typeof(DataViewBase), new PropertyMetadata(default(int)));
+        public int FocusedRowHandle { get => (int)GetValue(FocusedRowHandleProperty); set => SetValue(FocusedRowHandleProperty, value); }
+        public static readonly DependencyProperty FocusedRowProperty = DependencyProperty.Register(nameof(FocusedRow), typeof(object), typeof(DataViewBase), new PropertyMetadata(default(object)));
+        public object FocusedRow { get => (object)GetValue(FocusedRowProperty); set => SetValue(FocusedRowProperty, value); }
+        public static readonly DependencyProperty SearchStringProperty = DependencyProperty.Register(nameof(SearchString), typeof(string), typeof(DataViewBase), new PropertyMetadata(default(string)));
+        public string SearchString { get => (string)GetValue(SearchStringProperty); set => SetValue(SearchStringProperty, value); }
+        public static readonly DependencyProperty IsFocusedRowProperty = DependencyProperty.Register(nameof(IsFocusedRow), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));
+        public bool IsFocusedRow { get => (bool)GetValue(IsFocusedRowProperty); set => SetValue(IsFocusedRowProperty, value); }
+        public ObservableCollection<object> RowCellMenuCustomizations { get; } = new ObservableCollection<object>();
+        public ObservableCollection<DependencyObject> FormatConditions { get; } = new ObservableCollection<DependencyObject>();
+        public static readonly RoutedEvent ShownEditorEvent = EventManager.RegisterRoutedEvent(nameof(ShownEditor), RoutingStrategy.Bubble, typeof(EditorEventHandler), typeof(DataViewBase));
+        public event EditorEventHandler ShownEditor { add => AddHandler(ShownEditorEvent, value); remove => RemoveHandler(ShownEditorEvent, value); }
+        public static readonly RoutedEvent HiddenEditorEvent = EventManager.RegisterRoutedEvent(nameof(HiddenEditor), RoutingStrategy.Bubble, typeof(EditorEventHandler), typeof(DataViewBase));
+        public event EditorEventHandler HiddenEditor { add => AddHandler(HiddenEditorEvent, value); remove => RemoveHandler(HiddenEditorEvent, value); }
+        public static readonly RoutedEvent FocusedRowHandleChangedEvent = EventManager.RegisterRoutedEvent(nameof(FocusedRowHandleChanged), RoutingStrategy.Bubble, typeof(FocusedRowHandleChangedEventHandler), typeof(DataViewBase));
+        public event FocusedRowHandleChangedEventHandler FocusedRowHandleChanged { add => AddHandler(FocusedRowHandleChangedEvent, value); remove => RemoveHandler(FocusedRowHandleChangedEvent, value); }
+        public static readonly RoutedEvent FocusedRowChangedEvent = EventManager.RegisterRoutedEvent(nameof(FocusedRowChanged), RoutingStrategy.Bubble, typeof(FocusedRowChangedEventHandler), typeof(DataViewBase));
+        public event FocusedRowChangedEventHandler FocusedRowChanged { add => AddHandler(FocusedRowChangedEvent, value); remove => RemoveHandler(FocusedRowChangedEvent, value); }
+        public static readonly RoutedEvent ColumnHeaderClickEvent = EventManager.RegisterRoutedEvent(nameof(ColumnHeaderClick), RoutingStrategy.Bubble, typeof(ColumnHeaderClickEventHandler), typeof(DataViewBase));
+        public event ColumnHeaderClickEventHandler ColumnHeaderClick { add => AddHandler(ColumnHeaderClickEvent, value); remove => RemoveHandler(ColumnHeaderClickEvent, value); }
+        public BaseEdit ActiveEditor { get; set; }
+        public bool IsEditing { get; set; }
+        public DataControlBase DataControl { get; set; }
+        public void ShowEditor() { }
+        public void ShowEditor(bool selectAll) { }
+        public void HideEditor() { }
+        public void PostEditor() { }
+        public void CloseEditor() { }
+        public bool CommitEditing() => true;
+        public void CancelRowEdit() { }
+        public void MoveNextRow() { }
+        public void MovePrevRow() { }
+        public void MoveFirstRow() { }
+        public void MoveLastRow() { }
+        public void MoveNextCell() { }
+        public void MovePrevCell() { }
+        public void ScrollIntoView(int rowHandle) { }
+        public void ScrollIntoView(object row) { }
+        public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
+        public int GetRowHandleByTreeElement(DependencyObject d) => DataControlBase.InvalidRowHandle;
+        public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for DevExpress GridColumnData: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Grid
+{
+    public class GridColumnData : DependencyObject
+    {
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(object), typeof(GridColumnData), new PropertyMetadata(default(object)));
+        public object Value { get => (object)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
+        public static readonly DependencyProperty ColumnProperty = DependencyProperty.Register(nameof(Column), typeof(ColumnBase), typeof(GridColumnData), new PropertyMetadata(default(ColumnBase)));
+        public ColumnBase Column { get => (ColumnBase)GetValue(ColumnProperty); set => SetValue(ColumnProperty, value); }
+        public static readonly DependencyProperty RowDataProperty = DependencyProperty.Register(nameof(RowData), typeof(RowData), typeof(GridColumnData), new PropertyMetadata(default(RowData)));
+        public RowData RowData { get => (RowData)GetValue(RowDataProperty); set => SetValue(RowDataProperty, value); }
+        public object Row => RowData?.Row;
+    }
+}

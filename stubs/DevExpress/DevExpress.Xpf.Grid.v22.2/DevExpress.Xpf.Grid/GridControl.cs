@@ -1,0 +1,51 @@
+// Stand-in for DevExpress GridControl: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Xpf.Editors.Settings;
+using DevExpress.Data;
+
+namespace DevExpress.Xpf.Grid
+{
+    [ContentProperty("Columns")]
+    public class GridControl : DataControlBase
+    {
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
+        public GridControlBandCollection Bands { get; } = new GridControlBandCollection();
+        public GridSummaryItemCollection TotalSummary { get; } = new GridSummaryItemCollection();
+        public GridSummaryItemCollection GroupSummary { get; } = new GridSummaryItemCollection();
+        public GridSortInfoCollection SortInfo { get; } = new GridSortInfoCollection();
+        public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(GridViewBase), typeof(GridControl), new PropertyMetadata(default(GridViewBase)));
+        public GridViewBase View { get => (GridViewBase)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
+        public static readonly DependencyProperty DetailDescriptorProperty = DependencyProperty.Register(nameof(DetailDescriptor), typeof(DetailDescriptorBase), typeof(GridControl), new PropertyMetadata(default(DetailDescriptorBase)));
+        public DetailDescriptorBase DetailDescriptor { get => (DetailDescriptorBase)GetValue(DetailDescriptorProperty); set => SetValue(DetailDescriptorProperty, value); }
+        public static readonly DependencyProperty AutoExpandAllGroupsProperty = DependencyProperty.Register(nameof(AutoExpandAllGroups), typeof(bool), typeof(GridControl), new PropertyMetadata(default(bool)));
+        public bool AutoExpandAllGroups { get => (bool)GetValue(AutoExpandAllGroupsProperty); set => SetValue(AutoExpandAllGroupsProperty, value); }
+        public event EventHandler<CustomColumnDisplayTextEventArgs> CustomColumnDisplayText;
+        public event EventHandler<CustomGroupDisplayTextEventArgs> CustomGroupDisplayText;
+        public event GridColumnDataEventHandler CustomUnboundColumnData;
+        public event RowFilterEventHandler CustomRowFilter;
+        public static readonly RoutedEvent GroupRowExpandingEvent = EventManager.RegisterRoutedEvent(nameof(GroupRowExpanding), RoutingStrategy.Bubble, typeof(RowAllowEventHandler), typeof(GridControl));
+        public event RowAllowEventHandler GroupRowExpanding { add => AddHandler(GroupRowExpandingEvent, value); remove => RemoveHandler(GroupRowExpandingEvent, value); }
+        public override DataViewBase DataView => View;
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void SortBy(GridColumn column, ColumnSortOrder sortOrder) { }
+        public void ClearSorting() { }
+        public void GroupBy(string fieldName) { }
+        public void UngroupBy(string fieldName) { }
+        public void ClearGrouping() { }
+        public object GetTotalSummaryValue(GridSummaryItem item) => null;
+        public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for DevExpress TreeListNode: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Grid
+{
+    public class TreeListNode
+    {
+        public object Content { get; set; }
+        public bool IsExpanded { get; set; }
+        public bool? IsChecked { get; set; }
+        public TreeListNode ParentNode { get; set; }
+        public int RowHandle { get; set; }
+        public int Level { get; set; }
+        public ObservableCollection<TreeListNode> Nodes { get; } = new ObservableCollection<TreeListNode>();
+        public bool HasChildren => Nodes.Count > 0;
+    }
+}
