@@ -18,17 +18,20 @@ namespace Jaldevo.App.Controls
         {
             GotFocus += (sender, e) => WhenGotFocus?.Invoke(sender, e);
             IsKeyboardFocusWithinChanged += (sender, e) => WhenKeyboardFocusWithinChanged?.Invoke(sender, e);
+            CellValueChanged += (sender, e) => WhenCellValueChanged?.Invoke(sender, e);
+            CellValueChanging += (sender, e) => WhenCellValueChanging?.Invoke(sender, e);
+            RowUpdated += (sender, e) => WhenRowUpdated?.Invoke(sender, e);
         }
 
         public event RoutedEventHandler WhenGotFocus;
 
         public event DependencyPropertyChangedEventHandler WhenKeyboardFocusWithinChanged;
 
-        public event EventHandler WhenCellValueChanged;
+        public event CellValueChangedEventHandler WhenCellValueChanged;
 
-        public event EventHandler WhenCellValueChanging;
+        public event CellValueChangedEventHandler WhenCellValueChanging;
 
-        public event EventHandler WhenRowUpdated;
+        public event RowEventHandler WhenRowUpdated;
 
         /// <summary>
         /// The header image of a column sorted in ascending order.
@@ -124,11 +127,5 @@ namespace Jaldevo.App.Controls
             bool backward = e.Key == Key.Up || (e.Key == Key.Tab && shift);
             return (forward && IsLastRow()) || (backward && IsFirstRow());
         }
-
-        protected void OnWhenCellValueChanged(EventArgs e) => WhenCellValueChanged?.Invoke(this, e);
-
-        protected void OnWhenCellValueChanging(EventArgs e) => WhenCellValueChanging?.Invoke(this, e);
-
-        protected void OnWhenRowUpdated(EventArgs e) => WhenRowUpdated?.Invoke(this, e);
     }
 }

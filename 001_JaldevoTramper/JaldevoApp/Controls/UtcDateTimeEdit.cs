@@ -14,6 +14,12 @@ namespace Jaldevo.App.Controls
         public static readonly DependencyProperty UtcModeProperty = DependencyProperty.Register(
             nameof(UtcMode), typeof(bool), typeof(UtcDateTimeEdit), new PropertyMetadata(false));
 
+        static UtcDateTimeEdit()
+        {
+            EditValueProperty.OverrideMetadata(typeof(UtcDateTimeEdit), new PropertyMetadata(null,
+                (d, e) => ((UtcDateTimeEdit)d).DateTimeChange?.Invoke(d, new DateTimeChangeEventArgs(e.OldValue as DateTime?, e.NewValue as DateTime?))));
+        }
+
         /// <summary>
         /// Raised when the edited date and time changes.
         /// </summary>
@@ -37,11 +43,5 @@ namespace Jaldevo.App.Controls
         public DateTime? DateTimeValue => EditValue as DateTime?;
 
         public bool IsValueValid() => EditValue == null || EditValue is DateTime;
-
-        protected override void OnEditValueChanged(object oldValue, object newValue)
-        {
-            base.OnEditValueChanged(oldValue, newValue);
-            DateTimeChange?.Invoke(this, new DateTimeChangeEventArgs(oldValue as DateTime?, newValue as DateTime?));
-        }
     }
 }
