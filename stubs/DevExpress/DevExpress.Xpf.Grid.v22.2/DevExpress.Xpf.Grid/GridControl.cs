@@ -37,6 +37,7 @@ namespace DevExpress.Xpf.Grid
         public event RowFilterEventHandler CustomRowFilter;
         public static readonly RoutedEvent GroupRowExpandingEvent = EventManager.RegisterRoutedEvent(nameof(GroupRowExpanding), RoutingStrategy.Bubble, typeof(RowAllowEventHandler), typeof(GridControl));
         public event RowAllowEventHandler GroupRowExpanding { add => AddHandler(GroupRowExpandingEvent, value); remove => RemoveHandler(GroupRowExpandingEvent, value); }
+        public event PropertyChangedEventHandler PropertyChanged;
         public override DataViewBase DataView => View;
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }

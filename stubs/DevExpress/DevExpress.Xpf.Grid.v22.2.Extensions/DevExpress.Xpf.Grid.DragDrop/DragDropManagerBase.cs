@@ -1,0 +1,28 @@
+// Stand-in for DevExpress DragDropManagerBase: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Mvvm.UI.Interactivity;
+
+namespace DevExpress.Xpf.Grid.DragDrop
+{
+    public abstract class DragDropManagerBase : Behavior
+    {
+        public static readonly DependencyProperty AllowDragProperty = DependencyProperty.Register(nameof(AllowDrag), typeof(bool), typeof(DragDropManagerBase), new PropertyMetadata(true));
+        public bool AllowDrag { get => (bool)GetValue(AllowDragProperty); set => SetValue(AllowDragProperty, value); }
+        public static readonly DependencyProperty AllowDropProperty = DependencyProperty.Register(nameof(AllowDrop), typeof(bool), typeof(DragDropManagerBase), new PropertyMetadata(true));
+        public bool AllowDrop { get => (bool)GetValue(AllowDropProperty); set => SetValue(AllowDropProperty, value); }
+        public static readonly DependencyProperty ShowDragInfoProperty = DependencyProperty.Register(nameof(ShowDragInfo), typeof(bool), typeof(DragDropManagerBase), new PropertyMetadata(true));
+        public bool ShowDragInfo { get => (bool)GetValue(ShowDragInfoProperty); set => SetValue(ShowDragInfoProperty, value); }
+    }
+}

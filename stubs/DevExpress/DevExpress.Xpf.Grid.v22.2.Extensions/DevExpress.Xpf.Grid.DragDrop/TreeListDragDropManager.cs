@@ -1,0 +1,24 @@
+// Stand-in for DevExpress TreeListDragDropManager: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Grid.DragDrop
+{
+    public class TreeListDragDropManager : DragDropManagerBase
+    {
+        public static readonly DependencyProperty DragDropManagerProperty = DependencyProperty.RegisterAttached("DragDropManager", typeof(DragDropManagerBase), typeof(TreeListDragDropManager), new PropertyMetadata(default(DragDropManagerBase)));
+        public static DragDropManagerBase GetDragDropManager(DependencyObject element) => (DragDropManagerBase)element.GetValue(DragDropManagerProperty);
+        public static void SetDragDropManager(DependencyObject element, DragDropManagerBase value) => element.SetValue(DragDropManagerProperty, value);
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for DevExpress ServiceBase: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Mvvm.UI.Interactivity;
+
+namespace DevExpress.Mvvm.UI
+{
+    public abstract class ServiceBase : Behavior
+    {
+        public static readonly DependencyProperty ServiceClientTypeProperty = DependencyProperty.Register(nameof(ServiceClientType), typeof(Type), typeof(ServiceBase), new PropertyMetadata(default(Type)));
+        public Type ServiceClientType { get => (Type)GetValue(ServiceClientTypeProperty); set => SetValue(ServiceClientTypeProperty, value); }
+        public static readonly DependencyProperty YieldToParentProperty = DependencyProperty.Register(nameof(YieldToParent), typeof(bool), typeof(ServiceBase), new PropertyMetadata(default(bool)));
+        public bool YieldToParent { get => (bool)GetValue(YieldToParentProperty); set => SetValue(YieldToParentProperty, value); }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for DevExpress BarStaticItem: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Bars
+{
+    public class BarStaticItem : BarItem
+    {
+        public static readonly DependencyProperty ShowBorderProperty = DependencyProperty.Register(nameof(ShowBorder), typeof(bool), typeof(BarStaticItem), new PropertyMetadata(true));
+        public bool ShowBorder { get => (bool)GetValue(ShowBorderProperty); set => SetValue(ShowBorderProperty, value); }
+        public static readonly DependencyProperty AutoSizeModeProperty = DependencyProperty.Register(nameof(AutoSizeMode), typeof(BarItemAutoSizeMode), typeof(BarStaticItem), new PropertyMetadata(default(BarItemAutoSizeMode)));
+        public BarItemAutoSizeMode AutoSizeMode { get => (BarItemAutoSizeMode)GetValue(AutoSizeModeProperty); set => SetValue(AutoSizeModeProperty, value); }
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for DevExpress ChartControl: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Charts
+{
+    [ContentProperty("Diagram")]
+    public class ChartControl : Control
+    {
+        public static readonly DependencyProperty DiagramProperty = DependencyProperty.Register(nameof(Diagram), typeof(Diagram), typeof(ChartControl), new PropertyMetadata(default(Diagram)));
+        public Diagram Diagram { get => (Diagram)GetValue(DiagramProperty); set => SetValue(DiagramProperty, value); }
+        public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(nameof(DataSource), typeof(object), typeof(ChartControl), new PropertyMetadata(default(object)));
+        public object DataSource { get => (object)GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
+        public static readonly RoutedEvent BoundDataChangedEvent = EventManager.RegisterRoutedEvent(nameof(BoundDataChanged), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ChartControl));
+        public event RoutedEventHandler BoundDataChanged { add => AddHandler(BoundDataChangedEvent, value); remove => RemoveHandler(BoundDataChangedEvent, value); }
+        public event CustomDrawCrosshairEventHandler CustomDrawCrosshair;
+        public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
+        public event QueryChartCursorEventHandler QueryChartCursor;
+    }
+}

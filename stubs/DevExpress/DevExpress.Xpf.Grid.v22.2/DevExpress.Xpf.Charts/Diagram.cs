@@ -1,0 +1,27 @@
+// Stand-in for DevExpress Diagram: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Charts
+{
+    [ContentProperty("Series")]
+    public class Diagram : ChartElement
+    {
+        public ObservableCollection<Series> Series { get; } = new ObservableCollection<Series>();
+        public static readonly DependencyProperty SeriesItemsSourceProperty = DependencyProperty.Register(nameof(SeriesItemsSource), typeof(object), typeof(Diagram), new PropertyMetadata(default(object)));
+        public object SeriesItemsSource { get => (object)GetValue(SeriesItemsSourceProperty); set => SetValue(SeriesItemsSourceProperty, value); }
+        public static readonly DependencyProperty SeriesItemTemplateProperty = DependencyProperty.Register(nameof(SeriesItemTemplate), typeof(DataTemplate), typeof(Diagram), new PropertyMetadata(default(DataTemplate)));
+        public DataTemplate SeriesItemTemplate { get => (DataTemplate)GetValue(SeriesItemTemplateProperty); set => SetValue(SeriesItemTemplateProperty, value); }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for DevExpress Series: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Charts
+{
+    public class Series : ChartElement
+    {
+        public static readonly DependencyProperty VisibleProperty = DependencyProperty.Register(nameof(Visible), typeof(bool), typeof(Series), new PropertyMetadata(true));
+        public bool Visible { get => (bool)GetValue(VisibleProperty); set => SetValue(VisibleProperty, value); }
+        public static readonly DependencyProperty DisplayNameProperty = DependencyProperty.Register(nameof(DisplayName), typeof(string), typeof(Series), new PropertyMetadata(default(string)));
+        public string DisplayName { get => (string)GetValue(DisplayNameProperty); set => SetValue(DisplayNameProperty, value); }
+        public static readonly DependencyProperty ArgumentDataMemberProperty = DependencyProperty.Register(nameof(ArgumentDataMember), typeof(string), typeof(Series), new PropertyMetadata(default(string)));
+        public string ArgumentDataMember { get => (string)GetValue(ArgumentDataMemberProperty); set => SetValue(ArgumentDataMemberProperty, value); }
+        public static readonly DependencyProperty ValueDataMemberProperty = DependencyProperty.Register(nameof(ValueDataMember), typeof(string), typeof(Series), new PropertyMetadata(default(string)));
+        public string ValueDataMember { get => (string)GetValue(ValueDataMemberProperty); set => SetValue(ValueDataMemberProperty, value); }
+        public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(nameof(DataSource), typeof(object), typeof(Series), new PropertyMetadata(default(object)));
+        public object DataSource { get => (object)GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
+        public ObservableCollection<SeriesPoint> Points { get; } = new ObservableCollection<SeriesPoint>();
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for DevExpress DocumentGroup: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Docking
+{
+    public class DocumentGroup : LayoutGroup
+    {
+        public static readonly DependencyProperty ClosePageButtonShowModeProperty = DependencyProperty.Register(nameof(ClosePageButtonShowMode), typeof(ClosePageButtonShowMode), typeof(DocumentGroup), new PropertyMetadata(default(ClosePageButtonShowMode)));
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get => (ClosePageButtonShowMode)GetValue(ClosePageButtonShowModeProperty); set => SetValue(ClosePageButtonShowModeProperty, value); }
+        public static readonly DependencyProperty DestroyOnClosingChildrenProperty = DependencyProperty.Register(nameof(DestroyOnClosingChildren), typeof(bool), typeof(DocumentGroup), new PropertyMetadata(true));
+        public bool DestroyOnClosingChildren { get => (bool)GetValue(DestroyOnClosingChildrenProperty); set => SetValue(DestroyOnClosingChildrenProperty, value); }
+        public static readonly DependencyProperty ItemHeaderTemplateProperty = DependencyProperty.Register(nameof(ItemHeaderTemplate), typeof(DataTemplate), typeof(DocumentGroup), new PropertyMetadata(default(DataTemplate)));
+        public DataTemplate ItemHeaderTemplate { get => (DataTemplate)GetValue(ItemHeaderTemplateProperty); set => SetValue(ItemHeaderTemplateProperty, value); }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for DevExpress BackstageViewControl: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Ribbon
+{
+    [ContentProperty("Items")]
+    public class BackstageViewControl : Control
+    {
+        public ObservableCollection<BackstageItemBase> Items { get; } = new ObservableCollection<BackstageItemBase>();
+        public static readonly DependencyProperty SelectedTabProperty = DependencyProperty.Register(nameof(SelectedTab), typeof(BackstageTabItem), typeof(BackstageViewControl), new PropertyMetadata(default(BackstageTabItem)));
+        public BackstageTabItem SelectedTab { get => (BackstageTabItem)GetValue(SelectedTabProperty); set => SetValue(SelectedTabProperty, value); }
+        public static readonly DependencyProperty SelectedTabIndexProperty = DependencyProperty.Register(nameof(SelectedTabIndex), typeof(int), typeof(BackstageViewControl), new PropertyMetadata(default(int)));
+        public int SelectedTabIndex { get => (int)GetValue(SelectedTabIndexProperty); set => SetValue(SelectedTabIndexProperty, value); }
+        public static readonly DependencyProperty IsOpenProperty = DependencyProperty.Register(nameof(IsOpen), typeof(bool), typeof(BackstageViewControl), new PropertyMetadata(default(bool)));
+        public bool IsOpen { get => (bool)GetValue(IsOpenProperty); set => SetValue(IsOpenProperty, value); }
+        public event RibbonPropertyChangedEventHandler SelectedTabChanged;
+    }
+}

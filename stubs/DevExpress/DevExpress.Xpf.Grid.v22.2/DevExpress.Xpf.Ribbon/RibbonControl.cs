@@ -1,0 +1,46 @@
+// Stand-in for DevExpress RibbonControl: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Xpf.Bars;
+
+namespace DevExpress.Xpf.Ribbon
+{
+    [ContentProperty("Categories")]
+    public class RibbonControl : Control
+    {
+        public ObservableCollection<RibbonPageCategoryBase> Categories { get; } = new ObservableCollection<RibbonPageCategoryBase>();
+        public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
+        public ObservableCollection<object> RibbonCategories { get; } = new ObservableCollection<object>();
+        public static readonly DependencyProperty GlyphSizeProperty = DependencyProperty.Register(nameof(GlyphSize), typeof(GlyphSize), typeof(RibbonControl), new PropertyMetadata(default(GlyphSize)));
+        public GlyphSize GlyphSize { get => (GlyphSize)GetValue(GlyphSizeProperty); set => SetValue(GlyphSizeProperty, value); }
+        public static readonly DependencyProperty RibbonStyleProperty = DependencyProperty.Register(nameof(RibbonStyle), typeof(RibbonStyle), typeof(RibbonControl), new PropertyMetadata(default(RibbonStyle)));
+        public RibbonStyle RibbonStyle { get => (RibbonStyle)GetValue(RibbonStyleProperty); set => SetValue(RibbonStyleProperty, value); }
+        public static readonly DependencyProperty ShowApplicationButtonProperty = DependencyProperty.Register(nameof(ShowApplicationButton), typeof(bool), typeof(RibbonControl), new PropertyMetadata(true));
+        public bool ShowApplicationButton { get => (bool)GetValue(ShowApplicationButtonProperty); set => SetValue(ShowApplicationButtonProperty, value); }
+        public static readonly DependencyProperty PageCategoryAlignmentProperty = DependencyProperty.Register(nameof(PageCategoryAlignment), typeof(object), typeof(RibbonControl), new PropertyMetadata(default(object)));
+        public object PageCategoryAlignment { get => (object)GetValue(PageCategoryAlignmentProperty); set => SetValue(PageCategoryAlignmentProperty, value); }
+        public static readonly DependencyProperty SelectedPageProperty = DependencyProperty.Register(nameof(SelectedPage), typeof(RibbonPage), typeof(RibbonControl), new PropertyMetadata(default(RibbonPage)));
+        public RibbonPage SelectedPage { get => (RibbonPage)GetValue(SelectedPageProperty); set => SetValue(SelectedPageProperty, value); }
+        public static readonly DependencyProperty ToolbarShowModeProperty = DependencyProperty.Register(nameof(ToolbarShowMode), typeof(RibbonQuickAccessToolbarShowMode), typeof(RibbonControl), new PropertyMetadata(default(RibbonQuickAccessToolbarShowMode)));
+        public RibbonQuickAccessToolbarShowMode ToolbarShowMode { get => (RibbonQuickAccessToolbarShowMode)GetValue(ToolbarShowModeProperty); set => SetValue(ToolbarShowModeProperty, value); }
+        public static readonly DependencyProperty IsMinimizedProperty = DependencyProperty.Register(nameof(IsMinimized), typeof(bool), typeof(RibbonControl), new PropertyMetadata(default(bool)));
+        public bool IsMinimized { get => (bool)GetValue(IsMinimizedProperty); set => SetValue(IsMinimizedProperty, value); }
+        public static readonly DependencyProperty IsToolbarItemProperty = DependencyProperty.RegisterAttached("IsToolbarItem", typeof(bool), typeof(RibbonControl), new PropertyMetadata(default(bool)));
+        public static bool GetIsToolbarItem(DependencyObject element) => (bool)element.GetValue(IsToolbarItemProperty);
+        public static void SetIsToolbarItem(DependencyObject element, bool value) => element.SetValue(IsToolbarItemProperty, value);
+        public event RibbonPopupMenuShowingEventHandler RibbonPopupMenuShowing;
+        public event ToolbarCustomizationMenuShowingEventHandler ToolbarCustomizationMenuShowing;
+        public event RibbonPropertyChangedEventHandler SelectedPageChanged;
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for DevExpress SchedulerControl: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Xpf.Bars;
+
+namespace DevExpress.Xpf.Scheduling
+{
+    [ContentProperty("Views")]
+    public class SchedulerControl : Control
+    {
+        public ObservableCollection<ViewBase> Views { get; } = new ObservableCollection<ViewBase>();
+        public static readonly DependencyProperty ActiveViewProperty = DependencyProperty.Register(nameof(ActiveView), typeof(ViewBase), typeof(SchedulerControl), new PropertyMetadata(default(ViewBase)));
+        public ViewBase ActiveView { get => (ViewBase)GetValue(ActiveViewProperty); set => SetValue(ActiveViewProperty, value); }
+        public static readonly DependencyProperty StartProperty = DependencyProperty.Register(nameof(Start), typeof(DateTime), typeof(SchedulerControl), new PropertyMetadata(default(DateTime)));
+        public DateTime Start { get => (DateTime)GetValue(StartProperty); set => SetValue(StartProperty, value); }
+        public event FilterAppointmentEventHandler FilterAppointment;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public void RefreshData() { }
+    }
+}
