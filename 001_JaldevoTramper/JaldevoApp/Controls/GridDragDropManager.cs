@@ -1,5 +1,3 @@
-using System.Windows;
-
 namespace Jaldevo.App.Controls
 {
     /// <summary>
@@ -7,6 +5,5 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class GridDragDropManager : DevExpress.Xpf.Grid.DragDrop.GridDragDropManager
     {
-        protected override Freezable CreateInstanceCore() => new GridDragDropManager();
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using DevExpress.Xpf.Grid;
 
 namespace Jaldevo.App.Controls
 {
@@ -61,6 +62,23 @@ namespace Jaldevo.App.Controls
         }
 
         public int RowIndex => RowHandle;
+
+        /// <summary>
+        /// The row data of the grid cell that holds the buttons.
+        /// </summary>
+        public RowData RowData => (DataContext as GridColumnData)?.RowData;
+
+        /// <summary>
+        /// The item of the row.
+        /// </summary>
+        public object Row => RowData?.Row;
+
+        /// <summary>
+        /// The view of the grid that holds the buttons.
+        /// </summary>
+        public DataViewBase View => RowData?.View;
+
+        public object GetRow() => Row;
 
         private void OnAddClick()
         {

@@ -1,4 +1,3 @@
-using System.Windows;
 using System.Windows.Input;
 
 namespace Jaldevo.App.Controls
@@ -12,7 +11,5 @@ namespace Jaldevo.App.Controls
         /// True when the drop copies rather than moves: the control key is held.
         /// </summary>
         public bool IsCopy => (Keyboard.Modifiers & ModifierKeys.Control) != 0;
-
-        protected override Freezable CreateInstanceCore() => new TreeListDragDropManager();
     }
 }

@@ -43,5 +43,19 @@ namespace Jaldevo.App.Controls
         public DateTime? DateTimeValue => EditValue as DateTime?;
 
         public bool IsValueValid() => EditValue == null || EditValue is DateTime;
+
+        /// <summary>
+        /// Prepares extra handling of the date popup; this editor's popup needs none.
+        /// </summary>
+        public void SetupPopupExtension()
+        {
+        }
+
+        /// <summary>
+        /// Releases what <see cref="SetupPopupExtension" /> prepared; there is nothing to release.
+        /// </summary>
+        public void ReleasePopupExtension()
+        {
+        }
     }
 }
