@@ -11,6 +11,9 @@ namespace Jaldevo.App.Controls
         public static readonly DependencyProperty IsFloatValueProperty = DependencyProperty.Register(
             nameof(IsFloatValue), typeof(bool), typeof(GeneralSpinEdit), new PropertyMetadata(true));
 
+        public static readonly DependencyProperty DecimalPlacesProperty = DependencyProperty.Register(
+            nameof(DecimalPlaces), typeof(int), typeof(GeneralSpinEdit), new PropertyMetadata(0));
+
         public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register(
             nameof(Maximum), typeof(decimal?), typeof(GeneralSpinEdit), new PropertyMetadata(null));
 
@@ -24,6 +27,15 @@ namespace Jaldevo.App.Controls
         {
             get => (bool)GetValue(IsFloatValueProperty);
             set => SetValue(IsFloatValueProperty, value);
+        }
+
+        /// <summary>
+        /// The number of decimal places of a float value.
+        /// </summary>
+        public int DecimalPlaces
+        {
+            get => (int)GetValue(DecimalPlacesProperty);
+            set => SetValue(DecimalPlacesProperty, value);
         }
 
         public decimal? Maximum

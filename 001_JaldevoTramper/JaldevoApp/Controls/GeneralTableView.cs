@@ -14,6 +14,10 @@ namespace Jaldevo.App.Controls
         public static readonly DependencyProperty SortImageProperty = DependencyProperty.RegisterAttached(
             "SortImage", typeof(ImageSource), typeof(GeneralTableView), new PropertyMetadata(null));
 
+        public static readonly DependencyProperty DataViewStyleProperty = DependencyProperty.Register(
+            nameof(DataViewStyle), typeof(Style), typeof(GeneralTableView),
+            new PropertyMetadata(null, (d, e) => ((GeneralTableView)d).Style = (Style)e.NewValue));
+
         public GeneralTableView()
         {
             GotFocus += (sender, e) => WhenGotFocus?.Invoke(sender, e);
@@ -32,6 +36,15 @@ namespace Jaldevo.App.Controls
         public event CellValueChangedEventHandler WhenCellValueChanging;
 
         public event RowEventHandler WhenRowUpdated;
+
+        /// <summary>
+        /// The style of the view.
+        /// </summary>
+        public Style DataViewStyle
+        {
+            get => (Style)GetValue(DataViewStyleProperty);
+            set => SetValue(DataViewStyleProperty, value);
+        }
 
         /// <summary>
         /// The header image of a column sorted in ascending order.

@@ -11,6 +11,9 @@ namespace Jaldevo.App.Controls
         public static readonly DependencyProperty IsEnterKeyEnabledProperty = DependencyProperty.Register(
             nameof(IsEnterKeyEnabled), typeof(bool), typeof(GeneralTextEdit), new PropertyMetadata(false));
 
+        public static readonly DependencyProperty UpdateValueSourceImmediatelyProperty = DependencyProperty.Register(
+            nameof(UpdateValueSourceImmediately), typeof(bool), typeof(GeneralTextEdit), new PropertyMetadata(true));
+
         /// <summary>
         /// The font size of the application's text editors.
         /// </summary>
@@ -20,6 +23,15 @@ namespace Jaldevo.App.Controls
         {
             get => (bool)GetValue(IsEnterKeyEnabledProperty);
             set => SetValue(IsEnterKeyEnabledProperty, value);
+        }
+
+        /// <summary>
+        /// False when the bound source is updated only when the editor loses focus.
+        /// </summary>
+        public bool UpdateValueSourceImmediately
+        {
+            get => (bool)GetValue(UpdateValueSourceImmediatelyProperty);
+            set => SetValue(UpdateValueSourceImmediatelyProperty, value);
         }
 
         public string GetText() => EditValue as string;
