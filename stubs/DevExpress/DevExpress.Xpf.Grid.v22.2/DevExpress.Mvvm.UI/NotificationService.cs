@@ -12,11 +12,22 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
+using System.Threading.Tasks;
+using DevExpress.Mvvm;
 
 namespace DevExpress.Mvvm.UI
 {
     public class NotificationService : ServiceBase
     {
+        public INotification CreateCustomNotification(object viewModel) => new CustomNotification(viewModel);
+        public INotification CreatePredefinedNotification(string text1, string text2, string text3, ImageSource image = null) => new CustomNotification(text1);
+        private sealed class CustomNotification : INotification
+        {
+            public CustomNotification(object content) { Content = content; }
+            public object Content { get; }
+            public Task<NotificationResult> ShowAsync() => Task.FromResult(NotificationResult.Dismissed);
+            public void Hide() { }
+        }
         public static readonly DependencyProperty UseWin8NotificationsIfAvailableProperty = DependencyProperty.Register(nameof(UseWin8NotificationsIfAvailable), typeof(bool), typeof(NotificationService), new PropertyMetadata(true));
         public bool UseWin8NotificationsIfAvailable { get => (bool)GetValue(UseWin8NotificationsIfAvailableProperty); set => SetValue(UseWin8NotificationsIfAvailableProperty, value); }
         public static readonly DependencyProperty PredefinedNotificationDurationProperty = DependencyProperty.Register(nameof(PredefinedNotificationDuration), typeof(PredefinedNotificationDuration), typeof(NotificationService), new PropertyMetadata(default(PredefinedNotificationDuration)));

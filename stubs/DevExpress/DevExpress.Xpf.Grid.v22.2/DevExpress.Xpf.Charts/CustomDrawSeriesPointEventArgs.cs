@@ -21,5 +21,6 @@ namespace DevExpress.Xpf.Charts
         public SeriesPoint SeriesPoint { get; set; }
         public string LabelText { get; set; }
         public string LegendText { get; set; }
+        public DrawOptions DrawOptions { get; set; }
     }
 }

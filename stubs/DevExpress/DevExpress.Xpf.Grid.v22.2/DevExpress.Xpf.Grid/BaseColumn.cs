@@ -18,6 +18,8 @@ namespace DevExpress.Xpf.Grid
 {
     public class BaseColumn : FrameworkContentElement
     {
+        public static readonly DependencyProperty ActualHeaderWidthProperty = DependencyProperty.Register(nameof(ActualHeaderWidth), typeof(double), typeof(BaseColumn), new PropertyMetadata(default(double)));
+        public double ActualHeaderWidth { get => (double)GetValue(ActualHeaderWidthProperty); set => SetValue(ActualHeaderWidthProperty, value); }
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(BaseColumn), new PropertyMetadata(default(object)));
         public object Header { get => (object)GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
         public static readonly DependencyProperty HeaderTemplateProperty = DependencyProperty.Register(nameof(HeaderTemplate), typeof(DataTemplate), typeof(BaseColumn), new PropertyMetadata(default(DataTemplate)));

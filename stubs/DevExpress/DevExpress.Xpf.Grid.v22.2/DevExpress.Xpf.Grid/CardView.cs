@@ -17,5 +17,10 @@ namespace DevExpress.Xpf.Grid
 {
     public class CardView : GridViewBase
     {
+        public void ExpandAllCards() { }
+        public void CollapseAllCards() { }
+        public void ExpandCard(int rowHandle) { }
+        public void CollapseCard(int rowHandle) { }
+        public bool IsCardExpanded(int rowHandle) => true;
     }
 }

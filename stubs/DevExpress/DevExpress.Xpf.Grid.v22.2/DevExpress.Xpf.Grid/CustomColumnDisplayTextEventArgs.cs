@@ -22,6 +22,7 @@ namespace DevExpress.Xpf.Grid
         public string DisplayText { get; set; }
         public int RowHandle { get; set; }
         public int ListSourceIndex { get; set; }
+        public int ListSourceRowIndex { get; set; }
         public object Row { get; set; }
         public bool ShowAsNullText { get; set; }
         public DataViewBase Source { get; set; }

@@ -18,6 +18,17 @@ namespace DevExpress.Xpf.Grid
 {
     public class DataControlBase : Control
     {
+        public IList VisibleItems { get; } = new List<object>();
+        public object GetRowByListIndex(int listSourceRowIndex) => null;
+        public int FindRowByValue(string fieldName, object value) => InvalidRowHandle;
+        public object GetFocusedRowCellValue(string fieldName) => null;
+        public void UpdateTotalSummary() { }
+        public void SaveLayoutToXml(string path) { }
+        public void SaveLayoutToXml(System.IO.Stream stream) { }
+        public void RestoreLayoutFromXml(string path) { }
+        public void RestoreLayoutFromXml(System.IO.Stream stream) { }
+        public void SaveLayoutToStream(System.IO.Stream stream) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = -2147483647;
         public const int AutoFilterRowHandle = -2147483646;

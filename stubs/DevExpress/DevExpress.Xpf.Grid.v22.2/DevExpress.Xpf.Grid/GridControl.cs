@@ -20,6 +20,7 @@ namespace DevExpress.Xpf.Grid
     [ContentProperty("Columns")]
     public class GridControl : DataControlBase
     {
+        public int GroupCount { get; set; }
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public GridControlBandCollection Bands { get; } = new GridControlBandCollection();
         public GridSummaryItemCollection TotalSummary { get; } = new GridSummaryItemCollection();

@@ -19,6 +19,10 @@ namespace DevExpress.Xpf.Scheduling
     [ContentProperty("Views")]
     public class SchedulerControl : Control
     {
+        public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(nameof(DataSource), typeof(DataSource), typeof(SchedulerControl), new PropertyMetadata(default(DataSource)));
+        public DataSource DataSource { get => (DataSource)GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
+        public static readonly DependencyProperty FirstDayOfWeekProperty = DependencyProperty.Register(nameof(FirstDayOfWeek), typeof(DayOfWeek), typeof(SchedulerControl), new PropertyMetadata(default(DayOfWeek)));
+        public DayOfWeek FirstDayOfWeek { get => (DayOfWeek)GetValue(FirstDayOfWeekProperty); set => SetValue(FirstDayOfWeekProperty, value); }
         public ObservableCollection<ViewBase> Views { get; } = new ObservableCollection<ViewBase>();
         public static readonly DependencyProperty ActiveViewProperty = DependencyProperty.Register(nameof(ActiveView), typeof(ViewBase), typeof(SchedulerControl), new PropertyMetadata(default(ViewBase)));
         public ViewBase ActiveView { get => (ViewBase)GetValue(ActiveViewProperty); set => SetValue(ActiveViewProperty, value); }

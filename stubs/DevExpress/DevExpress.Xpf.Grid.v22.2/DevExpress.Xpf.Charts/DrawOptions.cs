@@ -1,0 +1,23 @@
+// Stand-in for DevExpress DrawOptions: holds values and raises events only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace DevExpress.Xpf.Charts
+{
+    public class DrawOptions : ChartDependencyObject
+    {
+        public static readonly DependencyProperty ColorProperty = DependencyProperty.Register(nameof(Color), typeof(Color), typeof(DrawOptions), new PropertyMetadata(default(Color)));
+        public Color Color { get => (Color)GetValue(ColorProperty); set => SetValue(ColorProperty, value); }
+    }
+}
