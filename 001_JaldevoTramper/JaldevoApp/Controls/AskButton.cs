@@ -48,8 +48,8 @@ namespace Jaldevo.App.Controls
 
             Window owner = Window.GetWindow(button);
             MessageBoxResult result = owner == null
-                ? MessageBox.Show(args.Question, string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question)
-                : MessageBox.Show(owner, args.Question, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question);
+                ? System.Windows.MessageBox.Show(args.Question, string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question)
+                : System.Windows.MessageBox.Show(owner, args.Question, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question);
             return result == MessageBoxResult.Yes;
         }
     }

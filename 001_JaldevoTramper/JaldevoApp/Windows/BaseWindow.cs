@@ -119,27 +119,27 @@ namespace Jaldevo.App.Windows
         public void RemoveFromOpenWindows() => openWindows.Remove(this);
 
         public void ShowMessage(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
 
         public void ShowErrorMessage(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
 
         public void ShowErrorMessage(Exception exception) => ShowErrorMessage(exception.Message);
 
         public void ShowWarning(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Warning);
 
         /// <summary>
         /// Asks a yes/no question; true for yes.
         /// </summary>
         public bool ShowQuestion(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
 
         public static void ShowWarning(Window owner, string message) =>
-            MessageBox.Show(owner, message, owner.Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.OK, MessageBoxImage.Warning);
 
         public static bool ShowQuestion(Window owner, string message) =>
-            MessageBox.Show(owner, message, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
 
         protected override void OnSourceInitialized(EventArgs e)
         {
