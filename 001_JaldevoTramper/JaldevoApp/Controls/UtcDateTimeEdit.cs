@@ -1,0 +1,61 @@
+using System;
+using System.Windows;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// A date and time editor that can show its value with a UTC offset.
+    /// </summary>
+    public class UtcDateTimeEdit : DevExpress.Xpf.Editors.DateEdit
+    {
+        public static readonly DependencyProperty DisplayUtcOffsetProperty = DependencyProperty.Register(
+            nameof(DisplayUtcOffset), typeof(double?), typeof(UtcDateTimeEdit), new PropertyMetadata(null));
+
+        public static readonly DependencyProperty UtcModeProperty = DependencyProperty.Register(
+            nameof(UtcMode), typeof(bool), typeof(UtcDateTimeEdit), new PropertyMetadata(false));
+
+        static UtcDateTimeEdit()
+        {
+            EditValueProperty.OverrideMetadata(typeof(UtcDateTimeEdit), new PropertyMetadata(null,
+                (d, e) => ((UtcDateTimeEdit)d).DateTimeChange?.Invoke(d, new DateTimeChangeEventArgs(e.OldValue as DateTime?, e.NewValue as DateTime?))));
+        }
+
+        /// <summary>
+        /// Raised when the edited date and time changes.
+        /// </summary>
+        public event DateTimeChangeEventHandler DateTimeChange;
+
+        /// <summary>
+        /// The UTC offset, in hours, that the value is shown with.
+        /// </summary>
+        public double? DisplayUtcOffset
+        {
+            get => (double?)GetValue(DisplayUtcOffsetProperty);
+            set => SetValue(DisplayUtcOffsetProperty, value);
+        }
+
+        public bool UtcMode
+        {
+            get => (bool)GetValue(UtcModeProperty);
+            set => SetValue(UtcModeProperty, value);
+        }
+
+        public DateTime? DateTimeValue => EditValue as DateTime?;
+
+        public bool IsValueValid() => EditValue == null || EditValue is DateTime;
+
+        /// <summary>
+        /// Prepares extra handling of the date popup; this editor's popup needs none.
+        /// </summary>
+        public void SetupPopupExtension()
+        {
+        }
+
+        /// <summary>
+        /// Releases what <see cref="SetupPopupExtension" /> prepared; there is nothing to release.
+        /// </summary>
+        public void ReleasePopupExtension()
+        {
+        }
+    }
+}

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Media;
+
+namespace Jaldevo.App.Windows
+{
+    /// <summary>
+    /// Base class of the application's windows: keeps the list of open windows, places the window
+    /// from a <see cref="Windows.WindowPosition" /> and raises <see cref="Shown" /> once it is first rendered.
+    /// </summary>
+    public class BaseWindow : Window
+    {
+        private static readonly List<BaseWindow> openWindows = new List<BaseWindow>();
+
+        public static readonly DependencyProperty WindowResizeModeProperty = DependencyProperty.Register(
+            nameof(WindowResizeMode), typeof(ResizeMode), typeof(BaseWindow),
+            new PropertyMetadata(ResizeMode.CanResize, (d, e) => ((Window)d).ResizeMode = (ResizeMode)e.NewValue));
+
+        public static readonly DependencyProperty IsExecutingProperty = DependencyProperty.RegisterAttached(
+            "IsExecuting", typeof(bool), typeof(BaseWindow), new PropertyMetadata(false));
+
+        private ClientService clientService;
+        private bool isShown;
+        private bool isLocked;
+
+        public BaseWindow()
+        {
+        }
+
+        public BaseWindow(WindowPosition windowPosition)
+        {
+            InitializeWindow(windowPosition, this);
+        }
+
+        /// <summary>
+        /// Raised once, when the window's content is first rendered.
+        /// </summary>
+        public event EventHandler Shown;
+
+        /// <summary>
+        /// Raised when <see cref="IsLocked" /> changes.
+        /// </summary>
+        public event EventHandler LockedChanged;
+
+        /// <summary>
+        /// The windows that are shown and not closed yet, in the order they were shown.
+        /// </summary>
+        public static IReadOnlyList<BaseWindow> OpenWindows => openWindows.AsReadOnly();
+
+        public ResizeMode WindowResizeMode
+        {
+            get => (ResizeMode)GetValue(WindowResizeModeProperty);
+            set => SetValue(WindowResizeModeProperty, value);
+        }
+
+        public WindowPosition WindowPosition { get; private set; }
+
+        public bool IsClosed { get; set; }
+
+        public bool IsLocked
+        {
+            get => isLocked;
+            set
+            {
+                if (isLocked != value)
+                {
+                    isLocked = value;
+                    LockedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public static bool IsExecuting(DependencyObject window) => (bool)window.GetValue(IsExecutingProperty);
+
+        public static void SetExecuting(DependencyObject window, bool value) => window.SetValue(IsExecutingProperty, value);
+
+        /// <summary>
+        /// A position for a window that this window owns.
+        /// </summary>
+        public WindowPosition GetWindowPosition(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
+
+        public WindowPosition GetWindowPosition() => GetWindowPosition(WindowStartupLocation.CenterOwner);
+
+        /// <summary>
+        /// A position at <paramref name="point" />, given in this window's coordinates.
+        /// </summary>
+        public WindowPosition GetWindowPosition(Point point, WindowPositionType positionType = WindowPositionType.Default) =>
+            new WindowPosition(this, PointToScreen(point), positionType);
+
+        /// <summary>
+        /// A position at the point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" />.
+        /// </summary>
+        public WindowPosition GetWindowPosition(Visual visual, double x, double y, WindowPositionType positionType = WindowPositionType.Default) =>
+            new WindowPosition(this, visual.PointToScreen(new Point(x, y)), positionType);
+
+        public WindowPosition CreateWindowPosition() => GetWindowPosition();
+
+        public WindowPosition CreateWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
+
+        public WindowPosition SetWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
+
+        public void SetWindowPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void SetWindowPosition(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        public static WindowPosition GetStartupLocation(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
+
+        public void SetDialogResult(bool? dialogResult) => DialogResult = dialogResult;
+
+        protected void InitializeWindow(WindowPosition windowPosition, Window window)
+        {
+            WindowPosition = windowPosition;
+            windowPosition?.SetWindow(window);
+        }
+
+        public ClientService GetClientService() => clientService ??= new ClientService();
+
+        public void RemoveFromOpenWindows() => openWindows.Remove(this);
+
+        public void ShowMessage(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
+
+        public void ShowErrorMessage(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+
+        public void ShowErrorMessage(Exception exception) => ShowErrorMessage(exception.Message);
+
+        public void ShowWarning(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        /// <summary>
+        /// Asks a yes/no question; true for yes.
+        /// </summary>
+        public bool ShowQuestion(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+
+        public static void ShowWarning(Window owner, string message) =>
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        public static bool ShowQuestion(Window owner, string message) =>
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+
+        protected override void OnSourceInitialized(EventArgs e)
+        {
+            base.OnSourceInitialized(e);
+            if (openWindows.Contains(this) == false)
+            {
+                openWindows.Add(this);
+            }
+        }
+
+        protected override void OnContentRendered(EventArgs e)
+        {
+            base.OnContentRendered(e);
+            if (isShown == false)
+            {
+                isShown = true;
+                Shown?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            IsClosed = true;
+            RemoveFromOpenWindows();
+            base.OnClosed(e);
+        }
+
+        private static string Format(string format, object[] args) =>
+            args == null || args.Length == 0 ? format : string.Format(format, args);
+    }
+}

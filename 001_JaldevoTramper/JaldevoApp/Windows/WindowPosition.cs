@@ -1,0 +1,54 @@
+using System.Windows;
+
+namespace Jaldevo.App.Windows
+{
+    /// <summary>
+    /// Where a new window opens: its owner and either its startup location or a point on the screen.
+    /// </summary>
+    public class WindowPosition
+    {
+        public WindowPosition(Window owner, WindowStartupLocation startupLocation)
+        {
+            Owner = owner;
+            StartupLocation = startupLocation;
+        }
+
+        public WindowPosition(Window owner, Point screenPoint, WindowPositionType positionType)
+            : this(owner, WindowStartupLocation.Manual)
+        {
+            ScreenPoint = screenPoint;
+            PositionType = positionType;
+        }
+
+        public Window Owner { get; }
+
+        public WindowStartupLocation StartupLocation { get; }
+
+        /// <summary>
+        /// The point on the screen the window is placed at, for <see cref="WindowStartupLocation.Manual" />.
+        /// </summary>
+        public Point? ScreenPoint { get; }
+
+        public WindowPositionType PositionType { get; }
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void SetWindow(Window window)
+        {
+            if (Owner != null && Owner != window && Owner.IsLoaded)
+            {
+                window.Owner = Owner;
+            }
+
+            window.WindowStartupLocation = Owner == null && StartupLocation == WindowStartupLocation.CenterOwner
+                ? WindowStartupLocation.CenterScreen
+                : StartupLocation;
+            if (ScreenPoint is Point point)
+            {
+                window.Left = point.X;
+                window.Top = point.Y;
+            }
+        }
+    }
+}
