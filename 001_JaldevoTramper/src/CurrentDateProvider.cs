@@ -1,0 +1,9 @@
+using System;
+
+public static class CurrentDateProvider
+{
+    public static DateTime Now()
+    {
+        return DateTime.Now;
+    }
+}

@@ -1,0 +1,7 @@
+public static class StringFormatter2
+{
+    public static string Format(string first, string second)
+    {
+        return string.Concat(first, second);
+    }
+}

@@ -1,0 +1,7 @@
+public static class TypeKeyNamer
+{
+    public static string Name(KeyTypeTwo value)
+    {
+        return value.GetType().Name;
+    }
+}

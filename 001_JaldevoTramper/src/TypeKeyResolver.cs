@@ -1,0 +1,7 @@
+public static class TypeKeyResolver
+{
+    public static string Resolve(KeyTypeOne value)
+    {
+        return value.GetType().Name;
+    }
+}
