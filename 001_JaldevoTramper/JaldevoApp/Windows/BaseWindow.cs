@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using System.Windows.Media;
 
 namespace Jaldevo.App.Windows
 {
@@ -16,8 +17,12 @@ namespace Jaldevo.App.Windows
             nameof(WindowResizeMode), typeof(ResizeMode), typeof(BaseWindow),
             new PropertyMetadata(ResizeMode.CanResize, (d, e) => ((Window)d).ResizeMode = (ResizeMode)e.NewValue));
 
+        public static readonly DependencyProperty IsExecutingProperty = DependencyProperty.RegisterAttached(
+            "IsExecuting", typeof(bool), typeof(BaseWindow), new PropertyMetadata(false));
+
         private ClientService clientService;
         private bool isShown;
+        private bool isLocked;
 
         public BaseWindow()
         {
@@ -34,6 +39,11 @@ namespace Jaldevo.App.Windows
         public event EventHandler Shown;
 
         /// <summary>
+        /// Raised when <see cref="IsLocked" /> changes.
+        /// </summary>
+        public event EventHandler LockedChanged;
+
+        /// <summary>
         /// The windows that are shown and not closed yet, in the order they were shown.
         /// </summary>
         public static IReadOnlyList<BaseWindow> OpenWindows => openWindows.AsReadOnly();
@@ -46,7 +56,57 @@ namespace Jaldevo.App.Windows
 
         public WindowPosition WindowPosition { get; private set; }
 
-        public bool IsClosed { get; protected set; }
+        public bool IsClosed { get; set; }
+
+        public bool IsLocked
+        {
+            get => isLocked;
+            set
+            {
+                if (isLocked != value)
+                {
+                    isLocked = value;
+                    LockedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public static bool IsExecuting(DependencyObject window) => (bool)window.GetValue(IsExecutingProperty);
+
+        public static void SetExecuting(DependencyObject window, bool value) => window.SetValue(IsExecutingProperty, value);
+
+        /// <summary>
+        /// A position for a window that this window owns.
+        /// </summary>
+        public WindowPosition GetWindowPosition(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
+
+        public WindowPosition GetWindowPosition() => GetWindowPosition(WindowStartupLocation.CenterOwner);
+
+        /// <summary>
+        /// A position at <paramref name="point" />, given in this window's coordinates.
+        /// </summary>
+        public WindowPosition GetWindowPosition(Point point, WindowPositionType positionType = WindowPositionType.Default) =>
+            new WindowPosition(this, PointToScreen(point), positionType);
+
+        /// <summary>
+        /// A position at the point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" />.
+        /// </summary>
+        public WindowPosition GetWindowPosition(Visual visual, double x, double y, WindowPositionType positionType = WindowPositionType.Default) =>
+            new WindowPosition(this, visual.PointToScreen(new Point(x, y)), positionType);
+
+        public WindowPosition CreateWindowPosition() => GetWindowPosition();
+
+        public WindowPosition CreateWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
+
+        public WindowPosition SetWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
+
+        public void SetWindowPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void SetWindowPosition(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        public static WindowPosition GetStartupLocation(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
+
+        public void SetDialogResult(bool? dialogResult) => DialogResult = dialogResult;
 
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {
@@ -59,12 +119,27 @@ namespace Jaldevo.App.Windows
         public void RemoveFromOpenWindows() => openWindows.Remove(this);
 
         public void ShowMessage(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
 
         public void ShowErrorMessage(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
 
         public void ShowErrorMessage(Exception exception) => ShowErrorMessage(exception.Message);
+
+        public void ShowWarning(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        /// <summary>
+        /// Asks a yes/no question; true for yes.
+        /// </summary>
+        public bool ShowQuestion(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+
+        public static void ShowWarning(Window owner, string message) =>
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        public static bool ShowQuestion(Window owner, string message) =>
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
 
         protected override void OnSourceInitialized(EventArgs e)
         {

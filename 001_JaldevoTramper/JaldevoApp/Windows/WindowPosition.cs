@@ -3,7 +3,7 @@ using System.Windows;
 namespace Jaldevo.App.Windows
 {
     /// <summary>
-    /// Where a new window opens: its owner and its startup location.
+    /// Where a new window opens: its owner and either its startup location or a point on the screen.
     /// </summary>
     public class WindowPosition
     {
@@ -13,12 +13,26 @@ namespace Jaldevo.App.Windows
             StartupLocation = startupLocation;
         }
 
+        public WindowPosition(Window owner, Point screenPoint, WindowPositionType positionType)
+            : this(owner, WindowStartupLocation.Manual)
+        {
+            ScreenPoint = screenPoint;
+            PositionType = positionType;
+        }
+
         public Window Owner { get; }
 
         public WindowStartupLocation StartupLocation { get; }
 
         /// <summary>
-        /// Gives <paramref name="window" /> this owner and startup location.
+        /// The point on the screen the window is placed at, for <see cref="WindowStartupLocation.Manual" />.
+        /// </summary>
+        public Point? ScreenPoint { get; }
+
+        public WindowPositionType PositionType { get; }
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void SetWindow(Window window)
         {
@@ -30,6 +44,11 @@ namespace Jaldevo.App.Windows
             window.WindowStartupLocation = Owner == null && StartupLocation == WindowStartupLocation.CenterOwner
                 ? WindowStartupLocation.CenterScreen
                 : StartupLocation;
+            if (ScreenPoint is Point point)
+            {
+                window.Left = point.X;
+                window.Top = point.Y;
+            }
         }
     }
 }
