@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.ViewModel
+{
+    public enum TwoFactorAuthenticationPhase
+    {
+        SendCode,
+        VerifyCode
+    }
+}
