@@ -33,6 +33,35 @@ public partial class App
 	private readonly bool _isPartner;
 	private readonly TisMode _tisMode;
 	private readonly bool _isPortalMode;
+	private string? _option1;
+	private string? _option2;
+	private string? _option3;
+	private string? _option4;
+	private string? _option5;
+	private string? _option6;
+	private string? _option7;
+	private string? _option8;
+
+	public App()
+	{
+		_productName = ProductNameProvider.Get();
+		_vendor = System.Windows.Forms.Application.CompanyName;
+		_isTramper = true;
+		_isVs = false;
+		_isPartner = false;
+		_tisMode = TisMode.None;
+		_isPortalMode = true;
+	}
+
+	private void App_Startup(object sender, StartupEventArgs e)
+	{
+		InitializeLog();
+		InitializeLib();
+		ShowAttributes(e.Args);
+		StartSignInWindow();
+		StartOther();
+		MainWindow = FileDialogPathProvider.Get();
+	}
 
 	private void ShowAttributes(string[] args)
 	{

@@ -1,0 +1,24 @@
+namespace Jaldevo.App.Data
+{
+    /// <summary>
+    /// The outcome of a call: its data, or the error message that tells why it failed.
+    /// </summary>
+    public class Result<T>
+    {
+        private readonly T data;
+
+        public Result(T data)
+        {
+            this.data = data;
+        }
+
+        public Result(string errorMessage)
+        {
+            ErrorMessage = errorMessage;
+        }
+
+        public string ErrorMessage { get; }
+
+        public T GetData() => data;
+    }
+}

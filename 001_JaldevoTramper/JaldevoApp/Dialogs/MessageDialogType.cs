@@ -1,0 +1,9 @@
+namespace Jaldevo.App.Dialogs;
+
+public enum MessageDialogType
+{
+	Information,
+	Question,
+	Warning,
+	Error,
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Geo.Types;
+
+public enum MapSkin
+{
+	Standard,
+	Night,
+}

@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.Types;
+
+public enum TisMode
+{
+	None,
+}

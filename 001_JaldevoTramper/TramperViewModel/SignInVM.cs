@@ -1,0 +1,99 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using Jaldevo.App.Data;
+
+namespace Jaldevo.Tramper.ViewModel
+{
+    /// <summary>
+    /// The sign-in window's state: what the user typed, the chosen sign-in mode and the links shown.
+    /// </summary>
+    public class SignInVM : INotifyPropertyChanged
+    {
+        private string id;
+        private string password;
+        private string domain;
+        private bool isSaveId;
+        private bool isSavePassword;
+        private bool isAutoSignIn;
+        private bool isSingleSignOnAutoSignIn;
+        private bool displaySingleSignOnBtns;
+        private bool isPortalMode;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public string ID { get => id; set => Set(ref id, value); }
+
+        public string Password { get => password; set => Set(ref password, value); }
+
+        public string Domain { get => domain; set => Set(ref domain, value); }
+
+        public bool IsSaveId { get => isSaveId; set => Set(ref isSaveId, value); }
+
+        public bool IsSavePassword { get => isSavePassword; set => Set(ref isSavePassword, value); }
+
+        public bool IsAutoSignIn { get => isAutoSignIn; set => Set(ref isAutoSignIn, value); }
+
+        public bool IsSingleSignOnAutoSignIn { get => isSingleSignOnAutoSignIn; set => Set(ref isSingleSignOnAutoSignIn, value); }
+
+        public bool DisplaySingleSignOnBtns { get => displaySingleSignOnBtns; private set => Set(ref displaySingleSignOnBtns, value); }
+
+        public bool CanAutoSignIn => DisplaySingleSignOnBtns ? IsSingleSignOnAutoSignIn : IsAutoSignIn;
+
+        public Window Window { get; private set; }
+
+        public bool IsReSignInMode { get; private set; }
+
+        public Uri HomepageUrl { get; set; }
+
+        public string HomepageText { get; set; }
+
+        public Uri FindIdUrl { get; set; }
+
+        public string FindIdText { get; set; }
+
+        public Uri FindPasswordUrl { get; set; }
+
+        public string FindPasswordText { get; set; }
+
+        public Uri TermsUrl { get; set; }
+
+        public string TermsText { get; set; }
+
+        public Uri PrivacyUrl { get; set; }
+
+        public string PrivacyText { get; set; }
+
+        public void Initialize(Window window, bool isReSignInMode)
+        {
+            Window = window;
+            IsReSignInMode = isReSignInMode;
+        }
+
+        public void WindowLoaded()
+        {
+        }
+
+        /// <summary>
+        /// True while the portal is open, so the sign-in window is not closed under it.
+        /// </summary>
+        public bool WindowClosing() => isPortalMode;
+
+        public void SetSingleSignOnMode(bool isSingleSignOn) => DisplaySingleSignOnBtns = isSingleSignOn;
+
+        public void SetPortalMode(bool isPortalMode) => this.isPortalMode = isPortalMode;
+
+        public void OnPortalClosed() => isPortalMode = false;
+
+        private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            field = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            if (propertyName == nameof(DisplaySingleSignOnBtns) || propertyName == nameof(IsAutoSignIn) || propertyName == nameof(IsSingleSignOnAutoSignIn))
+            {
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CanAutoSignIn)));
+            }
+        }
+    }
+}

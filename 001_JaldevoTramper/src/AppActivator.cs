@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper;
+
+public static class AppActivator
+{
+	public static void Activate(App app)
+	{
+		app.MainWindow?.Activate();
+	}
+}

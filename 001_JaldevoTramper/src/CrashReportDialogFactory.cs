@@ -1,0 +1,11 @@
+using Jaldevo.App.Dialogs;
+
+namespace Jaldevo.Tramper;
+
+public static class CrashReportDialogFactory
+{
+	public static CrashReportDialog Create()
+	{
+		return new CrashReportDialog();
+	}
+}

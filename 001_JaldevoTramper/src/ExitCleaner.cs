@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper;
+
+public static class ExitCleaner
+{
+	public static void Run()
+	{
+	}
+}

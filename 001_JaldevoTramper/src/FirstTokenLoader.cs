@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper;
+
+public static class FirstTokenLoader
+{
+	public static void Load()
+	{
+	}
+}

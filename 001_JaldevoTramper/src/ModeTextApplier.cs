@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper;
+
+public static class ModeTextApplier
+{
+	public static void Apply(string value)
+	{
+	}
+}

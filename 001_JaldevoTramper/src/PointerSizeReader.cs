@@ -1,0 +1,11 @@
+using System;
+
+namespace Jaldevo.Tramper;
+
+public static class PointerSizeReader
+{
+	public static int Read()
+	{
+		return IntPtr.Size;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper;
+
+public static class ProductNameProvider
+{
+	public static string Get()
+	{
+		return System.Windows.Forms.Application.ProductName;
+	}
+}

@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper;
+
+public static class ResourceLookup
+{
+	public static string Lookup(string key)
+	{
+		return Application.Current.TryFindResource(key) as string ?? key;
+	}
+}

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper;
+
+public static class SecondTokenLoader
+{
+	public static void Load()
+	{
+	}
+}

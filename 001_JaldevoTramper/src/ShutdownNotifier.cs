@@ -1,0 +1,10 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper;
+
+public static class ShutdownNotifier
+{
+	public static void Notify(Window target)
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper;
+
+public static class StartupFlagSetter
+{
+	public static void Set(bool value)
+	{
+	}
+}

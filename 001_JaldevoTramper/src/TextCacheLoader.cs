@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper;
+
+public static class TextCacheLoader
+{
+	public static void Load(string path)
+	{
+	}
+}

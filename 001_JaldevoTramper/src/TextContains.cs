@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper;
+
+public static class TextContains
+{
+	public static bool Check(string text, string part)
+	{
+		return text.Contains(part);
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Jaldevo.Tramper;
+
+public static class VersionMinorReader
+{
+	public static int Read(Version version)
+	{
+		return version.Minor;
+	}
+}

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper;
+
+public static class ViewModelRefresher
+{
+	public static void Refresh(object viewModel)
+	{
+	}
+}
