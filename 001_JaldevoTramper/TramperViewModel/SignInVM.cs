@@ -11,6 +11,9 @@ namespace Jaldevo.Tramper.ViewModel
     /// </summary>
     public class SignInVM : INotifyPropertyChanged
     {
+        private const string SignInRefusedMessage = "The sign-in server refused the sign-in.";
+        private const string LicenseRefusedMessage = "The licence server refused the request.";
+
         private string id;
         private string password;
         private string domain;
@@ -79,6 +82,20 @@ namespace Jaldevo.Tramper.ViewModel
         /// True while the portal is open, so the sign-in window is not closed under it.
         /// </summary>
         public bool WindowClosing() => isPortalMode;
+
+        /// <summary>
+        /// Signs in with the token, or with the ID and password when there is none. The sign-in
+        /// server is not rebuilt, so its stand-in refuses every sign-in. On success the data is the
+        /// id of the two-factor verification to run, or null when none is needed.
+        /// </summary>
+        public Result<string> SignIn(string tokenInfo) => new Result<string>(SignInRefusedMessage);
+
+        /// <summary>
+        /// The licence server is not rebuilt; its stand-in grants no licence time.
+        /// </summary>
+        public TimeSpan GetLicenseRemainTime() => TimeSpan.Zero;
+
+        public Result<int> GetCurrentLicenseCount() => new Result<int>(LicenseRefusedMessage);
 
         public void SetSingleSignOnMode(bool isSingleSignOn) => DisplaySingleSignOnBtns = isSingleSignOn;
 

@@ -61,6 +61,30 @@ namespace Jaldevo.Tramper.Properties {
                 return ResourceManager.GetString("ApplicationTitle", resourceCulture);
             }
         }
+        
+        internal static string Caption_Error {
+            get {
+                return ResourceManager.GetString("Caption_Error", resourceCulture);
+            }
+        }
+        
+        internal static string Caption_MsgError {
+            get {
+                return ResourceManager.GetString("Caption_MsgError", resourceCulture);
+            }
+        }
+        
+        internal static string Msg_Exception {
+            get {
+                return ResourceManager.GetString("Msg_Exception", resourceCulture);
+            }
+        }
+        
+        internal static string Msg_NullSSODomain {
+            get {
+                return ResourceManager.GetString("Msg_NullSSODomain", resourceCulture);
+            }
+        }
     }
 }
 

@@ -33,6 +33,7 @@ namespace Jaldevo.Tramper.Windows
         TrayQuit,
         Exit,
         ChangedLicense,
+        SwitchUser,
     }
 }
 

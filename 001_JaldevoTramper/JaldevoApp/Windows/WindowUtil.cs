@@ -1,0 +1,20 @@
+using System.Windows;
+
+namespace Jaldevo.App.Windows
+{
+    public static class WindowUtil
+    {
+        /// <summary>
+        /// Brings the window to the front, restoring it first when it is minimized.
+        /// </summary>
+        public static void Activate(Window window)
+        {
+            if (window.WindowState == WindowState.Minimized)
+            {
+                window.WindowState = WindowState.Normal;
+            }
+
+            window.Activate();
+        }
+    }
+}

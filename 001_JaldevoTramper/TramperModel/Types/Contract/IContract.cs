@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Contract
+{
+    /// <summary>
+    /// A charter contract.
+    /// </summary>
+    public interface IContract
+    {
+    }
+}

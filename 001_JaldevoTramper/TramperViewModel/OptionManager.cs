@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel
+{
+    /// <summary>
+    /// The user's options.
+    /// </summary>
+    public class OptionManager
+    {
+    }
+}

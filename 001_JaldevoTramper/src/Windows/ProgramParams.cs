@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Windows
+{
+    public static class ProgramParams
+    {
+        public const string Trial = nameof( Trial );
+    }
+}

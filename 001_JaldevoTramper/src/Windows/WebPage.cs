@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Windows
+{
+    public enum WebPage
+    {
+        Purchase,
+        Inquiry,
+    }
+}
