@@ -33,14 +33,16 @@ public partial class App
 	private readonly bool _isPartner;
 	private readonly TisMode _tisMode;
 	private readonly bool _isPortalMode;
-	private string? _option1;
-	private string? _option2;
-	private string? _option3;
-	private string? _option4;
-	private string? _option5;
-	private string? _option6;
-	private string? _option7;
-	private string? _option8;
+	private string _option1;
+	private string _option2;
+	private string _option3;
+	private string _option4;
+	private string _option5;
+	private string _option6;
+	private string _option7;
+	private string _option8;
+
+	public static AppType AppTypes { get; private set; }
 
 	public App()
 	{
@@ -51,6 +53,7 @@ public partial class App
 		_isPartner = false;
 		_tisMode = TisMode.None;
 		_isPortalMode = true;
+		AppTypes = _isTramper ? AppType.Tramper : AppType.None;
 	}
 
 	private void App_Startup(object sender, StartupEventArgs e)
