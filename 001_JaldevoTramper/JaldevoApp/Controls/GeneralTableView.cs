@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Media;
 using DevExpress.Xpf.Grid;
 
@@ -13,21 +14,37 @@ namespace Jaldevo.App.Controls
         public static readonly DependencyProperty SortImageProperty = DependencyProperty.RegisterAttached(
             "SortImage", typeof(ImageSource), typeof(GeneralTableView), new PropertyMetadata(null));
 
+        public static readonly DependencyProperty DataViewStyleProperty = DependencyProperty.Register(
+            nameof(DataViewStyle), typeof(Style), typeof(GeneralTableView),
+            new PropertyMetadata(null, (d, e) => ((GeneralTableView)d).Style = (Style)e.NewValue));
+
         public GeneralTableView()
         {
             GotFocus += (sender, e) => WhenGotFocus?.Invoke(sender, e);
             IsKeyboardFocusWithinChanged += (sender, e) => WhenKeyboardFocusWithinChanged?.Invoke(sender, e);
+            CellValueChanged += (sender, e) => WhenCellValueChanged?.Invoke(sender, e);
+            CellValueChanging += (sender, e) => WhenCellValueChanging?.Invoke(sender, e);
+            RowUpdated += (sender, e) => WhenRowUpdated?.Invoke(sender, e);
         }
 
         public event RoutedEventHandler WhenGotFocus;
 
         public event DependencyPropertyChangedEventHandler WhenKeyboardFocusWithinChanged;
 
-        public event EventHandler WhenCellValueChanged;
+        public event CellValueChangedEventHandler WhenCellValueChanged;
 
-        public event EventHandler WhenCellValueChanging;
+        public event CellValueChangedEventHandler WhenCellValueChanging;
 
-        public event EventHandler WhenRowUpdated;
+        public event RowEventHandler WhenRowUpdated;
+
+        /// <summary>
+        /// The style of the view.
+        /// </summary>
+        public Style DataViewStyle
+        {
+            get => (Style)GetValue(DataViewStyleProperty);
+            set => SetValue(DataViewStyleProperty, value);
+        }
 
         /// <summary>
         /// The header image of a column sorted in ascending order.
@@ -51,6 +68,10 @@ namespace Jaldevo.App.Controls
 
         public bool IsLastRowFocused() => FocusedRowHandle == GetRowCount() - 1;
 
+        public bool IsFirstRow() => FocusedRowHandle <= 0;
+
+        public bool IsLastRow() => FocusedRowHandle >= GetRowCount() - 1;
+
         public void FocusFirstCell()
         {
             Focus();
@@ -60,10 +81,64 @@ namespace Jaldevo.App.Controls
             }
         }
 
-        protected void OnWhenCellValueChanged(EventArgs e) => WhenCellValueChanged?.Invoke(this, e);
+        public void FocusLastCell()
+        {
+            Focus();
+            SelectLastItem();
+        }
 
-        protected void OnWhenCellValueChanging(EventArgs e) => WhenCellValueChanging?.Invoke(this, e);
+        public void FocusCurrentCell() => Focus();
 
-        protected void OnWhenRowUpdated(EventArgs e) => WhenRowUpdated?.Invoke(this, e);
+        public void SelectLastItem()
+        {
+            if (HasRows())
+            {
+                FocusedRowHandle = GetRowCount() - 1;
+            }
+        }
+
+        /// <summary>
+        /// True when <paramref name="e" /> moves the focus out of the view: Tab, Enter or Down on the
+        /// last row, Shift+Tab or Up on the first.
+        /// </summary>
+        public bool CanLeaveCell(KeyEventArgs e) => LeavesView(e, out _);
+
+        public bool CanMoveFocusByKey(KeyEventArgs e) => LeavesView(e, out _);
+
+        /// <summary>
+        /// Moves the focus to <paramref name="previous" /> or <paramref name="next" /> when
+        /// <paramref name="e" /> leaves the view (see <see cref="CanLeaveCell" />).
+        /// </summary>
+        public void MoveFocus(KeyEventArgs e, UIElement previous, UIElement next) =>
+            MoveFocus(e, () => previous?.Focus(), () => next?.Focus());
+
+        public void MoveFocus(KeyEventArgs e, Action previous, Action next)
+        {
+            if (e.Handled || LeavesView(e, out bool forward) == false)
+            {
+                return;
+            }
+
+            Action move = forward ? next : previous;
+            if (move != null)
+            {
+                move();
+                e.Handled = true;
+            }
+        }
+
+        public void SelectFocusColumn(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        public void NavigateFocus(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        public void MoveFocusByKey(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        private bool LeavesView(KeyEventArgs e, out bool forward)
+        {
+            bool shift = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;
+            forward = e.Key == Key.Down || e.Key == Key.Enter || (e.Key == Key.Tab && shift == false);
+            bool backward = e.Key == Key.Up || (e.Key == Key.Tab && shift);
+            return (forward && IsLastRow()) || (backward && IsFirstRow());
+        }
     }
 }

@@ -14,6 +14,12 @@ namespace Jaldevo.App.Controls
         public static readonly DependencyProperty UtcModeProperty = DependencyProperty.Register(
             nameof(UtcMode), typeof(bool), typeof(UtcDateTimeEdit), new PropertyMetadata(false));
 
+        static UtcDateTimeEdit()
+        {
+            EditValueProperty.OverrideMetadata(typeof(UtcDateTimeEdit), new PropertyMetadata(null,
+                (d, e) => ((UtcDateTimeEdit)d).DateTimeChange?.Invoke(d, new DateTimeChangeEventArgs(e.OldValue as DateTime?, e.NewValue as DateTime?))));
+        }
+
         /// <summary>
         /// Raised when the edited date and time changes.
         /// </summary>
@@ -38,10 +44,18 @@ namespace Jaldevo.App.Controls
 
         public bool IsValueValid() => EditValue == null || EditValue is DateTime;
 
-        protected override void OnEditValueChanged(object oldValue, object newValue)
+        /// <summary>
+        /// Prepares extra handling of the date popup; this editor's popup needs none.
+        /// </summary>
+        public void SetupPopupExtension()
         {
-            base.OnEditValueChanged(oldValue, newValue);
-            DateTimeChange?.Invoke(this, new DateTimeChangeEventArgs(oldValue as DateTime?, newValue as DateTime?));
+        }
+
+        /// <summary>
+        /// Releases what <see cref="SetupPopupExtension" /> prepared; there is nothing to release.
+        /// </summary>
+        public void ReleasePopupExtension()
+        {
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using System.Windows.Media;
 
 namespace Jaldevo.App.Windows
 {
@@ -79,6 +80,34 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public WindowPosition GetWindowPosition(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
 
+        public WindowPosition GetWindowPosition() => GetWindowPosition(WindowStartupLocation.CenterOwner);
+
+        /// <summary>
+        /// A position at <paramref name="point" />, given in this window's coordinates.
+        /// </summary>
+        public WindowPosition GetWindowPosition(Point point, WindowPositionType positionType = WindowPositionType.Default) =>
+            new WindowPosition(this, PointToScreen(point), positionType);
+
+        /// <summary>
+        /// A position at the point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" />.
+        /// </summary>
+        public WindowPosition GetWindowPosition(Visual visual, double x, double y, WindowPositionType positionType = WindowPositionType.Default) =>
+            new WindowPosition(this, visual.PointToScreen(new Point(x, y)), positionType);
+
+        public WindowPosition CreateWindowPosition() => GetWindowPosition();
+
+        public WindowPosition CreateWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
+
+        public WindowPosition SetWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
+
+        public void SetWindowPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void SetWindowPosition(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        public static WindowPosition GetStartupLocation(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
+
+        public void SetDialogResult(bool? dialogResult) => DialogResult = dialogResult;
+
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {
             WindowPosition = windowPosition;
@@ -90,12 +119,27 @@ namespace Jaldevo.App.Windows
         public void RemoveFromOpenWindows() => openWindows.Remove(this);
 
         public void ShowMessage(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Information);
 
         public void ShowErrorMessage(string format, params object[] args) =>
-            MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Error);
 
         public void ShowErrorMessage(Exception exception) => ShowErrorMessage(exception.Message);
+
+        public void ShowWarning(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        /// <summary>
+        /// Asks a yes/no question; true for yes.
+        /// </summary>
+        public bool ShowQuestion(string format, params object[] args) =>
+            System.Windows.MessageBox.Show(this, Format(format, args), Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+
+        public static void ShowWarning(Window owner, string message) =>
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        public static bool ShowQuestion(Window owner, string message) =>
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
 
         protected override void OnSourceInitialized(EventArgs e)
         {

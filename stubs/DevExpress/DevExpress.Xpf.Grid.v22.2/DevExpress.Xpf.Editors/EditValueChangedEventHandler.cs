@@ -1,4 +1,7 @@
 // Stand-in for DevExpress EditValueChangedEventHandler: holds values and raises events only.
+using System;
+using System.Windows;
+using System.ComponentModel;
 
 namespace DevExpress.Xpf.Editors
 {
