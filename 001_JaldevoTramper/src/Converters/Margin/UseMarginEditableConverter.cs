@@ -1,6 +1,4 @@
-using Jaldevo.Tramper.ViewModels.Finance;
 using System;
-using System.Classes;
 using System.Windows.Data;
 using System.Windows.Markup;
 

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.Converters.Workbook
 	using Jaldevo.Tramper.Types;
 	using Jaldevo.Tramper.Types.Bunker;
 
-	public class BunkerSimulatorAppliedStatusConverter : MarkupExtension, IMultiValueConverter
+	public partial class BunkerSimulatorAppliedStatusConverter : MarkupExtension, IMultiValueConverter
 	{
 		public override object ProvideValue(IServiceProvider serviceProvider)
 		{

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.Converters.Workbook
 
 	using Jaldevo.Tramper.Types.Bunker;
 
-	public class BunkerSimulatorButtonStatusVisibilityConverter : MarkupExtension, IMultiValueConverter
+	public partial class BunkerSimulatorButtonStatusVisibilityConverter : MarkupExtension, IMultiValueConverter
 	{
 		/// <summary>
 		/// Settable from XAML.

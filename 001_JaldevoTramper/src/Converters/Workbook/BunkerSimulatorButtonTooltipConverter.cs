@@ -5,11 +5,10 @@ namespace Jaldevo.Tramper.Converters.Workbook
 	using System.Windows.Data;
 	using System.Windows.Markup;
 
-	using Jaldevo.Tramper.Models.Workbook;
 	using Jaldevo.Tramper.Types;
 	using Jaldevo.Tramper.Types.Bunker;
 
-	public class BunkerSimulatorButtonTooltipConverter : MarkupExtension, IMultiValueConverter
+	public partial class BunkerSimulatorButtonTooltipConverter : MarkupExtension, IMultiValueConverter
 	{
 		public override object ProvideValue(IServiceProvider serviceProvider)
 		{

@@ -5,9 +5,8 @@ namespace Jaldevo.Tramper.Converters.Workbook
 	using System.Windows.Data;
 	using System.Windows.Markup;
 
-	using Jaldevo.Tramper.Models.Workbook;
 
-	public class CpMessageConverter : MarkupExtension, IValueConverter
+	public partial class CpMessageConverter : MarkupExtension, IValueConverter
 	{
 		public string HeadCpKey { get; set; }
 

@@ -2,14 +2,13 @@ using System;
 using System.Windows.Data;
 using System.Windows.Markup;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Types.Workbook;
 
 namespace Jaldevo.Tramper.Converters.Workbook
 {
     /// <summary>
     /// フォーカス位置のPortIndicesCollectionIndexを取得する
     /// </summary>
-    public class FocusedPortIndexConverter : MarkupExtension, IMultiValueConverter
+    public partial class FocusedPortIndexConverter : MarkupExtension, IMultiValueConverter
     {
         /// <summary>
         /// The grid is held per instance, so one instance shared by several bindings shares this

@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Converters.Workbook
 	using System.Windows.Data;
 	using System.Windows.Markup;
 
-	public class GetDistanceRequiredConverter : MarkupExtension, IMultiValueConverter
+	public partial class GetDistanceRequiredConverter : MarkupExtension, IMultiValueConverter
 	{
 		/// <summary>
 		/// Returning this instance lets XAML use the converter inline as a markup extension.

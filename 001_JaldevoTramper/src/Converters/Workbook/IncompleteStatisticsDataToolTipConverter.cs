@@ -6,7 +6,6 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Tramper.Resources;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.Cargo;
 using Jaldevo.Tramper.Types.TimeCharter;

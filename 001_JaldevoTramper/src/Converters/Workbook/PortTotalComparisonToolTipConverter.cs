@@ -1,5 +1,3 @@
-using Jaldevo.Messages;
-using Jaldevo.Tramper.Messages;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;

@@ -36,7 +36,7 @@ namespace Jaldevo.Tramper.Converters.Workbook
 		}
 
 		private readonly DoubleToTextConverter doubleToTextConverter = new DoubleToTextConverter();
-		private readonly DurationConverter durationConverter = new DurationConverter();
+		private readonly Converters.DurationConverter durationConverter = new Converters.DurationConverter();
 
 		private string GetDisplayableValue(double source, TimeUnitType type, Type targetType, object parameter, CultureInfo culture)
 		{

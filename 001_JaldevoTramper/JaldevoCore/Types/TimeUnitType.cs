@@ -1,0 +1,10 @@
+namespace Jaldevo.Types;
+
+public enum TimeUnitType
+{
+	None,
+	Hour,
+	Day,
+	Hours = Hour,
+	Days = Day,
+}

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper
+{
+    /// <summary>
+    /// Looks up translated texts. No translation table is loaded here, so the text is the key.
+    /// </summary>
+    public static class I18N
+    {
+        public static string Message(string key) => key;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Bunker;
+
+public enum BunkerSimulatorAppliedStatus
+{
+	NotApplied,
+	Applied,
+	AppliedManually,
+	Estimating,
+}

@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.Types;
+
+public class PortLaytime
+{
+	public double Total { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.TimeCharter;
+
+public enum CharterPartyType
+{
+	Actual,
+	TimeCharter,
+}

@@ -1,0 +1,26 @@
+using Jaldevo.Tramper.Types.Account;
+
+namespace Jaldevo.Tramper.Types.Voyage;
+
+public class VoyageCargoItem
+{
+	public string Account { get; set; }
+
+	public AccountInfo AccountInfo { get; set; } = new AccountInfo();
+
+	public string Cargo { get; set; }
+
+	public string CargoId { get; set; }
+
+	public string CargoName { get; set; }
+
+	public bool IsAccountAssigned()
+	{
+		return !string.IsNullOrEmpty(AccountInfo?.Id);
+	}
+
+	public bool IsCargoNodeAssigned()
+	{
+		return !string.IsNullOrEmpty(CargoId);
+	}
+}

@@ -1,0 +1,20 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+
+namespace Jaldevo.Tramper.Types.Voyage;
+
+public static class VoyagePortItemCollectionExtensions
+{
+	/// <summary>
+	/// Whether the port is linked to the port above it.
+	/// </summary>
+	public static bool HasTopLink(this ObservableCollection<VoyagePortItem> ports, VoyagePortItem port)
+	{
+		return ports.IndexOf(port) > 0 && port.IsLinked;
+	}
+
+	public static VoyagePortItem GetNextPortItem(this ObservableCollection<VoyagePortItem> ports, int index, bool includeWaterLogging)
+	{
+		return ports.Skip(index + 1).FirstOrDefault(p => includeWaterLogging || !p.IsWaterLogging());
+	}
+}
