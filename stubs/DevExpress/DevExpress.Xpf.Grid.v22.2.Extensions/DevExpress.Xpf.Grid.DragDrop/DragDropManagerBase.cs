@@ -22,7 +22,5 @@ namespace DevExpress.Xpf.Grid.DragDrop
         public bool AllowDrag { get => (bool)GetValue(AllowDragProperty); set => SetValue(AllowDragProperty, value); }
         public static readonly DependencyProperty AllowDropProperty = DependencyProperty.Register(nameof(AllowDrop), typeof(bool), typeof(DragDropManagerBase), new PropertyMetadata(true));
         public bool AllowDrop { get => (bool)GetValue(AllowDropProperty); set => SetValue(AllowDropProperty, value); }
-        public static readonly DependencyProperty ShowDragInfoProperty = DependencyProperty.Register(nameof(ShowDragInfo), typeof(bool), typeof(DragDropManagerBase), new PropertyMetadata(true));
-        public bool ShowDragInfo { get => (bool)GetValue(ShowDragInfoProperty); set => SetValue(ShowDragInfoProperty, value); }
     }
 }

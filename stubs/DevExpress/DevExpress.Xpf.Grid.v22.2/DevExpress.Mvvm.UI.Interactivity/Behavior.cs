@@ -18,7 +18,6 @@ namespace DevExpress.Mvvm.UI.Interactivity
     public abstract class Behavior : DependencyObject
     {
         public DependencyObject AssociatedObject { get; set; }
-        public bool IsAttached => AssociatedObject != null;
         public void Attach(DependencyObject obj) { AssociatedObject = obj; OnAttached(); }
         public void Detach() { OnDetaching(); AssociatedObject = null; }
         protected virtual void OnAttached() { }

@@ -18,9 +18,8 @@ namespace DevExpress.Mvvm.UI
     public class BooleanToVisibilityConverter : MarkupExtension, IValueConverter
     {
         public bool Inverse { get; set; }
-        public bool HiddenInsteadOfCollapsed { get; set; }
         public override object ProvideValue(IServiceProvider serviceProvider) => this;
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => (value is bool b && b) != Inverse ? Visibility.Visible : (HiddenInsteadOfCollapsed ? Visibility.Hidden : Visibility.Collapsed);
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => (value is bool b && b) != Inverse ? Visibility.Visible : Visibility.Collapsed;
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => (value is Visibility v && v == Visibility.Visible) != Inverse;
     }
 }

@@ -18,9 +18,5 @@ namespace DevExpress.Mvvm.UI
 {
     public abstract class ServiceBase : Behavior
     {
-        public static readonly DependencyProperty ServiceClientTypeProperty = DependencyProperty.Register(nameof(ServiceClientType), typeof(Type), typeof(ServiceBase), new PropertyMetadata(default(Type)));
-        public Type ServiceClientType { get => (Type)GetValue(ServiceClientTypeProperty); set => SetValue(ServiceClientTypeProperty, value); }
-        public static readonly DependencyProperty YieldToParentProperty = DependencyProperty.Register(nameof(YieldToParent), typeof(bool), typeof(ServiceBase), new PropertyMetadata(default(bool)));
-        public bool YieldToParent { get => (bool)GetValue(YieldToParentProperty); set => SetValue(YieldToParentProperty, value); }
     }
 }

@@ -27,8 +27,6 @@ namespace DevExpress.Xpf.Bars
         public BarDockInfo DockInfo { get => (BarDockInfo)GetValue(DockInfoProperty); set => SetValue(DockInfoProperty, value); }
         public static readonly DependencyProperty IsMainMenuProperty = DependencyProperty.Register(nameof(IsMainMenu), typeof(bool), typeof(Bar), new PropertyMetadata(default(bool)));
         public bool IsMainMenu { get => (bool)GetValue(IsMainMenuProperty); set => SetValue(IsMainMenuProperty, value); }
-        public static readonly DependencyProperty IsStatusBarProperty = DependencyProperty.Register(nameof(IsStatusBar), typeof(bool), typeof(Bar), new PropertyMetadata(default(bool)));
-        public bool IsStatusBar { get => (bool)GetValue(IsStatusBarProperty); set => SetValue(IsStatusBarProperty, value); }
         public static readonly DependencyProperty UseWholeRowProperty = DependencyProperty.Register(nameof(UseWholeRow), typeof(DefaultBoolean), typeof(Bar), new PropertyMetadata(DefaultBoolean.Default));
         public DefaultBoolean UseWholeRow { get => (DefaultBoolean)GetValue(UseWholeRowProperty); set => SetValue(UseWholeRowProperty, value); }
         public static readonly DependencyProperty AllowQuickCustomizationProperty = DependencyProperty.Register(nameof(AllowQuickCustomization), typeof(DefaultBoolean), typeof(Bar), new PropertyMetadata(DefaultBoolean.Default));

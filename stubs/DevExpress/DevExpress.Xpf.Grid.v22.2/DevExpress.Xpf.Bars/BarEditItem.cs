@@ -24,8 +24,6 @@ namespace DevExpress.Xpf.Bars
         public BaseEditSettings EditSettings { get => (BaseEditSettings)GetValue(EditSettingsProperty); set => SetValue(EditSettingsProperty, value); }
         public static readonly DependencyProperty EditWidthProperty = DependencyProperty.Register(nameof(EditWidth), typeof(double), typeof(BarEditItem), new PropertyMetadata(double.NaN));
         public double EditWidth { get => (double)GetValue(EditWidthProperty); set => SetValue(EditWidthProperty, value); }
-        public static readonly DependencyProperty EditHeightProperty = DependencyProperty.Register(nameof(EditHeight), typeof(double), typeof(BarEditItem), new PropertyMetadata(double.NaN));
-        public double EditHeight { get => (double)GetValue(EditHeightProperty); set => SetValue(EditHeightProperty, value); }
         public static readonly DependencyProperty EditTemplateProperty = DependencyProperty.Register(nameof(EditTemplate), typeof(DataTemplate), typeof(BarEditItem), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate EditTemplate { get => (DataTemplate)GetValue(EditTemplateProperty); set => SetValue(EditTemplateProperty, value); }
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(BarEditItem), new PropertyMetadata(default(bool)));

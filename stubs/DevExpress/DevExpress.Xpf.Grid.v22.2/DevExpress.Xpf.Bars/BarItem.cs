@@ -42,17 +42,12 @@ namespace DevExpress.Xpf.Bars
         public object CommandParameter { get => (object)GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
         public static readonly DependencyProperty CommandTargetProperty = DependencyProperty.Register(nameof(CommandTarget), typeof(IInputElement), typeof(BarItem), new PropertyMetadata(default(IInputElement)));
         public IInputElement CommandTarget { get => (IInputElement)GetValue(CommandTargetProperty); set => SetValue(CommandTargetProperty, value); }
-        public static readonly DependencyProperty HintProperty = DependencyProperty.Register(nameof(Hint), typeof(object), typeof(BarItem), new PropertyMetadata(default(object)));
-        public object Hint { get => (object)GetValue(HintProperty); set => SetValue(HintProperty, value); }
         public static readonly DependencyProperty DescriptionProperty = DependencyProperty.Register(nameof(Description), typeof(object), typeof(BarItem), new PropertyMetadata(default(object)));
         public object Description { get => (object)GetValue(DescriptionProperty); set => SetValue(DescriptionProperty, value); }
         public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register(nameof(IsVisible), typeof(bool), typeof(BarItem), new PropertyMetadata(true));
         public bool IsVisible { get => (bool)GetValue(IsVisibleProperty); set => SetValue(IsVisibleProperty, value); }
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register(nameof(Visibility), typeof(Visibility), typeof(BarItem), new PropertyMetadata(default(Visibility)));
         public Visibility Visibility { get => (Visibility)GetValue(VisibilityProperty); set => SetValue(VisibilityProperty, value); }
-        public static readonly DependencyProperty KeyGestureProperty = DependencyProperty.Register(nameof(KeyGesture), typeof(KeyGesture), typeof(BarItem), new PropertyMetadata(default(KeyGesture)));
-        public KeyGesture KeyGesture { get => (KeyGesture)GetValue(KeyGestureProperty); set => SetValue(KeyGestureProperty, value); }
         public event ItemClickEventHandler ItemClick;
-        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs { Item = this });
     }
 }

@@ -21,8 +21,6 @@ namespace DevExpress.Xpf.Bars
         public BarItemCollection Items { get; } = new BarItemCollection();
         public static readonly DependencyProperty CreateStandardLayoutProperty = DependencyProperty.Register(nameof(CreateStandardLayout), typeof(bool), typeof(BarManager), new PropertyMetadata(default(bool)));
         public bool CreateStandardLayout { get => (bool)GetValue(CreateStandardLayoutProperty); set => SetValue(CreateStandardLayoutProperty, value); }
-        public static readonly DependencyProperty AllowCustomizationProperty = DependencyProperty.Register(nameof(AllowCustomization), typeof(bool), typeof(BarManager), new PropertyMetadata(true));
-        public bool AllowCustomization { get => (bool)GetValue(AllowCustomizationProperty); set => SetValue(AllowCustomizationProperty, value); }
         public static readonly DependencyProperty AllowQuickCustomizationProperty = DependencyProperty.Register(nameof(AllowQuickCustomization), typeof(bool), typeof(BarManager), new PropertyMetadata(true));
         public bool AllowQuickCustomization { get => (bool)GetValue(AllowQuickCustomizationProperty); set => SetValue(AllowQuickCustomizationProperty, value); }
         public static readonly DependencyProperty DXContextMenuProperty = DependencyProperty.RegisterAttached("DXContextMenu", typeof(IPopupControl), typeof(BarManager), new PropertyMetadata(default(IPopupControl)));

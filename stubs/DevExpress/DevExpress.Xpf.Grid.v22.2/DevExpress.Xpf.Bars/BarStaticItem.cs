@@ -19,7 +19,5 @@ namespace DevExpress.Xpf.Bars
     {
         public static readonly DependencyProperty ShowBorderProperty = DependencyProperty.Register(nameof(ShowBorder), typeof(bool), typeof(BarStaticItem), new PropertyMetadata(true));
         public bool ShowBorder { get => (bool)GetValue(ShowBorderProperty); set => SetValue(ShowBorderProperty, value); }
-        public static readonly DependencyProperty AutoSizeModeProperty = DependencyProperty.Register(nameof(AutoSizeMode), typeof(BarItemAutoSizeMode), typeof(BarStaticItem), new PropertyMetadata(default(BarItemAutoSizeMode)));
-        public BarItemAutoSizeMode AutoSizeMode { get => (BarItemAutoSizeMode)GetValue(AutoSizeModeProperty); set => SetValue(AutoSizeModeProperty, value); }
     }
 }

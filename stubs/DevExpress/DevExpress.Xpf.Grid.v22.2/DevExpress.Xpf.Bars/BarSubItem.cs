@@ -21,6 +21,5 @@ namespace DevExpress.Xpf.Bars
         public CommonBarItemCollection Items { get; } = new CommonBarItemCollection();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public event EventHandler Popup;
-        public event EventHandler CloseUp;
     }
 }

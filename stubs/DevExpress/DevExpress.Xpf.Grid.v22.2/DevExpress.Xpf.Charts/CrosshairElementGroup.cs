@@ -17,7 +17,6 @@ namespace DevExpress.Xpf.Charts
 {
     public class CrosshairElementGroup
     {
-        public object HeaderElement { get; set; }
-        public ObservableCollection<object> CrosshairElements { get; } = new ObservableCollection<object>();
+        public CrosshairGroupHeaderElement HeaderElement { get; set; }
     }
 }

@@ -21,10 +21,6 @@ namespace DevExpress.Xpf.Charts
         public bool Visible { get => (bool)GetValue(VisibleProperty); set => SetValue(VisibleProperty, value); }
         public static readonly DependencyProperty DisplayNameProperty = DependencyProperty.Register(nameof(DisplayName), typeof(string), typeof(Series), new PropertyMetadata(default(string)));
         public string DisplayName { get => (string)GetValue(DisplayNameProperty); set => SetValue(DisplayNameProperty, value); }
-        public static readonly DependencyProperty ArgumentDataMemberProperty = DependencyProperty.Register(nameof(ArgumentDataMember), typeof(string), typeof(Series), new PropertyMetadata(default(string)));
-        public string ArgumentDataMember { get => (string)GetValue(ArgumentDataMemberProperty); set => SetValue(ArgumentDataMemberProperty, value); }
-        public static readonly DependencyProperty ValueDataMemberProperty = DependencyProperty.Register(nameof(ValueDataMember), typeof(string), typeof(Series), new PropertyMetadata(default(string)));
-        public string ValueDataMember { get => (string)GetValue(ValueDataMemberProperty); set => SetValue(ValueDataMemberProperty, value); }
         public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(nameof(DataSource), typeof(object), typeof(Series), new PropertyMetadata(default(object)));
         public object DataSource { get => (object)GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
         public ObservableCollection<SeriesPoint> Points { get; } = new ObservableCollection<SeriesPoint>();

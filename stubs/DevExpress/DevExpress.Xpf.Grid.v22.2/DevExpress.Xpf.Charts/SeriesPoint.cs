@@ -17,7 +17,6 @@ namespace DevExpress.Xpf.Charts
 {
     public class SeriesPoint : ChartElement
     {
-        public string Argument { get; set; }
         public double Value { get; set; }
         public double NumericalArgument { get; set; }
         public object ToolTipHint { get; set; }

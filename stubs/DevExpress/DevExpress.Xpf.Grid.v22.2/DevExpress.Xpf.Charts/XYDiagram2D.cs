@@ -18,7 +18,5 @@ namespace DevExpress.Xpf.Charts
     public class XYDiagram2D : Diagram2D
     {
         public ObservableCollection<SecondaryAxisY2D> SecondaryAxesY { get; } = new ObservableCollection<SecondaryAxisY2D>();
-        public static readonly DependencyProperty RotatedProperty = DependencyProperty.Register(nameof(Rotated), typeof(bool), typeof(XYDiagram2D), new PropertyMetadata(default(bool)));
-        public bool Rotated { get => (bool)GetValue(RotatedProperty); set => SetValue(RotatedProperty, value); }
     }
 }

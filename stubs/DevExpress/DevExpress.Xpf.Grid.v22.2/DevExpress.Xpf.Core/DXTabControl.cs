@@ -27,8 +27,6 @@ namespace DevExpress.Xpf.Core
         public TabControlViewBase View { get => (TabControlViewBase)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
         public static readonly DependencyProperty ItemHeaderTemplateProperty = DependencyProperty.Register(nameof(ItemHeaderTemplate), typeof(DataTemplate), typeof(DXTabControl), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate ItemHeaderTemplate { get => (DataTemplate)GetValue(ItemHeaderTemplateProperty); set => SetValue(ItemHeaderTemplateProperty, value); }
-        public static readonly DependencyProperty ItemHeaderTemplateSelectorProperty = DependencyProperty.Register(nameof(ItemHeaderTemplateSelector), typeof(DataTemplateSelector), typeof(DXTabControl), new PropertyMetadata(default(DataTemplateSelector)));
-        public DataTemplateSelector ItemHeaderTemplateSelector { get => (DataTemplateSelector)GetValue(ItemHeaderTemplateSelectorProperty); set => SetValue(ItemHeaderTemplateSelectorProperty, value); }
         public event TabControlSelectionChangedEventHandler SelectionChanged;
         public event TabControlSelectionChangingEventHandler SelectionChanging;
         public event TabControlTabAddingEventHandler TabAdding;

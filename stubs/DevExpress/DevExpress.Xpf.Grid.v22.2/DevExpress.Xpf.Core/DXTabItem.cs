@@ -12,14 +12,11 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
-using DevExpress.Utils;
 
 namespace DevExpress.Xpf.Core
 {
     public class DXTabItem : HeaderedContentControl
     {
-        public static readonly DependencyProperty AllowHideProperty = DependencyProperty.Register(nameof(AllowHide), typeof(DefaultBoolean), typeof(DXTabItem), new PropertyMetadata(DefaultBoolean.Default));
-        public DefaultBoolean AllowHide { get => (DefaultBoolean)GetValue(AllowHideProperty); set => SetValue(AllowHideProperty, value); }
         public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register(nameof(IsSelected), typeof(bool), typeof(DXTabItem), new PropertyMetadata(default(bool)));
         public bool IsSelected { get => (bool)GetValue(IsSelectedProperty); set => SetValue(IsSelectedProperty, value); }
     }

@@ -21,9 +21,5 @@ namespace DevExpress.Xpf.Core
         public bool? IsSplashScreenShown { get => (bool?)GetValue(IsSplashScreenShownProperty); set => SetValue(IsSplashScreenShownProperty, value); }
         public static readonly DependencyProperty OwnerLockProperty = DependencyProperty.Register(nameof(OwnerLock), typeof(LoadingDecoratorOwnerLock), typeof(LoadingDecorator), new PropertyMetadata(default(LoadingDecoratorOwnerLock)));
         public LoadingDecoratorOwnerLock OwnerLock { get => (LoadingDecoratorOwnerLock)GetValue(OwnerLockProperty); set => SetValue(OwnerLockProperty, value); }
-        public static readonly DependencyProperty SplashScreenTemplateProperty = DependencyProperty.Register(nameof(SplashScreenTemplate), typeof(DataTemplate), typeof(LoadingDecorator), new PropertyMetadata(default(DataTemplate)));
-        public DataTemplate SplashScreenTemplate { get => (DataTemplate)GetValue(SplashScreenTemplateProperty); set => SetValue(SplashScreenTemplateProperty, value); }
-        public static readonly DependencyProperty SplashScreenDataContextProperty = DependencyProperty.Register(nameof(SplashScreenDataContext), typeof(object), typeof(LoadingDecorator), new PropertyMetadata(default(object)));
-        public object SplashScreenDataContext { get => (object)GetValue(SplashScreenDataContextProperty); set => SetValue(SplashScreenDataContextProperty, value); }
     }
 }

@@ -19,9 +19,5 @@ namespace DevExpress.Xpf.Core
     {
         public static readonly DependencyProperty GlyphProperty = DependencyProperty.Register(nameof(Glyph), typeof(ImageSource), typeof(SimpleButton), new PropertyMetadata(default(ImageSource)));
         public ImageSource Glyph { get => (ImageSource)GetValue(GlyphProperty); set => SetValue(GlyphProperty, value); }
-        public static readonly DependencyProperty GlyphHeightProperty = DependencyProperty.Register(nameof(GlyphHeight), typeof(double), typeof(SimpleButton), new PropertyMetadata(double.NaN));
-        public double GlyphHeight { get => (double)GetValue(GlyphHeightProperty); set => SetValue(GlyphHeightProperty, value); }
-        public static readonly DependencyProperty GlyphWidthProperty = DependencyProperty.Register(nameof(GlyphWidth), typeof(double), typeof(SimpleButton), new PropertyMetadata(double.NaN));
-        public double GlyphWidth { get => (double)GetValue(GlyphWidthProperty); set => SetValue(GlyphWidthProperty, value); }
     }
 }

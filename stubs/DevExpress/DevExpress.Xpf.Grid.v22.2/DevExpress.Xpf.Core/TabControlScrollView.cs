@@ -17,7 +17,5 @@ namespace DevExpress.Xpf.Core
 {
     public class TabControlScrollView : TabControlViewBase
     {
-        public static readonly DependencyProperty AllowScrollOnMouseWheelProperty = DependencyProperty.Register(nameof(AllowScrollOnMouseWheel), typeof(bool), typeof(TabControlScrollView), new PropertyMetadata(default(bool)));
-        public bool AllowScrollOnMouseWheel { get => (bool)GetValue(AllowScrollOnMouseWheelProperty); set => SetValue(AllowScrollOnMouseWheelProperty, value); }
     }
 }

@@ -17,9 +17,5 @@ namespace DevExpress.Xpf.Core
 {
     public class ThemedWindow : Window
     {
-        public static readonly DependencyProperty ShowIconProperty = DependencyProperty.Register(nameof(ShowIcon), typeof(bool), typeof(ThemedWindow), new PropertyMetadata(true));
-        public bool ShowIcon { get => (bool)GetValue(ShowIconProperty); set => SetValue(ShowIconProperty, value); }
-        public static readonly DependencyProperty ShowTitleProperty = DependencyProperty.Register(nameof(ShowTitle), typeof(bool), typeof(ThemedWindow), new PropertyMetadata(true));
-        public bool ShowTitle { get => (bool)GetValue(ShowTitleProperty); set => SetValue(ShowTitleProperty, value); }
     }
 }

@@ -17,7 +17,5 @@ namespace DevExpress.Xpf.Core
 {
     public class WaitIndicator : ContentControl
     {
-        public static readonly DependencyProperty DeferedVisibilityProperty = DependencyProperty.Register(nameof(DeferedVisibility), typeof(bool), typeof(WaitIndicator), new PropertyMetadata(default(bool)));
-        public bool DeferedVisibility { get => (bool)GetValue(DeferedVisibilityProperty); set => SetValue(DeferedVisibilityProperty, value); }
     }
 }

@@ -18,7 +18,6 @@ namespace DevExpress.Xpf.DXBinding
     public class DXBindingExtension : MarkupExtension
     {
         public string Expr { get; set; }
-        public string BackExpr { get; set; }
         public BindingMode Mode { get; set; }
         public IValueConverter Converter { get; set; }
         public object FallbackValue { get; set; }

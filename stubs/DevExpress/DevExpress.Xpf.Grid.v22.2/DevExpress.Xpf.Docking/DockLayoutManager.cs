@@ -19,14 +19,11 @@ namespace DevExpress.Xpf.Docking
     public class DockLayoutManager : Control
     {
         public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
-        public static readonly DependencyProperty LayoutRootProperty = DependencyProperty.Register(nameof(LayoutRoot), typeof(LayoutGroup), typeof(DockLayoutManager), new PropertyMetadata(default(LayoutGroup)));
-        public LayoutGroup LayoutRoot { get => (LayoutGroup)GetValue(LayoutRootProperty); set => SetValue(LayoutRootProperty, value); }
         public static readonly DependencyProperty IsMaximizedProperty = DependencyProperty.Register(nameof(IsMaximized), typeof(bool), typeof(DockLayoutManager), new PropertyMetadata(default(bool)));
         public bool IsMaximized { get => (bool)GetValue(IsMaximizedProperty); set => SetValue(IsMaximizedProperty, value); }
         public static readonly DependencyProperty DockWindowStateProperty = DependencyProperty.RegisterAttached("DockWindowState", typeof(WindowState), typeof(DockLayoutManager), new PropertyMetadata(default(WindowState)));
         public static WindowState GetDockWindowState(DependencyObject element) => (WindowState)element.GetValue(DockWindowStateProperty);
         public static void SetDockWindowState(DependencyObject element, WindowState value) => element.SetValue(DockWindowStateProperty, value);
-        public event DocumentCancelEventHandler DocumentClosing;
         public event DocumentCancelEventHandler ClosingDocument;
     }
 }

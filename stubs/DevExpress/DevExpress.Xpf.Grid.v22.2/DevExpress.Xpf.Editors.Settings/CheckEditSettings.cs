@@ -17,7 +17,5 @@ namespace DevExpress.Xpf.Editors.Settings
 {
     public class CheckEditSettings : BaseEditSettings
     {
-        public static readonly DependencyProperty IsThreeStateProperty = DependencyProperty.Register(nameof(IsThreeState), typeof(bool), typeof(CheckEditSettings), new PropertyMetadata(default(bool)));
-        public bool IsThreeState { get => (bool)GetValue(IsThreeStateProperty); set => SetValue(IsThreeStateProperty, value); }
     }
 }

@@ -17,7 +17,5 @@ namespace DevExpress.Xpf.Editors.Settings
 {
     public class ProgressBarMarqueeStyleSettings : ProgressBarStyleSettings
     {
-        public static readonly DependencyProperty AccelerateRatioProperty = DependencyProperty.Register(nameof(AccelerateRatio), typeof(double), typeof(ProgressBarMarqueeStyleSettings), new PropertyMetadata(default(double)));
-        public double AccelerateRatio { get => (double)GetValue(AccelerateRatioProperty); set => SetValue(AccelerateRatioProperty, value); }
     }
 }

@@ -19,10 +19,6 @@ namespace DevExpress.Xpf.Editors.Validation
     {
         public object Value { get; set; }
         public bool IsValid { get; set; } = true;
-        public object ErrorContent { get; set; }
-        public ErrorType ErrorType { get; set; }
         public CultureInfo Culture { get; set; }
-        public void SetError(object errorContent) { IsValid = false; ErrorContent = errorContent; }
-        public void SetError(object errorContent, ErrorType errorType) { IsValid = false; ErrorContent = errorContent; ErrorType = errorType; }
     }
 }

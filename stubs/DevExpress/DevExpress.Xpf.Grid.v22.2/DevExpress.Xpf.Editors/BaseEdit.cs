@@ -37,8 +37,6 @@ namespace DevExpress.Xpf.Editors
         public ControlTemplate DisplayTemplate { get => (ControlTemplate)GetValue(DisplayTemplateProperty); set => SetValue(DisplayTemplateProperty, value); }
         public static readonly DependencyProperty EditTemplateProperty = DependencyProperty.Register(nameof(EditTemplate), typeof(ControlTemplate), typeof(BaseEdit), new PropertyMetadata(default(ControlTemplate)));
         public ControlTemplate EditTemplate { get => (ControlTemplate)GetValue(EditTemplateProperty); set => SetValue(EditTemplateProperty, value); }
-        public static readonly DependencyProperty EditNonEditableTemplateProperty = DependencyProperty.Register(nameof(EditNonEditableTemplate), typeof(ControlTemplate), typeof(BaseEdit), new PropertyMetadata(default(ControlTemplate)));
-        public ControlTemplate EditNonEditableTemplate { get => (ControlTemplate)GetValue(EditNonEditableTemplateProperty); set => SetValue(EditNonEditableTemplateProperty, value); }
         public static readonly DependencyProperty StyleSettingsProperty = DependencyProperty.Register(nameof(StyleSettings), typeof(BaseEditStyleSettings), typeof(BaseEdit), new PropertyMetadata(default(BaseEditStyleSettings)));
         public BaseEditStyleSettings StyleSettings { get => (BaseEditStyleSettings)GetValue(StyleSettingsProperty); set => SetValue(StyleSettingsProperty, value); }
         public static readonly DependencyProperty ValidateOnTextInputProperty = DependencyProperty.Register(nameof(ValidateOnTextInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(true));
@@ -57,6 +55,5 @@ namespace DevExpress.Xpf.Editors
         public string DisplayText => EditValue?.ToString();
         public void SelectAll() { }
         public bool DoValidate() => true;
-        public void ClearError() { }
     }
 }

@@ -19,9 +19,5 @@ namespace DevExpress.Xpf.Editors
     {
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register(nameof(Visibility), typeof(Visibility), typeof(ButtonInfoBase), new PropertyMetadata(default(Visibility)));
         public Visibility Visibility { get => (Visibility)GetValue(VisibilityProperty); set => SetValue(VisibilityProperty, value); }
-        public static readonly DependencyProperty IsLeftProperty = DependencyProperty.Register(nameof(IsLeft), typeof(bool), typeof(ButtonInfoBase), new PropertyMetadata(default(bool)));
-        public bool IsLeft { get => (bool)GetValue(IsLeftProperty); set => SetValue(IsLeftProperty, value); }
-        public static readonly DependencyProperty IsDefaultButtonProperty = DependencyProperty.Register(nameof(IsDefaultButton), typeof(bool), typeof(ButtonInfoBase), new PropertyMetadata(default(bool)));
-        public bool IsDefaultButton { get => (bool)GetValue(IsDefaultButtonProperty); set => SetValue(IsDefaultButtonProperty, value); }
     }
 }

@@ -24,8 +24,6 @@ namespace DevExpress.Xpf.Editors
         public DataTemplate ContentTemplate { get => (DataTemplate)GetValue(ContentTemplateProperty); set => SetValue(ContentTemplateProperty, value); }
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register(nameof(Command), typeof(ICommand), typeof(CommandButtonInfo), new PropertyMetadata(default(ICommand)));
         public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
-        public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register(nameof(CommandParameter), typeof(object), typeof(CommandButtonInfo), new PropertyMetadata(default(object)));
-        public object CommandParameter { get => (object)GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
         public static readonly DependencyProperty GlyphKindProperty = DependencyProperty.Register(nameof(GlyphKind), typeof(GlyphKind), typeof(CommandButtonInfo), new PropertyMetadata(default(GlyphKind)));
         public GlyphKind GlyphKind { get => (GlyphKind)GetValue(GlyphKindProperty); set => SetValue(GlyphKindProperty, value); }
         public static readonly DependencyProperty ButtonKindProperty = DependencyProperty.Register(nameof(ButtonKind), typeof(ButtonKind), typeof(CommandButtonInfo), new PropertyMetadata(default(ButtonKind)));

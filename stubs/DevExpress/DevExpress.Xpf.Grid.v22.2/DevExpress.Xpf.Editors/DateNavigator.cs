@@ -23,8 +23,6 @@ namespace DevExpress.Xpf.Editors
         public DateTime FocusedDate { get => (DateTime)GetValue(FocusedDateProperty); set => SetValue(FocusedDateProperty, value); }
         public static readonly DependencyProperty StartDateProperty = DependencyProperty.Register(nameof(StartDate), typeof(DateTime), typeof(DateNavigator), new PropertyMetadata(default(DateTime)));
         public DateTime StartDate { get => (DateTime)GetValue(StartDateProperty); set => SetValue(StartDateProperty, value); }
-        public static readonly DependencyProperty IsMultiSelectProperty = DependencyProperty.Register(nameof(IsMultiSelect), typeof(bool), typeof(DateNavigator), new PropertyMetadata(true));
-        public bool IsMultiSelect { get => (bool)GetValue(IsMultiSelectProperty); set => SetValue(IsMultiSelectProperty, value); }
         public event EventHandler SelectedDatesChanged;
     }
 }

@@ -18,7 +18,6 @@ namespace DevExpress.Xpf.Editors
     public class EnumItemsSourceExtension : MarkupExtension
     {
         public Type EnumType { get; set; }
-        public bool UseNumericEnumValue { get; set; }
         public override object ProvideValue(IServiceProvider serviceProvider) => EnumType != null ? Enum.GetValues(EnumType) : null;
     }
 }

@@ -39,12 +39,9 @@ namespace DevExpress.Xpf.Editors
         public bool ImmediatePopup { get => (bool)GetValue(ImmediatePopupProperty); set => SetValue(ImmediatePopupProperty, value); }
         public static readonly DependencyProperty AutoCompleteProperty = DependencyProperty.Register(nameof(AutoComplete), typeof(bool), typeof(LookUpEditBase), new PropertyMetadata(default(bool)));
         public bool AutoComplete { get => (bool)GetValue(AutoCompleteProperty); set => SetValue(AutoCompleteProperty, value); }
-        public static readonly DependencyProperty FilterConditionProperty = DependencyProperty.Register(nameof(FilterCondition), typeof(FilterCondition), typeof(LookUpEditBase), new PropertyMetadata(default(FilterCondition)));
-        public FilterCondition FilterCondition { get => (FilterCondition)GetValue(FilterConditionProperty); set => SetValue(FilterConditionProperty, value); }
         public ListItemCollection Items { get; } = new ListItemCollection();
         public ObservableCollection<object> SelectedItems { get; } = new ObservableCollection<object>();
         public static readonly RoutedEvent SelectedIndexChangedEvent = EventManager.RegisterRoutedEvent(nameof(SelectedIndexChanged), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(LookUpEditBase));
         public event RoutedEventHandler SelectedIndexChanged { add => AddHandler(SelectedIndexChangedEvent, value); remove => RemoveHandler(SelectedIndexChangedEvent, value); }
-        public event ProcessNewValueEventHandler ProcessNewValue;
     }
 }

@@ -19,7 +19,5 @@ namespace DevExpress.Xpf.Editors
     {
         public static readonly DependencyProperty PasswordProperty = DependencyProperty.Register(nameof(Password), typeof(string), typeof(PasswordBoxEdit), new PropertyMetadata(default(string)));
         public string Password { get => (string)GetValue(PasswordProperty); set => SetValue(PasswordProperty, value); }
-        public static readonly DependencyProperty PasswordCharProperty = DependencyProperty.Register(nameof(PasswordChar), typeof(char), typeof(PasswordBoxEdit), new PropertyMetadata('*'));
-        public char PasswordChar { get => (char)GetValue(PasswordCharProperty); set => SetValue(PasswordCharProperty, value); }
     }
 }

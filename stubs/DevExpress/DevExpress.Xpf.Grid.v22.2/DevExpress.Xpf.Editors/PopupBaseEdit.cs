@@ -29,14 +29,11 @@ namespace DevExpress.Xpf.Editors
         public double PopupMinWidth { get => (double)GetValue(PopupMinWidthProperty); set => SetValue(PopupMinWidthProperty, value); }
         public static readonly RoutedEvent PopupClosedEvent = EventManager.RegisterRoutedEvent(nameof(PopupClosed), RoutingStrategy.Bubble, typeof(ClosePopupEventHandler), typeof(PopupBaseEdit));
         public event ClosePopupEventHandler PopupClosed { add => AddHandler(PopupClosedEvent, value); remove => RemoveHandler(PopupClosedEvent, value); }
-        public static readonly RoutedEvent PopupClosingEvent = EventManager.RegisterRoutedEvent(nameof(PopupClosing), RoutingStrategy.Bubble, typeof(ClosingPopupEventHandler), typeof(PopupBaseEdit));
-        public event ClosingPopupEventHandler PopupClosing { add => AddHandler(PopupClosingEvent, value); remove => RemoveHandler(PopupClosingEvent, value); }
         public static readonly RoutedEvent PopupOpenedEvent = EventManager.RegisterRoutedEvent(nameof(PopupOpened), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(PopupBaseEdit));
         public event RoutedEventHandler PopupOpened { add => AddHandler(PopupOpenedEvent, value); remove => RemoveHandler(PopupOpenedEvent, value); }
         public static readonly RoutedEvent PopupOpeningEvent = EventManager.RegisterRoutedEvent(nameof(PopupOpening), RoutingStrategy.Bubble, typeof(OpenPopupEventHandler), typeof(PopupBaseEdit));
         public event OpenPopupEventHandler PopupOpening { add => AddHandler(PopupOpeningEvent, value); remove => RemoveHandler(PopupOpeningEvent, value); }
         public void ShowPopup() => IsPopupOpen = true;
         public void ClosePopup() => IsPopupOpen = false;
-        public void CancelPopup() => IsPopupOpen = false;
     }
 }

@@ -17,7 +17,5 @@ namespace DevExpress.Xpf.Editors
 {
     public class ProgressBarEdit : RangeBaseEdit
     {
-        public static readonly DependencyProperty ContentDisplayModeProperty = DependencyProperty.Register(nameof(ContentDisplayMode), typeof(ContentDisplayMode), typeof(ProgressBarEdit), new PropertyMetadata(default(ContentDisplayMode)));
-        public ContentDisplayMode ContentDisplayMode { get => (ContentDisplayMode)GetValue(ContentDisplayModeProperty); set => SetValue(ContentDisplayModeProperty, value); }
     }
 }

@@ -29,8 +29,6 @@ namespace DevExpress.Xpf.Editors
         public bool IsFloatValue { get => (bool)GetValue(IsFloatValueProperty); set => SetValue(IsFloatValueProperty, value); }
         public static readonly DependencyProperty EditValueTypeProperty = DependencyProperty.Register(nameof(EditValueType), typeof(Type), typeof(SpinEdit), new PropertyMetadata(default(Type)));
         public Type EditValueType { get => (Type)GetValue(EditValueTypeProperty); set => SetValue(EditValueTypeProperty, value); }
-        public static readonly DependencyProperty AllowSpinOnMouseWheelProperty = DependencyProperty.Register(nameof(AllowSpinOnMouseWheel), typeof(bool), typeof(SpinEdit), new PropertyMetadata(true));
-        public bool AllowSpinOnMouseWheel { get => (bool)GetValue(AllowSpinOnMouseWheelProperty); set => SetValue(AllowSpinOnMouseWheelProperty, value); }
         public event SpinEventHandler Spin;
     }
 }

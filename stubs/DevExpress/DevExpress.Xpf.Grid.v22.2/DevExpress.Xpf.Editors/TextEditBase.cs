@@ -25,12 +25,8 @@ namespace DevExpress.Xpf.Editors
         public bool AcceptsReturn { get => (bool)GetValue(AcceptsReturnProperty); set => SetValue(AcceptsReturnProperty, value); }
         public static readonly DependencyProperty TextWrappingProperty = DependencyProperty.Register(nameof(TextWrapping), typeof(TextWrapping), typeof(TextEditBase), new PropertyMetadata(default(TextWrapping)));
         public TextWrapping TextWrapping { get => (TextWrapping)GetValue(TextWrappingProperty); set => SetValue(TextWrappingProperty, value); }
-        public static readonly DependencyProperty CharacterCasingProperty = DependencyProperty.Register(nameof(CharacterCasing), typeof(CharacterCasing), typeof(TextEditBase), new PropertyMetadata(default(CharacterCasing)));
-        public CharacterCasing CharacterCasing { get => (CharacterCasing)GetValue(CharacterCasingProperty); set => SetValue(CharacterCasingProperty, value); }
         public static readonly DependencyProperty SelectionStartProperty = DependencyProperty.Register(nameof(SelectionStart), typeof(int), typeof(TextEditBase), new PropertyMetadata(default(int)));
         public int SelectionStart { get => (int)GetValue(SelectionStartProperty); set => SetValue(SelectionStartProperty, value); }
-        public static readonly DependencyProperty SelectionLengthProperty = DependencyProperty.Register(nameof(SelectionLength), typeof(int), typeof(TextEditBase), new PropertyMetadata(default(int)));
-        public int SelectionLength { get => (int)GetValue(SelectionLengthProperty); set => SetValue(SelectionLengthProperty, value); }
         public int CaretIndex { get; set; }
     }
 }

@@ -19,10 +19,6 @@ namespace DevExpress.Xpf.Grid.LookUp
 {
     public class LookUpEdit : LookUpEditBase
     {
-        public static readonly DependencyProperty AutoPopulateColumnsProperty = DependencyProperty.Register(nameof(AutoPopulateColumns), typeof(bool), typeof(LookUpEdit), new PropertyMetadata(true));
-        public bool AutoPopulateColumns { get => (bool)GetValue(AutoPopulateColumnsProperty); set => SetValue(AutoPopulateColumnsProperty, value); }
-        public static readonly DependencyProperty AllowRecreatePopupContentProperty = DependencyProperty.Register(nameof(AllowRecreatePopupContent), typeof(bool), typeof(LookUpEdit), new PropertyMetadata(default(bool)));
-        public bool AllowRecreatePopupContent { get => (bool)GetValue(AllowRecreatePopupContentProperty); set => SetValue(AllowRecreatePopupContentProperty, value); }
         public GridControl GetGridControl() => null;
     }
 }

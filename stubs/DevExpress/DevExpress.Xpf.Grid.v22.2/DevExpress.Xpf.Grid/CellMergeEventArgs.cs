@@ -20,8 +20,6 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase Column { get; set; }
         public int RowHandle1 { get; set; }
         public int RowHandle2 { get; set; }
-        public object CellValue1 { get; set; }
-        public object CellValue2 { get; set; }
         public bool Merge { get; set; }
         public bool Handled { get; set; }
     }

@@ -21,6 +21,7 @@ namespace DevExpress.Xpf.Grid
 {
     public class ColumnBase : BaseColumn
     {
+        public Type FieldType { get; protected set; }
         public static readonly DependencyProperty FieldNameProperty = DependencyProperty.Register(nameof(FieldName), typeof(string), typeof(ColumnBase), new PropertyMetadata(default(string)));
         public string FieldName { get => (string)GetValue(FieldNameProperty); set => SetValue(FieldNameProperty, value); }
         public static readonly DependencyProperty AllowEditingProperty = DependencyProperty.Register(nameof(AllowEditing), typeof(DefaultBoolean), typeof(ColumnBase), new PropertyMetadata(DefaultBoolean.Default));
@@ -33,8 +34,6 @@ namespace DevExpress.Xpf.Grid
         public DataTemplate CellDisplayTemplate { get => (DataTemplate)GetValue(CellDisplayTemplateProperty); set => SetValue(CellDisplayTemplateProperty, value); }
         public static readonly DependencyProperty CellEditTemplateProperty = DependencyProperty.Register(nameof(CellEditTemplate), typeof(DataTemplate), typeof(ColumnBase), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate CellEditTemplate { get => (DataTemplate)GetValue(CellEditTemplateProperty); set => SetValue(CellEditTemplateProperty, value); }
-        public static readonly DependencyProperty CellTemplateSelectorProperty = DependencyProperty.Register(nameof(CellTemplateSelector), typeof(DataTemplateSelector), typeof(ColumnBase), new PropertyMetadata(default(DataTemplateSelector)));
-        public DataTemplateSelector CellTemplateSelector { get => (DataTemplateSelector)GetValue(CellTemplateSelectorProperty); set => SetValue(CellTemplateSelectorProperty, value); }
         public static readonly DependencyProperty CellStyleProperty = DependencyProperty.Register(nameof(CellStyle), typeof(Style), typeof(ColumnBase), new PropertyMetadata(default(Style)));
         public Style CellStyle { get => (Style)GetValue(CellStyleProperty); set => SetValue(CellStyleProperty, value); }
         public static readonly DependencyProperty EditSettingsProperty = DependencyProperty.Register(nameof(EditSettings), typeof(BaseEditSettings), typeof(ColumnBase), new PropertyMetadata(default(BaseEditSettings)));
@@ -46,8 +45,6 @@ namespace DevExpress.Xpf.Grid
         public UnboundColumnType UnboundType { get => (UnboundColumnType)GetValue(UnboundTypeProperty); set => SetValue(UnboundTypeProperty, value); }
         public static readonly DependencyProperty UnboundDataTypeProperty = DependencyProperty.Register(nameof(UnboundDataType), typeof(Type), typeof(ColumnBase), new PropertyMetadata(default(Type)));
         public Type UnboundDataType { get => (Type)GetValue(UnboundDataTypeProperty); set => SetValue(UnboundDataTypeProperty, value); }
-        public static readonly DependencyProperty UnboundExpressionProperty = DependencyProperty.Register(nameof(UnboundExpression), typeof(string), typeof(ColumnBase), new PropertyMetadata(default(string)));
-        public string UnboundExpression { get => (string)GetValue(UnboundExpressionProperty); set => SetValue(UnboundExpressionProperty, value); }
         public static readonly DependencyProperty AllowSortingProperty = DependencyProperty.Register(nameof(AllowSorting), typeof(DefaultBoolean), typeof(ColumnBase), new PropertyMetadata(DefaultBoolean.Default));
         public DefaultBoolean AllowSorting { get => (DefaultBoolean)GetValue(AllowSortingProperty); set => SetValue(AllowSortingProperty, value); }
         public static readonly DependencyProperty AllowAutoFilterProperty = DependencyProperty.Register(nameof(AllowAutoFilter), typeof(bool), typeof(ColumnBase), new PropertyMetadata(true));

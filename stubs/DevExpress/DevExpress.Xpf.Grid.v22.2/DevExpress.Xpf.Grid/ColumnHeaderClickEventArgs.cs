@@ -19,7 +19,5 @@ namespace DevExpress.Xpf.Grid
     {
         public ColumnBase Column { get; set; }
         public bool AllowSorting { get; set; } = true;
-        public bool IsShift { get; set; }
-        public bool IsCtrl { get; set; }
     }
 }

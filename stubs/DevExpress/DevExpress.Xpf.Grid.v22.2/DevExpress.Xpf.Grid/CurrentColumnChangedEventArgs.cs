@@ -17,7 +17,5 @@ namespace DevExpress.Xpf.Grid
 {
     public class CurrentColumnChangedEventArgs : RoutedEventArgs
     {
-        public ColumnBase OldColumn { get; set; }
-        public ColumnBase NewColumn { get; set; }
     }
 }

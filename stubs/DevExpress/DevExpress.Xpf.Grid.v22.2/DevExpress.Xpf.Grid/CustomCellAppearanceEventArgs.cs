@@ -21,8 +21,6 @@ namespace DevExpress.Xpf.Grid
         public int RowHandle { get; set; }
         public object Row { get; set; }
         public DependencyProperty Property { get; set; }
-        public object OriginalValue { get; set; }
-        public object ConditionalValue { get; set; }
         public object Result { get; set; }
         public SelectionState RowSelectionState { get; set; }
         public SelectionState CellSelectionState { get; set; }

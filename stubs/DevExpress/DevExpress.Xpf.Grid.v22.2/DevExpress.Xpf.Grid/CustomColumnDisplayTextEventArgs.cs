@@ -24,7 +24,6 @@ namespace DevExpress.Xpf.Grid
         public int ListSourceIndex { get; set; }
         public int ListSourceRowIndex { get; set; }
         public object Row { get; set; }
-        public bool ShowAsNullText { get; set; }
         public DataViewBase Source { get; set; }
     }
 }

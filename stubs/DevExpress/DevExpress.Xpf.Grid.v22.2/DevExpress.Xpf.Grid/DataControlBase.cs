@@ -63,7 +63,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent ItemsSourceChangedEvent = EventManager.RegisterRoutedEvent(nameof(ItemsSourceChanged), RoutingStrategy.Bubble, typeof(ItemsSourceChangedEventHandler), typeof(DataControlBase));
         public event ItemsSourceChangedEventHandler ItemsSourceChanged { add => AddHandler(ItemsSourceChangedEvent, value); remove => RemoveHandler(ItemsSourceChangedEvent, value); }
         public int VisibleRowCount { get; set; }
-        public virtual DataViewBase DataView => null;
         public void RefreshData() { }
         public object GetRow(int rowHandle) => null;
         public object GetFocusedRow() => CurrentItem;
@@ -73,12 +72,8 @@ namespace DevExpress.Xpf.Grid
         public void SetCellValue(int rowHandle, ColumnBase column, object value) { }
         public int[] GetSelectedRowHandles() => new int[0];
         public void SelectItem(int rowHandle) { }
-        public void UnselectItem(int rowHandle) { }
         public void SelectAll() { }
         public void UnselectAll() { }
-        public void SelectRange(int startRowHandle, int endRowHandle) { }
-        public void BeginSelection() { }
-        public void EndSelection() { }
         public void BeginDataUpdate() { }
         public void EndDataUpdate() { }
         public int GetRowHandleByListIndex(int listIndex) => listIndex;
@@ -86,7 +81,5 @@ namespace DevExpress.Xpf.Grid
         public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
-        public void CopyToClipboard() { }
-        public void CopySelectedItemsToClipboard() { }
     }
 }

@@ -48,16 +48,12 @@ namespace DevExpress.Xpf.Grid
         public int FocusedRowHandle { get => (int)GetValue(FocusedRowHandleProperty); set => SetValue(FocusedRowHandleProperty, value); }
         public static readonly DependencyProperty FocusedRowProperty = DependencyProperty.Register(nameof(FocusedRow), typeof(object), typeof(DataViewBase), new PropertyMetadata(default(object)));
         public object FocusedRow { get => (object)GetValue(FocusedRowProperty); set => SetValue(FocusedRowProperty, value); }
-        public static readonly DependencyProperty SearchStringProperty = DependencyProperty.Register(nameof(SearchString), typeof(string), typeof(DataViewBase), new PropertyMetadata(default(string)));
-        public string SearchString { get => (string)GetValue(SearchStringProperty); set => SetValue(SearchStringProperty, value); }
         public static readonly DependencyProperty IsFocusedRowProperty = DependencyProperty.Register(nameof(IsFocusedRow), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));
         public bool IsFocusedRow { get => (bool)GetValue(IsFocusedRowProperty); set => SetValue(IsFocusedRowProperty, value); }
         public ObservableCollection<object> RowCellMenuCustomizations { get; } = new ObservableCollection<object>();
         public ObservableCollection<DependencyObject> FormatConditions { get; } = new ObservableCollection<DependencyObject>();
         public static readonly RoutedEvent ShownEditorEvent = EventManager.RegisterRoutedEvent(nameof(ShownEditor), RoutingStrategy.Bubble, typeof(EditorEventHandler), typeof(DataViewBase));
         public event EditorEventHandler ShownEditor { add => AddHandler(ShownEditorEvent, value); remove => RemoveHandler(ShownEditorEvent, value); }
-        public static readonly RoutedEvent HiddenEditorEvent = EventManager.RegisterRoutedEvent(nameof(HiddenEditor), RoutingStrategy.Bubble, typeof(EditorEventHandler), typeof(DataViewBase));
-        public event EditorEventHandler HiddenEditor { add => AddHandler(HiddenEditorEvent, value); remove => RemoveHandler(HiddenEditorEvent, value); }
         public static readonly RoutedEvent FocusedRowHandleChangedEvent = EventManager.RegisterRoutedEvent(nameof(FocusedRowHandleChanged), RoutingStrategy.Bubble, typeof(FocusedRowHandleChangedEventHandler), typeof(DataViewBase));
         public event FocusedRowHandleChangedEventHandler FocusedRowHandleChanged { add => AddHandler(FocusedRowHandleChangedEvent, value); remove => RemoveHandler(FocusedRowHandleChangedEvent, value); }
         public static readonly RoutedEvent FocusedRowChangedEvent = EventManager.RegisterRoutedEvent(nameof(FocusedRowChanged), RoutingStrategy.Bubble, typeof(FocusedRowChangedEventHandler), typeof(DataViewBase));
@@ -83,7 +79,6 @@ namespace DevExpress.Xpf.Grid
         public void ScrollIntoView(int rowHandle) { }
         public void ScrollIntoView(object row) { }
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
-        public int GetRowHandleByTreeElement(DependencyObject d) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
     }
 }

@@ -17,7 +17,5 @@ namespace DevExpress.Xpf.Grid
 {
     public class FocusedRowChangedEventArgs : RoutedEventArgs
     {
-        public object OldRow { get; set; }
-        public object NewRow { get; set; }
     }
 }

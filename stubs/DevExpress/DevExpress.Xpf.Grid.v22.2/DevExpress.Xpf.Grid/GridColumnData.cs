@@ -17,6 +17,7 @@ namespace DevExpress.Xpf.Grid
 {
     public class GridColumnData : DependencyObject
     {
+        public DataViewBase View { get; set; }
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(object), typeof(GridColumnData), new PropertyMetadata(default(object)));
         public object Value { get => (object)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
         public static readonly DependencyProperty ColumnProperty = DependencyProperty.Register(nameof(Column), typeof(ColumnBase), typeof(GridColumnData), new PropertyMetadata(default(ColumnBase)));

@@ -39,15 +39,10 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent GroupRowExpandingEvent = EventManager.RegisterRoutedEvent(nameof(GroupRowExpanding), RoutingStrategy.Bubble, typeof(RowAllowEventHandler), typeof(GridControl));
         public event RowAllowEventHandler GroupRowExpanding { add => AddHandler(GroupRowExpandingEvent, value); remove => RemoveHandler(GroupRowExpandingEvent, value); }
         public event PropertyChangedEventHandler PropertyChanged;
-        public override DataViewBase DataView => View;
-        public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void SortBy(GridColumn column, ColumnSortOrder sortOrder) { }
-        public void ClearSorting() { }
         public void GroupBy(string fieldName) { }
         public void UngroupBy(string fieldName) { }
-        public void ClearGrouping() { }
-        public object GetTotalSummaryValue(GridSummaryItem item) => null;
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
     }
 }

@@ -24,8 +24,6 @@ namespace DevExpress.Xpf.Grid
         public SummaryItemType SummaryType { get => (SummaryItemType)GetValue(SummaryTypeProperty); set => SetValue(SummaryTypeProperty, value); }
         public static readonly DependencyProperty DisplayFormatProperty = DependencyProperty.Register(nameof(DisplayFormat), typeof(string), typeof(SummaryItemBase), new PropertyMetadata(default(string)));
         public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
-        public static readonly DependencyProperty ShowInColumnProperty = DependencyProperty.Register(nameof(ShowInColumn), typeof(string), typeof(SummaryItemBase), new PropertyMetadata(default(string)));
-        public string ShowInColumn { get => (string)GetValue(ShowInColumnProperty); set => SetValue(ShowInColumnProperty, value); }
         public static readonly DependencyProperty TagProperty = DependencyProperty.Register(nameof(Tag), typeof(object), typeof(SummaryItemBase), new PropertyMetadata(default(object)));
         public object Tag { get => (object)GetValue(TagProperty); set => SetValue(TagProperty, value); }
     }

@@ -36,27 +36,20 @@ namespace DevExpress.Xpf.Grid
         public bool AllowBestFit { get => (bool)GetValue(AllowBestFitProperty); set => SetValue(AllowBestFitProperty, value); }
         public static readonly DependencyProperty AllowResizingProperty = DependencyProperty.Register(nameof(AllowResizing), typeof(bool), typeof(TableView), new PropertyMetadata(true));
         public bool AllowResizing { get => (bool)GetValue(AllowResizingProperty); set => SetValue(AllowResizingProperty, value); }
-        public static readonly DependencyProperty AllowFixedColumnMenuProperty = DependencyProperty.Register(nameof(AllowFixedColumnMenu), typeof(bool), typeof(TableView), new PropertyMetadata(default(bool)));
-        public bool AllowFixedColumnMenu { get => (bool)GetValue(AllowFixedColumnMenuProperty); set => SetValue(AllowFixedColumnMenuProperty, value); }
         public static readonly DependencyProperty EditFormPostModeProperty = DependencyProperty.Register(nameof(EditFormPostMode), typeof(EditFormPostMode), typeof(TableView), new PropertyMetadata(default(EditFormPostMode)));
         public EditFormPostMode EditFormPostMode { get => (EditFormPostMode)GetValue(EditFormPostModeProperty); set => SetValue(EditFormPostModeProperty, value); }
         public static readonly DependencyProperty RowStyleProperty = DependencyProperty.Register(nameof(RowStyle), typeof(Style), typeof(TableView), new PropertyMetadata(default(Style)));
         public Style RowStyle { get => (Style)GetValue(RowStyleProperty); set => SetValue(RowStyleProperty, value); }
         public static readonly DependencyProperty CellStyleProperty = DependencyProperty.Register(nameof(CellStyle), typeof(Style), typeof(TableView), new PropertyMetadata(default(Style)));
         public Style CellStyle { get => (Style)GetValue(CellStyleProperty); set => SetValue(CellStyleProperty, value); }
-        public static readonly DependencyProperty RowMinHeightProperty = DependencyProperty.Register(nameof(RowMinHeight), typeof(double), typeof(TableView), new PropertyMetadata(default(double)));
-        public double RowMinHeight { get => (double)GetValue(RowMinHeightProperty); set => SetValue(RowMinHeightProperty, value); }
         public static readonly RoutedEvent CustomCellAppearanceEvent = EventManager.RegisterRoutedEvent(nameof(CustomCellAppearance), RoutingStrategy.Bubble, typeof(CustomCellAppearanceEventHandler), typeof(TableView));
         public event CustomCellAppearanceEventHandler CustomCellAppearance { add => AddHandler(CustomCellAppearanceEvent, value); remove => RemoveHandler(CustomCellAppearanceEvent, value); }
         public static readonly RoutedEvent CustomRowAppearanceEvent = EventManager.RegisterRoutedEvent(nameof(CustomRowAppearance), RoutingStrategy.Bubble, typeof(CustomRowAppearanceEventHandler), typeof(TableView));
         public event CustomRowAppearanceEventHandler CustomRowAppearance { add => AddHandler(CustomRowAppearanceEvent, value); remove => RemoveHandler(CustomRowAppearanceEvent, value); }
         public static readonly RoutedEvent RowDoubleClickEvent = EventManager.RegisterRoutedEvent(nameof(RowDoubleClick), RoutingStrategy.Bubble, typeof(RowDoubleClickEventHandler), typeof(TableView));
         public event RowDoubleClickEventHandler RowDoubleClick { add => AddHandler(RowDoubleClickEvent, value); remove => RemoveHandler(RowDoubleClickEvent, value); }
-        public static readonly RoutedEvent RowUpdatedEvent = EventManager.RegisterRoutedEvent(nameof(RowUpdated), RoutingStrategy.Bubble, typeof(RowEventHandler), typeof(TableView));
-        public event RowEventHandler RowUpdated { add => AddHandler(RowUpdatedEvent, value); remove => RemoveHandler(RowUpdatedEvent, value); }
         public event CellMergeEventHandler CellMerge;
         public void BestFitColumns() { }
-        public void BestFitColumn(ColumnBase column) { }
         public TableViewHitInfo CalcHitInfo(DependencyObject d) => new TableViewHitInfo();
         public TableViewHitInfo CalcHitInfo(Point hitTestPoint) => new TableViewHitInfo();
     }

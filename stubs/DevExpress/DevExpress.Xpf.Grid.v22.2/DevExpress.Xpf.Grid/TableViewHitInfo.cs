@@ -21,6 +21,5 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase Column { get; set; }
         public bool InRow { get; set; }
         public bool InRowCell { get; set; }
-        public bool InColumnHeader { get; set; }
     }
 }

@@ -22,6 +22,5 @@ namespace DevExpress.Xpf.Grid
         public TreeListSummaryItemCollection TotalSummary { get; } = new TreeListSummaryItemCollection();
         public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(TreeListView), typeof(TreeListControl), new PropertyMetadata(default(TreeListView)));
         public TreeListView View { get => (TreeListView)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
-        public override DataViewBase DataView => View;
     }
 }

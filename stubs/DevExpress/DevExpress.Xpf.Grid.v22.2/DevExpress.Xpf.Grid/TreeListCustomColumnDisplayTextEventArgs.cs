@@ -21,6 +21,5 @@ namespace DevExpress.Xpf.Grid
         public TreeListNode Node { get; set; }
         public object Value { get; set; }
         public string DisplayText { get; set; }
-        public bool ShowAsNullText { get; set; }
     }
 }

@@ -19,11 +19,8 @@ namespace DevExpress.Xpf.Grid
     public class TreeListCustomSummaryEventArgs : EventArgs
     {
         public TreeListNode Node { get; set; }
-        public TreeListSummaryItem SummaryItem { get; set; }
         public CustomSummaryProcess SummaryProcess { get; set; }
-        public object FieldValue { get; set; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
         public bool IsTotalSummary { get; set; }
     }
 }

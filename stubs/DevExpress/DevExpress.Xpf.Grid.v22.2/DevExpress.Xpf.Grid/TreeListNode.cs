@@ -17,6 +17,8 @@ namespace DevExpress.Xpf.Grid
 {
     public class TreeListNode
     {
+        public void ExpandAll() { IsExpanded = true; foreach (var node in Nodes) node.ExpandAll(); }
+        public void CollapseAll() { IsExpanded = false; foreach (var node in Nodes) node.CollapseAll(); }
         public object Content { get; set; }
         public bool IsExpanded { get; set; }
         public bool? IsChecked { get; set; }

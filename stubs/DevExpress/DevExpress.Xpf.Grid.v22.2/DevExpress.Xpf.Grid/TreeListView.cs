@@ -17,14 +17,11 @@ namespace DevExpress.Xpf.Grid
 {
     public class TreeListView : DataViewBase
     {
+        public TreeListControl TreeListControl => DataControl as TreeListControl;
         public static readonly DependencyProperty AutoWidthProperty = DependencyProperty.Register(nameof(AutoWidth), typeof(bool), typeof(TreeListView), new PropertyMetadata(default(bool)));
         public bool AutoWidth { get => (bool)GetValue(AutoWidthProperty); set => SetValue(AutoWidthProperty, value); }
         public static readonly DependencyProperty ChildNodesPathProperty = DependencyProperty.Register(nameof(ChildNodesPath), typeof(string), typeof(TreeListView), new PropertyMetadata(default(string)));
         public string ChildNodesPath { get => (string)GetValue(ChildNodesPathProperty); set => SetValue(ChildNodesPathProperty, value); }
-        public static readonly DependencyProperty KeyFieldNameProperty = DependencyProperty.Register(nameof(KeyFieldName), typeof(string), typeof(TreeListView), new PropertyMetadata(default(string)));
-        public string KeyFieldName { get => (string)GetValue(KeyFieldNameProperty); set => SetValue(KeyFieldNameProperty, value); }
-        public static readonly DependencyProperty ParentFieldNameProperty = DependencyProperty.Register(nameof(ParentFieldName), typeof(string), typeof(TreeListView), new PropertyMetadata(default(string)));
-        public string ParentFieldName { get => (string)GetValue(ParentFieldNameProperty); set => SetValue(ParentFieldNameProperty, value); }
         public static readonly DependencyProperty TreeDerivationModeProperty = DependencyProperty.Register(nameof(TreeDerivationMode), typeof(TreeDerivationMode), typeof(TreeListView), new PropertyMetadata(default(TreeDerivationMode)));
         public TreeDerivationMode TreeDerivationMode { get => (TreeDerivationMode)GetValue(TreeDerivationModeProperty); set => SetValue(TreeDerivationModeProperty, value); }
         public static readonly DependencyProperty ShowCheckboxesProperty = DependencyProperty.Register(nameof(ShowCheckboxes), typeof(bool), typeof(TreeListView), new PropertyMetadata(default(bool)));
@@ -46,8 +43,6 @@ namespace DevExpress.Xpf.Grid
         public event TreeListNodeEventHandler NodeCollapsed { add => AddHandler(NodeCollapsedEvent, value); remove => RemoveHandler(NodeCollapsedEvent, value); }
         public static readonly RoutedEvent NodeExpandingEvent = EventManager.RegisterRoutedEvent(nameof(NodeExpanding), RoutingStrategy.Bubble, typeof(TreeListNodeAllowEventHandler), typeof(TreeListView));
         public event TreeListNodeAllowEventHandler NodeExpanding { add => AddHandler(NodeExpandingEvent, value); remove => RemoveHandler(NodeExpandingEvent, value); }
-        public static readonly RoutedEvent NodeCollapsingEvent = EventManager.RegisterRoutedEvent(nameof(NodeCollapsing), RoutingStrategy.Bubble, typeof(TreeListNodeAllowEventHandler), typeof(TreeListView));
-        public event TreeListNodeAllowEventHandler NodeCollapsing { add => AddHandler(NodeCollapsingEvent, value); remove => RemoveHandler(NodeCollapsingEvent, value); }
         public event TreeListNodeFilterEventHandler CustomNodeFilter;
         public event TreeListCustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event TreeListCustomSummaryEventHandler CustomSummary;
@@ -67,7 +62,6 @@ namespace DevExpress.Xpf.Grid
         public void ExpandAllNodes() { }
         public void CollapseAllNodes() { }
         public void ExpandNode(int rowHandle) { }
-        public void CollapseNode(int rowHandle) { }
         public void BestFitColumns() { }
     }
 }

@@ -29,7 +29,5 @@ namespace DevExpress.Xpf.LayoutControl
         public LayoutItemLabelsAlignment ItemLabelsAlignment { get => (LayoutItemLabelsAlignment)GetValue(ItemLabelsAlignmentProperty); set => SetValue(ItemLabelsAlignmentProperty, value); }
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(LayoutGroup), new PropertyMetadata(default(object)));
         public object Header { get => (object)GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
-        public static readonly DependencyProperty IsCollapsibleProperty = DependencyProperty.Register(nameof(IsCollapsible), typeof(bool), typeof(LayoutGroup), new PropertyMetadata(default(bool)));
-        public bool IsCollapsible { get => (bool)GetValue(IsCollapsibleProperty); set => SetValue(IsCollapsibleProperty, value); }
     }
 }

@@ -30,17 +30,10 @@ namespace DevExpress.Xpf.Ribbon
         public bool ShowApplicationButton { get => (bool)GetValue(ShowApplicationButtonProperty); set => SetValue(ShowApplicationButtonProperty, value); }
         public static readonly DependencyProperty PageCategoryAlignmentProperty = DependencyProperty.Register(nameof(PageCategoryAlignment), typeof(object), typeof(RibbonControl), new PropertyMetadata(default(object)));
         public object PageCategoryAlignment { get => (object)GetValue(PageCategoryAlignmentProperty); set => SetValue(PageCategoryAlignmentProperty, value); }
-        public static readonly DependencyProperty SelectedPageProperty = DependencyProperty.Register(nameof(SelectedPage), typeof(RibbonPage), typeof(RibbonControl), new PropertyMetadata(default(RibbonPage)));
-        public RibbonPage SelectedPage { get => (RibbonPage)GetValue(SelectedPageProperty); set => SetValue(SelectedPageProperty, value); }
-        public static readonly DependencyProperty ToolbarShowModeProperty = DependencyProperty.Register(nameof(ToolbarShowMode), typeof(RibbonQuickAccessToolbarShowMode), typeof(RibbonControl), new PropertyMetadata(default(RibbonQuickAccessToolbarShowMode)));
-        public RibbonQuickAccessToolbarShowMode ToolbarShowMode { get => (RibbonQuickAccessToolbarShowMode)GetValue(ToolbarShowModeProperty); set => SetValue(ToolbarShowModeProperty, value); }
-        public static readonly DependencyProperty IsMinimizedProperty = DependencyProperty.Register(nameof(IsMinimized), typeof(bool), typeof(RibbonControl), new PropertyMetadata(default(bool)));
-        public bool IsMinimized { get => (bool)GetValue(IsMinimizedProperty); set => SetValue(IsMinimizedProperty, value); }
         public static readonly DependencyProperty IsToolbarItemProperty = DependencyProperty.RegisterAttached("IsToolbarItem", typeof(bool), typeof(RibbonControl), new PropertyMetadata(default(bool)));
         public static bool GetIsToolbarItem(DependencyObject element) => (bool)element.GetValue(IsToolbarItemProperty);
         public static void SetIsToolbarItem(DependencyObject element, bool value) => element.SetValue(IsToolbarItemProperty, value);
         public event RibbonPopupMenuShowingEventHandler RibbonPopupMenuShowing;
         public event ToolbarCustomizationMenuShowingEventHandler ToolbarCustomizationMenuShowing;
-        public event RibbonPropertyChangedEventHandler SelectedPageChanged;
     }
 }

@@ -41,8 +41,6 @@ namespace DevExpress.Xpf.Ribbon
         public Brush BorderBrushOnPress { get => (Brush)GetValue(BorderBrushOnPressProperty); set => SetValue(BorderBrushOnPressProperty, value); }
         public static readonly DependencyProperty WordWrapProperty = DependencyProperty.Register(nameof(WordWrap), typeof(bool), typeof(RibbonPageGroup), new PropertyMetadata(default(bool)));
         public bool WordWrap { get => (bool)GetValue(WordWrapProperty); set => SetValue(WordWrapProperty, value); }
-        public static readonly DependencyProperty ShowCaptionButtonProperty = DependencyProperty.Register(nameof(ShowCaptionButton), typeof(bool), typeof(RibbonPageGroup), new PropertyMetadata(default(bool)));
-        public bool ShowCaptionButton { get => (bool)GetValue(ShowCaptionButtonProperty); set => SetValue(ShowCaptionButtonProperty, value); }
         public static readonly DependencyProperty RibbonProperty = DependencyProperty.Register(nameof(Ribbon), typeof(RibbonControl), typeof(RibbonPageGroup), new PropertyMetadata(default(RibbonControl)));
         public RibbonControl Ribbon { get => (RibbonControl)GetValue(RibbonProperty); set => SetValue(RibbonProperty, value); }
     }

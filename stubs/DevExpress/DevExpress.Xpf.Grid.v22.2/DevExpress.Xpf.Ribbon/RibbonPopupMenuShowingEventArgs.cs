@@ -18,7 +18,5 @@ namespace DevExpress.Xpf.Ribbon
     public class RibbonPopupMenuShowingEventArgs : RoutedEventArgs
     {
         public bool Cancel { get; set; }
-        public DependencyObject TargetElement { get; set; }
-        public ObservableCollection<object> Customizations { get; } = new ObservableCollection<object>();
     }
 }

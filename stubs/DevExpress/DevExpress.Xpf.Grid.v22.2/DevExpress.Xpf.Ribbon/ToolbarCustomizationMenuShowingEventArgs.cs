@@ -18,6 +18,5 @@ namespace DevExpress.Xpf.Ribbon
     public class ToolbarCustomizationMenuShowingEventArgs : RoutedEventArgs
     {
         public bool Cancel { get; set; }
-        public ObservableCollection<object> Customizations { get; } = new ObservableCollection<object>();
     }
 }

@@ -19,7 +19,5 @@ namespace DevExpress.Xpf.Scheduling
     {
         public static readonly DependencyProperty AppointmentsSourceProperty = DependencyProperty.Register(nameof(AppointmentsSource), typeof(object), typeof(DataSource), new PropertyMetadata(default(object)));
         public object AppointmentsSource { get => (object)GetValue(AppointmentsSourceProperty); set => SetValue(AppointmentsSourceProperty, value); }
-        public static readonly DependencyProperty ResourcesSourceProperty = DependencyProperty.Register(nameof(ResourcesSource), typeof(object), typeof(DataSource), new PropertyMetadata(default(object)));
-        public object ResourcesSource { get => (object)GetValue(ResourcesSourceProperty); set => SetValue(ResourcesSourceProperty, value); }
     }
 }

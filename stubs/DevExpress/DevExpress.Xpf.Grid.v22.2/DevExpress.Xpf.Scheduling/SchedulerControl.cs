@@ -24,8 +24,6 @@ namespace DevExpress.Xpf.Scheduling
         public static readonly DependencyProperty FirstDayOfWeekProperty = DependencyProperty.Register(nameof(FirstDayOfWeek), typeof(DayOfWeek), typeof(SchedulerControl), new PropertyMetadata(default(DayOfWeek)));
         public DayOfWeek FirstDayOfWeek { get => (DayOfWeek)GetValue(FirstDayOfWeekProperty); set => SetValue(FirstDayOfWeekProperty, value); }
         public ObservableCollection<ViewBase> Views { get; } = new ObservableCollection<ViewBase>();
-        public static readonly DependencyProperty ActiveViewProperty = DependencyProperty.Register(nameof(ActiveView), typeof(ViewBase), typeof(SchedulerControl), new PropertyMetadata(default(ViewBase)));
-        public ViewBase ActiveView { get => (ViewBase)GetValue(ActiveViewProperty); set => SetValue(ActiveViewProperty, value); }
         public static readonly DependencyProperty StartProperty = DependencyProperty.Register(nameof(Start), typeof(DateTime), typeof(SchedulerControl), new PropertyMetadata(default(DateTime)));
         public DateTime Start { get => (DateTime)GetValue(StartProperty); set => SetValue(StartProperty, value); }
         public event FilterAppointmentEventHandler FilterAppointment;

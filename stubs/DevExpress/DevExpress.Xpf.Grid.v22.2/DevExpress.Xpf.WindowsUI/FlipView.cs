@@ -17,9 +17,5 @@ namespace DevExpress.Xpf.WindowsUI
 {
     public class FlipView : Selector
     {
-        public static readonly DependencyProperty ShowNextButtonProperty = DependencyProperty.Register(nameof(ShowNextButton), typeof(bool), typeof(FlipView), new PropertyMetadata(true));
-        public bool ShowNextButton { get => (bool)GetValue(ShowNextButtonProperty); set => SetValue(ShowNextButtonProperty, value); }
-        public static readonly DependencyProperty ShowPreviousButtonProperty = DependencyProperty.Register(nameof(ShowPreviousButton), typeof(bool), typeof(FlipView), new PropertyMetadata(true));
-        public bool ShowPreviousButton { get => (bool)GetValue(ShowPreviousButtonProperty); set => SetValue(ShowPreviousButtonProperty, value); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress ClosingPopupEventArgs: holds values and raises events only.
+// Stand-in for DevExpress CrosshairGroupHeaderElement: holds values and raises events only.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,10 +13,10 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
 
-namespace DevExpress.Xpf.Editors
+namespace DevExpress.Xpf.Charts
 {
-    public class ClosingPopupEventArgs : ClosePopupEventArgs
+    public class CrosshairGroupHeaderElement
     {
-        public bool Cancel { get; set; }
+        public string Text { get; set; }
     }
 }
