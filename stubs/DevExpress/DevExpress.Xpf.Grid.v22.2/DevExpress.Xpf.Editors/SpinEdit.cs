@@ -4,7 +4,7 @@ using System.Windows;
 
 namespace DevExpress.Xpf.Editors
 {
-    public class SpinEdit : TextEdit
+    public class SpinEdit : ButtonEdit
     {
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(decimal), typeof(SpinEdit), new PropertyMetadata(default(decimal)));
         public decimal Value { get => (decimal)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
