@@ -11,6 +11,7 @@ namespace DevExpress.Xpf.DXBinding
         public string Expr { get; set; }
         public BindingMode Mode { get; set; }
         public IValueConverter Converter { get; set; }
+        public IValueConverter DefaultValueConverter { get; set; }
         public object FallbackValue { get; set; }
         public object TargetNullValue { get; set; }
         public UpdateSourceTrigger UpdateSourceTrigger { get; set; }

@@ -37,6 +37,8 @@ namespace DevExpress.Xpf.Grid
         public AutoGenerateColumnsMode AutoGenerateColumns { get => (AutoGenerateColumnsMode)GetValue(AutoGenerateColumnsProperty); set => SetValue(AutoGenerateColumnsProperty, value); }
         public static readonly DependencyProperty EnableSmartColumnsGenerationProperty = DependencyProperty.Register(nameof(EnableSmartColumnsGeneration), typeof(bool), typeof(DataControlBase), new PropertyMetadata(default(bool)));
         public bool EnableSmartColumnsGeneration { get => (bool)GetValue(EnableSmartColumnsGenerationProperty); set => SetValue(EnableSmartColumnsGenerationProperty, value); }
+        public static readonly DependencyProperty AutoGenerateRowDataProperty = DependencyProperty.Register(nameof(AutoGenerateRowData), typeof(bool), typeof(DataControlBase), new PropertyMetadata(default(bool)));
+        public bool AutoGenerateRowData { get => (bool)GetValue(AutoGenerateRowDataProperty); set => SetValue(AutoGenerateRowDataProperty, value); }
         public static readonly DependencyProperty ShowBorderProperty = DependencyProperty.Register(nameof(ShowBorder), typeof(bool), typeof(DataControlBase), new PropertyMetadata(true));
         public bool ShowBorder { get => (bool)GetValue(ShowBorderProperty); set => SetValue(ShowBorderProperty, value); }
         public static readonly DependencyProperty ShowLoadingPanelProperty = DependencyProperty.Register(nameof(ShowLoadingPanel), typeof(bool), typeof(DataControlBase), new PropertyMetadata(default(bool)));

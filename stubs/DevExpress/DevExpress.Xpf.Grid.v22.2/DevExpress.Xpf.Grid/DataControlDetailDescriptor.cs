@@ -11,5 +11,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty DataControlProperty = DependencyProperty.Register(nameof(DataControl), typeof(DataControlBase), typeof(DataControlDetailDescriptor), new PropertyMetadata(default(DataControlBase)));
         public DataControlBase DataControl { get => (DataControlBase)GetValue(DataControlProperty); set => SetValue(DataControlProperty, value); }
         public BindingBase ItemsSourceBinding { get; set; }
+        public BindingBase ItemsSourceBindingSettings { get; set; }
     }
 }

@@ -26,8 +26,6 @@ namespace DevExpress.Xpf.Grid
         public bool AllowResizing { get => (bool)GetValue(AllowResizingProperty); set => SetValue(AllowResizingProperty, value); }
         public static readonly DependencyProperty EditFormPostModeProperty = DependencyProperty.Register(nameof(EditFormPostMode), typeof(EditFormPostMode), typeof(TableView), new PropertyMetadata(default(EditFormPostMode)));
         public EditFormPostMode EditFormPostMode { get => (EditFormPostMode)GetValue(EditFormPostModeProperty); set => SetValue(EditFormPostModeProperty, value); }
-        public static readonly DependencyProperty RowStyleProperty = DependencyProperty.Register(nameof(RowStyle), typeof(Style), typeof(TableView), new PropertyMetadata(default(Style)));
-        public Style RowStyle { get => (Style)GetValue(RowStyleProperty); set => SetValue(RowStyleProperty, value); }
         public static readonly DependencyProperty CellStyleProperty = DependencyProperty.Register(nameof(CellStyle), typeof(Style), typeof(TableView), new PropertyMetadata(default(Style)));
         public Style CellStyle { get => (Style)GetValue(CellStyleProperty); set => SetValue(CellStyleProperty, value); }
         public static readonly RoutedEvent CustomCellAppearanceEvent = EventManager.RegisterRoutedEvent(nameof(CustomCellAppearance), RoutingStrategy.Bubble, typeof(CustomCellAppearanceEventHandler), typeof(TableView));
