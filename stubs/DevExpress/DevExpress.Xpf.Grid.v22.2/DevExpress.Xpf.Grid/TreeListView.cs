@@ -1,6 +1,7 @@
 // Stand-in for DevExpress TreeListView: holds values and raises events only.
 using System.Collections.ObjectModel;
 using System.Windows;
+using DevExpress.Xpf.Grid.TreeList;
 
 namespace DevExpress.Xpf.Grid
 {

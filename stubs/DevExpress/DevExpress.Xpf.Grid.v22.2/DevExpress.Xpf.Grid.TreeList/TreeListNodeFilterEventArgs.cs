@@ -1,6 +1,6 @@
 // Stand-in for DevExpress TreeListNodeFilterEventArgs: holds values and raises events only.
 
-namespace DevExpress.Xpf.Grid
+namespace DevExpress.Xpf.Grid.TreeList
 {
     public class TreeListNodeFilterEventArgs : TreeListNodeEventArgs
     {

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress TreeListNodeEventArgs: holds values and raises events only.
 using System.Windows;
+using DevExpress.Xpf.Grid;
 
-namespace DevExpress.Xpf.Grid
+namespace DevExpress.Xpf.Grid.TreeList
 {
     public class TreeListNodeEventArgs : RoutedEventArgs
     {

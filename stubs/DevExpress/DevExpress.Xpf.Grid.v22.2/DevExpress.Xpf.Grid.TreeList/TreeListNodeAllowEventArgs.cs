@@ -1,6 +1,6 @@
 // Stand-in for DevExpress TreeListNodeAllowEventArgs: holds values and raises events only.
 
-namespace DevExpress.Xpf.Grid
+namespace DevExpress.Xpf.Grid.TreeList
 {
     public class TreeListNodeAllowEventArgs : TreeListNodeEventArgs
     {

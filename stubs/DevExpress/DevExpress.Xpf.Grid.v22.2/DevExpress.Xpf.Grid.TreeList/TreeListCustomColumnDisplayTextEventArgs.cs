@@ -1,7 +1,8 @@
 // Stand-in for DevExpress TreeListCustomColumnDisplayTextEventArgs: holds values and raises events only.
 using System;
+using DevExpress.Xpf.Grid;
 
-namespace DevExpress.Xpf.Grid
+namespace DevExpress.Xpf.Grid.TreeList
 {
     public class TreeListCustomColumnDisplayTextEventArgs : EventArgs
     {

@@ -1,8 +1,9 @@
 // Stand-in for DevExpress TreeListCustomSummaryEventArgs: holds values and raises events only.
 using System;
 using DevExpress.Data;
+using DevExpress.Xpf.Grid;
 
-namespace DevExpress.Xpf.Grid
+namespace DevExpress.Xpf.Grid.TreeList
 {
     public class TreeListCustomSummaryEventArgs : EventArgs
     {
