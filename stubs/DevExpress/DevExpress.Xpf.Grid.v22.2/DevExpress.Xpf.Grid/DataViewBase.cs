@@ -39,6 +39,8 @@ namespace DevExpress.Xpf.Grid
         public int FocusedRowHandle { get => (int)GetValue(FocusedRowHandleProperty); set => SetValue(FocusedRowHandleProperty, value); }
         public static readonly DependencyProperty FocusedRowProperty = DependencyProperty.Register(nameof(FocusedRow), typeof(object), typeof(DataViewBase), new PropertyMetadata(default(object)));
         public object FocusedRow { get => (object)GetValue(FocusedRowProperty); set => SetValue(FocusedRowProperty, value); }
+        public static readonly DependencyProperty FocusedColumnProperty = DependencyProperty.Register(nameof(FocusedColumn), typeof(ColumnBase), typeof(DataViewBase), new PropertyMetadata(default(ColumnBase)));
+        public ColumnBase FocusedColumn { get => (ColumnBase)GetValue(FocusedColumnProperty); set => SetValue(FocusedColumnProperty, value); }
         public static readonly DependencyProperty IsFocusedRowProperty = DependencyProperty.Register(nameof(IsFocusedRow), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));
         public bool IsFocusedRow { get => (bool)GetValue(IsFocusedRowProperty); set => SetValue(IsFocusedRowProperty, value); }
         public ObservableCollection<object> RowCellMenuCustomizations { get; } = new ObservableCollection<object>();
