@@ -1,17 +1,6 @@
 // Stand-in for DevExpress LookUpEditBase: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 
 namespace DevExpress.Xpf.Editors
 {
@@ -39,12 +28,9 @@ namespace DevExpress.Xpf.Editors
         public bool ImmediatePopup { get => (bool)GetValue(ImmediatePopupProperty); set => SetValue(ImmediatePopupProperty, value); }
         public static readonly DependencyProperty AutoCompleteProperty = DependencyProperty.Register(nameof(AutoComplete), typeof(bool), typeof(LookUpEditBase), new PropertyMetadata(default(bool)));
         public bool AutoComplete { get => (bool)GetValue(AutoCompleteProperty); set => SetValue(AutoCompleteProperty, value); }
-        public static readonly DependencyProperty FilterConditionProperty = DependencyProperty.Register(nameof(FilterCondition), typeof(FilterCondition), typeof(LookUpEditBase), new PropertyMetadata(default(FilterCondition)));
-        public FilterCondition FilterCondition { get => (FilterCondition)GetValue(FilterConditionProperty); set => SetValue(FilterConditionProperty, value); }
         public ListItemCollection Items { get; } = new ListItemCollection();
         public ObservableCollection<object> SelectedItems { get; } = new ObservableCollection<object>();
         public static readonly RoutedEvent SelectedIndexChangedEvent = EventManager.RegisterRoutedEvent(nameof(SelectedIndexChanged), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(LookUpEditBase));
         public event RoutedEventHandler SelectedIndexChanged { add => AddHandler(SelectedIndexChangedEvent, value); remove => RemoveHandler(SelectedIndexChangedEvent, value); }
-        public event ProcessNewValueEventHandler ProcessNewValue;
     }
 }

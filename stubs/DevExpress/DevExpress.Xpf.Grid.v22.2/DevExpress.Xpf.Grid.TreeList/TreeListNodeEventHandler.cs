@@ -1,9 +1,5 @@
 // Stand-in for DevExpress TreeListNodeEventHandler: holds values and raises events only.
-using System;
-using System.Windows;
-using System.ComponentModel;
-
-namespace DevExpress.Xpf.Grid
+namespace DevExpress.Xpf.Grid.TreeList
 {
     public delegate void TreeListNodeEventHandler(object sender, TreeListNodeEventArgs e);
 }
