@@ -1,21 +1,13 @@
 // Stand-in for DevExpress EditGridCellData: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 
 namespace DevExpress.Xpf.Grid
 {
     public class EditGridCellData : GridColumnData
     {
+        public static readonly DependencyProperty IsFocusedCellProperty = DependencyProperty.Register(nameof(IsFocusedCell), typeof(bool), typeof(EditGridCellData), new PropertyMetadata(default(bool)));
+        public bool IsFocusedCell { get => (bool)GetValue(IsFocusedCellProperty); set => SetValue(IsFocusedCellProperty, value); }
+        public static readonly DependencyProperty IsFocusedRowProperty = DependencyProperty.Register(nameof(IsFocusedRow), typeof(bool), typeof(EditGridCellData), new PropertyMetadata(default(bool)));
+        public bool IsFocusedRow { get => (bool)GetValue(IsFocusedRowProperty); set => SetValue(IsFocusedRowProperty, value); }
     }
 }
