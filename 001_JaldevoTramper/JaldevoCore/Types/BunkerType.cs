@@ -1,11 +1,12 @@
-namespace Jaldevo.Types;
-
-public enum BunkerType
+namespace Jaldevo.Types
 {
-	Hsfo,
-	Vlsfo,
-	Ulsfo,
-	Mgo,
-	Lng,
-	Consumable,
+    /// <summary>
+    /// A kind of bunker fuel.
+    /// </summary>
+    public enum BunkerType
+    {
+        VLSFO,
+        MGO,
+        LNG,
+    }
 }

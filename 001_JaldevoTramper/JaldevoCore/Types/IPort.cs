@@ -1,10 +1,20 @@
-namespace Jaldevo.Types;
-
-public interface IPort
+namespace Jaldevo.Types
 {
-	int Id { get; }
+    /// <summary>
+    /// A port, as the program shows it.
+    /// </summary>
+    public interface IPort
+    {
+        string Name { get; }
 
-	int PortId { get; }
+        string CountryName { get; }
 
-	string GetDisplayPortName(bool viewFullName, bool viewPortCode);
+        string WaterAreaName { get; }
+
+        int Id { get; }
+
+        int PortId { get; }
+
+        string GetDisplayPortName(bool viewFullName, bool viewPortCode);
+    }
 }

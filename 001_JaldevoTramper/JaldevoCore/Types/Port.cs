@@ -12,6 +12,10 @@ public class Port : IPort
 
 	public string Code { get; set; }
 
+	public string CountryName { get; set; }
+
+	public string WaterAreaName { get; set; }
+
 	public PortFlowType FlowType { get; set; }
 
 	public string GetDisplayPortName(bool viewFullName, bool viewPortCode)

@@ -1,10 +1,14 @@
-namespace Jaldevo.Types;
-
-public enum TimeUnitType
+namespace Jaldevo.Types
 {
-	None,
-	Hour,
-	Day,
-	Hours = Hour,
-	Days = Day,
+    /// <summary>
+    /// The unit in which a duration is entered or shown.
+    /// </summary>
+    public enum TimeUnitType
+    {
+        None,
+        Hour,
+        Day,
+        Hours = Hour,
+        Days = Day,
+    }
 }

@@ -1,9 +1,16 @@
-namespace Jaldevo.Tramper.Types;
-
-public enum PortRotationType
+namespace Jaldevo.Tramper.Types
 {
-	None,
-	ARRIVE,
-	Idle,
-	FixedIdle,
+    public enum PortRotationType
+    {
+        IN,
+        OUT,
+        MOVE,
+        TERMINAL,
+        DRY_DOK,
+        WET_DOK,
+        None,
+        ARRIVE,
+        Idle,
+        FixedIdle,
+    }
 }

@@ -1,23 +1,37 @@
-namespace Jaldevo.Tramper.Types.Account;
-
-public class AccountInfo
+namespace Jaldevo.Tramper.Types.Account
 {
-	public AccountInfo()
-	{
-	}
+    /// <summary>
+    /// An account: its id, the id of its denominator and its name.
+    /// </summary>
+    public class AccountInfo
+    {
+        public AccountInfo()
+        {
+        }
 
-	public AccountInfo(string id, string name)
-	{
-		Id = id;
-		Name = name;
-	}
+        public AccountInfo(int? accountId, int? denominatorId)
+        {
+            AccountId = accountId;
+            DenominatorId = denominatorId;
+        }
 
-	public string Id { get; set; }
+        public int? AccountId { get; set; }
 
-	public string Name { get; set; }
+        public int? DenominatorId { get; set; }
 
-	/// <summary>
-	/// An account with a name but no id was typed in and not chosen from the account list.
-	/// </summary>
-	public bool IsIncomplete => string.IsNullOrEmpty(Id) && !string.IsNullOrEmpty(Name);
+        public string Name { get; set; }
+
+        public bool Invalidated { get; set; }
+
+        public string GetName() => Name;
+
+        public bool IsInvalidated() => Invalidated;
+
+        public bool IsEmpty() => AccountId is null;
+
+        /// <summary>
+        /// An account with a name but no id was typed in and not chosen from the account list.
+        /// </summary>
+        public bool IsIncomplete => AccountId is null && !string.IsNullOrEmpty(Name);
+    }
 }

@@ -16,7 +16,7 @@ public class CargoReletCargoItem
 
 	public bool IsAccountAssigned()
 	{
-		return !string.IsNullOrEmpty(AccountInfo?.Id);
+		return AccountInfo?.AccountId != null;
 	}
 
 	public bool IsCargoNodeAssigned()

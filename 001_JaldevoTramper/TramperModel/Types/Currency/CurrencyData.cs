@@ -1,46 +1,65 @@
 using System.Globalization;
 using System.Windows.Controls;
+using Jaldevo.Types;
 
-namespace Jaldevo.Tramper.Types.Currency;
-
-/// <summary>
-/// An amount in its own currency, with the rate that turns it into dollars.
-/// </summary>
-public class CurrencyData
+namespace Jaldevo.Tramper.Types.Currency
 {
-	public string CurrencyCode { get; set; }
+    /// <summary>
+    /// An amount in its currency, with its value in USD.
+    /// </summary>
+    public class CurrencyData : ObservableData
+    {
+        private double value;
+        private double valueInUsd;
 
-	public double OriginalTotalAmount { get; set; }
+        public CurrencyData()
+        {
+        }
 
-	public double ExchangeRate { get; set; } = 1;
+        public CurrencyData(CurrencyData other)
+        {
+            if (other != null)
+            {
+                value = other.Value;
+                valueInUsd = other.ValueInUsd;
+            }
+        }
 
-	public bool IsAllCurrencyExist()
-	{
-		return !string.IsNullOrEmpty(CurrencyCode);
-	}
+        public double Value { get { return value; } set { SetField(ref this.value, value); } }
 
-	public bool IsForeignCurrency()
-	{
-		return ExchangeRate != 1;
-	}
+        public double ValueInUsd { get { return valueInUsd; } set { SetField(ref valueInUsd, value); } }
 
-	public double ConvertToDollar()
-	{
-		return OriginalTotalAmount * ExchangeRate;
-	}
+        public string CurrencyCode { get; set; }
 
-	public object GetTooltip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace)
-	{
-		return GetCurrencyToolTip(mainCurrencyCode, subCurrencyCode, mainCurrencySymbol, subCurrencySymbol, decimalPlace, decimalPlace ?? 2);
-	}
+        public double OriginalTotalAmount => Value;
 
-	public object GetCurrencyToolTip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace, int rateDecimalPlace)
-	{
-		string amountFormat = "N" + (decimalPlace ?? 2).ToString(CultureInfo.InvariantCulture);
-		string rateFormat = "N" + rateDecimalPlace.ToString(CultureInfo.InvariantCulture);
-		var panel = new StackPanel();
-		panel.Children.Add(new TextBlock { Text = $"{CurrencyCode} {OriginalTotalAmount.ToString(amountFormat)}" });
-		panel.Children.Add(new TextBlock { Text = $"{mainCurrencyCode} {ConvertToDollar().ToString(amountFormat)} ({ExchangeRate.ToString(rateFormat)})" });
-		return panel;
-	}
+        public bool IsAllCurrencyExist()
+        {
+            return !string.IsNullOrEmpty(CurrencyCode);
+        }
+
+        public bool IsForeignCurrency()
+        {
+            return Value != ValueInUsd;
+        }
+
+        public double ConvertToDollar()
+        {
+            return ValueInUsd;
+        }
+
+        public object GetTooltip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace)
+        {
+            return GetCurrencyToolTip(mainCurrencyCode, subCurrencyCode, mainCurrencySymbol, subCurrencySymbol, decimalPlace, decimalPlace ?? 2);
+        }
+
+        public object GetCurrencyToolTip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace, int rateDecimalPlace)
+        {
+            string amountFormat = "N" + (decimalPlace ?? 2).ToString(CultureInfo.InvariantCulture);
+            var panel = new StackPanel();
+            panel.Children.Add(new TextBlock { Text = $"{CurrencyCode} {Value.ToString(amountFormat)}" });
+            panel.Children.Add(new TextBlock { Text = $"{mainCurrencyCode} {ValueInUsd.ToString(amountFormat)}" });
+            return panel;
+        }
+    }
 }

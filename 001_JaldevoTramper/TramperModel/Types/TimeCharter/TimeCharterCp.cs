@@ -10,6 +10,6 @@ public class TimeCharterCp
 
 	public bool IsAccountAssigned()
 	{
-		return !string.IsNullOrEmpty(AccountInfo?.Id);
+		return AccountInfo?.AccountId != null;
 	}
 }

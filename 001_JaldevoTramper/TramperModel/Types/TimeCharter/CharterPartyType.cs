@@ -1,7 +1,0 @@
-namespace Jaldevo.Tramper.Types.TimeCharter;
-
-public enum CharterPartyType
-{
-	Actual,
-	TimeCharter,
-}
