@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Grid.LookUp;
 
-using Jaldevo.Tramper.Application;
 
 namespace Jaldevo.Tramper.Controls.Cargo {
     /// <summary>

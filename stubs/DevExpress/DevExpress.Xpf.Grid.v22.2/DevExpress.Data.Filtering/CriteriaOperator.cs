@@ -1,0 +1,8 @@
+// Stand-in for DevExpress CriteriaOperator: holds values and raises events only.
+namespace DevExpress.Data.Filtering
+{
+    public abstract class CriteriaOperator
+    {
+        public static CriteriaOperator And(params CriteriaOperator[] operands) => new GroupOperator(GroupOperatorType.And, operands);
+    }
+}
