@@ -1,10 +1,26 @@
+using System;
+using System.Diagnostics;
+
 namespace Jaldevo.Tramper
 {
-    /// <summary>
-    /// The program's message texts. No message table is loaded here, so each text is its name.
-    /// </summary>
     public static class Messages
     {
+        /// <summary>
+        /// Opens the given address or file with its associated program; false when it cannot be started.
+        /// </summary>
+        public static bool TryStartProcess(string fileName)
+        {
+            try
+            {
+                Process.Start(fileName);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public static string Common_Day => nameof(Common_Day);
 
         public static string Common_Hour => nameof(Common_Hour);

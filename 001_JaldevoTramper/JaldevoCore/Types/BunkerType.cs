@@ -1,12 +1,15 @@
 namespace Jaldevo.Types
 {
-    /// <summary>
-    /// A kind of bunker fuel.
-    /// </summary>
     public enum BunkerType
     {
-        VLSFO,
-        MGO,
-        LNG,
+        Hsfo,
+        Vlsfo,
+        Ulsfo,
+        Mgo,
+        Lng,
+        HSFO = Hsfo,
+        VLSFO = Vlsfo,
+        MGO = Mgo,
+        LNG = Lng,
     }
 }

@@ -1,26 +1,48 @@
 using Jaldevo.Types;
+using Jaldevo.Tramper.Types.Bunker;
 
-namespace Jaldevo.Tramper.Types.TimeCharter;
-
-public class TimeCharterPortItem
+namespace Jaldevo.Tramper.Types.TimeCharter
 {
-	public Port Port { get; set; }
+    public class TimeCharterPortItem
+    {
+        public bool IsInitialPort { get; set; }
 
-	public PortRotationType RotationType { get; set; }
+        public bool IsTerminatePort { get; set; }
 
-	public PortConsumptionOption? PortConsumptionOption { get; set; }
+        public bool IsOnHire { get; set; }
 
-	public bool IsEcaPort { get; set; }
+        public bool IsOffHire { get; set; }
 
-	public double? EcaDistance { get; set; }
+        public bool IsOwnerSupplyPort { get; set; }
 
-	public double? TotalDistance { get; set; }
+        public bool IsOwnerDeliveryPort { get; set; }
 
-	public bool IsLinked { get; set; }
+        public PortBunker PortBunker { get; } = new PortBunker();
 
-	public bool? IsTcInStart { get; set; }
+        public bool IsDeliveryPort { get; set; }
 
-	public bool? IsCancellationStart { get; set; }
+        public bool IsRedeliveryPort { get; set; }
 
-	public bool? IsTcInEnd { get; set; }
+        public bool IsRedelivery { get; set; }
+
+        public Port Port { get; set; }
+
+        public PortRotationType RotationType { get; set; }
+
+        public PortConsumptionOption? PortConsumptionOption { get; set; }
+
+        public bool IsEcaPort { get; set; }
+
+        public double? EcaDistance { get; set; }
+
+        public double? TotalDistance { get; set; }
+
+        public bool IsLinked { get; set; }
+
+        public bool? IsTcInStart { get; set; }
+
+        public bool? IsCancellationStart { get; set; }
+
+        public bool? IsTcInEnd { get; set; }
+    }
 }

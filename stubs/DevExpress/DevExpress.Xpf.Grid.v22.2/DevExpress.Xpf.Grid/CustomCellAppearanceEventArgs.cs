@@ -12,5 +12,8 @@ namespace DevExpress.Xpf.Grid
         public object Result { get; set; }
         public SelectionState RowSelectionState { get; set; }
         public SelectionState CellSelectionState { get; set; }
+        public bool IsFocusedCell { get; set; }
+        public EditGridCellData Cell { get; set; }
+        public DataViewBase GetView() => Column?.View;
     }
 }
