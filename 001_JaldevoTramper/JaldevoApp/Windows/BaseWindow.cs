@@ -169,5 +169,10 @@ namespace Jaldevo.App.Windows
 
         private static string Format(string format, object[] args) =>
             args == null || args.Length == 0 ? format : string.Format(format, args);
+
+        /// <summary>
+        /// Closes a window shown as a dialog with the result.
+        /// </summary>
+        public void CloseWindowForResult(bool dialogResult) => DialogResult = dialogResult;
     }
 }

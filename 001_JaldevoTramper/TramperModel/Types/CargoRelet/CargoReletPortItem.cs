@@ -38,4 +38,31 @@ public class CargoReletPortItem
 	{
 		return RotationType == PortRotationType.ARRIVE && IsWaterLogging();
 	}
+
+	public bool UseMargin { get; set; }
+
+	public double SeaMargin { get; set; }
+
+	public PortMargin IdleMargin { get; } = new PortMargin();
+
+	public double WorkMargin { get; set; }
+
+	/// <summary>
+	/// The port item whose margin is checked: the cargo relet port item itself.
+	/// </summary>
+	public CargoReletPortItem PortItem => this;
+
+	/// <summary>
+	/// Whether the port's minimum sea margin is worked out from the margin, which it is when the
+	/// port uses the margin.
+	/// </summary>
+	public bool VariableCalculateMinimumSeaMargin()
+	{
+		return UseMargin;
+	}
+
+	public static bool ValidUseMargin(CargoReletPortItem item)
+	{
+		return item?.UseMargin == true;
+	}
 }

@@ -44,5 +44,27 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool? IsCancellationStart { get; set; }
 
         public bool? IsTcInEnd { get; set; }
+
+        public bool UseMargin { get; set; }
+
+        public double SeaMargin { get; set; }
+
+        public double IdleMargin { get; set; }
+
+        public double WorkMargin { get; set; }
+
+        /// <summary>
+        /// Whether the port's minimum sea margin is worked out from the margin, which it is when the
+        /// port uses the margin.
+        /// </summary>
+        public bool VariableCalculateMinimumSeaMargin()
+        {
+            return UseMargin;
+        }
+
+        public static bool ValidUseMargin(TimeCharterPortItem item)
+        {
+            return item?.UseMargin == true;
+        }
     }
 }

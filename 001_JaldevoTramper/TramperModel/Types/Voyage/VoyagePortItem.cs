@@ -53,5 +53,27 @@ namespace Jaldevo.Tramper.Types.Voyage
         {
             return RotationType == PortRotationType.ARRIVE && IsWaterLogging();
         }
+
+        public bool UseMargin { get; set; }
+
+        public double SeaMargin { get; set; }
+
+        public double IdleMargin { get; set; }
+
+        public double WorkMargin { get; set; }
+
+        /// <summary>
+        /// Whether the port's minimum sea margin is worked out from the margin, which it is when the
+        /// port uses the margin.
+        /// </summary>
+        public bool VariableCalculateMinimumSeaMargin()
+        {
+            return UseMargin;
+        }
+
+        public static bool ValidUseMargin(VoyagePortItem item)
+        {
+            return item?.UseMargin == true;
+        }
     }
 }

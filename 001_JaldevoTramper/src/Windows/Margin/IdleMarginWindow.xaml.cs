@@ -1,5 +1,4 @@
 using Jaldevo.App.Controls;
-using Jaldevo.App.Types;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.TimeCharter;

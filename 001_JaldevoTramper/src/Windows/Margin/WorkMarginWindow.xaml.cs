@@ -5,15 +5,12 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.ViewModel.Base;
 using Jaldevo.Tramper.ViewModel.Margin;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using Jaldevo.Tramper.Enums.Base;
-using Jaldevo.Tramper.Types.Base;
 using Jaldevo.Tramper.ViewModel.TcOut;
 
 namespace Jaldevo.Tramper.Windows.Margin;

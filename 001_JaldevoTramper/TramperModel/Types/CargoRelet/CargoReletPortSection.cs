@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.Types.CargoRelet
+{
+    /// <summary>
+    /// The ports of a workbook sheet.
+    /// </summary>
+    public class CargoReletPortSection
+    {
+        public ObservableCollection<CargoReletPortItem> Ports { get; } = new ObservableCollection<CargoReletPortItem>();
+    }
+}

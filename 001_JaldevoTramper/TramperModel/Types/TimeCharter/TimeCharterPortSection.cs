@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.Types.TimeCharter
+{
+    /// <summary>
+    /// The ports of a workbook sheet.
+    /// </summary>
+    public class TimeCharterPortSection
+    {
+        public ObservableCollection<TimeCharterPortItem> Ports { get; } = new ObservableCollection<TimeCharterPortItem>();
+    }
+}

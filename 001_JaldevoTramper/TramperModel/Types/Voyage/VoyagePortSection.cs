@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    /// <summary>
+    /// The ports of a workbook sheet.
+    /// </summary>
+    public class VoyagePortSection
+    {
+        public ObservableCollection<VoyagePortItem> Ports { get; } = new ObservableCollection<VoyagePortItem>();
+    }
+}
