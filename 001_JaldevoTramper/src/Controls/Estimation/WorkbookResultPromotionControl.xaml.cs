@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Jaldevo.Tramper.Windows.Operation;
 using static Jaldevo.Tramper.UI.ApplicationHelper;
 
 namespace Jaldevo.Tramper.Controls.Estimation;

@@ -1,4 +1,3 @@
-using Jaldevo.SealWpf.Controls.Intern;
 using System;
 using System.Globalization;
 using System.Windows.Data;

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper
+{
+    public static class TramperFileHubConstant
+    {
+        public const string WORKBOOKCALCULATION = nameof(WORKBOOKCALCULATION);
+    }
+}

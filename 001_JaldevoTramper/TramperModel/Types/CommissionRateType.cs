@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum CommissionRateType
+    {
+        Value,
+        Unit,
+        Percent,
+        Lumpsum,
+        None,
+    }
+}

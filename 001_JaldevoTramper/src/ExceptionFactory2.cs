@@ -1,0 +1,16 @@
+using System;
+
+namespace Jaldevo.Tramper;
+
+public static class ExceptionFactory2
+{
+	public static Exception Create()
+	{
+		return new NotSupportedException();
+	}
+
+	public static Exception azhl()
+	{
+		return new NotSupportedException();
+	}
+}
