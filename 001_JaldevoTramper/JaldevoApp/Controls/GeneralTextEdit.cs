@@ -41,5 +41,10 @@ namespace Jaldevo.App.Controls
         public bool IsEditValueNotEmpty() => string.IsNullOrEmpty(EditValue?.ToString()) == false;
 
         public void FocusAndSelectAll() => Focus();
+
+        /// <summary>
+        /// The element that takes the typed text: the editor itself.
+        /// </summary>
+        public IInputElement GetTextEditor() => this;
     }
 }

@@ -174,5 +174,9 @@ namespace Jaldevo.App.Windows
         /// Closes a window shown as a dialog with the result.
         /// </summary>
         public void CloseWindowForResult(bool dialogResult) => DialogResult = dialogResult;
+
+        protected void InitializeWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void SetStartPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
     }
 }

@@ -50,5 +50,7 @@ namespace Jaldevo.App.Windows
                 window.Top = point.Y;
             }
         }
+
+        public void SetWindowPosition(Window window) => SetWindow(window);
     }
 }

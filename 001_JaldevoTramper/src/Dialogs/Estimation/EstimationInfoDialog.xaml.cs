@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Keyboard = System.Windows.Input.Keyboard;
 using Jaldevo.App;
-using static Jaldevo.App.Data.Helpers.Helper;
 
 namespace Jaldevo.Tramper.Dialogs.Estimation
 {

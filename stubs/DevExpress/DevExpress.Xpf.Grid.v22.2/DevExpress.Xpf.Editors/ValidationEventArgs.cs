@@ -2,7 +2,7 @@
 using System.Globalization;
 using System.Windows;
 
-namespace DevExpress.Xpf.Editors.Validation
+namespace DevExpress.Xpf.Editors
 {
     public class ValidationEventArgs : RoutedEventArgs
     {

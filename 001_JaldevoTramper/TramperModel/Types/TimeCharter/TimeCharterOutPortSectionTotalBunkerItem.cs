@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.TimeCharter
+{
+    public class TimeCharterOutPortSectionTotalBunkerItem
+    {
+        public double BunkerConsumption { get; set; }
+    }
+}
