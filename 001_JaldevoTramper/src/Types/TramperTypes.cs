@@ -14,6 +14,8 @@ namespace Jaldevo.Tramper.Types
         Apply,
         Incorrect,
         Invalid,
+        AppliedToHire,
+        AppliedOnHire,
     }
 
     /// <summary>

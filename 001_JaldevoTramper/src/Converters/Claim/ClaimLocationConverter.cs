@@ -2,10 +2,8 @@ using System;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Balancing.Soa;
+using Jaldevo.Tramper.Types.Balancing.HireSoa;
 using Jaldevo.Tramper.Types.Claim;
-using Jaldevo.Tramper.ViewModels.Claim;
-using Jaldevo.Tramper.ViewModels.Balancing.Estimate.Hire;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Converters.Claim

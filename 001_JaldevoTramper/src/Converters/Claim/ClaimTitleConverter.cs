@@ -1,13 +1,9 @@
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Balancing.Soa;
-using Jaldevo.Tramper.ViewModels.Claim;
-using Jaldevo.Tramper.ViewModels.Balancing.Estimate.Hire;
 using System;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Types;
-using CommonKeys = Jaldevo.Tramper.Constants.CommonKeys;
 
 namespace Jaldevo.Tramper.Converters.Claim
 {

@@ -1,4 +1,3 @@
-using Jaldevo.Tramper.Models.Shared.Enums;
 using Jaldevo.Tramper.Types;
 using System;
 using System.Windows.Data;

@@ -4,12 +4,9 @@ using DevExpress.Mvvm;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.ViewModels.Claim;
-using Jaldevo.Tramper.ViewModels.Balancing.Estimate.Hire;
 using Jaldevo.Types;
 using System.Linq;
 

@@ -1,0 +1,14 @@
+namespace Jaldevo.Types
+{
+    /// <summary>
+    /// A port, as the program shows it.
+    /// </summary>
+    public interface IPort
+    {
+        string Name { get; }
+
+        string CountryName { get; }
+
+        string WaterAreaName { get; }
+    }
+}

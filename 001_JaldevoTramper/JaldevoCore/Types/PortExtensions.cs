@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace Jaldevo.Types
+{
+    public static class PortExtensions
+    {
+        /// <summary>
+        /// The port name, followed by the country and the water area when asked for and known.
+        /// </summary>
+        public static string ToVesselMovementDescription(this IPort port, bool withCountryName = false, bool withWaterAreaName = false)
+        {
+            var extras = new List<string>();
+
+            if (withCountryName && !string.IsNullOrEmpty(port.CountryName))
+            {
+                extras.Add(port.CountryName);
+            }
+
+            if (withWaterAreaName && !string.IsNullOrEmpty(port.WaterAreaName))
+            {
+                extras.Add(port.WaterAreaName);
+            }
+
+            return extras.Count == 0 ? port.Name : $"{port.Name} ({string.Join(", ", extras)})";
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.TimeCharter
+{
+    /// <summary>
+    /// The workbook sheet of a time charter.
+    /// </summary>
+    public class TimeCharterSheet
+    {
+        public List<BunkerType> UsedBunkerTypes { get; } = new List<BunkerType>();
+
+        public List<BunkerType> PlannedBunkerTypes { get; } = new List<BunkerType>();
+
+        public IEnumerable<BunkerType> GetActualUsedBunkerTypes(bool withPlan = false)
+        {
+            return withPlan ? UsedBunkerTypes.Union(PlannedBunkerTypes) : UsedBunkerTypes;
+        }
+    }
+}

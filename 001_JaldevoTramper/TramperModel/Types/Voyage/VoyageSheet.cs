@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    /// <summary>
+    /// The workbook sheet of a voyage.
+    /// </summary>
+    public class VoyageSheet
+    {
+        public List<BunkerType> UsedBunkerTypes { get; } = new List<BunkerType>();
+
+        public IEnumerable<BunkerType> GetActualUsedBunkerTypes()
+        {
+            return UsedBunkerTypes;
+        }
+    }
+}
