@@ -1,17 +1,6 @@
 // Stand-in for DevExpress DXTabControl: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 
 namespace DevExpress.Xpf.Core
 {
@@ -27,8 +16,6 @@ namespace DevExpress.Xpf.Core
         public TabControlViewBase View { get => (TabControlViewBase)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
         public static readonly DependencyProperty ItemHeaderTemplateProperty = DependencyProperty.Register(nameof(ItemHeaderTemplate), typeof(DataTemplate), typeof(DXTabControl), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate ItemHeaderTemplate { get => (DataTemplate)GetValue(ItemHeaderTemplateProperty); set => SetValue(ItemHeaderTemplateProperty, value); }
-        public static readonly DependencyProperty ItemHeaderTemplateSelectorProperty = DependencyProperty.Register(nameof(ItemHeaderTemplateSelector), typeof(DataTemplateSelector), typeof(DXTabControl), new PropertyMetadata(default(DataTemplateSelector)));
-        public DataTemplateSelector ItemHeaderTemplateSelector { get => (DataTemplateSelector)GetValue(ItemHeaderTemplateSelectorProperty); set => SetValue(ItemHeaderTemplateSelectorProperty, value); }
         public event TabControlSelectionChangedEventHandler SelectionChanged;
         public event TabControlSelectionChangingEventHandler SelectionChanging;
         public event TabControlTabAddingEventHandler TabAdding;
