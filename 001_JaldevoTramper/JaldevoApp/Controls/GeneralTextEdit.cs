@@ -41,5 +41,14 @@ namespace Jaldevo.App.Controls
         public bool IsEditValueNotEmpty() => string.IsNullOrEmpty(EditValue?.ToString()) == false;
 
         public void FocusAndSelectAll() => Focus();
+
+        /// <summary>
+        /// The text shown for a grid record's value; setting it sets the edit value.
+        /// </summary>
+        public string GridRecordValueText
+        {
+            get => EditValue as string;
+            set => EditValue = value;
+        }
     }
 }

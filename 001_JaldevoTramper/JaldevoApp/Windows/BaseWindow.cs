@@ -54,7 +54,7 @@ namespace Jaldevo.App.Windows
             set => SetValue(WindowResizeModeProperty, value);
         }
 
-        public WindowPosition WindowPosition { get; private set; }
+        public WindowPosition WindowPosition { get; protected set; }
 
         public bool IsClosed { get; set; }
 
@@ -169,5 +169,22 @@ namespace Jaldevo.App.Windows
 
         private static string Format(string format, object[] args) =>
             args == null || args.Length == 0 ? format : string.Format(format, args);
+
+        /// <summary>
+        /// Places the window again as <paramref name="windowPosition" /> says.
+        /// </summary>
+        public void RestorePositionAndSize(WindowPosition windowPosition) => windowPosition?.SetWindow(this);
+
+        /// <summary>
+        /// Moves and shrinks the window as needed so that it lies inside the screen's work area.
+        /// </summary>
+        public void AdjustPositionAndSize(WindowPosition windowPosition)
+        {
+            var area = SystemParameters.WorkArea;
+            Width = Math.Min(ActualWidth, area.Width);
+            Height = Math.Min(ActualHeight, area.Height);
+            Left = Math.Max(area.Left, Math.Min(Left, area.Right - Width));
+            Top = Math.Max(area.Top, Math.Min(Top, area.Bottom - Height));
+        }
     }
 }

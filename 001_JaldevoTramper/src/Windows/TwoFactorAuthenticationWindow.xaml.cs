@@ -1,6 +1,7 @@
 using DevExpress.Xpf.Core;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.Windows.Operation;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

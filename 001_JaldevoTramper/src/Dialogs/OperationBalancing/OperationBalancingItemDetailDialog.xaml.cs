@@ -1,6 +1,4 @@
-using DevExpress.Xpf.Controls;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Controls.Tribute;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.OperationBalancing;

@@ -53,5 +53,8 @@ namespace DevExpress.Xpf.Grid
         public void CollapseAllNodes() { }
         public void ExpandNode(int rowHandle) { }
         public void BestFitColumns() { }
+
+        public object GetRow(int rowHandle) => DataControl?.GetRow(rowHandle);
+        public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
     }
 }

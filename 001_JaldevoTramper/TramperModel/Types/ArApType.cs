@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// Whether an amount is receivable (AR) or payable (AP).
+    /// </summary>
+    public enum ArApType
+    {
+        AR,
+        AP,
+    }
+}
