@@ -50,5 +50,10 @@ namespace Jaldevo.App.Windows
                 window.Top = point.Y;
             }
         }
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void SetPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Tramper.Misc;
 
 namespace Jaldevo.Tramper.Controls.Operation {
     public partial class InvoiceAmountRateTooltipConverter : MarkupExtension, IMultiValueConverter {

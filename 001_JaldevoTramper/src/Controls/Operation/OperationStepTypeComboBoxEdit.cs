@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Editors;
-using Jaldevo.Tramper.Extensions;
 using Jaldevo.Tramper.Types;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.Claim;
-using Jaldevo.Tramper.ViewModel.Workflow.FormGeneration;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {

@@ -1,0 +1,13 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// The party or charter a claim or contract belongs to.
+    /// </summary>
+    public enum CharterPartyType
+    {
+        Head,
+        Sub,
+        TimeCharter,
+        VoyageCharter,
+    }
+}
