@@ -9,5 +9,7 @@ namespace Jaldevo.Tramper.Types
         Sub,
         TimeCharter,
         VoyageCharter,
+        TimeCharterIn,
+        TimeCharterOut,
     }
 }

@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types.Currency
     /// </summary>
     public class CurrencyData : ObservableData
     {
-        private double value;
+        private decimal amount;
         private double valueInUsd;
 
         public CurrencyData()
@@ -18,13 +18,21 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             if (other != null)
             {
-                value = other.Value;
+                amount = other.Amount;
                 valueInUsd = other.ValueInUsd;
             }
         }
 
-        public double Value { get { return value; } set { SetField(ref this.value, value); } }
+        public decimal Amount { get { return amount; } set { SetField(ref amount, value); } }
 
         public double ValueInUsd { get { return valueInUsd; } set { SetField(ref valueInUsd, value); } }
+
+        /// <summary>
+        /// The amount divided by <paramref name="divisor" />, e.g. a share over a total.
+        /// </summary>
+        public static decimal operator /(CurrencyData data, decimal divisor)
+        {
+            return data.Amount / divisor;
+        }
     }
 }

@@ -1,0 +1,10 @@
+namespace Jaldevo.Types
+{
+    public static class DecimalExtensions
+    {
+        public static double ToDouble(this decimal value)
+        {
+            return (double)value;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Globalization;
+using System.Linq;
+
+namespace Jaldevo.Tramper.Dialogs.Operation
+{
+	public partial class OffHireListTitleConverter
+	{
+		/// <summary>
+		/// The title joins the texts of the values that are set.
+		/// </summary>
+		public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+		{
+			return string.Join(" ", values.Where(v => v != null && v.ToString().Length > 0));
+		}
+	}
+}
