@@ -11,5 +11,6 @@ namespace Jaldevo.Tramper.Types
         VoyageCharter,
         TimeCharterIn,
         TimeCharterOut,
+        HeadCp,
     }
 }

@@ -1,13 +1,14 @@
+using System;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.Currency
 {
     /// <summary>
-    /// An amount in its currency, with its value in USD.
+    /// An amount in its currency, with its value in USD. The amount may be unset.
     /// </summary>
     public class CurrencyData : ObservableData
     {
-        private decimal amount;
+        private double? value;
         private double valueInUsd;
 
         public CurrencyData()
@@ -18,14 +19,55 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             if (other != null)
             {
-                amount = other.Amount;
+                value = other.Value;
                 valueInUsd = other.ValueInUsd;
             }
         }
 
-        public decimal Amount { get { return amount; } set { SetField(ref amount, value); } }
+        /// <summary>
+        /// A new, unset amount.
+        /// </summary>
+        public static CurrencyData Default => new CurrencyData();
+
+        public double? Value { get { return value; } set { SetField(ref this.value, value); } }
+
+        /// <summary>
+        /// The amount as a decimal; an unset amount reads as 0.
+        /// </summary>
+        public decimal Amount { get { return (decimal)(value ?? 0); } set { Value = (double)value; } }
+
+        public bool HasValue => value.HasValue;
 
         public double ValueInUsd { get { return valueInUsd; } set { SetField(ref valueInUsd, value); } }
+
+        public void SetValue(double? newValue)
+        {
+            Value = newValue;
+        }
+
+        public CurrencyData Copy()
+        {
+            return new CurrencyData(this);
+        }
+
+        /// <summary>
+        /// The share of this amount given by <paramref name="rate" />; no rate gives an unset amount.
+        /// </summary>
+        public CurrencyData CalcCurrency(double? rate)
+        {
+            var share = Copy();
+            share.Value = rate.HasValue ? value * rate : null;
+            share.ValueInUsd = valueInUsd * (rate ?? 0);
+            return share;
+        }
+
+        public static CurrencyData operator -(CurrencyData left, CurrencyData right)
+        {
+            var difference = left.Copy();
+            difference.Value = (left.Value ?? 0) - (right?.Value ?? 0);
+            difference.ValueInUsd = left.ValueInUsd - (right?.ValueInUsd ?? 0);
+            return difference;
+        }
 
         /// <summary>
         /// The amount divided by <paramref name="divisor" />, e.g. a share over a total.
@@ -33,6 +75,14 @@ namespace Jaldevo.Tramper.Types.Currency
         public static decimal operator /(CurrencyData data, decimal divisor)
         {
             return data.Amount / divisor;
+        }
+
+        /// <summary>
+        /// The amount divided by <paramref name="divisor" />; unset on either side gives null.
+        /// </summary>
+        public static double? operator /(CurrencyData data, double? divisor)
+        {
+            return data.Value / divisor;
         }
     }
 }

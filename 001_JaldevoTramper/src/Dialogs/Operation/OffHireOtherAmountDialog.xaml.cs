@@ -1,11 +1,8 @@
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
-using Jaldevo.App.Assets;
-using Jaldevo.App.Classes;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Currency;
-using Jaldevo.Tramper.Dialogs.Currency;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
 using System.Windows;

@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Dialogs.Operation
     /// <summary>
     /// Each setter goes through SetField so bound dialog controls refresh when a value changes.
     /// </summary>
-    public class OffHireOtherAmountViewData : ObservableData
+    public partial class OffHireOtherAmountViewData : ObservableData
     {
         CurrencyData totalAmount;
         /// <summary>
