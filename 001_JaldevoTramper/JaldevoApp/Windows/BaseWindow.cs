@@ -186,5 +186,10 @@ namespace Jaldevo.App.Windows
             Left = Math.Max(area.Left, Math.Min(Left, area.Right - Width));
             Top = Math.Max(area.Top, Math.Min(Top, area.Bottom - Height));
         }
+
+        /// <summary>
+        /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
+        /// </summary>
+        public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
     }
 }

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
-using Jaldevo.App.Messages;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Notice;
 using Jaldevo.Tramper.Types;

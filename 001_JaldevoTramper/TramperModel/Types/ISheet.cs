@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// A sheet of a workbook.
+    /// </summary>
+    public interface ISheet
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// How an operation sheet is monitored.
+    /// </summary>
+    public class OperationMonitorOption
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// An operation workbook: the sheets of one operation.
+    /// </summary>
+    public class OperationWorkbook
+    {
+    }
+}

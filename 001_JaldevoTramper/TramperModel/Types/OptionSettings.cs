@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// The stored options, per sheet. A sheet with no stored option gets a new default one, kept
+    /// from then on.
+    /// </summary>
+    public class OptionSettings
+    {
+        private readonly Dictionary<ISheet, OperationMonitorOption> monitorOptions = new Dictionary<ISheet, OperationMonitorOption>();
+        private readonly Dictionary<ISheet, OperationNoticeOption> noticeOptions = new Dictionary<ISheet, OperationNoticeOption>();
+
+        public OperationMonitorOption GetMonitorOption(ISheet sheet)
+        {
+            if (sheet == null)
+            {
+                return new OperationMonitorOption();
+            }
+
+            if (!monitorOptions.TryGetValue(sheet, out var option))
+            {
+                option = new OperationMonitorOption();
+                monitorOptions[sheet] = option;
+            }
+
+            return option;
+        }
+
+        public OperationNoticeOption GetNoticeOption(ISheet sheet)
+        {
+            if (sheet == null)
+            {
+                return new OperationNoticeOption();
+            }
+
+            if (!noticeOptions.TryGetValue(sheet, out var option))
+            {
+                option = new OperationNoticeOption();
+                noticeOptions[sheet] = option;
+            }
+
+            return option;
+        }
+    }
+}
