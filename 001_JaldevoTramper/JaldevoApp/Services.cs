@@ -15,5 +15,7 @@ namespace Jaldevo.App
         {
             windowPosition?.SetWindow(window);
         }
+
+        public static WindowManager WindowManager { get; } = new WindowManager();
     }
 }

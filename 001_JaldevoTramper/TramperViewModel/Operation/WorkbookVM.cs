@@ -1,0 +1,14 @@
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Operation
+{
+    /// <summary>
+    /// View model of an operation workbook window: the workbook and its current sheet.
+    /// </summary>
+    public class WorkbookVM
+    {
+        public OperationWorkbook Workbook { get; set; }
+
+        public ISheet Sheet { get; set; }
+    }
+}
