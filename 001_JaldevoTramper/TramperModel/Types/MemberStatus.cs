@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum MemberStatus
+    {
+        User,
+        Admin,
+        Join,
+        Request,
+        Withdrawn,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum SheetType
+    {
+        Order,
+        Invoice,
+        Statement,
+        Standard,
+        Portrait,
+        A3,
+    }
+}
