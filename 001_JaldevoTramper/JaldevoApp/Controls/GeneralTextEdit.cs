@@ -46,5 +46,11 @@ namespace Jaldevo.App.Controls
         /// The element that takes the typed text: the editor itself.
         /// </summary>
         public IInputElement GetTextEditor() => this;
+        /// The text shown for a grid record's value; setting it sets the edit value.
+        public string GridRecordValueText
+        {
+            get => EditValue as string;
+            set => EditValue = value;
+        }
     }
 }

@@ -10,5 +10,8 @@ namespace Jaldevo.Tramper.Types
         TimeCharter,
         VoyageCharter,
         Actual,
+        TimeCharterIn,
+        TimeCharterOut,
+        HeadCp,
     }
 }

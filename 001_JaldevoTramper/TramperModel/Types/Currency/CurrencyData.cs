@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.Windows.Controls;
 using Jaldevo.Types;
@@ -5,11 +6,11 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.Types.Currency
 {
     /// <summary>
-    /// An amount in its currency, with its value in USD.
+    /// An amount in its currency, with its value in USD. The amount may be unset.
     /// </summary>
     public class CurrencyData : ObservableData
     {
-        private double value;
+        private double? value;
         private double valueInUsd;
 
         public CurrencyData()
@@ -25,13 +26,70 @@ namespace Jaldevo.Tramper.Types.Currency
             }
         }
 
-        public double Value { get { return value; } set { SetField(ref this.value, value); } }
+        /// <summary>
+        /// A new, unset amount.
+        /// </summary>
+        public static CurrencyData Default => new CurrencyData();
+
+        public double? Value { get { return value; } set { SetField(ref this.value, value); } }
+
+        /// <summary>
+        /// The amount as a decimal; an unset amount reads as 0.
+        /// </summary>
+        public decimal Amount { get { return (decimal)(value ?? 0); } set { Value = (double)value; } }
+
+        public bool HasValue => value.HasValue;
 
         public double ValueInUsd { get { return valueInUsd; } set { SetField(ref valueInUsd, value); } }
 
+        public void SetValue(double? newValue)
+        {
+            Value = newValue;
+        }
+
+        public CurrencyData Copy()
+        {
+            return new CurrencyData(this);
+        }
+
+        /// <summary>
+        /// The share of this amount given by <paramref name="rate" />; no rate gives an unset amount.
+        /// </summary>
+        public CurrencyData CalcCurrency(double? rate)
+        {
+            var share = Copy();
+            share.Value = rate.HasValue ? value * rate : null;
+            share.ValueInUsd = valueInUsd * (rate ?? 0);
+            return share;
+        }
+
+        public static CurrencyData operator -(CurrencyData left, CurrencyData right)
+        {
+            var difference = left.Copy();
+            difference.Value = (left.Value ?? 0) - (right?.Value ?? 0);
+            difference.ValueInUsd = left.ValueInUsd - (right?.ValueInUsd ?? 0);
+            return difference;
+        }
+
+        /// <summary>
+        /// The amount divided by <paramref name="divisor" />, e.g. a share over a total.
+        /// </summary>
+        public static decimal operator /(CurrencyData data, decimal divisor)
+        {
+            return data.Amount / divisor;
+        }
+
+        /// <summary>
+        /// The amount divided by <paramref name="divisor" />; unset on either side gives null.
+        /// </summary>
+        public static double? operator /(CurrencyData data, double? divisor)
+        {
+            return data.Value / divisor;
+        }
+
         public string CurrencyCode { get; set; }
 
-        public double OriginalTotalAmount => Value;
+        public double OriginalTotalAmount => Value ?? 0;
 
         public bool IsAllCurrencyExist()
         {
@@ -40,7 +98,7 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public bool IsForeignCurrency()
         {
-            return Value != ValueInUsd;
+            return (Value ?? 0) != ValueInUsd;
         }
 
         public double ConvertToDollar()
@@ -57,7 +115,7 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             string amountFormat = "N" + (decimalPlace ?? 2).ToString(CultureInfo.InvariantCulture);
             var panel = new StackPanel();
-            panel.Children.Add(new TextBlock { Text = $"{CurrencyCode} {Value.ToString(amountFormat)}" });
+            panel.Children.Add(new TextBlock { Text = $"{CurrencyCode} {OriginalTotalAmount.ToString(amountFormat)}" });
             panel.Children.Add(new TextBlock { Text = $"{mainCurrencyCode} {ValueInUsd.ToString(amountFormat)}" });
             return panel;
         }
