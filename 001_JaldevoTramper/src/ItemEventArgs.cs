@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Identifies an item; Id is nullable, so a name may come without an id.
 /// </summary>
-public class ItemEventArgs : EventArgs
+public partial class ItemEventArgs : EventArgs
 {
     public int? Id { get; private set; }
     public string Name { get; private set; }

@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Carries the old name with the new id and name; the id may be null.
 /// </summary>
-public class ItemRenamedEventArgs : EventArgs
+public partial class ItemRenamedEventArgs : EventArgs
 {
     public string OldName { get; private set; }
     public int? NewId { get; private set; }

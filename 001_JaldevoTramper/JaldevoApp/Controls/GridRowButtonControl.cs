@@ -95,5 +95,10 @@ namespace Jaldevo.App.Controls
                 handler?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>
+        /// The row of the grid cell that holds the buttons.
+        /// </summary>
+        public object GetEditorRow() => Row;
     }
 }

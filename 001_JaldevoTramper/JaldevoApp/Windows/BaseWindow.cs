@@ -195,5 +195,12 @@ namespace Jaldevo.App.Windows
         /// <summary>
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void SetPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Closes the window without asking.
+        /// </summary>
+        public void CloseForcibly() => Close();
     }
 }

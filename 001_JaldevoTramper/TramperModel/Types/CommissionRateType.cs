@@ -7,5 +7,6 @@ namespace Jaldevo.Tramper.Types
         Percent,
         Lumpsum,
         None,
+        Amount,
     }
 }

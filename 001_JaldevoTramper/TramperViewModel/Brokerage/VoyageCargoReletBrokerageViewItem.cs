@@ -7,6 +7,32 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
     /// </summary>
     public class VoyageCargoReletBrokerageViewItem
     {
+        private readonly Commission commission;
+
+        public VoyageCargoReletBrokerageViewItem(string name, Commission commission)
+        {
+            Name = name;
+            this.commission = commission;
+        }
+
         public CommissionRateType BrokerageType { get; set; }
+
+        public string Name { get; }
+
+        public bool UseMultiple { get; set; }
+
+        public string Account { get => commission.AccountName; set => commission.AccountName = value; }
+
+        public int? AccountId { get => commission.AccountId; set => commission.AccountId = value; }
+
+        public CommissionRateType RateType { get => commission.RateType; set => commission.RateType = value; }
+
+        public double? Rate { get => commission.Rate; set => commission.Rate = value; }
+
+        public double? Amount { get => commission.Amount; set => commission.Amount = value; }
+
+        public MultiCommission MultiCommission { get; } = new MultiCommission();
+
+        public Commission ToCommission() => commission;
     }
 }

@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.Types.CargoRelet
+{
+    /// <summary>
+    /// The cargoes of a cargo relet sheet.
+    /// </summary>
+    public class CargoReletCargoSection
+    {
+        public ObservableCollection<CargoReletCargoItem> Cargos { get; } = new ObservableCollection<CargoReletCargoItem>();
+    }
+}

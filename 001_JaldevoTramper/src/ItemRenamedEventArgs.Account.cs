@@ -1,0 +1,13 @@
+/// <summary>
+/// An account name given the id of an account of that name.
+/// </summary>
+public partial class ItemRenamedEventArgs
+{
+    public string AccountName => this.NewName;
+    public int? AccountId => this.NewId;
+
+    /// <summary>
+    /// Whether the name was given an account id.
+    /// </summary>
+    public bool AccountFlag => this.NewId.HasValue;
+}
