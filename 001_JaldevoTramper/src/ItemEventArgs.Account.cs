@@ -5,4 +5,14 @@ public partial class ItemEventArgs
 {
     public int? NewAccountId => this.Id;
     public string NewAccountName => this.Name;
+
+    /// <summary>
+    /// The id of the account chosen.
+    /// </summary>
+    public int? Account => this.Id;
+
+    /// <summary>
+    /// The name of the counterparty, as the account is named.
+    /// </summary>
+    public string Counterparty => this.Name;
 }

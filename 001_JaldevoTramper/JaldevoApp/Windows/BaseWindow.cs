@@ -202,5 +202,10 @@ namespace Jaldevo.App.Windows
         /// Closes the window without asking.
         /// </summary>
         public void CloseForcibly() => Close();
+
+        /// <summary>
+        /// Closes a window shown as a dialog with the result.
+        /// </summary>
+        public void SetCloseResult(bool dialogResult) => DialogResult = dialogResult;
     }
 }

@@ -7,8 +7,39 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
     /// </summary>
     public class TimeCharterBrokerageViewItem
     {
+        private readonly Commission commission;
+
+        public TimeCharterBrokerageViewItem(Commission commission)
+        {
+            this.commission = commission;
+        }
+
         public CommissionRateType CommissionRateType { get; set; }
 
         public bool CommissionInRate { get; set; }
+
+        public TimeCharterBrokerageViewItemType ViewItemType { get; set; }
+
+        public int Index { get; set; }
+
+        public string DisplayText => (Index + 1).ToString();
+
+        public bool IsChildRow { get; set; }
+
+        public bool IsMultiRow { get; set; }
+
+        public TimeCharterBrokerageRateType ManualRateType { get; set; }
+
+        public string Account { get => commission.AccountName; set => commission.AccountName = value; }
+
+        public int? AccountId { get => commission.AccountId; set => commission.AccountId = value; }
+
+        public double? Rate { get => commission.Rate; set => commission.Rate = value; }
+
+        public double? ManualAmount { get => commission.Amount; set => commission.Amount = value; }
+
+        public double? Amount => commission.Amount;
+
+        public Commission ToCommission() => commission;
     }
 }

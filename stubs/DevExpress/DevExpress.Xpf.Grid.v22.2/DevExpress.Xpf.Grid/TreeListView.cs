@@ -57,5 +57,6 @@ namespace DevExpress.Xpf.Grid
         public object GetRow(int rowHandle) => DataControl?.GetRow(rowHandle);
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
         public TreeListNode GetNodeByCellValue(string fieldName, object value) => null;
+        public void RefreshData() { }
     }
 }

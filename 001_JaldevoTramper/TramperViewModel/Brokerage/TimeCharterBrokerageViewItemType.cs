@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Brokerage
+{
+    public enum TimeCharterBrokerageViewItemType
+    {
+        Normal,
+        Sum,
+        Total,
+    }
+}
