@@ -15,4 +15,6 @@ public partial class ItemEventArgs
     /// The name of the counterparty, as the account is named.
     /// </summary>
     public string Counterparty => this.Name;
+    public int? Acc => this.Id;
+    public string ActualName => this.Name;
 }

@@ -20,4 +20,18 @@ public partial class ItemRenamedEventArgs
     /// The ids of the accounts that bear the name.
     /// </summary>
     public int[] DuplicatedAccounts { get; set; }
+    /// <summary>
+    /// The account name that several accounts bear.
+    /// </summary>
+    public string BaseAccount => this.OldName;
+
+    /// <summary>
+    /// The ids of the parent accounts of the accounts that bear the name.
+    /// </summary>
+    public int[] ParentAccountIds { get; set; }
+
+    /// <summary>
+    /// The id of the account the name is given.
+    /// </summary>
+    public int? ExcelAccId => this.NewId;
 }

@@ -1,7 +1,5 @@
 using Jaldevo.App.Mixin;
-using Jaldevo.App.Mvvm;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Mixin.Controls;
 using Jaldevo.Tramper.ViewModel.BallastBonus;
 
 using System;

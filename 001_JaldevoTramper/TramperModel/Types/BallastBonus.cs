@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// The ballast bonus of a time charter: a lump sum, less address commission and brokerage.
+    /// </summary>
+    public class BallastBonus : ICloneable
+    {
+        public double? Lumpsum { get; set; }
+
+        public double? AddressCommissionRate { get; set; }
+
+        public double? BrokerageRate { get; set; }
+
+        public BallastBonusBrokerage Brokerage { get; set; } = new BallastBonusBrokerage();
+
+        public bool IsNew { get; set; }
+
+        public object Clone()
+        {
+            var clone = (BallastBonus)MemberwiseClone();
+            clone.Brokerage = new BallastBonusBrokerage { UseMulti = Brokerage.UseMulti };
+            clone.Brokerage.Commissions.AddRange(Brokerage.Commissions);
+            return clone;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types.Enums
+{
+    public enum BallastBonusBrokerageRateType
+    {
+        Rate,
+        Amount,
+    }
+}
