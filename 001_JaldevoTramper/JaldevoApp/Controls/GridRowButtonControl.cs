@@ -100,5 +100,10 @@ namespace Jaldevo.App.Controls
         /// The row of the grid cell that holds the buttons.
         /// </summary>
         public object GetEditorRow() => Row;
+
+        /// <summary>
+        /// The list index of the row that holds the buttons.
+        /// </summary>
+        public int LocatedRowIndex => RowHandle;
     }
 }

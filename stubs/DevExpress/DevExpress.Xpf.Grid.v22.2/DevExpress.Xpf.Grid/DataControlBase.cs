@@ -75,5 +75,6 @@ namespace DevExpress.Xpf.Grid
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
         public void RefreshRow(int rowHandle) { }
+        public void SetFocusedRowCellValue(ColumnBase column, object value) { }
     }
 }

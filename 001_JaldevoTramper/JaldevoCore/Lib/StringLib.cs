@@ -1,0 +1,15 @@
+using System.Text.RegularExpressions;
+
+namespace Jaldevo.Lib
+{
+    public static class StringLib
+    {
+        /// <summary>
+        /// The words of a camel-case name, apart: "DaysPerPort" gives "Days Per Port".
+        /// </summary>
+        public static string SplitCamelCase(this string text)
+        {
+            return Regex.Replace(text, "(?<=[a-z])(?=[A-Z])", " ");
+        }
+    }
+}
