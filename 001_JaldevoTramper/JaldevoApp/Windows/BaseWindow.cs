@@ -207,5 +207,7 @@ namespace Jaldevo.App.Windows
         /// Closes a window shown as a dialog with the result.
         /// </summary>
         public void SetCloseResult(bool dialogResult) => DialogResult = dialogResult;
+
+        public void SetPostion(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
     }
 }

@@ -1,5 +1,4 @@
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Vessel;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {

@@ -16,5 +16,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         }
 
         public VoyagePortSection PortSection { get; } = new VoyagePortSection();
+
+        public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
     }
 }

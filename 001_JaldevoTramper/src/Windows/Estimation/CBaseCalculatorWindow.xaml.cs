@@ -2,7 +2,6 @@ using DevExpress.Xpf.Editors;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Estimation;
-using Jaldevo.Tramper.Types.Vessel;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -76,5 +76,6 @@ namespace DevExpress.Xpf.Grid
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
         public void RefreshRow(int rowHandle) { }
         public void SetFocusedRowCellValue(ColumnBase column, object value) { }
+        public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
     }
 }

@@ -1,4 +1,4 @@
-namespace Jaldevo.Tramper.Types.Vessel
+namespace Jaldevo.Tramper.Types
 {
     /// <summary>
     /// The particulars of a vessel.

@@ -1,0 +1,29 @@
+using System.Windows;
+
+namespace Jaldevo.App.Data
+{
+    /// <summary>
+    /// The outcome of a check: valid, or an error message with the data it concerns.
+    /// </summary>
+    public class Result
+    {
+        public static Result Valid { get; } = new Result(null, null);
+
+        public Result(string errorMessage, object data)
+        {
+            ErrorMessage = errorMessage;
+            Data = data;
+        }
+
+        public bool IsValid => ErrorMessage == null;
+
+        public string ErrorMessage { get; }
+
+        public object Data { get; }
+
+        public void ShowErrorMessage(Window owner)
+        {
+            System.Windows.MessageBox.Show(owner, ErrorMessage, owner.Title, MessageBoxButton.OK, MessageBoxImage.Error);
+        }
+    }
+}
