@@ -15,7 +15,7 @@ namespace Jaldevo.App.Controls
 
         public DateTime? OldValue { get; }
 
-        public DateTime? NewValue { get; }
+        public DateTime? NewValue { get; set; }
 
         public DateTime? DateTime => NewValue;
     }

@@ -23,5 +23,24 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        /// <summary>
+        /// Tab runs <paramref name="next" />, Shift+Tab <paramref name="previous" />, in place of the
+        /// usual move; a missing action leaves the key to the control.
+        /// </summary>
+        public static void FocusNextControl(this UIElement element, KeyEventArgs e, System.Action previous, System.Action next)
+        {
+            if (e.Key != Key.Tab)
+            {
+                return;
+            }
+
+            System.Action move = Keyboard.Modifiers == ModifierKeys.Shift ? previous : next;
+            if (move != null)
+            {
+                move();
+                e.Handled = true;
+            }
+        }
     }
 }

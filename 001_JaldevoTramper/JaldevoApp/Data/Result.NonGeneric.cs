@@ -25,5 +25,7 @@ namespace Jaldevo.App.Data
         {
             System.Windows.MessageBox.Show(owner, ErrorMessage, owner.Title, MessageBoxButton.OK, MessageBoxImage.Error);
         }
+
+        public bool Success => IsValid;
     }
 }

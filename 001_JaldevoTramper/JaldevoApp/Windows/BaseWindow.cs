@@ -209,5 +209,16 @@ namespace Jaldevo.App.Windows
         public void SetCloseResult(bool dialogResult) => DialogResult = dialogResult;
 
         public void SetPostion(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Shows the error message of a result that did not succeed.
+        /// </summary>
+        public void ShowToast(Data.Result result)
+        {
+            if (!result.Success)
+            {
+                ShowWarning(result.ErrorMessage);
+            }
+        }
     }
 }

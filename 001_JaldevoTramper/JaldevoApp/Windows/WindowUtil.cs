@@ -16,5 +16,17 @@ namespace Jaldevo.App.Windows
 
             window.Activate();
         }
+
+        /// <summary>
+        /// Places the window as the position says, over the middle of its owner when it has one.
+        /// </summary>
+        public static void ApplyWindowPositionAndCenterParent(WindowPosition windowPosition, Window window)
+        {
+            windowPosition?.SetWindow(window);
+            if (window.Owner != null)
+            {
+                window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            }
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace Jaldevo.Tramper.ViewModel.BallastBonus
 
         public Types.BallastBonus Data { get; private set; }
 
-        public Hire DefaultHire { get; private set; }
+        public Types.Hire DefaultHire { get; private set; }
 
         public ObservableCollection<TimeCharterBallastBonusViewItem> BallastBonusViewItems { get; } = new ObservableCollection<TimeCharterBallastBonusViewItem>();
 
@@ -23,7 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.BallastBonus
         /// <summary>
         /// The window edits a copy of the ballast bonus; <see cref="ApplyData" /> hands it over.
         /// </summary>
-        public void Initialize(Types.BallastBonus data, Hire defaultHire)
+        public void Initialize(Types.BallastBonus data, Types.Hire defaultHire)
         {
             original = data;
             Data = (Types.BallastBonus)data.Clone();

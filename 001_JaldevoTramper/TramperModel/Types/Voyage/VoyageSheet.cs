@@ -18,5 +18,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyagePortSection PortSection { get; } = new VoyagePortSection();
 
         public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
+
+        public HireData HireData { get; } = new HireData();
     }
 }

@@ -9,7 +9,6 @@ using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Hire;
-using Jaldevo.Tramper.ViewModel.Voyage;
 using System.Windows.Media;
 using DevExpress.Xpf.Grid.TreeList;
 using Jaldevo.App.Data;

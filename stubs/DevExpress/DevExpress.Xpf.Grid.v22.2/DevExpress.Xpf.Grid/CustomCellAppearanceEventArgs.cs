@@ -15,5 +15,6 @@ namespace DevExpress.Xpf.Grid
         public bool IsFocusedCell { get; set; }
         public EditGridCellData Cell { get; set; }
         public DataViewBase GetView() => Column?.View;
+        public new DataViewBase Source { get; set; }
     }
 }

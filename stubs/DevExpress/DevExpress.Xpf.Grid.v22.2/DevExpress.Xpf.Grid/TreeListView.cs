@@ -58,5 +58,9 @@ namespace DevExpress.Xpf.Grid
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
         public TreeListNode GetNodeByCellValue(string fieldName, object value) => null;
         public void RefreshData() { }
+        public void FocusCurrentCell() { }
+        public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => null;
+        public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => false;
+        public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => null;
     }
 }

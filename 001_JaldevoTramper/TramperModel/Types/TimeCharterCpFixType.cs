@@ -1,0 +1,13 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// How the hire of a charter party is fixed.
+    /// </summary>
+    public enum TimeCharterCpFixType
+    {
+        DailyRate,
+        LumpSum,
+        Period,
+        Method,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.ViewModel.Hire
+{
+    public enum VoyageHireViewType
+    {
+        Addition,
+        Deduction,
+    }
+}
