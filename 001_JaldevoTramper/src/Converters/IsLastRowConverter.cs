@@ -6,7 +6,7 @@ using DevExpress.Xpf.Grid;
 
 namespace Jaldevo.Tramper.Converters
 {
-    public class IsLastRowConverter : MarkupExtension, IValueConverter
+    public partial class IsLastRowConverter : MarkupExtension, IValueConverter
     {
         /// <summary>
         /// When set, the last-row result is reversed.

@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.Converters
     /// <summary>
     /// One-way converter that signals whether a refresh is needed; write-back is not supported.
     /// </summary>
-    public class RefreshRequiredConverter : MarkupExtension, IValueConverter
+    public partial class RefreshRequiredConverter : MarkupExtension, IValueConverter
     {
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {

@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Converters
 	using System.Windows.Data;
 	using System.Windows.Markup;
 
-	public class WindowStateConverter : MarkupExtension, IValueConverter
+	public partial class WindowStateConverter : MarkupExtension, IValueConverter
 	{
 		/// <summary>
 		/// Returning this instance lets XAML use the converter inline as a markup extension without

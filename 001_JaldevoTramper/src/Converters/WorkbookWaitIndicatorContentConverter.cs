@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Converters
 	using System.Windows.Data;
 	using System.Windows.Markup;
 
-	public class WorkbookWaitIndicatorContentConverter : MarkupExtension, IMultiValueConverter
+	public partial class WorkbookWaitIndicatorContentConverter : MarkupExtension, IMultiValueConverter
 	{
 		/// <summary>
 		/// Returning this instance lets XAML use the converter inline as a markup extension.

@@ -1,0 +1,18 @@
+namespace Jaldevo
+{
+    public static class StringExtensions
+    {
+        public static int? ToInt(this string value)
+        {
+            return int.TryParse(value, out var result) ? result : (int?)null;
+        }
+
+        /// <summary>
+        /// The text in the user's language. No translation table is loaded here, so the text is the key.
+        /// </summary>
+        public static string Localize(this string key)
+        {
+            return key;
+        }
+    }
+}

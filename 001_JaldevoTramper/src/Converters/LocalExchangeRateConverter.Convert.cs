@@ -1,0 +1,11 @@
+using System;
+using System.Globalization;
+
+namespace Jaldevo.Tramper.Converters {
+    public partial class LocalExchangeRateConverter {
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) {
+            return value;
+        }
+    }
+}
