@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.Converters
     /// <summary>
     /// 通貨と期間を共有するレイタイムの日数単価を取得する
     /// </summary>
-    public class CurrencyDurationRateConverter : MarkupExtension, IMultiValueConverter
+    public partial class CurrencyDurationRateConverter : MarkupExtension, IMultiValueConverter
     {
         /// <summary>
         /// The field is never assigned in this file, so it holds its default unless set elsewhere

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.Converters
     /// <summary>
     /// Multi-value converter that keeps the time unit in a field for the duration conversion.
     /// </summary>
-    public class DurationConverter : MarkupExtension, IMultiValueConverter
+    public partial class DurationConverter : MarkupExtension, IMultiValueConverter
     {
         private TimeUnitType timeUnitType;
 

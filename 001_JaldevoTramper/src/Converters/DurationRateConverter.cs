@@ -9,7 +9,7 @@ namespace Jaldevo.Tramper.Converters
     /// <summary>
     /// Multi-value converter for duration rates; the time unit is kept per instance in this field.
     /// </summary>
-    public class DurationRateConverter : MarkupExtension, IMultiValueConverter
+    public partial class DurationRateConverter : MarkupExtension, IMultiValueConverter
     {
         private TimeUnitType timeUnitType;
 

@@ -84,5 +84,13 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             return data.Value / divisor;
         }
+
+        /// <summary>
+        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// </summary>
+        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        {
+            return CalcCurrency(hoursPerDay);
+        }
     }
 }
