@@ -2,9 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Types;
-using Jaldevo.Tramper.ViewModel.Estimation.Arrival;
 
 namespace Jaldevo.Tramper.Converters
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Services;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Converters {
