@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public OperationWorkbook Workbook { get; set; }
 
         public ISheet Sheet { get; set; }
+
+        public ISheetVM SelectedSheet { get; set; }
     }
 }

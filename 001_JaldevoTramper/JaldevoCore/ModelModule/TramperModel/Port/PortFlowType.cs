@@ -1,0 +1,7 @@
+namespace ModelModule.TramperModel.Port;
+
+public enum PortFlowType
+{
+	Normal,
+	Passthrough,
+}

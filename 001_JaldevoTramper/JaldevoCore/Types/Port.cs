@@ -1,0 +1,30 @@
+using ModelModule.TramperModel.Port;
+
+namespace Jaldevo.Types
+{
+    public class Port : IPort
+    {
+        public bool IsSeaPort { get; set; }
+
+        public int Id { get; set; }
+
+        public int PortId { get; set; }
+
+        public string Name { get; set; }
+
+        public string Code { get; set; }
+
+        public string CountryName { get; set; }
+
+        public string WaterAreaName { get; set; }
+
+        public PortFlowType FlowType { get; set; }
+
+        public string GetDisplayPortName(bool viewFullName, bool viewPortCode)
+        {
+            return viewPortCode && !string.IsNullOrEmpty(Code) ? Code : Name;
+        }
+
+        public bool IsCanal { get; set; }
+    }
+}
