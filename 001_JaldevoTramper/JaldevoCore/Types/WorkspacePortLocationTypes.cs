@@ -1,0 +1,8 @@
+namespace Jaldevo.Types
+{
+    public enum WorkspacePortLocationTypes
+    {
+        INPORT,
+        ATSEA,
+    }
+}
