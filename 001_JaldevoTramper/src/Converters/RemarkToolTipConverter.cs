@@ -5,7 +5,6 @@ using System.Windows.Data;
 using System.Windows.Markup;
 
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Services;
 
 namespace Jaldevo.Tramper.Converters {
     /// <summary>

@@ -1,0 +1,14 @@
+using System;
+using System.Globalization;
+
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Converters {
+
+    public partial class SheetTypeDisplayTextConverter {
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) {
+            return value is SheetType type ? GetSheetTypeText(type) : null;
+        }
+    }
+}
