@@ -1,4 +1,5 @@
 // Stand-in for DevExpress ComboBoxEdit: holds values and raises events only.
+using System.Windows;
 using System.Windows.Markup;
 
 namespace DevExpress.Xpf.Editors
@@ -6,5 +7,7 @@ namespace DevExpress.Xpf.Editors
     [ContentProperty("Items")]
     public class ComboBoxEdit : LookUpEditBase
     {
+        public static readonly DependencyProperty AddItemOnEnterProperty = DependencyProperty.Register(nameof(AddItemOnEnter), typeof(bool), typeof(ComboBoxEdit), new PropertyMetadata(default(bool)));
+        public bool AddItemOnEnter { get => (bool)GetValue(AddItemOnEnterProperty); set => SetValue(AddItemOnEnterProperty, value); }
     }
 }
