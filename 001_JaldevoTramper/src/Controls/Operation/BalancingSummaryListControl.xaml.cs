@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Misc;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System;

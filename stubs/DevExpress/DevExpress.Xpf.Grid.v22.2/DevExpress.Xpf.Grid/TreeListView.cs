@@ -56,5 +56,6 @@ namespace DevExpress.Xpf.Grid
 
         public object GetRow(int rowHandle) => DataControl?.GetRow(rowHandle);
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
+        public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
     }
 }
