@@ -140,5 +140,41 @@ namespace Jaldevo.App.Controls
             bool backward = e.Key == Key.Up || (e.Key == Key.Tab && shift);
             return (forward && IsLastRow()) || (backward && IsFirstRow());
         }
+
+        /// <summary>
+        /// Moves the focused row of <paramref name="view" /> up or down for the arrow key of
+        /// <paramref name="e" />; past the first or last row, <paramref name="prevFocus" /> or
+        /// <paramref name="nextFocus" /> is raised instead.
+        /// </summary>
+        public static void MoveGridViewCursor(DataViewBase view, System.Windows.Input.KeyEventArgs e, Action prevFocus, Action nextFocus)
+        {
+            var rowCount = view.DataControl?.VisibleRowCount ?? 0;
+            if (e.Key == System.Windows.Input.Key.Up)
+            {
+                if (view.FocusedRowHandle <= 0)
+                {
+                    prevFocus?.Invoke();
+                }
+                else
+                {
+                    view.FocusedRowHandle--;
+                }
+
+                e.Handled = true;
+            }
+            else if (e.Key == System.Windows.Input.Key.Down)
+            {
+                if (view.FocusedRowHandle >= rowCount - 1)
+                {
+                    nextFocus?.Invoke();
+                }
+                else
+                {
+                    view.FocusedRowHandle++;
+                }
+
+                e.Handled = true;
+            }
+        }
     }
 }

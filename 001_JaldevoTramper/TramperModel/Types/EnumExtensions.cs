@@ -22,5 +22,14 @@ namespace Jaldevo.Tramper.Types
 
             return attribute?.Description ?? value.ToString();
         }
+
+        /// <summary>
+        /// As <see cref="GetDescription(Enum)" />; with <paramref name="useName" /> the value's name
+        /// is given even when it has a Description attribute.
+        /// </summary>
+        public static string GetDescription(this Enum value, bool useName)
+        {
+            return useName ? value?.ToString() ?? string.Empty : GetDescription(value);
+        }
     }
 }
