@@ -60,5 +60,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void PlaceWindow(Window window) => SetWindow(window);
     }
 }

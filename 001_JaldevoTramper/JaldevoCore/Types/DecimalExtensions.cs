@@ -6,5 +6,10 @@ namespace Jaldevo.Types
         {
             return (double)value;
         }
+
+        public static double? ToDouble(this decimal? value)
+        {
+            return (double?)value;
+        }
     }
 }

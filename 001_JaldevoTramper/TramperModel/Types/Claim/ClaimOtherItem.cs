@@ -16,5 +16,7 @@ namespace Jaldevo.Tramper.Types.Claim
         public CurrencyData HeadCpOwnerExpenseAmount { get; set; } = new CurrencyData();
 
         public CurrencyData SubCpOwnerExpenseAmount { get; set; } = new CurrencyData();
+
+        public CurrencyData Total { get => TotalAmount; set => TotalAmount = value; }
     }
 }

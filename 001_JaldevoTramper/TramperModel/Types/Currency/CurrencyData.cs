@@ -32,11 +32,18 @@ namespace Jaldevo.Tramper.Types.Currency
         public double? Value { get { return value; } set { SetField(ref this.value, value); } }
 
         /// <summary>
-        /// The amount as a decimal; an unset amount reads as 0.
+        /// The amount as a decimal; null when it is unset.
         /// </summary>
-        public decimal Amount { get { return (decimal)(value ?? 0); } set { Value = (double)value; } }
+        public decimal? Amount { get { return (decimal?)value; } set { Value = (double?)value; } }
 
         public bool HasValue => value.HasValue;
+
+        public bool IsValid => value.HasValue;
+
+        public static CurrencyData Create()
+        {
+            return new CurrencyData();
+        }
 
         public double ValueInUsd { get { return valueInUsd; } set { SetField(ref valueInUsd, value); } }
 
@@ -48,6 +55,32 @@ namespace Jaldevo.Tramper.Types.Currency
         public CurrencyData Copy()
         {
             return new CurrencyData(this);
+        }
+
+        public CurrencyData Clone()
+        {
+            return Copy();
+        }
+
+        public CurrencyData Subtract(CurrencyData other)
+        {
+            return this - other;
+        }
+
+        /// <summary>
+        /// The share of this amount given by <paramref name="rate" />, as <see cref="CalcCurrency" />.
+        /// </summary>
+        public CurrencyData Multiply(double? rate)
+        {
+            return CalcCurrency(rate);
+        }
+
+        /// <summary>
+        /// The amount divided by <paramref name="divisor" />; unset on either side gives null.
+        /// </summary>
+        public double? Divide(double? divisor)
+        {
+            return this / divisor;
         }
 
         /// <summary>
@@ -72,7 +105,7 @@ namespace Jaldevo.Tramper.Types.Currency
         /// <summary>
         /// The amount divided by <paramref name="divisor" />, e.g. a share over a total.
         /// </summary>
-        public static decimal operator /(CurrencyData data, decimal divisor)
+        public static decimal? operator /(CurrencyData data, decimal? divisor)
         {
             return data.Amount / divisor;
         }

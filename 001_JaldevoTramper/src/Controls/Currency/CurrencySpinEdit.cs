@@ -31,5 +31,26 @@ namespace Jaldevo.Tramper.Controls.Currency
             edit.EditValue = (e.NewValue as CurrencyData)?.Value;
             edit.CurrencyDataChanged?.Invoke(edit, new EditValueChangedEventArgs(e.OldValue, e.NewValue));
         }
+
+        public static readonly DependencyProperty CurrencySymbolProperty = DependencyProperty.Register(
+            nameof(CurrencySymbol), typeof(string), typeof(CurrencySpinEdit), new PropertyMetadata(null));
+
+        public static readonly DependencyProperty PatchRateProperty = DependencyProperty.Register(
+            nameof(PatchRate), typeof(object), typeof(CurrencySpinEdit), new PropertyMetadata(null));
+
+        public string CurrencySymbol
+        {
+            get => (string)GetValue(CurrencySymbolProperty);
+            set => SetValue(CurrencySymbolProperty, value);
+        }
+
+        /// <summary>
+        /// The exchange rate applied to the amount.
+        /// </summary>
+        public object PatchRate
+        {
+            get => GetValue(PatchRateProperty);
+            set => SetValue(PatchRateProperty, value);
+        }
     }
 }

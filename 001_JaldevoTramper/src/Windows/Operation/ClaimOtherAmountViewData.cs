@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.Windows.Operation
     /// Holds one other-cost item of a claim for display: the total, the owner's and charterer's
     /// shares, the head and sub CP owner shares, and each share's rate against the USD total.
     /// </summary>
-    public class ClaimOtherAmountViewData : Jaldevo.Types.ObservableData
+    public partial class ClaimOtherAmountViewData : Jaldevo.Types.ObservableData
     {
         private CurrencyData totalAmount;
         private CurrencyData ownerExpenseAmount;

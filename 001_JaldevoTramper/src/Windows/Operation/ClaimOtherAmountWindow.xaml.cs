@@ -4,7 +4,6 @@ using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 
-using Jaldevo.App.Extensions;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Claim;
