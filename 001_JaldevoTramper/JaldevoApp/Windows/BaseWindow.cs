@@ -191,5 +191,10 @@ namespace Jaldevo.App.Windows
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         /// </summary>
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.
+        /// </summary>
+        public void SetOwnerLocation(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
     }
 }

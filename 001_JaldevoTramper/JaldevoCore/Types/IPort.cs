@@ -7,6 +7,8 @@ namespace Jaldevo.Types
     {
         string Name { get; }
 
+        string PortName { get; }
+
         string CountryName { get; }
 
         string WaterAreaName { get; }

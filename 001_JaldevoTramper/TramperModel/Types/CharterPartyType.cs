@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Types
         TimeCharterIn,
         TimeCharterOut,
         HeadCp,
+        租入,
+        租出,
     }
 }

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.CargoRelet
+{
+    /// <summary>
+    /// A cargo relet: a cargo contracted in and relet out, and its route.
+    /// </summary>
+    public class CargoReletInfo
+    {
+        public CargoReletRoute Route { get; set; } = new CargoReletRoute();
+    }
+}
