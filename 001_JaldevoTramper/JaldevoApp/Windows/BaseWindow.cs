@@ -196,5 +196,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.
         /// </summary>
         public void SetOwnerLocation(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        /// <summary>
+        /// Closes the dialog as confirmed.
+        /// </summary>
+        public void Accept() => DialogResult = true;
     }
 }

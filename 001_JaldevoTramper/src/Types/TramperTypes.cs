@@ -6,6 +6,7 @@ namespace Jaldevo.Tramper.Types
     {
         Folder,
         File,
+        Workbook,
     }
 
     public enum OffHireAppliedStatus

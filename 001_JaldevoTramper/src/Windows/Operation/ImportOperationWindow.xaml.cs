@@ -8,10 +8,8 @@ using System.Windows;
 using System.Windows.Input;
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
-using Jaldevo.App.Types;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Windows.Model.Operation;
 using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Windows.Operation;
