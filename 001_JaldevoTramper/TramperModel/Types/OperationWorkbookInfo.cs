@@ -7,5 +7,8 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class OperationWorkbookInfo : ObservableData
     {
+        private bool isDeleted;
+
+        public bool IsDeleted { get { return isDeleted; } set { SetField(ref isDeleted, value); } }
     }
 }

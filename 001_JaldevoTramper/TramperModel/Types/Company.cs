@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// A company that uses the program.
+    /// </summary>
+    public class Company
+    {
+        public CurrencyItem BaseCurrency { get; set; }
+    }
+}
