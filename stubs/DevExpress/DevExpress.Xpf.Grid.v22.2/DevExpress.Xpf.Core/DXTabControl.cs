@@ -22,5 +22,6 @@ namespace DevExpress.Xpf.Core
         public event TabControlTabHidingEventHandler TabHiding;
         public event TabControlTabMovingEventHandler TabMoving;
         public DXTabItem GetTabItem(int index) => index >= 0 && index < Items.Count ? Items[index] as DXTabItem : null;
+        public FrameworkElement FindTabItem(object item) => ItemContainerGenerator.ContainerFromItem(item) as FrameworkElement;
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.Xpf.Editors
     {
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register(nameof(Visibility), typeof(Visibility), typeof(ButtonInfoBase), new PropertyMetadata(default(Visibility)));
         public Visibility Visibility { get => (Visibility)GetValue(VisibilityProperty); set => SetValue(VisibilityProperty, value); }
+        public object Owner { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace DevExpress.Xpf.Editors
     {
         public bool IsCancel { get; set; }
         public bool IsValid { get; set; } = true;
+        public EditValueChangingEventArgs() { }
+        public EditValueChangingEventArgs(object oldValue, object newValue) : base(oldValue, newValue) { }
     }
 }

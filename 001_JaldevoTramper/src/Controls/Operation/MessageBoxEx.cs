@@ -1,0 +1,16 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    public static class MessageBoxEx
+    {
+        /// <summary>
+        /// Shows <paramref name="message" /> over the window that holds <paramref name="element" />.
+        /// </summary>
+        public static MessageBoxResult Show(DependencyObject element, string message)
+        {
+            var owner = Window.GetWindow(element);
+            return owner == null ? MessageBox.Show(message) : MessageBox.Show(owner, message);
+        }
+    }
+}
