@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.ViewModel
     /// </summary>
     public interface ISheetVM
     {
+    /// View model of a sheet of a workbook.
+    {
+        string Name { get; }
     }
 }
