@@ -12,6 +12,8 @@ namespace Jaldevo.Types
 
         public string Name { get; set; }
 
+        public string PortName { get; set; }
+
         public string Code { get; set; }
 
         public string CountryName { get; set; }
