@@ -220,5 +220,15 @@ namespace Jaldevo.App.Windows
                 ShowWarning(result.ErrorMessage);
             }
         }
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.
+        /// </summary>
+        public void SetOwnerLocation(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        /// <summary>
+        /// Closes the dialog as confirmed.
+        /// </summary>
+        public void Accept() => DialogResult = true;
     }
 }

@@ -66,5 +66,6 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void ApplyTo(Window window) => SetWindow(window);
+        public void PlaceWindow(Window window) => SetWindow(window);
     }
 }

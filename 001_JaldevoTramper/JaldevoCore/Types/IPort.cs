@@ -7,6 +7,8 @@ namespace Jaldevo.Types
     {
         string Name { get; }
 
+        string PortName { get; }
+
         string CountryName { get; }
 
         string WaterAreaName { get; }
@@ -16,5 +18,7 @@ namespace Jaldevo.Types
         int PortId { get; }
 
         string GetDisplayPortName(bool viewFullName, bool viewPortCode);
+
+        ModelModule.TramperModel.Port.PortFlowType FlowType { get; }
     }
 }

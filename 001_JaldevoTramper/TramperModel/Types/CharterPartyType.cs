@@ -13,5 +13,7 @@ namespace Jaldevo.Tramper.Types
         TimeCharterIn,
         TimeCharterOut,
         HeadCp,
+        租入,
+        租出,
     }
 }

@@ -1,5 +1,8 @@
 namespace Jaldevo.Tramper.Types
 {
+    /// <summary>
+    /// What a vessel does at a port of its rotation.
+    /// </summary>
     public enum PortRotationType
     {
         IN,
@@ -12,5 +15,7 @@ namespace Jaldevo.Tramper.Types
         ARRIVE,
         Idle,
         FixedIdle,
+        Load,
+        Discharge,
     }
 }

@@ -2,29 +2,37 @@ using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Converters
 {
     public partial class DurationConverter
     {
+        private const double HoursPerDay = 24.0;
+
         /// <summary>
-        /// values[0] is a duration in days, values[1] the time unit to show it in.
+        /// Values: the duration in days and the time unit to show it in.
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            if (values.Length < 2 || !(values[0] is double days) || !(values[1] is TimeUnitType type))
+            timeUnitType = values.Length > 1 && values[1] is TimeUnitType unit ? unit : TimeUnitType.Day;
+            if (!(values[0] is double days))
             {
                 return null;
             }
 
-            timeUnitType = type;
-            return timeUnitType == TimeUnitType.Hour ? days * 24 : days;
+            return timeUnitType == TimeUnitType.Hour ? days * HoursPerDay : days;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
-            throw new NotSupportedException();
+            if (value is double duration && timeUnitType == TimeUnitType.Hour)
+            {
+                return new object[] { duration / HoursPerDay, Binding.DoNothing };
+            }
+
+            return new object[] { value, Binding.DoNothing };
         }
 
         /// <summary>

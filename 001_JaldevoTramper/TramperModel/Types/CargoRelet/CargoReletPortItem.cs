@@ -1,68 +1,81 @@
 using Jaldevo.Types;
 using ModelModule.TramperModel.Port;
 
-namespace Jaldevo.Tramper.Types.CargoRelet;
-
-public class CargoReletPortItem
+namespace Jaldevo.Tramper.Types.CargoRelet
 {
-	public Port Port { get; set; }
+    /// <summary>
+    /// A port of a cargo relet's route.
+    /// </summary>
+    public class CargoReletPortItem
+    {
+        public IPort Port { get; set; }
 
-	public PortRotationType RotationType { get; set; }
+        public bool? HasEta { get; set; }
 
-	public PortConsumptionOption? PortConsumptionOption { get; set; }
+        /// <summary>
+        /// Whether the port's actual times have been entered.
+        /// </summary>
+        public bool? IsUpdated { get; set; }
 
-	public bool IsEcaPort { get; set; }
+        public bool IsNorChecked { get; set; }
 
-	public double? EcaDistance { get; set; }
+        public PortRotationType RotationType { get; set; }
 
-	public double? TotalDistance { get; set; }
+        public PortConsumptionOption? PortConsumptionOption { get; set; }
 
-	public object PortProceedings { get; set; }
+        public bool IsEcaPort { get; set; }
 
-	public bool IsLinked { get; set; }
+        public double? EcaDistance { get; set; }
 
-	/// <summary>
-	/// Passing through a port without working cargo there.
-	/// </summary>
-	public bool IsWaterLogging()
-	{
-		return Port?.FlowType == PortFlowType.Passthrough;
-	}
+        public double? TotalDistance { get; set; }
 
-	public PortRotationType GetRotationType()
-	{
-		return RotationType;
-	}
+        public object PortProceedings { get; set; }
 
-	public bool IsArriveHasPassTime()
-	{
-		return RotationType == PortRotationType.ARRIVE && IsWaterLogging();
-	}
+        public bool IsLinked { get; set; }
 
-	public bool UseMargin { get; set; }
+        /// <summary>
+        /// Passing through a port without working cargo there.
+        /// </summary>
+        public bool IsWaterLogging()
+        {
+            return Port?.FlowType == PortFlowType.Passthrough;
+        }
 
-	public double SeaMargin { get; set; }
+        public PortRotationType GetRotationType()
+        {
+            return RotationType;
+        }
 
-	public PortMargin IdleMargin { get; } = new PortMargin();
+        public bool IsArriveHasPassTime()
+        {
+            return RotationType == PortRotationType.ARRIVE && IsWaterLogging();
+        }
 
-	public double WorkMargin { get; set; }
+        public bool UseMargin { get; set; }
 
-	/// <summary>
-	/// The port item whose margin is checked: the cargo relet port item itself.
-	/// </summary>
-	public CargoReletPortItem PortItem => this;
+        public double SeaMargin { get; set; }
 
-	/// <summary>
-	/// Whether the port's minimum sea margin is worked out from the margin, which it is when the
-	/// port uses the margin.
-	/// </summary>
-	public bool VariableCalculateMinimumSeaMargin()
-	{
-		return UseMargin;
-	}
+        public PortMargin IdleMargin { get; } = new PortMargin();
 
-	public static bool ValidUseMargin(CargoReletPortItem item)
-	{
-		return item?.UseMargin == true;
-	}
+        public double WorkMargin { get; set; }
+
+        /// <summary>
+        /// The port item whose margin is checked: the cargo relet port item itself.
+        /// </summary>
+        public CargoReletPortItem PortItem => this;
+
+        /// <summary>
+        /// Whether the port's minimum sea margin is worked out from the margin, which it is when the
+        /// port uses the margin.
+        /// </summary>
+        public bool VariableCalculateMinimumSeaMargin()
+        {
+            return UseMargin;
+        }
+
+        public static bool ValidUseMargin(CargoReletPortItem item)
+        {
+            return item?.UseMargin == true;
+        }
+    }
 }

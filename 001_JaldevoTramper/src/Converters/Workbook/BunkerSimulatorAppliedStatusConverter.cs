@@ -7,6 +7,7 @@ namespace Jaldevo.Tramper.Converters.Workbook
 
 	using Jaldevo.Tramper.Types;
 	using Jaldevo.Tramper.Types.Bunker;
+	using BunkerSimulatorAppliedStatus = Jaldevo.Tramper.Types.Bunker.BunkerSimulatorAppliedStatus;
 
 	public partial class BunkerSimulatorAppliedStatusConverter : MarkupExtension, IMultiValueConverter
 	{

@@ -16,5 +16,6 @@ namespace DevExpress.Xpf.Grid
         public EditGridCellData Cell { get; set; }
         public DataViewBase GetView() => Column?.View;
         public new DataViewBase Source { get; set; }
+        public object Appearance { get; set; }
     }
 }

@@ -62,5 +62,6 @@ namespace DevExpress.Xpf.Grid
         public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => null;
         public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => false;
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => null;
+        public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
     }
 }
