@@ -11,5 +11,7 @@ namespace Jaldevo.App.Data
         public int Flags { get; set; }
 
         public int StatesCount { get; set; }
+
+        public Jaldevo.Types.FolderPermission Permission { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jaldevo.App.Data;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
@@ -26,6 +27,24 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public int? GetFolderId(string path)
         {
             return path != null && Folders.TryGetValue(path, out int folderId) ? folderId : FolderId;
+        }
+
+        /// <summary>
+        /// True while the folders are being updated, so the window shows it is busy.
+        /// </summary>
+        public bool UpdateFoldersNew { get; set; }
+
+        /// <summary>
+        /// The folders by their ids.
+        /// </summary>
+        public Dictionary<int, Folder> AllFolders { get; } = new Dictionary<int, Folder>();
+
+        /// <summary>
+        /// The folders are kept by whoever fills <see cref="AllFolders" />; no folder server is
+        /// reached from here.
+        /// </summary>
+        public void RefreshFolders()
+        {
         }
     }
 }
