@@ -1,3 +1,6 @@
+using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types;
+
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
@@ -5,5 +8,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// </summary>
     public class WorkbookVM
     {
+        public ObservableCollection<ISheet> Sheets { get; } = new ObservableCollection<ISheet>();
+
+        public ISheet SelectedSheet { get; set; }
     }
 }

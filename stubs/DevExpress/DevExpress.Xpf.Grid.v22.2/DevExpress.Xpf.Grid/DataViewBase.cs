@@ -74,5 +74,6 @@ namespace DevExpress.Xpf.Grid
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
         public bool HasValidationError { get; set; }
+        public bool CommitEditing(bool force) => true;
     }
 }
