@@ -230,5 +230,10 @@ namespace Jaldevo.App.Windows
         /// Closes the dialog as confirmed.
         /// </summary>
         public void Accept() => DialogResult = true;
+
+        /// <summary>
+        /// Whether a window is shown as a dialog, so a dialog result can be set.
+        /// </summary>
+        public bool IsModal => System.Windows.Interop.ComponentDispatcher.IsThreadModal;
     }
 }

@@ -67,5 +67,10 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public void ApplyTo(Window window) => SetWindow(window);
         public void PlaceWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void SetBaseWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

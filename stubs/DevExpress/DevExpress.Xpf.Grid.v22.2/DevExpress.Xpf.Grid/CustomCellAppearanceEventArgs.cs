@@ -17,5 +17,6 @@ namespace DevExpress.Xpf.Grid
         public DataViewBase GetView() => Column?.View;
         public new DataViewBase Source { get; set; }
         public object Appearance { get; set; }
+        public SelectionState SelectionState { get; set; }
     }
 }
