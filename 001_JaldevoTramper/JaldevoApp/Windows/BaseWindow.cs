@@ -235,5 +235,13 @@ namespace Jaldevo.App.Windows
         /// Whether a window is shown as a dialog, so a dialog result can be set.
         /// </summary>
         public bool IsModal => System.Windows.Interop.ComponentDispatcher.IsThreadModal;
+
+        /// <summary>
+        /// Shows the print preview of a report at a zoom, in percent. No report engine is rebuilt
+        /// here, so there is no preview to show.
+        /// </summary>
+        public void ShowPrintPreview(object report, double zoom)
+        {
+        }
     }
 }
