@@ -72,5 +72,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void SetBaseWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void Apply(Window window) => SetWindow(window);
     }
 }

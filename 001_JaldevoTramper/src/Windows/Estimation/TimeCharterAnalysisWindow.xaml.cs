@@ -7,7 +7,6 @@ namespace Jaldevo.Tramper.Windows.Estimation
     using Jaldevo.App;
     using Jaldevo.App.Controls;
     using Jaldevo.App.Windows;
-    using Jaldevo.Tramper.Dialogs.Balancing;
     using Jaldevo.Tramper.Types;
     using Jaldevo.Tramper.Types.TimeCharter;
     using Jaldevo.Tramper.ViewModel.Estimation;

@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Jaldevo.App
+{
+    public static class PrintService
+    {
+        /// <summary>
+        /// Prints the window as it is shown, on the printer the user picks.
+        /// </summary>
+        public static void Capture(Window window, string title, int width)
+        {
+            var dialog = new PrintDialog();
+            if (dialog.ShowDialog() == true)
+            {
+                dialog.PrintVisual(window, title);
+            }
+        }
+    }
+}
