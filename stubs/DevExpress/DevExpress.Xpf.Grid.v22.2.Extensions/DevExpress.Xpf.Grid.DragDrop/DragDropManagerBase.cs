@@ -1,17 +1,5 @@
 // Stand-in for DevExpress DragDropManagerBase: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 using DevExpress.Mvvm.UI.Interactivity;
 
 namespace DevExpress.Xpf.Grid.DragDrop
@@ -22,7 +10,5 @@ namespace DevExpress.Xpf.Grid.DragDrop
         public bool AllowDrag { get => (bool)GetValue(AllowDragProperty); set => SetValue(AllowDragProperty, value); }
         public static readonly DependencyProperty AllowDropProperty = DependencyProperty.Register(nameof(AllowDrop), typeof(bool), typeof(DragDropManagerBase), new PropertyMetadata(true));
         public bool AllowDrop { get => (bool)GetValue(AllowDropProperty); set => SetValue(AllowDropProperty, value); }
-        public static readonly DependencyProperty ShowDragInfoProperty = DependencyProperty.Register(nameof(ShowDragInfo), typeof(bool), typeof(DragDropManagerBase), new PropertyMetadata(true));
-        public bool ShowDragInfo { get => (bool)GetValue(ShowDragInfoProperty); set => SetValue(ShowDragInfoProperty, value); }
     }
 }

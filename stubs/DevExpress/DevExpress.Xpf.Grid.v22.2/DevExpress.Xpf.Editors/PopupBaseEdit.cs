@@ -1,17 +1,6 @@
 // Stand-in for DevExpress PopupBaseEdit: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 
 namespace DevExpress.Xpf.Editors
 {
@@ -29,14 +18,11 @@ namespace DevExpress.Xpf.Editors
         public double PopupMinWidth { get => (double)GetValue(PopupMinWidthProperty); set => SetValue(PopupMinWidthProperty, value); }
         public static readonly RoutedEvent PopupClosedEvent = EventManager.RegisterRoutedEvent(nameof(PopupClosed), RoutingStrategy.Bubble, typeof(ClosePopupEventHandler), typeof(PopupBaseEdit));
         public event ClosePopupEventHandler PopupClosed { add => AddHandler(PopupClosedEvent, value); remove => RemoveHandler(PopupClosedEvent, value); }
-        public static readonly RoutedEvent PopupClosingEvent = EventManager.RegisterRoutedEvent(nameof(PopupClosing), RoutingStrategy.Bubble, typeof(ClosingPopupEventHandler), typeof(PopupBaseEdit));
-        public event ClosingPopupEventHandler PopupClosing { add => AddHandler(PopupClosingEvent, value); remove => RemoveHandler(PopupClosingEvent, value); }
         public static readonly RoutedEvent PopupOpenedEvent = EventManager.RegisterRoutedEvent(nameof(PopupOpened), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(PopupBaseEdit));
         public event RoutedEventHandler PopupOpened { add => AddHandler(PopupOpenedEvent, value); remove => RemoveHandler(PopupOpenedEvent, value); }
         public static readonly RoutedEvent PopupOpeningEvent = EventManager.RegisterRoutedEvent(nameof(PopupOpening), RoutingStrategy.Bubble, typeof(OpenPopupEventHandler), typeof(PopupBaseEdit));
         public event OpenPopupEventHandler PopupOpening { add => AddHandler(PopupOpeningEvent, value); remove => RemoveHandler(PopupOpeningEvent, value); }
         public void ShowPopup() => IsPopupOpen = true;
         public void ClosePopup() => IsPopupOpen = false;
-        public void CancelPopup() => IsPopupOpen = false;
     }
 }

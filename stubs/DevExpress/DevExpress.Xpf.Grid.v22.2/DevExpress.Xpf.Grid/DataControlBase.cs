@@ -1,17 +1,8 @@
 // Stand-in for DevExpress DataControlBase: holds values and raises events only.
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 using DevExpress.Xpf.Editors.Settings;
 
 namespace DevExpress.Xpf.Grid
@@ -46,6 +37,8 @@ namespace DevExpress.Xpf.Grid
         public AutoGenerateColumnsMode AutoGenerateColumns { get => (AutoGenerateColumnsMode)GetValue(AutoGenerateColumnsProperty); set => SetValue(AutoGenerateColumnsProperty, value); }
         public static readonly DependencyProperty EnableSmartColumnsGenerationProperty = DependencyProperty.Register(nameof(EnableSmartColumnsGeneration), typeof(bool), typeof(DataControlBase), new PropertyMetadata(default(bool)));
         public bool EnableSmartColumnsGeneration { get => (bool)GetValue(EnableSmartColumnsGenerationProperty); set => SetValue(EnableSmartColumnsGenerationProperty, value); }
+        public static readonly DependencyProperty AutoGenerateRowDataProperty = DependencyProperty.Register(nameof(AutoGenerateRowData), typeof(bool), typeof(DataControlBase), new PropertyMetadata(default(bool)));
+        public bool AutoGenerateRowData { get => (bool)GetValue(AutoGenerateRowDataProperty); set => SetValue(AutoGenerateRowDataProperty, value); }
         public static readonly DependencyProperty ShowBorderProperty = DependencyProperty.Register(nameof(ShowBorder), typeof(bool), typeof(DataControlBase), new PropertyMetadata(true));
         public bool ShowBorder { get => (bool)GetValue(ShowBorderProperty); set => SetValue(ShowBorderProperty, value); }
         public static readonly DependencyProperty ShowLoadingPanelProperty = DependencyProperty.Register(nameof(ShowLoadingPanel), typeof(bool), typeof(DataControlBase), new PropertyMetadata(default(bool)));
@@ -63,7 +56,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent ItemsSourceChangedEvent = EventManager.RegisterRoutedEvent(nameof(ItemsSourceChanged), RoutingStrategy.Bubble, typeof(ItemsSourceChangedEventHandler), typeof(DataControlBase));
         public event ItemsSourceChangedEventHandler ItemsSourceChanged { add => AddHandler(ItemsSourceChangedEvent, value); remove => RemoveHandler(ItemsSourceChangedEvent, value); }
         public int VisibleRowCount { get; set; }
-        public virtual DataViewBase DataView => null;
         public void RefreshData() { }
         public object GetRow(int rowHandle) => null;
         public object GetFocusedRow() => CurrentItem;
@@ -73,12 +65,8 @@ namespace DevExpress.Xpf.Grid
         public void SetCellValue(int rowHandle, ColumnBase column, object value) { }
         public int[] GetSelectedRowHandles() => new int[0];
         public void SelectItem(int rowHandle) { }
-        public void UnselectItem(int rowHandle) { }
         public void SelectAll() { }
         public void UnselectAll() { }
-        public void SelectRange(int startRowHandle, int endRowHandle) { }
-        public void BeginSelection() { }
-        public void EndSelection() { }
         public void BeginDataUpdate() { }
         public void EndDataUpdate() { }
         public int GetRowHandleByListIndex(int listIndex) => listIndex;
@@ -86,7 +74,5 @@ namespace DevExpress.Xpf.Grid
         public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
-        public void CopyToClipboard() { }
-        public void CopySelectedItemsToClipboard() { }
     }
 }

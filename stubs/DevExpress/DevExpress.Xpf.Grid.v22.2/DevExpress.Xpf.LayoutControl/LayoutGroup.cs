@@ -1,17 +1,6 @@
 // Stand-in for DevExpress LayoutGroup: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 
 namespace DevExpress.Xpf.LayoutControl
 {
@@ -29,7 +18,5 @@ namespace DevExpress.Xpf.LayoutControl
         public LayoutItemLabelsAlignment ItemLabelsAlignment { get => (LayoutItemLabelsAlignment)GetValue(ItemLabelsAlignmentProperty); set => SetValue(ItemLabelsAlignmentProperty, value); }
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(LayoutGroup), new PropertyMetadata(default(object)));
         public object Header { get => (object)GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
-        public static readonly DependencyProperty IsCollapsibleProperty = DependencyProperty.Register(nameof(IsCollapsible), typeof(bool), typeof(LayoutGroup), new PropertyMetadata(default(bool)));
-        public bool IsCollapsible { get => (bool)GetValue(IsCollapsibleProperty); set => SetValue(IsCollapsibleProperty, value); }
     }
 }
