@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.Converters.Contract
     /// <summary>
     /// Only ConvertBack and ProvideValue are declared here.
     /// </summary>
-    public class ContractCurrentViewStatusDisplayTextConverter
+    public partial class ContractCurrentViewStatusDisplayTextConverter
         : MarkupExtension, IValueConverter
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Converters.Contract
     /// <summary>
     /// Only ConvertBack and ProvideValue are declared in this class.
     /// </summary>
-    public class ContractStepTypeDisplayTextConverter : MarkupExtension, IValueConverter
+    public partial class ContractStepTypeDisplayTextConverter : MarkupExtension, IValueConverter
     {
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

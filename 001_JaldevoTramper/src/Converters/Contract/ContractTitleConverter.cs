@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Converters.Contract
     /// <summary>
     /// This is a multi-value converter. Only one-way conversion is supported here.
     /// </summary>
-    public class ContractTitleConverter : MarkupExtension, IMultiValueConverter
+    public partial class ContractTitleConverter : MarkupExtension, IMultiValueConverter
     {
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
         {

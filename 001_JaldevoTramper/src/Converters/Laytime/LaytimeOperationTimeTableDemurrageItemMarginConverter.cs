@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using Jaldevo.Tramper.ViewModel.Monitor;
 using System;
 using System.Globalization;
 using System.Windows;

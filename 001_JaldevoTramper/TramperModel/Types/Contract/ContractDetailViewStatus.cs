@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types.Contract
+{
+    public enum ContractDetailViewStatus
+    {
+        Open,
+        Close,
+    }
+}

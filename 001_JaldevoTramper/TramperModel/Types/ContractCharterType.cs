@@ -1,0 +1,17 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum ContractCharterType
+    {
+        None,
+        VoyageCharterA,
+        VoyageCharterB,
+        Voyage,
+        VoyageCharter,
+        TimeCharter,
+        Time,
+        TCT,
+        Spot,
+        Demise,
+        Net,
+    }
+}

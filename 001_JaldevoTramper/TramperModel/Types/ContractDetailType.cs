@@ -1,0 +1,13 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum ContractDetailType
+    {
+        None,
+        Total,
+        Usage,
+        Spot,
+        CargoVessels,
+        LoadTimeCharter,
+        RedeliveryTimeCharter,
+    }
+}

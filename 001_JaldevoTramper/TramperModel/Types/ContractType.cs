@@ -1,0 +1,13 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum ContractType
+    {
+        Operation,
+        Freight,
+        VoyageCharter,
+        TimeCharter,
+        Voyage,
+        Charter,
+        Contract,
+    }
+}

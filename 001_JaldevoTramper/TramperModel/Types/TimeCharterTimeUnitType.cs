@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum TimeCharterTimeUnitType
+    {
+        None,
+        Hour,
+        Day,
+        Week,
+        Month,
+        Year,
+    }
+}

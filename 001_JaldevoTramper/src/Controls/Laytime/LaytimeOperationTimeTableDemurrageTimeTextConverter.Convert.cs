@@ -1,0 +1,16 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows;
+using System.Windows.Data;
+
+namespace Jaldevo.Tramper.Controls.Laytime
+{
+    public partial class LaytimeOperationTimeTableDemurrageTimeTextConverter
+    {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return values?.FirstOrDefault();
+        }
+    }
+}

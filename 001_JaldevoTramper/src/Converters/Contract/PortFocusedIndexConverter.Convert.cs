@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Data;
+using DevExpress.Xpf.Grid;
+
+namespace Jaldevo.Tramper.Converters.Contract
+{
+    public partial class PortFocusedIndexConverter
+    {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (values?.FirstOrDefault() is GridControl gridControl)
+                grid = gridControl;
+            return values?.Length > 1 ? values[1] : Binding.DoNothing;
+        }
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+        {
+            return new object[] { grid, value };
+        }
+    }
+}

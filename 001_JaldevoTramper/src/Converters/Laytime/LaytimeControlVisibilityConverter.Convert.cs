@@ -1,0 +1,16 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows;
+using System.Windows.Data;
+
+namespace Jaldevo.Tramper.Converters.Laytime
+{
+    public partial class LaytimeControlVisibilityConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value != null ? Visibility.Visible : Visibility.Collapsed;
+        }
+    }
+}

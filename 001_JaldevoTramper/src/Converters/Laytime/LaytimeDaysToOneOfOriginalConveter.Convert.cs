@@ -1,0 +1,18 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows;
+using System.Windows.Data;
+
+namespace Jaldevo.Tramper.Converters.Laytime
+{
+    public partial class LaytimeDaysToOneOfOriginalConveter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value is double days)
+                originValue = days;
+            return value;
+        }
+    }
+}
