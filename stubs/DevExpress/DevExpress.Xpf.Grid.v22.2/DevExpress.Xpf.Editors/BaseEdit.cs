@@ -44,5 +44,7 @@ namespace DevExpress.Xpf.Editors
         public string DisplayText => EditValue?.ToString();
         public void SelectAll() { }
         public bool DoValidate() => true;
+        public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
+        public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
     }
 }

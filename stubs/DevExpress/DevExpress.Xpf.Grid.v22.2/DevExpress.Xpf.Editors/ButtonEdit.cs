@@ -16,5 +16,7 @@ namespace DevExpress.Xpf.Editors
         public bool ShowText { get => (bool)GetValue(ShowTextProperty); set => SetValue(ShowTextProperty, value); }
         public static readonly RoutedEvent DefaultButtonClickEvent = EventManager.RegisterRoutedEvent(nameof(DefaultButtonClick), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ButtonEdit));
         public event RoutedEventHandler DefaultButtonClick { add => AddHandler(DefaultButtonClickEvent, value); remove => RemoveHandler(DefaultButtonClickEvent, value); }
+        public static readonly DependencyProperty AcceptNullValueKeysProperty = DependencyProperty.Register(nameof(AcceptNullValueKeys), typeof(bool), typeof(ButtonEdit), new PropertyMetadata(default(bool)));
+        public bool AcceptNullValueKeys { get => (bool)GetValue(AcceptNullValueKeysProperty); set => SetValue(AcceptNullValueKeysProperty, value); }
     }
 }

@@ -32,5 +32,7 @@ namespace DevExpress.Xpf.Editors
         public ObservableCollection<object> SelectedItems { get; } = new ObservableCollection<object>();
         public static readonly RoutedEvent SelectedIndexChangedEvent = EventManager.RegisterRoutedEvent(nameof(SelectedIndexChanged), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(LookUpEditBase));
         public event RoutedEventHandler SelectedIndexChanged { add => AddHandler(SelectedIndexChangedEvent, value); remove => RemoveHandler(SelectedIndexChangedEvent, value); }
+        public static readonly DependencyProperty AllowCollapseWhenNoItemsProperty = DependencyProperty.Register(nameof(AllowCollapseWhenNoItems), typeof(bool), typeof(LookUpEditBase), new PropertyMetadata(default(bool)));
+        public bool AllowCollapseWhenNoItems { get => (bool)GetValue(AllowCollapseWhenNoItemsProperty); set => SetValue(AllowCollapseWhenNoItemsProperty, value); }
     }
 }

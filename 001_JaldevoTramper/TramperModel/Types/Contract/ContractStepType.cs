@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Contract
+{
+    public enum ContractStepType
+    {
+        CharterPartyStep,
+        ShipReportingStep,
+        VoyageReportingStep,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum ContractBunkerValueType
+    {
+        MGO,
+        IFO380,
+        VLSFO,
+    }
+}

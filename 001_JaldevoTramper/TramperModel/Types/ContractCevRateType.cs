@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum ContractCevRateType
+    {
+        Undefined,
+        Loading,
+        Discharging,
+        Both,
+    }
+}

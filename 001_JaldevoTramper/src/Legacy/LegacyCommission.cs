@@ -1,0 +1,16 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Legacy
+{
+    /// <summary>
+    /// A commission of a contract of the old format, given as a percentage or an amount.
+    /// </summary>
+    public class LegacyCommission : ObservableData
+    {
+        public bool IsPercent { get; set; }
+
+        public bool IsAmount { get; set; }
+
+        public string Account { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Legacy
+{
+    public enum LegacyCommissionRateType
+    {
+        None,
+        Percent,
+        Amount,
+    }
+}
