@@ -73,5 +73,6 @@ namespace DevExpress.Xpf.Grid
         public void ScrollIntoView(object row) { }
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
+        public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
     }
 }

@@ -1,4 +1,4 @@
-namespace Jaldevo.Tramper.Types.PortSof
+namespace Jaldevo.Tramper.Types
 {
     public enum PortSofEventMainType
     {

@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum LaytimeTermType
+    {
+        Main,
+        Lightering,
+        Deviation,
+        Other,
+        BunkerDelay,
+        TugDelay,
+    }
+}
