@@ -41,5 +41,14 @@ namespace Jaldevo.App.Controls
         public bool IsEditValueNotEmpty() => string.IsNullOrEmpty(EditValue?.ToString()) == false;
 
         public void FocusAndSelectAll() => Focus();
+
+        /// <summary>
+        /// Focuses the editor with the caret after the last character.
+        /// </summary>
+        public void SetFocusWithEnd()
+        {
+            Focus();
+            CaretIndex = GetText()?.Length ?? 0;
+        }
     }
 }

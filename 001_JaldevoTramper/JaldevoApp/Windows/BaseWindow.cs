@@ -108,6 +108,11 @@ namespace Jaldevo.App.Windows
 
         public void SetDialogResult(bool? dialogResult) => DialogResult = dialogResult;
 
+        /// <summary>
+        /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says.
+        /// </summary>
+        public void MovingWindow(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {
             WindowPosition = windowPosition;

@@ -50,5 +50,10 @@ namespace Jaldevo.App.Windows
                 window.Top = point.Y;
             }
         }
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Initialize(Window window) => SetWindow(window);
     }
 }

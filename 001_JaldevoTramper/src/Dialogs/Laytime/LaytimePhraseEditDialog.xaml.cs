@@ -1,8 +1,6 @@
 namespace Jaldevo.Tramper.Dialogs.Laytime
 {
     using Jaldevo.App.Windows;
-    using Jaldevo.Tramper.Extensions;
-    using Jaldevo.Tramper.Types.Phrases;
     using System.Diagnostics.CodeAnalysis;
     using System.Windows;
     using System.Windows.Input;

@@ -1,0 +1,14 @@
+using System.Windows;
+
+namespace Jaldevo.App.Windows
+{
+    public static class HelpHelper
+    {
+        /// <summary>
+        /// Shows the help of a window. The help pages are not part of this program: nothing is shown.
+        /// </summary>
+        public static void ShowHelp(Window window)
+        {
+        }
+    }
+}
