@@ -55,5 +55,15 @@ namespace Jaldevo.App.Windows
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
         public void Initialize(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places the dialog <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetPositionDialog(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetWindowPosition(Window window) => SetWindow(window);
     }
 }

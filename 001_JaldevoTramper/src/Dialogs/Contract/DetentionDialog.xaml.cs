@@ -1,5 +1,4 @@
 using Jaldevo.App.Windows;
-using Jaldevo.Com.Extensions;
 using Jaldevo.Tramper.Types.Contract;
 using System.Windows;
 using System.Windows.Input;

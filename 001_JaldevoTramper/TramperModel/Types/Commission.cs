@@ -1,0 +1,23 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// A commission or tax of a contract: a lumpsum, or a rate, paid to an account.
+    /// </summary>
+    public class Commission : ObservableData
+    {
+        private int? account;
+        private double? lumpsum;
+        private double? rate;
+        private bool isLumpSum;
+
+        public int? Account { get => account; set => SetField(ref account, value); }
+
+        public double? Lumpsum { get => lumpsum; set => SetField(ref lumpsum, value); }
+
+        public double? Rate { get => rate; set => SetField(ref rate, value); }
+
+        public bool IsLumpSum { get => isLumpSum; set => SetField(ref isLumpSum, value); }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum UnitType
+    {
+        MetricTons,
+        Kiloliter,
+        Daily,
+        Ton,
+        M3,
+        Tidi,
+        Tir,
+        Karat,
+        Gemi,
+        Konteyner,
+        Platin,
+        Tren,
+    }
+}
