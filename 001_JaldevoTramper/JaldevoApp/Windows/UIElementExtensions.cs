@@ -22,5 +22,10 @@ namespace Jaldevo.App.Windows
         /// Passes the Enter key on, as <see cref="Bubble" /> does.
         /// </summary>
         public static void InvokeKeyDownAfterKeyUp(this UIElement element, KeyEventArgs e) => element.Bubble(e);
+
+        /// <summary>
+        /// Passes the Enter key of a number editor on, as <see cref="Bubble" /> does.
+        /// </summary>
+        public static void NumericEditPreviewKeyDown(this UIElement element, KeyEventArgs e) => element.Bubble(e);
     }
 }
