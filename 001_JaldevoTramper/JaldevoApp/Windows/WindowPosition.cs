@@ -65,5 +65,10 @@ namespace Jaldevo.App.Windows
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
         public void SetWindowPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Move(Window window) => SetWindow(window);
     }
 }

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.ViewModel.Contract
+{
+    public enum InstallmentDistributionType
+    {
+        Count,
+        Volume,
+    }
+}
