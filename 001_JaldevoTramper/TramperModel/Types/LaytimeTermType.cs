@@ -8,5 +8,10 @@ namespace Jaldevo.Tramper.Types
         Other,
         BunkerDelay,
         TugDelay,
+        FreeDays,
+        FreeHours,
+        SundaysOnly,
+        Weather,
+        LaytimeIncludingWeekend,
     }
 }

@@ -14,5 +14,13 @@ namespace Jaldevo.Tramper.Types
         Konteyner,
         Platin,
         Tren,
+        WeightTon,
+        VolumeTon,
+        Barrel,
+        Meter,
+        Feet,
+        Liter,
+        KilloUSGal,
+        MillionUSGal,
     }
 }

@@ -13,5 +13,15 @@ namespace Jaldevo.Tramper.Controls
             control.ItemsSource = itemsSource;
             control.DataContext = itemsSource;
         }
+
+        /// <summary>
+        /// Offers the given items, each a pair of a text and a value.
+        /// </summary>
+        public static void ConfigureItemSource(this ComboBoxEdit control, IEnumerable itemsSource)
+        {
+            control.DisplayMember = "Key";
+            control.ValueMember = "Value";
+            control.ItemsSource = itemsSource;
+        }
     }
 }

@@ -44,7 +44,7 @@ public partial class DayOfWeekComboBoxEdit
         set { SetValue(StartDayOfWeekProperty, value); }
     }
 
-    private void RefreshItemsSource() => cbeDayOfWeekComboBoxEdit.ItemsSource = ItemsSource();
+    private void RefreshItemsSource() => ((DevExpress.Xpf.Editors.ComboBoxEdit)cbeDayOfWeekComboBoxEdit).ItemsSource = ItemsSource();
 
     /// <summary>
     /// Each item pairs a localized display name with its DayOfWeek value, in the order given by

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Types;
-using Jaldevo.Collections;
 using DevExpress.Xpf.Editors;
 
 namespace Jaldevo.Tramper.Dialogs.Contract
