@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.Legacy
     /// <summary>
     /// Legacy Currency Path가 Principal 인경우 변화나고, 단위 환율 : 1, 선사 책임 부담 환율 : 1으로 보여줌
     /// </summary>
-    public class LegacyCurrencyToolTipConverter : MarkupExtension, IMultiValueConverter
+    public partial class LegacyCurrencyToolTipConverter : MarkupExtension, IMultiValueConverter
     {
         #region interface : IMultiValueConverter
 

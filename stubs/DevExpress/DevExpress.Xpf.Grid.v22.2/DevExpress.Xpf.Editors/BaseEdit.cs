@@ -46,5 +46,8 @@ namespace DevExpress.Xpf.Editors
         public bool DoValidate() => true;
         public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
         public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
+        public static readonly DependencyProperty ToolTipTemplateProperty = DependencyProperty.Register(nameof(ToolTipTemplate), typeof(DataTemplate), typeof(BaseEdit), new PropertyMetadata(default(DataTemplate)));
+        public DataTemplate ToolTipTemplate { get => (DataTemplate)GetValue(ToolTipTemplateProperty); set => SetValue(ToolTipTemplateProperty, value); }
+        protected virtual object OnCoerceToolTip(object tooltip) => tooltip;
     }
 }
