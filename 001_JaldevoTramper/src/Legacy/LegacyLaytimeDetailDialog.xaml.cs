@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Input;
-using Jaldevo.OperationLibrary;
 
 namespace Jaldevo.Tramper.Legacy
 {
