@@ -20,5 +20,21 @@ namespace Jaldevo.App.Windows
         {
             (Keyboard.FocusedElement as UIElement)?.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
         }
+
+        /// <summary>
+        /// The point (<paramref name="x" />, <paramref name="y" />) of <paramref name="element" />, in the window's coordinates.
+        /// </summary>
+        public static Point GetRelativePoint(this Window window, UIElement element, double x, double y)
+        {
+            return element.TranslatePoint(new Point(x, y), window);
+        }
+
+        /// <summary>
+        /// A position at <paramref name="point" /> of the window, given in the window's coordinates.
+        /// </summary>
+        public static WindowPosition LocateWindow(this Window window, Point point, WindowPositionType positionType)
+        {
+            return new WindowPosition(window, window.PointToScreen(point), positionType);
+        }
     }
 }

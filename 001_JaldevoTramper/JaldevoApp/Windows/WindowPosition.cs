@@ -70,5 +70,14 @@ namespace Jaldevo.App.Windows
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
         public void Move(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says and shows it as a dialog.
+        /// </summary>
+        public bool? ShowDialog(Window window)
+        {
+            SetWindow(window);
+            return window.ShowDialog();
+        }
     }
 }

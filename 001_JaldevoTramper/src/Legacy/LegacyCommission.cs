@@ -12,5 +12,14 @@ namespace Jaldevo.Tramper.Legacy
         public bool IsAmount { get; set; }
 
         public string Account { get; set; }
+
+        /// <summary>
+        /// Whether the amount is per ton of the cargo transferred.
+        /// </summary>
+        public bool IsBasedOnTransferredCargo { get; set; }
+
+        public LegacyCurrencyData Data { get; set; } = new LegacyCurrencyData();
+
+        public double? Value { get; set; }
     }
 }

@@ -23,5 +23,17 @@ namespace Jaldevo.Tramper.Legacy
         public static LegacyCurrencyData Empty() => new LegacyCurrencyData();
 
         public LegacyCurrencyData Clone() => (LegacyCurrencyData)MemberwiseClone();
+
+        /// <summary>
+        /// The amount as text, with the given decimal places, followed by its currency code when asked.
+        /// </summary>
+        public string ToDisplayText(LegacyCurrencyRateData rateData, int decimalPlaces, bool currencyCode)
+        {
+            var value = !IsMain || rateData?.IsRef == true ? Value : ConvertedValue;
+            if (value == null)
+                return string.Empty;
+            var text = value.Value.ToString("N" + decimalPlaces);
+            return currencyCode && !string.IsNullOrEmpty(CurrencyCode) ? text + " " + CurrencyCode : text;
+        }
     }
 }

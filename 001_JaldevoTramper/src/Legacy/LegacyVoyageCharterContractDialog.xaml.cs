@@ -8,14 +8,10 @@ using Jaldevo.App.Windows;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Grid;
-using DevExpress.XtraReports.UI;
 using DevExpress.Xpf.Editors;
 using System.Linq;
 using Jaldevo.Types;
-using Jaldevo.Wpf.Interop;
-using Jaldevo.Tramper.Report.Operation;
 using Point = System.Windows.Point;
-using Jaldevo.Tramper.Windows.Operation;
 
 namespace Jaldevo.Tramper.Legacy
 {

@@ -74,5 +74,7 @@ namespace DevExpress.Xpf.Grid
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
         public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
+        public static readonly DependencyProperty TopRowIndexProperty = DependencyProperty.Register(nameof(TopRowIndex), typeof(int), typeof(DataViewBase), new PropertyMetadata(default(int)));
+        public int TopRowIndex { get => (int)GetValue(TopRowIndexProperty); set => SetValue(TopRowIndexProperty, value); }
     }
 }
