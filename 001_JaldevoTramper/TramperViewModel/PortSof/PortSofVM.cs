@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types.PortSof;
 
 namespace Jaldevo.Tramper.ViewModel.PortSof
 {
@@ -27,5 +28,32 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         }
 
         public event Action HighlightSourceChanged;
+
+        /// <summary>
+        /// The language the statement of facts is written in.
+        /// </summary>
+        public string Language { get; set; }
+
+        /// <summary>
+        /// Whether new weather records are entered one after another.
+        /// </summary>
+        public bool portSofCards;
+
+        public ObservableCollection<PortSofWeather> Weathers { get; } = new ObservableCollection<PortSofWeather>();
+
+        public object SelectedItem { get; private set; }
+
+        public void AddWeather(PortSofWeather weather) => Weathers.Add(weather);
+
+        public void UpdateWeather(PortSofWeather oldWeather, PortSofWeather newWeather)
+        {
+            var index = Weathers.IndexOf(oldWeather);
+            if (index >= 0)
+                Weathers[index] = newWeather;
+        }
+
+        public void DeleteWeather(PortSofWeather weather) => Weathers.Remove(weather);
+
+        public void SelectWeather(object item = null) => SelectedItem = item;
     }
 }

@@ -5,8 +5,6 @@ using Jaldevo.Tramper.ViewModel.PortSof;
 using Jaldevo.Tramper.Types.PortSof;
 using System.Windows;
 using System.Windows.Controls;
-using Jaldevo.Tramper.Localization;
-using Jaldevo.Core.CommonClasses;
 
 namespace Jaldevo.Tramper.Controls.PortSof {
     /// <summary>

@@ -1,0 +1,20 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Controls.Portal.Balancing
+{
+    public static class SingletonHolder1044
+    {
+        /// <summary>
+        /// Shows the message of a resource key to the user, over the window of <paramref name="owner" />.
+        /// </summary>
+        public static void ShowMessage(DependencyObject owner, string key)
+        {
+            var text = Application.Current?.TryFindResource(key) as string ?? key;
+            var window = Window.GetWindow(owner);
+            if (window == null)
+                MessageBox.Show(text);
+            else
+                MessageBox.Show(window, text);
+        }
+    }
+}
