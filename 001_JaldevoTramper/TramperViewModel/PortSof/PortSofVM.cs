@@ -55,5 +55,23 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         public void DeleteWeather(PortSofWeather weather) => Weathers.Remove(weather);
 
         public void SelectWeather(object item = null) => SelectedItem = item;
+
+        /// <summary>
+        /// Whether the view model is still being filled, so that editor changes are not user edits.
+        /// </summary>
+        public bool IsInitialization { get; set; }
+
+        public IEnumerable<DayOfWeek> HolidayWeekends { get; set; } = new DayOfWeek[0];
+
+        public ObservableCollection<DateTime> Holidays { get; } = new ObservableCollection<DateTime>();
+
+        /// <summary>
+        /// The holiday items being worked on.
+        /// </summary>
+        public object[] SelectedHolidayItems { get; private set; } = new object[0];
+
+        public void UpdateHoliday(params object[] items) => SelectedHolidayItems = items ?? new object[0];
+
+        public void RemoveHoliday(DateTime date) => Holidays.Remove(date);
     }
 }
