@@ -50,5 +50,14 @@ namespace Jaldevo.App.Controls
             Focus();
             CaretIndex = GetText()?.Length ?? 0;
         }
+
+        /// <summary>
+        /// The text shown for a grid record's value; setting it sets the edit value.
+        /// </summary>
+        public string GridRecordValueText
+        {
+            get => EditValue as string;
+            set => EditValue = value;
+        }
     }
 }

@@ -1,11 +1,12 @@
 namespace Jaldevo.Types
 {
+    /// <summary>
+    /// A kind of bunker fuel.
+    /// </summary>
     public enum BunkerType
     {
-        Hsfo,
-        Vlsfo,
-        Ulsfo,
-        Mgo,
-        Lng,
+        VLSFO,
+        MGO,
+        LNG,
     }
 }

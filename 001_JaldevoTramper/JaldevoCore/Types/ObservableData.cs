@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Jaldevo.Types
 {
     /// <summary>
-    /// A data object that raises PropertyChanged when one of its fields is set.
+    /// Base of the data classes that tell bindings when a property changes.
     /// </summary>
     public class ObservableData : INotifyPropertyChanged
     {
@@ -14,7 +14,10 @@ namespace Jaldevo.Types
         protected bool SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
             if (EqualityComparer<T>.Default.Equals(field, value))
+            {
                 return false;
+            }
+
             field = value;
             OnPropertyChanged(propertyName);
             return true;

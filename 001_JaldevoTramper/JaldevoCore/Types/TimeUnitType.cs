@@ -8,7 +8,5 @@ namespace Jaldevo.Types
         None,
         Hour,
         Day,
-        Hours = Hour,
-        Days = Day,
     }
 }

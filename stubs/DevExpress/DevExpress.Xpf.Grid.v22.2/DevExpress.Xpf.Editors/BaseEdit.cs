@@ -49,5 +49,6 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty ToolTipTemplateProperty = DependencyProperty.Register(nameof(ToolTipTemplate), typeof(DataTemplate), typeof(BaseEdit), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate ToolTipTemplate { get => (DataTemplate)GetValue(ToolTipTemplateProperty); set => SetValue(ToolTipTemplateProperty, value); }
         protected virtual object OnCoerceToolTip(object tooltip) => tooltip;
+        protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
     }
 }
