@@ -6,5 +6,13 @@ namespace Jaldevo
         {
             return int.TryParse(value, out var result) ? result : (int?)null;
         }
+
+        /// <summary>
+        /// Whether the text has any character.
+        /// </summary>
+        public static bool IsValid(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
     }
 }

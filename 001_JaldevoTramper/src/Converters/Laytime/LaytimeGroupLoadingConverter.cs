@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Tramper.ViewModel.Laytime;
-using Jaldevo.Tramper.ViewModel.Laytime.SubView;
 
 namespace Jaldevo.Tramper.Converters.Laytime
 {

@@ -1,0 +1,18 @@
+namespace Jaldevo.Tramper.ViewModel.Laytime
+{
+    /// <summary>
+    /// A view model of the laytime of a port call.
+    /// </summary>
+    public interface ILaytimeVM
+    {
+        /// <summary>
+        /// Whether the laytime is counted staggered over the cargoes.
+        /// </summary>
+        bool IsStaggering { get; }
+
+        /// <summary>
+        /// Whether the laytime is of a loading port.
+        /// </summary>
+        bool IsLoading { get; }
+    }
+}
