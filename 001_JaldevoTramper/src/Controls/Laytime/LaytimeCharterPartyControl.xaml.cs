@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Jaldevo.Tramper.ViewModel;
-using System.Data.Linq;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.DataAccess;
-using Jaldevo.Tramper.ViewModel.CTM;
 
 namespace Jaldevo.Tramper.Controls.Laytime
 {
