@@ -84,5 +84,15 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             return data.Value / divisor;
         }
+
+        /// <summary>
+        /// The amount, for reading only.
+        /// </summary>
+        public double ReadonlyMoney => Value ?? 0;
+
+        /// <summary>
+        /// The amount as a number with the current culture's separators and decimals.
+        /// </summary>
+        public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
     }
 }
