@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.PortSof;
 
 namespace Jaldevo.Tramper.ViewModel.PortSof
@@ -73,5 +75,56 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         public void UpdateHoliday(params object[] items) => SelectedHolidayItems = items ?? new object[0];
 
         public void RemoveHoliday(DateTime date) => Holidays.Remove(date);
+
+        public PortSofDate SofDate { get; set; } = new PortSofDate();
+
+        /// <summary>
+        /// Whether the statement of facts is a surveyor's.
+        /// </summary>
+        public bool SurveyMode { get; set; }
+
+        public ObservableCollection<PortSofEvent> events { get; } = new ObservableCollection<PortSofEvent>();
+
+        public void AddEvent(PortSofEvent portSofEvent) => events.Add(portSofEvent);
+
+        public void WriteValue(PortSofEvent oldEvent, PortSofEvent newEvent)
+        {
+            var index = events.IndexOf(oldEvent);
+            if (index >= 0)
+                events[index] = newEvent;
+        }
+
+        public void DeleteEvent(PortSofEvent portSofEvent) => events.Remove(portSofEvent);
+
+        public void MoveUpItem(PortSofEvent portSofEvent)
+        {
+            var index = events.IndexOf(portSofEvent);
+            if (index > 0)
+                events.Move(index, index - 1);
+        }
+
+        public void MoveDownItem(PortSofEvent portSofEvent)
+        {
+            var index = events.IndexOf(portSofEvent);
+            if (index >= 0 && index < events.Count - 1)
+                events.Move(index, index + 1);
+        }
+
+        public void SetSelectedItem(object item = null) => SelectedItem = item;
+
+        /// <summary>
+        /// Adds the arrival or departure event at the port call's arrival or departure time.
+        /// </summary>
+        public PortSofEvent AddPreMapEvent(PortSofEventMainType mainType)
+        {
+            var portSofEvent = new PortSofEvent
+            {
+                mainType = mainType,
+                name = mainType.ToString(),
+                StartTime = mainType == PortSofEventMainType.Departure ? SofDate?.departureTime : SofDate?.arrivalTime,
+            };
+            events.Add(portSofEvent);
+            return portSofEvent;
+        }
     }
 }

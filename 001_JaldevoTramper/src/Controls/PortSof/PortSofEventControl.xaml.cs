@@ -13,9 +13,6 @@ using Jaldevo.Tramper.ViewModel.PortSof;
 using Jaldevo.Types;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Core;
-using Jaldevo.App.Components;
-using Jaldevo.Tramper.Helpers;
 
 namespace Jaldevo.Tramper.Controls.PortSof
 {
