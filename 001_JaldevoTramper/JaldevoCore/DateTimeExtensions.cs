@@ -11,5 +11,18 @@ namespace Jaldevo
         {
             return utcTime.Add(utcOffset);
         }
+
+        /// <summary>
+        /// The time in the client's time zone of a UTC time.
+        /// </summary>
+        public static DateTime ToClientTime(this DateTime utcTime, TimeZoneInfo timeZoneInfo)
+        {
+            return TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(utcTime, DateTimeKind.Utc), timeZoneInfo);
+        }
+
+        public static string ToString(this DateTime dateTime, string dateFormat)
+        {
+            return dateTime.ToString(format: dateFormat);
+        }
     }
 }

@@ -14,5 +14,13 @@ namespace Jaldevo
         {
             return !string.IsNullOrEmpty(value);
         }
+
+        /// <summary>
+        /// The text in the user's language. No translation table is loaded here, so the text is the key.
+        /// </summary>
+        public static string Localize(this string key)
+        {
+            return key;
+        }
     }
 }

@@ -94,5 +94,13 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The amount as a number with the current culture's separators and decimals.
         /// </summary>
         public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
+
+        /// <summary>
+        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// </summary>
+        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        {
+            return CalcCurrency(hoursPerDay);
+        }
     }
 }
