@@ -1,9 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using Jaldevo.App.Settings;
-using Jaldevo.Tramper.Helper.StringHelper;
-using Jaldevo.Tramper.Helper.ThemeLoader;
 using Jaldevo.Tramper.Types.Contract;
 using System;
 using System.Collections.ObjectModel;

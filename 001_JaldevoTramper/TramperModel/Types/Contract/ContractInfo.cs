@@ -1,0 +1,22 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Contract
+{
+    /// <summary>
+    /// A contract as other sheets refer to it: its id, number and name.
+    /// </summary>
+    public class ContractInfo : ObservableData
+    {
+        private int? contractId;
+        private string contractNo;
+        private string contractName;
+
+        public int? ContractId { get => contractId; set => SetField(ref contractId, value); }
+
+        public int? Id { get => ContractId; set => ContractId = value; }
+
+        public string ContractNo { get => contractNo; set => SetField(ref contractNo, value); }
+
+        public string ContractName { get => contractName; set => SetField(ref contractName, value); }
+    }
+}
