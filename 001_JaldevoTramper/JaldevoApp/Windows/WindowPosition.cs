@@ -65,5 +65,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void PlaceWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void SetPosition(Window window) => SetWindow(window);
     }
 }

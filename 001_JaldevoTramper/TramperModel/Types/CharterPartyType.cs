@@ -14,5 +14,7 @@ namespace Jaldevo.Tramper.Types
         HeadCp,
         租入,
         租出,
+        Owner,
+        SubCharterer,
     }
 }

@@ -1,10 +1,31 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-    /// How often a user has used some of the program's functions.
+    /// How often a user has used some of the program's functions; one log per user, kept while
+    /// the program runs.
     /// </summary>
     public class UserLog
     {
+        private static readonly Dictionary<object, UserLog> userLogs = new Dictionary<object, UserLog>();
+
         public int CargoReletUpdateCount { get; set; }
+
+        public int TimeCharterUpdateClickCount { get; set; }
+
+        /// <summary>
+        /// The log of <paramref name="user" />.
+        /// </summary>
+        public static UserLog Instance(object user)
+        {
+            if (!userLogs.TryGetValue(user, out var userLog))
+            {
+                userLog = new UserLog();
+                userLogs[user] = userLog;
+            }
+
+            return userLog;
+        }
     }
 }

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.App.Work;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel.Operation;

@@ -1,0 +1,30 @@
+namespace Jaldevo.Tramper.Types.TimeCharter
+{
+    /// <summary>
+    /// A port of a time charter's route.
+    /// </summary>
+    public class TimeCharterPortItem
+    {
+        /// <summary>
+        /// The id of the port's stored record; 0 while it has none.
+        /// </summary>
+        public int IDPortInfo { get; set; }
+
+        /// <summary>
+        /// The position of the item among the items of one port call; 0 for the call itself.
+        /// </summary>
+        public int SubIndex { get; set; }
+
+        /// <summary>
+        /// The port's id name.
+        /// </summary>
+        public string IDPort { get; set; }
+
+        /// <summary>
+        /// Whether the arrival at this port is still to be recorded.
+        /// </summary>
+        public bool IsArrivalPending { get; set; }
+
+        public bool IsArrivalFixed { get; set; }
+    }
+}
