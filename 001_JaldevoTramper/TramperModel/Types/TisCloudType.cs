@@ -1,0 +1,13 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum TisCloudType
+    {
+        SPGlobal,
+        VesselsValue,
+        BrokerFees,
+        BunkerPrice,
+        PortDiffs,
+        TC,
+        HRA,
+    }
+}
