@@ -1,0 +1,46 @@
+using System;
+
+namespace Jaldevo.Tramper.Types.Account
+{
+    /// <summary>
+    /// An account: its id, the id of its denominator and its name.
+    /// </summary>
+    public class AccountInfo : ICloneable
+    {
+        public AccountInfo()
+        {
+        }
+
+        public AccountInfo(int? accountId, int? denominatorId)
+        {
+            AccountId = accountId;
+            DenominatorId = denominatorId;
+        }
+
+        public int? AccountId { get; set; }
+
+        public int? DenominatorId { get; set; }
+
+        public string Name { get; set; }
+
+        public bool Invalidated { get; set; }
+
+        public double? VatRate { get; set; }
+
+        public void ChangeId(int? accountId) => AccountId = accountId;
+
+        public void ChangeName(string name) => Name = name;
+
+        public void ChangeVatRate(double? vatRate) => VatRate = vatRate;
+
+        public string GetName() => Name;
+
+        public bool IsInvalidated() => Invalidated;
+
+        public bool IsEmpty() => AccountId is null;
+
+        public int? Id { get; set; }
+
+        public object Clone() => MemberwiseClone();
+    }
+}
