@@ -1,9 +1,10 @@
 namespace Jaldevo.Tramper.ViewModel
 {
     /// <summary>
-    /// View model of one sheet of a workbook.
+    /// View model of a sheet of a workbook.
     /// </summary>
     public interface ISheetVM
     {
+        string Name { get; }
     }
 }

@@ -22,5 +22,7 @@ namespace Jaldevo.Tramper.Types
         Liter,
         KilloUSGal,
         MillionUSGal,
+        SDWT,
+        GPF,
     }
 }

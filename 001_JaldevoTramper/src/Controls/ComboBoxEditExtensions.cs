@@ -15,13 +15,11 @@ namespace Jaldevo.Tramper.Controls
         }
 
         /// <summary>
-        /// Offers the given items, each a pair of a text and a value.
+        /// Shows the items in the editor's drop-down.
         /// </summary>
-        public static void ConfigureItemSource(this ComboBoxEdit control, IEnumerable itemsSource)
+        public static void ConfigureItemSource(this ComboBoxEdit comboBoxEdit, IEnumerable items)
         {
-            control.DisplayMember = "Key";
-            control.ValueMember = "Value";
-            control.ItemsSource = itemsSource;
+            comboBoxEdit.ItemsSource = items;
         }
     }
 }
