@@ -12,6 +12,7 @@ using DevExpress.Xpf.Editors;
 using System.Linq;
 using Jaldevo.Types;
 using Point = System.Windows.Point;
+using Jaldevo.Tramper.Windows.Operation;
 
 namespace Jaldevo.Tramper.Legacy
 {

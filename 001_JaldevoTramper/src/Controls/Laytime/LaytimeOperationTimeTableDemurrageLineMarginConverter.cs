@@ -7,6 +7,7 @@ namespace Jaldevo.Tramper.Controls.Laytime
     using System.Windows.Data;
     using System.Windows.Markup;
     using Jaldevo.Tramper.Types;
+    using Jaldevo.Tramper.Resources;
     using Jaldevo.Tramper.Types.Voyage;
 
     /// <summary>

@@ -5,6 +5,7 @@ using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Tramper.ViewModel.Contract;
 
 namespace Jaldevo.Tramper.Converters.Contract
 {

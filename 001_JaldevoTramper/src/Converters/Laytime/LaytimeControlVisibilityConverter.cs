@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Laytime;
 
 namespace Jaldevo.Tramper.Converters.Laytime
 {
