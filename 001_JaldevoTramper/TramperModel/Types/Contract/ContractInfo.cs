@@ -18,5 +18,9 @@ namespace Jaldevo.Tramper.Types.Contract
         public string ContractNo { get => contractNo; set => SetField(ref contractNo, value); }
 
         public string ContractName { get => contractName; set => SetField(ref contractName, value); }
+
+        public string Name { get => ContractName; set => ContractName = value; }
+
+        public void SetName(string name) => Name = name;
     }
 }

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Data;
 using Jaldevo.Tramper.Types.Contract;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Helpers;
 using Jaldevo.Seal;
 using DevExpress.Xpf.Grid;
 
