@@ -9,6 +9,18 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public ContractCharterType CharterType { get; set; }
 
+        public int? ContractId { get; set; }
+
+        /// <summary>
+        /// The contract type as the lists show it.
+        /// </summary>
+        public string ContractTypeName { get; set; }
+
+        /// <summary>
+        /// How the contract charges (freight or hire) as the lists show it.
+        /// </summary>
+        public string ChargingTypeName { get; set; }
+
         public ContractType GetContractType() => ContractType;
 
         public ContractCharterType GetCharterType() => CharterType;

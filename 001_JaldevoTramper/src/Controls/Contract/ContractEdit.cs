@@ -1,0 +1,46 @@
+using System;
+using System.Windows;
+using DevExpress.Xpf.Editors;
+using Jaldevo.Tramper.Types.Contract;
+
+namespace Jaldevo.Tramper.Controls.Contract
+{
+    /// <summary>
+    /// The editor of a contract in a contract list row: the contract it holds, with buttons for its
+    /// detail and for the contract list.
+    /// </summary>
+    public class ContractEdit : PopupBaseEdit
+    {
+        public static readonly DependencyProperty ContractInfoProperty = DependencyProperty.Register(
+            nameof(ContractInfo), typeof(ContractInfo), typeof(ContractEdit), new PropertyMetadata(null, ContractInfoChanged));
+
+        public static readonly DependencyProperty MaxPopupWidthProperty = DependencyProperty.Register(
+            nameof(MaxPopupWidth), typeof(double), typeof(ContractEdit), new PropertyMetadata(double.PositiveInfinity));
+
+        public ContractInfo ContractInfo
+        {
+            get => (ContractInfo)GetValue(ContractInfoProperty);
+            set => SetValue(ContractInfoProperty, value);
+        }
+
+        public double MaxPopupWidth
+        {
+            get => (double)GetValue(MaxPopupWidthProperty);
+            set => SetValue(MaxPopupWidthProperty, value);
+        }
+
+        /// <summary>
+        /// Whether the contract list of the editor is dropped down.
+        /// </summary>
+        public bool IsDropDownOpen => IsPopupOpen;
+
+        public event EventHandler ContractChanged;
+
+        private static void ContractInfoChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (ContractEdit)d;
+            edit.EditValue = (e.NewValue as ContractInfo)?.Name;
+            edit.ContractChanged?.Invoke(edit, EventArgs.Empty);
+        }
+    }
+}
