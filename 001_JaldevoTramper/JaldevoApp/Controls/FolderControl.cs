@@ -54,5 +54,15 @@ namespace Jaldevo.App.Controls
         protected void OnDroppedOverFolder() => DroppedOverFolder?.Invoke(this, EventArgs.Empty);
 
         protected void OnCustomMenuClick() => CustomMenuClick?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// The id of the folder selected in the tree.
+        /// </summary>
+        public int? SelectedFolder { get; set; }
+
+        /// <summary>
+        /// The folders the tree shows.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder> CurrentFoldertPool { get; set; } = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder>();
     }
 }

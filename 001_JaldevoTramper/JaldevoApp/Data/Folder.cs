@@ -11,5 +11,10 @@ namespace Jaldevo.App.Data
         public int Flags { get; set; }
 
         public int StatesCount { get; set; }
+
+        /// <summary>
+        /// What the user may do in the folder, as its flags say.
+        /// </summary>
+        public FolderPermission GetPermission() => (FolderPermission)Flags;
     }
 }

@@ -113,6 +113,16 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public void MovingWindow(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
 
+        /// <summary>
+        /// Places this window as <paramref name="windowPosition" /> says.
+        /// </summary>
+        public void Windows_InitPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Shows the message of an error that came from work done in the background.
+        /// </summary>
+        public void ShowAsyncError(Exception exception) => ShowErrorMessage(exception);
+
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {
             WindowPosition = windowPosition;

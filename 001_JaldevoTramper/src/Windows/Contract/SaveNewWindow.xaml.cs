@@ -1,7 +1,6 @@
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
-using Jaldevo.App.Windows.Vm;
 using Jaldevo.Tramper.ViewModel.Contract;
 
 using DevExpress.Xpf.Grid;
@@ -86,16 +85,16 @@ namespace Jaldevo.Tramper.Windows.Contract
                 FolderId = fcTree.SelectedFolder;
 
                 if (string.IsNullOrWhiteSpace(ContractName))
-                    throw new InvalidOperationException(Resources.UserMsg.ContractNo_NotSpecified);
+                    throw new InvalidOperationException(Tramper.Resources.UserMsg.ContractNo_NotSpecified);
                 if (FolderId == null)
-                    throw new InvalidOperationException(Resources.UserMsg.SaveAs_NoFolderSelected);
+                    throw new InvalidOperationException(Tramper.Resources.UserMsg.SaveAs_NoFolderSelected);
 
                 ObservableCollection<Folder> folders = fcTree.CurrentFoldertPool;
                 Folder? dstFolder = folders.ById(FolderId.Value);
                 // A folder with a flag but not CreateInsideFolder is refused; only a set
                 // CreateInsideFolder bit lets the save through.
                 if ((dstFolder.GetPermission() & FolderPermission.CreateInsideFolder) == FolderPermission.None)
-                    throw new InvalidOperationException(Resources.UserMsg.DoesNotHavePermissionToCreateContractInsideSelectedFolder);
+                    throw new InvalidOperationException(Tramper.Resources.UserMsg.DoesNotHavePermissionToCreateContractInsideSelectedFolder);
 
                 DialogResult = true;
             }

@@ -1,0 +1,11 @@
+using System;
+
+namespace Jaldevo.App.Data
+{
+    [Flags]
+    public enum FolderPermission
+    {
+        None = 0,
+        CreateInsideFolder = 1,
+    }
+}
