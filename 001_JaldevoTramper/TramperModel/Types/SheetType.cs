@@ -8,5 +8,14 @@ namespace Jaldevo.Tramper.Types
         Standard,
         Portrait,
         A3,
+        Voyage,
+        VoyageSheet,
+        VoyageCharter,
+        TimeCharter,
+        TcEstimate,
+        CargoReletSheet,
+        Brokerage,
+        Activity,
+        Fixture,
     }
 }
