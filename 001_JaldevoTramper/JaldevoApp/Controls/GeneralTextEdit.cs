@@ -43,14 +43,26 @@ namespace Jaldevo.App.Controls
         public void FocusAndSelectAll() => Focus();
 
         /// <summary>
-        /// The element that takes the typed text: the editor itself.
+        /// Focuses the editor with the caret after the last character.
         /// </summary>
-        public IInputElement GetTextEditor() => this;
+        public void SetFocusWithEnd()
+        {
+            Focus();
+            CaretIndex = GetText()?.Length ?? 0;
+        }
+
+        /// <summary>
         /// The text shown for a grid record's value; setting it sets the edit value.
+        /// </summary>
         public string GridRecordValueText
         {
             get => EditValue as string;
             set => EditValue = value;
         }
+
+        /// <summary>
+        /// The element that takes the typed text: the editor itself.
+        /// </summary>
+        public IInputElement GetTextEditor() => this;
     }
 }

@@ -6,22 +6,29 @@ using System.Windows.Markup;
 namespace Jaldevo.App.Converters
 {
     /// <summary>
-    /// Writes a number (values[0]) with a number of decimal places (values[1]).
+    /// Formats a number as text: values are the number, then the decimal places and, optionally, the
+    /// thousand separator; a string parameter is used as the format.
     /// </summary>
     public class DoubleToTextConverter : MarkupExtension, IMultiValueConverter
     {
+        public int FormatDigit { get; set; } = 2;
+
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            if (values.Length < 1 || !(values[0] is double value))
-            {
+            if (values == null || values.Length == 0 || values[0] == null)
                 return null;
-            }
-
-            int decimalPlace = values.Length > 1 && values[1] is int places ? places : 2;
-            return value.ToString("N" + decimalPlace.ToString(CultureInfo.InvariantCulture), culture);
+            var number = System.Convert.ToDouble(values[0], CultureInfo.InvariantCulture);
+            if (parameter is string format && format.Length != 0)
+                return number.ToString(format);
+            var digit = values.Length > 1 && values[1] is int d ? d : FormatDigit;
+            var useSeparator = values.Length < 3 || values[2] as string == ",";
+            return number.ToString((useSeparator ? "N" : "F") + digit);
         }
 
-        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture) => throw new NotSupportedException();
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
 
         public override object ProvideValue(IServiceProvider serviceProvider) => this;
     }

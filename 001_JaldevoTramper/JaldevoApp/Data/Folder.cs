@@ -12,6 +12,11 @@ namespace Jaldevo.App.Data
 
         public int StatesCount { get; set; }
 
-        public Jaldevo.Types.FolderPermission Permission { get; set; }
+        public FolderPermission Permission { get; set; }
+
+        /// <summary>
+        /// What the user may do in the folder, as its flags say.
+        /// </summary>
+        public FolderPermission GetPermission() => (FolderPermission)Flags;
     }
 }

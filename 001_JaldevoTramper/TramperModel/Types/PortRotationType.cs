@@ -17,5 +17,13 @@ namespace Jaldevo.Tramper.Types
         FixedIdle,
         Load,
         Discharge,
+        Arrival,
+        ArrivalOps,
+        Departure,
+        DepartureOps,
+        FirstDepartureBB,
+        LastArrOpsFirstDepartureBB,
+        Transit,
+        ShiftingRotation,
     }
 }

@@ -1,9 +1,11 @@
+using System;
+
 namespace Jaldevo.Tramper.Types.Account
 {
     /// <summary>
     /// An account: its id, the id of its denominator and its name.
     /// </summary>
-    public class AccountInfo
+    public class AccountInfo : ICloneable
     {
         public AccountInfo()
         {
@@ -23,11 +25,23 @@ namespace Jaldevo.Tramper.Types.Account
 
         public bool Invalidated { get; set; }
 
+        public double? VatRate { get; set; }
+
+        public void ChangeId(int? accountId) => AccountId = accountId;
+
+        public void ChangeName(string name) => Name = name;
+
+        public void ChangeVatRate(double? vatRate) => VatRate = vatRate;
+
         public string GetName() => Name;
 
         public bool IsInvalidated() => Invalidated;
 
         public bool IsEmpty() => AccountId is null;
+
+        public int? Id { get; set; }
+
+        public object Clone() => MemberwiseClone();
 
         /// <summary>
         /// An account with a name but no id was typed in and not chosen from the account list.

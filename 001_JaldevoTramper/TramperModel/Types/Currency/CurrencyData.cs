@@ -154,6 +154,16 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The amount, for reading only.
+        /// </summary>
+        public double ReadonlyMoney => Value ?? 0;
+
+        /// <summary>
+        /// The amount as a number with the current culture's separators and decimals.
+        /// </summary>
+        public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
+
+        /// <summary>
         /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
         /// </summary>
         public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)

@@ -23,4 +23,11 @@ public class VoyageCargoItem
 	{
 		return !string.IsNullOrEmpty(CargoId);
 	}
+
+	public double? Quantity { get; set; }
+
+	public double? GetCargoQuantity()
+	{
+		return Quantity;
+	}
 }

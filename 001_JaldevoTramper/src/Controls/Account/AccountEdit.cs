@@ -1,26 +1,44 @@
-using System;
-using System.Windows.Controls;
+using System.Windows;
+using DevExpress.Xpf.Editors;
 
 namespace Jaldevo.Tramper.Controls.Account
 {
     /// <summary>
-    /// The editor that picks an account.
+    /// Editor of an account, chosen from a popup.
     /// </summary>
-    public class AccountEdit : Control
+    public class AccountEdit : PopupBaseEdit
     {
+        public static readonly DependencyProperty AccountIdProperty = DependencyProperty.Register(
+            nameof(AccountId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        public static readonly DependencyProperty EditindexProperty = DependencyProperty.Register(
+            nameof(Editindex), typeof(int), typeof(AccountEdit), new PropertyMetadata(0));
+
+        public int? AccountId
+        {
+            get => (int?)GetValue(AccountIdProperty);
+            set => SetValue(AccountIdProperty, value);
+        }
+
+        public int Editindex
+        {
+            get => (int)GetValue(EditindexProperty);
+            set => SetValue(EditindexProperty, value);
+        }
+
         /// <summary>
         /// Raised when another account is chosen.
         /// </summary>
-        public event EventHandler<ItemEventArgs> AccountChanged;
+        public event System.EventHandler<ItemEventArgs> AccountChanged;
 
         /// <summary>
         /// Raised when a name that several accounts bear is given the id of one of them.
         /// </summary>
-        public event EventHandler<ItemRenamedEventArgs> ApplyDuplicatedAccountsId;
+        public event System.EventHandler<ItemRenamedEventArgs> ApplyDuplicatedAccountsId;
 
         /// <summary>
         /// Asks whether other rows bear the account name.
         /// </summary>
-        public event Func<string, bool> IsExistDuplicatedAccountNames;
+        public event System.Func<string, bool> IsExistDuplicatedAccountNames;
     }
 }
