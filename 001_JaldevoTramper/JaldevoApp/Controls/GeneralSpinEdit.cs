@@ -53,5 +53,22 @@ namespace Jaldevo.App.Controls
         public bool IsEmpty() => EditValue == null || EditValue as string == string.Empty;
 
         public void FocusAndSelectAll() => Focus();
+
+        /// <summary>
+        /// Takes a key pressed in a form of spin edits: Enter moves on to the next field.
+        /// </summary>
+        public void OnKey(System.Windows.Input.KeyEventArgs e)
+        {
+            if (e.Key == System.Windows.Input.Key.Enter)
+            {
+                MoveFocus(new System.Windows.Input.TraversalRequest(System.Windows.Input.FocusNavigationDirection.Next));
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Takes a key pressed in a form of spin edits, as <see cref="OnKey" /> does.
+        /// </summary>
+        public void ProcessKeyDown(System.Windows.Input.KeyEventArgs e) => OnKey(e);
     }
 }

@@ -26,7 +26,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // Applied to every GeneralSpinEdit through the style in this control's resources.
             if (sender is Jaldevo.App.Controls.GeneralSpinEdit spinEdit)
             {
-                spinEdit.PreviewKeyDown(e);
+                spinEdit.OnKey(e);
             }
         }
 
