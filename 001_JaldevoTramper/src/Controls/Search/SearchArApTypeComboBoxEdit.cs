@@ -5,7 +5,6 @@ namespace Jaldevo.Tramper.Controls.Search
     using System.Linq;
     using System.Windows;
     using DevExpress.Xpf.Editors;
-    using Jaldevo.Tramper.Converters;
     using Jaldevo.Tramper.Types;
 
     /// <summary>

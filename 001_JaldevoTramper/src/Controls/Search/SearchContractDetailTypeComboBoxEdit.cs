@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Jaldevo.Tramper.Models;
 using System.Windows.Controls;
 
 namespace Jaldevo.Tramper.Controls.Search {

@@ -2,7 +2,6 @@ using Jaldevo.Tramper.Types;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Jaldevo.Tramper.Models;
 using System.Windows.Controls;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using DevExpress.Xpf.Editors;
-using Jaldevo.Tramper.Tools;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Search

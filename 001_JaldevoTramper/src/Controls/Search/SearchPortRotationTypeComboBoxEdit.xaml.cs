@@ -3,16 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 
-using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Popups;
 
-using Jaldevo.Controls;
-using Jaldevo.Dialogs;
-using Jaldevo.JaldevoApp;
-using Jaldevo.Tramper.Data;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Utils;
 
 namespace Jaldevo.Tramper.Controls.Search {
 	/// <summary>

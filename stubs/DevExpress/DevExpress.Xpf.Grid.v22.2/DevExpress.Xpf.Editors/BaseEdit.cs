@@ -58,5 +58,7 @@ namespace DevExpress.Xpf.Editors
         public void SelectAll() { }
         public bool DoValidate() => true;
         public void ClearError() { }
+        public static readonly DependencyProperty DisplayTextConverterProperty = DependencyProperty.Register(nameof(DisplayTextConverter), typeof(System.Windows.Data.IValueConverter), typeof(BaseEdit), new PropertyMetadata(default(System.Windows.Data.IValueConverter)));
+        public System.Windows.Data.IValueConverter DisplayTextConverter { get => (System.Windows.Data.IValueConverter)GetValue(DisplayTextConverterProperty); set => SetValue(DisplayTextConverterProperty, value); }
     }
 }

@@ -18,5 +18,7 @@ namespace DevExpress.Xpf.Editors
     [ContentProperty("Items")]
     public class ComboBoxEdit : LookUpEditBase
     {
+        public static readonly DependencyProperty EditorTemplateProperty = DependencyProperty.Register(nameof(EditorTemplate), typeof(DataTemplate), typeof(ComboBoxEdit), new PropertyMetadata(default(DataTemplate)));
+        public DataTemplate EditorTemplate { get => (DataTemplate)GetValue(EditorTemplateProperty); set => SetValue(EditorTemplateProperty, value); }
     }
 }

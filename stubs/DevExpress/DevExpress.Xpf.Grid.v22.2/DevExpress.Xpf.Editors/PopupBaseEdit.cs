@@ -38,5 +38,9 @@ namespace DevExpress.Xpf.Editors
         public void ShowPopup() => IsPopupOpen = true;
         public void ClosePopup() => IsPopupOpen = false;
         public void CancelPopup() => IsPopupOpen = false;
+        public static readonly DependencyProperty ShowSizeGripProperty = DependencyProperty.Register(nameof(ShowSizeGrip), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
+        public bool ShowSizeGrip { get => (bool)GetValue(ShowSizeGripProperty); set => SetValue(ShowSizeGripProperty, value); }
+        public static readonly DependencyProperty ShowPopupShadowProperty = DependencyProperty.Register(nameof(ShowPopupShadow), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
+        public bool ShowPopupShadow { get => (bool)GetValue(ShowPopupShadowProperty); set => SetValue(ShowPopupShadowProperty, value); }
     }
 }

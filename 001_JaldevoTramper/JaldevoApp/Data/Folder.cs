@@ -1,0 +1,15 @@
+namespace Jaldevo.App.Data
+{
+    public class Folder
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public int Type { get; set; }
+
+        public int Flags { get; set; }
+
+        public int StatesCount { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum AttachmentType
+    {
+        Charter,
+        Port,
+        UnderWriter,
+        ClaimExpense,
+    }
+}

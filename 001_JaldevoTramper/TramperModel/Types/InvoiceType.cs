@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum InvoiceType
+    {
+        Invoice,
+        Proforma,
+        Charge,
+        CreditNote,
+        DebitNote,
+        BalanceAdjust,
+        FleetPenalty,
+        FreeServicesDoc,
+    }
+}

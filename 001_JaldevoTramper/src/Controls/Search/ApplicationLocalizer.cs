@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Controls.Search
+{
+    public static class ApplicationLocalizer
+    {
+        public static string GetString(string key) => key;
+    }
+}
