@@ -1,6 +1,3 @@
-using Jaldevo.App.Global;
-using Jaldevo.Tramper.Controls.Report;
-using Jaldevo.Tramper.Global;
 using Jaldevo.Tramper.Types.Option;
 using System.Windows;
 using System.Windows.Controls;

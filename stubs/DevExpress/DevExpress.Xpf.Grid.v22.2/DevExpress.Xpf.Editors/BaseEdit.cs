@@ -60,5 +60,6 @@ namespace DevExpress.Xpf.Editors
         public void ClearError() { }
         public static readonly DependencyProperty DisplayTextConverterProperty = DependencyProperty.Register(nameof(DisplayTextConverter), typeof(System.Windows.Data.IValueConverter), typeof(BaseEdit), new PropertyMetadata(default(System.Windows.Data.IValueConverter)));
         public System.Windows.Data.IValueConverter DisplayTextConverter { get => (System.Windows.Data.IValueConverter)GetValue(DisplayTextConverterProperty); set => SetValue(DisplayTextConverterProperty, value); }
+        protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
     }
 }
