@@ -1,22 +1,11 @@
 // Stand-in for DevExpress GridColumnData: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 
 namespace DevExpress.Xpf.Grid
 {
     public class GridColumnData : DependencyObject
     {
+        public DataViewBase View { get; set; }
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(nameof(Value), typeof(object), typeof(GridColumnData), new PropertyMetadata(default(object)));
         public object Value { get => (object)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
         public static readonly DependencyProperty ColumnProperty = DependencyProperty.Register(nameof(Column), typeof(ColumnBase), typeof(GridColumnData), new PropertyMetadata(default(ColumnBase)));
