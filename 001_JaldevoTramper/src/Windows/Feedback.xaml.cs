@@ -47,7 +47,7 @@ namespace Jaldevo.Tramper.Windows
             if (checkResult == -1)
                 return;
             if(checkResult == -2)
-                if (this.ShowQuestion("信件中有説明不完整，確認要送出這一封信件嗎？") == MessageBoxResult.No)
+                if (this.ShowQuestion("信件中有説明不完整，確認要送出這一封信件嗎？") == false)
                     return;
             await ViewModel.DoAction();
             DialogResult = true;
