@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Converters.Portal
+{
+    public partial class CalendarExpandedConverter
+    {
+        /// <summary>
+        /// Slot 0: the day's invoice or operation items; slot 1: whether the day is expanded.
+        /// True when an expanded day has items.
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            var count = values.ElementAtOrDefault(0) switch
+            {
+                IEnumerable<InvoiceCalendarViewItem> invoiceItems => invoiceItems.Count(),
+                IEnumerable<OperationCalendarViewItem> operationItems => operationItems.Count(),
+                _ => 0,
+            };
+            return values.ElementAtOrDefault(1) as bool? == true && count > 0;
+        }
+    }
+}
