@@ -8,4 +8,9 @@ public static class ResourceLookup
 	{
 		return Application.Current.TryFindResource(key) as string ?? key;
 	}
+
+	public static string GetString(string key)
+	{
+		return Lookup(key);
+	}
 }

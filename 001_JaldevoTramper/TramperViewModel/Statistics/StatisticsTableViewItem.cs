@@ -1,0 +1,11 @@
+using Jaldevo.Tramper.Types.Statistics;
+
+namespace Jaldevo.Tramper.ViewModel.Statistics
+{
+    public class StatisticsTableViewItem
+    {
+        public StatisticsItem StatisticsItem { get; set; }
+
+        public StatisticsItem FilteredStatisticsItem { get; set; }
+    }
+}
