@@ -63,6 +63,7 @@ public partial class App
 		ShowAttributes(e.Args);
 		StartSignInWindow();
 		StartOther();
+		StopOldPrograms();
 		MainWindow = FileDialogPathProvider.Get();
 	}
 
@@ -226,7 +227,7 @@ public partial class App
 	{
 		try
 		{
-			// Every process sharing this process's name is targeted. Failures are logged, not
+			// Every other process sharing this process's name is targeted. Failures are logged, not
 			// rethrown.
 			var processes = ProcessFinder.Find(ProcessNameReader.Read(this));
 

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Linq;
 
 namespace Jaldevo.Tramper;
 
@@ -6,6 +7,8 @@ public static class ProcessFinder
 {
 	public static Process[] Find(string processName)
 	{
-		return Process.GetProcessesByName(processName);
+		using var current = Process.GetCurrentProcess();
+		int currentId = current.Id;
+		return Process.GetProcessesByName(processName).Where(process => process.Id != currentId).ToArray();
 	}
 }

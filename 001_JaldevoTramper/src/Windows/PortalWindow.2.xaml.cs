@@ -7,24 +7,13 @@ using System.Windows.Input;
 using DevExpress.Xpf.Ribbon;
 using Microsoft.Win32;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Applications;
-using Jaldevo.Tramper.Commons;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Controls.Portal.Balancing;
 using Jaldevo.Tramper.Controls.Portal.Statistics;
-using Jaldevo.Tramper.Cores;
-using Jaldevo.Tramper.Cores.ApplicationServices;
-using Jaldevo.Tramper.Cores.Unexceptives;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Logs;
-using Jaldevo.Tramper.Models;
-using Jaldevo.Tramper.Models.Repositories.DataAdapters.StoredDataAdapters;
-using Jaldevo.Tramper.ServiceModels;
-using Jaldevo.Tramper.Models.Services;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
-using Jaldevo.Tramper.UiApplication;
 using Jaldevo.Tramper.Windows;
 
 namespace Jaldevo.Tramper.Windows

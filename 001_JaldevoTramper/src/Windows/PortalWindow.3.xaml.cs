@@ -13,7 +13,6 @@ using Jaldevo.Tramper.Properties;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Tramper.Windows.PortDa;
-using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Windows
 {

@@ -1,12 +1,4 @@
-using Jaldevo.App.Client.Model;
 using Jaldevo.App.Windows;
-using Jaldevo.CachedDataContext.Csv;
-using Jaldevo.Data.Logging;
-using Jaldevo.Model;
-using Jaldevo.Tramper.FileHub;
-using Jaldevo.Util.IO;
-using Jaldevo.Util.Json;
-using Jaldevo.Util.Rx;
 using System;
 using System.Globalization;
 using System.IO;

@@ -18,11 +18,6 @@ namespace Jaldevo.Tramper.Windows
     using Jaldevo.Tramper.Dialogs;
     using Jaldevo.Tramper.ViewModel.Portal;
     using Jaldevo.Tramper.Windows.Balancing;
-    using Jaldevo.Tramper.Windows.Basic;
-    using Jaldevo.Tramper.Windows.Car;
-    using Jaldevo.Tramper.Windows.Job;
-    using Jaldevo.Tramper.Windows.Ova;
-    using static Jaldevo.Tramper.Windows.Dialogs.DialogManager;
 
     public partial class PortalWindow
     {
