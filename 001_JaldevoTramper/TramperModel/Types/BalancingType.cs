@@ -1,0 +1,23 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum BalancingType
+    {
+        FullLoadOperationExpense,
+        HireSoa,
+        FreightSoa,
+        OperationExpense,
+        TimeCharterOwner,
+        Owner,
+        Hire,
+        Voyage,
+        Freight,
+        Regular,
+        CeaseOfHire,
+        DemurrageNotes,
+        Charter,
+        Loan,
+        Balancing,
+        HireSoaFleetPayable,
+        HireSoaFreightPayable,
+    }
+}

@@ -1,0 +1,21 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum ContractType
+    {
+        Charter,
+        Voyage,
+        VoyageCharter,
+        TimeCharter,
+        PB,
+        Contract,
+        Hire,
+        Operation,
+        Freight,
+        HirePurchase,
+        Master,
+        CommercialContract,
+        HireContract,
+        VC,
+        TC,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.ViewModel.Balancing
+{
+    public enum CalendarItemType
+    {
+        WeekStart,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
+{
+    public enum CalendarViewType
+    {
+        Balance,
+        PredictBalance,
+        Invoice,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Statistics
+{
+    public enum StatisticsChartPurposeType
+    {
+        YearOnYear,
+        ActualVsPlanned,
+        ByVoyage,
+    }
+}

@@ -1,0 +1,13 @@
+namespace Jaldevo.Tramper.ViewModel.Statistics
+{
+    /// <summary>
+    /// A group of series of a statistics chart, on the left or the right axis.
+    /// </summary>
+    public class StatisticsChartViewGroup
+    {
+        public const string LeftGroupTag = "Left";
+        public const string RightGroupTag = "Right";
+
+        public string GroupType { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper;
+
+public static class MessageFormatter
+{
+	public static string Format(string format, params object[] args)
+	{
+		return string.Format(format, args);
+	}
+}
