@@ -1,17 +1,8 @@
 // Stand-in for DevExpress GridControl: holds values and raises events only.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
 using System.Windows.Markup;
-using System.Windows.Media;
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Data;
 
@@ -39,15 +30,10 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent GroupRowExpandingEvent = EventManager.RegisterRoutedEvent(nameof(GroupRowExpanding), RoutingStrategy.Bubble, typeof(RowAllowEventHandler), typeof(GridControl));
         public event RowAllowEventHandler GroupRowExpanding { add => AddHandler(GroupRowExpandingEvent, value); remove => RemoveHandler(GroupRowExpandingEvent, value); }
         public event PropertyChangedEventHandler PropertyChanged;
-        public override DataViewBase DataView => View;
-        public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void SortBy(GridColumn column, ColumnSortOrder sortOrder) { }
-        public void ClearSorting() { }
         public void GroupBy(string fieldName) { }
         public void UngroupBy(string fieldName) { }
-        public void ClearGrouping() { }
-        public object GetTotalSummaryValue(GridSummaryItem item) => null;
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
     }
 }
