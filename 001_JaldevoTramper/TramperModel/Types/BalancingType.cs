@@ -2,8 +2,22 @@ namespace Jaldevo.Tramper.Types
 {
     public enum BalancingType
     {
+        FullLoadOperationExpense,
+        HireSoa,
+        FreightSoa,
+        OperationExpense,
+        TimeCharterOwner,
+        Owner,
         Hire,
+        Voyage,
+        Freight,
+        Regular,
+        CeaseOfHire,
+        DemurrageNotes,
         Charter,
         Loan,
+        Balancing,
+        HireSoaFleetPayable,
+        HireSoaFreightPayable,
     }
 }

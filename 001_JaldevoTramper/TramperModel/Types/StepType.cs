@@ -2,8 +2,11 @@ namespace Jaldevo.Tramper.Types
 {
     public enum StepType
     {
-        Contract,
+        Searched,
         Domestic,
         Export,
+        Contract,
+        FIX,
+        SeaPass,
     }
 }
