@@ -89,6 +89,14 @@ namespace Jaldevo.App.Controls
 
         public void FocusCurrentCell() => Focus();
 
+        public void FocusFirstRow() => FocusFirstCell();
+
+        public void FocusLastRow() => FocusLastCell();
+
+        public bool AddNewRowIsSelected() => FocusedRowHandle == DataControlBase.NewItemRowHandle;
+
+        public void FirstColumnPrevFocus(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
         public void SelectLastItem()
         {
             if (HasRows())

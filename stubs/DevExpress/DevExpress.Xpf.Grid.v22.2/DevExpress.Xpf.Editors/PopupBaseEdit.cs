@@ -28,5 +28,6 @@ namespace DevExpress.Xpf.Editors
         public bool ShowSizeGrip { get => (bool)GetValue(ShowSizeGripProperty); set => SetValue(ShowSizeGripProperty, value); }
         public static readonly DependencyProperty ShowPopupShadowProperty = DependencyProperty.Register(nameof(ShowPopupShadow), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
         public bool ShowPopupShadow { get => (bool)GetValue(ShowPopupShadowProperty); set => SetValue(ShowPopupShadowProperty, value); }
+        public void ClosePopup(PopupCloseMode closeMode) => IsPopupOpen = false;
     }
 }

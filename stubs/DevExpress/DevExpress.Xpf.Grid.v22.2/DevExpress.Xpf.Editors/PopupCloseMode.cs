@@ -4,6 +4,7 @@ namespace DevExpress.Xpf.Editors
     public enum PopupCloseMode
     {
         Normal,
-        Cancel
+        Cancel,
+        ImmediateFocusLost
     }
 }

@@ -16,5 +16,6 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty SelectionStartProperty = DependencyProperty.Register(nameof(SelectionStart), typeof(int), typeof(TextEditBase), new PropertyMetadata(default(int)));
         public int SelectionStart { get => (int)GetValue(SelectionStartProperty); set => SetValue(SelectionStartProperty, value); }
         public int CaretIndex { get; set; }
+        public string EditText { get => EditValue?.ToString(); set => EditValue = value; }
     }
 }

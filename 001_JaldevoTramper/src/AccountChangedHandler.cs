@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper
+{
+    public delegate void AccountChangedHandler(object sender, ItemEventArgs e);
+}

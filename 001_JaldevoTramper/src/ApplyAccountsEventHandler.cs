@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper
+{
+    public delegate void ApplyAccountsEventHandler(object sender, ItemRenamedEventArgs e);
+}

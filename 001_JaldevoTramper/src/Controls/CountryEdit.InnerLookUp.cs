@@ -1,0 +1,8 @@
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.Tramper.Controls;
+
+public partial class CountryEdit
+{
+    private LookUpEditBase InnerLookUp => this;
+}
