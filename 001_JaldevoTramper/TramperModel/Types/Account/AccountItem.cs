@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Account
+{
+    /// <summary>
+    /// An account as a list of related companies shows it.
+    /// </summary>
+    public class AccountItem
+    {
+        public int Id { get; set; }
+    }
+}
