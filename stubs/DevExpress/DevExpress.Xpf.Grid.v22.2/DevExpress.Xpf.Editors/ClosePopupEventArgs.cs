@@ -6,6 +6,7 @@ namespace DevExpress.Xpf.Editors
     public class ClosePopupEventArgs : RoutedEventArgs
     {
         public PopupCloseMode CloseMode { get; set; }
+        public PopupCloseMode PopupCloseMode { get => CloseMode; set => CloseMode = value; }
         public object EditValue { get; set; }
     }
 }
