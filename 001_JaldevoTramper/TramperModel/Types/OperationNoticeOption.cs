@@ -1,32 +1,17 @@
-using System.ComponentModel;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types
 {
-    public class OperationNoticeOption : INotifyPropertyChanged
+    /// <summary>
+    /// When an operation sheet raises a notice: sailing speed drop and ETA delay limits.
+    /// </summary>
+    public class OperationNoticeOption : ObservableData
     {
         private double sailingSpeedDownRatio;
         private double etaDelayHours;
 
-        public event PropertyChangedEventHandler PropertyChanged;
+        public double SailingSpeedDownRatio { get { return sailingSpeedDownRatio; } set { SetField(ref sailingSpeedDownRatio, value); } }
 
-        public double SailingSpeedDownRatio
-        {
-            get => sailingSpeedDownRatio;
-            set
-            {
-                sailingSpeedDownRatio = value;
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SailingSpeedDownRatio)));
-            }
-        }
-
-        public double EtaDelayHours
-        {
-            get => etaDelayHours;
-            set
-            {
-                etaDelayHours = value;
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(EtaDelayHours)));
-            }
-        }
+        public double EtaDelayHours { get { return etaDelayHours; } set { SetField(ref etaDelayHours, value); } }
     }
 }

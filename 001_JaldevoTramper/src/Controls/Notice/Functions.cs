@@ -5,7 +5,12 @@ namespace Jaldevo.Tramper.Controls.Notice
 {
     public static class Functions
     {
-        public static ObservableCollection<int> GetNumberRangeList(int start, int end) =>
-            new ObservableCollection<int>(Enumerable.Range(start, end - start + 1));
+        /// <summary>
+        /// The whole numbers from <paramref name="first" /> to <paramref name="last" />, both included.
+        /// </summary>
+        public static ObservableCollection<int> GetNumberRangeList(int first, int last)
+        {
+            return new ObservableCollection<int>(Enumerable.Range(first, last - first + 1));
+        }
     }
 }
