@@ -84,5 +84,18 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             return data.Value / divisor;
         }
+
+        /// <summary>
+        /// The code of the second currency the amount is also kept in; none when the amount has one currency.
+        /// </summary>
+        public string SubCurrencyCode { get; set; }
+
+        public double? SubCurrencyAmount { get; set; }
+
+        public bool IsMultiCurrency() => !string.IsNullOrEmpty(SubCurrencyCode);
+
+        public double DoubleValue() => value ?? 0;
+
+        public double GetSubCurrencyValue() => SubCurrencyAmount ?? 0;
     }
 }

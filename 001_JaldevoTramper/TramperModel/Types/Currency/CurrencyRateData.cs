@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace Jaldevo.Tramper.Types.Currency
 {
     /// <summary>
@@ -5,5 +8,10 @@ namespace Jaldevo.Tramper.Types.Currency
     /// </summary>
     public class CurrencyRateData
     {
+        public string Currency { get; set; }
+
+        public List<CurrencyRateItem> Rates { get; set; } = new List<CurrencyRateItem>();
+
+        public bool IsTargetCurrency(string currencyCode) => Rates.Any(item => item.Currency == currencyCode);
     }
 }
