@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.Currency
@@ -97,5 +98,15 @@ namespace Jaldevo.Tramper.Types.Currency
         public double DoubleValue() => value ?? 0;
 
         public double GetSubCurrencyValue() => SubCurrencyAmount ?? 0;
+
+        public CurrencyData(double? value)
+        {
+            this.value = value;
+        }
+
+        /// <summary>
+        /// The currencies the amount may be given in.
+        /// </summary>
+        public List<Currency> Currency { get; set; } = new List<Currency>();
     }
 }

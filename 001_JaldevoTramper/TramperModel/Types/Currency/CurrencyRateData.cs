@@ -13,5 +13,10 @@ namespace Jaldevo.Tramper.Types.Currency
         public List<CurrencyRateItem> Rates { get; set; } = new List<CurrencyRateItem>();
 
         public bool IsTargetCurrency(string currencyCode) => Rates.Any(item => item.Currency == currencyCode);
+
+        /// <summary>
+        /// The quotes of the rates: each currency against the main quote currency.
+        /// </summary>
+        public List<CurrencyRateItem> Value { get; set; } = new List<CurrencyRateItem>();
     }
 }

@@ -8,5 +8,13 @@ namespace Jaldevo.Tramper.Types.Currency
         public string Currency { get; set; }
 
         public double? Rate { get; set; }
+
+        public string MainQuoteCurrencyCode { get; set; }
+
+        public string QuoteCurrencyCode { get; set; }
+
+        public double? ExchangeDirectionValue { get; set; }
+
+        public bool IsCurrency { get; set; }
     }
 }

@@ -52,7 +52,7 @@ public partial class CurrencyDialog : BaseWindow
 		this.currencyRateGetter = currencyRateGetter;
 		// The dialog cannot work without rate data, so construction fails when the getter has
 		// none.
-		currencyRateData = currencyRateGetter.CurrencyRateData ?? throw new InvalidOperationException();
+		currencyRateData = currencyRateGetter.GetCurrencyRateData() ?? throw new InvalidOperationException();
 		ViewData = new CurrencyDialogViewData (data, currencyRateData);
 
 		windowPosition.ApplyTo (this);
@@ -84,14 +84,14 @@ public partial class CurrencyDialog : BaseWindow
 	private void CurrencyDialog_AddCurrencyBtnClick (object sender, System.EventArgs e)
 	{
 		// When the rates are not updated, the current data, view and focus stay as they are.
-		if (!currencyRateGetter.UpdateCurrencyRates (this))
+		if (!currencyRateGetter.ShowCurrencyRateDialog (this))
 		{
 			return;
 		}
 
 		// The current field is passed as the previous data before UpdateCurrencyRateData
 		// overwrites it.
-		UpdateCurrencyRateData (currencyRateData, currencyRateGetter.CurrencyRateData);
+		UpdateCurrencyRateData (currencyRateData, currencyRateGetter.GetCurrencyRateData());
 		spInputAmount.Focus();
 	}
 

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
     /// <summary>
     /// Each setter goes through SetField, so bound dialog controls can follow changes.
     /// </summary>
-    public class CurrencyDialogViewData : ObservableData
+    public partial class CurrencyDialogViewData : ObservableData
     {
         private string selectedCurrencyCode;
         private double? inputAmount;

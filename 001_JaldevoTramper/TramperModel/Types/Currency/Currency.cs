@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.Currency
+{
+    public class Currency
+    {
+        public string Code { get; set; }
+    }
+}
