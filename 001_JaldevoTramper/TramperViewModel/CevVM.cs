@@ -1,0 +1,26 @@
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.Types.Voyage;
+
+namespace Jaldevo.Tramper.ViewModel
+{
+    /// <summary>
+    /// View model of the CEV window: the CEV of a voyage or time-charter sheet.
+    /// </summary>
+    public class CevVM
+    {
+        public Cev Data { get; private set; } = new Cev();
+
+        public CharterPartyType? CharterPartyType { get; private set; }
+
+        public void Initialize(VoyageSheet sheet, CharterPartyType? charterPartyType)
+        {
+            CharterPartyType = charterPartyType;
+        }
+
+        public void Initialize(TimeCharterSheet sheet, CharterPartyType? charterPartyType)
+        {
+            CharterPartyType = charterPartyType;
+        }
+    }
+}
