@@ -5,5 +5,6 @@ namespace Jaldevo.Tramper.ViewModel
     /// </summary>
     public class OptionManager
     {
+        public Jaldevo.Tramper.Types.Option.CurrencyOption CurrencyOption { get; } = new Jaldevo.Tramper.Types.Option.CurrencyOption();
     }
 }

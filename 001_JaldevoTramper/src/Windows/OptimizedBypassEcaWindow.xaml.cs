@@ -1,8 +1,6 @@
 using DevExpress.Xpf.Grid;
 using Jaldevo.App;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Balancing;
-using Jaldevo.Tramper.Input;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
