@@ -1,6 +1,3 @@
-using Jaldevo.Tramper.Types.Bunker.Inventory;
-using Jaldevo.Tramper.ViewModels.Bunker;
-using Jaldevo.Tramper.ViewModels.Operation.VoyageSheet.Bunker;
 using Jaldevo.Types;
 using System;
 using System.Windows.Data;
@@ -10,6 +7,11 @@ namespace Jaldevo.Tramper.Converters.Bunker
 {
     public partial class BunkerEditDefaultButtonConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Button state is computed one way only; ConvertBack throws.
         /// </summary>

@@ -13,6 +13,16 @@ namespace Jaldevo.Tramper.Converters.Bunker
 {
     public partial class BunkerExpenseItemToolTipConverter : MarkupExtension, IMultiValueConverter
     {
+        private static StackPanel GetStackPanel()
+        {
+            return new StackPanel { Orientation = Orientation.Vertical };
+        }
+
+        private static Separator GetSplitLine()
+        {
+            return new Separator();
+        }
+
         /// <summary>
         /// Picks one of three tooltip layouts by the types in the first slots: a bunker expense
         /// item, a consumption quantity, or a consumption expense. Any other shape yields null.

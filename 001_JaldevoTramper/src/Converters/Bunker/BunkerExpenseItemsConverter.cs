@@ -8,6 +8,11 @@ namespace Jaldevo.Tramper.Converters.Bunker
 {
     public partial class BunkerExpenseItemsConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Set from XAML when the converter is declared as a markup extension.
         /// </summary>

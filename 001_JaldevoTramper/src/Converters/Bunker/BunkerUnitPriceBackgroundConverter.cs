@@ -15,6 +15,19 @@ namespace Jaldevo.Tramper.Converters.Bunker
 {
     public partial class BunkerUnitPriceBackgroundConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (values.Length > 3
+                && values[0] is IEnumerable<BunkerExpense> bunkers
+                && values[1] is BunkerExpense current
+                && values[2] is SheetStatus sheetStatus
+                && values[3] is bool isLumpsumUnitPrice)
+            {
+                return Convert(bunkers, current, sheetStatus, isLumpsumUnitPrice);
+            }
+            return null;
+        }
+
         public static Brush Convert(IEnumerable<BunkerExpense> bunkers, BunkerExpense current, SheetStatus sheetStatus, bool isLumpsumUnitPrice)
         {
             if (sheetStatus != SheetStatus.Input)

@@ -11,6 +11,13 @@ namespace Jaldevo.Tramper.Converters.BunkerCalculator
     /// </summary>
     public class StatusTooltipConverter : StatusConverter, IValueConverter
     {
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return value is TimeCharterConsumptionSectionStatus status
+                ? GetErrorMessage(status) ?? GetWarningMessage(status)
+                : null;
+        }
+
         /// <summary>
         /// Only the first matching warning flag is reported, in this order: invalid ports, missing
         /// shaft speed, missing speed/rpm. Null means no warning flag is set.

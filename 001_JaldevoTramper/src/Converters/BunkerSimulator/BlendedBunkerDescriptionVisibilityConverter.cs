@@ -8,6 +8,11 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
 {
     public partial class BlendedBunkerDescriptionVisibilityConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Tab indexes this converter compares against; they must match the order of the tabs in
         /// the view.

@@ -6,6 +6,11 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
 {
     public partial class BunkerCheckBoxVisibilityConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Tab indexes the checkbox visibility is decided against, with the price tab first and the
         /// simulation tab second.

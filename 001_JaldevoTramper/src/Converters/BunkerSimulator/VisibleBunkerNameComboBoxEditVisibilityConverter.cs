@@ -8,6 +8,11 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
 {
     public partial class VisibleBunkerNameComboBoxEditVisibilityConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Tab positions compared against the selected tab index; reordering the tabs in the view
         /// requires changing these.

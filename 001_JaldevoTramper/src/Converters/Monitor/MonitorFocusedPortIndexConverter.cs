@@ -2,7 +2,6 @@ using System;
 using System.Windows.Data;
 using System.Windows.Markup;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Types.Workbook;
 
 namespace Jaldevo.Tramper.Converters.Monitor
 {
@@ -11,6 +10,15 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public class MonitorFocusedPortIndexConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+
         /// <summary>
         /// Holds the monitor grid per instance, used to find the focused port position.
         /// </summary>

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
-using static Jaldevo.Tramper.ViewModels.Monitor.FolderNameCellVMsHolder;
 
 namespace Jaldevo.Tramper.Converters.Monitor
 {

@@ -1,4 +1,3 @@
-using Jaldevo.App.Presentation.Modal;
 using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Types;
 using System;

@@ -13,6 +13,15 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public partial class MonitorPortFocusedIndexConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+
         /// <summary>
         /// Grid captured for focus handling; one instance is shared wherever the extension returns
         /// itself.

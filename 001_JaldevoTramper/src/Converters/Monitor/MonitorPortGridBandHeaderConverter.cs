@@ -1,6 +1,3 @@
-using Jaldevo.Mail.Data;
-using Jaldevo.Mail.ViewModels;
-using Jaldevo.Tramper.ViewModels.Monitor;
 using System;
 using System.Globalization;
 using System.Windows.Data;
@@ -13,6 +10,11 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public partial class MonitorPortGridBandHeaderConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// 기본 배드 이름.
         /// </summary>

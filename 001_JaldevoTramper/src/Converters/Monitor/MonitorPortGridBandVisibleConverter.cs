@@ -1,7 +1,4 @@
-using Jaldevo.Tramper.Types.GridSetting;
-using Jaldevo.Tramper.ViewModels.Monitor;
 using System;
-using System.Classes;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
@@ -14,6 +11,11 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public partial class MonitorPortGridBandVisibleConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// 그리드 배드 옵션.
         /// </summary>

@@ -9,6 +9,11 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public partial class MonitorReportConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// One-way only; writing back through this binding throws.
         /// </summary>

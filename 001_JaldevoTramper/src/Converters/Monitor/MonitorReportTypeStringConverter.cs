@@ -1,6 +1,5 @@
 using Jaldevo.Tramper.Types.Monitor;
 using System;
-using System.Classes;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Markup;

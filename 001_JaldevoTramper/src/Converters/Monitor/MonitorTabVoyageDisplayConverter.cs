@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
-using static Jaldevo.Tramper.ViewModels.Monitor.MonitorPortViewModel;
 
 namespace Jaldevo.Tramper.Converters.Monitor
 {

@@ -1,13 +1,10 @@
-using Jaldevo.Helper;
 using Jaldevo.Tramper.Types.Monitor;
 using System;
-using System.Classes;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Tramper.Common.Constant;
 
 namespace Jaldevo.Tramper.Converters.Monitor
 {
@@ -16,6 +13,28 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public partial class ReportRelativeTimeStringConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value is not DateTime time)
+            {
+                return string.Empty;
+            }
+            var seconds = (int)(DateTime.UtcNow - time).TotalSeconds;
+            if (seconds < MINUTE)
+            {
+                return $"{seconds}s";
+            }
+            if (seconds < HOUR)
+            {
+                return $"{seconds / MINUTE}m";
+            }
+            if (seconds < DAY)
+            {
+                return $"{seconds / HOUR}h";
+            }
+            return $"{seconds / DAY}d";
+        }
+
         //seconds
         private const int SECOND = 1;
         /// <summary>

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Extensions;
 
 namespace Jaldevo.Tramper.Converters.Monitor
 {
@@ -13,6 +12,16 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public partial class ReportTimeStringConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (values.Length < 1 || values[0] is not DateTime utc)
+            {
+                return string.Empty;
+            }
+            var offset = values.Length > 1 && values[1] is TimeSpan span ? span : TimeSpan.Zero;
+            return (utc + offset).ToString("yyyy-MM-dd HH:mm");
+        }
+
         /// <summary>
         /// One-way only; writing back through this binding throws.
         /// </summary>

@@ -1,6 +1,5 @@
 using Jaldevo.Tramper.Types.Monitor;
 using System;
-using System.Classes;
 using System.Windows.Data;
 using System.Windows.Markup;
 
@@ -11,6 +10,16 @@ namespace Jaldevo.Tramper.Converters.Monitor
     /// </summary>
     public partial class VesselColorConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+
         /// <summary>
         /// Returns this same instance, so XAML usages share it.
         /// </summary>

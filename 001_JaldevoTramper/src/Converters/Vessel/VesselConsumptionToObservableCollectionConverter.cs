@@ -11,6 +11,16 @@ namespace Jaldevo.Tramper.Converters.Vessel
     /// </summary>
     public class VesselConsumptionToObservableCollectionConverter : MarkupExtension, IValueConverter, IMultiValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Single-value binding is one-way; write-back throws.
         /// </summary>

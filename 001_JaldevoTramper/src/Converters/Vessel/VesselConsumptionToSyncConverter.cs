@@ -11,6 +11,16 @@ namespace Jaldevo.Tramper.Converters.Vessel
     /// </summary>
     public class VesselConsumptionToSyncConverter : MarkupExtension, IValueConverter, IMultiValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Lookup runs one way only; write-back throws.
         /// </summary>

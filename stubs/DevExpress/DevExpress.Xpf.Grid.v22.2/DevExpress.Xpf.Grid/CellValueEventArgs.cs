@@ -6,5 +6,6 @@ namespace DevExpress.Xpf.Grid
     {
         public ColumnBase Column { get; set; }
         public object Value { get; set; }
+        public new GridViewBase Source { get => base.Source as GridViewBase; set => base.Source = value; }
     }
 }

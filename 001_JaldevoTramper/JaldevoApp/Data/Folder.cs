@@ -1,0 +1,7 @@
+namespace Jaldevo.App.Data
+{
+    public class Folder
+    {
+        public string Desc { get; set; }
+    }
+}

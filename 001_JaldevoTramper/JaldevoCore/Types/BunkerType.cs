@@ -1,0 +1,11 @@
+namespace Jaldevo.Types
+{
+    public enum BunkerType
+    {
+        Hsfo,
+        Vlsfo,
+        Ulsfo,
+        Mgo,
+        Lng,
+    }
+}

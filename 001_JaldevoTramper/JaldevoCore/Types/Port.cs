@@ -1,0 +1,7 @@
+namespace Jaldevo.Types
+{
+    public class Port
+    {
+        public bool IsSeaPort { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Jaldevo.Types
+{
+    public enum SpeedType
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class BunkerConsumption
+    {
+        public double Sea { get; set; }
+
+        public double InPort { get; set; }
+
+        public double Total { get; set; }
+
+        public double TotalBunkerCost { get; set; }
+
+        public double IniErrCost { get; set; }
+
+        public double SupplyCost { get; set; }
+
+        public double GetSumOfTotalBunkerCost() => TotalBunkerCost;
+
+        public double GetSumOfIniErrCost() => IniErrCost;
+
+        public double GetSumOfSupplyCost() => SupplyCost;
+    }
+}

@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class BunkerConsumptionExpense
+    {
+        public double? Sea { get; set; }
+
+        public double? InPort { get; set; }
+
+        public double? Total { get; set; }
+    }
+}

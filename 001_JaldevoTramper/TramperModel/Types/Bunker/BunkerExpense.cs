@@ -1,0 +1,40 @@
+using Jaldevo.Tramper.Types.Currency;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class BunkerExpense
+    {
+        public BunkerType BunkerType { get; set; }
+
+        public CurrencyData UnitPrice { get; set; } = new CurrencyData();
+
+        public double? Quantity { get; set; }
+
+        public BunkerConsumption Consumption { get; set; } = new BunkerConsumption();
+
+        public BunkerConsumption TimeConsumption { get; set; } = new BunkerConsumption();
+
+        public double? CalculatedAmountWithoutAdditionalCost { get; set; }
+
+        public bool IsAdditionalCost { get; set; }
+
+        public bool IsFixed { get; set; }
+
+        public double Duration { get; set; }
+
+        public BunkerSpeed FocSpeed { get; set; } = new BunkerSpeed();
+
+        public bool IsFixedBunker() => IsFixed;
+
+        public double? GetUnitPrice() => UnitPrice?.Value;
+
+        public double? GetQuantity() => Quantity;
+
+        public BunkerType GetBunkerType() => BunkerType;
+
+        public BunkerConsumption GetConsumption() => Consumption;
+
+        public BunkerConsumption GetTimeConsumption() => TimeConsumption;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.Ets
+{
+    public class EuEtsAllowance
+    {
+        public double TotalAllowance { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Jaldevo.Tramper.Types.Ets
+{
+    public class EuEtsPortItem
+    {
+        public bool IsAllowanceCalculationTarget { get; set; }
+
+        public bool IsEu { get; set; }
+
+        public bool IsEuTerritory { get; set; }
+
+        public PortAllowanceOption PortAllowanceOption { get; set; }
+
+        public PortAllowanceOption GetPortAllowanceOption() => PortAllowanceOption;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Ets
+{
+    public class GhgEmission
+    {
+        public double TotalEmissionInTonne { get; set; }
+
+        public double TotalCo2EmissionInTonne { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.Types.Ets
+{
+    public class VesselEuEtsWorkbookItem : EuEtsItem
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.Monitor
+{
+    public class AisPositionReport : PositionReport
+    {
+        public int LateMinutes { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.Monitor
+{
+    public class CaptainReport
+    {
+        public bool IsConfirmed { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.Monitor
+{
+    public class DepartureReport : CaptainReport
+    {
+        public string PortName { get; set; }
+    }
+}

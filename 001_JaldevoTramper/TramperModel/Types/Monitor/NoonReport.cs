@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.Types.Monitor
+{
+    public class NoonReport : CaptainReport
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types.Monitor
+{
+    public class OperationMonitor
+    {
+        public string CombinedStatus { get; set; }
+
+        public string VoyageNO { get; set; }
+
+        public ServiceMode CurrentServiceMode { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public class TimeCharterBunkerSimulatorPortViewItem
+    {
+        public TimeCharterPortItem Port { get; set; }
+
+        public TimeCharterPortItem RedeliveryPort { get; set; }
+
+        public bool IsFirstPort { get; set; }
+
+        public BunkerType? BunkerType { get; set; }
+
+        public double? TcOrderedQ { get; set; }
+
+        public double? BorpHired { get; set; }
+
+        public TimeCharterPortItem GetPortItem() => Port;
+    }
+}

@@ -1,0 +1,18 @@
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public class VoyageBunkerSimulatorPortViewItem
+    {
+        public VoyagePortItem Port { get; set; }
+
+        public BunkerType? BunkerType { get; set; }
+
+        public double? CpOrderedQuantity { get; set; }
+
+        public double? PortBorp { get; set; }
+
+        public VoyagePortItem GetPortItem() => Port;
+    }
+}

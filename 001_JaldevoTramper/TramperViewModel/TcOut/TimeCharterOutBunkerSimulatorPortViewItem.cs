@@ -1,0 +1,18 @@
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.TcOut
+{
+    public class TimeCharterOutBunkerSimulatorPortViewItem
+    {
+        public TimeCharterOutPortItem Port { get; set; }
+
+        public BunkerType? BunkerType { get; set; }
+
+        public double? TcOrderedQ { get; set; }
+
+        public double? PortBorp { get; set; }
+
+        public TimeCharterOutPortItem GetPortItem() => Port;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Jaldevo.Tramper.Converters.Bunker
+{
+    internal static class Err
+    {
+        public static Exception NotSupported() => new NotSupportedException();
+    }
+}
