@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using DevExpress.Xpf.Grid;
-using Jaldevo.App.Events;
 using Jaldevo.Tramper.ViewModel.Cii;
 
 namespace Jaldevo.Tramper.Controls.Cii
