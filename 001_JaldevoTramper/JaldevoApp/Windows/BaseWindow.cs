@@ -169,5 +169,14 @@ namespace Jaldevo.App.Windows
 
         private static string Format(string format, object[] args) =>
             args == null || args.Length == 0 ? format : string.Format(format, args);
-    }
+    
+
+        public string Header
+        {
+            get => Title;
+            set => Title = value;
+        }
+
+        public void SetFormPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+}
 }

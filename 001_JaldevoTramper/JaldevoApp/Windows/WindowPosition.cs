@@ -50,5 +50,8 @@ namespace Jaldevo.App.Windows
                 window.Top = point.Y;
             }
         }
-    }
+    
+
+        public void Set(Window window) => SetWindow(window);
+}
 }

@@ -7,5 +7,9 @@ namespace Jaldevo.Types
         Ulsfo,
         Mgo,
         Lng,
+        HSFO = Hsfo,
+        VLSFO = Vlsfo,
+        MGO = Mgo,
+        LNG = Lng,
     }
 }

@@ -7,5 +7,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         public string VoyageNO { get; set; }
 
         public ServiceMode CurrentServiceMode { get; set; }
+
+        public bool Readonly { get; set; }
     }
 }

@@ -13,6 +13,11 @@ namespace Jaldevo.Tramper.Controls.Ets
     /// </summary>
     public partial class EuEtsAppliedYearVisibilityConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Two-way use is not supported; any write back from the target raises the exception built
         /// by ExceptionFactory2.

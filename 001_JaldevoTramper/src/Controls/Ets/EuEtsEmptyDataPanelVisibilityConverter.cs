@@ -12,6 +12,11 @@ namespace Jaldevo.Tramper.Controls.Ets
     /// </summary>
     public partial class EuEtsEmptyDataPanelVisibilityConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// One-way only: any attempt to convert back throws.
         /// </summary>

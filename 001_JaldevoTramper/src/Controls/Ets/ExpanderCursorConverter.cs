@@ -8,6 +8,11 @@ namespace Jaldevo.Tramper.Controls.Ets
 {
     public partial class ExpanderCursorConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
 
 
         /// <summary>

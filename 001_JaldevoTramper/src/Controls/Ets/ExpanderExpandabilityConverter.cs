@@ -8,6 +8,11 @@ namespace Jaldevo.Tramper.Controls.Ets
 {
     public partial class ExpanderExpandabilityConverter : MarkupExtension, IMultiValueConverter
     {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
             // Returns DoNothing for exactly two sources, so a write back leaves both bound sources

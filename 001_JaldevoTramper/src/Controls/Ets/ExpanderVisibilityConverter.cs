@@ -9,6 +9,11 @@ namespace Jaldevo.Tramper.Controls.Ets
 {
     public partial class ExpanderVisibilityConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Writing back is unsupported and always throws.
         /// </summary>

@@ -8,7 +8,6 @@ using System.Windows.Media;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Microsoft.Win32;
-using Jaldevo.Tramper.Main;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Eu;
 

@@ -10,6 +10,11 @@ namespace Jaldevo.Tramper.Controls.Eu
 {
     public partial class EuEmptyDataPanelVisibilityConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
 
         /// <summary>
         /// Converting back is unsupported, so bindings using this converter must be one-way.

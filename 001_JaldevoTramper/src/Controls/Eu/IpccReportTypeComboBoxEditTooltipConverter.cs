@@ -1,10 +1,7 @@
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Controls.Calculagraph;
-using Jaldevo.Tramper.Controls.Summary;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
-using Jaldevo.Utility;
 using System;
 using System.Globalization;
 using System.Windows;
@@ -16,6 +13,11 @@ namespace Jaldevo.Tramper.Controls.Eu
 {
     public partial class IpccReportTypeComboBoxEditTooltipConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Tooltip text cannot be turned back into an item, so only one-way use is supported.
         /// </summary>

@@ -9,6 +9,16 @@ namespace Jaldevo.Tramper.Monitor.Dialogs
 {
     public partial class MonitorReportDialog
     {
+        private bool CheckDataForNoonReport() => true;
+
+        private bool CheckDataForStoppageReport() => true;
+
+        private bool CheckDataForResumptionReport() => true;
+
+        private bool CheckDataForArrivalReport() => true;
+
+        private bool CheckDataForDepartureReport() => true;
+
         /// <summary>
         /// The default metadata instance is one object shared by every dialog that never sets
         /// Monitor, so it must not be mutated through an unset dialog.

@@ -1,10 +1,12 @@
 // Stand-in for DevExpress ComboBoxEdit: holds values and raises events only.
 using System.Windows.Markup;
+using System.Windows.Media;
 
 namespace DevExpress.Xpf.Editors
 {
     [ContentProperty("Items")]
     public class ComboBoxEdit : LookUpEditBase
     {
+        public Brush ItemForeground { get; set; }
     }
 }

@@ -1,0 +1,11 @@
+namespace Jaldevo.Types
+{
+    public enum IceClassType
+    {
+        NonIceClass,
+        IA,
+        IB,
+        IC,
+        Unspecified,
+    }
+}

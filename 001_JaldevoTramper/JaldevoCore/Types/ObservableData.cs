@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace Jaldevo.Types
+{
+    public class ObservableData : INotifyPropertyChanged, ICloneable
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected bool SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+            field = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        public virtual object Clone()
+        {
+            var clone = (ObservableData)MemberwiseClone();
+            clone.PropertyChanged = null;
+            return clone;
+        }
+    
+
+        /// <summary>
+        /// Sets the field under the given property name; the change is announced only when <paramref name="notify" /> is set.
+        /// </summary>
+        protected bool SetField<T>(ref T field, T value, bool notify, string propertyName)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+            field = value;
+            if (notify)
+            {
+                OnPropertyChanged(propertyName);
+            }
+            return true;
+        }
+}
+}

@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper
+{
+    public static class TramperResources
+    {
+        public static ResourceDictionary ResourceDictionry => Application.Current?.Resources ?? new ResourceDictionary();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum IpccReportType
+    {
+        R1,
+        R2,
+    }
+}

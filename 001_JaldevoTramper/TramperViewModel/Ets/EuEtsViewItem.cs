@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Ets
+{
+    public class EuEtsViewItem : ObservableData
+    {
+        public List<object> Segments { get; } = new List<object>();
+    }
+}

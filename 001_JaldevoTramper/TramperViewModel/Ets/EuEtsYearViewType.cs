@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.ViewModel.Ets
+{
+    public enum EuEtsYearViewType
+    {
+        All,
+        LastYear,
+        CurrentYear,
+        NextYear,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.ViewModel.Ets
+{
+    public class TimeCharterEuEtsViewItem : EuEtsViewItem
+    {
+        public bool IsVisibleContent { get; set; }
+    }
+}

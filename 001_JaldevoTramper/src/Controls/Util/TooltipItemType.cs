@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Controls.Util
+{
+    public enum TooltipItemType
+    {
+        None,
+        IceClassType,
+    }
+}
