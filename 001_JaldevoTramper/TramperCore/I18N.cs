@@ -1,10 +1,12 @@
 namespace Jaldevo.Tramper
 {
     /// <summary>
-    /// Stand-in for the program's translated texts, which are not in the repository: each text is named by its key.
+    /// Looks up translated texts. No translation table is loaded here, so the text is the key.
     /// </summary>
     public class I18N
     {
+        public static string Message(string key) => key;
+
         public static I18N Instance { get; } = new I18N();
 
         public string Tramper_Windows_UC_CiiRatingStatus_BerthOperationHoursNotCaluclated => nameof(Tramper_Windows_UC_CiiRatingStatus_BerthOperationHoursNotCaluclated);

@@ -169,7 +169,6 @@ namespace Jaldevo.App.Windows
 
         private static string Format(string format, object[] args) =>
             args == null || args.Length == 0 ? format : string.Format(format, args);
-    
 
         public string Header
         {
@@ -178,5 +177,5 @@ namespace Jaldevo.App.Windows
         }
 
         public void SetFormPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
-}
+    }
 }

@@ -50,8 +50,7 @@ namespace Jaldevo.App.Windows
                 window.Top = point.Y;
             }
         }
-    
 
         public void Set(Window window) => SetWindow(window);
-}
+    }
 }

@@ -5,14 +5,12 @@ using System.Runtime.CompilerServices;
 
 namespace Jaldevo.Types
 {
+    /// <summary>
+    /// Base of the data classes that tell bindings when a property changes.
+    /// </summary>
     public class ObservableData : INotifyPropertyChanged, ICloneable
     {
         public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
 
         protected bool SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
@@ -20,18 +18,16 @@ namespace Jaldevo.Types
             {
                 return false;
             }
+
             field = value;
             OnPropertyChanged(propertyName);
             return true;
         }
 
-        public virtual object Clone()
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
-            var clone = (ObservableData)MemberwiseClone();
-            clone.PropertyChanged = null;
-            return clone;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
-    
 
         /// <summary>
         /// Sets the field under the given property name; the change is announced only when <paramref name="notify" /> is set.
@@ -49,5 +45,12 @@ namespace Jaldevo.Types
             }
             return true;
         }
-}
+
+        public virtual object Clone()
+        {
+            var clone = (ObservableData)MemberwiseClone();
+            clone.PropertyChanged = null;
+            return clone;
+        }
+    }
 }
