@@ -140,5 +140,19 @@ namespace Jaldevo.App.Controls
             bool backward = e.Key == Key.Up || (e.Key == Key.Tab && shift);
             return (forward && IsLastRow()) || (backward && IsFirstRow());
         }
+
+        /// <summary>
+        /// True when no text editor is open or its caret stands at the end that <paramref name="e" /> moves towards.
+        /// </summary>
+        public bool IsCaretAtEdge(KeyEventArgs e)
+        {
+            if (!(ActiveEditor is DevExpress.Xpf.Editors.TextEditBase editor))
+            {
+                return true;
+            }
+            return e.Key == Key.Left ? editor.CaretIndex == 0 : editor.CaretIndex >= (editor.Text?.Length ?? 0);
+        }
+
+        public void ExecuteIfEditor(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
     }
 }

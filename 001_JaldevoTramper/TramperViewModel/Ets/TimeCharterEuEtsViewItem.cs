@@ -2,6 +2,5 @@ namespace Jaldevo.Tramper.ViewModel.Ets
 {
     public class TimeCharterEuEtsViewItem : EuEtsViewItem
     {
-        public bool IsVisibleContent { get; set; }
     }
 }

@@ -1,13 +1,10 @@
+using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Eu
 {
     public class EuViewSection : ObservableData
     {
-        public double? Amount { get; set; }
-
-        public double? EuAmount { get; set; }
-
-        public double? ExchangeRate { get; set; }
+        public ExchangeRateData ExchangeRate { get; set; } = new ExchangeRateData();
     }
 }

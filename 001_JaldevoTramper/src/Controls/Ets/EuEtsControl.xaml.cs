@@ -598,5 +598,8 @@ namespace Jaldevo.Tramper.Controls.Ets {
 
         private void QuickHelpImage_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) =>
             Common.StartProcess(Common.GetHelpURL("ViewETSCalculation"));
+
+        private void GAmount_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e) {
+        }
     }
 }

@@ -74,5 +74,7 @@ namespace DevExpress.Xpf.Grid
         public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
+        public void RefreshRow(int rowHandle) { }
+        public void SetFocusedRowCellValue(ColumnBase column, object value) { }
     }
 }

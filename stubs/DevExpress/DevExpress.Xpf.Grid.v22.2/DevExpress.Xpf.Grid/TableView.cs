@@ -40,5 +40,6 @@ namespace DevExpress.Xpf.Grid
         public void BestFitColumns() { }
         public TableViewHitInfo CalcHitInfo(DependencyObject d) => new TableViewHitInfo();
         public TableViewHitInfo CalcHitInfo(Point hitTestPoint) => new TableViewHitInfo();
+        public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => this;
     }
 }

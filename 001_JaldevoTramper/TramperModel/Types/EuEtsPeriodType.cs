@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum EuEtsPeriodType
+    {
+        FullPeriod,
+        FullPeriodNotStarted,
+        FullPeriodOnGoing,
+        FullPeriodFinished,
+        OutsideEu,
+        OutsideEuPort,
+        TimeCharterOut,
+        TimeCharterOutPort,
+    }
+}

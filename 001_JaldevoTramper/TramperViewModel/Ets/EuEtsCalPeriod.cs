@@ -1,0 +1,11 @@
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Ets
+{
+    public class EuEtsCalPeriod
+    {
+        public EuEtsPeriodType PeriodType { get; set; }
+
+        public EuEtsPeriodType ToTypeAsDate() => PeriodType;
+    }
+}

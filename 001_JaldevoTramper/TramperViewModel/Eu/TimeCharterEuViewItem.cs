@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.ViewModel.Eu
+{
+    public class TimeCharterEuViewItem : EuViewItem
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Controls.Eu
+{
+    internal class Navigator
+    {
+        public ExchangeRateNavigation NavigateToExchangeRate() => new ExchangeRateNavigation();
+    }
+}
