@@ -1,4 +1,5 @@
 using DevExpress.Xpf.Editors;
+using Jaldevo.Types;
 
 namespace Jaldevo.App.Controls
 {
@@ -7,5 +8,16 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class CoordinateEdit : TextEdit
     {
+
+        public double Latitude { get; private set; }
+
+        public double Longitude { get; private set; }
+
+        public void SetValue(Coordinate coordinate)
+        {
+            Latitude = coordinate.Latitude;
+            Longitude = coordinate.Longitude;
+            EditValue = coordinate;
+        }
     }
 }

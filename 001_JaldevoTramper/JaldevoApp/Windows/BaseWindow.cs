@@ -177,5 +177,7 @@ namespace Jaldevo.App.Windows
         }
 
         public void SetFormPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void ShowInfo(string message) => ShowMessage(message);
     }
 }

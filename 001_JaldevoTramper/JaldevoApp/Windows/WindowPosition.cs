@@ -52,5 +52,11 @@ namespace Jaldevo.App.Windows
         }
 
         public void Set(Window window) => SetWindow(window);
+
+        public Window Window => Owner;
+
+        public Point? Location => ScreenPoint;
+
+        public Point? WindowPoint => ScreenPoint;
     }
 }

@@ -3,5 +3,13 @@ namespace Jaldevo.Tramper.Types.Monitor
     public class ArrivalReport : CaptainReport
     {
         public string PortName { get; set; }
+
+        public double? DistanceTotal { get; set; }
+
+        public double? DistanceEca { get; set; }
+
+        public double? XSailedTimeDays { get; set; }
+
+        public double? XSailedTimeHours { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Jaldevo.Tramper.Types.Monitor
 {
     public class CaptainReport
@@ -5,5 +7,16 @@ namespace Jaldevo.Tramper.Types.Monitor
         public bool IsConfirmed { get; set; }
 
         public bool IsManual { get; set; }
+
+        private GeoCoordinateInit projectPosition;
+        private DateTime projectDateTime;
+
+        public GeoCoordinateInit ProjectPort() => projectPosition;
+
+        public DateTime ProjectDateTime() => projectDateTime;
+
+        public void SetProjectPosition(GeoCoordinateInit position) => projectPosition = position;
+
+        public void SetProjectDateTime(DateTime dateTime) => projectDateTime = dateTime;
     }
 }

@@ -9,5 +9,9 @@ namespace Jaldevo.Tramper.Types.Monitor
         public ServiceMode CurrentServiceMode { get; set; }
 
         public bool Readonly { get; set; }
+
+        public string UserName { get; set; }
+
+        public MonitorStep StepState { get; set; }
     }
 }

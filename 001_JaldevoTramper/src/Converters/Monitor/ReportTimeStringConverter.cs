@@ -34,5 +34,15 @@ namespace Jaldevo.Tramper.Converters.Monitor
         {
             return this;
         }
+
+        /// <summary>
+        /// The name under which a bunker's remaining quantity is shown: the bunker's own name.
+        /// </summary>
+        public static string RobNameFromBunker(string bunkerName) => bunkerName;
+
+        /// <summary>
+        /// The offset from UTC in which report times are shown: the computer's own.
+        /// </summary>
+        public static TimeSpan GetUtcOffset() => TimeZoneInfo.Local.GetUtcOffset(DateTime.Now);
     }
 }

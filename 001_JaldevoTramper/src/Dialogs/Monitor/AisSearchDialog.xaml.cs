@@ -41,5 +41,17 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
         public AisSearchDialog()
         {
         }
+
+        public AisVessel Vessel => SeletedVessel;
+
+        /// <summary>
+        /// Opens the search for the given MMSI over <paramref name="owner" /> and waits for the choice.
+        /// </summary>
+        public static AisSearchDialog Show(string mmsi, Window owner)
+        {
+            var dialog = new AisSearchDialog { Owner = owner };
+            dialog.ShowDialog();
+            return dialog;
+        }
     }
 }

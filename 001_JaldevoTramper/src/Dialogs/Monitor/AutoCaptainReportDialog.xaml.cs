@@ -103,5 +103,7 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
                 this.Close();
             }
         }
+
+        private string CaptainReporterLink { get; } = string.Empty;
     }
 }

@@ -1,6 +1,5 @@
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
-using Jaldevo.Geo;
 using Jaldevo.Geo.Types;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Types;

@@ -8,7 +8,6 @@ using DevExpress.Xpf.Editors;
 using Jaldevo.App.Windows;
 using Jaldevo.App.Converters;
 using Jaldevo.Utils;
-using Jaldevo.Tramper.District;
 using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Tramper.Converters.Monitor;
 using Jaldevo.Tramper.ViewModel.Monitor;

@@ -241,5 +241,13 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
         }
 
         #endregion
+
+        private void UdteEtd_PopupClosed(object sender, ClosePopupEventArgs e)
+        {
+            if (Keyboard.FocusedElement is UIElement focusedElement)
+            {
+                focusedElement.MoveFocus(nextDirection);
+            }
+        }
     }
 }

@@ -205,5 +205,10 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
             // TotalDistance is null.
             departureReport.EcaDistance = newCurrentEcaDistance;
         }
+
+        private void SetReport(object report)
+        {
+            Report = report;
+        }
     }
 }

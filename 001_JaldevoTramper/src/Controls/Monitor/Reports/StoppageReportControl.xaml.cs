@@ -83,5 +83,13 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
                 Report.SetProjectDateTime(dialog.GeoCoordinate().CurrentDateTime());
             }
         }
+
+        private void GseTotalDistance_EditValueChanged(object sender, EditValueChangedEventArgs e)
+        {
+        }
+
+        private void GseEcaDistance_EditValueChanged(object sender, EditValueChangedEventArgs e)
+        {
+        }
     }
 }

@@ -1,0 +1,7 @@
+namespace Jaldevo.Utility.AppConfig
+{
+    public class AppConfigUser
+    {
+        public string CmisUsernameMd5 { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.Monitor
+{
+    public enum TimezoneMode
+    {
+        TzVessel,
+    }
+}

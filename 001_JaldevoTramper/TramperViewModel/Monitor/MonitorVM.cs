@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Monitor
+{
+    public class MonitorVM
+    {
+        private readonly MonitorVesselHandler vesselHandler = new MonitorVesselHandler();
+
+        public MonitorVesselHandler GetVesselHandler() => vesselHandler;
+    }
+}
