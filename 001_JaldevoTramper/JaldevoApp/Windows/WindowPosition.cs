@@ -58,5 +58,15 @@ namespace Jaldevo.App.Windows
         public Point? Location => ScreenPoint;
 
         public Point? WindowPoint => ScreenPoint;
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void SetPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

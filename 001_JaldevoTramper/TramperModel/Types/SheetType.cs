@@ -2,6 +2,12 @@ namespace Jaldevo.Tramper.Types
 {
     public enum SheetType
     {
+        Order,
+        Invoice,
+        Statement,
+        Standard,
+        Portrait,
+        A3,
         NONE,
         TC,
     }

@@ -15,7 +15,7 @@ namespace Jaldevo.Tramper.Converters.Balancing
             var format = "N" + (decimalPlace?.ToString(CultureInfo.InvariantCulture) ?? string.Empty);
             var panel = new StackPanel { Orientation = Orientation.Horizontal };
             panel.Children.Add(new TextBlock { Text = mainCurrencySymbol ?? mainCurrencyCode });
-            panel.Children.Add(new TextBlock { Text = currency.Value.ToString(format, CultureInfo.CurrentCulture) });
+            panel.Children.Add(new TextBlock { Text = (currency.Value ?? 0).ToString(format, CultureInfo.CurrentCulture) });
             if (!string.IsNullOrEmpty(subCurrencyCode))
             {
                 panel.Children.Add(new TextBlock { Text = subCurrencySymbol ?? subCurrencyCode });
