@@ -50,5 +50,23 @@ namespace Jaldevo.App.Windows
                 window.Top = point.Y;
             }
         }
+
+        public void Set(Window window) => SetWindow(window);
+
+        public Window Window => Owner;
+
+        public Point? Location => ScreenPoint;
+
+        public Point? WindowPoint => ScreenPoint;
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void SetPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }
