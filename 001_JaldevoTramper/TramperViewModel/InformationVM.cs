@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Jaldevo.App.Data;
 
 namespace Jaldevo.Tramper.ViewModel
 {
@@ -16,5 +17,17 @@ namespace Jaldevo.Tramper.ViewModel
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
         }
+
+        /// <summary>
+        /// The subscription is held by the licence server, which is not rebuilt: no subscription is
+        /// ever found.
+        /// </summary>
+        public bool IsSubscribe() => false;
+
+        /// <summary>
+        /// The trial (experience version) is granted by the licence server, which is not rebuilt:
+        /// the request is always refused.
+        /// </summary>
+        public Result<int> EnableExperienceVersion() => new Result<int>("The server refused the trial request.");
     }
 }

@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -35,6 +36,21 @@ namespace Jaldevo.App.Controls
         {
             get => (Uri)GetValue(SourceProperty);
             set => SetValue(SourceProperty, value);
+        }
+
+        public void NavigateToString(string html) => browser.NavigateToString(html);
+
+        /// <summary>
+        /// The browser here is ready at once, so there is nothing to wait for; a given address is
+        /// opened first.
+        /// </summary>
+        public Task WaitNavigatingAsync(Uri uri)
+        {
+            if (uri != null)
+            {
+                Source = uri;
+            }
+            return Task.CompletedTask;
         }
     }
 }

@@ -20,5 +20,9 @@ namespace Jaldevo.App.Data
         public string ErrorMessage { get; }
 
         public T GetData() => data;
+
+        public string Message => ErrorMessage;
+
+        public T Data => data;
     }
 }
