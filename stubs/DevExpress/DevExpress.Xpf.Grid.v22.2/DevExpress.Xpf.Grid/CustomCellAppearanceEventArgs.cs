@@ -12,6 +12,7 @@ namespace DevExpress.Xpf.Grid
         public object Result { get; set; }
         public SelectionState RowSelectionState { get; set; }
         public SelectionState CellSelectionState { get; set; }
+        public SelectionState SelectionState { get; set; }
         public System.Windows.Media.Brush Background { get; set; }
         public bool IsFontWeightInherited { get; set; }
     }

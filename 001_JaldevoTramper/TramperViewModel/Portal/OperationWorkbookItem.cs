@@ -1,0 +1,15 @@
+namespace Jaldevo.Tramper.ViewModel.Portal
+{
+    /// <summary>
+    /// A recent operation workbook of the portal.
+    /// </summary>
+    public class OperationWorkbookItem
+    {
+        public Reference Workbook { get; set; } = new Reference();
+
+        public class Reference
+        {
+            public int? ID { get; set; }
+        }
+    }
+}

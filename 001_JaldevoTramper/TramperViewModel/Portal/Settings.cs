@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using DevExpress.Xpf.Grid;
+
+namespace Jaldevo.Tramper.ViewModel.Portal
+{
+    /// <summary>
+    /// The portal's user settings, kept while the program runs.
+    /// </summary>
+    public class Settings
+    {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public static Settings Instance { get; } = new Settings();
+
+        public object GetValue(string name) => values.TryGetValue(name, out var value) ? value : null;
+
+        /// <summary>
+        /// The stand-in grid keeps no layout, so there is nothing to save.
+        /// </summary>
+        public void SaveGridControlLayout(GridControl grid, string name)
+        {
+        }
+
+        /// <summary>
+        /// The stand-in grid keeps no layout, so there is nothing to load.
+        /// </summary>
+        public void LoadGridControlLayout(GridControl grid, string name)
+        {
+        }
+    }
+}
