@@ -26,5 +26,17 @@ namespace Jaldevo.Tramper.ViewModel.Portal
             IsLoaded = true;
             Refresh();
         }
+
+        /// <summary>
+        /// The workbook index of the estimation file. The file index is not rebuilt, so every file
+        /// is a new workbook (0).
+        /// </summary>
+        public int GetEstimationWorkbookId(string path) => 0;
+
+        /// <summary>
+        /// The workbook id of the operation file, from its lock information; null when there is
+        /// none, as here, where the file index is not rebuilt.
+        /// </summary>
+        public int? GetOperationWorkbookId(string path) => null;
     }
 }

@@ -1,0 +1,22 @@
+using System.ComponentModel;
+
+namespace Jaldevo.Tramper.ViewModel.Contract
+{
+    /// <summary>
+    /// The portal's list of contracts.
+    /// </summary>
+    public class ContractListVM : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
+        /// Clears the search conditions of the list.
+        /// </summary>
+        public void ClearSearchOption()
+        {
+            OnPropertyChanged(string.Empty);
+        }
+    }
+}

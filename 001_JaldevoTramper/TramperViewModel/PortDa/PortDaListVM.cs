@@ -1,0 +1,38 @@
+using System.ComponentModel;
+
+namespace Jaldevo.Tramper.ViewModel.PortDa
+{
+    /// <summary>
+    /// The portal's list of port disbursement accounts.
+    /// </summary>
+    public class PortDaListVM : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        public PortDaListVM()
+        {
+        }
+
+        /// <summary>
+        /// A list that offers selling or buying accounts to pick; null leaves that side out.
+        /// </summary>
+        public PortDaListVM(bool? selectSellingPds, bool? selectBuyingPds)
+        {
+            SelectSellingPds = selectSellingPds;
+            SelectBuyingPds = selectBuyingPds;
+        }
+
+        public bool? SelectSellingPds { get; }
+        public bool? SelectBuyingPds { get; }
+
+        /// <summary>
+        /// Clears the search conditions of the list.
+        /// </summary>
+        public void ClearSearchOption()
+        {
+            OnPropertyChanged(string.Empty);
+        }
+    }
+}
