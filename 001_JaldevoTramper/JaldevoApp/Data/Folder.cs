@@ -2,6 +2,8 @@ namespace Jaldevo.App.Data
 {
     public class Folder
     {
+        public string Desc { get; set; }
+
         public int Id { get; set; }
 
         public string Name { get; set; }

@@ -170,6 +170,16 @@ namespace Jaldevo.App.Windows
         private static string Format(string format, object[] args) =>
             args == null || args.Length == 0 ? format : string.Format(format, args);
 
+        public string Header
+        {
+            get => Title;
+            set => Title = value;
+        }
+
+        public void SetFormPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void ShowInfo(string message) => ShowMessage(message);
+
         /// <summary>
         /// Places the window again as <paramref name="windowPosition" /> says.
         /// </summary>

@@ -51,6 +51,14 @@ namespace Jaldevo.App.Windows
             }
         }
 
+        public void Set(Window window) => SetWindow(window);
+
+        public Window Window => Owner;
+
+        public Point? Location => ScreenPoint;
+
+        public Point? WindowPoint => ScreenPoint;
+
         /// <summary>
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>

@@ -86,6 +86,8 @@ namespace Jaldevo.Tramper.Types.Currency
             return data.Value / divisor;
         }
 
+        public bool IsValid { get; set; }
+
         /// <summary>
         /// The code of the second currency the amount is also kept in; none when the amount has one currency.
         /// </summary>

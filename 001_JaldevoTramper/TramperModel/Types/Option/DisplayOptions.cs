@@ -2,6 +2,9 @@ using System.ComponentModel;
 
 namespace Jaldevo.Tramper.Types.Option
 {
+    /// <summary>
+    /// The user's display options.
+    /// </summary>
     public class DisplayOptions : INotifyPropertyChanged
     {
         public const double DefaultDisplayScale = 1.0;
@@ -9,6 +12,8 @@ namespace Jaldevo.Tramper.Types.Option
         private double displayScale = DefaultDisplayScale;
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        public bool? AskDoNewTramp { get; set; } = false;
 
         public double DisplayScale
         {

@@ -1,4 +1,4 @@
-namespace Jaldevo.Tramper.Messages
+namespace Jaldevo.Tramper.Converters.Portal
 {
     /// <summary>
     /// Stand-in for the program's message texts: holds none of them; each returns its own name.

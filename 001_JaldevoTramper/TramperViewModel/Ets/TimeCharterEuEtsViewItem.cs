@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.ViewModel.Ets
+{
+    public class TimeCharterEuEtsViewItem : EuEtsViewItem
+    {
+    }
+}
