@@ -1,8 +1,6 @@
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Controls.Base;
-using Jaldevo.Tramper.Settings;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Types;

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// A vessel's bunker consumptions for each speed type.
+    /// </summary>
+    public class VesselConsumption
+    {
+        public Dictionary<SpeedType, List<VesselBunkerConsumptionItem>> BunkerConsumptions { get; } = new Dictionary<SpeedType, List<VesselBunkerConsumptionItem>>();
+
+        public IEnumerable<VesselBunkerConsumptionItem> GetBunkerConsumptions(SpeedType speedType) =>
+            BunkerConsumptions.TryGetValue(speedType, out var items) ? items : new List<VesselBunkerConsumptionItem>();
+    }
+}
