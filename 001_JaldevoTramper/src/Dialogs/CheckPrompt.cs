@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Dialogs
 {
-    public class CheckPrompt
+    public partial class CheckPrompt
     {
         public string InputText { get; set; }
 

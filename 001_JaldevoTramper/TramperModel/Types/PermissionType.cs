@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum PermissionType
+    {
+        RevenueContract,
+        Estimation,
+        Operation,
+        BalancingAccount,
+        StatementAccount,
+        StatementAccount_Actual,
+        StatementAccount_Original,
+        StatementAccount_ActualOriginalDifference,
+    }
+}
