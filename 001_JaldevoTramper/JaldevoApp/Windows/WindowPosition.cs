@@ -70,5 +70,9 @@ namespace Jaldevo.App.Windows
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
         public void ApplyTo(Window window) => SetWindow(window);
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void PlaceWindow(Window window) => SetWindow(window);
     }
 }

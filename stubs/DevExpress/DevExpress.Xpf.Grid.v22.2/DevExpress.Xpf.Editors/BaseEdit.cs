@@ -47,5 +47,7 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty DisplayTextConverterProperty = DependencyProperty.Register(nameof(DisplayTextConverter), typeof(System.Windows.Data.IValueConverter), typeof(BaseEdit), new PropertyMetadata(default(System.Windows.Data.IValueConverter)));
         public System.Windows.Data.IValueConverter DisplayTextConverter { get => (System.Windows.Data.IValueConverter)GetValue(DisplayTextConverterProperty); set => SetValue(DisplayTextConverterProperty, value); }
         protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
+        public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
+        public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
     }
 }

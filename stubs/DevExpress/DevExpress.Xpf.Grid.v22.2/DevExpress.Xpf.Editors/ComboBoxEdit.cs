@@ -11,5 +11,7 @@ namespace DevExpress.Xpf.Editors
         public Brush ItemForeground { get; set; }
         public static readonly DependencyProperty EditorTemplateProperty = DependencyProperty.Register(nameof(EditorTemplate), typeof(DataTemplate), typeof(ComboBoxEdit), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate EditorTemplate { get => (DataTemplate)GetValue(EditorTemplateProperty); set => SetValue(EditorTemplateProperty, value); }
+        public static readonly DependencyProperty AddItemOnEnterProperty = DependencyProperty.Register(nameof(AddItemOnEnter), typeof(bool), typeof(ComboBoxEdit), new PropertyMetadata(default(bool)));
+        public bool AddItemOnEnter { get => (bool)GetValue(AddItemOnEnterProperty); set => SetValue(AddItemOnEnterProperty, value); }
     }
 }

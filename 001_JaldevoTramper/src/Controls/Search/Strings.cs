@@ -1,4 +1,4 @@
-namespace Jaldevo.Tramper
+namespace Jaldevo.Tramper.Controls.Search
 {
     /// <summary>
     /// Stand-in for the program's text resources: holds none of their texts; each returns its own name.
