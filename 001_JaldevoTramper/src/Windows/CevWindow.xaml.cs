@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Input;
-using Jaldevo.Uaf.Window;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;

@@ -1,9 +1,33 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Interop;
 using Jaldevo.App.Windows;
 
-namespace Jaldevo.Uaf.Window
+namespace Jaldevo.Tramper.Windows
 {
     public static class WindowHelper
     {
-        public static void Attach(WindowPosition windowPosition, System.Windows.Window window) => windowPosition?.SetWindow(window);
+        private const int GwlStyle = -16;
+        private const int WsSysMenu = 0x80000;
+
+        public static void Attach(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Removes the window's system menu and with it the close button of its title bar.
+        /// </summary>
+        public static void HideCloseButton(Window window)
+        {
+            var handle = new WindowInteropHelper(window).Handle;
+            if (handle == IntPtr.Zero)
+                return;
+            SetWindowLong(handle, GwlStyle, GetWindowLong(handle, GwlStyle) & ~WsSysMenu);
+        }
+
+        [DllImport("user32.dll")]
+        private static extern int GetWindowLong(IntPtr hWnd, int nIndex);
+
+        [DllImport("user32.dll")]
+        private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
     }
 }

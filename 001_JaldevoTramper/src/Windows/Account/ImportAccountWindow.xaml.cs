@@ -1,11 +1,7 @@
 using DevExpress.Xpf.Core;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.ViewModel.Account;
 using Jaldevo.App.Data;
-using Jaldevo.App.Events;
-using Jaldevo.Tramper.Data;
-using Jaldevo.Tramper.Data.Import;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Windows;
 using System;
@@ -18,9 +14,7 @@ using System.Windows.Input;
 using Jaldevo.App;
 using Jaldevo.Tramper.Helpers;
 using System.ComponentModel;
-using Jaldevo.Tramper.Data.Extension;
 using Jaldevo.Tramper.Types.Account;
-using Jaldevo.Tramper.Windows.Common;
 
 namespace Jaldevo.Tramper.Windows.Account
 {

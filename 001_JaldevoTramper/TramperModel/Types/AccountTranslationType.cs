@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// The address-book format that accounts are imported from or exported to.
+    /// </summary>
+    public enum AccountTranslationType
+    {
+        Google,
+        Outlook,
+    }
+}
