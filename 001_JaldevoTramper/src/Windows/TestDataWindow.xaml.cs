@@ -1,4 +1,3 @@
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -7,11 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Jaldevo;
 using Jaldevo.App.Windows;
-using Jaldevo.ApplicationMessage;
 using Jaldevo.Tramper;
-using Jaldevo.Tramper.Constants;
 using Jaldevo.Tramper.Controls;
-using Jaldevo.Tramper.RegionLanguager;
 using Jaldevo.Tramper.ViewModel;
 
 namespace Jaldevo.Tramper.Windows
