@@ -43,6 +43,15 @@ namespace Jaldevo.App.Controls
         public void FocusAndSelectAll() => Focus();
 
         /// <summary>
+        /// Focuses the editor with the caret after the last character.
+        /// </summary>
+        public void SetFocusWithEnd()
+        {
+            Focus();
+            CaretIndex = GetText()?.Length ?? 0;
+        }
+
+        /// <summary>
         /// The text shown for a grid record's value; setting it sets the edit value.
         /// </summary>
         public string GridRecordValueText

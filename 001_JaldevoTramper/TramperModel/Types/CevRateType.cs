@@ -2,6 +2,8 @@ namespace Jaldevo.Tramper.Types
 {
     public enum CevRateType
     {
+        Percent,
+        PerDay,
         Daily,
         Monthly,
     }

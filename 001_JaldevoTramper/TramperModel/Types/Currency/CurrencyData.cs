@@ -1,6 +1,6 @@
 using System;
-using System.Collections.Generic;
 using Jaldevo.Types;
+using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Types.Currency
 {
@@ -120,6 +120,24 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The amount, for reading only.
+        /// </summary>
+        public double ReadonlyMoney => Value ?? 0;
+
+        /// <summary>
+        /// The amount as a number with the current culture's separators and decimals.
+        /// </summary>
+        public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
+
+        /// <summary>
+        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// </summary>
+        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        {
+            return CalcCurrency(hoursPerDay);
+        }
+
+        /// <summary>
         /// The code of the second currency the amount is also kept in; none when the amount has one currency.
         /// </summary>
         public string SubCurrencyCode { get; set; }
@@ -132,21 +150,14 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public double GetSubCurrencyValue() => SubCurrencyAmount ?? 0;
 
-        public CurrencyData(double? value)
-        {
-            this.value = value;
-        }
-
         /// <summary>
         /// The currencies the amount may be given in.
         /// </summary>
         public List<Currency> Currency { get; set; } = new List<Currency>();
-        /// <summary>
-        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
-        /// </summary>
-        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+
+        public CurrencyData(double? value)
         {
-            return CalcCurrency(hoursPerDay);
+            this.value = value;
         }
     }
 }

@@ -73,5 +73,8 @@ namespace DevExpress.Xpf.Grid
         public void ScrollIntoView(object row) { }
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
+        public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
+        public static readonly DependencyProperty TopRowIndexProperty = DependencyProperty.Register(nameof(TopRowIndex), typeof(int), typeof(DataViewBase), new PropertyMetadata(default(int)));
+        public int TopRowIndex { get => (int)GetValue(TopRowIndexProperty); set => SetValue(TopRowIndexProperty, value); }
     }
 }

@@ -1,9 +1,0 @@
-namespace Jaldevo.Tramper.Types
-{
-    public enum ContractStepType
-    {
-        Speed,
-        Consumption,
-        LumpSum,
-    }
-}
