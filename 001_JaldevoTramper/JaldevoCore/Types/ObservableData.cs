@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -7,7 +8,7 @@ namespace Jaldevo.Types
     /// <summary>
     /// Base of the data classes that tell bindings when a property changes.
     /// </summary>
-    public class ObservableData : INotifyPropertyChanged
+    public class ObservableData : INotifyPropertyChanged, ICloneable
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -26,6 +27,30 @@ namespace Jaldevo.Types
         protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Sets the field under the given property name; the change is announced only when <paramref name="notify" /> is set.
+        /// </summary>
+        protected bool SetField<T>(ref T field, T value, bool notify, string propertyName)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+            field = value;
+            if (notify)
+            {
+                OnPropertyChanged(propertyName);
+            }
+            return true;
+        }
+
+        public virtual object Clone()
+        {
+            var clone = (ObservableData)MemberwiseClone();
+            clone.PropertyChanged = null;
+            return clone;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using ModelModule.TramperModel.Port;
 
 namespace Jaldevo.Types
@@ -28,5 +29,7 @@ namespace Jaldevo.Types
         }
 
         public bool IsCanal { get; set; }
+
+        public TimeSpan UtcOffset { get; set; }
     }
 }

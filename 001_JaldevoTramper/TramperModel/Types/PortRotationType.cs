@@ -15,5 +15,11 @@ namespace Jaldevo.Tramper.Types
         LastArrOpsFirstDepartureBB,
         Transit,
         ShiftingRotation,
+        IN,
+        OUT,
+        MOVE,
+        TERMINAL,
+        DRY_DOK,
+        WET_DOK,
     }
 }

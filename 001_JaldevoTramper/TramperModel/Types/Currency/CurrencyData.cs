@@ -1,5 +1,6 @@
 using System;
 using Jaldevo.Types;
+using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Types.Currency
 {
@@ -134,6 +135,29 @@ namespace Jaldevo.Tramper.Types.Currency
         public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
         {
             return CalcCurrency(hoursPerDay);
+        }
+
+        /// <summary>
+        /// The code of the second currency the amount is also kept in; none when the amount has one currency.
+        /// </summary>
+        public string SubCurrencyCode { get; set; }
+
+        public double? SubCurrencyAmount { get; set; }
+
+        public bool IsMultiCurrency() => !string.IsNullOrEmpty(SubCurrencyCode);
+
+        public double DoubleValue() => value ?? 0;
+
+        public double GetSubCurrencyValue() => SubCurrencyAmount ?? 0;
+
+        /// <summary>
+        /// The currencies the amount may be given in.
+        /// </summary>
+        public List<Currency> Currency { get; set; } = new List<Currency>();
+
+        public CurrencyData(double? value)
+        {
+            this.value = value;
         }
     }
 }

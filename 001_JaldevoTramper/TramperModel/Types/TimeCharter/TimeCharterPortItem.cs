@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types.Bunker;
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
     /// <summary>
@@ -26,5 +27,26 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsArrivalPending { get; set; }
 
         public bool IsArrivalFixed { get; set; }
+
+        public bool IsInitialPort { get; set; }
+
+        public bool IsTerminatePort { get; set; }
+
+        public bool IsOnHire { get; set; }
+
+        public bool IsOffHire { get; set; }
+
+        public bool IsOwnerSupplyPort { get; set; }
+
+        public bool IsOwnerDeliveryPort { get; set; }
+
+        public PortBunker PortBunker { get; } = new PortBunker();
+
+        public bool IsDeliveryPort { get; set; }
+
+        public bool IsRedeliveryPort { get; set; }
+
+        public bool IsRedelivery { get; set; }
+    
     }
 }
