@@ -57,5 +57,7 @@ namespace Jaldevo.Tramper
         public static string RestartReasonAskDoNewTramp => nameof(RestartReasonAskDoNewTramp);
 
         public static string RestartReasonMaxHireSoaDividePerHire => nameof(RestartReasonMaxHireSoaDividePerHire);
+
+        public static string ConfirmClosePortalItemWindows => nameof(ConfirmClosePortalItemWindows);
     }
 }

@@ -1,3 +1,5 @@
+using Jaldevo.Types;
+
 namespace Jaldevo.Tramper.ViewModel
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace Jaldevo.Tramper.ViewModel
     /// </summary>
     public class OptionManager
     {
+        public static OptionManager Current => Options.Manager;
+
+        public OptionConfig Config { get; } = new OptionConfig();
+
+        public void UpdateAntiPiracyType(AntiPiracyTypes type) => Config.AntiPiracyType = type;
     }
 }

@@ -201,5 +201,15 @@ namespace Jaldevo.App.Windows
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         /// </summary>
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// True while the window is shown and not closed.
+        /// </summary>
+        public bool IsOpened => IsVisible && !IsClosed;
+
+        /// <summary>
+        /// Closes the window the way the portal closes its item windows.
+        /// </summary>
+        public void CloseWithPmob() => Close();
     }
 }

@@ -3,4 +3,6 @@ namespace Jaldevo.Tramper.Types;
 public enum TisMode
 {
 	None,
+	Disconnected,
+	TisDbOnlyServerMaster,
 }

@@ -27,5 +27,10 @@ namespace Jaldevo.Tramper.ViewModel.Portal
         public void LoadGridControlLayout(GridControl grid, string name)
         {
         }
+
+        /// <summary>
+        /// When a new user is asked to choose vessels; by default only while the list is empty.
+        /// </summary>
+        public static ShowInitialVesselSelectDialog ShowInitialVesselSelectDialog { get; set; } = ShowInitialVesselSelectDialog.ShowWhenVesselCountIs0;
     }
 }

@@ -28,5 +28,6 @@ namespace Jaldevo.Tramper.Types
         Empty = 0,
         PortCharge = 1,
         PortSof = 2,
+        HadBoss = 4,
     }
 }

@@ -8,6 +8,7 @@ namespace Jaldevo.Tramper.Windows
     public interface IPortalListItemWindow
     {
         void ForceClose();
+        bool IsOpened { get; }
     }
 
     public interface IWorkbookWindow : IPortalListItemWindow
@@ -34,6 +35,7 @@ namespace Jaldevo.Tramper.Windows
         Exit,
         ChangedLicense,
         SwitchUser,
+        ShowConfirmToResignPromotion,
     }
 }
 

@@ -13,7 +13,6 @@ namespace Jaldevo.Tramper.Windows
 
     using DevExpress.Xpf.Grid;
     using DevExpress.Xpf.Ribbon;
-    using DevExpress.XtraReports.UI;
     using Jaldevo.App.Data;
     using Jaldevo.App.Windows;
     using Jaldevo.Tramper.Controls.Portal;
@@ -21,7 +20,6 @@ namespace Jaldevo.Tramper.Windows
     using Jaldevo.Tramper.Types;
     using Jaldevo.Tramper.Windows.TcOut;
     using Jaldevo.Tramper.ViewModel.Portal;
-    using X = Jaldevo.Tramper.Service.UpdateService;
     using System.Linq.Expressions;
     using Jaldevo.App.Controls;
     using System.Windows.Forms;

@@ -2,13 +2,16 @@ using DevExpress.Xpf.Core;
 using Microsoft.Win32;
 using Jaldevo.App;
 using Jaldevo.App.Dialogs;
+using Jaldevo.App.Managers;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.Services.Tramper;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Portal;
 using Jaldevo.Tramper.ViewModel.Vessel;
+using Jaldevo.Tramper.Types.Vessel;
 using Jaldevo.Tramper.Windows.Contract;
 using System;
 using System.Collections.Generic;
@@ -50,7 +53,7 @@ namespace Jaldevo.Tramper.Windows
             {
                 if (!this.isClosing)
                 {
-                    Close(PortalCloseReason.EXIT);
+                    Close(PortalCloseReason.Exit);
                     Application.Current.Shutdown();
                 }
             })); 

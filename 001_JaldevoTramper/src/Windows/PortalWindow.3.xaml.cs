@@ -13,6 +13,7 @@ using Jaldevo.Tramper.Properties;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Tramper.Windows.PortDa;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Windows
 {

@@ -9,7 +9,6 @@ namespace Jaldevo.Tramper.Windows
     using System.Windows.Data;
     using System.Windows.Forms;
     using DevExpress.Mvvm;
-    using DevExpress.Mvvm.Native;
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.Ribbon;
     using Microsoft.Win32;
@@ -18,6 +17,10 @@ namespace Jaldevo.Tramper.Windows
     using Jaldevo.Tramper.Dialogs;
     using Jaldevo.Tramper.ViewModel.Portal;
     using Jaldevo.Tramper.Windows.Balancing;
+    using Jaldevo.Tramper.Windows.Basic;
+    using Jaldevo.Tramper.Windows.Car;
+    using Jaldevo.Tramper.Windows.Job;
+    using Jaldevo.Tramper.Windows.Ova;
 
     public partial class PortalWindow
     {

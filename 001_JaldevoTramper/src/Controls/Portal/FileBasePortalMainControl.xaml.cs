@@ -3,6 +3,7 @@ using Jaldevo.Tramper.Extensions;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Portal;
+using Jaldevo.Types;
 using System;
 using System.ComponentModel;
 using System.Windows;

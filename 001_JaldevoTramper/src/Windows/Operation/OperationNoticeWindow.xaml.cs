@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Windows.Operation
     /// <summary>
     /// OperationNoticeWindow.xaml에 대한 상호 작용 논리
     /// </summary>
-    public partial class OperationNoticeWindow : App.Windows.BaseWindow
+    public partial class OperationNoticeWindow : Jaldevo.App.Windows.BaseWindow
     {
         /// <summary>
         /// DataContext must be a NoticeVM; Load and the constructor are the only places that set
@@ -20,7 +20,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The view model is initialized and refreshed before the window exists, so the grid is
         /// already filled when it first binds.
         /// </summary>
-        public static OperationNoticeWindow Load(App.Windows.WindowPosition windowPosition, ViewModel.Operation.WorkbookVM workbookVM, bool isReadOnly)
+        public static OperationNoticeWindow Load(Jaldevo.App.Windows.WindowPosition windowPosition, ViewModel.Operation.WorkbookVM workbookVM, bool isReadOnly)
         {
             var viewModel = new ViewModel.Operation.NoticeVM();
             viewModel.Initialize(workbookVM, isReadOnly);
@@ -30,12 +30,12 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
 
 
-        public OperationNoticeWindow(ViewModel.Operation.NoticeVM viewModel, App.Windows.WindowPosition windowPosition)
+        public OperationNoticeWindow(ViewModel.Operation.NoticeVM viewModel, Jaldevo.App.Windows.WindowPosition windowPosition)
         {
             InitializeComponent();
             DataContext = viewModel;
             // Position is applied after DataContext is set, once the XAML has been loaded.
-            App.Services.ApplyWindowPosition(windowPosition, this);
+            Jaldevo.App.Services.ApplyWindowPosition(windowPosition, this);
         }
 
         private void BtnOk_Click(object sender, RoutedEventArgs e)
@@ -47,7 +47,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             var (monitoringOption, notificationOption) = ViewModel.GetOption();
 
-            var dialog = new Dialogs.Operation.NoticeOptionDialog(new App.Windows.WindowPosition(this, WindowStartupLocation.CenterOwner), ViewModel.Workbook, ViewModel.Sheet, monitoringOption, notificationOption);
+            var dialog = new Dialogs.Operation.NoticeOptionDialog(new Jaldevo.App.Windows.WindowPosition(this, WindowStartupLocation.CenterOwner), ViewModel.Workbook, ViewModel.Sheet, monitoringOption, notificationOption);
             // The new options are handed to the view model only when the dialog runs this action.
             dialog.Action = delegate
             {
@@ -106,7 +106,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ShowMonitorWindow(int? monitorId, Types.MonitorStep? monitorStep, int? reportId = null)
         {
-            App.Services.WindowManager.ShowMonitorWindow(this, monitorId, monitorStep, reportId);
+            Jaldevo.App.Services.WindowManager.ShowMonitorWindow(this, monitorId, monitorStep, reportId);
         }
 
         private void WOperationNotice_KeyDown(object sender, KeyEventArgs e)

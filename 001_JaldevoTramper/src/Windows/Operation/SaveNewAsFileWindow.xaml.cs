@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Windows.Operation
     /// <summary>
     /// SaveNewAsFileWindow.xaml에 대한 상호 작용 논리
     /// </summary>
-    public partial class SaveNewAsFileWindow : App.Windows.BaseWindow
+    public partial class SaveNewAsFileWindow : Jaldevo.App.Windows.BaseWindow
     {
         ViewModel.Operation.SaveNewVM ViewModel => (ViewModel.Operation.SaveNewVM)DataContext;
 
@@ -16,9 +16,9 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// Position is applied before InitializeComponent, unlike the notice window.
         /// </summary>
-        public SaveNewAsFileWindow(string workbookName, int? folderId, App.Windows.WindowPosition windowPosition)
+        public SaveNewAsFileWindow(string workbookName, int? folderId, Jaldevo.App.Windows.WindowPosition windowPosition)
         {
-            App.Services.ApplyWindowPosition(windowPosition, this);
+            Jaldevo.App.Services.ApplyWindowPosition(windowPosition, this);
 
             InitializeComponent();
 

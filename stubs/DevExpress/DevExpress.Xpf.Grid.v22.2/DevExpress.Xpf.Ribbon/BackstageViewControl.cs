@@ -17,5 +17,6 @@ namespace DevExpress.Xpf.Ribbon
         public static readonly DependencyProperty IsOpenProperty = DependencyProperty.Register(nameof(IsOpen), typeof(bool), typeof(BackstageViewControl), new PropertyMetadata(default(bool)));
         public bool IsOpen { get => (bool)GetValue(IsOpenProperty); set => SetValue(IsOpenProperty, value); }
         public event RibbonPropertyChangedEventHandler SelectedTabChanged;
+        public void SelectTab(BackstageTabItem tab) => SelectedTab = tab;
     }
 }

@@ -1,0 +1,7 @@
+namespace JaldevoCore.Enumerations
+{
+    public enum NoticePopupIconType
+    {
+        None,
+    }
+}

@@ -1,0 +1,20 @@
+using System.Configuration;
+
+namespace Jaldevo.Tramper.Properties
+{
+    internal sealed partial class Settings
+    {
+        /// <summary>
+        /// The name of the setting that says whether port DA is kept in one list (on the tools tab).
+        /// </summary>
+        public static readonly string HasSinglePortDa = nameof(SinglePortDa);
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool SinglePortDa
+        {
+            get => (bool)this[nameof(SinglePortDa)];
+            set => this[nameof(SinglePortDa)] = value;
+        }
+    }
+}

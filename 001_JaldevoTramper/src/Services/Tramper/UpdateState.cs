@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Services.Tramper
+{
+    public enum UpdateState
+    {
+        UpToDate,
+        UpdateAvailable,
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Jaldevo.Tramper.Windows
+{
+    /// <summary>
+    /// The portal's log.
+    /// </summary>
+    public class Logger
+    {
+        public static Logger Current { get; } = new Logger();
+
+        public void LogException(Exception exception) => ErrorLogger.Log(exception, nameof(Logger), nameof(LogException));
+    }
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Threading;
+using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Ribbon;
+using Jaldevo.App.Dialogs;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Controls.Portal;
+using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.ViewModel.Portal;
+
+namespace Jaldevo.Tramper.Windows
+{
+    /// <summary>
+    /// The members the portal's pieces call that no piece holds.
+    /// </summary>
+    public partial class PortalWindow
+    {
+        private readonly ConnectForm connectForm = new ConnectForm();
+        private BackstageTabItem previousTab;
+
+        public InformationControl InformationControl => icInformationControl;
+
+        public BackstageViewControl BvMain => bvMain;
+
+        public PortalVM PortalViewModel => AppViewModel.Current.Portal;
+
+        public NoticeVM NoticeViewModel { get; } = new NoticeVM();
+
+        /// <summary>
+        /// True when the portal is shown without its information bar and is the main window itself.
+        /// </summary>
+        public bool HideInformationBar { get; set; }
+
+        /// <summary>
+        /// The splash screen follows IsLoading unless it is set directly.
+        /// </summary>
+        private Binding bndSplashScreenShown => new Binding(nameof(IsLoading)) { Source = this };
+
+        private string DataSource => TramperLocalDataStorage.GetWriteFilePath("Tramper.db", false);
+
+        private object CommConfig => connectForm;
+
+        private bool IsMainPageLoaded => spmcMain != null || fpmcMain != null;
+
+        private bool HasOpenedPortalItemWindows => GetOpenedPortalItemWindows(false).Any();
+
+        public static IEnumerable<Window> GetWindows(bool isOpenedOnly) =>
+            Application.Current.Windows.OfType<Window>().Where(window => !isOpenedOnly || (window is BaseWindow baseWindow ? baseWindow.IsOpened : window.IsVisible));
+
+        public static IEnumerable<Window> GetAllWindows(bool isOpenedOnly) => GetWindows(isOpenedOnly);
+
+        public static IEnumerable<BaseWindow> GetOpenedPortalItemWindows(bool isOpenedOnly) =>
+            GetPortalListItemWindows(isOpenedOnly).OfType<BaseWindow>();
+
+        public static Operation.WorkbookWindow OpenOperationWorkbook(int workbookId, Window pivotWindow, WorkbookOpenType? openType, bool isStartOperation) =>
+            Operation.WorkbookWindow.OpenWorkbook(workbookId, pivotWindow, openType, isStartOperation);
+
+        private static bool IsGridBackstageItem(BackstageItemBase item) => item is BackstageItem backstageItem && backstageItem.Content is Grid;
+
+        public ConnectForm GetConnectForm() => connectForm;
+
+        public InformationVM GetLogonData() => InformationViewModel;
+
+        /// <summary>
+        /// The signed-in account of the sign-in server, which is not rebuilt: there is none.
+        /// </summary>
+        public object GetLoginAccount() => null;
+
+        public PortalCloseReason? GetCloseReason() => CloseReason;
+
+        public void SetCloseReason(PortalCloseReason? reason) => CloseReason = reason;
+
+        public void ClosePortal(PortalCloseReason reason) => SetCloseReason(reason);
+
+        public void Close(PortalCloseReason reason)
+        {
+            SetCloseReason(reason);
+            Close();
+        }
+
+        private T GetMainControl<T>() where T : class => (spmcMain as T) ?? (fpmcMain as T);
+
+        private void ActivateWindow() => Activate();
+
+        public void ActivateAndHandleWindowClosed() => ShowAndActivatePortalWindow();
+
+        private void OpenLinkedWindow() => ShowAndActivatePortalWindow();
+
+        private Window GetActiveWindow() => Application.Current.Windows.OfType<Window>().FirstOrDefault(window => window.IsActive) ?? this;
+
+        private void InvokeOnIdle(EventHandler handler) =>
+            Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new Action(() => handler(this, EventArgs.Empty)));
+
+        /// <summary>
+        /// Moves the window into the screen's working area when it lies outside it.
+        /// </summary>
+        private void ShowInScreen(System.Windows.Forms.Screen screen)
+        {
+            var area = screen.WorkingArea;
+            if (Left < area.Left || Left >= area.Right)
+            {
+                Left = area.Left;
+            }
+            if (Top < area.Top || Top >= area.Bottom)
+            {
+                Top = area.Top;
+            }
+        }
+
+        private void InitializeCommandLine(string[] args) => HandleMessage(args);
+
+        private void ShowUnhandledExceptionMessage(Exception exception, TramperDialogTheme theme) =>
+            MessageDialogService.Show(exception.Message, this, MessageDialogType.Error);
+
+        /// <summary>
+        /// The stand-in loading decorator has no splash icon to set.
+        /// </summary>
+        private void SetSplashIcon()
+        {
+        }
+
+        /// <summary>
+        /// No commands are registered by the portal, so there are none to remove.
+        /// </summary>
+        private void UnregisterCommands()
+        {
+        }
+
+        private bool ConfirmPortalItemWindowsClose() => ShowQuestion(Messages.ConfirmClosePortalItemWindows);
+
+        public string ShowMessageBox(string key, string kind, params object[] args) =>
+            System.Windows.MessageBox.Show(this, string.Format(ResourceLookup.Lookup(key), args), kind, MessageBoxButton.YesNo) == MessageBoxResult.Yes ? "Yes" : "No";
+
+        public bool ShowConfirmMessage(string format, params object[] args) => ShowQuestion(format, args);
+
+        public bool? ShowAlertQuestion(string format, params object[] args) => ShowQuestion(format, args);
+
+        private void SetSearchingState(bool isSearching, bool restore)
+        {
+            IsLoading = isSearching;
+            Mouse.OverrideCursor = isSearching ? Cursors.Wait : null;
+        }
+
+        private (string, int) FindServer() => FindNisServer();
+
+        private bool IsOpenedWorkbookWindow() => GetWorkbookWindows(true).Any();
+
+        /// <summary>
+        /// True when an operation expense (OE) window is open.
+        /// </summary>
+        private bool IsOpenedOeWindow() => GetWindows(true).OfType<Balancing.OperationExpenseWindow>().Any();
+
+        public int CountOpenedWorkbookWindows() => GetWorkbookWindows(true).Count();
+
+        /// <summary>
+        /// The server keeps the index of the operation workbooks.
+        /// </summary>
+        private void CreateServerWorkbookIndex() => CreateOperationWorkbookIndex();
+
+        /// <summary>
+        /// Opens the workbook: an estimation workbook when the estimation sheet is given, else the
+        /// operation workbook.
+        /// </summary>
+        private IWorkbookWindow OpenWorkbookWindow(int? estimationId = null, int? workbookId = null, WorkbookOpenType? openType = null)
+        {
+            if (estimationId.HasValue)
+            {
+                return OpenEstimationWorkbook(workbookId, estimationId, openType);
+            }
+            return workbookId.HasValue ? OpenOperationWorkbook(workbookId.Value, openType) : null;
+        }
+
+        private IWorkbookWindow OpenWorkbookWindow(int workbookId, WorkbookOpenType openType) => OpenOperationWorkbook(workbookId, openType);
+
+        /// <summary>
+        /// Creates a new estimation workbook; the shown handler runs once it is open.
+        /// </summary>
+        private Estimation.WorkbookWindow NewBasicWorkbookClick(object sender, EventArgs e, WorkbookOpenType openType, SheetType? sheetType, EventHandler shown) =>
+            CreateEstimationWorkbook(null, null, openType, sheetType, shown);
+
+        private void StartOpenWorkbookTimer() => openWorkbookTimer.Start();
+
+        private void StopOpenWorkbookTimer() => openWorkbookTimer.Stop();
+
+        /// <summary>
+        /// The file server is not rebuilt; the upload is refused.
+        /// </summary>
+        private Task DoUploadFile() => FileHubClient.Default.UploadFileAsync(DataSource);
+
+        private void DoDownloadFile() => _ = FileHubClient.Default.DownloadFileAsync(testFileKey, DataSource);
+
+        /// <summary>
+        /// Sends the content to the file server, which is not rebuilt: the request is refused.
+        /// </summary>
+        private Task PostAsync(object content, bool wait) => FileHubClient.Default.UploadFileAsync(content?.ToString());
+
+        /// <summary>
+        /// Goes back to the tab shown before the tools menu was opened.
+        /// </summary>
+        public void ReturnToPreviousTab()
+        {
+            if (previousTab != null)
+            {
+                bvMain.SelectedTab = previousTab;
+            }
+        }
+
+        /// <summary>
+        /// The main page: the server-based page when the portal shows server data, else the
+        /// file-based one.
+        /// </summary>
+        private void LoadMainPage()
+        {
+            if (AppDomain.CurrentDomain.GetData("ShowFullScreen_Portal") is bool isServer && isServer)
+            {
+                spmcMain ??= new ServerBasePortalMainControl();
+                spmcMain.InitializeViewModel(serverBaseMainViewModel);
+                return;
+            }
+            fpmcMain ??= new FileBasePortalMainControl();
+        }
+
+        private VesselListControl GetVesselControl() => GetVesselListControl();
+
+        private AccountListControl GetAddressBookControl() => GetAccountListControl();
+
+        private PortDaListControl GetPortDaControl() => GetPortDaListControl();
+
+        private CargoListControl GetCargoControl() => GetCargoListControl();
+
+        private void Window_Loaded(object sender, RoutedEventArgs e) => previousTab = bvMain.SelectedTab;
+
+        private void PortalWindow_Activated(object sender, EventArgs e) => ActivateNoticeAlarm();
+
+        private void PortalWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e) => SaveGridControlLayout();
+
+        private void PortalWindow_Closed(object sender, EventArgs e) => trayIcon?.Dispose();
+    }
+}

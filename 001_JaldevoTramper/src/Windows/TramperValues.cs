@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Windows
+{
+    public static class TramperValues
+    {
+        public const string AntiPiracyRegistryPath = @"Software\Jaldevo\Tramper\AntiPiracy";
+        public const string AntiPiracyRegistryKey = "AntiPiracyType";
+    }
+}
