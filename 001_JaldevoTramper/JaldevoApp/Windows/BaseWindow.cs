@@ -211,5 +211,15 @@ namespace Jaldevo.App.Windows
         /// Closes the window the way the portal closes its item windows.
         /// </summary>
         public void CloseWithPmob() => Close();
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.
+        /// </summary>
+        public void SetOwnerLocation(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        /// <summary>
+        /// Closes the dialog as confirmed.
+        /// </summary>
+        public void Accept() => DialogResult = true;
     }
 }

@@ -6,5 +6,10 @@ namespace Jaldevo.Types
         /// The text shown for the protection: its name.
         /// </summary>
         public static string ToDisplayText(this AntiPiracyTypes type) => type.ToString();
+
+        public static string FullName(this AntiPiracyTypes type)
+        {
+            return type.ToString();
+        }
     }
 }

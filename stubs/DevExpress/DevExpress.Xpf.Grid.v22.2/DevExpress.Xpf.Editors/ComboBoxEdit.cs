@@ -1,4 +1,5 @@
 // Stand-in for DevExpress ComboBoxEdit: holds values and raises events only.
+using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Media;
 
@@ -8,5 +9,8 @@ namespace DevExpress.Xpf.Editors
     public class ComboBoxEdit : LookUpEditBase
     {
         public Brush ItemForeground { get; set; }
+
+        public static readonly DependencyProperty AddItemOnEnterProperty = DependencyProperty.Register(nameof(AddItemOnEnter), typeof(bool), typeof(ComboBoxEdit), new PropertyMetadata(default(bool)));
+        public bool AddItemOnEnter { get => (bool)GetValue(AddItemOnEnterProperty); set => SetValue(AddItemOnEnterProperty, value); }
     }
 }

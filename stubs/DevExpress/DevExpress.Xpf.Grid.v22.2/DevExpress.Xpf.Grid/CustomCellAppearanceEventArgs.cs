@@ -15,5 +15,7 @@ namespace DevExpress.Xpf.Grid
         public SelectionState SelectionState { get; set; }
         public System.Windows.Media.Brush Background { get; set; }
         public bool IsFontWeightInherited { get; set; }
+
+        public object Appearance { get; set; }
     }
 }
