@@ -1,7 +1,5 @@
-using Jaldevo.Tramper.CommonLibrary.Helper;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.ViewModel.Account;
-using JaldevoSeal;
 using System;
 using System.Threading.Tasks;
 using System.Windows;

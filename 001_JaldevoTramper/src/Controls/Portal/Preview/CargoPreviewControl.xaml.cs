@@ -1,7 +1,5 @@
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Model.Cargo;
 using Jaldevo.Tramper.Types.Cargo;
-using Jaldevo.Tramper.Utils.Cargo;
 using Jaldevo.Tramper.ViewModel.Cargo;
 using System;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-namespace Jaldevo.Tramper.ViewModel.Portal
+namespace Jaldevo.Tramper.Types
 {
     /// <summary>
     /// A recent operation workbook of the portal.

@@ -1,4 +1,4 @@
-namespace Jaldevo.Tramper.ViewModel.Portal
+namespace Jaldevo.Tramper.Types
 {
     /// <summary>
     /// A recent estimation sheet of the portal: which estimation and workbook it belongs to.
@@ -7,6 +7,11 @@ namespace Jaldevo.Tramper.ViewModel.Portal
     {
         public Reference Estimation { get; set; } = new Reference();
         public Reference Workbook { get; set; } = new Reference();
+
+        /// <summary>
+        /// The sheet's number, by which its preview is loaded.
+        /// </summary>
+        public int No { get; set; }
 
         public class Reference
         {

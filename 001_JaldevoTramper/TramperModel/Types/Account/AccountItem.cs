@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Account
+{
+    /// <summary>
+    /// A business partner as the account list shows it.
+    /// </summary>
+    public class AccountItem
+    {
+        public int? Id { get; set; }
+    }
+}
