@@ -208,6 +208,16 @@ namespace Jaldevo.App.Windows
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
         /// <summary>
+        /// True while the window is shown and not closed.
+        /// </summary>
+        public bool IsOpened => IsVisible && !IsClosed;
+
+        /// <summary>
+        /// Closes the window the way the portal closes its item windows.
+        /// </summary>
+        public void CloseWithPmob() => Close();
+
+        /// <summary>
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.
         /// </summary>
         public void SetOwnerLocation(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);

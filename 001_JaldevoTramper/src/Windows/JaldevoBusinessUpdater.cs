@@ -1,8 +1,8 @@
 namespace Jaldevo.Tramper.Windows
 {
     /// <summary>
-    /// Updater of a business program for a protocol version. The update server is not rebuilt
-    /// here: no update is found or installed.
+    /// Installs the business edition for a protocol version. The update server is not rebuilt, so
+    /// nothing can be downloaded and the installer only tells why.
     /// </summary>
     public class JaldevoBusinessUpdater
     {
@@ -13,8 +13,6 @@ namespace Jaldevo.Tramper.Windows
 
         public string ProtocolVersion { get; }
 
-        public string ErrorMessage { get; protected set; }
-
-        public string GetErrorMessage() => ErrorMessage;
+        public string GetErrorMessage() => $"The full version for protocol {ProtocolVersion} cannot be downloaded: no update server is known.";
     }
 }

@@ -1,10 +1,10 @@
 namespace Jaldevo.Tramper.Types.Account
 {
     /// <summary>
-    /// An account as a list of related companies shows it.
+    /// A business partner as the account list shows it.
     /// </summary>
     public class AccountItem
     {
-        public int Id { get; set; }
+        public int? Id { get; set; }
     }
 }

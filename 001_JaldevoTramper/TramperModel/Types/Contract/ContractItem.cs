@@ -1,10 +1,12 @@
 namespace Jaldevo.Tramper.Types.Contract
 {
     /// <summary>
-    /// A contract as the contract lists show it.
+    /// A contract as the contract list shows it.
     /// </summary>
     public class ContractItem
     {
+        public int? Id { get; set; }
+
         public ContractType ContractType { get; set; }
 
         public ContractCharterType CharterType { get; set; }
@@ -12,5 +14,6 @@ namespace Jaldevo.Tramper.Types.Contract
         public ContractType GetContractType() => ContractType;
 
         public ContractCharterType GetCharterType() => CharterType;
+    
     }
 }

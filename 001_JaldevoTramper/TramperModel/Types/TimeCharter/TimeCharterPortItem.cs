@@ -1,4 +1,5 @@
 using Jaldevo.Tramper.Types.Bunker;
+
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
     /// <summary>
@@ -47,6 +48,5 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsRedeliveryPort { get; set; }
 
         public bool IsRedelivery { get; set; }
-    
     }
 }
