@@ -47,6 +47,20 @@ namespace Jaldevo.Tramper
             }
         }
 
+        public static string M08029 => nameof(M08029);
+
+        public static string M08030 => nameof(M08030);
+
+        public static string C03510 => nameof(C03510);
+
+        public static string P03015 => nameof(P03015);
+
+        public static string RestartReasonAskDoNewTramp => nameof(RestartReasonAskDoNewTramp);
+
+        public static string RestartReasonMaxHireSoaDividePerHire => nameof(RestartReasonMaxHireSoaDividePerHire);
+
+        public static string ConfirmClosePortalItemWindows => nameof(ConfirmClosePortalItemWindows);
+
         /// <summary>
         /// Asks whether the selected item is to be deleted; true for yes.
         /// </summary>
@@ -70,18 +84,5 @@ namespace Jaldevo.Tramper
             else
                 MessageBox.Show(window, nameof(ErrorNoSelection), string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
         }
-
-        public static string M08029 => nameof(M08029);
-
-        public static string M08030 => nameof(M08030);
-
-        public static string C03510 => nameof(C03510);
-
-        public static string P03015 => nameof(P03015);
-
-        public static string RestartReasonAskDoNewTramp => nameof(RestartReasonAskDoNewTramp);
-
-        public static string RestartReasonMaxHireSoaDividePerHire => nameof(RestartReasonMaxHireSoaDividePerHire);
-    
     }
 }

@@ -120,6 +120,14 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// </summary>
+        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        {
+            return CalcCurrency(hoursPerDay);
+        }
+
+        /// <summary>
         /// The amount, for reading only.
         /// </summary>
         public double ReadonlyMoney => Value ?? 0;
@@ -128,14 +136,6 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The amount as a number with the current culture's separators and decimals.
         /// </summary>
         public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
-
-        /// <summary>
-        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
-        /// </summary>
-        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
-        {
-            return CalcCurrency(hoursPerDay);
-        }
 
         /// <summary>
         /// The code of the second currency the amount is also kept in; none when the amount has one currency.
