@@ -185,6 +185,16 @@ namespace Jaldevo.App.Windows
         private static string Format(string format, object[] args) =>
             args == null || args.Length == 0 ? format : string.Format(format, args);
 
+        public string Header
+        {
+            get => Title;
+            set => Title = value;
+        }
+
+        public void SetFormPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void ShowInfo(string message) => ShowMessage(message);
+
         /// <summary>
         /// Closes a window shown as a dialog with the result.
         /// </summary>
@@ -235,6 +245,16 @@ namespace Jaldevo.App.Windows
                 ShowWarning(result.ErrorMessage);
             }
         }
+
+        /// <summary>
+        /// True while the window is shown and not closed.
+        /// </summary>
+        public bool IsOpened => IsVisible && !IsClosed;
+
+        /// <summary>
+        /// Closes the window the way the portal closes its item windows.
+        /// </summary>
+        public void CloseWithPmob() => Close();
 
         /// <summary>
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.

@@ -1,15 +1,18 @@
 namespace Jaldevo.Types
 {
+    /// <summary>
+    /// A kind of bunker fuel.
+    /// </summary>
     public enum BunkerType
     {
-        Hsfo,
-        Vlsfo,
+        VLSFO,
+        MGO,
+        LNG,
+        HSFO,
+        Hsfo = HSFO,
+        Vlsfo = VLSFO,
         Ulsfo,
-        Mgo,
-        Lng,
-        HSFO = Hsfo,
-        VLSFO = Vlsfo,
-        MGO = Mgo,
-        LNG = Lng,
+        Mgo = MGO,
+        Lng = LNG,
     }
 }

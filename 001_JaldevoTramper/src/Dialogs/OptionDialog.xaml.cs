@@ -2,7 +2,6 @@ using DevExpress.Xpf.Core;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Utils;
 using Jaldevo.App.Windows;
-using Jaldevo.SealExtention;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using System;

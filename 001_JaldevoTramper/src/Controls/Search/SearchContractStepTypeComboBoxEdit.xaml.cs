@@ -2,7 +2,7 @@ using Jaldevo.Tramper.Types;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Jaldevo.Tramper.Models;
+using Jaldevo.Tramper.Types.Contract;
 using System.Windows.Controls;
 using System.Linq;
 

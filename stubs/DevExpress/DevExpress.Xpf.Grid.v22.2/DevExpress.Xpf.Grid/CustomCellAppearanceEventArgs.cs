@@ -12,11 +12,14 @@ namespace DevExpress.Xpf.Grid
         public object Result { get; set; }
         public SelectionState RowSelectionState { get; set; }
         public SelectionState CellSelectionState { get; set; }
+        public SelectionState SelectionState { get; set; }
+        public System.Windows.Media.Brush Background { get; set; }
+        public bool IsFontWeightInherited { get; set; }
+
+        public object Appearance { get; set; }
         public bool IsFocusedCell { get; set; }
         public EditGridCellData Cell { get; set; }
         public DataViewBase GetView() => Column?.View;
         public new DataViewBase Source { get; set; }
-        public object Appearance { get; set; }
-        public SelectionState SelectionState { get; set; }
     }
 }
