@@ -5,5 +5,11 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class VesselData
     {
+        /// <summary>
+        /// The region whose bunker prices the vessel buys at.
+        /// </summary>
+        public string PriceRegion { get; set; }
+
+        public bool HasScrubber { get; set; }
     }
 }

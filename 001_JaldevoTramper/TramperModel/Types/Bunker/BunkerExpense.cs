@@ -36,5 +36,15 @@ namespace Jaldevo.Tramper.Types.Bunker
         public BunkerConsumption GetConsumption() => Consumption;
 
         public BunkerConsumption GetTimeConsumption() => TimeConsumption;
+
+        /// <summary>
+        /// A row that stands for no bunker of the sheet, shown so that one can be entered.
+        /// </summary>
+        public bool IsDummy { get; set; }
+
+        /// <summary>
+        /// The price of the bunker: its quantity at its unit price.
+        /// </summary>
+        public double? Price => Quantity * UnitPrice?.Value;
     }
 }

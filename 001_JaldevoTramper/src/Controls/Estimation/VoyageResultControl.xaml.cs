@@ -1,14 +1,7 @@
 using Jaldevo.App;
 using Jaldevo.App.Controls;
-using Jaldevo.Core;
-using Jaldevo.Tramper.Draft;
-using Jaldevo.Tramper.Dialogs.Est;
-using Jaldevo.Tramper.Estimation.Draft;
-using Jaldevo.Tramper.FileServer;
-using Jaldevo.Tramper.Managers.Calc;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
-using Jaldevo.Tramper.Pages;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using System;
@@ -19,13 +12,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using DevExpress.Data.Filtering;
-using DataDraft = Jaldevo.Tramper.Draft;
-using Jaldevo.Tramper.Dialogs.Common;
-using Jaldevo.Tramper.Dialogs.Est.VoyageResult;
-using Jaldevo.Tramper.Managers;
-using Jaldevo.Tramper.ViewModel.Inoutgo;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Core.Native;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
