@@ -51,5 +51,38 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        /// <summary>
+        /// Whether the key moves the focus out of the grid, as <see cref="IsFocusLeaving" /> tells.
+        /// </summary>
+        public static bool IsFocusAtEdge(this TableView view, KeyEventArgs e) => view.IsFocusLeaving(e);
+
+        public static bool IsFocusedCellEditorOpen(this TableView view) => view.IsEditing;
+
+        /// <summary>
+        /// Whether the first cell of the grid has the focus.
+        /// </summary>
+        public static bool IsFirstCellFocused(this TableView view)
+        {
+            var grid = view.Grid;
+            return grid != null && view.FocusedRowHandle <= 0 && (grid.Columns.Count == 0 || grid.CurrentColumn == grid.Columns[0]);
+        }
+
+        /// <summary>
+        /// Tab out of the grid's edges: backward runs <paramref name="movePrevious" />, forward
+        /// <paramref name="moveNext" />.
+        /// </summary>
+        public static void ControlKeyAction(this TableView view, KeyEventArgs e, Action movePrevious, Action moveNext)
+        {
+            view.MoveFocusAtEdge(e, movePrevious, moveNext);
+        }
+
+        /// <summary>
+        /// Whether the cells of the column can be edited.
+        /// </summary>
+        public static bool IsColumnEditable(this GridColumn column)
+        {
+            return column.AllowFocus && !column.ReadOnly;
+        }
     }
 }

@@ -46,5 +46,15 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The price of the bunker: its quantity at its unit price.
         /// </summary>
         public double? Price => Quantity * UnitPrice?.Value;
+
+        /// <summary>
+        /// The amount payable for the bunker.
+        /// </summary>
+        public double? Ap { get; set; }
+
+        /// <summary>
+        /// The quantity shown on a dummy row.
+        /// </summary>
+        public double? DummyQuantity { get; set; }
     }
 }

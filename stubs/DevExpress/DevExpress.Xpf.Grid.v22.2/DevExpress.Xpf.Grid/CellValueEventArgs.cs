@@ -4,8 +4,9 @@ namespace DevExpress.Xpf.Grid
 {
     public class CellValueEventArgs : RowEventArgs
     {
-        public ColumnBase Column { get; set; }
+        public GridColumn Column { get; set; }
         public object Value { get; set; }
         public new GridViewBase Source { get => base.Source as GridViewBase; set => base.Source = value; }
+        public object Item => Row;
     }
 }
