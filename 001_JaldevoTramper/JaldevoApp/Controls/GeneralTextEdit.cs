@@ -59,5 +59,10 @@ namespace Jaldevo.App.Controls
             get => EditValue as string;
             set => EditValue = value;
         }
+
+        /// <summary>
+        /// The element that takes the typed text: the editor itself.
+        /// </summary>
+        public IInputElement GetTextEditor() => this;
     }
 }

@@ -14,6 +14,8 @@ namespace Jaldevo.App.Data
 
         public int StatesCount { get; set; }
 
+        public FolderPermission Permission { get; set; }
+
         /// <summary>
         /// What the user may do in the folder, as its flags say.
         /// </summary>

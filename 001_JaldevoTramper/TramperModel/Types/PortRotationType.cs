@@ -5,6 +5,16 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public enum PortRotationType
     {
+        IN,
+        OUT,
+        MOVE,
+        TERMINAL,
+        DRY_DOK,
+        WET_DOK,
+        None,
+        ARRIVE,
+        Idle,
+        FixedIdle,
         Load,
         Discharge,
         Arrival,
@@ -15,11 +25,5 @@ namespace Jaldevo.Tramper.Types
         LastArrOpsFirstDepartureBB,
         Transit,
         ShiftingRotation,
-        IN,
-        OUT,
-        MOVE,
-        TERMINAL,
-        DRY_DOK,
-        WET_DOK,
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Data;
 using Jaldevo.Types;
 
@@ -31,6 +33,32 @@ namespace Jaldevo.Tramper.Converters
             }
 
             return new object[] { value, Binding.DoNothing };
+        }
+
+        /// <summary>
+        /// A tooltip that sets the initial value beside the current one, with their difference when
+        /// asked.
+        /// </summary>
+        public object Convert(double? initialValue, double? currentValue, int? decimalPlace, bool showDifference, string initialLabel, string currentLabel)
+        {
+            string format = "N" + (decimalPlace ?? 2).ToString(CultureInfo.InvariantCulture);
+            var panel = new StackPanel();
+            panel.Children.Add(CreateLine(initialLabel, initialValue?.ToString(format)));
+            panel.Children.Add(CreateLine(currentLabel, currentValue?.ToString(format)));
+            if (showDifference && initialValue.HasValue && currentValue.HasValue)
+            {
+                panel.Children.Add(CreateLine(null, (currentValue.Value - initialValue.Value).ToString(format)));
+            }
+
+            return panel;
+        }
+
+        private static DockPanel CreateLine(string label, string value)
+        {
+            var line = new DockPanel();
+            line.Children.Add(new TextBlock { Text = label, Width = 90, TextAlignment = TextAlignment.Left });
+            line.Children.Add(new TextBlock { Text = value, TextAlignment = TextAlignment.Right });
+            return line;
         }
     }
 }
