@@ -41,5 +41,13 @@ namespace Jaldevo.App.Controls
             edit.EditValue = value;
             return true;
         }
+
+        /// <summary>
+        /// Whether the user is changing the value: the editor has the keyboard focus.
+        /// </summary>
+        public static bool IsLackToMinimum(this BaseEdit edit)
+        {
+            return edit.IsKeyboardFocusWithin;
+        }
     }
 }

@@ -196,13 +196,18 @@ namespace Jaldevo.App.Windows
         public void ShowInfo(string message) => ShowMessage(message);
 
         /// <summary>
-        /// Places the window again as <paramref name="windowPosition" /> says.
+        /// Closes a window shown as a dialog with the result.
         /// </summary>
+        public void CloseWindowForResult(bool dialogResult) => DialogResult = dialogResult;
+
+        protected void InitializeWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void SetStartPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+        /// Places the window again as <paramref name="windowPosition" /> says.
         public void RestorePositionAndSize(WindowPosition windowPosition) => windowPosition?.SetWindow(this);
 
         /// <summary>
         /// Moves and shrinks the window as needed so that it lies inside the screen's work area.
-        /// </summary>
         public void AdjustPositionAndSize(WindowPosition windowPosition)
         {
             var area = SystemParameters.WorkArea;
@@ -214,8 +219,32 @@ namespace Jaldevo.App.Windows
 
         /// <summary>
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
-        /// </summary>
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void SetPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Closes the window without asking.
+        /// </summary>
+        public void CloseForcibly() => Close();
+
+        /// <summary>
+        /// Closes a window shown as a dialog with the result.
+        /// </summary>
+        public void SetCloseResult(bool dialogResult) => DialogResult = dialogResult;
+
+        public void SetPostion(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Shows the error message of a result that did not succeed.
+        /// </summary>
+        public void ShowToast(Data.Result result)
+        {
+            if (!result.Success)
+            {
+                ShowWarning(result.ErrorMessage);
+            }
+        }
 
         /// <summary>
         /// True while the window is shown and not closed.
@@ -236,5 +265,18 @@ namespace Jaldevo.App.Windows
         /// Closes the dialog as confirmed.
         /// </summary>
         public void Accept() => DialogResult = true;
+
+        /// <summary>
+        /// Whether a window is shown as a dialog, so a dialog result can be set.
+        /// </summary>
+        public bool IsModal => System.Windows.Interop.ComponentDispatcher.IsThreadModal;
+
+        /// <summary>
+        /// Shows the print preview of a report at a zoom, in percent. No report engine is rebuilt
+        /// here, so there is no preview to show.
+        /// </summary>
+        public void ShowPrintPreview(object report, double zoom)
+        {
+        }
     }
 }

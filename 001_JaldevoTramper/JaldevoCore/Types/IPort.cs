@@ -12,5 +12,13 @@ namespace Jaldevo.Types
         string CountryName { get; }
 
         string WaterAreaName { get; }
+
+        int Id { get; }
+
+        int PortId { get; }
+
+        string GetDisplayPortName(bool viewFullName, bool viewPortCode);
+
+        ModelModule.TramperModel.Port.PortFlowType FlowType { get; }
     }
 }

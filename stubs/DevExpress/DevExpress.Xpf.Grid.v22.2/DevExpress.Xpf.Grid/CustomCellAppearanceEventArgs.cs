@@ -17,5 +17,9 @@ namespace DevExpress.Xpf.Grid
         public bool IsFontWeightInherited { get; set; }
 
         public object Appearance { get; set; }
+        public bool IsFocusedCell { get; set; }
+        public EditGridCellData Cell { get; set; }
+        public DataViewBase GetView() => Column?.View;
+        public new DataViewBase Source { get; set; }
     }
 }

@@ -56,6 +56,12 @@ namespace DevExpress.Xpf.Grid
 
         public object GetRow(int rowHandle) => DataControl?.GetRow(rowHandle);
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
+        public TreeListNode GetNodeByCellValue(string fieldName, object value) => null;
+        public void RefreshData() { }
+        public void FocusCurrentCell() { }
+        public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => null;
+        public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => false;
+        public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => null;
         public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
     }
 }
