@@ -1,5 +1,4 @@
 using Jaldevo.Tramper.Types.Bunker;
-using Jaldevo.Types.Ui;
 using System;
 using System.Threading.Tasks;
 using System.Windows;

@@ -1,5 +1,3 @@
-using Tramper.Core.Types;
-using Jaldevo.Tramper.Lib;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System;

@@ -5,10 +5,8 @@ using System.Windows.Controls;
 
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.PortDa;
-using Jaldevo.Tramper.Tools;
 
 using Jaldevo.Tramper.ViewModel.PortDa;
-using Jaldevo.Tramper.Tools.PortDa;
 
 namespace Jaldevo.Tramper.Controls.Portal.Preview
 {

@@ -44,5 +44,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Preview
                 System.Windows.Input.Keyboard.ClearFocus();
             }
         }
+
+        public static string Format(this Exception exception) => exception.Message;
     }
 }
