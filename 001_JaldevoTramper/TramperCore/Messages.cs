@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Windows;
 
 namespace Jaldevo.Tramper
 {
@@ -59,5 +60,29 @@ namespace Jaldevo.Tramper
         public static string RestartReasonMaxHireSoaDividePerHire => nameof(RestartReasonMaxHireSoaDividePerHire);
 
         public static string ConfirmClosePortalItemWindows => nameof(ConfirmClosePortalItemWindows);
+
+        /// <summary>
+        /// Asks whether the selected item is to be deleted; true for yes.
+        /// </summary>
+        public static bool AskDelete(DependencyObject owner)
+        {
+            var window = Window.GetWindow(owner);
+            var result = window == null
+                ? MessageBox.Show(nameof(AskDelete), string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question)
+                : MessageBox.Show(window, nameof(AskDelete), string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question);
+            return result == MessageBoxResult.Yes;
+        }
+
+        /// <summary>
+        /// Tells that no item is selected.
+        /// </summary>
+        public static void ErrorNoSelection(DependencyObject owner)
+        {
+            var window = Window.GetWindow(owner);
+            if (window == null)
+                MessageBox.Show(nameof(ErrorNoSelection), string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            else
+                MessageBox.Show(window, nameof(ErrorNoSelection), string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+        }
     }
 }
