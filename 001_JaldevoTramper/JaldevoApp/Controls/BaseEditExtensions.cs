@@ -41,5 +41,7 @@ namespace Jaldevo.App.Controls
             edit.EditValue = value;
             return true;
         }
+
+        public static bool IsEmpty(this BaseEdit edit) => edit.EditValue == null || edit.EditValue is string text && text.Length == 0;
     }
 }

@@ -3,7 +3,6 @@ namespace Jaldevo.Tramper.Controls.Portal.Operation
     using DevExpress.Xpf.Charts;
     using DevExpress.Xpf.Editors;
     using Jaldevo.App.Controls;
-    using Jaldevo.Json.Entity;
     using Jaldevo.Tramper.ViewModel.Operation;
     using System.Windows;
     using System.Windows.Controls;
