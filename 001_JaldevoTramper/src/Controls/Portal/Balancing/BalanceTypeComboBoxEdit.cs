@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Jaldevo.App.Core;
-using Jaldevo.App.ViewModel;
-using Jaldevo.App.View;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;

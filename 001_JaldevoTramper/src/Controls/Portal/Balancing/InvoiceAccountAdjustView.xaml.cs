@@ -2,7 +2,6 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.UI;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.ViewModel.Portal.Balancing;
 using System;
 using System.Globalization;
 using System.Windows;
