@@ -35,7 +35,7 @@ namespace Jaldevo.Tramper.Controls
         /// </summary>
         public void OpenPopup(bool isEnableAddLinkItem)
         {
-            var buttonItem = PortLinkContextPopupMenu.ItemLinks[0] as BarButtonItem;
+            var buttonItem = PortLinkContextPopupMenu.Items[0] as BarButtonItem;
             if (buttonItem != null)
                 buttonItem.IsEnabled = isEnableAddLinkItem;
 

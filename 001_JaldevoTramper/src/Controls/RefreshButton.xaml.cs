@@ -18,7 +18,7 @@ public partial class RefreshButton : UserControl
     /// </summary>
     public static readonly DependencyProperty StatusProperty = DependencyProperty.Register(nameof(Status), typeof(ListStatus), typeof(RefreshButton), new PropertyMetadata(ListStatus.Final));
 
-    public static readonly DependencyProperty ButtonDisplayModeProperty = DependencyProperty.Register(nameof(ButtonDisplayMode), typeof(RefreshButtonDisplayMode), typeof(RefreshButton), new PropertyMetadata(RefreshButtonDisplayMode.Image));
+    public static readonly DependencyProperty ButtonDisplayModeProperty = DependencyProperty.Register(nameof(ButtonDisplayMode), typeof(RefreshButtonDisplayMode), typeof(RefreshButton), new PropertyMetadata(RefreshButtonDisplayMode.Glyph));
 
     public static readonly DependencyProperty GlyphSizeProperty = DependencyProperty.Register(nameof(GlyphSize), typeof(RefreshGlyphSize), typeof(RefreshButton), new PropertyMetadata(RefreshGlyphSize.Medium));
 

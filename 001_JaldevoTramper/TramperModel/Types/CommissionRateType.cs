@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum CommissionRateType
+    {
+        Value,
+        Unit,
+        Percent,
+        Lumpsum,
+        None,
+        Amount,
+        UnitRate,
+        PercentRate,
+    }
+}

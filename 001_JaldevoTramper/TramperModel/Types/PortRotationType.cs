@@ -1,0 +1,16 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// What a vessel does at a port of its rotation.
+    /// </summary>
+    public enum PortRotationType
+    {
+        Load,
+        Discharge,
+        None,
+        LoadingDischarging,
+        LoadingOnly,
+        DischargingOnly,
+        WaitingForLoading,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum TimeCharterCpFixType
+    {
+        ByDate,
+        DailyRate,
+        Date,
+        LumpSum,
+        Method,
+        Period,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum WorkbookType
+    {
+        Estimate,
+        Operation,
+        Estimator,
+        Tramper,
+    }
+}
