@@ -8,6 +8,14 @@ namespace Jaldevo
         }
 
         /// <summary>
+        /// Whether the text has any character.
+        /// </summary>
+        public static bool IsValid(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
         /// The text in the user's language. No translation table is loaded here, so the text is the key.
         /// </summary>
         public static string Localize(this string key)

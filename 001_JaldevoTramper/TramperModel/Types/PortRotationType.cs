@@ -12,5 +12,13 @@ namespace Jaldevo.Tramper.Types
         LoadingOnly,
         DischargingOnly,
         WaitingForLoading,
+        Arrival,
+        ArrivalOps,
+        Departure,
+        DepartureOps,
+        FirstDepartureBB,
+        LastArrOpsFirstDepartureBB,
+        Transit,
+        ShiftingRotation,
     }
 }

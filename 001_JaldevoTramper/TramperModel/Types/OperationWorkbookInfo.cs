@@ -1,0 +1,14 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// A reference to an operation workbook: its id and name.
+    /// </summary>
+    public class OperationWorkbookInfo : ObservableData
+    {
+        private bool isDeleted;
+
+        public bool IsDeleted { get { return isDeleted; } set { SetField(ref isDeleted, value); } }
+    }
+}
