@@ -1,0 +1,9 @@
+namespace Jaldevo.Types;
+
+public enum PortConsumptionOption
+{
+	WORKING,
+	WORKING_SEA,
+	WORKING_IDLE,
+	WORKING_IDLE_WORKING_SEA,
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class PortBunker
+    {
+        private readonly Dictionary<BunkerType, PortBunkerItem> items = new Dictionary<BunkerType, PortBunkerItem>();
+
+        public PortBunkerItem this[BunkerType bunkerType]
+        {
+            get
+            {
+                if (!items.TryGetValue(bunkerType, out var item))
+                {
+                    item = new PortBunkerItem();
+                    items[bunkerType] = item;
+                }
+                return item;
+            }
+        }
+    }
+}

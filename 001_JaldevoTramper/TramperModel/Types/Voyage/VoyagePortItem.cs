@@ -1,0 +1,21 @@
+using Jaldevo.Tramper.Types.Bunker;
+
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    public class VoyagePortItem
+    {
+        public bool IsInitialPort { get; set; }
+
+        public bool IsTerminatePort { get; set; }
+
+        public bool IsOnHire { get; set; }
+
+        public bool IsOffHire { get; set; }
+
+        public bool IsOwnerSupplyPort { get; set; }
+
+        public bool IsOwnerDeliveryPort { get; set; }
+
+        public PortBunker PortBunker { get; } = new PortBunker();
+    }
+}
