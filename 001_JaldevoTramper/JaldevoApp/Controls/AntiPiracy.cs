@@ -1,4 +1,6 @@
+using System.Windows;
 using System.Windows.Controls;
+using Jaldevo.Types;
 
 namespace Jaldevo.App.Controls
 {
@@ -7,5 +9,16 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class AntiPiracy : UserControl
     {
+        public static readonly DependencyProperty AntiPiracyTypeProperty = DependencyProperty.Register(
+            nameof(AntiPiracyType), typeof(AntiPiracyTypes?), typeof(AntiPiracy), new PropertyMetadata(null));
+
+        /// <summary>
+        /// The chosen option; null when none is chosen.
+        /// </summary>
+        public AntiPiracyTypes? AntiPiracyType
+        {
+            get => (AntiPiracyTypes?)GetValue(AntiPiracyTypeProperty);
+            set => SetValue(AntiPiracyTypeProperty, value);
+        }
     }
 }

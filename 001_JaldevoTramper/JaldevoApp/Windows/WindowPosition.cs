@@ -99,5 +99,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void SetPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says; no position leaves it as it is.
+        /// </summary>
+        public static void Set(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }
