@@ -8,5 +8,7 @@ namespace Jaldevo.Types
         None,
         Hour,
         Day,
+        Hours = Hour,
+        Days = Day,
     }
 }

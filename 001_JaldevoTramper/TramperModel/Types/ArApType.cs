@@ -7,5 +7,7 @@ namespace Jaldevo.Tramper.Types
     {
         AR,
         AP,
+        Debtor,
+        Creditor,
     }
 }

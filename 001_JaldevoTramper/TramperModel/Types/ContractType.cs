@@ -9,5 +9,13 @@ namespace Jaldevo.Tramper.Types
         Voyage,
         Charter,
         Contract,
+        PB,
+        Hire,
+        HirePurchase,
+        Master,
+        CommercialContract,
+        HireContract,
+        VC,
+        TC,
     }
 }

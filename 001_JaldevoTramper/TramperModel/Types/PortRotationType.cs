@@ -5,9 +5,18 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public enum PortRotationType
     {
+        IN,
+        OUT,
+        MOVE,
+        TERMINAL,
+        DRY_DOK,
+        WET_DOK,
+        None,
+        ARRIVE,
+        Idle,
+        FixedIdle,
         Load,
         Discharge,
-        None,
         LoadingDischarging,
         LoadingOnly,
         DischargingOnly,

@@ -1,12 +1,15 @@
 namespace Jaldevo.Tramper.Types
 {
+    /// <summary>
+    /// How the hire of a charter party is fixed.
+    /// </summary>
     public enum TimeCharterCpFixType
     {
-        ByDate,
         DailyRate,
-        Date,
         LumpSum,
-        Method,
         Period,
+        Method,
+        ByDate,
+        Date,
     }
 }

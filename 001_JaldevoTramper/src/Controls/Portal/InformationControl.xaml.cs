@@ -1,9 +1,6 @@
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
-using Microsoft.WindowsAPICodePack.Shell;
 using Jaldevo.App.Controls;
-using Jaldevo.Seal;
-using Jaldevo.Tramper.Controls.Common;
 using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Helpers;
@@ -19,7 +16,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using static Jaldevo.Common.WCF.Balancing.NisLauncher;
-using static Jaldevo.Tramper.Services.Balancing.TramperClientCache;
 using WindowsOpenFileDialog = System.Windows.Forms.OpenFileDialog;
 
 namespace Jaldevo.Tramper.Controls.Portal

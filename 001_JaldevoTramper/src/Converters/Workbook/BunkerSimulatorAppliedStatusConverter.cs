@@ -7,8 +7,9 @@ namespace Jaldevo.Tramper.Converters.Workbook
 
 	using Jaldevo.Tramper.Types;
 	using Jaldevo.Tramper.Types.Bunker;
+	using BunkerSimulatorAppliedStatus = Jaldevo.Tramper.Types.Bunker.BunkerSimulatorAppliedStatus;
 
-	public class BunkerSimulatorAppliedStatusConverter : MarkupExtension, IMultiValueConverter
+	public partial class BunkerSimulatorAppliedStatusConverter : MarkupExtension, IMultiValueConverter
 	{
 		public override object ProvideValue(IServiceProvider serviceProvider)
 		{

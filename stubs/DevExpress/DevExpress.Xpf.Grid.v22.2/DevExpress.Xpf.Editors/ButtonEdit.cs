@@ -18,5 +18,7 @@ namespace DevExpress.Xpf.Editors
         public event RoutedEventHandler DefaultButtonClick { add => AddHandler(DefaultButtonClickEvent, value); remove => RemoveHandler(DefaultButtonClickEvent, value); }
         public static readonly DependencyProperty AcceptNullValueKeysProperty = DependencyProperty.Register(nameof(AcceptNullValueKeys), typeof(bool), typeof(ButtonEdit), new PropertyMetadata(default(bool)));
         public bool AcceptNullValueKeys { get => (bool)GetValue(AcceptNullValueKeysProperty); set => SetValue(AcceptNullValueKeysProperty, value); }
+        public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(ButtonEdit), new PropertyMetadata(true));
+        public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
     }
 }

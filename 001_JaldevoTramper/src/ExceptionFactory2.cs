@@ -1,0 +1,14 @@
+using System;
+
+public static class ExceptionFactory2
+{
+    public static Exception Create()
+    {
+        return new NotSupportedException();
+    }
+
+        public static Exception azhl()
+        {
+            return new NotSupportedException();
+        }
+}
