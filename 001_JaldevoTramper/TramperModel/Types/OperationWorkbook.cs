@@ -5,5 +5,6 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class OperationWorkbook
     {
+        public string VesselName { get; set; }
     }
 }

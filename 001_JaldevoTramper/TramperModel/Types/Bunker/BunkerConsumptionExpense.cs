@@ -7,5 +7,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double? InPort { get; set; }
 
         public double? Total { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

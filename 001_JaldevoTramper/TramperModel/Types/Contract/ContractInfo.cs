@@ -22,5 +22,10 @@ namespace Jaldevo.Tramper.Types.Contract
         public string Name { get => ContractName; set => ContractName = value; }
 
         public void SetName(string name) => Name = name;
+
+        /// <summary>
+        /// The name the contract is listed under.
+        /// </summary>
+        public string GetContractHeaderName() => ContractName;
     }
 }
