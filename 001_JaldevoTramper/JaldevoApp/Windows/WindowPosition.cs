@@ -110,6 +110,11 @@ namespace Jaldevo.App.Windows
         public void SetPosition(Window window) => SetWindow(window);
 
         /// <summary>
+        /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says; no position leaves it as it is.
+        /// </summary>
+        public static void Set(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void Apply(Window window) => SetWindow(window);

@@ -2,15 +2,15 @@ namespace Jaldevo.Tramper.Types
 {
     public enum ContractType
     {
-        Operation,
-        Freight,
+        Charter,
+        Voyage,
         VoyageCharter,
         TimeCharter,
-        Voyage,
-        Charter,
-        Contract,
         PB,
+        Contract,
         Hire,
+        Operation,
+        Freight,
         HirePurchase,
         Master,
         CommercialContract,
