@@ -14,5 +14,7 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public double? PortBorp { get; set; }
 
         public TimeCharterOutPortItem GetPortItem() => Port;
+
+        public TimeCharterOutBunkerSimulatorPortItemType ItemType { get; set; } = TimeCharterOutBunkerSimulatorPortItemType.Port;
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.Xpf.Grid
         public int GroupIndex { get => (int)GetValue(GroupIndexProperty); set => SetValue(GroupIndexProperty, value); }
         public static readonly DependencyProperty DisplayFormatProperty = DependencyProperty.Register(nameof(DisplayFormat), typeof(string), typeof(GridColumn), new PropertyMetadata(default(string)));
         public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
+        public DevExpress.Utils.DefaultBoolean AllowEdit { get => AllowEditing; set => AllowEditing = value; }
     }
 }
