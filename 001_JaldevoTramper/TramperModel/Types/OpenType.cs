@@ -8,5 +8,6 @@ namespace Jaldevo.Tramper.Types
         Edit,
         SingleOrActivate,
         ContractSheet,
+        EditVersion,
     }
 }

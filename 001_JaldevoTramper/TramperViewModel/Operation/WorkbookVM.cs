@@ -12,5 +12,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public ISheet Sheet { get; set; }
 
         public ISheetVM SelectedSheet { get; set; }
+
+        public int? WorkbookId { get; set; }
+
+        public WorkbookOpenType OpenType { get; set; }
+
+        public static WorkbookVM Open(int workbookId, WorkbookOpenType openType)
+        {
+            return new WorkbookVM { WorkbookId = workbookId, OpenType = openType };
+        }
     }
 }
