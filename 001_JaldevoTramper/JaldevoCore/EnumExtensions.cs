@@ -14,5 +14,11 @@ namespace Jaldevo
             var field = value.GetType().GetField(value.ToString());
             return field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? value.ToString();
         }
+
+        public static string ToStringEx(this Enum value)
+        {
+            return value.ToString();
+        }
+    
     }
 }

@@ -10,5 +10,13 @@ namespace Jaldevo.Tramper.Types
         private bool isFixedCommission;
 
         public bool IsFixedCommission { get => isFixedCommission; set => SetField(ref isFixedCommission, value); }
+
+        private bool isLumpSum;
+        private CevRateType rateType;
+
+        public bool IsLumpSum { get => isLumpSum; set => SetField(ref isLumpSum, value); }
+
+        public CevRateType RateType { get => rateType; set => SetField(ref rateType, value); }
+    
     }
 }

@@ -19,5 +19,13 @@ namespace Jaldevo.Tramper.Types
         public double? Rate { get => rate; set => SetField(ref rate, value); }
 
         public bool IsLumpSum { get => isLumpSum; set => SetField(ref isLumpSum, value); }
+
+        public int? AccountId { get; set; }
+
+        public string AccountName { get; set; }
+
+        public CommissionRateType RateType { get; set; }
+
+        public double? Amount { get; set; }
     }
 }

@@ -14,5 +14,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         {
             return UsedBunkerTypes;
         }
+
+        public VoyagePortSection PortSection { get; } = new VoyagePortSection();
+
+        public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
+
+        public HireData HireData { get; } = new HireData();
     }
 }

@@ -25,5 +25,20 @@ namespace Jaldevo.Tramper.Controls.Account
             get => (int)GetValue(EditindexProperty);
             set => SetValue(EditindexProperty, value);
         }
+
+        /// <summary>
+        /// Raised when another account is chosen.
+        /// </summary>
+        public event System.EventHandler<ItemEventArgs> AccountChanged;
+
+        /// <summary>
+        /// Raised when a name that several accounts bear is given the id of one of them.
+        /// </summary>
+        public event System.EventHandler<ItemRenamedEventArgs> ApplyDuplicatedAccountsId;
+
+        /// <summary>
+        /// Asks whether other rows bear the account name.
+        /// </summary>
+        public event System.Func<string, bool> IsExistDuplicatedAccountNames;
     }
 }

@@ -74,5 +74,8 @@ namespace DevExpress.Xpf.Grid
         public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
+        public void RefreshRow(int rowHandle) { }
+        public void SetFocusedRowCellValue(ColumnBase column, object value) { }
+        public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
     }
 }
