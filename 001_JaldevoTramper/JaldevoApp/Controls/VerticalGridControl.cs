@@ -7,5 +7,6 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class VerticalGridControl : GridControl
     {
+        public object poiCargoQtyXml { get; set; }
     }
 }

@@ -14,6 +14,8 @@ namespace Jaldevo.Tramper.Types
 
         public int TimeCharterUpdateClickCount { get; set; }
 
+        public int ApplyCountOfVoyageDialog { get; set; }
+
         /// <summary>
         /// The log of <paramref name="user" />.
         /// </summary>

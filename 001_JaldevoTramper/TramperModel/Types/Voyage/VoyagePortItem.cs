@@ -56,6 +56,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public bool UseMargin { get; set; }
 
+        public bool IsArrivalPending { get; set; }
+
+        public bool IsCompleted { get; set; }
+
         public double SeaMargin { get; set; }
 
         public double IdleMargin { get; set; }

@@ -20,5 +20,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
 
         public HireData HireData { get; } = new HireData();
+
+        public List<VoyagePortItem> PortItems { get; } = new List<VoyagePortItem>();
     }
 }

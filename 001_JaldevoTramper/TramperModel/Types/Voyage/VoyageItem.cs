@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    /// <summary>
+    /// A voyage of an operation workbook with its sheet.
+    /// </summary>
+    public class VoyageItem
+    {
+        public VoyageSheet Voyage { get; set; } = new VoyageSheet();
+    }
+}
