@@ -1,33 +1,18 @@
 using DevExpress.Mvvm.Native;
-using DevExpress.Xpf.Printing;
-using DevExpress.XtraPrinting;
-using Jaldevo.App.Contracts;
 using Jaldevo.App.Windows;
-using Jaldevo.App.Windows.Portal;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Externals;
-using Jaldevo.Tramper.Externals.WindowHiddenStatus;
-using Jaldevo.Tramper.Messages;
-using Jaldevo.Tramper.Reports;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.Utilities.PayoutTerms;
-using Jaldevo.Tramper.Utilities.TaxItems;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Tramper.ViewModel.PortManage;
 using Jaldevo.Tramper.Windows.Balancing;
 using Jaldevo.Tramper.Windows.Brokerage;
-using Jaldevo.Tramper.Windows.Commission;
-using Jaldevo.Tramper.Windows.PortManage;
-using Jaldevo.Tramper.Windows.Printing;
 using Microsoft.Win32;
 using System;
 using System.Data.Common;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using TramperFileHub;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {

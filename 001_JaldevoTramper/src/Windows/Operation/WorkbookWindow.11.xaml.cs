@@ -1,18 +1,6 @@
-using NetLib;
 using Jaldevo.App.Windows;
-using Jaldevo.Seal.Model.Common;
-using Jaldevo.Seal.ViewModel.Common;
-using Jaldevo.Tramper.Constants;
 using Jaldevo.Tramper.Controls;
-using Jaldevo.Tramper.Enumerations;
-using Jaldevo.Tramper.Enumerations.Common;
-using Jaldevo.Tramper.Enumerations.Operation;
-using Jaldevo.Tramper.Presentation;
-using Jaldevo.Tramper.UserControls.Operation;
-using Jaldevo.Tramper.ViewModel.Common;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Tramper.Windows.Fixture;
-using Jaldevo.Tramper.Windows.Tools;
 using System;
 using System.Windows;
 

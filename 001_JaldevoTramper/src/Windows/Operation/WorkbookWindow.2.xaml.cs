@@ -13,14 +13,13 @@ namespace Jaldevo.Tramper.Windows.Operation
     using Jaldevo.App.Windows;
     using Jaldevo.Tramper.Controls.Portal.Balancing;
     using Jaldevo.Tramper.Dialogs;
-    using Jaldevo.Tramper.SV;
     using Jaldevo.Tramper.Types;
     using Jaldevo.Tramper.Types.CargoRelet;
     using Jaldevo.Tramper.ViewModel;
     using Jaldevo.Tramper.ViewModel.Operation;
     using Jaldevo.Tramper.Windows.Brokerage;
 
-    public partial class WorkbookWindow : BaseWindow, IWorkbookWindow, IPortalListItemWindow, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class WorkbookWindow : BaseWindow, IWorkbookWindow, IPortalListItemWindow, System.Windows.Markup.IComponentConnector
     {
         /////////////////////////////////////////////////////////////////////////////
         #region CargoReletControl

@@ -2,19 +2,13 @@ using System;
 using System.Linq;
 using System.Windows;
 using Jaldevo.App.Windows;
-using Jaldevo.Seal.Dialogs;
-using Jaldevo.Tramper.Controls.Basic;
 using Jaldevo.Tramper.Controls.Operation;
-using Jaldevo.Tramper.Data;
-using Jaldevo.Tramper.Data.Voyage;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.ReportUri;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Bunker;
-using Jaldevo.Tramper.Windows.Voyage;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {

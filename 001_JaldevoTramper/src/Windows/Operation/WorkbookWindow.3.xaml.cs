@@ -9,7 +9,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using Microsoft.Win32;
 using Jaldevo.App;
-using Jaldevo.App.Core.Rest;
 using Jaldevo.App.Extensions;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Operation;
@@ -18,7 +17,6 @@ using Jaldevo.Tramper.Model;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Tramper.Windows.Balancing.HireSoa;
 using Screen = System.Windows.Forms.Screen;
 
 namespace Jaldevo.Tramper.Windows.Operation;

@@ -3,23 +3,13 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Bars;
-using Jaldevo.App.Components.Windows.Base;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
-using Jaldevo.Reporter.Dx;
-using Jaldevo.Tramper.Desktop.Properties;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Balancing;
-using Jaldevo.Tramper.Enums.Operation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Tramper.Windows.Balancing.HireSoa;
-using Jaldevo.Tramper.Windows.Operation.Backup;
-using Jaldevo.Tramper.Windows.Operation.Comparison;
-using ComparisonOpenerKey = Jaldevo.Tramper.Types.Operation.ComparisonOpenerKey;
-using TaskWindow = Jaldevo.Tramper.Windows.Operation.Task.TaskWindow;
-using WorkbookReportFactory = Jaldevo.Tramper.Reports.Operation.CommonSheet.WorkbookReportFactory;
 
 namespace Jaldevo.Tramper.Windows.Operation {
 

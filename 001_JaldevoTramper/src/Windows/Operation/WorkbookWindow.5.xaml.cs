@@ -8,7 +8,6 @@ using System.Windows.Media;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Core.Serialization;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Ribbon;
@@ -17,30 +16,21 @@ using Jaldevo.App;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Utils;
 using Jaldevo.App.Windows;
-using Jaldevo.Mvvm;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Types;
-using SearchCriteria = Jaldevo.Tramper.Types.Port.SearchCriteria;
 using Jaldevo.App.Dialogs;
-using Jaldevo.Messaging;
 using System.Windows.Controls.Primitives;
-using DevExpress.XtraPrinting;
 using System.Windows.Ink;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Mvvm;
 using DevExpress.Utils;
 using Jaldevo.Tramper.Controls.Operation;
-using Jaldevo.Helpers;
-using Jaldevo.Tramper.Dialogs.Portal;
-using Tramper.DataSet;
 using Jaldevo.Tramper.ViewModel.Portal;
-using Calculator.Operation;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Helpers;
-using Jaldevo.Extensions;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {

@@ -2,10 +2,7 @@ using DevExpress.Xpf.Core;
 using Jaldevo.App.Data;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
-using Jaldevo.Core;
 using Jaldevo.Tramper.Controls;
-using Jaldevo.Tramper.Data;
-using Jaldevo.Tramper.Data.Optimization;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Dialogs.Monitor;
@@ -18,7 +15,6 @@ using Jaldevo.Types;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using ThrowHelper = Jaldevo.Types.ThrowHelper;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {

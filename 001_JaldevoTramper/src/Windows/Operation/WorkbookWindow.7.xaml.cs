@@ -1,37 +1,13 @@
-using DevExpress.Xpf.Printing;
-using DevExpress.XtraReports.UI;
-using Microsoft.WindowsAPICodePack.Shell;
-using Jaldevo.App.Core.Windows;
-using Jaldevo.App.Printing;
-using Jaldevo.App.Utilities;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Controls.Portal.Balancing;
-using Jaldevo.Tramper.Controls.TimeCharter;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Balancing;
-using Jaldevo.Tramper.Dialogs.Cp;
-using Jaldevo.Tramper.Dialogs.Cp.TimeCharter;
-using Jaldevo.Tramper.Documents.Cp.TimeCharter;
-using Jaldevo.Tramper.FileHub.FileHubService;
-using Jaldevo.Tramper.Service;
-using Jaldevo.Tramper.Service.TimeCharter;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing;
-using Jaldevo.Tramper.Types.Balancing.DevAxpCriteria;
-using Jaldevo.Tramper.Types.Balancing.HirePeriod;
-using Jaldevo.Tramper.Types.Portal;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel;
-using Jaldevo.Tramper.ViewModel.Balancing.HirePeriod.Unit;
-using Jaldevo.Tramper.ViewModel.Cp;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Tramper.Windows.Balancing.HirePeriod;
-using Jaldevo.Tramper.Windows.Cp;
-using Jaldevo.Tramper.Windows.Cp.TimeCharters;
-using Jaldevo.Tramper.Windows.Cp.TimeCharters.Diagram;
-using Jaldevo.Tramper.Windows.Operation.Diagram;
-using Jaldevo.Tramper.Windows.Segment;
 using System;
 using System.Linq;
 using System.Windows;
@@ -157,7 +133,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// otherwise the charter party's own hire. Only the first entry is used, so any later
         /// entries in SubList are ignored here.
         /// </summary>
-        private Hire GetCpHire(TimeCharterVM timeCharterVM, CharterPartyType charterPartyType)
+        private Types.Hire GetCpHire(TimeCharterVM timeCharterVM, CharterPartyType charterPartyType)
         {
             if(timeCharterVM.GetSheet().GetData().GetCp(charterPartyType).SubList.Any())
             {

@@ -1,10 +1,8 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.UI.ModuleInjection;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Ribbon;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Operation;
-using Jaldevo.Tramper.Controls.Operation.Dialog;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Resources;
 using Jaldevo.Tramper.Types;
@@ -17,7 +15,7 @@ using System.Windows;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
-    public partial class WorkbookWindow : Jaldevo.App.Windows.BaseWindow, Jaldevo.App.Windows.IWorkbookWindow, Jaldevo.App.Windows.IPortalListItemWindow
+    public partial class WorkbookWindow : Jaldevo.App.Windows.BaseWindow, IWorkbookWindow, IPortalListItemWindow
     {
         private bool OpenBunkerCalculator(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
         {

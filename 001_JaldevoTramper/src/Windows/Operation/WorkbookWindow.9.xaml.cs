@@ -13,9 +13,6 @@ using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Tramper.Windows.FileHub;
-using Jaldevo.Tramper.Windows.Operation.Balancing;
-using Jaldevo.Tramper.Windows.Operation.TimeCharter;
 
 #endregion
 

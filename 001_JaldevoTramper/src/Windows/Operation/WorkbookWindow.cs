@@ -5,18 +5,13 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Controls.Delegates;
 using Jaldevo.Tramper.Controls.Operation;
-using Jaldevo.Tramper.Controls.Operation.Event;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Extentions;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.ViewModel;
-using Jaldevo.Tramper.ViewModel.Delegates;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Vessel;
-using Jaldevo.Utility.Lunar;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
