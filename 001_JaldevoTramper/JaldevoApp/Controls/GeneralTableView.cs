@@ -163,6 +163,24 @@ namespace Jaldevo.App.Controls
 
         public void ExecuteIfEditor(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
 
+        public void GoToRow(int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+            Focus();
+        }
+
+        public void FocusGridCell(ColumnBase column, int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+            if (Grid != null)
+            {
+                Grid.CurrentColumn = column;
+            }
+            Focus();
+        }
+
+        public bool CanMoveCell(KeyEventArgs e) => LeavesView(e, out _);
+
         /// <summary>
         /// Moves the focused row of <paramref name="view" /> up or down for the arrow key of
         /// <paramref name="e" />; past the first or last row, <paramref name="prevFocus" /> or
@@ -198,5 +216,15 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        public bool IsFirstCellFocused => Grid == null || Grid.CurrentColumn == null || Grid.CurrentColumn.VisibleIndex <= 0;
+
+        public bool IsLastCellFocused => Grid == null || Grid.CurrentColumn == null || Grid.CurrentColumn.VisibleIndex >= Grid.Columns.Count - 1;
+
+        public void SetGotFocus() => FocusFirstCell();
+
+        public void SetGotFocusLast() => FocusLastCell();
+
+        public void HandleKeyDown(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using Jaldevo.Tramper.Types.Voyage;
 
@@ -11,5 +12,21 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public VoyageItem VoyageItem { get; set; } = new VoyageItem();
 
         public ObservableCollection<ToDoItem> ToDoItems { get; } = new ObservableCollection<ToDoItem>();
+
+        public VoyageSheet Sheet => VoyageItem.Voyage;
+
+        public DateTime? BunkerPriceDate { get; set; }
+
+        public double? LoadingTotalMargin { get; private set; }
+
+        public double? DischargingTotalMargin { get; private set; }
+
+        public double? SwapTotalMargin { get; private set; }
+
+        public void SetLoadingTotalMargin(double? value) => LoadingTotalMargin = value;
+
+        public void SetDischargingTotalMargin(double? value) => DischargingTotalMargin = value;
+
+        public void SetSwapTotalMargin(double? value) => SwapTotalMargin = value;
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Types;
 
@@ -10,6 +11,16 @@ namespace Jaldevo.Tramper.Types.Bunker
         public CurrencyData UnitPrice { get; set; } = new CurrencyData();
 
         public double? Quantity { get; set; }
+
+        public double? Price { get; set; }
+
+        /// <summary>
+        /// The background of a unit price cell; null leaves the cell's own background.
+        /// </summary>
+        public static System.Windows.Media.Brush GetUnitPriceBrush(object priceType, BunkerExpense item, DateTime? priceDate, bool isFixedUnitPrice)
+        {
+            return null;
+        }
 
         public BunkerConsumption Consumption { get; set; } = new BunkerConsumption();
 

@@ -34,6 +34,8 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public double? Value { get { return value; } set { SetField(ref this.value, value); } }
 
+        public double GetValueOrDefault() => value.GetValueOrDefault();
+
         /// <summary>
         /// The amount as a decimal; null when it is unset.
         /// </summary>

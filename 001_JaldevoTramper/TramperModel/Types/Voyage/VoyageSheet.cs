@@ -22,5 +22,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         public HireData HireData { get; } = new HireData();
 
         public List<VoyagePortItem> PortItems { get; } = new List<VoyagePortItem>();
+
+        public BunkerSetting BunkerSetting { get; set; } = new BunkerSetting();
+
+        public PriceSheet PriceSheet { get; set; } = new PriceSheet();
     }
 }

@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    /// <summary>
+    /// The bunker price sheet of a voyage sheet: whether it gives unit prices and quantities.
+    /// </summary>
+    public class PriceSheet
+    {
+        public bool HasUnitPrice { get; set; }
+
+        public bool HasQuantity { get; set; }
+    }
+}
