@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Tramper.Source.App;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Converters.Balancing

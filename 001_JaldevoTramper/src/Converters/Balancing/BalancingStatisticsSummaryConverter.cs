@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Converters.Balancing
 {

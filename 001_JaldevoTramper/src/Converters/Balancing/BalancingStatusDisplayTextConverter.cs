@@ -1,6 +1,5 @@
 using System;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Converters.TextGenerators;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Globalization;

@@ -1,4 +1,3 @@
-using Jaldevo.Tramper.Models.Balancing;
 using Jaldevo.Tramper.Types;
 using System;
 using System.Windows.Data;

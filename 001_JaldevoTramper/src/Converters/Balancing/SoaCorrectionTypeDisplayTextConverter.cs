@@ -1,6 +1,3 @@
-using Jaldevo.Extensions;
-using Jaldevo.Types;
-using Jaldevo.Tramper.Converters.TextGenerators;
 using Jaldevo.Tramper.Types;
 using System;
 using System.Globalization;

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum WorkbookOpenType
+    {
+        NONE,
+        New,
+        Attachment,
+        PreviewReadOnly,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
+{
+    public enum HireSoaViewItemType
+    {
+        Daily,
+        BunkerPrice,
+        Cargo,
+    }
+}
