@@ -1,17 +1,6 @@
 // Stand-in for DevExpress Bar: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
 using System.Windows.Markup;
-using System.Windows.Media;
 using DevExpress.Utils;
 
 namespace DevExpress.Xpf.Bars
@@ -27,8 +16,6 @@ namespace DevExpress.Xpf.Bars
         public BarDockInfo DockInfo { get => (BarDockInfo)GetValue(DockInfoProperty); set => SetValue(DockInfoProperty, value); }
         public static readonly DependencyProperty IsMainMenuProperty = DependencyProperty.Register(nameof(IsMainMenu), typeof(bool), typeof(Bar), new PropertyMetadata(default(bool)));
         public bool IsMainMenu { get => (bool)GetValue(IsMainMenuProperty); set => SetValue(IsMainMenuProperty, value); }
-        public static readonly DependencyProperty IsStatusBarProperty = DependencyProperty.Register(nameof(IsStatusBar), typeof(bool), typeof(Bar), new PropertyMetadata(default(bool)));
-        public bool IsStatusBar { get => (bool)GetValue(IsStatusBarProperty); set => SetValue(IsStatusBarProperty, value); }
         public static readonly DependencyProperty UseWholeRowProperty = DependencyProperty.Register(nameof(UseWholeRow), typeof(DefaultBoolean), typeof(Bar), new PropertyMetadata(DefaultBoolean.Default));
         public DefaultBoolean UseWholeRow { get => (DefaultBoolean)GetValue(UseWholeRowProperty); set => SetValue(UseWholeRowProperty, value); }
         public static readonly DependencyProperty AllowQuickCustomizationProperty = DependencyProperty.Register(nameof(AllowQuickCustomization), typeof(DefaultBoolean), typeof(Bar), new PropertyMetadata(DefaultBoolean.Default));

@@ -1,22 +1,12 @@
 // Stand-in for DevExpress TreeListNode: holds values and raises events only.
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
-using System.Windows.Input;
-using System.Windows.Markup;
-using System.Windows.Media;
 
 namespace DevExpress.Xpf.Grid
 {
     public class TreeListNode
     {
+        public void ExpandAll() { IsExpanded = true; foreach (var node in Nodes) node.ExpandAll(); }
+        public void CollapseAll() { IsExpanded = false; foreach (var node in Nodes) node.CollapseAll(); }
         public object Content { get; set; }
         public bool IsExpanded { get; set; }
         public bool? IsChecked { get; set; }
