@@ -50,5 +50,15 @@ namespace Jaldevo.App.Windows
                 window.Top = point.Y;
             }
         }
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void MoveWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places the dialog <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetPositionDialog(Window window) => SetWindow(window);
     }
 }

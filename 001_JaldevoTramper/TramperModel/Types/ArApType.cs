@@ -4,5 +4,7 @@ namespace Jaldevo.Tramper.Types
     {
         AccountsPayable,
         AccountsReceivable,
+        AP,
+        AR,
     }
 }

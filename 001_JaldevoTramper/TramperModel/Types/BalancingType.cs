@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.Types
         Regular,
         CeaseOfHire,
         DemurrageNotes,
+        OperationExpense,
+        HireSoa,
+        FreightSoa,
     }
 }

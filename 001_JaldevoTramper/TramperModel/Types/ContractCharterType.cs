@@ -4,5 +4,7 @@ namespace Jaldevo.Tramper.Types
     {
         Voyage,
         Time,
+        VoyageCharter,
+        TimeCharter,
     }
 }

@@ -1,5 +1,4 @@
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.ViewModels.Types;
 using System;
 using System.Collections.Generic;
 using System.Windows;

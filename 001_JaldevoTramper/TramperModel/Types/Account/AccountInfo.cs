@@ -1,11 +1,23 @@
 namespace Jaldevo.Tramper.Types.Account
 {
     /// <summary>
-    /// An account: its id and name.
+    /// An account: its id, the id of its denominator and its name.
     /// </summary>
     public class AccountInfo
     {
-        public string Id { get; set; }
+        public AccountInfo()
+        {
+        }
+
+        public AccountInfo(int? accountId, int? denominatorId)
+        {
+            AccountId = accountId;
+            DenominatorId = denominatorId;
+        }
+
+        public int? AccountId { get; set; }
+
+        public int? DenominatorId { get; set; }
 
         public string Name { get; set; }
 
@@ -15,6 +27,6 @@ namespace Jaldevo.Tramper.Types.Account
 
         public bool IsInvalidated() => Invalidated;
 
-        public bool IsEmpty() => string.IsNullOrEmpty(Id) && string.IsNullOrEmpty(Name);
+        public bool IsEmpty() => AccountId is null;
     }
 }

@@ -44,5 +44,6 @@ namespace DevExpress.Xpf.Editors
         public string DisplayText => EditValue?.ToString();
         public void SelectAll() { }
         public bool DoValidate() => true;
+        public void ValidateEditor() { }
     }
 }

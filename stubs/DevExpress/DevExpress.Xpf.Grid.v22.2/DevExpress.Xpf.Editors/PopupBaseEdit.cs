@@ -24,5 +24,7 @@ namespace DevExpress.Xpf.Editors
         public event OpenPopupEventHandler PopupOpening { add => AddHandler(PopupOpeningEvent, value); remove => RemoveHandler(PopupOpeningEvent, value); }
         public void ShowPopup() => IsPopupOpen = true;
         public void ClosePopup() => IsPopupOpen = false;
+        public static readonly DependencyProperty ShowSizeGripProperty = DependencyProperty.Register(nameof(ShowSizeGrip), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
+        public bool ShowSizeGrip { get => (bool)GetValue(ShowSizeGripProperty); set => SetValue(ShowSizeGripProperty, value); }
     }
 }

@@ -11,5 +11,7 @@ namespace DevExpress.Xpf.Editors
         public MaskType MaskType { get => (MaskType)GetValue(MaskTypeProperty); set => SetValue(MaskTypeProperty, value); }
         public static readonly DependencyProperty MaskUseAsDisplayFormatProperty = DependencyProperty.Register(nameof(MaskUseAsDisplayFormat), typeof(bool), typeof(TextEdit), new PropertyMetadata(default(bool)));
         public bool MaskUseAsDisplayFormat { get => (bool)GetValue(MaskUseAsDisplayFormatProperty); set => SetValue(MaskUseAsDisplayFormatProperty, value); }
+        public static readonly DependencyProperty AllowMouseWheelProperty = DependencyProperty.Register(nameof(AllowMouseWheel), typeof(bool), typeof(TextEdit), new PropertyMetadata(true));
+        public bool AllowMouseWheel { get => (bool)GetValue(AllowMouseWheelProperty); set => SetValue(AllowMouseWheelProperty, value); }
     }
 }

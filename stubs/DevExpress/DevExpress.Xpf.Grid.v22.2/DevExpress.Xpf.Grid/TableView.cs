@@ -34,6 +34,8 @@ namespace DevExpress.Xpf.Grid
         public event CustomRowAppearanceEventHandler CustomRowAppearance { add => AddHandler(CustomRowAppearanceEvent, value); remove => RemoveHandler(CustomRowAppearanceEvent, value); }
         public static readonly RoutedEvent RowDoubleClickEvent = EventManager.RegisterRoutedEvent(nameof(RowDoubleClick), RoutingStrategy.Bubble, typeof(RowDoubleClickEventHandler), typeof(TableView));
         public event RowDoubleClickEventHandler RowDoubleClick { add => AddHandler(RowDoubleClickEvent, value); remove => RemoveHandler(RowDoubleClickEvent, value); }
+        public static readonly RoutedEvent RowUpdatedEvent = EventManager.RegisterRoutedEvent(nameof(RowUpdated), RoutingStrategy.Bubble, typeof(RowEventHandler), typeof(TableView));
+        public event RowEventHandler RowUpdated { add => AddHandler(RowUpdatedEvent, value); remove => RemoveHandler(RowUpdatedEvent, value); }
         public event CellMergeEventHandler CellMerge;
         public void BestFitColumns() { }
         public TableViewHitInfo CalcHitInfo(DependencyObject d) => new TableViewHitInfo();

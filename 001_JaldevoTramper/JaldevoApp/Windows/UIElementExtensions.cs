@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Input;
+
+namespace Jaldevo.App.Windows
+{
+    public static class UIElementExtensions
+    {
+        /// <summary>
+        /// Passes the Enter key on: the focus moves to the next element and the key is handled.
+        /// </summary>
+        public static void Bubble(this UIElement element, KeyEventArgs e)
+        {
+            if (e.Key != Key.Enter)
+            {
+                return;
+            }
+            element.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+            e.Handled = true;
+        }
+    }
+}

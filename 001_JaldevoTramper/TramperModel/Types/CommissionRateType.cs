@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum CommissionRateType
+    {
+        Value,
+        Unit,
+        Percent,
+        Lumpsum,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum SoaItemType
+    {
+        Group,
+        Item,
+        Hire,
+        Bunker,
+        Soa,
+        SoaText,
+    }
+}

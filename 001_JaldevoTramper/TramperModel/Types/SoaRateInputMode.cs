@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum SoaRateInputMode
+    {
+        Adjusted,
+        Confirmed,
+        Manual,
+    }
+}

@@ -1,0 +1,29 @@
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.Tramper.Controls.Account
+{
+    /// <summary>
+    /// Editor of an account, chosen from a popup.
+    /// </summary>
+    public class AccountEdit : PopupBaseEdit
+    {
+        public static readonly DependencyProperty AccountIdProperty = DependencyProperty.Register(
+            nameof(AccountId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        public static readonly DependencyProperty EditindexProperty = DependencyProperty.Register(
+            nameof(Editindex), typeof(int), typeof(AccountEdit), new PropertyMetadata(0));
+
+        public int? AccountId
+        {
+            get => (int?)GetValue(AccountIdProperty);
+            set => SetValue(AccountIdProperty, value);
+        }
+
+        public int Editindex
+        {
+            get => (int)GetValue(EditindexProperty);
+            set => SetValue(EditindexProperty, value);
+        }
+    }
+}
