@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Utils;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;

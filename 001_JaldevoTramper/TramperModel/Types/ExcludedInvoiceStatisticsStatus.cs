@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum ExcludedInvoiceStatisticsStatus
+    {
+        None,
+        Excluded,
+        Error,
+        INCOMPLETE,
+    }
+}

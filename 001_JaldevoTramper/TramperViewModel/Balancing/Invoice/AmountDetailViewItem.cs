@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
+{
+    /// <summary>
+    /// A detail line under a main line of an invoice's amounts.
+    /// </summary>
+    public class AmountDetailViewItem
+    {
+        public AmountDetailItemType ItemType { get; set; }
+
+        public AmountViewItem MainItem { get; set; }
+
+        public double? UnitPriceTo { get; set; }
+    }
+}
