@@ -2,7 +2,6 @@ using System;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Jaldevo.Seal.Core;
-using Jaldevo.Tramper.Model;
 
 namespace Jaldevo.Tramper.Controls.Balancing.OperationExpense
 {

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Balancing.Soa
+{
+    public enum FreightSoaOutputType
+    {
+        PreCharterSoa,
+        BoundVoyageSoa,
+        CharterSoa,
+    }
+}
