@@ -89,6 +89,10 @@ namespace Jaldevo.App.Controls
 
         public void FocusCurrentCell() => Focus();
 
+        public void FocusFirstRowCell() => FocusFirstCell();
+
+        public void FocusLastRowCell() => FocusLastCell();
+
         public void SelectLastItem()
         {
             if (HasRows())

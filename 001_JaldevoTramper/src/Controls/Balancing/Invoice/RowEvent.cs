@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Balancing.Invoice
+{
+    public delegate void RowEvent(object sender, RowEventArgs e);
+}
