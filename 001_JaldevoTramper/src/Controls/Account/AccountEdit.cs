@@ -1,5 +1,7 @@
+using System;
 using System.Windows;
 using DevExpress.Xpf.Editors;
+using Jaldevo.Tramper.Types.Account;
 
 namespace Jaldevo.Tramper.Controls.Account
 {
@@ -9,7 +11,7 @@ namespace Jaldevo.Tramper.Controls.Account
     public class AccountEdit : PopupBaseEdit
     {
         public static readonly DependencyProperty AccountIdProperty = DependencyProperty.Register(
-            nameof(AccountId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+            nameof(AccountId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnAccountIdChanged));
 
         public static readonly DependencyProperty EditindexProperty = DependencyProperty.Register(
             nameof(Editindex), typeof(int), typeof(AccountEdit), new PropertyMetadata(0));
@@ -24,6 +26,18 @@ namespace Jaldevo.Tramper.Controls.Account
         {
             get => (int)GetValue(EditindexProperty);
             set => SetValue(EditindexProperty, value);
+        }
+
+        public event Action<object, AccountChangedEventArgs> AccountChanged;
+
+        public event Action<object, ApplyDuplicatedAccountsIdEventArgs> ApplyDuplicatedAccountsId;
+
+        public event Func<string, bool> IsExistDuplicatedAccountNames;
+
+        private static void OnAccountIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (AccountEdit)d;
+            edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs { Account = new AccountInfo((int?)e.NewValue, null) });
         }
     }
 }

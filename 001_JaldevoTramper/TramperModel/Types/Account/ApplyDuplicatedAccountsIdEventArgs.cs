@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace Jaldevo.Tramper.Types.Account
+{
+    /// <summary>
+    /// Asks to give one id to the accounts found under the same name.
+    /// </summary>
+    public class ApplyDuplicatedAccountsIdEventArgs : EventArgs
+    {
+        public string AccountName { get; set; }
+
+        public IList<int> AccountIds { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum InvoiceStatus
+    {
+        NotReleased,
+        Ar_Initial,
+    }
+}
