@@ -1,5 +1,6 @@
 // Stand-in for DevExpress BaseColumn: holds values and raises events only.
 using System.Windows;
+using System.Windows.Media;
 using DevExpress.Utils;
 
 namespace DevExpress.Xpf.Grid
@@ -14,6 +15,8 @@ namespace DevExpress.Xpf.Grid
         public DataTemplate HeaderTemplate { get => (DataTemplate)GetValue(HeaderTemplateProperty); set => SetValue(HeaderTemplateProperty, value); }
         public static readonly DependencyProperty HeaderToolTipProperty = DependencyProperty.Register(nameof(HeaderToolTip), typeof(object), typeof(BaseColumn), new PropertyMetadata(default(object)));
         public object HeaderToolTip { get => (object)GetValue(HeaderToolTipProperty); set => SetValue(HeaderToolTipProperty, value); }
+        public static readonly DependencyProperty ImageProperty = DependencyProperty.Register(nameof(Image), typeof(ImageSource), typeof(BaseColumn), new PropertyMetadata(default(ImageSource)));
+        public ImageSource Image { get => (ImageSource)GetValue(ImageProperty); set => SetValue(ImageProperty, value); }
         public static readonly DependencyProperty VisibleProperty = DependencyProperty.Register(nameof(Visible), typeof(bool), typeof(BaseColumn), new PropertyMetadata(true));
         public bool Visible { get => (bool)GetValue(VisibleProperty); set => SetValue(VisibleProperty, value); }
         public static readonly DependencyProperty VisibleIndexProperty = DependencyProperty.Register(nameof(VisibleIndex), typeof(int), typeof(BaseColumn), new PropertyMetadata(-1));

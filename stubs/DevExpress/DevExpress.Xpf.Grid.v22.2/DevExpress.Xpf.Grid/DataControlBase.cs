@@ -71,6 +71,8 @@ namespace DevExpress.Xpf.Grid
         public void EndDataUpdate() { }
         public int GetRowHandleByListIndex(int listIndex) => listIndex;
         public int GetListIndexByRowHandle(int rowHandle) => rowHandle;
+        public int GetRowListIndex(int rowHandle) => rowHandle;
+        public void SetFocusedRowCellValue(ColumnBase column, object value) { }
         public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types.Search
+{
+    public enum OrderDirection
+    {
+        Ascending,
+        Descending,
+    }
+}
