@@ -12,6 +12,7 @@ namespace DevExpress.Xpf.Grid
         public IList VisibleItems { get; } = new List<object>();
         public object GetRowByListIndex(int listSourceRowIndex) => null;
         public int FindRowByValue(string fieldName, object value) => InvalidRowHandle;
+        public int FindRow(object value) => InvalidRowHandle;
         public object GetFocusedRowCellValue(string fieldName) => null;
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }

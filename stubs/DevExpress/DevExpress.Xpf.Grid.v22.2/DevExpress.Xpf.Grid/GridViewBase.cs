@@ -1,4 +1,5 @@
 // Stand-in for DevExpress GridViewBase: holds values and raises events only.
+using System.Collections.Generic;
 using System.Windows;
 
 namespace DevExpress.Xpf.Grid
@@ -16,5 +17,6 @@ namespace DevExpress.Xpf.Grid
         public GridControl Grid => DataControl as GridControl;
         public void AddNewRow() { }
         public void DeleteRow(int rowHandle) { }
+        public IList<GridColumn> VisibleColumns { get; } = new List<GridColumn>();
     }
 }
