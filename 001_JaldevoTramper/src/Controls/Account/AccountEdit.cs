@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using DevExpress.Xpf.Editors;
-using Jaldevo.Tramper.Types.Account;
 
 namespace Jaldevo.Tramper.Controls.Account
 {
@@ -37,7 +36,7 @@ namespace Jaldevo.Tramper.Controls.Account
         private static void OnAccountIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (AccountEdit)d;
-            edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs { Account = new AccountInfo((int?)e.NewValue, null) });
+            edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs { AccountId = (int?)e.NewValue });
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Jaldevo.Tramper.Types.Account
+namespace Jaldevo.Tramper.Controls.Account
 {
     /// <summary>
     /// Asks to give one id to the accounts found under the same name.
@@ -10,6 +10,8 @@ namespace Jaldevo.Tramper.Types.Account
     {
         public string AccountName { get; set; }
 
-        public IList<int> AccountIds { get; set; }
+        public int? UnifiedAccountId { get; set; }
+
+        public IList<int> ReplacedAccountIds { get; set; }
     }
 }

@@ -1,0 +1,19 @@
+using System;
+
+namespace Jaldevo.Tramper.Controls.Account
+{
+    /// <summary>
+    /// The account an account editor now holds.
+    /// </summary>
+    public class AccountChangedEventArgs : EventArgs
+    {
+        public int? AccountId { get; set; }
+
+        public string AccountName { get; set; }
+
+        /// <summary>
+        /// True when the account was made from a name typed in the editor.
+        /// </summary>
+        public bool IsCreatedNewName { get; set; }
+    }
+}
