@@ -137,6 +137,34 @@ namespace Jaldevo.App.Controls
 
         public void MoveFocusByKey(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
 
+        public void HandleFocusNavigation(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Moves the focus to <paramref name="target" />; <paramref name="e" />, when given, is handled.
+        /// </summary>
+        public void MoveFocusPrevious(UIElement target, KeyEventArgs e) => MoveFocusTo(target, e);
+
+        public void MoveFocusNext(UIElement target, KeyEventArgs e) => MoveFocusTo(target, e);
+
+        /// <summary>
+        /// Moves the focus to the element before the view.
+        /// </summary>
+        public void MoveFocusPrevious() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Previous));
+
+        /// <summary>
+        /// Moves the focus to the element after the view.
+        /// </summary>
+        public void MoveFocusNext() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+
+        private static void MoveFocusTo(UIElement target, KeyEventArgs e)
+        {
+            target?.Focus();
+            if (e != null)
+            {
+                e.Handled = true;
+            }
+        }
+
         private bool LeavesView(KeyEventArgs e, out bool forward)
         {
             bool shift = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;

@@ -13,6 +13,7 @@ namespace DevExpress.Xpf.Grid
         public object GetRowByListIndex(int listSourceRowIndex) => null;
         public int FindRowByValue(string fieldName, object value) => InvalidRowHandle;
         public int FindRow(object value) => InvalidRowHandle;
+        public void RefreshRow(int rowHandle) { }
         public object GetFocusedRowCellValue(string fieldName) => null;
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }

@@ -317,7 +317,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
             // While a cell is being edited, Delete and Backspace edit the text in that cell and do
             // not clear the whole cell.
-            if (tvBrokerage.IsEditing())
+            if (tvBrokerage.IsEditing)
             {
                 return false;
             }

@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types.Balancing.Soa
+{
+    /// <summary>
+    /// The account of an item of a statement of account.
+    /// </summary>
+    public class SoaAccount
+    {
+        public int? Account_ID { get; set; }
+
+        public string AccountName { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Balancing.Soa
+{
+    /// <summary>
+    /// An item of a statement of account that is applied, or only shown for reference.
+    /// </summary>
+    public class SoaApplyItem : ObservableData
+    {
+        private bool isReferenceCommission;
+
+        public bool IsReferenceCommission { get => isReferenceCommission; set => SetField(ref isReferenceCommission, value); }
+    }
+}
