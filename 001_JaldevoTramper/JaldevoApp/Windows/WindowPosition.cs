@@ -60,5 +60,15 @@ namespace Jaldevo.App.Windows
         /// Places the dialog <paramref name="window" /> as this position says.
         /// </summary>
         public void SetPositionDialog(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void SetPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Jaldevo.Types
 {
     /// <summary>
-    /// Data whose properties tell when they change.
+    /// Base of the data classes that tell bindings when a property changes.
     /// </summary>
     public class ObservableData : INotifyPropertyChanged
     {
@@ -17,12 +17,15 @@ namespace Jaldevo.Types
             {
                 return false;
             }
+
             field = value;
             OnPropertyChanged(propertyName);
             return true;
         }
 
-        protected void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

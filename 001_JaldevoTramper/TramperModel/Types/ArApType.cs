@@ -1,10 +1,13 @@
 namespace Jaldevo.Tramper.Types
 {
+    /// <summary>
+    /// Whether an amount is receivable (AR) or payable (AP).
+    /// </summary>
     public enum ArApType
     {
+        AR,
+        AP,
         AccountsPayable,
         AccountsReceivable,
-        AP,
-        AR,
     }
 }

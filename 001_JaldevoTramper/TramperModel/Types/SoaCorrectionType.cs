@@ -1,8 +1,13 @@
 namespace Jaldevo.Tramper.Types
 {
+    /// <summary>
+    /// Why a statement of account entry was corrected.
+    /// </summary>
     public enum SoaCorrectionType
     {
         None,
+        Unvalidated,
+        ProposeDateTimeInvalid,
         Addcom,
         Cop,
     }

@@ -45,5 +45,6 @@ namespace DevExpress.Xpf.Editors
         public void SelectAll() { }
         public bool DoValidate() => true;
         public void ValidateEditor() { }
+        protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
     }
 }
