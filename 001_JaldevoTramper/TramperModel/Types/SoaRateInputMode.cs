@@ -5,5 +5,7 @@ namespace Jaldevo.Tramper.Types
         Adjusted,
         Confirmed,
         Manual,
+        Percent,
+        RateDivision,
     }
 }
