@@ -91,6 +91,17 @@ namespace Jaldevo.App.Controls
 
         public void FocusFirstRowCell() => FocusFirstCell();
 
+        public void SetFirstRowCellFocus() => FocusFirstCell();
+
+        public void SetLastRowCellFocus() => FocusLastCell();
+
+        /// <summary>
+        /// True when the cells of the view can be edited.
+        /// </summary>
+        public bool IsEditableTableView() => AllowEditing;
+
+        public bool IsReadonlableTableView() => !AllowEditing;
+
         public void FocusLastRowCell() => FocusLastCell();
 
         public void SelectLastItem()

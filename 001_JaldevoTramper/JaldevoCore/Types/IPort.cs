@@ -1,9 +1,11 @@
+using System;
+
 namespace Jaldevo.Types
 {
     /// <summary>
     /// A port, as the program shows it.
     /// </summary>
-    public interface IPort
+    public interface IPort : ICloneable
     {
         string Name { get; }
 

@@ -7,5 +7,6 @@ namespace Jaldevo.Tramper.Types
         Manual,
         Percent,
         RateDivision,
+        Fix,
     }
 }

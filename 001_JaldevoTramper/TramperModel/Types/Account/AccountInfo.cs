@@ -23,6 +23,14 @@ namespace Jaldevo.Tramper.Types.Account
 
         public bool Invalidated { get; set; }
 
+        public double? VatRate { get; set; }
+
+        public void ChangeId(int? accountId) => AccountId = accountId;
+
+        public void ChangeName(string name) => Name = name;
+
+        public void ChangeVatRate(double? vatRate) => VatRate = vatRate;
+
         public string GetName() => Name;
 
         public bool IsInvalidated() => Invalidated;

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using Jaldevo.Tramper.Controls.Account;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
 

@@ -12,5 +12,6 @@ namespace DevExpress.Xpf.Grid
         public object Result { get; set; }
         public SelectionState RowSelectionState { get; set; }
         public SelectionState CellSelectionState { get; set; }
+        public SelectionState SelectionState { get; set; }
     }
 }

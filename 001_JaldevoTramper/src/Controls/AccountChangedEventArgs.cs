@@ -1,6 +1,6 @@
 using System;
 
-namespace Jaldevo.Tramper.Controls.Account
+namespace Jaldevo.Tramper.Controls
 {
     /// <summary>
     /// The account an account editor now holds.

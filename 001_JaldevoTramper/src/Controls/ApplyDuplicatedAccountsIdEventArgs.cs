@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Jaldevo.Tramper.Controls.Account
+namespace Jaldevo.Tramper.Controls
 {
     /// <summary>
     /// Asks to give one id to the accounts found under the same name.

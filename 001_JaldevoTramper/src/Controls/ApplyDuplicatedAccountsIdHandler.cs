@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls
+{
+    public delegate void ApplyDuplicatedAccountsIdHandler(object sender, ApplyDuplicatedAccountsIdEventArgs e);
+}
