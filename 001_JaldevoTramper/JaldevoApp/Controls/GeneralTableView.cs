@@ -150,6 +150,8 @@ namespace Jaldevo.App.Controls
 
         public void HandleFocusNavigation(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
 
+        public void TryMoveNextRow(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
         /// <summary>
         /// Moves the focus to <paramref name="target" />; <paramref name="e" />, when given, is handled.
         /// </summary>

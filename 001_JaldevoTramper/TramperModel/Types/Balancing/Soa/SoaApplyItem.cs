@@ -8,7 +8,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     public class SoaApplyItem : ObservableData
     {
         private bool isReferenceCommission;
+        private bool isApply;
 
         public bool IsReferenceCommission { get => isReferenceCommission; set => SetField(ref isReferenceCommission, value); }
+
+        public bool IsApply { get => isApply; set => SetField(ref isApply, value); }
     }
 }

@@ -7,6 +7,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     {
         private double? rate;
         private CommissionRateType rateType;
+        private CommissionRateType commissionRateType;
+        private double? commissionRate;
+        private double? commissionAmount;
+        private bool isLock;
+        private bool isSelected;
 
         public SoaAccount Account { get; set; } = new SoaAccount();
 
@@ -15,5 +20,19 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public double? Rate { get => rate; set => SetField(ref rate, value); }
 
         public CommissionRateType RateType { get => rateType; set => SetField(ref rateType, value); }
+
+        public CommissionRateType CommissionRateType { get => commissionRateType; set => SetField(ref commissionRateType, value); }
+
+        public double? CommissionRate { get => commissionRate; set => SetField(ref commissionRate, value); }
+
+        public double? CommissionAmount { get => commissionAmount; set => SetField(ref commissionAmount, value); }
+
+        public bool IsLock { get => isLock; set => SetField(ref isLock, value); }
+
+        public bool IsSelected { get => isSelected; set => SetField(ref isSelected, value); }
+
+        public SoaForwarder LaytimeForwarder { get; set; } = new SoaForwarder();
+
+        public string LaytimeForwarderName => LaytimeForwarder?.Name;
     }
 }

@@ -22,6 +22,26 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             e.Handled = true;
         }
 
+        /// <summary>
+        /// Moves the focus to <paramref name="target" />; <paramref name="e" />, when given, is handled.
+        /// </summary>
+        public static void MoveFocusTo(this UIElement element, UIElement target, KeyEventArgs e)
+        {
+            target?.Focus();
+            if (e != null)
+            {
+                e.Handled = true;
+            }
+        }
+
+        public static void SetInitialFocus(this UIElement element, UIElement target, KeyEventArgs e) => element.MoveFocusTo(target, e);
+
+        /// <summary>
+        /// Moves the focus to <paramref name="previous" /> for Shift+Tab, to <paramref name="next" /> for any other key.
+        /// </summary>
+        public static void MoveFocusByKey(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            element.MoveFocus(e, () => previous?.Focus(), () => next?.Focus());
+
         public static bool IsControlDown(this KeyEventArgs e) => (e.KeyboardDevice.Modifiers & ModifierKeys.Control) != 0;
     }
 }
