@@ -74,6 +74,11 @@ namespace Jaldevo.App.Controls
         public object Row => RowData?.Row;
 
         /// <summary>
+        /// The item of the row that owns the buttons.
+        /// </summary>
+        public object Owner => Row;
+
+        /// <summary>
         /// The view of the grid that holds the buttons.
         /// </summary>
         public DataViewBase View => RowData?.View;

@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Controls
     /// <summary>
     /// Asks to give one id to the accounts found under the same name.
     /// </summary>
-    public class ApplyDuplicatedAccountsIdEventArgs : EventArgs
+    public class ApplyDuplicatedAccountsIdEventArgs : DuplicatedIdsEventArgs
     {
         public string AccountName { get; set; }
 

@@ -13,5 +13,13 @@ namespace Jaldevo.Tramper.Controls
             control.ItemsSource = itemsSource;
             control.DataContext = itemsSource;
         }
+
+        /// <summary>
+        /// Gives <paramref name="control" /> its items.
+        /// </summary>
+        public static void ConfigureItemSource(this ComboBoxEdit control, IEnumerable itemsSource)
+        {
+            control.ItemsSource = itemsSource;
+        }
     }
 }

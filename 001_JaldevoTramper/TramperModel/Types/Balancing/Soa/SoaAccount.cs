@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     {
         public int? Account_ID { get; set; }
 
+        public int? AccountId { get; set; }
+
         public string AccountName { get; set; }
     }
 }

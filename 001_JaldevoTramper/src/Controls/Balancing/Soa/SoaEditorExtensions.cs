@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa
 {
@@ -11,6 +12,15 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// The grid cell data of an editor shown in a grid cell: its data context.
         /// </summary>
         public static object GetEditingData(this BaseEdit edit) => edit.DataContext;
+
+        public static object GetCellData(this BaseEdit edit) => edit.DataContext;
+
+        /// <summary>
+        /// Empties the cell of the focused row in <paramref name="column" />.
+        /// </summary>
+        public static void DeleteCell(this GridControl grid, ColumnBase column) => grid.SetFocusedRowCellValue(column, null);
+
+        public static void MoveFocusTarget(this UIElement element, UIElement target) => target?.Focus();
 
         /// <summary>
         /// Runs <paramref name="previous" /> for Shift+Tab, <paramref name="next" /> for any other key, and handles the key.

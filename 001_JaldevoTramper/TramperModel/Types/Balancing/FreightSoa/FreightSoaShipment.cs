@@ -1,0 +1,31 @@
+using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types.Balancing.Soa;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
+{
+    /// <summary>
+    /// A shipment of a freight statement: its cargo, ports, freight, dead freight and brokerages.
+    /// </summary>
+    public class FreightSoaShipment : ObservableData
+    {
+        private IPort loadingPort;
+        private IPort dischargingPort;
+
+        public FreightSoaShipmentCargo Cargo { get; set; } = new FreightSoaShipmentCargo();
+
+        public IPort LoadingPort { get => loadingPort; private set => SetField(ref loadingPort, value); }
+
+        public IPort DischargingPort { get => dischargingPort; private set => SetField(ref dischargingPort, value); }
+
+        public FreightSoaFreight Freight { get; set; } = new FreightSoaFreight();
+
+        public FreightSoaFreight DeadFreight { get; set; } = new FreightSoaFreight();
+
+        public ObservableCollection<SoaBrokerage> ShipmentBrokeragesSource { get; } = new ObservableCollection<SoaBrokerage>();
+
+        public void SetLoadingPort(IPort port) => LoadingPort = port;
+
+        public void SetDischargingPort(IPort port) => DischargingPort = port;
+    }
+}

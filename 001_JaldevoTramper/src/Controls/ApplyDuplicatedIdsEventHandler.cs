@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls
+{
+    public delegate void ApplyDuplicatedIdsEventHandler(object sender, DuplicatedIdsEventArgs e);
+}

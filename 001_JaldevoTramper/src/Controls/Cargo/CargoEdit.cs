@@ -1,0 +1,38 @@
+using System;
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.Tramper.Controls.Cargo
+{
+    /// <summary>
+    /// Editor of a cargo, chosen from a popup.
+    /// </summary>
+    public class CargoEdit : PopupBaseEdit
+    {
+        public static readonly DependencyProperty CargoIdProperty = DependencyProperty.Register(
+            nameof(CargoId), typeof(int?), typeof(CargoEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnCargoIdChanged));
+
+        public int? CargoId
+        {
+            get => (int?)GetValue(CargoIdProperty);
+            set => SetValue(CargoIdProperty, value);
+        }
+
+        public event Action<object, CargoChangedEventArgs> CargoChanged;
+
+        public event ApplyDuplicatedIdsEventHandler ApplyDuplicatedCargoesId;
+
+        public event Func<string, bool> IsExistDuplicatedCargoNames;
+
+        /// <summary>
+        /// Moves the keyboard focus to <paramref name="target" />.
+        /// </summary>
+        public void MoveFocusTarget(UIElement target) => target?.Focus();
+
+        private static void OnCargoIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (CargoEdit)d;
+            edit.CargoChanged?.Invoke(edit, new CargoChangedEventArgs { CargoId = (int?)e.NewValue });
+        }
+    }
+}
