@@ -1,0 +1,21 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
+{
+    /// <summary>
+    /// View model of a freight statement of account.
+    /// </summary>
+    public class FreightSoaVM
+    {
+        public event EventHandler StatusUpdated;
+
+        public ObservableCollection<FreightSoaOutputVM> Outputs { get; } = new ObservableCollection<FreightSoaOutputVM>();
+
+        public FreightSoaOutputVM SelectedItem { get; private set; }
+
+        public void UpdateSelectedItem(FreightSoaOutputVM item) => SelectedItem = item;
+
+        protected void OnStatusUpdated() => StatusUpdated?.Invoke(this, EventArgs.Empty);
+    }
+}
