@@ -1,28 +1,56 @@
 using System;
-using Jaldevo.Types;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using Jaldevo.Tramper.Model.Balancing.FreightSoa;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
 {
     /// <summary>
-    /// An invoice of a freight statement, as the invoice list shows it.
+    /// The output of a freight statement invoice: its lines, its due date, and the lines to highlight.
     /// </summary>
-    public class FreightSoaOutputVM : ObservableData
+    public class FreightSoaOutputVM : ObservableCollection<FreightSoaOutput>
     {
         private DateTime? date;
+        private HighlightSource highlightSource;
+
+        public event Action HighlightSourceChanged;
 
         /// <summary>
         /// The due date of the invoice.
         /// </summary>
-        public DateTime? Date { get => date; set => SetField(ref date, value); }
+        public DateTime? Date
+        {
+            get => date;
+            set
+            {
+                date = value;
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(Date)));
+            }
+        }
 
         /// <summary>
         /// True for a row that sums other rows.
         /// </summary>
         public bool IsAggregate { get; set; }
 
+        public HighlightSource HighlightSource
+        {
+            get => highlightSource;
+            set
+            {
+                highlightSource = value;
+                HighlightSourceChanged?.Invoke();
+            }
+        }
+
         /// <summary>
         /// True when the due date has passed.
         /// </summary>
         public bool DateHighlight() => Date is DateTime due && due.Date < DateTime.Today;
+
+        /// <summary>
+        /// Tells the bindings that every line may have changed.
+        /// </summary>
+        public void Refresh() => OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
     }
 }

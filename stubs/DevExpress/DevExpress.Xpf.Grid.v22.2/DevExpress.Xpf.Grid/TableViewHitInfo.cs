@@ -8,5 +8,6 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase Column { get; set; }
         public bool InRow { get; set; }
         public bool InRowCell { get; set; }
+        public bool InDataRow { get; set; }
     }
 }

@@ -26,6 +26,11 @@ namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
 
         public void SetLoadingPort(IPort port) => LoadingPort = port;
 
+        /// <summary>
+        /// The cargo quantity of the shipment.
+        /// </summary>
+        public double CalculatePeriodQuantity() => Cargo.Quantity.GetValueOrDefault();
+
         public void SetDischargingPort(IPort port) => DischargingPort = port;
     }
 }

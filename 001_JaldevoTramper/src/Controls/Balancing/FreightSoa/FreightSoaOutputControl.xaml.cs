@@ -1,4 +1,3 @@
-using Jaldevo.App.Shared;
 using Jaldevo.App.Shared.Utility;
 using Jaldevo.Tramper.Model.Balancing.FreightSoa;
 using Jaldevo.Tramper.ViewModel.Balancing.FreightSoa;
@@ -11,7 +10,6 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Types.Balancing.FreightSoa;
-using Jaldevo.Tramper.Controls.Balancing.Common;
 
 namespace Jaldevo.Tramper.Controls.Balancing.FreightSoa
 {

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Markup;
+using Jaldevo.Tramper.Types.Balancing.FreightSoa;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa;

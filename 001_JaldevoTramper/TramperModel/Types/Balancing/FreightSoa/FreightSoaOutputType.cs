@@ -1,9 +1,11 @@
-namespace Jaldevo.Tramper.Types.Balancing.Soa
+namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
 {
     public enum FreightSoaOutputType
     {
         PreCharterSoa,
         BoundVoyageSoa,
         CharterSoa,
+        CommissionableDeduction,
+        ProfitShare,
     }
 }
