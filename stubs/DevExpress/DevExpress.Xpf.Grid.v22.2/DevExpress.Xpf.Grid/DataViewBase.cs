@@ -72,6 +72,7 @@ namespace DevExpress.Xpf.Grid
         public void ScrollIntoView(int rowHandle) { }
         public void ScrollIntoView(object row) { }
         public FrameworkElement GetLoadedRowHandleElement(int rowHandle) => null;
+        public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
     }

@@ -15,6 +15,7 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent CellValueChangingEvent = EventManager.RegisterRoutedEvent(nameof(CellValueChanging), RoutingStrategy.Bubble, typeof(CellValueChangedEventHandler), typeof(GridViewBase));
         public event CellValueChangedEventHandler CellValueChanging { add => AddHandler(CellValueChangingEvent, value); remove => RemoveHandler(CellValueChangingEvent, value); }
         public GridControl Grid => DataControl as GridControl;
+        public GridControl GridControl => Grid;
         public void AddNewRow() { }
         public void DeleteRow(int rowHandle) { }
         public IList<GridColumn> VisibleColumns { get; } = new List<GridColumn>();
