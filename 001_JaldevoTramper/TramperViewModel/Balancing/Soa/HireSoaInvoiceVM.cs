@@ -12,7 +12,44 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     {
         public event Action HighlightSourceChanged;
 
+        private string remark;
+        private string recentRemark;
+
         public ObservableCollection<HireSoaOutputItem> OutputItems { get; } = new ObservableCollection<HireSoaOutputItem>();
+
+        /// <summary>
+        /// The lines of the invoice.
+        /// </summary>
+        public ObservableCollection<HireSoaInvoiceViewItem> Items { get; } = new ObservableCollection<HireSoaInvoiceViewItem>();
+
+        /// <summary>
+        /// The kinds of line the invoice holds.
+        /// </summary>
+        public List<HireSoaInvoiceViewType> InvoiceList { get; } = new List<HireSoaInvoiceViewType>();
+
+        public string Remark
+        {
+            get => remark;
+            set
+            {
+                if (!string.IsNullOrEmpty(remark))
+                {
+                    recentRemark = remark;
+                }
+                remark = value;
+            }
+        }
+
+        /// <summary>
+        /// Puts back the remark that the invoice had before the last change.
+        /// </summary>
+        public void RemarkRecent()
+        {
+            if (recentRemark != null)
+            {
+                Remark = recentRemark;
+            }
+        }
 
         public RowHighlightAnchorType HighlightAnchor { get; private set; }
 
