@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Types;
@@ -23,6 +24,18 @@ namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
         public FreightSoaFreight DeadFreight { get; set; } = new FreightSoaFreight();
 
         public ObservableCollection<SoaBrokerage> ShipmentBrokeragesSource { get; } = new ObservableCollection<SoaBrokerage>();
+
+        /// <summary>
+        /// The quantity of the shipment.
+        /// </summary>
+        public FreightSoaQuantity Quantity { get; set; } = new FreightSoaQuantity();
+
+        public List<FreightSoaQuantity> Quantities { get; } = new List<FreightSoaQuantity>();
+
+        /// <summary>
+        /// True when the shipment carries the entire cargo.
+        /// </summary>
+        public bool IsEntireCargo { get; set; }
 
         public void SetLoadingPort(IPort port) => LoadingPort = port;
 

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
+{
+    /// <summary>
+    /// View model of an invoice of a freight statement: its output lines, the lines to highlight and its remark.
+    /// </summary>
+    public class FreightSoaInvoiceVM : ISoaInvoiceVM
+    {
+        public event Action HighlightSourceChanged;
+
+        /// <summary>
+        /// Asks the view to offer the remarks used lately.
+        /// </summary>
+        public event Action RecentRemarkPopupRequested;
+
+        public ObservableCollection<FreightSoaOutput> InvoiceItems { get; } = new ObservableCollection<FreightSoaOutput>();
+
+        public IReadOnlyList<object> HighlightSource { get; private set; } = new List<object>();
+
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// Highlights the output lines that come from <paramref name="sources" />.
+        /// </summary>
+        public void Highlight(IReadOnlyList<object> sources)
+        {
+            HighlightSource = sources;
+            HighlightSourceChanged?.Invoke();
+        }
+
+        public void ShowRecentRemarkPopup() => RecentRemarkPopupRequested?.Invoke();
+    }
+}
