@@ -6,5 +6,7 @@ namespace Jaldevo.Types
     public interface IPortDescriptor
     {
         string GetPrintName(bool fullName, bool withCode);
+
+        string GetPortName();
     }
 }

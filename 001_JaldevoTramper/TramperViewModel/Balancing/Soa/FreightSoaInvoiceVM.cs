@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types.Balancing.Soa;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 {
@@ -17,6 +18,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public event Action RecentRemarkPopupRequested;
 
         public ObservableCollection<FreightSoaOutput> InvoiceItems { get; } = new ObservableCollection<FreightSoaOutput>();
+
+        /// <summary>
+        /// The output lines of the invoice, by statement output type.
+        /// </summary>
+        public ObservableCollection<FreightSoaOutputItem> Items { get; } = new ObservableCollection<FreightSoaOutputItem>();
 
         public IReadOnlyList<object> HighlightSource { get; private set; } = new List<object>();
 

@@ -1,6 +1,7 @@
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Extensions;
+using Jaldevo.Tramper.Types.Balancing.FreightSoa;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using System;
