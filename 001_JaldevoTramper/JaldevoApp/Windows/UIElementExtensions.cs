@@ -17,5 +17,15 @@ namespace Jaldevo.App.Windows
             element.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
             e.Handled = true;
         }
+
+        /// <summary>
+        /// Passes the Enter key on, as <see cref="Bubble" /> does.
+        /// </summary>
+        public static void InvokeKeyDownAfterKeyUp(this UIElement element, KeyEventArgs e) => element.Bubble(e);
+
+        /// <summary>
+        /// Passes the Enter key of a number editor on, as <see cref="Bubble" /> does.
+        /// </summary>
+        public static void NumericEditPreviewKeyDown(this UIElement element, KeyEventArgs e) => element.Bubble(e);
     }
 }

@@ -57,9 +57,33 @@ namespace Jaldevo.App.Windows
         public void MoveWindow(Window window) => SetWindow(window);
 
         /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Initialize(Window window) => SetWindow(window);
+
+        /// <summary>
         /// Places the dialog <paramref name="window" /> as this position says.
         /// </summary>
         public void SetPositionDialog(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetWindowPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Move(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says and shows it as a dialog.
+        /// </summary>
+        public bool? ShowDialog(Window window)
+        {
+            SetWindow(window);
+            return window.ShowDialog();
+        }
 
         /// <summary>
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
@@ -70,5 +94,15 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void PlaceWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void SetPosition(Window window) => SetWindow(window);
     }
 }

@@ -7,6 +7,8 @@ namespace Jaldevo.Types
     {
         public string Name { get; set; }
 
+        public string PortName { get; set; }
+
         public string CountryName { get; set; }
 
         public string WaterAreaName { get; set; }

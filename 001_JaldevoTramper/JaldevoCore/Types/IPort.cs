@@ -9,6 +9,8 @@ namespace Jaldevo.Types
     {
         string Name { get; }
 
+        string PortName { get; }
+
         string CountryName { get; }
 
         string WaterAreaName { get; }

@@ -12,5 +12,9 @@ namespace Jaldevo.Tramper.Types
         TimeCharterIn,
         TimeCharterOut,
         HeadCp,
+        租入,
+        租出,
+        Owner,
+        SubCharterer,
     }
 }

@@ -2,9 +2,16 @@ namespace Jaldevo.Tramper.Types
 {
     public enum ContractCharterType
     {
+        None,
+        VoyageCharterA,
+        VoyageCharterB,
         Voyage,
-        Time,
         VoyageCharter,
         TimeCharter,
+        Time,
+        TCT,
+        Spot,
+        Demise,
+        Net,
     }
 }

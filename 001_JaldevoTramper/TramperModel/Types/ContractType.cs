@@ -2,7 +2,13 @@ namespace Jaldevo.Tramper.Types
 {
     public enum ContractType
     {
+        Operation,
+        Freight,
+        VoyageCharter,
+        TimeCharter,
         Voyage,
+        Charter,
+        Contract,
         Hire,
     }
 }

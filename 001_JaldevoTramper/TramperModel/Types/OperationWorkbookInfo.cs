@@ -1,10 +1,16 @@
+using Jaldevo.Types;
+
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-    /// A workbook of operation expenses, by its name.
+    /// A reference to an operation workbook: its id and name.
     /// </summary>
-    public class OperationWorkbookInfo
+    public class OperationWorkbookInfo : ObservableData
     {
+        private bool isDeleted;
+
+        public bool IsDeleted { get { return isDeleted; } set { SetField(ref isDeleted, value); } }
+
         public string workbook_name { get; set; }
     }
 }

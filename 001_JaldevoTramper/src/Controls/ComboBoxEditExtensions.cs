@@ -15,11 +15,11 @@ namespace Jaldevo.Tramper.Controls
         }
 
         /// <summary>
-        /// Gives <paramref name="control" /> its items.
+        /// Shows the items in the editor's drop-down.
         /// </summary>
-        public static void ConfigureItemSource(this ComboBoxEdit control, IEnumerable itemsSource)
+        public static void ConfigureItemSource(this ComboBoxEdit comboBoxEdit, IEnumerable items)
         {
-            control.ItemsSource = itemsSource;
+            comboBoxEdit.ItemsSource = items;
         }
     }
 }

@@ -1,9 +1,11 @@
+using System;
+
 namespace Jaldevo.Tramper.Types.Account
 {
     /// <summary>
     /// An account: its id, the id of its denominator and its name.
     /// </summary>
-    public class AccountInfo
+    public class AccountInfo : ICloneable
     {
         public AccountInfo()
         {
@@ -36,5 +38,9 @@ namespace Jaldevo.Tramper.Types.Account
         public bool IsInvalidated() => Invalidated;
 
         public bool IsEmpty() => AccountId is null;
+
+        public int? Id { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

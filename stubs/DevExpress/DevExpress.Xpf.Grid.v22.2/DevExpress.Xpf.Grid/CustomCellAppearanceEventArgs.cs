@@ -13,5 +13,6 @@ namespace DevExpress.Xpf.Grid
         public SelectionState RowSelectionState { get; set; }
         public SelectionState CellSelectionState { get; set; }
         public SelectionState SelectionState { get; set; }
+        public object Appearance { get; set; }
     }
 }

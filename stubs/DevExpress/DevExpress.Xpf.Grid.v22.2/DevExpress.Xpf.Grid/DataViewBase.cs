@@ -72,8 +72,10 @@ namespace DevExpress.Xpf.Grid
         public void ScrollIntoView(int rowHandle) { }
         public void ScrollIntoView(object row) { }
         public FrameworkElement GetLoadedRowHandleElement(int rowHandle) => null;
-        public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
+        public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
+        public static readonly DependencyProperty TopRowIndexProperty = DependencyProperty.Register(nameof(TopRowIndex), typeof(int), typeof(DataViewBase), new PropertyMetadata(default(int)));
+        public int TopRowIndex { get => (int)GetValue(TopRowIndexProperty); set => SetValue(TopRowIndexProperty, value); }
     }
 }
