@@ -23,5 +23,11 @@ namespace Jaldevo.Types
 
             return extras.Count == 0 ? port.Name : $"{port.Name} ({string.Join(", ", extras)})";
         }
+
+        /// <summary>
+        /// The name a port is shown by: its code when codes are shown and it has one, else its name.
+        /// </summary>
+        public static string GetDisplayPortName(this IPort port, bool viewFullName, bool viewPortCode) =>
+            port is Port known ? known.GetDisplayPortName(viewFullName, viewPortCode) : port?.Name;
     }
 }

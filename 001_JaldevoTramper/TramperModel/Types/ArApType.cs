@@ -9,5 +9,6 @@ namespace Jaldevo.Tramper.Types
         AP,
         AccountsPayable,
         AccountsReceivable,
+        Ar,
     }
 }

@@ -1,11 +1,11 @@
-using System;
+using Jaldevo.Tramper.Types.Account;
 
 namespace Jaldevo.Tramper.Controls
 {
     /// <summary>
     /// The account an account editor now holds.
     /// </summary>
-    public class AccountChangedEventArgs : EventArgs
+    public class AccountChangedEventArgs : AccountInfoEventArgs
     {
         public int? AccountId { get; set; }
 

@@ -1,4 +1,4 @@
-using System;
+using Jaldevo.Tramper.Types.Account;
 using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Controls
@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Controls
     /// <summary>
     /// Asks to give one id to the items found under the same name.
     /// </summary>
-    public class DuplicatedIdsEventArgs : EventArgs
+    public class DuplicatedIdsEventArgs : AccountInfoDuplicatedEventArgs
     {
         public int? UnifiedId { get; set; }
 

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Tramper.Characters;
 using Jaldevo.Tramper.Extensions;
 using Jaldevo.Tramper.Helpers;
 using Jaldevo.Tramper.Types;

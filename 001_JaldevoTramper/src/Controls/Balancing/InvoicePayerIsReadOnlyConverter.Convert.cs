@@ -1,0 +1,11 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace Jaldevo.Tramper.Controls.Balancing
+{
+    public partial class InvoicePayerIsReadOnlyConverter
+    {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture) => Binding.DoNothing;
+    }
+}
