@@ -152,6 +152,17 @@ namespace Jaldevo.App.Controls
 
         public void TryMoveNextRow(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
 
+        public void TableViewHistoryNavigation(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Ends the cell editing and shows the cells again.
+        /// </summary>
+        public void ReloadColumnData()
+        {
+            CommitEditing();
+            Grid?.RefreshData();
+        }
+
         /// <summary>
         /// Moves the focus to <paramref name="target" />; <paramref name="e" />, when given, is handled.
         /// </summary>

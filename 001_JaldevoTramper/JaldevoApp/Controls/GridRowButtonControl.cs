@@ -78,6 +78,8 @@ namespace Jaldevo.App.Controls
         /// </summary>
         public object Owner => Row;
 
+        public object Data => Row;
+
         /// <summary>
         /// The view of the grid that holds the buttons.
         /// </summary>

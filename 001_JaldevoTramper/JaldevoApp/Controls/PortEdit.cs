@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Input;
 using DevExpress.Xpf.Editors;
 
 namespace Jaldevo.App.Controls
@@ -57,5 +58,17 @@ namespace Jaldevo.App.Controls
         }
 
         protected void OnCoordinateCanceled() => CoordinateCanceled?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// Moves the focus on to <paramref name="next" /> once a listed port is chosen; <paramref name="e" />, when given, is handled.
+        /// </summary>
+        public void ClearCustomPort(UIElement next, KeyEventArgs e)
+        {
+            next?.Focus();
+            if (e != null)
+            {
+                e.Handled = true;
+            }
+        }
     }
 }

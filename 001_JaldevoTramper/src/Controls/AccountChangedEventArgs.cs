@@ -11,6 +11,10 @@ namespace Jaldevo.Tramper.Controls
 
         public string AccountName { get; set; }
 
+        public int? NewAccountId => AccountId;
+
+        public string NewAccountName => AccountName;
+
         /// <summary>
         /// True when the account was made from a name typed in the editor.
         /// </summary>

@@ -10,5 +10,9 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public int? AccountId { get; set; }
 
         public string AccountName { get; set; }
+
+        public int? Id { get; set; }
+
+        public string Name { get; set; }
     }
 }

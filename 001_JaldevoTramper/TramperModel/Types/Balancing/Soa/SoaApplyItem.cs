@@ -9,9 +9,12 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     {
         private bool isReferenceCommission;
         private bool isApply;
+        private bool isApplyToItem;
 
         public bool IsReferenceCommission { get => isReferenceCommission; set => SetField(ref isReferenceCommission, value); }
 
         public bool IsApply { get => isApply; set => SetField(ref isApply, value); }
+
+        public bool IsApplyToItem { get => isApplyToItem; set => SetField(ref isApplyToItem, value); }
     }
 }

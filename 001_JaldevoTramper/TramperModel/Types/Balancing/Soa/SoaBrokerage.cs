@@ -5,6 +5,17 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     /// </summary>
     public class SoaBrokerage : SoaApplyItem
     {
+        /// <summary>
+        /// The names of the fields that the brokerage grids show.
+        /// </summary>
+        public static class SoaBrokerageFieldNames
+        {
+            public const string Account = nameof(SoaBrokerage.Account);
+            public const string AccountName = nameof(SoaBrokerage.AccountName);
+            public const string RateType = nameof(SoaBrokerage.RateType);
+            public const string Rate = nameof(SoaBrokerage.Rate);
+        }
+
         private double? rate;
         private CommissionRateType rateType;
         private CommissionRateType commissionRateType;

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Jaldevo.App.Controls;
-using Jaldevo.Helper;
 using Jaldevo.Tramper.Helpers;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.FreightSoa;

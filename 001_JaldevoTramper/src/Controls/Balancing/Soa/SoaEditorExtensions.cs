@@ -52,6 +52,11 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static void MoveFocusByKey(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
             element.MoveFocus(e, () => previous?.Focus(), () => next?.Focus());
 
+        public static void HistoryNavigation(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            element.MoveFocusByKey(e, previous, next);
+
+        public static void MoveFocusHelper(this UIElement element, UIElement target, KeyEventArgs e) => element.MoveFocusTo(target, e);
+
         public static bool IsControlDown(this KeyEventArgs e) => (e.KeyboardDevice.Modifiers & ModifierKeys.Control) != 0;
     }
 }
