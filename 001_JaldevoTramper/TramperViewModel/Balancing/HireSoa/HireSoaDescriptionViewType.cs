@@ -1,0 +1,33 @@
+namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
+{
+    public enum HireSoaDescriptionViewType
+    {
+        Textual,
+        Delivery,
+        DeliveryLocation,
+        Domestic,
+        Overseas,
+        VoyageSection,
+        Activity,
+        ActivityLocation,
+        Working,
+        WorkingWage,
+        WorkingDayOff,
+        HireContractValue,
+        AdvancedHireSOA,
+        Hire,
+        HireTime,
+        HireDuration,
+        Commission,
+        CommissionAccount,
+        CommissionRate,
+        Bunker,
+        BunkerPrice,
+        Cev,
+        Ilohc,
+        Imhc,
+        Others,
+        Payment,
+        Vat,
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
+{
+    /// <summary>
+    /// View model of an item of a hire statement: its lines, the lines to highlight and its remark.
+    /// </summary>
+    public class HireSoaItemVM
+    {
+        public event Action HighlightSourceChanged;
+
+        public ObservableCollection<HireSoaItemViewItem> Items { get; } = new ObservableCollection<HireSoaItemViewItem>();
+
+        public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
+
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// Highlights the lines that come from <paramref name="sources" />.
+        /// </summary>
+        public void Highlight(IReadOnlyList<object> sources)
+        {
+            HighlightSources = sources;
+            HighlightSourceChanged?.Invoke();
+        }
+    }
+}
