@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types
         ProposeDateTimeInvalid,
         Addcom,
         Cop,
+        Percentage,
+        Flat,
     }
 }

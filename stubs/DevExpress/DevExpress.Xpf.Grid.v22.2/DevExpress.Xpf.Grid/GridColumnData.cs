@@ -13,5 +13,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty RowDataProperty = DependencyProperty.Register(nameof(RowData), typeof(RowData), typeof(GridColumnData), new PropertyMetadata(default(RowData)));
         public RowData RowData { get => (RowData)GetValue(RowDataProperty); set => SetValue(RowDataProperty, value); }
         public object Row => RowData?.Row;
+        public object GetCellValue() => Value;
     }
 }

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
+{
+    /// <summary>
+    /// A description cell of a hire statement item that shows its hire rate.
+    /// </summary>
+    public class HireSoaHireRateViewItem
+    {
+    }
+}

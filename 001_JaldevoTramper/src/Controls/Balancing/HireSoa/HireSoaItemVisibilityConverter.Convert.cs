@@ -1,0 +1,11 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace Jaldevo.Tramper.Controls.Balancing.HireSoa
+{
+  public partial class HireSoaItemVisibilityConverter
+  {
+    public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => Binding.DoNothing;
+  }
+}
