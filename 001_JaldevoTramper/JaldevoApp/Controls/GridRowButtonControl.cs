@@ -83,6 +83,11 @@ namespace Jaldevo.App.Controls
         /// <summary>
         /// The view of the grid that holds the buttons.
         /// </summary>
+        public DataViewBase ParentGridControl => View;
+
+        /// <summary>
+        /// The view of the grid that holds the buttons.
+        /// </summary>
         public DataViewBase View => RowData?.View;
 
         public object GetRow() => Row;

@@ -1,0 +1,37 @@
+using System;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
+{
+    /// <summary>
+    /// View model of a hire statement of account.
+    /// </summary>
+    public class HireSoaVM
+    {
+        public event EventHandler<HireSoaItemVMUpdatedEventArgs> ItemVMUpdating;
+
+        public event EventHandler<HireSoaItemVMUpdatedEventArgs> ItemVMUpdated;
+
+        public event EventHandler StatusUpdated;
+
+        public HireSoaModel Model { get; } = new HireSoaModel();
+
+        public HireSoaViewItem Current { get; private set; }
+
+        public void ChangeCurrent(HireSoaViewItem item) => Current = item;
+
+        /// <summary>
+        /// Checks the statement again after the due date of <paramref name="item" /> changed, and tells the views.
+        /// </summary>
+        public void HolisticCheck(HireSoaViewItem item) => StatusUpdated?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// Renews the item at <paramref name="index" />, keeping its row as the views had it.
+        /// </summary>
+        public void UpdateItem(int index)
+        {
+            var args = new HireSoaItemVMUpdatedEventArgs(index);
+            ItemVMUpdating?.Invoke(this, args);
+            ItemVMUpdated?.Invoke(this, args);
+        }
+    }
+}
