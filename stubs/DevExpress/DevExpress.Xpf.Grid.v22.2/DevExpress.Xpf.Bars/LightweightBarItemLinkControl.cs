@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace DevExpress.Xpf.Bars
 {
-    public class LightweightBarItemLinkControl : Control
+    public class LightweightBarItemLinkControl : Control, IBarItemLinkControl
     {
         public BarItemLink Link { get; set; }
     }
