@@ -56,6 +56,15 @@ namespace Jaldevo.App.Windows
 
         public WindowPosition WindowPosition { get; protected set; }
 
+        /// <summary>
+        /// Where the window opens; setting it gives the window that owner and location.
+        /// </summary>
+        public WindowPosition Position
+        {
+            get => WindowPosition;
+            set => InitializeWindow(value, this);
+        }
+
         public bool IsClosed { get; set; }
 
         public bool IsLocked
@@ -101,6 +110,8 @@ namespace Jaldevo.App.Windows
         public WindowPosition SetWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
 
         public void SetWindowPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void CloseWindow() => Close();
 
         public void SetWindowPosition(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
 

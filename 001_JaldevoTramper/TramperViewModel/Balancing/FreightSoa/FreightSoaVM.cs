@@ -1,4 +1,5 @@
 using System;
+using Jaldevo.Tramper.ViewModel.Balancing;
 using System.Collections.ObjectModel;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
@@ -9,6 +10,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
     public class FreightSoaVM
     {
         public event EventHandler StatusUpdated;
+
+        /// <summary>
+        /// Raised when the statement changed.
+        /// </summary>
+        public event EventHandler Updated;
+
+        /// <summary>
+        /// The amounts of the statement.
+        /// </summary>
+        public SoaCalculationVM SoaCalculationVM { get; } = new SoaCalculationVM();
 
         public ObservableCollection<FreightSoaOutputVM> Outputs { get; } = new ObservableCollection<FreightSoaOutputVM>();
 

@@ -1,4 +1,5 @@
 using System;
+using Jaldevo.Tramper.ViewModel.Balancing;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
 {
@@ -12,6 +13,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
         public event EventHandler<HireSoaItemVMUpdatedEventArgs> ItemVMUpdated;
 
         public event EventHandler StatusUpdated;
+
+        /// <summary>
+        /// Raised when the statement changed.
+        /// </summary>
+        public event EventHandler Updated;
+
+        /// <summary>
+        /// The amounts of the statement.
+        /// </summary>
+        public SoaCalculationVM SoaCalculationVM { get; } = new SoaCalculationVM();
 
         public HireSoaModel Model { get; } = new HireSoaModel();
 

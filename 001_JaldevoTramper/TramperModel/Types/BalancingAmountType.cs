@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum BalancingAmountType
+    {
+        Payable,
+        Receivable,
+        Payment,
+        Cash,
+        Cashless,
+    }
+}
