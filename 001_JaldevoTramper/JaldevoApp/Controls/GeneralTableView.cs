@@ -103,6 +103,13 @@ namespace Jaldevo.App.Controls
         public bool IsReadonlableTableView() => !AllowEditing;
 
         public void FocusLastRowCell() => FocusLastCell();
+        public void FocusFirstRow() => FocusFirstCell();
+
+        public void FocusLastRow() => FocusLastCell();
+
+        public bool AddNewRowIsSelected() => FocusedRowHandle == DataControlBase.NewItemRowHandle;
+
+        public void FirstColumnPrevFocus(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
 
         public void SelectLastItem()
         {
@@ -196,6 +203,20 @@ namespace Jaldevo.App.Controls
             bool backward = e.Key == Key.Up || (e.Key == Key.Tab && shift);
             return (forward && IsLastRow()) || (backward && IsFirstRow());
         }
+
+        /// <summary>
+        /// True when no text editor is open or its caret stands at the end that <paramref name="e" /> moves towards.
+        /// </summary>
+        public bool IsCaretAtEdge(KeyEventArgs e)
+        {
+            if (!(ActiveEditor is DevExpress.Xpf.Editors.TextEditBase editor))
+            {
+                return true;
+            }
+            return e.Key == Key.Left ? editor.CaretIndex == 0 : editor.CaretIndex >= (editor.Text?.Length ?? 0);
+        }
+
+        public void ExecuteIfEditor(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
 
         /// <summary>
         /// Moves the focused row of <paramref name="view" /> up or down for the arrow key of

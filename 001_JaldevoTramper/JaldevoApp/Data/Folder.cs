@@ -2,6 +2,8 @@ namespace Jaldevo.App.Data
 {
     public class Folder
     {
+        public string Desc { get; set; }
+
         public int Id { get; set; }
 
         public string Name { get; set; }
@@ -11,5 +13,12 @@ namespace Jaldevo.App.Data
         public int Flags { get; set; }
 
         public int StatesCount { get; set; }
+
+        public FolderPermission Permission { get; set; }
+
+        /// <summary>
+        /// What the user may do in the folder, as its flags say.
+        /// </summary>
+        public FolderPermission GetPermission() => (FolderPermission)Flags;
     }
 }

@@ -51,6 +51,14 @@ namespace Jaldevo.App.Windows
             }
         }
 
+        public void Set(Window window) => SetWindow(window);
+
+        public Window Window => Owner;
+
+        public Point? Location => ScreenPoint;
+
+        public Point? WindowPoint => ScreenPoint;
+
         /// <summary>
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
@@ -95,6 +103,7 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
+        public void ApplyTo(Window window) => SetWindow(window);
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
@@ -104,5 +113,20 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void SetPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says; no position leaves it as it is.
+        /// </summary>
+        public static void Set(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void Apply(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void SetBaseWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

@@ -13,6 +13,17 @@ namespace Jaldevo.Types
 
         public string WaterAreaName { get; set; }
 
+        public int Id { get; set; }
+
+        public int PortId { get; set; }
+
+        public ModelModule.TramperModel.Port.PortFlowType FlowType { get; set; }
+
+        /// <summary>
+        /// A port the user named is shown by that name.
+        /// </summary>
+        public string GetDisplayPortName(bool viewFullName, bool viewPortCode) => Name;
+
         public object Clone() => MemberwiseClone();
     }
 }

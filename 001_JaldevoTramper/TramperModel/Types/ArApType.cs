@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.Types
     {
         AR,
         AP,
+        Debtor,
+        Creditor,
         AccountsPayable,
         AccountsReceivable,
         Ar,

@@ -2,10 +2,10 @@ namespace Jaldevo.Tramper.Types
 {
     public enum BalancingAmountType
     {
+        Cash,
+        Cashless,
         Payable,
         Receivable,
         Payment,
-        Cash,
-        Cashless,
     }
 }

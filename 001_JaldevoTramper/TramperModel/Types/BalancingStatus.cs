@@ -2,6 +2,8 @@ namespace Jaldevo.Tramper.Types
 {
     public enum BalancingStatus
     {
+        Created,
+        InProcessing,
         Open,
         Final,
     }

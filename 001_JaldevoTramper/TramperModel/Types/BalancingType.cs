@@ -2,11 +2,22 @@ namespace Jaldevo.Tramper.Types
 {
     public enum BalancingType
     {
+        FullLoadOperationExpense,
+        HireSoa,
+        FreightSoa,
+        OperationExpense,
+        TimeCharterOwner,
+        Owner,
+        Hire,
+        Voyage,
+        Freight,
         Regular,
         CeaseOfHire,
         DemurrageNotes,
-        OperationExpense,
-        HireSoa,
-        FreightSoa,
+        Charter,
+        Loan,
+        Balancing,
+        HireSoaFleetPayable,
+        HireSoaFreightPayable,
     }
 }

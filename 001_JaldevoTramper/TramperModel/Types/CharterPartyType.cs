@@ -9,6 +9,7 @@ namespace Jaldevo.Tramper.Types
         Sub,
         TimeCharter,
         VoyageCharter,
+        Actual,
         TimeCharterIn,
         TimeCharterOut,
         HeadCp,

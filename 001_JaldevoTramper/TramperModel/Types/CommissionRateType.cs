@@ -6,5 +6,9 @@ namespace Jaldevo.Tramper.Types
         Unit,
         Percent,
         Lumpsum,
+        None,
+        Amount,
+        UnitRate,
+        PercentRate,
     }
 }

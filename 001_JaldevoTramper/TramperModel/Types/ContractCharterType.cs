@@ -2,16 +2,25 @@ namespace Jaldevo.Tramper.Types
 {
     public enum ContractCharterType
     {
-        None,
-        VoyageCharterA,
-        VoyageCharterB,
+        Out,
         Voyage,
-        VoyageCharter,
+        CTO,
+        Single,
+        None,
+        Demise,
         TimeCharter,
         Time,
-        TCT,
-        Spot,
-        Demise,
+        VoyageCharterB,
+        VoyageCharterA,
         Net,
+        Bareboat,
+        VoyageCharter,
+        Owner,
+        Charterer,
+        Pooling,
+        Proposal,
+        Contract,
+        Spot,
+        TCT,
     }
 }

@@ -9,5 +9,7 @@ namespace Jaldevo.Tramper.Types
         CargoVessels,
         LoadTimeCharter,
         RedeliveryTimeCharter,
+        CharterParty,
+        Speed,
     }
 }

@@ -2,13 +2,20 @@ namespace Jaldevo.Tramper.Types
 {
     public enum ContractType
     {
-        Operation,
-        Freight,
+        Charter,
+        Voyage,
         VoyageCharter,
         TimeCharter,
-        Voyage,
-        Charter,
+        PB,
         Contract,
         Hire,
+        Operation,
+        Freight,
+        HirePurchase,
+        Master,
+        CommercialContract,
+        HireContract,
+        VC,
+        TC,
     }
 }

@@ -2,6 +2,8 @@ namespace Jaldevo.Tramper.Types
 {
     public enum InvoiceStatus
     {
+        Associated,
+        Paid,
         NotReleased,
         Ar_Initial,
     }

@@ -2,6 +2,14 @@ namespace Jaldevo.Tramper.Types
 {
     public enum InvoiceType
     {
+        Invoice,
+        Proforma,
+        Charge,
+        CreditNote,
+        DebitNote,
+        BalanceAdjust,
+        FleetPenalty,
+        FreeServicesDoc,
         None,
         Settlement,
         PaymentGuarantee,

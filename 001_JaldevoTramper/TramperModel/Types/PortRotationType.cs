@@ -5,8 +5,22 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public enum PortRotationType
     {
+        IN,
+        OUT,
+        MOVE,
+        TERMINAL,
+        DRY_DOK,
+        WET_DOK,
+        None,
+        ARRIVE,
+        Idle,
+        FixedIdle,
         Load,
         Discharge,
+        LoadingDischarging,
+        LoadingOnly,
+        DischargingOnly,
+        WaitingForLoading,
         Arrival,
         ArrivalOps,
         Departure,

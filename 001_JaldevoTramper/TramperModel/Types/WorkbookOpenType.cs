@@ -2,9 +2,24 @@ namespace Jaldevo.Tramper.Types
 {
     public enum WorkbookOpenType
     {
-        NONE,
+        Recovery,
+        FromPortal,
         New,
+        ReadOnlyFromAnother,
+        FromDatabase,
+        ReadOnly,
+        Edit,
+        Update,
+        UpdateWorkbook,
+        Editable,
+        Editor,
+        ReadWrite,
+        Reopen,
+        NONE,
         Attachment,
         PreviewReadOnly,
+        Read,
+        OpenForModify,
+        ViewOldVersion,
     }
 }

@@ -1,5 +1,3 @@
-using Jaldevo.Tramper.Types.Account;
-
 namespace Jaldevo.Tramper.Controls
 {
     /// <summary>
@@ -7,13 +5,14 @@ namespace Jaldevo.Tramper.Controls
     /// </summary>
     public class AccountChangedEventArgs : AccountInfoEventArgs
     {
-        public int? AccountId { get; set; }
+        public AccountChangedEventArgs(int? accountId, string accountName)
+            : base(accountId, accountName)
+        {
+        }
 
-        public string AccountName { get; set; }
+        public int? AccountId => Id;
 
-        public int? NewAccountId => AccountId;
-
-        public string NewAccountName => AccountName;
+        public string AccountName => Name;
 
         /// <summary>
         /// True when the account was made from a name typed in the editor.

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Controls
@@ -8,10 +7,15 @@ namespace Jaldevo.Tramper.Controls
     /// </summary>
     public class ApplyDuplicatedAccountsIdEventArgs : DuplicatedIdsEventArgs
     {
-        public string AccountName { get; set; }
+        public ApplyDuplicatedAccountsIdEventArgs(string accountName, int? unifiedAccountId, string newName)
+            : base(accountName, unifiedAccountId, newName)
+        {
+        }
 
-        public int? UnifiedAccountId { get; set; }
+        public string AccountName => OldName;
 
-        public IList<int> ReplacedAccountIds { get; set; }
+        public int? UnifiedAccountId => NewId;
+
+        public IList<int> ReplacedAccountIds { get => ReplacedIds; set => ReplacedIds = value; }
     }
 }

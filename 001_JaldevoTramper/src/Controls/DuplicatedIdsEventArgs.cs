@@ -1,4 +1,3 @@
-using Jaldevo.Tramper.Types.Account;
 using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Controls
@@ -8,7 +7,12 @@ namespace Jaldevo.Tramper.Controls
     /// </summary>
     public class DuplicatedIdsEventArgs : AccountInfoDuplicatedEventArgs
     {
-        public int? UnifiedId { get; set; }
+        public DuplicatedIdsEventArgs(string oldName, int? newId, string newName)
+            : base(oldName, newId, newName)
+        {
+        }
+
+        public int? UnifiedId => NewId;
 
         public IList<int> ReplacedIds { get; set; }
     }

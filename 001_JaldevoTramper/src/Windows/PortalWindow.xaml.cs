@@ -9,7 +9,6 @@ namespace Jaldevo.Tramper.Windows
     using System.Windows.Data;
     using System.Windows.Forms;
     using DevExpress.Mvvm;
-    using DevExpress.Mvvm.Native;
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.Ribbon;
     using Microsoft.Win32;
@@ -22,7 +21,6 @@ namespace Jaldevo.Tramper.Windows
     using Jaldevo.Tramper.Windows.Car;
     using Jaldevo.Tramper.Windows.Job;
     using Jaldevo.Tramper.Windows.Ova;
-    using static Jaldevo.Tramper.Windows.Dialogs.DialogManager;
 
     public partial class PortalWindow
     {

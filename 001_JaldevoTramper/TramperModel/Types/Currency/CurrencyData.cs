@@ -1,5 +1,8 @@
 using System;
+using System.Globalization;
+using System.Windows.Controls;
 using Jaldevo.Types;
+using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Types.Currency
 {
@@ -118,6 +121,47 @@ namespace Jaldevo.Tramper.Types.Currency
             return data.Value / divisor;
         }
 
+        public string CurrencyCode { get; set; }
+
+        public double OriginalTotalAmount => Value ?? 0;
+
+        public bool IsAllCurrencyExist()
+        {
+            return !string.IsNullOrEmpty(CurrencyCode);
+        }
+
+        public bool IsForeignCurrency()
+        {
+            return (Value ?? 0) != ValueInUsd;
+        }
+
+        public double ConvertToDollar()
+        {
+            return ValueInUsd;
+        }
+
+        public object GetTooltip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace)
+        {
+            return GetCurrencyToolTip(mainCurrencyCode, subCurrencyCode, mainCurrencySymbol, subCurrencySymbol, decimalPlace, decimalPlace ?? 2);
+        }
+
+        public object GetCurrencyToolTip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace, int rateDecimalPlace)
+        {
+            string amountFormat = "N" + (decimalPlace ?? 2).ToString(CultureInfo.InvariantCulture);
+            var panel = new StackPanel();
+            panel.Children.Add(new TextBlock { Text = $"{CurrencyCode} {OriginalTotalAmount.ToString(amountFormat)}" });
+            panel.Children.Add(new TextBlock { Text = $"{mainCurrencyCode} {ValueInUsd.ToString(amountFormat)}" });
+            return panel;
+        }
+
+        /// <summary>
+        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// </summary>
+        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        {
+            return CalcCurrency(hoursPerDay);
+        }
+
         /// <summary>
         /// The amount, for reading only.
         /// </summary>
@@ -129,11 +173,31 @@ namespace Jaldevo.Tramper.Types.Currency
         public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
 
         /// <summary>
-        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// The code of the second currency the amount is also kept in; none when the amount has one currency.
         /// </summary>
-        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        public string SubCurrencyCode { get; set; }
+
+        public double? SubCurrencyAmount { get; set; }
+
+        public bool IsMultiCurrency() => !string.IsNullOrEmpty(SubCurrencyCode);
+
+        public double DoubleValue() => value ?? 0;
+
+        public double GetSubCurrencyValue() => SubCurrencyAmount ?? 0;
+
+        /// <summary>
+        /// The currencies the amount may be given in.
+        /// </summary>
+        public List<Currency> Currency { get; set; } = new List<Currency>();
+
+        public CurrencyData(double? value)
         {
-            return CalcCurrency(hoursPerDay);
+            this.value = value;
         }
+
+        /// <summary>
+        /// The amount, or 0 when it is unset.
+        /// </summary>
+        public double GetValueOrDefault() => Value ?? 0;
     }
 }

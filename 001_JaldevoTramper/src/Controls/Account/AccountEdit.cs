@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using DevExpress.Xpf.Editors;
 
@@ -27,16 +26,25 @@ namespace Jaldevo.Tramper.Controls.Account
             set => SetValue(EditindexProperty, value);
         }
 
-        public event Action<object, AccountChangedEventArgs> AccountChanged;
+        /// <summary>
+        /// Raised when another account is chosen.
+        /// </summary>
+        public event System.EventHandler<AccountChangedEventArgs> AccountChanged;
 
-        public event Action<object, ApplyDuplicatedAccountsIdEventArgs> ApplyDuplicatedAccountsId;
+        /// <summary>
+        /// Raised when a name that several accounts bear is given the id of one of them.
+        /// </summary>
+        public event System.EventHandler<ApplyDuplicatedAccountsIdEventArgs> ApplyDuplicatedAccountsId;
 
-        public event Func<string, bool> IsExistDuplicatedAccountNames;
+        /// <summary>
+        /// Asks whether other rows bear the account name.
+        /// </summary>
+        public event System.Func<string, bool> IsExistDuplicatedAccountNames;
 
         private static void OnAccountIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (AccountEdit)d;
-            edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs { AccountId = (int?)e.NewValue });
+            edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs((int?)e.NewValue, null));
         }
     }
 }

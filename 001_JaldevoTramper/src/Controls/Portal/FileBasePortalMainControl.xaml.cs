@@ -4,8 +4,6 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Portal;
 using Jaldevo.Types;
-using Jaldevo.Windows.Controls;
-using Jaldevo.Windows.Dialogs;
 using System;
 using System.ComponentModel;
 using System.Windows;

@@ -1,0 +1,37 @@
+/// <summary>
+/// An account name given the id of an account of that name.
+/// </summary>
+public partial class ItemRenamedEventArgs
+{
+    public string AccountName => this.NewName;
+    public int? AccountId => this.NewId;
+
+    /// <summary>
+    /// Whether the name was given an account id.
+    /// </summary>
+    public bool AccountFlag => this.NewId.HasValue;
+
+    /// <summary>
+    /// The kind of record the accounts are used in, when the editor tells it.
+    /// </summary>
+    public string ModuleType { get; set; }
+
+    /// <summary>
+    /// The ids of the accounts that bear the name.
+    /// </summary>
+    public int[] DuplicatedAccounts { get; set; }
+    /// <summary>
+    /// The account name that several accounts bear.
+    /// </summary>
+    public string BaseAccount => this.OldName;
+
+    /// <summary>
+    /// The ids of the parent accounts of the accounts that bear the name.
+    /// </summary>
+    public int[] ParentAccountIds { get; set; }
+
+    /// <summary>
+    /// The id of the account the name is given.
+    /// </summary>
+    public int? ExcelAccId => this.NewId;
+}
