@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    /// <summary>
+    /// The result figures of a voyage sheet.
+    /// </summary>
+    public class VoyageResult
+    {
+    }
+}
