@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace DevExpress.Xpf.Editors
+namespace DevExpress.Xpf.Editors.DateNavigator
 {
     public class DateNavigator : Control
     {
@@ -15,5 +15,10 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty StartDateProperty = DependencyProperty.Register(nameof(StartDate), typeof(DateTime), typeof(DateNavigator), new PropertyMetadata(default(DateTime)));
         public DateTime StartDate { get => (DateTime)GetValue(StartDateProperty); set => SetValue(StartDateProperty, value); }
         public event EventHandler SelectedDatesChanged;
+        public static readonly DependencyProperty CalendarViewProperty = DependencyProperty.Register(nameof(CalendarView), typeof(DateNavigatorCalendarView), typeof(DateNavigator), new PropertyMetadata(default(DateNavigatorCalendarView), (d, e) => ((DateNavigator)d).CalendarViewChanged((DateNavigatorCalendarView)e.OldValue, (DateNavigatorCalendarView)e.NewValue)));
+        public DateNavigatorCalendarView CalendarView { get => (DateNavigatorCalendarView)GetValue(CalendarViewProperty); set => SetValue(CalendarViewProperty, value); }
+        public static readonly DependencyProperty AllowMouseFocusedDateChangeProperty = DependencyProperty.Register(nameof(AllowMouseFocusedDateChange), typeof(bool), typeof(DateNavigator), new PropertyMetadata(true));
+        public bool AllowMouseFocusedDateChange { get => (bool)GetValue(AllowMouseFocusedDateChangeProperty); set => SetValue(AllowMouseFocusedDateChangeProperty, value); }
+        protected virtual void CalendarViewChanged(DateNavigatorCalendarView oldState, DateNavigatorCalendarView newState) { }
     }
 }
