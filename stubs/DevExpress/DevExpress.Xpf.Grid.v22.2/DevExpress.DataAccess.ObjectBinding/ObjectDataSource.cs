@@ -1,0 +1,14 @@
+// Stand-in for DevExpress ObjectDataSource: holds values and raises events only.
+using System.ComponentModel;
+namespace DevExpress.DataAccess.ObjectBinding
+{
+    public class ObjectDataSource : Component
+    {
+        public ObjectDataSource() { }
+        public ObjectDataSource(IContainer container) { container.Add(this); }
+
+        public string Name { get; set; }
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for DevExpress Parameter: holds values and raises events only.
+using System;
+using System.ComponentModel;
+namespace DevExpress.XtraReports.Parameters
+{
+    public class Parameter : Component
+    {
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public Type Type { get; set; } = typeof(string);
+        public object Value { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool AllowNull { get; set; }
+        public bool MultiValue { get; set; }
+        public ValueSourceSettings ValueSourceSettings { get; set; }
+
+        public object ValueInfo
+        {
+            get => Value;
+            set => Value = value;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress ParameterInfo: holds values and raises events only.
+namespace DevExpress.XtraReports.Parameters
+{
+    public class ParameterInfo
+    {
+        public ParameterInfo(Parameter parameter) { Parameter = parameter; }
+
+        public Parameter Parameter { get; }
+    }
+}

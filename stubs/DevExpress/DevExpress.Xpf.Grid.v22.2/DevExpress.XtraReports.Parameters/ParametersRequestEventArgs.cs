@@ -1,0 +1,11 @@
+// Stand-in for DevExpress ParametersRequestEventArgs: holds values and raises events only.
+using System;
+namespace DevExpress.XtraReports.Parameters
+{
+    public class ParametersRequestEventArgs : EventArgs
+    {
+        public ParametersRequestEventArgs(ParameterInfo[] parametersInformation) { ParametersInformation = parametersInformation; }
+
+        public ParameterInfo[] ParametersInformation { get; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress StaticListLookUpSettings: holds values and raises events only.
+namespace DevExpress.XtraReports.Parameters
+{
+    public class StaticListLookUpSettings : ValueSourceSettings
+    {
+        public LookUpValueCollection LookUpValues { get; } = new LookUpValueCollection();
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress DetailReportBand: holds values and raises events only.
+namespace DevExpress.XtraReports.UI
+{
+    public class DetailReportBand : XtraReportBase
+    {
+        public int Level { get; set; }
+    }
+}

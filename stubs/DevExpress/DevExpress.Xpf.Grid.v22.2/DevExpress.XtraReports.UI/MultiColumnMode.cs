@@ -1,0 +1,10 @@
+// Stand-in for DevExpress MultiColumnMode: holds values and raises events only.
+namespace DevExpress.XtraReports.UI
+{
+    public enum MultiColumnMode
+    {
+        None,
+        UseColumnCount,
+        UseColumnWidth
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for DevExpress XRControl: holds values and raises events only.
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.Drawing;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
+namespace DevExpress.XtraReports.UI
+{
+    public class XRControl : Component
+    {
+        private readonly XRControlCollection controls = new XRControlCollection();
+
+        public string Name { get; set; }
+        public virtual string Text { get; set; }
+        public object Tag { get; set; }
+        public PointFloat LocationFloat { get; set; }
+        public SizeF SizeF { get; set; }
+        public float WidthF
+        {
+            get => SizeF.Width;
+            set => SizeF = new SizeF(value, SizeF.Height);
+        }
+        public float HeightF
+        {
+            get => SizeF.Height;
+            set => SizeF = new SizeF(SizeF.Width, value);
+        }
+        public float LeftF
+        {
+            get => LocationFloat.X;
+            set => LocationFloat = new PointFloat(value, LocationFloat.Y);
+        }
+        public float TopF
+        {
+            get => LocationFloat.Y;
+            set => LocationFloat = new PointFloat(LocationFloat.X, value);
+        }
+        public RectangleF BoundsF => new RectangleF(LocationFloat.X, LocationFloat.Y, SizeF.Width, SizeF.Height);
+        public float RightF => LocationFloat.X + SizeF.Width;
+        public float BottomF => LocationFloat.Y + SizeF.Height;
+        public DXFont Font { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BorderColor { get; set; }
+        public BorderSide Borders { get; set; }
+        public float BorderWidth { get; set; }
+        public BorderDashStyle BorderDashStyle { get; set; }
+        public PaddingInfo Padding { get; set; }
+        public TextAlignment TextAlignment { get; set; }
+        public StringTrimming TextTrimming { get; set; }
+        public string TextFormatString { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool CanGrow { get; set; } = true;
+        public bool CanShrink { get; set; }
+        public bool WordWrap { get; set; } = true;
+        public bool KeepTogether { get; set; }
+        public float Dpi { get; set; } = 100F;
+        public VerticalAnchorStyles AnchorVertical { get; set; }
+        public HorizontalAnchorStyles AnchorHorizontal { get; set; }
+        public ProcessDuplicatesMode ProcessDuplicatesMode { get; set; }
+        public string StyleName { get; set; }
+        public string EvenStyleName { get; set; }
+        public string OddStyleName { get; set; }
+        public StylePriority StylePriority { get; } = new StylePriority();
+        public ExpressionBindingCollection ExpressionBindings { get; } = new ExpressionBindingCollection();
+        public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
+        public XRControlCollection Controls => controls;
+        public XRControl Parent { get; set; }
+
+        public event BeforePrintEventHandler BeforePrint;
+        public event PrintOnPageEventHandler PrintOnPage;
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress XRTable: holds values and raises events only.
+using System.ComponentModel;
+namespace DevExpress.XtraReports.UI
+{
+    public class XRTable : XRControl, ISupportInitialize
+    {
+        public XRTableRowCollection Rows { get; } = new XRTableRowCollection();
+        public ProcessHiddenCellMode ProcessHiddenCellMode { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

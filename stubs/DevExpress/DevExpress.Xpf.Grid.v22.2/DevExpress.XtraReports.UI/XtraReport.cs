@@ -1,0 +1,33 @@
+// Stand-in for DevExpress XtraReport: holds values and raises events only.
+using System;
+using System.Drawing.Printing;
+using DevExpress.Drawing;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.Parameters;
+namespace DevExpress.XtraReports.UI
+{
+    public class XtraReport : XtraReportBase
+    {
+        public ParameterCollection Parameters { get; } = new ParameterCollection();
+        public ParameterPanelLayoutItemCollection ParameterPanelLayoutItems { get; } = new ParameterPanelLayoutItemCollection();
+        public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
+        public ComponentCollection ComponentStorage { get; } = new ComponentCollection();
+        public DXMargins Margins { get; set; } = new DXMargins(100F, 100F, 100F, 100F);
+        public PaperKind PaperKind { get; set; } = PaperKind.Letter;
+        public bool Landscape { get; set; }
+        public int PageWidth { get; set; } = 850;
+        public int PageHeight { get; set; } = 1100;
+        public string DisplayName { get; set; }
+        public string Version { get; set; }
+        public bool RequestParameters { get; set; } = true;
+        public bool ShowPrintMarginsWarning { get; set; } = true;
+        public bool DrawGrid { get; set; } = true;
+        public SnappingMode SnappingMode { get; set; }
+    public PrintingSystemBase PrintingSystem { get; } = new PrintingSystemBase();
+
+        public event EventHandler<ParametersRequestEventArgs> ParametersRequestBeforeShow;
+        public event EventHandler<ParametersRequestEventArgs> ParametersRequestSubmit;
+
+        public void CreateDocument() { }
+    }
+}

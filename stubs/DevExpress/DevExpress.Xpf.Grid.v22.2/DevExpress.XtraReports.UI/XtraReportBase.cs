@@ -1,0 +1,11 @@
+// Stand-in for DevExpress XtraReportBase: holds values and raises events only.
+namespace DevExpress.XtraReports.UI
+{
+    public class XtraReportBase : Band
+    {
+        public BandCollection Bands { get; } = new BandCollection();
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+        public string FilterString { get; set; }
+    }
+}
