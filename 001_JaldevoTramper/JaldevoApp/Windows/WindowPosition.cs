@@ -52,6 +52,35 @@ namespace Jaldevo.App.Windows
         }
 
         /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Initialize(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places the dialog <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetPositionDialog(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetWindowPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Move(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says and shows it as a dialog.
+        /// </summary>
+        public bool? ShowDialog(Window window)
+        {
+            SetWindow(window);
+            return window.ShowDialog();
+        }
+
+        /// <summary>
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void SetPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);

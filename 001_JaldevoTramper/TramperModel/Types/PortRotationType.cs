@@ -7,5 +7,13 @@ namespace Jaldevo.Tramper.Types
     {
         Load,
         Discharge,
+        Arrival,
+        ArrivalOps,
+        Departure,
+        DepartureOps,
+        FirstDepartureBB,
+        LastArrOpsFirstDepartureBB,
+        Transit,
+        ShiftingRotation,
     }
 }

@@ -44,8 +44,11 @@ namespace DevExpress.Xpf.Editors
         public string DisplayText => EditValue?.ToString();
         public void SelectAll() { }
         public bool DoValidate() => true;
-        protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
         public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
         public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
+        public static readonly DependencyProperty ToolTipTemplateProperty = DependencyProperty.Register(nameof(ToolTipTemplate), typeof(DataTemplate), typeof(BaseEdit), new PropertyMetadata(default(DataTemplate)));
+        public DataTemplate ToolTipTemplate { get => (DataTemplate)GetValue(ToolTipTemplateProperty); set => SetValue(ToolTipTemplateProperty, value); }
+        protected virtual object OnCoerceToolTip(object tooltip) => tooltip;
+        protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
     }
 }
