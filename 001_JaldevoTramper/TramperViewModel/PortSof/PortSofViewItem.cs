@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using Jaldevo.Tramper.Types.Bunker;
+using Jaldevo.Tramper.Types.PortSof;
+
 namespace Jaldevo.Tramper.ViewModel.PortSof
 {
     /// <summary>
@@ -6,5 +11,13 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
     public class PortSofViewItem
     {
         public object RowSource { get; set; }
+
+        public DateTime? StartTime { get; set; }
+
+        public DateTime? EndTime { get; set; }
+
+        public PortActivity PortActivity { get; set; }
+
+        public List<BunkerQuantityItem> TankRob { get; set; } = new List<BunkerQuantityItem>();
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
-using DevExpress.Xpf.Core.Serialization;
 
 namespace Jaldevo.Tramper.Report.Monitor
 {

@@ -6,7 +6,7 @@ using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 namespace DevExpress.XtraReports.UI
 {
-    public class XRControl : Component
+    public class XRControl : Component, IBrickOwner
     {
         private readonly XRControlCollection controls = new XRControlCollection();
 
@@ -69,5 +69,13 @@ namespace DevExpress.XtraReports.UI
 
         public event BeforePrintEventHandler BeforePrint;
         public event PrintOnPageEventHandler PrintOnPage;
+
+        protected virtual VisualBrick CreateBrick(VisualBrick[] childrenBricks) => new VisualBrick(this);
+
+        protected virtual void PutStateToBrick(VisualBrick brick, PrintingSystemBase ps)
+        {
+            brick.Sides = Borders;
+            brick.BackColor = BackColor;
+        }
     }
 }

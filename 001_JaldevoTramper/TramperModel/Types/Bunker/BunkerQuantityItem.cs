@@ -1,0 +1,13 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class BunkerQuantityItem : ObservableData
+    {
+        public string BunkerName { get; set; }
+
+        public double? Quantity { get; set; }
+
+        public string FuelType { get; set; }
+    }
+}
