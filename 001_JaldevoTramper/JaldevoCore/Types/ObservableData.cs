@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
 namespace Jaldevo.Types
@@ -26,6 +28,11 @@ namespace Jaldevo.Types
         protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected bool SetField<T>(ref T field, T value, Expression<Func<T>> propertyExpression)
+        {
+            return SetField(ref field, value, ((MemberExpression)propertyExpression.Body).Member.Name);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types.Vessel
 {
     /// <summary>
@@ -5,5 +7,13 @@ namespace Jaldevo.Tramper.Types.Vessel
     /// </summary>
     public class VesselData
     {
+        public string Name { get; set; }
+
+        public double? DeadWeightTon { get; set; }
+
+        /// <summary>
+        /// The sheets that the vessel is used in.
+        /// </summary>
+        public List<ISheet> SpreadSheet { get; set; } = new List<ISheet>();
     }
 }

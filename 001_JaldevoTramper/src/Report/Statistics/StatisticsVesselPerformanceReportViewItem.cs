@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Report.Statistics
     /// One printed row of the vessel performance report: a vessel's summary fields plus one fuel
     /// grade's sea and port consumption.
     /// </summary>
-    public class StatisticsVesselPerformanceReportViewItem : ObservableData
+    public partial class StatisticsVesselPerformanceReportViewItem : ObservableData
     {
         private string vesselName;
 
@@ -116,6 +116,7 @@ namespace Jaldevo.Tramper.Report.Statistics
 
         public StatisticsVesselPerformanceReportViewItem(StatisticsVesselPerformanceViewItem item, string bunkerName, bool isFirstRow)
         {
+            Item = item;
             // Only the first row of a vessel fills the summary fields; later rows leave them null
             // so the vessel figures appear once and are not repeated per fuel grade.
             if (isFirstRow)

@@ -7,5 +7,7 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DataMember { get; set; }
         public string FilterString { get; set; }
+
+        public object GetCurrentRow() => null;
     }
 }

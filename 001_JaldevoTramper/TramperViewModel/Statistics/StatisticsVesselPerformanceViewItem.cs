@@ -1,0 +1,41 @@
+using Jaldevo.Tramper.Types.Vessel;
+
+namespace Jaldevo.Tramper.ViewModel.Statistics
+{
+    /// <summary>
+    /// One vessel's line of the vessel performance statistics.
+    /// </summary>
+    public class StatisticsVesselPerformanceViewItem
+    {
+        public VesselData Vessel { get; set; }
+
+        public double? Distance { get; set; }
+
+        public double? BallastSpeed { get; set; }
+
+        public double? LadenSpeed { get; set; }
+
+        public double? SeaDuration { get; set; }
+
+        public double? PortDuration { get; set; }
+
+        public double? EuEtsActualQuantity { get; set; }
+
+        public double? EuEtsAmount { get; set; }
+
+        public StatisticsBunkerQuantityCollection SeaConsumptions { get; } = new StatisticsBunkerQuantityCollection();
+
+        public StatisticsBunkerQuantityCollection PortConsumptions { get; } = new StatisticsBunkerQuantityCollection();
+
+        public StatisticsBunkerQuantityCollection BunkersConsumptionSosp { get; } = new StatisticsBunkerQuantityCollection();
+
+        public StatisticsBunkerQuantityCollection BunkersConsumptionBf { get; } = new StatisticsBunkerQuantityCollection();
+
+        public VesselPerformanceAddInfo AddInfo { get; set; } = new VesselPerformanceAddInfo();
+
+        /// <summary>
+        /// True when one of the dates at which the line changes is missing.
+        /// </summary>
+        public bool IsLineChangeDateHasNullValues { get; set; }
+    }
+}
