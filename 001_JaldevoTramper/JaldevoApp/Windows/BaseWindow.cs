@@ -113,6 +113,16 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public void MovingWindow(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
 
+        /// <summary>
+        /// Places this window as <paramref name="windowPosition" /> says.
+        /// </summary>
+        public void Windows_InitPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Shows the message of an error that came from work done in the background.
+        /// </summary>
+        public void ShowAsyncError(Exception exception) => ShowErrorMessage(exception);
+
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {
             WindowPosition = windowPosition;
@@ -175,6 +185,16 @@ namespace Jaldevo.App.Windows
         private static string Format(string format, object[] args) =>
             args == null || args.Length == 0 ? format : string.Format(format, args);
 
+        public string Header
+        {
+            get => Title;
+            set => Title = value;
+        }
+
+        public void SetFormPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void ShowInfo(string message) => ShowMessage(message);
+
         /// <summary>
         /// Places the window again as <paramref name="windowPosition" /> says.
         /// </summary>
@@ -196,6 +216,16 @@ namespace Jaldevo.App.Windows
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         /// </summary>
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// True while the window is shown and not closed.
+        /// </summary>
+        public bool IsOpened => IsVisible && !IsClosed;
+
+        /// <summary>
+        /// Closes the window the way the portal closes its item windows.
+        /// </summary>
+        public void CloseWithPmob() => Close();
 
         /// <summary>
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.

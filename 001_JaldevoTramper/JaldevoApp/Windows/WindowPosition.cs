@@ -51,6 +51,14 @@ namespace Jaldevo.App.Windows
             }
         }
 
+        public void Set(Window window) => SetWindow(window);
+
+        public Window Window => Owner;
+
+        public Point? Location => ScreenPoint;
+
+        public Point? WindowPoint => ScreenPoint;
+
         /// <summary>
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
@@ -90,6 +98,7 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
+        public void ApplyTo(Window window) => SetWindow(window);
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>

@@ -8,5 +8,11 @@ namespace Jaldevo.Types
         VLSFO,
         MGO,
         LNG,
+        HSFO,
+        Hsfo = HSFO,
+        Vlsfo = VLSFO,
+        Ulsfo,
+        Mgo = MGO,
+        Lng = LNG,
     }
 }

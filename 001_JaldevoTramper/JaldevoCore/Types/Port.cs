@@ -1,10 +1,13 @@
 using ModelModule.TramperModel.Port;
+using System;
 
 namespace Jaldevo.Types
 {
     public class Port : IPort
     {
         public bool IsSeaPort { get; set; }
+
+        public System.TimeSpan UtcOffset { get; set; }
 
         public int Id { get; set; }
 

@@ -4,5 +4,7 @@ namespace Jaldevo.Tramper.Types
     {
         Percent,
         PerDay,
+        Daily,
+        Monthly,
     }
 }

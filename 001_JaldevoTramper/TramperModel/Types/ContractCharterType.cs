@@ -13,5 +13,14 @@ namespace Jaldevo.Tramper.Types
         Spot,
         Demise,
         Net,
+        Out,
+        CTO,
+        Single,
+        Bareboat,
+        Owner,
+        Charterer,
+        Pooling,
+        Proposal,
+        Contract,
     }
 }

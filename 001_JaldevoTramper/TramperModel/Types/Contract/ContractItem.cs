@@ -1,16 +1,31 @@
 namespace Jaldevo.Tramper.Types.Contract
 {
     /// <summary>
-    /// A contract as the contract lists show it.
+    /// A contract as the contract list shows it.
     /// </summary>
     public class ContractItem
     {
+        public int? Id { get; set; }
+
         public ContractType ContractType { get; set; }
 
         public ContractCharterType CharterType { get; set; }
 
+        public int? ContractId { get; set; }
+
+        /// <summary>
+        /// The contract type as the lists show it.
+        /// </summary>
+        public string ContractTypeName { get; set; }
+
+        /// <summary>
+        /// How the contract charges (freight or hire) as the lists show it.
+        /// </summary>
+        public string ChargingTypeName { get; set; }
+
         public ContractType GetContractType() => ContractType;
 
         public ContractCharterType GetCharterType() => CharterType;
+    
     }
 }

@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.Types.Contract
         CharterPartyStep,
         ShipReportingStep,
         VoyageReportingStep,
+        Speed,
+        Consumption,
+        LumpSum,
     }
 }

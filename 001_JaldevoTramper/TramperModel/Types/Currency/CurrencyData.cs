@@ -1,5 +1,6 @@
 using System;
 using Jaldevo.Types;
+using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Types.Currency
 {
@@ -119,6 +120,14 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// </summary>
+        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        {
+            return CalcCurrency(hoursPerDay);
+        }
+
+        /// <summary>
         /// The amount, for reading only.
         /// </summary>
         public double ReadonlyMoney => Value ?? 0;
@@ -129,11 +138,26 @@ namespace Jaldevo.Tramper.Types.Currency
         public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
 
         /// <summary>
-        /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
+        /// The code of the second currency the amount is also kept in; none when the amount has one currency.
         /// </summary>
-        public CurrencyData ConvertHourRateToFreeRaeTime(double hoursPerDay)
+        public string SubCurrencyCode { get; set; }
+
+        public double? SubCurrencyAmount { get; set; }
+
+        public bool IsMultiCurrency() => !string.IsNullOrEmpty(SubCurrencyCode);
+
+        public double DoubleValue() => value ?? 0;
+
+        public double GetSubCurrencyValue() => SubCurrencyAmount ?? 0;
+
+        /// <summary>
+        /// The currencies the amount may be given in.
+        /// </summary>
+        public List<Currency> Currency { get; set; } = new List<Currency>();
+
+        public CurrencyData(double? value)
         {
-            return CalcCurrency(hoursPerDay);
+            this.value = value;
         }
     }
 }

@@ -50,5 +50,7 @@ namespace DevExpress.Xpf.Editors
         public DataTemplate ToolTipTemplate { get => (DataTemplate)GetValue(ToolTipTemplateProperty); set => SetValue(ToolTipTemplateProperty, value); }
         protected virtual object OnCoerceToolTip(object tooltip) => tooltip;
         protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
+        public static readonly DependencyProperty DisplayTextConverterProperty = DependencyProperty.Register(nameof(DisplayTextConverter), typeof(System.Windows.Data.IValueConverter), typeof(BaseEdit), new PropertyMetadata(default(System.Windows.Data.IValueConverter)));
+        public System.Windows.Data.IValueConverter DisplayTextConverter { get => (System.Windows.Data.IValueConverter)GetValue(DisplayTextConverterProperty); set => SetValue(DisplayTextConverterProperty, value); }
     }
 }
