@@ -37,5 +37,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         /// True when one of the dates at which the line changes is missing.
         /// </summary>
         public bool IsLineChangeDateHasNullValues { get; set; }
+
+        public VesselPerformanceItem VesselPerformanceItem { get; set; } = new VesselPerformanceItem();
     }
 }
