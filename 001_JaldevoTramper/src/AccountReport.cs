@@ -15,7 +15,7 @@ using Jaldevo.Tramper.Types.Account;
 /// bound to one object data source over AccountData. The BeforePrint handlers turn collection
 /// values into display text.
 /// </summary>
-public class AccountReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport
+public partial class AccountReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport
 {
     private System.ComponentModel.IContainer components;
     private DevExpress.XtraReports.UI.TopMarginBand topMarginBand;

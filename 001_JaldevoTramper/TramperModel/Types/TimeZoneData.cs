@@ -10,4 +10,20 @@ public class TimeZoneData
 	public TimeZoneType Type { get; set; }
 
 	public TimeSpan Offset { get; set; }
+
+	/// <summary>
+	/// The offset from UTC in hours, or null where each port keeps its own.
+	/// </summary>
+	public double? UtcOffset()
+	{
+		switch (Type)
+		{
+			case TimeZoneType.Utc:
+				return 0;
+			case TimeZoneType.Port:
+				return null;
+			default:
+				return Offset.TotalHours;
+		}
+	}
 }

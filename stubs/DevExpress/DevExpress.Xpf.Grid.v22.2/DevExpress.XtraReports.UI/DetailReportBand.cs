@@ -4,5 +4,6 @@ namespace DevExpress.XtraReports.UI
     public class DetailReportBand : XtraReportBase
     {
         public int Level { get; set; }
+        public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
     }
 }
