@@ -6,4 +6,9 @@ public static class ExceptionFactory2
     {
         return new NotSupportedException();
     }
+
+        public static Exception azhl()
+        {
+            return new NotSupportedException();
+        }
 }

@@ -41,5 +41,16 @@ namespace Jaldevo.App.Controls
             edit.EditValue = value;
             return true;
         }
+
+        public static bool IsEmpty(this BaseEdit edit) => edit.EditValue == null || edit.EditValue is string text && text.Length == 0;
+
+        /// <summary>
+        /// Whether the user is changing the value: the editor has the keyboard focus.
+        /// </summary>
+        public static bool IsLackToMinimum(this BaseEdit edit)
+        {
+            return edit.IsKeyboardFocusWithin;
+        }
+    
     }
 }

@@ -108,5 +108,20 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void SetPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says; no position leaves it as it is.
+        /// </summary>
+        public static void Set(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void Apply(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
+        /// </summary>
+        public static void SetBaseWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

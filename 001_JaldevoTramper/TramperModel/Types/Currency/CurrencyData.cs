@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Windows.Controls;
 using Jaldevo.Types;
 using System.Collections.Generic;
 
@@ -119,6 +121,39 @@ namespace Jaldevo.Tramper.Types.Currency
             return data.Value / divisor;
         }
 
+        public string CurrencyCode { get; set; }
+
+        public double OriginalTotalAmount => Value ?? 0;
+
+        public bool IsAllCurrencyExist()
+        {
+            return !string.IsNullOrEmpty(CurrencyCode);
+        }
+
+        public bool IsForeignCurrency()
+        {
+            return (Value ?? 0) != ValueInUsd;
+        }
+
+        public double ConvertToDollar()
+        {
+            return ValueInUsd;
+        }
+
+        public object GetTooltip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace)
+        {
+            return GetCurrencyToolTip(mainCurrencyCode, subCurrencyCode, mainCurrencySymbol, subCurrencySymbol, decimalPlace, decimalPlace ?? 2);
+        }
+
+        public object GetCurrencyToolTip(string mainCurrencyCode, string subCurrencyCode, string mainCurrencySymbol, string subCurrencySymbol, int? decimalPlace, int rateDecimalPlace)
+        {
+            string amountFormat = "N" + (decimalPlace ?? 2).ToString(CultureInfo.InvariantCulture);
+            var panel = new StackPanel();
+            panel.Children.Add(new TextBlock { Text = $"{CurrencyCode} {OriginalTotalAmount.ToString(amountFormat)}" });
+            panel.Children.Add(new TextBlock { Text = $"{mainCurrencyCode} {ValueInUsd.ToString(amountFormat)}" });
+            return panel;
+        }
+
         /// <summary>
         /// The rate per day of this rate per hour, at <paramref name="hoursPerDay" /> hours a day.
         /// </summary>
@@ -159,5 +194,10 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             this.value = value;
         }
+
+        /// <summary>
+        /// The amount, or 0 when it is unset.
+        /// </summary>
+        public double GetValueOrDefault() => Value ?? 0;
     }
 }

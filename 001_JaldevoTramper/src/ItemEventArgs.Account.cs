@@ -1,0 +1,20 @@
+/// <summary>
+/// An account chosen in an account editor: its id and name.
+/// </summary>
+public partial class ItemEventArgs
+{
+    public int? NewAccountId => this.Id;
+    public string NewAccountName => this.Name;
+
+    /// <summary>
+    /// The id of the account chosen.
+    /// </summary>
+    public int? Account => this.Id;
+
+    /// <summary>
+    /// The name of the counterparty, as the account is named.
+    /// </summary>
+    public string Counterparty => this.Name;
+    public int? Acc => this.Id;
+    public string ActualName => this.Name;
+}
