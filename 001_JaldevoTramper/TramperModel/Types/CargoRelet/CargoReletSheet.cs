@@ -6,5 +6,15 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     public class CargoReletSheet
     {
         public CargoReletPortSection PortSection { get; } = new CargoReletPortSection();
+
+        /// <summary>
+        /// The sheet's own report header; empty parts fall back to the user's default header.
+        /// </summary>
+        public SheetHeader RN05 { get; set; } = new SheetHeader();
+
+        /// <summary>
+        /// The vessel that substitutes the one named in the sheet, if any.
+        /// </summary>
+        public string Substitutor { get; set; }
     }
 }
