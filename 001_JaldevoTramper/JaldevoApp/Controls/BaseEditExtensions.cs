@@ -42,6 +42,8 @@ namespace Jaldevo.App.Controls
             return true;
         }
 
+        public static bool IsEmpty(this BaseEdit edit) => edit.EditValue == null || edit.EditValue is string text && text.Length == 0;
+
         /// <summary>
         /// Whether the user is changing the value: the editor has the keyboard focus.
         /// </summary>
@@ -49,5 +51,6 @@ namespace Jaldevo.App.Controls
         {
             return edit.IsKeyboardFocusWithin;
         }
+    
     }
 }

@@ -62,6 +62,11 @@ namespace Jaldevo.App.Windows
         /// <summary>
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
+        public void MoveWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
         public void Initialize(Window window) => SetWindow(window);
 
         /// <summary>
@@ -108,6 +113,11 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void SetPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says; no position leaves it as it is.
+        /// </summary>
+        public static void Set(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.

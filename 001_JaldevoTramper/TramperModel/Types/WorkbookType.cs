@@ -4,5 +4,7 @@ namespace Jaldevo.Tramper.Types
     {
         Estimate,
         Operation,
+        Estimator,
+        Tramper,
     }
 }

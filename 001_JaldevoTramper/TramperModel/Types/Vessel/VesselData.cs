@@ -1,9 +1,0 @@
-namespace Jaldevo.Tramper.Types.Vessel
-{
-    /// <summary>
-    /// The particulars of a vessel.
-    /// </summary>
-    public class VesselData
-    {
-    }
-}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types.Balancing.Soa;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
+{
+    /// <summary>
+    /// View model of an invoice of a hire statement: its output lines and the lines to highlight.
+    /// </summary>
+    public class HireSoaInvoiceVM : ISoaInvoiceVM
+    {
+        public event Action HighlightSourceChanged;
+
+        private string remark;
+        private string recentRemark;
+
+        public ObservableCollection<HireSoaOutputItem> OutputItems { get; } = new ObservableCollection<HireSoaOutputItem>();
+
+        /// <summary>
+        /// The lines of the invoice.
+        /// </summary>
+        public ObservableCollection<HireSoaInvoiceViewItem> Items { get; } = new ObservableCollection<HireSoaInvoiceViewItem>();
+
+        /// <summary>
+        /// The kinds of line the invoice holds.
+        /// </summary>
+        public List<HireSoaInvoiceViewType> InvoiceList { get; } = new List<HireSoaInvoiceViewType>();
+
+        public string Remark
+        {
+            get => remark;
+            set
+            {
+                if (!string.IsNullOrEmpty(remark))
+                {
+                    recentRemark = remark;
+                }
+                remark = value;
+            }
+        }
+
+        /// <summary>
+        /// Puts back the remark that the invoice had before the last change.
+        /// </summary>
+        public void RemarkRecent()
+        {
+            if (recentRemark != null)
+            {
+                Remark = recentRemark;
+            }
+        }
+
+        public RowHighlightAnchorType HighlightAnchor { get; private set; }
+
+        public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
+
+        /// <summary>
+        /// Highlights the output lines that come from <paramref name="sources" />.
+        /// </summary>
+        public void Highlight(IReadOnlyList<object> sources, RowHighlightAnchorType anchor)
+        {
+            HighlightSources = sources;
+            HighlightAnchor = anchor;
+            HighlightSourceChanged?.Invoke();
+        }
+    }
+}
