@@ -62,6 +62,11 @@ namespace Jaldevo.App.Windows
         /// <summary>
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
+        public void MoveWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
         public void Initialize(Window window) => SetWindow(window);
 
         /// <summary>

@@ -1,4 +1,5 @@
 // Stand-in for DevExpress GridViewBase: holds values and raises events only.
+using System.Collections.Generic;
 using System.Windows;
 
 namespace DevExpress.Xpf.Grid
@@ -14,7 +15,9 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent CellValueChangingEvent = EventManager.RegisterRoutedEvent(nameof(CellValueChanging), RoutingStrategy.Bubble, typeof(CellValueChangedEventHandler), typeof(GridViewBase));
         public event CellValueChangedEventHandler CellValueChanging { add => AddHandler(CellValueChangingEvent, value); remove => RemoveHandler(CellValueChangingEvent, value); }
         public GridControl Grid => DataControl as GridControl;
+        public GridControl GridControl => Grid;
         public void AddNewRow() { }
         public void DeleteRow(int rowHandle) { }
+        public IList<GridColumn> VisibleColumns { get; } = new List<GridColumn>();
     }
 }
