@@ -53,10 +53,6 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// </summary>
         public bool IsDummy { get; set; }
 
-        /// <summary>
-        /// The price of the bunker: its quantity at its unit price.
-        /// </summary>
-        public double? Price => Quantity * UnitPrice?.Value;
 
         /// <summary>
         /// The amount payable for the bunker.
