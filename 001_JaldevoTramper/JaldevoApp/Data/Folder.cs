@@ -20,5 +20,10 @@ namespace Jaldevo.App.Data
         /// What the user may do in the folder, as its flags say.
         /// </summary>
         public FolderPermission GetPermission() => (FolderPermission)Flags;
+
+        /// <summary>
+        /// What the user may do in the folder, as its flags say.
+        /// </summary>
+        public Jaldevo.Tramper.Types.FolderPermission FolderPermission => (Jaldevo.Tramper.Types.FolderPermission)Flags;
     }
 }

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Grid;
 using Jaldevo.App;
 using Jaldevo.App.Data;
-using Jaldevo.App.States;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.ViewModel.Balancing;
 using System;
