@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Controls;
-using Jaldevo.Tramper.Controls.Balancing.Accounts;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Invoice
@@ -89,7 +88,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
         }
 
 
-        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, DuplicateAccountNameEventArgs e)
+        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ApplyDuplicatedAccountsIdEventArgs e)
         {
             ViewModel.OnApplyDuplicatedAccountId(e.AccountName, e.UnifiedAccountId, e.ReplacedAccountIds);
         }
