@@ -4,5 +4,8 @@ namespace Jaldevo.Tramper.Types
     {
         Cash,
         Cashless,
+        Payable,
+        Receivable,
+        Payment,
     }
 }

@@ -4,5 +4,7 @@ namespace Jaldevo.Tramper.Types
     {
         Created,
         InProcessing,
+        Open,
+        Final,
     }
 }

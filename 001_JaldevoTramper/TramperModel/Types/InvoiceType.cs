@@ -10,5 +10,16 @@ namespace Jaldevo.Tramper.Types
         BalanceAdjust,
         FleetPenalty,
         FreeServicesDoc,
+        None,
+        Settlement,
+        PaymentGuarantee,
+        CustomerDelivery,
+        ThirdPartyShipment,
+        TruckTax,
+        Time,
+        OtherIncome,
+        Discount,
+        SoldScrap,
+        TollFee,
     }
 }

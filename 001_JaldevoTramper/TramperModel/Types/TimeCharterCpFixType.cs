@@ -9,5 +9,7 @@ namespace Jaldevo.Tramper.Types
         LumpSum,
         Period,
         Method,
+        ByDate,
+        Date,
     }
 }

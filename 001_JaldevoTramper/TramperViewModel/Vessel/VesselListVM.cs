@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Vessel;
 
 namespace Jaldevo.Tramper.ViewModel.Vessel

@@ -12,8 +12,6 @@ namespace Jaldevo.Tramper.Types.Bunker
 
         public double? Quantity { get; set; }
 
-        public double? Price { get; set; }
-
         /// <summary>
         /// The background of a unit price cell; null leaves the cell's own background.
         /// </summary>
@@ -47,5 +45,25 @@ namespace Jaldevo.Tramper.Types.Bunker
         public BunkerConsumption GetConsumption() => Consumption;
 
         public BunkerConsumption GetTimeConsumption() => TimeConsumption;
+
+        /// <summary>
+        /// A row that stands for no bunker of the sheet, shown so that one can be entered.
+        /// </summary>
+        public bool IsDummy { get; set; }
+
+        /// <summary>
+        /// The price of the bunker: its quantity at its unit price.
+        /// </summary>
+        public double? Price => Quantity * UnitPrice?.Value;
+
+        /// <summary>
+        /// The amount payable for the bunker.
+        /// </summary>
+        public double? Ap { get; set; }
+
+        /// <summary>
+        /// The quantity shown on a dummy row.
+        /// </summary>
+        public double? DummyQuantity { get; set; }
     }
 }

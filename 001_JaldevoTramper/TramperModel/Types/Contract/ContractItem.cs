@@ -1,12 +1,10 @@
 namespace Jaldevo.Tramper.Types.Contract
 {
     /// <summary>
-    /// A contract as the contract list shows it.
+    /// A contract as the contract lists show it.
     /// </summary>
     public class ContractItem
     {
-        public int? Id { get; set; }
-
         public ContractType ContractType { get; set; }
 
         public ContractCharterType CharterType { get; set; }
@@ -26,6 +24,7 @@ namespace Jaldevo.Tramper.Types.Contract
         public ContractType GetContractType() => ContractType;
 
         public ContractCharterType GetCharterType() => CharterType;
-    
+
+        public int? Id { get; set; }
     }
 }

@@ -34,8 +34,6 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public double? Value { get { return value; } set { SetField(ref this.value, value); } }
 
-        public double GetValueOrDefault() => value.GetValueOrDefault();
-
         /// <summary>
         /// The amount as a decimal; null when it is unset.
         /// </summary>
@@ -196,5 +194,10 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             this.value = value;
         }
+
+        /// <summary>
+        /// The amount, or 0 when it is unset.
+        /// </summary>
+        public double GetValueOrDefault() => Value ?? 0;
     }
 }

@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
+{
+    public enum FreightSoaOutputType
+    {
+        PreCharterSoa,
+        BoundVoyageSoa,
+        CharterSoa,
+        CommissionableDeduction,
+        ProfitShare,
+    }
+}
