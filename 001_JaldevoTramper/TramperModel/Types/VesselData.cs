@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
@@ -11,5 +13,14 @@ namespace Jaldevo.Tramper.Types
         public string PriceRegion { get; set; }
 
         public bool HasScrubber { get; set; }
+
+        public string Name { get; set; }
+
+        public double? DeadWeightTon { get; set; }
+
+        /// <summary>
+        /// The sheets that the vessel is used in.
+        /// </summary>
+        public List<ISheet> SpreadSheet { get; set; } = new List<ISheet>();
     }
 }

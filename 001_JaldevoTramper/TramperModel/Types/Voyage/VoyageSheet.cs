@@ -20,5 +20,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
 
         public HireData HireData { get; } = new HireData();
+
+        public List<VoyagePortItem> PortItems { get; } = new List<VoyagePortItem>();
+
+        public BunkerSetting BunkerSetting { get; set; } = new BunkerSetting();
+
+        public PriceSheet PriceSheet { get; set; } = new PriceSheet();
     }
 }
