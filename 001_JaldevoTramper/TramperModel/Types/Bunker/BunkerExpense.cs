@@ -12,8 +12,6 @@ namespace Jaldevo.Tramper.Types.Bunker
 
         public double? Quantity { get; set; }
 
-        public double? Price { get; set; }
-
         /// <summary>
         /// The background of a unit price cell; null leaves the cell's own background.
         /// </summary>
