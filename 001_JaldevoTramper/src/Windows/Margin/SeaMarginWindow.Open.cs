@@ -1,0 +1,30 @@
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types.CargoRelet;
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.ViewModel.Margin;
+
+namespace Jaldevo.Tramper.Windows.Margin
+{
+    public partial class SeaMarginWindow
+    {
+        public SeaMarginWindow(WindowPosition windowPosition, CargoReletSheet cargoReletSheet, bool isReadOnly)
+            : this(windowPosition, new CargoReletSeaMarginVM(cargoReletSheet, !isReadOnly))
+        {
+        }
+
+        public SeaMarginWindow(WindowPosition windowPosition, TimeCharterSheet timeCharterSheet, bool isReadOnly)
+            : this(windowPosition, new TimeCharterSeaMarginVM(timeCharterSheet, !isReadOnly))
+        {
+        }
+
+        public SeaMarginWindow(WindowPosition windowPosition, TimeCharterOutPortRotationItem data, TimeCharterSheet timeCharterSheet, bool canModify)
+            : this(windowPosition, new TimeCharterOutPortRotationSeaMarginVM(data, timeCharterSheet, canModify))
+        {
+        }
+
+        /// <summary>
+        /// The time charter out rotation the window edits, when it was opened for one.
+        /// </summary>
+        public TimeCharterOutPortRotationItem RotationItem => TimeCharterOutPortRotationItem;
+    }
+}
