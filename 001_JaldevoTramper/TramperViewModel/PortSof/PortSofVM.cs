@@ -4,6 +4,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.PortSof;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.Model.VoyageData;
 
 namespace Jaldevo.Tramper.ViewModel.PortSof
 {
@@ -12,6 +14,30 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
     /// </summary>
     public class PortSofVM
     {
+        public PortSofVM()
+        {
+        }
+
+        /// <param name="syncronizeTimeRange">Whether the event times follow the port call's time range.</param>
+        public PortSofVM(VoyagePortData portData, OperationWorkbook workbook, VoyagePortItem portItem, VoyageCargoItem syncCargoItem, bool syncronizeTimeRange)
+        {
+            PortData = portData;
+            Workbook = workbook;
+            PortItem = portItem;
+            SyncCargoItem = syncCargoItem;
+            SyncronizeTimeRange = syncronizeTimeRange;
+        }
+
+        public VoyagePortData PortData { get; }
+
+        public OperationWorkbook Workbook { get; }
+
+        public VoyagePortItem PortItem { get; }
+
+        public VoyageCargoItem SyncCargoItem { get; }
+
+        public bool SyncronizeTimeRange { get; }
+
         private IEnumerable<object> highlightSource = new object[0];
 
         public ObservableCollection<PortSofViewItem> Items { get; } = new ObservableCollection<PortSofViewItem>();

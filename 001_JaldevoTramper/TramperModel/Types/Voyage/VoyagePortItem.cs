@@ -75,5 +75,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         {
             return item?.UseMargin == true;
         }
+
+        public string VoyageNo { get; set; }
+
+        public string Code { get; set; }
     }
 }

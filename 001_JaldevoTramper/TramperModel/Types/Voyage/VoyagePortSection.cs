@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types.Voyage
     public class VoyagePortSection
     {
         public ObservableCollection<VoyagePortItem> Ports { get; } = new ObservableCollection<VoyagePortItem>();
+
+        public PortSectionType PortSectionType { get; set; }
     }
 }

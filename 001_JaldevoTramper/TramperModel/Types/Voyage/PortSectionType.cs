@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    public enum PortSectionType
+    {
+        Port,
+        Canal,
+    }
+}
