@@ -8,5 +8,6 @@ namespace Jaldevo.Tramper.Types
         Week,
         Month,
         Year,
+        HalfDay,
     }
 }

@@ -20,5 +20,9 @@ namespace DevExpress.Xpf.Editors
         public bool AcceptNullValueKeys { get => (bool)GetValue(AcceptNullValueKeysProperty); set => SetValue(AcceptNullValueKeysProperty, value); }
         public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(ButtonEdit), new PropertyMetadata(true));
         public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
+        public static readonly DependencyProperty DefaultButtonIndexProperty = DependencyProperty.Register(nameof(DefaultButtonIndex), typeof(int), typeof(ButtonEdit), new PropertyMetadata(default(int)));
+        public int DefaultButtonIndex { get => (int)GetValue(DefaultButtonIndexProperty); set => SetValue(DefaultButtonIndexProperty, value); }
+        public static readonly DependencyProperty ButtonsSourceProperty = DependencyProperty.Register(nameof(ButtonsSource), typeof(System.Collections.IEnumerable), typeof(ButtonEdit), new PropertyMetadata(default(System.Collections.IEnumerable)));
+        public System.Collections.IEnumerable ButtonsSource { get => (System.Collections.IEnumerable)GetValue(ButtonsSourceProperty); set => SetValue(ButtonsSourceProperty, value); }
     }
 }

@@ -29,5 +29,7 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty ShowPopupShadowProperty = DependencyProperty.Register(nameof(ShowPopupShadow), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
         public bool ShowPopupShadow { get => (bool)GetValue(ShowPopupShadowProperty); set => SetValue(ShowPopupShadowProperty, value); }
         public void ClosePopup(PopupCloseMode closeMode) => IsPopupOpen = false;
+        public static readonly DependencyProperty AdvancedModeOptionsProperty = DependencyProperty.Register(nameof(AdvancedModeOptions), typeof(PopupAdvancedModeOptions), typeof(PopupBaseEdit), new PropertyMetadata(default(PopupAdvancedModeOptions)));
+        public PopupAdvancedModeOptions AdvancedModeOptions { get => (PopupAdvancedModeOptions)GetValue(AdvancedModeOptionsProperty); set => SetValue(AdvancedModeOptionsProperty, value); }
     }
 }
