@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
@@ -16,6 +17,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public int? WorkbookId { get; set; }
 
         public WorkbookOpenType OpenType { get; set; }
+
+        public event GetOptimizedBypassEcaDistanceEventHandler GetOptimizedBypassEcaDistance;
+
+        public event GetBypassEcaDistanceEventHandler GetBypassEcaDistance;
+
+        public event GetDistanceEndEventHandler GetDistanceEnd;
+
+        public event Action<string> WorkbookClosingRequestReceived;
+
+        public event EventHandler SheetUpdated;
+
+        public event EventHandler WorkbookUnlocked;
+
+        public event EventHandler SelectedSheetChanged;
 
         public static WorkbookVM Open(int workbookId, WorkbookOpenType openType)
         {

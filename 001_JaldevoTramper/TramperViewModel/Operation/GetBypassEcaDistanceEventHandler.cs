@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.ViewModel.Operation
+{
+    public delegate void GetBypassEcaDistanceEventHandler(object sender, GetBypassEcaDistanceEventArgs e);
+}
