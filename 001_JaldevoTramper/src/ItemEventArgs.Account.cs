@@ -17,4 +17,11 @@ public partial class ItemEventArgs
     public string Counterparty => this.Name;
     public int? Acc => this.Id;
     public string ActualName => this.Name;
+
+    /// <summary>
+    /// The name the account editor held before the change, when the editor tells it.
+    /// </summary>
+    public string OldValue { get; set; }
+
+    public string NewValue => this.Name;
 }

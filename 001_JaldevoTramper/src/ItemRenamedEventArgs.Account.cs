@@ -34,4 +34,14 @@ public partial class ItemRenamedEventArgs
     /// The id of the account the name is given.
     /// </summary>
     public int? ExcelAccId => this.NewId;
+
+    /// <summary>
+    /// The finance code of the account the name is given, when the editor tells it.
+    /// </summary>
+    public string FinanceCode { get; set; }
+
+    /// <summary>
+    /// The owner code of the account the name is given, when the editor tells it.
+    /// </summary>
+    public string OwnerCode { get; set; }
 }

@@ -1,6 +1,8 @@
+using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 namespace Jaldevo.App.Controls
 {
@@ -32,6 +34,22 @@ namespace Jaldevo.App.Controls
                 ? System.Windows.MessageBox.Show(message, string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question)
                 : System.Windows.MessageBox.Show(window, message, string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question);
             return result == MessageBoxResult.Yes;
+        }
+
+        /// <summary>
+        /// Moves the focus on from <paramref name="element" />: Shift+Tab and Up run <paramref name="previous" />,
+        /// Tab, Enter and Down run <paramref name="next" />; whether a key was taken.
+        /// </summary>
+        public static bool TryMoveNext(this UIElement element, KeyEventArgs e, Action previous, Action next)
+        {
+            var back = (e.Key == Key.Tab && Keyboard.Modifiers.HasFlag(ModifierKeys.Shift)) || e.Key == Key.Up;
+            var forward = !back && (e.Key == Key.Tab || e.Key == Key.Enter || e.Key == Key.Down);
+            if (!back && !forward)
+                return false;
+
+            (back ? previous : next)?.Invoke();
+            e.Handled = true;
+            return true;
         }
     }
 }

@@ -289,5 +289,10 @@ namespace Jaldevo.App.Windows
         public void ShowPrintPreview(object report, double zoom)
         {
         }
+
+        /// <summary>
+        /// Pushes the edits still open in the window to its view model; null when there are none.
+        /// </summary>
+        protected Action finalizeDialog;
     }
 }

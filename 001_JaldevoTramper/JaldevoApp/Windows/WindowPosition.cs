@@ -128,5 +128,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void SetBaseWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location again.
+        /// </summary>
+        public void Restore(Window window) => SetWindow(window);
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.PortSof;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.Model.VoyageData;
@@ -151,6 +152,59 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
             };
             events.Add(portSofEvent);
             return portSofEvent;
+        }
+
+        public PortSofOutput Output { get; } = new PortSofOutput();
+
+        /// <summary>
+        /// The port's agents.
+        /// </summary>
+        public ObservableCollection<AccountInfo> Agents { get; } = new ObservableCollection<AccountInfo>();
+
+        /// <summary>
+        /// Adds an empty agent row after the row at <paramref name="index" />, or at the end when no row has focus.
+        /// </summary>
+        public void AddAgent(int index)
+        {
+            Agents.Insert(index >= 0 && index < Agents.Count ? index + 1 : Agents.Count, new AccountInfo());
+        }
+
+        public void RemoveAgent(int index)
+        {
+            if (index >= 0 && index < Agents.Count)
+                Agents.RemoveAt(index);
+        }
+
+        /// <summary>
+        /// Renames the agent at <paramref name="index" /> from <paramref name="oldName" /> to <paramref name="newName" />.
+        /// </summary>
+        public void UpdateSelectedAgentsName(int index, string oldName, string newName)
+        {
+            if (index < 0 || index >= Agents.Count || Agents[index].Name != oldName)
+                return;
+
+            Agents[index].ChangeName(newName);
+        }
+
+        private DateTime? initialArrivalTime;
+
+        /// <summary>
+        /// Whether the arrival time differs from the one the port call had when the view model was filled.
+        /// </summary>
+        public bool EtaChanged { get; private set; }
+
+        public bool IsEtaChanged()
+        {
+            EtaChanged = SofDate?.arrivalTime != initialArrivalTime;
+            return EtaChanged;
+        }
+
+        /// <summary>
+        /// The port calls the statement of facts prints.
+        /// </summary>
+        public IEnumerable<VoyagePortItem> getPrintPorts()
+        {
+            return PortItem == null ? new VoyagePortItem[0] : new[] { PortItem };
         }
     }
 }

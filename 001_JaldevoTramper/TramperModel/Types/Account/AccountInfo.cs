@@ -47,5 +47,9 @@ namespace Jaldevo.Tramper.Types.Account
         /// An account with a name but no id was typed in and not chosen from the account list.
         /// </summary>
         public bool IsIncomplete => AccountId is null && !string.IsNullOrEmpty(Name);
+
+        public string FinanceCode { get; set; }
+
+        public string OwnerCode { get; set; }
     }
 }

@@ -83,5 +83,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public string VoyageNo { get; set; }
 
         public string Code { get; set; }
+
+        /// <summary>
+        /// The id of the port call within its sheet.
+        /// </summary>
+        public string Index { get; set; }
     }
 }

@@ -86,7 +86,7 @@ namespace Jaldevo.Tramper.Controls.PortSof
 
             teCargoQuantity.TryMoveNext(e,
                 () => cbeOperation.TrySetFocus(),
-                () => aleAgents.FocusEditBox());
+                () => aleAgents.InitFocus());
         }
 
         private void AleAgents_PrevFocus()
@@ -104,7 +104,7 @@ namespace Jaldevo.Tramper.Controls.PortSof
 
         private void FocusLastAgent()
         {
-            aleAgents.FocusLastEditBox();
+            aleAgents.LastFocus();
         }
     }
 }

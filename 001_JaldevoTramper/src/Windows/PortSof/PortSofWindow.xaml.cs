@@ -109,8 +109,8 @@ namespace Jaldevo.Tramper.Windows.PortSof
 
     private void TcItems_SelectionChanged(Object sender, TabControlSelectionChangedEventArgs e)
     {
-      PortSofVM portSof = e.OldItem as PortSofVM;
-      PortSofVM newSof = e.NewItem as PortSofVM;
+      PortSofVM portSof = e.OldSelectedItem as PortSofVM;
+      PortSofVM newSof = e.NewSelectedItem as PortSofVM;
       // Skip the first selection, which has no old item, and any switch while common fees are
       // shown.
       if (portSof == null || newSof == null || ViewModel.IsShownCommonFees) return;
@@ -132,8 +132,8 @@ namespace Jaldevo.Tramper.Windows.PortSof
         s.ScrollToVerticalOffset(0);
         s.ScrollToHorizontalOffset(0);
       });
-      this.ucEvent.RefreshGridScroll();
-      this.ucWeather.RefreshGridScroll();
+      this.ucEvent.ResetScroll();
+      this.ucWeather.ResetScroll();
     }
 
     private void UcInformation_ApplyAccountsIdClick(Object sender, ItemRenamedEventArgs e)
@@ -174,11 +174,11 @@ namespace Jaldevo.Tramper.Windows.PortSof
       // Deferred so focus is set after the new tab's content exists.
       Application.Current.Dispatcher.BeginInvoke(new Action(() =>
       {
-        Object selectedTab = e.NewItem;
-        if (selectedTab == tiInformation) { ucInformation.SetInitializingFocus(); return; }
-        if (selectedTab == tiEvent) { ucEvent.SetDefaultFocus(); return; }
-        if (selectedTab == tiHoliday) { ucHoliday.SetDefaultFocus(); return; }
-        if (selectedTab == tiWeather) { ucWeather.SetDefaultFocus(); }
+        Object selectedTab = e.NewSelectedItem;
+        if (selectedTab == tiInformation) { ucInformation.InitFocus(); return; }
+        if (selectedTab == tiEvent) { ucEvent.InitFocus(); return; }
+        if (selectedTab == tiHoliday) { ucHoliday.InitFocus(); return; }
+        if (selectedTab == tiWeather) { ucWeather.InitFocus(); }
       }), DispatcherPriority.ContextIdle);
     }
     #endregion
