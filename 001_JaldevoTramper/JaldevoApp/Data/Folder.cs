@@ -6,6 +6,8 @@ namespace Jaldevo.App.Data
 
         public int Id { get; set; }
 
+        public int ID { get => Id; set => Id = value; }
+
         public string Name { get; set; }
 
         public int Type { get; set; }

@@ -9,6 +9,8 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
     {
         public StatisticsChartDiagramViewData SelectedChartType { get; set; }
         public StatisticsChartDiagramViewData SelectedSimpleChartType { get; set; }
+        public StatisticsChartDiagramViewData PrimaryViewData { get; set; }
+        public StatisticsChartDiagramViewData Secondary1ViewData { get; set; }
         public ObservableCollection<StatisticsChartViewGroup> Groups { get; } = new ObservableCollection<StatisticsChartViewGroup>();
     }
 }

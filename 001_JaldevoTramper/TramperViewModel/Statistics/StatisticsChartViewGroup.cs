@@ -9,5 +9,10 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public const string RightGroupTag = "Right";
 
         public string GroupType { get; set; }
+
+        /// <summary>
+        /// The id of the folder the group stands for.
+        /// </summary>
+        public int ID { get; set; }
     }
 }

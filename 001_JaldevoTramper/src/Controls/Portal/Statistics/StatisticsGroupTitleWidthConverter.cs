@@ -1,4 +1,3 @@
-using DevExpress.XtraReports.UI;
 using System;
 using System.Globalization;
 using System.Windows.Data;

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.ViewModel.Statistics
+{
+    /// <summary>
+    /// One point of a statistics chart series.
+    /// </summary>
+    public class StatisticsChartDataPointViewItem
+    {
+        public StatisticsChartDataPoint DataPoint { get; set; } = new StatisticsChartDataPoint();
+    }
+}

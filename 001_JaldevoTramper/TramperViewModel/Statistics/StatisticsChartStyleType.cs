@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.ViewModel.Statistics
+{
+    public enum StatisticsChartStyleType
+    {
+        Columns,
+        Lines,
+        ColumnsStack,
+        LinesPoint,
+    }
+}
