@@ -12,5 +12,8 @@ namespace Jaldevo.Tramper.ViewModel
         public OptionConfig Config { get; } = new OptionConfig();
 
         public void UpdateAntiPiracyType(AntiPiracyTypes type) => Config.AntiPiracyType = type;
+
+        public Jaldevo.Tramper.Types.Option.CurrencyOption CurrencyOption { get; } = new Jaldevo.Tramper.Types.Option.CurrencyOption();
+    
     }
 }

@@ -95,5 +95,15 @@ namespace Jaldevo.App.Controls
                 handler?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>
+        /// The row of the grid cell that holds the buttons.
+        /// </summary>
+        public object GetEditorRow() => Row;
+
+        /// <summary>
+        /// The list index of the row that holds the buttons.
+        /// </summary>
+        public int LocatedRowIndex => RowHandle;
     }
 }

@@ -1,4 +1,5 @@
 using ModelModule.TramperModel.Port;
+using System;
 
 namespace Jaldevo.Types
 {

@@ -2,15 +2,15 @@ namespace Jaldevo.Tramper.Types
 {
     public enum ContractType
     {
-        Charter,
-        Voyage,
-        VoyageCharter,
-        TimeCharter,
-        PB,
-        Contract,
-        Hire,
         Operation,
         Freight,
+        VoyageCharter,
+        TimeCharter,
+        Voyage,
+        Charter,
+        Contract,
+        PB,
+        Hire,
         HirePurchase,
         Master,
         CommercialContract,

@@ -1,3 +1,4 @@
+using Jaldevo.Types;
 using Jaldevo.Tramper.Types.Bunker;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
@@ -48,5 +49,47 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsRedeliveryPort { get; set; }
 
         public bool IsRedelivery { get; set; }
+
+        public Port Port { get; set; }
+
+        public PortRotationType RotationType { get; set; }
+
+        public PortConsumptionOption? PortConsumptionOption { get; set; }
+
+        public bool IsEcaPort { get; set; }
+
+        public double? EcaDistance { get; set; }
+
+        public double? TotalDistance { get; set; }
+
+        public bool IsLinked { get; set; }
+
+        public bool? IsTcInStart { get; set; }
+
+        public bool? IsCancellationStart { get; set; }
+
+        public bool? IsTcInEnd { get; set; }
+
+        public bool UseMargin { get; set; }
+
+        public double SeaMargin { get; set; }
+
+        public double IdleMargin { get; set; }
+
+        public double WorkMargin { get; set; }
+
+        /// <summary>
+        /// Whether the port's minimum sea margin is worked out from the margin, which it is when the
+        /// port uses the margin.
+        /// </summary>
+        public bool VariableCalculateMinimumSeaMargin()
+        {
+            return UseMargin;
+        }
+
+        public static bool ValidUseMargin(TimeCharterPortItem item)
+        {
+            return item?.UseMargin == true;
+        }
     }
 }

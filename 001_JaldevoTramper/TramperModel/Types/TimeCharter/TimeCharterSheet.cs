@@ -17,5 +17,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         {
             return withPlan ? UsedBunkerTypes.Union(PlannedBunkerTypes) : UsedBunkerTypes;
         }
+
+        public TimeCharterPortSection PortSection { get; } = new TimeCharterPortSection();
     }
 }

@@ -34,5 +34,8 @@ namespace DevExpress.Xpf.Editors
         public event RoutedEventHandler SelectedIndexChanged { add => AddHandler(SelectedIndexChangedEvent, value); remove => RemoveHandler(SelectedIndexChangedEvent, value); }
         public static readonly DependencyProperty AllowCollapseWhenNoItemsProperty = DependencyProperty.Register(nameof(AllowCollapseWhenNoItems), typeof(bool), typeof(LookUpEditBase), new PropertyMetadata(default(bool)));
         public bool AllowCollapseWhenNoItems { get => (bool)GetValue(AllowCollapseWhenNoItemsProperty); set => SetValue(AllowCollapseWhenNoItemsProperty, value); }
+        protected virtual void OnSelectedItemChanged(object oldValue, object newValue) { }
+        public virtual void SelectAllItems() { }
+        public virtual void UnselectAllItems() { }
     }
 }

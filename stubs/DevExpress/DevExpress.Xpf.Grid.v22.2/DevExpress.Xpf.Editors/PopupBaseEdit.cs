@@ -24,5 +24,10 @@ namespace DevExpress.Xpf.Editors
         public event OpenPopupEventHandler PopupOpening { add => AddHandler(PopupOpeningEvent, value); remove => RemoveHandler(PopupOpeningEvent, value); }
         public void ShowPopup() => IsPopupOpen = true;
         public void ClosePopup() => IsPopupOpen = false;
+        public static readonly DependencyProperty ShowSizeGripProperty = DependencyProperty.Register(nameof(ShowSizeGrip), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
+        public bool ShowSizeGrip { get => (bool)GetValue(ShowSizeGripProperty); set => SetValue(ShowSizeGripProperty, value); }
+        public static readonly DependencyProperty ShowPopupShadowProperty = DependencyProperty.Register(nameof(ShowPopupShadow), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
+        public bool ShowPopupShadow { get => (bool)GetValue(ShowPopupShadowProperty); set => SetValue(ShowPopupShadowProperty, value); }
+        public void ClosePopup(PopupCloseMode closeMode) => IsPopupOpen = false;
     }
 }

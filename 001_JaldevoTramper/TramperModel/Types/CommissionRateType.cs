@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum CommissionRateType
+    {
+        Value,
+        Unit,
+        Percent,
+        Lumpsum,
+        None,
+        Amount,
+    }
+}
