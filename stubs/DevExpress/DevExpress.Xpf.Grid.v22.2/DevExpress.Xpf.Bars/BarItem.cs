@@ -41,5 +41,8 @@ namespace DevExpress.Xpf.Bars
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register(nameof(Visibility), typeof(Visibility), typeof(BarItem), new PropertyMetadata(default(Visibility)));
         public Visibility Visibility { get => (Visibility)GetValue(VisibilityProperty); set => SetValue(VisibilityProperty, value); }
         public event ItemClickEventHandler ItemClick;
+        public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
+        public static readonly DependencyProperty HeightProperty = DependencyProperty.Register(nameof(Height), typeof(double), typeof(BarItem), new PropertyMetadata(double.NaN));
+        public double Height { get => (double)GetValue(HeightProperty); set => SetValue(HeightProperty, value); }
     }
 }
