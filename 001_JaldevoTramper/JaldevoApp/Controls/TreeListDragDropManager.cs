@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Input;
 
 namespace Jaldevo.App.Controls
@@ -11,5 +12,10 @@ namespace Jaldevo.App.Controls
         /// True when the drop copies rather than moves: the control key is held.
         /// </summary>
         public bool IsCopy => (Keyboard.Modifiers & ModifierKeys.Control) != 0;
+
+        /// <summary>
+        /// Raised when a drag starts, so the caption of the dragged rows can be set.
+        /// </summary>
+        public event EventHandler<CustomDraggingEventArgs> CustomDraggingInfo;
     }
 }

@@ -1,0 +1,12 @@
+using System;
+
+namespace Jaldevo.App.Controls
+{
+    /// <summary>
+    /// Lets the handler set the caption shown while rows are dragged.
+    /// </summary>
+    public class CustomDraggingEventArgs : EventArgs
+    {
+        public string Title { get; set; }
+    }
+}
