@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Jaldevo.Tramper.Types.Vessel;
+using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Vessel
 {

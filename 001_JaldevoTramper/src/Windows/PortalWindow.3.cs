@@ -11,7 +11,6 @@ using Jaldevo.Tramper.Services.Tramper;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Portal;
 using Jaldevo.Tramper.ViewModel.Vessel;
-using Jaldevo.Tramper.Types.Vessel;
 using Jaldevo.Tramper.Windows.Contract;
 using System;
 using System.Collections.Generic;

@@ -156,7 +156,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         private void PeRate_EditValueChanged(object sender, DevExpress.Xpf.Editors.EditValueChangedEventArgs e)
         {
-            var peRate = sender as App.Controls.PercentSpinEdit;
+            var peRate = sender as Jaldevo.App.Controls.PercentSpinEdit;
             if (peRate == null || !peRate.IsKeyboardFocusWithin)
             {
                 return;
