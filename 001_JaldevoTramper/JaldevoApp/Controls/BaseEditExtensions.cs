@@ -51,5 +51,6 @@ namespace Jaldevo.App.Controls
         {
             return edit.IsKeyboardFocusWithin;
         }
+    
     }
 }

@@ -89,6 +89,20 @@ namespace Jaldevo.App.Controls
 
         public void FocusCurrentCell() => Focus();
 
+        public void FocusFirstRowCell() => FocusFirstCell();
+
+        public void SetFirstRowCellFocus() => FocusFirstCell();
+
+        public void SetLastRowCellFocus() => FocusLastCell();
+
+        /// <summary>
+        /// True when the cells of the view can be edited.
+        /// </summary>
+        public bool IsEditableTableView() => AllowEditing;
+
+        public bool IsReadonlableTableView() => !AllowEditing;
+
+        public void FocusLastRowCell() => FocusLastCell();
         public void FocusFirstRow() => FocusFirstCell();
 
         public void FocusLastRow() => FocusLastCell();
@@ -140,6 +154,47 @@ namespace Jaldevo.App.Controls
         public void NavigateFocus(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
 
         public void MoveFocusByKey(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        public void HandleFocusNavigation(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        public void TryMoveNextRow(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        public void TableViewHistoryNavigation(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Ends the cell editing and shows the cells again.
+        /// </summary>
+        public void ReloadColumnData()
+        {
+            CommitEditing();
+            Grid?.RefreshData();
+        }
+
+        /// <summary>
+        /// Moves the focus to <paramref name="target" />; <paramref name="e" />, when given, is handled.
+        /// </summary>
+        public void MoveFocusPrevious(UIElement target, KeyEventArgs e) => MoveFocusTo(target, e);
+
+        public void MoveFocusNext(UIElement target, KeyEventArgs e) => MoveFocusTo(target, e);
+
+        /// <summary>
+        /// Moves the focus to the element before the view.
+        /// </summary>
+        public void MoveFocusPrevious() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Previous));
+
+        /// <summary>
+        /// Moves the focus to the element after the view.
+        /// </summary>
+        public void MoveFocusNext() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+
+        private static void MoveFocusTo(UIElement target, KeyEventArgs e)
+        {
+            target?.Focus();
+            if (e != null)
+            {
+                e.Handled = true;
+            }
+        }
 
         private bool LeavesView(KeyEventArgs e, out bool forward)
         {

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types
         Lumpsum,
         None,
         Amount,
+        UnitRate,
+        PercentRate,
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
+
 namespace Jaldevo.Tramper.Types
 {
     public static class Constant
@@ -13,6 +14,5 @@ namespace Jaldevo.Tramper.Types
         /// The program's settings key under the current user, named after the company and product.
         /// </summary>
         public static string RegistryPath => Path.Combine("Software", Application.CompanyName, Application.ProductName);
-    
     }
 }

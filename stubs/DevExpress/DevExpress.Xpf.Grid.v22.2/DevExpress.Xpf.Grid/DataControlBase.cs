@@ -12,6 +12,8 @@ namespace DevExpress.Xpf.Grid
         public IList VisibleItems { get; } = new List<object>();
         public object GetRowByListIndex(int listSourceRowIndex) => null;
         public int FindRowByValue(string fieldName, object value) => InvalidRowHandle;
+        public int FindRow(object value) => InvalidRowHandle;
+        public void RefreshRow(int rowHandle) { }
         public object GetFocusedRowCellValue(string fieldName) => null;
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }
@@ -71,11 +73,11 @@ namespace DevExpress.Xpf.Grid
         public void EndDataUpdate() { }
         public int GetRowHandleByListIndex(int listIndex) => listIndex;
         public int GetListIndexByRowHandle(int rowHandle) => rowHandle;
+        public int GetRowListIndex(int rowHandle) => rowHandle;
+        public void SetFocusedRowCellValue(ColumnBase column, object value) { }
         public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
-        public void RefreshRow(int rowHandle) { }
-        public void SetFocusedRowCellValue(ColumnBase column, object value) { }
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
     }
 }

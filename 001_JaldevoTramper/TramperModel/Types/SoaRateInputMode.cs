@@ -1,0 +1,12 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum SoaRateInputMode
+    {
+        Adjusted,
+        Confirmed,
+        Manual,
+        Percent,
+        RateDivision,
+        Fix,
+    }
+}
