@@ -31,6 +31,111 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
             OnPropertyChanged(nameof(PaletteType));
         }
 
+        private bool showRevenue;
+
+        /// <summary>
+        /// The revenue series is shown.
+        /// </summary>
+        public bool ShowRevenue
+        {
+            get => showRevenue;
+            set
+            {
+                showRevenue = value;
+                OnPropertyChanged(nameof(ShowRevenue));
+            }
+        }
+
+        private bool showProfit;
+
+        /// <summary>
+        /// The profit series is shown.
+        /// </summary>
+        public bool ShowProfit
+        {
+            get => showProfit;
+            set
+            {
+                showProfit = value;
+                OnPropertyChanged(nameof(ShowProfit));
+            }
+        }
+
+        private bool showDailyCbase;
+
+        /// <summary>
+        /// The daily C/base series is shown.
+        /// </summary>
+        public bool ShowDailyCbase
+        {
+            get => showDailyCbase;
+            set
+            {
+                showDailyCbase = value;
+                OnPropertyChanged(nameof(ShowDailyCbase));
+            }
+        }
+
+        private bool showXyPointLabel;
+
+        /// <summary>
+        /// The points of the XY chart carry labels.
+        /// </summary>
+        public bool ShowXyPointLabel
+        {
+            get => showXyPointLabel;
+            set
+            {
+                showXyPointLabel = value;
+                OnPropertyChanged(nameof(ShowXyPointLabel));
+            }
+        }
+
+        private bool showSimplePointLabel;
+
+        /// <summary>
+        /// The points of the simple chart carry labels.
+        /// </summary>
+        public bool ShowSimplePointLabel
+        {
+            get => showSimplePointLabel;
+            set
+            {
+                showSimplePointLabel = value;
+                OnPropertyChanged(nameof(ShowSimplePointLabel));
+            }
+        }
+
+        private bool useZoom;
+
+        /// <summary>
+        /// The chart can be zoomed.
+        /// </summary>
+        public bool UseZoom
+        {
+            get => useZoom;
+            set
+            {
+                useZoom = value;
+                OnPropertyChanged(nameof(UseZoom));
+            }
+        }
+
+        private bool useAnimation;
+
+        /// <summary>
+        /// The chart animates its changes.
+        /// </summary>
+        public bool UseAnimation
+        {
+            get => useAnimation;
+            set
+            {
+                useAnimation = value;
+                OnPropertyChanged(nameof(UseAnimation));
+            }
+        }
+
         private void OnPropertyChanged(string name) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
     }
 }

@@ -92,7 +92,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
         {
             // Ignores changes raised before the editor is loaded, such as the initial value set
             // while the view is built, so the view model is not called during setup.
-            if (!cbeChartPurpose.IsLoaded())
+            if (!cbeChartPurpose.IsLoaded)
                 return;
 
             // The cast assumes the edit value is a StatisticsChartPurposeType; a null or other
@@ -106,7 +106,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
 
         private void CbeChartStyle_EditValueChanged(object sender, EditValueChangedEventArgs e)
         {
-            if (!cbeChartStyle.IsLoaded())
+            if (!cbeChartStyle.IsLoaded)
                 return;
 
             ViewModel.ChooseChartStyleType((StatisticsChartStyleType)e.NewValue);
@@ -118,7 +118,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
 
         private void CbeChartColor_EditValueChanged(object sender, EditValueChangedEventArgs e)
         {
-            if (!cbeChartColor.IsLoaded())
+            if (!cbeChartColor.IsLoaded)
                 return;
 
             ViewModel.ChooseChartColorType((StatisticsChartPaletteType)e.NewValue);
