@@ -29,5 +29,9 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty ShowPopupShadowProperty = DependencyProperty.Register(nameof(ShowPopupShadow), typeof(bool), typeof(PopupBaseEdit), new PropertyMetadata(true));
         public bool ShowPopupShadow { get => (bool)GetValue(ShowPopupShadowProperty); set => SetValue(ShowPopupShadowProperty, value); }
         public void ClosePopup(PopupCloseMode closeMode) => IsPopupOpen = false;
+        public DevExpress.Xpf.Editors.Popups.EditorPopupBase Popup { get; set; }
+        public DevExpress.Xpf.Editors.Popups.EditorPopupBase GetPopup() => Popup;
+        protected virtual void RaisePopupOpened() => RaiseEvent(new RoutedEventArgs(PopupOpenedEvent, this));
+        protected virtual bool RaisePopupClosing(PopupCloseMode mode, object value) => true;
     }
 }
