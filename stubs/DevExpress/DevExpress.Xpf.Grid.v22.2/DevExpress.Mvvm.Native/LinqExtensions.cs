@@ -1,4 +1,5 @@
 // Stand-in for DevExpress LinqExtensions: holds values and raises events only.
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
@@ -7,5 +8,12 @@ namespace DevExpress.Mvvm.Native
     public static class LinqExtensions
     {
         public static ObservableCollection<T> ToObservableCollection<T>(this IEnumerable<T> source) => new ObservableCollection<T>(source);
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
     }
 }

@@ -72,5 +72,6 @@ namespace DevExpress.Xpf.Grid
         public event CellValueChangedEventHandler CellValueChanging;
         public event EventHandler RightButtonClicked;
         public DataViewBase View { get; set; }
+        public bool IsGrouped { get; set; }
     }
 }

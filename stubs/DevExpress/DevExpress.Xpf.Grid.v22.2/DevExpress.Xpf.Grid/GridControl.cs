@@ -34,6 +34,12 @@ namespace DevExpress.Xpf.Grid
         public void SortBy(GridColumn column, ColumnSortOrder sortOrder) { }
         public void GroupBy(string fieldName) { }
         public void UngroupBy(string fieldName) { }
+        public void UngroupBy(ColumnBase column) { }
+        public void GroupBy(ColumnBase column, bool ascending) { }
+        public int GetRowLevelByRowHandle(int rowHandle) => 0;
+        public int GetParentRowHandle(int rowHandle) => DataControlBase.InvalidRowHandle;
+        public void ExpandGroupRow(int rowHandle) { }
+        public void CollapseGroupRow(int rowHandle) { }
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
     }
 }

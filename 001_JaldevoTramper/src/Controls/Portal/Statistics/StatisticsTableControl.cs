@@ -9,13 +9,10 @@ using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Core.Serialization;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App;
-using Jaldevo.App.Model;
-using Jaldevo.App.Types;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Statistics;
 using Jaldevo.Tramper.ViewModel.Statistics;
 using Jaldevo.Types;
-using Jaldevo.Windows.App;
 
 namespace Jaldevo.Tramper.Controls.Portal.Statistics
 {

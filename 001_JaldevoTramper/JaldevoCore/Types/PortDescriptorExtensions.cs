@@ -1,0 +1,10 @@
+namespace Jaldevo.Types
+{
+    public static class PortDescriptorExtensions
+    {
+        /// <summary>
+        /// The port's name; the full-name and code choices have no other name to give here.
+        /// </summary>
+        public static string GetPortName(this IPortDescriptor port, bool viewFullName, bool viewPortCode) => port.GetPortName();
+    }
+}

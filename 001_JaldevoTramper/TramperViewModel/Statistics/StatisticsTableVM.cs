@@ -1,0 +1,30 @@
+using System.ComponentModel;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Statistics
+{
+    /// <summary>
+    /// The statistics table: the period its rows cover and the tree item they belong to.
+    /// </summary>
+    public class StatisticsTableVM : INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Where the table's column layouts are kept, per layout name and user.
+        /// </summary>
+        public static string LayoutGridPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Tramper", "StatisticsGrid");
+
+        public static string LayoutUserName => string.IsNullOrEmpty(Jaldevo.App.AppInfo.UserId) ? string.Empty : "_" + Jaldevo.App.AppInfo.UserId;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public StatisticsPeriodType StatisticsPeriodType { get; set; }
+
+        public object SelectedTreeItem { get; set; }
+
+        /// <summary>
+        /// The position of the item among the rows of the tree item; -1 when it is not there.
+        /// </summary>
+        public static int GetRowIndex(object treeItem, object viewItem) =>
+            treeItem is System.Collections.IList rows ? rows.IndexOf(viewItem) : -1;
+    }
+}
