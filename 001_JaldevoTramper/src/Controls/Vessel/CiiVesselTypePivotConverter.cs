@@ -3,12 +3,16 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Tramper.Domain;
 
 namespace Jaldevo.Tramper.Controls.Vessel
 {
     public partial class CiiVesselTypePivotConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// One way only; a TwoWay binding through this converter throws when the target value
         /// changes.

@@ -3,12 +3,16 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
-using Jaldevo.Tramper.Domain;
 
 namespace Jaldevo.Tramper.Controls.Vessel
 {
     public partial class VesselUpdatedVisibilityConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Conversion is one way only, so any binding using this converter must be OneWay or
         /// OneTime.

@@ -45,5 +45,7 @@ namespace DevExpress.Xpf.Editors
         public void SelectAll() { }
         public bool DoValidate() => true;
         protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
+        public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
+        public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
     }
 }

@@ -6,6 +6,10 @@ using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Vessel.Chart {
     public partial class CiiRatingChartPositionToTextConverter : MarkupExtension, IValueConverter {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// The conversion runs one way only, so bindings must not turn label text back into a
         /// position.

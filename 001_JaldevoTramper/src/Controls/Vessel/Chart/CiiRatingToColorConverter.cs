@@ -6,6 +6,7 @@ using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Vessel.Chart {
     public partial class CiiRatingToColorConverter : MarkupExtension, IValueConverter {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) { return Binding.DoNothing; }
         /// <summary>
         /// The conversion runs one way only, so bindings must not write a colour back.
         /// </summary>

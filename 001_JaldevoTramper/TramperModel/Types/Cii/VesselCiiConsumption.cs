@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Cii
+{
+    public class VesselCiiConsumption
+    {
+        public List<VesselCiiConsumptionItem> Items { get; } = new List<VesselCiiConsumptionItem>();
+
+        public VesselCiiConsumptionItem GetConsumption(BunkerType bunkerType) => Items.FirstOrDefault(i => i.BunkerType == bunkerType);
+    }
+}

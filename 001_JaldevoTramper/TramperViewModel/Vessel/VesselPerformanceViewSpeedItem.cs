@@ -1,0 +1,8 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Vessel
+{
+    public class VesselPerformanceViewSpeedItem : ObservableData
+    {
+    }
+}
