@@ -5,5 +5,9 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double? OffHireQuantity { get; set; }
 
         public double? CanBeSuppliedQuantity { get; set; }
+
+        public BunkerDailyConsumption WorkingConsumption { get; set; } = new BunkerDailyConsumption();
+
+        public BunkerDailyConsumption IdleConsumption { get; set; } = new BunkerDailyConsumption();
     }
 }

@@ -8,6 +8,8 @@ namespace Jaldevo.Tramper.Types.Monitor
 
         public bool IsManual { get; set; }
 
+        public bool IsIncoming { get; set; }
+
         private GeoCoordinateInit projectPosition;
         private DateTime projectDateTime;
 

@@ -65,6 +65,11 @@ namespace Jaldevo.Tramper.Controls.Bunker
 
 	public partial class BunkerCategoryTypeComboBoxEditTooltipConverter : MarkupExtension, IValueConverter
 	{
+		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+		{
+			return value is Enum item ? TramperResourceManager.GetString(item) : null;
+		}
+
 		/// <summary>
 		/// The tooltip binding only reads, so converting back is not supported.
 		/// </summary>

@@ -67,6 +67,11 @@ namespace Jaldevo.Tramper.Controls.Bunker
 
 	public partial class BunkerConsumerUnitTypeComboBoxEditTooltipConverter : MarkupExtension, IValueConverter
 	{
+		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+		{
+			return value is Enum item ? TramperResourceManager.GetString(item) : null;
+		}
+
 		/// <summary>
 		/// The binding is one-way, so this path should never be reached.
 		/// </summary>

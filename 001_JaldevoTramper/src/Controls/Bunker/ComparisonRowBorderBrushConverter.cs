@@ -1,4 +1,3 @@
-using Jaldevo.Tramper.Model.Utility;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Media;
-using Jaldevo.Tramper.Model.Utility;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Types;

@@ -7,6 +7,11 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
     public partial class IsInvalidRateConverter : MarkupExtension, IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+
         /// <summary>
         /// Returns the value unchanged.
         /// </summary>

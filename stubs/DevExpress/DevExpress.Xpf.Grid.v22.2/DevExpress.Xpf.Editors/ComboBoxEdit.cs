@@ -8,5 +8,6 @@ namespace DevExpress.Xpf.Editors
     public class ComboBoxEdit : LookUpEditBase
     {
         public Brush ItemForeground { get; set; }
+        public System.Windows.Style PopupItemStyle { get; set; }
     }
 }

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class BunkerDailyConsumption
+    {
+        public double? FuelPerDay { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum BunkerCategoryType
+    {
+        Biodiesel,
+        Ethanol,
+        Laden,
+        OtherFuels,
+    }
+}

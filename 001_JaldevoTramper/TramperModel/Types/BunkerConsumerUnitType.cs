@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum BunkerConsumerUnitType
+    {
+        AeOther,
+        AeSea,
+        BoilerAux,
+        HeatEssential,
+        OtherConsumer,
+    }
+}

@@ -1,0 +1,9 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public class BunkerSimulatorComparisonViewItem : ObservableData
+    {
+        public ComparisonViewType ViewType { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public class BunkerSimulatorConsumptionViewItem : ObservableData
+    {
+        public BunkerType? BunkerType { get; set; }
+
+        public object ConsumptionType { get; set; }
+    }
+}

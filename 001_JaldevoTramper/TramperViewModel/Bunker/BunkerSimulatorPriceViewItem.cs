@@ -1,0 +1,15 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public class BunkerSimulatorPriceViewItem : ObservableData
+    {
+        public BunkerType? Type { get; set; }
+
+        public BunkerType? BunkerType => Type;
+
+        public string LocationName { get; set; }
+
+        public string CurrencyCode { get; set; }
+    }
+}

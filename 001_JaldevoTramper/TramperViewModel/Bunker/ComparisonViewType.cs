@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public enum ComparisonViewType
+    {
+        TextValue,
+        Speed,
+        SpeedType,
+    }
+}
