@@ -154,5 +154,21 @@ namespace Jaldevo.App.Controls
         }
 
         public void ExecuteIfEditor(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        public void GoToRow(int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+            Focus();
+        }
+
+        public void FocusGridCell(ColumnBase column, int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+            if (Grid != null)
+            {
+                Grid.CurrentColumn = column;
+            }
+            Focus();
+        }
     }
 }

@@ -6,6 +6,6 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
     {
         public BunkerType? BunkerType { get; set; }
 
-        public object ConsumptionType { get; set; }
+        public ConsumptionType ConsumptionType { get; set; }
     }
 }

@@ -210,4 +210,8 @@ public partial class BunkerComparisonControl : UserControl
     }
 
     #endregion
+
+        private void GComparison_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+        }
 }

@@ -5,7 +5,6 @@ using System.Windows.Media;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App;
 using Jaldevo.App.Controls;
-using Jaldevo.Tramper.Controls.Portal.Balancing;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Bunker;
 

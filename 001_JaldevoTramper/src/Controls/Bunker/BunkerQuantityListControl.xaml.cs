@@ -3,7 +3,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types.Bunker;
-using Jaldevo.Tramper.Util;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,0 +1,9 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class BunkerItem : ObservableData
+    {
+        public string Name { get; set; }
+    }
+}

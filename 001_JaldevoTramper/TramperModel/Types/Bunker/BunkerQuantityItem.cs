@@ -1,0 +1,11 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public class BunkerQuantityItem : ObservableData
+    {
+        public string BunkerName { get; set; }
+
+        public double? Quantity { get; set; }
+    }
+}

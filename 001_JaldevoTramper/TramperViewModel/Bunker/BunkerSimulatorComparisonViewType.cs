@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public enum BunkerSimulatorComparisonViewType
+    {
+        Speed,
+        SpeedType,
+    }
+}

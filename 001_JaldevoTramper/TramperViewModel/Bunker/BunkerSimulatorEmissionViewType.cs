@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public enum BunkerSimulatorEmissionViewType
+    {
+        Plan,
+        Resume,
+    }
+}
