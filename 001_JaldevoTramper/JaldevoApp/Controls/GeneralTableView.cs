@@ -170,5 +170,7 @@ namespace Jaldevo.App.Controls
             }
             Focus();
         }
+
+        public bool CanMoveCell(KeyEventArgs e) => LeavesView(e, out _);
     }
 }

@@ -29,5 +29,10 @@ namespace Jaldevo.Types
 
             return 0m;
         }
+
+        /// <summary>
+        /// True when <paramref name="source" /> is a sequence that holds <paramref name="item" />.
+        /// </summary>
+        public static bool Contains(this object source, object item) => source is System.Collections.IEnumerable items && System.Linq.Enumerable.Contains(System.Linq.Enumerable.Cast<object>(items), item);
     }
 }

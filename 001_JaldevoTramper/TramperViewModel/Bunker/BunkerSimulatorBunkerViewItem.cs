@@ -11,5 +11,9 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public bool IsVisible { get; set; }
 
         public bool Visible { get => IsVisible; set => IsVisible = value; }
+
+        public bool IsSelected { get; set; }
+
+        public bool IsToping { get; set; }
     }
 }

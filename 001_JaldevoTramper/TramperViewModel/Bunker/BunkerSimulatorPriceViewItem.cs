@@ -11,5 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public string LocationName { get; set; }
 
         public string CurrencyCode { get; set; }
+
+        public BunkerSimulatorPriceViewType ViewType { get; set; }
     }
 }

@@ -18,5 +18,9 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public double? BorpHired { get; set; }
 
         public TimeCharterPortItem GetPortItem() => Port;
+
+        public bool IsCalculated { get; set; }
+
+        public bool IsRedelivery { get; set; }
     }
 }

@@ -14,5 +14,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public double? PortBorp { get; set; }
 
         public VoyagePortItem GetPortItem() => Port;
+
+        public bool IsFirstItem { get; set; }
     }
 }

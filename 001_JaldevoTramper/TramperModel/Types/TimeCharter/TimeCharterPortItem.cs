@@ -23,5 +23,21 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsRedeliveryPort { get; set; }
 
         public bool IsRedelivery { get; set; }
+
+        public bool IsTcOut { get; set; }
+
+        public bool IsTcEnd { get; set; }
+
+        public bool IsInPort { get; set; }
+
+        public bool IsReturnFromDryDock { get; set; }
+
+        public bool IsTcBallast { get; set; }
+
+        public bool IsDepartureFixed { get; set; }
+
+        public bool IsGoToDryDock { get; set; }
+
+        public bool IsDelivery { get; set; }
     }
 }

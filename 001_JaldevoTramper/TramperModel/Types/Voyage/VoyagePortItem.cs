@@ -17,5 +17,15 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsOwnerDeliveryPort { get; set; }
 
         public PortBunker PortBunker { get; } = new PortBunker();
+
+        public bool IsArrivalSupplyHidden { get; set; }
+
+        public bool IsDepartureSupplyHidden { get; set; }
+
+        public bool IsArrivalSupplyCalculated { get; set; }
+
+        public bool IsDepartureSupplyCalculated { get; set; }
+
+        public bool IsWeatherFactorDisabled { get; set; }
     }
 }

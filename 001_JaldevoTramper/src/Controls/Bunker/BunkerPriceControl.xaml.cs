@@ -1,11 +1,7 @@
 using DevExpress.Utils;
-using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.Internal;
 using Jaldevo.App.Controls;
-using Jaldevo.Communication;
-using Jaldevo.Tramper.Controls.Voyage;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Types;
 using System;
@@ -21,7 +17,6 @@ using System.Windows.Media.Animation;
 
 namespace Jaldevo.Tramper.Controls.Bunker
 {
-    using Jaldevo.Tramper.Classes;
     using Jaldevo.Tramper.ViewModel.Bunker;
     using System.Linq;
     using System.Windows;
@@ -29,7 +24,6 @@ namespace Jaldevo.Tramper.Controls.Bunker
     using System.Windows.Input;
     using DevExpress.Xpf.Editors;
     using DevExpress.Xpf.Grid;
-    using DevExpress.Xpf.Grid.Internal;
     using Jaldevo.App.Controls;
     using Jaldevo.Tramper.Types;
 

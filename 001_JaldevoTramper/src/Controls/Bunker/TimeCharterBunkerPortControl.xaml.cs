@@ -875,5 +875,9 @@ namespace Jaldevo.Tramper.Controls.Bunker
 			gPort.CurrentColumn = (GridColumn)column;
 		}
 		#endregion
+
+		private void GPort_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+		{
+		}
 	}
 }

@@ -5,7 +5,7 @@ namespace DevExpress.Xpf.Grid
 {
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public ColumnBase Column { get; set; }
+        public GridColumn Column { get; set; }
         public object Value { get; set; }
         public string DisplayText { get; set; }
         public int RowHandle { get; set; }

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public enum BunkerSimulatorDataLevel
+    {
+        Simple,
+    }
+}

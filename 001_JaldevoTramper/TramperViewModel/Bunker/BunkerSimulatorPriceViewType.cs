@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public enum BunkerSimulatorPriceViewType
+    {
+        None,
+        Item,
+        TotalRow,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    public enum BunkerSimulatorType
+    {
+        Average,
+        Fifo,
+        Tc,
+    }
+}
