@@ -201,5 +201,7 @@ namespace Jaldevo.App.Windows
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         /// </summary>
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public bool IsLock => IsLocked;
     }
 }

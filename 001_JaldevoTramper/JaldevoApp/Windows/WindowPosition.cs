@@ -68,5 +68,7 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        public void ApplyWindowSettings(Window window) => SetWindow(window);
     }
 }

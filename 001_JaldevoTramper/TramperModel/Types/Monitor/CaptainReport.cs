@@ -20,5 +20,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         public void SetProjectPosition(GeoCoordinateInit position) => projectPosition = position;
 
         public void SetProjectDateTime(DateTime dateTime) => projectDateTime = dateTime;
+
+        public int? Id { get; set; }
     }
 }

@@ -13,5 +13,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         public string UserName { get; set; }
 
         public MonitorStep StepState { get; set; }
+
+        public bool? IsLock { get; set; }
     }
 }

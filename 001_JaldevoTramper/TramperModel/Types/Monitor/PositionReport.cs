@@ -23,5 +23,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         public int? VesselVoyageId { get; set; }
 
         public int? VoyageId { get; set; }
+
+        public int? Id { get; set; }
     }
 }

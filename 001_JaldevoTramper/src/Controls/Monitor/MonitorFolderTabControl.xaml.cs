@@ -226,5 +226,10 @@ namespace Jaldevo.Tramper.Controls.Monitor
         {
             ViewModel.VoyageCollapseMonitor();
         }
+
+        private void TlvMonitor_RowDoubleClick(object sender, RowDoubleClickEventArgs e)
+        {
+            RowDoubleClickEvent?.Invoke(this, e);
+        }
     }
 }

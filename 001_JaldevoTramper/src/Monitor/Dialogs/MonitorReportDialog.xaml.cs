@@ -219,5 +219,13 @@ namespace Jaldevo.Tramper.Monitor.Dialogs
                 DialogResult = false;
             }
         }
+
+        /// <summary>
+        /// Opens a captain report that is being written now.
+        /// </summary>
+        public MonitorReportDialog(OperationMonitor monitor, CaptainReport report, bool showAsCurrentForecast)
+            : this(monitor, report, false, null)
+        {
+        }
     }
 }

@@ -312,5 +312,23 @@ namespace Jaldevo.Tramper.Windows.Monitor
 
             return null;
         }
+
+        private void WindowClosing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            this.RefreshData();
+        }
+
+        private void RefreshData()
+        {
+            this.gcGrid.RefreshData();
+        }
+
+        private bool? ShowQuestionDialog(string message) => this.ShowQuestion(message);
+
+        private void ShowErrorDialog(CaptainReportDeleteResult result) => this.ShowErrorMessage(result.Message ?? string.Empty);
+
+        private void GvGrid_CustomRowAppearance(object sender, CustomRowAppearanceEventArgs e)
+        {
+        }
     }
 }

@@ -11,5 +11,11 @@ namespace DevExpress.Xpf.Grid
         public TreeListSummaryItemCollection TotalSummary { get; } = new TreeListSummaryItemCollection();
         public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(TreeListView), typeof(TreeListControl), new PropertyMetadata(default(TreeListView)));
         public TreeListView View { get => (TreeListView)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
+
+        public static readonly DependencyProperty IsSearchPanelActiveProperty = DependencyProperty.Register(nameof(IsSearchPanelActive), typeof(bool), typeof(TreeListControl), new PropertyMetadata(default(bool)));
+
+        public bool IsSearchPanelActive { get => (bool)GetValue(IsSearchPanelActiveProperty); set => SetValue(IsSearchPanelActiveProperty, value); }
+
+        public void ResetSearch() { }
     }
 }

@@ -56,5 +56,7 @@ namespace DevExpress.Xpf.Grid
 
         public object GetRow(int rowHandle) => DataControl?.GetRow(rowHandle);
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
+
+        public void MakeRowVisible(TreeListNode node) { }
     }
 }

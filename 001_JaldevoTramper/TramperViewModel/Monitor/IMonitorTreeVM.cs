@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.ViewModel.Monitor
+{
+    public interface IMonitorTreeVM
+    {
+        bool IsFolder { get; }
+    }
+}
