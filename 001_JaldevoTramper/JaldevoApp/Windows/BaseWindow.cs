@@ -203,5 +203,15 @@ namespace Jaldevo.App.Windows
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
         public bool IsLock => IsLocked;
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.
+        /// </summary>
+        public void SetOwnerLocation(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        /// <summary>
+        /// Closes the dialog as confirmed.
+        /// </summary>
+        public void Accept() => DialogResult = true;
     }
 }

@@ -70,5 +70,10 @@ namespace Jaldevo.App.Windows
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
         public void ApplyWindowSettings(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void PlaceWindow(Window window) => SetWindow(window);
     }
 }

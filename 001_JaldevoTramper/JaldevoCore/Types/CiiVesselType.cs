@@ -1,5 +1,8 @@
 namespace Jaldevo.Types
 {
+    /// <summary>
+    /// The ship type under which a vessel's carbon intensity indicator (CII) is rated.
+    /// </summary>
     public enum CiiVesselType
     {
         Bulk,

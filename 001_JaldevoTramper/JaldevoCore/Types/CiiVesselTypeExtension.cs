@@ -3,8 +3,11 @@ namespace Jaldevo.Types
     public static class CiiVesselTypeExtension
     {
         /// <summary>
-        /// The vessel type as shown to the user: its name with spaces for underscores.
+        /// The ship type's name, with spaces for the underscores: Chemical_Tanker gives "Chemical Tanker".
         /// </summary>
-        public static string GetDescription(CiiVesselType type) => type.ToString().Replace('_', ' ');
+        public static string GetDescription(CiiVesselType type)
+        {
+            return type.ToString().Replace('_', ' ');
+        }
     }
 }

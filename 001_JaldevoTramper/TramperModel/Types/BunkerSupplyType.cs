@@ -4,5 +4,9 @@ namespace Jaldevo.Tramper.Types
     {
         Normal,
         Eca,
+        Arrival_InPort,
+        Arrival_AtSea,
+        Departure_InPort,
+        Departure_AtSea,
     }
 }

@@ -14,5 +14,7 @@ namespace DevExpress.Xpf.Grid
         public SelectionState CellSelectionState { get; set; }
         public System.Windows.Media.Brush Background { get; set; }
         public bool IsFontWeightInherited { get; set; }
+
+        public object Appearance { get; set; }
     }
 }

@@ -58,5 +58,7 @@ namespace DevExpress.Xpf.Grid
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
 
         public void MakeRowVisible(TreeListNode node) { }
+
+        public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
     }
 }
