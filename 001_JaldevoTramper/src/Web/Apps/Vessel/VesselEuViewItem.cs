@@ -1,7 +1,6 @@
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Ets;
 using Jaldevo.Tramper.Types.Fuel;
-using Jaldevo.Tramper.Web.Apps.Vessel.ViewModels;
 
 namespace Jaldevo.Tramper.Web.Apps.Vessel
 {
