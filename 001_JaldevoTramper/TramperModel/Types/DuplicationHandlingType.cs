@@ -10,5 +10,6 @@ namespace Jaldevo.Tramper.Types
         Skip,
         Rename,
         Revenue,
+        Replace,
     }
 }

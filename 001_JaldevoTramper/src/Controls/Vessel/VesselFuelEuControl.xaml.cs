@@ -6,10 +6,8 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Controls.Fuel;
-using Jaldevo.Tramper.Forms;
 using Jaldevo.Tramper.Types.Fuel;
 using Jaldevo.Tramper.ViewModel.Vessel;
-using TabEx = Jaldevo.App.Extensions.TabEx;
 
 namespace Jaldevo.Tramper.Controls.Vessel
 {
@@ -158,5 +156,13 @@ namespace Jaldevo.Tramper.Controls.Vessel
         }
 
         #endregion Event Handler
+
+        private void GWorkbookItems_CustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
+        {
+        }
+
+        private void GConsumption_CustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
+        {
+        }
     }
 }
