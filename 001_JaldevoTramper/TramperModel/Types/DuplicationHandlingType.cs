@@ -11,5 +11,6 @@ namespace Jaldevo.Tramper.Types
         Rename,
         Revenue,
         Replace,
+        Overwrite,
     }
 }

@@ -77,5 +77,14 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             this.DialogResult = true;
         }
         #endregion Events
+
+        public DuplicatedVesselDialog(Window owner, string title, string vesselName, string newVesselName)
+            : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), title, vesselName, newVesselName)
+        {
+        }
+
+        public bool IsSelectedApplyToAll => UseSameDuplicationHandlingType;
+
+        public DuplicationHandlingType DuplicationHandlingType => SelectedType;
     }
 }
