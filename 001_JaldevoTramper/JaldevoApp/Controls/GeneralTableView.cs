@@ -207,5 +207,13 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        public bool IsFirstCellFocused => Grid == null || Grid.CurrentColumn == null || Grid.CurrentColumn.VisibleIndex <= 0;
+
+        public bool IsLastCellFocused => Grid == null || Grid.CurrentColumn == null || Grid.CurrentColumn.VisibleIndex >= Grid.Columns.Count - 1;
+
+        public void SetGotFocus() => FocusFirstCell();
+
+        public void SetGotFocusLast() => FocusLastCell();
     }
 }

@@ -7,5 +7,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         public string BunkerName { get; set; }
 
         public double? Quantity { get; set; }
+
+        public bool IsEmpty => string.IsNullOrEmpty(BunkerName) && Quantity == null;
     }
 }

@@ -194,7 +194,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
             else if (e.Key == Key.Up && !IsComboBoxPopupOpen())
             {
                 // 先頭行の時は前項目へフォーカス移動
-                if (tvGrid.IsFirstRowFocused)
+                if (tvGrid.IsFirstRowFocused())
                 {
                     tvGrid.CloseEditor();
                     FocusChanged?.Invoke(this, e);
@@ -216,7 +216,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
             else if (e.Key == Key.Down && !IsComboBoxPopupOpen())
             {
                 // 最終行の時は次項目へフォーカス移動
-                if (tvGrid.IsLastRowFocused)
+                if (tvGrid.IsLastRowFocused())
                 {
                     tvGrid.CloseEditor();
                     FocusChanged?.Invoke(this, e);

@@ -122,5 +122,22 @@ namespace Jaldevo.Tramper.Controls.Bunker
     {
       return this.comboBoxItems.Where<ComboBoxEditItem>((System.Func<ComboBoxEditItem, bool>) (item => item.IsSelected)).Select<ComboBoxEditItem, object>((System.Func<ComboBoxEditItem, object>) (item => item.Content)).Cast<string>();
     }
+
+    /// <summary>
+    /// Lists <paramref name="bunkerNames" /> and selects <paramref name="selectedBunkerNames" />, without raising SelectedBunkersChanged.
+    /// </summary>
+    private void SetItemsSource(IEnumerable<string> bunkerNames, IEnumerable<string> selectedBunkerNames)
+    {
+      this.isChanging = true;
+      try
+      {
+        this.ItemsSource = bunkerNames?.ToList();
+        this.EditValue = selectedBunkerNames?.Cast<object>().ToList();
+      }
+      finally
+      {
+        this.isChanging = false;
+      }
+    }
   }
 }

@@ -47,5 +47,13 @@ namespace DevExpress.Xpf.Editors
         protected bool IsInDesignMode => System.ComponentModel.DesignerProperties.GetIsInDesignMode(this);
         public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
         public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
+
+        protected virtual EditStrategyBase CreateEditStrategy() => new EditStrategyBase(this);
+
+        protected virtual string GetDisplayTextCore(object editValue, bool applyFormatting) => editValue?.ToString();
+
+        public bool IsEditorActive { get; set; }
+
+        protected virtual void OnEditValueChanged(object oldValue, object newValue) { }
     }
 }

@@ -76,5 +76,7 @@ namespace DevExpress.Xpf.Grid
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
         public void RefreshRow(int rowHandle) { }
         public void SetFocusedRowCellValue(ColumnBase column, object value) { }
+
+        public static DataViewBase FindCurrentView(DependencyObject d) => null;
     }
 }

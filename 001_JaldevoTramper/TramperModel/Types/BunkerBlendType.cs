@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum BunkerBlendType
+    {
+        Fixed,
+        Open,
+        Blended,
+        BlendedBunker,
+        SingleBunker,
+    }
+}
