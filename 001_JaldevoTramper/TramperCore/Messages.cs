@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Windows;
 
 namespace Jaldevo.Tramper
 {
@@ -45,5 +46,42 @@ namespace Jaldevo.Tramper
                 return false;
             }
         }
+
+        /// <summary>
+        /// Asks whether the selected item is to be deleted; true for yes.
+        /// </summary>
+        public static bool AskDelete(DependencyObject owner)
+        {
+            var window = Window.GetWindow(owner);
+            var result = window == null
+                ? MessageBox.Show(nameof(AskDelete), string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question)
+                : MessageBox.Show(window, nameof(AskDelete), string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question);
+            return result == MessageBoxResult.Yes;
+        }
+
+        /// <summary>
+        /// Tells that no item is selected.
+        /// </summary>
+        public static void ErrorNoSelection(DependencyObject owner)
+        {
+            var window = Window.GetWindow(owner);
+            if (window == null)
+                MessageBox.Show(nameof(ErrorNoSelection), string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            else
+                MessageBox.Show(window, nameof(ErrorNoSelection), string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+        }
+
+        public static string M08029 => nameof(M08029);
+
+        public static string M08030 => nameof(M08030);
+
+        public static string C03510 => nameof(C03510);
+
+        public static string P03015 => nameof(P03015);
+
+        public static string RestartReasonAskDoNewTramp => nameof(RestartReasonAskDoNewTramp);
+
+        public static string RestartReasonMaxHireSoaDividePerHire => nameof(RestartReasonMaxHireSoaDividePerHire);
+    
     }
 }

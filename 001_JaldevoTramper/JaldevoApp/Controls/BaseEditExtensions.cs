@@ -23,5 +23,23 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        public static bool IsEditValueNotEmpty(this BaseEdit edit) => !string.IsNullOrEmpty(edit.EditValue?.ToString());
+
+        public static T GetEditValue<T>(this BaseEdit edit) => edit.EditValue is T value ? value : default;
+
+        /// <summary>
+        /// Sets the value unless the editor is read-only; false when it was not set.
+        /// </summary>
+        public static bool TrySetEditValue(this BaseEdit edit, object value)
+        {
+            if (edit.IsReadOnly)
+            {
+                return false;
+            }
+
+            edit.EditValue = value;
+            return true;
+        }
     }
 }

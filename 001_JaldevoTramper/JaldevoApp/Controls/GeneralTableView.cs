@@ -89,6 +89,14 @@ namespace Jaldevo.App.Controls
 
         public void FocusCurrentCell() => Focus();
 
+        public void FocusFirstRow() => FocusFirstCell();
+
+        public void FocusLastRow() => FocusLastCell();
+
+        public bool AddNewRowIsSelected() => FocusedRowHandle == DataControlBase.NewItemRowHandle;
+
+        public void FirstColumnPrevFocus(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
         public void SelectLastItem()
         {
             if (HasRows())
@@ -173,6 +181,7 @@ namespace Jaldevo.App.Controls
 
         public bool CanMoveCell(KeyEventArgs e) => LeavesView(e, out _);
 
+        /// <summary>
         /// Moves the focused row of <paramref name="view" /> up or down for the arrow key of
         /// <paramref name="e" />; past the first or last row, <paramref name="prevFocus" /> or
         /// <paramref name="nextFocus" /> is raised instead.

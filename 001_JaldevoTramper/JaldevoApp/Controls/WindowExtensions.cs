@@ -20,5 +20,7 @@ namespace Jaldevo.App.Controls
                 baseWindow.ShowErrorMessage(exception);
             }
         }
+
+        public static void SetOwner(this Window window, Window owner) => window.Owner = owner;
     }
 }

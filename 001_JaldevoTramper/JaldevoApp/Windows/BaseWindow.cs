@@ -108,6 +108,21 @@ namespace Jaldevo.App.Windows
 
         public void SetDialogResult(bool? dialogResult) => DialogResult = dialogResult;
 
+        /// <summary>
+        /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says.
+        /// </summary>
+        public void MovingWindow(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        /// <summary>
+        /// Places this window as <paramref name="windowPosition" /> says.
+        /// </summary>
+        public void Windows_InitPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        /// <summary>
+        /// Shows the message of an error that came from work done in the background.
+        /// </summary>
+        public void ShowAsyncError(Exception exception) => ShowErrorMessage(exception);
+
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {
             WindowPosition = windowPosition;

@@ -60,6 +60,35 @@ namespace Jaldevo.App.Windows
         public Point? WindowPoint => ScreenPoint;
 
         /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Initialize(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places the dialog <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetPositionDialog(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void SetWindowPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Move(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says and shows it as a dialog.
+        /// </summary>
+        public bool? ShowDialog(Window window)
+        {
+            SetWindow(window);
+            return window.ShowDialog();
+        }
+
+        /// <summary>
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void SetPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
@@ -71,9 +100,15 @@ namespace Jaldevo.App.Windows
 
         public void ApplyWindowSettings(Window window) => SetWindow(window);
 
+        public void ApplyTo(Window window) => SetWindow(window);
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
         /// </summary>
         public void PlaceWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location.
+        /// </summary>
+        public void SetPosition(Window window) => SetWindow(window);
     }
 }

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Windows.Forms;
-
 namespace Jaldevo.Tramper.Types
 {
     public static class Constant
@@ -14,5 +13,6 @@ namespace Jaldevo.Tramper.Types
         /// The program's settings key under the current user, named after the company and product.
         /// </summary>
         public static string RegistryPath => Path.Combine("Software", Application.CompanyName, Application.ProductName);
+    
     }
 }

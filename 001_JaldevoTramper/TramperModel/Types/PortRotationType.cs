@@ -7,5 +7,19 @@ namespace Jaldevo.Tramper.Types
     {
         Load,
         Discharge,
+        Arrival,
+        ArrivalOps,
+        Departure,
+        DepartureOps,
+        FirstDepartureBB,
+        LastArrOpsFirstDepartureBB,
+        Transit,
+        ShiftingRotation,
+        IN,
+        OUT,
+        MOVE,
+        TERMINAL,
+        DRY_DOK,
+        WET_DOK,
     }
 }

@@ -1,12 +1,17 @@
+using System.Windows;
+
 namespace Jaldevo.Tramper.Converters
 {
     /// <summary>
-    /// Stand-in: the program's string resources are not in the repository, so a text is named by its key.
+    /// Looks up a string resource of the application by its key; a key with no resource is given back as it is.
     /// </summary>
     public class StringResourceManager
     {
         public static StringResourceManager Instance { get; } = new StringResourceManager();
 
-        public string GetString(string key) => key;
+        public string GetString(string key)
+        {
+            return Application.Current?.TryFindResource(key) as string ?? key;
+        }
     }
 }

@@ -1,6 +1,7 @@
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Controls;
+using Jaldevo.Extension.Helper.Wpf;
 using System;
 using System.Windows;
 using System.Windows.Controls;

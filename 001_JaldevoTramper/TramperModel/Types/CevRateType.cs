@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum CevRateType
+    {
+        Percent,
+        PerDay,
+        Daily,
+        Monthly,
+    }
+}

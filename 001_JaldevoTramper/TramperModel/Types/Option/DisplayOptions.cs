@@ -1,0 +1,30 @@
+using System.ComponentModel;
+
+namespace Jaldevo.Tramper.Types.Option
+{
+    /// <summary>
+    /// The user's display options.
+    /// </summary>
+    public class DisplayOptions : INotifyPropertyChanged
+    {
+        public const double DefaultDisplayScale = 1.0;
+
+        private double displayScale = DefaultDisplayScale;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public bool? AskDoNewTramp { get; set; } = false;
+
+        public double DisplayScale
+        {
+            get => displayScale;
+            set
+            {
+                displayScale = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(DisplayScale)));
+            }
+        }
+
+        public void SetDefaultDisplayScale() => DisplayScale = DefaultDisplayScale;
+    }
+}
