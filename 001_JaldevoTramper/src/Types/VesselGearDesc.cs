@@ -55,5 +55,9 @@ namespace Jaldevo.Tramper.Types {
             GearQuantity = gearQuantity;
             GearPosition = gearPosition;
         }
+
+        public string GearSize => GearWeight;
+
+        public string GearNumber => GearQuantity;
     }
 }

@@ -76,5 +76,7 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty TabStopProperty = DependencyProperty.Register(nameof(TabStop), typeof(bool), typeof(ColumnBase), new PropertyMetadata(true));
 
         public bool TabStop { get => (bool)GetValue(TabStopProperty); set => SetValue(TabStopProperty, value); }
+
+        public bool IsLast { get; set; }
     }
 }

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// The particulars of a vessel.
+    /// </summary>
+    public class VesselData
+    {
+        private readonly Dictionary<SpeedType, VesselDataBunkerConsumption> consumptions = new Dictionary<SpeedType, VesselDataBunkerConsumption>();
+
+        public string GearDesc { get; set; }
+
+        /// <summary>
+        /// The bunker consumption of the vessel at the given speed type; a new, empty one the first time it is asked for.
+        /// </summary>
+        public VesselDataBunkerConsumption GetConsumption(SpeedType speedType)
+        {
+            if (!consumptions.TryGetValue(speedType, out var consumption))
+            {
+                consumption = new VesselDataBunkerConsumption();
+                consumptions[speedType] = consumption;
+            }
+            return consumption;
+        }
+    }
+}
