@@ -24,5 +24,6 @@ namespace Jaldevo.Tramper.Types
         MillionUSGal,
         SDWT,
         GPF,
+        English,
     }
 }

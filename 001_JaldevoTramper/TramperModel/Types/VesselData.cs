@@ -24,5 +24,15 @@ namespace Jaldevo.Tramper.Types
             }
             return consumption;
         }
+
+        public int Id { get; set; }
+
+        public CiiVesselType? CiiVesselType { get; set; }
+
+        public double Dwt { get; set; }
+
+        public double Grt { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

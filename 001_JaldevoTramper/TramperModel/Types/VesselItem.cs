@@ -10,5 +10,31 @@ namespace Jaldevo.Tramper.Types
         public string Name { get; set; }
 
         public override string ToString() => Name;
+
+        public int? OriginVesselId { get; set; }
+
+        public VesselRightType RightType { get; set; }
+
+        public string VesselName { get; set; }
+
+        public double Dwt { get; set; }
+
+        public double Draft { get; set; }
+
+        public UnitType DraftType { get; set; }
+
+        public string Flag { get; set; }
+
+        public double Grt { get; set; }
+
+        public int Built { get; set; }
+
+        public bool IsExistVesselPerformance { get; set; }
+
+        public int CreatorId { get; set; }
+
+        public string CreatorName { get; set; }
+
+        public string Owner { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types.Account
 {
     /// <summary>
@@ -6,5 +8,9 @@ namespace Jaldevo.Tramper.Types.Account
     public class AccountItem
     {
         public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public List<string> Aliases { get; set; } = new List<string>();
     }
 }

@@ -1,6 +1,5 @@
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Web.Apps.Vessel.ViewModels;
 using Jaldevo.Types;
 using Newtonsoft.Json;
 using System;

@@ -35,5 +35,19 @@ namespace Jaldevo.Tramper.Web.Apps.Vessel
                 ChangedEstimatedCiiBaseYearViewItem();
             }
         }
+
+        private void BuildEstimatedCiiBaseYearViewItems()
+        {
+            EstimatedCiiChartViewData.BaseYearDataSource.Clear();
+            foreach (var item in VesselCiiItems.Where(IsValidCiiItem))
+            {
+                EstimatedCiiChartViewData.BaseYearDataSource.Add(new EstimatedCiiBaseYearViewItem { Year = item.GetYear() });
+            }
+        }
+
+        private void BuildEstimatedCiiRatingViewItems(int? year)
+        {
+            EstimatedCiiChartViewData.SelectedItem = GetDefaultBaseYearItem(year);
+        }
     }
 }

@@ -418,5 +418,29 @@ namespace Jaldevo.Tramper.Web.Apps.Vessel
             UpdateBunkers();
             Update();
         }
+
+        private readonly CiiCalculator calculator = new CiiCalculator();
+
+        public VesselCiiVM()
+        {
+            bunkerUpdater = new BunkerUpdater();
+        }
+
+        /// <summary>
+        /// Puts <paramref name="item" /> in place of the record of its year and works the values out again.
+        /// </summary>
+        private void ChangeCiiItem(VesselCiiRecordItem item)
+        {
+            var index = VesselCii.Items.FindIndex(i => i.GetYear() == item.GetYear());
+            if (index < 0)
+            {
+                VesselCii.Items.Add(item);
+            }
+            else
+            {
+                VesselCii.Items[index] = item;
+            }
+            Update();
+        }
     }
 }

@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    public interface IBunker
+    {
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace Jaldevo.Tramper.Types.Cii
+{
+    /// <summary>
+    /// The CII values of a vessel for one year.
+    /// </summary>
+    public class VesselCiiRecordItem : ICloneable
+    {
+        public int Year { get; set; }
+
+        public CiiRatingType? CiiRatingType { get; set; }
+
+        public CiiDuration Duration { get; set; } = new CiiDuration();
+
+        public double? Distance { get; set; }
+
+        public double? Speed { get; set; }
+
+        public double? Co2Emission { get; set; }
+
+        public double? AttainedCii { get; set; }
+
+        public CiiBunkerItems Bunker { get; set; } = new CiiBunkerItems();
+
+        public CiiRecordValues ManualItem { get; set; } = new CiiRecordValues();
+
+        public CiiRecordValues OperationItem { get; set; } = new CiiRecordValues();
+
+        public int GetYear() => Year;
+
+        public CiiRatingType? GetCiiRatingType() => CiiRatingType;
+
+        public object Clone()
+        {
+            var clone = (VesselCiiRecordItem)MemberwiseClone();
+            clone.Duration = new CiiDuration { Sea = Duration.Sea, Port = Duration.Port, Total = Duration.Total };
+            clone.Bunker = Bunker.Clone();
+            return clone;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Web.Apps.Vessel
+{
+    internal enum VesselSource
+    {
+        Visioline,
+    }
+}
