@@ -38,5 +38,7 @@ namespace Jaldevo.Tramper.Types.Cii
             clone.Bunker = Bunker.Clone();
             return clone;
         }
+
+        public CiiConsumptionItems ConsumptionItems { get; set; } = new CiiConsumptionItems();
     }
 }

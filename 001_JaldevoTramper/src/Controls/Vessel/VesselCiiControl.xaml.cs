@@ -369,5 +369,9 @@ namespace Jaldevo.Tramper.Controls.Vessel
             ModifyVesselDetailClick?.Invoke(this, e);
         }
         #endregion
+
+        private void GItems_CustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
+        {
+        }
     }
 }

@@ -64,5 +64,15 @@ namespace Jaldevo.Tramper.Windows.Vessel
                 e.Handled = true;
             }
         }
+
+        public VesselCiiItemWindow(VesselCiiRecordItem item, System.Collections.Generic.List<OperationCiiPeriodItem> periodItems, int vesselId, WindowPosition windowPosition)
+        {
+            viewModel = new VesselCiiItemVM(item, periodItems, vesselId);
+            DataContext = viewModel;
+            InitializeComponent();
+            SetWindowPosition(windowPosition);
+        }
+
+        public VesselCiiRecordItem RecordItem => viewModel.Item;
     }
 }

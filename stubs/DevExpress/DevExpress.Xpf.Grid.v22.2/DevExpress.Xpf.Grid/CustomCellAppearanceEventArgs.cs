@@ -16,5 +16,7 @@ namespace DevExpress.Xpf.Grid
         public System.Windows.Media.Brush Background { get; set; }
         public bool IsFontWeightInherited { get; set; }
         public object Appearance { get; set; }
+
+        public bool Selected { get; set; }
     }
 }

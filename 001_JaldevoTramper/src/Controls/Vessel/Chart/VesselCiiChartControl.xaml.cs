@@ -46,5 +46,21 @@ namespace Jaldevo.Tramper.Controls.Vessel.Chart {
     void IComponentConnector.Connect(int connectionId, object target) {
       _contentLoaded = true;
     }
+
+    /// <summary>
+    /// The chart drawn at the given size, as a picture.
+    /// </summary>
+    public System.Drawing.Image GetImage(Size size) {
+      Measure(size);
+      Arrange(new Rect(size));
+      var bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap((int)size.Width, (int)size.Height, 96, 96, System.Windows.Media.PixelFormats.Pbgra32);
+      bitmap.Render(this);
+      var encoder = new System.Windows.Media.Imaging.PngBitmapEncoder();
+      encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(bitmap));
+      var stream = new System.IO.MemoryStream();
+      encoder.Save(stream);
+      stream.Position = 0;
+      return System.Drawing.Image.FromStream(stream);
+    }
   }
 }

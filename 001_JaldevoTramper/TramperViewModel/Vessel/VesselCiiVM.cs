@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Types.Cii;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Vessel
+{
+    /// <summary>
+    /// The CII records of a vessel, as the vessel's CII tab shows them: the records, and the two years that are compared.
+    /// </summary>
+    public class VesselCiiVM : ObservableData
+    {
+        private readonly int?[] evaluationYears = new int?[2];
+
+        public int VesselId { get; set; }
+
+        public List<VesselCiiRecordItem> Items { get; } = new List<VesselCiiRecordItem>();
+
+        public List<OperationCiiPeriodItem> CiiPeriodItems { get; } = new List<OperationCiiPeriodItem>();
+
+        /// <summary>
+        /// The records of the two compared years, in the order of the years.
+        /// </summary>
+        public List<VesselCiiRecordItem> EvaluationItems =>
+            evaluationYears.Select(year => Items.FirstOrDefault(i => i.GetYear() == year)).ToList();
+
+        public int? GetEvaluationYear(int index) => evaluationYears[index];
+
+        public void SetEvaluationYear(int index, int year)
+        {
+            evaluationYears[index] = year;
+            OnPropertyChanged(nameof(EvaluationItems));
+        }
+
+        public void EditItem(VesselCiiRecordItem item)
+        {
+            var index = Items.FindIndex(i => i.GetYear() == item.GetYear());
+            if (index < 0)
+            {
+                Items.Add(item);
+            }
+            else
+            {
+                Items[index] = item;
+            }
+            ReloadItems();
+        }
+
+        public void ReloadItems()
+        {
+            OnPropertyChanged(nameof(Items));
+            OnPropertyChanged(nameof(EvaluationItems));
+        }
+
+        public void RefreshEstimatedCiiRating()
+        {
+            OnPropertyChanged(nameof(EvaluationItems));
+        }
+    }
+}
