@@ -7,5 +7,6 @@ namespace Jaldevo.App.Data
     {
         None = 0,
         CreateInsideFolder = 1,
+        Edit = 2,
     }
 }

@@ -1,11 +1,13 @@
-using System;
 using ModelModule.TramperModel.Port;
+using System;
 
 namespace Jaldevo.Types
 {
     public class Port : IPort
     {
         public bool IsSeaPort { get; set; }
+
+        public System.TimeSpan UtcOffset { get; set; }
 
         public int Id { get; set; }
 
@@ -29,7 +31,5 @@ namespace Jaldevo.Types
         }
 
         public bool IsCanal { get; set; }
-
-        public TimeSpan UtcOffset { get; set; }
     }
 }

@@ -34,5 +34,12 @@ namespace Jaldevo.Tramper.Types
         public double Grt { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The region whose bunker prices the vessel buys at.
+        /// </summary>
+        public string PriceRegion { get; set; }
+
+        public bool HasScrubber { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System.Diagnostics;
 namespace Jaldevo.Tramper.Windows
 {
     /// <summary>
-    /// Reads the build version of a program file.
+    /// Reads the build version of a program file from its file version.
     /// </summary>
     public class BuildVersionReader
     {

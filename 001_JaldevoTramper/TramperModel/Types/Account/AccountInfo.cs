@@ -42,5 +42,10 @@ namespace Jaldevo.Tramper.Types.Account
         public int? Id { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// An account with a name but no id was typed in and not chosen from the account list.
+        /// </summary>
+        public bool IsIncomplete => AccountId is null && !string.IsNullOrEmpty(Name);
     }
 }

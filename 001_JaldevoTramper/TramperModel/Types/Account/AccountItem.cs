@@ -3,11 +3,11 @@ using System.Collections.Generic;
 namespace Jaldevo.Tramper.Types.Account
 {
     /// <summary>
-    /// An account as a list of related companies shows it.
+    /// A business partner as the account list shows it.
     /// </summary>
     public class AccountItem
     {
-        public int Id { get; set; }
+        public int? Id { get; set; }
 
         public string Name { get; set; }
 

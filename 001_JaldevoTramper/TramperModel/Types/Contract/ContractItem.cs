@@ -24,5 +24,7 @@ namespace Jaldevo.Tramper.Types.Contract
         public ContractType GetContractType() => ContractType;
 
         public ContractCharterType GetCharterType() => CharterType;
+
+        public int? Id { get; set; }
     }
 }

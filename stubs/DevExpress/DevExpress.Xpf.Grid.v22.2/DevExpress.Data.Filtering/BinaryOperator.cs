@@ -1,18 +1,24 @@
 // Stand-in for DevExpress BinaryOperator: holds values and raises events only.
-
 namespace DevExpress.Data.Filtering
 {
     public class BinaryOperator : CriteriaOperator
     {
-        public BinaryOperator(string propertyName, object value, BinaryOperatorType type)
+        public BinaryOperator(string propertyName, object value)
         {
-            PropertyName = propertyName;
-            Value = value;
+            LeftOperand = new OperandProperty(propertyName);
+            RightOperand = new OperandValue(value);
+        }
+
+        public CriteriaOperator LeftOperand { get; set; }
+
+        public CriteriaOperator RightOperand { get; set; }
+
+        public BinaryOperator(string propertyName, object value, BinaryOperatorType type)
+            : this(propertyName, value)
+        {
             OperatorType = type;
         }
 
-        public string PropertyName { get; }
-        public object Value { get; }
         public BinaryOperatorType OperatorType { get; }
     }
 }

@@ -15,8 +15,14 @@ namespace DevExpress.Xpf.Grid
         public SelectionState SelectionState { get; set; }
         public System.Windows.Media.Brush Background { get; set; }
         public bool IsFontWeightInherited { get; set; }
+
         public object Appearance { get; set; }
 
         public bool Selected { get; set; }
+
+        public bool IsFocusedCell { get; set; }
+        public EditGridCellData Cell { get; set; }
+        public DataViewBase GetView() => Column?.View;
+        public new DataViewBase Source { get; set; }
     }
 }

@@ -78,5 +78,7 @@ namespace DevExpress.Xpf.Grid
         public void SetFocusedRowCellValue(ColumnBase column, object value) { }
 
         public static DataViewBase FindCurrentView(DependencyObject d) => null;
+
+        public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
     }
 }

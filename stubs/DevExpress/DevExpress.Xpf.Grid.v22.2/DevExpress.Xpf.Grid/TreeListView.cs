@@ -59,6 +59,12 @@ namespace DevExpress.Xpf.Grid
 
         public void MakeRowVisible(TreeListNode node) { }
 
+        public TreeListNode GetNodeByCellValue(string fieldName, object value) => null;
+        public void RefreshData() { }
+        public void FocusCurrentCell() { }
+        public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => null;
+        public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => false;
+        public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => null;
         public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
     }
 }
