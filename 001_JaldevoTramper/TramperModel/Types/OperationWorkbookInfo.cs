@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types
         private bool isDeleted;
 
         public bool IsDeleted { get { return isDeleted; } set { SetField(ref isDeleted, value); } }
+
+        public string workbook_name { get; set; }
     }
 }

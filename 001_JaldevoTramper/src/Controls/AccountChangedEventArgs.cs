@@ -1,0 +1,22 @@
+namespace Jaldevo.Tramper.Controls
+{
+    /// <summary>
+    /// The account an account editor now holds.
+    /// </summary>
+    public class AccountChangedEventArgs : AccountInfoEventArgs
+    {
+        public AccountChangedEventArgs(int? accountId, string accountName)
+            : base(accountId, accountName)
+        {
+        }
+
+        public int? AccountId => Id;
+
+        public string AccountName => Name;
+
+        /// <summary>
+        /// True when the account was made from a name typed in the editor.
+        /// </summary>
+        public bool IsCreatedNewName { get; set; }
+    }
+}
