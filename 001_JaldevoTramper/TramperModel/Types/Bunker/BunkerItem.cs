@@ -9,5 +9,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         public string BunkerName { get; set; }
 
         public BunkerBlendType BlendType { get; set; }
+
+        public int? ReferenceBunkerRevisionId { get; set; }
     }
 }
