@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Tramper.Types.Contract;
 
 namespace Jaldevo.Tramper.Windows
@@ -9,6 +10,10 @@ namespace Jaldevo.Tramper.Windows
     {
         void ForceClose();
         bool IsOpened { get; }
+
+        event EventHandler Shown;
+
+        event EventHandler Closed;
     }
 
     public interface IWorkbookWindow : IPortalListItemWindow

@@ -11,5 +11,14 @@ namespace Jaldevo.Tramper.Types.Bunker
         public BunkerBlendType BlendType { get; set; }
 
         public int? ReferenceBunkerRevisionId { get; set; }
+
+        public int? Id { get; set; }
+
+        public BunkerBlendType Type { get; set; }
+
+        /// <summary>
+        /// The bunker of <paramref name="sheet" /> named <paramref name="bunkerName" />; a sheet keeps no bunker list here, so there is none.
+        /// </summary>
+        public static BunkerItem GetFromSheet(object sheet, string bunkerName) => null;
     }
 }

@@ -8,5 +8,9 @@ namespace Jaldevo.Tramper.Types.Bunker
     public class SingleBunker : ObservableData
     {
         public int? ReferenceBunkerRevisionId { get; set; }
+
+        public int? Id { get; set; }
+
+        public string Name { get; set; }
     }
 }

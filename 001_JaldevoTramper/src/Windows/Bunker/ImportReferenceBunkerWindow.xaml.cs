@@ -63,5 +63,17 @@ namespace Jaldevo.Tramper.Windows.Bunker
             // closes the dialog.
             this.DialogResult = true;
         }
+
+        public static ImportReferenceBunkerWindow Create(Window owner, WindowPosition position, WindowPositionType positionType)
+        {
+            return new ImportReferenceBunkerWindow(position?.ScreenPoint is Point point
+                ? new WindowPosition(owner, point, positionType)
+                : new WindowPosition(owner, WindowStartupLocation.CenterOwner));
+        }
+
+        public void Completed(Action<SingleBunker> importBunker)
+        {
+            this.ImportBunker += importBunker;
+        }
     }
 }

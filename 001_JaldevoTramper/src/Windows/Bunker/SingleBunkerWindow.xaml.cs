@@ -1,7 +1,5 @@
 using DevExpress.Xpf.Editors;
-using Jaldevo.App.Common;
 using Jaldevo.App.Controls;
-using Jaldevo.App.Events;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using System;
 using System.Text;
@@ -15,7 +13,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
     /// <summary>
     /// Single Bunker penceresi
     /// </summary>
-    public partial class SingleBunkerWindow : Jaldevo.App.Windows.BaseWindow, IBunkerWindow, Jaldevo.Tramper.Common.IPortalListItemWindow
+    public partial class SingleBunkerWindow : Jaldevo.App.Windows.BaseWindow, IBunkerWindow, Jaldevo.Tramper.Windows.IPortalListItemWindow
     {
         /// <summary>
         /// Shared by all focus moves. Wrapped makes Tab from the last editor return to the first.
@@ -359,13 +357,13 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// Explicit interface events forward to the window's own Shown and Closed events, so portal
         /// subscribers see the normal window lifecycle.
         /// </summary>
-        event EventHandler Jaldevo.Tramper.Common.IPortalListItemWindow.Shown
+        event EventHandler Jaldevo.Tramper.Windows.IPortalListItemWindow.Shown
         {
             add { Shown += value; }
             remove { Shown -= value; }
         }
 
-        event EventHandler Jaldevo.Tramper.Common.IPortalListItemWindow.Closed
+        event EventHandler Jaldevo.Tramper.Windows.IPortalListItemWindow.Closed
         {
             add { Closed += value; }
             remove { Closed -= value; }
@@ -374,7 +372,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// <summary>
         /// Closes without setting DialogResult.
         /// </summary>
-        void Jaldevo.Tramper.Common.IPortalListItemWindow.ForceClose()
+        void Jaldevo.Tramper.Windows.IPortalListItemWindow.ForceClose()
         {
             Close();
         }
