@@ -279,5 +279,7 @@ namespace Jaldevo.App.Controls
         public void SetGotFocus() => FocusFirstCell();
 
         public void SetGotFocusLast() => FocusLastCell();
+
+        public void HandleKeyDown(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
     }
 }

@@ -41,5 +41,14 @@ namespace Jaldevo.Tramper.Types
         public string PriceRegion { get; set; }
 
         public bool HasScrubber { get; set; }
+
+        public string Name { get; set; }
+
+        public double? DeadWeightTon { get; set; }
+
+        /// <summary>
+        /// The sheets that the vessel is used in.
+        /// </summary>
+        public List<ISheet> SpreadSheet { get; set; } = new List<ISheet>();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Types;
 
@@ -10,6 +11,14 @@ namespace Jaldevo.Tramper.Types.Bunker
         public CurrencyData UnitPrice { get; set; } = new CurrencyData();
 
         public double? Quantity { get; set; }
+
+        /// <summary>
+        /// The background of a unit price cell; null leaves the cell's own background.
+        /// </summary>
+        public static System.Windows.Media.Brush GetUnitPriceBrush(object priceType, BunkerExpense item, DateTime? priceDate, bool isFixedUnitPrice)
+        {
+            return null;
+        }
 
         public BunkerConsumption Consumption { get; set; } = new BunkerConsumption();
 
@@ -42,10 +51,6 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// </summary>
         public bool IsDummy { get; set; }
 
-        /// <summary>
-        /// The price of the bunker: its quantity at its unit price.
-        /// </summary>
-        public double? Price => Quantity * UnitPrice?.Value;
 
         /// <summary>
         /// The amount payable for the bunker.

@@ -9,5 +9,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double? Quantity { get; set; }
 
         public bool IsEmpty => string.IsNullOrEmpty(BunkerName) && Quantity == null;
+
+        public string FuelType { get; set; }
     }
 }

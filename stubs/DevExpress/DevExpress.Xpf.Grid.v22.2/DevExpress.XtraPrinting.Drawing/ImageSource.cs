@@ -1,14 +1,11 @@
 // Stand-in for DevExpress ImageSource: holds values and raises events only.
-
+using System.Drawing;
 namespace DevExpress.XtraPrinting.Drawing
 {
     public class ImageSource
     {
-        public ImageSource(System.Drawing.Image image)
-        {
-            Image = image;
-        }
+        public ImageSource(Image image) { Image = image; }
 
-        public System.Drawing.Image Image { get; }
+        public Image Image { get; }
     }
 }

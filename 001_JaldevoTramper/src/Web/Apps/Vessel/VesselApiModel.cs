@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FolderPermission = Jaldevo.App.Data.FolderPermission; // both Jaldevo.App.Data and Jaldevo.Tramper.Types now have one
 
 namespace Jaldevo.Tramper.Web.Apps.Vessel
 {
