@@ -194,5 +194,6 @@ namespace Jaldevo.Tramper.Types.Currency
             this.value = value;
         }
 
+        public double GetValueOrDefault() => value.GetValueOrDefault();
     }
 }
