@@ -291,5 +291,12 @@ namespace Jaldevo.App.Windows
         public void ShowPrintPreview(object report, double zoom)
         {
         }
+
+
+        /// <summary>
+        /// The point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" /> in this window's coordinates,
+        /// the coordinates <see cref="GetWindowPosition(Point, WindowPositionType)" /> takes.
+        /// </summary>
+        public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
     }
 }

@@ -8,5 +8,20 @@ namespace Jaldevo.Tramper.Types.Bunker
     public class BunkerPriceItem
     {
         public BunkerType BunkerType { get; set; }
+
+
+        public double? Quantity { get; set; }
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyData UnitPrice { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyData();
+
+        /// <summary>
+        /// The unit price with its currency; the same object as <see cref="UnitPrice"/>.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyData CurrencyData { get => UnitPrice; set => UnitPrice = value; }
+
+        /// <summary>
+        /// Quantity times unit price; null while either is missing.
+        /// </summary>
+        public double? Price { get; set; }
     }
 }

@@ -184,4 +184,20 @@ public partial class CurrencyDialog : BaseWindow
 	}
 
 	#endregion
+
+
+	/// <summary> An amount the dialog converts along with the price; null converts the price only. </summary>
+	public double? Amount { get; set; }
+
+	/// <summary> The currency data chosen, the same as <see cref="Data"/>. </summary>
+	public CurrencyData CurrencyData => Data;
+
+	/// <summary> Shows the dialog modally and runs <paramref name="onOk"/> when it is closed with OK. </summary>
+	public bool? ShowDialog (Action onOk)
+	{
+		bool? result = ShowDialog();
+		if (result == true)
+			onOk?.Invoke();
+		return result;
+	}
 }

@@ -71,7 +71,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             this.currencyRateGetter = currencyRateGetter;
 
             this.wMultiBunkerPrice.Title = $"Multi Bunker Price ({multiData.Id})";
-            CurrencyRateData = currencyRateGetter?.CurrencyRateData;
+            CurrencyRateData = currencyRateGetter?.GetCurrencyRateData(); // ICurrencyRateGetter gives the rate data through GetCurrencyRateData()
         }
 
         private void WMultiBunkerPrice_Shown(object sender, EventArgs e)
