@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types
 {
@@ -7,6 +8,33 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class VesselData
     {
+        private readonly Dictionary<SpeedType, VesselDataBunkerConsumption> consumptions = new Dictionary<SpeedType, VesselDataBunkerConsumption>();
+
+        public string GearDesc { get; set; }
+
+        /// <summary>
+        /// The bunker consumption of the vessel at the given speed type; a new, empty one the first time it is asked for.
+        /// </summary>
+        public VesselDataBunkerConsumption GetConsumption(SpeedType speedType)
+        {
+            if (!consumptions.TryGetValue(speedType, out var consumption))
+            {
+                consumption = new VesselDataBunkerConsumption();
+                consumptions[speedType] = consumption;
+            }
+            return consumption;
+        }
+
+        public int Id { get; set; }
+
+        public CiiVesselType? CiiVesselType { get; set; }
+
+        public double Dwt { get; set; }
+
+        public double Grt { get; set; }
+
+        public object Clone() => MemberwiseClone();
+
         /// <summary>
         /// The region whose bunker prices the vessel buys at.
         /// </summary>

@@ -171,7 +171,6 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The amount as a number with the current culture's separators and decimals.
         /// </summary>
         public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
-
         /// <summary>
         /// The code of the second currency the amount is also kept in; none when the amount has one currency.
         /// </summary>

@@ -8,6 +8,8 @@ namespace Jaldevo.Tramper.Types.Monitor
 
         public bool IsManual { get; set; }
 
+        public bool IsIncoming { get; set; }
+
         private GeoCoordinateInit projectPosition;
         private DateTime projectDateTime;
 
@@ -18,5 +20,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         public void SetProjectPosition(GeoCoordinateInit position) => projectPosition = position;
 
         public void SetProjectDateTime(DateTime dateTime) => projectDateTime = dateTime;
+
+        public int? Id { get; set; }
     }
 }

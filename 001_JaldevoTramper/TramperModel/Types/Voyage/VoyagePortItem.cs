@@ -20,6 +20,16 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public PortBunker PortBunker { get; } = new PortBunker();
 
+        public bool IsArrivalSupplyHidden { get; set; }
+
+        public bool IsDepartureSupplyHidden { get; set; }
+
+        public bool IsArrivalSupplyCalculated { get; set; }
+
+        public bool IsDepartureSupplyCalculated { get; set; }
+
+        public bool IsWeatherFactorDisabled { get; set; }
+
         public Port Port { get; set; }
 
         public PortRotationType RotationType { get; set; }
