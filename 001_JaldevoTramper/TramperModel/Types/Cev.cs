@@ -17,6 +17,13 @@ namespace Jaldevo.Tramper.Types
         public bool IsLumpSum { get => isLumpSum; set => SetField(ref isLumpSum, value); }
 
         public CevRateType RateType { get => rateType; set => SetField(ref rateType, value); }
+
+        private double? lumpSum;
+        private double? rate;
+
+        public double? LumpSum { get => lumpSum; set => SetField(ref lumpSum, value); }
+
+        public double? Rate { get => rate; set => SetField(ref rate, value); }
     
     }
 }

@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types
         PerDay,
         Daily,
         Monthly,
+        Hire,
+        FreightRate,
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Types
 {
@@ -10,5 +11,9 @@ namespace Jaldevo.Tramper.Types
         public DateTime? BaseDate { get; set; }
 
         public double? Rate { get; set; }
+
+        public double? AdditionalRate { get; set; }
+
+        public List<HireItem> Items { get; } = new List<HireItem>();
     }
 }

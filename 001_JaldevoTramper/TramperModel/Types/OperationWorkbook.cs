@@ -6,5 +6,17 @@ namespace Jaldevo.Tramper.Types
     public class OperationWorkbook
     {
         public string VesselName { get; set; }
+
+        /// <summary>
+        /// The name of the workbook's laytime sheet.
+        /// </summary>
+        public string LaytimeSheet { get; set; }
+
+        public VesselData Vessel { get; set; } = new VesselData();
+
+        /// <summary>
+        /// The workbook's own particulars; empty parts fall back to the user's.
+        /// </summary>
+        public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
     }
 }

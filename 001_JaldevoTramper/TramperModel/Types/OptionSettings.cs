@@ -8,6 +8,13 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class OptionSettings
     {
+        /// <summary>
+        /// The options of the signed-in user.
+        /// </summary>
+        public static OptionSettings Current { get; } = new OptionSettings();
+
+        public Option.PersonalOptions PersonalOptions { get; set; } = new Option.PersonalOptions();
+
         private readonly Dictionary<ISheet, OperationMonitorOption> monitorOptions = new Dictionary<ISheet, OperationMonitorOption>();
         private readonly Dictionary<ISheet, OperationNoticeOption> noticeOptions = new Dictionary<ISheet, OperationNoticeOption>();
 

@@ -17,5 +17,7 @@ namespace Jaldevo.Tramper.Types.Option
         public string AsStringXrRtComuOfuName { get; set; }
 
         public string AsStringXrRtComuStwName { get; set; }
+
+        public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
     }
 }

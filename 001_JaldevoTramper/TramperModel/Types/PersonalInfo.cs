@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// The user's or a workbook's own particulars that reports print in their headers.
+    /// </summary>
+    public class PersonalInfo
+    {
+        public string CompanyName { get; set; }
+    }
+}
