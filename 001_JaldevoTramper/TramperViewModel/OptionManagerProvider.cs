@@ -3,5 +3,10 @@ namespace Jaldevo.Tramper.ViewModel
     public static class OptionManagerProvider
     {
         public static OptionManager Instance => Options.Manager;
+
+        /// <summary>
+        /// The signed-in user's option settings.
+        /// </summary>
+        public static Types.OptionSettings GetOptionManager() => Types.OptionSettings.Current;
     }
 }

@@ -1,3 +1,6 @@
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel;
+
 partial class VesselPerformanceReport
 {
     /// <summary>

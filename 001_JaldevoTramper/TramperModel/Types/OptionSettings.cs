@@ -15,6 +15,8 @@ namespace Jaldevo.Tramper.Types
 
         public Option.PersonalOptions PersonalOptions { get; set; } = new Option.PersonalOptions();
 
+        public ApplyState ApplyState { get; set; } = new ApplyState();
+
         private readonly Dictionary<ISheet, OperationMonitorOption> monitorOptions = new Dictionary<ISheet, OperationMonitorOption>();
         private readonly Dictionary<ISheet, OperationNoticeOption> noticeOptions = new Dictionary<ISheet, OperationNoticeOption>();
 

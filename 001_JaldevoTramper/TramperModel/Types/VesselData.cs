@@ -16,6 +16,8 @@ namespace Jaldevo.Tramper.Types
 
         public string Name { get; set; }
 
+        public string VesselId { get; set; }
+
         public double? DeadWeightTon { get; set; }
 
         /// <summary>

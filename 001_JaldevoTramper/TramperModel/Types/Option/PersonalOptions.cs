@@ -19,5 +19,10 @@ namespace Jaldevo.Tramper.Types.Option
         public string AsStringXrRtComuStwName { get; set; }
 
         public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
+
+        /// <summary>
+        /// The company logo image, as stored.
+        /// </summary>
+        public byte[] CompanyLogo { get; set; }
     }
 }

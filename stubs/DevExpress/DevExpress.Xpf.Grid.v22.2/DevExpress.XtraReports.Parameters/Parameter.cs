@@ -10,6 +10,8 @@ namespace DevExpress.XtraReports.Parameters
         public Type Type { get; set; } = typeof(string);
         public object Value { get; set; }
         public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
         public bool AllowNull { get; set; }
         public bool MultiValue { get; set; }
         public ValueSourceSettings ValueSourceSettings { get; set; }
