@@ -89,6 +89,20 @@ namespace Jaldevo.App.Controls
 
         public void FocusCurrentCell() => Focus();
 
+        public void FocusFirstRowCell() => FocusFirstCell();
+
+        public void SetFirstRowCellFocus() => FocusFirstCell();
+
+        public void SetLastRowCellFocus() => FocusLastCell();
+
+        /// <summary>
+        /// True when the cells of the view can be edited.
+        /// </summary>
+        public bool IsEditableTableView() => AllowEditing;
+
+        public bool IsReadonlableTableView() => !AllowEditing;
+
+        public void FocusLastRowCell() => FocusLastCell();
         public void FocusFirstRow() => FocusFirstCell();
 
         public void FocusLastRow() => FocusLastCell();
@@ -141,6 +155,47 @@ namespace Jaldevo.App.Controls
 
         public void MoveFocusByKey(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
 
+        public void HandleFocusNavigation(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        public void TryMoveNextRow(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        public void TableViewHistoryNavigation(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Ends the cell editing and shows the cells again.
+        /// </summary>
+        public void ReloadColumnData()
+        {
+            CommitEditing();
+            Grid?.RefreshData();
+        }
+
+        /// <summary>
+        /// Moves the focus to <paramref name="target" />; <paramref name="e" />, when given, is handled.
+        /// </summary>
+        public void MoveFocusPrevious(UIElement target, KeyEventArgs e) => MoveFocusTo(target, e);
+
+        public void MoveFocusNext(UIElement target, KeyEventArgs e) => MoveFocusTo(target, e);
+
+        /// <summary>
+        /// Moves the focus to the element before the view.
+        /// </summary>
+        public void MoveFocusPrevious() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Previous));
+
+        /// <summary>
+        /// Moves the focus to the element after the view.
+        /// </summary>
+        public void MoveFocusNext() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+
+        private static void MoveFocusTo(UIElement target, KeyEventArgs e)
+        {
+            target?.Focus();
+            if (e != null)
+            {
+                e.Handled = true;
+            }
+        }
+
         private bool LeavesView(KeyEventArgs e, out bool forward)
         {
             bool shift = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;
@@ -162,6 +217,24 @@ namespace Jaldevo.App.Controls
         }
 
         public void ExecuteIfEditor(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        public void GoToRow(int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+            Focus();
+        }
+
+        public void FocusGridCell(ColumnBase column, int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+            if (Grid != null)
+            {
+                Grid.CurrentColumn = column;
+            }
+            Focus();
+        }
+
+        public bool CanMoveCell(KeyEventArgs e) => LeavesView(e, out _);
 
         /// <summary>
         /// Moves the focused row of <paramref name="view" /> up or down for the arrow key of
@@ -198,5 +271,15 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        public bool IsFirstCellFocused => Grid == null || Grid.CurrentColumn == null || Grid.CurrentColumn.VisibleIndex <= 0;
+
+        public bool IsLastCellFocused => Grid == null || Grid.CurrentColumn == null || Grid.CurrentColumn.VisibleIndex >= Grid.Columns.Count - 1;
+
+        public void SetGotFocus() => FocusFirstCell();
+
+        public void SetGotFocusLast() => FocusLastCell();
+
+        public void HandleKeyDown(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
     }
 }

@@ -31,5 +31,7 @@ namespace Jaldevo.Types
         }
 
         public bool IsCanal { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

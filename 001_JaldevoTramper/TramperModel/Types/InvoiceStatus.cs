@@ -4,5 +4,7 @@ namespace Jaldevo.Tramper.Types
     {
         Associated,
         Paid,
+        NotReleased,
+        Ar_Initial,
     }
 }

@@ -8,5 +8,9 @@ namespace Jaldevo.Tramper.Types
         None,
         Unvalidated,
         ProposeDateTimeInvalid,
+        Addcom,
+        Cop,
+        Percentage,
+        Flat,
     }
 }
