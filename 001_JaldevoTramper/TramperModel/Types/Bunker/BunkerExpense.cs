@@ -61,5 +61,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The quantity shown on a dummy row.
         /// </summary>
         public double? DummyQuantity { get; set; }
+
+        public double? Price { get; set; }
     }
 }

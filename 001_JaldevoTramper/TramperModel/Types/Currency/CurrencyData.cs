@@ -195,5 +195,6 @@ namespace Jaldevo.Tramper.Types.Currency
             this.value = value;
         }
 
+        public double GetValueOrDefault() => value.GetValueOrDefault();
     }
 }
