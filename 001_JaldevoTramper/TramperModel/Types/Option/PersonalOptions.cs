@@ -24,5 +24,23 @@ namespace Jaldevo.Tramper.Types.Option
         /// The company logo image, as stored.
         /// </summary>
         public byte[] CompanyLogo { get; set; }
+
+        public PersonalUser User { get; set; } = new PersonalUser();
+
+        /// <summary>
+        /// The currency that the user's amounts are shown in.
+        /// </summary>
+        public string Currency { get; set; }
+
+        /// <summary>
+        /// The names printed in the approval boxes of the reports, first to fourth.
+        /// </summary>
+        public string Approval0 { get; set; }
+
+        public string Approval1 { get; set; }
+
+        public string Approval2 { get; set; }
+
+        public string Approval3 { get; set; }
     }
 }

@@ -14,5 +14,11 @@ namespace Jaldevo.Tramper.Types.Statistics
         public double? TotalSummary { get; set; }
         public double? AverageSummary { get; set; }
         public double? PercentSummary { get; set; }
+
+        /// <summary>
+        /// How long the vessel lay at anchor and how long it unloaded.
+        /// </summary>
+        public System.TimeSpan? AnchorageTime { get; set; }
+        public System.TimeSpan? UnloadingTime { get; set; }
     }
 }

@@ -5,7 +5,14 @@ namespace DevExpress.XtraPrinting.Drawing
     public class ImageSource
     {
         public ImageSource(Image image) { Image = image; }
+        public ImageSource(string imageFormat, string data)
+        {
+            ImageFormat = imageFormat;
+            Data = data;
+        }
 
         public Image Image { get; }
+        public string ImageFormat { get; }
+        public string Data { get; }
     }
 }

@@ -12,6 +12,7 @@ namespace DevExpress.XtraReports.UI
 
         public string Name { get; set; }
         public virtual string Text { get; set; }
+        public object Value { get; set; }
         public object Tag { get; set; }
         public PointFloat LocationFloat { get; set; }
         public SizeF SizeF { get; set; }
@@ -35,6 +36,11 @@ namespace DevExpress.XtraReports.UI
             get => LocationFloat.Y;
             set => LocationFloat = new PointFloat(LocationFloat.X, value);
         }
+        public PointF LocationF
+        {
+            get => new PointF(LocationFloat.X, LocationFloat.Y);
+            set => LocationFloat = new PointFloat(value.X, value.Y);
+        }
         public RectangleF BoundsF => new RectangleF(LocationFloat.X, LocationFloat.Y, SizeF.Width, SizeF.Height);
         public float RightF => LocationFloat.X + SizeF.Width;
         public float BottomF => LocationFloat.Y + SizeF.Height;
@@ -56,6 +62,11 @@ namespace DevExpress.XtraReports.UI
         public bool KeepTogether { get; set; }
         public float Dpi { get; set; } = 100F;
         public VerticalAnchorStyles AnchorVertical { get; set; }
+        public VerticalAnchorStyles Anchors
+        {
+            get => AnchorVertical;
+            set => AnchorVertical = value;
+        }
         public HorizontalAnchorStyles AnchorHorizontal { get; set; }
         public ProcessDuplicatesMode ProcessDuplicatesMode { get; set; }
         public string StyleName { get; set; }

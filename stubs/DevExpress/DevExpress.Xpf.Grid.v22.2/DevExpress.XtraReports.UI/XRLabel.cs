@@ -5,7 +5,6 @@ namespace DevExpress.XtraReports.UI
     public class XRLabel : XRControl
     {
         public bool Multiline { get; set; }
-        public object Value { get; set; }
         public bool AllowMarkupText { get; set; }
         public float Angle { get; set; }
         public XRSummary Summary { get; set; } = new XRSummary();

@@ -6,6 +6,11 @@ namespace DevExpress.XtraReports.UI
     {
         public XRTableRowCollection Rows { get; } = new XRTableRowCollection();
         public ProcessHiddenCellMode ProcessHiddenCellMode { get; set; }
+        public ProcessHiddenCellMode ProcessHiddenCellContent
+        {
+            get => ProcessHiddenCellMode;
+            set => ProcessHiddenCellMode = value;
+        }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types.Option
+{
+    /// <summary>
+    /// The user as the reports name them: company, department and name.
+    /// </summary>
+    public class PersonalUser
+    {
+        public string Company { get; set; }
+
+        public string Department { get; set; }
+
+        public string Name { get; set; }
+    }
+}
