@@ -8,6 +8,8 @@ using DevExpress.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel;
 using static ConstantProvider;
 using static StringTable2;
 

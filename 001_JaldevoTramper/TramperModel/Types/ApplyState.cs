@@ -8,5 +8,10 @@ namespace Jaldevo.Tramper.Types
     public class ApplyState
     {
         public int Year { get; set; } = DateTime.Today.Year;
+
+        /// <summary>
+        /// How many decimals quantities are printed with.
+        /// </summary>
+        public int QuantityDecimals { get; set; }
     }
 }

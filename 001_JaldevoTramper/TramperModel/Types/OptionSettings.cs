@@ -17,6 +17,10 @@ namespace Jaldevo.Tramper.Types
 
         public ApplyState ApplyState { get; set; } = new ApplyState();
 
+        public Option.PersonalOptions PersonalOption => PersonalOptions;
+
+        public Option.DisplayOptions DisplayOption { get; set; } = new Option.DisplayOptions();
+
         private readonly Dictionary<ISheet, OperationMonitorOption> monitorOptions = new Dictionary<ISheet, OperationMonitorOption>();
         private readonly Dictionary<ISheet, OperationNoticeOption> noticeOptions = new Dictionary<ISheet, OperationNoticeOption>();
 

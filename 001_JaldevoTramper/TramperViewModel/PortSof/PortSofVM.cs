@@ -44,6 +44,11 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         public ObservableCollection<PortSofViewItem> Items { get; } = new ObservableCollection<PortSofViewItem>();
 
         /// <summary>
+        /// The statement of facts that the view shows.
+        /// </summary>
+        public PortSofData Data { get; set; } = new PortSofData();
+
+        /// <summary>
         /// The objects whose rows are to be highlighted.
         /// </summary>
         public IEnumerable<object> HighlightSource

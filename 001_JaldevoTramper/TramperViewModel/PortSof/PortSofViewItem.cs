@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.PortSof;
 
@@ -13,6 +14,11 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         public object RowSource { get; set; }
 
         public DateTime? StartTime { get; set; }
+
+        /// <summary>
+        /// The time zone that the row's times are kept in.
+        /// </summary>
+        public TimeZoneData TimeZone { get; set; }
 
         public DateTime? EndTime { get; set; }
 

@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Types.Account
         public string Name { get; set; }
 
         public List<string> Aliases { get; set; } = new List<string>();
+
+        public PortalAccountType Type { get; set; }
     }
 }

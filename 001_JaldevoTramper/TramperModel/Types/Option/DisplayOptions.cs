@@ -15,6 +15,10 @@ namespace Jaldevo.Tramper.Types.Option
 
         public bool? AskDoNewTramp { get; set; } = false;
 
+        public PortTextType PortTextType { get; set; }
+
+        public bool PortTextWithCountry { get; set; }
+
         public double DisplayScale
         {
             get => displayScale;

@@ -12,6 +12,8 @@ namespace DevExpress.XtraReports.UI
             set => ProcessHiddenCellMode = value;
         }
 
+        public void DeleteRow(XRTableRow row) => Rows.Remove(row);
+
         public void BeginInit() { }
         public void EndInit() { }
     }

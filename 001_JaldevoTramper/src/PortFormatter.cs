@@ -1,0 +1,20 @@
+using Jaldevo.Tramper.Types.Option;
+using Jaldevo.Types;
+
+public static class PortFormatter
+{
+    /// <summary>
+    /// The port's full name, with its code when the display option asks for it, and its country
+    /// after it when wanted.
+    /// </summary>
+    public static string GetPortText(IPort port, PortTextType textType, bool withCountry)
+    {
+        string text = port.GetDisplayPortName(true, textType == PortTextType.Code);
+        if (withCountry && !string.IsNullOrEmpty(port.CountryName))
+        {
+            text = string.Format("{0}, {1}", text, port.CountryName);
+        }
+
+        return text;
+    }
+}
