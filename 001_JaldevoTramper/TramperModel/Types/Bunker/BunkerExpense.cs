@@ -51,6 +51,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// </summary>
         public bool IsDummy { get; set; }
 
+        /// <summary>
+        /// The price of the bunker: its quantity at its unit price.
+        /// </summary>
+        public double? Price => Quantity * UnitPrice?.Value;
 
         /// <summary>
         /// The amount payable for the bunker.

@@ -195,5 +195,9 @@ namespace Jaldevo.Tramper.Types.Currency
             this.value = value;
         }
 
+        /// <summary>
+        /// The amount, or 0 when it is unset.
+        /// </summary>
+        public double GetValueOrDefault() => Value ?? 0;
     }
 }
