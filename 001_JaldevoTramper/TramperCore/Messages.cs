@@ -11,6 +11,8 @@ namespace Jaldevo.Tramper
     {
         public static string Common_Day => nameof(Common_Day);
 
+        public static string ExpenseLocalCurrencySameAfter => nameof(ExpenseLocalCurrencySameAfter);
+
         public static string Common_Hour => nameof(Common_Hour);
 
         public static string IncompleteStatisticsAccountErrorMessage => nameof(IncompleteStatisticsAccountErrorMessage);

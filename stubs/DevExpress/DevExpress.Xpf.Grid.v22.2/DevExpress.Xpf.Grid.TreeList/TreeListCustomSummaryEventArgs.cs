@@ -11,5 +11,6 @@ namespace DevExpress.Xpf.Grid.TreeList
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object TotalValue { get; set; }
         public bool IsTotalSummary { get; set; }
+        public object Item { get; set; }
     }
 }

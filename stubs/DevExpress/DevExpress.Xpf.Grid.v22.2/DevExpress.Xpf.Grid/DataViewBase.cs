@@ -56,6 +56,7 @@ namespace DevExpress.Xpf.Grid
         public BaseEdit ActiveEditor { get; set; }
         public bool IsEditing { get; set; }
         public DataControlBase DataControl { get; set; }
+        public RowData FocusedRowData { get; set; }
         public void ShowEditor() { }
         public void ShowEditor(bool selectAll) { }
         public void HideEditor() { }

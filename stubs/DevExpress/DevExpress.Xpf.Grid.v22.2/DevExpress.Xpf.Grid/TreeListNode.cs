@@ -15,5 +15,6 @@ namespace DevExpress.Xpf.Grid
         public int Level { get; set; }
         public ObservableCollection<TreeListNode> Nodes { get; } = new ObservableCollection<TreeListNode>();
         public bool HasChildren => Nodes.Count > 0;
+        public DevExpress.Utils.DefaultBoolean IsExpandButtonVisible { get; set; }
     }
 }

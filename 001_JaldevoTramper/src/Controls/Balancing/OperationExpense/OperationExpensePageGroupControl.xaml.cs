@@ -14,13 +14,10 @@ using DevExpress.Mvvm;
 using Jaldevo.App;
 using Jaldevo.Types;
 using Jaldevo.App.Controls;
-using Jaldevo.Contract;
-using Jaldevo.Contract.BaseTypes;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Balancing.OperationExpense;
 using DevExpress.Xpf.Editors;
 using Jaldevo.Tramper.Common;
-using Jaldevo.Tramper.Contract;
 using Jaldevo.Tramper.Controls.Balancing;
 using Jaldevo.Tramper.ViewModel.Balancing;
 

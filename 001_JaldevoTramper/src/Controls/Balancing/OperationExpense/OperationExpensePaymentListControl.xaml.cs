@@ -11,8 +11,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
 using Jaldevo.App.Controls;
-using Jaldevo.App.Types;
-using Jaldevo.App.Utilities;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.OperationExpense;
 using Jaldevo.Tramper.ViewModel.Balancing.OperationExpense;
@@ -354,7 +352,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.OperationExpense
 
             switch (key)
             {
-                case Key.F9 when TvTreeView.IsEditing():
+                case Key.F9 when TvTreeView.IsEditing:
                     if (!TvTreeView.IsFilterRowFocused())
                     {
                         e.Handled = true;

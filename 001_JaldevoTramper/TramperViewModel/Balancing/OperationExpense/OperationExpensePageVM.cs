@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing.OperationExpense;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
+{
+    /// <summary>
+    /// One page of an operation expense: its charged amounts by account and its payments. The
+    /// expense server is not rebuilt here: edits change these lines only.
+    /// </summary>
+    public class OperationExpensePageVM
+    {
+        public event Action Updated;
+
+        public BalancingAmountType AmountType { get; set; }
+
+        public bool UseVat { get; set; }
+
+        public OperationExpenseData OperationExpense { get; } = new OperationExpenseData();
+
+        public OperationExpenseChargingAmounts ChargingAmounts { get; } = new OperationExpenseChargingAmounts();
+
+        public OperationExpenseAmountSummary Summary { get; } = new OperationExpenseAmountSummary();
+
+        public ObservableCollection<OperationExpensePaymentViewItem> PaymentItems { get; } = new ObservableCollection<OperationExpensePaymentViewItem>();
+
+        public void NotifyUpdateViewData() => Updated?.Invoke();
+
+        #region Amounts
+
+        public void UseVatChanged(bool useVat)
+        {
+            UseVat = useVat;
+            CalculatedLineAmount();
+        }
+
+        public void AmountChanged(OperationExpenseAmountViewItem item, double? amount)
+        {
+            item.LocalAmount = amount;
+            CalculatedLineAmount();
+        }
+
+        public void VatChanged(OperationExpenseAmountViewItem item, double? vat)
+        {
+            item.Vat = vat;
+            CalculatedLineAmount();
+        }
+
+        /// <summary>
+        /// Sets the due date of the line, and with <paramref name="applyNextItems" /> of the detail
+        /// lines after it in its account.
+        /// </summary>
+        public void DueDateChanged(OperationExpenseAmountViewItem item, DateTime? dueDate, bool applyNextItems)
+        {
+            item.DueDate = dueDate;
+            if (applyNextItems && item.ParentItem != null)
+            {
+                foreach (var next in item.ParentItem.Details.Skip(item.ParentItem.Details.IndexOf(item) + 1))
+                    next.DueDate = dueDate;
+            }
+            NotifyUpdateViewData();
+        }
+
+        /// <summary>
+        /// Works out each line's total and the page's totals again.
+        /// </summary>
+        public void CalculatedLineAmount()
+        {
+            foreach (var line in ChargingAmounts.Accounts.SelectMany(a => a.Details).Concat(ChargingAmounts.Accounts))
+                line.LocalTotalAmount = line.LocalAmount + (line.Vat ?? 0);
+
+            var total = Summary.TotalItem;
+            total.LocalAmount = ChargingAmounts.Accounts.Sum(a => a.LocalAmount ?? 0);
+            total.LocalTotalAmount = ChargingAmounts.Accounts.Sum(a => a.LocalTotalAmount ?? 0);
+            total.Amount = ChargingAmounts.Accounts.Sum(a => a.Amount ?? 0);
+            total.TotalAmount = ChargingAmounts.Accounts.Sum(a => a.TotalAmount ?? 0);
+            NotifyUpdateViewData();
+        }
+
+        public OperationExpenseAmountViewItem AddNewAccount() => AddNewAccount(ChargingAmounts.Accounts.Count);
+
+        public OperationExpenseAmountViewItem AddNewAccount(int index)
+        {
+            var account = new OperationExpenseAmountViewItem { IsAmount = true, IsSummaryLineItem = true, IsItemEditable = true };
+            ChargingAmounts.Accounts.Insert(Math.Max(0, Math.Min(index, ChargingAmounts.Accounts.Count)), account);
+            NotifyUpdateViewData();
+            return account;
+        }
+
+        public void RemoveAccount(OperationExpenseAmountViewItem account)
+        {
+            ChargingAmounts.Accounts.Remove(account);
+            CalculatedLineAmount();
+        }
+
+        public void AddDetail(OperationExpenseAmountViewItem account, int index)
+        {
+            var detail = new OperationExpenseAmountViewItem { IsDetail = true, IsDetailItem = true, IsItemEditable = true, ParentItem = account };
+            account.Details.Insert(Math.Max(0, Math.Min(index, account.Details.Count)), detail);
+            NotifyUpdateViewData();
+        }
+
+        public void RemoveDetail(OperationExpenseAmountViewItem detail)
+        {
+            detail.ParentItem?.Details.Remove(detail);
+            CalculatedLineAmount();
+        }
+
+        /// <summary>
+        /// The account editor's value; no account list is kept here, so the line is only redrawn.
+        /// </summary>
+        public void AccountChanged(OperationExpenseAmountViewItem item, object account) => NotifyUpdateViewData();
+
+        public void ForeignCurrencyChanged(OperationExpenseAmountViewItem item, CurrencyInfo currencyInfo)
+        {
+            item.ForeignCurrency.CurrencyInfo = currencyInfo;
+            NotifyUpdateViewData();
+        }
+
+        /// <summary>
+        /// No settlement is kept here, so no line is left out of one.
+        /// </summary>
+        public bool IsExceptSettlementItem(OperationExpenseAmountViewItem item) => false;
+
+        #endregion
+
+        #region Payments
+
+        public void CellValueUpdated(OperationExpensePaymentViewItem item, double? amount) => NotifyUpdateViewData();
+
+        public void PaidAmountUpdated(OperationExpensePaymentViewItem item, double? paidAmount) => NotifyUpdateViewData();
+
+        public void PaidDateUpdated(OperationExpensePaymentViewItem item, DateTime? paidDate) => NotifyUpdateViewData();
+
+        public OperationExpensePaymentViewItem AddNewPayment()
+        {
+            var payment = new OperationExpensePaymentViewItem { IsOriginalItem = true, IsNewItem = true };
+            OperationExpense.Items.Add(payment.Item);
+            PaymentItems.Add(payment);
+            NotifyUpdateViewData();
+            return payment;
+        }
+
+        public void AddNewDetail(OperationExpensePaymentViewItem payment, int index)
+        {
+            var detail = new OperationExpensePaymentViewItem { CanEditDetail = true, OriginalPaymentItem = payment, Item = payment.Item };
+            payment.DetailItems.Insert(Math.Max(0, Math.Min(index, payment.DetailItems.Count)), detail);
+            NotifyUpdateViewData();
+        }
+
+        public void DeleteDetail(OperationExpensePaymentViewItem detail)
+        {
+            detail.OriginalPaymentItem?.DetailItems.Remove(detail);
+            NotifyUpdateViewData();
+        }
+
+        public void DeleteOperationExpensePayment(OperationExpensePaymentViewItem payment)
+        {
+            PaymentItems.Remove(payment);
+            OperationExpense.Items.Remove(payment.Item);
+            NotifyUpdateViewData();
+        }
+
+        /// <summary>
+        /// Gives the line the account code that replaced the old one.
+        /// </summary>
+        public void UpdateAccount(OperationExpensePaymentViewItem payment, KeyValuePair<string, string> oldAndNewAccount)
+        {
+            payment.Item.AccountCode = oldAndNewAccount.Value;
+            NotifyUpdateViewData();
+        }
+
+        public void UpdateUseMultiple(OperationExpensePaymentViewItem payment, bool useMultiple)
+        {
+            payment.Item.UseMultiple = useMultiple;
+            if (useMultiple && payment.DetailItems.Count == 0)
+                AddNewDetail(payment, 0);
+            else
+                NotifyUpdateViewData();
+        }
+
+        public void FillInPaidAmount(OperationExpensePaymentViewItem payment) => NotifyUpdateViewData();
+
+        public void UpdatePaidPartAll(OperationExpensePaymentViewItem payment, bool isPaidPartAll)
+        {
+            payment.IsPaidPartAll = isPaidPartAll;
+            NotifyUpdateViewData();
+        }
+
+        public void UpdateLineNoSort() => NotifyUpdateViewData();
+
+        #endregion
+    }
+}
