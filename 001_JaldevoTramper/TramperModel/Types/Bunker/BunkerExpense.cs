@@ -51,10 +51,6 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// </summary>
         public bool IsDummy { get; set; }
 
-        /// <summary>
-        /// The price of the bunker: its quantity at its unit price.
-        /// </summary>
-        public double? Price => Quantity * UnitPrice?.Value;
 
         /// <summary>
         /// The amount payable for the bunker.
@@ -65,5 +61,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The quantity shown on a dummy row.
         /// </summary>
         public double? DummyQuantity { get; set; }
+
+        public double? Price { get; set; }
     }
 }
