@@ -196,5 +196,13 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         public double GetValueOrDefault() => value.GetValueOrDefault();
+
+        /// <summary>
+        /// The amount as text with at most <paramref name="decimalPlaces" /> decimal places; empty when unset.
+        /// </summary>
+        public string GetString(int decimalPlaces)
+        {
+            return value?.ToString("0." + new string('#', decimalPlaces), CultureInfo.CurrentCulture) ?? string.Empty;
+        }
     }
 }
