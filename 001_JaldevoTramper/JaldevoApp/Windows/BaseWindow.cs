@@ -232,6 +232,8 @@ namespace Jaldevo.App.Windows
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
+        public bool IsLock => IsLocked;
+
         public void SetPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
         /// <summary>
@@ -289,5 +291,12 @@ namespace Jaldevo.App.Windows
         public void ShowPrintPreview(object report, double zoom)
         {
         }
+
+
+        /// <summary>
+        /// Pushes the edits still open in the window to its view model; null when there are none.
+        /// </summary>
+        protected Action finalizeDialog;
+        public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
     }
 }

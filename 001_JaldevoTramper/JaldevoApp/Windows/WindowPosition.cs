@@ -103,6 +103,8 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
+        public void ApplyWindowSettings(Window window) => SetWindow(window);
+
         public void ApplyTo(Window window) => SetWindow(window);
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
@@ -128,5 +130,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void SetBaseWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location again.
+        /// </summary>
+        public void Restore(Window window) => SetWindow(window);
     }
 }

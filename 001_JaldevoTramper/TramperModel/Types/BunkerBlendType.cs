@@ -4,5 +4,8 @@ namespace Jaldevo.Tramper.Types
     {
         Fixed,
         Open,
+        Blended,
+        BlendedBunker,
+        SingleBunker,
     }
 }

@@ -9,7 +9,7 @@ namespace DevExpress.Xpf.Editors
     public class ComboBoxEdit : LookUpEditBase
     {
         public Brush ItemForeground { get; set; }
-
+        public System.Windows.Style PopupItemStyle { get; set; }
         public static readonly DependencyProperty AddItemOnEnterProperty = DependencyProperty.Register(nameof(AddItemOnEnter), typeof(bool), typeof(ComboBoxEdit), new PropertyMetadata(default(bool)));
         public bool AddItemOnEnter { get => (bool)GetValue(AddItemOnEnterProperty); set => SetValue(AddItemOnEnterProperty, value); }
         public static readonly DependencyProperty EditorTemplateProperty = DependencyProperty.Register(nameof(EditorTemplate), typeof(DataTemplate), typeof(ComboBoxEdit), new PropertyMetadata(default(DataTemplate)));

@@ -78,6 +78,8 @@ namespace DevExpress.Xpf.Grid
         public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
         public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
+
+        public static DataViewBase FindCurrentView(DependencyObject d) => null;
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
     }
 }
