@@ -31,5 +31,8 @@ namespace DevExpress.Xpf.Editors
         public void ClosePopup(PopupCloseMode closeMode) => IsPopupOpen = false;
         public static readonly DependencyProperty AdvancedModeOptionsProperty = DependencyProperty.Register(nameof(AdvancedModeOptions), typeof(PopupAdvancedModeOptions), typeof(PopupBaseEdit), new PropertyMetadata(default(PopupAdvancedModeOptions)));
         public PopupAdvancedModeOptions AdvancedModeOptions { get => (PopupAdvancedModeOptions)GetValue(AdvancedModeOptionsProperty); set => SetValue(AdvancedModeOptionsProperty, value); }
+        protected virtual bool RaisePopupOpening() => true;
+        protected virtual void RaisePopupOpened() { }
+        protected virtual bool RaisePopupClosing(PopupCloseMode mode, object value) => true;
     }
 }
