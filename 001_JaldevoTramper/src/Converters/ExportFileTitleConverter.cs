@@ -1,4 +1,3 @@
-using Jaldevo.Storage.CommandContracts;
 using System;
 using System.Globalization;
 using System.Windows.Data;

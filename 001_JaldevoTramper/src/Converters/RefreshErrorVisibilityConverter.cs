@@ -4,14 +4,13 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Types.Errors;
 
 namespace Jaldevo.Tramper.Converters
 {
     /// <summary>
     /// One-way converter that decides the visibility of the refresh-error indicator.
     /// </summary>
-    public class RefreshErrorVisibilityConverter : MarkupExtension, IValueConverter
+    public partial class RefreshErrorVisibilityConverter : MarkupExtension, IValueConverter
     {
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
