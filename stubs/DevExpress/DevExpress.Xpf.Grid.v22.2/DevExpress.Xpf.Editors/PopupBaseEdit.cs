@@ -34,6 +34,7 @@ namespace DevExpress.Xpf.Editors
         public DevExpress.Xpf.Editors.Popups.EditorPopupBase Popup { get; set; }
         public DevExpress.Xpf.Editors.Popups.EditorPopupBase GetPopup() => Popup;
         protected virtual void RaisePopupOpened() => RaiseEvent(new RoutedEventArgs(PopupOpenedEvent, this));
+        protected virtual bool RaisePopupOpening() => true;
         protected virtual bool RaisePopupClosing(PopupCloseMode mode, object value) => true;
     }
 }
