@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
@@ -12,5 +13,28 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public ISheet Sheet { get; set; }
 
         public ISheetVM SelectedSheet { get; set; }
+
+        public int? WorkbookId { get; set; }
+
+        public WorkbookOpenType OpenType { get; set; }
+
+        public event GetOptimizedBypassEcaDistanceEventHandler GetOptimizedBypassEcaDistance;
+
+        public event GetBypassEcaDistanceEventHandler GetBypassEcaDistance;
+
+        public event GetDistanceEndEventHandler GetDistanceEnd;
+
+        public event Action<string> WorkbookClosingRequestReceived;
+
+        public event EventHandler SheetUpdated;
+
+        public event EventHandler WorkbookUnlocked;
+
+        public event EventHandler SelectedSheetChanged;
+
+        public static WorkbookVM Open(int workbookId, WorkbookOpenType openType)
+        {
+            return new WorkbookVM { WorkbookId = workbookId, OpenType = openType };
+        }
     }
 }

@@ -56,6 +56,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public bool UseMargin { get; set; }
 
+        public bool IsArrivalPending { get; set; }
+
+        public bool IsCompleted { get; set; }
+
         public double SeaMargin { get; set; }
 
         public double IdleMargin { get; set; }
@@ -75,5 +79,14 @@ namespace Jaldevo.Tramper.Types.Voyage
         {
             return item?.UseMargin == true;
         }
+
+        public string VoyageNo { get; set; }
+
+        public string Code { get; set; }
+
+        /// <summary>
+        /// The id of the port call within its sheet.
+        /// </summary>
+        public string Index { get; set; }
     }
 }

@@ -33,5 +33,8 @@ namespace DevExpress.Xpf.Editors
         public DevExpress.Xpf.Editors.Popups.EditorPopupBase GetPopup() => Popup;
         protected virtual void RaisePopupOpened() => RaiseEvent(new RoutedEventArgs(PopupOpenedEvent, this));
         protected virtual bool RaisePopupClosing(PopupCloseMode mode, object value) => true;
+
+        public static readonly DependencyProperty AdvancedModeOptionsProperty = DependencyProperty.Register(nameof(AdvancedModeOptions), typeof(PopupAdvancedModeOptions), typeof(PopupBaseEdit), new PropertyMetadata(default(PopupAdvancedModeOptions)));
+        public PopupAdvancedModeOptions AdvancedModeOptions { get => (PopupAdvancedModeOptions)GetValue(AdvancedModeOptionsProperty); set => SetValue(AdvancedModeOptionsProperty, value); }
     }
 }
