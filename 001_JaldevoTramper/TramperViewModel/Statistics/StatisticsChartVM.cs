@@ -1,4 +1,6 @@
+using System.Collections.ObjectModel;
 using System.ComponentModel;
+using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Statistics
 {
@@ -10,6 +12,9 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public event PropertyChangedEventHandler PropertyChanged;
 
         public StatisticsChartPurposeType PurposeType { get; private set; }
+        public StatisticsChartOption Option { get; } = new StatisticsChartOption();
+        public ObservableCollection<StatisticsChartSeriesViewItem> Folders { get; } = new ObservableCollection<StatisticsChartSeriesViewItem>();
+        public StatisticsPeriodType StatisticsPeriod { get; set; }
         public StatisticsChartStyleType StyleType { get; private set; }
         public StatisticsChartPaletteType PaletteType { get; private set; }
 

@@ -4,5 +4,6 @@ namespace DevExpress.Xpf.Charts
 {
     public class Axis2D : AxisBase
     {
+        public Range VisualRange { get; set; } = new Range();
     }
 }

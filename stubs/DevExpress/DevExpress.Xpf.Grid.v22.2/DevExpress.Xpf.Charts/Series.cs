@@ -13,5 +13,6 @@ namespace DevExpress.Xpf.Charts
         public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(nameof(DataSource), typeof(object), typeof(Series), new PropertyMetadata(default(object)));
         public object DataSource { get => (object)GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
         public ObservableCollection<SeriesPoint> Points { get; } = new ObservableCollection<SeriesPoint>();
+        public void Animate() { }
     }
 }

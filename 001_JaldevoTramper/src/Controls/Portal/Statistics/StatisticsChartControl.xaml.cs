@@ -1,6 +1,3 @@
-using Jaldevo.App.CommonLogic;
-using Jaldevo.Sections;
-using Jaldevo.Tramper.Reports.DailyShareReport;
 using Jaldevo.Tramper.ViewModel.Statistics;
 using System;
 using System.Collections.Generic;
@@ -14,7 +11,6 @@ using DevExpress.Xpf.Charts;
 using DevExpress.Xpf.Grid;
 using System.Windows.Threading;
 using System.Linq;
-using Jaldevo.App.Presentation.Kernel;
 
 namespace Jaldevo.Tramper.Controls.Portal.Statistics
 {
