@@ -1,9 +1,7 @@
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Nsql.Common;
 using Jaldevo.Tramper.Dialogs.Balancing;
-using Jaldevo.Tramper.Model.Statistics;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Statistics;
 using Jaldevo.Tramper.Windows;
