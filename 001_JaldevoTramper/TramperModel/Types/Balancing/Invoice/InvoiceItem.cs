@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Balancing.Invoice
+{
+    /// <summary>
+    /// An invoice as the invoice lists show it.
+    /// </summary>
+    public class InvoiceItem
+    {
+        public int? Id { get; set; }
+    }
+}
