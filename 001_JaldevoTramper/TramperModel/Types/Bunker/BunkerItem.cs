@@ -1,9 +1,24 @@
+using Jaldevo.Types;
+
 namespace Jaldevo.Tramper.Types.Bunker
 {
-    /// <summary>
-    /// One bunker entry of a bunker list.
-    /// </summary>
-    public class BunkerItem
+    public class BunkerItem : ObservableData
     {
+        public string Name { get; set; }
+
+        public string BunkerName { get; set; }
+
+        public BunkerBlendType BlendType { get; set; }
+
+        public int? ReferenceBunkerRevisionId { get; set; }
+
+        public int? Id { get; set; }
+
+        public BunkerBlendType Type { get; set; }
+
+        /// <summary>
+        /// The bunker of <paramref name="sheet" /> named <paramref name="bunkerName" />; a sheet keeps no bunker list here, so there is none.
+        /// </summary>
+        public static BunkerItem GetFromSheet(object sheet, string bunkerName) => null;
     }
 }

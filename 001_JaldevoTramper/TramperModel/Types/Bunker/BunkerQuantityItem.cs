@@ -8,6 +8,8 @@ namespace Jaldevo.Tramper.Types.Bunker
 
         public double? Quantity { get; set; }
 
+        public bool IsEmpty => string.IsNullOrEmpty(BunkerName) && Quantity == null;
+
         public string FuelType { get; set; }
     }
 }

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types.Bunker;
-using Jaldevo.Tramper.Util;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -195,7 +194,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
             else if (e.Key == Key.Up && !IsComboBoxPopupOpen())
             {
                 // 先頭行の時は前項目へフォーカス移動
-                if (tvGrid.IsFirstRowFocused)
+                if (tvGrid.IsFirstRowFocused())
                 {
                     tvGrid.CloseEditor();
                     FocusChanged?.Invoke(this, e);
@@ -217,7 +216,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
             else if (e.Key == Key.Down && !IsComboBoxPopupOpen())
             {
                 // 最終行の時は次項目へフォーカス移動
-                if (tvGrid.IsLastRowFocused)
+                if (tvGrid.IsLastRowFocused())
                 {
                     tvGrid.CloseEditor();
                     FocusChanged?.Invoke(this, e);

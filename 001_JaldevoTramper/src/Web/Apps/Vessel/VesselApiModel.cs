@@ -1,11 +1,11 @@
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Web.Apps.Vessel.ViewModels;
 using Jaldevo.Types;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FolderPermission = Jaldevo.App.Data.FolderPermission; // both Jaldevo.App.Data and Jaldevo.Tramper.Types now have one
 
 namespace Jaldevo.Tramper.Web.Apps.Vessel
 {
