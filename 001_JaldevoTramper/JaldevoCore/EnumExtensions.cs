@@ -6,6 +6,11 @@ namespace Jaldevo
 {
     public static class EnumExtensions
     {
+        public static string ToStringEx(this Enum value)
+        {
+            return value.ToString();
+        }
+
         /// <summary>
         /// The text of the member's Description attribute, or the member name when it has none.
         /// </summary>
@@ -14,11 +19,5 @@ namespace Jaldevo
             var field = value.GetType().GetField(value.ToString());
             return field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? value.ToString();
         }
-
-        public static string ToStringEx(this Enum value)
-        {
-            return value.ToString();
-        }
-    
     }
 }

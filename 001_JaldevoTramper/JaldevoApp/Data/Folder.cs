@@ -6,6 +6,8 @@ namespace Jaldevo.App.Data
 
         public int Id { get; set; }
 
+        public int ID { get => Id; set => Id = value; }
+
         public string Name { get; set; }
 
         public int Type { get; set; }
@@ -20,5 +22,10 @@ namespace Jaldevo.App.Data
         /// What the user may do in the folder, as its flags say.
         /// </summary>
         public FolderPermission GetPermission() => (FolderPermission)Flags;
+
+        /// <summary>
+        /// What the user may do in the folder, as its flags say.
+        /// </summary>
+        public Jaldevo.Tramper.Types.FolderPermission FolderPermission => (Jaldevo.Tramper.Types.FolderPermission)Flags;
     }
 }

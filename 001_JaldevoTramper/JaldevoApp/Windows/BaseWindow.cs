@@ -56,6 +56,15 @@ namespace Jaldevo.App.Windows
 
         public WindowPosition WindowPosition { get; protected set; }
 
+        /// <summary>
+        /// Where the window opens; setting it gives the window that owner and location.
+        /// </summary>
+        public WindowPosition Position
+        {
+            get => WindowPosition;
+            set => InitializeWindow(value, this);
+        }
+
         public bool IsClosed { get; set; }
 
         public bool IsLocked
@@ -101,6 +110,8 @@ namespace Jaldevo.App.Windows
         public WindowPosition SetWindowPosition(WindowStartupLocation startupLocation) => GetWindowPosition(startupLocation);
 
         public void SetWindowPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
+
+        public void CloseWindow() => Close();
 
         public void SetWindowPosition(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
 
@@ -221,6 +232,8 @@ namespace Jaldevo.App.Windows
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
+        public bool IsLock => IsLocked;
+
         public void SetPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
         /// <summary>
@@ -278,5 +291,12 @@ namespace Jaldevo.App.Windows
         public void ShowPrintPreview(object report, double zoom)
         {
         }
+
+
+        /// <summary>
+        /// Pushes the edits still open in the window to its view model; null when there are none.
+        /// </summary>
+        protected Action finalizeDialog;
+        public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
     }
 }

@@ -62,6 +62,11 @@ namespace Jaldevo.App.Windows
         /// <summary>
         /// Places <paramref name="window" /> as this position says.
         /// </summary>
+        public void MoveWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
         public void Initialize(Window window) => SetWindow(window);
 
         /// <summary>
@@ -98,6 +103,8 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
+        public void ApplyWindowSettings(Window window) => SetWindow(window);
+
         public void ApplyTo(Window window) => SetWindow(window);
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
@@ -123,5 +130,10 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />, when there is one.
         /// </summary>
         public static void SetBaseWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> this owner and location again.
+        /// </summary>
+        public void Restore(Window window) => SetWindow(window);
     }
 }

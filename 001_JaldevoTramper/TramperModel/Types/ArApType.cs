@@ -9,5 +9,8 @@ namespace Jaldevo.Tramper.Types
         AP,
         Debtor,
         Creditor,
+        AccountsPayable,
+        AccountsReceivable,
+        Ar,
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Jaldevo.Types;
+
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
@@ -5,5 +8,49 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class VesselData
     {
+        private readonly Dictionary<SpeedType, VesselDataBunkerConsumption> consumptions = new Dictionary<SpeedType, VesselDataBunkerConsumption>();
+
+        public string GearDesc { get; set; }
+
+        /// <summary>
+        /// The bunker consumption of the vessel at the given speed type; a new, empty one the first time it is asked for.
+        /// </summary>
+        public VesselDataBunkerConsumption GetConsumption(SpeedType speedType)
+        {
+            if (!consumptions.TryGetValue(speedType, out var consumption))
+            {
+                consumption = new VesselDataBunkerConsumption();
+                consumptions[speedType] = consumption;
+            }
+            return consumption;
+        }
+
+        public int Id { get; set; }
+
+        public CiiVesselType? CiiVesselType { get; set; }
+
+        public double Dwt { get; set; }
+
+        public double Grt { get; set; }
+
+        public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The region whose bunker prices the vessel buys at.
+        /// </summary>
+        public string PriceRegion { get; set; }
+
+        public bool HasScrubber { get; set; }
+
+        public string Name { get; set; }
+
+        public string VesselId { get; set; }
+
+        public double? DeadWeightTon { get; set; }
+
+        /// <summary>
+        /// The sheets that the vessel is used in.
+        /// </summary>
+        public List<ISheet> SpreadSheet { get; set; } = new List<ISheet>();
     }
 }

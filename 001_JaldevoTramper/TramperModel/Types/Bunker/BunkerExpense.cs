@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Types;
 
@@ -10,6 +11,14 @@ namespace Jaldevo.Tramper.Types.Bunker
         public CurrencyData UnitPrice { get; set; } = new CurrencyData();
 
         public double? Quantity { get; set; }
+
+        /// <summary>
+        /// The background of a unit price cell; null leaves the cell's own background.
+        /// </summary>
+        public static System.Windows.Media.Brush GetUnitPriceBrush(object priceType, BunkerExpense item, DateTime? priceDate, bool isFixedUnitPrice)
+        {
+            return null;
+        }
 
         public BunkerConsumption Consumption { get; set; } = new BunkerConsumption();
 
@@ -36,5 +45,23 @@ namespace Jaldevo.Tramper.Types.Bunker
         public BunkerConsumption GetConsumption() => Consumption;
 
         public BunkerConsumption GetTimeConsumption() => TimeConsumption;
+
+        /// <summary>
+        /// A row that stands for no bunker of the sheet, shown so that one can be entered.
+        /// </summary>
+        public bool IsDummy { get; set; }
+
+
+        /// <summary>
+        /// The amount payable for the bunker.
+        /// </summary>
+        public double? Ap { get; set; }
+
+        /// <summary>
+        /// The quantity shown on a dummy row.
+        /// </summary>
+        public double? DummyQuantity { get; set; }
+
+        public double? Price { get; set; }
     }
 }

@@ -20,6 +20,16 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public PortBunker PortBunker { get; } = new PortBunker();
 
+        public bool IsArrivalSupplyHidden { get; set; }
+
+        public bool IsDepartureSupplyHidden { get; set; }
+
+        public bool IsArrivalSupplyCalculated { get; set; }
+
+        public bool IsDepartureSupplyCalculated { get; set; }
+
+        public bool IsWeatherFactorDisabled { get; set; }
+
         public Port Port { get; set; }
 
         public PortRotationType RotationType { get; set; }
@@ -56,6 +66,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public bool UseMargin { get; set; }
 
+        public bool IsArrivalPending { get; set; }
+
+        public bool IsCompleted { get; set; }
+
         public double SeaMargin { get; set; }
 
         public double IdleMargin { get; set; }
@@ -75,5 +89,14 @@ namespace Jaldevo.Tramper.Types.Voyage
         {
             return item?.UseMargin == true;
         }
+
+        public string VoyageNo { get; set; }
+
+        public string Code { get; set; }
+
+        /// <summary>
+        /// The id of the port call within its sheet.
+        /// </summary>
+        public string Index { get; set; }
     }
 }

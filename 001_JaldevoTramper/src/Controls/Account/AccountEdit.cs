@@ -9,7 +9,7 @@ namespace Jaldevo.Tramper.Controls.Account
     public class AccountEdit : PopupBaseEdit
     {
         public static readonly DependencyProperty AccountIdProperty = DependencyProperty.Register(
-            nameof(AccountId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+            nameof(AccountId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnAccountIdChanged));
 
         public static readonly DependencyProperty EditindexProperty = DependencyProperty.Register(
             nameof(Editindex), typeof(int), typeof(AccountEdit), new PropertyMetadata(0));
@@ -29,16 +29,22 @@ namespace Jaldevo.Tramper.Controls.Account
         /// <summary>
         /// Raised when another account is chosen.
         /// </summary>
-        public event System.EventHandler<ItemEventArgs> AccountChanged;
+        public event System.EventHandler<AccountChangedEventArgs> AccountChanged;
 
         /// <summary>
         /// Raised when a name that several accounts bear is given the id of one of them.
         /// </summary>
-        public event System.EventHandler<ItemRenamedEventArgs> ApplyDuplicatedAccountsId;
+        public event System.EventHandler<ApplyDuplicatedAccountsIdEventArgs> ApplyDuplicatedAccountsId;
 
         /// <summary>
         /// Asks whether other rows bear the account name.
         /// </summary>
         public event System.Func<string, bool> IsExistDuplicatedAccountNames;
+
+        private static void OnAccountIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (AccountEdit)d;
+            edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs((int?)e.NewValue, null));
+        }
     }
 }

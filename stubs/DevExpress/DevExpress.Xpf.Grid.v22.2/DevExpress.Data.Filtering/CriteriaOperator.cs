@@ -4,5 +4,6 @@ namespace DevExpress.Data.Filtering
     public abstract class CriteriaOperator
     {
         public static CriteriaOperator And(params CriteriaOperator[] operands) => new GroupOperator(GroupOperatorType.And, operands);
+        public static CriteriaOperator Parse(string criteria) => string.IsNullOrEmpty(criteria) ? null : new OperandValue(criteria);
     }
 }

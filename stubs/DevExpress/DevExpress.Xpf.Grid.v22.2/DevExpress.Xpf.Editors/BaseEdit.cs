@@ -44,8 +44,18 @@ namespace DevExpress.Xpf.Editors
         public string DisplayText => EditValue?.ToString();
         public void SelectAll() { }
         public bool DoValidate() => true;
+        public void ValidateEditor() { }
         public static readonly DependencyProperty AllowNullInputProperty = DependencyProperty.Register(nameof(AllowNullInput), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
         public bool AllowNullInput { get => (bool)GetValue(AllowNullInputProperty); set => SetValue(AllowNullInputProperty, value); }
+
+        protected virtual EditStrategyBase CreateEditStrategy() => new EditStrategyBase(this);
+
+        protected virtual string GetDisplayTextCore(object editValue, bool applyFormatting) => editValue?.ToString();
+
+        public bool IsEditorActive { get; set; }
+
+        protected virtual void OnEditValueChanged(object oldValue, object newValue) { }
+
         public static readonly DependencyProperty ToolTipTemplateProperty = DependencyProperty.Register(nameof(ToolTipTemplate), typeof(DataTemplate), typeof(BaseEdit), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate ToolTipTemplate { get => (DataTemplate)GetValue(ToolTipTemplateProperty); set => SetValue(ToolTipTemplateProperty, value); }
         protected virtual object OnCoerceToolTip(object tooltip) => tooltip;

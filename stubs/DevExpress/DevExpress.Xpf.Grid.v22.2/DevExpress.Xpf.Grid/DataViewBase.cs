@@ -56,6 +56,7 @@ namespace DevExpress.Xpf.Grid
         public BaseEdit ActiveEditor { get; set; }
         public bool IsEditing { get; set; }
         public DataControlBase DataControl { get; set; }
+        public RowData FocusedRowData { get; set; }
         public void ShowEditor() { }
         public void ShowEditor(bool selectAll) { }
         public void HideEditor() { }
@@ -71,6 +72,7 @@ namespace DevExpress.Xpf.Grid
         public void MovePrevCell() { }
         public void ScrollIntoView(int rowHandle) { }
         public void ScrollIntoView(object row) { }
+        public FrameworkElement GetLoadedRowHandleElement(int rowHandle) => null;
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
         public bool HasValidationError { get; set; }

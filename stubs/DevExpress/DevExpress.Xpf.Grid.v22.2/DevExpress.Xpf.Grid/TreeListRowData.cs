@@ -3,5 +3,6 @@ namespace DevExpress.Xpf.Grid
 {
     public class TreeListRowData : RowData
     {
+        public TreeListNode Node { get; set; }
     }
 }

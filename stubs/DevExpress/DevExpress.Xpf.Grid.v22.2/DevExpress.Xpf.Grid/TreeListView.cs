@@ -56,6 +56,9 @@ namespace DevExpress.Xpf.Grid
 
         public object GetRow(int rowHandle) => DataControl?.GetRow(rowHandle);
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
+
+        public void MakeRowVisible(TreeListNode node) { }
+
         public TreeListNode GetNodeByCellValue(string fieldName, object value) => null;
         public void RefreshData() { }
         public void FocusCurrentCell() { }

@@ -1,0 +1,18 @@
+// Stand-in for DevExpress XRTable: holds values and raises events only.
+using System.ComponentModel;
+namespace DevExpress.XtraReports.UI
+{
+    public class XRTable : XRControl, ISupportInitialize
+    {
+        public XRTableRowCollection Rows { get; } = new XRTableRowCollection();
+        public ProcessHiddenCellMode ProcessHiddenCellMode { get; set; }
+        public ProcessHiddenCellMode ProcessHiddenCellContent
+        {
+            get => ProcessHiddenCellMode;
+            set => ProcessHiddenCellMode = value;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
