@@ -1,3 +1,5 @@
+using Jaldevo.Tramper.Types.Balancing.Invoice;
+
 namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 {
     /// <summary>
@@ -10,5 +12,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public AmountViewItem MainItem { get; set; }
 
         public double? UnitPriceTo { get; set; }
+
+        public AmountDetailItemType AmountDetailItemType { get => ItemType; set => ItemType = value; }
+
+        public InvoiceMovement Movement { get; set; } = new InvoiceMovement();
     }
 }
