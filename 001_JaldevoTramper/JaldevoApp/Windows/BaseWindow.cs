@@ -232,6 +232,8 @@ namespace Jaldevo.App.Windows
         /// Places the window as <paramref name="windowPosition" /> says, before it is shown.
         public void PrepareWindow(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
+        public bool IsLock => IsLocked;
+
         public void SetPosition(WindowPosition windowPosition) => InitializeWindow(windowPosition, this);
 
         /// <summary>
@@ -290,9 +292,11 @@ namespace Jaldevo.App.Windows
         {
         }
 
+
         /// <summary>
         /// Pushes the edits still open in the window to its view model; null when there are none.
         /// </summary>
         protected Action finalizeDialog;
+        public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
     }
 }

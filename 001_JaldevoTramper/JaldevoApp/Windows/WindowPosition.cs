@@ -103,6 +103,8 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static void ChangeWindow(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
+        public void ApplyWindowSettings(Window window) => SetWindow(window);
+
         public void ApplyTo(Window window) => SetWindow(window);
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
