@@ -84,5 +84,7 @@ namespace Jaldevo.Tramper
             else
                 MessageBox.Show(window, nameof(ErrorNoSelection), string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
         }
+
+        public static MessageTable Items { get; } = new MessageTable();
     }
 }

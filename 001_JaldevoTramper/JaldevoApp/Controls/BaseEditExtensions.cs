@@ -52,5 +52,10 @@ namespace Jaldevo.App.Controls
             return edit.IsKeyboardFocusWithin;
         }
     
+
+        /// <summary>
+        /// Whether the editor's value failed its validation.
+        /// </summary>
+        public static bool EditValueHasError(this BaseEdit edit) => edit.HasValidationError;
     }
 }

@@ -70,5 +70,10 @@ namespace Jaldevo.App.Controls
         /// Takes a key pressed in a form of spin edits, as <see cref="OnKey" /> does.
         /// </summary>
         public void ProcessKeyDown(System.Windows.Input.KeyEventArgs e) => OnKey(e);
+
+        /// <summary>
+        /// Gives the keyboard focus to the editor's text.
+        /// </summary>
+        public void FocusTextEdit() => Focus();
     }
 }

@@ -37,5 +37,17 @@ namespace Jaldevo.App.Extensions
             var grid = view.Grid;
             return grid?.CurrentColumn != null && grid.GetCellValue(view.FocusedRowHandle, grid.CurrentColumn) != null;
         }
+
+        /// <summary>
+        /// On Tab, moves the focus out of the view to <paramref name="next" />, or with Shift to <paramref name="previous" />.
+        /// </summary>
+        public static void MoveTableViewToNextControl(this TableView view, KeyEventArgs e, UIElement previous, UIElement next)
+        {
+            if (e.Key != Key.Tab)
+                return;
+            var target = (Keyboard.Modifiers & ModifierKeys.Shift) != 0 ? previous : next;
+            target?.Focus();
+            e.Handled = true;
+        }
     }
 }

@@ -88,13 +88,13 @@ namespace Jaldevo.Tramper.Controls.PortCharge
             }
             else if (this.tcTab.SelectedItem == this.tiDetail)
             {
-                this.ucDetail.FocusApplyRate();
+                this.ucDetail.InitFocus();
             }
         }
 
         public void FocusToDetail()
         {
-            this.ucDetail.FocusApplyRate();
+            this.ucDetail.FocusToDetail();
         }
 
         /// <summary>

@@ -7,5 +7,9 @@ namespace DevExpress.Xpf.Grid.DragDrop
     {
         public object DraggingInfo { get; set; }
         public int TargetRowHandle { get; set; }
+
+        public object DraggingObject { get; set; }
+        public object Data { get; private set; }
+        public void SetData(object data) => Data = data;
     }
 }

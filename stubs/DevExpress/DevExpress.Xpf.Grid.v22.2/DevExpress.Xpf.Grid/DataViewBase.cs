@@ -79,5 +79,7 @@ namespace DevExpress.Xpf.Grid
         public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
         public static readonly DependencyProperty TopRowIndexProperty = DependencyProperty.Register(nameof(TopRowIndex), typeof(int), typeof(DataViewBase), new PropertyMetadata(default(int)));
         public int TopRowIndex { get => (int)GetValue(TopRowIndexProperty); set => SetValue(TopRowIndexProperty, value); }
+
+        public int[] GetSelectedRowHandles() => new int[0];
     }
 }
