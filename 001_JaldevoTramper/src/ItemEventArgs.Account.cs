@@ -24,9 +24,4 @@ public partial class ItemEventArgs
     public string OldValue { get; set; }
 
     public string NewValue => this.Name;
-
-    /// <summary>
-    /// The name of the account chosen.
-    /// </summary>
-    public string Item => this.Name;
 }

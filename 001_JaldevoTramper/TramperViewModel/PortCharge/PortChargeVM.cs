@@ -100,12 +100,15 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
             OnPropertyChanged(nameof(TotalAmount));
         }
 
-        public void RaiseBalanceAccountSelected(int index, string account, int? accountId)
+        /// <summary>
+        /// Gives the row at <paramref name="index" /> the account chosen; <paramref name="item" /> names it when it is text.
+        /// </summary>
+        public void RaiseBalanceAccountSelected(int index, object item, int? accountId)
         {
             if (index < 0 || index >= Items.Count)
                 return;
 
-            Items[index].Account = account;
+            Items[index].Account = item as string;
             Items[index].AccountId = accountId;
         }
 
@@ -139,12 +142,15 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
             Owners[index].Amount = Owners[index].LocalAmount / LocalCurrencyExchangeRate;
         }
 
-        public void RaiseBalanceAccountOwnerSelected(int index, string account, int? accountId)
+        /// <summary>
+        /// Gives the row at <paramref name="index" /> the account chosen; <paramref name="item" /> names it when it is text.
+        /// </summary>
+        public void RaiseBalanceAccountOwnerSelected(int index, object item, int? accountId)
         {
             if (index < 0 || index >= Owners.Count)
                 return;
 
-            Owners[index].Account = account;
+            Owners[index].Account = item as string;
             Owners[index].AccountId = accountId;
         }
 
