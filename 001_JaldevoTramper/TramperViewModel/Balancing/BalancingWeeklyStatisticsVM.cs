@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing
@@ -22,6 +23,43 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
                 initialChartBalance = value;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(InitialChartBalance)));
             }
+        }
+    
+        public int WeekCount { get; private set; } = 1;
+
+        public BalancingWeekItem SelectedWeek { get; private set; } = new BalancingWeekItem { StartDate = DateTime.Today };
+
+        /// <summary>
+        /// The last day shown: the selected week's start plus the weeks shown.
+        /// </summary>
+        public DateTime EndDate => SelectedWeek.StartDate.AddDays(7 * WeekCount - 1);
+
+        public BalancingCalendar PaymentCalendar { get; } = new BalancingCalendar();
+
+        public BalancingCalendar PayableCalendar { get; } = new BalancingCalendar();
+
+        public void Initialize()
+        {
+            ClearParams();
+        }
+
+        public void ChangeSearchParams(DateTime startDate, int weekCount)
+        {
+            SelectedWeek = new BalancingWeekItem { StartDate = startDate.Date };
+            WeekCount = weekCount;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedWeek)));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(WeekCount)));
+        }
+
+        public void ClearParams()
+        {
+            ChangeSearchParams(DateTime.Today, 1);
+        }
+
+        public void Refresh()
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(PaymentCalendar)));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(PayableCalendar)));
         }
     }
 }

@@ -16,5 +16,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         public double? Laytimes { get; set; }
 
         public double? OffHires { get; set; }
+
+        public System.DateTime Date { get; set; }
+
+        public bool IsHeadline { get; set; }
+
+        public bool IsForceExpanded { get; set; }
+
+        public bool IsVisible { get; set; }
+
+        public bool IsExpanded { get; set; }
     }
 }

@@ -19,5 +19,6 @@ namespace DevExpress.Xpf.Charts
         public event CustomDrawCrosshairEventHandler CustomDrawCrosshair;
         public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
         public event QueryChartCursorEventHandler QueryChartCursor;
+        public void UpdateData() { }
     }
 }

@@ -21,5 +21,8 @@ namespace DevExpress.Xpf.Scheduling
         public event FilterAppointmentEventHandler FilterAppointment;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public void RefreshData() { }
+        public static readonly DependencyProperty ActiveViewProperty = DependencyProperty.Register(nameof(ActiveView), typeof(ViewBase), typeof(SchedulerControl), new PropertyMetadata(default(ViewBase)));
+        public ViewBase ActiveView { get => (ViewBase)GetValue(ActiveViewProperty); set => SetValue(ActiveViewProperty, value); }
+        public ObservableCollection<AppointmentItem> SelectedAppointments { get; } = new ObservableCollection<AppointmentItem>();
     }
 }

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Scheduling;
 using DevExpress.Xpf.Scheduling.VisualData;
-using Jaldevo.Tramper.Content.Styles;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.ViewModel.Balancing;

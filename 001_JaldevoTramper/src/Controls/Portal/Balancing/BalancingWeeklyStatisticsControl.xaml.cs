@@ -1,10 +1,7 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.UI;
-using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
-using Jaldevo.Tramper.Controls.Logistic.HomePageController;
-using Jaldevo.Tramper.Dialogs.Dictionaries;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.ViewModel.Balancing;
 using System;

@@ -16,7 +16,6 @@ using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Controls.Search;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.Xpf.Charts;
-using Jaldevo.App.Core.Phone;
 using System.Windows.Threading;
 
 namespace Jaldevo.Tramper.Controls.Portal.Balancing

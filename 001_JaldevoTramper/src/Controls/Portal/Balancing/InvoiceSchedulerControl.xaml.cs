@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Scheduling;
 using DevExpress.Xpf.Scheduling.VisualData;
-using Jaldevo.Tramper.Model.Controls.Invoice;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
 using System;

@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Controls.Portal.Balancing
+{
+    public partial class BalancingWeeklyStatisticsControl
+    {
+        private void RefreshCharts()
+        {
+            ccChart.ChartControl?.UpdateData();
+            ccExportChart.ChartControl?.UpdateData();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress MonthCellViewModel: holds values and raises events only.
+using System;
+
+namespace DevExpress.Xpf.Scheduling.VisualData
+{
+    public class MonthCellViewModel
+    {
+        public DateTime DateTime { get; set; }
+    }
+}
