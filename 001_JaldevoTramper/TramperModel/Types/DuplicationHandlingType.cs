@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types
         Skip,
         Rename,
         Revenue,
+        Replace,
+        Overwrite,
     }
 }

@@ -12,9 +12,18 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         /// What the row stands for below its groups: an operation, or nothing on group rows.
         /// </summary>
         public object StatisticsChildItem { get; set; }
+        public StatisticsSummary Item { get; set; }
 
         public StatisticsGroupItem FolderStatisticsItem { get; set; } = new StatisticsGroupItem();
+        /// <summary>
+        /// The totals of the row; null on rows that print no totals.
+        /// </summary>
+        public StatisticsSummary TotalItem { get; set; }
 
         public StatisticsGroupItem PeriodStatisticsItem { get; set; } = new StatisticsGroupItem();
+        /// <summary>
+        /// The period that the row heads; null on rows that head none.
+        /// </summary>
+        public StatisticsFiscalPeriod FiscalPeriod { get; set; }
     }
 }

@@ -171,7 +171,6 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The amount as a number with the current culture's separators and decimals.
         /// </summary>
         public string ToCurrencyString() => ReadonlyMoney.ToString("N", System.Globalization.CultureInfo.CurrentCulture);
-
         /// <summary>
         /// The code of the second currency the amount is also kept in; none when the amount has one currency.
         /// </summary>
@@ -196,5 +195,13 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         public double GetValueOrDefault() => value.GetValueOrDefault();
+
+        /// <summary>
+        /// The amount as text with at most <paramref name="decimalPlaces" /> decimal places; empty when unset.
+        /// </summary>
+        public string GetString(int decimalPlaces)
+        {
+            return value?.ToString("0." + new string('#', decimalPlaces), CultureInfo.CurrentCulture) ?? string.Empty;
+        }
     }
 }

@@ -12,5 +12,13 @@ namespace DevExpress.Data.Filtering
         public CriteriaOperator LeftOperand { get; set; }
 
         public CriteriaOperator RightOperand { get; set; }
+
+        public BinaryOperator(string propertyName, object value, BinaryOperatorType type)
+            : this(propertyName, value)
+        {
+            OperatorType = type;
+        }
+
+        public BinaryOperatorType OperatorType { get; }
     }
 }

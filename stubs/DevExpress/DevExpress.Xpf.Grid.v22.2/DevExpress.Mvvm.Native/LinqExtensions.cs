@@ -1,6 +1,7 @@
 // Stand-in for DevExpress LinqExtensions: holds values and raises events only.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 
 namespace DevExpress.Mvvm.Native
@@ -15,5 +16,6 @@ namespace DevExpress.Mvvm.Native
                 action(item);
             }
         }
+        public static T MinBy<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector) => source.OrderBy(keySelector).FirstOrDefault();
     }
 }
