@@ -294,9 +294,9 @@ namespace Jaldevo.App.Windows
 
 
         /// <summary>
-        /// The point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" /> in this window's coordinates,
-        /// the coordinates <see cref="GetWindowPosition(Point, WindowPositionType)" /> takes.
+        /// Pushes the edits still open in the window to its view model; null when there are none.
         /// </summary>
+        protected Action finalizeDialog;
         public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
     }
 }

@@ -89,5 +89,14 @@ namespace Jaldevo.Tramper.Types.Voyage
         {
             return item?.UseMargin == true;
         }
+
+        public string VoyageNo { get; set; }
+
+        public string Code { get; set; }
+
+        /// <summary>
+        /// The id of the port call within its sheet.
+        /// </summary>
+        public string Index { get; set; }
     }
 }
