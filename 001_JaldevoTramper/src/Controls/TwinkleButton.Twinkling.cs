@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Controls
+{
+    public partial class TwinkleButton
+    {
+        /// <summary>
+        /// Whether the button twinkles now: the name its windows set <see cref="IsTwinkleCondition" /> by.
+        /// </summary>
+        public bool IsTwinkling
+        {
+            get { return IsTwinkleCondition; }
+            set { IsTwinkleCondition = value; }
+        }
+    }
+}
