@@ -3,7 +3,6 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.LookUp;
 using Jaldevo.App;
 using Jaldevo.App.Dialogs;
-using Jaldevo.Tramper.VM;
 using Jaldevo.Types;
 using System;
 using System.ComponentModel;
