@@ -24,4 +24,11 @@ public partial class ItemEventArgs
     public string OldValue { get; set; }
 
     public string NewValue => this.Name;
+
+    public int? ID => this.Id;
+
+    /// <summary>
+    /// The type of the account chosen, when the editor tells it.
+    /// </summary>
+    public string AccountType { get; set; }
 }
