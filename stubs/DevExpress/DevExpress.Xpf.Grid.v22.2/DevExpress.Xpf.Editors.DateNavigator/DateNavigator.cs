@@ -15,6 +15,8 @@ namespace DevExpress.Xpf.Editors.DateNavigator
         public static readonly DependencyProperty StartDateProperty = DependencyProperty.Register(nameof(StartDate), typeof(DateTime), typeof(DateNavigator), new PropertyMetadata(default(DateTime)));
         public DateTime StartDate { get => (DateTime)GetValue(StartDateProperty); set => SetValue(StartDateProperty, value); }
         public event EventHandler SelectedDatesChanged;
+        public static readonly DependencyProperty DisplayDateProperty = DependencyProperty.Register(nameof(DisplayDate), typeof(DateTime), typeof(DateNavigator), new PropertyMetadata(default(DateTime)));
+        public DateTime DisplayDate { get => (DateTime)GetValue(DisplayDateProperty); set => SetValue(DisplayDateProperty, value); }
         public static readonly DependencyProperty CalendarViewProperty = DependencyProperty.Register(nameof(CalendarView), typeof(DateNavigatorCalendarView), typeof(DateNavigator), new PropertyMetadata(default(DateNavigatorCalendarView), (d, e) => ((DateNavigator)d).CalendarViewChanged((DateNavigatorCalendarView)e.OldValue, (DateNavigatorCalendarView)e.NewValue)));
         public DateNavigatorCalendarView CalendarView { get => (DateNavigatorCalendarView)GetValue(CalendarViewProperty); set => SetValue(CalendarViewProperty, value); }
         public static readonly DependencyProperty AllowMouseFocusedDateChangeProperty = DependencyProperty.Register(nameof(AllowMouseFocusedDateChange), typeof(bool), typeof(DateNavigator), new PropertyMetadata(true));
