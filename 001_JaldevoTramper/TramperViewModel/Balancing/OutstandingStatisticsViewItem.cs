@@ -1,16 +1,23 @@
 using System.Collections.Generic;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing
 {
     /// <summary>
     /// One row of the outstanding balance statistics.
     /// </summary>
-    public class OutstandingStatisticsViewItem
+    public class OutstandingStatisticsViewItem : BalancingItem
     {
         public BalancingType? BalancingType { get; set; }
         public List<string> ParentCategories { get; } = new List<string>();
 
         public IEnumerable<string> GetParentCategory() => ParentCategories;
+
+        public string GroupCompanyID { get; set; }
+
+        public double Balance { get; set; }
+
+        public List<string> AccountNames { get; } = new List<string>();
     }
 }

@@ -20,6 +20,30 @@ namespace Jaldevo.Tramper.Controls.Account
             set => SetValue(AccountIdProperty, value);
         }
 
+        public static readonly DependencyProperty AccountProperty = DependencyProperty.Register(
+            nameof(Account), typeof(Jaldevo.Tramper.Types.Account.AccountInfo), typeof(AccountEdit), new PropertyMetadata(null));
+
+        public static readonly DependencyProperty WorkbookProperty = DependencyProperty.Register(
+            nameof(Workbook), typeof(Jaldevo.Tramper.Types.WorkbookReference), typeof(AccountEdit), new PropertyMetadata(null));
+
+        /// <summary>
+        /// The account chosen.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Account.AccountInfo Account
+        {
+            get => (Jaldevo.Tramper.Types.Account.AccountInfo)GetValue(AccountProperty);
+            set => SetValue(AccountProperty, value);
+        }
+
+        /// <summary>
+        /// The workbook the account was chosen for.
+        /// </summary>
+        public Jaldevo.Tramper.Types.WorkbookReference Workbook
+        {
+            get => (Jaldevo.Tramper.Types.WorkbookReference)GetValue(WorkbookProperty);
+            set => SetValue(WorkbookProperty, value);
+        }
+
         public int Editindex
         {
             get => (int)GetValue(EditindexProperty);

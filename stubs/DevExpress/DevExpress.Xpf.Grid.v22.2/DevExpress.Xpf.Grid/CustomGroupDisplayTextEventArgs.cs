@@ -4,5 +4,6 @@ namespace DevExpress.Xpf.Grid
 {
     public class CustomGroupDisplayTextEventArgs : CustomColumnDisplayTextEventArgs
     {
+        public bool Handled { get; set; }
     }
 }

@@ -17,6 +17,7 @@ namespace DevExpress.Xpf.Grid
         public GridControl Grid => DataControl as GridControl;
         public GridControl GridControl => Grid;
         public void AddNewRow() { }
+        public void BestFitColumns() { }
         public void DeleteRow(int rowHandle) { }
         public IList<GridColumn> VisibleColumns { get; } = new List<GridColumn>();
     }

@@ -37,7 +37,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent RowUpdatedEvent = EventManager.RegisterRoutedEvent(nameof(RowUpdated), RoutingStrategy.Bubble, typeof(RowEventHandler), typeof(TableView));
         public event RowEventHandler RowUpdated { add => AddHandler(RowUpdatedEvent, value); remove => RemoveHandler(RowUpdatedEvent, value); }
         public event CellMergeEventHandler CellMerge;
-        public void BestFitColumns() { }
         public TableViewHitInfo CalcHitInfo(DependencyObject d) => new TableViewHitInfo();
         public TableViewHitInfo CalcHitInfo(Point hitTestPoint) => new TableViewHitInfo();
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => this;

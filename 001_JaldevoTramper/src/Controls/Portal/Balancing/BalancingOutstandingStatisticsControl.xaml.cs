@@ -1,12 +1,9 @@
 using DevExpress.Xpf.Grid;
-using Microsoft.WindowsAPICodePack.Shell;
-using Jaldevo.App.Services;
 using Jaldevo.Tramper.Controls.Account;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Types.Balancing;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.ViewModel.Balancing;
-using JaldevoCore.Global.Pattern;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
