@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
@@ -23,5 +24,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(InitialChartBalance)));
             }
         }
+    
+        /// <summary>
+        /// The first day shown; null shows the month of today.
+        /// </summary>
+        public DateTime? StartDate { get; set; }
+
+        public int WeekCount { get; set; } = 1;
+
+        /// <summary>
+        /// The number of days shown.
+        /// </summary>
+        public int WeekDays => WeekCount * 7;
     }
 }

@@ -6,5 +6,6 @@ namespace DevExpress.Xpf.Scheduling.VisualData
     public class MonthCellViewModel
     {
         public DateTime DateTime { get; set; }
+        public object AccountInfo { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.Xpf.Scheduling.VisualData
     public class WeekDaysViewModel
     {
         public int Index { get; set; }
+        public int WeekIndex { get; set; }
     }
 }

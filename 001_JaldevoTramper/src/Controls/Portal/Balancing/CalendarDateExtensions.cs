@@ -28,5 +28,18 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 yield return day;
             }
         }
+
+        /// <summary>
+        /// The given number of days from the start, at least the start itself.
+        /// </summary>
+        public static IEnumerable<DateTime> GetMonthDays(this DateTime start, int dayCount)
+        {
+            return start.BuildRange(start.AddDays(Math.Max(dayCount, 1) - 1));
+        }
+
+        public static int GetWeekCount(this DateTime start, DateTime end, DayOfWeek firstDayOfWeek)
+        {
+            return DateUtils.GetWeeks(start, end, firstDayOfWeek);
+        }
     }
 }
