@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Jaldevo.Types;
 
@@ -44,7 +45,7 @@ namespace Jaldevo.Tramper.Types
 
         public string Name { get; set; }
 
-        public string VesselId { get; set; }
+        public int? VesselId { get; set; }
 
         public double? DeadWeightTon { get; set; }
 
@@ -52,5 +53,20 @@ namespace Jaldevo.Tramper.Types
         /// The sheets that the vessel is used in.
         /// </summary>
         public List<ISheet> SpreadSheet { get; set; } = new List<ISheet>();
+
+        public VesselWorkStatus WorkStatus { get; set; }
+
+        public VesselRightType VesselRightType { get; set; }
+
+        public DateTime VesselExpirationDate { get; set; }
+
+        public string ImoNo { get; set; }
+
+        public string OperationRemarks { get; set; }
+
+        /// <summary>
+        /// The vessel this one was copied from.
+        /// </summary>
+        public int OriginVesselId { get; set; }
     }
 }

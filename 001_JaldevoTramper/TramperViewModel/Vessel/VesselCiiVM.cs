@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Jaldevo.Tramper.Types.Cii;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Vessel
@@ -56,5 +57,45 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         {
             OnPropertyChanged(nameof(EvaluationItems));
         }
-    }
+    
+        public VesselData Vessel { get; private set; }
+
+        public VesselCiiData VesselCii { get; private set; }
+
+        public List<CiiPeriodItem> PeriodItems { get; private set; } = new List<CiiPeriodItem>();
+
+        /// <summary>
+        /// The vessel fields that the CII needs and that are empty; null when none is.
+        /// </summary>
+        public List<string> EmptyCiiFields { get; private set; }
+
+        public bool HasChangedValue { get; private set; }
+
+        /// <summary>
+        /// Takes the vessel and the CII data read with it; what is not given stays as it is.
+        /// </summary>
+        public void Load(VesselData vessel, VesselCiiData vesselCii, List<CiiPeriodItem> ciiPeriodItems)
+        {
+            Vessel = vessel;
+            VesselId = vessel?.VesselId ?? 0;
+            VesselCii = vesselCii ?? VesselCii;
+            PeriodItems = ciiPeriodItems ?? PeriodItems;
+            HasChangedValue = false;
+            ReloadItems();
+        }
+
+        /// <summary>
+        /// Recalculates from the vessel's current values, which the user has edited.
+        /// </summary>
+        public void UpdateValue()
+        {
+            HasChangedValue = true;
+            ReloadItems();
+        }
+
+        public void Save()
+        {
+            HasChangedValue = false;
+        }
+}
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Vessel;
 
 namespace Jaldevo.Tramper.ViewModel.Vessel
 {
@@ -8,5 +10,18 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
     public class VesselPerformanceVM
     {
         public VesselData Vessel { get; set; } = new VesselData();
+
+        public VesselPerformanceData Performance { get; private set; }
+
+        public List<VesselPerformedOperationInfo> PerformedOperations { get; private set; } = new List<VesselPerformedOperationInfo>();
+
+        /// <summary>
+        /// Takes the performance and the performed operations that were read with the vessel; what is not given stays as it is.
+        /// </summary>
+        public void LoadVesselPerformance(VesselPerformanceData vesselPerformance, List<VesselPerformedOperationInfo> vesselPerformedOperations)
+        {
+            Performance = vesselPerformance ?? Performance;
+            PerformedOperations = vesselPerformedOperations ?? PerformedOperations;
+        }
     }
 }

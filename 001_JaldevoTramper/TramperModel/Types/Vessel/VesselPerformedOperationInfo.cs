@@ -5,5 +5,9 @@ namespace Jaldevo.Tramper.Types.Vessel
     /// </summary>
     public class VesselPerformedOperationInfo
     {
+        /// <summary>
+        /// The id of the operation workbook.
+        /// </summary>
+        public int Id { get; set; }
     }
 }

@@ -3,14 +3,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Charts.Information;
 using Jaldevo.Tramper.Controls;
-using Jaldevo.Tramper.Controls.Chart;
-using Jaldevo.Tramper.Controls.Common;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Net.Information;
-using Jaldevo.Tramper.Net.Protocols.Vessel;
-using Jaldevo.Tramper.Reports;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.ViewModel.Vessel;
@@ -21,7 +15,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using static Jaldevo.Tramper.Resources.Defines;
 
 namespace Jaldevo.Tramper.Dialogs.Vessel
 {

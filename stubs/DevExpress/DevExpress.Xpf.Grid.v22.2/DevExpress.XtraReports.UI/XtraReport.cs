@@ -29,5 +29,7 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler<ParametersRequestEventArgs> ParametersRequestSubmit;
 
         public void CreateDocument() { }
+
+        public void ExportToPdf(string path) { }
     }
 }

@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum VesselWorkStatus
+    {
+        None,
+        Operation,
+    }
+}

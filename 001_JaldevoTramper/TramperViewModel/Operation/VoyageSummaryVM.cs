@@ -1,0 +1,22 @@
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Vessel;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Operation
+{
+    /// <summary>
+    /// The voyage summary of one operation that a vessel has performed.
+    /// </summary>
+    public class VoyageSummaryVM : ObservableData
+    {
+        public VoyageSummaryVM(VesselData vessel, VesselPerformedOperationInfo operation)
+        {
+            Vessel = vessel;
+            Operation = operation;
+        }
+
+        public VesselData Vessel { get; }
+
+        public VesselPerformedOperationInfo Operation { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Dialogs.Vessel
+{
+    public static class ResourceHelper
+    {
+        public static object GetResource(string key) => Application.Current.TryFindResource(key);
+    }
+}

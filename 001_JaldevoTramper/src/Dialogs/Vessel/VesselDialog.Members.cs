@@ -1,0 +1,65 @@
+using System;
+using System.Windows;
+using Jaldevo.App.Windows;
+
+namespace Jaldevo.Tramper.Dialogs.Vessel
+{
+    /// <summary>
+    /// The members of VesselDialog that its callers name and that no piece of it holds.
+    /// </summary>
+    public partial class VesselDialog
+    {
+        public int? NullableVesselId => VesselId;
+
+        /// <summary>
+        /// Opens the dialog of the vessel with this id over <paramref name="owner" />.
+        /// </summary>
+        public static VesselDialog Open(Window owner, int? vesselId)
+        {
+            var vessel = new Types.VesselData { VesselId = vesselId };
+            var dialog = CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel);
+            dialog.Show();
+            return dialog;
+        }
+
+        public static VesselDialog OpenWithPerformance(Window owner, int? vesselId)
+        {
+            var dialog = Open(owner, vesselId);
+            dialog.SetVesselPerformanceTab();
+            return dialog;
+        }
+
+        public static VesselDialog OpenWithCii(Window owner, int? vesselId)
+        {
+            var dialog = Open(owner, vesselId);
+            dialog.SetVesselCiiTab();
+            return dialog;
+        }
+
+        /// <summary>
+        /// The voyage summary list fills the tab when a summary is shown or the window is sized by the user, and keeps its own height otherwise.
+        /// </summary>
+        private void SetVoyageSummarySize(bool isSized)
+        {
+            ucVoyageSummaryList.VerticalAlignment = isSized ? VerticalAlignment.Stretch : VerticalAlignment.Top;
+        }
+
+        private void ShowMessageDialog(string messageKey) => ShowMessage(messageKey.ToMessage());
+
+        /// <summary>
+        /// Runs <paramref name="action" /> while the window shows that it is busy.
+        /// </summary>
+        private void ShowProgress(Action action, object state)
+        {
+            SetExecuting(this, true);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                SetExecuting(this, false);
+            }
+        }
+    }
+}

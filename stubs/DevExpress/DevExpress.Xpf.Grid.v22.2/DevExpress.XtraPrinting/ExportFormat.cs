@@ -1,0 +1,8 @@
+// Stand-in for DevExpress ExportFormat: holds values and raises events only.
+namespace DevExpress.XtraPrinting
+{
+    public enum ExportFormat
+    {
+        Pdf,
+    }
+}
