@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Core;
 using Jaldevo.Tramper;
-using Jaldevo.Tramper.Controls.Portal.Theme;
 using Jaldevo.Tramper.Model.Managers;
 using Jaldevo.Tramper.Types;
 using System;
