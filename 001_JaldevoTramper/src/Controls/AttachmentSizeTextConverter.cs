@@ -1,4 +1,3 @@
-using Jaldevo.Tramper.Models;
 using System;
 using System.Globalization;
 using System.Windows.Data;
