@@ -1,3 +1,5 @@
+using Jaldevo.Tramper.Types;
+
 namespace Jaldevo.Tramper.ViewModel
 {
     /// <summary>
@@ -6,5 +8,11 @@ namespace Jaldevo.Tramper.ViewModel
     public interface ISheetVM
     {
         string Name { get; }
+
+        SheetType Type { get; }
+
+        SheetType SheetType { get; }
+
+        ISheet Sheet { get; }
     }
 }

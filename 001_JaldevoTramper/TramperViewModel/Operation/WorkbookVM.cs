@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
@@ -31,6 +35,140 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public event EventHandler WorkbookUnlocked;
 
         public event EventHandler SelectedSheetChanged;
+
+        public ObservableCollection<ISheetVM> Sheets { get; } = new ObservableCollection<ISheetVM>();
+
+        public IList<ISheetVM> Rdmls => Sheets;
+
+        public IEnumerable<ISheetVM> DeletableSheets => Sheets;
+
+        public ISheetVM LastSheet => Sheets.LastOrDefault();
+
+        public ISheetVM LatestSheetVM => Sheets.LastOrDefault();
+
+        public ISheetVM ViewModel => SelectedSheet;
+
+        public ISheetVM SheetVM => SelectedSheet;
+
+        public ISheetVM FocusedSheetable => SelectedSheet;
+
+        public ISheetVM SelectedWorkbook => SelectedSheet;
+
+        public ISheetVM CurrentSheetVM => SelectedSheet;
+
+        public ISheetVM ActiveSheet => SelectedSheet;
+
+        public SheetType SelectedSheetType => SelectedSheet?.Type ?? default;
+
+        public double WindowScale { get; set; } = 1.0;
+
+        public double ScaleFactor => WindowScale;
+
+        public int ScalePercent { get; set; }
+
+        public bool ExportMode { get; set; }
+
+        public int? MonitorId { get; set; }
+
+        public MonitorStep? MonitorStep { get; set; }
+
+        public bool IsWorkbookReadonlyByController { get; set; }
+
+        public bool IsWorkbookStatusExpire { get; set; }
+
+        public bool IsVisibleCpHireSoa { get; set; }
+
+        public bool IsVisibleCpFreightSoa { get; set; }
+
+        public bool isDirty { get; set; }
+
+        public bool canSaveChanges { get; set; }
+
+        public bool IsModified { get; set; }
+
+        public bool IsEditable { get; set; }
+
+        public bool IsEditMode { get; set; }
+
+        public int EditModeCount { get; set; }
+
+        public bool CanBackup { get; set; }
+
+        private readonly Dictionary<(BalancingType, CharterPartyType?), int> balancingIds = new Dictionary<(BalancingType, CharterPartyType?), int>();
+
+        public int? GetBalancingId(BalancingType balancingType, CharterPartyType? charterPartyType = null)
+        {
+            return balancingIds.TryGetValue((balancingType, charterPartyType), out int id) ? id : (int?)null;
+        }
+
+        public void ChangeSheet(int index)
+        {
+            if (index < 0 || index >= Sheets.Count)
+                return;
+
+            SelectedSheet = Sheets[index];
+            SelectedSheetChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void RemoveSheet(ISheetVM sheet)
+        {
+            Sheets.Remove(sheet);
+            if (SelectedSheet == sheet)
+                ChangeSheet(Sheets.Count - 1);
+        }
+
+        public void RemoveSheets(IEnumerable<ISheetVM> sheets)
+        {
+            foreach (var sheet in sheets.ToList())
+                RemoveSheet(sheet);
+        }
+
+        public void ReopenWorkbook(WorkbookOpenType openType)
+        {
+            OpenType = openType;
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void Reload()
+        {
+            ReopenWorkbook(OpenType);
+        }
+
+        public void ForceEditMode()
+        {
+            IsEditMode = true;
+            EditModeCount++;
+        }
+
+        public void Close()
+        {
+            Sheets.Clear();
+            SelectedSheet = null;
+        }
+
+        public void SaveAs(string fileName, int fileId)
+        {
+        }
+
+        public void ChangeToRdmlVoyage(int index)
+        {
+        }
+
+        public void CheckPortTariffUpdateDate()
+        {
+        }
+
+        public void InitializeUpdateAlarm()
+        {
+        }
+
+        public void RefreshAisCandidateMonitors()
+        {
+        }
+
+        public Task LoadStatusAsync() => Task.CompletedTask;
+
+        public Task RefreshValidationClally() => Task.CompletedTask;
 
         public static WorkbookVM Open(int workbookId, WorkbookOpenType openType)
         {
