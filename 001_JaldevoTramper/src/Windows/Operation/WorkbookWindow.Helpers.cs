@@ -1,0 +1,77 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
+using Jaldevo.App.Dialogs;
+using Jaldevo.App.Windows;
+
+namespace Jaldevo.Tramper.Windows.Operation
+{
+    public partial class WorkbookWindow
+    {
+        public bool AskYesNo(string message)
+        {
+            return MessageDialog.Show(message, this, MessageDialogType.Question) == MessageBoxResult.Yes;
+        }
+
+        public void ShowInformation(string message)
+        {
+            MessageDialog.Show(message, this, MessageDialogType.Information);
+        }
+
+        public void Alert(string message)
+        {
+            MessageDialog.Show(message, this, MessageDialogType.Warning);
+        }
+
+        public WindowPosition GetDialogPosition(WindowStartupLocation startupLocation)
+        {
+            return new WindowPosition(this, startupLocation);
+        }
+
+        public WindowPosition GetDialogPosition(Point screenPoint, WindowPositionType positionType)
+        {
+            return this.CalcWindowPosition(screenPoint, positionType);
+        }
+
+        public WindowPosition GetCenterWindowPosition(WindowStartupLocation startupLocation)
+        {
+            return new WindowPosition(this, startupLocation);
+        }
+
+        /// <summary>
+        /// Where a window of the given size opens next to <paramref name="target" />: below its
+        /// bottom-left corner, moved back onto the screen when it would leave it.
+        /// </summary>
+        public WindowPosition GetPreferredWindowPosition(FrameworkElement target, double width, double height, WindowPositionType positionType, bool keepInsideOwner)
+        {
+            Point point = target.PointToScreen(new Point(0, target.ActualHeight));
+            double right = keepInsideOwner ? Left + ActualWidth : SystemParameters.VirtualScreenLeft + SystemParameters.VirtualScreenWidth;
+            double bottom = keepInsideOwner ? Top + ActualHeight : SystemParameters.VirtualScreenTop + SystemParameters.VirtualScreenHeight;
+            point.X = Math.Max(0, Math.Min(point.X, right - width));
+            point.Y = Math.Max(0, Math.Min(point.Y, bottom - height));
+            return this.CalcWindowPosition(point, positionType);
+        }
+
+        public Window OwnerByTop()
+        {
+            Window top = this;
+            while (top.Owner != null)
+                top = top.Owner;
+            return top;
+        }
+
+        public T ShowWaiting<T>(Func<T> action)
+        {
+            Cursor previous = Mouse.OverrideCursor;
+            Mouse.OverrideCursor = Cursors.Wait;
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                Mouse.OverrideCursor = previous;
+            }
+        }
+    }
+}
