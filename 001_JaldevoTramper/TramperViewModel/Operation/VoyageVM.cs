@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
@@ -7,13 +8,27 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of a voyage sheet of an operation workbook.
     /// </summary>
-    public class VoyageVM
+    public class VoyageVM : ISheetVM
     {
         public VoyageItem VoyageItem { get; set; } = new VoyageItem();
 
         public ObservableCollection<ToDoItem> ToDoItems { get; } = new ObservableCollection<ToDoItem>();
 
         public VoyageSheet Sheet => VoyageItem.Voyage;
+
+        public VoyageSheet Voyage => Sheet;
+
+        public VoyageSheet VoyageSheet => Sheet;
+
+        public string Name { get; set; }
+
+        public SheetType Type => SheetType.Voyage;
+
+        public SheetType SheetType => Type;
+
+        ISheet ISheetVM.Sheet => Sheet;
+
+        public override string ToString() => Name;
 
         public DateTime? BunkerPriceDate { get; set; }
 

@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     /// <summary>
     /// The workbook sheet of a cargo relet.
     /// </summary>
-    public class CargoReletSheet
+    public class CargoReletSheet : ISheet
     {
         public CargoReletPortSection PortSection { get; } = new CargoReletPortSection();
 

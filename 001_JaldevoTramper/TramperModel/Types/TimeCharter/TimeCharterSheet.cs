@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     /// <summary>
     /// The workbook sheet of a time charter.
     /// </summary>
-    public class TimeCharterSheet
+    public class TimeCharterSheet : ISheet
     {
         public List<BunkerType> UsedBunkerTypes { get; } = new List<BunkerType>();
 

@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Types.Voyage
     /// <summary>
     /// The workbook sheet of a voyage.
     /// </summary>
-    public class VoyageSheet
+    public class VoyageSheet : ISheet
     {
         public List<BunkerType> UsedBunkerTypes { get; } = new List<BunkerType>();
 
