@@ -15,6 +15,11 @@ namespace DevExpress.XtraReports.Parameters
         public bool AllowNull { get; set; }
         public bool MultiValue { get; set; }
         public ValueSourceSettings ValueSourceSettings { get; set; }
+        public LookUpSettings LookUpSettings
+        {
+            get => ValueSourceSettings as LookUpSettings;
+            set => ValueSourceSettings = value;
+        }
 
         public object ValueInfo
         {

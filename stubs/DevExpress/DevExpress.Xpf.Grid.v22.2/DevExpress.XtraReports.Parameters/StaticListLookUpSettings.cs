@@ -1,7 +1,7 @@
 // Stand-in for DevExpress StaticListLookUpSettings: holds values and raises events only.
 namespace DevExpress.XtraReports.Parameters
 {
-    public class StaticListLookUpSettings : ValueSourceSettings
+    public class StaticListLookUpSettings : LookUpSettings
     {
         public LookUpValueCollection LookUpValues { get; } = new LookUpValueCollection();
     }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraReports.UI
     public class DetailBand : Band
     {
         public MultiColumn MultiColumn { get; } = new MultiColumn();
+        public bool KeepTogetherWithDetailReports { get; set; }
     }
 }

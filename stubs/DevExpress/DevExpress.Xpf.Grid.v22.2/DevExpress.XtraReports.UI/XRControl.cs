@@ -74,9 +74,20 @@ namespace DevExpress.XtraReports.UI
         public string OddStyleName { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();
         public ExpressionBindingCollection ExpressionBindings { get; } = new ExpressionBindingCollection();
+        public ExpressionBindingCollection Bindings => ExpressionBindings;
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public XRControlCollection Controls => controls;
         public XRControl Parent { get; set; }
+        public XtraReportBase Report
+        {
+            get
+            {
+                XRControl control = Parent;
+                while (control != null && !(control is XtraReportBase))
+                    control = control.Parent;
+                return control as XtraReportBase;
+            }
+        }
 
         public event BeforePrintEventHandler BeforePrint;
         public event PrintOnPageEventHandler PrintOnPage;

@@ -1,4 +1,5 @@
 // Stand-in for DevExpress XRPictureBox: holds values and raises events only.
+using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 namespace DevExpress.XtraReports.UI
@@ -9,5 +10,6 @@ namespace DevExpress.XtraReports.UI
         public ImageAlignment ImageAlignment { get; set; }
         public ImageSource ImageSource { get; set; }
         public string ImageUrl { get; set; }
+        public Image Image { get; set; }
     }
 }

@@ -28,6 +28,10 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler<ParametersRequestEventArgs> ParametersRequestBeforeShow;
         public event EventHandler<ParametersRequestEventArgs> ParametersRequestSubmit;
 
+        public XRWatermark Watermark { get; } = new XRWatermark();
+
         public void CreateDocument() { }
+        public void ShowPreview() { }
+        public void ApplyLocalization(string cultureName) { }
     }
 }

@@ -8,6 +8,10 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; set; }
         public string FilterString { get; set; }
 
+        public int CurrentRowIndex { get; set; }
+        public int RowCount { get; set; }
+
         public object GetCurrentRow() => null;
+        public object GetCurrentColumnValue(string columnName) => null;
     }
 }
