@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types;
-using Tramper.Report;
 
 public partial class EtsPeriodReport : XtraReport, IReport
 {

@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types
         OutsideEuPort,
         TimeCharterOut,
         TimeCharterOutPort,
+        Period,
+        Summary,
     }
 }

@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         public EuEtsCalPeriod CalPeriod { get; set; } = new EuEtsCalPeriod();
 
         public Port Port { get; set; }
+
+        public bool CapNameNeeded() => true;
     }
 }

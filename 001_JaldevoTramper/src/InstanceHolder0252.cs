@@ -1,0 +1,9 @@
+using DevExpress.XtraReports.UI;
+
+public static class InstanceHolder0252
+{
+    public static string bnbm(XRControl control)
+    {
+        return control.Text;
+    }
+}

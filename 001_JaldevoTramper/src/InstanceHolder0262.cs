@@ -1,0 +1,9 @@
+using DevExpress.XtraReports.UI;
+
+public static class InstanceHolder0262
+{
+    public static void bnbo(XRControl control, object value)
+    {
+        control.Tag = value;
+    }
+}
