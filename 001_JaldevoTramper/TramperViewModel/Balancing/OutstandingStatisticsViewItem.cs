@@ -9,7 +9,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
     /// </summary>
     public class OutstandingStatisticsViewItem : BalancingItem
     {
-        public BalancingType? BalancingType { get; set; }
         public List<string> ParentCategories { get; } = new List<string>();
 
         public IEnumerable<string> GetParentCategory() => ParentCategories;

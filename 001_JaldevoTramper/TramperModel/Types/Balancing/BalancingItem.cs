@@ -6,5 +6,11 @@ namespace Jaldevo.Tramper.Types.Balancing
     public class BalancingItem
     {
         public int? Id { get; set; }
+
+        public BalancingType? BalancingType { get; set; }
+
+        public SheetType? SheetType { get; set; }
+
+        public string WorkbookName { get; set; }
     }
 }

@@ -36,6 +36,11 @@ namespace Jaldevo.Tramper.Controls.Contract
 
         public event EventHandler ContractChanged;
 
+        /// <summary>
+        /// The id of the contract chosen, null when none is.
+        /// </summary>
+        public int? GetContractId() => ContractInfo?.ContractId;
+
         private static void ContractInfoChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (ContractEdit)d;

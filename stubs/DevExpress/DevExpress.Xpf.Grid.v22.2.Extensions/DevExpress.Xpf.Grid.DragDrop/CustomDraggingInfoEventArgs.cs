@@ -11,5 +11,7 @@ namespace DevExpress.Xpf.Grid.DragDrop
         public object DraggingObject { get; set; }
         public object Data { get; private set; }
         public void SetData(object data) => Data = data;
+        public bool CompleteDragging { get; set; }
+        public string DragInfoText { get; set; }
     }
 }

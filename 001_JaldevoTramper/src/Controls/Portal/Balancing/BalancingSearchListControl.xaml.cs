@@ -1,6 +1,7 @@
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
+using DevExpress.Xpf.Grid.DragDrop;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing;

@@ -30,5 +30,15 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 }
             }
         }
+
+        public static void StoreLayoutToStorage(this GridControl grid, string key)
+        {
+            grid.SaveDefaultLayout(key);
+        }
+
+        public static void LoadConfigFromStorage(this GridControl grid, string key)
+        {
+            grid.LoadDefaultLayout(key);
+        }
     }
 }

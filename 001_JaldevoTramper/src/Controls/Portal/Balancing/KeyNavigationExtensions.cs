@@ -22,5 +22,13 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         {
             return !element.IsKeyboardFocusWithin;
         }
+
+        /// <summary>
+        /// Enter or Tab takes the lookup's value and moves the focus on, Shift+Tab moves it back.
+        /// </summary>
+        public static void CommitLookup(this UIElement editor, KeyEventArgs e, UIElement previous, UIElement next)
+        {
+            Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(editor, e, previous, next);
+        }
     }
 }

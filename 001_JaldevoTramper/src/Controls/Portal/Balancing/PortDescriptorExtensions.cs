@@ -1,0 +1,15 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Controls.Portal.Balancing
+{
+    public static class PortDescriptorExtensions
+    {
+        /// <summary>
+        /// The port's short name with its country code.
+        /// </summary>
+        public static string PortShortNameWithCountryCode(this IPortDescriptor port)
+        {
+            return port.GetPrintName(false, true);
+        }
+    }
+}
