@@ -11,10 +11,12 @@ namespace Jaldevo.App.Utility
     /// </summary>
     public class CellAlignmentConverter : MarkupExtension, IValueConverter
     {
+        public HorizontalAlignment DefaultAlignment { get; set; } = HorizontalAlignment.Left;
+
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => value switch
         {
             int or long or float or double or decimal => HorizontalAlignment.Right,
-            _ => HorizontalAlignment.Left,
+            _ => DefaultAlignment,
         };
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => Binding.DoNothing;

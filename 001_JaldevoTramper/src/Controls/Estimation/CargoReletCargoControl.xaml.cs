@@ -6,7 +6,6 @@ using Jaldevo.App.Controls;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
-using Jaldevo.Tramper.Types.Estimation;
 using Jaldevo.Types;
 using System;
 using System.Windows;

@@ -8,14 +8,9 @@ using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Dialogs;
 using DevExpress.Mvvm.UI.Interactivity;
-using Jaldevo.Tramper.Controls.Estimation.Triggers;
 using DevExpress.Mvvm;
-using Jaldevo.Tramper.Model.Estimation;
-using Jaldevo.Addons.DataGrid.Selection;
-using Jaldevo.Addons.DataGrid.Tips;
 using Jaldevo.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
-using Jaldevo.Tramper.Controls.Estimation.CellValidation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Controls.Vessel;
 

@@ -1,9 +1,6 @@
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.Internal;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 using Jaldevo;
 using System;
-using System.Web.UI;
 using System.Windows;
 using System.Windows.Controls;
 

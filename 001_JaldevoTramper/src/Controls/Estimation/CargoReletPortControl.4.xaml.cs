@@ -1,9 +1,7 @@
 using DevExpress.Mvvm.UI.Interactivity;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.Native;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types.CargoRelet;
-using Jaldevo.Tramper.ViewModels.Records.CargoRelet.Contracts;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

@@ -6,7 +6,6 @@ using System.Windows.Markup;
 using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.FnCommon;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using System.Linq;

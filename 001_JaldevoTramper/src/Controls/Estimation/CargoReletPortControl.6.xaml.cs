@@ -1,5 +1,4 @@
 using Jaldevo.App.Controls;
-using Jaldevo.App.Core;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Types;
@@ -12,8 +11,6 @@ using System.Windows.Data;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.DragDrop;
-using Jaldevo.Tramper.Balancing.HireSoa.CargoReletPort;
-using Jaldevo.Tramper.Controls.Portal.Estimation.DateEdit;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Estimation

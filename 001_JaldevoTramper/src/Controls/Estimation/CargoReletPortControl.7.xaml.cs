@@ -1,15 +1,12 @@
 using DevExpress.Utils;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Settings;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Types;
 using System;
 using System.Linq;
 using System.Windows.Media;
-using TramperModel;
 using Jaldevo.App.Controls;
-using TramperCore;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {

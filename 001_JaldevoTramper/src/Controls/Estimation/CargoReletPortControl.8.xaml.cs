@@ -2,18 +2,11 @@ using System.Windows;
 using System.Windows.Controls;
 
 // Domain
-using Jaldevo.Business.Forms;
 
 // App Manager
-using Jaldevo.Core.Data;
-using Jaldevo.Core.Security;
 
 using Jaldevo.App;
-using Jaldevo.App.Core.Interface;
 using Jaldevo.App.Controls;
-using Jaldevo.App.Forms;
-using Jaldevo.App.Forms.Data;
-using Jaldevo.App.Forms.Import;
 
 // DevEx
 using DevExpress;
@@ -21,18 +14,13 @@ using DevExpress.Data;
 using DevExpress.Xpf;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
-using DevExpress.Printing;
 using DevExpress.Data.Filtering;
 
 
 using Jaldevo.Tramper;
-using Jaldevo.Tramper.Forms;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Forms.Estimation;
 using Jaldevo.Tramper.Types.CargoRelet;
-using Jaldevo.Tramper.Types.Estimation;
 using Jaldevo.Tramper.ViewModel;
-using Jaldevo.Tramper.ViewModel.Workbook;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {

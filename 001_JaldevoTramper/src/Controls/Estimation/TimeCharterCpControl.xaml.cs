@@ -17,7 +17,6 @@ using Jaldevo.Tramper.Extensions;
 using Jaldevo.Types;
 using Jaldevo.App;
 using Jaldevo.Tramper.ViewModel.Balancing;
-using Jaldevo.Tramper.Data.Types.Catalog;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Controls.Portal.Balancing;

@@ -2,7 +2,6 @@ using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Calculation;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using System;

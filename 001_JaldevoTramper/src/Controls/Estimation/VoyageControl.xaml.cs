@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using TramperModel.Estimation;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Jaldevo.Tramper.Model;
-using Jaldevo.Tramper.Model.Routing;
-using Jaldevo.Tramper.Virtual;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {

@@ -12,19 +12,13 @@ using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Common;
 using DevExpress.Xpf.LayoutControl;
-using Jaldevo.Tramper.Implementation.Estimation.VoyageCalculation;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
-using Jaldevo.Common.Extensions;
 using Jaldevo.Tramper.Interface;
-using Jaldevo.Tramper.Interfaces;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Seal;
-using Jaldevo.Tramper.Types.Voyage.EventHandling;
-using Jaldevo.Tramper.ViewModel.Common;
 using Jaldevo.App;
 using Jaldevo.Tramper.Extensions;
-using DevExpress.Xpf.Grid.Native;
 using DevExpress.Utils;
 
 namespace Jaldevo.Tramper.Controls.Estimation

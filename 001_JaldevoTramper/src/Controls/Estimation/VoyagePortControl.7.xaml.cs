@@ -6,9 +6,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Seal;
-using Jaldevo.Tramper.FileHub;
-using Jaldevo.Tramper.Scripts.Pages.Estimation;
-using Jaldevo.Tramper.Scripts.Pages.Estimation.VoyagePort;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 

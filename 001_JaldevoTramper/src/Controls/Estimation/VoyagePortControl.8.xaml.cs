@@ -1,21 +1,16 @@
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.DragDrop;
 using Jaldevo.App.Controls;
-using Jaldevo.Tramper.TramperFileHub.Common;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
 using System;
 using System.Windows;
 using System.Windows.Data;
-using Jaldevo.Tramper.Controls.Common;
-using Jaldevo.Tramper.Controls.FuelConsumption;
-using Jaldevo.Tramper.Controls.WeatherRouteModel;
 using Jaldevo.Tramper.Dialogs;
 using System.Windows.Controls;
 using DevExpress.Xpf.Editors;
 using Jaldevo.Tramper.Dialogs.Balancing;
-using Jaldevo.Tramper.Types.FixtureIndex;
 using Jaldevo.Utility;
 
 namespace Jaldevo.Tramper.Controls.Estimation

@@ -1,35 +1,16 @@
 using DevExpress.Mvvm.Native;
 using Jaldevo.App.Windows;
 using Jaldevo.Common;
-using Jaldevo.SqlObject;
-using Jaldevo.SqlObject.Client;
-using Jaldevo.Tramper.Bl;
 using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Dialogs.FreightTax;
-using Jaldevo.Tramper.Dialogs.Voyage;
 using Jaldevo.Tramper.Model;
-using Jaldevo.Tramper.Model.FuelNet;
-using Jaldevo.Tramper.Settings;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Internal;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.Windows.FreightTax;
-using Jaldevo.Tramper.Windows.Voyage;
 using Jaldevo.Tramper.ViewModel;
-using Jaldevo.Tramper.ViewModel.Dispatching;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using System;
 using System.Windows;
-using Jaldevo.Tramper.Dialogs.Brokerages;
-using Jaldevo.Tramper.Dialogs.Commissions;
-using Jaldevo.Tramper.Dialogs.Commissions.Brokerage;
-using Jaldevo.Tramper.Dialogs.Hires;
 using Jaldevo.Tramper.Windows.Brokerage;
-using Jaldevo.Tramper.Windows.Commissions;
-using Jaldevo.Tramper.Windows.Commissions.Addcomm;
-using Jaldevo.Tramper.Windows.Hires.SynchronizeSoaExpense;
-using Jaldevo.Tramper.Windows.Port;
 
 
 namespace Jaldevo.Tramper.Windows.Estimation

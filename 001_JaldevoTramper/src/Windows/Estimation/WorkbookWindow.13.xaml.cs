@@ -4,15 +4,11 @@ using System.Windows;
 using System.Windows.Controls;
 using Jaldevo.App.Windows;
 using Jaldevo.App.ViewModel;
-using Jaldevo.App.ViewModel.Balancing;
 using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Estimation;
-using Jaldevo.Tramper.ViewModel.Enum;
 using Jaldevo.Tramper.ViewModel.Portal;
-using Jaldevo.Tramper.Windows.Portal;
-using Jaldevo.Tramper.Windows.Portal.Balancing;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {

@@ -1,13 +1,9 @@
 using Jaldevo.App.Data;
-using Jaldevo.App.Utilities;
 using Jaldevo.App.Windows;
-using Jaldevo.Core.Collections;
-using Jaldevo.Core.Utilities;
 using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Services;
-using Jaldevo.Tramper.Services.Business;
 using Jaldevo.Tramper.Utilities;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;

@@ -6,7 +6,6 @@ using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
-using Jaldevo.Tramper.Windows.Addcomm;
 using Jaldevo.Tramper.Windows.Brokerage;
 
 namespace Jaldevo.Tramper.Windows.Estimation

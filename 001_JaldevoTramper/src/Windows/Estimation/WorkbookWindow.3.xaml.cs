@@ -4,7 +4,6 @@ using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.Contract;
-using Jaldevo.Tramper.Types.Contract.Interface;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Estimation;

@@ -10,22 +10,13 @@ using Jaldevo.Tramper.Controls.Balancing;
 using Jaldevo.Tramper.Controls.Balancing.HireSoa;
 using Jaldevo.Tramper.Converters;
 using Jaldevo.Tramper.Converters.Balancing;
-using Jaldevo.Tramper.Converters.Balancing.Costs;
-using Jaldevo.Tramper.Converters.Balancing.Hld;
 using Jaldevo.Tramper.Controls.Estimation;
-using Jaldevo.Tramper.Converters.Estimation;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Estimation;
-using Jaldevo.Tramper.Dialogs.TimeCharter;
-using Jaldevo.Tramper.Dialogs.VesselVoyages;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
-using Jaldevo.Tramper.Version;
-using Jaldevo.Tramper.Versioning.Balancing.Conversions;
-using TramperCore.FileIO;
-using TramperViewModel.Estimation;
 #endregion
 
 /// <summary>

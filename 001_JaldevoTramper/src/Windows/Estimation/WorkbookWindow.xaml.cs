@@ -7,23 +7,15 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Estimation;
-using Jaldevo.Tramper.Dialogs.Estimation.Analyzer;
 using Jaldevo.Tramper.Dialogs.Vessel;
-using Jaldevo.Tramper.ExportExcel.Exporter.Estimation;
-using Jaldevo.Tramper.Printing;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
-using Jaldevo.Tramper.Windows.BAF;
 using Jaldevo.Tramper.Windows.Contract;
-using Jaldevo.Tramper.Windows.Email;
 using Jaldevo.Tramper.Windows.Estimation;
-using Jaldevo.Tramper.Windows.Estimation.TcBunkerConsumption;
 using Jaldevo.Tramper.Windows.Vessel;
-using Jaldevo.Tramper.Windows.Weather;
-using Jaldevo.Tramper.Windows.Workbook;
 using WorkbookFileManager = Jaldevo.Tramper.Estimation.Data.WorkbookFileManager;
 
 #nullable enable

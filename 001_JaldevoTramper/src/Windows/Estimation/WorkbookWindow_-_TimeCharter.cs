@@ -5,22 +5,14 @@ using System.Windows.Controls;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.Native;
 using Jaldevo.App;
-using Jaldevo.App.Export;
 using Jaldevo.App.Windows;
-using Jaldevo.App.Windows.Enums;
 using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Managers;
 using Jaldevo.Tramper.Model;
-using Jaldevo.Tramper.Model.Enums;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel.Estimation;
-using Jaldevo.Tramper.Windows.Admin;
 using Jaldevo.Tramper.Windows.Bunker;
-using Jaldevo.Tramper.Windows.ExchangeRate;
-using Jaldevo.Tramper.Windows.Ops;
-using Jaldevo.Tramper.Windows.Port;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
