@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using Jaldevo.App.Dialogs;
@@ -73,5 +75,66 @@ namespace Jaldevo.Tramper.Windows.Operation
                 Mouse.OverrideCursor = previous;
             }
         }
+        public WindowPosition WorkMarginPostion(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
+
+        public WindowPosition HeadCPAddCommWindowPosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition SubCPAddCommWindowPosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition HeadCPBrokeragePosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition HeadCPDemDesPosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition SubCPDemdesPostion() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition HeadCPLinerTermWindowPosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition SubCPLinerTermWindowPosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition OthersButtonWindowPosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        public WindowPosition PortRoutingPointWindowPosition() => GetDialogPosition(WindowStartupLocation.CenterOwner);
+
+        /// <summary>
+        /// Moves the window onto <paramref name="screen" /> when it is not on it already.
+        /// </summary>
+        public void MoveToScreen(System.Windows.Forms.Screen screen)
+        {
+            var area = screen.WorkingArea;
+            if (area.Contains((int)Left, (int)Top))
+                return;
+
+            Left = area.Left;
+            Top = area.Top;
+        }
+
+        public void ActivateWindow(bool isForce)
+        {
+            if (WindowState == WindowState.Minimized)
+                WindowState = WindowState.Normal;
+
+            Activate();
+            if (isForce)
+            {
+                Topmost = true;
+                Topmost = false;
+            }
+        }
+
+        public void BringToFront() => ActivateWindow(true);
+
+        public void CloseRequest() => Close();
+
+        /// <summary>
+        /// The answer of the closing question: "DONTCLOSE" keeps the window open.
+        /// </summary>
+        public string QueryClose() => string.Empty;
+
+        public void OpenFirefox(string url)
+        {
+            Process.Start(url);
+        }
+
+        public Task UpdateToDoNoticesCountAsync() => Task.CompletedTask;
     }
 }
