@@ -14,5 +14,9 @@ namespace Jaldevo.Tramper.ViewModel
         SheetType SheetType { get; }
 
         ISheet Sheet { get; }
+
+        void SetSheetReadOnly(bool isReadOnly);
+
+        void SetSheetEdit(bool isEdit);
     }
 }

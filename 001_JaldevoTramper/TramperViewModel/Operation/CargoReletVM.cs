@@ -22,6 +22,34 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         ISheet ISheetVM.Sheet => Sheet;
 
+        public bool IsReadOnly { get; private set; }
+
+        public bool IsEdit { get; private set; }
+
+        public void SetSheetReadOnly(bool isReadOnly)
+        {
+            IsReadOnly = isReadOnly;
+            if (isReadOnly)
+                IsEdit = false;
+        }
+
+        public void SetSheetEdit(bool isEdit)
+        {
+            IsEdit = isEdit;
+            if (isEdit)
+                IsReadOnly = false;
+        }
+
+        public bool IsReadOnlyTimeState { get; set; }
+
+        public bool ArrivalEditable { get; set; }
+
+        public bool DepartureEditable { get; set; }
+
+        public bool IsVesselEditable { get; set; }
+
+        public int SelectedPortIndex { get; set; }
+
         public override string ToString() => Name;
     }
 }

@@ -31,6 +31,26 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         ISheet ISheetVM.Sheet => Sheet;
 
+        public bool IsReadOnly { get; private set; }
+
+        public bool IsEdit { get; private set; }
+
+        public void SetSheetReadOnly(bool isReadOnly)
+        {
+            IsReadOnly = isReadOnly;
+            if (isReadOnly)
+                IsEdit = false;
+        }
+
+        public void SetSheetEdit(bool isEdit)
+        {
+            IsEdit = isEdit;
+            if (isEdit)
+                IsReadOnly = false;
+        }
+
+        public bool DraughtsWFIsEmpty { get; set; }
+
         public override string ToString() => Name;
     }
 }

@@ -28,6 +28,30 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         ISheet ISheetVM.Sheet => Sheet;
 
+        public bool IsReadOnly { get; private set; }
+
+        public bool IsEdit { get; private set; }
+
+        public void SetSheetReadOnly(bool isReadOnly)
+        {
+            IsReadOnly = isReadOnly;
+            if (isReadOnly)
+                IsEdit = false;
+        }
+
+        public void SetSheetEdit(bool isEdit)
+        {
+            IsEdit = isEdit;
+            if (isEdit)
+                IsReadOnly = false;
+        }
+
+        public bool IsEstimate { get; set; }
+
+        public bool IsPortalProvider { get; set; }
+
+        public int CurrentPortIndex { get; set; }
+
         public override string ToString() => Name;
 
         public DateTime? BunkerPriceDate { get; set; }

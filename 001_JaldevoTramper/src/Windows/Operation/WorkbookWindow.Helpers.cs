@@ -136,5 +136,11 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
 
         public Task UpdateToDoNoticesCountAsync() => Task.CompletedTask;
+
+        public void SetAllSheetReadOnly(bool isReadOnly)
+        {
+            foreach (var sheet in viewModel.Sheets)
+                sheet.SetSheetReadOnly(isReadOnly);
+        }
     }
 }
