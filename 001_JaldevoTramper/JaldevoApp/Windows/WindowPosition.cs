@@ -135,5 +135,18 @@ namespace Jaldevo.App.Windows
         /// Gives <paramref name="window" /> this owner and location again.
         /// </summary>
         public void Restore(Window window) => SetWindow(window);
+
+        public static WindowPosition CreateFromWindow(Window owner, WindowStartupLocation startupLocation)
+        {
+            return new WindowPosition(owner, startupLocation);
+        }
+
+        /// <summary>
+        /// Opens at the top-left corner of <paramref name="target" />, owned by <paramref name="owner" />.
+        /// </summary>
+        public static WindowPosition CreateFromWindow(Window owner, FrameworkElement target)
+        {
+            return new WindowPosition(owner, target.PointToScreen(new Point(0, 0)), WindowPositionType.LeftTop);
+        }
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     public class CargoReletPortSection
     {
         public ObservableCollection<CargoReletPortItem> Ports { get; } = new ObservableCollection<CargoReletPortItem>();
+
+        public ObservableCollection<CargoReletPortItem> Items => Ports;
     }
 }

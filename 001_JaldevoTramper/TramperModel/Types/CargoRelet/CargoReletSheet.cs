@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     {
         public CargoReletPortSection PortSection { get; } = new CargoReletPortSection();
 
+        public CargoReletPortSection Port => PortSection;
+
         /// <summary>
         /// The sheet's own report header; empty parts fall back to the user's default header.
         /// </summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.Types;
 
@@ -19,5 +20,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         }
 
         public TimeCharterPortSection PortSection { get; } = new TimeCharterPortSection();
+
+        public ObservableCollection<TimeCharterPortItem> Port => PortSection.Ports;
     }
 }

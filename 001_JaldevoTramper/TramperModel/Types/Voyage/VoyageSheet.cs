@@ -19,6 +19,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
 
+        public VoyagePortSection VoyagePortSection => PortSection;
+
+        public VoyageCargoSection VoyageCargoSection => CargoSection;
+
         public HireData HireData { get; } = new HireData();
 
         public List<VoyagePortItem> PortItems { get; } = new List<VoyagePortItem>();
