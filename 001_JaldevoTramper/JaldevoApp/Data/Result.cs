@@ -24,5 +24,11 @@ namespace Jaldevo.App.Data
         public string Message => ErrorMessage;
 
         public T Data => data;
+
+        public bool IsSuccess => ErrorMessage == null;
+
+        public bool IsSucceeded => IsSuccess;
+
+        public string GetError() => ErrorMessage;
     }
 }

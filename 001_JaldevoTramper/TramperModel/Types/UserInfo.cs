@@ -7,6 +7,7 @@ namespace Jaldevo.Tramper.Types
     {
         public string Id { get; set; }
         public string Name { get; set; }
+        public string EmailAddress { get; set; }
 
         public override string ToString() => Name;
     }

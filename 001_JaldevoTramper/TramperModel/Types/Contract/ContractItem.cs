@@ -26,5 +26,9 @@ namespace Jaldevo.Tramper.Types.Contract
         public ContractCharterType GetCharterType() => CharterType;
 
         public int? Id { get; set; }
+    
+        public string ContractName { get; set; }
+
+        public ContractCharterType ContractCharterType { get => CharterType; set => CharterType = value; }
     }
 }

@@ -5,17 +5,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using ViewModel = Jaldevo.Tramper.ViewModel.Contract;
 using System.Threading.Tasks;
 using Jaldevo.Tramper.Types.Contract;
 using DevExpress.XtraReports.UI;
-using Jaldevo.App.Execution;
 using AppDataTypes = Jaldevo.App.Data;
-using Jaldevo.App.Execution.Async;
-using Jaldevo.Tramper.DataAccess.Contract;
-using Jaldevo.Tramper.File;
-using Jaldevo.Tramper.Types.Session;
-using Jaldevo.Tramper.Reports;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Core;
@@ -26,6 +19,7 @@ using System.ComponentModel;
 
 namespace Jaldevo.Tramper.Controls.Portal
 {
+    using ViewModel = Jaldevo.Tramper.ViewModel.Contract;
     /// <summary>
     /// ContractListControl.xaml etkileşim mantığı
     /// </summary>

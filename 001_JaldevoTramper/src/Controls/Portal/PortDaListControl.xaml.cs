@@ -1,7 +1,6 @@
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Controls.Search;
-using Jaldevo.Tramper.Controls.Utility;
 using Jaldevo.Tramper.Controls.Portal.Preview;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
@@ -23,7 +22,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
-using Jaldevo.Tramper.Utility;
 
 namespace Jaldevo.Tramper.Controls.Portal
 {
