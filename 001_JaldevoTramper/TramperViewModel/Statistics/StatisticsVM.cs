@@ -18,5 +18,24 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         {
             OnPropertyChanged(string.Empty);
         }
+    
+        public StatisticsOperationVM dcOperation { get; } = new StatisticsOperationVM();
+
+        /// <summary>
+        /// Refreshes every part of the statistics.
+        /// </summary>
+        public void InitializeAll()
+        {
+            dcOperation.Refresh();
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// Reloads the folders that the statistics can be limited to.
+        /// </summary>
+        public void RefreshFolderOption()
+        {
+            OnPropertyChanged(string.Empty);
+        }
     }
 }
