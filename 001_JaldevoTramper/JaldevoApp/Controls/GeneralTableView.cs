@@ -281,5 +281,21 @@ namespace Jaldevo.App.Controls
         public void SetGotFocusLast() => FocusLastCell();
 
         public void HandleKeyDown(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        public void FocusPlus() => FocusFirstCell();
+
+        /// <summary>
+        /// Down on the last row adds a new row; a key that leaves the view moves the focus to <paramref name="previous" /> or <paramref name="next" />.
+        /// </summary>
+        public void AddNewRow(KeyEventArgs e, UIElement previous, UIElement next)
+        {
+            if (e.Key == Key.Down && IsLastRow())
+            {
+                AddNewRow();
+                e.Handled = true;
+                return;
+            }
+            MoveFocus(e, previous, next);
+        }
     }
 }

@@ -298,5 +298,7 @@ namespace Jaldevo.App.Windows
         /// </summary>
         protected Action finalizeDialog;
         public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
+
+        public void ShowError(string message) => ShowErrorMessage(message);
     }
 }

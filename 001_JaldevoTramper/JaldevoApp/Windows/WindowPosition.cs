@@ -29,6 +29,8 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public Point? ScreenPoint { get; }
 
+        public static WindowPosition Create(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
+
         public WindowPositionType PositionType { get; }
 
         /// <summary>

@@ -14,6 +14,19 @@ namespace Jaldevo.Tramper.Windows
         public static void Attach(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
 
         /// <summary>
+        /// Brings <paramref name="window" /> to the front, restoring it when it is minimized.
+        /// </summary>
+        public static void Activate(Window window, bool topmost)
+        {
+            if (window.WindowState == WindowState.Minimized)
+            {
+                window.WindowState = WindowState.Normal;
+            }
+            window.Topmost = topmost;
+            window.Activate();
+        }
+
+        /// <summary>
         /// Removes the window's system menu and with it the close button of its title bar.
         /// </summary>
         public static void HideCloseButton(Window window)

@@ -12,7 +12,7 @@ namespace Jaldevo.Tramper.Types.Bunker
 
         public int? ReferenceBunkerRevisionId { get; set; }
 
-        public int? Id { get; set; }
+        public int Id { get; set; }
 
         public BunkerBlendType Type { get; set; }
 
@@ -20,5 +20,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The bunker of <paramref name="sheet" /> named <paramref name="bunkerName" />; a sheet keeps no bunker list here, so there is none.
         /// </summary>
         public static BunkerItem GetFromSheet(object sheet, string bunkerName) => null;
+
+        public bool IsBlended => BlendType == BunkerBlendType.Blended || BlendType == BunkerBlendType.BlendedBunker;
     }
 }

@@ -4,5 +4,7 @@ namespace Jaldevo.Tramper.Types.Search
     {
         Ascending,
         Descending,
+        Asc = Ascending,
+        Desc = Descending,
     }
 }

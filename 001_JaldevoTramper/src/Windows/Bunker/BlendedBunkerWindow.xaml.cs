@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Extensions;
-using Jaldevo.Tramper.Core.Extensions;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.ViewModel.Bunker;
@@ -9,9 +8,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using Jaldevo.App.Windows;
-using Jaldevo.App.ViewModels;
 using Jaldevo.Tramper.Types.Search;
-using Jaldevo.Tramper.Core.Messages;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Extensions;
 using Jaldevo.Tramper.Controls.Portal;

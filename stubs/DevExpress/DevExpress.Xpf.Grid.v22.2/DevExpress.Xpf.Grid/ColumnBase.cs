@@ -12,6 +12,9 @@ namespace DevExpress.Xpf.Grid
 {
     public class ColumnBase : BaseColumn
     {
+        public static readonly DependencyProperty HeaderImageProperty = DependencyProperty.Register(nameof(HeaderImage), typeof(System.Windows.Media.ImageSource), typeof(ColumnBase), new PropertyMetadata(null));
+        public System.Windows.Media.ImageSource HeaderImage { get => (System.Windows.Media.ImageSource)GetValue(HeaderImageProperty); set => SetValue(HeaderImageProperty, value); }
+
         public Type FieldType { get; protected set; }
         public static readonly DependencyProperty FieldNameProperty = DependencyProperty.Register(nameof(FieldName), typeof(string), typeof(ColumnBase), new PropertyMetadata(default(string)));
         public string FieldName { get => (string)GetValue(FieldNameProperty); set => SetValue(FieldNameProperty, value); }

@@ -41,5 +41,7 @@ namespace DevExpress.Xpf.Grid
         public TableViewHitInfo CalcHitInfo(DependencyObject d) => new TableViewHitInfo();
         public TableViewHitInfo CalcHitInfo(Point hitTestPoint) => new TableViewHitInfo();
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => this;
+
+        public System.Collections.Generic.IList<GridCell> GetSelectedCells() => new System.Collections.Generic.List<GridCell>();
     }
 }
