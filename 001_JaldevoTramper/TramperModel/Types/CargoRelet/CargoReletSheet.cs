@@ -3,9 +3,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     /// <summary>
     /// The workbook sheet of a cargo relet.
     /// </summary>
-    public class CargoReletSheet
+    public class CargoReletSheet : ISheet
     {
         public CargoReletPortSection PortSection { get; } = new CargoReletPortSection();
+
+        public CargoReletPortSection Port => PortSection;
 
         /// <summary>
         /// The sheet's own report header; empty parts fall back to the user's default header.

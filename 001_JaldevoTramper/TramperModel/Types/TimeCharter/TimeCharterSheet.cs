@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.Types;
 
@@ -7,7 +8,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     /// <summary>
     /// The workbook sheet of a time charter.
     /// </summary>
-    public class TimeCharterSheet
+    public class TimeCharterSheet : ISheet
     {
         public List<BunkerType> UsedBunkerTypes { get; } = new List<BunkerType>();
 
@@ -19,5 +20,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         }
 
         public TimeCharterPortSection PortSection { get; } = new TimeCharterPortSection();
+
+        public ObservableCollection<TimeCharterPortItem> Port => PortSection.Ports;
     }
 }

@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Types.Voyage
     /// <summary>
     /// The workbook sheet of a voyage.
     /// </summary>
-    public class VoyageSheet
+    public class VoyageSheet : ISheet
     {
         public List<BunkerType> UsedBunkerTypes { get; } = new List<BunkerType>();
 
@@ -18,6 +18,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyagePortSection PortSection { get; } = new VoyagePortSection();
 
         public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
+
+        public VoyagePortSection VoyagePortSection => PortSection;
+
+        public VoyageCargoSection VoyageCargoSection => CargoSection;
 
         public HireData HireData { get; } = new HireData();
 
