@@ -142,5 +142,10 @@ namespace Jaldevo.Tramper.Windows.Operation
             foreach (var sheet in viewModel.Sheets)
                 sheet.SetSheetReadOnly(isReadOnly);
         }
+
+        /// <summary>
+        /// Pixels per inch of the screen the window is on, to size printed pages.
+        /// </summary>
+        private double ScreenDpi => System.Windows.Media.VisualTreeHelper.GetDpi(this).PixelsPerInchX;
     }
 }
