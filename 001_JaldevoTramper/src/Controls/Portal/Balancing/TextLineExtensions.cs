@@ -12,5 +12,17 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         {
             return string.Join(Environment.NewLine, texts);
         }
+
+        /// <summary>
+        /// The text with its first letter in lower case.
+        /// </summary>
+        public static string LowerCaseFirstLetter(this string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
+            return char.ToLowerInvariant(text[0]) + text.Substring(1);
+        }
     }
 }
