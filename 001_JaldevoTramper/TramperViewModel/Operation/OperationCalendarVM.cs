@@ -23,5 +23,24 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(TotalCost)));
             }
         }
+
+        public ViewDatePeriodVM ViewDatePeriodVM { get; } = new ViewDatePeriodVM();
+
+        /// <summary>
+        /// The number of days shown.
+        /// </summary>
+        public int ViewDays { get; set; } = 35;
+
+        private Jaldevo.Tramper.ViewModel.Order.ViewItemOrder selectedScheduleItem;
+
+        public Jaldevo.Tramper.ViewModel.Order.ViewItemOrder SelectedScheduleItem
+        {
+            get => selectedScheduleItem;
+            set
+            {
+                selectedScheduleItem = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedScheduleItem)));
+            }
+        }
     }
 }

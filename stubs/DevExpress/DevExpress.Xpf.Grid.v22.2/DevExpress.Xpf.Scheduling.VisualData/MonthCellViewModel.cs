@@ -6,6 +6,7 @@ namespace DevExpress.Xpf.Scheduling.VisualData
     public class MonthCellViewModel
     {
         public DateTime DateTime { get; set; }
+        public int ColumnIndex { get; set; }
         public object AccountInfo { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.Xpf.Scheduling.VisualData
     {
         public int Index { get; set; }
         public int WeekIndex { get; set; }
+        public WeekViewModel Week { get; set; }
     }
 }

@@ -14,5 +14,6 @@ namespace DevExpress.Xpf.Scheduling
         public static readonly DependencyProperty EndProperty = DependencyProperty.Register(nameof(End), typeof(DateTime), typeof(AppointmentItem), new PropertyMetadata(default(DateTime)));
         public DateTime End { get => (DateTime)GetValue(EndProperty); set => SetValue(EndProperty, value); }
         public Dictionary<string,object> CustomFields { get; } = new Dictionary<string,object>();
+        public IList<object> Resources { get; } = new List<object>();
     }
 }
