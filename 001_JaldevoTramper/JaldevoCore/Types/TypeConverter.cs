@@ -1,23 +1,23 @@
 namespace Jaldevo.Types
 {
     /// <summary>
-    /// Titles shown beside type names.
+    /// Titles shown beside type names. No text table is loaded here, so each title is its name.
     /// </summary>
     public static class TypeConverter
     {
         public static string GetAntiPiracyTypeTitle()
         {
-            return "Anti-Piracy";
+            return "AntiPiracy";
         }
 
         public static string GetPortStayTitle()
         {
-            return "Port Stay";
+            return "PortStay";
         }
 
         public static string GetSeaPassageTitle()
         {
-            return "Sea Passage";
+            return "SeaPassage";
         }
     }
 }

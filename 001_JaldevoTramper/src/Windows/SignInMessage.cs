@@ -1,10 +1,13 @@
 namespace Jaldevo.Tramper.Windows
 {
+    /// <summary>
+    /// The sign-in window's messages. No text table is loaded here, so each text is its name.
+    /// </summary>
     public static class SignInMessage
     {
-        public const string FreeTrialLicenseNotice = "Your free trial ends soon. Do you want to see how many licences your company has?";
-        public const string UserLicenseFailNotice = "Your company has {0} licences.";
-        public const string LicenseTimeRemain = "Your licence ends in {0} days.";
-        public const string PurchaseNotice = "There is no valid licence for {0}.";
+        public const string FreeTrialLicenseNotice = nameof( FreeTrialLicenseNotice );
+        public const string UserLicenseFailNotice = nameof( UserLicenseFailNotice );
+        public const string LicenseTimeRemain = nameof( LicenseTimeRemain );
+        public const string PurchaseNotice = nameof( PurchaseNotice );
     }
 }

@@ -16,14 +16,5 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
 
         public string Remark { get; set; }
-
-        /// <summary>
-        /// Highlights the lines that come from <paramref name="sources" />.
-        /// </summary>
-        public void Highlight(IReadOnlyList<object> sources)
-        {
-            HighlightSources = sources;
-            HighlightSourceChanged?.Invoke();
-        }
     }
 }

@@ -34,15 +34,5 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
         /// Checks the statement again after the due date of <paramref name="item" /> changed, and tells the views.
         /// </summary>
         public void HolisticCheck(HireSoaViewItem item) => StatusUpdated?.Invoke(this, EventArgs.Empty);
-
-        /// <summary>
-        /// Renews the item at <paramref name="index" />, keeping its row as the views had it.
-        /// </summary>
-        public void UpdateItem(int index)
-        {
-            var args = new HireSoaItemVMUpdatedEventArgs(index);
-            ItemVMUpdating?.Invoke(this, args);
-            ItemVMUpdated?.Invoke(this, args);
-        }
     }
 }

@@ -12,11 +12,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     {
         public event Action HighlightSourceChanged;
 
-        /// <summary>
-        /// Asks the view to offer the remarks used lately.
-        /// </summary>
-        public event Action RecentRemarkPopupRequested;
-
         public ObservableCollection<FreightSoaOutput> InvoiceItems { get; } = new ObservableCollection<FreightSoaOutput>();
 
         /// <summary>
@@ -28,15 +23,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public string Remark { get; set; }
 
-        /// <summary>
-        /// Highlights the output lines that come from <paramref name="sources" />.
-        /// </summary>
-        public void Highlight(IReadOnlyList<object> sources)
+        public void ShowRecentRemarkPopup()
         {
-            HighlightSource = sources;
-            HighlightSourceChanged?.Invoke();
         }
-
-        public void ShowRecentRemarkPopup() => RecentRemarkPopupRequested?.Invoke();
     }
 }

@@ -12,9 +12,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     {
         public event Action HighlightSourceChanged;
 
-        private string remark;
-        private string recentRemark;
-
         public ObservableCollection<HireSoaOutputItem> OutputItems { get; } = new ObservableCollection<HireSoaOutputItem>();
 
         /// <summary>
@@ -27,42 +24,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public List<HireSoaInvoiceViewType> InvoiceList { get; } = new List<HireSoaInvoiceViewType>();
 
-        public string Remark
-        {
-            get => remark;
-            set
-            {
-                if (!string.IsNullOrEmpty(remark))
-                {
-                    recentRemark = remark;
-                }
-                remark = value;
-            }
-        }
+        public string Remark { get; set; }
 
-        /// <summary>
-        /// Puts back the remark that the invoice had before the last change.
-        /// </summary>
         public void RemarkRecent()
         {
-            if (recentRemark != null)
-            {
-                Remark = recentRemark;
-            }
         }
 
         public RowHighlightAnchorType HighlightAnchor { get; private set; }
 
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
-
-        /// <summary>
-        /// Highlights the output lines that come from <paramref name="sources" />.
-        /// </summary>
-        public void Highlight(IReadOnlyList<object> sources, RowHighlightAnchorType anchor)
-        {
-            HighlightSources = sources;
-            HighlightAnchor = anchor;
-            HighlightSourceChanged?.Invoke();
-        }
     }
 }
