@@ -26,11 +26,5 @@ namespace Jaldevo.Types
             }
             OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
-
-        public void ReplaceRange(IEnumerable<T> items)
-        {
-            Items.Clear();
-            AddRange(items);
-        }
     }
 }

@@ -196,13 +196,7 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         /// <summary>
         /// Whether the arrival time differs from the one the port call had when the view model was filled.
         /// </summary>
-        public bool EtaChanged { get; private set; }
-
-        public bool IsEtaChanged()
-        {
-            EtaChanged = SofDate?.arrivalTime != initialArrivalTime;
-            return EtaChanged;
-        }
+        public bool IsEtaChanged() => SofDate?.arrivalTime != initialArrivalTime;
 
         /// <summary>
         /// The port calls the statement of facts prints.
