@@ -11,7 +11,11 @@ namespace Jaldevo.Tramper.Windows
     /// </summary>
     public static class WinPexio
     {
-        public static Dictionary<string, object> Properties { get; } = new Dictionary<string, object>();
+        /// <summary>
+        /// The licence server that grants the operation features is not rebuilt, so operation
+        /// promotion is on and those features stay locked.
+        /// </summary>
+        public static PropertyBag Properties { get; } = new PropertyBag { ["IsOperationPromotion"] = true };
 
         public static MessageService Message { get; } = new MessageService();
 
@@ -22,6 +26,18 @@ namespace Jaldevo.Tramper.Windows
             window.Owner = Application.Current.MainWindow;
             window.WindowStartupLocation = startupLocation;
             window.Show();
+        }
+
+        /// <summary>
+        /// A property that was never set reads as null.
+        /// </summary>
+        public class PropertyBag : Dictionary<string, object>
+        {
+            public new object this[string key]
+            {
+                get => TryGetValue(key, out var value) ? value : null;
+                set => base[key] = value;
+            }
         }
 
         public class MessageService
