@@ -1,12 +1,9 @@
-using Jaldevo.Types;
-using Jaldevo.Tramper.Types.Bunker;
-
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
     /// <summary>
     /// A port of a time charter's route.
     /// </summary>
-    public class TimeCharterPortItem
+    public class TimeCharterPortItem : HirePortItem
     {
         /// <summary>
         /// The id of the port's stored record; 0 while it has none.
@@ -30,20 +27,6 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public bool IsArrivalFixed { get; set; }
 
-        public bool IsInitialPort { get; set; }
-
-        public bool IsTerminatePort { get; set; }
-
-        public bool IsOnHire { get; set; }
-
-        public bool IsOffHire { get; set; }
-
-        public bool IsOwnerSupplyPort { get; set; }
-
-        public bool IsOwnerDeliveryPort { get; set; }
-
-        public PortBunker PortBunker { get; } = new PortBunker();
-
         public bool IsDeliveryPort { get; set; }
 
         public bool IsRedeliveryPort { get; set; }
@@ -66,18 +49,6 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public bool IsDelivery { get; set; }
 
-        public Port Port { get; set; }
-
-        public PortRotationType RotationType { get; set; }
-
-        public PortConsumptionOption? PortConsumptionOption { get; set; }
-
-        public bool IsEcaPort { get; set; }
-
-        public double? EcaDistance { get; set; }
-
-        public double? TotalDistance { get; set; }
-
         public bool IsLinked { get; set; }
 
         public bool? IsTcInStart { get; set; }
@@ -85,27 +56,5 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool? IsCancellationStart { get; set; }
 
         public bool? IsTcInEnd { get; set; }
-
-        public bool UseMargin { get; set; }
-
-        public double SeaMargin { get; set; }
-
-        public double IdleMargin { get; set; }
-
-        public double WorkMargin { get; set; }
-
-        /// <summary>
-        /// Whether the port's minimum sea margin is worked out from the margin, which it is when the
-        /// port uses the margin.
-        /// </summary>
-        public bool VariableCalculateMinimumSeaMargin()
-        {
-            return UseMargin;
-        }
-
-        public static bool ValidUseMargin(TimeCharterPortItem item)
-        {
-            return item?.UseMargin == true;
-        }
     }
 }

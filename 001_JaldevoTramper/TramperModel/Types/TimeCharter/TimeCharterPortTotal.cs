@@ -1,21 +1,7 @@
-using System;
-
 namespace Jaldevo.Tramper.Types.TimeCharter;
 
-public class TimeCharterPortTotal
+public class TimeCharterPortTotal : PortTotal
 {
-	public PortTime PortTime { get; set; } = new PortTime();
-
-	public PortLaytime Laytime { get; set; } = new PortLaytime();
-
-	public DateTime? ArrivalTime { get; set; }
-
-	public TimeSpan? ArrivalTimeZone { get; set; }
-
-	public DateTime? DepartureTime { get; set; }
-
-	public TimeSpan? DepartureTimeZone { get; set; }
-
 	public double OffHireDays { get; set; }
 
 	public double HireDays { get; set; }

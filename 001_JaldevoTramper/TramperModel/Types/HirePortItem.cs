@@ -1,0 +1,29 @@
+using Jaldevo.Types;
+using Jaldevo.Tramper.Types.Bunker;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// A route port item with the hire and bunker marks that the voyage and time charter port items share.
+    /// </summary>
+    public class HirePortItem : RoutePortItem
+    {
+        public bool IsInitialPort { get; set; }
+
+        public bool IsTerminatePort { get; set; }
+
+        public bool IsOnHire { get; set; }
+
+        public bool IsOffHire { get; set; }
+
+        public bool IsOwnerSupplyPort { get; set; }
+
+        public bool IsOwnerDeliveryPort { get; set; }
+
+        public PortBunker PortBunker { get; } = new PortBunker();
+
+        public Port Port { get; set; }
+
+        public double IdleMargin { get; set; }
+    }
+}
