@@ -3,15 +3,11 @@ using Jaldevo.Tramper.Types.CargoRelet;
 
 namespace Jaldevo.Tramper.ViewModel.Margin
 {
-    public class CargoReletIdleMarginVM : IIdleMarginVM
+    public class CargoReletIdleMarginVM : IdleMarginVM<CargoReletPortItem>
     {
-        private bool canModify;
-
         public CargoReletPortSection CargoReletPortSection { get; private set; }
 
-        public ObservableCollection<CargoReletPortItem> PortItems => CargoReletPortSection?.Ports;
-
-        public double Margin { get; set; }
+        public override ObservableCollection<CargoReletPortItem> PortItems => CargoReletPortSection?.Ports;
 
         public void Load(CargoReletSheet sheet, bool canModify)
         {
@@ -22,21 +18,9 @@ namespace Jaldevo.Tramper.ViewModel.Margin
         /// <summary>
         /// Gives every port that uses the margin the margin of the window.
         /// </summary>
-        public void SynchronizeMargin()
+        public override void SynchronizeMargin()
         {
-            foreach (var port in PortItems)
-            {
-                if (port.IdleMargin.UseMargin)
-                {
-                    port.IdleMargin.Margin = Margin;
-                }
-            }
+            SetMargin(port => port.IdleMargin.UseMargin, port => port.IdleMargin.Margin = Margin);
         }
-
-        public void SynchronizeUseMargin()
-        {
-        }
-
-        public bool IsReadOnlyRow(int index) => !canModify;
     }
 }

@@ -3,15 +3,11 @@ using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.ViewModel.Margin
 {
-    public class TimeCharterIdleMarginVM : IIdleMarginVM
+    public class TimeCharterIdleMarginVM : IdleMarginVM<TimeCharterPortItem>
     {
-        private bool canModify;
-
         public TimeCharterPortSection TimeCharterPortSection { get; private set; }
 
-        public ObservableCollection<TimeCharterPortItem> PortItems => TimeCharterPortSection?.Ports;
-
-        public double Margin { get; set; }
+        public override ObservableCollection<TimeCharterPortItem> PortItems => TimeCharterPortSection?.Ports;
 
         public void Load(TimeCharterSheet sheet, bool canModify)
         {
@@ -22,21 +18,9 @@ namespace Jaldevo.Tramper.ViewModel.Margin
         /// <summary>
         /// Gives every port that uses the margin the margin of the window.
         /// </summary>
-        public void SynchronizeMargin()
+        public override void SynchronizeMargin()
         {
-            foreach (var port in PortItems)
-            {
-                if (port.UseMargin)
-                {
-                    port.IdleMargin = Margin;
-                }
-            }
+            SetMargin(port => port.IdleMargin = Margin);
         }
-
-        public void SynchronizeUseMargin()
-        {
-        }
-
-        public bool IsReadOnlyRow(int index) => !canModify;
     }
 }

@@ -3,11 +3,11 @@ using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.ViewModel.Margin
 {
-    public class TimeCharterOutPortRotationIdleMarginVM : IIdleMarginVM
+    public class TimeCharterOutPortRotationIdleMarginVM : IdleMarginVM<TimeCharterOutPortItem>
     {
-        private bool canModify;
-
         public TimeCharterOutPortRotationItem TimeCharterOutPortRotationItem { get; private set; }
+
+        public override ObservableCollection<TimeCharterOutPortItem> PortItems => TimeCharterOutPortRotationItem?.Ports;
 
         public void Load(TimeCharterOutPortRotationItem data, TimeCharterSheet timeCharterSheet, bool canModify)
         {
@@ -15,28 +15,12 @@ namespace Jaldevo.Tramper.ViewModel.Margin
             this.canModify = canModify;
         }
 
-        public ObservableCollection<TimeCharterOutPortItem> PortItems => TimeCharterOutPortRotationItem?.Ports;
-
-        public double Margin { get; set; }
-
         /// <summary>
         /// Gives every port that uses the margin the margin of the window.
         /// </summary>
-        public void SynchronizeMargin()
+        public override void SynchronizeMargin()
         {
-            foreach (var port in PortItems)
-            {
-                if (port.UseMargin)
-                {
-                    port.IdleMargin = Margin;
-                }
-            }
+            SetMargin(port => port.IdleMargin = Margin);
         }
-
-        public void SynchronizeUseMargin()
-        {
-        }
-
-        public bool IsReadOnlyRow(int index) => !canModify;
     }
 }

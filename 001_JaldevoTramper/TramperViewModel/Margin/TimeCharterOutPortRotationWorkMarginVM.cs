@@ -3,40 +3,16 @@ using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.ViewModel.Margin
 {
-    public class TimeCharterOutPortRotationWorkMarginVM : IWorkMarginVM
+    public class TimeCharterOutPortRotationWorkMarginVM : WorkMarginVM<TimeCharterOutPortItem>
     {
-        private bool canModify;
-
         public TimeCharterOutPortRotationItem TimeCharterOutPortRotationItem { get; private set; }
+
+        public override ObservableCollection<TimeCharterOutPortItem> PortItems => TimeCharterOutPortRotationItem?.Ports;
 
         public void Initialize(TimeCharterOutPortRotationItem data, TimeCharterSheet timeCharterSheet, bool canModify)
         {
             TimeCharterOutPortRotationItem = data;
             this.canModify = canModify;
         }
-
-        public ObservableCollection<TimeCharterOutPortItem> PortItems => TimeCharterOutPortRotationItem?.Ports;
-
-        public double Margin { get; set; }
-
-        /// <summary>
-        /// Gives every port that uses the margin the margin of the window.
-        /// </summary>
-        public void ApplyMargin()
-        {
-            foreach (var port in PortItems)
-            {
-                if (port.UseMargin)
-                {
-                    port.WorkMargin = Margin;
-                }
-            }
-        }
-
-        public void ValidateForUseMargin()
-        {
-        }
-
-        public bool ValidateForUseMargin(int index) => !canModify;
     }
 }

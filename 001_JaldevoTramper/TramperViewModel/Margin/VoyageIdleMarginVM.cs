@@ -3,15 +3,11 @@ using Jaldevo.Tramper.Types.Voyage;
 
 namespace Jaldevo.Tramper.ViewModel.Margin
 {
-    public class VoyageIdleMarginVM : IIdleMarginVM
+    public class VoyageIdleMarginVM : IdleMarginVM<VoyagePortItem>
     {
-        private bool canModify;
-
         public VoyagePortSection VoyagePortSection { get; private set; }
 
-        public ObservableCollection<VoyagePortItem> PortItems => VoyagePortSection?.Ports;
-
-        public double Margin { get; set; }
+        public override ObservableCollection<VoyagePortItem> PortItems => VoyagePortSection?.Ports;
 
         public void Load(VoyageSheet sheet, bool canModify)
         {
@@ -22,21 +18,9 @@ namespace Jaldevo.Tramper.ViewModel.Margin
         /// <summary>
         /// Gives every port that uses the margin the margin of the window.
         /// </summary>
-        public void SynchronizeMargin()
+        public override void SynchronizeMargin()
         {
-            foreach (var port in PortItems)
-            {
-                if (port.UseMargin)
-                {
-                    port.IdleMargin = Margin;
-                }
-            }
+            SetMargin(port => port.IdleMargin = Margin);
         }
-
-        public void SynchronizeUseMargin()
-        {
-        }
-
-        public bool IsReadOnlyRow(int index) => !canModify;
     }
 }

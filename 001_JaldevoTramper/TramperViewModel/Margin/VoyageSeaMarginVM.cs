@@ -3,40 +3,16 @@ using Jaldevo.Tramper.Types.Voyage;
 
 namespace Jaldevo.Tramper.ViewModel.Margin
 {
-    public class VoyageSeaMarginVM : ISeaMarginVM
+    public class VoyageSeaMarginVM : SeaMarginVM<VoyagePortItem>
     {
-        private readonly bool canModify;
-
         public VoyageSeaMarginVM(VoyageSheet sheet, bool canModify)
+            : base(canModify)
         {
             VoyagePortSection = sheet.PortSection;
-            this.canModify = canModify;
         }
 
         public VoyagePortSection VoyagePortSection { get; }
 
-        public ObservableCollection<VoyagePortItem> PortItems => VoyagePortSection.Ports;
-
-        public double Margin { get; set; }
-
-        /// <summary>
-        /// Gives every port that uses the margin the margin of the window.
-        /// </summary>
-        public void ReSetCellValue()
-        {
-            foreach (var port in PortItems)
-            {
-                if (port.UseMargin)
-                {
-                    port.SeaMargin = Margin;
-                }
-            }
-        }
-
-        public void ReCalculateGridValue()
-        {
-        }
-
-        public bool CellUseMarginReadOnly(int index) => !canModify;
+        public override ObservableCollection<VoyagePortItem> PortItems => VoyagePortSection.Ports;
     }
 }
