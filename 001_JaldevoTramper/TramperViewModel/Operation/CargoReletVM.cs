@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of a cargo relet sheet of an operation workbook.
     /// </summary>
-    public class CargoReletVM : ISheetVM
+    public class CargoReletVM : OperationSheetVM, ISheetVM
     {
         public CargoReletInfo CargoRelet { get; set; } = new CargoReletInfo();
 
@@ -14,31 +14,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public CargoReletSheet CargoReletSheet => Sheet;
 
-        public string Name { get; set; }
-
-        public SheetType Type => SheetType.CargoRelet;
-
-        public SheetType SheetType => Type;
+        public override SheetType Type => SheetType.CargoRelet;
 
         ISheet ISheetVM.Sheet => Sheet;
-
-        public bool IsReadOnly { get; private set; }
-
-        public bool IsEdit { get; private set; }
-
-        public void SetSheetReadOnly(bool isReadOnly)
-        {
-            IsReadOnly = isReadOnly;
-            if (isReadOnly)
-                IsEdit = false;
-        }
-
-        public void SetSheetEdit(bool isEdit)
-        {
-            IsEdit = isEdit;
-            if (isEdit)
-                IsReadOnly = false;
-        }
 
         public bool IsReadOnlyTimeState { get; set; }
 
@@ -49,7 +27,5 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public bool IsVesselEditable { get; set; }
 
         public int SelectedPortIndex { get; set; }
-
-        public override string ToString() => Name;
     }
 }

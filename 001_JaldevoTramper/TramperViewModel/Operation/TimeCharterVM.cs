@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of a time charter sheet of an operation workbook.
     /// </summary>
-    public class TimeCharterVM : ISheetVM
+    public class TimeCharterVM : OperationSheetVM, ISheetVM
     {
         public TimeCharterHeadVM Head { get; set; } = new TimeCharterHeadVM();
 
@@ -23,34 +23,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public int PortIndex { get; set; }
 
-        public string Name { get; set; }
-
-        public SheetType Type => SheetType.TimeCharter;
-
-        public SheetType SheetType => Type;
+        public override SheetType Type => SheetType.TimeCharter;
 
         ISheet ISheetVM.Sheet => Sheet;
 
-        public bool IsReadOnly { get; private set; }
-
-        public bool IsEdit { get; private set; }
-
-        public void SetSheetReadOnly(bool isReadOnly)
-        {
-            IsReadOnly = isReadOnly;
-            if (isReadOnly)
-                IsEdit = false;
-        }
-
-        public void SetSheetEdit(bool isEdit)
-        {
-            IsEdit = isEdit;
-            if (isEdit)
-                IsReadOnly = false;
-        }
-
         public bool DraughtsWFIsEmpty { get; set; }
-
-        public override string ToString() => Name;
     }
 }

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of a voyage sheet of an operation workbook.
     /// </summary>
-    public class VoyageVM : ISheetVM
+    public class VoyageVM : OperationSheetVM, ISheetVM
     {
         public VoyageItem VoyageItem { get; set; } = new VoyageItem();
 
@@ -20,39 +20,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public VoyageSheet VoyageSheet => Sheet;
 
-        public string Name { get; set; }
-
-        public SheetType Type => SheetType.Voyage;
-
-        public SheetType SheetType => Type;
+        public override SheetType Type => SheetType.Voyage;
 
         ISheet ISheetVM.Sheet => Sheet;
-
-        public bool IsReadOnly { get; private set; }
-
-        public bool IsEdit { get; private set; }
-
-        public void SetSheetReadOnly(bool isReadOnly)
-        {
-            IsReadOnly = isReadOnly;
-            if (isReadOnly)
-                IsEdit = false;
-        }
-
-        public void SetSheetEdit(bool isEdit)
-        {
-            IsEdit = isEdit;
-            if (isEdit)
-                IsReadOnly = false;
-        }
 
         public bool IsEstimate { get; set; }
 
         public bool IsPortalProvider { get; set; }
 
         public int CurrentPortIndex { get; set; }
-
-        public override string ToString() => Name;
 
         public DateTime? BunkerPriceDate { get; set; }
 
