@@ -1,0 +1,29 @@
+using Jaldevo.Tramper.Types.Account;
+
+namespace Jaldevo.Tramper.Types;
+
+/// <summary>
+/// The members that the cargo items of the voyage and cargo relet sheets share.
+/// </summary>
+public class RouteCargoItem
+{
+	public string Account { get; set; }
+
+	public AccountInfo AccountInfo { get; set; } = new AccountInfo();
+
+	public string Cargo { get; set; }
+
+	public string CargoId { get; set; }
+
+	public string CargoName { get; set; }
+
+	public bool IsAccountAssigned()
+	{
+		return AccountInfo?.AccountId != null;
+	}
+
+	public bool IsCargoNodeAssigned()
+	{
+		return !string.IsNullOrEmpty(CargoId);
+	}
+}
