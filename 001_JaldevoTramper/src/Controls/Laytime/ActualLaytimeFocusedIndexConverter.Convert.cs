@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
-using System.Linq;
-using System.Windows.Data;
-using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.Converters;
 
 namespace Jaldevo.Tramper.Controls.Laytime
 {
@@ -10,9 +8,7 @@ namespace Jaldevo.Tramper.Controls.Laytime
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            if (values?.FirstOrDefault() is GridControl gridControl)
-                grid = gridControl;
-            return values?.Length > 1 ? values[1] : Binding.DoNothing;
+            return FocusedIndexValues.Read(values, ref grid);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

@@ -1,8 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
-using System.Windows.Data;
-using DevExpress.Xpf.Grid;
 
 namespace Jaldevo.Tramper.Converters.Contract
 {
@@ -10,9 +7,7 @@ namespace Jaldevo.Tramper.Converters.Contract
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            if (values?.FirstOrDefault() is GridControl gridControl)
-                grid = gridControl;
-            return values?.Length > 1 ? values[1] : Binding.DoNothing;
+            return FocusedIndexValues.Read(values, ref grid);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

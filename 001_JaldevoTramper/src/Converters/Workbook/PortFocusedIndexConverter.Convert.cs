@@ -1,8 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
-using System.Windows.Data;
-using DevExpress.Xpf.Grid;
 
 namespace Jaldevo.Tramper.Converters.Workbook
 {
@@ -13,8 +10,7 @@ namespace Jaldevo.Tramper.Converters.Workbook
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            grid = values.OfType<GridControl>().FirstOrDefault() ?? grid;
-            return values.Length > 1 && values[1] is int index ? index : Binding.DoNothing;
+            return FocusedIndexValues.ReadPortIndex(values, ref grid);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
