@@ -54,12 +54,15 @@ namespace Jaldevo.Tramper.Windows.Operation
             return this.CalcWindowPosition(point, positionType);
         }
 
-        public Window OwnerByTop()
+        /// <summary>
+        /// A dialog position centred on the topmost owner of this window.
+        /// </summary>
+        public WindowPosition OwnerByTop()
         {
             Window top = this;
             while (top.Owner != null)
                 top = top.Owner;
-            return top;
+            return new WindowPosition(top, WindowStartupLocation.CenterOwner);
         }
 
         public T ShowWaiting<T>(Func<T> action)
