@@ -68,6 +68,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public bool ExportMode { get; set; }
 
+        public WorkbookOpenResult OpenResult { get; set; } = new WorkbookOpenResult();
+
         public int? MonitorId { get; set; }
 
         public MonitorStep? MonitorStep { get; set; }
@@ -126,6 +128,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void ReopenWorkbook(WorkbookOpenType openType)
         {
             OpenType = openType;
+            OpenResult = new WorkbookOpenResult { WorkbookOpenType = openType };
             SheetUpdated?.Invoke(this, EventArgs.Empty);
         }
 
@@ -172,7 +175,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public static WorkbookVM Open(int workbookId, WorkbookOpenType openType)
         {
-            return new WorkbookVM { WorkbookId = workbookId, OpenType = openType };
+            return new WorkbookVM
+            {
+                WorkbookId = workbookId,
+                OpenType = openType,
+                OpenResult = new WorkbookOpenResult { WorkbookOpenType = openType },
+            };
         }
     }
 }
