@@ -30,6 +30,8 @@ namespace Jaldevo.App.Controls
 
         public event EventHandler CustomMenuClick;
 
+        public event EventHandler<Jaldevo.App.Data.Folder> CustomDeleteEvent;
+
         protected void OnAdd()
         {
             Add?.Invoke(this, EventArgs.Empty);
@@ -44,6 +46,8 @@ namespace Jaldevo.App.Controls
         }
 
         protected void OnDelete() => DeleteEvent?.Invoke(this, EventArgs.Empty);
+
+        protected void OnCustomDelete(Jaldevo.App.Data.Folder folder) => CustomDeleteEvent?.Invoke(this, folder);
 
         protected void OnMoveFolder() => MoveFolderEvent?.Invoke(this, EventArgs.Empty);
 

@@ -1,4 +1,6 @@
+using System.IO;
 using DevExpress.Xpf.Grid;
+using Microsoft.Win32;
 
 namespace Jaldevo.App.Controls
 {
@@ -11,6 +13,36 @@ namespace Jaldevo.App.Controls
         {
             grid.CurrentItem = row;
             grid.Focus();
+        }
+    
+        /// <summary>
+        /// Keeps the grid's layout under <paramref name="name" /> in the program's registry key.
+        /// </summary>
+        public static void SaveLayoutToRegistry(this GridControl grid, string name)
+        {
+            using (var stream = new MemoryStream())
+            using (var key = Registry.CurrentUser.CreateSubKey(Jaldevo.App.Global.Constants.Registry))
+            {
+                grid.SaveLayoutToStream(stream);
+                key.SetValue(name, stream.ToArray(), RegistryValueKind.Binary);
+            }
+        }
+
+        /// <summary>
+        /// Restores the layout kept under <paramref name="name" />; with none kept, the grid keeps its own.
+        /// </summary>
+        public static void RestoreLayoutFromRegistry(this GridControl grid, string name)
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(Jaldevo.App.Global.Constants.Registry))
+            {
+                if (key?.GetValue(name) is byte[] bytes)
+                {
+                    using (var stream = new MemoryStream(bytes))
+                    {
+                        grid.RestoreLayoutFromStream(stream);
+                    }
+                }
+            }
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Controls.Search;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Search;
@@ -89,6 +90,15 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             CancelDateEnd = null;
             Status = null;
             OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// Clears the search conditions; with no search given, the list shows the selected folder's contracts.
+        /// </summary>
+        public void ClearSearch(SearchViewModel search)
+        {
+            ClearSearchOption();
+            Refresh();
         }
 
         /// <summary>

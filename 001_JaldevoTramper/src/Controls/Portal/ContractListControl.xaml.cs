@@ -802,7 +802,7 @@ namespace Jaldevo.Tramper.Controls.Portal
                 var dialog = new Jaldevo.Tramper.Dialogs.Contract.ContractTemplateSelectDialog(Window.GetWindow(this).WithStartupLocation(WindowStartupLocation.CenterOwner));
                 if (dialog.ShowDialog() == true)
                 {
-                    this.ShowContractWindow(dialog.SelectedContractType.Value, null, true);
+                    this.ShowContractWindow(dialog.SelectedType.Value, null, true);
                 }
 
                 return;
@@ -846,7 +846,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             if (isNew && win is Jaldevo.Tramper.Windows.Contract.IContractWindow contractWindow)
             {
                 // Only a new contract is given a folder: the one currently selected in the tree.
-                contractWindow.FolderId = this.viewModel.TreeFolder.FolderId;
+                contractWindow.FolderIdForSaveNew = this.viewModel.TreeFolder.FolderId;
             }
 
             PipeClient.ShowAndBringToTop(win);

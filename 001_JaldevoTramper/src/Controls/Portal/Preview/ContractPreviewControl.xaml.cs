@@ -37,6 +37,12 @@ namespace Jaldevo.Tramper.Controls.Portal.Preview
             svDetail.ScrollToVerticalOffset(0);
         }
 
+        public void ClearPreview()
+        {
+            Item = null;
+            ResetScroll();
+        }
+
         #region OrderedTransport 
         private async void UcContractPreview_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {

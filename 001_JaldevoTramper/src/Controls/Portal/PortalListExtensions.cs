@@ -1,0 +1,37 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using Jaldevo.App.Dialogs;
+using Jaldevo.App.Windows;
+
+namespace Jaldevo.Tramper.Controls.Portal
+{
+    /// <summary>
+    /// Messages and dispatching of the portal lists; a message given by resource key with no text shows as itself.
+    /// </summary>
+    public static class PortalListExtensions
+    {
+        public static void BeginInvokeControl(this Control control, Action action) => control.Dispatcher.BeginInvoke(action);
+
+        public static void ShowMessage(this Control control, string message) =>
+            MessageDialogService.Show(ResourceLookup.Lookup(message), Window.GetWindow(control), MessageDialogType.Information);
+
+        public static void ShowMessageError(this Control control, string message) =>
+            MessageDialogService.Show(ResourceLookup.Lookup(message), Window.GetWindow(control), MessageDialogType.Error);
+
+        /// <summary>
+        /// Asks the question over the control's window; true for yes.
+        /// </summary>
+        public static bool AskYesNo(this Control control, string message)
+        {
+            var owner = Window.GetWindow(control);
+            var text = ResourceLookup.Lookup(message);
+            var result = owner != null
+                ? System.Windows.MessageBox.Show(owner, text, owner.Title, MessageBoxButton.YesNo, MessageBoxImage.Question)
+                : System.Windows.MessageBox.Show(text, string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question);
+            return result == MessageBoxResult.Yes;
+        }
+
+        public static WindowPosition WithStartupLocation(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
+    }
+}
