@@ -8,5 +8,9 @@ namespace Jaldevo.App.Controls
     public class CustomDraggingEventArgs : EventArgs
     {
         public string Title { get; set; }
+
+        public string DragInfo { get; set; }
+
+        public bool Handled { get; set; }
     }
 }

@@ -187,7 +187,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         /// </summary>
         public List<(int contractId, Result<int> result)> DeleteContract(List<int> contractIds)
         {
-            allContracts.RemoveAll(c => c.ContractId.HasValue && contractIds.Contains(c.ContractId.Value));
+            allContracts.RemoveAll(c => contractIds.Contains(c.ContractId));
             var results = contractIds.Select(id => (id, new Result<int>(id))).ToList();
             Refresh();
             return results;

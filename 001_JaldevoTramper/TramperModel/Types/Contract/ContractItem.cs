@@ -9,7 +9,7 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public ContractCharterType CharterType { get; set; }
 
-        public int? ContractId { get; set; }
+        public int ContractId { get; set; }
 
         /// <summary>
         /// The contract type as the lists show it.

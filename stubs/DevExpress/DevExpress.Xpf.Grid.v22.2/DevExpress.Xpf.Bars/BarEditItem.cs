@@ -16,6 +16,6 @@ namespace DevExpress.Xpf.Bars
         public DataTemplate EditTemplate { get => (DataTemplate)GetValue(EditTemplateProperty); set => SetValue(EditTemplateProperty, value); }
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(BarEditItem), new PropertyMetadata(default(bool)));
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
-        public event RoutedEventHandler EditValueChanged;
+        public event DevExpress.Xpf.Editors.EditValueChangedEventHandler EditValueChanged;
     }
 }
