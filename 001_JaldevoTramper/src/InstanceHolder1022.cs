@@ -10,4 +10,9 @@ public static class InstanceHolder1022
     {
         return Color.Empty;
     }
+
+    public static Color bnhk()
+    {
+        return Color.Empty;
+    }
 }

@@ -8,4 +8,9 @@ public static class SelfHolder037
     {
         return text;
     }
+
+    public static string awzg(string text)
+    {
+        return text;
+    }
 }

@@ -4,4 +4,9 @@ public static class StringFormatter2
     {
         return string.Concat(first, second);
     }
+
+    public static string awbg(string first, string second)
+    {
+        return string.Concat(first, second);
+    }
 }

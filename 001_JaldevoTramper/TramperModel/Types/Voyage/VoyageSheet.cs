@@ -30,5 +30,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         public BunkerSetting BunkerSetting { get; set; } = new BunkerSetting();
 
         public PriceSheet PriceSheet { get; set; } = new PriceSheet();
+
+        public SheetHeader RN05 { get; set; } = new SheetHeader();
+
+        public string Substitutor { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+using Jaldevo.Tramper.Types;
+
+public static class InstanceHolder0222
+{
+    public static string bnbg(SheetHeader header)
+    {
+        return header.LsOperator;
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using DevExpress.XtraReports.Parameters;
+
+public static class InstanceHolder3812
+{
+    public static void bodi(Parameter parameter, string typeName)
+    {
+        var type = Type.GetType(typeName);
+        if (type != null)
+            parameter.Type = type;
+    }
+}

@@ -1,0 +1,7 @@
+public static class NullChecker
+{
+    public static bool awro(string text)
+    {
+        return string.IsNullOrEmpty(text);
+    }
+}
