@@ -43,10 +43,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
             }
         }
 
-        /// <summary>
-        /// True when the due date has passed.
-        /// </summary>
-        public bool DateHighlight() => Date is DateTime due && due.Date < DateTime.Today;
+        public bool DateHighlight() => false;
 
         /// <summary>
         /// Tells the bindings that every line may have changed.
