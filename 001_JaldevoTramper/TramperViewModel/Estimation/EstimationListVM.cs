@@ -1,24 +1,10 @@
-using System.ComponentModel;
-
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
     /// The portal's list of estimation workbooks and the index of their files.
     /// </summary>
-    public class EstimationListVM : INotifyPropertyChanged
+    public class EstimationListVM : PortalListVM
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-
-        /// <summary>
-        /// Clears the search conditions of the list.
-        /// </summary>
-        public void ClearSearchOption()
-        {
-            OnPropertyChanged(string.Empty);
-        }
-
         /// <summary>
         /// Empties the list before the index is built again.
         /// </summary>

@@ -1,16 +1,10 @@
-using System.ComponentModel;
-
 namespace Jaldevo.Tramper.ViewModel.Operation
 {
     /// <summary>
     /// The portal's list of operation workbooks and the index of their files.
     /// </summary>
-    public class OperationListVM : INotifyPropertyChanged
+    public class OperationListVM : PortalListVM
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-
         public OperationListVM()
         {
         }
@@ -21,14 +15,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         public bool IsSelectMode { get; }
-
-        /// <summary>
-        /// Clears the search conditions of the list.
-        /// </summary>
-        public void ClearSearchOption()
-        {
-            OnPropertyChanged(string.Empty);
-        }
 
         /// <summary>
         /// Builds the index of the operation workbook files. The file store is not rebuilt, so the

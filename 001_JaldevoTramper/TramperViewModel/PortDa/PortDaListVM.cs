@@ -1,16 +1,10 @@
-using System.ComponentModel;
-
 namespace Jaldevo.Tramper.ViewModel.PortDa
 {
     /// <summary>
     /// The portal's list of port disbursement accounts.
     /// </summary>
-    public class PortDaListVM : INotifyPropertyChanged
+    public class PortDaListVM : PortalListVM
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-
         public PortDaListVM()
         {
         }
@@ -26,13 +20,5 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
 
         public bool? SelectSellingPds { get; }
         public bool? SelectBuyingPds { get; }
-
-        /// <summary>
-        /// Clears the search conditions of the list.
-        /// </summary>
-        public void ClearSearchOption()
-        {
-            OnPropertyChanged(string.Empty);
-        }
     }
 }

@@ -1,24 +1,10 @@
-using System.ComponentModel;
-
 namespace Jaldevo.Tramper.ViewModel.Statistics
 {
     /// <summary>
     /// The portal's statistics.
     /// </summary>
-    public class StatisticsVM : INotifyPropertyChanged
+    public class StatisticsVM : PortalListVM
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-
-        /// <summary>
-        /// Clears the search conditions of the list.
-        /// </summary>
-        public void ClearSearchOption()
-        {
-            OnPropertyChanged(string.Empty);
-        }
-    
         public StatisticsOperationVM dcOperation { get; } = new StatisticsOperationVM();
 
         /// <summary>
