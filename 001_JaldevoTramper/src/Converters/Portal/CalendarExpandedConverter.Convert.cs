@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
-using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Converters.Portal
 {
@@ -15,12 +12,7 @@ namespace Jaldevo.Tramper.Converters.Portal
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            var count = values.ElementAtOrDefault(0) switch
-            {
-                IEnumerable<InvoiceCalendarViewItem> invoiceItems => invoiceItems.Count(),
-                IEnumerable<OperationCalendarViewItem> operationItems => operationItems.Count(),
-                _ => 0,
-            };
+            var count = CalendarDayItems.Count(values.ElementAtOrDefault(0));
             return values.ElementAtOrDefault(1) as bool? == true && count > 0;
         }
     }
