@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 
@@ -6,8 +7,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a voyage sheet of an estimation workbook.
     /// </summary>
-    public class VoyageVM
+    public class VoyageVM : INotifyPropertyChanged
     {
+        private string editedPortSyncId;
+        private object editedRoutingPoint;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
         public VoyageSheet VoyageSheet { get; set; } = new VoyageSheet();
 
         public VesselRecord VesselRecord { get; set; } = new VesselRecord();
@@ -27,6 +35,44 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void SetBrokerageRate(double? brokerageRate)
         {
             VoyageExpenseVM.BrokerageRate = brokerageRate;
+        }
+    
+        public bool IsEdit { get; set; }
+
+        /// <summary>
+        /// The sync id of the port being edited in the port table; null when none is.
+        /// </summary>
+        public string EditedPortSyncId
+        {
+            get => editedPortSyncId;
+            private set
+            {
+                editedPortSyncId = value;
+                OnPropertyChanged(nameof(EditedPortSyncId));
+            }
+        }
+
+        public void SetEditedPortSyncId(string syncId)
+        {
+            EditedPortSyncId = syncId;
+        }
+
+        /// <summary>
+        /// The routing point being edited; null when none is.
+        /// </summary>
+        public object EditedRoutingPoint
+        {
+            get => editedRoutingPoint;
+            private set
+            {
+                editedRoutingPoint = value;
+                OnPropertyChanged(nameof(EditedRoutingPoint));
+            }
+        }
+
+        public void SetEditedRoutingPoint(object routingPoint)
+        {
+            EditedRoutingPoint = routingPoint;
         }
     }
 }

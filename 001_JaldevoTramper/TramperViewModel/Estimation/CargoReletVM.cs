@@ -1,0 +1,133 @@
+using System.ComponentModel;
+using System.Linq;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.CargoRelet;
+
+namespace Jaldevo.Tramper.ViewModel.Estimation
+{
+    /// <summary>
+    /// View model of a cargo relet sheet of an estimation workbook.
+    /// </summary>
+    public class CargoReletVM : INotifyPropertyChanged
+    {
+        private string focusedPortSyncId;
+        private string focusedSyncId;
+        private string selectedSyncId;
+        private object drawAssistBorderPlace;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        public CargoReletSheet Sheet { get; set; } = new CargoReletSheet();
+
+        public CargoReletCargoSection CargoSection { get; } = new CargoReletCargoSection();
+
+        public bool IsReadOnly { get; set; }
+
+        /// <summary>
+        /// The sync id of the port focused in the cargo table.
+        /// </summary>
+        public string FocusedPortSyncId
+        {
+            get => focusedPortSyncId;
+            set
+            {
+                if (focusedPortSyncId == value)
+                    return;
+                focusedPortSyncId = value;
+                OnPropertyChanged(nameof(FocusedPortSyncId));
+            }
+        }
+
+        /// <summary>
+        /// The sync id of the port focused in the port table.
+        /// </summary>
+        public string FocusedSyncId
+        {
+            get => focusedSyncId;
+            set
+            {
+                if (focusedSyncId == value)
+                    return;
+                focusedSyncId = value;
+                OnPropertyChanged(nameof(FocusedSyncId));
+            }
+        }
+
+        public string SelectedSyncId
+        {
+            get => selectedSyncId;
+            set
+            {
+                if (selectedSyncId == value)
+                    return;
+                selectedSyncId = value;
+                OnPropertyChanged(nameof(SelectedSyncId));
+            }
+        }
+
+        /// <summary>
+        /// The place the port placement assist border is drawn at; null draws none.
+        /// </summary>
+        public object DrawAssistBorderPlace
+        {
+            get => drawAssistBorderPlace;
+            private set
+            {
+                drawAssistBorderPlace = value;
+                OnPropertyChanged(nameof(DrawAssistBorderPlace));
+            }
+        }
+
+        public void ResetDrawAssistBorderPlaceTo(object place)
+        {
+            DrawAssistBorderPlace = place;
+        }
+
+        /// <summary>
+        /// Applies the account chosen for a cargo's charter party; the cargo rows hold no charter
+        /// party accounts yet, so only the change is told.
+        /// </summary>
+        public void SyncAccounts(int listIndex, CharterPartyType cpType, object account, int? oldId)
+        {
+            if (listIndex < 0 || listIndex >= CargoSection.Cargos.Count)
+                return;
+            OnPropertyChanged(nameof(CargoSection));
+        }
+
+        public void SyncDuplicatedAccountsId(int? oldId, string newName, int? newId)
+        {
+            foreach (var cargo in CargoSection.Cargos.Where(c => c.AccountInfo != null && c.AccountInfo.AccountId == oldId))
+            {
+                cargo.AccountInfo.ChangeId(newId);
+                cargo.AccountInfo.ChangeName(newName);
+            }
+        }
+
+        public bool IsExistDuplicatedAccountName(string newAccountName)
+        {
+            return CargoSection.Cargos.Any(c => c.AccountInfo != null && c.AccountInfo.Name == newAccountName);
+        }
+
+        public void ModifyCargoInfo()
+        {
+            OnPropertyChanged(nameof(CargoSection));
+        }
+
+        public void SyncDuplicatedCargoes(int? oldCargoId, int? newCargoId, string name)
+        {
+            string oldId = oldCargoId?.ToString();
+            foreach (var cargo in CargoSection.Cargos.Where(c => c.CargoId == oldId))
+            {
+                cargo.CargoId = newCargoId?.ToString();
+                cargo.CargoName = name;
+            }
+        }
+
+        public bool IsExistDuplicatedCargoNames(string newCargoName)
+        {
+            return CargoSection.Cargos.Any(c => c.CargoName == newCargoName);
+        }
+    }
+}
