@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
@@ -5,10 +6,49 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a time charter sheet of an estimation workbook.
     /// </summary>
-    public class TimeCharterVM
+    public class TimeCharterVM : INotifyPropertyChanged
     {
+        private string focusedPortSyncId;
+        private object focusedPort;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
         public TimeCharterSheet Estimation { get; set; } = new TimeCharterSheet();
 
+        public TimeCharterSheet Sheet => Estimation;
+
         public SheetBunkerVM Bunker { get; } = new SheetBunkerVM();
+
+        public bool IsEditable { get; set; }
+
+        /// <summary>
+        /// The sync id of the port focused in the charter party tables.
+        /// </summary>
+        public string FocusedPortSyncId
+        {
+            get => focusedPortSyncId;
+            set
+            {
+                if (focusedPortSyncId == value)
+                    return;
+                focusedPortSyncId = value;
+                OnPropertyChanged(nameof(FocusedPortSyncId));
+            }
+        }
+
+        /// <summary>
+        /// The port being edited in the charter party tables; null when none is.
+        /// </summary>
+        public object FocusedPort
+        {
+            get => focusedPort;
+            set
+            {
+                focusedPort = value;
+                OnPropertyChanged(nameof(FocusedPort));
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 
@@ -11,6 +12,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     {
         private string editedPortSyncId;
         private object editedRoutingPoint;
+        private string focusedPortSyncId;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -73,6 +75,74 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void SetEditedRoutingPoint(object routingPoint)
         {
             EditedRoutingPoint = routingPoint;
+        }
+    
+        /// <summary>
+        /// The sync id of the port focused in the cargo table.
+        /// </summary>
+        public string FocusedPortSyncId
+        {
+            get => focusedPortSyncId;
+            set
+            {
+                if (focusedPortSyncId == value)
+                    return;
+                focusedPortSyncId = value;
+                OnPropertyChanged(nameof(FocusedPortSyncId));
+            }
+        }
+
+        /// <summary>
+        /// Gives the cargo at the index the account name chosen in its account cell.
+        /// </summary>
+        public void HandleChangedAccount(int cargoIndex, string oldValue, string newValue)
+        {
+            var cargos = VoyageSheet.CargoSection.Cargos;
+            if (cargoIndex < 0 || cargoIndex >= cargos.Count)
+                return;
+            cargos[cargoIndex].Account = newValue;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        public bool FindDuplicatedAccountsNames(string accountName)
+        {
+            return VoyageSheet.CargoSection.Cargos.Any(c => c.Account == accountName);
+        }
+
+        /// <summary>
+        /// Gives the account id to every cargo whose account bears the name.
+        /// </summary>
+        public void UpdateDuplicatedAccountsId(string code, string newCode, int? accountId)
+        {
+            foreach (var cargo in VoyageSheet.CargoSection.Cargos.Where(c => c.Account == code))
+            {
+                cargo.Account = newCode;
+                cargo.AccountInfo.ChangeId(accountId);
+                cargo.AccountInfo.ChangeName(newCode);
+            }
+        }
+
+        public bool FindDuplicatedCargoNames(string cargoName)
+        {
+            return VoyageSheet.CargoSection.Cargos.Any(c => c.Cargo == cargoName);
+        }
+
+        /// <summary>
+        /// Gives the cargo id to every cargo of the name.
+        /// </summary>
+        public void UpdateDuplicatedCargoesId(string code, int? cargoId, string newCode)
+        {
+            foreach (var cargo in VoyageSheet.CargoSection.Cargos.Where(c => c.Cargo == code))
+            {
+                cargo.Cargo = newCode;
+                cargo.CargoName = newCode;
+                cargo.CargoId = cargoId?.ToString();
+            }
+        }
+
+        public void RecalcLoadDurationUnitTime()
+        {
+            OnPropertyChanged(nameof(VoyageSheet));
         }
     }
 }
