@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Controls.Search;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Search;
@@ -92,6 +93,15 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         }
 
         /// <summary>
+        /// Clears the search conditions; with no search given, the list shows the selected folder's contracts.
+        /// </summary>
+        public void ClearSearch(SearchViewModel search)
+        {
+            ClearSearchOption();
+            Refresh();
+        }
+
+        /// <summary>
         /// Shows the first page of the contracts, in the order that is set.
         /// </summary>
         public void Refresh()
@@ -177,7 +187,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         /// </summary>
         public List<(int contractId, Result<int> result)> DeleteContract(List<int> contractIds)
         {
-            allContracts.RemoveAll(c => c.ContractId.HasValue && contractIds.Contains(c.ContractId.Value));
+            allContracts.RemoveAll(c => contractIds.Contains(c.ContractId));
             var results = contractIds.Select(id => (id, new Result<int>(id))).ToList();
             Refresh();
             return results;
