@@ -14,5 +14,9 @@ namespace Jaldevo.Tramper.Types.Account
         public List<string> Aliases { get; set; } = new List<string>();
 
         public PortalAccountType Type { get; set; }
+
+        public int AccountId { get => Id ?? 0; set => Id = value; }
+
+        public string AccountNameText => Name;
     }
 }

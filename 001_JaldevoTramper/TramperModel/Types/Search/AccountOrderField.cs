@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Search
+{
+    public enum AccountOrderField
+    {
+        AccountName,
+        Pic,
+        Email,
+    }
+}
