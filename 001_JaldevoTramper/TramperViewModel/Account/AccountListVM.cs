@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types.Account;
@@ -11,15 +10,11 @@ namespace Jaldevo.Tramper.ViewModel.Account
     /// <summary>
     /// The portal's list of business partners.
     /// </summary>
-    public class AccountListVM : INotifyPropertyChanged
+    public class AccountListVM : PortalListVM
     {
         private readonly List<AccountItem> allAccounts = new List<AccountItem>();
         private int fetchCount = 100;
         private int pageNumber = 1;
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         public ObservableCollection<AccountItem> Accounts { get; } = new ObservableCollection<AccountItem>();
 
@@ -45,12 +40,12 @@ namespace Jaldevo.Tramper.ViewModel.Account
         /// <summary>
         /// Clears the search conditions of the list.
         /// </summary>
-        public void ClearSearchOption()
+        public override void ClearSearchOption()
         {
             AccountName = null;
             Pic = null;
             Email = null;
-            OnPropertyChanged(string.Empty);
+            base.ClearSearchOption();
         }
 
         /// <summary>
