@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 
@@ -33,5 +36,26 @@ namespace Jaldevo.Tramper.Controls.Portal
         }
 
         public static WindowPosition WithStartupLocation(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
+    
+        public static WindowPosition GetWindowPosition(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
+
+        public static void DispatcherAction(this Control control, Action action) => control.Dispatcher.BeginInvoke(action);
+
+        public static void ShowError(this Control control, string message) => control.ShowMessageError(message);
+
+        /// <summary>
+        /// Shows the message with the error of each named item below it.
+        /// </summary>
+        public static void ShowError(this Control control, List<(string Name, string Error)> errors, string message)
+        {
+            var lines = errors.Select(item => string.Format("{0}: {1}", item.Name, item.Error));
+            control.ShowMessageError(string.Join(Environment.NewLine, new[] { message }.Concat(lines)));
+        }
+
+        /// <summary>
+        /// Enter or Tab moves the focus to <paramref name="next" />, Shift+Tab to <paramref name="previous" />.
+        /// </summary>
+        public static void BounceFocus_(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
     }
 }
