@@ -41,5 +41,10 @@ namespace Jaldevo.Tramper.Types
         {
             return item?.UseMargin == true;
         }
+
+        /// <summary>
+        /// Whether the ship is now on its way to this port.
+        /// </summary>
+        public bool IsCurrentToPort { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Types;
 using ModelModule.TramperModel.Port;
 
@@ -42,5 +43,22 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The port item whose margin is checked: the cargo relet port item itself.
         /// </summary>
         public CargoReletPortItem PortItem => this;
+
+        /// <summary>
+        /// Whether cargo is worked at the port, which it is unless the port is passed through.
+        /// </summary>
+        public bool IsFullyPort()
+        {
+            return !IsWaterLogging();
+        }
+
+        public bool HasLaydaysOverride { get; set; }
+
+        public bool IsLaydaysOverride()
+        {
+            return HasLaydaysOverride;
+        }
+
+        public DateTime? Date { get; set; }
     }
 }

@@ -56,5 +56,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool? IsCancellationStart { get; set; }
 
         public bool? IsTcInEnd { get; set; }
+
+        public TimeCharterPortTimeStatus Status { get; set; }
     }
 }

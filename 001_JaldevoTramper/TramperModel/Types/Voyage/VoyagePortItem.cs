@@ -1,3 +1,4 @@
+using System;
 using ModelModule.TramperModel.Port;
 
 namespace Jaldevo.Tramper.Types.Voyage
@@ -43,5 +44,22 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The id of the port call within its sheet.
         /// </summary>
         public string Index { get; set; }
+
+        /// <summary>
+        /// Whether cargo is worked at the port, which it is unless the port is passed through.
+        /// </summary>
+        public bool IsFullyPort()
+        {
+            return !IsWaterLogging();
+        }
+
+        public bool HasLumpsumLaytime { get; set; }
+
+        public bool IsLumpsumLaytime()
+        {
+            return HasLumpsumLaytime;
+        }
+
+        public DateTime? PortTime { get; set; }
     }
 }
