@@ -12,5 +12,9 @@ namespace Jaldevo.App.Controls
         public string DragInfo { get; set; }
 
         public bool Handled { get; set; }
+
+        public string Caption { get; set; }
+
+        public bool Accept { get; set; }
     }
 }

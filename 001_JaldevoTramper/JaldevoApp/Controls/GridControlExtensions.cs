@@ -44,5 +44,30 @@ namespace Jaldevo.App.Controls
                 }
             }
         }
+    
+        /// <summary>
+        /// Keeps the grid's layout in a file named after <paramref name="name" /> in the user's program folder.
+        /// </summary>
+        public static void SaveGridLayoutToXml(this GridControl grid, string name)
+        {
+            var path = GetLayoutPath(name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            grid.SaveLayoutToXml(path);
+        }
+
+        /// <summary>
+        /// Restores the layout kept under <paramref name="name" />; with none kept, the grid keeps its own.
+        /// </summary>
+        public static void RestoreGridLayoutFromXml(this GridControl grid, string name)
+        {
+            var path = GetLayoutPath(name);
+            if (File.Exists(path))
+            {
+                grid.RestoreLayoutFromXml(path);
+            }
+        }
+
+        private static string GetLayoutPath(string name) =>
+            Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), System.Windows.Forms.Application.CompanyName, System.Windows.Forms.Application.ProductName, name + ".xml");
     }
 }
