@@ -21,8 +21,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public CargoReletSheet Sheet { get; set; } = new CargoReletSheet();
 
-        public CargoReletCargoSection CargoSection { get; } = new CargoReletCargoSection();
-
         public bool IsReadOnly { get; set; }
 
         /// <summary>
@@ -91,14 +89,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void SyncAccounts(int listIndex, CharterPartyType cpType, object account, int? oldId)
         {
-            if (listIndex < 0 || listIndex >= CargoSection.Cargos.Count)
+            if (listIndex < 0 || listIndex >= Sheet.CargoSection.Cargos.Count)
                 return;
-            OnPropertyChanged(nameof(CargoSection));
+            OnPropertyChanged(nameof(Sheet));
         }
 
         public void SyncDuplicatedAccountsId(int? oldId, string newName, int? newId)
         {
-            foreach (var cargo in CargoSection.Cargos.Where(c => c.AccountInfo != null && c.AccountInfo.AccountId == oldId))
+            foreach (var cargo in Sheet.CargoSection.Cargos.Where(c => c.AccountInfo != null && c.AccountInfo.AccountId == oldId))
             {
                 cargo.AccountInfo.ChangeId(newId);
                 cargo.AccountInfo.ChangeName(newName);
@@ -107,18 +105,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public bool IsExistDuplicatedAccountName(string newAccountName)
         {
-            return CargoSection.Cargos.Any(c => c.AccountInfo != null && c.AccountInfo.Name == newAccountName);
+            return Sheet.CargoSection.Cargos.Any(c => c.AccountInfo != null && c.AccountInfo.Name == newAccountName);
         }
 
         public void ModifyCargoInfo()
         {
-            OnPropertyChanged(nameof(CargoSection));
+            OnPropertyChanged(nameof(Sheet));
         }
 
         public void SyncDuplicatedCargoes(int? oldCargoId, int? newCargoId, string name)
         {
             string oldId = oldCargoId?.ToString();
-            foreach (var cargo in CargoSection.Cargos.Where(c => c.CargoId == oldId))
+            foreach (var cargo in Sheet.CargoSection.Cargos.Where(c => c.CargoId == oldId))
             {
                 cargo.CargoId = newCargoId?.ToString();
                 cargo.CargoName = name;
@@ -127,7 +125,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public bool IsExistDuplicatedCargoNames(string newCargoName)
         {
-            return CargoSection.Cargos.Any(c => c.CargoName == newCargoName);
+            return Sheet.CargoSection.Cargos.Any(c => c.CargoName == newCargoName);
         }
     }
 }

@@ -9,6 +9,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public CargoReletPortSection Port => PortSection;
 
+        public CargoReletCargoSection CargoSection { get; } = new CargoReletCargoSection();
+
         /// <summary>
         /// The sheet's own report header; empty parts fall back to the user's default header.
         /// </summary>
