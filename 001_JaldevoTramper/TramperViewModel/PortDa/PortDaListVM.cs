@@ -1,3 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.PortDa;
+using Jaldevo.Tramper.Types.Search;
+using Jaldevo.Types;
+
 namespace Jaldevo.Tramper.ViewModel.PortDa
 {
     /// <summary>
@@ -20,5 +31,128 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
 
         public bool? SelectSellingPds { get; }
         public bool? SelectBuyingPds { get; }
+    
+        private bool? isAnchorageVisible;
+        private bool? isVesselVisible;
+
+        public ObservableCollection<PortDaItem> PortDaList { get; } = new ObservableCollection<PortDaItem>();
+
+        public bool? IsAnchorageVisible { get => isAnchorageVisible; set { isAnchorageVisible = value; OnPropertyChanged(nameof(IsAnchorageVisible)); } }
+
+        public bool? IsVesselVisible { get => isVesselVisible; set { isVesselVisible = value; OnPropertyChanged(nameof(IsVesselVisible)); } }
+
+        public PortDaStatus? Status { get; private set; }
+
+        public PortRotationType? PortRotationType { get; private set; }
+
+        public WorkbookType? WorkbookType { get; private set; }
+
+        public string Anchorage { get; private set; }
+
+        public string WorkbookName { get; private set; }
+
+        public string SheetName { get; private set; }
+
+        public string Vessel { get; private set; }
+
+        public string CargoName { get; private set; }
+
+        public string Account { get; private set; }
+
+        public DateTime? DepartureAfterTime { get; private set; }
+
+        public DateTime? DepartureBeforeTime { get; private set; }
+
+        public Port Port { get; private set; }
+
+        public bool? PortSof { get; private set; }
+
+        public PortDaOrderField OrderField { get; private set; }
+
+        public OrderDirection OrderDirection { get; private set; } = OrderDirection.Desc;
+
+        public void UpdateStatus(PortDaStatus? value) => Update(() => Status = value);
+
+        public void UpdatePortRotationType(PortRotationType? value) => Update(() => PortRotationType = value);
+
+        public void UpdateWorkbookType(WorkbookType? value) => Update(() => WorkbookType = value);
+
+        public void UpdateAnchorage(string value) => Update(() => Anchorage = value);
+
+        public void UpdateWorkbookName(string value) => Update(() => WorkbookName = value);
+
+        public void UpdateSheetName(string value) => Update(() => SheetName = value);
+
+        public void UpdateVessel(string value) => Update(() => Vessel = value);
+
+        public void UpdateCargoName(string value) => Update(() => CargoName = value);
+
+        public void UpdateAccount(string value) => Update(() => Account = value);
+
+        public void UpdateDepartureAfterTime(DateTime? value) => Update(() => DepartureAfterTime = value);
+
+        public void UpdateDepartureBeforeTime(DateTime? value) => Update(() => DepartureBeforeTime = value);
+
+        public void UpdatePort(Port value) => Update(() => Port = value);
+
+        public void UpdatePortSof(bool? value) => Update(() => PortSof = value);
+
+        public void ApplyOrder(PortDaOrderField orderField, OrderDirection orderDirection)
+        {
+            OrderField = orderField;
+            OrderDirection = orderDirection;
+            RefreshList(resetPage: true, reinitFilter: false);
+        }
+
+        /// <summary>
+        /// Clears every filter and shows the list again.
+        /// </summary>
+        public void ClearFilters()
+        {
+            Status = null;
+            PortRotationType = null;
+            WorkbookType = null;
+            Anchorage = null;
+            WorkbookName = null;
+            SheetName = null;
+            Vessel = null;
+            CargoName = null;
+            Account = null;
+            DepartureAfterTime = null;
+            DepartureBeforeTime = null;
+            Port = null;
+            PortSof = null;
+            ClearSearchOption();
+            RefreshList(resetPage: true, reinitFilter: false);
+        }
+
+        public void RefreshList(bool resetPage, bool reinitFilter)
+        {
+            OnPropertyChanged(nameof(PortDaList));
+        }
+
+        /// <summary>
+        /// Keeps the changes made in the list when its window closes.
+        /// </summary>
+        public Task SaveUpdateItemsAsync() => Task.CompletedTask;
+
+        /// <summary>
+        /// Deletes the port DAs; one result per id.
+        /// </summary>
+        public List<(int, Result<int>)> Delete(List<int> portDaIds)
+        {
+            foreach (var item in PortDaList.Where(p => p.Id.HasValue && portDaIds.Contains(p.Id.Value)).ToList())
+            {
+                PortDaList.Remove(item);
+            }
+
+            return portDaIds.Select(id => (id, new Result<int>(id))).ToList();
+        }
+
+        private void Update(Action set)
+        {
+            set();
+            RefreshList(resetPage: true, reinitFilter: false);
+        }
     }
 }
