@@ -9,7 +9,8 @@ namespace Jaldevo.Tramper.ViewModel
     /// </summary>
     public class FreeTrialVM
     {
-        public Task SendInfoTicket() => Task.FromException(new InvalidOperationException(
-            "The server refused the free-trial request."));
+        private const string FreeTrialRefusedMessage = nameof(FreeTrialRefusedMessage);
+
+        public Task SendInfoTicket() => Task.FromException(new InvalidOperationException(FreeTrialRefusedMessage));
     }
 }

@@ -11,8 +11,8 @@ namespace Jaldevo.Tramper.ViewModel
     /// </summary>
     public class SignInVM : INotifyPropertyChanged
     {
-        private const string SignInRefusedMessage = "The sign-in server refused the sign-in.";
-        private const string LicenseRefusedMessage = "The licence server refused the request.";
+        private const string SignInRefusedMessage = nameof(SignInRefusedMessage);
+        private const string LicenseRefusedMessage = nameof(LicenseRefusedMessage);
 
         private string id;
         private string password;

@@ -41,6 +41,6 @@ namespace Jaldevo.Tramper.ViewModel
         }
 
         private static Task Refuse() => Task.FromException(new TwoFactorAuthenticationException(
-            VerificationProcessException.VerificationFailed, "The sign-in server refused the request."));
+            VerificationProcessException.VerificationFailed, nameof(VerificationProcessException.VerificationFailed)));
     }
 }

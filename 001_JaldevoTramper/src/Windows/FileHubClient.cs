@@ -10,8 +10,8 @@ namespace Jaldevo.Tramper.Windows
     {
         public static FileHubClient Default { get; } = new FileHubClient();
 
-        public Task<string> UploadFileAsync(string path) => Task.FromException<string>(new InvalidOperationException("The file server refused the upload."));
+        public Task<string> UploadFileAsync(string path) => Task.FromException<string>(new InvalidOperationException(nameof(UploadFileAsync)));
 
-        public Task DownloadFileAsync(string key, string path) => Task.FromException(new InvalidOperationException("The file server refused the download."));
+        public Task DownloadFileAsync(string key, string path) => Task.FromException(new InvalidOperationException(nameof(DownloadFileAsync)));
     }
 }

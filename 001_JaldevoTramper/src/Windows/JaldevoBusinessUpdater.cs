@@ -13,6 +13,6 @@ namespace Jaldevo.Tramper.Windows
 
         public string ProtocolVersion { get; }
 
-        public string GetErrorMessage() => $"The full version for protocol {ProtocolVersion} cannot be downloaded: no update server is known.";
+        public string GetErrorMessage() => nameof(GetErrorMessage);
     }
 }

@@ -17,9 +17,9 @@ namespace Jaldevo.Tramper.Windows
             WindowStartupLocation = WindowStartupLocation.CenterOwner;
             SizeToContent = SizeToContent.WidthAndHeight;
 
-            var ok = new Button { Content = "OK", IsDefault = true, MinWidth = 80, Margin = new Thickness(4) };
+            var ok = new Button { Content = nameof(MessageBoxResult.OK), IsDefault = true, MinWidth = 80, Margin = new Thickness(4) };
             ok.Click += (sender, e) => DialogResult = true;
-            var cancel = new Button { Content = "Cancel", IsCancel = true, MinWidth = 80, Margin = new Thickness(4) };
+            var cancel = new Button { Content = nameof(MessageBoxResult.Cancel), IsCancel = true, MinWidth = 80, Margin = new Thickness(4) };
             Content = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right, Children = { ok, cancel } };
         }
     }
