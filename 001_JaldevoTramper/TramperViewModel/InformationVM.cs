@@ -28,6 +28,6 @@ namespace Jaldevo.Tramper.ViewModel
         /// The trial (experience version) is granted by the licence server, which is not rebuilt:
         /// the request is always refused.
         /// </summary>
-        public Result<int> EnableExperienceVersion() => new Result<int>("The server refused the trial request.");
+        public Result<int> EnableExperienceVersion() => new Result<int>(nameof(EnableExperienceVersion));
     }
 }

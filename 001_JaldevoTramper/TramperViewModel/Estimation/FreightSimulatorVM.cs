@@ -49,7 +49,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public Result IsValid()
         {
             int[] missing = Items.Select((item, index) => (item, index)).Where(row => row.item.Fixed && row.item.Freight == null).Select(row => row.index).ToArray();
-            return missing.Length == 0 ? Result.Valid : new Result("A fixed cargo has no freight.", missing);
+            return missing.Length == 0 ? Result.Valid : new Result(nameof(IsValid), missing);
         }
 
         public VoyageCargoSection GetSelectedVoyageCargoSection() => cargoSection;

@@ -61,7 +61,7 @@ namespace Jaldevo.Tramper.ViewModel.Hire
             DateTime? previousEnd = hireIndex > 0 ? Data.Items[hireIndex - 1].End : StartTime;
             if (end != null && previousEnd != null && end <= previousEnd)
             {
-                return new Result("The period must end after the one before it.", hireIndex);
+                return new Result(nameof(ChangeActualHireViewItemEndTime), hireIndex);
             }
 
             Data.Items[hireIndex].End = end;
