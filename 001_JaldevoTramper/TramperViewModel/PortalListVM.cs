@@ -14,7 +14,7 @@ namespace Jaldevo.Tramper.ViewModel
         /// <summary>
         /// Clears the search conditions of the list.
         /// </summary>
-        public void ClearSearchOption()
+        public virtual void ClearSearchOption()
         {
             OnPropertyChanged(string.Empty);
         }
