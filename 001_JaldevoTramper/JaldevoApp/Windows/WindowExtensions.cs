@@ -36,5 +36,32 @@ namespace Jaldevo.App.Windows
         {
             return new WindowPosition(window, window.PointToScreen(point), positionType);
         }
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner <paramref name="owner" />, leaving its startup location as it is.
+        /// </summary>
+        public static void SetOwnerKeepingPosition(this Window window, Window owner)
+        {
+            if (owner != null && owner != window)
+            {
+                window.Owner = owner;
+            }
+        }
+
+        /// <summary>
+        /// A position owned by <paramref name="window" /> at <paramref name="startupLocation" />.
+        /// </summary>
+        public static WindowPosition TopCenter(this Window window, WindowStartupLocation startupLocation)
+        {
+            return new WindowPosition(window, startupLocation);
+        }
+
+        /// <summary>
+        /// A position at the top centre of <paramref name="window" />, <paramref name="offset" /> below its top.
+        /// </summary>
+        public static WindowPosition TopCenter(this Window window, WindowPositionType positionType, double offset)
+        {
+            return new WindowPosition(window, new Point(window.Left + window.ActualWidth / 2, window.Top + offset), positionType);
+        }
     }
 }

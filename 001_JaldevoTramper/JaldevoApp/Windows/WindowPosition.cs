@@ -150,5 +150,12 @@ namespace Jaldevo.App.Windows
         {
             return new WindowPosition(owner, target.PointToScreen(new Point(0, 0)), WindowPositionType.LeftTop);
         }
+
+        /// <summary>
+        /// Places <paramref name="window" /> as this position says.
+        /// </summary>
+        public void Reposition(Window window) => SetWindow(window);
+
+        public static explicit operator Window(WindowPosition position) => position?.Owner;
     }
 }

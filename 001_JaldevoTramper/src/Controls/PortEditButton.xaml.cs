@@ -66,7 +66,7 @@ namespace Jaldevo.Tramper.Controls
             }
             else
             {
-                PortEditPopupMenu.IsOpen = true;
+                ((DevExpress.Xpf.Bars.PopupMenu)Resources["PortEditPopupMenu"]).IsOpen = true;
             }
         }
 
