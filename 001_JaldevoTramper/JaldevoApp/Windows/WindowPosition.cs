@@ -150,5 +150,13 @@ namespace Jaldevo.App.Windows
         {
             return new WindowPosition(owner, target.PointToScreen(new Point(0, 0)), WindowPositionType.LeftTop);
         }
+
+        /// <summary>
+        /// Opens <paramref name="offsetY" /> below the top-left corner of <paramref name="target" />.
+        /// </summary>
+        public static WindowPosition CreateFromWindow(Window owner, FrameworkElement target, double offsetY)
+        {
+            return new WindowPosition(owner, target.PointToScreen(new Point(0, offsetY)), WindowPositionType.LeftTop);
+        }
     }
 }

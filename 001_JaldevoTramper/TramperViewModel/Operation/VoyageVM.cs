@@ -30,6 +30,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public int CurrentPortIndex { get; set; }
 
+        public int GetCargoCount() => Sheet.CargoSection.Cargos.Count;
+
         public DateTime? BunkerPriceDate { get; set; }
 
         public double? LoadingTotalMargin { get; private set; }
