@@ -157,5 +157,9 @@ namespace Jaldevo.App.Windows
         public void Reposition(Window window) => SetWindow(window);
 
         public static explicit operator Window(WindowPosition position) => position?.Owner;
+        public static WindowPosition CreateFromWindow(Window owner, FrameworkElement target, double offsetY)
+        {
+            return new WindowPosition(owner, target.PointToScreen(new Point(0, offsetY)), WindowPositionType.LeftTop);
+        }
     }
 }
