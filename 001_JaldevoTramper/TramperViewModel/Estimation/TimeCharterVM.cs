@@ -19,6 +19,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public TimeCharterSheet Sheet => Estimation;
 
+        public TimeCharterSheet TimeCharterSheet => Estimation;
+
+        /// <summary>
+        /// True when the sheet has no time charter to edit.
+        /// </summary>
+        public bool NoTimeCharter { get; set; }
+
+        /// <summary>
+        /// The index of the routing point selected in the port table.
+        /// </summary>
+        public int SelectedRoutePointIndex { get; set; }
+
         public SheetBunkerVM Bunker { get; } = new SheetBunkerVM();
 
         public bool IsEditable { get; set; }

@@ -41,6 +41,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     
         public bool IsEdit { get; set; }
 
+        public bool IsReadOnly { get; set; }
+
+        /// <summary>
+        /// The index of the port selected in the port table.
+        /// </summary>
+        public int SelectedPortIndex { get; set; }
+
+        /// <summary>
+        /// The index of the cargo selected in the cargo table.
+        /// </summary>
+        public int CargoIndex { get; set; }
+
         /// <summary>
         /// The sync id of the port being edited in the port table; null when none is.
         /// </summary>
