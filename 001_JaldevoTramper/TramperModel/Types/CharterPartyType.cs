@@ -17,5 +17,7 @@ namespace Jaldevo.Tramper.Types
         租出,
         Owner,
         SubCharterer,
+        TcIn,
+        TcOut,
     }
 }
