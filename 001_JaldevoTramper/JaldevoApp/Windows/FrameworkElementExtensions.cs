@@ -8,5 +8,13 @@ namespace Jaldevo.App.Windows
         {
             element.DataContext = dataContext;
         }
+
+        /// <summary>
+        /// The screen point at the fractions <paramref name="x" />, <paramref name="y" /> of the element's size.
+        /// </summary>
+        public static Point GetRelativePoint(this FrameworkElement element, double x, double y)
+        {
+            return element.PointToScreen(new Point(element.ActualWidth * x, element.ActualHeight * y));
+        }
     }
 }

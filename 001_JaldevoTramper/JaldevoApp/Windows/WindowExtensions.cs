@@ -63,5 +63,13 @@ namespace Jaldevo.App.Windows
         {
             return new WindowPosition(window, new Point(window.Left + window.ActualWidth / 2, window.Top + offset), positionType);
         }
+
+        /// <summary>
+        /// A position owned by <paramref name="window" /> at the screen point <paramref name="point" />.
+        /// </summary>
+        public static WindowPosition GetWindowPositionFromElement(this Window window, Point point, WindowPositionType positionType)
+        {
+            return new WindowPosition(window, point, positionType);
+        }
     }
 }

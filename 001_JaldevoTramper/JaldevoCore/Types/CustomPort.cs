@@ -5,6 +5,15 @@ namespace Jaldevo.Types
     /// </summary>
     public class CustomPort : IPort
     {
+        public CustomPort()
+        {
+        }
+
+        public CustomPort(string name)
+        {
+            Name = name;
+        }
+
         public string Name { get; set; }
 
         public string PortName { get; set; }

@@ -23,5 +23,13 @@ namespace Jaldevo.Types
 
             return extras.Count == 0 ? port.Name : $"{port.Name} ({string.Join(", ", extras)})";
         }
+
+        /// <summary>
+        /// The port's display name; an <see cref="IPort" /> holds no time zone, so <paramref name="showTimeZone" /> adds nothing.
+        /// </summary>
+        public static string ToFullString(this IPort port, bool showFullCountryName, bool showTimeZone)
+        {
+            return port.GetDisplayPortName(showFullCountryName, false);
+        }
     }
 }

@@ -442,6 +442,11 @@ namespace Jaldevo.Tramper.Controls
             }
         }
 
+        private void LookUpEdit_LostFocus(Object sender, RoutedEventArgs e)
+        {
+            this.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+        }
+
         /// <summary>
         ///   자동완성 팝업을 개체가 있을 때만 보여줌.
         /// </summary>

@@ -8,6 +8,7 @@ namespace DevExpress.Xpf.Editors
 {
     public class BaseEdit : Control
     {
+        public static readonly System.Windows.Input.RoutedCommand FindCompletedCommand = new System.Windows.Input.RoutedCommand(nameof(FindCompletedCommand), typeof(BaseEdit));
         public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BaseEdit), new PropertyMetadata(default(object)));
         public object EditValue { get => (object)GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));

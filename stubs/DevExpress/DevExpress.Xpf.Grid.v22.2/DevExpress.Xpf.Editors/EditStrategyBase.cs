@@ -10,5 +10,7 @@ namespace DevExpress.Xpf.Editors
         }
 
         protected BaseEdit Edit { get; }
+
+        protected BaseEdit Editor => Edit;
     }
 }

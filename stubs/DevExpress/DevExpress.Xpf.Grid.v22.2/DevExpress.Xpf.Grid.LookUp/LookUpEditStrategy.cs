@@ -17,5 +17,7 @@ namespace DevExpress.Xpf.Grid.LookUp
         public virtual void UpdateDisplayFilter()
         {
         }
+
+        protected string SearchText { get; set; }
     }
 }
