@@ -68,5 +68,10 @@ namespace Jaldevo.Tramper.Types
         /// The vessel this one was copied from.
         /// </summary>
         public int OriginVesselId { get; set; }
+
+        public string GetVesselName()
+        {
+            return Name;
+        }
     }
 }
