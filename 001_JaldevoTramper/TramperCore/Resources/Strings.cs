@@ -14,5 +14,15 @@ namespace Jaldevo.Tramper.Resources
             var text = index.ToString(CultureInfo.InvariantCulture);
             return args == null || args.Length == 0 ? text : string.Join(" ", new[] { text }.Concat(args.Select(a => a?.ToString())));
         }
+
+        // Resource keys that the XAML looks up (the key is the member's name; the text stays hidden).
+        public static readonly string MENU_WINDOW_SCALE = nameof(MENU_WINDOW_SCALE);
+        public static readonly string MENU_BUNKER = nameof(MENU_BUNKER);
+        public static readonly string MENU_MSG_PRINT = nameof(MENU_MSG_PRINT);
+        public static readonly string SAVE = nameof(SAVE);
+        public static readonly string OK = nameof(OK);
+        public static readonly string CANCEL = nameof(CANCEL);
+        public static readonly string TC_MSG_LUMPSUM = nameof(TC_MSG_LUMPSUM);
+        public static readonly string TC_MSG_ROUTING = nameof(TC_MSG_ROUTING);
     }
 }
