@@ -18,5 +18,7 @@ namespace Jaldevo.App.Controls
         public DateTime? NewValue { get; set; }
 
         public DateTime? DateTime => NewValue;
+
+        public double? TimeZoneOffset { get; set; }
     }
 }

@@ -34,5 +34,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
                 return;
             Pages.Move(oldIndex, newIndex);
         }
+
+        public ObservableCollection<OperationExpensePageVM> PageList => Pages;
     }
 }

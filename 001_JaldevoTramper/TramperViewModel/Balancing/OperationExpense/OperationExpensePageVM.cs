@@ -193,5 +193,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         public void UpdateLineNoSort() => NotifyUpdateViewData();
 
         #endregion
+
+        public OperationExpensePageData Data { get; } = new OperationExpensePageData();
     }
 }

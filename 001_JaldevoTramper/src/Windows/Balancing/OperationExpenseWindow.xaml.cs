@@ -17,7 +17,6 @@ namespace Jaldevo.Tramper.Windows.Balancing
     using Jaldevo.Tramper.Controls.Balancing.OperationExpense;
     using Jaldevo.Tramper.Dialogs;
     using Jaldevo.Tramper.Dialogs.Vessel;
-    using Jaldevo.Tramper.Net.Protocols.Vessel;
     using Jaldevo.Tramper.Types;
     using Jaldevo.Tramper.Types.Balancing.OperationExpense;
     using Jaldevo.Tramper.ViewModel.Balancing.OperationExpense;

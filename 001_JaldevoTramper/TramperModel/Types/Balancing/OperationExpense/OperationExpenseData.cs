@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Types.Balancing.OperationExpense
@@ -15,5 +16,19 @@ namespace Jaldevo.Tramper.Types.Balancing.OperationExpense
         /// Whether the expense is settled through a settlement of its own.
         /// </summary>
         public bool ApplyExpenseSettlement { get; set; }
+
+        public int? Id { get; set; }
+
+        public BalancingStatus Status { get; set; }
+
+        public VesselData Vessel { get; set; }
+
+        public int? VesselId { get; set; }
+
+        public DateTime? Commenced { get; set; }
+
+        public DateTime? Completed { get; set; }
+
+        public OperationExpenseBalancingInfo BalancingInfo { get; } = new OperationExpenseBalancingInfo();
     }
 }

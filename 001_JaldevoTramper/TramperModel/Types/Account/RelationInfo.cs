@@ -1,0 +1,18 @@
+namespace Jaldevo.Tramper.Types.Account
+{
+    /// <summary>
+    /// A row of an account's related accounts.
+    /// </summary>
+    public class RelationInfo
+    {
+        public int? AccountId { get; set; }
+
+        public string CountryCode { get; set; }
+
+        public string Remark { get; set; }
+
+        public bool IsDeleted { get; set; }
+
+        public bool IsAlreadyDeleted() => IsDeleted;
+    }
+}

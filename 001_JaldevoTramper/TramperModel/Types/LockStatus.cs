@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum LockStatus
+    {
+        None,
+        LockedByUser,
+        LockedBySystem,
+    }
+}
