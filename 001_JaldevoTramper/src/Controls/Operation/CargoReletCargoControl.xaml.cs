@@ -7,6 +7,7 @@ using System.Windows.Media;
 using DevExpress.Utils;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
+using DevExpress.Xpf.Grid.DragDrop;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Controls.Account;
 using Jaldevo.Tramper.Types.CargoRelet;

@@ -1,13 +1,10 @@
 using DevExpress.Xpf.Grid;
-using Jaldevo.Model.Tramper.TramperModel;
 using Jaldevo.Tramper.Dialogs.Operation;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using Jaldevo.Model.CodedItem;
-using Jaldevo.Tramper.ToolWindow;
 using Jaldevo.Tramper.Extensions;
 
 namespace Jaldevo.Tramper.Controls.Operation

@@ -1,7 +1,5 @@
 using DevExpress.Xpf.Grid;
-using Jaldevo.Tramper.Controls.Float;
 using Jaldevo.Tramper.ViewModel;
-using Jaldevo.Tramper.ViewModel.Charter;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System;
 using System.Windows;

@@ -4,12 +4,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System;
-using Jaldevo.Tramper.Controls.Resources.Main;
 using Jaldevo.Tramper.Helpers;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Types;
-using DevExpress.Xpf.Grid.Printing;
 using DevExpress.Xpf.Editors;
 
 namespace Jaldevo.Tramper.Controls.Operation

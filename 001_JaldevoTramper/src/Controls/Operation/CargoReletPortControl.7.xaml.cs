@@ -1,16 +1,8 @@
 using Jaldevo.App;
 using Jaldevo.App.Controls;
-using Jaldevo.App.Forms;
-using Jaldevo.App.Input;
-using Jaldevo.App.Properties.Resources;
 using Jaldevo.App.ViewModel;
-using Jaldevo.Tramper.Properties.Resources;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
-using Jaldevo.Tramper.Types.UserConfigs;
-using Jaldevo.Tramper.ViewModels.Helpers;
-using Jaldevo.Tramper.ViewModels.Managements;
-using Jaldevo.Tramper.ViewModels.Managements.Configures;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.DragDrop;

@@ -5,14 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using Jaldevo.App.Common;
-using Jaldevo.App.Interface;
-using Jaldevo.App.View;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Types.CargoRelet;
-using Jaldevo.Tramper.LifiUtil;
 using Jaldevo.App.Controls;
-using Jaldevo.App.Extension;
 namespace Jaldevo.Tramper.Controls.Operation
 {
   /// <summary>

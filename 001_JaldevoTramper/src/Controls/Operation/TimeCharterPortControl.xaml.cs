@@ -11,24 +11,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Jaldevo.App.Shared;
-using Jaldevo.App.Dialogs.Objects;
-using Jaldevo.Tramper.ViewModel.TimeCharter.Interface;
-using Jaldevo.App.Events;
-using Jaldevo.Tramper.Dialogs.Operation.TimeCharter.TimeCharterOut;
-using Jaldevo.Tramper.UtilFuncs;
-using Jaldevo.Tramper.Dialogs.Operation.TimeCharter.TimeCharterOut.Weather;
-using Jaldevo.App.Shared.Security;
-using Jaldevo.Tramper.Constants;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Types.TimeCharter;
-using Jaldevo.Tramper.Messages;
 using Jaldevo.Tramper.Dialogs.Operation;
-using Jaldevo.Tramper.Dialogs.Operation.TimeCharter.TimeCharterIn.TimeCharter;
-using Jaldevo.App.Shared.Input;
-using Jaldevo.Tramper.Controls.Operation.TimeCharterOut;
-using Jaldevo.Tramper.Dialogs.ECA;
-using Jaldevo.Tramper.Dialogs.Operation.TimeCharterOut;
-using MessageBox = Jaldevo.App.Dialogs.MessageBox;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {

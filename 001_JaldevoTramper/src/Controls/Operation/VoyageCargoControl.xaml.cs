@@ -1,6 +1,5 @@
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Controls.ValueSelect;
-using Jaldevo.Tramper.Types.ValueSelect;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System;
 using System.Collections.Specialized;

@@ -1,22 +1,15 @@
-using DevExpress.Xpf.Grid.Hierarchy;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using Jaldevo.Tramper.Dialogs.Operation;
 using Jaldevo.Tramper.Resources;
 using Jaldevo.Tramper.Interface;
-using Jaldevo.Tramper.Model.Operation;
 using Jaldevo.Model;
 using System.Security.Policy;
 using System.Data.SqlTypes;
-using Jaldevo.Model.Tramper;
 using DevExpress.Mvvm.UI.Interactivity;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Utils;
-using Jaldevo.Tramper.Model.Vessel;
-using Jaldevo.Tramper.Controls.Vessels;
 using Jaldevo.Tramper.Services;
-using Jaldevo.Extensions;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {

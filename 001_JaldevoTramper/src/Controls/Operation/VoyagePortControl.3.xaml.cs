@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Controls;
 using System.Windows;
-using Tramper.Model.Operation;
-using Tramper.Model;
-using TramperFileHub.Model;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {

@@ -46,11 +46,6 @@ namespace Jaldevo.Tramper.Controls.Operation
         private readonly Brush invalidBrush = (Brush)Application.Current.TryFindResource("TableCellStyle.Invalid");
         private readonly Brush fixedBrush = (Brush)Application.Current.TryFindResource("TableCellStyle.Fixed");
 
-        public VoyagePortControl()
-        {
-            InitializeComponent();
-        }
-
         public void CloseEditor()
         {
             gcGridControl.View.CloseEditor();

@@ -9,8 +9,6 @@ using DevExpress.Utils;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.LayoutControl;
-using Jaldevo.Tramper.Dialogs.Voyage;
-using Jaldevo.Tramper.Nodes.Voyage;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Operation;

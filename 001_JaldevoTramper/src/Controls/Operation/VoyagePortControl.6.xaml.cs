@@ -1,5 +1,4 @@
 using DevExpress.Data;
-using DevExpress.Data.Browsing;
 using DevExpress.Xpf.Charts;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
@@ -8,10 +7,8 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.LookUp;
 using DevExpress.Xpf.LayoutControl;
 using Jaldevo.App.Controls;
-using Jaldevo.App.Services;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Controls.Balancing.HireSoa;
-using Jaldevo.Tramper.Controls.Common;
 using Jaldevo.Tramper.Controls.Portal.Balancing;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Types.Common;

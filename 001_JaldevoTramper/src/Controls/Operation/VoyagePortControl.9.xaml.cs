@@ -1,13 +1,9 @@
 using DevExpress.Xpf.Charts;
-using DevExpress.Xpf.Controls;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App;
 using Jaldevo.App.Controls;
-using Jaldevo.Tramper.PortalModel.Daq;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Daq;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.Types.Voyage.Enums;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System;
@@ -18,15 +14,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid.TreeList;
-using Jaldevo.App.Implements;
-using Jaldevo.Tramper.Controls.Portal.Daq;
-using Jaldevo.Tramper.PortalModel.Voyage;
-using Jaldevo.Tramper.Types.Attachment;
-using Jaldevo.Tramper.Types.Opex;
-using Jaldevo.Tramper.Controls.Opex;
-using Jaldevo.Tramper.Types.EntityRelation;
-using Supplier = Jaldevo.Tramper.Types.Opex.Supplier;
-using DevExpress.Data.Extensions;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {

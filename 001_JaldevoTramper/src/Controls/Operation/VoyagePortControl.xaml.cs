@@ -26,13 +26,10 @@ public partial class VoyagePortControl : UserControl
     public event KeyEventHandler? FocusChanged;
 
     /// <summary>
-    /// Defaults to null; every later change runs FocusedPortSyncIdChanged.
+    /// Registered in the static constructor.
     /// </summary>
-    public static readonly DependencyProperty FocusedPortSyncIdProperty = DependencyProperty.Register("FocusedPortSyncId", typeof(long?), typeof(VoyagePortControl), new PropertyMetadata(null, FocusedPortSyncIdChanged));
-    /// <summary>
-    /// Attached, so any element can carry it; the metadata gives no default, so it starts null.
-    /// </summary>
-    public static readonly DependencyProperty InitialSheetProperty = DependencyProperty.RegisterAttached("InitialSheet", typeof(long?), typeof(VoyagePortControl), new PropertyMetadata(new PropertyChangedCallback(InitialSheetPropertyChanged)));
+    public static readonly DependencyProperty FocusedPortSyncIdProperty;
+    public static readonly DependencyProperty InitialSheetProperty;
 
     /// <summary>
     /// Cast throws if the grid's ItemsSource is set to another collection type.

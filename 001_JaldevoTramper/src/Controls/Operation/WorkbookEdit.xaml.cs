@@ -1,5 +1,4 @@
 using DevExpress.Mvvm.Native;
-using DevExpress.Xpf.Charts.Native;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Dialogs;

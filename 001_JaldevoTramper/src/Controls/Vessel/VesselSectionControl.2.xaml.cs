@@ -1,6 +1,4 @@
 using DevExpress.Xpf.Editors;
-using Jaldevo.Tramper.Cache;
-using Jaldevo.Tramper.Instances;
 using Jaldevo.Tramper.Model;
 using System;
 using System.Windows;

@@ -7,16 +7,9 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Seal;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Editors;
-using Jaldevo.App.Dialog;
 using Jaldevo.Tramper.Core;
-using Jaldevo.Tramper.Dialogs.VesselInput;
 using Jaldevo.Types;
-using Jaldevo.App.Converter;
-using Jaldevo.Tramper.Dialogs.SpeedInput;
-using Jaldevo.Core;
 using System.Drawing.Drawing2D;
-using Jaldevo.Tramper.Controls.Summary.Voyage;
-using Jaldevo.Tramper.Converter;
 
 namespace Jaldevo.Tramper.Controls.Vessel
 {
