@@ -1,10 +1,8 @@
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Controls;
-using Jaldevo.App.Debugging;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Extensions;
-using Jaldevo.Tramper.Util;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.Windows.Bunker;
 using Microsoft.Win32;

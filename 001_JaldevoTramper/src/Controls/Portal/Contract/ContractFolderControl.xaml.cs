@@ -13,7 +13,6 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Contract;
-using Jaldevo.Tramper.Report.Ownership;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Windows.Contract;
 using EventArgs = System.EventArgs;

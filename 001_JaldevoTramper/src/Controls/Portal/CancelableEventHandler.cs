@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Portal
+{
+    public delegate void CancelableEventHandler(object sender, CancelableEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Portal.Contract
+{
+    public delegate void CommandEventHandler(object sender, WrappedEventArgs e);
+}
