@@ -1409,10 +1409,10 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// Cargo 항차 채선 란에서 TC Hire를 구해서 반환하는 지역 함수
         /// </summary>
         /// <returns>TC Hire</returns>
-        private Hire GetTcHire()
+        private Types.Hire GetTcHire()
         {
             // 새 Hire 정보 추가
-            Hire tcHire = new Hire();
+            Types.Hire tcHire = new Types.Hire();
             // The hire is built fresh from the contract each time the delegate is called, so the
             // dialog sees the current contract values.
             tcHire.BaseDate = ViewModel.Contract.BaseDate;

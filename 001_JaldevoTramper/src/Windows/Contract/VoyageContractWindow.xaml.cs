@@ -9,13 +9,10 @@ using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.Xpf.Editors.Validation;
 
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
-using Jaldevo.App.Enums;
-using Jaldevo.App.UI;
 using Jaldevo.App.Windows;
 
 using Jaldevo.Tramper.Common;
@@ -33,7 +30,6 @@ using Jaldevo.App.Converters;
 using Jaldevo.Seal;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Bars;
-using Jaldevo.Seal.Client;
 using System.ComponentModel;
 using DevExpress.XtraPrinting;
 

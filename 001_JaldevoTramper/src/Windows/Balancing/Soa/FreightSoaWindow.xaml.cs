@@ -1,10 +1,8 @@
-using DevExpress.Xpf.LayoutControl.Serialization;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
-using Jaldevo.App.Services;
 using Jaldevo.App.Utilities;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;

@@ -12,7 +12,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
-using Jaldevo.App.Core;
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
@@ -27,7 +26,6 @@ using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.Windows.Balancing.Invoice;
-using JaldevoSeal;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Soa
 {

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Balancing.Soa
+{
+    /// <summary>
+    /// A hire statement of account.
+    /// </summary>
+    public class HireSoa : ISoa
+    {
+        public int? SoaId { get; set; }
+    }
+}

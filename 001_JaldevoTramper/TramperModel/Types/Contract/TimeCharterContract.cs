@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Contract
+{
+    /// <summary>
+    /// A time charter contract.
+    /// </summary>
+    public class TimeCharterContract : IContract
+    {
+        public int? ContractId { get; set; }
+    }
+}
