@@ -15,32 +15,14 @@ namespace Jaldevo.Tramper.Controls.Estimation
 	/// </summary>
 	public partial class CargoReletPortControl : UserControl
 	{
-		#region [ Contructor ]
-
-		public CargoReletPortControl()
-		{
-			InitializeComponent();
-		}
-
-		#endregion
-
 		#region [ Dependency Properties & Routed Event ]
-
-		/// <summary>
-		/// Defaults to 0 until a focused port is set.
-		/// </summary>
-		public static readonly DependencyProperty FocusedPortSyncIdProperty = DependencyProperty.Register(
-			nameof(FocusedPortSyncId), typeof(int), typeof(CargoReletPortControl),
-			new FrameworkPropertyMetadata(0));
 
 		/// <summary>
 		/// Port 정보를 변경하는 ViewModel의 인스턴스의 PortSyncID
 		/// </summary>
-		public int FocusedPortSyncId
-		{
-			get => (int)GetValue(FocusedPortSyncIdProperty);
-			set => SetValue(FocusedPortSyncIdProperty, value);
-		}
+		public static readonly DependencyProperty FocusedPortSyncIdProperty = DependencyProperty.Register(
+			nameof(FocusedPortSyncId), typeof(string), typeof(CargoReletPortControl),
+			new FrameworkPropertyMetadata(null, FocusedPortSyncIdChanged));
 
 		private KeyEventHandler focusChangedHandler;
 

@@ -200,7 +200,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             e.BypassEcaOption = OpenOptimizedBypassEcaOption(viewModel.GetDistanceSheet!, WindowPosition.CenterOwner, e.ListItemDistance);
         }
 
-        private BypassEcaOptions OpenOptimizedBypassEcaOption(ISheetVM sheetVM, WindowPosition windowPosition, DistanceResult getDistanceResult)
+        private BypassEcaOptions OpenOptimizedBypassEcaOption(ISheetVM sheetVM, WindowPosition windowPosition, AsyncGetDistanceResult getDistanceResult)
         {
             OptimizedBypassEcaWindow dialog = new(sheetVM.Sheet, windowPosition, WorkbookType.SDE1, getDistanceResult);
             if (false == dialog.ShowDialog())

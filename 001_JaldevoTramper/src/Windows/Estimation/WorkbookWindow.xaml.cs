@@ -16,7 +16,6 @@ using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Windows.Contract;
 using Jaldevo.Tramper.Windows.Estimation;
 using Jaldevo.Tramper.Windows.Vessel;
-using WorkbookFileManager = Jaldevo.Tramper.Estimation.Data.WorkbookFileManager;
 
 #nullable enable
 

@@ -40,7 +40,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Get the Hire
         /// </summary>
-        private Hire GetCpHire(TimeCharterVM timeCharterVM, CharterPartyType charterPartyType)
+        private Types.Hire GetCpHire(TimeCharterVM timeCharterVM, CharterPartyType charterPartyType)
         {
             // When the charter party has no value, the single Value hire is returned as is.
             // Otherwise the hire comes from the multi-item list below.

@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// Identifies a sheet of an estimation workbook.
+    /// </summary>
+    public class SheetInfo : Jaldevo.Types.ObservableData
+    {
+        private int? id;
+
+        public int? Id { get => id; set => SetField(ref id, value); }
+
+        public SheetInfo Copy() => (SheetInfo)MemberwiseClone();
+    }
+}

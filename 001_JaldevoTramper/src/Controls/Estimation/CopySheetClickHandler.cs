@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper
+{
+    public delegate void CopySheetClickHandler(object sender, IndexConvertEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper
+{
+    public delegate void DuplicateSheetClickHandler(object sender, SheetContext e);
+}

@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper
+{
+    public delegate void InsertSheetClickHandler(object sender, SheetTypeEventArgs e);
+}
