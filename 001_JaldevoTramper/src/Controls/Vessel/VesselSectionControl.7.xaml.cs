@@ -14,7 +14,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
     /// <summary>
     /// 10.12-船舶信息板块(Section)
     /// </summary>
-    public partial class VesselSectionControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class VesselSectionControl : System.Windows.Controls.UserControl
     {
         #region 构造方法
 
@@ -96,139 +96,6 @@ namespace Jaldevo.Tramper.Controls.Vessel
             public DevExpress.Xpf.Grid.CellValueChangedEventArgs CellArgs;
 
             public VesselSectionControl Owner;
-        }
-
-        #endregion
-
-        #region 组件连接
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "7.0.4.0")]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    ucVesselSection = ((Jaldevo.Tramper.Controls.Vessel.VesselSectionControl)(target));
-                    break;
-                case 8:
-                    gVesselInfo = ((DevExpress.Xpf.Grid.GridControl)(target));
-                    gVesselInfo.IsKeyboardFocusWithinChanged += new System.Windows.DependencyPropertyChangedEventHandler(GridControl_IsKeyboardFocusWithinChanged);
-                    break;
-                case 9:
-                    tvVesselInfo = ((Jaldevo.App.Controls.GeneralTableView)(target));
-                    tvVesselInfo.CellValueChanged += new DevExpress.Xpf.Grid.CellValueChangedEventHandler(TableView_CellValueChanged);
-                    tvVesselInfo.CustomCellAppearance += new System.EventHandler<DevExpress.Xpf.Grid.CustomCellAppearanceEventArgs>(TvVesselInfo_CustomCellAppearance);
-                    tvVesselInfo.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(TvVesselInfo_PreviewKeyDown);
-                    break;
-                case 10:
-                    gcMv = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 11:
-                    gcDwt = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 12:
-                    gcDraft = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 13:
-                    gcTpc = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 14:
-                    gcBuilt = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 15:
-                    gcCiiType = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 16:
-                    this.btnVesselList = ((DevExpress.Xpf.Core.SimpleButton)(target));
-                    btnVesselList.Click += new System.Windows.RoutedEventHandler(BtnVesselList_Click);
-                    break;
-                case 17:
-                    this.cbFixPortConsumption = ((System.Windows.Controls.CheckBox)(target));
-                    cbFixPortConsumption.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(CbFixPortConsumption_PreviewMouseDown);
-                    break;
-                case 18:
-                    tcSpeedConsumption = ((DevExpress.Xpf.Core.DXTabControl)(target));
-                    tcSpeedConsumption.SelectionChanging += new DevExpress.Xpf.Core.TabControlSelectionChangingEventHandler(TcSpeedConsumption_SelectionChanging);
-                    break;
-                case 20:
-                    gVesselSpeed = ((DevExpress.Xpf.Grid.GridControl)(target));
-                    gVesselSpeed.IsKeyboardFocusWithinChanged += new System.Windows.DependencyPropertyChangedEventHandler(GridControl_IsKeyboardFocusWithinChanged);
-                    break;
-                case 21:
-                    tvVesselSpeed = ((Jaldevo.App.Controls.GeneralTableView)(target));
-                    tvVesselSpeed.CustomCellAppearance += new System.EventHandler<DevExpress.Xpf.Grid.CustomCellAppearanceEventArgs>(TvVesselSpeed_CustomCellAppearance);
-                    tvVesselSpeed.CellValueChanged += new DevExpress.Xpf.Grid.CellValueChangedEventHandler(TvVesselSpeed_CellValueChanged);
-                    tvVesselSpeed.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(TvVesselSpeed_PreviewKeyDown);
-                    break;
-                case 22:
-                    gcSpeedBallast = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 23:
-                    gcSpeedLaden = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 24:
-                    gVesselMain = ((DevExpress.Xpf.Grid.GridControl)(target));
-                    gVesselMain.CustomUnboundColumnData += new DevExpress.Xpf.Grid.GridColumnDataEventHandler(GridControl_CustomUnboundColumnData);
-                    gVesselMain.IsKeyboardFocusWithinChanged += new System.Windows.DependencyPropertyChangedEventHandler(GridControl_IsKeyboardFocusWithinChanged);
-                    break;
-                case 25:
-                    tvVesselMain = ((Jaldevo.App.Controls.GeneralTableView)(target));
-                    tvVesselMain.FocusedRowHandleChanged += new DevExpress.Xpf.Grid.FocusedRowHandleChangedEventHandler(TvVesselMain_FocusedRowHandleChanged);
-                    tvVesselMain.CellValueChanged += new DevExpress.Xpf.Grid.CellValueChangedEventHandler(TvConsumption_CellValueChanged);
-                    tvVesselMain.CustomCellAppearance += new System.EventHandler<DevExpress.Xpf.Grid.CustomCellAppearanceEventArgs>(TvVesselMain_CustomCellAppearance);
-                    tvVesselMain.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(TvVesselMain_PreviewKeyDown);
-                    break;
-                case 26:
-                    gcMainType = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 27:
-                    gcMainBallast = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 28:
-                    gcMainLaden = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 29:
-                    gcMainIdle = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 30:
-                    gcMainWork = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 31:
-                    bdMainBunkerType = ((System.Windows.Controls.Border)(target));
-                    break;
-                case 32:
-                    gVesselSub = ((DevExpress.Xpf.Grid.GridControl)(target));
-                    gVesselSub.CustomUnboundColumnData += new DevExpress.Xpf.Grid.GridColumnDataEventHandler(GridControl_CustomUnboundColumnData);
-                    gVesselSub.IsKeyboardFocusWithinChanged += new System.Windows.DependencyPropertyChangedEventHandler(GridControl_IsKeyboardFocusWithinChanged);
-                    break;
-                case 33:
-                    tvVesselSub = ((Jaldevo.App.Controls.GeneralTableView)(target));
-                    tvVesselSub.CustomCellAppearance += new System.EventHandler<DevExpress.Xpf.Grid.CustomCellAppearanceEventArgs>(TvVesselSub_CustomCellAppearance);
-                    tvVesselSub.FocusedRowHandleChanged += new DevExpress.Xpf.Grid.FocusedRowHandleChangedEventHandler(TvVesselSub_FocusedRowHandleChanged);
-                    tvVesselSub.CellValueChanged += new DevExpress.Xpf.Grid.CellValueChangedEventHandler(TvConsumption_CellValueChanged);
-                    tvVesselSub.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(TvVesselSub_PreviewKeyDown);
-                    break;
-                case 34:
-                    gcSubType = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 35:
-                    gcSubSea = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 36:
-                    gcSubIdle = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 37:
-                    gcSubWork = ((DevExpress.Xpf.Grid.GridColumn)(target));
-                    break;
-                case 38:
-                    bdSubBunkerType = ((System.Windows.Controls.Border)(target));
-                    break;
-                default:
-                    this._contentLoaded = true;
-                    break;
-            }
         }
 
         #endregion

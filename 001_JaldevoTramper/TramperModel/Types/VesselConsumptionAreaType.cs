@@ -1,0 +1,8 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum VesselConsumptionAreaType
+    {
+        Normal,
+        Eca,
+    }
+}
