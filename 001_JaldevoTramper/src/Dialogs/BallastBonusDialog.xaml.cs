@@ -3,7 +3,6 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using System.Windows;
 using System.Windows.Input;
-using TramperCore.CopyWorkbook;
 using static Jaldevo.App.Controls.GeneralExtension;
 
 namespace Jaldevo.Tramper.Dialogs

@@ -4,8 +4,6 @@ using System.Windows.Input;
 using Jaldevo.App;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Converters.General;
-using Jaldevo.Tramper.Resources.General.Dialog;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Types;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.ViewModelHandler;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Dialogs;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Linq;
 using System.Collections.ObjectModel;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.ViewModelHandler;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.Types;
 using DevExpress.Xpf.Grid;

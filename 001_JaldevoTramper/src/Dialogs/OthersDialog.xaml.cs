@@ -1,9 +1,7 @@
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Helpers;
-using Jaldevo.Tramper.Helpers.Extensions;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
-using Jaldevo.Tramper.ViewModelHandler;
 using System.Windows;
 using System.Windows.Input;
 

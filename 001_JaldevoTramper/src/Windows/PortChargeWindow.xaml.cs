@@ -1,12 +1,10 @@
 using DevExpress.Xpf.Core;
 using Jaldevo.App;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Aop;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.PortCharge;
-using Jaldevo.Tramper.ViewModel.Voyage;
 using Jaldevo.Tramper.Windows.PortDa;
 using System;
 using System.Windows;

@@ -1,16 +1,12 @@
 using System.Windows;
 using System.Windows.Input;
-using Jaldevo.App.OEM.Windows;
 using Jaldevo.App;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.DAC;
 using Jaldevo.Tramper.ViewModel.Estimation;
-using Jaldevo.Tramper.Windows.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Windows.Contract;
 using Jaldevo.Tramper.Controls.Contract;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.App.Windows.Controls;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {

@@ -368,7 +368,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             public Jaldevo.Tramper.ViewModel.Estimation.TimeCharterVM timeCharterVM;
 
-            public Jaldevo.Tramper.Windows.Estimation.CevWindow cev;
+            public Jaldevo.Tramper.Windows.CevWindow cev;
 
             public Jaldevo.Tramper.Types.CharterPartyType charterPartyType;
 
@@ -384,7 +384,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             public Jaldevo.Tramper.ViewModel.Estimation.TimeCharterVM timeCharterVM;
 
-            public Jaldevo.Tramper.Windows.Estimation.TimeCharterBunkerCalculatorWindow bunker;
+            public Jaldevo.Tramper.Windows.TimeCharterBunkerCalculatorWindow bunker;
 
             internal void ApplyBunkerCalculator()
             {
@@ -441,7 +441,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             public Jaldevo.Tramper.ViewModel.Estimation.CargoReletVM cargoReletVM;
 
-            public Jaldevo.Tramper.Windows.Estimation.LaytimeWindow laytimeWindow;
+            public Jaldevo.Tramper.Windows.LaytimeWindow laytimeWindow;
 
             internal void ApplyLaytime()
             {
@@ -552,7 +552,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         internal sealed class BypassEcaContext
         {
-            public Jaldevo.App.Dialogs.BypassEcaOptionDialog dialog;
+            public Jaldevo.Tramper.Dialogs.BypassEcaOptionDialog dialog;
 
             public Jaldevo.Tramper.ViewModel.ISheetVM sheetVM;
 
@@ -575,7 +575,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             public Jaldevo.Tramper.ViewModel.Estimation.TimeCharterVM timeCharter;
 
-            public Jaldevo.Tramper.Windows.Estimation.SpeedConsumptionOptionWindow dialog;
+            public Jaldevo.Tramper.Windows.SpeedConsumptionOptionWindow dialog;
 
             internal void ApplySpeedConsumption()
             {
@@ -723,7 +723,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             public Jaldevo.Tramper.ViewModel.Estimation.CargoReletVM cargoReletVM;
 
-            public Jaldevo.Tramper.Windows.Estimation.CommissionWindow window;
+            public Jaldevo.Tramper.Windows.CommissionWindow window;
 
             internal void ApplyCommission()
             {

@@ -6,7 +6,6 @@ using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Contract;
-using Jaldevo.Tramper.Windows.Portal;
 using System.Windows;
 using System.Windows.Input;
 
