@@ -4,5 +4,11 @@ namespace Jaldevo.Tramper.Types
     {
         Default,
         BypassOriginalBanner,
+        None,
+        Normal,
+        Shortest,
+        Optimized,
+        Custom,
+        Unknown,
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using Jaldevo.App;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Types;
 

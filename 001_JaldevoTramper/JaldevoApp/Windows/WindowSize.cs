@@ -1,0 +1,8 @@
+namespace Jaldevo.App.Windows
+{
+    public enum WindowSize
+    {
+        SmallWidth_NormalHeight,
+        MediumWidth_NormalHeight,
+    }
+}
