@@ -1,3 +1,5 @@
+using System;
+
 namespace Jaldevo.App.Controls
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class GridDragDropManager : DevExpress.Xpf.Grid.DragDrop.GridDragDropManager
     {
+        /// <summary>
+        /// Raised when a drag starts, so the caption of the dragged rows can be set.
+        /// </summary>
+        public new event EventHandler<CustomDraggingEventArgs> CustomDraggingInfo;
     }
 }

@@ -30,5 +30,9 @@ namespace Jaldevo.App.Data
         public bool IsSucceeded => IsSuccess;
 
         public string GetError() => ErrorMessage;
+
+        public bool IsFailed => !IsSuccess;
+
+        public System.Collections.Generic.IReadOnlyList<string> ErrorMessages => IsSuccess ? new string[0] : new[] { ErrorMessage };
     }
 }

@@ -22,5 +22,9 @@ namespace Jaldevo.Tramper.Types.Bunker
         public static BunkerItem GetFromSheet(object sheet, string bunkerName) => null;
 
         public bool IsBlended => BlendType == BunkerBlendType.Blended || BlendType == BunkerBlendType.BlendedBunker;
+
+        public int BunkerId { get => Id; set => Id = value; }
+
+        public string BunkerNo { get; set; }
     }
 }

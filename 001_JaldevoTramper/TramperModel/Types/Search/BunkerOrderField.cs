@@ -6,5 +6,6 @@ namespace Jaldevo.Tramper.Types.Search
     public enum BunkerOrderField
     {
         Name,
+        None,
     }
 }

@@ -17,6 +17,7 @@ using Jaldevo.Tramper.Windows.Vessel;
 using System.Windows;
 using System.ComponentModel;
 using Microsoft.Win32;
+using Jaldevo.App.Controls;
 using MessageBoxResult = System.Windows.MessageBoxResult;
 using DevExpress.Xpf.Core;
 using DevExpress.XtraPrinting;

@@ -13,6 +13,7 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Contract;
+using Jaldevo.Tramper.Report.Ownership;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Windows.Contract;
 using EventArgs = System.EventArgs;
