@@ -16,7 +16,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
-using Jaldevo.Printing;
 using Jaldevo.Tramper.Controls.Portal.Preview;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;

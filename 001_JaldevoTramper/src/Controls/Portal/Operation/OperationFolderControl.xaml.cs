@@ -1,16 +1,15 @@
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
+using DevExpress.Xpf.Grid.DragDrop;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
 using Jaldevo.App.Data;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Settings;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
-using Jaldevo.Tramper.Util;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Types;

@@ -1,10 +1,6 @@
 using Jaldevo.App.Controls;
-using Jaldevo.Base.Extensions;
 using Jaldevo.Tramper.Controls.Vessel;
 using Jaldevo.Tramper.Dialogs.Vessel;
-using Jaldevo.Tramper.Messages.Statistics;
-using Jaldevo.Tramper.Service.Portal;
-using Jaldevo.Tramper.Shared.Model;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Vessel;
 using Jaldevo.Tramper.ViewModel.Statistics;
@@ -13,14 +9,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Bars.Native;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Popups;
 using DevExpress.XtraPrinting;
 using Jaldevo.Tramper.Windows;
-using static Jaldevo.App.Controls.PeriodPickerEdit;
 using System.Windows.Media.Animation;
-using Jaldevo.Tramper.Messages;
 
 namespace Jaldevo.Tramper.Controls.Portal.Statistics
 {

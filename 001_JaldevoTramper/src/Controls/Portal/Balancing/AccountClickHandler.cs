@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Portal.Balancing
+{
+    public delegate void AccountClickHandler(object sender, WrappedEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Portal.Operation
+{
+    public delegate void WorkbookEventHandler(object sender, WorkbookEventArgs e);
+}
