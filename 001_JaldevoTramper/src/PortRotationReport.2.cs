@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraReports.UI;
-using Jaldevo.Tramper.Models.Balancing;
 using Jaldevo.Tramper.Types.Balancing;
 using Jaldevo.Types;
 using Jaldevo.Tramper.Types;

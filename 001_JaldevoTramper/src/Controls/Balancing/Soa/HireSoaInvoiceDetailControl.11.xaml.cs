@@ -12,7 +12,6 @@ using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Types;
-using Jaldevo.WebMap.Controls;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa
 {

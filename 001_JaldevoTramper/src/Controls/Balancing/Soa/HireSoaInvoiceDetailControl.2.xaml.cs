@@ -2,7 +2,6 @@ using DevExpress.Xpf.Charts;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo;
-using Jaldevo.App.Views;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using System.Windows;
@@ -13,7 +12,6 @@ using Jaldevo.Types;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Core.Native;
 using System.Windows.Media;
-using Jaldevo.Tramper.ViewModel.Voyage.ProformaData;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa

@@ -3,16 +3,13 @@ using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Currency;
-using Jaldevo.Tramper.Dialogs.Port;
 using Jaldevo.Tramper.Dialogs.Vessel;
-using Jaldevo.Tramper.Model.Balancing.Soa;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.Windows.Vessel;
 using System;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Jaldevo.Tramper.Dialogs.Country;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa

@@ -6,13 +6,10 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Dialogs.Balancing.Soa;
-using Jaldevo.Tramper.Dialogs.Balancing.Soa.HireSoa;
 using Jaldevo.Tramper.Dialogs.Currency;
 using Jaldevo.Tramper.Types.Balancing.HireSoa;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.Windows.Balancing.Soa;
-using Jaldevo.App.Displayers;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa
 {

@@ -6,10 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Jaldevo.App.Windows;
-using Jaldevo.App.DataGrid;
-using Jaldevo.Cloud30.Dynamic.Extensions;
-using Jaldevo.Tramper.Dialogs.Cev;
-using Jaldevo.Tramper.Dialogs.Balancing.Soa;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.Types.Balancing.HireSoa;
 

@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Balancing.Invoice
+{
+    public delegate void ApplyDuplicatedAccountsIdEventHandler(object sender, ApplyDuplicatedAccountsIdEventArgs e);
+}
