@@ -63,7 +63,6 @@ public partial class App
 		ShowAttributes(e.Args);
 		StartSignInWindow();
 		StartOther();
-		StopOldPrograms();
 		MainWindow = FileDialogPathProvider.Get();
 	}
 
@@ -227,7 +226,7 @@ public partial class App
 	{
 		try
 		{
-			// Every other process sharing this process's name is targeted. Failures are logged, not
+			// Every process sharing this process's name is targeted. Failures are logged, not
 			// rethrown.
 			var processes = ProcessFinder.Find(ProcessNameReader.Read(this));
 

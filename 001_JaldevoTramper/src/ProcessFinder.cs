@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Linq;
 
 namespace Jaldevo.Tramper;
 
@@ -7,8 +6,6 @@ public static class ProcessFinder
 {
 	public static Process[] Find(string processName)
 	{
-		using var current = Process.GetCurrentProcess();
-		int currentId = current.Id;
-		return Process.GetProcessesByName(processName).Where(process => process.Id != currentId).ToArray();
+		return Process.GetProcessesByName(processName);
 	}
 }

@@ -27,5 +27,12 @@ namespace Jaldevo.App.Data
         }
 
         public bool Success => IsValid;
+
+        public string GetMessage() => ErrorMessage;
+
+        /// <summary>
+        /// What the message is filled with: the data the result concerns.
+        /// </summary>
+        public object[] MessageArgs => Data == null ? new object[0] : new[] { Data };
     }
 }

@@ -300,5 +300,10 @@ namespace Jaldevo.App.Windows
         public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
 
         public void ShowError(string message) => ShowErrorMessage(message);
+
+        /// <summary>
+        /// True for the application's main window.
+        /// </summary>
+        public bool IsMainWindow => Application.Current?.MainWindow == this;
     }
 }
