@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Dialogs;
