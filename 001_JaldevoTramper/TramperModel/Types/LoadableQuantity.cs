@@ -1,21 +1,23 @@
-using Jaldevo.Types;
+using System;
 
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-    /// The figures a sheet's loadable quantity is worked out from: the vessel it is loaded on and
-    /// the cargo densities at the loading and the discharging port.
+    /// Input of the loadable quantity calculator: the vessel it is computed for and the cargo
+    /// densities at loading and discharging.
     /// </summary>
-    public class LoadableQuantity : ObservableData
+    public class LoadableQuantity : ICloneable
     {
-        private VesselData vessel;
-        private double loadingDensity;
-        private double dischargingDensity;
+        public int? VesselId { get; set; }
 
-        public VesselData Vessel { get => vessel; set => SetField(ref vessel, value); }
+        public string VesselName { get; set; }
 
-        public double LoadingDensity { get => loadingDensity; set => SetField(ref loadingDensity, value); }
+        public double Dwt { get; set; }
 
-        public double DischargingDensity { get => dischargingDensity; set => SetField(ref dischargingDensity, value); }
+        public double? LoadingDensity { get; set; }
+
+        public double? DischargingDensity { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -1,48 +1,64 @@
+using System.ComponentModel;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
-    /// View model of the loadable quantity calculator: the loadable quantity it edits and the
-    /// vessel it is loaded on.
+    /// View model of the loadable quantity calculator window.
     /// </summary>
-    public class LoadableQuantityVM : ObservableData
+    public class LoadableQuantityVM : INotifyPropertyChanged
     {
-        private LoadableQuantity loadableQuantity;
+        private VesselData vessel;
 
-        public LoadableQuantity LoadableQuantity { get => loadableQuantity; private set => SetField(ref loadableQuantity, value); }
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public LoadableQuantity LoadableQuantity { get; private set; } = new LoadableQuantity();
 
         public void Init(LoadableQuantity loadableQuantity, VesselData vessel)
         {
             LoadableQuantity = loadableQuantity ?? new LoadableQuantity();
-            ApplyToLoadableQuantity(vessel ?? LoadableQuantity.Vessel);
-        }
-
-        public void ApplyToLoadableQuantity(VesselData vessel)
-        {
-            if (LoadableQuantity != null && vessel != null)
-            {
-                LoadableQuantity.Vessel = vessel;
-            }
+            this.vessel = vessel;
+            ReInitVesselData();
+            OnPropertyChanged(nameof(LoadableQuantity));
         }
 
         public void SetVesselDensityToZero()
         {
             LoadableQuantity.LoadingDensity = 0;
+            OnPropertyChanged(nameof(LoadableQuantity));
         }
 
         public void SetDischargingDensityToZero()
         {
             LoadableQuantity.DischargingDensity = 0;
+            OnPropertyChanged(nameof(LoadableQuantity));
         }
 
         /// <summary>
-        /// Applies the loadable quantity's vessel again after an edit.
+        /// Copies the vessel's data into the calculation again.
         /// </summary>
         public void ReInitVesselData()
         {
-            ApplyToLoadableQuantity(LoadableQuantity?.Vessel);
+            if (vessel == null)
+            {
+                return;
+            }
+            LoadableQuantity.VesselId = vessel.Id;
+            LoadableQuantity.VesselName = vessel.GetVesselName();
+            LoadableQuantity.Dwt = vessel.Dwt;
         }
+
+        public void ApplyToLoadableQuantity(VesselData vessel)
+        {
+            if (vessel == null)
+            {
+                return;
+            }
+            this.vessel = vessel;
+            ReInitVesselData();
+            OnPropertyChanged(nameof(LoadableQuantity));
+        }
+
+        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }
