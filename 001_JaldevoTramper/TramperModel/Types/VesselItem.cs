@@ -36,5 +36,7 @@ namespace Jaldevo.Tramper.Types
         public string CreatorName { get; set; }
 
         public string Owner { get; set; }
+
+        public int VesselId => Id;
     }
 }

@@ -42,5 +42,7 @@ namespace DevExpress.Xpf.Grid
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => this;
 
         public System.Collections.Generic.IList<GridCell> GetSelectedCells() => new System.Collections.Generic.List<GridCell>();
+
+        public void SelectCell(int rowHandle, GridColumn column) { }
     }
 }

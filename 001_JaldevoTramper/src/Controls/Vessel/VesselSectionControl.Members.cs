@@ -1,0 +1,106 @@
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
+using System;
+using System.Windows;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
+
+namespace Jaldevo.Tramper.Controls.Vessel
+{
+    /// <summary>
+    /// The members the other pieces of VesselSectionControl use: the events' handler lists, the
+    /// section's data and the focus and dialog helpers.
+    /// </summary>
+    public partial class VesselSectionControl
+    {
+        private EventHandler arli;
+        private EditValueChangedEventHandler arln;
+        private EventHandler arlo;
+        private KeyEventHandler arlp;
+        private EventHandler arlr;
+        private EventHandler arls;
+        private EventHandler arlt;
+        private EditValueChangedEventHandler arlu;
+        private EventHandler arlw;
+        private EventHandler arly;
+        private EditValueChangedEventHandler arma;
+
+        /// <summary>
+        /// Raised when a key leaves the section's last table.
+        /// </summary>
+        public event KeyEventHandler PreviewTableOut;
+
+        public VesselData OriginalVesselData
+        {
+            get => (VesselData)GetValue(OriginalVesselProperty);
+            set => SetValue(OriginalVesselProperty, value);
+        }
+
+        private VesselSection Vm => Data;
+
+        private VesselSection CurrentSection => Data;
+
+        private VesselData CurrentVesselData => Data;
+
+        private VesselSpeedItem CurrentVesselSpeed => Data.VesselSpeeds.GetSpeedData(Data.SpeedType);
+
+        private VesselSection GetVesselSection() => Data;
+
+        private VesselData GetVesselData() => Data;
+
+        private void SetFocusedCell(TableView tableView, int rowHandle, int columnIndex) => SelectAndFocus(tableView, rowHandle, columnIndex);
+
+        private static bool IsPopupOpened(TableView tableView) => (tableView.ActiveEditor as LookUpEditBase)?.IsPopupOpen == true;
+
+        private static bool IsEditorPopupOpen(TableView tableView) => IsPopupOpened(tableView);
+
+        private bool IsVesselEditing() => tvVesselInfo.ActiveEditor is App.Controls.VesselEdit;
+
+        private void UpdateSummaryText(string text) => gVesselInfo.SetCellValue(0, gcMv, text);
+
+        private void ApplyGridKeyDown(object sender, KeyEventArgs e)
+        {
+            var context = new InfoContext { Owner = this, KeyArgs = e };
+            ProcessInfoPreview(ref context);
+        }
+
+        private bool CanAddVessel() => AllowVesselAddButton;
+
+        private bool IsDetailAvailable() => AllowVesselDetailButton;
+
+        private bool IsDetailVisible() => AllowVesselEditButton;
+
+        private bool ShowConfirmation(string message) => BaseWindow.ShowQuestion(Window.GetWindow(this), message);
+
+        private static void ReportError(Exception exception) => App.MessageBox.ShowError(exception);
+
+        private void ResetVesselSelection()
+        {
+            isVesselEditEnterKeyDown = false;
+        }
+
+        /// <summary>
+        /// Shows the section's data again: the fix-port-consumption box is read back from its binding.
+        /// </summary>
+        private void RestoreVesselState()
+        {
+            isVesselEditEnterKeyDown = false;
+            BindingOperations.GetBindingExpression(cbFixPortConsumption, ToggleButton.IsCheckedProperty)?.UpdateTarget();
+        }
+
+        private VesselConsumptionAreaType ReadConsumptionState(CellValueChangedEventArgs e)
+        {
+            var context = new ConsumptionCellContext { CellArgs = e, Owner = this };
+            return GetConsumptionArea(ref context);
+        }
+
+        private VesselConsumptionItemType BuildConsumptionChange(CellValueChangedEventArgs e)
+        {
+            var context = new ConsumptionCellContext { CellArgs = e, Owner = this };
+            return GetConsumptionItemType(ref context);
+        }
+    }
+}
