@@ -27,5 +27,7 @@ namespace Jaldevo.App.Data
         }
 
         public bool Success => IsValid;
+
+        public bool IsSuccess => IsValid;
     }
 }
