@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types
         Amount,
         UnitRate,
         PercentRate,
+        ByUnit,
+        ByPercentage,
     }
 }
