@@ -1,23 +1,21 @@
-using System;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-    /// Input of the loadable quantity calculator: the vessel it is computed for and the cargo
-    /// densities at loading and discharging.
+    /// The figures a sheet's loadable quantity is worked out from: the vessel it is loaded on and
+    /// the cargo densities at the loading and the discharging port.
     /// </summary>
-    public class LoadableQuantity : ICloneable
+    public class LoadableQuantity : ObservableData
     {
-        public int? VesselId { get; set; }
+        private VesselData vessel;
+        private double loadingDensity;
+        private double dischargingDensity;
 
-        public string VesselName { get; set; }
+        public VesselData Vessel { get => vessel; set => SetField(ref vessel, value); }
 
-        public double Dwt { get; set; }
+        public double LoadingDensity { get => loadingDensity; set => SetField(ref loadingDensity, value); }
 
-        public double? LoadingDensity { get; set; }
-
-        public double? DischargingDensity { get; set; }
-
-        public object Clone() => MemberwiseClone();
+        public double DischargingDensity { get => dischargingDensity; set => SetField(ref dischargingDensity, value); }
     }
 }

@@ -1,64 +1,48 @@
-using System.ComponentModel;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
-    /// View model of the loadable quantity calculator window.
+    /// View model of the loadable quantity calculator: the loadable quantity it edits and the
+    /// vessel it is loaded on.
     /// </summary>
-    public class LoadableQuantityVM : INotifyPropertyChanged
+    public class LoadableQuantityVM : ObservableData
     {
-        private VesselData vessel;
+        private LoadableQuantity loadableQuantity;
 
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public LoadableQuantity LoadableQuantity { get; private set; } = new LoadableQuantity();
+        public LoadableQuantity LoadableQuantity { get => loadableQuantity; private set => SetField(ref loadableQuantity, value); }
 
         public void Init(LoadableQuantity loadableQuantity, VesselData vessel)
         {
             LoadableQuantity = loadableQuantity ?? new LoadableQuantity();
-            this.vessel = vessel;
-            ReInitVesselData();
-            OnPropertyChanged(nameof(LoadableQuantity));
+            ApplyToLoadableQuantity(vessel ?? LoadableQuantity.Vessel);
+        }
+
+        public void ApplyToLoadableQuantity(VesselData vessel)
+        {
+            if (LoadableQuantity != null && vessel != null)
+            {
+                LoadableQuantity.Vessel = vessel;
+            }
         }
 
         public void SetVesselDensityToZero()
         {
             LoadableQuantity.LoadingDensity = 0;
-            OnPropertyChanged(nameof(LoadableQuantity));
         }
 
         public void SetDischargingDensityToZero()
         {
             LoadableQuantity.DischargingDensity = 0;
-            OnPropertyChanged(nameof(LoadableQuantity));
         }
 
         /// <summary>
-        /// Copies the vessel's data into the calculation again.
+        /// Applies the loadable quantity's vessel again after an edit.
         /// </summary>
         public void ReInitVesselData()
         {
-            if (vessel == null)
-            {
-                return;
-            }
-            LoadableQuantity.VesselId = vessel.Id;
-            LoadableQuantity.VesselName = vessel.GetVesselName();
-            LoadableQuantity.Dwt = vessel.Dwt;
+            ApplyToLoadableQuantity(LoadableQuantity?.Vessel);
         }
-
-        public void ApplyToLoadableQuantity(VesselData vessel)
-        {
-            if (vessel == null)
-            {
-                return;
-            }
-            this.vessel = vessel;
-            ReInitVesselData();
-            OnPropertyChanged(nameof(LoadableQuantity));
-        }
-
-        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }
