@@ -1,7 +1,6 @@
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Model;
-using Jaldevo.Model.Report;
 using Jaldevo.Tramper.Types.PortDa;
 using Jaldevo.Tramper.Types.PortSof;
 using Jaldevo.Types;

@@ -5,6 +5,7 @@ using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.PortDa;
 
 public partial class PortDaReport : XtraReport, IReport

@@ -71,5 +71,26 @@ namespace Jaldevo.App.Windows
         {
             return new WindowPosition(window, point, positionType);
         }
+
+        /// <summary>
+        /// Brings the window forward, restoring it when minimized; <paramref name="isForce" /> also lifts it over other applications' windows.
+        /// </summary>
+        public static void ActivateWindow(this Window window, bool isForce)
+        {
+            if (window.WindowState == WindowState.Minimized)
+                window.WindowState = WindowState.Normal;
+
+            window.Activate();
+            if (isForce)
+            {
+                window.Topmost = true;
+                window.Topmost = false;
+            }
+        }
+
+        /// <summary>
+        /// A position for a window that opens from this one without being owned by it.
+        /// </summary>
+        public static OwnerlessWindowPosition GetOwnerlessWindowPosition(this Window window) => new OwnerlessWindowPosition(window);
     }
 }

@@ -17,5 +17,10 @@ namespace Jaldevo.Tramper.Types
         {
             public int Id { get; set; }
         }
+
+        /// <summary>
+        /// The estimation of the sheet.
+        /// </summary>
+        public int? Id { get => Estimation.Id; set => Estimation.Id = value ?? 0; }
     }
 }

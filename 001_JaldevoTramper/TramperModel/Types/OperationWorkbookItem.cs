@@ -11,5 +11,12 @@ namespace Jaldevo.Tramper.Types
         {
             public int? ID { get; set; }
         }
+
+        public int? Id { get => Workbook.ID; set => Workbook.ID = value; }
+
+        /// <summary>
+        /// The task the workbook is at.
+        /// </summary>
+        public string Task { get; set; }
     }
 }

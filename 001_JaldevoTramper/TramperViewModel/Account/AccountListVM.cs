@@ -160,5 +160,14 @@ namespace Jaldevo.Tramper.ViewModel.Account
             Refresh_();
             return accountIds.Select(id => (id, new Result<int>(id))).ToList();
         }
+
+        /// <summary>
+        /// The account that the account report prints.
+        /// </summary>
+        public AccountData CreateAccountReport(int accountId)
+        {
+            var account = allAccounts.FirstOrDefault(a => a.AccountId == accountId);
+            return new AccountData { Id = accountId, Name = account?.Name, Aliases = account?.Aliases ?? new List<string>() };
+        }
     }
 }

@@ -1,4 +1,7 @@
+using System.Collections.ObjectModel;
 using System.ComponentModel;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Statistics;
 
 namespace Jaldevo.Tramper.ViewModel.Portal
 {
@@ -39,5 +42,11 @@ namespace Jaldevo.Tramper.ViewModel.Portal
         {
             OnPropertyChanged(string.Empty);
         }
+
+        public ObservableCollection<EstimationSheetItem> EstimationList { get; } = new ObservableCollection<EstimationSheetItem>();
+
+        public ObservableCollection<OperationWorkbookItem> OperationList { get; } = new ObservableCollection<OperationWorkbookItem>();
+
+        public StatisticsVM Statistics { get; } = new StatisticsVM();
     }
 }

@@ -1,3 +1,5 @@
+using Jaldevo.Tramper.Types;
+
 namespace Jaldevo.Tramper.ViewModel.Statistics
 {
     /// <summary>
@@ -23,5 +25,10 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         {
             OnPropertyChanged(string.Empty);
         }
+
+        /// <summary>
+        /// The period that the chart's dates stand for.
+        /// </summary>
+        public StatisticsPeriodType PeriodFormat { get; set; }
     }
 }

@@ -412,7 +412,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcPreview_CloseButtonClick(object sender, EventArgs e)
         {
             HidePreview();
-            ucPreview.HideWithoutEvents_();
+            ucPreview.UpdateLayout();
         }
 
         private void HidePreview()
@@ -426,7 +426,7 @@ namespace Jaldevo.Tramper.Controls.Portal
 
         private void BtnPreviewExpand_Click(object sender, RoutedEventArgs e)
         {
-            ucPreview.HideWithoutEvents_();
+            ucPreview.UpdateLayout();
             ShowPreview();
         }
 
@@ -490,7 +490,7 @@ namespace Jaldevo.Tramper.Controls.Portal
                 var accountWindow = GetOpenedAccountWindow(accountId.Value);
                 if (accountWindow is not null)
                 {
-                    accountWindow.RaiseWindow_(false);
+                    accountWindow.ActivateWindow(false);
                     return;
                 }
             }
@@ -566,7 +566,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             if (accountIds.Count <= 0) return;
             // Nothing is deleted unless the user confirms.
             if (!MessageBoxHelper.ShowConfirmMessage(this, "Do you want to delete the selected account(s)?")) return;
-            var failed = viewModel.DeleteAccounts_(accountIds).Where(r => !r.Item2.IsSuccess());
+            var failed = viewModel.DeleteAccounts_(accountIds).Where(r => !r.Item2.IsSuccess);
             if (failed.Any()) ShowDeleteErrors(failed.ToList());
 
             void ShowDeleteErrors(List<(int, Result<int>)> failedList)
@@ -588,7 +588,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             var accountIds = SelectedAccountIds.ToList();
             // Moves all selected accounts without a confirmation prompt; failures are reported the
             // same way as for delete.
-            var failed = viewModel.MoveAccounts_(accountIds).Where(r => !r.Item2.IsSuccess());
+            var failed = viewModel.MoveAccounts_(accountIds).Where(r => !r.Item2.IsSuccess);
             if (failed.Any()) ShowMoveErrors(failed.ToList());
 
             void ShowMoveErrors(List<(int, Result<int>)> failes)

@@ -357,12 +357,12 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcPreview_CloseButtonClick(object sender, EventArgs e)
         {
             this.HidePreview();
-            ucPreview.HideMoreButton();
+            ucPreview.UpdateLayout();
         }
 
         private void BtnPreviewExpand_Click(object sender, RoutedEventArgs e)
         {
-            ucPreview.HideMoreButton();
+            ucPreview.UpdateLayout();
             this.ShowPreview();
         }
 

@@ -466,7 +466,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcPreview_CloseButtonClick(object? sender, EventArgs e)
         {
             HidePreview();
-            ucPreview.Hidden();
+            ucPreview.UpdateLayout();
         }
 
         private void HidePreview()
@@ -480,7 +480,7 @@ namespace Jaldevo.Tramper.Controls.Portal
 
         private void BtnPreviewExpand_Click(object sender, RoutedEventArgs e)
         {
-            ucPreview.Hidden();
+            ucPreview.UpdateLayout();
             ShowPreview();
         }
 

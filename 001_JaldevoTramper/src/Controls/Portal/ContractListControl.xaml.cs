@@ -735,7 +735,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             // Closing the preview collapses the column first, then empties its content.
             this.HidePreview();
-            this.ucPreview.ClearPreview();
+            this.ucPreview.UpdateLayout();
         }
 
         private void HidePreview()
@@ -747,7 +747,7 @@ namespace Jaldevo.Tramper.Controls.Portal
 
         private void BtnPreviewExpand_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            this.ucPreview.ClearPreview();
+            this.ucPreview.UpdateLayout();
             this.ShowPreview();
         }
 

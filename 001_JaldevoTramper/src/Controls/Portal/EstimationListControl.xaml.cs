@@ -1131,7 +1131,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             HidePreview();
 
-            ucPreview.ClearSheetWebView();
+            ucPreview.UpdateLayout();
         }
 
         /// <summary>
@@ -1148,7 +1148,7 @@ namespace Jaldevo.Tramper.Controls.Portal
 
         private void BtnPreviewExpand_Click(object sender, RoutedEventArgs e)
         {
-            ucPreview.ClearSheetWebView();
+            ucPreview.UpdateLayout();
 
             this.ShowPreview();
         }

@@ -663,7 +663,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcPreview_CloseButtonClick(object sender, EventArgs e)
         {
             this.HidePreview();
-            ucPreview.Hide();
+            ucPreview.UpdateLayout();
         }
 
         private void HidePreview()
@@ -676,7 +676,7 @@ namespace Jaldevo.Tramper.Controls.Portal
 
         private void BtnPreviewExpand_Click(object sender, RoutedEventArgs e)
         {
-            ucPreview.Hide();
+            ucPreview.UpdateLayout();
             this.ShowPreview();
         }
 

@@ -588,7 +588,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcPreview_CloseButtonClick(object sender, EventArgs e)
         {
             HidePreview();
-            ucPreview.ResetViewModel();
+            ucPreview.UpdateLayout();
         }
 
         private void HidePreview()
@@ -605,7 +605,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             // The preview view model is reset before the column is reopened, so the preview opens
             // cleared.
-            ucPreview.ResetViewModel();
+            ucPreview.UpdateLayout();
             ShowPreview();
         }
 

@@ -10,5 +10,20 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// </summary>
         public static BaseWindow Show(int bunkerId, bool isReadOnly) =>
             BaseWindow.OpenWindows.OfType<SingleBunkerWindow>().FirstOrDefault(w => w.BunkerId == bunkerId && !w.IsClosed);
+
+        /// <summary>
+        /// A window of the bunker of <paramref name="bunkerId" />; a null id opens a new bunker.
+        /// </summary>
+        public SingleBunkerWindow(int? bunkerId, WindowPosition windowPosition, bool isReadOnly)
+            : this(CreateViewModel(bunkerId, isReadOnly), windowPosition)
+        {
+        }
+
+        private static Tramper.ViewModel.Bunker.SingleBunkerVM CreateViewModel(int? bunkerId, bool isReadOnly)
+        {
+            var viewModel = new Tramper.ViewModel.Bunker.SingleBunkerVM(isReadOnly);
+            viewModel.InitializeForScreen(bunkerId);
+            return viewModel;
+        }
     }
 }

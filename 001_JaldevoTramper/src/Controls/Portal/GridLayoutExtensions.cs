@@ -1,0 +1,42 @@
+using System.IO;
+using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.ViewModel.Portal;
+using Microsoft.Win32;
+
+namespace Jaldevo.Tramper.Controls.Portal
+{
+    /// <summary>
+    /// Keeps a portal grid's layout (its columns' widths and order) in the registry, under a name
+    /// of its own.
+    /// </summary>
+    public static class GridLayoutExtensions
+    {
+        private static string GridRegistryPath => AppInfo.RegistryPath + @"\Grid";
+
+        public static void SaveLayout(this GridControl gridControl, string name)
+        {
+            using var stream = new MemoryStream();
+            gridControl.SaveLayoutToStream(stream);
+
+            using var key = Registry.CurrentUser.CreateSubKey(GridRegistryPath);
+            key.SetValue(name, stream.ToArray(), RegistryValueKind.Binary);
+        }
+
+        /// <summary>
+        /// A layout never saved leaves the grid as its XAML sets it.
+        /// </summary>
+        public static void RestoreLayout(this GridControl gridControl, string name)
+        {
+            using var key = Registry.CurrentUser.CreateSubKey(GridRegistryPath);
+            if (key.GetValue(name) is byte[] bytes)
+            {
+                using var stream = new MemoryStream(bytes);
+                gridControl.RestoreLayoutFromStream(stream);
+            }
+        }
+
+        public static void SaveActualTableSizes(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
+
+        public static void ApplyActualTableSizes(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
+    }
+}

@@ -1,0 +1,29 @@
+using System.Globalization;
+using Microsoft.Win32;
+
+namespace Jaldevo.Tramper.Controls.Portal
+{
+    public static class RegistryKeyValueExtensions
+    {
+        /// <summary>
+        /// The stored number, or the default when it is missing or not a number.
+        /// </summary>
+        public static double GetDouble(this RegistryKey key, string name, double defaultValue, int decimals, int scale)
+        {
+            var value = key.GetValue(name);
+            if (value is int number)
+                return number;
+
+            return value is string text && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var parsed) ? parsed : defaultValue;
+        }
+
+        public static bool GetBool(this RegistryKey key, string name, bool defaultValue) =>
+            key.GetValue(name) is int value ? value != 0 : defaultValue;
+
+        public static void Set(this RegistryKey key, string name, double value) =>
+            key.SetValue(name, value.ToString(CultureInfo.InvariantCulture), RegistryValueKind.String);
+
+        public static void Set(this RegistryKey key, string name, bool value) =>
+            key.SetValue(name, value ? 1 : 0, RegistryValueKind.DWord);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Controls.Portal
+{
+    public static class StringParameterExtensions
+    {
+        /// <summary>
+        /// The text with its numbered placeholders filled in.
+        /// </summary>
+        public static string WithParameters(this string format, params object[] args) => string.Format(format, args);
+    }
+}
