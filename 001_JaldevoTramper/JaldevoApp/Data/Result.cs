@@ -34,5 +34,7 @@ namespace Jaldevo.App.Data
         public bool IsFailed => !IsSuccess;
 
         public System.Collections.Generic.IReadOnlyList<string> ErrorMessages => IsSuccess ? new string[0] : new[] { ErrorMessage };
+
+        public bool Success => IsSuccess;
     }
 }

@@ -5,6 +5,8 @@ namespace Jaldevo.Tramper.Types.Cargo
     /// </summary>
     public class CargoItem
     {
-        public int? Id { get; set; }
+        public int Id { get; set; }
+
+        public string Name { get; set; }
     }
 }

@@ -38,5 +38,9 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static void SaveActualTableSizes(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
 
         public static void ApplyActualTableSizes(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
+
+        public static void SaveLayoutToRegistry(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
+
+        public static void LoadLayoutFromRegistry(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
     }
 }

@@ -57,5 +57,17 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// </summary>
         public static void BounceFocus_(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
             Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
+
+        public static void ShowWarning(this Control control, string message) =>
+            MessageDialogService.Show(ResourceLookup.Lookup(message), Window.GetWindow(control), MessageDialogType.Warning);
+
+        /// <summary>
+        /// Shows the message with the warning of each named item below it.
+        /// </summary>
+        public static void ShowWarning(this Control control, List<(string Name, string Warning)> warnings, string message)
+        {
+            var lines = warnings.Select(item => string.Format("{0}: {1}", item.Name, item.Warning));
+            control.ShowWarning(string.Join(Environment.NewLine, new[] { ResourceLookup.Lookup(message) }.Concat(lines)));
+        }
     }
 }

@@ -9,5 +9,7 @@ namespace DevExpress.Xpf.Core
         public int NewSelectedIndex { get; set; }
         public object OldSelectedItem { get; set; }
         public object NewSelectedItem { get; set; }
+        public object OldItem { get => OldSelectedItem; set => OldSelectedItem = value; }
+        public object NewItem { get => NewSelectedItem; set => NewSelectedItem = value; }
     }
 }
