@@ -24,4 +24,13 @@ public static partial class DialogExtension
     {
         DialogService.ShowErrorBox(exception.Message, window.GetDialogOwner());
     }
+
+    /// <summary>
+    /// Waits over the window the position opens from (the main window when it names none).
+    /// </summary>
+    public static T ShowWaiting<T>(Jaldevo.App.Windows.WindowPosition windowPosition, Func<T> action)
+    {
+        var window = (windowPosition as Jaldevo.App.Windows.OwnerlessWindowPosition)?.PivotWindow ?? windowPosition?.Owner ?? Application.Current.MainWindow;
+        return window.ShowWaiting(action);
+    }
 }
