@@ -1,12 +1,14 @@
-using System;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
     /// <summary>
-    /// The bunkering simulation of a time charter out.
+    /// The bunker simulation of the charter-out side of a time charter sheet.
     /// </summary>
-    public class TimeCharterOutBunkerSimulation : ICloneable
+    public class TimeCharterOutBunkerSimulation : ObservableData
     {
-        public object Clone() => MemberwiseClone();
+        private bool isSimulated;
+
+        public bool IsSimulated { get => isSimulated; set => SetField(ref isSimulated, value); }
     }
 }
