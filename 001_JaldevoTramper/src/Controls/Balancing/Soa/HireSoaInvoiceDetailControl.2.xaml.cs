@@ -37,15 +37,6 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         #endregion
 
-        #region CONSTRUCTORS
-
-        public HireSoaInvoiceDetailControl()
-        {
-            InitializeComponent();
-        }
-
-        #endregion
-
         #region EVENT PROCESSING
 
         private void ucHireSoaDetail_Loaded(object sender, RoutedEventArgs e)

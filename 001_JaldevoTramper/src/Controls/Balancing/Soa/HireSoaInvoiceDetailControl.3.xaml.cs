@@ -163,7 +163,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             }
         }
 
-        private void AccountEdit_AccountChanged(object sender, Account.AccountChangedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, AccountChangedEventArgs e)
         {
             // The four header account editors are matched by reference first. Only other editors
             // reach the grid lookup.
