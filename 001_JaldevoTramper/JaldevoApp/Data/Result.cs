@@ -30,5 +30,7 @@ namespace Jaldevo.App.Data
         public bool IsSucceeded => IsSuccess;
 
         public string GetError() => ErrorMessage;
+
+        public string GetFirstError() => ErrorMessage;
     }
 }

@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types
         public string EmailAddress { get; set; }
 
         public override string ToString() => Name;
+
+        public string GetTitle() => Name;
     }
 }

@@ -40,5 +40,12 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public bool IsLineChangeDateHasNullValues { get; set; }
 
         public VesselPerformanceItem VesselPerformanceItem { get; set; } = new VesselPerformanceItem();
+
+        public int VesselId => Vessel?.VesselId ?? 0;
+
+        /// <summary>
+        /// Checked lines go into the report.
+        /// </summary>
+        public bool IsChecked { get; set; }
     }
 }

@@ -12,5 +12,11 @@ namespace Jaldevo.Tramper.Types.Balancing
         public SheetType? SheetType { get; set; }
 
         public string WorkbookName { get; set; }
+
+        public string CpId { get; set; }
+
+        public SheetType? CurrentSheetType => SheetType;
+
+        public BalancingType? GetBalancingType() => BalancingType;
     }
 }

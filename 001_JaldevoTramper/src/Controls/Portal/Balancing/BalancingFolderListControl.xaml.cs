@@ -11,6 +11,7 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.DragDrop;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Controls.Balancing.Settlement;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing;

@@ -11,5 +11,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         {
             return port.GetPrintName(false, true);
         }
+
+        public static string GetTitle(this IPortDescriptor port, bool fullName, bool withCode) => port.GetPrintName(fullName, withCode);
     }
 }

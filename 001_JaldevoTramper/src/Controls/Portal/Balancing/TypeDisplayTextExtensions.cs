@@ -16,5 +16,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         {
             return type.ToString();
         }
+
+        public static string GetDescripton(this SheetType? type) => type?.DisplayText();
     }
 }

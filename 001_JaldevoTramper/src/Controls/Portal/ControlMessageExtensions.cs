@@ -1,0 +1,28 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Controls.Portal
+{
+    /// <summary>
+    /// Messages that a portal list shows over its window.
+    /// </summary>
+    public static class ControlMessageExtensions
+    {
+        public static void ShowWarning(this FrameworkElement element, string message) =>
+            Show(element, message, MessageBoxImage.Warning);
+
+        public static void ShowException(this FrameworkElement element, string message) =>
+            Show(element, message, MessageBoxImage.Error);
+
+        public static void Notify(this FrameworkElement element, string message) =>
+            Show(element, message, MessageBoxImage.Information);
+
+        private static void Show(FrameworkElement element, string message, MessageBoxImage image)
+        {
+            var window = Window.GetWindow(element);
+            if (window == null)
+                MessageBox.Show(message, string.Empty, MessageBoxButton.OK, image);
+            else
+                MessageBox.Show(window, message, string.Empty, MessageBoxButton.OK, image);
+        }
+    }
+}
