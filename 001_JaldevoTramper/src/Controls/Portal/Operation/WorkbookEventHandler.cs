@@ -1,4 +1,0 @@
-namespace Jaldevo.Tramper.Controls.Portal.Operation
-{
-    public delegate void WorkbookEventHandler(object sender, WorkbookEventArgs e);
-}
