@@ -37,5 +37,6 @@ namespace Jaldevo.App.Data
         public string GetMessage() => ErrorMessage;
 
         public bool Success => IsSuccess;
+        public string GetFirstError() => ErrorMessage;
     }
 }
