@@ -305,5 +305,14 @@ namespace Jaldevo.App.Windows
         /// True for the application's main window.
         /// </summary>
         public bool IsMainWindow => Application.Current?.MainWindow == this;
+
+        public static bool? OkDialogResult => true;
+
+        public static bool? CancelDialogResult => false;
+
+        /// <summary>
+        /// Closes the window from the keyboard (Escape).
+        /// </summary>
+        public void KeyCloseWindow() => Close();
     }
 }
