@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a cargo relet sheet of an estimation workbook.
     /// </summary>
-    public class CargoReletVM : INotifyPropertyChanged
+    public class CargoReletVM : INotifyPropertyChanged, ISheetVM
     {
         private string focusedPortSyncId;
         private string focusedSyncId;
@@ -126,6 +126,30 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public bool IsExistDuplicatedCargoNames(string newCargoName)
         {
             return Sheet.CargoSection.Cargos.Any(c => c.CargoName == newCargoName);
+        }
+
+        public string Name { get; set; }
+
+        public SheetType Type => SheetType.CargoRelet;
+
+        public SheetType SheetType => Type;
+
+        ISheet ISheetVM.Sheet => Sheet;
+
+        public bool IsEdit { get; set; }
+
+        public void SetSheetReadOnly(bool isReadOnly)
+        {
+            IsReadOnly = isReadOnly;
+            if (isReadOnly)
+                IsEdit = false;
+        }
+
+        public void SetSheetEdit(bool isEdit)
+        {
+            IsEdit = isEdit;
+            if (isEdit)
+                IsReadOnly = false;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
@@ -6,7 +7,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a time charter sheet of an estimation workbook.
     /// </summary>
-    public class TimeCharterVM : INotifyPropertyChanged
+    public class TimeCharterVM : INotifyPropertyChanged, ISheetVM
     {
         private string focusedPortSyncId;
         private object focusedPort;
@@ -61,6 +62,32 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 focusedPort = value;
                 OnPropertyChanged(nameof(FocusedPort));
             }
+        }
+
+        public string Name { get; set; }
+
+        public SheetType Type => SheetType.TimeCharter;
+
+        public SheetType SheetType => Type;
+
+        ISheet ISheetVM.Sheet => Estimation;
+
+        public bool IsReadOnly { get; set; }
+
+        public bool IsEdit { get; set; }
+
+        public void SetSheetReadOnly(bool isReadOnly)
+        {
+            IsReadOnly = isReadOnly;
+            if (isReadOnly)
+                IsEdit = false;
+        }
+
+        public void SetSheetEdit(bool isEdit)
+        {
+            IsEdit = isEdit;
+            if (isEdit)
+                IsReadOnly = false;
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a voyage sheet of an estimation workbook.
     /// </summary>
-    public class VoyageVM : INotifyPropertyChanged
+    public class VoyageVM : INotifyPropertyChanged, ISheetVM
     {
         private string editedPortSyncId;
         private object editedRoutingPoint;
@@ -155,6 +155,30 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void RecalcLoadDurationUnitTime()
         {
             OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        public string Name { get; set; }
+
+        public SheetType Type => SheetType.Voyage;
+
+        public SheetType SheetType => Type;
+
+        public VoyageSheet Sheet => VoyageSheet;
+
+        ISheet ISheetVM.Sheet => VoyageSheet;
+
+        public void SetSheetReadOnly(bool isReadOnly)
+        {
+            IsReadOnly = isReadOnly;
+            if (isReadOnly)
+                IsEdit = false;
+        }
+
+        public void SetSheetEdit(bool isEdit)
+        {
+            IsEdit = isEdit;
+            if (isEdit)
+                IsReadOnly = false;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -68,5 +69,74 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public string FileName { get => fileName; set => Set(ref fileName, value); }
 
         public WorkbookOpenType OpenType { get => openType; set => Set(ref openType, value); }
+
+        private ISheetVM activeSheet;
+        private ISheetVM getDistanceSheet;
+        private int tabIndex;
+        private double printScale = 1;
+
+        public event EventHandler<GetDistanceEndEventArgs> GetDistanceEnd;
+
+        public event EventHandler<GetBypassEcaDistanceEventArgs> GetBypassEcaDistance;
+
+        public event EventHandler<GetOptimizedBypassEcaDistanceEventArg> GetOptimizedBypassEcaDistance;
+
+        public event EventHandler WorkbookUnlocked;
+
+        public event Action<string> WorkbookClosingRequestReceived;
+
+        public event EventHandler SheetUpdated;
+
+        public event EventHandler SelectedSheetChanged;
+
+        /// <summary>
+        /// The view models of the workbook's sheets, in tab order.
+        /// </summary>
+        public ObservableCollection<ISheetVM> SheetVMs { get; } = new ObservableCollection<ISheetVM>();
+
+        /// <summary>
+        /// The view model of the sheet whose tab is selected.
+        /// </summary>
+        public ISheetVM ActiveSheet
+        {
+            get => activeSheet;
+            set
+            {
+                if (activeSheet == value)
+                    return;
+                activeSheet = value;
+                OnPropertyChanged(nameof(ActiveSheet));
+                SelectedSheetChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public ISheetVM ActiveSheetVM => ActiveSheet;
+
+        public ISheetVM SelectedSheetVM => ActiveSheet;
+
+        public ISheetVM SelectedItem => ActiveSheet;
+
+        public ISheetVM DataContext => ActiveSheet;
+
+        public ISheetVM CurFolder => ActiveSheet;
+
+        /// <summary>
+        /// The sheet a distance request was made for; the answers of the request go to it.
+        /// </summary>
+        public ISheetVM GetDistanceSheet { get => getDistanceSheet; set => Set(ref getDistanceSheet, value); }
+
+        public int TabIndex { get => tabIndex; set => Set(ref tabIndex, value); }
+
+        public double PrintScale { get => printScale; set => Set(ref printScale, value); }
+
+        /// <summary>
+        /// The id of the sheet a distance was sent to, until the distance comes back.
+        /// </summary>
+        public int? ToDistanceId { get; set; }
+
+        public void ResetScale()
+        {
+            WindowScale = 1;
+        }
     }
 }
