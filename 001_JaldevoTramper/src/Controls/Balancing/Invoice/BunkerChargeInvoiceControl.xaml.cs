@@ -13,7 +13,6 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Windows.Balancing.Invoice;
 using Jaldevo.Types;
-using INodeData = Jaldevo.App.Collections.INodeData;
 using System.Windows.Controls;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Invoice

@@ -24,7 +24,6 @@ using Jaldevo.Tramper.Dialogs.Currency;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.ViewModel.Contract;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Constants = Jaldevo.Tramper.Types.Contract.Constants;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa
 {

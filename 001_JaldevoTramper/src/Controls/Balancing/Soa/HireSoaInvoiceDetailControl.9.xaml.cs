@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Controls;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using System.Windows;
