@@ -154,5 +154,14 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
             set();
             RefreshList(resetPage: true, reinitFilter: false);
         }
+
+        /// <summary>
+        /// The port DA that the port DA report prints.
+        /// </summary>
+        public PortDaData GetReport(int portDaId)
+        {
+            var item = PortDaList.FirstOrDefault(p => p.GetPortDaId() == portDaId);
+            return new PortDaData { PortDaId = portDaId, OperationWorkbookId = item?.WorkbookId, PortName = item?.Port?.GetPortName() };
+        }
     }
 }

@@ -42,5 +42,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static void SaveLayoutToRegistry(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
 
         public static void LoadLayoutFromRegistry(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
+
+        public static void RestoreLayoutFromRegistry(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
     }
 }

@@ -69,5 +69,21 @@ namespace Jaldevo.Tramper.Controls.Portal
             var lines = warnings.Select(item => string.Format("{0}: {1}", item.Name, item.Warning));
             control.ShowWarning(string.Join(Environment.NewLine, new[] { ResourceLookup.Lookup(message) }.Concat(lines)));
         }
+
+        public static void ShowNotificationBox(this Control control, string message) => control.ShowWarning(message);
+
+        public static void ShowNotificationBox(this Control control, List<(string Name, string Error)> errors, string message) => control.ShowWarning(errors, message);
+
+        /// <summary>
+        /// Enter or Tab moves the focus to <paramref name="next" />, Shift+Tab to <paramref name="previous" />.
+        /// </summary>
+        public static void Move(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
+
+        /// <summary>
+        /// The text of the key, or the default text when there is none.
+        /// </summary>
+        public static string GetLanguageString(this string key, string defaultText) =>
+            Application.Current?.TryFindResource(key) as string ?? defaultText;
     }
 }

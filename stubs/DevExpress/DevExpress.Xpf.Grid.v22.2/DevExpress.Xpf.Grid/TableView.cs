@@ -42,5 +42,7 @@ namespace DevExpress.Xpf.Grid
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => this;
 
         public System.Collections.Generic.IList<GridCell> GetSelectedCells() => new System.Collections.Generic.List<GridCell>();
+        public static readonly DependencyProperty AlternateRowBackgroundProperty = DependencyProperty.Register(nameof(AlternateRowBackground), typeof(System.Windows.Media.Brush), typeof(TableView), new PropertyMetadata(default(System.Windows.Media.Brush)));
+        public System.Windows.Media.Brush AlternateRowBackground { get => (System.Windows.Media.Brush)GetValue(AlternateRowBackgroundProperty); set => SetValue(AlternateRowBackgroundProperty, value); }
     }
 }
