@@ -68,5 +68,10 @@ namespace Jaldevo.App.Controls
         /// The folders the tree shows.
         /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder> CurrentFoldertPool { get; set; } = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder>();
+
+        /// <summary>
+        /// The items the folder menu adds to its own.
+        /// </summary>
+        public object CustomMenuItems { get; set; }
     }
 }

@@ -38,5 +38,10 @@ namespace Jaldevo.App.Data
 
         public bool Success => IsSuccess;
         public string GetFirstError() => ErrorMessage;
+
+        /// <summary>
+        /// The server's code of the error; none when the call succeeded or gave no code.
+        /// </summary>
+        public int? Code { get; set; }
     }
 }

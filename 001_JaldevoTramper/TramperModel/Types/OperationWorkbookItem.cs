@@ -12,7 +12,11 @@ namespace Jaldevo.Tramper.Types
             public int? ID { get; set; }
         }
 
-        public int? Id { get => Workbook.ID; set => Workbook.ID = value; }
+        public int? Id() => Workbook.ID;
+
+        public string WorkbookName { get; set; }
+
+        public SheetType? SheetType { get; set; }
 
         /// <summary>
         /// The task the workbook is at.

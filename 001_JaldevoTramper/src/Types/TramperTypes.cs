@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.Types
         Folder,
         File,
         Workbook,
+        ByFiles = File,
+        ByFolder = Folder,
     }
 
     public enum OffHireAppliedStatus

@@ -47,5 +47,10 @@ namespace Jaldevo.Tramper.Controls.Contract
             edit.EditValue = (e.NewValue as ContractInfo)?.Name;
             edit.ContractChanged?.Invoke(edit, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// The id of the contract chosen, null when none is.
+        /// </summary>
+        public int? SelectedContractId => GetContractId();
     }
 }

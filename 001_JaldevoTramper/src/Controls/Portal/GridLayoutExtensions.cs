@@ -44,5 +44,9 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static void LoadLayoutFromRegistry(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
 
         public static void RestoreLayoutFromRegistry(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
+
+        public static void SaveGridLayout(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
+
+        public static void LoadGridLayout(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
     }
 }

@@ -85,5 +85,14 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// </summary>
         public static string GetLanguageString(this string key, string defaultText) =>
             Application.Current?.TryFindResource(key) as string ?? defaultText;
+
+        public static bool IsInDesignMode(this DependencyObject element) => System.ComponentModel.DesignerProperties.GetIsInDesignMode(element);
+
+        /// <summary>
+        /// Asks the question over the control's window; true for yes.
+        /// </summary>
+        public static bool ShowConfirmation(this Control control, string message) => control.AskYesNo(message);
+
+        public static void ShowErrorDialog(this Control control, string message) => control.ShowMessageError(message);
     }
 }

@@ -25,5 +25,16 @@ namespace Jaldevo.Tramper.Controls.Portal
 
         public static void Set(this RegistryKey key, string name, bool value) =>
             key.SetValue(name, value ? 1 : 0, RegistryValueKind.DWord);
+
+        public static double GetDoubleValue(this RegistryKey key, string name, double defaultValue) => key.GetDouble(name, defaultValue, 0, 0);
+
+        public static bool GetBoolValue(this RegistryKey key, string name, bool defaultValue)
+        {
+            var value = key.GetValue(name);
+            if (value is int number)
+                return number != 0;
+
+            return value is string text && bool.TryParse(text, out var parsed) ? parsed : defaultValue;
+        }
     }
 }

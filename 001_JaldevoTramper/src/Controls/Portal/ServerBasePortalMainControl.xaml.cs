@@ -152,7 +152,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             if(item != null)
             {
                 // Rows without an Id are ignored, so unsaved items cannot be opened.
-                if (item.Id.HasValue)
+                if (item.Id().HasValue)
                 {
                     // Deferred so the workbook opens after the grid finishes handling the
                     // double-click.

@@ -46,5 +46,25 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             DialogResult = true;
         }
+
+        /// <summary>
+        /// The caption of the confirming button.
+        /// </summary>
+        public string SubmitText
+        {
+            get => btnOk.Content as string;
+            set => btnOk.Content = value;
+        }
+
+        public string Text
+        {
+            get => InputText;
+            set => InputText = value;
+        }
+
+        /// <summary>
+        /// Shows the dialog and runs <paramref name="onOk" /> when the user confirms it.
+        /// </summary>
+        public void ShowConfirmDialog(Action onOk) => Answer(onOk);
     }
 }

@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types.Search
+{
+    /// <summary>
+    /// The conditions an operation list is searched with.
+    /// </summary>
+    public class OperationSearchOption
+    {
+        public StepType? Step { get; private set; }
+
+        public static OperationSearchOption Create() => new OperationSearchOption();
+
+        public void EditByStep(StepType? step) => Step = step;
+    }
+}
