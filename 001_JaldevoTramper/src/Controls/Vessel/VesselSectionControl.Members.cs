@@ -57,7 +57,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         private static bool IsEditorPopupOpen(TableView tableView) => IsPopupOpened(tableView);
 
-        private bool IsVesselEditing() => tvVesselInfo.ActiveEditor is App.Controls.VesselEdit;
+        private bool IsVesselEditing() => tvVesselInfo.ActiveEditor is global::Jaldevo.App.Controls.VesselEdit;
 
         private void UpdateSummaryText(string text) => gVesselInfo.SetCellValue(0, gcMv, text);
 
@@ -75,7 +75,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         private bool ShowConfirmation(string message) => BaseWindow.ShowQuestion(Window.GetWindow(this), message);
 
-        private static void ReportError(Exception exception) => App.MessageBox.ShowError(exception);
+        private static void ReportError(Exception exception) => global::Jaldevo.App.MessageBox.ShowError(exception);
 
         private void ResetVesselSelection()
         {
@@ -96,6 +96,18 @@ namespace Jaldevo.Tramper.Controls.Vessel
             var context = new ConsumptionCellContext { CellArgs = e, Owner = this };
             return GetConsumptionArea(ref context);
         }
+
+        /// <summary>
+        /// The element that takes the focus when a sheet starts on the vessel name: the vessel information grid.
+        /// </summary>
+        public UIElement txtVesselName => gVesselInfo;
+
+        public void InitFocus(bool initFocus) => SetFocus(initFocus);
+
+        /// <summary>
+        /// Takes the focus from a neighbouring section, as the key <paramref name="e" /> asks.
+        /// </summary>
+        public void ProcArrowKeyNavigation(KeyEventArgs e) => SetFocus(e);
 
         private VesselConsumptionItemType BuildConsumptionChange(CellValueChangedEventArgs e)
         {
