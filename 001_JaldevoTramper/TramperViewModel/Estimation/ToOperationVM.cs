@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Estimation
+{
+    /// <summary>
+    /// View model of the window that starts an operation from an estimation workbook: the voyage
+    /// particulars, the contracts the operation starts with and the statistics items still to be
+    /// assigned.
+    /// </summary>
+    public class ToOperationVM : ObservableData
+    {
+        private string voyageNumber;
+        private string remark;
+
+        public int WorkbookId { get; set; }
+
+        public VesselData Vessel { get; set; }
+
+        public string VoyageNumber { get => voyageNumber; set => SetField(ref voyageNumber, value); }
+
+        public string Remark { get => remark; set => SetField(ref remark, value); }
+
+        public ObservableCollection<InvalidStatisticsViewItem> StatisticsItem { get; } = new ObservableCollection<InvalidStatisticsViewItem>();
+
+        /// <summary>
+        /// The contract workbook id the operation starts with, by contract type; null for a
+        /// contract entry that is added but not chosen yet.
+        /// </summary>
+        public Dictionary<ContractType, int?> Contracts { get; } = new Dictionary<ContractType, int?>();
+
+        public void AddContractItem(ContractType contractType)
+        {
+            if (!Contracts.ContainsKey(contractType))
+            {
+                Contracts[contractType] = null;
+                OnPropertyChanged(nameof(Contracts));
+            }
+        }
+
+        public void DeleteContractItem(ContractType contractType)
+        {
+            if (Contracts.Remove(contractType))
+            {
+                OnPropertyChanged(nameof(Contracts));
+            }
+        }
+
+        public void ImportContractItem(ContractType contractType, int? contractWorkbookId)
+        {
+            Contracts[contractType] = contractWorkbookId;
+            OnPropertyChanged(nameof(Contracts));
+        }
+
+        public void OnChanged(InvalidStatisticsViewItem item, object value, int? id)
+        {
+            OnPropertyChanged(nameof(StatisticsItem));
+        }
+
+        public void RefreshAccounts()
+        {
+            OnPropertyChanged(nameof(StatisticsItem));
+        }
+
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            StatisticsItem.Count(item => item.Account == accountName) > 1;
+
+        public bool IsExistDuplicatedCargoNames(string cargoName) =>
+            StatisticsItem.Count(item => item.Cargo == cargoName) > 1;
+    }
+}
