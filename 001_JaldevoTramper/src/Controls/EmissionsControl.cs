@@ -1,6 +1,7 @@
 #pragma warning disable CS1591 // Ignore "Missing XML Comment" warning
 
 using System.Linq;
+using DevExpress.Xpf.Grid.DragDrop;
 
 namespace Jaldevo.Tramper.Controls
 {

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Grid.DragDrop;
 using Microsoft.Win32;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.VM;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

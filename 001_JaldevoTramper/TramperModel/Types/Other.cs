@@ -1,0 +1,17 @@
+using System.Collections.ObjectModel;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// Other incomes or other expenses of a sheet: the lines and their total.
+    /// </summary>
+    public class Other : ObservableData
+    {
+        private double totalAmount;
+
+        public ObservableCollection<OtherItem> FlexibleItems { get; } = new ObservableCollection<OtherItem>();
+
+        public double TotalAmount { get => totalAmount; set => SetField(ref totalAmount, value); }
+    }
+}
