@@ -34,5 +34,6 @@ namespace Jaldevo.App.Data
         /// What the message is filled with: the data the result concerns.
         /// </summary>
         public object[] MessageArgs => Data == null ? new object[0] : new[] { Data };
+        public bool IsSuccess => IsValid;
     }
 }

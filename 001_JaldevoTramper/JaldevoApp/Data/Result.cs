@@ -35,5 +35,8 @@ namespace Jaldevo.App.Data
 
         public System.Collections.Generic.IReadOnlyList<string> ErrorMessages => IsSuccess ? new string[0] : new[] { ErrorMessage };
         public string GetMessage() => ErrorMessage;
+
+        public bool Success => IsSuccess;
+        public string GetFirstError() => ErrorMessage;
     }
 }

@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types.Contract
         private ContractCharterType contractCharterType;
 
         public ContractCharterType ContractCharterType { get => contractCharterType; set => SetField(ref contractCharterType, value); }
+
+        public int? ContractId { get; set; }
     }
 }
