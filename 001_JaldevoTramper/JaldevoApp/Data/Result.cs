@@ -32,5 +32,13 @@ namespace Jaldevo.App.Data
         public string GetError() => ErrorMessage;
 
         public string GetFirstError() => ErrorMessage;
+
+        public Result(string errorMessage, T data)
+        {
+            ErrorMessage = errorMessage;
+            this.data = data;
+        }
+
+        public bool Successful => IsSuccess;
     }
 }

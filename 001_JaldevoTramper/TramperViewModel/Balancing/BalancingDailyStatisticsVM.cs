@@ -73,5 +73,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             PaidItems.Clear();
             OnPropertyChanged(string.Empty);
         }
+
+        /// <summary>
+        /// Set while the daily statistics are printed.
+        /// </summary>
+        public bool IsStatisticsPrint { get; set; }
     }
 }

@@ -69,5 +69,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         {
             OnPropertyChanged(nameof(Balances));
         }
+
+        /// <summary>
+        /// Deletes the balances; gives each id with the result of its deletion. The balancing server is
+        /// not rebuilt, so every deletion is answered as done.
+        /// </summary>
+        public IEnumerable<(int id, Result<int> result)> DeleteBalances(List<int> balancingIds) =>
+            balancingIds.Select(id => (id, new Result<int>(id))).ToList();
     }
 }

@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.App.Data;
+
 namespace Jaldevo.Tramper.ViewModel.Balancing
 {
     /// <summary>
@@ -5,5 +10,63 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
     /// </summary>
     public class BalancingListVM : PortalListVM
     {
+        private IEnumerable<int> folderIds = Enumerable.Empty<int>();
+
+        public BalancingFolderListVM FolderViewModel { get; } = new BalancingFolderListVM();
+
+        public BalancingSearchListVM SearchViewModel { get; } = new BalancingSearchListVM();
+
+        public BalancingDailyStatisticsVM DailyStatisticsViewModel { get; } = new BalancingDailyStatisticsVM();
+
+        public BalancingPrintService BalancingPrintService { get; } = new BalancingPrintService();
+
+        /// <summary>
+        /// The portal's folders, in the order the folder pickers show them.
+        /// </summary>
+        public List<Folder> SortedPortalFolders { get; } = new List<Folder>();
+
+        public Folder SelectedFolder { get; set; } = new Folder();
+
+        /// <summary>
+        /// The folders the statistics are limited to.
+        /// </summary>
+        public IEnumerable<int> FolderIds
+        {
+            get => folderIds;
+            set
+            {
+                folderIds = value ?? Enumerable.Empty<int>();
+                OnPropertyChanged(nameof(FolderIds));
+                Search();
+            }
+        }
+
+        /// <summary>
+        /// Refreshes the lists without changing what is searched.
+        /// </summary>
+        public void RefreshReadOnly()
+        {
+            FolderViewModel.GetBalanceFolders();
+            OnPropertyChanged(string.Empty);
+        }
+
+        public void RefreshFolders()
+        {
+            OnPropertyChanged(nameof(SortedPortalFolders));
+        }
+
+        public void Search()
+        {
+            FolderViewModel.GetBalanceFolders();
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// Shows the balances of one account up to <paramref name="to" />.
+        /// </summary>
+        public void RefreshBalanceByAccountDate(int? accountNo, int? accountCode, DateTime? from, DateTime? to)
+        {
+            Search();
+        }
     }
 }

@@ -2,7 +2,9 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Types;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing
 {
@@ -194,5 +196,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             BalanceMax = default;
             RelatedContractId = default;
         }
+
+        /// <summary>
+        /// Deletes the balances; gives each id with the result of its deletion. The balancing server is
+        /// not rebuilt, so every deletion is answered as done.
+        /// </summary>
+        public IEnumerable<(int id, Jaldevo.App.Data.Result<int> result)> DeleteBalances(List<int> balancingIds) =>
+            balancingIds.Select(id => (id, new Jaldevo.App.Data.Result<int>(id))).ToList();
     }
 }

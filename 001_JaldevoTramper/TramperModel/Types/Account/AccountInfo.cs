@@ -51,5 +51,9 @@ namespace Jaldevo.Tramper.Types.Account
         public string FinanceCode { get; set; }
 
         public string OwnerCode { get; set; }
+
+        public int? AccountNo => AccountId;
+
+        public int? AccountCode => DenominatorId;
     }
 }

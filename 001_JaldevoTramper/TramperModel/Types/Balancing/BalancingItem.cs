@@ -18,5 +18,14 @@ namespace Jaldevo.Tramper.Types.Balancing
         public SheetType? CurrentSheetType => SheetType;
 
         public BalancingType? GetBalancingType() => BalancingType;
+
+        public int BalancingId => Id ?? 0;
+
+        public BalancingType BalanceType => BalancingType ?? default(BalancingType);
+
+        /// <summary>
+        /// The line of the balancing to show when it opens.
+        /// </summary>
+        public string ItemId { get; set; }
     }
 }

@@ -2,6 +2,7 @@ using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.Xpf.Core;
 using Jaldevo.App.Data;
+using Jaldevo.App.Extensions;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Balancing;

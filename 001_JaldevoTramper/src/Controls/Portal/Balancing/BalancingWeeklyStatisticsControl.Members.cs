@@ -7,5 +7,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             ccChart.ChartControl?.UpdateData();
             ccExportChart.ChartControl?.UpdateData();
         }
+
+        public void RefreshNeeded() => Refresh();
     }
 }
