@@ -13,6 +13,12 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static void ShowException(this FrameworkElement element, string message) =>
             Show(element, message, MessageBoxImage.Error);
 
+        /// <summary>
+        /// Asks <paramref name="question" /> over the element's window; true for yes.
+        /// </summary>
+        public static bool Confirm(this FrameworkElement element, string question) =>
+            Jaldevo.Tramper.Extensions.MessageHelper.ShowQuestion(element, question);
+
         public static void Notify(this FrameworkElement element, string message) =>
             Show(element, message, MessageBoxImage.Information);
 
