@@ -31,6 +31,12 @@ namespace Jaldevo.App.Data
 
         public string GetError() => ErrorMessage;
 
+        public bool IsFailed => !IsSuccess;
+
+        public System.Collections.Generic.IReadOnlyList<string> ErrorMessages => IsSuccess ? new string[0] : new[] { ErrorMessage };
+        public string GetMessage() => ErrorMessage;
+
+        public bool Success => IsSuccess;
         public string GetFirstError() => ErrorMessage;
 
         public Result(string errorMessage, T data)

@@ -17,6 +17,7 @@ using Jaldevo.Tramper.Windows.Vessel;
 using System.Windows;
 using System.ComponentModel;
 using Microsoft.Win32;
+using Jaldevo.App.Controls;
 using MessageBoxResult = System.Windows.MessageBoxResult;
 using DevExpress.Xpf.Core;
 using DevExpress.XtraPrinting;
@@ -587,7 +588,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcPreview_CloseButtonClick(object sender, EventArgs e)
         {
             HidePreview();
-            ucPreview.ResetViewModel();
+            ucPreview.UpdateLayout();
         }
 
         private void HidePreview()
@@ -604,7 +605,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             // The preview view model is reset before the column is reopened, so the preview opens
             // cleared.
-            ucPreview.ResetViewModel();
+            ucPreview.UpdateLayout();
             ShowPreview();
         }
 

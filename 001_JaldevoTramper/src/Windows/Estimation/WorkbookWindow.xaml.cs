@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Dialogs;
@@ -16,7 +17,6 @@ using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Windows.Contract;
 using Jaldevo.Tramper.Windows.Estimation;
 using Jaldevo.Tramper.Windows.Vessel;
-using WorkbookFileManager = Jaldevo.Tramper.Estimation.Data.WorkbookFileManager;
 
 #nullable enable
 
