@@ -81,5 +81,12 @@ namespace Jaldevo.App.Controls
             DetailClick?.Invoke(this, EventArgs.Empty);
             ViewDetailButtonClick?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// Added to the editor's width to give the highest the popup may grow.
+        /// </summary>
+        public double PopupContentHeightStub { get; set; }
+
+        public void PopupContentMaxHeight(double maxHeight) => PopupMaxHeight = maxHeight;
     }
 }

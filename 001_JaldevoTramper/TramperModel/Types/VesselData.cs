@@ -73,5 +73,7 @@ namespace Jaldevo.Tramper.Types
         {
             return Name;
         }
+
+        public VesselData Copy() => (VesselData)Clone();
     }
 }

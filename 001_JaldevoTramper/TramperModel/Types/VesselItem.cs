@@ -38,5 +38,7 @@ namespace Jaldevo.Tramper.Types
         public string Owner { get; set; }
 
         public int VesselId => Id;
+
+        public VesselData ToVesselData() => new VesselData { VesselId = Id, Name = Name, Dwt = Dwt, Grt = Grt };
     }
 }

@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public ImageSource Image { get; private set; }
 
         public static VesselCiiReport Create(VesselCiiVM viewModel, ImageSource image) => new VesselCiiReport { DataSource = viewModel, Image = image };
+
+        /// <summary>
+        /// The page's width in millimetres (the page width is kept in hundredths of an inch).
+        /// </summary>
+        public double calculateWidthMm => PageWidth * 0.254;
     }
 }

@@ -61,5 +61,29 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
                 SetExecuting(this, false);
             }
         }
+
+        public bool AllowEdit
+        {
+            get => !IsReadOnly;
+            set => IsReadOnly = !value;
+        }
+
+        private EventHandler<Types.VesselData> vesselSaved;
+
+        /// <summary>
+        /// Raised with the vessel each time the dialog saves it.
+        /// </summary>
+        public event EventHandler<Types.VesselData> VesselSaved
+        {
+            add
+            {
+                if (vesselSaved == null)
+                    saveVessel += RaiseVesselSaved;
+                vesselSaved += value;
+            }
+            remove => vesselSaved -= value;
+        }
+
+        private void RaiseVesselSaved(int? vesselId, Types.VesselData vessel) => vesselSaved?.Invoke(this, vessel);
     }
 }

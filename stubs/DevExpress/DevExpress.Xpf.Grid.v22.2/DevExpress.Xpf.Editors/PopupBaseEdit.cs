@@ -36,5 +36,8 @@ namespace DevExpress.Xpf.Editors
         public DevExpress.Xpf.Editors.Popups.EditorPopupBase GetPopup() => Popup;
         protected virtual void RaisePopupOpened() => RaiseEvent(new RoutedEventArgs(PopupOpenedEvent, this));
         protected virtual bool RaisePopupClosing(PopupCloseMode mode, object value) => true;
+
+        public static readonly DependencyProperty PopupMaxHeightProperty = DependencyProperty.Register(nameof(PopupMaxHeight), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(double.PositiveInfinity));
+        public double PopupMaxHeight { get => (double)GetValue(PopupMaxHeightProperty); set => SetValue(PopupMaxHeightProperty, value); }
     }
 }

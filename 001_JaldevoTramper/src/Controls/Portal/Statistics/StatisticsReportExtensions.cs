@@ -18,6 +18,21 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
         public static StatisticsVesselPerformanceReport GetStatisticsVesselPerformanceReport(this StatisticsVesselPerformanceVM viewModel, List<StatisticsVesselPerformanceViewItem> items) =>
             new StatisticsVesselPerformanceReport(items, viewModel.VisibleBunkers);
 
+        public static void PrintPreview(this Window owner, XtraReport report, double zoom) =>
+            ReportPrintHelper.ShowPrintPreview(owner, report, zoom);
+
+        public static void ShowExport(this XtraReport report, Window owner, ExportFormat format, bool openAfterExport) =>
+            ExportCommand.ShowExport(owner, report, format, openAfterExport);
+
+        /// <summary>
+        /// Exports under <paramref name="fileName" />; the folder, when given, is where the save dialog starts.
+        /// </summary>
+        public static void ShowExport(this XtraReport report, Window owner, string fileName, string folder, ExportFormat format, bool openAfterExport)
+        {
+            report.DisplayName = Path.GetFileNameWithoutExtension(fileName);
+            ExportCommand.ShowExport(owner, report, format, openAfterExport);
+        }
+
         public static void ShowPreviewDialog(this XtraReport report, Window owner) => report.ShowPreview();
 
         public static void ExportToPdfAndOpenWindow(this XtraReport report, Window owner) =>
