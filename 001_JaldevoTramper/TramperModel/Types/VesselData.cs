@@ -75,5 +75,9 @@ namespace Jaldevo.Tramper.Types
         }
 
         public VesselData Copy() => (VesselData)Clone();
+
+        public VesselDimension Dimension { get; set; } = new VesselDimension();
+
+        public double Deadweight => Dwt;
     }
 }

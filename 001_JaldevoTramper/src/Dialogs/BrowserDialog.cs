@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Windows;
 using System.Windows.Controls;
 using Jaldevo.App.Windows;
 
@@ -16,5 +18,39 @@ namespace Jaldevo.Tramper.Dialogs
 
         public bool IsPopUp { get; set; }
         public string Status { get; set; }
+
+        /// <summary>
+        /// Raised before the browser goes to another address; setting Cancel stops it.
+        /// </summary>
+        public event EventHandler<BrowserNavigatedEventArgs> Navigated;
+
+        public BrowserDialog(string url, string title, bool isPopUp, Window owner)
+            : this(new BrowserDialogOption(url))
+        {
+            if (title != null)
+                Title = title;
+            IsPopUp = isPopUp;
+            if (owner != null)
+                Owner = owner;
+            ((WebBrowser)Content).Navigating += (sender, e) =>
+            {
+                var args = new BrowserNavigatedEventArgs(e.Uri?.ToString());
+                Navigated?.Invoke(this, args);
+                e.Cancel = args.Cancel;
+            };
+        }
+
+        /// <summary>
+        /// The value of the element of the shown page that has the id; null when there is none.
+        /// </summary>
+        public string GetValueById(string id)
+        {
+            var document = ((WebBrowser)Content).Document;
+            if (document == null)
+                return null;
+
+            var element = document.GetType().InvokeMember("getElementById", BindingFlags.InvokeMethod, null, document, new object[] { id });
+            return element?.GetType().InvokeMember("value", BindingFlags.GetProperty, null, element, null) as string;
+        }
     }
 }

@@ -1,6 +1,5 @@
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
-using Jaldevo.Calculation.Utilities;
 using Jaldevo.Tramper.Controls.Balancing;
 using Jaldevo.Tramper.Manager;
 using Jaldevo.Tramper.Types;
@@ -12,7 +11,7 @@ using System.Windows;
 
 namespace Jaldevo.Tramper.Dialogs
 {
-	public class CanalTollCalculatorDialog
+	public partial class CanalTollCalculatorDialog
 	{
 		private readonly string url;
 

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Dialogs
+{
+	public partial class CanalTollCalculatorDialog
+	{
+		/// <summary>
+		/// A calculator for the vessel at the port; it opens when <see cref="Show(Jaldevo.App.Windows.WindowPosition)" /> is called.
+		/// </summary>
+		public static CanalTollCalculatorDialog Show(VesselData vessel, string portName) => new CanalTollCalculatorDialog(vessel, portName);
+
+		public void ForceClose() => Close();
+
+		/// <summary>
+		/// The tolls the calculator gave; empty until it gave one.
+		/// </summary>
+		public IReadOnlyList<double> GetTollValues() => CanalToll == 0 ? new double[0] : new[] { CanalToll };
+	}
+}
