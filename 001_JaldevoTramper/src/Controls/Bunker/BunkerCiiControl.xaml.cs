@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using Jaldevo.App.Controls;
-using Jaldevo.App.UiModel;
 using Jaldevo.Seal.Utility;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using System;
