@@ -188,10 +188,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
             => RaiseGridButtonEventAndKeepFocus(ClearRequested, e, "Do you want to remove all ports from the list?");
 
         private void BtnAppend_Click(object sender, RoutedEventArgs e)
-            => RaiseGridButtonEventAndKeepFocus(auab, e);
+            => RaiseGridButtonEventAndKeepFocus(AppendClick, e);
 
         private void BtnInsert_Click(object sender, RoutedEventArgs e)
-            => RaiseGridButtonEventAndKeepFocus(auac, e);
+            => RaiseGridButtonEventAndKeepFocus(InsertClick, e);
 
         private void BtnRemove_Click(object sender, RoutedEventArgs e)
         {
@@ -199,7 +199,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // Only removable rows get a confirmation; for others a null message lets the handler
             // run without a prompt.
             var askMsg = focusedRow.IsRemovable() ? GetPortDeleteMsg(focusedRow) : null;
-            RaiseGridButtonEventAndKeepFocus(auad, e, askMsg);
+            RaiseGridButtonEventAndKeepFocus(RemoveClick, e, askMsg);
         }
 
         /// <summary>

@@ -136,7 +136,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // normal grid navigation still works.
             if (!e.Handled)
             {
-                tvTableView.RaiseKeyDown(e, this, auev);
+                tvTableView.RaiseKeyDown(e, this, FocusChanged);
             }
         }
 
@@ -189,9 +189,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // to its new handle only when the handler finished.
             try
             {
-                if (aufd != null)
+                if (focusedRowMoveHandler != null)
                 {
-                    aufd(this, new MoveEventArgs(oldRowHandle, newRow));
+                    focusedRowMoveHandler(this, new MoveEventArgs(oldRowHandle, newRow));
                 }
                 isSucceed = true;
             }
@@ -264,9 +264,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private void RaisePortChanged(object value, EventArgs e)
         {
             RaiseUpdateCoordinatesEventIfRequired(value);
-            if (aufi != null)
+            if (portChangedHandler != null)
             {
-                aufi(this, e);
+                portChangedHandler(this, e);
             }
             tvTableView.CloseEditor();
             RefreshPortState();
@@ -329,7 +329,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnClear_Click(object sender, RoutedEventArgs e)
         {
-            RaiseGridButtonEventAndKeepFocus(aufa, e, Properties.Resources.AskMsgOperationClear);
+            RaiseGridButtonEventAndKeepFocus(ClearClick, e, Properties.Resources.AskMsgOperationClear);
         }
 
         private void BtnInsert_Click(object sender, RoutedEventArgs e)
@@ -408,17 +408,17 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnGetDistance_Click(object sender, RoutedEventArgs e)
         {
-            if (auew != null)
+            if (GetDistanceClick != null)
             {
-                auew(this, e);
+                GetDistanceClick(this, e);
             }
         }
 
         private void BtnToDistance_Click(object sender, RoutedEventArgs e)
         {
-            if (auex != null)
+            if (ToDistanceClick != null)
             {
-                auex(this, e);
+                ToDistanceClick(this, e);
             }
         }
 
@@ -433,27 +433,27 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // raised, so setting the value at start-up does not count as a user edit.
             if (cbTimeType.IsLoaded && e.OldValue != null)
             {
-                if (timeTypeChangedHandler == null)
+                if (TimeTypeChanged == null)
                 {
                     return;
                 }
-                timeTypeChangedHandler(this, e);
+                TimeTypeChanged(this, e);
             }
         }
 
         private void BtnRoutingPoint_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(aufe, e);
+            RaiseEditButtonEventAndKeepFocus(portRoutingPointClickHandler, e);
         }
 
         private void BtnPortConsumptionOption_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(auff, e);
+            RaiseEditButtonEventAndKeepFocus(portConsumptionOptionClickHandler, e);
         }
 
         private void BtnSpeedConsumptionOption_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(aufg, e);
+            RaiseEditButtonEventAndKeepFocus(speedConsumptionOptionClickHandler, e);
         }
 
         private void BtnSeaMargin_Click(object sender, RoutedEventArgs e)
@@ -463,7 +463,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnIdleMargin_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(aufo, e);
+            RaiseEditButtonEventAndKeepFocus(idleMarginHandler, e);
         }
 
         private void BtnEditTCOutSummary_Click(object sender, RoutedEventArgs e)
@@ -473,9 +473,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnToOperation_Click(object sender, RoutedEventArgs e)
         {
-            if (auey != null)
+            if (ToOperationClick != null)
             {
-                auey(this, e);
+                ToOperationClick(this, e);
             }
         }
 

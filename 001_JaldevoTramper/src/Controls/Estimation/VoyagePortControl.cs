@@ -111,7 +111,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnCanalPort_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(auli, e);
+            RaiseEditButtonEventAndKeepFocus(CanalPortClick, e);
         }
 
         private void BtnSeaMargin_Click(object sender, RoutedEventArgs e)
@@ -188,7 +188,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                     return;
             }
 
-            var handler = auks;
+            var handler = portLinkClickHandler;
             if (handler.NotNull())
                 handler(this, e);
 
