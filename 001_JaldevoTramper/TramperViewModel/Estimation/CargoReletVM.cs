@@ -151,5 +151,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (isEdit)
                 IsReadOnly = false;
         }
+
+        /// <summary>
+        /// The index of the port selected in the port table.
+        /// </summary>
+        public int SelectedPortIndex { get; set; }
+
+        public int GetPortIndex() => SelectedPortIndex;
     }
 }

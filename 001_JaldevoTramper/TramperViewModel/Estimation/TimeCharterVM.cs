@@ -89,5 +89,23 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (isEdit)
                 IsReadOnly = false;
         }
+
+        /// <summary>
+        /// The vessel the time charter is estimated for; null until one is chosen.
+        /// </summary>
+        public VesselData VesselData { get; set; }
+
+        public VesselData Vessel => VesselData;
+
+        public TimeCharterSheet TimeCharter => Estimation;
+
+        public ISheet GetSheet() => Estimation;
+
+        /// <summary>
+        /// The index of the port selected in the port table.
+        /// </summary>
+        public int SelectedPortIndex { get; set; }
+
+        public int SelectedItemIndex => SelectedPortIndex;
     }
 }

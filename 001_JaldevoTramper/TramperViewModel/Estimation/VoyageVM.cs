@@ -180,5 +180,26 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (isEdit)
                 IsReadOnly = false;
         }
+
+        /// <summary>
+        /// The vessel the voyage is estimated for; null until one is chosen.
+        /// </summary>
+        public VesselData VesselData { get; set; }
+
+        public VesselData Vessel => VesselData;
+
+        public VesselData SelectedVessel => VesselData;
+
+        /// <summary>
+        /// The id of the vessel in the vessel master; null for a vessel that is not registered.
+        /// </summary>
+        public int? VesselMasterId => VesselData?.Id;
+
+        public int? VoyageId { get; set; }
+
+        /// <summary>
+        /// True while the cargo table and the port table agree.
+        /// </summary>
+        public bool IsCargoSynched { get; set; } = true;
     }
 }
