@@ -1,4 +1,5 @@
 using Jaldevo.Types;
+using System;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
@@ -10,5 +11,6 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         private bool isSimulated;
 
         public bool IsSimulated { get => isSimulated; set => SetField(ref isSimulated, value); }
+        public object Clone() => MemberwiseClone();
     }
 }
