@@ -19,5 +19,7 @@ namespace Jaldevo.Tramper.Types
         SubCharterer,
         TcIn,
         TcOut,
+        SubCp,
+        HeadOwner,
     }
 }

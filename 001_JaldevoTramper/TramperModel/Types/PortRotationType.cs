@@ -29,5 +29,6 @@ namespace Jaldevo.Tramper.Types
         LastArrOpsFirstDepartureBB,
         Transit,
         ShiftingRotation,
+        Fixed,
     }
 }
