@@ -55,5 +55,7 @@ namespace Jaldevo.Tramper.Types
 
             return option;
         }
+
+        public static OptionSettings Instance => Current;
     }
 }

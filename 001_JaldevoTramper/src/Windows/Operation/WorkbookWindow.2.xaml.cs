@@ -239,9 +239,9 @@ namespace Jaldevo.Tramper.Windows.Operation
         #endregion
         /////////////////////////////////////////////////////////////////////////////
 
-        private OptionStore OptionManager
+        private OptionSettings OptionManager
         {
-            get { return OptionStore.Instance; }
+            get { return OptionSettings.Instance; }
         }
 
         public int? WorkbookId

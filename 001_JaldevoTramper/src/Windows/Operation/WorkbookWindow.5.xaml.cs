@@ -27,6 +27,7 @@ using System.Windows.Ink;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Mvvm;
 using DevExpress.Utils;
+using DevExpress.XtraPrinting;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.ViewModel.Portal;
 using Jaldevo.Tramper.Controls;

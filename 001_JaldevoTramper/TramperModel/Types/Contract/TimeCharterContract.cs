@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types.Contract
+{
+    /// <summary>
+    /// A time charter contract.
+    /// </summary>
+    public class TimeCharterContract : IContract
+    {
+    }
+}
