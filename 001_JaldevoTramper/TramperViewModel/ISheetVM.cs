@@ -18,5 +18,31 @@ namespace Jaldevo.Tramper.ViewModel
         void SetSheetReadOnly(bool isReadOnly);
 
         void SetSheetEdit(bool isEdit);
+
+        int? SheetId { get; }
+
+        ISheetVM SheetContext { get; }
+
+        SheetValidator Validator { get; }
+
+        void Undo();
+
+        void Redo();
+
+        Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyType();
+
+        void SetAntiPiracy(Jaldevo.Types.AntiPiracyTypes antiPiracyType);
+
+        void SetRemark(string remark);
+
+        void UpdateEcaOption(bool isEcaApplied, double? ecaWaterConsumptionCO2, double? ecaWaterConsumptionSO2);
+
+        void LoadSheet(ISheet sheet);
+
+        void RestoreSheetData(ISheet sheet);
+
+        void GetDistance();
+
+        void FromDistance(Jaldevo.App.Data.RdmlData rdmlData);
     }
 }

@@ -5,5 +5,14 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public interface ISheet
     {
+        string Note { get; set; }
+
+        bool IsEcaApplied { get; set; }
+
+        double? EcaWaterConsumptionCO2 { get; set; }
+
+        double? EcaWaterConsumptionSO2 { get; set; }
+
+        void Validate();
     }
 }

@@ -1,11 +1,17 @@
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-    /// A sheet's id and name, as a workbook lists them.
+    /// Identifies a sheet of an estimation workbook.
     /// </summary>
-    public class SheetInfo
+    public class SheetInfo : Jaldevo.Types.ObservableData
     {
-        public int? SheetId { get; set; }
+        private int? id;
+
+        public int? Id { get => id; set => SetField(ref id, value); }
+
+        public SheetInfo Copy() => (SheetInfo)MemberwiseClone();
+
+        public int? SheetId { get => Id; set => Id = value; }
 
         public string Name { get; set; }
     }

@@ -27,5 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public bool IsVesselEditable { get; set; }
 
         public int SelectedPortIndex { get; set; }
+
+        public override void LoadSheet(ISheet sheet) => Sheet = (CargoReletSheet)sheet;
     }
 }

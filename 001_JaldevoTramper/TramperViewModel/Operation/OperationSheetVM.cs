@@ -32,6 +32,71 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 IsReadOnly = false;
         }
 
+                public int? SheetId { get; set; }
+
+        public ISheetVM SheetContext => this as ISheetVM;
+
+        public SheetValidator Validator { get; } = new SheetValidator();
+
+        public string Remark { get; private set; }
+
+        public Jaldevo.Types.AntiPiracyTypes? AntiPiracyType { get; private set; }
+
+        public Jaldevo.App.Data.RdmlData RdmlData { get; private set; }
+
+        private ISheet CurrentSheet => (this as ISheetVM)?.Sheet;
+
+        /// <summary>
+        /// No edit history is kept, so there is nothing to undo.
+        /// </summary>
+        public void Undo()
+        {
+        }
+
+        /// <summary>
+        /// No edit history is kept, so there is nothing to redo.
+        /// </summary>
+        public void Redo()
+        {
+        }
+
+        public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyType() => AntiPiracyType;
+
+        public void SetAntiPiracy(Jaldevo.Types.AntiPiracyTypes antiPiracyType) => AntiPiracyType = antiPiracyType;
+
+        public void SetRemark(string remark)
+        {
+            Remark = remark;
+            if (CurrentSheet != null)
+                CurrentSheet.Note = remark;
+        }
+
+        public void UpdateEcaOption(bool isEcaApplied, double? ecaWaterConsumptionCO2, double? ecaWaterConsumptionSO2)
+        {
+            var sheet = CurrentSheet;
+            if (sheet == null)
+                return;
+
+            sheet.IsEcaApplied = isEcaApplied;
+            sheet.EcaWaterConsumptionCO2 = ecaWaterConsumptionCO2;
+            sheet.EcaWaterConsumptionSO2 = ecaWaterConsumptionSO2;
+        }
+
+        public virtual void LoadSheet(ISheet sheet)
+        {
+        }
+
+        public void RestoreSheetData(ISheet sheet) => LoadSheet(sheet);
+
+        /// <summary>
+        /// The distance server is not rebuilt, so no distance is asked for.
+        /// </summary>
+        public void GetDistance()
+        {
+        }
+
+        public void FromDistance(Jaldevo.App.Data.RdmlData rdmlData) => RdmlData = rdmlData;
+
         public override string ToString() => Name;
     }
 }

@@ -28,5 +28,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         ISheet ISheetVM.Sheet => Sheet;
 
         public bool DraughtsWFIsEmpty { get; set; }
+
+        public override void LoadSheet(ISheet sheet) => Sheet = (TimeCharterSheet)sheet;
     }
 }

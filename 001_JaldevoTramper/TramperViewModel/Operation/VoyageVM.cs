@@ -45,5 +45,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void SetDischargingTotalMargin(double? value) => DischargingTotalMargin = value;
 
         public void SetSwapTotalMargin(double? value) => SwapTotalMargin = value;
+
+        public override void LoadSheet(ISheet sheet) => VoyageItem.Voyage = (VoyageSheet)sheet;
     }
 }

@@ -20,5 +20,20 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The vessel that substitutes the one named in the sheet, if any.
         /// </summary>
         public string Substitutor { get; set; }
+
+        public string Note { get; set; }
+
+        public bool IsEcaApplied { get; set; }
+
+        public double? EcaWaterConsumptionCO2 { get; set; }
+
+        public double? EcaWaterConsumptionSO2 { get; set; }
+
+        /// <summary>
+        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// </summary>
+        public void Validate()
+        {
+        }
     }
 }

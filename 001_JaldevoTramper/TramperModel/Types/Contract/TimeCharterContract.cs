@@ -1,9 +1,14 @@
+using Jaldevo.Types;
+
 namespace Jaldevo.Tramper.Types.Contract
 {
     /// <summary>
     /// A time charter contract.
     /// </summary>
-    public class TimeCharterContract : IContract
+    public class TimeCharterContract : ObservableData, IContract
     {
+        private ContractCharterType contractCharterType;
+
+        public ContractCharterType ContractCharterType { get => contractCharterType; set => SetField(ref contractCharterType, value); }
     }
 }

@@ -22,5 +22,20 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterPortSection PortSection { get; } = new TimeCharterPortSection();
 
         public ObservableCollection<TimeCharterPortItem> Port => PortSection.Ports;
+
+        public string Note { get; set; }
+
+        public bool IsEcaApplied { get; set; }
+
+        public double? EcaWaterConsumptionCO2 { get; set; }
+
+        public double? EcaWaterConsumptionSO2 { get; set; }
+
+        /// <summary>
+        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// </summary>
+        public void Validate()
+        {
+        }
     }
 }

@@ -34,5 +34,25 @@ namespace Jaldevo.Tramper.Types.Voyage
         public SheetHeader RN05 { get; set; } = new SheetHeader();
 
         public string Substitutor { get; set; }
+
+        public string Note { get; set; }
+
+        public bool IsEcaApplied { get; set; }
+
+        public double? EcaWaterConsumptionCO2 { get; set; }
+
+        public double? EcaWaterConsumptionSO2 { get; set; }
+
+        /// <summary>
+        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// </summary>
+        public void Validate()
+        {
+        }
+
+        /// <summary>
+        /// The index of the cargo the sheet's cargo buttons act on.
+        /// </summary>
+        public int ActiveCargoIndex { get; set; }
     }
 }

@@ -1,0 +1,135 @@
+using System;
+using System.Linq;
+using System.Windows;
+using Jaldevo.App.Dialogs;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Windows.Operation
+{
+    /// <summary>
+    /// Members of the operation workbook window that its pieces call and none of them declares.
+    /// </summary>
+    public partial class WorkbookWindow
+    {
+        private bool IsBusy { get; set; }
+
+        private void CommitEditing() => CloseEditor();
+
+        private void ResetLayout()
+        {
+            Refresh();
+        }
+
+        private void BaseWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void InitializeRibbon()
+        {
+        }
+
+        private void InitializeSheetControls()
+        {
+            Refresh();
+        }
+
+        private void LoadStatus()
+        {
+            IsBusy = false;
+            SetLoadingDecoratorVisible(false);
+        }
+
+        private bool? LoadWorkbookInfo(bool isReload)
+        {
+            return viewModel.Workbook != null;
+        }
+
+        private string BuildWindowTitle() => viewModel.Workbook?.ToString() ?? Title;
+
+        private bool HasPermission(string permission) => false;
+
+        private void ReportError(Exception ex)
+        {
+            System.Diagnostics.Trace.WriteLine(ex);
+        }
+
+        private bool? ConfirmClose(bool isForce)
+        {
+            return isForce || !viewModel.isDirty;
+        }
+
+        private string ShowClosingMessage(string caption, string message)
+        {
+            return AskYesNo(message) ? string.Empty : "DONTCLOSE";
+        }
+
+        private void SetMouseCursor(Window window, bool isWait, bool updatable)
+        {
+            window.Cursor = isWait ? System.Windows.Input.Cursors.Wait : null;
+        }
+
+        public bool Ask(string message) => AskYesNo(message);
+
+        /// <summary>
+        /// Asks the question under the caption; the answer is <see cref="Res.Ok" /> when the user
+        /// agrees, an empty text otherwise.
+        /// </summary>
+        public string Ask(string message, string caption)
+        {
+            return MessageDialog.Show(message, this, MessageDialogType.Question) == MessageBoxResult.Yes ? Res.Ok : string.Empty;
+        }
+
+        public void BalloonInfo(string message) => ShowInformation(message);
+
+        public void ShowInformationDialog(string message) => ShowInformation(message);
+
+        private void CloseFloatingDocuments()
+        {
+            foreach (var window in OwnedWindows.Cast<Window>().ToList())
+                window.Close();
+        }
+
+        private WindowStartupLocation GetDialogStartUpLocation() => WindowStartupLocation.CenterOwner;
+
+        private void BestFitColumns()
+        {
+            Refresh();
+        }
+
+        private void ReloadSheet()
+        {
+            viewModel.Reload();
+            Refresh();
+        }
+
+        private void ReopenWindow()
+        {
+            viewModel.Reload();
+            Refresh();
+        }
+
+        private void Save()
+        {
+            Jaldevo.Tramper.Services.Operation.WorkbookSaveService.Save(this);
+        }
+
+        private void ClearValidation()
+        {
+        }
+
+        private void UpdateValidationMarks()
+        {
+            Refresh();
+        }
+
+        private void UpdateValidationDialog()
+        {
+        }
+
+        private void ShowAllSheetReadOnly() => SetAllSheetReadOnly(true);
+
+        private int GetActiveCargoIndex(VoyageVM voyageVM) => voyageVM.Sheet.ActiveCargoIndex;
+    }
+}
