@@ -1,19 +1,40 @@
 using System;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace Jaldevo.Tramper.Controls.TcOut
 {
     /// <summary>
-    /// The panel of a sheet's ECA option: whether ECA applies and the CO2 and SO2 water
-    /// consumptions. It raises <see cref="Closed" /> when it closes; <see cref="IsApplied" /> tells
-    /// whether its values were applied.
+    /// The ECA option panel that a workbook window docks at its bottom: it holds the sheet's ECA
+    /// code, list item and contract tag while the user edits them, and raises Closed when done.
     /// </summary>
     public class EcaOptionControl : UserControl
     {
         public event EventHandler Closed;
 
         public event EventHandler EcaListInfoClick;
+
+        public object CodeNoItem { get; private set; }
+
+        public object ListItem { get; private set; }
+
+        public object ContractTag { get; private set; }
+
+        public bool? DialogResult { get; private set; }
+
+        public bool IsChecked { get; private set; }
+
+        public void SetItem(object codeNoItem, object listItem, object contractTag)
+        {
+            CodeNoItem = codeNoItem;
+            ListItem = listItem;
+            ContractTag = contractTag;
+            IsChecked = false;
+        }
+
+        public void Refresh()
+        {
+            SetItem(CodeNoItem, ListItem, ContractTag);
+        }
 
         public bool? IsApplied { get; private set; }
 
@@ -24,7 +45,7 @@ namespace Jaldevo.Tramper.Controls.TcOut
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// Shows the panel with the sheet's values.
+        /// Shows the panel with the sheet's ECA values.
         /// </summary>
         public void Initialize(bool isEcaApplied, double? ecaWaterConsumptionCO2, double? ecaWaterConsumptionSO2)
         {
@@ -32,7 +53,7 @@ namespace Jaldevo.Tramper.Controls.TcOut
             EcaWaterConsumptionCO2 = ecaWaterConsumptionCO2;
             EcaWaterConsumptionSO2 = ecaWaterConsumptionSO2;
             IsApplied = null;
-            Visibility = Visibility.Visible;
+            Visibility = System.Windows.Visibility.Visible;
         }
 
         /// <summary>
@@ -48,7 +69,7 @@ namespace Jaldevo.Tramper.Controls.TcOut
         public void Close(bool isApplied)
         {
             IsApplied = isApplied;
-            Visibility = Visibility.Collapsed;
+            Visibility = System.Windows.Visibility.Collapsed;
             Closed?.Invoke(this, EventArgs.Empty);
         }
     }
