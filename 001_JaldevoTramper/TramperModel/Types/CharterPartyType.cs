@@ -19,5 +19,8 @@ namespace Jaldevo.Tramper.Types
         SubCharterer,
         TcIn,
         TcOut,
+        Own,
+        BareBoat,
+        Charterer,
     }
 }

@@ -18,5 +18,12 @@ namespace Jaldevo.Tramper.Types
         /// The workbook's own particulars; empty parts fall back to the user's.
         /// </summary>
         public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
+
+        public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The name the workbook is shown by: its vessel's name.
+        /// </summary>
+        public string GetDisplayName() => VesselName ?? Vessel?.Name ?? string.Empty;
     }
 }

@@ -73,5 +73,12 @@ namespace Jaldevo.Tramper.Types
         {
             return Name;
         }
+
+        public string VesselCode { get; set; }
+
+        /// <summary>
+        /// Non-zero when the vessel is marked deleted.
+        /// </summary>
+        public int Deleted { get; set; }
     }
 }

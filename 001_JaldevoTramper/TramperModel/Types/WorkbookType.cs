@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types
         Operation,
         Estimator,
         Tramper,
+        Voyage,
+        Dual,
     }
 }

@@ -182,5 +182,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 OpenResult = new WorkbookOpenResult { WorkbookOpenType = openType },
             };
         }
+
+        public IEnumerable<ISheetVM> SheetGroups => Sheets;
+
+        public VesselData VesselData => Workbook?.Vessel;
+
+        public void SetAntiPiracy(Jaldevo.Types.AntiPiracyTypes antiPiracyType)
+        {
+            foreach (var sheet in Sheets)
+                sheet.SetAntiPiracy(antiPiracyType);
+        }
     }
 }

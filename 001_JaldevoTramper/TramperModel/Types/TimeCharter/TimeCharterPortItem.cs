@@ -58,5 +58,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool? IsTcInEnd { get; set; }
 
         public TimeCharterPortTimeStatus Status { get; set; }
+
+        /// <summary>
+        /// A port row counts once it names a port.
+        /// </summary>
+        public bool IsValid => Port != null;
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types.Voyage
     public class VoyageCargoSection
     {
         public ObservableCollection<VoyageCargoItem> Cargos { get; } = new ObservableCollection<VoyageCargoItem>();
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -61,5 +61,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         }
 
         public DateTime? PortTime { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

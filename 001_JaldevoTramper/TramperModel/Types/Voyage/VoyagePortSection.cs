@@ -10,5 +10,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         public ObservableCollection<VoyagePortItem> Ports { get; } = new ObservableCollection<VoyagePortItem>();
 
         public PortSectionType PortSectionType { get; set; }
+
+        public object Clone() => MemberwiseClone();
+
+        public ObservableCollection<VoyagePortItem> VoyagePorts => Ports;
     }
 }

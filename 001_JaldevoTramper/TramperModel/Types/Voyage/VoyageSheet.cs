@@ -54,5 +54,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The index of the cargo the sheet's cargo buttons act on.
         /// </summary>
         public int ActiveCargoIndex { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }
