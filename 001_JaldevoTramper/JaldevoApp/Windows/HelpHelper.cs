@@ -10,5 +10,12 @@ namespace Jaldevo.App.Windows
         public static void ShowHelp(Window window)
         {
         }
+
+        /// <summary>
+        /// Shows the help topic of a window; nothing is shown, as for <see cref="ShowHelp" />.
+        /// </summary>
+        public static void Show(Window window, string topic)
+        {
+        }
     }
 }

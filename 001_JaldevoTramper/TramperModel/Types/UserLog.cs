@@ -29,5 +29,11 @@ namespace Jaldevo.Tramper.Types
 
             return userLog;
         }
+
+        public int UpdateEntryCount { get; set; }
+
+        public int ComparisonCount { get; set; }
+
+        public static UserLog ForUser(object user) => Instance(user);
     }
 }

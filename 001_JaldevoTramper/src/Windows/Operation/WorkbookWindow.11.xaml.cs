@@ -1,5 +1,6 @@
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
+using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System;
 using System.Windows;

@@ -10,6 +10,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Balancing;
+using Jaldevo.Tramper.Windows.Bunker;
 using Jaldevo.Tramper.Windows.Monitor;
 using Jaldevo.Types;
 using System;

@@ -43,7 +43,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_SubCpBrokerageButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenBrokerage(vm, ucTimeCharter.PreferredWindowPosition(WindowPositionType.CenterScreen, true));
             }
@@ -61,7 +61,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_HeadCpOffHireButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenOffHire(vm, CharterPartyType.Head, viewModel, this.CreateWindowPosition(WindowStartupLocation.CenterOwner));
             }
@@ -69,7 +69,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_SubCpOffHireButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenOffHire(vm, CharterPartyType.Sub, viewModel, this.CreateWindowPosition(WindowStartupLocation.CenterOwner));
             }
@@ -90,7 +90,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_HeadCpBallastBonusButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenHeadCpBallastBonus(vm, ucTimeCharter.PreferredWindowPosition(WindowPositionType.CenterScreen));
             }
@@ -110,7 +110,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_SubCpBallastBonusButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenSubCpBallastBonus(vm, ucTimeCharter.PreferredWindowPosition(WindowPositionType.CenterScreen));
             }
@@ -152,7 +152,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         private void UcTimeCharter_HeadCpIlohcChanged(object sender, double? e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 vm.IlohcChanged(e, CharterPartyType.Head);
             }
@@ -160,7 +160,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_SubCpIlohcChanged(object sender, double? e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 vm.IlohcChanged(e, CharterPartyType.Sub);
             }
@@ -176,7 +176,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_HeadCpCEVButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenCev(vm, CharterPartyType.Head, this.CreateWindowPosition());
             }
@@ -184,7 +184,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_SubCpCEVButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenCev(vm, CharterPartyType.Sub, this.CreateWindowPosition());
             }
@@ -206,7 +206,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         private void UcTimeCharter_HeadCpBunkerButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenBunkerExpense(vm, this.CreateWindowPosition());
             }
@@ -225,7 +225,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void UcTimeCharter_SubCpBunkerButtonClick(object sender, EventArgs e)
         {
-            if (viewModel is TimeCharterVM vm)
+            if (viewModel.CurrentSheetVM is TimeCharterVM vm)
             {
                 OpenBunkerExpense(vm, this.CreateWindowPosition());
             }

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Windows.Operation
+{
+    /// <summary>
+    /// The signed-in user.
+    /// </summary>
+    public class LoginUser
+    {
+        public static LoginUser Current { get; } = new LoginUser();
+    }
+}

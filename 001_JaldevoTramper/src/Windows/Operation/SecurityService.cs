@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Windows.Operation
+{
+    public static class SecurityService
+    {
+        public static LoginUser CurrentUser => LoginUser.Current;
+    }
+}
