@@ -29,5 +29,27 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public int SelectedPortIndex { get; set; }
 
         public override void LoadSheet(ISheet sheet) => Sheet = (CargoReletSheet)sheet;
+
+        public SheetVesselVM Vessel { get; } = new SheetVesselVM();
+
+        /// <summary>
+        /// The vessel, as edited in the vessel dialog, replaces the sheet's vessel.
+        /// </summary>
+        public void ConvertUpdateVesselData(VesselData vessel) => Vessel.VesselData = vessel;
+
+        /// <summary>
+        /// The vessel, as added in the vessel dialog, becomes the sheet's vessel.
+        /// </summary>
+        public void ConvertAddVesselData(VesselData vessel) => Vessel.VesselData = vessel;
+
+        /// <summary>
+        /// The index of the port the laytime buttons act on: the selected port.
+        /// </summary>
+        public int CalcCargoReletLaytimeIndex() => SelectedPortIndex;
+
+        /// <summary>
+        /// The index of the port the arrival and departure record buttons act on: the selected port.
+        /// </summary>
+        public int CalcLoadingDischargingRecordIndex() => SelectedPortIndex;
     }
 }

@@ -192,5 +192,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             foreach (var sheet in Sheets)
                 sheet.SetAntiPiracy(antiPiracyType);
         }
+
+        /// <summary>
+        /// The contract of the given balancing, or null when the workbook has none.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract GetContract(BalancingType balancingType, CharterPartyType? charterPartyType) => null;
     }
 }

@@ -290,7 +290,7 @@ namespace Jaldevo.Tramper.Windows.Operation
                 return DialogExtension.CreateVesselDialog(
                     Window.GetWindow(this),
                     response,
-                    (int? id, VesselData data) => UpdateVesselData(id, data),
+                    (int? id, VesselData data) => SaveVessel(id, data),
                     isReadOnly);
             }
 
