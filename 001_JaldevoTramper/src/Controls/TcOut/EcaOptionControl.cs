@@ -78,42 +78,5 @@ namespace Jaldevo.Tramper.Controls.TcOut
         {
             SetItem(CodeNoItem, ListItem, ContractTag);
         }
-
-        public bool? IsApplied { get; private set; }
-
-        public bool IsEcaApplied { get; set; }
-
-        public double? EcaWaterConsumptionCO2 { get; set; }
-
-        public double? EcaWaterConsumptionSO2 { get; set; }
-
-        /// <summary>
-        /// Shows the panel with the sheet's ECA values.
-        /// </summary>
-        public void Initialize(bool isEcaApplied, double? ecaWaterConsumptionCO2, double? ecaWaterConsumptionSO2)
-        {
-            IsEcaApplied = isEcaApplied;
-            EcaWaterConsumptionCO2 = ecaWaterConsumptionCO2;
-            EcaWaterConsumptionSO2 = ecaWaterConsumptionSO2;
-            IsApplied = null;
-            Visibility = System.Windows.Visibility.Visible;
-        }
-
-        /// <summary>
-        /// Clears what was applied, for the newly selected sheet.
-        /// </summary>
-        public void LoadSheet()
-        {
-            IsApplied = null;
-        }
-
-        public void ShowEcaListInfo() => EcaListInfoClick?.Invoke(this, EventArgs.Empty);
-
-        public void Close(bool isApplied)
-        {
-            IsApplied = isApplied;
-            Visibility = System.Windows.Visibility.Collapsed;
-            Closed?.Invoke(this, EventArgs.Empty);
-        }
     }
 }
