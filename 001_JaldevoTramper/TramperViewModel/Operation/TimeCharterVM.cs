@@ -30,5 +30,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public bool DraughtsWFIsEmpty { get; set; }
 
         public override void LoadSheet(ISheet sheet) => Sheet = (TimeCharterSheet)sheet;
+
+        /// <summary>
+        /// The emissions applied to the time charter.
+        /// </summary>
+        public EmissionVM Emission { get; set; }
     }
 }

@@ -47,5 +47,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void SetSwapTotalMargin(double? value) => SwapTotalMargin = value;
 
         public override void LoadSheet(ISheet sheet) => VoyageItem.Voyage = (VoyageSheet)sheet;
+
+        /// <summary>
+        /// The emissions applied to the voyage.
+        /// </summary>
+        public EmissionVM Emission { get; set; }
+
+        /// <summary>
+        /// The kind of voyage the vessel is on, as its emissions are worked out by.
+        /// </summary>
+        public SheetType GetVesselVoyageType() => Type;
     }
 }

@@ -131,5 +131,27 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void ShowAllSheetReadOnly() => SetAllSheetReadOnly(true);
 
         private int GetActiveCargoIndex(VoyageVM voyageVM) => voyageVM.Sheet.ActiveCargoIndex;
+
+        private bool ShowEmission(VoyageVM voyageVM, WindowPosition windowPosition) => OpenEmission(voyageVM, windowPosition);
+
+        private bool ShowEmission(VoyageVM voyageVM, bool centerOwner)
+        {
+            return OpenEmission(voyageVM, GetWindowPosition(centerOwner ? WindowStartupLocation.CenterOwner : WindowStartupLocation.Manual));
+        }
+
+        /// <summary>
+        /// Shows the emissions dialog for the time charter; true only when it is applied.
+        /// </summary>
+        private bool ShowEmission(TimeCharterVM timeCharterVM, bool centerOwner)
+        {
+            var dialog = EmissionWindow.CreateInstance(EmissionVM.CreateInstance(timeCharterVM.Type), GetWindowPosition(centerOwner ? WindowStartupLocation.CenterOwner : WindowStartupLocation.Manual));
+            dialog.Applied += () => timeCharterVM.Emission = dialog.ViewModel;
+            return dialog.ShowDialog() == true;
+        }
+
+        private sealed partial class VoyageEmissionsHandler
+        {
+            public void ApplyEmissions() => voyageVM.Emission = dialog.ViewModel;
+        }
     }
 }
