@@ -35,5 +35,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The emissions applied to the time charter.
         /// </summary>
         public EmissionVM Emission { get; set; }
+
+        /// <summary>
+        /// Whether the sheet has fewer valid ports than <paramref name="count" />.
+        /// </summary>
+        public bool PortValidCountIsLessThan(int count) => System.Linq.Enumerable.Count(Sheet.Port, p => p.IsValid) < count;
     }
 }

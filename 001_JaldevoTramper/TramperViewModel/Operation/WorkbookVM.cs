@@ -197,5 +197,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The contract of the given balancing, or null when the workbook has none.
         /// </summary>
         public Jaldevo.Tramper.Types.Contract.IContract GetContract(BalancingType balancingType, CharterPartyType? charterPartyType) => null;
+
+        /// <summary>
+        /// True while a sheet is being printed or compared.
+        /// </summary>
+        public bool IsPrinting { get; set; }
     }
 }

@@ -36,4 +36,22 @@ public static class TimeCharterPortItemCollectionExtensions
 	{
 		return ports.Skip(1).Any(p => p.RotationType == rotationType);
 	}
+
+	/// <summary>
+	/// The first valid port after the port (or from it on, when <paramref name="includeSelf" />),
+	/// or null when there is none.
+	/// </summary>
+	public static TimeCharterPortItem NextValidPort(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port, bool includeSelf)
+	{
+		int start = ports.IndexOf(port) + (includeSelf ? 0 : 1);
+		return ports.Skip(start).FirstOrDefault(p => p.IsValid);
+	}
+
+	/// <summary>
+	/// Whether the port is the first of the valid ports.
+	/// </summary>
+	public static bool IsFirstIncludingOnlyDataItems(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		return ports.FirstOrDefault(p => p.IsValid) == port;
+	}
 }

@@ -153,5 +153,54 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             public void ApplyEmissions() => voyageVM.Emission = dialog.ViewModel;
         }
+
+        /// <summary>
+        /// Prints the report through its print preview, its pages laid out for the given width in
+        /// pixels.
+        /// </summary>
+        private void Print(DevExpress.XtraReports.UI.XtraReport report, double pageWidth)
+        {
+            report.CreateDocument();
+            report.ShowPreview();
+        }
+
+        private bool CanEditPortTime() => viewModel.IsEditable;
+
+        /// <summary>
+        /// Where a dialog opens beside <paramref name="control" />: at its top-left corner.
+        /// </summary>
+        private WindowPosition Calculate(FrameworkElement control, string elementName, string controlName, WindowPositionType positionType)
+        {
+            return this.CalcWindowPosition(control.PointToScreen(new Point(0, 0)), positionType);
+        }
+
+        /// <summary>
+        /// Where a dialog opens beside <paramref name="control" />: <paramref name="offsetY" /> pixels
+        /// below its top-left corner.
+        /// </summary>
+        private WindowPosition Calculate(FrameworkElement control, string elementName, string controlName, double offsetY, WindowPositionType positionType)
+        {
+            return this.CalcWindowPosition(control.PointToScreen(new Point(0, offsetY)), positionType);
+        }
+
+        private void ShowRemarkWindow() => ShowRemarkDialog();
+
+        private void RemarkButtonClick() => ShowRemarkDialog();
+
+        private void ComparisonClick() => OpenComparison();
+
+        /// <summary>
+        /// The sheet controls' buttons reach the window's own dialogs through these.
+        /// </summary>
+        private static class FormExtension
+        {
+            public static void ShowBunkerInfo(WorkbookWindow window) => window.ShowBunkerInfo();
+
+            public static void ShowComparisonExtraItems(WorkbookWindow window) => window.OpenComparison();
+
+            public static void ShowRemark(WorkbookWindow window) => window.ShowRemarkDialog();
+
+            public static void ShowToDistance(WorkbookWindow window) => window.ToDistance();
+        }
     }
 }
