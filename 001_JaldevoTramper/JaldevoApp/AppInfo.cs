@@ -8,5 +8,10 @@ namespace Jaldevo.App
         public static ProgramArguments Args { get; } = new ProgramArguments();
 
         public static string UserId { get; set; }
+
+        /// <summary>
+        /// The registry key, under the current user, where the application keeps its settings.
+        /// </summary>
+        public static string RegistryKeyPath => @"Software\Jaldevo\Tramper";
     }
 }

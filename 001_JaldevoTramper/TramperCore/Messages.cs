@@ -88,5 +88,9 @@ namespace Jaldevo.Tramper
         }
 
         public static MessageTable Items { get; } = new MessageTable();
+
+        public static string Tramper_LackVoyagePort2 => nameof(Tramper_LackVoyagePort2);
+
+        public static string Operation_Workbook_Bunker_Save => nameof(Operation_Workbook_Bunker_Save);
     }
 }

@@ -305,5 +305,22 @@ namespace Jaldevo.App.Windows
         /// True for the application's main window.
         /// </summary>
         public bool IsMainWindow => Application.Current?.MainWindow == this;
+
+        /// <summary>
+        /// Brings the window back from the taskbar and activates it; when forced, it is also put
+        /// in front of the other windows.
+        /// </summary>
+        public void ActivateWindow(bool isForce)
+        {
+            if (WindowState == WindowState.Minimized)
+                WindowState = WindowState.Normal;
+
+            Activate();
+            if (isForce)
+            {
+                Topmost = true;
+                Topmost = false;
+            }
+        }
     }
 }

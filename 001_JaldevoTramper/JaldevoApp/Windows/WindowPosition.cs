@@ -161,5 +161,12 @@ namespace Jaldevo.App.Windows
         {
             return new WindowPosition(owner, target.PointToScreen(new Point(0, offsetY)), WindowPositionType.LeftTop);
         }
+
+        public static WindowPosition Calculate(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
+
+        /// <summary>
+        /// The screen point the window opens at; the origin when it opens by its startup location.
+        /// </summary>
+        public Point ToPoint() => ScreenPoint ?? new Point();
     }
 }

@@ -16,7 +16,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public VoyageSheet Sheet => VoyageItem.Voyage;
 
-        public VoyageSheet Voyage => Sheet;
+        public VoyageItem Voyage => VoyageItem;
 
         public VoyageSheet VoyageSheet => Sheet;
 

@@ -6,5 +6,11 @@ namespace Jaldevo.Tramper.Types.Voyage
     public class VoyageItem
     {
         public VoyageSheet Voyage { get; set; } = new VoyageSheet();
+
+        public VoyageSheet Sheet => Voyage;
+
+        public System.Collections.Generic.List<VoyagePortItem> PortItems => Voyage.PortItems;
+
+        public VoyagePortSection PortSection => Voyage.PortSection;
     }
 }

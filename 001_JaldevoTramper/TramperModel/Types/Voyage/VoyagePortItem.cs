@@ -63,5 +63,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         public DateTime? PortTime { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        public Jaldevo.Types.Port ToPort() => Port;
     }
 }

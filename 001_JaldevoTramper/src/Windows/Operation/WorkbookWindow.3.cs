@@ -55,7 +55,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // anything is cloned or opened.
             if (voyageVM.Voyage.PortItems.Count(item => item.Port != null) < 2)
             {
-                this.Alert(Resources.Messages.Tramper_LackVoyagePort2);
+                this.Alert(Messages.Tramper_LackVoyagePort2);
                 return;
             }
 
@@ -63,7 +63,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // loaded data.
             if (!voyageVM.Status.Loaded)
             {
-                this.Alert(Resources.Messages.Operation_Workbook_Bunker_Save);
+                this.Alert(Messages.Operation_Workbook_Bunker_Save);
                 return;
             }
 

@@ -111,19 +111,6 @@ namespace Jaldevo.Tramper.Windows.Operation
             Top = area.Top;
         }
 
-        public void ActivateWindow(bool isForce)
-        {
-            if (WindowState == WindowState.Minimized)
-                WindowState = WindowState.Normal;
-
-            Activate();
-            if (isForce)
-            {
-                Topmost = true;
-                Topmost = false;
-            }
-        }
-
         public void BringToFront() => ActivateWindow(true);
 
         public void CloseRequest() => Close();

@@ -10,5 +10,13 @@ namespace Jaldevo.Tramper.Windows.Vessel
         public static string _VesselShareEmailSubject => nameof(_VesselShareEmailSubject);
 
         public static string _LinkCopiedToClipboard => nameof(_LinkCopiedToClipboard);
+
+        public static string WorksheetUnableToModifyTime => nameof(WorksheetUnableToModifyTime);
+
+        public static string WorksheetUnableArrivalTime => nameof(WorksheetUnableArrivalTime);
+
+        public static string WorksheetUnableDepartureTime => nameof(WorksheetUnableDepartureTime);
+
+        public static string DataErrorExit => nameof(DataErrorExit);
     }
 }
