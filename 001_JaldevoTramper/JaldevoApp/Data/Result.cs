@@ -35,5 +35,20 @@ namespace Jaldevo.App.Data
 
         public System.Collections.Generic.IReadOnlyList<string> ErrorMessages => IsSuccess ? new string[0] : new[] { ErrorMessage };
         public string GetMessage() => ErrorMessage;
+
+        public bool Success => IsSuccess;
+        public string GetFirstError() => ErrorMessage;
+
+        /// <summary>
+        /// The server's code of the error; none when the call succeeded or gave no code.
+        /// </summary>
+        public int? Code { get; set; }
+        public Result(string errorMessage, T data)
+        {
+            ErrorMessage = errorMessage;
+            this.data = data;
+        }
+
+        public bool Successful => IsSuccess;
     }
 }

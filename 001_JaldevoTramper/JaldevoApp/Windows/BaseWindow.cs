@@ -322,5 +322,14 @@ namespace Jaldevo.App.Windows
                 Topmost = false;
             }
         }
+
+        public static bool? OkDialogResult => true;
+
+        public static bool? CancelDialogResult => false;
+
+        /// <summary>
+        /// Closes the window from the keyboard (Escape).
+        /// </summary>
+        public void KeyCloseWindow() => Close();
     }
 }

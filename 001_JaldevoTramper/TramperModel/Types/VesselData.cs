@@ -80,5 +80,7 @@ namespace Jaldevo.Tramper.Types
         /// Non-zero when the vessel is marked deleted.
         /// </summary>
         public int Deleted { get; set; }
+
+        public VesselData Copy() => (VesselData)Clone();
     }
 }

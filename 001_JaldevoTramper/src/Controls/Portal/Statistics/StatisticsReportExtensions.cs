@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Windows;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.Report.Statistics;
+using Jaldevo.Tramper.ViewModel.Statistics;
+
+namespace Jaldevo.Tramper.Controls.Portal.Statistics
+{
+    /// <summary>
+    /// The statistics' reports: making them from the view model, and showing, exporting or mailing them.
+    /// </summary>
+    public static class StatisticsReportExtensions
+    {
+        public static StatisticsVesselPerformanceReport GetStatisticsVesselPerformanceReport(this StatisticsVesselPerformanceVM viewModel, List<StatisticsVesselPerformanceViewItem> items) =>
+            new StatisticsVesselPerformanceReport(items, viewModel.VisibleBunkers);
+
+        public static void PrintPreview(this Window owner, XtraReport report, double zoom) =>
+            ReportPrintHelper.ShowPrintPreview(owner, report, zoom);
+
+        public static void ShowExport(this XtraReport report, Window owner, ExportFormat format, bool openAfterExport) =>
+            ExportCommand.ShowExport(owner, report, format, openAfterExport);
+
+        /// <summary>
+        /// Exports under <paramref name="fileName" />; the folder, when given, is where the save dialog starts.
+        /// </summary>
+        public static void ShowExport(this XtraReport report, Window owner, string fileName, string folder, ExportFormat format, bool openAfterExport)
+        {
+            report.DisplayName = Path.GetFileNameWithoutExtension(fileName);
+            ExportCommand.ShowExport(owner, report, format, openAfterExport);
+        }
+
+        public static void ShowPreviewDialog(this XtraReport report, Window owner) => report.ShowPreview();
+
+        public static void ExportToPdfAndOpenWindow(this XtraReport report, Window owner) =>
+            ExportCommand.ShowExport(owner, report, ExportFormat.Pdf, true);
+
+        /// <summary>
+        /// Exports the report to a PDF file in the temporary folder and opens a new mail with the subject given.
+        /// </summary>
+        public static void ExportToPdfAndRequestMail(this XtraReport report, Window owner, string subject)
+        {
+            report.ExportToPdf(Path.Combine(Path.GetTempPath(), subject + ".pdf"));
+            Process.Start("mailto:?subject=" + System.Uri.EscapeDataString(subject));
+        }
+    }
+}
