@@ -21,5 +21,8 @@ namespace Jaldevo.Tramper.Types
         TcOut,
         SubCp,
         HeadOwner,
+        Own,
+        BareBoat,
+        Charterer,
     }
 }

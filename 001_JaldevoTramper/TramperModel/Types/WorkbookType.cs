@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types
         Tramper,
         Unknown,
         SDE1,
+        Voyage,
+        Dual,
     }
 }

@@ -185,8 +185,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The vessel the voyage is estimated for; null until one is chosen.
         /// </summary>
         public VesselData VesselData { get; set; }
+        public int? SheetId { get; set; }
 
         public VesselData Vessel => VesselData;
+        public ISheetVM SheetContext => this;
 
         public VesselData SelectedVessel => VesselData;
 
@@ -201,5 +203,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// True while the cargo table and the port table agree.
         /// </summary>
         public bool IsCargoSynched { get; set; } = true;
+        public SheetValidator Validator { get; } = new SheetValidator();
     }
 }

@@ -28,5 +28,17 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         ISheet ISheetVM.Sheet => Sheet;
 
         public bool DraughtsWFIsEmpty { get; set; }
+
+        public override void LoadSheet(ISheet sheet) => Sheet = (TimeCharterSheet)sheet;
+
+        /// <summary>
+        /// The emissions applied to the time charter.
+        /// </summary>
+        public EmissionVM Emission { get; set; }
+
+        /// <summary>
+        /// Whether the sheet has fewer valid ports than <paramref name="count" />.
+        /// </summary>
+        public bool PortValidCountIsLessThan(int count) => System.Linq.Enumerable.Count(Sheet.Port, p => p.IsValid) < count;
     }
 }
