@@ -81,15 +81,15 @@ namespace Jaldevo.Tramper.Controls.Operation
     }
     #region FocusedPortSyncIdProperty
     /// <summary>
-    /// Defaults to -1 while no port row is focused.
+    /// Registered in the static constructor.
     /// </summary>
-    public static readonly DependencyProperty FocusedPortSyncIdProperty = DependencyProperty.Register(nameof(FocusedPortSyncId), typeof(int), typeof(CargoReletPortControl), new PropertyMetadata(-1));
+    public static readonly DependencyProperty FocusedPortSyncIdProperty;
     #endregion FocusedPortSyncIdProperty
     #region InitialSheetProperty
     /// <summary>
-    /// The grid opens on the Cargo sheet unless a binding or caller sets another value.
+    /// Registered in the static constructor.
     /// </summary>
-    public static readonly DependencyProperty InitialSheetProperty = DependencyProperty.Register(nameof(InitialSheet), typeof(CargoReletSheetType), typeof(CargoReletPortControl), new PropertyMetadata(CargoReletSheetType.Cargo));
+    public static readonly DependencyProperty InitialSheetProperty;
     #endregion InitialSheetProperty
     private double rowHeight;
   }

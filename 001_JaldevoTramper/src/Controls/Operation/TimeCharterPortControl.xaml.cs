@@ -23,24 +23,11 @@ namespace Jaldevo.Tramper.Controls.Operation
     public partial class TimeCharterPortControl : UserControl
     {
         /// <summary>
-        /// Two-way bindable id of the focused port row; null means no port is focused. Each change
-        /// runs OnFocusedPortSyncIdChanged.
+        /// Registered in the static constructor.
         /// </summary>
-        public static readonly DependencyProperty FocusedPortSyncIdProperty =
-           DependencyProperty.Register(nameof(FocusedPortSyncId),
-               typeof(long?),
-               typeof(TimeCharterPortControl),
-               new PropertyMetadata(null, OnFocusedPortSyncIdChanged));
+        public static readonly DependencyProperty FocusedPortSyncIdProperty;
 
-        /// <summary>
-        /// Binds two-way by default, so a plain binding writes changes back to the source without
-        /// needing Mode=TwoWay.
-        /// </summary>
-        public static readonly DependencyProperty InitialSheetProperty =
-            DependencyProperty.Register(nameof(InitialSheet),
-                typeof(bool),
-                typeof(TimeCharterPortControl),
-                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+        public static readonly DependencyProperty InitialSheetProperty;
 
         /// <summary>
         /// The cast throws if DataContext is set to anything other than a TimeCharterVM, and yields
