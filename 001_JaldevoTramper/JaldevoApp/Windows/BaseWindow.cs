@@ -300,5 +300,19 @@ namespace Jaldevo.App.Windows
         public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
 
         public void ShowError(string message) => ShowErrorMessage(message);
+
+        /// <summary>
+        /// True for the application's main window.
+        /// </summary>
+        public bool IsMainWindow => Application.Current?.MainWindow == this;
+
+        public static bool? OkDialogResult => true;
+
+        public static bool? CancelDialogResult => false;
+
+        /// <summary>
+        /// Closes the window from the keyboard (Escape).
+        /// </summary>
+        public void KeyCloseWindow() => Close();
     }
 }
