@@ -12,5 +12,22 @@ namespace Jaldevo.Tramper.Types
         public bool IsDeleted { get { return isDeleted; } set { SetField(ref isDeleted, value); } }
 
         public string workbook_name { get; set; }
+
+        public OperationWorkbookInfo()
+        {
+        }
+
+        public OperationWorkbookInfo(int? operationWorkbookId, string workbookName)
+        {
+            OperationWorkbookId = operationWorkbookId;
+            workbook_name = workbookName;
+        }
+
+        public int? OperationWorkbookId { get; set; }
+
+        /// <summary>
+        /// A reference to no workbook.
+        /// </summary>
+        public static OperationWorkbookInfo Empty => new OperationWorkbookInfo(null, null);
     }
 }

@@ -102,7 +102,16 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// </summary>
         public UIElement txtVesselName => gVesselInfo;
 
-        public void InitFocus(bool initFocus) => SetFocus(initFocus);
+        /// <summary>
+        /// Sets the section up for a newly shown sheet: it returns to the vessel information
+        /// table, and takes the focus only when passed true.
+        /// </summary>
+        public void InitFocus(bool focus)
+        {
+            LastFocusedTable = tvVesselInfo;
+            if (focus)
+                SetFocus(true);
+        }
 
         /// <summary>
         /// Takes the focus from a neighbouring section, as the key <paramref name="e" /> asks.
