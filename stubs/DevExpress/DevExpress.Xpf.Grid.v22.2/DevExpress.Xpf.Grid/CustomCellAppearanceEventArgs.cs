@@ -24,5 +24,6 @@ namespace DevExpress.Xpf.Grid
         public EditGridCellData Cell { get; set; }
         public DataViewBase GetView() => Column?.View;
         public new DataViewBase Source { get; set; }
+        public System.Windows.Media.Brush Foreground { get; set; }
     }
 }

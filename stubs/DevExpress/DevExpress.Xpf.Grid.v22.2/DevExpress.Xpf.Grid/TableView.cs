@@ -44,5 +44,7 @@ namespace DevExpress.Xpf.Grid
         public System.Collections.Generic.IList<GridCell> GetSelectedCells() => new System.Collections.Generic.List<GridCell>();
 
         public void SelectCell(int rowHandle, GridColumn column) { }
+
+        public void RefreshData() { }
     }
 }
