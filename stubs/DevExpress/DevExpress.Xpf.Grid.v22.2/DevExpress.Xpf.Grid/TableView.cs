@@ -46,5 +46,7 @@ namespace DevExpress.Xpf.Grid
         public System.Windows.Media.Brush AlternateRowBackground { get => (System.Windows.Media.Brush)GetValue(AlternateRowBackgroundProperty); set => SetValue(AlternateRowBackgroundProperty, value); }
 
         public void SelectCell(int rowHandle, GridColumn column) { }
+
+        public void RefreshData() { }
     }
 }
