@@ -1,0 +1,127 @@
+using System.Collections.Generic;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.ViewModel.Ets;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    /// <summary>
+    /// View model of the time charter bunker simulator: a copy of the time charter sheet whose
+    /// bunkers are simulated, the vessel and the EU ETS inputs.
+    /// </summary>
+    public class TimeCharterBunkerSimulatorVM : ObservableData
+    {
+        private double scaleFactor = 1.0;
+        private SpeedType speedType;
+
+        public TimeCharterBunkerSimulatorVM(TimeCharterSheet data, VesselData vesselData, bool isTimeCharter, bool isEditable)
+        {
+            Data = data;
+            VesselData = vesselData;
+            IsTimeCharter = isTimeCharter;
+            IsEditable = isEditable;
+        }
+
+        public TimeCharterSheet Data { get; }
+
+        public VesselData VesselData { get; private set; }
+
+        /// <summary>
+        /// True for a time charter sheet; false for the charter-out side alone.
+        /// </summary>
+        public bool IsTimeCharter { get; }
+
+        public bool IsEditable { get; }
+
+        public double ScaleFactor { get => scaleFactor; set => SetField(ref scaleFactor, value); }
+
+        public SpeedType SpeedType { get => speedType; private set => SetField(ref speedType, value); }
+
+        /// <summary>
+        /// The bunker types whose rows are hidden.
+        /// </summary>
+        public HashSet<BunkerType> HiddenBunkerTypes { get; } = new HashSet<BunkerType>();
+
+        public TimeCharterOutBunkerSimulation TcOutBunkerSimulation { get; private set; }
+
+        public TimeCharterOutBunkerSimulation TcOutLumpsumBunkerSimulation { get; private set; }
+
+        public Dictionary<BunkerType, double?> PriceQuantities { get; } = new Dictionary<BunkerType, double?>();
+
+        public double? EuroAllowancePrice { get; private set; }
+
+        public double? ExchangeRate { get; private set; }
+
+        public double? ActualAllowancePrice { get; private set; }
+
+        public double? ExtraDiscount { get; private set; }
+
+        public EuEtsYearViewType EuEtsYear { get; private set; }
+
+        public void Update() => OnPropertyChanged(nameof(Data));
+
+        public Result Ok() => Result.Valid;
+
+        public void SetBunkerVisibility(BunkerType bunkerType, bool isVisible)
+        {
+            if (isVisible)
+            {
+                HiddenBunkerTypes.Remove(bunkerType);
+            }
+            else
+            {
+                HiddenBunkerTypes.Add(bunkerType);
+            }
+            OnPropertyChanged(nameof(HiddenBunkerTypes));
+        }
+
+        public void UpdateTcOutBunkerSimulation(TimeCharterOutBunkerSimulation simulation)
+        {
+            TcOutBunkerSimulation = simulation;
+            Update();
+        }
+
+        public void UpdateTcOutLumpsumBunkerSimulation(TimeCharterOutBunkerSimulation simulation)
+        {
+            TcOutLumpsumBunkerSimulation = simulation;
+            Update();
+        }
+
+        public void UpdateVesselSpeedType(SpeedType speedType) => SpeedType = speedType;
+
+        public void UpdateVesselConsumption() => Update();
+
+        public void UpdateMainDwt() => Update();
+
+        public void UpdateSubDwt() => Update();
+
+        public void UpdatePriceQuantity(BunkerType bunkerType, double? quantity)
+        {
+            PriceQuantities[bunkerType] = quantity;
+            Update();
+        }
+
+        public void UpdateVessel(VesselData vesselData)
+        {
+            if (vesselData != null)
+            {
+                VesselData = vesselData;
+                OnPropertyChanged(nameof(VesselData));
+            }
+        }
+
+        public void UpdateEuroAllowancePrice(double? value) => EuroAllowancePrice = value;
+
+        public void UpdateExchangeRate(double? value) => ExchangeRate = value;
+
+        public void UpdateActualAllowancePrice(double? value) => ActualAllowancePrice = value;
+
+        public void UpdateExtraDiscount(double? value) => ExtraDiscount = value;
+
+        public void UpdateEuEtsYear(EuEtsYearViewType year) => EuEtsYear = year;
+
+        public void UpdateRecentUnitPrice() => Update();
+    }
+}

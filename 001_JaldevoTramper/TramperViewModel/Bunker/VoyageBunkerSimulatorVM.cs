@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Ets;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Bunker
+{
+    /// <summary>
+    /// View model of the voyage bunker simulator: a copy of the voyage sheet whose bunkers are
+    /// simulated, the vessel and the EU ETS inputs.
+    /// </summary>
+    public class VoyageBunkerSimulatorVM : ObservableData
+    {
+        private double windowScaleFactor = 1.0;
+        private SpeedType speedType;
+
+        public VoyageBunkerSimulatorVM(VoyageSheet sheet, VesselData vesselData, bool isBunkerSimulation)
+        {
+            Sheet = sheet;
+            VesselData = vesselData;
+            IsBunkerSimulation = isBunkerSimulation;
+        }
+
+        public VoyageSheet Sheet { get; }
+
+        public VesselData VesselData { get; private set; }
+
+        public VesselData Vessel => VesselData;
+
+        /// <summary>
+        /// True for the simulator opened from an estimation; false for the one a balancing opens.
+        /// </summary>
+        public bool IsBunkerSimulation { get; }
+
+        public bool IsEtsHidden { get; set; }
+
+        public double WindowScaleFactor { get => windowScaleFactor; set => SetField(ref windowScaleFactor, value); }
+
+        public SpeedType SpeedType { get => speedType; private set => SetField(ref speedType, value); }
+
+        /// <summary>
+        /// The bunker types whose rows are hidden.
+        /// </summary>
+        public HashSet<BunkerType> HiddenBunkerTypes { get; } = new HashSet<BunkerType>();
+
+        public double? EuroAllowancePrice { get; private set; }
+
+        public double? ActualExchangeRate { get; private set; }
+
+        public double? ActualAllowancePrice { get; private set; }
+
+        public double? SharedOwner { get; private set; }
+
+        public EuEtsYearViewType EuEtsPriceType { get; private set; }
+
+        public void Load()
+        {
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public Result CanOk() => Result.Valid;
+
+        public void ChangeSpeedType(SpeedType speedType) => SpeedType = speedType;
+
+        public void ChangeVesselSectionConsumption() => OnPropertyChanged(nameof(Sheet));
+
+        public void Reset(BunkerType type, bool isVisible)
+        {
+            if (isVisible)
+            {
+                HiddenBunkerTypes.Remove(type);
+            }
+            else
+            {
+                HiddenBunkerTypes.Add(type);
+            }
+            OnPropertyChanged(nameof(HiddenBunkerTypes));
+        }
+
+        public void UpdateVesselData(VesselData vesselData)
+        {
+            if (vesselData != null)
+            {
+                VesselData = vesselData;
+                OnPropertyChanged(nameof(VesselData));
+            }
+        }
+
+        public void ChangeEuroAllowancePriceInputValue(double? value) => EuroAllowancePrice = value;
+
+        public void ChangeActualExchangeRateInputValue(double? value) => ActualExchangeRate = value;
+
+        public void ChangeActualAllowancePriceInputValue(double? value) => ActualAllowancePrice = value;
+
+        public void ChangeSharedOwnerInputValue(double? value) => SharedOwner = value;
+
+        public void ChaneEuEtsPriceType(EuEtsYearViewType type) => EuEtsPriceType = type;
+
+        public void ChangeRecentPortTypeEuAllowanceOption() => OnPropertyChanged(nameof(Sheet));
+    }
+}
