@@ -42,5 +42,11 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static void SaveLayoutToRegistry(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
 
         public static void LoadLayoutFromRegistry(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
+
+        public static void RestoreLayoutFromRegistry(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
+
+        public static void SaveGridLayout(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
+
+        public static void LoadGridLayout(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
     }
 }
