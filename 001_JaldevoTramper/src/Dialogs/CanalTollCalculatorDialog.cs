@@ -1,11 +1,8 @@
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
-using Jaldevo.Calculation.Utilities;
 using Jaldevo.Tramper.Controls.Balancing;
-using Jaldevo.Tramper.Manager;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
-using Jaldevo.Types.Helpers;
 using System;
 using System.Globalization;
 using System.Windows;

@@ -20,7 +20,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             VoyageEmissionsHandler handler = new VoyageEmissionsHandler();
             handler.voyageVM = voyageVM;
-            handler.dialog = EmissionWindow.CreateInstance(EmissionVM.CreateInstance(handler.voyageVM.GetVesselVoyageType()), windowPosition);
+            handler.dialog = Jaldevo.Tramper.Dialogs.EmissionsDialog.CreateInstance(EmissionVM.CreateInstance(handler.voyageVM.GetVesselVoyageType()), windowPosition);
             // Applying goes through the handler so the callback keeps both the voyage and the
             // dialog it was opened with.
             handler.dialog.Applied += new Action(handler.ApplyEmissions);
@@ -115,7 +115,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private sealed partial class VoyageEmissionsHandler
         {
-            public EmissionWindow dialog;
+            public Jaldevo.Tramper.Dialogs.EmissionsDialog dialog;
             public VoyageVM voyageVM;
         }
     }
