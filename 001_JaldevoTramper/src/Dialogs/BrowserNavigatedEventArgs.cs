@@ -3,7 +3,8 @@ using System;
 namespace Jaldevo.Tramper.Dialogs
 {
     /// <summary>
-    /// The address a browser dialog is about to show; setting <see cref="Cancel" /> stops it.
+    /// The page a <see cref="BrowserDialog" /> is about to show; setting <see cref="Cancel" />
+    /// stops the page from loading.
     /// </summary>
     public class BrowserNavigatedEventArgs : EventArgs
     {
