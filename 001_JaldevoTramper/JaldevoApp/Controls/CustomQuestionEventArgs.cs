@@ -20,5 +20,10 @@ namespace Jaldevo.App.Controls
             get => Question;
             set => Question = value;
         }
+
+        /// <summary>
+        /// Whether the question offers Cancel besides Yes and No.
+        /// </summary>
+        public bool ShowCancel { get; set; }
     }
 }

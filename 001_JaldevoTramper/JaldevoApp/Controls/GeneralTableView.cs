@@ -297,5 +297,27 @@ namespace Jaldevo.App.Controls
             }
             MoveFocus(e, previous, next);
         }
+
+        /// <summary>
+        /// The columns of the grid the view shows.
+        /// </summary>
+        public GridColumnCollection Columns => Grid?.Columns ?? new GridColumnCollection();
+
+        /// <summary>
+        /// Up runs <paramref name="up" /> and Down runs <paramref name="down" />; other keys are left alone.
+        /// </summary>
+        public void ProcessUpDownKey(KeyEventArgs e, Action up, Action down)
+        {
+            if (e.Key == Key.Up)
+            {
+                up?.Invoke();
+                e.Handled = true;
+            }
+            else if (e.Key == Key.Down)
+            {
+                down?.Invoke();
+                e.Handled = true;
+            }
+        }
     }
 }

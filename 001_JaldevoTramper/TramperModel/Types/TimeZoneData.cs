@@ -7,6 +7,19 @@ namespace Jaldevo.Tramper.Types;
 /// </summary>
 public class TimeZoneData
 {
+	public TimeZoneData()
+	{
+	}
+
+	/// <summary>
+	/// A fixed offset from UTC in hours.
+	/// </summary>
+	public TimeZoneData(double offset)
+	{
+		Type = TimeZoneType.Local;
+		Offset = TimeSpan.FromHours(offset);
+	}
+
 	public TimeZoneType Type { get; set; }
 
 	public TimeSpan Offset { get; set; }

@@ -52,5 +52,16 @@ namespace Jaldevo.Tramper.Dialogs
             var element = document.GetType().InvokeMember("getElementById", BindingFlags.InvokeMethod, null, document, new object[] { id });
             return element?.GetType().InvokeMember("value", BindingFlags.GetProperty, null, element, null) as string;
         }
+
+        /// <summary>
+        /// The address to open for a page path: the path itself when it is absolute, otherwise the
+        /// path under the program's folder.
+        /// </summary>
+        public static string GetUrl(string path)
+        {
+            if (Uri.TryCreate(path, UriKind.Absolute, out var uri))
+                return uri.ToString();
+            return new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), path ?? string.Empty).ToString();
+        }
     }
 }

@@ -1,9 +1,39 @@
+using System.ComponentModel;
+
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
-    public class TimeCharterOutPortItem : HirePortItem
+    public class TimeCharterOutPortItem : HirePortItem, INotifyPropertyChanged
     {
         public bool? IsCp { get; set; }
 
         public bool? IsTcOutStart { get; set; }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public bool IsFirstPort { get; set; }
+
+        public bool IsLastPort { get; set; }
+
+        public bool CanRemove { get; set; } = true;
+
+        public bool IsLocked { get; set; }
+
+        public bool IsEmpty { get; set; }
+
+        public bool IsArrBlocked { get; set; }
+
+        public bool IsDynamicFixApply { get; set; }
+
+        public bool IsReferenceSpeedMode { get; set; }
+
+        public bool IsUseReferenceSpeedCalc { get; set; }
+
+        public bool IsSpeedCalculated { get; set; }
+
+        public bool IsTimeCalculated { get; set; }
+
+        public bool IsShoreCrane { get; set; }
+
+        public void RaisePropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }

@@ -1,10 +1,12 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
     /// <summary>
-    /// One rotation of a time charter out: its ports.
+    /// One rotation of a time charter out: its ports and its routing options.
     /// </summary>
     public class TimeCharterOutPortRotationItem
     {
@@ -16,5 +18,22 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             clone.Ports = new ObservableCollection<TimeCharterOutPortItem>(Ports.ToList());
             return clone;
         }
+
+        public TimeCharterOutPortItem FirstPortItem => Ports.FirstOrDefault();
+
+        /// <summary>
+        /// The navigation formula of the rotation and the distance it last gave.
+        /// </summary>
+        public string PortItemsExpression { get; set; }
+
+        public double? ReferenceCalcResult { get; set; }
+
+        public AntiPiracyTypes AntiPiracyType { get; set; }
+
+        public List<string> EcaList { get; set; } = new List<string>();
+
+        public int ECAOptionType { get; set; }
+
+        public bool IsDynamicFix { get; set; }
     }
 }

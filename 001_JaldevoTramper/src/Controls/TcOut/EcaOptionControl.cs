@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -78,5 +80,52 @@ namespace Jaldevo.Tramper.Controls.TcOut
         {
             SetItem(CodeNoItem, ListItem, ContractTag);
         }
+
+        /// <summary>
+        /// The address of the page that lists the ECAs; empty until set.
+        /// </summary>
+        public static string EcaListInfoUrl { get; set; } = string.Empty;
+
+        private List<string> originalEcaList = new List<string>();
+        private int originalEcaOptionType;
+        private bool originalDynamicFix;
+
+        public List<string> EcaList { get; set; } = new List<string>();
+
+        public int EcaOptionType { get; set; }
+
+        public bool IsDynamicFix { get; set; }
+
+        /// <summary>
+        /// Shows the panel with a rotation's ECAs, ECA option and dynamic-fix flag.
+        /// </summary>
+        public void SetEcaList(List<string> ecaList, int ecaOptionType, bool isDynamicFix)
+        {
+            originalEcaList = new List<string>(ecaList ?? new List<string>());
+            originalEcaOptionType = ecaOptionType;
+            originalDynamicFix = isDynamicFix;
+            EcaList = new List<string>(originalEcaList);
+            EcaOptionType = ecaOptionType;
+            IsDynamicFix = isDynamicFix;
+            IsApplied = null;
+            Visibility = Visibility.Visible;
+        }
+
+        /// <summary>
+        /// Whether the values were applied and differ from those the panel was shown with; null
+        /// when the panel was not applied.
+        /// </summary>
+        public bool? IsDifferent()
+        {
+            if (IsApplied != true)
+                return null;
+            return !EcaList.SequenceEqual(originalEcaList) || EcaOptionType != originalEcaOptionType || IsDynamicFix != originalDynamicFix;
+        }
+
+        public List<string> GetEcaList() => EcaList;
+
+        public int GetEcaOptionType() => EcaOptionType;
+
+        public bool GetDynamicFix() => IsDynamicFix;
     }
 }
