@@ -27,5 +27,10 @@ namespace Jaldevo.App.Data
         /// What the user may do in the folder, as its flags say.
         /// </summary>
         public Jaldevo.Tramper.Types.FolderPermission FolderPermission => (Jaldevo.Tramper.Types.FolderPermission)Flags;
+
+        /// <summary>
+        /// The folders inside this one.
+        /// </summary>
+        public System.Collections.Generic.List<Folder> SubFolders { get; set; } = new System.Collections.Generic.List<Folder>();
     }
 }

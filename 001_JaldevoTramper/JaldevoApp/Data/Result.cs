@@ -43,5 +43,7 @@ namespace Jaldevo.App.Data
         /// The server's code of the error; none when the call succeeded or gave no code.
         /// </summary>
         public int? Code { get; set; }
+
+        public bool IsFail => !IsSuccess;
     }
 }

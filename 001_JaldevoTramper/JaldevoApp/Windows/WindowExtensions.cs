@@ -92,5 +92,10 @@ namespace Jaldevo.App.Windows
         /// A position for a window that opens from this one without being owned by it.
         /// </summary>
         public static OwnerlessWindowPosition GetOwnerlessWindowPosition(this Window window) => new OwnerlessWindowPosition(window);
+
+        /// <summary>
+        /// A position owned by the window at <paramref name="startupLocation" />.
+        /// </summary>
+        public static WindowPosition OwnedBy(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
     }
 }

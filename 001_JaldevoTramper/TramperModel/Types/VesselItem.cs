@@ -38,5 +38,14 @@ namespace Jaldevo.Tramper.Types
         public string Owner { get; set; }
 
         public int VesselId => Id;
+
+        /// <summary>
+        /// The user who made the vessel, for a vessel shared from another user's database.
+        /// </summary>
+        public string Creator { get; set; }
+
+        public int GetVesselId() => Id;
+
+        public string GetName() => Name;
     }
 }

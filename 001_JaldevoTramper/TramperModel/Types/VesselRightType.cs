@@ -3,5 +3,8 @@ namespace Jaldevo.Tramper.Types
     public enum VesselRightType
     {
         None,
+        Read,
+        Write,
+        Owner,
     }
 }

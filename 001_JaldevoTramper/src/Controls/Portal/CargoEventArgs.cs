@@ -23,5 +23,11 @@ namespace Jaldevo.Tramper.Controls.Portal
             get => Handled;
             set => Handled = value;
         }
+
+        public bool Cancel
+        {
+            get => Handled;
+            set => Handled = value;
+        }
     }
 }

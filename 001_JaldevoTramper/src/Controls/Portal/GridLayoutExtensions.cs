@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.ViewModel.Portal;
 using Microsoft.Win32;
@@ -48,5 +49,30 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static void SaveGridLayout(this GridControl gridControl, string name) => gridControl.SaveLayout(name);
 
         public static void LoadGridLayout(this GridControl gridControl, string name) => gridControl.RestoreLayout(name);
+
+        /// <summary>
+        /// Keeps the grid's layout under the name in the key.
+        /// </summary>
+        public static void SaveState(this GridControl gridControl, RegistryKey key, string name)
+        {
+            if (key == null)
+                return;
+
+            using var stream = new MemoryStream();
+            gridControl.SaveLayoutToStream(stream);
+            key.SetValue(name, stream.ToArray(), RegistryValueKind.Binary);
+        }
+
+        public static void RestoreState(this GridControl gridControl, RegistryKey key, string name)
+        {
+            if (key?.GetValue(name) is byte[] bytes)
+            {
+                using var stream = new MemoryStream(bytes);
+                gridControl.RestoreLayoutFromStream(stream);
+            }
+        }
+
+        public static System.Collections.Generic.IEnumerable<object> GetSelectedRows(this GridControl gridControl) =>
+            gridControl.SelectedItems.Cast<object>();
     }
 }

@@ -94,5 +94,46 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static bool ShowConfirmation(this Control control, string message) => control.AskYesNo(message);
 
         public static void ShowErrorDialog(this Control control, string message) => control.ShowMessageError(message);
+
+        /// <summary>
+        /// Runs the action with the wait cursor shown.
+        /// </summary>
+        public static void SetWaitingCursor(this FrameworkElement element, Action action)
+        {
+            var previous = Mouse.OverrideCursor;
+            Mouse.OverrideCursor = Cursors.Wait;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Mouse.OverrideCursor = previous;
+            }
+        }
+
+        /// <summary>
+        /// True while the element is shown in the window the user works in.
+        /// </summary>
+        public static bool IsActivated(this FrameworkElement element) => element.IsVisible && Window.GetWindow(element)?.IsActive == true;
+
+        public static void SetInfoMessage(this Control control, string message) => control.ShowMessage(message);
+
+        public static bool ConfirmInfoMessage(this Control control, string message) => control.AskYesNo(message);
+
+        public static void SetErrorMessage(this Control control, string message) => control.ShowMessageError(message);
+
+        public static void SetErrorMessage(this Control control, List<(string Name, string Error)> errors, string message) => control.ShowError(errors, message);
+
+        /// <summary>
+        /// The text of the resource key, or the key itself when there is none.
+        /// </summary>
+        public static string GetResourceString(this FrameworkElement element, string key) => element.TryFindResource(key) as string ?? key;
+
+        /// <summary>
+        /// Enter or Tab moves the focus to <paramref name="next" />, Shift+Tab to <paramref name="previous" />.
+        /// </summary>
+        public static void MoveFocusKeyDown(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
     }
 }

@@ -36,5 +36,10 @@ namespace Jaldevo.Tramper.Controls.Portal
 
             return value is string text && bool.TryParse(text, out var parsed) ? parsed : defaultValue;
         }
+
+        /// <summary>
+        /// The portal's settings key, made when it is missing.
+        /// </summary>
+        public static RegistryKey GetSubKey(this RegistryKey key) => key.CreateSubKey(RegistryUtil.GetRegistryPath());
     }
 }

@@ -18,6 +18,7 @@ using System.Windows;
 using System.ComponentModel;
 using Microsoft.Win32;
 using Jaldevo.App.Controls;
+using Jaldevo.App.Windows;
 using MessageBoxResult = System.Windows.MessageBoxResult;
 using DevExpress.Xpf.Core;
 using DevExpress.XtraPrinting;
@@ -918,7 +919,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             #region vessel 공유를 위한 입력 받고 처리하는 상황
 
             var window    = Window.GetWindow(this).OwnedBy(WindowStartupLocation.CenterOwner);
-            var newWindow = new VesselShareWindow(window);
+            var newWindow = new VesselShareManagerWindow(window);
             
             newWindow.ShowDialog();
 
