@@ -45,5 +45,13 @@ namespace Jaldevo.App.Data
         public int? Code { get; set; }
 
         public bool IsFail => !IsSuccess;
+
+        public Result(string errorMessage, T data)
+        {
+            ErrorMessage = errorMessage;
+            this.data = data;
+        }
+
+        public bool Successful => IsSuccess;
     }
 }

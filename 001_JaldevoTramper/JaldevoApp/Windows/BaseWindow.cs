@@ -306,6 +306,23 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public bool IsMainWindow => Application.Current?.MainWindow == this;
 
+        /// <summary>
+        /// Brings the window back from the taskbar and activates it; when forced, it is also put
+        /// in front of the other windows.
+        /// </summary>
+        public void ActivateWindow(bool isForce)
+        {
+            if (WindowState == WindowState.Minimized)
+                WindowState = WindowState.Normal;
+
+            Activate();
+            if (isForce)
+            {
+                Topmost = true;
+                Topmost = false;
+            }
+        }
+
         public static bool? OkDialogResult => true;
 
         public static bool? CancelDialogResult => false;

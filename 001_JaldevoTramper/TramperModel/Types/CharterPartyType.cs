@@ -19,5 +19,10 @@ namespace Jaldevo.Tramper.Types
         SubCharterer,
         TcIn,
         TcOut,
+        SubCp,
+        HeadOwner,
+        Own,
+        BareBoat,
+        Charterer,
     }
 }

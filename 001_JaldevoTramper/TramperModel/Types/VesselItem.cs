@@ -47,5 +47,7 @@ namespace Jaldevo.Tramper.Types
         public int GetVesselId() => Id;
 
         public string GetName() => Name;
+
+        public VesselData ToVesselData() => new VesselData { VesselId = Id, Name = Name, Dwt = Dwt, Grt = Grt };
     }
 }

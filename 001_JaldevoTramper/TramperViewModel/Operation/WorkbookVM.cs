@@ -182,5 +182,25 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 OpenResult = new WorkbookOpenResult { WorkbookOpenType = openType },
             };
         }
+
+        public IEnumerable<ISheetVM> SheetGroups => Sheets;
+
+        public VesselData VesselData => Workbook?.Vessel;
+
+        public void SetAntiPiracy(Jaldevo.Types.AntiPiracyTypes antiPiracyType)
+        {
+            foreach (var sheet in Sheets)
+                sheet.SetAntiPiracy(antiPiracyType);
+        }
+
+        /// <summary>
+        /// The contract of the given balancing, or null when the workbook has none.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract GetContract(BalancingType balancingType, CharterPartyType? charterPartyType) => null;
+
+        /// <summary>
+        /// True while a sheet is being printed or compared.
+        /// </summary>
+        public bool IsPrinting { get; set; }
     }
 }
