@@ -40,5 +40,7 @@ namespace Jaldevo.Tramper.Types
         public int VesselId => Id;
 
         public VesselData ToVesselData() => new VesselData { VesselId = Id, Name = Name, Dwt = Dwt, Grt = Grt };
+
+        public Vessel.VesselInfo Info => new Vessel.VesselInfo { Name = Name };
     }
 }

@@ -7,5 +7,10 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
     {
         public bool CanDrillDown { get; set; }
         public bool IsRevenueProfitExp { get; set; }
+
+        public Jaldevo.Tramper.Controls.Portal.Balancing.ChartType ChartType { get; set; }
+        public bool ShowRevenue { get; set; } = true;
+        public bool ShowProfit { get; set; } = true;
+        public bool ShowDailyCbase { get; set; }
     }
 }

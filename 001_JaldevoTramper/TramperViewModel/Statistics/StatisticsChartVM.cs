@@ -142,5 +142,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         }
 
         private void OnPropertyChanged(string name) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+
+        public StatisticsChartOption ChartOption => Option;
     }
 }

@@ -26,5 +26,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         /// </summary>
         public static int GetRowIndex(object treeItem, object viewItem) =>
             treeItem is System.Collections.IList rows ? rows.IndexOf(viewItem) : -1;
+
+        public StatisticsTableViewData ViewData { get; } = new StatisticsTableViewData();
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.ViewModel.Statistics
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
     /// </summary>
     public class StatisticsTableViewData
     {
+        public List<StatisticsTableViewItem> Items { get; } = new List<StatisticsTableViewItem>();
     }
 }

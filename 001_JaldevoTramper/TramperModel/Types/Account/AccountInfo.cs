@@ -55,5 +55,11 @@ namespace Jaldevo.Tramper.Types.Account
         public int? AccountNo => AccountId;
 
         public int? AccountCode => DenominatorId;
+
+        public int? ID
+        {
+            get => AccountId;
+            set => AccountId = value;
+        }
     }
 }
