@@ -9,6 +9,7 @@ public class FolderItemEventArgs : EventArgs
     public int? Id { get; private set; }
     public string Name { get; private set; }
     public bool IsFolder { get; private set; }
+    public int? FolderId { get; set; }
 
     public FolderItemEventArgs(int? id, string name, bool isFolder)
     {

@@ -88,5 +88,10 @@ namespace Jaldevo.App.Controls
         public double PopupContentHeightStub { get; set; }
 
         public void PopupContentMaxHeight(double maxHeight) => PopupMaxHeight = maxHeight;
+
+        /// <summary>
+        /// The width the editor's buttons take beside its text.
+        /// </summary>
+        public double ButtonsWidth { get; set; }
     }
 }

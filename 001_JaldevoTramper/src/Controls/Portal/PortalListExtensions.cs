@@ -69,5 +69,19 @@ namespace Jaldevo.Tramper.Controls.Portal
             var lines = warnings.Select(item => string.Format("{0}: {1}", item.Name, item.Warning));
             control.ShowWarning(string.Join(Environment.NewLine, new[] { ResourceLookup.Lookup(message) }.Concat(lines)));
         }
+
+        public static void Notify(this Control control, string message) => control.ShowMessage(message);
+
+        public static void ShowException(this Control control, string message) => control.ShowMessageError(message);
+
+        public static bool Confirm(this Control control, string question) => control.AskYesNo(question);
+
+        public static void BeginInvoke(this Control control, Action action) => control.BeginInvokeControl(action);
+
+        /// <summary>
+        /// Enter or Tab moves the focus to <paramref name="next" />, Shift+Tab to <paramref name="previous" />.
+        /// </summary>
+        public static void UpdateCursorMovement(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            element.BounceFocus_(e, previous, next);
     }
 }

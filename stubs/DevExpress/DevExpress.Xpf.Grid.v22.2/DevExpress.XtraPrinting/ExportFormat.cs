@@ -4,5 +4,6 @@ namespace DevExpress.XtraPrinting
     public enum ExportFormat
     {
         Pdf,
+        Csv,
     }
 }
