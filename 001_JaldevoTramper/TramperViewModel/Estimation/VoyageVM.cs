@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a voyage sheet of an estimation workbook.
     /// </summary>
-    public class VoyageVM : INotifyPropertyChanged
+    public class VoyageVM : INotifyPropertyChanged, ISheetVM
     {
         private string editedPortSyncId;
         private object editedRoutingPoint;
@@ -156,5 +156,50 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         {
             OnPropertyChanged(nameof(VoyageSheet));
         }
+
+        public string Name { get; set; }
+
+        public SheetType Type => SheetType.Voyage;
+
+        public SheetType SheetType => Type;
+
+        public VoyageSheet Sheet => VoyageSheet;
+
+        ISheet ISheetVM.Sheet => VoyageSheet;
+
+        public void SetSheetReadOnly(bool isReadOnly)
+        {
+            IsReadOnly = isReadOnly;
+            if (isReadOnly)
+                IsEdit = false;
+        }
+
+        public void SetSheetEdit(bool isEdit)
+        {
+            IsEdit = isEdit;
+            if (isEdit)
+                IsReadOnly = false;
+        }
+
+        /// <summary>
+        /// The vessel the voyage is estimated for; null until one is chosen.
+        /// </summary>
+        public VesselData VesselData { get; set; }
+
+        public VesselData Vessel => VesselData;
+
+        public VesselData SelectedVessel => VesselData;
+
+        /// <summary>
+        /// The id of the vessel in the vessel master; null for a vessel that is not registered.
+        /// </summary>
+        public int? VesselMasterId => VesselData?.Id;
+
+        public int? VoyageId { get; set; }
+
+        /// <summary>
+        /// True while the cargo table and the port table agree.
+        /// </summary>
+        public bool IsCargoSynched { get; set; } = true;
     }
 }

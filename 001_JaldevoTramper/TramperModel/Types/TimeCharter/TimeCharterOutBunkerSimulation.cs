@@ -1,5 +1,4 @@
 using Jaldevo.Types;
-using System;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
@@ -11,6 +10,5 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         private bool isSimulated;
 
         public bool IsSimulated { get => isSimulated; set => SetField(ref isSimulated, value); }
-        public object Clone() => MemberwiseClone();
     }
 }

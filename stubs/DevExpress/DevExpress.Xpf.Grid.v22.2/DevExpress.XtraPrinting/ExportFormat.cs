@@ -5,5 +5,6 @@ namespace DevExpress.XtraPrinting
     {
         Pdf,
         Csv,
+        Xlsx,
     }
 }
