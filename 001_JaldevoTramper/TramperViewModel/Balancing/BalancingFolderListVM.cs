@@ -76,5 +76,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         /// </summary>
         public IEnumerable<(int id, Result<int> result)> DeleteBalances(List<int> balancingIds) =>
             balancingIds.Select(id => (id, new Result<int>(id))).ToList();
+
+        /// <summary>
+        /// What a new balancing opened from the list takes over: the folder it is saved in.
+        /// </summary>
+        public BalancingFolderConfig Config => new BalancingFolderConfig(FolderControl.SelectedReferenceId);
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         /// Shows the statistics of <paramref name="date" />.
         /// </summary>
         public void RefreshDate(DateTime date, bool isForced = false) => SearchDate(date);
+
+        public BalancePrintType BalancePrintType => UsePaymentOnly ? BalancePrintType.Payment : BalancePrintType.Payable;
     }
 }

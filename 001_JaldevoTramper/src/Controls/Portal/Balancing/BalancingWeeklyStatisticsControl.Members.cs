@@ -9,5 +9,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         }
 
         public void RefreshNeeded() => Refresh();
+
+        public BalancePrintType BalancePrintType => UsePaymentOnly ? BalancePrintType.Payment : BalancePrintType.Payable;
     }
 }
