@@ -70,6 +70,14 @@ namespace Jaldevo.Tramper.Controls.Portal
             control.ShowWarning(string.Join(Environment.NewLine, new[] { ResourceLookup.Lookup(message) }.Concat(lines)));
         }
 
+        public static void Notify(this Control control, string message) => control.ShowMessage(message);
+
+        public static void ShowException(this Control control, string message) => control.ShowMessageError(message);
+
+        public static bool Confirm(this Control control, string question) => control.AskYesNo(question);
+
+        public static void BeginInvoke(this Control control, Action action) => control.BeginInvokeControl(action);
+
         public static void ShowNotificationBox(this Control control, string message) => control.ShowWarning(message);
 
         public static void ShowNotificationBox(this Control control, List<(string Name, string Error)> errors, string message) => control.ShowWarning(errors, message);
@@ -77,6 +85,9 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// <summary>
         /// Enter or Tab moves the focus to <paramref name="next" />, Shift+Tab to <paramref name="previous" />.
         /// </summary>
+        public static void UpdateCursorMovement(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            element.BounceFocus_(e, previous, next);
+
         public static void Move(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
             Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
 
