@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Controls
     /// <summary>
     /// The account an account editor now holds.
     /// </summary>
-    public class AccountChangedEventArgs : AccountInfoEventArgs
+    public class AccountChangedEventArgs : AccountSelectedEventArgs
     {
         public AccountChangedEventArgs(int? accountId, string accountName)
             : base(accountId, accountName)

@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Controls
     /// <summary>
     /// Asks to give one id to the accounts found under the same name.
     /// </summary>
-    public class ApplyDuplicatedAccountsIdEventArgs : DuplicatedIdsEventArgs
+    public class ApplyDuplicatedAccountsIdEventArgs : AccountEventArgs
     {
         public ApplyDuplicatedAccountsIdEventArgs(string accountName, int? unifiedAccountId, string newName)
             : base(accountName, unifiedAccountId, newName)

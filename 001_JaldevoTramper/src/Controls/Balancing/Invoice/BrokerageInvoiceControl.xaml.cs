@@ -1,11 +1,8 @@
 using DevExpress.Xpf.Editors;
-using Jaldevo.App.Exception;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Model.Product;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
-using Jaldevo.Tramper.ViewModel.Loadport;
 using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Tramper.Windows.Balancing.Invoice;
 using System;

@@ -10,9 +10,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Core;
-using Jaldevo.App.Controls.Helpers;
 using Jaldevo.Tramper.ViewModel;
-using Jaldevo.Tramper.ViewModel.Chartering.FixtureOrder;
 using Jaldevo.Tramper.Windows.Balancing.Invoice;
 using Jaldevo.Types;
 

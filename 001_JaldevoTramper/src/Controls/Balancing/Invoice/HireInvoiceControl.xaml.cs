@@ -3,7 +3,6 @@ using Jaldevo.Tramper.Controls.Contract;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
-using Jaldevo.Tramper.Windows.Balancing.HireAccountStatement;
 using Jaldevo.Tramper.Windows.Contract;
 using Jaldevo.Tramper.Windows.Operation;
 using System;
