@@ -70,5 +70,15 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        /// <summary>
+        /// True while the port is being changed for the voyage (between BeginChangeVoyage and
+        /// EndChangeVoyage).
+        /// </summary>
+        public bool IsChangingVoyage { get; private set; }
+
+        public void BeginChangeVoyage() => IsChangingVoyage = true;
+
+        public void EndChangeVoyage() => IsChangingVoyage = false;
     }
 }

@@ -1,8 +1,6 @@
 using Jaldevo.App;
-using Jaldevo.App.Collections;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Model;
-using Jaldevo.Tramper.Model.Balancing.Invoice;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
 using Jaldevo.Tramper.Windows.Operation;
 using System;
@@ -11,15 +9,10 @@ using System.Windows.Input;
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Types;
-using JaldevoApp.Data.Import;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Windows.AreaMap;
 using Jaldevo.Tramper.Windows.Balancing.Invoice;
-using Jaldevo.Tramper.Windows.Balancing.Invoice.Bunkers;
-using Jaldevo.Tramper.Windows.Balancing.Invoice.Bunkers.BunkerException;
 using Jaldevo.Types;
-using INodeData = Jaldevo.App.Collections.INodeData;
 using System.Windows.Controls;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Invoice
