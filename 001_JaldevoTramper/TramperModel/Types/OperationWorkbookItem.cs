@@ -11,5 +11,16 @@ namespace Jaldevo.Tramper.Types
         {
             public int? ID { get; set; }
         }
+
+        public int? Id() => Workbook.ID;
+
+        public string WorkbookName { get; set; }
+
+        public SheetType? SheetType { get; set; }
+
+        /// <summary>
+        /// The task the workbook is at.
+        /// </summary>
+        public string Task { get; set; }
     }
 }

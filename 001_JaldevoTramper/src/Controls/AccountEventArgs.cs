@@ -13,5 +13,10 @@ namespace Jaldevo.Tramper.Controls
         public string NewUniqueAccountName => NewName;
 
         public int? NewAccountId => NewId;
+
+        /// <summary>
+        /// The item the editor chose, when it tells it.
+        /// </summary>
+        public object SelectedItem { get; set; }
     }
 }

@@ -10,7 +10,10 @@ namespace Jaldevo.Tramper.Controls
         {
         }
 
-        public int? DuplicatedAccountId => NewId;
+        /// <summary>
+        /// The ids of the accounts that bear the name.
+        /// </summary>
+        public int[] DuplicatedAccountId => DuplicatedAccounts;
 
         public string OldAccountName => OldName;
 

@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
     /// </summary>
     public class InvoiceThirdPartyViewData
     {
+        public bool IsReadOnly { get; set; }
+
         public double? ThirdPartyExpenseAmount { get; set; }
 
         public ObservableCollection<ThirdPartyDetailViewItem> ThirdPartyDetails { get; } = new ObservableCollection<ThirdPartyDetailViewItem>();

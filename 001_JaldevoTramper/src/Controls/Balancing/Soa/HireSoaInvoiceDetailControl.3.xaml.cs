@@ -1,13 +1,10 @@
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.Xpf.Editors.Validation;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Controls.Account;
-using Jaldevo.Tramper.Dialogs.Trade;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
-using Jaldevo.Tramper.ViewModels.Extensions;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -165,7 +162,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             }
         }
 
-        private void AccountEdit_AccountChanged(object sender, Account.AccountChangedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, AccountChangedEventArgs e)
         {
             // The four header account editors are matched by reference first. Only other editors
             // reach the grid lookup.
