@@ -60,5 +60,40 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         }
 
         public DateTime? Date { get; set; }
+
+        /// <summary>
+        /// The id that ties the port to the same port of the voyage it is synchronised with.
+        /// </summary>
+        public string SyncId { get; set; }
+
+        public double? Distance { get; set; }
+
+        public double? SyncDistance { get; set; }
+
+        public double? SyncEcaDistance { get; set; }
+
+        public double? Speed { get; set; }
+
+        public int? PortOperationId { get; set; }
+
+        public bool IsPointType { get; set; }
+
+        public bool IsPort { get; set; }
+
+        public bool IsLoadPort { get; set; }
+
+        public bool IsReletPort { get; set; }
+
+        public bool IsKnownPort { get; set; }
+
+        public bool IsChecked { get; set; }
+
+        public bool HasPort => Port != null;
+
+        public bool EcaArea { get; set; }
+
+        public bool HasEcaArea => EcaArea;
+
+        public PortRotationType PortRotationType => RotationType;
     }
 }

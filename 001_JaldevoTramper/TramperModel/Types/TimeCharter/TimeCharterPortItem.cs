@@ -1,3 +1,5 @@
+using System;
+
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
     /// <summary>
@@ -58,5 +60,40 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool? IsTcInEnd { get; set; }
 
         public TimeCharterPortTimeStatus Status { get; set; }
+
+        /// <summary>
+        /// The id of the port in the port master; null while the row names no port.
+        /// </summary>
+        public int? PortFk { get; set; }
+
+        public bool IsFixedPort { get; set; }
+
+        public bool IsSpeedConsumption { get; set; }
+
+        public bool IsPortNeeded { get; set; }
+
+        public bool IsBlockDelete { get; set; }
+
+        public bool IsBlockCalculate { get; set; }
+
+        public bool IsEcaDiffAvailable { get; set; }
+
+        public bool AllowDelete() => !IsBlockDelete;
+
+        public double PortIdle { get; set; }
+
+        public DateTime? ArrivalDate { get; set; }
+
+        public DateTime? DepartureDate { get; set; }
+
+        /// <summary>
+        /// The arrival as it was before the row was edited.
+        /// </summary>
+        public DateTime? OriginalArrivalDate { get; set; }
+
+        /// <summary>
+        /// The departure as it was before the row was edited.
+        /// </summary>
+        public DateTime? OriginalDepartureDate { get; set; }
     }
 }

@@ -8,4 +8,31 @@ public class VoyageCargoItem : RouteCargoItem
 	{
 		return Quantity;
 	}
+
+	public Jaldevo.Types.IPort LoadingPort { get; set; }
+
+	public Jaldevo.Types.IPort DischargingPort { get; set; }
+
+	public bool IsLoadingPortReadOnly { get; set; }
+
+	public bool IsDischargingPortReadOnly { get; set; }
+
+	public string AccountName { get; set; }
+
+	public double? AComm { get; set; }
+
+	public double? Brokerage { get; set; }
+
+	public double? FrtTax { get; set; }
+
+	public double? FrtTax2 { get; set; }
+
+	public LinerTermType? LinerTerm { get; set; }
+
+	public double? LinerTermDiscount { get; set; }
+
+	/// <summary>
+	/// Whether the cargo is worked in the operation; an inactive cargo is shown as unusable.
+	/// </summary>
+	public bool IsActiveCargoOpe { get; set; } = true;
 }
