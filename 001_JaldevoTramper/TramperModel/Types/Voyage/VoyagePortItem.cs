@@ -61,5 +61,60 @@ namespace Jaldevo.Tramper.Types.Voyage
         }
 
         public DateTime? PortTime { get; set; }
+
+        public string PortName_DisplayText => Port?.Name;
+
+        public bool IsChecked { get; set; }
+
+        public bool HasPort => Port != null;
+
+        public bool IsCanalPort { get; set; }
+
+        /// <summary>
+        /// A port row that stands for no real call (a canal passage or a turning point).
+        /// </summary>
+        public bool IsFictitiousPort { get; set; }
+
+        public bool IsFictitious() => IsFictitiousPort;
+
+        public double? Speed { get; set; }
+
+        public double? GetSpeed() => Speed;
+
+        public double? Distance { get; set; }
+
+        public double? GetDistance() => Distance;
+
+        public double? GetEcaDistance() => EcaDistance;
+
+        public Jaldevo.Types.Port GetDataPort() => Port;
+
+        public PortRotationType GetPortType() => RotationType;
+
+        public PortRotationType GetPortRotationType() => RotationType;
+
+        public PortRotationType? GetValidPortRotationType() => Port == null ? (PortRotationType?)null : RotationType;
+
+        public double? PortChargeLumpSum { get; set; }
+
+        public double? TotalLumpSum15K { get; set; }
+
+        public double? TotalLumpSum20K { get; set; }
+
+        public double TotalPortCharge15K { get; set; }
+
+        public double TotalPortCharge20K { get; set; }
+
+        public double TotalPortChargeToCollect15K { get; set; }
+
+        public double TotalPortChargeToCollect20K { get; set; }
+
+        public double TotalPortChargeAmount { get; set; }
+
+        public double TotalCargoOption15K { get; set; }
+
+        public double TotalCargoOption20K { get; set; }
+
+        public double? CargoOptionValue { get; set; }
     }
 }
