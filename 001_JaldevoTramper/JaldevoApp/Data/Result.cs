@@ -38,5 +38,20 @@ namespace Jaldevo.App.Data
 
         public bool Success => IsSuccess;
         public string GetFirstError() => ErrorMessage;
+
+        /// <summary>
+        /// The server's code of the error; none when the call succeeded or gave no code.
+        /// </summary>
+        public int? Code { get; set; }
+
+        public bool IsFail => !IsSuccess;
+
+        public Result(string errorMessage, T data)
+        {
+            ErrorMessage = errorMessage;
+            this.data = data;
+        }
+
+        public bool Successful => IsSuccess;
     }
 }

@@ -95,5 +95,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The departure as it was before the row was edited.
         /// </summary>
         public DateTime? OriginalDepartureDate { get; set; }
+
+        /// <summary>
+        /// A port row counts once it names a port.
+        /// </summary>
+        public bool IsValid => Port != null;
     }
 }

@@ -116,5 +116,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double TotalCargoOption20K { get; set; }
 
         public double? CargoOptionValue { get; set; }
+
+        public object Clone() => MemberwiseClone();
+
+        public Jaldevo.Types.Port ToPort() => Port;
     }
 }
