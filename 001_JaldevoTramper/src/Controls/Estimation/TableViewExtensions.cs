@@ -1,0 +1,56 @@
+using System.Windows.Input;
+using DevExpress.Xpf.Grid;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    /// <summary>
+    /// Focus and key helpers of the estimation sheets' table views.
+    /// </summary>
+    public static class TableViewExtensions
+    {
+        public static void FocusRowHandle(this TableView view, int rowHandle)
+        {
+            view.FocusedRowHandle = rowHandle;
+        }
+
+        /// <summary>
+        /// Gives the view the keyboard focus.
+        /// </summary>
+        public static void FocusCell(this TableView view)
+        {
+            view.Focus();
+        }
+
+        /// <summary>
+        /// Keeps the keyboard focus in the view after a button outside it was used.
+        /// </summary>
+        public static void StayFocusedView(this TableView view)
+        {
+            view.Focus();
+        }
+
+        /// <summary>
+        /// Passes a key that the view did not handle on to the owner's focus-change handler.
+        /// </summary>
+        public static void RaiseKeyDown(this TableView view, KeyEventArgs e, object sender, KeyEventHandler handler)
+        {
+            handler?.Invoke(sender, e);
+        }
+
+        /// <summary>
+        /// Whether the view shows a cell tip; the views show none.
+        /// </summary>
+        public static bool IsCheckShowTip(this TableView view)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Whether the view's search panel is open; the views open none.
+        /// </summary>
+        public static bool CheckSearchControlIsVisible(this TableView view)
+        {
+            return false;
+        }
+    }
+}
