@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
@@ -14,5 +16,12 @@ namespace Jaldevo.Tramper.Types
         double? EcaWaterConsumptionSO2 { get; set; }
 
         void Validate();
+
+        SheetType SheetType { get; }
+
+        /// <summary>
+        /// The indexes of the contracts the sheet is estimated against.
+        /// </summary>
+        IList<int> ContractIndices { get; }
     }
 }

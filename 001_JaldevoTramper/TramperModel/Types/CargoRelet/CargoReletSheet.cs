@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types.CargoRelet
 {
     /// <summary>
@@ -35,5 +37,9 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public void Validate()
         {
         }
+
+        public SheetType SheetType => SheetType.CargoRelet;
+
+        public IList<int> ContractIndices { get; } = new List<int>();
     }
 }

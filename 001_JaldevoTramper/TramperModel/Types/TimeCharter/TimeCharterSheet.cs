@@ -37,5 +37,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public void Validate()
         {
         }
+
+        public SheetType SheetType => SheetType.TimeCharter;
+
+        public IList<int> ContractIndices { get; } = new List<int>();
     }
 }

@@ -56,5 +56,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int ActiveCargoIndex { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        public SheetType SheetType => SheetType.Voyage;
+
+        public IList<int> ContractIndices { get; } = new List<int>();
     }
 }
