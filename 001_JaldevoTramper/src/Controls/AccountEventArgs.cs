@@ -1,20 +1,22 @@
-using System;
-
 namespace Jaldevo.Tramper.Controls
 {
     /// <summary>
-    /// An account an account editor chose, or the accounts it found under one name.
+    /// Accounts of one name merged under one id, as the hire invoice control reads it.
     /// </summary>
-    public class AccountEventArgs : EventArgs
+    public class AccountEventArgs : AccountMergedEventArgs
     {
-        public int? AccountId { get; set; }
+        public AccountEventArgs(string oldName, int? newId, string newName)
+            : base(oldName, newId, newName)
+        {
+        }
 
+        public string NewUniqueAccountName => NewName;
+
+        public int? NewAccountId => NewId;
+
+        /// <summary>
+        /// The item the editor chose, when it tells it.
+        /// </summary>
         public object SelectedItem { get; set; }
-
-        public int[] DuplicatedAccountId { get; set; }
-
-        public string NewUniqueAccountName { get; set; }
-
-        public int? NewAccountId { get; set; }
     }
 }
