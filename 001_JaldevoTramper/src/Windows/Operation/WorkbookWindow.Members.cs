@@ -202,5 +202,30 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             public static void ShowToDistance(WorkbookWindow window) => window.ToDistance();
         }
+
+        private void ShowPlusResultDialog(VoyageVM voyageVM) => ShowResultPlus(voyageVM);
+
+        /// <summary>
+        /// Shows the result summary of the selected voyage sheet; other sheets have none.
+        /// </summary>
+        private void ShowPlusResultDialog(string resultKind)
+        {
+            if (viewModel.SelectedSheet is VoyageVM voyageVM)
+                ShowResultPlus(voyageVM);
+        }
+
+        private bool ShowPortSof(VoyageVM voyageVM, WindowPosition windowPosition, string portItemId) => OpenPortSof(voyageVM, windowPosition, portItemId);
+
+        private void OpenPortDistance() => ToDistance();
+
+        private void ShowPortBunkerInfo() => ShowBunkerInfo();
+
+        private void ShowSheetComparison() => OpenComparison();
+
+        private void UpdateAlarm() => InitializeUpdateAlarm();
+
+        private void LoadOperationNoticeStatusInBackground() => ActivateNoticeAlarm();
+
+        private int? GetCurrentVesselId() => viewModel.VesselData?.VesselId;
     }
 }
