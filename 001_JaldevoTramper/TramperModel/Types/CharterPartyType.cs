@@ -19,6 +19,8 @@ namespace Jaldevo.Tramper.Types
         SubCharterer,
         TcIn,
         TcOut,
+        SubCp,
+        HeadOwner,
         Own,
         BareBoat,
         Charterer,

@@ -6,6 +6,8 @@ namespace Jaldevo.Tramper.Types
         Operation,
         Estimator,
         Tramper,
+        Unknown,
+        SDE1,
         Voyage,
         Dual,
     }

@@ -4,6 +4,7 @@ namespace DevExpress.XtraPrinting
     public enum ExportFormat
     {
         Pdf,
+        Csv,
         Xlsx,
     }
 }
