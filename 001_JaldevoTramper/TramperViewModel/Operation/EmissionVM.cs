@@ -3,7 +3,8 @@ using Jaldevo.Tramper.Types;
 namespace Jaldevo.Tramper.ViewModel.Operation
 {
     /// <summary>
-    /// View model of the emissions of a sheet's voyage, by the kind of sheet it is.
+    /// View model of the emissions of a sheet's voyage, by the kind of sheet it is: the emission
+    /// entry the emissions dialog edits.
     /// </summary>
     public class EmissionVM
     {
@@ -13,6 +14,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         public SheetType SheetType { get; }
+
+        public Emission Emission { get; } = new Emission();
 
         public static EmissionVM CreateInstance(SheetType sheetType) => new EmissionVM(sheetType);
     }

@@ -34,7 +34,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// The emissions applied to the time charter.
         /// </summary>
-        public EmissionVM Emission { get; set; }
+        public Emission Emission { get; set; }
 
         /// <summary>
         /// Whether the sheet has fewer valid ports than <paramref name="count" />.

@@ -51,7 +51,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// The emissions applied to the voyage.
         /// </summary>
-        public EmissionVM Emission { get; set; }
+        public Emission Emission { get; set; }
 
         /// <summary>
         /// The kind of voyage the vessel is on, as its emissions are worked out by.

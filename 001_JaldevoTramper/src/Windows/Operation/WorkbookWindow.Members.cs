@@ -144,14 +144,14 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         private bool ShowEmission(TimeCharterVM timeCharterVM, bool centerOwner)
         {
-            var dialog = EmissionWindow.CreateInstance(EmissionVM.CreateInstance(timeCharterVM.Type), GetWindowPosition(centerOwner ? WindowStartupLocation.CenterOwner : WindowStartupLocation.Manual));
-            dialog.Applied += () => timeCharterVM.Emission = dialog.ViewModel;
+            var dialog = Jaldevo.Tramper.Dialogs.EmissionsDialog.CreateInstance(EmissionVM.CreateInstance(timeCharterVM.Type), GetWindowPosition(centerOwner ? WindowStartupLocation.CenterOwner : WindowStartupLocation.Manual));
+            dialog.Applied += () => timeCharterVM.Emission = dialog.Emission;
             return dialog.ShowDialog() == true;
         }
 
         private sealed partial class VoyageEmissionsHandler
         {
-            public void ApplyEmissions() => voyageVM.Emission = dialog.ViewModel;
+            public void ApplyEmissions() => voyageVM.Emission = dialog.Emission;
         }
 
         /// <summary>
