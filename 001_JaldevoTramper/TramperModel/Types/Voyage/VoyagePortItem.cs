@@ -61,5 +61,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         }
 
         public DateTime? PortTime { get; set; }
+
+        public object Clone() => MemberwiseClone();
+
+        public Jaldevo.Types.Port ToPort() => Port;
     }
 }

@@ -19,5 +19,16 @@ namespace Jaldevo.Tramper.Controls.Portal
                 MessageBox.Show(ex.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
+
+        /// <summary>
+        /// Shows an error to the user over <paramref name="owner" />.
+        /// </summary>
+        public static void Show(Window owner, Exception ex)
+        {
+            if (owner != null)
+                MessageBox.Show(owner, ex.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            else
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+        }
     }
 }
