@@ -25,6 +25,8 @@ namespace Jaldevo.Tramper.Types
 
         public int? OperationWorkbookId { get; set; }
 
+        public int? WorkbookId { get => OperationWorkbookId; set => OperationWorkbookId = value; }
+
         /// <summary>
         /// A reference to no workbook.
         /// </summary>

@@ -51,5 +51,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port the arrival and departure record buttons act on: the selected port.
         /// </summary>
         public int CalcLoadingDischargingRecordIndex() => SelectedPortIndex;
+
+        /// <summary>
+        /// The unit the sheet shows its times in.
+        /// </summary>
+        public Jaldevo.Types.TimeUnitType TimeType { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public OperationWorkbookDetailViewStatus? ViewStatus { get; set; }
 
         public OperationWorkbookDetailSubject Subject { get; set; }
+
+        public OperationWorkbookDetailViewStatus? Status { get => ViewStatus; set => ViewStatus = value; }
     }
 }

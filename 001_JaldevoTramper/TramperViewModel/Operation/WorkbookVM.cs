@@ -202,5 +202,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// True while a sheet is being printed or compared.
         /// </summary>
         public bool IsPrinting { get; set; }
+
+        /// <summary>
+        /// A cargo's loading port changed: the sheet is updated.
+        /// </summary>
+        public void OnLoadingPortChanged() => SheetUpdated?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// A cargo's discharging port changed: the sheet is updated.
+        /// </summary>
+        public void OnDischargingPortChanged() => SheetUpdated?.Invoke(this, EventArgs.Empty);
     }
 }
