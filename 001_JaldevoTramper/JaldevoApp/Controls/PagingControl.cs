@@ -68,5 +68,7 @@ namespace Jaldevo.App.Controls
             button.Click += click;
             return button;
         }
+
+        public int CurPageNo => PageNumber;
     }
 }

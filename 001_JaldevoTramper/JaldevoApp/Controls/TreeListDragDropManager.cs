@@ -17,5 +17,10 @@ namespace Jaldevo.App.Controls
         /// Raised when a drag starts, so the caption of the dragged rows can be set.
         /// </summary>
         public event EventHandler<CustomDraggingEventArgs> CustomDraggingInfo;
+
+        /// <summary>
+        /// When a row pressed for a drag becomes selected.
+        /// </summary>
+        public RowSelection Selection { get; set; }
     }
 }

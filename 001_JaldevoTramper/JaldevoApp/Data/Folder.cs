@@ -32,5 +32,17 @@ namespace Jaldevo.App.Data
         /// The folders inside this one.
         /// </summary>
         public System.Collections.Generic.List<Folder> SubFolders { get; set; } = new System.Collections.Generic.List<Folder>();
+
+        /// <summary>
+        /// True while the folder is being made and has not been saved yet.
+        /// </summary>
+        public bool IsCreating { get; set; }
+
+        /// <summary>
+        /// True while the user edits the folder's name.
+        /// </summary>
+        public bool IsEditing { get; set; }
+
+        public string FolderName { get => Name; set => Name = value; }
     }
 }

@@ -53,5 +53,12 @@ namespace Jaldevo.App.Data
         }
 
         public bool Successful => IsSuccess;
+
+        /// <summary>
+        /// The kind of the error; none when the call succeeded.
+        /// </summary>
+        public int? ErrorCode => Code;
+
+        public string GetErrorMessage() => ErrorMessage;
     }
 }

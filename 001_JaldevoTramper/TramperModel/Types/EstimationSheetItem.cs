@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Jaldevo.Types;
+
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
@@ -22,5 +25,41 @@ namespace Jaldevo.Tramper.Types
         /// The estimation of the sheet.
         /// </summary>
         public int? Id { get => Estimation.Id; set => Estimation.Id = value ?? 0; }
+
+        /// <summary>
+        /// The sheet's id; null for a workbook row, which stands for the whole workbook.
+        /// </summary>
+        public int? SheetId { get; set; }
+
+        public string SheetName { get; set; }
+
+        public string WorkbookName { get; set; }
+
+        public SheetType? SheetType { get; set; }
+
+        /// <summary>
+        /// True for the row of a whole workbook rather than one of its sheets.
+        /// </summary>
+        public bool IsWorkbook => !SheetId.HasValue;
+
+        public List<IPortDescriptor> LoadingPorts { get; set; } = new List<IPortDescriptor>();
+
+        public List<IPortDescriptor> DeliveryPorts { get; set; } = new List<IPortDescriptor>();
+
+        public int? EstimationID() => SheetId;
+
+        /// <summary>
+        /// The estimation workbook the sheet belongs to.
+        /// </summary>
+        public int GetEstimationId() => Estimation.Id;
+
+        public string GetWorkbookName() => WorkbookName;
+
+        public SheetType? GetSheetType() => SheetType;
+
+        /// <summary>
+        /// The file name the workbook is exported under.
+        /// </summary>
+        public string GetExportFileName() => (WorkbookName ?? Estimation.Id.ToString()) + ".xlsx";
     }
 }

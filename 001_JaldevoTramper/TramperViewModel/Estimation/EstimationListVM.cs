@@ -1,10 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Search;
+
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
-    /// The portal's list of estimation workbooks and the index of their files.
+    /// The portal's list of estimation workbooks and the index of their files. The workbook store
+    /// is not rebuilt: the list starts empty and nothing is read or saved on a server.
     /// </summary>
-    public class EstimationListVM : PortalListVM
+    public class EstimationListVM : PortalListVM, IDisposable
     {
+        private readonly List<EstimationSheetItem> allSheets = new List<EstimationSheetItem>();
+        private int pageNumber = 1;
+        private int fetchCount = 100;
+        private bool isBusy;
+
+        public FolderTabData FolderTabData { get; } = new FolderTabData();
+
+        public SearchTabData SearchTabData { get; private set; } = SearchTabData.CreateDefault();
+
+        public ObservableCollection<EstimationSheetItem> Sheets { get; } = new ObservableCollection<EstimationSheetItem>();
+
+        /// <summary>
+        /// The folders; null until the related workbooks are first refreshed.
+        /// </summary>
+        public List<Folder> Folders { get; private set; }
+
+        public EstimationOrderField OrderField { get; private set; }
+
+        public OrderDirection OrderDirection { get; private set; } = OrderDirection.Descending;
+
+        public bool IsBusy
+        {
+            get => isBusy;
+            set
+            {
+                isBusy = value;
+                OnPropertyChanged(nameof(IsBusy));
+            }
+        }
+
         /// <summary>
         /// Empties the list before the index is built again.
         /// </summary>
@@ -20,6 +60,185 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void CreateEstimationIndex()
         {
             OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// Shows the workbooks with the search conditions; none keeps the ones set.
+        /// </summary>
+        public void RefreshWorkbook(SearchTabData searchTabData = null)
+        {
+            if (searchTabData != null)
+                SearchTabData = searchTabData;
+
+            Fill();
+        }
+
+        /// <summary>
+        /// Loads the folders and shows the selected folder's workbooks again.
+        /// </summary>
+        public void RefreshRelatedWorkbook()
+        {
+            Folders = Folders ?? new List<Folder>();
+            Fill();
+        }
+
+        public void ChangePage(int page)
+        {
+            pageNumber = Math.Max(1, page);
+            Fill();
+        }
+
+        public void ChangeFetchCount(int count)
+        {
+            fetchCount = Math.Max(1, count);
+            Fill();
+        }
+
+        /// <summary>
+        /// Shows one more page of workbooks.
+        /// </summary>
+        public void LoadMore()
+        {
+            fetchCount += 100;
+            Fill();
+        }
+
+        public void ApplyOrder(EstimationOrderField orderField, OrderDirection orderDirection)
+        {
+            OrderField = orderField;
+            OrderDirection = orderDirection;
+            Fill();
+        }
+
+        /// <summary>
+        /// Closes the detail page the list shows beside it; the list keeps none of its own.
+        /// </summary>
+        public void CloseDetailPage() => OnPropertyChanged(string.Empty);
+
+        public void AddNewFolder(Folder folder)
+        {
+            FolderTabData.Folders.Add(folder);
+            FolderTabData.OnPropertyChanged(nameof(FolderTabData.Folders));
+        }
+
+        public void DeleteFolder()
+        {
+            var folder = FolderTabData.GetSelectedFolder();
+            if (folder != null)
+                FolderTabData.Folders.Remove(folder);
+            FolderTabData.SelectedFolderId = null;
+            FolderTabData.OnPropertyChanged(nameof(FolderTabData.Folders));
+        }
+
+        /// <summary>
+        /// The name of the folder that holds the workbook.
+        /// </summary>
+        public string GetFolderName(int workbookId) => FolderTabData.GetSelectedFolder()?.Name ?? string.Empty;
+
+        /// <summary>
+        /// Copies the workbooks into the selected folder; one result per id.
+        /// </summary>
+        public IEnumerable<(int, Result<int>)> CopyWorkbook(List<int> workbookIds) => Results(workbookIds);
+
+        /// <summary>
+        /// Moves the workbooks into the selected folder; one result per id.
+        /// </summary>
+        public IEnumerable<(int, Result<int>)> MoveWorkbook(List<int> workbookIds) => Results(workbookIds);
+
+        /// <summary>
+        /// Deletes the workbooks; one result per id.
+        /// </summary>
+        public IEnumerable<(int, Result<int>)> DeleteWorkbook(List<int> workbookIds)
+        {
+            allSheets.RemoveAll(s => workbookIds.Contains(s.GetEstimationId()));
+            return Results(workbookIds);
+        }
+
+        /// <summary>
+        /// The path of a copy of the workbook's file in the temporary folder, to attach to a mail.
+        /// </summary>
+        public string CopyWorkbookToTempFolder(int? workbookId)
+        {
+            var sheet = allSheets.FirstOrDefault(s => s.GetEstimationId() == workbookId);
+            return Path.Combine(Path.GetTempPath(), sheet?.GetExportFileName() ?? (workbookId + ".xlsx"));
+        }
+
+        public void Dispose()
+        {
+            allSheets.Clear();
+            Sheets.Clear();
+        }
+
+        private IEnumerable<(int, Result<int>)> Results(List<int> workbookIds)
+        {
+            Fill();
+            return workbookIds.Select(id => (id, new Result<int>(id))).ToList();
+        }
+
+        private void Fill()
+        {
+            IEnumerable<EstimationSheetItem> items = allSheets;
+            if (!string.IsNullOrEmpty(SearchTabData.WorkbookName))
+                items = items.Where(s => (s.WorkbookName ?? string.Empty).IndexOf(SearchTabData.WorkbookName, StringComparison.OrdinalIgnoreCase) >= 0);
+
+            if (OrderField == EstimationOrderField.WorkbookName)
+                items = OrderDirection == OrderDirection.Ascending ? items.OrderBy(s => s.WorkbookName) : items.OrderByDescending(s => s.WorkbookName);
+            else if (OrderField == EstimationOrderField.SheetName)
+                items = OrderDirection == OrderDirection.Ascending ? items.OrderBy(s => s.SheetName) : items.OrderByDescending(s => s.SheetName);
+
+            Sheets.Clear();
+            FolderTabData.SheetList.Clear();
+            foreach (var item in items.Skip((pageNumber - 1) * fetchCount).Take(fetchCount))
+            {
+                Sheets.Add(item);
+                FolderTabData.SheetList.Add(item);
+            }
+
+            FolderTabData.OnPropertyChanged(nameof(FolderTabData.SheetList));
+        }
+
+        public int? SearchFolderId { get => searchFolderId; set => SetCondition(ref searchFolderId, value, nameof(SearchFolderId)); }
+        private int? searchFolderId;
+
+        public SheetType? SearchSheetType { get => searchSheetType; set => SetCondition(ref searchSheetType, value, nameof(SearchSheetType)); }
+        private SheetType? searchSheetType;
+
+        public string SearchWorkbook { get => searchWorkbook; set => SetCondition(ref searchWorkbook, value, nameof(SearchWorkbook)); }
+        private string searchWorkbook;
+
+        public string SearchVoyage { get => searchVoyage; set => SetCondition(ref searchVoyage, value, nameof(SearchVoyage)); }
+        private string searchVoyage;
+
+        public string SearchVessel { get => searchVessel; set => SetCondition(ref searchVessel, value, nameof(SearchVessel)); }
+        private string searchVessel;
+
+        public string SearchAccount { get => searchAccount; set => SetCondition(ref searchAccount, value, nameof(SearchAccount)); }
+        private string searchAccount;
+
+        public string SearchCargo { get => searchCargo; set => SetCondition(ref searchCargo, value, nameof(SearchCargo)); }
+        private string searchCargo;
+
+        public Jaldevo.Types.Port SearchLoadingPort { get => searchLoadingPort; set => SetCondition(ref searchLoadingPort, value, nameof(SearchLoadingPort)); }
+        private Jaldevo.Types.Port searchLoadingPort;
+
+        public Jaldevo.Types.Port SearchDeliveryPort { get => searchDeliveryPort; set => SetCondition(ref searchDeliveryPort, value, nameof(SearchDeliveryPort)); }
+        private Jaldevo.Types.Port searchDeliveryPort;
+
+        public void RenameWorkbook(int workbookId, string name)
+        {
+            foreach (var sheet in allSheets.Where(s => s.GetEstimationId() == workbookId))
+                sheet.WorkbookName = name;
+            Fill();
+        }
+
+        private void SetCondition<T>(ref T field, T value, string propertyName)
+        {
+            field = value;
+            OnPropertyChanged(propertyName);
+            if (propertyName == nameof(SearchWorkbook))
+                SearchTabData.WorkbookName = searchWorkbook;
+            pageNumber = 1;
+            Fill();
         }
     }
 }

@@ -9,6 +9,7 @@ namespace Jaldevo.Tramper.Types
         Workbook,
         ByFiles = File,
         ByFolder = Folder,
+        WorkbookFolder = Folder,
     }
 
     public enum OffHireAppliedStatus

@@ -52,5 +52,10 @@ namespace Jaldevo.Tramper.Controls.Contract
         /// The id of the contract chosen, null when none is.
         /// </summary>
         public int? SelectedContractId => GetContractId();
+
+        /// <summary>
+        /// The contract chosen, null when none is.
+        /// </summary>
+        public ContractInfo Contract() => ContractInfo;
     }
 }

@@ -18,6 +18,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Windows;
+using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Types;
 using System;
 using System.Collections.Generic;

@@ -31,5 +31,10 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// The folders inside the folder; none for no folder.
         /// </summary>
         public static List<Folder> Folders(this Folder folder) => folder?.SubFolders ?? new List<Folder>();
+
+        /// <summary>
+        /// The folder of the id among the folders and the folders inside them; null when none has it.
+        /// </summary>
+        public static Folder GetFolder(this IEnumerable<Folder> folders, int folderId) => folders.FindSelectedFolder(folderId);
     }
 }

@@ -135,5 +135,10 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// </summary>
         public static void MoveFocusKeyDown(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
             Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
+
+        /// <summary>
+        /// The element's data of type <typeparamref name="T" />, or null when it holds none.
+        /// </summary>
+        public static T GetDataItem<T>(this FrameworkElement element) where T : class => element.DataContext as T;
     }
 }

@@ -17,8 +17,8 @@ namespace Jaldevo.Tramper.Controls.Portal
             return value is string text && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var parsed) ? parsed : defaultValue;
         }
 
-        public static bool GetBool(this RegistryKey key, string name, bool defaultValue) =>
-            key.GetValue(name) is int value ? value != 0 : defaultValue;
+        public static bool GetBool(this RegistryKey key, string name, bool defValue) =>
+            key.GetValue(name) is int value ? value != 0 : defValue;
 
         public static void Set(this RegistryKey key, string name, double value) =>
             key.SetValue(name, value.ToString(CultureInfo.InvariantCulture), RegistryValueKind.String);
@@ -41,5 +41,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// The portal's settings key, made when it is missing.
         /// </summary>
         public static RegistryKey GetSubKey(this RegistryKey key) => key.CreateSubKey(RegistryUtil.GetRegistryPath());
+
+        public static double GetDouble(this RegistryKey key, string name, double defValue) => key.GetDouble(name, defValue, 0, 0);
     }
 }

@@ -66,5 +66,16 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// Shows the dialog and runs <paramref name="onOk" /> when the user confirms it.
         /// </summary>
         public void ShowConfirmDialog(Action onOk) => Answer(onOk);
+
+        public string Instruction
+        {
+            get => Message;
+            set => Message = value;
+        }
+
+        /// <summary>
+        /// Shows the dialog and runs <paramref name="onOk" /> when the user confirms it.
+        /// </summary>
+        public void OnOk(Action onOk) => Answer(onOk);
     }
 }

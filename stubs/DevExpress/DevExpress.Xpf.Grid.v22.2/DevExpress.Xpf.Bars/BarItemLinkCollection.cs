@@ -5,5 +5,22 @@ namespace DevExpress.Xpf.Bars
 {
     public class BarItemLinkCollection : ObservableCollection<BarItemLinkBase>
     {
+        public BarItemLink Add(BarItem item)
+        {
+            var link = new BarItemLink { Item = item };
+            Add(link);
+            return link;
+        }
+
+        public bool Remove(BarItem item)
+        {
+            foreach (var link in this)
+            {
+                if (link is BarItemLink itemLink && itemLink.Item == item)
+                    return Remove(link);
+            }
+
+            return false;
+        }
     }
 }

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Estimation
+{
+    /// <summary>
+    /// The estimation list's folder tab: the folders, the selected one and the sheets it holds.
+    /// </summary>
+    public class FolderTabData : INotifyPropertyChanged
+    {
+        private readonly Dictionary<EstimationSheetItem, int> sheetLevels = new Dictionary<EstimationSheetItem, int>();
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public ObservableCollection<Folder> Folders { get; } = new ObservableCollection<Folder>();
+
+        public int? SelectedFolderId { get; set; }
+
+        public ObservableCollection<EstimationSheetItem> SheetList { get; } = new ObservableCollection<EstimationSheetItem>();
+
+        public Folder GetSelectedFolder()
+        {
+            foreach (var folder in Folders)
+            {
+                if (folder.Id == SelectedFolderId)
+                    return folder;
+            }
+
+            return null;
+        }
+
+        public IEnumerable<EstimationSheetItem> C_F_GetSheetList() => SheetList;
+
+        /// <summary>
+        /// Shows the sheet's row at the tree level given.
+        /// </summary>
+        public void ChangeSheetListView(EstimationSheetItem item, int level) => sheetLevels[item] = level;
+
+        public void C_S_MoveFolder() => OnPropertyChanged(nameof(Folders));
+
+        public void C_S_CopyFolder() => OnPropertyChanged(nameof(Folders));
+
+        public void RenameFolder() => OnPropertyChanged(nameof(Folders));
+
+        public void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+}
