@@ -82,5 +82,9 @@ namespace Jaldevo.Tramper.Types
         public int Deleted { get; set; }
 
         public VesselData Copy() => (VesselData)Clone();
+
+        public VesselDimension Dimension { get; set; } = new VesselDimension();
+
+        public double Deadweight => Dwt;
     }
 }
