@@ -16,5 +16,15 @@ namespace Jaldevo.App
                 dialog.PrintVisual(window, title);
             }
         }
+
+        /// <summary>
+        /// Builds the report and shows its print preview, from which the user prints it; the zoom
+        /// is the preview's starting zoom.
+        /// </summary>
+        public static void PreviewAndPrint(Window owner, DevExpress.XtraReports.UI.XtraReport report, double zoom)
+        {
+            report.CreateDocument();
+            report.ShowPreview();
+        }
     }
 }

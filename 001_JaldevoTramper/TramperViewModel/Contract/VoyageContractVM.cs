@@ -18,5 +18,15 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         }
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
+        /// Loads the contract of the id. The contract store is not rebuilt, so the contract holds
+        /// only its id.
+        /// </summary>
+        public void Load(int contractId)
+        {
+            Contract = new VoyageContract { ContractId = contractId };
+            OnPropertyChanged(nameof(Contract));
+        }
     }
 }

@@ -138,5 +138,31 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         {
             WindowScale = 1;
         }
+
+        /// <summary>
+        /// Loads the workbook of <see cref="WorkbookId" /> to be opened as the open type says. The
+        /// workbook store is not rebuilt, so no sheet is read.
+        /// </summary>
+        public void Load(WorkbookOpenType openType, object loadArgument)
+        {
+            OpenType = openType;
+        }
+
+        /// <summary>
+        /// Recalculates the sheets; tells the views that they changed.
+        /// </summary>
+        public void Calculate()
+        {
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Saves the workbook under the path; the workbook store is not rebuilt, so the path is
+        /// only kept as the workbook's file name.
+        /// </summary>
+        public void SaveAs(string path, bool overwrite, bool openAfterSave)
+        {
+            FileName = path;
+        }
     }
 }

@@ -13,6 +13,7 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Core;
 using Jaldevo.Tramper.Types.Search;
+using Jaldevo.App;
 using Jaldevo.App.Global;
 using Jaldevo.App.Controls;
 using System.ComponentModel;
