@@ -31,4 +31,14 @@ public partial class ItemEventArgs
     /// The type of the account chosen, when the editor tells it.
     /// </summary>
     public string AccountType { get; set; }
+
+    /// <summary>
+    /// The account chosen, as the editor's value: its id.
+    /// </summary>
+    public object Value => this.Id;
+
+    /// <summary>
+    /// The country of the account chosen, when the editor tells it.
+    /// </summary>
+    public string CountryCode { get; set; }
 }

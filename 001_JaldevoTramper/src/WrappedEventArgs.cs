@@ -6,7 +6,7 @@ using System.Windows;
 /// Wraps other event args so a handler can mark them handled; InnerArgs is null with the
 /// parameterless constructor.
 /// </summary>
-public class WrappedEventArgs : HandledEventArgs
+public partial class WrappedEventArgs : HandledEventArgs
 {
     public EventArgs InnerArgs { get; set; }
     public WrappedEventArgs() : base() { }

@@ -35,5 +35,13 @@ namespace Jaldevo.App.Data
         /// </summary>
         public object[] MessageArgs => Data == null ? new object[0] : new[] { Data };
         public bool IsSuccess => IsValid;
+
+        public static Result Ok => Valid;
+
+        public static Result Error(string errorMessage) => new Result(errorMessage, null);
+
+        public bool IsOk => IsValid;
+
+        public void ShowMessage(Window owner) => ShowErrorMessage(owner);
     }
 }

@@ -331,5 +331,16 @@ namespace Jaldevo.App.Windows
         /// Closes the window from the keyboard (Escape).
         /// </summary>
         public void KeyCloseWindow() => Close();
+
+        /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialog(Action onOk)
+        {
+            var result = ShowDialog();
+            if (result == true)
+                onOk?.Invoke();
+            return result;
+        }
     }
 }

@@ -97,5 +97,19 @@ namespace Jaldevo.App.Windows
         /// A position owned by the window at <paramref name="startupLocation" />.
         /// </summary>
         public static WindowPosition OwnedBy(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
+
+        /// <summary>
+        /// Tab and Enter move the focus on from <paramref name="sender" />, Shift+Tab moves it back;
+        /// the key is then handled.
+        /// </summary>
+        public static void SetNextFocus(this Window window, object sender, KeyEventArgs e)
+        {
+            if (!(sender is UIElement element) || (e.Key != Key.Tab && e.Key != Key.Enter))
+                return;
+
+            var direction = e.Key == Key.Tab && Keyboard.Modifiers == ModifierKeys.Shift ? FocusNavigationDirection.Previous : FocusNavigationDirection.Next;
+            element.MoveFocus(new TraversalRequest(direction));
+            e.Handled = true;
+        }
     }
 }

@@ -28,5 +28,10 @@ namespace Jaldevo.App.Windows
                 window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
             }
         }
+
+        /// <summary>
+        /// Closes the window.
+        /// </summary>
+        public static void ForceClose(Window window) => window.Close();
     }
 }

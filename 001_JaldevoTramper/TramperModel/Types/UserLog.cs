@@ -35,5 +35,15 @@ namespace Jaldevo.Tramper.Types
         public int ComparisonCount { get; set; }
 
         public static UserLog ForUser(object user) => Instance(user);
+
+        /// <summary>
+        /// How often the user opened the account window.
+        /// </summary>
+        public int AccountWindowCount { get; set; }
+
+        /// <summary>
+        /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
+        /// </summary>
+        public static UserLog CreateUserLog(object user) => Instance(user);
     }
 }

@@ -169,5 +169,10 @@ namespace Jaldevo.Tramper.ViewModel.Account
             var account = allAccounts.FirstOrDefault(a => a.AccountId == accountId);
             return new AccountData { Id = accountId, Name = account?.Name, Aliases = account?.Aliases ?? new List<string>() };
         }
+
+        /// <summary>
+        /// Loads the accounts, as a refresh does.
+        /// </summary>
+        public void LoadData() => RefreshAccounts();
     }
 }
