@@ -85,5 +85,25 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         }
 
         private void RaiseVesselSaved(int? vesselId, Types.VesselData vessel) => vesselSaved?.Invoke(this, vessel);
+
+        /// <summary>
+        /// A dialog of the vessel that tells <paramref name="saved" /> of each save, with the id the
+        /// vessel had when the dialog opened (null for a new vessel) and the vessel as saved.
+        /// </summary>
+        public VesselDialog(WindowPosition windowPosition, Types.VesselData vessel, Action<int?, Types.VesselData> saved, bool isReadOnly)
+            : this(windowPosition, vessel, isReadOnly)
+        {
+            var openedVesselId = VesselId;
+            VesselSaved += (sender, savedVessel) => saved?.Invoke(openedVesselId, savedVessel);
+        }
+
+        /// <summary>
+        /// True when no window owns the dialog, so that it stays open on its own.
+        /// </summary>
+        public bool IsOwnerless() => Owner == null;
+
+        public void ShowPerformance() => SetVesselPerformanceTab();
+
+        public void ShowCii() => SetVesselCiiTab();
     }
 }
