@@ -1,14 +1,13 @@
-using System;
-
 namespace Jaldevo.Tramper.Controls
 {
     /// <summary>
-    /// The account an account editor now holds: its id and name.
+    /// The account chosen in an account editor, as the invoice controls read it (ID, Name).
     /// </summary>
-    public class AccountSelectedEventArgs : EventArgs
+    public class AccountSelectedEventArgs : AccountInfoEventArgs
     {
-        public int? ID { get; set; }
-
-        public string Name { get; set; }
+        public AccountSelectedEventArgs(int? accountId, string accountName)
+            : base(accountId, accountName)
+        {
+        }
     }
 }
