@@ -18,4 +18,18 @@ public class TimeCharterCp
 	{
 		return AccountInfo?.AccountId != null;
 	}
+
+	/// <summary>
+	/// Whether the charter party's duration is split into several periods.
+	/// </summary>
+	public bool UseMultiCpDurationYn { get; set; }
+
+	/// <summary>
+	/// Whether the duration was entered by hand rather than worked out from the dates.
+	/// </summary>
+	public bool IsManualDuration { get; set; }
+
+	public Jaldevo.Types.IPort DeliveryPort { get; set; }
+
+	public Jaldevo.Types.IPort RedeliveryPort { get; set; }
 }
