@@ -32,5 +32,10 @@ namespace Jaldevo.Tramper.ViewModel
         public static void GetDistance(this ISheetVM sheetVM) => (sheetVM as OperationSheetVM)?.GetDistance();
 
         public static void FromDistance(this ISheetVM sheetVM, RdmlData rdmlData) => (sheetVM as OperationSheetVM)?.FromDistance(rdmlData);
+
+        /// <summary>
+        /// Checks the sheet the view model shows.
+        /// </summary>
+        public static void Validate(this ISheetVM sheetVM) => sheetVM.Sheet?.Validate();
     }
 }

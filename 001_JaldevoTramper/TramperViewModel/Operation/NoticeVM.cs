@@ -23,7 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void Initialize(WorkbookVM workbookVM, bool isReadOnly)
         {
             Workbook = workbookVM.Workbook;
-            Sheet = workbookVM.Sheet;
+            Sheet = workbookVM.Sheet?.Sheet;
             IsReadOnly = isReadOnly;
         }
 

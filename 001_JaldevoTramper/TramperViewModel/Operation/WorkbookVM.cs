@@ -14,7 +14,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     {
         public OperationWorkbook Workbook { get; set; }
 
-        public ISheet Sheet { get; set; }
+        public ISheetVM Sheet => SelectedSheet;
 
         public ISheetVM SelectedSheet { get; set; }
 
