@@ -17,5 +17,10 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             return MessageDialog.Show(message, owner, MessageDialogType.Question) == MessageBoxResult.Yes;
         }
+
+        public static void Show(MessageBoxIcon icon, string message, Window owner)
+        {
+            MessageDialog.Show(message, owner, MessageDialogType.Information);
+        }
     }
 }

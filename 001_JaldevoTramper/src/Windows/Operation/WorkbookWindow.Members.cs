@@ -227,5 +227,14 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void LoadOperationNoticeStatusInBackground() => ActivateNoticeAlarm();
 
         private int? GetCurrentVesselId() => viewModel.VesselData?.VesselId;
+
+        private void SaveRdml() => Save();
+
+        private void ShowDeleteSheetDialog() => DeleteSheet();
+
+        /// <summary>
+        /// Sizes the window as it was last left.
+        /// </summary>
+        private void SyncWindowSize() => LoadWindowPosition();
     }
 }
