@@ -57,5 +57,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The kind of voyage the vessel is on, as its emissions are worked out by.
         /// </summary>
         public SheetType GetVesselVoyageType() => Type;
+
+        /// <summary>
+        /// The index of the port row the sheet's port buttons act on.
+        /// </summary>
+        public int GetSelectedPortSectionIndex() => CurrentPortIndex;
     }
 }

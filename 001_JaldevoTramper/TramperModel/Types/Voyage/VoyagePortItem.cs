@@ -65,5 +65,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object Clone() => MemberwiseClone();
 
         public Jaldevo.Types.Port ToPort() => Port;
+
+        /// <summary>
+        /// Whether the port call has actually happened, not only been estimated.
+        /// </summary>
+        public bool IsActual { get; set; }
+
+        public VoyagePortType PortType { get; set; }
     }
 }

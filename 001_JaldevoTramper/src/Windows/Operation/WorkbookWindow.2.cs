@@ -215,7 +215,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             VoyageVM voyageVM;
 
             if((voyageVM = viewModel.SelectedWorkbook as VoyageVM) != null) {
-                this.OpenAddComm(voyageVM,this.GetPreferredWindowPosition(ucVoyage.RevenueTable,530,232,WindowPositionType.Bottom,false));
+                this.OpenAddcomm(voyageVM,this.GetPreferredWindowPosition(ucVoyage.RevenueTable,530,232,WindowPositionType.Bottom,false));
             } //if
         } //method
     } //class
