@@ -60,5 +60,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         }
 
         public DateTime? Date { get; set; }
+
+        /// <summary>
+        /// Whether the port call's times can no longer be changed.
+        /// </summary>
+        public bool IsReadOnly { get; set; }
+
+        public LaytimeActivityType PortActivityType { get; set; }
     }
 }

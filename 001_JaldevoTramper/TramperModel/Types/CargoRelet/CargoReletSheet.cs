@@ -35,5 +35,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public void Validate()
         {
         }
+
+        public CargoReletDescriptive Descriptive => new CargoReletDescriptive(this);
     }
 }
