@@ -49,5 +49,7 @@ namespace Jaldevo.Tramper.Types
         public string GetName() => Name;
 
         public VesselData ToVesselData() => new VesselData { VesselId = Id, Name = Name, Dwt = Dwt, Grt = Grt };
+
+        public Vessel.VesselInfo Info => new Vessel.VesselInfo { Name = Name };
     }
 }

@@ -1,16 +1,22 @@
-using System;
-
 namespace Jaldevo.Tramper.Controls
 {
     /// <summary>
-    /// Accounts found under one name, merged into one: their ids and the old and new names.
+    /// Accounts of one name merged under one id, as the freight invoice control reads it.
     /// </summary>
-    public class AccountMergedEventArgs : EventArgs
+    public class AccountMergedEventArgs : DuplicatedIdsEventArgs
     {
-        public int[] DuplicatedAccountId { get; set; }
+        public AccountMergedEventArgs(string oldName, int? newId, string newName)
+            : base(oldName, newId, newName)
+        {
+        }
 
-        public string OldAccountName { get; set; }
+        /// <summary>
+        /// The ids of the accounts that bear the name.
+        /// </summary>
+        public int[] DuplicatedAccountId => DuplicatedAccounts;
 
-        public string NewAccountName { get; set; }
+        public string OldAccountName => OldName;
+
+        public string NewAccountName => NewName;
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 {
     /// <summary>
-    /// The third-party lines of an invoice and their expense amount.
+    /// What the invoice's third-party control shows: the expense amount and its detail rows.
     /// </summary>
     public class InvoiceThirdPartyViewData
     {

@@ -144,14 +144,14 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         private bool ShowEmission(TimeCharterVM timeCharterVM, bool centerOwner)
         {
-            var dialog = EmissionWindow.CreateInstance(EmissionVM.CreateInstance(timeCharterVM.Type), GetWindowPosition(centerOwner ? WindowStartupLocation.CenterOwner : WindowStartupLocation.Manual));
-            dialog.Applied += () => timeCharterVM.Emission = dialog.ViewModel;
+            var dialog = Jaldevo.Tramper.Dialogs.EmissionsDialog.CreateInstance(EmissionVM.CreateInstance(timeCharterVM.Type), GetWindowPosition(centerOwner ? WindowStartupLocation.CenterOwner : WindowStartupLocation.Manual));
+            dialog.Applied += () => timeCharterVM.Emission = dialog.Emission;
             return dialog.ShowDialog() == true;
         }
 
         private sealed partial class VoyageEmissionsHandler
         {
-            public void ApplyEmissions() => voyageVM.Emission = dialog.ViewModel;
+            public void ApplyEmissions() => voyageVM.Emission = dialog.Emission;
         }
 
         /// <summary>
@@ -202,5 +202,30 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             public static void ShowToDistance(WorkbookWindow window) => window.ToDistance();
         }
+
+        private void ShowPlusResultDialog(VoyageVM voyageVM) => ShowResultPlus(voyageVM);
+
+        /// <summary>
+        /// Shows the result summary of the selected voyage sheet; other sheets have none.
+        /// </summary>
+        private void ShowPlusResultDialog(string resultKind)
+        {
+            if (viewModel.SelectedSheet is VoyageVM voyageVM)
+                ShowResultPlus(voyageVM);
+        }
+
+        private bool ShowPortSof(VoyageVM voyageVM, WindowPosition windowPosition, string portItemId) => OpenPortSof(voyageVM, windowPosition, portItemId);
+
+        private void OpenPortDistance() => ToDistance();
+
+        private void ShowPortBunkerInfo() => ShowBunkerInfo();
+
+        private void ShowSheetComparison() => OpenComparison();
+
+        private void UpdateAlarm() => InitializeUpdateAlarm();
+
+        private void LoadOperationNoticeStatusInBackground() => ActivateNoticeAlarm();
+
+        private int? GetCurrentVesselId() => viewModel.VesselData?.VesselId;
     }
 }
