@@ -1,0 +1,24 @@
+using System;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    /// <summary>
+    /// The handler lists the other pieces of CargoReletPortControl raise: the backing fields of
+    /// its events, and the other names some pieces give to the get-distance and clear handlers.
+    /// </summary>
+    public partial class CargoReletPortControl
+    {
+        private EventHandler atfo;
+        private EventHandler atfr;
+        private EventHandler atfs;
+        private EventHandler atft;
+        private EventHandler atfu;
+        private EventHandler atfx;
+        private EventHandler atfy;
+        private EventHandler atga;
+        private EventHandler atge;
+
+        private EventHandler atfi => getDistanceClickHandler;
+        private EventHandler atfl => clearClickHandler;
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    /// <summary>
+    /// The handler lists the other pieces of TimeCharterPortControl raise: the backing fields of
+    /// the events with their own accessors, the other names some pieces give to the control's
+    /// field-like events, and the other names of its button raisers.
+    /// </summary>
+    public partial class TimeCharterPortControl
+    {
+        private EventHandler atks;
+        private EventHandler atky;
+        private EventHandler atla;
+        private EventHandler atlb;
+        private EventHandler atlc;
+        private FocusedRowMoveHandler focusedRowMoveHandler;
+        private EventHandler gridRowChangedHandler;
+        private EventHandler moveUpClickHandler;
+        private EventHandler pcTimeClickHandler;
+        private EventHandler portChangingHandler;
+        private EventHandler removeClickHandler;
+
+        private EventHandler atld => SeaMarginClick;
+        private EventHandler atle => IdleMarginClick;
+        private EventHandler atlf => EditOutSummaryClick;
+        private EventHandler clearClickHandler => ClearClick;
+        private KeyEventHandler focusChangedHandler => FocusChanged;
+        private EventHandler getDistanceClickHandler => GetDistanceClick;
+        private EventHandler insertClickHandler => InsertClick;
+        private EditValueChangedEventHandler timeTypeChanged => TimeTypeChanged;
+        private EventHandler toDistanceClickHandler => ToDistanceClick;
+
+        private void RaiseGridButtonEvent(EventHandler handler, RoutedEventArgs e, string askMsg) => RaiseGridButtonEventAndKeepFocus(handler, e, askMsg);
+
+        private void BtnClicked(EventHandler handler, RoutedEventArgs e) => RaiseEditButtonEventAndKeepFocus(handler, e);
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    /// <summary>
+    /// The handler lists the other pieces of VoyagePortControl raise: the backing fields of the
+    /// events with their own accessors, and the other names some pieces give to the control's
+    /// field-like events.
+    /// </summary>
+    public partial class VoyagePortControl
+    {
+        private EventHandler atrg;
+        private EventHandler atrh;
+        private EventHandler atri;
+        private EventHandler atrk;
+        private FocusedRowMoveHandler atrl;
+        private EventHandler atrm;
+        private EventHandler insertClickHandler;
+
+        private EventHandler atrb => PortLinkedChanged;
+        private EventHandler atre => PortUnlinkClick;
+        private EventHandler atrf => GetDistanceClick;
+        private EventHandler atrn => DepartureCalendarClick;
+        private KeyEventHandler focusChangedHandler => FocusChanged;
+        private EventHandler portChangedHandler => PortChanged;
+        private EventHandler portDeletingHandler => PortDeleting;
+
+        private void RaiseHandler(EventHandler handler, EventArgs e) => RaiseEditButtonEventAndKeepFocus(handler, e);
+
+        private void RaiseCellEvent(EventHandler handler, EventArgs e) => RaiseEditButtonEventAndKeepFocus(handler, e);
+    }
+}
