@@ -6,19 +6,10 @@ using System.Windows.Input;
 using System.Windows.Media;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using Jaldevo.App.DataCore;
 using Jaldevo.App.Dialogs;
-using Jaldevo.App.WindowServices;
-using Jaldevo.BusinessCore;
-using Jaldevo.Enums;
-using Jaldevo.Extensions;
-using Jaldevo.Services;
 using Jaldevo.Types;
-using Jaldevo.Tramper.DataCore;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Reports.Workbook;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Portal;
 using Jaldevo.Tramper.ViewModel.Laytime;
 
 namespace Jaldevo.Tramper.Controls.Laytime
