@@ -18,5 +18,11 @@ namespace Jaldevo.Tramper.ViewModel
         void SetSheetReadOnly(bool isReadOnly);
 
         void SetSheetEdit(bool isEdit);
+
+        int? SheetId { get; }
+
+        ISheetVM SheetContext { get; }
+
+        SheetValidator Validator { get; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
@@ -5,5 +7,21 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public interface ISheet
     {
+        string Note { get; set; }
+
+        bool IsEcaApplied { get; set; }
+
+        double? EcaWaterConsumptionCO2 { get; set; }
+
+        double? EcaWaterConsumptionSO2 { get; set; }
+
+        void Validate();
+
+        SheetType SheetType { get; }
+
+        /// <summary>
+        /// The indexes of the contracts the sheet is estimated against.
+        /// </summary>
+        IList<int> ContractIndices { get; }
     }
 }

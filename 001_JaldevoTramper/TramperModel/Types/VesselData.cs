@@ -74,6 +74,17 @@ namespace Jaldevo.Tramper.Types
             return Name;
         }
 
+        public string VesselCode { get; set; }
+
+        /// <summary>
+        /// Non-zero when the vessel is marked deleted.
+        /// </summary>
+        public int Deleted { get; set; }
+
         public VesselData Copy() => (VesselData)Clone();
+
+        public VesselDimension Dimension { get; set; } = new VesselDimension();
+
+        public double Deadweight => Dwt;
     }
 }

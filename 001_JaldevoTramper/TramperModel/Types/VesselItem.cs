@@ -39,6 +39,17 @@ namespace Jaldevo.Tramper.Types
 
         public int VesselId => Id;
 
+        /// <summary>
+        /// The user who made the vessel, for a vessel shared from another user's database.
+        /// </summary>
+        public string Creator { get; set; }
+
+        public int GetVesselId() => Id;
+
+        public string GetName() => Name;
+
         public VesselData ToVesselData() => new VesselData { VesselId = Id, Name = Name, Dwt = Dwt, Grt = Grt };
+
+        public Vessel.VesselInfo Info => new Vessel.VesselInfo { Name = Name };
     }
 }

@@ -26,6 +26,11 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public bool IsEditable { get; }
 
         /// <summary>
+        /// The particulars of the vessel the simulation is for; null without a vessel.
+        /// </summary>
+        public VesselDetail VesselDetail => VesselData == null ? null : new VesselDetail(VesselData);
+
+        /// <summary>
         /// Set once the window has loaded and its first section holds the focus.
         /// </summary>
         public bool IsFocused { get => isFocused; private set => SetField(ref isFocused, value); }
@@ -38,6 +43,7 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             {
                 VesselData = vesselData;
                 OnPropertyChanged(nameof(VesselData));
+                OnPropertyChanged(nameof(VesselDetail));
             }
         }
     }

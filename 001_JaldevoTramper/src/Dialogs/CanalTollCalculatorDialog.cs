@@ -1,15 +1,17 @@
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Balancing;
+using Jaldevo.Tramper.Manager;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Types.Helpers;
 using System;
 using System.Globalization;
 using System.Windows;
 
 namespace Jaldevo.Tramper.Dialogs
 {
-	public class CanalTollCalculatorDialog
+	public partial class CanalTollCalculatorDialog
 	{
 		private readonly string url;
 

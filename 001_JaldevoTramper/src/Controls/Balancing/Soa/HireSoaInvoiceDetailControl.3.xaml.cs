@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.Xpf.Editors.Validation;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
@@ -163,7 +162,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             }
         }
 
-        private void AccountEdit_AccountChanged(object sender, Account.AccountChangedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, AccountChangedEventArgs e)
         {
             // The four header account editors are matched by reference first. Only other editors
             // reach the grid lookup.

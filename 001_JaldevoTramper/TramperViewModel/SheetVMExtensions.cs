@@ -1,0 +1,36 @@
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.ViewModel
+{
+    /// <summary>
+    /// What a workbook window asks of its selected sheet. Only the sheets of an operation workbook
+    /// keep these; on any other sheet they do nothing.
+    /// </summary>
+    public static class SheetVMExtensions
+    {
+        public static void Undo(this ISheetVM sheetVM) => (sheetVM as OperationSheetVM)?.Undo();
+
+        public static void Redo(this ISheetVM sheetVM) => (sheetVM as OperationSheetVM)?.Redo();
+
+        public static Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyType(this ISheetVM sheetVM) => (sheetVM as OperationSheetVM)?.GetAntiPiracyType();
+
+        public static void SetAntiPiracy(this ISheetVM sheetVM, Jaldevo.Types.AntiPiracyTypes antiPiracyType) => (sheetVM as OperationSheetVM)?.SetAntiPiracy(antiPiracyType);
+
+        public static void SetRemark(this ISheetVM sheetVM, string remark) => (sheetVM as OperationSheetVM)?.SetRemark(remark);
+
+        public static void UpdateEcaOption(this ISheetVM sheetVM, bool isEcaApplied, double? ecaWaterConsumptionCO2, double? ecaWaterConsumptionSO2)
+        {
+            (sheetVM as OperationSheetVM)?.UpdateEcaOption(isEcaApplied, ecaWaterConsumptionCO2, ecaWaterConsumptionSO2);
+        }
+
+        public static void LoadSheet(this ISheetVM sheetVM, ISheet sheet) => (sheetVM as OperationSheetVM)?.LoadSheet(sheet);
+
+        public static void RestoreSheetData(this ISheetVM sheetVM, ISheet sheet) => (sheetVM as OperationSheetVM)?.RestoreSheetData(sheet);
+
+        public static void GetDistance(this ISheetVM sheetVM) => (sheetVM as OperationSheetVM)?.GetDistance();
+
+        public static void FromDistance(this ISheetVM sheetVM, RdmlData rdmlData) => (sheetVM as OperationSheetVM)?.FromDistance(rdmlData);
+    }
+}
