@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.ViewModel
         /// The signed-in user's option settings.
         /// </summary>
         public static Types.OptionSettings GetOptionManager() => Types.OptionSettings.Current;
+
+        public static Types.OptionSettings awhi() => GetOptionManager();
     }
 }

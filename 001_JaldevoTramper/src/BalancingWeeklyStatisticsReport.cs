@@ -13,8 +13,10 @@ using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Option;
 using Jaldevo.Tramper.Types.Search;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Balancing;
 
 public class BalancingWeeklyStatisticsReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport

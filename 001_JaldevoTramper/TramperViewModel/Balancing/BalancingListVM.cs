@@ -68,5 +68,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         {
             Search();
         }
+
+        public BalancingWeeklyStatisticsVM WeeklyStatisticsViewModel { get; } = new BalancingWeeklyStatisticsVM();
     }
 }

@@ -61,5 +61,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(PaymentCalendar)));
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(PayableCalendar)));
         }
+
+        /// <summary>
+        /// The period the calendar shows.
+        /// </summary>
+        public BalancingCalendarSearchData Search => new BalancingCalendarSearchData
+        {
+            Period = new BalancingCalendarPeriod { Start = SelectedWeek.StartDate, End = EndDate },
+        };
     }
 }
