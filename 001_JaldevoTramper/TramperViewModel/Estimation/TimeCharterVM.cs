@@ -94,8 +94,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The vessel the time charter is estimated for; null until one is chosen.
         /// </summary>
         public VesselData VesselData { get; set; }
+        public int? SheetId { get; set; }
 
         public VesselData Vessel => VesselData;
+        public ISheetVM SheetContext => this;
 
         public TimeCharterSheet TimeCharter => Estimation;
 
@@ -107,5 +109,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public int SelectedPortIndex { get; set; }
 
         public int SelectedItemIndex => SelectedPortIndex;
+        public SheetValidator Validator { get; } = new SheetValidator();
     }
 }

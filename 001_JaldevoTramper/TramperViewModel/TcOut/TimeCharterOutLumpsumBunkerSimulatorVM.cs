@@ -1,40 +1,50 @@
-using System;
-using System.ComponentModel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.TcOut
 {
     /// <summary>
-    /// The lump-sum bunker simulation of a time charter out sheet, and the vessel it uses.
+    /// View model of the bunker simulator of a time charter out lumpsum: a copy of the sheet and
+    /// the vessel it is simulated for.
     /// </summary>
-    public class TimeCharterOutLumpsumBunkerSimulatorVM : INotifyPropertyChanged
+    public class TimeCharterOutLumpsumBunkerSimulatorVM : ObservableData
     {
-        public TimeCharterOutLumpsumBunkerSimulatorVM(TimeCharterSheet data, bool isEditable)
+        private bool isFocused;
+
+        public TimeCharterOutLumpsumBunkerSimulatorVM(TimeCharterSheet data, VesselData vesselData, bool isEditable)
         {
             Data = data;
+            VesselData = vesselData;
             IsEditable = isEditable;
         }
 
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public event EventHandler FocusRequested;
-
         public TimeCharterSheet Data { get; }
+
+        public VesselData VesselData { get; private set; }
 
         public bool IsEditable { get; }
 
-        public VesselDetail VesselDetail { get; private set; }
+        /// <summary>
+        /// The particulars of the vessel the simulation is for; null without a vessel.
+        /// </summary>
+        public VesselDetail VesselDetail => VesselData == null ? null : new VesselDetail(VesselData);
 
         /// <summary>
-        /// Asks the view to focus the simulation.
+        /// Set once the window has loaded and its first section holds the focus.
         /// </summary>
-        public void Focus() => FocusRequested?.Invoke(this, EventArgs.Empty);
+        public bool IsFocused { get => isFocused; private set => SetField(ref isFocused, value); }
+
+        public void Focus() => IsFocused = true;
 
         public void UpdateOrCreateVesselDetail(VesselData vesselData)
         {
-            VesselDetail = new VesselDetail(vesselData);
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(VesselDetail)));
+            if (vesselData != null)
+            {
+                VesselData = vesselData;
+                OnPropertyChanged(nameof(VesselData));
+                OnPropertyChanged(nameof(VesselDetail));
+            }
         }
     }
 }

@@ -11,7 +11,6 @@ using Jaldevo.Tramper.Controls.Balancing;
 using Jaldevo.Tramper.Controls.Balancing.Invoice;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Currency;
-using Jaldevo.Tramper.Reports;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Invoice;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
