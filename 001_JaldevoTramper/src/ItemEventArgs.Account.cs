@@ -41,4 +41,9 @@ public partial class ItemEventArgs
     /// The country of the account chosen, when the editor tells it.
     /// </summary>
     public string CountryCode { get; set; }
+
+    /// <summary>
+    /// The id of the account the editor held before the change, when the editor tells it.
+    /// </summary>
+    public int? OldAccountId { get; set; }
 }

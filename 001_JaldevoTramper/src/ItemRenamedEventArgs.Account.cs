@@ -44,4 +44,19 @@ public partial class ItemRenamedEventArgs
     /// The owner code of the account the name is given, when the editor tells it.
     /// </summary>
     public string OwnerCode { get; set; }
+
+    /// <summary>
+    /// The accounts that take the new id, when the editor tells them.
+    /// </summary>
+    public System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo> AccountInfos { get; set; } = new System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo>();
+
+    /// <summary>
+    /// Whether the accounts start again from the new id rather than keep their own.
+    /// </summary>
+    public bool Reset { get; set; }
+
+    /// <summary>
+    /// Whether the change comes from a vessel's port workbook.
+    /// </summary>
+    public bool FromVesselPortWorkbook { get; set; }
 }

@@ -80,5 +80,21 @@ namespace Jaldevo.App.Controls
         public void BeginChangeVoyage() => IsChangingVoyage = true;
 
         public void EndChangeVoyage() => IsChangingVoyage = false;
+
+        private int disableEventCount;
+
+        /// <summary>
+        /// Whether the editor's events are held back, between <see cref="BeginDisableEvent" /> and
+        /// <see cref="EndDisableEvent" />.
+        /// </summary>
+        public bool IsEventDisabled => disableEventCount > 0;
+
+        public void BeginDisableEvent() => disableEventCount++;
+
+        public void EndDisableEvent()
+        {
+            if (disableEventCount > 0)
+                disableEventCount--;
+        }
     }
 }

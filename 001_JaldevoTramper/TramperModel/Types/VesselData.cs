@@ -86,5 +86,14 @@ namespace Jaldevo.Tramper.Types
         public VesselDimension Dimension { get; set; } = new VesselDimension();
 
         public double Deadweight => Dwt;
+
+        public double Nrt { get; set; }
+
+        /// <summary>
+        /// A new vessel with only its name.
+        /// </summary>
+        public static VesselData Create(string name) => new VesselData { Name = name };
+
+        public static VesselData FromName(string name) => Create(name);
     }
 }

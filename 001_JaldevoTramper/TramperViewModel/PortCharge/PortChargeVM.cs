@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.PortCharge;
 
 namespace Jaldevo.Tramper.ViewModel.PortCharge
@@ -172,6 +173,79 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
             var items = sorted.ToList();
             for (var index = 0; index < items.Count; index++)
                 list.Move(list.IndexOf(items[index]), index);
+        }
+
+        /// <summary>
+        /// Adds a canal toll line for each toll the canal toll calculator gave.
+        /// </summary>
+        public void ChangeCanalCharges(IReadOnlyList<double> tolls)
+        {
+            foreach (var toll in tolls)
+                Items.Add(new PortChargeItem { Amount = toll });
+            OnPropertyChanged(nameof(TotalAmount));
+        }
+
+        /// <summary>
+        /// Adds an owner's share for each chosen account that has none yet.
+        /// </summary>
+        public void AddAccount(IEnumerable<AccountInfo> accounts)
+        {
+            foreach (var account in accounts.Where(a => Owners.All(owner => owner.AccountId != a.AccountId)))
+                Owners.Add(new PortChargeOwner { AccountId = account.AccountId, Account = account.Name });
+        }
+
+        /// <summary>
+        /// Removes the owners' shares of the accounts that are no longer chosen.
+        /// </summary>
+        public void DeleteAccount(IEnumerable<AccountInfo> accounts)
+        {
+            var chosen = accounts.Select(a => a.AccountId).ToList();
+            foreach (var owner in Owners.Where(o => !chosen.Contains(o.AccountId)).ToList())
+                Owners.Remove(owner);
+        }
+
+        /// <summary>
+        /// The charges and shares of the old account move to the new one.
+        /// </summary>
+        public void UpdatePortChargeAccount(IEnumerable<AccountInfo> accounts, int? oldAccountId, int? newAccountId)
+        {
+            var name = accounts.FirstOrDefault(a => a.AccountId == newAccountId)?.Name;
+            foreach (var item in Items.Where(i => i.AccountId == oldAccountId))
+            {
+                item.AccountId = newAccountId;
+                item.Account = name;
+            }
+            foreach (var owner in Owners.Where(o => o.AccountId == oldAccountId))
+            {
+                owner.AccountId = newAccountId;
+                owner.Account = name;
+            }
+            OnPropertyChanged(nameof(Items));
+        }
+
+        /// <summary>
+        /// Accounts found under one name take the ids the account editor gave them.
+        /// </summary>
+        public void ApplyAccountsId(IEnumerable<AccountInfo> accounts, bool reset, bool fromVesselPortWorkbook)
+        {
+            foreach (var account in accounts)
+            {
+                foreach (var item in Items.Where(i => i.Account == account.Name))
+                    item.AccountId = account.AccountId;
+                foreach (var owner in Owners.Where(o => o.Account == account.Name))
+                    owner.AccountId = account.AccountId;
+            }
+            OnPropertyChanged(nameof(Items));
+        }
+
+        /// <summary>
+        /// Whether more than one account of the charges bears the name.
+        /// </summary>
+        public bool IsExistDuplicatedAccountNames(string accountName)
+        {
+            return Items.Where(i => i.Account == accountName).Select(i => i.AccountId)
+                .Concat(Owners.Where(o => o.Account == accountName).Select(o => o.AccountId))
+                .Distinct().Count() > 1;
         }
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

@@ -105,5 +105,32 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public void ShowPerformance() => SetVesselPerformanceTab();
 
         public void ShowCii() => SetVesselCiiTab();
+
+        public Types.VesselData GetData() => Item;
+
+        /// <summary>
+        /// Opens the dialog of the vessel with this code over <paramref name="owner" />.
+        /// </summary>
+        public static VesselDialog ShowVesselDialog(Window owner, int vesselCode) => Open(owner, vesselCode);
+
+        /// <summary>
+        /// Opens the dialog of a new vessel over <paramref name="owner" />.
+        /// </summary>
+        public static VesselDialog ShowDialog(Window owner, Types.VesselData vessel, bool isChangingAgentCompany)
+        {
+            var dialog = CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel);
+            dialog.Show();
+            return dialog;
+        }
+
+        /// <summary>
+        /// Opens the dialog of a stored vessel over <paramref name="owner" />; <paramref name="saveVessel" /> saves it.
+        /// </summary>
+        public static VesselDialog ShowDialog(Window owner, ReadVesselResponse response, Action<int?, Types.VesselData> saveVessel, bool isChangingAgentCompany)
+        {
+            var dialog = CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saveVessel);
+            dialog.Show();
+            return dialog;
+        }
     }
 }

@@ -1,0 +1,21 @@
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.Tramper.Windows.PortDa
+{
+    public partial class PortDaWindow
+    {
+        /// <summary>
+        /// The arrival date changes as entered.
+        /// </summary>
+        private void DteArrival_EditValueChanging(object sender, EditValueChangingEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The departure date changes as entered.
+        /// </summary>
+        private void DteDeparture_EditValueChanging(object sender, EditValueChangingEventArgs e)
+        {
+        }
+    }
+}
