@@ -1,7 +1,12 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Jaldevo.App.Dialogs;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Windows;
 
 namespace Jaldevo.Tramper.Dialogs;
 
@@ -32,5 +37,48 @@ public static partial class DialogExtension
     {
         var window = (windowPosition as Jaldevo.App.Windows.OwnerlessWindowPosition)?.PivotWindow ?? windowPosition?.Owner ?? Application.Current.MainWindow;
         return window.ShowWaiting(action);
+    }
+
+    /// <summary>
+    /// Shows a message that is already in the user's language.
+    /// </summary>
+    public static void ShowLocalizedMessage(this Window window, string message)
+    {
+        DialogService.ShowMessageBox(message, window.GetDialogOwner(), MessageDialogType.Information);
+    }
+
+    /// <summary>
+    /// Runs the action once the dialog is closed.
+    /// </summary>
+    public static void SubscribeDisposed(Window dialog, Action action)
+    {
+        dialog.Closed += (sender, e) => action();
+    }
+
+    /// <summary>
+    /// The balancing window that shows the balancing, or null when none does.
+    /// </summary>
+    public static BaseWindow? FindBalancingWindow(int? balancingId, bool isOpenedOnly)
+    {
+        return PortalWindow.GetBalancingWindows(isOpenedOnly).OfType<BaseWindow>().FirstOrDefault(window => ((IBalancingWindow)window).BalancingId == balancingId);
+    }
+
+    /// <summary>
+    /// Creates the balancing window through the portal, placed over the owner.
+    /// </summary>
+    public static BaseWindow? CreateBalancingWindow(Window topWindow, Window owner, BalancingType balancingType, int? balancingId)
+    {
+        var portal = topWindow as PortalWindow ?? FileDialogPathProvider.Get();
+        return portal?.CreateBalanceWindow(new WindowPosition(owner, WindowStartupLocation.CenterOwner), balancingType, balancingId);
+    }
+
+    public static VesselDialog CreateVesselDialog(Window owner, ReadVesselResponse vessel, Action<int?, VesselData> saveVessel, bool isReadOnly)
+    {
+        return VesselDialog.CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, saveVessel, isReadOnly);
+    }
+
+    public static VesselDialog CreateVesselDialog(Window owner, VesselData vessel, bool isReadOnly)
+    {
+        return VesselDialog.CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, isReadOnly);
     }
 }

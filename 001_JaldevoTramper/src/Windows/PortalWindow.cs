@@ -28,6 +28,7 @@ using Jaldevo.Tramper.ViewModel.Statistics;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using Jaldevo.Tramper.Windows.Account;
 using Jaldevo.Tramper.Windows.Balancing;
+using Jaldevo.Tramper.Windows.Balancing.Soa;
 using Jaldevo.Tramper.Windows.Cargo;
 using Jaldevo.Tramper.Windows.Contract;
 using Jaldevo.Tramper.Windows.Operation;
