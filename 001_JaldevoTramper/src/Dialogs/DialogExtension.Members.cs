@@ -7,6 +7,7 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Windows;
+using Jaldevo.Tramper.Windows.Balancing;
 
 namespace Jaldevo.Tramper.Dialogs;
 
