@@ -27,5 +27,22 @@ namespace Jaldevo.App.Data
         /// What the user may do in the folder, as its flags say.
         /// </summary>
         public Jaldevo.Tramper.Types.FolderPermission FolderPermission => (Jaldevo.Tramper.Types.FolderPermission)Flags;
+
+        /// <summary>
+        /// The folders inside this one.
+        /// </summary>
+        public System.Collections.Generic.List<Folder> SubFolders { get; set; } = new System.Collections.Generic.List<Folder>();
+
+        /// <summary>
+        /// True while the folder is being made and has not been saved yet.
+        /// </summary>
+        public bool IsCreating { get; set; }
+
+        /// <summary>
+        /// True while the user edits the folder's name.
+        /// </summary>
+        public bool IsEditing { get; set; }
+
+        public string FolderName { get => Name; set => Name = value; }
     }
 }

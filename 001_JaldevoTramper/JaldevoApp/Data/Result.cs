@@ -43,6 +43,9 @@ namespace Jaldevo.App.Data
         /// The server's code of the error; none when the call succeeded or gave no code.
         /// </summary>
         public int? Code { get; set; }
+
+        public bool IsFail => !IsSuccess;
+
         public Result(string errorMessage, T data)
         {
             ErrorMessage = errorMessage;
@@ -50,5 +53,12 @@ namespace Jaldevo.App.Data
         }
 
         public bool Successful => IsSuccess;
+
+        /// <summary>
+        /// The kind of the error; none when the call succeeded.
+        /// </summary>
+        public int? ErrorCode => Code;
+
+        public string GetErrorMessage() => ErrorMessage;
     }
 }

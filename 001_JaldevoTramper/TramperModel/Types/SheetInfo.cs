@@ -10,5 +10,9 @@ namespace Jaldevo.Tramper.Types
         public int? Id { get => id; set => SetField(ref id, value); }
 
         public SheetInfo Copy() => (SheetInfo)MemberwiseClone();
+
+        public int? SheetId { get => Id; set => Id = value; }
+
+        public string Name { get; set; }
     }
 }

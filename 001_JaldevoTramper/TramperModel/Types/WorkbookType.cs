@@ -6,5 +6,9 @@ namespace Jaldevo.Tramper.Types
         Operation,
         Estimator,
         Tramper,
+        Unknown,
+        SDE1,
+        Voyage,
+        Dual,
     }
 }

@@ -16,7 +16,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public VoyageSheet Sheet => VoyageItem.Voyage;
 
-        public VoyageSheet Voyage => Sheet;
+        public VoyageItem Voyage => VoyageItem;
 
         public VoyageSheet VoyageSheet => Sheet;
 
@@ -45,5 +45,22 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void SetDischargingTotalMargin(double? value) => DischargingTotalMargin = value;
 
         public void SetSwapTotalMargin(double? value) => SwapTotalMargin = value;
+
+        public override void LoadSheet(ISheet sheet) => VoyageItem.Voyage = (VoyageSheet)sheet;
+
+        /// <summary>
+        /// The emissions applied to the voyage.
+        /// </summary>
+        public Emission Emission { get; set; }
+
+        /// <summary>
+        /// The kind of voyage the vessel is on, as its emissions are worked out by.
+        /// </summary>
+        public SheetType GetVesselVoyageType() => Type;
+
+        /// <summary>
+        /// The index of the port row the sheet's port buttons act on.
+        /// </summary>
+        public int GetSelectedPortSectionIndex() => CurrentPortIndex;
     }
 }

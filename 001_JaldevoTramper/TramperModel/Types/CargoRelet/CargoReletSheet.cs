@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaldevo.Tramper.Types.CargoRelet
 {
     /// <summary>
@@ -20,5 +22,25 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The vessel that substitutes the one named in the sheet, if any.
         /// </summary>
         public string Substitutor { get; set; }
+
+        public string Note { get; set; }
+
+        public bool IsEcaApplied { get; set; }
+
+        public double? EcaWaterConsumptionCO2 { get; set; }
+
+        public double? EcaWaterConsumptionSO2 { get; set; }
+
+        /// <summary>
+        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// </summary>
+        public void Validate()
+        {
+        }
+
+        public SheetType SheetType => SheetType.CargoRelet;
+
+        public IList<int> ContractIndices { get; } = new List<int>();
+        public CargoReletDescriptive Descriptive => new CargoReletDescriptive(this);
     }
 }

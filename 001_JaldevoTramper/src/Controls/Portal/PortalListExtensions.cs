@@ -70,6 +70,14 @@ namespace Jaldevo.Tramper.Controls.Portal
             control.ShowWarning(string.Join(Environment.NewLine, new[] { ResourceLookup.Lookup(message) }.Concat(lines)));
         }
 
+        public static void Notify(this Control control, string message) => control.ShowMessage(message);
+
+        public static void ShowException(this Control control, string message) => control.ShowMessageError(message);
+
+        public static bool Confirm(this Control control, string question) => control.AskYesNo(question);
+
+        public static void BeginInvoke(this Control control, Action action) => control.BeginInvokeControl(action);
+
         public static void ShowNotificationBox(this Control control, string message) => control.ShowWarning(message);
 
         public static void ShowNotificationBox(this Control control, List<(string Name, string Error)> errors, string message) => control.ShowWarning(errors, message);
@@ -77,6 +85,9 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// <summary>
         /// Enter or Tab moves the focus to <paramref name="next" />, Shift+Tab to <paramref name="previous" />.
         /// </summary>
+        public static void UpdateCursorMovement(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            element.BounceFocus_(e, previous, next);
+
         public static void Move(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
             Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
 
@@ -94,5 +105,51 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static bool ShowConfirmation(this Control control, string message) => control.AskYesNo(message);
 
         public static void ShowErrorDialog(this Control control, string message) => control.ShowMessageError(message);
+
+        /// <summary>
+        /// Runs the action with the wait cursor shown.
+        /// </summary>
+        public static void SetWaitingCursor(this FrameworkElement element, Action action)
+        {
+            var previous = Mouse.OverrideCursor;
+            Mouse.OverrideCursor = Cursors.Wait;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Mouse.OverrideCursor = previous;
+            }
+        }
+
+        /// <summary>
+        /// True while the element is shown in the window the user works in.
+        /// </summary>
+        public static bool IsActivated(this FrameworkElement element) => element.IsVisible && Window.GetWindow(element)?.IsActive == true;
+
+        public static void SetInfoMessage(this Control control, string message) => control.ShowMessage(message);
+
+        public static bool ConfirmInfoMessage(this Control control, string message) => control.AskYesNo(message);
+
+        public static void SetErrorMessage(this Control control, string message) => control.ShowMessageError(message);
+
+        public static void SetErrorMessage(this Control control, List<(string Name, string Error)> errors, string message) => control.ShowError(errors, message);
+
+        /// <summary>
+        /// The text of the resource key, or the key itself when there is none.
+        /// </summary>
+        public static string GetResourceString(this FrameworkElement element, string key) => element.TryFindResource(key) as string ?? key;
+
+        /// <summary>
+        /// Enter or Tab moves the focus to <paramref name="next" />, Shift+Tab to <paramref name="previous" />.
+        /// </summary>
+        public static void MoveFocusKeyDown(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(element, e, previous, next);
+
+        /// <summary>
+        /// The element's data of type <typeparamref name="T" />, or null when it holds none.
+        /// </summary>
+        public static T GetDataItem<T>(this FrameworkElement element) where T : class => element.DataContext as T;
     }
 }
