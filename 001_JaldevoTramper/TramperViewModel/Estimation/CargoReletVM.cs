@@ -162,5 +162,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public ISheetVM SheetContext => this;
 
         public SheetValidator Validator { get; } = new SheetValidator();
+
+        /// <summary>
+        /// The code of the relet's vessel; null until a vessel is chosen.
+        /// </summary>
+        public int? VesselCode { get; set; }
     }
 }

@@ -110,5 +110,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public int SelectedItemIndex => SelectedPortIndex;
         public SheetValidator Validator { get; } = new SheetValidator();
+
+        /// <summary>
+        /// True once the sheet was edited after it was loaded or saved.
+        /// </summary>
+        public bool HasChanged { get; set; }
     }
 }

@@ -204,5 +204,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public bool IsCargoSynched { get; set; } = true;
         public SheetValidator Validator { get; } = new SheetValidator();
+
+        public VoyageSheet Voyage => VoyageSheet;
+
+        public System.Collections.ObjectModel.ObservableCollection<VoyageCargoItem> Cargoes => VoyageSheet.CargoSection.Cargos;
     }
 }
