@@ -92,14 +92,14 @@ namespace Jaldevo.Tramper.Controls.Estimation
             set => SetValue(FocusedPortSyncIdProperty, value);
         }
         /// <summary>
-        /// Every change of FocusedPortSyncId, including one to null, is passed to SyncFocusedPort
-        /// on this control instance.
+        /// Every change of FocusedPortSyncId, including one to null, is passed to
+        /// DrawFocusedSyncPortBorder on this control instance.
         /// </summary>
         private static void FocusedPortSyncIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             if (d is CargoReletPortControl target)
             {
-                target.SyncFocusedPort((string)e.NewValue);
+                target.DrawFocusedSyncPortBorder((string)e.NewValue);
             }
         }
 
@@ -205,7 +205,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             void CollectionChanged(object s, NotifyCollectionChangedEventArgs args)
             {
-                FocusedPortSyncId = GetFocusedPortSyncId();
+                FocusedPortSyncId = GetSyncIdValue(gcPortSyncId);
                 if (!SearchEventArgs)
                 {
                     gcGridControl.UpdateLayout();
@@ -215,7 +215,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // Unsubscribing first and recomputing the focused id keep the control in step with the
             // new source.
             UnsubscribeEvent();
-            FocusedPortSyncId = GetFocusedPortSyncId();
+            FocusedPortSyncId = GetSyncIdValue(gcPortSyncId);
 
             // Only ObservableCollection<CargoReletPortItem> sources are watched; any other source
             // type gets no CollectionChanged handler.

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -19,5 +21,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private EventHandler portUnlinkHandler;
         private EventHandler removeClickHandler;
         private EventHandler speedConsumptionOptionClickHandler;
+
+        private ObservableCollection<TimeCharterPortItem> TimeCharterPortItems => PortItems;
     }
 }

@@ -402,22 +402,22 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnClear_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEvent(this.clearClickHandler, e, null);
+            RaiseGridButtonEventAndKeepFocus(this.clearClickHandler, e, null);
         }
 
         private void BtnAppend_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEvent(this.auky, e, null);
+            RaiseGridButtonEventAndKeepFocus(this.auky, e, null);
         }
 
         private void BtnInsert_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEvent(this.insertClickHandler, e, null);
+            RaiseGridButtonEventAndKeepFocus(this.insertClickHandler, e, null);
         }
 
         private void BtnRemove_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEvent(this.aula, e, null);
+            RaiseGridButtonEventAndKeepFocus(this.aula, e, null);
         }
 
         private void BtnMoveUp_Click(object sender, RoutedEventArgs e)
