@@ -42,5 +42,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public IList<int> ContractIndices { get; } = new List<int>();
         public CargoReletDescriptive Descriptive => new CargoReletDescriptive(this);
+
+        public CargoReletCargoSection Cargo => CargoSection;
     }
 }

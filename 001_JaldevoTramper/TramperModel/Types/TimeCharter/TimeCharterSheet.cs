@@ -41,5 +41,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public SheetType SheetType => SheetType.TimeCharter;
 
         public IList<int> ContractIndices { get; } = new List<int>();
+
+        /// <summary>
+        /// Whether speeds and consumptions follow the Beaufort notes.
+        /// </summary>
+        public bool? IsUseSpeedConsumptionBFNotes { get; set; }
     }
 }

@@ -35,4 +35,9 @@ public class VoyageCargoItem : RouteCargoItem
 	/// Whether the cargo is worked in the operation; an inactive cargo is shown as unusable.
 	/// </summary>
 	public bool IsActiveCargoOpe { get; set; } = true;
+
+	/// <summary>
+	/// The port calls where the cargo is discharged, in order.
+	/// </summary>
+	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
 }

@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public System.Collections.Generic.List<VoyagePortItem> PortItems => Voyage.PortItems;
 
         public VoyagePortSection PortSection => Voyage.PortSection;
+
+        /// <summary>
+        /// The cargo the voyage's cargo buttons act on: the sheet's active cargo.
+        /// </summary>
+        public VoyageCargoItem Cargo => System.Linq.Enumerable.ElementAtOrDefault(Voyage.CargoSection.Cargos, Voyage.ActiveCargoIndex);
     }
 }
