@@ -331,5 +331,10 @@ namespace Jaldevo.App.Windows
         /// Closes the window from the keyboard (Escape).
         /// </summary>
         public void KeyCloseWindow() => Close();
+
+        /// <summary>
+        /// A position owned by this window at <paramref name="screenPoint" />.
+        /// </summary>
+        public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
     }
 }

@@ -97,5 +97,13 @@ namespace Jaldevo.App.Windows
         /// A position owned by the window at <paramref name="startupLocation" />.
         /// </summary>
         public static WindowPosition OwnedBy(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
+
+        /// <summary>
+        /// The point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" />, in the window's coordinates.
+        /// </summary>
+        public static Point GetRelativePoint(this Window window, System.Windows.Media.Visual visual, double x, double y)
+        {
+            return visual.TransformToVisual(window).Transform(new Point(x, y));
+        }
     }
 }
