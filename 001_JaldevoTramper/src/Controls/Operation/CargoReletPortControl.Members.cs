@@ -1,4 +1,6 @@
 using System;
+using System.Windows;
+using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {
@@ -20,5 +22,10 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private EventHandler atfi => getDistanceClickHandler;
         private EventHandler atfl => clearClickHandler;
+
+        /// <summary>
+        /// The scale of the workbook window the control is shown in.
+        /// </summary>
+        private double ZoomFactor => (Window.GetWindow(this)?.DataContext as WorkbookVM)?.ScaleFactor ?? 1.0;
     }
 }

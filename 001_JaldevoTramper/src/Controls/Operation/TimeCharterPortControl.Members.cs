@@ -1,7 +1,9 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
+using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {
@@ -33,6 +35,8 @@ namespace Jaldevo.Tramper.Controls.Operation
         private EventHandler insertClickHandler => InsertClick;
         private EditValueChangedEventHandler timeTypeChanged => TimeTypeChanged;
         private EventHandler toDistanceClickHandler => ToDistanceClick;
+
+        private ObservableCollection<TimeCharterPortItem> TcPorts => PortItems;
 
         private void RaiseGridButtonEvent(EventHandler handler, RoutedEventArgs e, string askMsg) => RaiseGridButtonEventAndKeepFocus(handler, e, askMsg);
 
