@@ -40,5 +40,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// Whether the sheet has fewer valid ports than <paramref name="count" />.
         /// </summary>
         public bool PortValidCountIsLessThan(int count) => System.Linq.Enumerable.Count(Sheet.Port, p => p.IsValid) < count;
+
+        /// <summary>
+        /// The sync id of the port the sheet's sections have focused, or null.
+        /// </summary>
+        public string FocusedPortSyncId { get; set; }
     }
 }

@@ -57,5 +57,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The kind of voyage the vessel is on, as its emissions are worked out by.
         /// </summary>
         public SheetType GetVesselVoyageType() => Type;
+
+        /// <summary>
+        /// The sync id of the port the sheet's sections have focused, or null.
+        /// </summary>
+        public string FocusedPortSyncId { get; set; }
     }
 }

@@ -95,5 +95,15 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool HasEcaArea => EcaArea;
 
         public PortRotationType PortRotationType => RotationType;
+
+        public bool IsEditable { get; set; } = true;
+
+        public bool IsEnabled { get; set; } = true;
+
+        public bool IsSailingPort { get; set; }
+
+        public bool IsCargoRelet { get; set; }
+
+        public bool IsFirstPort { get; set; }
     }
 }

@@ -32,4 +32,6 @@ public class TimeCharterCp
 	public Jaldevo.Types.IPort DeliveryPort { get; set; }
 
 	public Jaldevo.Types.IPort RedeliveryPort { get; set; }
+
+	public bool UseMultiDuration { get; set; }
 }

@@ -120,5 +120,15 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object Clone() => MemberwiseClone();
 
         public Jaldevo.Types.Port ToPort() => Port;
+
+        public bool Enabled { get; set; } = true;
+
+        public bool IsWaypoint { get; set; }
+
+        public bool HasDistanceInformation { get; set; }
+
+        public bool HasIdleInformation { get; set; }
+
+        public bool HasWfInformation { get; set; }
     }
 }
