@@ -45,5 +45,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The sync id of the port the sheet's sections have focused, or null.
         /// </summary>
         public string FocusedPortSyncId { get; set; }
+
+        /// <summary>
+        /// Whether the sheet is edited in contract mode.
+        /// </summary>
+        public bool ContractMode { get; set; }
+
+        /// <summary>
+        /// The program has no test mode here.
+        /// </summary>
+        public bool IsInTestMode() => false;
     }
 }

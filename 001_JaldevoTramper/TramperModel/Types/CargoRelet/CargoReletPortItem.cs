@@ -105,5 +105,9 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsCargoRelet { get; set; }
 
         public bool IsFirstPort { get; set; }
+
+        public bool IsFromSyncPort { get; set; }
+
+        public bool IsArrivalTime { get; set; }
     }
 }

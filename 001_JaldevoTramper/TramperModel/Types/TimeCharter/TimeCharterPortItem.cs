@@ -100,5 +100,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// A port row counts once it names a port.
         /// </summary>
         public bool IsValid => Port != null;
+
+        public bool IsLocked { get; set; }
+
+        public double? PortDays { get; set; }
+
+        public double? IdleDays { get; set; }
     }
 }

@@ -35,4 +35,12 @@ public class VoyageCargoItem : RouteCargoItem
 	/// Whether the cargo is worked in the operation; an inactive cargo is shown as unusable.
 	/// </summary>
 	public bool IsActiveCargoOpe { get; set; } = true;
+
+	public double? FrtTaxRatio { get; set; }
+
+	public double? LinerTermRatio { get; set; }
+
+	public Jaldevo.Types.IPort DividedLoadingPort { get; set; }
+
+	public Jaldevo.Types.IPort DividedDischargingPort { get; set; }
 }

@@ -81,5 +81,7 @@ namespace DevExpress.Xpf.Grid
 
         public static DataViewBase FindCurrentView(DependencyObject d) => null;
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
+        public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
+        public void UnlockUpdateDataSource() { }
     }
 }
