@@ -40,4 +40,11 @@ public class VoyageCargoItem : RouteCargoItem
 	/// The port calls where the cargo is discharged, in order.
 	/// </summary>
 	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
+	public double? FrtTaxRatio { get; set; }
+
+	public double? LinerTermRatio { get; set; }
+
+	public Jaldevo.Types.IPort DividedLoadingPort { get; set; }
+
+	public Jaldevo.Types.IPort DividedDischargingPort { get; set; }
 }
