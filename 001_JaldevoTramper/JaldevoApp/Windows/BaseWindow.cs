@@ -342,5 +342,10 @@ namespace Jaldevo.App.Windows
                 onOk?.Invoke();
             return result;
         }
+
+        /// <summary>
+        /// A position owned by this window at <paramref name="screenPoint" />.
+        /// </summary>
+        public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
     }
 }

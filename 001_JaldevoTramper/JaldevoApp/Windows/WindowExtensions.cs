@@ -111,5 +111,13 @@ namespace Jaldevo.App.Windows
             element.MoveFocus(new TraversalRequest(direction));
             e.Handled = true;
         }
+
+        /// <summary>
+        /// The point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" />, in the window's coordinates.
+        /// </summary>
+        public static Point GetRelativePoint(this Window window, System.Windows.Media.Visual visual, double x, double y)
+        {
+            return visual.TransformToVisual(window).Transform(new Point(x, y));
+        }
     }
 }
