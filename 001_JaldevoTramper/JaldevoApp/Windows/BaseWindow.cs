@@ -347,5 +347,10 @@ namespace Jaldevo.App.Windows
         /// A position owned by this window at <paramref name="screenPoint" />.
         /// </summary>
         public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
+
+        /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
     }
 }

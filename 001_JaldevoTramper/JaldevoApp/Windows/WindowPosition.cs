@@ -168,5 +168,7 @@ namespace Jaldevo.App.Windows
         /// The screen point the window opens at; the origin when it opens by its startup location.
         /// </summary>
         public Point ToPoint() => ScreenPoint ?? new Point();
+
+        public void ApplyWindowPosition(Window window) => SetWindow(window);
     }
 }

@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types
         InProcessing,
         Open,
         Final,
+        Write,
+        Done,
     }
 }

@@ -31,5 +31,10 @@ namespace Jaldevo.Tramper.Types
         /// A reference to no workbook.
         /// </summary>
         public static OperationWorkbookInfo Empty => new OperationWorkbookInfo(null, null);
+
+        /// <summary>
+        /// The id of the operation workbook the expense belongs to.
+        /// </summary>
+        public int? OperationWorkbookIdForOwner() => OperationWorkbookId;
     }
 }

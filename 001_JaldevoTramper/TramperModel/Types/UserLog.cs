@@ -45,5 +45,17 @@ namespace Jaldevo.Tramper.Types
         /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
         /// </summary>
         public static UserLog CreateUserLog(object user) => Instance(user);
+
+        /// <summary>
+        /// How often the user opened the operation expense window.
+        /// </summary>
+        public int OperationExpenseCount { get; private set; }
+
+        public void SetOperationExpenseCount(int count) => OperationExpenseCount = count;
+
+        /// <summary>
+        /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
+        /// </summary>
+        public static UserLog Create(object user) => Instance(user);
     }
 }

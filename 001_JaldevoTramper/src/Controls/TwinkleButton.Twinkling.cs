@@ -10,5 +10,14 @@ namespace Jaldevo.Tramper.Controls
             get { return IsTwinkleCondition; }
             set { IsTwinkleCondition = value; }
         }
+
+        /// <summary>
+        /// Whether the button draws attention, as twinkling does.
+        /// </summary>
+        public bool IsHighlighted
+        {
+            get => IsTwinkling;
+            set => IsTwinkling = value;
+        }
     }
 }

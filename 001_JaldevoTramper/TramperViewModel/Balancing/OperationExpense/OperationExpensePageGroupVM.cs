@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
@@ -36,5 +37,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         }
 
         public ObservableCollection<OperationExpensePageVM> PageList => Pages;
+
+        public BalancingAmountType AmountType { get; set; }
     }
 }

@@ -29,5 +29,20 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public VesselPerformanceData CreateVesselPerformance() => VesselPerformance;
 
         public List<VesselPerformedOperationInfo> CreateVesselPerformedOperationInfos() => PerformedOperations;
+
+        /// <summary>
+        /// Copies the particulars read into <paramref name="vessel" />.
+        /// </summary>
+        public void CopyTo(VesselData vessel)
+        {
+            if (Vessel == null || vessel == null)
+                return;
+
+            foreach (var property in typeof(VesselData).GetProperties())
+            {
+                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0)
+                    property.SetValue(vessel, property.GetValue(Vessel));
+            }
+        }
     }
 }

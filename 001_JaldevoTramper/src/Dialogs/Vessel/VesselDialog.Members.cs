@@ -132,5 +132,18 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             dialog.Show();
             return dialog;
         }
+
+        /// <summary>
+        /// The dialog of the vessel, centred on its owner.
+        /// </summary>
+        public static VesselDialog Create(Window owner, Types.VesselData vessel, bool isReadOnly = false) =>
+            CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, isReadOnly);
+
+        /// <summary>
+        /// The dialog of a vessel read from the vessel server, centred on its owner;
+        /// <paramref name="saveVessel" /> stores the changes.
+        /// </summary>
+        public static VesselDialog Create(Window owner, ReadVesselResponse response, Action<int?, Types.VesselData> saveVessel, bool isReadOnly = false) =>
+            CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saveVessel, isReadOnly);
     }
 }

@@ -30,5 +30,7 @@ namespace Jaldevo.Tramper.Types.Balancing.OperationExpense
         public DateTime? Completed { get; set; }
 
         public OperationExpenseBalancingInfo BalancingInfo { get; } = new OperationExpenseBalancingInfo();
+
+        public OperationWorkbookInfo OperationWorkbookInfo { get; set; }
     }
 }
