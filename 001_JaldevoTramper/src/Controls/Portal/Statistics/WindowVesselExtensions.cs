@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Jaldevo.Tramper.Dialogs.Vessel;
 
 namespace Jaldevo.Tramper.Controls.Portal.Statistics
 {
@@ -26,8 +25,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
         public static void SetInitialRestoreBounds(this Window window) =>
             window.WindowStartupLocation = WindowStartupLocation.CenterScreen;
 
-        public static VesselDialog ShowVessel(this Window window, int vesselId) => VesselDialog.Open(window, vesselId);
+        public static Dialogs.Vessel.VesselDialog ShowVessel(this Window window, int vesselId) => Dialogs.Vessel.VesselDialog.Open(window, vesselId);
 
-        public static VesselDialog VesselDialog(this Window window, int vesselId) => Dialogs.Vessel.VesselDialog.Open(window, vesselId);
+        public static Dialogs.Vessel.VesselDialog VesselDialog(this Window window, int vesselId) => Dialogs.Vessel.VesselDialog.Open(window, vesselId);
     }
 }
