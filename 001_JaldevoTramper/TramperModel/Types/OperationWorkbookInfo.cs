@@ -31,5 +31,17 @@ namespace Jaldevo.Tramper.Types
         /// A reference to no workbook.
         /// </summary>
         public static OperationWorkbookInfo Empty => new OperationWorkbookInfo(null, null);
+
+        public int? OperationID
+        {
+            get => OperationWorkbookId;
+            set => OperationWorkbookId = value;
+        }
+
+        public string OperationName
+        {
+            get => workbook_name;
+            set => workbook_name = value;
+        }
     }
 }

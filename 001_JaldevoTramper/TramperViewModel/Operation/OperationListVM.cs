@@ -41,7 +41,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public OperationFolderValues SelectedFolder { get; private set; } = new OperationFolderValues();
 
-        public OperationSearchOption SearchOption { get; private set; }
+        public OperationSearchOption SearchOption { get; set; }
 
         public OperationOrderField OrderField { get; private set; }
 
@@ -246,5 +246,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             foreach (var item in items.Take(shownCount))
                 Workbooks.Add(item);
         }
+
+        /// <summary>
+        /// Set when the list holds only the workbooks whose statistics are to be updated.
+        /// </summary>
+        public bool OnlyInvalidStatisticsDataWorkbook { get; set; }
+
+        /// <summary>
+        /// Searches with the search option set.
+        /// </summary>
+        public void SearchID() => RefreshWithSearchOption(SearchOption);
     }
 }

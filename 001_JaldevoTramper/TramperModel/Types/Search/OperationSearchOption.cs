@@ -10,5 +10,13 @@ namespace Jaldevo.Tramper.Types.Search
         public static OperationSearchOption Create() => new OperationSearchOption();
 
         public void EditByStep(StepType? step) => Step = step;
+
+        public SheetType? SheetType { get; set; }
+
+        public string VesselName { get; set; }
+
+        public string AccountName { get; set; }
+
+        public Contract.ContractInfo RelatedContract { get; set; }
     }
 }

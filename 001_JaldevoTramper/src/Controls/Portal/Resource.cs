@@ -10,5 +10,9 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static string msg_select_same_company_bunker => nameof(msg_select_same_company_bunker);
 
         public static string msg_delete_failed_bunkers => nameof(msg_delete_failed_bunkers);
+
+        public static string OPNLST_WINDOW_MSG_WARNING => nameof(OPNLST_WINDOW_MSG_WARNING);
+
+        public static string OPNLST_WINDOW_MSG_INFO_CANNOT_CREATE_ROOT_FORLDER => nameof(OPNLST_WINDOW_MSG_INFO_CANNOT_CREATE_ROOT_FORLDER);
     }
 }
