@@ -331,5 +331,12 @@ namespace Jaldevo.App.Windows
         /// Closes the window from the keyboard (Escape).
         /// </summary>
         public void KeyCloseWindow() => Close();
+
+        /// <summary>
+        /// Closes the window, as its close button does.
+        /// </summary>
+        protected void Close_Click() => Close();
+
+        protected void CloseThisWindow() => Close();
     }
 }

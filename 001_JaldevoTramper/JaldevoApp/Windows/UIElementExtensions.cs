@@ -27,5 +27,7 @@ namespace Jaldevo.App.Windows
         /// Passes the Enter key of a number editor on, as <see cref="Bubble" /> does.
         /// </summary>
         public static void NumericEditPreviewKeyDown(this UIElement element, KeyEventArgs e) => element.Bubble(e);
+
+        public static void SetFocus(this UIElement element) => element.Focus();
     }
 }

@@ -18,6 +18,18 @@ namespace Jaldevo.Tramper.Types
 
         public bool IsNew { get; set; }
 
+        /// <summary>
+        /// True when the bonus is one lump sum; false when it is given in detail (gross, address
+        /// commission, net).
+        /// </summary>
+        public bool UseLumpsum { get; set; }
+
+        public double? Gross { get; set; }
+
+        public double? AddCommission { get; set; }
+
+        public double? NetBB { get; set; }
+
         public object Clone()
         {
             var clone = (BallastBonus)MemberwiseClone();
