@@ -65,6 +65,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The id that ties the port to the same port of the voyage it is synchronised with.
         /// </summary>
         public string SyncId { get; set; }
+        public bool IsReadOnly { get; set; }
 
         public double? Distance { get; set; }
 
@@ -95,5 +96,6 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool HasEcaArea => EcaArea;
 
         public PortRotationType PortRotationType => RotationType;
+        public LaytimeActivityType PortActivityType { get; set; }
     }
 }
