@@ -1,0 +1,12 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Dialogs
+{
+    public partial class RoutingPointListDialog
+    {
+        private void BtnOk_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Windows
+{
+    public partial class StartOperationWindow
+    {
+        /// <summary>
+        /// The operation starts only when no contract is missing or the user goes on without it.
+        /// </summary>
+        private void BtnOk_Click(object sender, RoutedEventArgs e)
+        {
+            if (ConfirmContractIds())
+            {
+                DialogResult = true;
+            }
+        }
+    }
+}
