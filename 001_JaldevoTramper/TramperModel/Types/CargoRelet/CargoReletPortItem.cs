@@ -97,5 +97,19 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public PortRotationType PortRotationType => RotationType;
         public LaytimeActivityType PortActivityType { get; set; }
+
+        public bool IsEditable { get; set; } = true;
+
+        public bool IsEnabled { get; set; } = true;
+
+        public bool IsSailingPort { get; set; }
+
+        public bool IsCargoRelet { get; set; }
+
+        public bool IsFirstPort { get; set; }
+
+        public bool IsFromSyncPort { get; set; }
+
+        public bool IsArrivalTime { get; set; }
     }
 }
