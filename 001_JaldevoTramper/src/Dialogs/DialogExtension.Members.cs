@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Windows;
 using Jaldevo.Tramper.Windows.Balancing;
@@ -41,14 +40,6 @@ public static partial class DialogExtension
     }
 
     /// <summary>
-    /// Shows a message that is already in the user's language.
-    /// </summary>
-    public static void ShowLocalizedMessage(this Window window, string message)
-    {
-        DialogService.ShowMessageBox(message, window.GetDialogOwner(), MessageDialogType.Information);
-    }
-
-    /// <summary>
     /// Runs the action once the dialog is closed.
     /// </summary>
     public static void SubscribeDisposed(Window dialog, Action action)
@@ -71,15 +62,5 @@ public static partial class DialogExtension
     {
         var portal = topWindow as PortalWindow ?? FileDialogPathProvider.Get();
         return portal?.CreateBalanceWindow(new WindowPosition(owner, WindowStartupLocation.CenterOwner), balancingType, balancingId);
-    }
-
-    public static VesselDialog CreateVesselDialog(Window owner, ReadVesselResponse vessel, Action<int?, VesselData> saveVessel, bool isReadOnly)
-    {
-        return VesselDialog.CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, saveVessel, isReadOnly);
-    }
-
-    public static VesselDialog CreateVesselDialog(Window owner, VesselData vessel, bool isReadOnly)
-    {
-        return VesselDialog.CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, isReadOnly);
     }
 }
