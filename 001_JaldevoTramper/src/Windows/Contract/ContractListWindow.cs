@@ -6,7 +6,6 @@ using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Portal;
-using Jaldevo.Tramper.Model.Estimation;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel.Contract;
