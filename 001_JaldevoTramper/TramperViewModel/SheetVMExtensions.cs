@@ -37,5 +37,7 @@ namespace Jaldevo.Tramper.ViewModel
         /// Checks the sheet the view model shows.
         /// </summary>
         public static void Validate(this ISheetVM sheetVM) => sheetVM.Sheet?.Validate();
+
+        public static SheetType GetSheetType(this ISheetVM sheetVM) => sheetVM.Type;
     }
 }

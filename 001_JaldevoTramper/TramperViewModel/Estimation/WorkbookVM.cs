@@ -120,6 +120,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public ISheetVM CurFolder => ActiveSheet;
 
+        public ISheetVM Sheet => ActiveSheet;
+
+        public ISheetVM CurrentSheet => ActiveSheet;
+
         /// <summary>
         /// The sheet a distance request was made for; the answers of the request go to it.
         /// </summary>
