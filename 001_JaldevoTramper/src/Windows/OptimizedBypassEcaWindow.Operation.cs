@@ -1,0 +1,20 @@
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Windows
+{
+	public partial class OptimizedBypassEcaWindow
+	{
+		/// <summary>
+		/// The bypass option the user chose, as the operation workbook reads it.
+		/// </summary>
+		public BypassEcaOptions SelectedOption => BypassEcaOption;
+
+		/// <summary>
+		/// The operation workbook calls this before showing the window; the constructor has set
+		/// the window up already, so nothing is left to do.
+		/// </summary>
+		public void Initialize()
+		{
+		}
+	}
+}
