@@ -125,7 +125,15 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the port call has actually happened, not only been estimated.
         /// </summary>
         public bool IsActual { get; set; }
+        public bool Enabled { get; set; } = true;
 
         public VoyagePortType PortType { get; set; }
+        public bool IsWaypoint { get; set; }
+
+        public bool HasDistanceInformation { get; set; }
+
+        public bool HasIdleInformation { get; set; }
+
+        public bool HasWfInformation { get; set; }
     }
 }
