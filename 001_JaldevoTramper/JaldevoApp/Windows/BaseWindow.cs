@@ -352,5 +352,12 @@ namespace Jaldevo.App.Windows
         /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
+
+        /// <summary>
+        /// Closes the window, as its close button does.
+        /// </summary>
+        protected void Close_Click() => Close();
+
+        protected void CloseThisWindow() => Close();
     }
 }

@@ -36,5 +36,17 @@ namespace Jaldevo.Tramper.Types
         /// The id of the operation workbook the expense belongs to.
         /// </summary>
         public int? OperationWorkbookIdForOwner() => OperationWorkbookId;
+
+        public int? OperationID
+        {
+            get => OperationWorkbookId;
+            set => OperationWorkbookId = value;
+        }
+
+        public string OperationName
+        {
+            get => workbook_name;
+            set => workbook_name = value;
+        }
     }
 }
