@@ -24,5 +24,11 @@ namespace Jaldevo.Tramper.Resources
         public static readonly string CANCEL = nameof(CANCEL);
         public static readonly string TC_MSG_LUMPSUM = nameof(TC_MSG_LUMPSUM);
         public static readonly string TC_MSG_ROUTING = nameof(TC_MSG_ROUTING);
+
+        public static readonly string TC_ADD_PORT_CONFIRM = nameof(TC_ADD_PORT_CONFIRM);
+        public static readonly string SEA_ROUTE_NOT_FOUND = nameof(SEA_ROUTE_NOT_FOUND);
+        public static readonly string SEA_ROUTE_INVALID_POINT = nameof(SEA_ROUTE_INVALID_POINT);
+        public static readonly string SEA_ROUTE_APPLIED = nameof(SEA_ROUTE_APPLIED);
+        public static readonly string ERROR_COULD_NOT_DELETE_REMOVE_FILE = nameof(ERROR_COULD_NOT_DELETE_REMOVE_FILE);
     }
 }

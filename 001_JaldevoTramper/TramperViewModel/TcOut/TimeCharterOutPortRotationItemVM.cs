@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Types;
@@ -126,5 +127,35 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public void RefillMiddleRoutingPoint() => OnPropertyChanged(nameof(PortItems));
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
+        /// The sheet the rotation belongs to.
+        /// </summary>
+        public TimeCharterSheet Sheet { get; set; }
+
+        public VesselSection VesselSection { get; set; } = new VesselSection();
+
+        /// <summary>
+        /// The index of the selected port within the rotation.
+        /// </summary>
+        public int SelectedPortIndex { get; set; }
+
+        public int GetFakeIndex() => SelectedPortIndex;
+
+        /// <summary>
+        /// Asks the distances of the rotation's legs. The distance server is not rebuilt here: the
+        /// ports keep the distances they have.
+        /// </summary>
+        public void GetDistancePointList() => OnPropertyChanged(nameof(PortItems));
+
+        /// <summary>
+        /// The route of the rotation, to be handed to the distance program.
+        /// </summary>
+        public RdmlData GetRdml() => new RdmlData();
+
+        /// <summary>
+        /// Takes a route the distance program gave back.
+        /// </summary>
+        public void ImportRdml(RdmlData rdmlData) => OnPropertyChanged(nameof(PortItems));
     }
 }

@@ -35,5 +35,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsShoreCrane { get; set; }
 
         public void RaisePropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        public bool IsEditable { get; set; } = true;
+
+        public int? Portcode { get; set; }
     }
 }

@@ -35,5 +35,14 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public int ECAOptionType { get; set; }
 
         public bool IsDynamicFix { get; set; }
+
+        /// <summary>
+        /// The port after <paramref name="port" /> in the rotation; null for the last one.
+        /// </summary>
+        public TimeCharterOutPortItem GetNextPort(TimeCharterOutPortItem port)
+        {
+            int index = Ports.IndexOf(port);
+            return index >= 0 && index + 1 < Ports.Count ? Ports[index + 1] : null;
+        }
     }
 }

@@ -8,5 +8,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     public class TimeCharterPortSection
     {
         public ObservableCollection<TimeCharterPortItem> Ports { get; } = new ObservableCollection<TimeCharterPortItem>();
+
+        /// <summary>
+        /// The rotations of the ports of the charter-out side.
+        /// </summary>
+        public TimeCharterOutPortRotation Rotation { get; } = new TimeCharterOutPortRotation();
     }
 }
