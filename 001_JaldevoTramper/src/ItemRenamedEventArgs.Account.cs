@@ -44,4 +44,14 @@ public partial class ItemRenamedEventArgs
     /// The owner code of the account the name is given, when the editor tells it.
     /// </summary>
     public string OwnerCode { get; set; }
+
+    /// <summary>
+    /// The grid row the renamed account is in, when the editor sits in a grid.
+    /// </summary>
+    public int RowHandle { get; set; }
+
+    /// <summary>
+    /// The type of the account the name is given, when the editor tells it.
+    /// </summary>
+    public string AccountType { get; set; }
 }

@@ -319,5 +319,7 @@ namespace Jaldevo.App.Controls
                 e.Handled = true;
             }
         }
+
+        public void HideInlineEditor() => HideEditor();
     }
 }

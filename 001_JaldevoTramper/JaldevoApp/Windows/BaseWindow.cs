@@ -343,5 +343,10 @@ namespace Jaldevo.App.Windows
         protected void Close_Click() => Close();
 
         protected void CloseThisWindow() => Close();
+
+        /// <summary>
+        /// Places the window at <paramref name="windowPosition" />.
+        /// </summary>
+        protected void PositionHandle(WindowPosition windowPosition) => SetPostion(windowPosition);
     }
 }
