@@ -17,5 +17,22 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// True while the forward hire is being worked out from the laytime.
         /// </summary>
         public bool? IsCalculatingFwdHire { get => isCalculatingFwdHire; set => SetField(ref isCalculatingFwdHire, value); }
+
+        /// <summary>
+        /// The edited field is bound to the port's laytime, so it needs no copying; the results are
+        /// worked out again by <see cref="Recalculate" />.
+        /// </summary>
+        public void UpdateActualLDDay() => OnPropertyChanged(nameof(Port));
+
+        public void UpdateCPLDDay() => OnPropertyChanged(nameof(Port));
+
+        public void UpdateDespatchRate() => OnPropertyChanged(nameof(Port));
+
+        public void UpdateCPAmount() => OnPropertyChanged(nameof(Port));
+
+        /// <summary>
+        /// Tells the bindings that the laytime results of the port may have changed.
+        /// </summary>
+        public void Recalculate() => OnPropertyChanged(nameof(Port));
     }
 }
