@@ -170,5 +170,7 @@ namespace Jaldevo.App.Windows
         public Point ToPoint() => ScreenPoint ?? new Point();
 
         public void ApplyWindowPosition(Window window) => SetWindow(window);
+
+        public void Position(Window window) => SetWindow(window);
     }
 }

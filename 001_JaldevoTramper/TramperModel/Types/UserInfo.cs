@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Types
         public override string ToString() => Name;
 
         public string GetTitle() => Name;
+
+        /// <summary>
+        /// The user the program runs for, by the name of the account it runs under.
+        /// </summary>
+        public static UserInfo Current { get; } = new UserInfo { Id = System.Environment.UserName, Name = System.Environment.UserName };
     }
 }

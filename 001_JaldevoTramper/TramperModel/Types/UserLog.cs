@@ -57,5 +57,15 @@ namespace Jaldevo.Tramper.Types
         /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
         /// </summary>
         public static UserLog Create(object user) => Instance(user);
+
+        /// <summary>
+        /// How often the user opened the lump-sum bunker simulator, which hides its CII help.
+        /// </summary>
+        public int HideHelpForCii { get; set; }
+
+        /// <summary>
+        /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
+        /// </summary>
+        public static UserLog Get(object user) => Instance(user);
     }
 }

@@ -258,5 +258,11 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             pageNumber = 1;
             SearchList();
         }
+
+        /// <summary>
+        /// Loads the vessels, as a refresh does; <paramref name="isSelectMode" /> tells whether
+        /// they are shown to choose one.
+        /// </summary>
+        public void Load(bool isSelectMode) => Refresh();
     }
 }

@@ -145,5 +145,30 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         /// </summary>
         public static VesselDialog Create(Window owner, ReadVesselResponse response, Action<int?, Types.VesselData> saveVessel, bool isReadOnly = false) =>
             CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saveVessel, isReadOnly);
+
+        /// <summary>
+        /// The dialog of the vessel with the id, over <paramref name="owner" />.
+        /// </summary>
+        public VesselDialog(Window owner, int? vesselId)
+            : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), new Types.VesselData { VesselId = vesselId })
+        {
+        }
+
+        public int? Id => VesselId;
+
+        public bool ReadOnly
+        {
+            get => IsReadOnly;
+            set => IsReadOnly = value;
+        }
+
+        /// <summary>
+        /// Raised when the vessel is saved, with the vessel saved.
+        /// </summary>
+        public event EventHandler<Types.VesselData> Updated
+        {
+            add => OnSaved += value;
+            remove => OnSaved -= value;
+        }
     }
 }
