@@ -39,6 +39,8 @@ namespace Jaldevo.Tramper.Types
 
         public int VesselId => Id;
 
+        public int? vesselno => Id;
+
         /// <summary>
         /// The user who made the vessel, for a vessel shared from another user's database.
         /// </summary>

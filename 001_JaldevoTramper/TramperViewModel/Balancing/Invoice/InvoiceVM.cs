@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing.Invoice;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 {
@@ -114,6 +117,26 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public void UpdateMovementDebitAmount(AmountDetailViewItem item, double? debit) => item.Movement.Debit = debit;
 
         public void UpdateMovementCreditAmount(AmountDetailViewItem item, double? credit) => item.Movement.Credit = credit;
+
+        #endregion
+
+        #region Voyage
+
+        public InvoiceData m_Invoice => Model.Invoice;
+
+        /// <summary>
+        /// A vessel typed by name, not chosen from the vessel list.
+        /// </summary>
+        public void SetVessel(string vesselName) => Model.Invoice.Vessel = string.IsNullOrEmpty(vesselName) ? null : new VesselData { Name = vesselName };
+
+        /// <summary>
+        /// The vessel of the id; no id clears the vessel.
+        /// </summary>
+        public void SetVessel(int? vesselId) => Model.Invoice.Vessel = vesselId == null ? null : new VesselData { VesselId = vesselId };
+
+        public void SetWorkbook(OperationWorkbookInfo workbook) => Model.Invoice.Workbook = workbook;
+
+        public void SetPort(IPort port) => Model.Invoice.Port = port;
 
         #endregion
 

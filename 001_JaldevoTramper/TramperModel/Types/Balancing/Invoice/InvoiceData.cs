@@ -33,6 +33,12 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
 
         public int? PayeeAccountId { get; set; }
 
+        public VesselData Vessel { get; set; }
+
+        public OperationWorkbookInfo Workbook { get; set; }
+
+        public Jaldevo.Types.IPort Port { get; set; }
+
         private void Set<T>(ref T field, T value, string propertyName)
         {
             field = value;
