@@ -250,7 +250,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             {
                 if (this.SheetVM.BunkerSection.BunkerTypes.Count() > 0)
                 {
-                    this.ucResultSection.FocusSection(e);
+                    this.ucResultSection.SetFocus(e);
                     return;
                 }
                 this.PortGrid.Focus();
@@ -264,13 +264,13 @@ namespace Jaldevo.Tramper.Controls.Estimation
             {
                 if (e.Key == Key.Tab || e.Key == Key.Enter)
                 {
-                    this.ucHeadCp.FocusSection(e);
+                    this.ucHeadCp.SetFocus(e);
                     return;
                 }
                 // Down from the vessel section returns to whichever CP section was focused last,
                 // not always the head CP.
                 if (e.Key == Key.Down)
-                    this.lastFocusedCpView.FocusSection(e);
+                    this.lastFocusedCpView.SetFocus(e);
                 return;
             }
 
@@ -280,29 +280,29 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 {
                     if (isShift)
                     {
-                        this.ucVesselSection.FocusSection(e);
+                        this.ucVesselSection.SetFocus(e);
                         return;
                     }
-                    this.ucSubCp.FocusSection(e);
+                    this.ucSubCp.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Enter)
                 {
-                    this.ucSubCp.FocusSection(e);
+                    this.ucSubCp.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Down)
                 {
-                    this.ucPortSection.FocusSection(e);
+                    this.ucPortSection.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Up)
                 {
-                    this.ucVesselSection.FocusSection(e);
+                    this.ucVesselSection.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Right)
-                    this.ucSubCp.FocusSection(e);
+                    this.ucSubCp.SetFocus(e);
                 return;
             }
 
@@ -312,24 +312,24 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 {
                     if (isShift)
                     {
-                        this.ucHeadCp.FocusSection(e);
+                        this.ucHeadCp.SetFocus(e);
                         return;
                     }
-                    this.ucPortSection.FocusSection(e);
+                    this.ucPortSection.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Enter || e.Key == Key.Down)
                 {
-                    this.ucPortSection.FocusSection(e);
+                    this.ucPortSection.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Up)
                 {
-                    this.ucVesselSection.FocusSection(e);
+                    this.ucVesselSection.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Left)
-                    this.ucHeadCp.FocusSection(e);
+                    this.ucHeadCp.SetFocus(e);
                 return;
             }
 
@@ -339,7 +339,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 {
                     if (isShift)
                     {
-                        this.ucSubCp.FocusSection(e);
+                        this.ucSubCp.SetFocus(e);
                         return;
                     }
                     FocusAfterPortSection();
@@ -353,7 +353,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 // Up from the port section goes back to the last focused CP column, so left/right
                 // position survives a round trip.
                 if (e.Key == Key.Up)
-                    this.lastFocusedCpView.FocusSection(e);
+                    this.lastFocusedCpView.SetFocus(e);
                 return;
             }
 
@@ -364,11 +364,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
                     // Forward Tab from the result section does nothing because it is the last
                     // section; only Shift+Tab leaves it.
                     if (isShift)
-                        this.ucPortSection.FocusSection(e);
+                        this.ucPortSection.SetFocus(e);
                     return;
                 }
                 if (e.Key == Key.Up)
-                    this.ucPortSection.FocusSection(e);
+                    this.ucPortSection.SetFocus(e);
             }
         }
 
