@@ -336,5 +336,12 @@ namespace Jaldevo.App.Windows
         /// A position owned by this window at <paramref name="screenPoint" />.
         /// </summary>
         public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
+
+        /// <summary>
+        /// Closes the window, as its close button does.
+        /// </summary>
+        protected void Close_Click() => Close();
+
+        protected void CloseThisWindow() => Close();
     }
 }
