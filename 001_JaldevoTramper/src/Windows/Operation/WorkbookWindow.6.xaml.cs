@@ -235,7 +235,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // and the user agrees.
             if (monitorId != null)
             {
-                PortalWindow.GetPortalWindow().OpenMonitor(this, viewModel.MonitorId, viewModel.MonitorStep, null);
+                PortalWindow.GetWindow().OpenMonitor(this, viewModel.MonitorId, viewModel.MonitorStep, null);
                 return;
             }
             TryCreateMonitor();
@@ -265,14 +265,14 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // Refresh the candidates before the search dialog opens so it lists the current ones.
             viewModel.RefreshAisCandidateMonitors();
-            if (!(new AisSearchDialog(PortalWindow.GetPortalWindow(), this, true, this.MonitorNameList, true) is { } aisSearchDialog && aisSearchDialog.ShowDialog() is true))
+            if (!(new AisSearchDialog(PortalWindow.GetWindow(), this, true, this.MonitorNameList, true) is { } aisSearchDialog && aisSearchDialog.ShowDialog() is true))
             {
                 return;
             }
             // After CreateMonitor, MonitorId and MonitorStep refer to the new monitor, which is
             // then opened.
             viewModel.CreateMonitor(aisSearchDialog.ToMonitorData());
-            PortalWindow.GetPortalWindow().OpenMonitor(this, viewModel.MonitorId, viewModel.MonitorStep, null);
+            PortalWindow.GetWindow().OpenMonitor(this, viewModel.MonitorId, viewModel.MonitorStep, null);
         }
 
         private void InitializeNoticeAlarm()
@@ -294,7 +294,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void BtnNoticeAlarm_Click(object sender, RoutedEventArgs e)
         {
-            PortalWindow.GetPortalWindow().OpenReceivedMessageUi(this);
+            PortalWindow.GetWindow().OpenReceivedMessageUi(this);
         }
 
         public static WorkbookWindow? OpenWorkbook(int workbookId, Window pivotWindow, WorkbookOpenType? openType = null, bool IsStartOperation = false)
@@ -316,7 +316,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         private static WorkbookWindow CreateWorkbook(int workbookId, Window pivotWindow, WorkbookOpenType? openType, bool isStartOperation)
         {
             // Opening a workbook during application shutdown is refused.
-            if (PortalWindow.GetPortalWindow().IsShuttingDown)
+            if (PortalWindow.GetWindow().IsShuttingDown)
             {
                 throw new InvalidOperationException(StringTable2.StringResolver(81640));
             }
