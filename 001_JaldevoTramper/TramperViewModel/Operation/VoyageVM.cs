@@ -62,5 +62,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The sync id of the port the sheet's sections have focused, or null.
         /// </summary>
         public string FocusedPortSyncId { get; set; }
+
+        /// <summary>
+        /// The index of the port row the sheet's port buttons act on.
+        /// </summary>
+        public int GetSelectedPortSectionIndex() => CurrentPortIndex;
     }
 }

@@ -65,6 +65,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The id that ties the port to the same port of the voyage it is synchronised with.
         /// </summary>
         public string SyncId { get; set; }
+        public bool IsReadOnly { get; set; }
 
         public double? Distance { get; set; }
 
@@ -109,5 +110,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsFromSyncPort { get; set; }
 
         public bool IsArrivalTime { get; set; }
+
+        public LaytimeActivityType PortActivityType { get; set; }
     }
 }

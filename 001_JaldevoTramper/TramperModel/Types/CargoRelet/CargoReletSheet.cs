@@ -41,5 +41,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public SheetType SheetType => SheetType.CargoRelet;
 
         public IList<int> ContractIndices { get; } = new List<int>();
+        public CargoReletDescriptive Descriptive => new CargoReletDescriptive(this);
+
+        public CargoReletCargoSection Cargo => CargoSection;
     }
 }

@@ -43,4 +43,9 @@ public class VoyageCargoItem : RouteCargoItem
 	public Jaldevo.Types.IPort DividedLoadingPort { get; set; }
 
 	public Jaldevo.Types.IPort DividedDischargingPort { get; set; }
+
+	/// <summary>
+	/// The port calls where the cargo is discharged, in order.
+	/// </summary>
+	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
 }

@@ -130,5 +130,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool HasIdleInformation { get; set; }
 
         public bool HasWfInformation { get; set; }
+
+        /// <summary>
+        /// Whether the port call has actually happened, not only been estimated.
+        /// </summary>
+        public bool IsActual { get; set; }
+
+        public VoyagePortType PortType { get; set; }
     }
 }
