@@ -56,5 +56,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The unit the sheet shows its times in.
         /// </summary>
         public Jaldevo.Types.TimeUnitType TimeType { get; set; }
+
+        /// <summary>
+        /// The sync id of the port the sheet's sections have focused, or null.
+        /// </summary>
+        public string FocusedPortSyncId { get; set; }
+
+        public void ChangeFocusedPortSyncId(string syncId) => FocusedPortSyncId = syncId;
     }
 }

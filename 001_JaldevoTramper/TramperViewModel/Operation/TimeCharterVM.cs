@@ -55,5 +55,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The program has no test mode here.
         /// </summary>
         public bool IsInTestMode() => false;
+
+        public void ChangeFocusedPortSyncId(string syncId) => FocusedPortSyncId = syncId;
+
+        /// <summary>
+        /// The index of the port row the sheet's sections have focused.
+        /// </summary>
+        public int FocusedPortIndex { get; set; }
     }
 }

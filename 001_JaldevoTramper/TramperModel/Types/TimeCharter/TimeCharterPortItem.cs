@@ -106,5 +106,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? PortDays { get; set; }
 
         public double? IdleDays { get; set; }
+
+        public bool IsScheduled { get; set; }
+
+        public bool IsLocalOrder { get; set; }
+
+        public bool IsRobFixed { get; set; }
+
+        public bool IsBunkerExcluded { get; set; }
+
+        public bool IsIdleIncluded { get; set; }
     }
 }

@@ -131,6 +131,14 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public bool HasWfInformation { get; set; }
 
+        public bool IsUsSpeed { get; set; }
+
+        public bool NoonPortEnabled { get; set; }
+
+        public bool NoSailing { get; set; }
+
+        public bool IsPortStay { get; set; }
+
         /// <summary>
         /// Whether the port call has actually happened, not only been estimated.
         /// </summary>
