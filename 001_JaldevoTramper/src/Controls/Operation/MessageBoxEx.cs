@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Controls.Operation
             var owner = Window.GetWindow(element);
             return owner == null ? MessageBox.Show(message) : MessageBox.Show(owner, message);
         }
+
+        /// <summary>
+        /// Asks <paramref name="message" /> over the window that holds <paramref name="element" />; true for yes.
+        /// </summary>
+        public static bool Confirm(DependencyObject element, string message) => Jaldevo.Tramper.Extension.ControlExtension.Confirm(element, message);
     }
 }
