@@ -96,7 +96,6 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool HasEcaArea => EcaArea;
 
         public PortRotationType PortRotationType => RotationType;
-        public LaytimeActivityType PortActivityType { get; set; }
 
         public bool IsEditable { get; set; } = true;
 
@@ -111,5 +110,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsFromSyncPort { get; set; }
 
         public bool IsArrivalTime { get; set; }
+
+        public LaytimeActivityType PortActivityType { get; set; }
     }
 }

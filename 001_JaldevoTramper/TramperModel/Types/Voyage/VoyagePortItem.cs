@@ -121,13 +121,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public Jaldevo.Types.Port ToPort() => Port;
 
-        /// <summary>
-        /// Whether the port call has actually happened, not only been estimated.
-        /// </summary>
-        public bool IsActual { get; set; }
         public bool Enabled { get; set; } = true;
 
-        public VoyagePortType PortType { get; set; }
         public bool IsWaypoint { get; set; }
 
         public bool HasDistanceInformation { get; set; }
@@ -135,5 +130,20 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool HasIdleInformation { get; set; }
 
         public bool HasWfInformation { get; set; }
+
+        public bool IsUsSpeed { get; set; }
+
+        public bool NoonPortEnabled { get; set; }
+
+        public bool NoSailing { get; set; }
+
+        public bool IsPortStay { get; set; }
+
+        /// <summary>
+        /// Whether the port call has actually happened, not only been estimated.
+        /// </summary>
+        public bool IsActual { get; set; }
+
+        public VoyagePortType PortType { get; set; }
     }
 }
