@@ -33,5 +33,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public RowHighlightAnchorType HighlightAnchor { get; private set; }
 
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
+
+        public HireSoaInvoiceVM(HireSoaInvoice invoice)
+        {
+            Invoice = invoice;
+        }
+
+        public HireSoaInvoice Invoice { get; }
+
+        public string InvoiceNumber => Invoice?.InvoiceId?.ToString();
     }
 }

@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     public class HireSoa : ISoa
     {
         public int? SoaId { get; set; }
+
+        public SoaFileInfo FileInfo { get; } = new SoaFileInfo();
     }
 }
