@@ -1,5 +1,7 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.TcOut
@@ -41,18 +43,47 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         }
 
         /// <summary>
-        /// The rows give their totals themselves; nothing else is worked out from the distance.
+        /// The rows give their totals themselves; whoever shows the lump sum is told through Updated.
         /// </summary>
         public void UpdateBunkerCalculating()
         {
+            OnUpdated();
         }
 
         public void UpdateDurationCalculating()
         {
+            OnUpdated();
         }
 
         public void UpdatePortDaysCalculating()
         {
+            OnUpdated();
         }
+
+        public TimeCharterOutPortLumpsumVM()
+        {
+        }
+
+        public TimeCharterOutPortLumpsumVM(TimeCharterSheet sheet, bool isReadOnly)
+        {
+            Sheet = sheet;
+            IsReadonly = isReadOnly;
+        }
+
+        /// <summary>
+        /// Raised after the durations or bunkers of the lump sum were worked out again.
+        /// </summary>
+        public event EventHandler Updated;
+
+        public TimeCharterSheet Sheet { get; }
+
+        public bool IsReadOnly => IsReadonly;
+
+        /// <summary>
+        /// The bunker simulation taken back from the lump-sum bunker simulator.
+        /// </summary>
+        public TimeCharterOutBunkerSimulation TimeCharterOutPortLumpsumBunkerBackup { get; set; }
+
+        private void OnUpdated() => Updated?.Invoke(this, EventArgs.Empty);
     }
 }
