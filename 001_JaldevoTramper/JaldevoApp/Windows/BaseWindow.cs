@@ -333,9 +333,25 @@ namespace Jaldevo.App.Windows
         public void KeyCloseWindow() => Close();
 
         /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialog(Action onOk)
+        {
+            var result = ShowDialog();
+            if (result == true)
+                onOk?.Invoke();
+            return result;
+        }
+
+        /// <summary>
         /// A position owned by this window at <paramref name="screenPoint" />.
         /// </summary>
         public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
+
+        /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
 
         /// <summary>
         /// Closes the window, as its close button does.

@@ -32,6 +32,11 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public static OperationWorkbookInfo Empty => new OperationWorkbookInfo(null, null);
 
+        /// <summary>
+        /// The id of the operation workbook the expense belongs to.
+        /// </summary>
+        public int? OperationWorkbookIdForOwner() => OperationWorkbookId;
+
         public int? OperationID
         {
             get => OperationWorkbookId;
