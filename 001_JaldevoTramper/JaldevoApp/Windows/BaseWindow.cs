@@ -333,6 +333,7 @@ namespace Jaldevo.App.Windows
         public void KeyCloseWindow() => Close();
 
         /// <summary>
+<<<<<<< HEAD
         /// A position owned by this window at <paramref name="screenPoint" />.
         /// </summary>
         public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
@@ -343,5 +344,16 @@ namespace Jaldevo.App.Windows
         protected void Close_Click() => Close();
 
         protected void CloseThisWindow() => Close();
+=======
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialog(Action onOk)
+        {
+            var result = ShowDialog();
+            if (result == true)
+                onOk?.Invoke();
+            return result;
+        }
+>>>>>>> wins
     }
 }
