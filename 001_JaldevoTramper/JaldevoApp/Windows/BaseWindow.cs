@@ -333,7 +333,6 @@ namespace Jaldevo.App.Windows
         public void KeyCloseWindow() => Close();
 
         /// <summary>
-<<<<<<< HEAD
         /// A position owned by this window at <paramref name="screenPoint" />.
         /// </summary>
         public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
@@ -344,7 +343,8 @@ namespace Jaldevo.App.Windows
         protected void Close_Click() => Close();
 
         protected void CloseThisWindow() => Close();
-=======
+
+        /// <summary>
         /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public bool? ShowDialog(Action onOk)
@@ -354,6 +354,5 @@ namespace Jaldevo.App.Windows
                 onOk?.Invoke();
             return result;
         }
->>>>>>> wins
     }
 }

@@ -99,13 +99,14 @@ namespace Jaldevo.App.Windows
         public static WindowPosition OwnedBy(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
 
         /// <summary>
-<<<<<<< HEAD
         /// The point (<paramref name="x" />, <paramref name="y" />) of <paramref name="visual" />, in the window's coordinates.
         /// </summary>
         public static Point GetRelativePoint(this Window window, System.Windows.Media.Visual visual, double x, double y)
         {
             return visual.TransformToVisual(window).Transform(new Point(x, y));
-=======
+        }
+
+        /// <summary>
         /// Tab and Enter move the focus on from <paramref name="sender" />, Shift+Tab moves it back;
         /// the key is then handled.
         /// </summary>
@@ -117,7 +118,6 @@ namespace Jaldevo.App.Windows
             var direction = e.Key == Key.Tab && Keyboard.Modifiers == ModifierKeys.Shift ? FocusNavigationDirection.Previous : FocusNavigationDirection.Next;
             element.MoveFocus(new TraversalRequest(direction));
             e.Handled = true;
->>>>>>> wins
         }
     }
 }
