@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing.FreightSoa;
 using Jaldevo.Tramper.Types.Balancing.Soa;
+using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Tramper.Types.Voyage;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 {
@@ -26,5 +31,203 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ShowRecentRemarkPopup()
         {
         }
+
+        /// <summary>
+        /// The statement the invoice belongs to.
+        /// </summary>
+        public Types.Balancing.Soa.FreightSoa Soa { get; set; } = new Types.Balancing.Soa.FreightSoa();
+
+        public bool IsEditable { get; set; } = true;
+
+        public VoyageSheet VoyageSheet { get; set; }
+
+        public SoaPayment Payment { get; } = new SoaPayment();
+
+        public ObservableCollection<FreightSoaLaytimeViewItem> LaytimeViewItems { get; } = new ObservableCollection<FreightSoaLaytimeViewItem>();
+
+        public ObservableCollection<FreightSoaShipment> Shipments { get; } = new ObservableCollection<FreightSoaShipment>();
+
+        public ObservableCollection<FreightSoaDetention> Detentions { get; } = new ObservableCollection<FreightSoaDetention>();
+
+        public ObservableCollection<SoaOther> Others { get; } = new ObservableCollection<SoaOther>();
+
+        public void ApplyInvoiceName(string invoiceName) => Soa.Invoice.InvoiceName = invoiceName;
+
+        public void ApplyInvoiceNumber(string invoiceNumber) => Soa.Invoice.InvoiceNumber = invoiceNumber;
+
+        public void ApplyReferenceNumber(string referenceNumber) => Soa.Invoice.ReferenceNumber = referenceNumber;
+
+        public void ApplyBlNumber(string blNumber) => Soa.BlNumber = blNumber;
+
+        public void ApplyInvoiceDate(DateTime? date) => Soa.Invoice.InvoiceDate = date;
+
+        public void ApplyDueDate(DateTime? date) => Soa.Invoice.DueDate = date;
+
+        public void ApplyCpDate(DateTime? date) => Soa.CpDate = date;
+
+        public void ApplyBlDate(DateTime? date) => Soa.BlDate = date;
+
+        public void ChangeArApType(ArApType arApType) => Soa.ArApType = arApType;
+
+        public void ApplyVesselName(string vesselName)
+        {
+            Soa.VesselId = null;
+            Soa.Vessel = new VesselItem { Name = vesselName };
+        }
+
+        public void ApplyVesselId(int? vesselId) => Soa.VesselId = vesselId;
+
+        /// <summary>
+        /// The statement's vessel, for the vessel dialog.
+        /// </summary>
+        public VesselData GetSelectedVesselData() => new VesselData { VesselId = Soa.VesselId ?? 0, Name = Soa.Vessel?.Name };
+
+        public void ApplyPayerAccountData(int? accountId, object selectedItem) => Soa.Payer = ToAccount(accountId, selectedItem);
+
+        public void ApplyPayeeAccountData(int? accountId, object selectedItem) => Soa.Payee = ToAccount(accountId, selectedItem);
+
+        public void ApplyOwnerAccountData(int? accountId, object selectedItem) => Soa.Owner = ToAccount(accountId, selectedItem);
+
+        public void ApplyChartererAccountData(int? accountId, object selectedItem) => Soa.Charterer = ToAccount(accountId, selectedItem);
+
+        private static SoaAccount ToAccount(int? accountId, object selectedItem) => new SoaAccount { AccountId = accountId, AccountName = selectedItem?.ToString() };
+
+        public void ApplyDuplicatedAccountsId(int[] ids, string type, string name)
+        {
+        }
+
+        public void ApplyDuplicatedCargoesId(int[] ids, string type, string name)
+        {
+        }
+
+        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+
+        public bool IsExistDuplicatedCargoNames(string cargoName) => false;
+
+        public void AddRowInWorkbookInfoList(IList<OperationWorkbookInfo> workbookInfos) => workbookInfos.Add(OperationWorkbookInfo.Empty);
+
+        public void DeleteRowInWorkbookInfoList(IList<OperationWorkbookInfo> workbookInfos)
+        {
+            if (workbookInfos.Count > 0)
+                workbookInfos.RemoveAt(workbookInfos.Count - 1);
+        }
+
+        public void ApplyWorkbookInfo(IList<OperationWorkbookInfo> workbookInfos, OperationWorkbookInfo workbookInfo, int? index)
+        {
+            if (workbookInfo == null)
+                return;
+            if (index.HasValue && index.Value < workbookInfos.Count)
+                workbookInfos[index.Value] = workbookInfo;
+            else if (!workbookInfos.Contains(workbookInfo))
+                workbookInfos.Add(workbookInfo);
+        }
+
+        public void AddRowInContractInfoList(IList<ContractInfo> contractInfos) => contractInfos.Add(new ContractInfo());
+
+        public void DeleteRowInContractInfoList(IList<ContractInfo> contractInfos)
+        {
+            if (contractInfos.Count > 0)
+                contractInfos.RemoveAt(contractInfos.Count - 1);
+        }
+
+        public void ApplyContractData(ContractInfo contractInfo)
+        {
+            if (contractInfo != null && !Soa.ContractInfos.Contains(contractInfo))
+                Soa.ContractInfos.Add(contractInfo);
+        }
+
+        public void UpdateContractInfo()
+        {
+        }
+
+        public void UpdateWorkbookAndContractInfo()
+        {
+        }
+
+        public void UpdateCurrentGridControlItem()
+        {
+        }
+
+        public void Recalculate()
+        {
+        }
+
+        public void ApplyToSoa(SoaApplyItem applyItem, bool isApply) => applyItem.IsApply = isApply;
+
+        public void ImportOperationData(OperationWorkbookInfo workbook, FreightSoaImportData importData)
+        {
+            if (workbook != null && !Soa.WorkbookInfos.Contains(workbook))
+                Soa.WorkbookInfos.Add(workbook);
+        }
+
+        public FreightSoaShipment GetNewShipment()
+        {
+            var shipment = new FreightSoaShipment();
+            Shipments.Add(shipment);
+            return shipment;
+        }
+
+        public void DeleteShipment(FreightSoaShipment shipment) => Shipments.Remove(shipment);
+
+        public void MoveShipmentPosition(int oldIndex, int newIndex) => Move(Shipments, oldIndex, newIndex);
+
+        public void GetNewLaytimeViewItem() => LaytimeViewItems.Add(new FreightSoaLaytimeViewItem());
+
+        public void DeleteLaytime(FreightSoaLaytimeViewItem laytime) => LaytimeViewItems.Remove(laytime);
+
+        public void MoveLaytimePosition(int oldIndex, int newIndex) => Move(LaytimeViewItems, oldIndex, newIndex);
+
+        public void UpdateLaytimeGrid(bool updateStatus)
+        {
+        }
+
+        public void ApplyVoyagePortSection(VoyagePortSection voyagePortSection)
+        {
+        }
+
+        public FreightSoaDetention GetNewDetentionItem()
+        {
+            var detention = new FreightSoaDetention();
+            Detentions.Add(detention);
+            return detention;
+        }
+
+        public void DeleteDetention(FreightSoaDetention detention) => Detentions.Remove(detention);
+
+        public void MoveDetentionPosition(int oldIndex, int newIndex) => Move(Detentions, oldIndex, newIndex);
+
+        private static void Move<T>(ObservableCollection<T> items, int oldIndex, int newIndex)
+        {
+            if (oldIndex >= 0 && oldIndex < items.Count && newIndex >= 0 && newIndex < items.Count)
+                items.Move(oldIndex, newIndex);
+        }
+
+        public void AddRowInCollection(int rowIndex) => Others.Insert(Math.Min(Math.Max(rowIndex + 1, 0), Others.Count), new SoaOther());
+
+        public bool CanDeleteRowInCollection() => Others.Count > 1;
+
+        public void DeleteRowInCollection(int rowIndex)
+        {
+            if (rowIndex >= 0 && rowIndex < Others.Count)
+                Others.RemoveAt(rowIndex);
+        }
+
+        public void ApplyRateInputMode(int rowIndex)
+        {
+        }
+
+        public void ApplyShipmentAddCommRate(FreightSoaShipment shipment, double? rate)
+        {
+        }
+
+        public void ApplyShipmentFreightVatRate(FreightSoaShipment shipment, double? rate)
+        {
+        }
+
+        public void ApplyUseReservation(bool useReservation) => Payment.UseReservation = useReservation;
+
+        public void ApplyPercentReservation(double? percent) => Payment.PercentReservation = percent;
+
+        public void ApplyReservationType(CommissionRateType reservationType) => Payment.ReservationType = reservationType;
     }
 }

@@ -8,5 +8,15 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public int? no { get; set; }
 
         public InvoiceStatus Status { get; set; }
+
+        public string InvoiceName { get; set; }
+
+        public string InvoiceNumber { get; set; }
+
+        public string ReferenceNumber { get; set; }
+
+        public System.DateTime? InvoiceDate { get; set; }
+
+        public System.DateTime? DueDate { get; set; }
     }
 }

@@ -10,5 +10,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public DateTime? Date { get; set; }
 
         public double? Amount { get; set; }
+
+        public bool UseReservation { get; set; }
+
+        public double? PercentReservation { get; set; }
+
+        public CommissionRateType ReservationType { get; set; }
     }
 }

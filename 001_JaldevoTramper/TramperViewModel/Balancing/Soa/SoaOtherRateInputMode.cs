@@ -1,0 +1,18 @@
+namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
+{
+    /// <summary>
+    /// How the rate of an other item of a statement is entered.
+    /// </summary>
+    public enum SoaOtherRateInputMode
+    {
+        Amount,
+        AmountPerDay,
+        Division,
+        Full,
+        IfTook,
+        Percent,
+        Rate,
+        Ratio,
+        Vat
+    }
+}
