@@ -354,5 +354,10 @@ namespace Jaldevo.App.Windows
                 onOk?.Invoke();
             return result;
         }
+
+        /// <summary>
+        /// Places the window at <paramref name="windowPosition" />.
+        /// </summary>
+        protected void PositionHandle(WindowPosition windowPosition) => SetPostion(windowPosition);
     }
 }
