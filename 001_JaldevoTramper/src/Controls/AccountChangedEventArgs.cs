@@ -18,5 +18,10 @@ namespace Jaldevo.Tramper.Controls
         /// True when the account was made from a name typed in the editor.
         /// </summary>
         public bool IsCreatedNewName { get; set; }
+
+        /// <summary>
+        /// The bank account chosen with the account, if any.
+        /// </summary>
+        public object AccountBankAccount { get; set; }
     }
 }

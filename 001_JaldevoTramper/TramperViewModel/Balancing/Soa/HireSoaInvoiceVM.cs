@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
+using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 {
@@ -33,5 +37,441 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public RowHighlightAnchorType HighlightAnchor { get; private set; }
 
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
+
+        public bool IsEditable { get; set; } = true;
+
+        public bool IsReadOnly => !IsEditable;
+
+        public bool IsPermission { get; set; } = true;
+
+        public bool EditRight { get; set; } = true;
+
+        public bool IsNewInvoice { get; set; }
+
+        public ArApType Kind { get; set; }
+
+        public HireSoaBunkerType HireSoaBunkerType { get; set; }
+
+        public HireSoaBunkerType BunkerType { get => HireSoaBunkerType; set => HireSoaBunkerType = value; }
+
+        public HireSoaBunkerBorType BunkerBorType { get; set; }
+
+        public bool IsBunkerConsumableLumpsum { get; set; }
+
+        public DateTime? CpDate { get; set; }
+
+        public int? PeriodBasis { get; set; }
+
+        public int? DaysPerMonth { get; set; }
+
+        public int? SoaSeq { get; set; }
+
+        public ContractInfo SelectedContractInfo { get; set; }
+
+        public double? HireVatRate { get; set; }
+
+        public double? BallastBonusPrice { get; set; }
+
+        public double? BallastBonusVatRate { get; set; }
+
+        public double? BallastBonusBrokerageRate { get; set; }
+
+        public double? CevAmount { get; set; }
+
+        public double? CevVatRate { get; set; }
+
+        public double? Ilohc { get; set; }
+
+        public double? IlohcImhcVatRate { get; set; }
+
+        public double? OwnerExpenseOutlayCommissionRate { get; set; }
+
+        public double? OwnerExpenseOutlayCommissionVatRate { get; set; }
+
+        public double? BodVatRate { get; set; }
+
+        public double? BorVatRate { get; set; }
+
+        public double? BunkerConsumableVatRate { get; set; }
+
+        public double? BunkerConsumableLumpsum { get; set; }
+
+        public bool IsConsumableTablesVisible { get; set; }
+
+        public void UpdateBunker(HireSoaBunkerType bunkerType) => HireSoaBunkerType = bunkerType;
+
+        public void UpdateBodVatRate(double? vatRate, bool isBod)
+        {
+            if (isBod)
+                BodVatRate = vatRate;
+            else
+                BorVatRate = vatRate;
+        }
+
+        public void UpdateBunkerConsumableVatRate(double? vatRate) => BunkerConsumableVatRate = vatRate;
+
+        public void OnBunkerConsumableLumpsumChanged(double? lumpsum) => BunkerConsumableLumpsum = lumpsum;
+
+        public void ChangeConsumableTablesVisible(bool isVisible) => IsConsumableTablesVisible = isVisible;
+
+        public void ModifyOwnerExpenseOutlayCommissionVatRate(double? vatRate) => OwnerExpenseOutlayCommissionVatRate = vatRate;
+
+        public void SetBodHireRateUpdating()
+        {
+        }
+
+        public void SetBorHireRateUpdating()
+        {
+        }
+
+        public void Recalculate()
+        {
+        }
+
+        public void RecalculationOnBodCalcTrigger() => Recalculate();
+
+        public void UpdateTotal() => Recalculate();
+
+        public void OnSoaDataChanged() => Recalculate();
+
+        public void ChangeCurrentGridControl()
+        {
+        }
+
+        public void RebindOwnerExpense()
+        {
+        }
+
+        public void ImportBodBunker()
+        {
+        }
+
+        public void ImportBorBunker()
+        {
+        }
+
+        public void LoadOperation()
+        {
+        }
+
+        public void LoadContracts()
+        {
+        }
+
+        public void AddBodBunkerItem(int rowIndex)
+        {
+        }
+
+        public void DeleteBodBunkerItem(int rowIndex)
+        {
+        }
+
+        public void AddBrokerageItem(int rowIndex)
+        {
+        }
+
+        public void DeleteBrokerageItem(int rowIndex)
+        {
+        }
+
+        public void AddImhcItem(int rowIndex)
+        {
+        }
+
+        public void DeleteImhcItem(int rowIndex)
+        {
+        }
+
+        public void AddOnHandBunkerItem(int rowIndex)
+        {
+        }
+
+        public void DeleteOnHandBunkerItem(int rowIndex)
+        {
+        }
+
+        public void AddOtherExpenseItem(int rowIndex)
+        {
+        }
+
+        public void DeleteOtherExpenseItem(int rowIndex)
+        {
+        }
+
+        public void AddClaimOffHireItem(HireSoaOffHireViewItem offHire, int rowIndex)
+        {
+        }
+
+        public void DeleteClaimOffHireItem(HireSoaOffHireViewItem offHire, int rowIndex)
+        {
+        }
+
+        public void ChangeBrokerageIsApply(int rowIndex, bool isApply)
+        {
+        }
+
+        public void ChangeBunkerIsApply(int rowIndex, bool isApply, bool isBor)
+        {
+        }
+
+        public void ChangeOnHandBunkerIsApply(int rowIndex, bool isApply)
+        {
+        }
+
+        public void ChangeImhcIsApply(int rowIndex, bool isApply)
+        {
+        }
+
+        public void ChangeOtherExpenseIsApply(int rowIndex, bool isApply)
+        {
+        }
+
+        public void ChangeOffHireIsApply(int rowIndex, bool isApply)
+        {
+        }
+
+        public void ChangeClaimOffHireBunkerItemIsApply(HireSoaOffHireViewItem offHire, int rowIndex, bool isApply)
+        {
+        }
+
+        public void ChangeClaimOffHireOtherItemIsApply(HireSoaOffHireViewItem offHire, int rowIndex, bool isApply)
+        {
+        }
+
+        public void ChangeAccountPayableBankAccountInformation(object account, object bankAccount)
+        {
+        }
+
+        public void ChangeAccountBeneficiaryBankAccountInformation(object account, object bankAccount)
+        {
+        }
+
+        public void ChargeOwnerInformation(object account, object bankAccount)
+        {
+        }
+
+        public void ChargeChartererInformation(object account, object bankAccount)
+        {
+        }
+
+        public void ChangeBrokerageAccountInformation(int rowIndex, object account, object bankAccount)
+        {
+        }
+
+        public void ChangeClaimOffHireAccountInformation(HireSoaOffHireViewItem offHire, int rowIndex, object account, object bankAccount)
+        {
+        }
+
+        public void ChangeBrokerageAccount(int rowIndex, int? accountId, string accountName)
+        {
+        }
+
+        public void ApplyDuplicatedAccountId(int[] duplicatedAccountIds, object account, object bankAccount)
+        {
+        }
+
+        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+
+        public void ChangeArApType(ArApType arApType) => Kind = arApType;
+
+        public void ChangeInvoiceName(string invoiceName)
+        {
+        }
+
+        public void ChangeInvoiceNumber(string invoiceNumber)
+        {
+        }
+
+        public void ChangeReferenceNumber(string referenceNumber)
+        {
+        }
+
+        public void ChangeInvoiceDate(DateTime? date)
+        {
+        }
+
+        public void ChangeDueDate(DateTime? date)
+        {
+        }
+
+        public void ChangeCpDate(DateTime? date) => CpDate = date;
+
+        public void ChangeDelivery(string delivery)
+        {
+        }
+
+        public void ChangeRedelivery(string redelivery)
+        {
+        }
+
+        public void ChangeVessel(int? vesselId)
+        {
+        }
+
+        public void VesselTextChanged(string text)
+        {
+        }
+
+        public void DeliveredDraftCargoQtyChanged(object[] items)
+        {
+        }
+
+        public void AddWorkbookInfo(OperationWorkbookInfo workbookInfo)
+        {
+        }
+
+        public void DeleteWorkbookInfo(OperationWorkbookInfo workbookInfo)
+        {
+        }
+
+        public void AddContractInfo(ContractInfo contractInfo)
+        {
+        }
+
+        public void DeleteContractInfo(ContractInfo contractInfo)
+        {
+        }
+
+        public void InsertHire(int index)
+        {
+        }
+
+        public void RemoveHire(int index)
+        {
+        }
+
+        public void ItemVatRateChanged(int rowIndex, double? vatRate)
+        {
+        }
+
+        public void OnHireVoyageCountEditValueChanged(double? voyageCount)
+        {
+        }
+
+        public void BodOnExecutionBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod)
+        {
+        }
+
+        public void BodOnExecutionUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod)
+        {
+        }
+
+        public void BodUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod)
+        {
+        }
+
+        public void OnBorBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod)
+        {
+        }
+
+        public void OnBorBunkerUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod)
+        {
+        }
+
+        public void OnBorBunkerUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod)
+        {
+        }
+
+        public void OnConsumableBunkerTypeChanged(int rowHandle, BunkerType? bunkerType)
+        {
+        }
+
+        public void OnConsumableBunkerUnitTypeChanged(int rowHandle, UnitType? unitType)
+        {
+        }
+
+        public void OnConsumableBunkerUnitPriceChanged(int rowHandle, double? unitPrice)
+        {
+        }
+
+        public void SetOthersValidationMaxValue(int rowIndex)
+        {
+        }
+
+        public void Broker(HireSoaOffHireViewItem offHire, int rowIndex)
+        {
+        }
+
+        public void RemoveOffHire(HireSoaOffHireViewItem offHire)
+        {
+        }
+
+        public void AddOwnerExpenseGroup(int index)
+        {
+        }
+
+        public void RemoveOwnerExpenseGroup(int index)
+        {
+        }
+
+        public void AddOwnerExpense(HireSoaOwnerExpenseViewItem group, int index)
+        {
+        }
+
+        public void RemoveOwnerExpense(HireSoaOwnerExpenseViewItem group, int index)
+        {
+        }
+
+        public void ChangeOwnerExpensePort(int index, IPort port)
+        {
+        }
+
+        public void ChangeOwnerExpenseWorkbook(int index, int? workbookId, string workbookName)
+        {
+        }
+
+        public void ChangeOwnerExpenseAccount(HireSoaOwnerExpenseViewItem group, int index, int? accountId, string accountName)
+        {
+        }
+
+        public void ChangeOwnerExpenseIsApply(HireSoaOwnerExpenseViewItem group, int index, bool isApply)
+        {
+        }
+
+        public void EditPort(int index, IPort port)
+        {
+        }
+
+        public void EditWorkbook(int index, int? workbookId, string workbookName)
+        {
+        }
+
+        public void EditOwnerExpenseAccount(HireSoaOwnerExpenseViewItem item, int index, int? accountId, string accountName)
+        {
+        }
+
+        public void EditOwnerExpenseAmount(HireSoaOwnerExpenseViewItem item, int index, double? amount)
+        {
+        }
+
+        public void EditOwnerExpenseVatRate(HireSoaOwnerExpenseViewItem item, int index, double? vatRate)
+        {
+        }
+
+        public List<HireSoaOwnerExpenseViewItem> ReadOwnerExpenses() => new List<HireSoaOwnerExpenseViewItem>();
+
+        public Result Bld_DeliveryDateChange(DateTime? dateTime) => Result.Valid;
+
+        public Result Bld_RedeliveryDateChange(DateTime? dateTime) => Result.Valid;
+
+        public Result Bld_HireDateChange(int listIndex, DateTime? dateTime) => Result.Valid;
+
+        public Result Bld_PeriodFromChange(DateTime? dateTime) => Result.Valid;
+
+        public Result Bld_PeriodToChange(DateTime? dateTime, double? days, HireSoaPeriodToEditMode editMode) => Result.Valid;
+
+        public void Bld_DeliveryPortChange(IPort port)
+        {
+        }
+
+        public void Bld_RedeliveryPortChange(IPort port)
+        {
+        }
+
+        public void Bld_SwitchOwnerExpenseAttachmentIfNecessary(IContract workbookContract)
+        {
+        }
+
+        public bool Bld_ValidOwnerExpenseWorkbookForCurrentInvoice(IContract workbookContract) => true;
     }
 }
