@@ -333,6 +333,18 @@ namespace Jaldevo.App.Windows
         public void KeyCloseWindow() => Close();
 
         /// <summary>
+        /// A position owned by this window at <paramref name="screenPoint" />.
+        /// </summary>
+        public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
+
+        /// <summary>
+        /// Closes the window, as its close button does.
+        /// </summary>
+        protected void Close_Click() => Close();
+
+        protected void CloseThisWindow() => Close();
+
+        /// <summary>
         /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public bool? ShowDialog(Action onOk)
@@ -342,23 +354,6 @@ namespace Jaldevo.App.Windows
                 onOk?.Invoke();
             return result;
         }
-
-        /// <summary>
-        /// A position owned by this window at <paramref name="screenPoint" />.
-        /// </summary>
-        public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
-
-        /// <summary>
-        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
-        /// </summary>
-        public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
-
-        /// <summary>
-        /// Closes the window, as its close button does.
-        /// </summary>
-        protected void Close_Click() => Close();
-
-        protected void CloseThisWindow() => Close();
 
         /// <summary>
         /// Places the window at <paramref name="windowPosition" />.
