@@ -229,5 +229,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ApplyPercentReservation(double? percent) => Payment.PercentReservation = percent;
 
         public void ApplyReservationType(CommissionRateType reservationType) => Payment.ReservationType = reservationType;
+
+        /// <summary>
+        /// The invoice the view model shows.
+        /// </summary>
+        public FreightSoaInvoice Invoice { get; set; } = new FreightSoaInvoice();
     }
 }
