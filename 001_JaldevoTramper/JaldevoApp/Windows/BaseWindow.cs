@@ -331,5 +331,22 @@ namespace Jaldevo.App.Windows
         /// Closes the window from the keyboard (Escape).
         /// </summary>
         public void KeyCloseWindow() => Close();
+
+        /// <summary>
+        /// A position owned by this window at <paramref name="screenPoint" />.
+        /// </summary>
+        public WindowPosition CreateWindowPosition(Point screenPoint, WindowPositionType positionType) => new WindowPosition(this, screenPoint, positionType);
+
+        /// <summary>
+        /// Closes the window, as its close button does.
+        /// </summary>
+        protected void Close_Click() => Close();
+
+        protected void CloseThisWindow() => Close();
+
+        /// <summary>
+        /// Places the window at <paramref name="windowPosition" />.
+        /// </summary>
+        protected void PositionHandle(WindowPosition windowPosition) => SetPostion(windowPosition);
     }
 }

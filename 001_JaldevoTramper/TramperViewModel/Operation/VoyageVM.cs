@@ -62,5 +62,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's port buttons act on.
         /// </summary>
         public int GetSelectedPortSectionIndex() => CurrentPortIndex;
+        public string FocusedPortSyncId { get; set; }
     }
 }
