@@ -36,10 +36,6 @@ public class VoyageCargoItem : RouteCargoItem
 	/// </summary>
 	public bool IsActiveCargoOpe { get; set; } = true;
 
-	/// <summary>
-	/// The port calls where the cargo is discharged, in order.
-	/// </summary>
-	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
 	public double? FrtTaxRatio { get; set; }
 
 	public double? LinerTermRatio { get; set; }
@@ -47,4 +43,9 @@ public class VoyageCargoItem : RouteCargoItem
 	public Jaldevo.Types.IPort DividedLoadingPort { get; set; }
 
 	public Jaldevo.Types.IPort DividedDischargingPort { get; set; }
+
+	/// <summary>
+	/// The port calls where the cargo is discharged, in order.
+	/// </summary>
+	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
 }
