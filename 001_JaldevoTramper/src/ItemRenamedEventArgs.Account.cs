@@ -46,6 +46,21 @@ public partial class ItemRenamedEventArgs
     public string OwnerCode { get; set; }
 
     /// <summary>
+    /// The accounts that take the new id, when the editor tells them.
+    /// </summary>
+    public System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo> AccountInfos { get; set; } = new System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo>();
+
+    /// <summary>
+    /// Whether the accounts start again from the new id rather than keep their own.
+    /// </summary>
+    public bool Reset { get; set; }
+
+    /// <summary>
+    /// Whether the change comes from a vessel's port workbook.
+    /// </summary>
+    public bool FromVesselPortWorkbook { get; set; }
+
+    /// <summary>
     /// The grid row the renamed account is in, when the editor sits in a grid.
     /// </summary>
     public int RowHandle { get; set; }
