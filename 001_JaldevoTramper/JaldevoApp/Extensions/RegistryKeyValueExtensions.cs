@@ -27,5 +27,14 @@ namespace Jaldevo.App.Extensions
         {
             key.SetValue(name, value, RegistryValueKind.DWord);
         }
+
+        /// <summary>
+        /// The value, or the default when it is missing, unreadable or outside [min, max].
+        /// </summary>
+        public static double GetDouble(this RegistryKey key, string name, double defaultValue, double min, double max)
+        {
+            double value = key.GetDouble(name, defaultValue);
+            return value < min || value > max ? defaultValue : value;
+        }
     }
 }

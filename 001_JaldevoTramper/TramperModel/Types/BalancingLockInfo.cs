@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Types
         public LockStatus LockStatus { get; set; }
 
         public string UserName { get; set; }
+
+        /// <summary>
+        /// 1 when another user holds the lock, 2 when the system holds it; 0 otherwise.
+        /// </summary>
+        public int LockType { get; set; }
     }
 }

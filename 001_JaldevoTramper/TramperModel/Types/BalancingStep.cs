@@ -3,5 +3,7 @@ namespace Jaldevo.Tramper.Types
     public enum BalancingStep
     {
         Manager2,
+        Final,
+        Active,
     }
 }

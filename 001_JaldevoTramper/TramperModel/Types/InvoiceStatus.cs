@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types
         Paid,
         NotReleased,
         Ar_Initial,
+        Issued,
+        NotIssued,
     }
 }

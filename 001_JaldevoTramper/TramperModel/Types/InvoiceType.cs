@@ -21,5 +21,13 @@ namespace Jaldevo.Tramper.Types
         Discount,
         SoldScrap,
         TollFee,
+        PortCharge,
+        BunkerCharge,
+        Brokerage,
+        Other,
+        Hire,
+        Freight,
+        FreightTax,
+        LinerTerm,
     }
 }

@@ -9,6 +9,11 @@ namespace Jaldevo.Tramper.Properties
         /// </summary>
         public static readonly string HasSinglePortDa = nameof(SinglePortDa);
 
+        /// <summary>
+        /// The registry key, under the current user, where windows keep their places.
+        /// </summary>
+        public static string RegistryPath => Jaldevo.App.AppInfo.RegistryKeyPath;
+
         [UserScopedSetting]
         [DefaultSettingValue("False")]
         public bool SinglePortDa

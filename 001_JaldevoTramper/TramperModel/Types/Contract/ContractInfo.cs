@@ -27,5 +27,7 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The name the contract is listed under.
         /// </summary>
         public string GetContractHeaderName() => ContractName;
+
+        public int? GetContractId() => ContractId;
     }
 }

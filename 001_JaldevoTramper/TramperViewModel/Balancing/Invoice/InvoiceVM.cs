@@ -2,7 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing.Invoice;
+using Jaldevo.Tramper.Types.Account;
+using Jaldevo.Tramper.Types.Balancing.Settlement;
+using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 {
@@ -116,6 +123,423 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public void UpdateMovementCreditAmount(AmountDetailViewItem item, double? credit) => item.Movement.Credit = credit;
 
         #endregion
+
+        #region Invoice
+
+        private bool isModified;
+        private bool isPrinting;
+        private bool hasInvalidData;
+        private OperationWorkbookInfo operationWorkbook;
+        private IPort port;
+        private IPort redeliveryPort;
+
+        /// <summary>
+        /// Raised when another user asks that the invoice be closed; gives that user's name.
+        /// </summary>
+        public event Action<string> InvoiceClosingRequestReceived;
+
+        /// <summary>
+        /// Raised when the edit lock that kept the invoice read-only is released.
+        /// </summary>
+        public event EventHandler InvoiceUnlocked;
+
+        /// <summary>
+        /// The invoice edited; the controls read it under several names.
+        /// </summary>
+        public SimpleInvoice Invoice { get; private set; } = new SimpleInvoice();
+
+        public SimpleInvoice CurrentInvoice => Invoice;
+
+        public SimpleInvoice CurrentRecordInvoice => Invoice;
+
+        public SimpleInvoice CurrentInvoiceInfo => Invoice;
+
+        public SimpleInvoice m_Invoice => Invoice;
+
+        public BalancingLockInfo LockInfo { get; private set; } = new BalancingLockInfo();
+
+        public bool IsLoaded { get; private set; }
+
+        public bool IsModified { get => isModified; set => Set(ref isModified, value); }
+
+        public bool IsPrinting { get => isPrinting; set => Set(ref isPrinting, value); }
+
+        public bool IsReadOnly => LockInfo.OpenType == WorkbookOpenType.ReadOnly || Invoice.Step == BalancingStep.Final;
+
+        public bool IsPastEditable => !IsReadOnly;
+
+        public bool HasInvalidData { get => hasInvalidData; private set => Set(ref hasInvalidData, value); }
+
+        /// <summary>
+        /// What is left to settle: the amounts invoiced less the amounts settled.
+        /// </summary>
+        public double Balance => (UseActualAmount ? (ActualNetAmount ?? 0) + (ActualVatAmount ?? 0) : (InvoicedNetAmount ?? 0) + (InvoicedVatAmount ?? 0)) - Settlements.Sum(item => item.Amount ?? 0);
+
+        /// <summary>
+        /// What the invoice report prints: the invoice and its detail lines.
+        /// </summary>
+        public object ReportData => new { Invoice, DetailItems, ThirdPartyItems };
+
+        /// <summary>
+        /// The last message the view model raised for the user.
+        /// </summary>
+        public string AlertText { get; private set; }
+
+        public void LoadInvoice(int invoiceId, WorkbookOpenType openType)
+        {
+            Invoice.InvoiceId = invoiceId;
+            LockInfo.OpenType = openType;
+            IsLoaded = true;
+            IsModified = false;
+            LoadInvoiceItems();
+        }
+
+        public void CreateInvoice(ISimpleInvoice invoice)
+        {
+            Invoice = new SimpleInvoice
+            {
+                InvoiceType = invoice.InvoiceType,
+                InvoiceNumber = invoice.InvoiceNumber,
+                Step = invoice.Step,
+                Remark = invoice.Remark,
+                Currency = invoice.Currency,
+                ArApType = invoice.ArApType,
+            };
+            LockInfo.OpenType = WorkbookOpenType.New;
+            IsLoaded = true;
+            IsModified = true;
+        }
+
+        public void CloseInvoice() => IsLoaded = false;
+
+        /// <summary>
+        /// No invoice server is rebuilt here, so no other user holds a lock to be asked.
+        /// </summary>
+        public void SendClosingRequest()
+        {
+        }
+
+        public void EditInvalidInvoice() => ValidateData();
+
+        public void ValidateData() => HasInvalidData = string.IsNullOrEmpty(Invoice.Currency);
+
+        public bool Save(int? folderIdForSaveNew)
+        {
+            IsModified = false;
+            LoadInvoiceItems();
+            return true;
+        }
+
+        public bool ChangeStatus(InvoiceStatus status, int? folderIdForSaveNew)
+        {
+            Invoice.Status = status;
+            return Save(folderIdForSaveNew);
+        }
+
+        public void ChangeStep(BalancingStep step)
+        {
+            Invoice.Step = step;
+            OnPropertyChanged(nameof(IsReadOnly));
+        }
+
+        public ObservableCollection<string> RecentRemarks { get; } = new ObservableCollection<string>();
+
+        public void ShowRecentRemarks()
+        {
+            if (!string.IsNullOrEmpty(Invoice.Remark) && !RecentRemarks.Contains(Invoice.Remark))
+                RecentRemarks.Insert(0, Invoice.Remark);
+        }
+
+        public void SetRemark(string remark)
+        {
+            Invoice.Remark = remark;
+            IsModified = true;
+        }
+
+        public void AlertMessage(string message) => AlertText = message;
+
+        /// <summary>
+        /// Reads the operation and the contract again; they are held here only, so nothing changes.
+        /// </summary>
+        public void RefreshOperation() => OnPropertyChanged(nameof(OperationWorkbook));
+
+        public void RefreshContract() => OnPropertyChanged(nameof(ContractInfos));
+
+        #endregion
+
+        #region Vessel, operation and ports
+
+        public VesselData Vessel { get => Invoice.Vessel; set { Invoice.Vessel = value; IsModified = true; OnPropertyChanged(); } }
+
+        public int? VesselId
+        {
+            get => Vessel?.VesselId;
+            set => Vessel = value.HasValue ? new VesselData { VesselId = value.Value, Name = Vessel?.Name } : null;
+        }
+
+        public string VesselName
+        {
+            get => Vessel?.Name;
+            set => Vessel = string.IsNullOrEmpty(value) ? null : new VesselData { Name = value };
+        }
+
+        public void SetVessel(int? vesselId) => VesselId = vesselId;
+
+        /// <summary>
+        /// A vessel typed by name only; <paramref name="vesselId" /> when it is known.
+        /// </summary>
+        public void SetVessel(string vesselName, int? vesselId = null)
+        {
+            VesselName = vesselName;
+            if (vesselId.HasValue)
+                VesselId = vesselId;
+        }
+
+        public void SetVesselId(int? vesselId) => VesselId = vesselId;
+
+        public void SetName(string vesselName) => VesselName = vesselName;
+
+        public void ClearVessel(string vesselName) => VesselName = vesselName;
+
+        public void EditVesselInfo(string vesselName) => VesselName = vesselName;
+
+        public void EditVesselInfo(int? vesselId) => VesselId = vesselId;
+
+        public void UpdateVesselText(string vesselName) => VesselName = vesselName;
+
+        public void UpdateVessel(string vesselCode) => VesselName = vesselCode;
+
+        public OperationWorkbookInfo OperationWorkbook
+        {
+            get => operationWorkbook;
+            set
+            {
+                Set(ref operationWorkbook, value);
+                IsModified = true;
+            }
+        }
+
+        public OperationWorkbookInfo SelectedWorkbookInfo { get => OperationWorkbook; set => OperationWorkbook = value; }
+
+        public void SetWorkbook(OperationWorkbookInfo workbookInfo) => OperationWorkbook = workbookInfo;
+
+        public void SetWorkbookInfo(OperationWorkbookInfo workbookInfo) => OperationWorkbook = workbookInfo;
+
+        public void UpdateWorkbook(OperationWorkbookInfo workbookInfo) => OperationWorkbook = workbookInfo;
+
+        public void ChangeWorkbook(OperationWorkbookInfo workbookInfo) => OperationWorkbook = workbookInfo;
+
+        public void EditOperation(OperationWorkbookInfo workbookInfo) => OperationWorkbook = workbookInfo;
+
+        public bool EditOperation(int operationId)
+        {
+            OperationWorkbook = new OperationWorkbookInfo(operationId, null);
+            return true;
+        }
+
+        /// <summary>
+        /// Whether an operation of <paramref name="status" /> may be chosen; every status may.
+        /// </summary>
+        public bool IsSelectableOperationStatus(int status) => true;
+
+        public IPort Port { get => port; private set => Set(ref port, value); }
+
+        public IPort RedeliveryPort { get => redeliveryPort; private set => Set(ref redeliveryPort, value); }
+
+        public void SetPort(IPort port)
+        {
+            Port = port;
+            IsModified = true;
+        }
+
+        public void ChangePort(IPort port) => SetPort(port);
+
+        public void UpdateDeliveryPort(IPort port) => SetPort(port);
+
+        public void UpdateRedeliveryPort(IPort port)
+        {
+            RedeliveryPort = port;
+            IsModified = true;
+        }
+
+        #endregion
+
+        #region Accounts and contracts
+
+        public int? OwnerId { get; private set; }
+
+        public string OwnerName { get; private set; }
+
+        public int? CharterId { get; private set; }
+
+        public string CharterName { get; private set; }
+
+        public void EditOwnerInfo(int? ownerId, string ownerName)
+        {
+            OwnerId = ownerId;
+            OwnerName = ownerName;
+            IsModified = true;
+        }
+
+        public void EditCharterInfo(int? charterId, string charterName)
+        {
+            CharterId = charterId;
+            CharterName = charterName;
+            IsModified = true;
+        }
+
+        public void ApplyAccountNameToOtherNames(string oldName, string newName)
+        {
+            if (OwnerName == oldName)
+                OwnerName = newName;
+        }
+
+        public void ApplyCharterNameToOtherNames(string oldName, string newName)
+        {
+            if (CharterName == oldName)
+                CharterName = newName;
+        }
+
+        /// <summary>
+        /// Gives the accounts among <paramref name="duplicatedAccountIds" /> the new account id.
+        /// </summary>
+        public void ApplyDuplicatedAccountsId(int[] duplicatedAccountIds, string newAccountName, int? newAccountId) =>
+            OnApplyDuplicatedAccountId(newAccountName, newAccountId, duplicatedAccountIds);
+
+        /// <summary>
+        /// Renames the owner or charterer that carried the old name of the merged accounts.
+        /// </summary>
+        public void ApplyDuplicatedAccountsId(int[] duplicatedAccountIds, string oldAccountName, string newAccountName)
+        {
+            ApplyAccountNameToOtherNames(oldAccountName, newAccountName);
+            ApplyCharterNameToOtherNames(oldAccountName, newAccountName);
+        }
+
+        /// <summary>
+        /// Gives the third-party lines whose account is among <paramref name="accountIds" /> the
+        /// name <paramref name="accountName" />; all of them when <paramref name="isApplyAll" />.
+        /// </summary>
+        public void ApplyDuplicatedAccountsId(string accountName, IList<int> accountIds, bool isApplyAll)
+        {
+            foreach (var item in ThirdPartyItems)
+            {
+                if (isApplyAll || (item.Account?.Id is int id && accountIds != null && accountIds.Contains(id)))
+                    item.Account = new AccountData { Id = item.Account?.Id, Name = accountName };
+            }
+        }
+
+        public bool IsExistDuplicatedAccountNamesOf(string accountName) => IsExistDuplicatedAccountNames(accountName);
+
+        public ContractInfoList ContractInfos { get; } = new ContractInfoList();
+
+        public void AddContractInfo(int position) => ContractInfos.Insert(Math.Min(Math.Max(position + 1, 0), ContractInfos.Count), new ContractInfo());
+
+        public void DeleteContractInfo(int position)
+        {
+            if (position >= 0 && position < ContractInfos.Count)
+                ContractInfos.RemoveAt(position);
+        }
+
+        public void EditContractInfo(int position, ContractInfo contractInfo, ContractType contractType)
+        {
+            if (position >= 0 && position < ContractInfos.Count)
+                ContractInfos[position] = contractInfo;
+            else
+                ContractInfos.Add(contractInfo);
+            IsModified = true;
+        }
+
+        public void UpdateContractInfo(int position, ContractInfo contractInfo, ContractType contractType) => EditContractInfo(position, contractInfo, contractType);
+
+        /// <summary>
+        /// The invoice takes the contract's name as its remark when it has none.
+        /// </summary>
+        public void ApplyContractInfo(ContractInfo contractInfo)
+        {
+            if (string.IsNullOrEmpty(Invoice.Remark))
+                Invoice.Remark = contractInfo?.ContractName;
+            IsModified = true;
+        }
+
+        #endregion
+
+        #region Settlements and third parties
+
+        public ObservableCollection<SettlementItem> Settlements { get; } = new ObservableCollection<SettlementItem>();
+
+        public void LoadSettlements() => OnPropertyChanged(nameof(Settlements));
+
+        /// <summary>
+        /// Adds a settlement line directly below <paramref name="selectedItem" />.
+        /// </summary>
+        public void AddSettlement(object selectedItem)
+        {
+            int index = selectedItem is SettlementItem item ? Settlements.IndexOf(item) + 1 : Settlements.Count;
+            Settlements.Insert(index, new SettlementItem());
+            IsModified = true;
+        }
+
+        public void DeleteSettlement(object selectedItem)
+        {
+            if (selectedItem is SettlementItem item && Settlements.Remove(item))
+                IsModified = true;
+        }
+
+        public ObservableCollection<ThirdPartyDetailViewItem> ThirdPartyItems { get; } = new ObservableCollection<ThirdPartyDetailViewItem>();
+
+        private double? expenseAmount;
+
+        public double? ExpenseAmount { get => expenseAmount; private set => Set(ref expenseAmount, value); }
+
+        /// <summary>
+        /// Adds a third-party line directly below <paramref name="item" />.
+        /// </summary>
+        public void AddThirdParty(ThirdPartyDetailViewItem item)
+        {
+            ThirdPartyItems.Insert(ThirdPartyItems.IndexOf(item) + 1, new ThirdPartyDetailViewItem { ItemType = AmountDetailItemType.General });
+            IsModified = true;
+        }
+
+        public void DeleteThirdParty(ThirdPartyDetailViewItem item)
+        {
+            if (ThirdPartyItems.Remove(item))
+                IsModified = true;
+        }
+
+        public void SetThirdPartyUseVat(ThirdPartyDetailViewItem item, bool useVat)
+        {
+            item.UseVat = useVat;
+            IsModified = true;
+        }
+
+        public void SetThirdPartyVatRate(ThirdPartyDetailViewItem item, double? vatRate)
+        {
+            item.VatRate = vatRate;
+            IsModified = true;
+        }
+
+        public void SetThirdPartyAmount(ThirdPartyDetailViewItem item, double? amount)
+        {
+            item.Amount = amount;
+            IsModified = true;
+        }
+
+        public void SetExpenseAmount(double? expenseAmount)
+        {
+            ExpenseAmount = expenseAmount;
+            IsModified = true;
+        }
+
+        public void SetThirdPartyInvoiceInfo(ThirdPartyDetailViewItem item, InvoiceInfo invoiceInfo)
+        {
+            item.InvoiceInfo = invoiceInfo;
+            IsModified = true;
+        }
+
+        #endregion
+
+        private void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {

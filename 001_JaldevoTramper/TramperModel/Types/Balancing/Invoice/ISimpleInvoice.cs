@@ -6,5 +6,17 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
     public interface ISimpleInvoice
     {
         InvoiceType InvoiceType { get; }
+
+        int? InvoiceId { get; }
+
+        string InvoiceNumber { get; }
+
+        BalancingStep Step { get; }
+
+        string Remark { get; }
+
+        string Currency { get; }
+
+        ArApType ArApType { get; }
     }
 }

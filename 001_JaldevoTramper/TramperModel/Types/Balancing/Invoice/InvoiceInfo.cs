@@ -8,5 +8,13 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         public string invoiceNo { get; set; }
 
         public int? typeId { get; set; }
+
+        public int? InvoiceId { get; set; }
+
+        public string InvoiceNumber { get => invoiceNo; set => invoiceNo = value; }
+
+        public int? SoaId { get; set; }
+
+        public ProjectType ProjectType { get; set; }
     }
 }

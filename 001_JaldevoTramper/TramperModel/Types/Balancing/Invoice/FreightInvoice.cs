@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Balancing.Invoice
+{
+    /// <summary>
+    /// A freight invoice and the contracts it is linked to.
+    /// </summary>
+    public class FreightInvoice : SimpleInvoice
+    {
+        public ContractInfoList ContractInfoList { get; } = new ContractInfoList();
+    }
+}

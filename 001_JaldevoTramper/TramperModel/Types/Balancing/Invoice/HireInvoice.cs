@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Balancing.Invoice
+{
+    /// <summary>
+    /// A hire invoice and the contracts it is linked to.
+    /// </summary>
+    public class HireInvoice : SimpleInvoice
+    {
+        public ContractInfoList ContractInfos { get; } = new ContractInfoList();
+    }
+}
