@@ -129,8 +129,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         private bool isModified;
         private bool isPrinting;
         private bool hasInvalidData;
-        private OperationWorkbookInfo operationWorkbook;
-        private IPort port;
         private IPort redeliveryPort;
 
         /// <summary>
@@ -146,15 +144,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// <summary>
         /// The invoice edited; the controls read it under several names.
         /// </summary>
-        public SimpleInvoice Invoice { get; private set; } = new SimpleInvoice();
+        public InvoiceData Invoice => Model.Invoice;
 
-        public SimpleInvoice CurrentInvoice => Invoice;
+        public InvoiceData CurrentInvoice => Invoice;
 
-        public SimpleInvoice CurrentRecordInvoice => Invoice;
+        public InvoiceData CurrentRecordInvoice => Invoice;
 
-        public SimpleInvoice CurrentInvoiceInfo => Invoice;
-
-        public SimpleInvoice m_Invoice => Invoice;
+        public InvoiceData CurrentInvoiceInfo => Invoice;
 
         public BalancingLockInfo LockInfo { get; private set; } = new BalancingLockInfo();
 
@@ -196,15 +192,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public void CreateInvoice(ISimpleInvoice invoice)
         {
-            Invoice = new SimpleInvoice
-            {
-                InvoiceType = invoice.InvoiceType,
-                InvoiceNumber = invoice.InvoiceNumber,
-                Step = invoice.Step,
-                Remark = invoice.Remark,
-                Currency = invoice.Currency,
-                ArApType = invoice.ArApType,
-            };
+            Invoice.InvoiceType = invoice.InvoiceType;
+            Invoice.InvoiceNumber = invoice.InvoiceNumber;
+            Invoice.Step = invoice.Step;
+            Invoice.Remark = invoice.Remark;
+            Invoice.Currency = invoice.Currency;
+            Invoice.ArApType = invoice.ArApType;
             LockInfo.OpenType = WorkbookOpenType.New;
             IsLoaded = true;
             IsModified = true;
@@ -283,16 +276,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
             set => Vessel = string.IsNullOrEmpty(value) ? null : new VesselData { Name = value };
         }
 
-        public void SetVessel(int? vesselId) => VesselId = vesselId;
-
         /// <summary>
         /// A vessel typed by name only; <paramref name="vesselId" /> when it is known.
         /// </summary>
         public void SetVessel(string vesselName, int? vesselId = null)
         {
-            VesselName = vesselName;
-            if (vesselId.HasValue)
-                VesselId = vesselId;
+            Model.Invoice.Vessel = string.IsNullOrEmpty(vesselName) ? null : new VesselData { Name = vesselName, VesselId = vesselId };
         }
 
         public void SetVesselId(int? vesselId) => VesselId = vesselId;
@@ -311,17 +300,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public OperationWorkbookInfo OperationWorkbook
         {
-            get => operationWorkbook;
+            get => Model.Invoice.Workbook;
             set
             {
-                Set(ref operationWorkbook, value);
+                SetWorkbook(value);
                 IsModified = true;
+                OnPropertyChanged();
             }
         }
 
         public OperationWorkbookInfo SelectedWorkbookInfo { get => OperationWorkbook; set => OperationWorkbook = value; }
-
-        public void SetWorkbook(OperationWorkbookInfo workbookInfo) => OperationWorkbook = workbookInfo;
 
         public void SetWorkbookInfo(OperationWorkbookInfo workbookInfo) => OperationWorkbook = workbookInfo;
 
@@ -342,17 +330,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// </summary>
         public bool IsSelectableOperationStatus(int status) => true;
 
-        public IPort Port { get => port; private set => Set(ref port, value); }
+        public IPort Port => Model.Invoice.Port;
 
         public IPort RedeliveryPort { get => redeliveryPort; private set => Set(ref redeliveryPort, value); }
 
-        public void SetPort(IPort port)
+        public void ChangePort(IPort port)
         {
-            Port = port;
+            SetPort(port);
             IsModified = true;
         }
-
-        public void ChangePort(IPort port) => SetPort(port);
 
         public void UpdateDeliveryPort(IPort port) => SetPort(port);
 
@@ -540,6 +526,21 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        #region Voyage
+
+        public InvoiceData m_Invoice => Model.Invoice;
+
+        /// <summary>
+        /// The vessel of the id; no id clears the vessel.
+        /// </summary>
+        public void SetVessel(int? vesselId) => Model.Invoice.Vessel = vesselId == null ? null : new VesselData { VesselId = vesselId };
+
+        public void SetWorkbook(OperationWorkbookInfo workbook) => Model.Invoice.Workbook = workbook;
+
+        public void SetPort(IPort port) => Model.Invoice.Port = port;
+
+        #endregion
 
         private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {

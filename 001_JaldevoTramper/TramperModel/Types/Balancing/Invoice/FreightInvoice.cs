@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
     /// <summary>
     /// A freight invoice and the contracts it is linked to.
     /// </summary>
-    public class FreightInvoice : SimpleInvoice
+    public class FreightInvoice : InvoiceData
     {
         public ContractInfoList ContractInfoList { get; } = new ContractInfoList();
     }

@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
     /// <summary>
     /// A hire invoice and the contracts it is linked to.
     /// </summary>
-    public class HireInvoice : SimpleInvoice
+    public class HireInvoice : InvoiceData
     {
         public ContractInfoList ContractInfos { get; } = new ContractInfoList();
     }
