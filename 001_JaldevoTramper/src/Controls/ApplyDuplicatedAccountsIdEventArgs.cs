@@ -17,5 +17,12 @@ namespace Jaldevo.Tramper.Controls
         public int? UnifiedAccountId => NewId;
 
         public IList<int> ReplacedAccountIds { get => ReplacedIds; set => ReplacedIds = value; }
+
+        public IList<int> AccountsId => ReplacedAccountIds;
+
+        /// <summary>
+        /// Whether the unified account is applied to every line, not only those of the replaced ids.
+        /// </summary>
+        public bool IsApplyAll { get; set; }
     }
 }

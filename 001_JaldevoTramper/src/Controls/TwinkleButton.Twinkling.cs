@@ -10,5 +10,11 @@ namespace Jaldevo.Tramper.Controls
             get { return IsTwinkleCondition; }
             set { IsTwinkleCondition = value; }
         }
+
+        public bool IsTwinkle
+        {
+            get { return IsTwinkling; }
+            set { IsTwinkling = value; }
+        }
     }
 }

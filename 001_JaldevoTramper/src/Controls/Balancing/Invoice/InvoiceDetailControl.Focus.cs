@@ -18,4 +18,9 @@ public partial class InvoiceDetailControl : UserControl
     /// Gives the focus back to the row it was on before the line was updated.
     /// </summary>
     private void FocusOnCorrectCell(int rowHandle) => SetFocusedRowHandle(rowHandle);
+
+    /// <summary>
+    /// Puts the focus on the first editor, the detail lines.
+    /// </summary>
+    public void FocusFirst() => FocusDetail();
 }

@@ -2,7 +2,7 @@ using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types.Balancing.Invoice;
 
-namespace Jaldevo.Tramper.Reports
+namespace Jaldevo.Tramper.Windows.Balancing.Invoice
 {
     /// <summary>
     /// The printed invoice: the invoice and the data its window prepared for printing.

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Controls.Balancing.Invoice
+{
+    public partial class FreightInvoiceControl
+    {
+        /// <summary>
+        /// Puts the focus on the last editor, the contract list.
+        /// </summary>
+        public void FocusLast() => cleContractInfo.Focus();
+    }
+}

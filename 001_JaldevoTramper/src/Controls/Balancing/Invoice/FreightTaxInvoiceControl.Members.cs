@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Controls.Balancing.Invoice
+{
+    public partial class FreightTaxInvoiceControl
+    {
+        /// <summary>
+        /// Puts the focus on the last editor, the date.
+        /// </summary>
+        public void FocusLast() => deDate.Focus();
+    }
+}
