@@ -29,6 +29,8 @@ namespace Jaldevo.App.Data
 
         public bool IsSucceeded => IsSuccess;
 
+        public bool IsSucceed => IsSuccess;
+
         public string GetError() => ErrorMessage;
 
         public bool IsFailed => !IsSuccess;

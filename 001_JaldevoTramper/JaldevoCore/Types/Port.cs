@@ -33,5 +33,10 @@ namespace Jaldevo.Types
         public bool IsCanal { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The time now at the port.
+        /// </summary>
+        public System.DateTime LocalNow => System.DateTime.UtcNow + UtcOffset;
     }
 }

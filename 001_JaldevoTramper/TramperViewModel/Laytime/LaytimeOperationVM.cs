@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
 
@@ -10,9 +14,199 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
     {
         private VoyagePortItem port;
         private bool canEdit = true;
+        private LaytimeOperationActualItem demurrageItem;
+        private double laytimeUsed;
 
         public VoyagePortItem Port { get => port; set => SetField(ref port, value); }
 
-        public bool CanEdit { get => canEdit; set => SetField(ref canEdit, value); }
+        /// <summary>
+        /// Whether the time table line at <paramref name="listIndex" /> may be edited.
+        /// </summary>
+        public bool CanEdit(int listIndex) => canEdit && listIndex >= 0 && listIndex < Items.Count;
+
+        public void SetCanEdit(bool value) => canEdit = value;
+
+        public LaytimeOperation LaytimeOperation { get; } = new LaytimeOperation();
+
+        private System.Collections.ObjectModel.ObservableCollection<LaytimeOperationActualItem> Items => LaytimeOperation.LaytimeOpSof.TimeTableItems;
+
+        /// <summary>
+        /// The line from which the vessel is on demurrage; null while laytime is not used up.
+        /// </summary>
+        public LaytimeOperationActualItem DemurrageItem { get => demurrageItem; private set => SetField(ref demurrageItem, value); }
+
+        /// <summary>
+        /// The laytime used, in days.
+        /// </summary>
+        public double LaytimeUsed { get => laytimeUsed; private set => SetField(ref laytimeUsed, value); }
+
+        public bool CanUsePortSof => LaytimeOperation.Port != null;
+
+        public bool HasItems() => Items.Count > 0;
+
+        private TimeSpan UtcOffset => LaytimeOperation.LaytimeOpSof.UtcOffset ?? LaytimeOperation.Port?.UtcOffset ?? TimeSpan.Zero;
+
+        /// <summary>
+        /// The UTC time <paramref name="time" /> at the port.
+        /// </summary>
+        public DateTime? GetLocalTime(DateTime? time) => time + UtcOffset;
+
+        /// <summary>
+        /// The port time of the line that follows the line starting at <paramref name="fromTime" />;
+        /// that line's own time when it is the last.
+        /// </summary>
+        public DateTime? GetNextLocalTime(DateTime? fromTime)
+        {
+            var next = Items.SkipWhile(item => item.FromTime != fromTime).Skip(1).FirstOrDefault();
+            return GetLocalTime(next?.FromTime ?? fromTime);
+        }
+
+        /// <summary>
+        /// Adds a line after the last, starting where it ends.
+        /// </summary>
+        public void AddItem()
+        {
+            var last = Items.LastOrDefault();
+            Items.Add(new LaytimeOperationActualItem { FromTime = last?.ToTime ?? LaytimeOperation.LaytimeOpSof.CommencedDateTimeAtPort, TimeZone = UtcOffset, Rate = 100 });
+        }
+
+        /// <summary>
+        /// Removes the last line.
+        /// </summary>
+        public void RemoveItem()
+        {
+            if (Items.Count > 0)
+                Items.RemoveAt(Items.Count - 1);
+            CalculateLaytime();
+        }
+
+        public void RemoveInvalidItems()
+        {
+            foreach (var item in Items.Where(item => item.FromTime == null || (item.ToTime != null && item.ToTime < item.FromTime)).ToList())
+                Items.Remove(item);
+            CalculateLaytime();
+        }
+
+        /// <summary>
+        /// A line whose end lies before its start is refused.
+        /// </summary>
+        public void ValidateTableItemTime(int listIndex)
+        {
+            if (listIndex < 0 || listIndex >= Items.Count)
+                return;
+
+            var item = Items[listIndex];
+            if (item.FromTime.HasValue && item.ToTime.HasValue && item.ToTime < item.FromTime)
+                throw new ArgumentOutOfRangeException(nameof(listIndex), item.ToTime, null);
+        }
+
+        public void CalculateTableItemCount(int listIndex) => CalculateLaytime();
+
+        public void CalculateTableItemRate(int listIndex) => CalculateLaytime();
+
+        /// <summary>
+        /// Adds up the time that counts (each line's span at its rate), marks the line from which
+        /// the allowed laytime is used up, and works out demurrage.
+        /// </summary>
+        public void CalculateLaytime()
+        {
+            double allowed = LaytimeOperation.LaytimeAllowedTimeUnit == TimeUnitType.Hour ? (LaytimeOperation.LaytimeAllowed ?? 0) / 24 : LaytimeOperation.LaytimeAllowed ?? 0;
+            double used = 0;
+            LaytimeOperationActualItem onDemurrage = null;
+
+            foreach (var item in Items)
+            {
+                item.CalculatedIsInHour = item.FromTime.HasValue && item.ToTime.HasValue && item.State != false;
+                if (item.CalculatedIsInHour == true)
+                {
+                    used += (item.ToTime.Value - item.FromTime.Value).TotalDays * (item.Rate ?? 100) / 100;
+                    if (onDemurrage == null && LaytimeOperation.LaytimeAllowed.HasValue && used > allowed)
+                        onDemurrage = item;
+                }
+            }
+
+            LaytimeUsed = used;
+            DemurrageItem = onDemurrage;
+            CalculateDemurrageAmount();
+        }
+
+        public void CalculateDemurrageAmount()
+        {
+            double allowed = LaytimeOperation.LaytimeAllowedTimeUnit == TimeUnitType.Hour ? (LaytimeOperation.LaytimeAllowed ?? 0) / 24 : LaytimeOperation.LaytimeAllowed ?? 0;
+            LaytimeOperation.DemurrageAmount = LaytimeOperation.DemurrageRate * Math.Max(0, LaytimeUsed - allowed);
+        }
+
+        /// <summary>
+        /// The laytime allowed or its days, hours and minutes were edited; the result follows.
+        /// </summary>
+        public void CalculateVizCharterParty() => CalculateLaytime();
+
+        public void CalculateLaytimeAllowed() => CalculateLaytime();
+
+        public void CalculateLaytimeAllowedTimeUnit(TimeUnitType timeUnit)
+        {
+            LaytimeOperation.LaytimeAllowedTimeUnit = timeUnit;
+            CalculateLaytime();
+        }
+
+        public void NotifyLaytimePhrase() => OnPropertyChanged(nameof(LaytimeOperation));
+
+        public void SaveLaytimePhrase(string laytimePhrase) => LaytimeOperation.LaytimePhrase = laytimePhrase;
+
+        /// <summary>
+        /// The port arrived at; its offset from UTC becomes the statement's.
+        /// </summary>
+        public void CalculateSoaDetail(IPort arrivedPort)
+        {
+            LaytimeOperation.Port = arrivedPort as Port;
+            if (LaytimeOperation.Port != null)
+                LaytimeOperation.LaytimeOpSof.UtcOffset = LaytimeOperation.Port.UtcOffset;
+        }
+
+        public Result<bool> CalculateVessleArrived(DateTime? arrived, double? utcOffsetHours)
+        {
+            if (utcOffsetHours.HasValue)
+                LaytimeOperation.LaytimeOpSof.UtcOffset = TimeSpan.FromHours(utcOffsetHours.Value);
+            LaytimeOperation.LaytimeOpSof.ArrivedDateTimeAtPort = arrived;
+            return new Result<bool>(true);
+        }
+
+        public Result<bool> CalculateVesselTendered(DateTime? tendered) => SetSofTime(tendered, LaytimeOperation.LaytimeOpSof.ArrivedDateTimeAtPort, time => LaytimeOperation.LaytimeOpSof.TenderedDateTimeAtPort = time);
+
+        public Result<bool> CalculateVesselAccepted(DateTime? accepted) => SetSofTime(accepted, LaytimeOperation.LaytimeOpSof.TenderedDateTimeAtPort, time => LaytimeOperation.LaytimeOpSof.AcceptedDateTimeAtPort = time);
+
+        public Result<bool> CalculateCommenced(DateTime? commenced) => SetSofTime(commenced, LaytimeOperation.LaytimeOpSof.AcceptedDateTimeAtPort, time => LaytimeOperation.LaytimeOpSof.CommencedDateTimeAtPort = time);
+
+        public Result<bool> CalculateCompleted(DateTime? completed) => SetSofTime(completed, LaytimeOperation.LaytimeOpSof.CommencedDateTimeAtPort, time => LaytimeOperation.LaytimeOpSof.CompletedDateTimeAtPort = time);
+
+        /// <summary>
+        /// The time table can be filled once laytime has commenced.
+        /// </summary>
+        public Result<bool> CanFillItems() =>
+            LaytimeOperation.LaytimeOpSof.CommencedDateTimeAtPort.HasValue ? new Result<bool>(true) : new Result<bool>(nameof(LaytimeOpSof.CommencedDateTimeAtPort), false);
+
+        /// <summary>
+        /// Adds a line from the end of the time table (or from commencement) up to
+        /// <paramref name="until" />.
+        /// </summary>
+        public void FillItems(DateTime until)
+        {
+            var from = Items.LastOrDefault()?.ToTime ?? LaytimeOperation.LaytimeOpSof.CommencedDateTimeAtPort;
+            if (from.HasValue && from < until)
+                Items.Add(new LaytimeOperationActualItem { FromTime = from, ToTime = until, TimeZone = UtcOffset, Rate = 100 });
+            CalculateLaytime();
+        }
+
+        /// <summary>
+        /// A statement time earlier than the one before it is refused and the time is kept.
+        /// </summary>
+        private Result<bool> SetSofTime(DateTime? time, DateTime? previous, Action<DateTime?> set)
+        {
+            if (time.HasValue && previous.HasValue && time < previous)
+                return new Result<bool>(nameof(time), false);
+
+            set(time);
+            return new Result<bool>(true);
+        }
     }
 }

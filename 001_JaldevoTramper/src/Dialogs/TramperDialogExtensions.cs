@@ -1,4 +1,5 @@
 using System.Windows;
+using Jaldevo.App.Data;
 using Jaldevo.App.Dialogs;
 
 namespace Jaldevo.Tramper.Dialogs
@@ -21,6 +22,17 @@ namespace Jaldevo.Tramper.Dialogs
         public static void ShowMessage(this FrameworkElement element, string message)
         {
             MessageDialogService.Show(message, Window.GetWindow(element), MessageDialogType.Information);
+        }
+
+        /// <summary>
+        /// Shows the error of a result that did not succeed.
+        /// </summary>
+        public static void ShowMessage<T>(this FrameworkElement element, Result<T> result)
+        {
+            if (!result.IsSuccess)
+            {
+                element.ShowMessage(result.ErrorMessage);
+            }
         }
     }
 }

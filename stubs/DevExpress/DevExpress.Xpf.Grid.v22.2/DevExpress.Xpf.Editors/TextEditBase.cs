@@ -17,5 +17,8 @@ namespace DevExpress.Xpf.Editors
         public int SelectionStart { get => (int)GetValue(SelectionStartProperty); set => SetValue(SelectionStartProperty, value); }
         public int CaretIndex { get; set; }
         public string EditText { get => EditValue?.ToString(); set => EditValue = value; }
+        public int SelectionLength { get; set; }
+        public string SelectedText { get; set; }
+        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
     }
 }

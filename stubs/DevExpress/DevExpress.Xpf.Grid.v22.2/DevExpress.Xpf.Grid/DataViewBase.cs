@@ -82,5 +82,6 @@ namespace DevExpress.Xpf.Grid
         public int TopRowIndex { get => (int)GetValue(TopRowIndexProperty); set => SetValue(TopRowIndexProperty, value); }
 
         public int[] GetSelectedRowHandles() => new int[0];
+        public bool IsEditorActive { get; set; }
     }
 }

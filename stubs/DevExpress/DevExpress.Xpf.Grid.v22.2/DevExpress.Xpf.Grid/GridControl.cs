@@ -41,5 +41,6 @@ namespace DevExpress.Xpf.Grid
         public void ExpandGroupRow(int rowHandle) { }
         public void CollapseGroupRow(int rowHandle) { }
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
+        public object CurrentCellValue { get; set; }
     }
 }
