@@ -16,5 +16,14 @@ namespace Jaldevo.Tramper.Controls
             get { return IsTwinkling; }
             set { IsTwinkling = value; }
         }
+
+        /// <summary>
+        /// Whether the button draws attention, as twinkling does.
+        /// </summary>
+        public bool IsHighlighted
+        {
+            get => IsTwinkling;
+            set => IsTwinkling = value;
+        }
     }
 }
