@@ -6,6 +6,7 @@ namespace Jaldevo.Tramper.Types
         Paid,
         NotReleased,
         Ar_Initial,
+        NotIssued,
         Draft,
         Issued,
     }
