@@ -359,5 +359,10 @@ namespace Jaldevo.App.Windows
         /// Places the window at <paramref name="windowPosition" />.
         /// </summary>
         protected void PositionHandle(WindowPosition windowPosition) => SetPostion(windowPosition);
+
+        /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
     }
 }

@@ -1,0 +1,23 @@
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.ViewModel.Vessel;
+
+namespace Jaldevo.Tramper.Windows.Vessel
+{
+    public partial class VesselListWindow
+    {
+        /// <summary>
+        /// The vessel list, loaded, with its folder tab.
+        /// </summary>
+        public VesselListWindow(WindowPosition windowPosition, bool isSelectMode)
+            : this(LoadViewModel(isSelectMode), windowPosition, isSelectMode, true)
+        {
+        }
+
+        private static VesselListVM LoadViewModel(bool isSelectMode)
+        {
+            var viewModel = new VesselListVM();
+            viewModel.Load(isSelectMode);
+            return viewModel;
+        }
+    }
+}
