@@ -1,0 +1,14 @@
+using System;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class ArrivalDateSetter
+    {
+        internal static void cgrp(TimeCharterPortItem item, DateTime? value)
+        {
+            if (item != null)
+                item.ArrivalDate = value;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using DevExpress.Utils;
+using DevExpress.Xpf.Grid;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class ColumnEditabilityReader
+    {
+        internal static DefaultBoolean bcgy(ColumnBase column) => column?.AllowEditing ?? DefaultBoolean.Default;
+    }
+}

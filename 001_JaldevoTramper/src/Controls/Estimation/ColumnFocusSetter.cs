@@ -1,0 +1,12 @@
+using DevExpress.Xpf.Grid;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class ColumnFocusSetter
+    {
+        /// <summary>
+        /// Sets the column's cell of the focused row to the value.
+        /// </summary>
+        internal static void azsf(GridControl grid, ColumnBase column, object value) => grid.SetCellValue(grid.View.FocusedRowHandle, column, value);
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class DepartureDateSetter
+    {
+        internal static void cgrr(TimeCharterPortItem item, DateTime? value)
+        {
+            if (item != null)
+                item.DepartureDate = value;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Jaldevo.App.Controls;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class EditorFocusQuery
+    {
+        /// <summary>
+        /// True while the view has an editor open.
+        /// </summary>
+        internal static bool azup(GeneralTableView view) => view.ActiveEditor != null;
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class InsertAllowedChecker
+    {
+        /// <summary>
+        /// True when a row may be added after the item: every port before it is filled in.
+        /// </summary>
+        internal static bool bumn(IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem item) => ports != null && ports.TakeWhile(p => !ReferenceEquals(p, item)).All(p => p.IsValid);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Input;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class KeyEventSource
+    {
+        internal static Key aztz(KeyEventArgs e) => e.Key;
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Jaldevo.App.Controls;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class SingletonHolder3003
+    {
+        /// <summary>
+        /// True when the focused column is the view's last visible column.
+        /// </summary>
+        internal static bool bwgj(GeneralTableView view) => view.VisibleColumns.Count > 0 && view.FocusedColumn == view.VisibleColumns.Last();
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class SingletonHolder4462
+    {
+        /// <summary>
+        /// True when the item is not the first of the ports, so a row precedes it.
+        /// </summary>
+        internal static bool bmrq(IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem item) => ports != null && !ReferenceEquals(ports.FirstOrDefault(), item);
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    internal static class SingletonHolder4492
+    {
+        /// <summary>
+        /// True when the item is one of the ports and holds a port.
+        /// </summary>
+        internal static bool bmrw(IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem item) => ports != null && ports.Contains(item) && item.IsValid;
+    }
+}
