@@ -20,18 +20,60 @@ namespace Jaldevo.App.Windows
             PositionType = positionType;
         }
 
+        /// <summary>
+        /// Opens below the left edge of <paramref name="element" />, owned by the element's window.
+        /// </summary>
+        public WindowPosition(FrameworkElement element, WindowPositionType positionType)
+            : this(element == null ? null : Window.GetWindow(element), ScreenPointOf(element, 0, element?.ActualHeight ?? 0), positionType)
+        {
+        }
+
+        /// <summary>
+        /// Opens at (<paramref name="x" />, <paramref name="y" />) of <paramref name="element" />; with
+        /// <paramref name="checkWindowScale" />, an element that has no size yet centres it on the screen instead.
+        /// </summary>
+        public WindowPosition(Window owner, FrameworkElement element, double x, double y, WindowPositionType positionType, bool checkWindowScale)
+            : this(owner, WindowStartupLocation.Manual)
+        {
+            if (checkWindowScale && (element == null || element.ActualWidth <= 1 || element.ActualHeight <= 1))
+            {
+                StartupLocation = WindowStartupLocation.CenterScreen;
+                return;
+            }
+
+            ScreenPoint = ScreenPointOf(element, x, y);
+            PositionType = positionType;
+        }
+
+        /// <summary>
+        /// Opens at (<paramref name="x" />, <paramref name="y" />) of <paramref name="offsetItem" /> with the given size.
+        /// </summary>
+        public WindowPosition(double x, double y, double width, double height, WindowPositionType positionType, FrameworkElement offsetItem = null)
+            : this(offsetItem == null ? null : Window.GetWindow(offsetItem), ScreenPointOf(offsetItem, x, y), positionType)
+        {
+            Size = new Size(width, height);
+        }
+
+        /// <summary>
+        /// The size the window opens with; none keeps its own.
+        /// </summary>
+        public Size? Size { get; }
+
+        private static Point ScreenPointOf(FrameworkElement element, double x, double y) =>
+            element != null && PresentationSource.FromVisual(element) != null ? element.PointToScreen(new Point(x, y)) : new Point(x, y);
+
         public Window Owner { get; }
 
-        public WindowStartupLocation StartupLocation { get; }
+        public WindowStartupLocation StartupLocation { get; private set; }
 
         /// <summary>
         /// The point on the screen the window is placed at, for <see cref="WindowStartupLocation.Manual" />.
         /// </summary>
-        public Point? ScreenPoint { get; }
+        public Point? ScreenPoint { get; private set; }
 
         public static WindowPosition Create(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
 
-        public WindowPositionType PositionType { get; }
+        public WindowPositionType PositionType { get; private set; }
 
         /// <summary>
         /// Gives <paramref name="window" /> this owner and location.
