@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Input;
+using DevExpress.Utils;
+using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    public partial class TimeCharterPortControl
+    {
+        /// <summary>
+        /// True while the sheet's ports are being loaded into the grid.
+        /// </summary>
+        private bool IsLoading { get; set; }
+
+        private TimeCharterPortPolicy PortPolicy => new TimeCharterPortPolicy(TimeCharterPortItems);
+
+        private KeyHandlerState CreateKeyHandler(object sender, KeyEventArgs e) => new KeyHandlerState { Owner = this, sender = sender, e = e };
+
+        private void HandleEditKey(object sender, KeyEventArgs e) => CreateKeyHandler(sender, e).HandleEditorRequest();
+
+        private void HandleDeleteKey(object sender, KeyEventArgs e) => CreateKeyHandler(sender, e).HandleCellKeyDown();
+
+        private void HandleEnterKey(object sender, KeyEventArgs e) => CreateKeyHandler(sender, e).NavigateOnKey();
+
+        private void HandleTabKey(object sender, KeyEventArgs e)
+        {
+            var handler = CreateKeyHandler(sender, e);
+            if ((Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift)
+                handler.HandleNavigationBackward();
+            else
+                handler.HandleNavigationForward();
+        }
+
+        private void HandleEscapeKey(object sender, KeyEventArgs e) => CloseEditor();
+
+        private void HandleInsertKey(object sender, KeyEventArgs e) => CreateKeyHandler(sender, e).IncrementTablePosition();
+
+        private void HandleSpaceKey(object sender, KeyEventArgs e) => CreateKeyHandler(sender, e).HandleEditorRequest();
+
+        /// <summary>
+        /// A cell is editable when its column allows editing and its row is a port row that is not locked.
+        /// </summary>
+        internal bool CanEditCell(GridColumn column, int rowHandle)
+        {
+            if (column == null || !(gcGridControl.GetRow(rowHandle) is TimeCharterPortItem item))
+                return false;
+            return !item.IsLocked && column.AllowEditing != DefaultBoolean.False;
+        }
+
+        internal bool IsCellReadOnly(GridColumn column, int rowHandle) => ViewModel == null || ViewModel.IsReadOnly || !CanEditCell(column, rowHandle);
+
+        private bool ShowQue(string message) => ConfirmationDialog.Show(this, message);
+
+        private static void Error_ShowDialogMessageBox(FrameworkElement owner, object result) =>
+            MessageBox.Show(Window.GetWindow(owner), result?.ToString() ?? string.Empty, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+
+        private string GetCellStringValue(GridColumn column) => gcGridControl.GetCellValue(tvTableView.FocusedRowHandle, column)?.ToString();
+
+        /// <summary>
+        /// The name of the port row's port; the id as text when no row holds it.
+        /// </summary>
+        private string GetPortNameText(int? portFk)
+        {
+            var item = TimeCharterPortItems?.FirstOrDefault(i => i.PortFk == portFk);
+            return item?.Port?.ToString() ?? portFk?.ToString();
+        }
+
+        private void RefreshPortState() => gcGridControl.RefreshData();
+
+        /// <summary>
+        /// Posts the value of the open combo box editor, closing it unless it is kept open.
+        /// </summary>
+        private void CommitComboBoxValue(bool keepEditorOpen)
+        {
+            tvTableView.PostEditor();
+            if (!keepEditorOpen)
+                tvTableView.CloseEditor();
+        }
+
+        private int CaptureGridState() => tvTableView.FocusedRowHandle;
+
+        private void RestoreGridState(int focusedRowHandle) => tvTableView.FocusedRowHandle = focusedRowHandle;
+    }
+}
