@@ -105,5 +105,19 @@ namespace Jaldevo.App.Windows
         {
             return visual.TransformToVisual(window).Transform(new Point(x, y));
         }
+
+        /// <summary>
+        /// Tab and Enter move the focus on from <paramref name="sender" />, Shift+Tab moves it back;
+        /// the key is then handled.
+        /// </summary>
+        public static void SetNextFocus(this Window window, object sender, KeyEventArgs e)
+        {
+            if (!(sender is UIElement element) || (e.Key != Key.Tab && e.Key != Key.Enter))
+                return;
+
+            var direction = e.Key == Key.Tab && Keyboard.Modifiers == ModifierKeys.Shift ? FocusNavigationDirection.Previous : FocusNavigationDirection.Next;
+            element.MoveFocus(new TraversalRequest(direction));
+            e.Handled = true;
+        }
     }
 }
