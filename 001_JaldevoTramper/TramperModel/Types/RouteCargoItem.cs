@@ -26,4 +26,14 @@ public class RouteCargoItem
 	{
 		return !string.IsNullOrEmpty(CargoId);
 	}
+
+	/// <summary>
+	/// The number of the cargo within its sheet, which port items name as their cargo serial.
+	/// </summary>
+	public int SequenceNumber { get; set; }
+
+	/// <summary>
+	/// The cargo group the cargo belongs to, as shown beside it.
+	/// </summary>
+	public object CargoGroupItem { get; set; }
 }

@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Types;
 
@@ -22,5 +23,12 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public bool IsCalculated { get; set; }
 
         public bool IsRedelivery { get; set; }
+    
+
+        public TimeCharterPortItem PortItem => Port;
+
+        public PortSupplyItem ArrivalSupply { get; set; }
+
+        public PortSupplyItem DepartureSupply { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types.Bunker;
 using System.Collections.Generic;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
@@ -123,5 +124,47 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public void UpdateEuEtsYear(EuEtsYearViewType year) => EuEtsYear = year;
 
         public void UpdateRecentUnitPrice() => Update();
+    
+
+        public int VesselKey { get; set; }
+
+        public int SheetKey { get; set; }
+
+        public bool IsEmissionExcludingTcOutData { get; set; }
+
+        public bool IsCiiExcludingTcOutData { get; set; }
+
+        public bool IsEuEtsExcludingTcOutData { get; set; }
+
+        public bool IsConsumptionReportExcludingTcOutData { get; set; }
+
+        /// <summary>
+        /// Quantities and unit prices entered for each supply of a port.
+        /// </summary>
+        public Dictionary<PortSupplyItem, double?> SupplyQuantities { get; } = new Dictionary<PortSupplyItem, double?>();
+
+        public Dictionary<PortSupplyItem, double?> SupplyUnitPrices { get; } = new Dictionary<PortSupplyItem, double?>();
+
+        public void UpdateSupplyQuantity(TimeCharterPortItem portItem, PortSupplyItem supply, double? quantity)
+        {
+            if (supply == null)
+                return;
+            SupplyQuantities[supply] = quantity;
+            Update();
+        }
+
+        public void UpdateSupplyUnitPrice(TimeCharterPortItem portItem, PortSupplyItem supply, double? unitPrice)
+        {
+            if (supply == null)
+                return;
+            SupplyUnitPrices[supply] = unitPrice;
+            Update();
+        }
+
+        public void UpdatePriceQuantity(BunkerType? bunkerType, double? quantity)
+        {
+            if (bunkerType.HasValue)
+                UpdatePriceQuantity(bunkerType.Value, quantity);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
 
@@ -16,5 +17,12 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public VoyagePortItem GetPortItem() => Port;
 
         public bool IsFirstItem { get; set; }
+    
+
+        public VoyagePortItem PortItem => Port;
+
+        public PortSupplyItem ArrivalSupply { get; set; }
+
+        public PortSupplyItem DepartureSupply { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types
     /// One port's demurrage and despatch amounts; null amounts mean no value, and the Modified
     /// flags track separate edits to each.
     /// </summary>
-    public class LaytimeAmountViewItem
+    public partial class LaytimeAmountViewItem
     {
         public IPort Port { get; set; }
         public double? Demurrage { get; set; }

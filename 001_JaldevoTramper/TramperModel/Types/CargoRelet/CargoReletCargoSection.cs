@@ -8,5 +8,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     public class CargoReletCargoSection
     {
         public ObservableCollection<CargoReletCargoItem> Cargos { get; } = new ObservableCollection<CargoReletCargoItem>();
+    
+
+        public ObservableCollection<CargoReletCargoItem> Items => Cargos;
     }
 }

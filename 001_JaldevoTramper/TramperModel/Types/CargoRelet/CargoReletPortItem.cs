@@ -111,5 +111,20 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsFromSyncPort { get; set; }
 
         public bool IsArrivalTime { get; set; }
+    
+
+        /// <summary>
+        /// The number of the port within its sheet.
+        /// </summary>
+        public int SequenceNumber { get; set; }
+
+        /// <summary>
+        /// The sequence number of the cargo worked at the port.
+        /// </summary>
+        public int CargoSerial { get; set; }
+
+        public bool IsBetweenDestinationPorts { get; set; }
+
+        public bool IsRetenderingOnly { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace Jaldevo.Tramper.Types.Voyage
         public ObservableCollection<VoyageCargoItem> Cargos { get; } = new ObservableCollection<VoyageCargoItem>();
 
         public object Clone() => MemberwiseClone();
+    
+
+        public ObservableCollection<VoyageCargoItem> Items => Cargos;
     }
 }

@@ -135,5 +135,26 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool HasIdleInformation { get; set; }
 
         public bool HasWfInformation { get; set; }
+    
+
+        /// <summary>
+        /// The number of the port call within its sheet.
+        /// </summary>
+        public int Serial { get; set; }
+
+        /// <summary>
+        /// The sequence number of the cargo worked at the port.
+        /// </summary>
+        public int CargoSerial { get; set; }
+
+        public double? DailyDemurrageAmount { get; set; }
+
+        public double? DailyDespatchAmount { get; set; }
+
+        public bool IsBlocked { get; set; }
+
+        public bool IsBetweenDestinationPorts { get; set; }
+
+        public bool IsRetenderingOnly { get; set; }
     }
 }

@@ -12,6 +12,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Jaldevo.App.Dialogs;
 using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Controls.Vessel;
@@ -517,26 +518,26 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         private void BeginSectionUpdate()
         {
-            ucPortSection.BeginSectionUpdate();
-            ucPriceSection.BeginSectionUpdate();
-            ucConsumptionSection.BeginSectionUpdate();
-            ucEmissionSection.BeginSectionUpdate();
+            ucPortSection.BeginUpdate();
+            ucPriceSection.BeginUpdate();
+            ucConsumptionSection.BeginUpdate();
+            ucEmissionSection.BeginUpdate();
         }
 
         private void ShowSectionAllRow()
         {
-            ucPortSection.ShowAllRows();
-            ucPriceSection.ShowAllRows();
-            ucConsumptionSection.ShowAllRows();
-            ucEmissionSection.ShowAllRows();
+            ucPortSection.ShowAllPort();
+            ucPriceSection.ShowAllPrice();
+            ucConsumptionSection.ShowAllConsumption();
+            ucEmissionSection.ShowAllEmission();
         }
 
         private void EndSectionUpdate()
         {
-            ucPortSection.EndSectionUpdate();
-            ucPriceSection.EndSectionUpdate();
-            ucConsumptionSection.EndSectionUpdate();
-            ucEmissionSection.EndSectionUpdate();
+            ucPortSection.EndUpdate();
+            ucPriceSection.EndUpdate();
+            ucConsumptionSection.EndUpdate();
+            ucEmissionSection.EndUpdate();
         }
 
         #endregion
@@ -574,11 +575,11 @@ namespace Jaldevo.Tramper.Windows.Bunker
                             }
                             else if (lastFocusedPriceSection == ucPortSection && ucPortSection.IsGridEditable)
                             {
-                                ucPortSection.FocusedCell(e);
+                                ucPortSection.SetFocus(e);
                             }
                             else
                             {
-                                ucPriceSection.FocusedCell(e);
+                                ucPriceSection.SetFocus(e);
                             }
                         }
                     }
@@ -587,18 +588,18 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 {
                     if (e.Key == Key.Up || isShiftTab)
                     {
-                        ucVesselSection.FocusedCell(e);
+                        ucVesselSection.SetFocus(e);
                     }
                     else if (e.Key == Key.Right || e.Key == Key.Tab || e.Key == Key.Enter)
                     {
-                        ucPriceSection.FocusedCell(e);
+                        ucPriceSection.SetFocus(e);
                     }
                 }
                 else if (sender == ucPriceSection)
                 {
                     if (e.Key == Key.Up)
                     {
-                        ucVesselSection.FocusedCell(e);
+                        ucVesselSection.SetFocus(e);
                     }
                     else if (e.Key == Key.Left)
                     {
@@ -607,18 +608,18 @@ namespace Jaldevo.Tramper.Windows.Bunker
                         // nothing.
                         if (ucPortSection.VisibleRowCount > 0 && ucPortSection.IsGridEditable)
                         {
-                            ucPortSection.FocusedCell(e);
+                            ucPortSection.SetFocus(e);
                         }
                     }
                     else if (isShiftTab)
                     {
                         if (ucPortSection.VisibleRowCount > 0 && ucPortSection.IsGridEditable)
                         {
-                            ucPortSection.FocusedCell(e);
+                            ucPortSection.SetFocus(e);
                         }
                         else
                         {
-                            ucVesselSection.FocusedCell(e);
+                            ucVesselSection.SetFocus(e);
                         }
                     }
                 }
@@ -629,12 +630,12 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 {
                     if (e.Key == Key.Down || e.Key == Key.Right || e.Key == Key.Tab || e.Key == Key.Enter)
                     {
-                        ucComparisonSection.FocusedCell(e);
+                        ucComparisonSection.SetFocus(e);
                     }
                 }
                 else if (sender == ucComparisonSection && (e.Key == Key.Up || isShiftTab))
                 {
-                    ucVesselSection.FocusedCell(e);
+                    ucVesselSection.SetFocus(e);
                 }
             }
             else if (tcTab.SelectedItem == tiEmission)
@@ -653,7 +654,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
                         }
                         else
                         {
-                            ucEuEtsSection.FocusedCell(e);
+                            ucEuEtsSection.SetFocus(e);
                         }
                     }
                 }
@@ -661,18 +662,18 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 {
                     if (e.Key == Key.Up || isShiftTab)
                     {
-                        ucVesselSection.FocusedCell(e);
+                        ucVesselSection.SetFocus(e);
                     }
                     else if (e.Key == Key.Right || e.Key == Key.Tab || e.Key == Key.Enter)
                     {
-                        ucEuEtsSection.FocusedCell(e);
+                        ucEuEtsSection.SetFocus(e);
                     }
                 }
                 else if (sender == ucEuEtsSection)
                 {
                     if (e.Key == Key.Up)
                     {
-                        ucVesselSection.FocusedCell(e);
+                        ucVesselSection.SetFocus(e);
                     }
                     else if (e.Key == Key.Left)
                     {
@@ -680,18 +681,18 @@ namespace Jaldevo.Tramper.Windows.Bunker
                         // rows.
                         if (ucEmissionSection.VisibleRowCount > 0)
                         {
-                            ucEmissionSection.FocusedCell(e);
+                            ucEmissionSection.SetFocus(e);
                         }
                     }
                     else if (isShiftTab)
                     {
                         if (ucEmissionSection.VisibleRowCount > 0)
                         {
-                            ucEmissionSection.FocusedCell(e);
+                            ucEmissionSection.SetFocus(e);
                         }
                         else
                         {
-                            ucVesselSection.FocusedCell(e);
+                            ucVesselSection.SetFocus(e);
                         }
                     }
                 }
@@ -705,22 +706,22 @@ namespace Jaldevo.Tramper.Windows.Bunker
             {
                 if (ucPortSection.IsGridEditable)
                 {
-                    ucPortSection.FocusedCell(e);
+                    ucPortSection.SetFocus(e);
                     return;
                 }
 
-                ucPriceSection.FocusedCell(e);
+                ucPriceSection.SetFocus(e);
             }
 
             void FocusEmissionOrEuEtsSection()
             {
                 if (ucEmissionSection.VisibleRowCount > 0)
                 {
-                    ucEmissionSection.FocusedCell(e);
+                    ucEmissionSection.SetFocus(e);
                     return;
                 }
 
-                ucEuEtsSection.FocusedCell(e);
+                ucEuEtsSection.SetFocus(e);
             }
         }
         #endregion
@@ -729,30 +730,30 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         private void UcPortSection_ArrivalSupplyQuantityChanged(object sender, TimeCharterPortValueEventArgs e)
         {
-            viewModel.UpdateSupplyQuantity(e.Row.PortItem, e.Row.ArrivalSupply, e.Value);
+            viewModel.UpdateSupplyQuantity(e.Item.PortItem, e.Item.ArrivalSupply, e.Value);
         }
 
         private void UcPortSection_ArrivalSupplyUnitPriceChanged(object sender, TimeCharterPortValueEventArgs e)
         {
-            viewModel.UpdateSupplyUnitPrice(e.Row.PortItem, e.Row.ArrivalSupply, e.Value);
+            viewModel.UpdateSupplyUnitPrice(e.Item.PortItem, e.Item.ArrivalSupply, e.Value);
         }
 
         private void UcPortSection_DepartureSupplyQuantityChanged(object sender, TimeCharterPortValueEventArgs e)
         {
-            viewModel.UpdateSupplyQuantity(e.Row.PortItem, e.Row.DepartureSupply, e.Value);
+            viewModel.UpdateSupplyQuantity(e.Item.PortItem, e.Item.DepartureSupply, e.Value);
         }
 
         private void UcPortSection_DepartureSupplyUnitPriceChanged(object sender, TimeCharterPortValueEventArgs e)
         {
-            viewModel.UpdateSupplyUnitPrice(e.Row.PortItem, e.Row.DepartureSupply, e.Value);
+            viewModel.UpdateSupplyUnitPrice(e.Item.PortItem, e.Item.DepartureSupply, e.Value);
         }
 
         private void UcPortSection_PortConsumptionOptionClick(object sender, TimeCharterPortPointEventArgs e)
         {
-            var point = WindowUtil.GetScreenPoint(this, ucPortSection, e.Point.X, e.Point.Y);
+            var point = WindowUtil.GetScreenPoint(this, ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = new WindowPosition(this, point, WindowPositionType.Default);
 
-            ShowPortConsumptionOption(windowPosition, e.Row.PortItem);
+            ShowPortConsumptionOption(windowPosition, e.Item.PortItem);
         }
 
         private void ShowPortConsumptionOption(WindowPosition windowPosition, TimeCharterPortItem portItem)
@@ -805,12 +806,12 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         private void UcPortSection_SpeedConsumptionOptionClick(object sender, TimeCharterPortPointEventArgs e)
         {
-            var point = WindowUtil.GetScreenPoint(this, ucPortSection, e.Point.X, e.Point.Y);
+            var point = WindowUtil.GetScreenPoint(this, ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = new WindowPosition(this, point, WindowPositionType.Default);
 
             // The previous port item may be null for the first port. In that case the dialog gets
             // no departure name.
-            ShowSpeedConsumptionOption(windowPosition, e.Row.PortItem, viewModel.Data.PortSection.PortItems.GetPreviousItem(e.Row.PortItem, false));
+            ShowSpeedConsumptionOption(windowPosition, e.Item.PortItem, viewModel.Data.PortSection.PortItems.GetPreviousItem(e.Item.PortItem, false));
         }
 
         private void ShowSpeedConsumptionOption(WindowPosition windowPosition, TimeCharterPortItem portItem, TimeCharterPortItem prePortItem)
@@ -832,7 +833,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         private void UcPriceSection_PriceQuantityChanged(object sender, PriceQuantityChangedEventArgs e)
         {
-            viewModel.UpdatePriceQuantity(e.Row.BunkerType, (double?)e.NewValue);
+            viewModel.UpdatePriceQuantity(e.Item.BunkerType, (double?)e.NewValue);
         }
 
         private void CeApply_MouseEnter(object sender, MouseEventArgs e)
@@ -950,7 +951,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             if (portItem is null)
                 return;
 
-            var point = WindowUtil.GetScreenPoint(this, ucEuEtsSection, e.Point.X, e.Point.Y);
+            var point = WindowUtil.GetScreenPoint(this, ucEuEtsSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = new WindowPosition(this, point, WindowPositionType.Default);
 
             ShowPortEuAllowanceOption(windowPosition, portItem, item.IsFirstPort, item.IsLastPort, item.EtsItem.IsPassingPort);

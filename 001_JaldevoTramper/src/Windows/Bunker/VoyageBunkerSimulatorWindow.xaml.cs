@@ -7,6 +7,7 @@ using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Bunker;
 using Jaldevo.Tramper.Controls.Vessel;
+using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Bunker;
@@ -383,7 +384,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
         private void UcPortSection_PortConsumptionOptionClick(object sender, VoyagePortPointEventArgs e)
         {
             Voyage::VoyagePortItem portItem = e.Item.PortItem;
-            Point point = this.GetScreenPoint(this.ucPortSection, e.Point.X, e.Point.Y);
+            Point point = this.GetScreenPoint(this.ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             WindowPosition position = this.GetWindowPosition(point, default(WindowPositionType));
 
             PortConsumptionOptionDialog dialog = new PortConsumptionOptionDialog(portItem.Port.Key, portItem.PortType, portItem.ConsumptionOption, position, !this.viewModel.IsEtsHidden);
@@ -415,7 +416,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
         private void UcPortSection_SpeedConsumptionOptionClick(object sender, VoyagePortPointEventArgs e)
         {
             Voyage::VoyagePortItem portItem = e.Item.PortItem;
-            Point point = this.GetScreenPoint(this.ucPortSection, e.Point.X, e.Point.Y);
+            Point point = this.GetScreenPoint(this.ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             // The previous port can be null, for example for the first port, so its service port
             // key is passed as null.
             Voyage::VoyagePortItem previousPortItem = this.viewModel.Sheet.EuEts.PortItems.FindPreviousPort(portItem);
@@ -446,9 +447,9 @@ namespace Jaldevo.Tramper.Windows.Bunker
             void FocusFirstPriceSection()
             {
                 if (this.ucPortSection.IsGridEditable)
-                    this.ucPortSection.Focus(e);
+                    this.ucPortSection.SetFocus(e);
                 else
-                    this.ucPriceSection.Focus(e);
+                    this.ucPriceSection.SetFocus(e);
             }
 
             void FocusFirstEmissionSection()
@@ -456,9 +457,9 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 // The emission grid is skipped when it has no visible rows, and the EU ETS section
                 // takes focus instead.
                 if (this.ucEmissionSection.VisibleRowCount > 0)
-                    this.ucEmissionSection.Focus(e);
+                    this.ucEmissionSection.SetFocus(e);
                 else
-                    this.ucEuEtsSection.Focus(e);
+                    this.ucEuEtsSection.SetFocus(e);
             }
 
             // Down, Tab and Enter all count as forward moves. Shift+Tab also sets isForwardKey
@@ -489,24 +490,24 @@ namespace Jaldevo.Tramper.Windows.Bunker
                             if (this.lastFocusedPriceSection == null)
                                 FocusFirstPriceSection();
                             else if (this.lastFocusedPriceSection == this.ucPortSection && this.ucPortSection.IsGridEditable)
-                                this.ucPortSection.Focus(e);
+                                this.ucPortSection.SetFocus(e);
                             else
-                                this.ucPriceSection.Focus(e);
+                                this.ucPriceSection.SetFocus(e);
                         }
                     }
                 }
                 else if (sender == this.ucPortSection)
                 {
                     if (e.Key == Key.Left || isShiftTab)
-                        this.ucVesselSection.Focus(e);
+                        this.ucVesselSection.SetFocus(e);
                     else if (isForwardKey)
-                        this.ucPriceSection.Focus(e);
+                        this.ucPriceSection.SetFocus(e);
                 }
                 else if (sender == this.ucPriceSection)
                 {
                     if (e.Key == Key.Left)
                     {
-                        this.ucVesselSection.Focus(e);
+                        this.ucVesselSection.SetFocus(e);
                     }
                     else if (e.Key == Key.Up)
                     {
@@ -514,14 +515,14 @@ namespace Jaldevo.Tramper.Windows.Bunker
                         // editable. Otherwise Up leaves focus where it is, and Shift+Tab goes on
                         // to the vessel section.
                         if (this.ucPortSection.VisibleRowCount > 0 && this.ucPortSection.IsGridEditable)
-                            this.ucPortSection.Focus(e);
+                            this.ucPortSection.SetFocus(e);
                     }
                     else if (isShiftTab)
                     {
                         if (this.ucPortSection.VisibleRowCount > 0 && this.ucPortSection.IsGridEditable)
-                            this.ucPortSection.Focus(e);
+                            this.ucPortSection.SetFocus(e);
                         else
-                            this.ucVesselSection.Focus(e);
+                            this.ucVesselSection.SetFocus(e);
                     }
                 }
             }
@@ -530,11 +531,11 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 if (sender == this.ucVesselSection)
                 {
                     if (e.Key == Key.Right || isForwardKey)
-                        this.ucComparisonSection.Focus(e);
+                        this.ucComparisonSection.SetFocus(e);
                 }
                 else if (sender == this.ucComparisonSection && (e.Key == Key.Left || isShiftTab))
                 {
-                    this.ucVesselSection.Focus(e);
+                    this.ucVesselSection.SetFocus(e);
                 }
             }
             else if (this.tcTab.SelectedItem == this.tiEmission)
@@ -552,33 +553,33 @@ namespace Jaldevo.Tramper.Windows.Bunker
                         if (this.lastFocusedEmissionSection == null || this.lastFocusedEmissionSection == this.ucEmissionSection)
                             FocusFirstEmissionSection();
                         else
-                            this.ucEuEtsSection.Focus(e);
+                            this.ucEuEtsSection.SetFocus(e);
                     }
                 }
                 else if (sender == this.ucEmissionSection)
                 {
                     if (e.Key == Key.Left || isShiftTab)
-                        this.ucVesselSection.Focus(e);
+                        this.ucVesselSection.SetFocus(e);
                     else if (isForwardKey)
-                        this.ucEuEtsSection.Focus(e);
+                        this.ucEuEtsSection.SetFocus(e);
                 }
                 else if (sender == this.ucEuEtsSection)
                 {
                     if (e.Key == Key.Left)
                     {
-                        this.ucVesselSection.Focus(e);
+                        this.ucVesselSection.SetFocus(e);
                     }
                     else if (e.Key == Key.Up)
                     {
                         if (this.ucEmissionSection.VisibleRowCount > 0)
-                            this.ucEmissionSection.Focus(e);
+                            this.ucEmissionSection.SetFocus(e);
                     }
                     else if (isShiftTab)
                     {
                         if (this.ucEmissionSection.VisibleRowCount > 0)
-                            this.ucEmissionSection.Focus(e);
+                            this.ucEmissionSection.SetFocus(e);
                         else
-                            this.ucVesselSection.Focus(e);
+                            this.ucVesselSection.SetFocus(e);
                     }
                 }
             }
@@ -668,7 +669,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
         private void UcEuEts_AllowanceOptionClick(object sender, EtsItemEventArgs e)
         {
             // Rows that are not VoyageEuEtsViewItem, or that have no port item, open no dialog.
-            if (!(e.Row is VoyageEuEtsViewItem viewItem))
+            if (!(e.Item is VoyageEuEtsViewItem viewItem))
                 return;
 
             Voyage::VoyagePortItem portItem = viewItem.GetPortItem();
@@ -676,7 +677,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             if (portItem == null)
                 return;
 
-            Point point = this.GetScreenPoint(this.ucEuEtsSection, e.Point.X, e.Point.Y);
+            Point point = this.GetScreenPoint(this.ucEuEtsSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             WindowPosition windowPosition = this.GetWindowPosition(point, default(WindowPositionType));
 
             this.ShowPortEuAllowanceOption(windowPosition, portItem, viewItem.IsFirstPort, viewItem.IsLastPort, viewItem.Key.IsEuEtsPassingPort);
