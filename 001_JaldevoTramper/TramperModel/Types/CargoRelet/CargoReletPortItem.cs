@@ -96,7 +96,6 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool HasEcaArea => EcaArea;
 
         public PortRotationType PortRotationType => RotationType;
-        public LaytimeActivityType PortActivityType { get; set; }
 
         public bool IsEditable { get; set; } = true;
 
@@ -126,5 +125,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsBetweenDestinationPorts { get; set; }
 
         public bool IsRetenderingOnly { get; set; }
+
+        public LaytimeActivityType PortActivityType { get; set; }
     }
 }

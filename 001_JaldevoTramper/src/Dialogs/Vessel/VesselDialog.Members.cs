@@ -105,5 +105,70 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public void ShowPerformance() => SetVesselPerformanceTab();
 
         public void ShowCii() => SetVesselCiiTab();
+
+        public Types.VesselData GetData() => Item;
+
+        /// <summary>
+        /// Opens the dialog of the vessel with this code over <paramref name="owner" />.
+        /// </summary>
+        public static VesselDialog ShowVesselDialog(Window owner, int vesselCode) => Open(owner, vesselCode);
+
+        /// <summary>
+        /// Opens the dialog of a new vessel over <paramref name="owner" />.
+        /// </summary>
+        public static VesselDialog ShowDialog(Window owner, Types.VesselData vessel, bool isChangingAgentCompany)
+        {
+            var dialog = CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel);
+            dialog.Show();
+            return dialog;
+        }
+
+        /// <summary>
+        /// Opens the dialog of a stored vessel over <paramref name="owner" />; <paramref name="saveVessel" /> saves it.
+        /// </summary>
+        public static VesselDialog ShowDialog(Window owner, ReadVesselResponse response, Action<int?, Types.VesselData> saveVessel, bool isChangingAgentCompany)
+        {
+            var dialog = CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saveVessel);
+            dialog.Show();
+            return dialog;
+        }
+
+        /// <summary>
+        /// The dialog of the vessel, centred on its owner.
+        /// </summary>
+        public static VesselDialog Create(Window owner, Types.VesselData vessel, bool isReadOnly = false) =>
+            CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, isReadOnly);
+
+        /// <summary>
+        /// The dialog of a vessel read from the vessel server, centred on its owner;
+        /// <paramref name="saveVessel" /> stores the changes.
+        /// </summary>
+        public static VesselDialog Create(Window owner, ReadVesselResponse response, Action<int?, Types.VesselData> saveVessel, bool isReadOnly = false) =>
+            CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saveVessel, isReadOnly);
+
+        /// <summary>
+        /// The dialog of the vessel with the id, over <paramref name="owner" />.
+        /// </summary>
+        public VesselDialog(Window owner, int? vesselId)
+            : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), new Types.VesselData { VesselId = vesselId })
+        {
+        }
+
+        public int? Id => VesselId;
+
+        public bool ReadOnly
+        {
+            get => IsReadOnly;
+            set => IsReadOnly = value;
+        }
+
+        /// <summary>
+        /// Raised when the vessel is saved, with the vessel saved.
+        /// </summary>
+        public event EventHandler<Types.VesselData> Updated
+        {
+            add => OnSaved += value;
+            remove => OnSaved -= value;
+        }
     }
 }
