@@ -35,5 +35,10 @@ namespace Jaldevo.Tramper.Types
         /// The vessel's particulars as they were loaded, before any edit in the section.
         /// </summary>
         public VesselSpec GetOrigin() => Origin;
+
+        /// <summary>
+        /// The particulars of the section's vessel.
+        /// </summary>
+        public VesselSpec Spec => Origin;
     }
 }

@@ -18,5 +18,10 @@ namespace Jaldevo.Tramper.Types
         public CiiVesselType? CiiType { get; set; }
 
         public int? Built { get; set; }
+
+        /// <summary>
+        /// The vessel's name, as the information row shows it after M/V.
+        /// </summary>
+        public string Name => Mv;
     }
 }

@@ -62,5 +62,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's sections have focused.
         /// </summary>
         public int FocusedPortIndex { get; set; }
+
+        /// <summary>
+        /// Whether this sheet is the head sheet of its workbook.
+        /// </summary>
+        public bool IsHeadSheet { get; set; }
+
+        public bool IsHead() => IsHeadSheet;
+
+        /// <summary>
+        /// The hold cleaning entered for a charter party is kept on that charter party.
+        /// </summary>
+        public void IlohcChanged(double? ilohc, CharterPartyType charterPartyType)
+        {
+            Sheet.GetData().GetCp(charterPartyType).ILOHC = ilohc;
+        }
     }
 }

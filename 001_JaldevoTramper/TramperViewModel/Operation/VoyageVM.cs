@@ -67,5 +67,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's port buttons act on.
         /// </summary>
         public int GetSelectedPortSectionIndex() => CurrentPortIndex;
+
+        /// <summary>
+        /// The leg condition the sheet's consumption and routing buttons act on: laden (true) or ballast (false).
+        /// </summary>
+        public bool N2Condition { get; set; }
+
+        public bool GetN2Condition() => N2Condition;
+
+        public bool N2ExceptionMessage { get; set; }
+
+        public bool IsN2ExceptionMessage() => N2ExceptionMessage;
     }
 }

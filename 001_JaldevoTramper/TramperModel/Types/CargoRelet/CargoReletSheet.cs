@@ -44,5 +44,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public CargoReletDescriptive Descriptive => new CargoReletDescriptive(this);
 
         public CargoReletCargoSection Cargo => CargoSection;
+
+        /// <summary>
+        /// The sheet's vessel, or null when none is chosen.
+        /// </summary>
+        public VesselSection Vessel { get; set; }
     }
 }

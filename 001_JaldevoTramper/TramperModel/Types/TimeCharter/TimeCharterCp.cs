@@ -34,4 +34,18 @@ public class TimeCharterCp
 	public Jaldevo.Types.IPort RedeliveryPort { get; set; }
 
 	public bool UseMultiDuration { get; set; }
+
+	public Hire Hire { get; set; } = new Hire();
+
+	/// <summary>
+	/// The hire's intermediate and lumpsum hold cleaning.
+	/// </summary>
+	public double? ILOHC { get; set; }
+
+	public bool HasAnyBallastBonus { get; set; }
+
+	/// <summary>
+	/// The nested sub charter parties; the first one's hire stands for this one's when there is any.
+	/// </summary>
+	public List<TimeCharterSubCpItem> SubList { get; } = new List<TimeCharterSubCpItem>();
 }

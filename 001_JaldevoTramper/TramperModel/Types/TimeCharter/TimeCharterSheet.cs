@@ -46,5 +46,14 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether speeds and consumptions follow the Beaufort notes.
         /// </summary>
         public bool? IsUseSpeedConsumptionBFNotes { get; set; }
+
+        public TimeCharterData Data { get; set; } = new TimeCharterData();
+
+        public TimeCharterData GetData() => Data;
+
+        /// <summary>
+        /// The sheet's vessel, or null when none is chosen.
+        /// </summary>
+        public VesselSection Vessel { get; set; }
     }
 }

@@ -48,4 +48,11 @@ public class VoyageCargoItem : RouteCargoItem
 	/// The port calls where the cargo is discharged, in order.
 	/// </summary>
 	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
+
+	public BallastBonus BallastBonus { get; set; } = new BallastBonus();
+
+	/// <summary>
+	/// The cargo's intermediate and lumpsum hold cleaning.
+	/// </summary>
+	public double? VoyageIlohc { get; set; }
 }

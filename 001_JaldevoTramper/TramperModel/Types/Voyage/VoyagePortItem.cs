@@ -145,5 +145,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsActual { get; set; }
 
         public VoyagePortType PortType { get; set; }
+
+        /// <summary>
+        /// Whether the vessel is laden (true) or in ballast (false) on the leg to this port.
+        /// </summary>
+        public bool IsLadenCondition { get; set; }
     }
 }

@@ -60,5 +60,17 @@ namespace Jaldevo.Tramper.Types.Voyage
         public SheetType SheetType => SheetType.Voyage;
 
         public IList<int> ContractIndices { get; } = new List<int>();
+
+        public VesselSection VesselSection { get; set; } = new VesselSection();
+
+        public VesselSection Vessel => VesselSection;
+
+        /// <summary>
+        /// The cargo at <see cref="ActiveCargoIndex" />, or null when the index points at none.
+        /// </summary>
+        public VoyageCargoItem ActiveCargo =>
+            ActiveCargoIndex >= 0 && ActiveCargoIndex < CargoSection.Cargos.Count ? CargoSection.Cargos[ActiveCargoIndex] : null;
+
+        public VoyageResultSection VoyageResultSection { get; } = new VoyageResultSection();
     }
 }

@@ -12,6 +12,7 @@ using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Vessel;
+using Jaldevo.Tramper.Windows.Margin;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
