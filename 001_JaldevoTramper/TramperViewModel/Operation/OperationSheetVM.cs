@@ -98,5 +98,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void FromDistance(Jaldevo.App.Data.RdmlData rdmlData) => RdmlData = rdmlData;
 
         public override string ToString() => Name;
+
+        public bool IsEditable => !IsReadOnly;
     }
 }

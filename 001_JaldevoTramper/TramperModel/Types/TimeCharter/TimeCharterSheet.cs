@@ -55,5 +55,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The sheet's vessel, or null when none is chosen.
         /// </summary>
         public VesselSection Vessel { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

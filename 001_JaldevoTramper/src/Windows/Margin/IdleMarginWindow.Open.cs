@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.TimeCharter;
@@ -17,6 +18,17 @@ namespace Jaldevo.Tramper.Windows.Margin
         {
         }
 
+        public IdleMarginWindow(WindowPosition windowPosition, TimeCharterSheet timeCharterSheet, bool isReadOnly)
+            : this(windowPosition, CreateViewModel(timeCharterSheet, !isReadOnly))
+        {
+            TimeCharterSheet = timeCharterSheet;
+        }
+
+        /// <summary>
+        /// The time charter sheet the window edits, when it was opened for one.
+        /// </summary>
+        public TimeCharterSheet TimeCharterSheet { get; }
+
         /// <summary>
         /// The time charter out rotation the window edits, when it was opened for one.
         /// </summary>
@@ -34,6 +46,24 @@ namespace Jaldevo.Tramper.Windows.Margin
             var viewModel = new TimeCharterOutPortRotationIdleMarginVM();
             viewModel.Load(data, timeCharterSheet, canModify);
             return viewModel;
+        }
+
+        private static IIdleMarginVM CreateViewModel(TimeCharterSheet timeCharterSheet, bool canModify)
+        {
+            var viewModel = new TimeCharterIdleMarginVM();
+            viewModel.Load(timeCharterSheet, canModify);
+            return viewModel;
+        }
+
+        /// <summary>
+        /// Shows the window modally and runs <paramref name="apply" /> when it is closed with OK.
+        /// </summary>
+        public bool? ShowDialog(Action apply)
+        {
+            var result = ShowDialog();
+            if (result == true)
+                apply();
+            return result;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.TimeCharter;
@@ -15,6 +16,7 @@ namespace Jaldevo.Tramper.Windows.Margin
         public SeaMarginWindow(WindowPosition windowPosition, TimeCharterSheet timeCharterSheet, bool isReadOnly)
             : this(windowPosition, new TimeCharterSeaMarginVM(timeCharterSheet, !isReadOnly))
         {
+            TimeCharterSheet = timeCharterSheet;
         }
 
         public SeaMarginWindow(WindowPosition windowPosition, TimeCharterOutPortRotationItem data, TimeCharterSheet timeCharterSheet, bool canModify)
@@ -26,5 +28,21 @@ namespace Jaldevo.Tramper.Windows.Margin
         /// The time charter out rotation the window edits, when it was opened for one.
         /// </summary>
         public TimeCharterOutPortRotationItem RotationItem => TimeCharterOutPortRotationItem;
+
+        /// <summary>
+        /// The time charter sheet the window edits, when it was opened for one.
+        /// </summary>
+        public TimeCharterSheet TimeCharterSheet { get; }
+
+        /// <summary>
+        /// Shows the window modally and runs <paramref name="apply" /> when it is closed with OK.
+        /// </summary>
+        public bool? ShowDialog(Action apply)
+        {
+            var result = ShowDialog();
+            if (result == true)
+                apply();
+            return result;
+        }
     }
 }

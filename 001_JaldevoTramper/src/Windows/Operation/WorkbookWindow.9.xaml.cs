@@ -13,6 +13,7 @@ using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.Windows.Margin;
 
 #endregion
 
@@ -141,7 +142,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             seaMargin.timeCharterVM = timeCharterVM;
             // The window edits a clone of the sheet, so changes reach the live sheet only through
             // the apply callback.
-            seaMargin.window = new TimeCharterSeaMarginWindow(windowPosition,
+            seaMargin.window = new SeaMarginWindow(windowPosition,
                 (TimeCharterSheet)seaMargin.timeCharterVM.Sheet.Clone(), seaMargin.timeCharterVM.IsEditable);
 
             seaMargin.window.ShowDialog(seaMargin.ApplySeaMargin);
@@ -161,7 +162,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             idleMargin.timeCharterVM = timeCharterVM;
             // Same as the sea margin: the idle margin window works on a clone and writes back only
             // through the apply callback.
-            idleMargin.window = new TimeCharterIdleMarginWindow(windowPosition,
+            idleMargin.window = new IdleMarginWindow(windowPosition,
                 (TimeCharterSheet)idleMargin.timeCharterVM.Sheet.Clone(), idleMargin.timeCharterVM.IsEditable);
 
             idleMargin.window.ShowDialog(idleMargin.ApplyIdleMargin);

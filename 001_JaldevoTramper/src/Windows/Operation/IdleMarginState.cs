@@ -1,0 +1,20 @@
+using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.Windows.Margin;
+
+namespace Jaldevo.Tramper.Windows.Operation
+{
+    /// <summary>
+    /// The time charter sheet and idle margin window of one idle margin edit.
+    /// </summary>
+    internal sealed class IdleMarginState
+    {
+        public TimeCharterVM timeCharterVM;
+
+        public IdleMarginWindow window;
+
+        /// <summary>
+        /// The edited copy of the sheet becomes the sheet's data.
+        /// </summary>
+        public void ApplyIdleMargin() => timeCharterVM.LoadSheet(window.TimeCharterSheet);
+    }
+}
