@@ -11,5 +11,9 @@ namespace Jaldevo.Tramper.Controls.Operation
         public static bool Confirm(this DependencyObject owner, string message) => ControlExtension.Confirm(owner, message);
 
         public static bool ShowAsk(this DependencyObject owner, string message) => ControlExtension.Confirm(owner, message);
+
+        public static bool ShowAsk(this DependencyObject owner, string format, params object[] args) => ControlExtension.Confirm(owner, string.Format(format, args));
+
+        public static void ShowWarn(this DependencyObject owner, string message) => ControlExtension.Warning(owner, message);
     }
 }
