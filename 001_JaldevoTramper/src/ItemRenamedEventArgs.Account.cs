@@ -54,4 +54,32 @@ public partial class ItemRenamedEventArgs
     /// The type of the account the name is given, when the editor tells it.
     /// </summary>
     public string AccountType { get; set; }
+
+    /// <summary>
+    /// The id of the existing item that already bears the name, when the editor tells it.
+    /// </summary>
+    public int? ExistId { get; set; }
+
+    /// <summary>
+    /// The master name the duplicated items share.
+    /// </summary>
+    public string SameMasterName => this.OldName;
+
+    public int[] AccountIdList => this.DuplicatedAccounts;
+
+    /// <summary>
+    /// Whether the renamed item is saved, when the editor tells it.
+    /// </summary>
+    public bool SaveStatus { get; set; }
+
+    public string Name => this.NewName;
+
+    /// <summary>
+    /// The id the duplicated items are merged into, when the editor tells it.
+    /// </summary>
+    public int? BaseId { get; set; }
+
+    public int? Id => this.NewId;
+
+    public int Index => this.RowHandle;
 }

@@ -63,5 +63,85 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public string FocusedPortSyncId { get; set; }
 
         public void ChangeFocusedPortSyncId(string syncId) => FocusedPortSyncId = syncId;
+            /// <summary>
+        /// The sync ids of the ports that another sheet of the workbook holds too.
+        /// </summary>
+        public System.Collections.Generic.HashSet<string> SyncedPortIds { get; } = new System.Collections.Generic.HashSet<string>();
+
+        public bool IsSyncedPort(string syncId) => syncId != null && SyncedPortIds.Contains(syncId);
+
+        /// <summary>
+        /// Whether the cargo ports may be edited: not while the sheet is read-only.
+        /// </summary>
+        public bool IsPortEditable => !IsReadOnly;
+
+        public bool IsEditable => !IsReadOnly;
+
+        public System.Collections.IList CargoReletItems => Sheet.CargoSection.Cargos;
+
+        public SheetValidationErrors ValidationErrors { get; } = new SheetValidationErrors();
+
+        /// <summary>
+        /// The ports the last port check found invalid.
+        /// </summary>
+        public System.Collections.Generic.List<CargoReletPortItem> InvalidPortItems { get; } = new System.Collections.Generic.List<CargoReletPortItem>();
+
+        /// <summary>
+        /// Gives the charter party of the cargo in row <paramref name="rowIndex" /> the account named.
+        /// </summary>
+        public void SetCargoTaskPricingFreightAccount(int rowIndex, CharterPartyType cpType, string accountName, int? accountId)
+        {
+            var cargo = System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, rowIndex);
+            if (cargo == null)
+                return;
+            var cp = cargo.GetCp(cpType);
+            cp.Account = accountName;
+            cp.AccountId = accountId;
+        }
+
+        /// <summary>
+        /// The cargo accounts are held by the cargo rows themselves; nothing else is kept to update.
+        /// </summary>
+        public void SetCargoTaskAccount()
+        {
+        }
+
+        /// <summary>
+        /// The accounts are not merged here: the rows keep the ids they were given.
+        /// </summary>
+        public void ApplyDuplicatedAccountsId(int? existId, string sameMasterName, int? newId)
+        {
+        }
+
+        /// <summary>
+        /// The cargoes are not merged here: the rows keep the ids they were given.
+        /// </summary>
+        public void ApplyDuplicatedCargoesId(int? existId, int? newId, string sameMasterName)
+        {
+        }
+
+        /// <summary>
+        /// No account list is loaded here, so no name is known as a duplicate.
+        /// </summary>
+        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+
+        /// <summary>
+        /// No cargo list is loaded here, so no name is known as a duplicate.
+        /// </summary>
+        public bool IsExistDuplicatedCargoNames(string cargoName) => false;
+
+        /// <summary>
+        /// No pricing is held beside the cargo rows, so there is nothing to apply.
+        /// </summary>
+        public void ApplyPricing()
+        {
+        }
+
+        public void InitTable2FocusedPort(string syncId) => FocusedPortSyncId = syncId;
+
+        /// <summary>
+        /// The loading speed the port row at <paramref name="index" /> was planned with: its own.
+        /// </summary>
+        public double? GetLoadingSpeed(int index) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, index)?.LpSpeed;
     }
 }

@@ -15,4 +15,31 @@ public class CargoReletCargoItem : RouteCargoItem
 	{
 		return string.IsNullOrEmpty(CargoName) && LoadingPort == null && DischargingPort == null;
 	}
+
+	/// <summary>
+	/// The head charter party's terms of the cargo.
+	/// </summary>
+	public CargoReletCargoCp HeadCp { get; set; } = new CargoReletCargoCp();
+
+	/// <summary>
+	/// The sub charter party's terms of the cargo.
+	/// </summary>
+	public CargoReletCargoCp SubCp { get; set; } = new CargoReletCargoCp();
+
+	/// <summary>
+	/// The owner side is the sub charter party; every other party reads the head charter party.
+	/// </summary>
+	public CargoReletCargoCp GetCp(CharterPartyType cpType) => cpType == CharterPartyType.Owner || cpType == CharterPartyType.Sub || cpType == CharterPartyType.SubCp ? SubCp : HeadCp;
+
+	public Jaldevo.Types.IPort GetEffectiveLoadingPort() => LoadingPort;
+
+	public Jaldevo.Types.IPort GetEffectiveDischargingPort() => DischargingPort;
+
+	public string LoadingPortSyncId { get; set; }
+
+	public string DischargingPortSyncId { get; set; }
+
+	public ConnectState HaveConnectedCargoTask { get; set; }
+
+	public string GetCaption() => CargoName;
 }

@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     /// <summary>
     /// A port of a cargo relet's route.
     /// </summary>
-    public class CargoReletPortItem : RoutePortItem
+    public class CargoReletPortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged
     {
         public IPort Port { get; set; }
 
@@ -112,5 +112,108 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsArrivalTime { get; set; }
 
         public LaytimeActivityType PortActivityType { get; set; }
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+
+        private double? performanceNotCount;
+
+        private double? fuelReservePerDay;
+
+        public double? performance_NotCount
+        {
+            get => performanceNotCount;
+            set
+            {
+                performanceNotCount = value;
+                OnPropertyChanged(nameof(performance_NotCount));
+            }
+        }
+
+        public double? fuelRsvPerDay
+        {
+            get => fuelReservePerDay;
+            set
+            {
+                fuelReservePerDay = value;
+                OnPropertyChanged(nameof(fuelRsvPerDay));
+            }
+        }
+
+        public bool IsNew { get; set; }
+
+        public bool IsLastCourse { get; set; }
+
+        public bool IsLastPort { get; set; }
+
+        public bool IsPassingSECA { get; set; }
+
+        public bool IsBunkeringPort { get; set; }
+
+        /// <summary>
+        /// Whether the row stands for its linked port under another name.
+        /// </summary>
+        public bool IsAliasPort { get; set; }
+
+        public IPort LinkedPort { get; set; }
+
+        public bool IsLinkedPort => LinkedPort != null;
+
+        public string LinkedSyncId { get; set; }
+
+        public bool HasLinked => LinkedSyncId != null;
+
+        public bool HasLinkedFlag { get; set; }
+
+        public object LinkedOperation { get; set; }
+
+        public double? LinkedDistance { get; set; }
+
+        public double? LinkedEcaDistance { get; set; }
+
+        public double? RequireDistance { get; set; }
+
+        public double? RequireEcaDistance { get; set; }
+
+        public double? Mbm { get; set; }
+
+        public double? LpSpeed { get; set; }
+
+        public bool IsDeparted { get; set; }
+
+        public bool IsReletContainer { get; set; }
+
+        public bool? DataOnly { get; set; }
+
+        public double? OpenedDays { get; set; }
+
+        public double? AllowFreightInDays2 { get; set; }
+
+        public bool IsFocusedPort { get; set; }
+
+        public bool IsArrivalInvalid { get; set; }
+
+        public bool IsDepartureInvalid { get; set; }
+
+        public CargoReletLdRate HeadCpLdRate { get; set; } = new CargoReletLdRate();
+
+        public CargoReletLdRate SubCpLdRate { get; set; } = new CargoReletLdRate();
+
+        public CargoReletPortCpItem HdPortCpData { get; set; } = new CargoReletPortCpItem();
+
+        public CargoReletPortCpItem SubPortCpData { get; set; } = new CargoReletPortCpItem();
+
+        public bool IsSeaDay() => IsSailingPort;
+
+        public bool HasWeatherFactor { get; set; }
+
+        public bool IsWeatherFactor() => HasWeatherFactor;
+
+        public bool IsPortIdle() => RotationType == PortRotationType.Idle || RotationType == PortRotationType.FixedIdle;
+
+        /// <summary>
+        /// The key of the rotation the port belongs to: its sync id.
+        /// </summary>
+        public string GetRotationKey() => SyncId;
     }
 }

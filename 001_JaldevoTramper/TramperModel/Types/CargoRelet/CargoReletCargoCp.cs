@@ -1,0 +1,22 @@
+namespace Jaldevo.Tramper.Types.CargoRelet;
+
+/// <summary>
+/// The terms of a cargo under one charter party of a cargo relet: commissions, the loading and
+/// discharging terms and the net freight.
+/// </summary>
+public class CargoReletCargoCp
+{
+	public CargoReletCommission AddComm { get; set; } = new CargoReletCommission();
+
+	public CargoReletCommission Brokerage { get; set; } = new CargoReletCommission();
+
+	public CargoReletTerm LoadingTerm { get; set; } = new CargoReletTerm();
+
+	public CargoReletTerm DischargingTerm { get; set; } = new CargoReletTerm();
+
+	public double NetFreight { get; set; }
+
+	public string Account { get; set; }
+
+	public int? AccountId { get; set; }
+}
