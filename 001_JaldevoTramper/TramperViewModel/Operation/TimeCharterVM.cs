@@ -56,6 +56,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public bool IsInTestMode() => false;
 
+        /// <summary>
+        /// Whether the sheet's bunker prices are locked against edits.
+        /// </summary>
+        public bool IsBunkerPriceLocked { get; set; }
+
         public void ChangeFocusedPortSyncId(string syncId) => FocusedPortSyncId = syncId;
 
         /// <summary>

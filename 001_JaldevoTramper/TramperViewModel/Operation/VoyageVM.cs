@@ -67,5 +67,18 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's port buttons act on.
         /// </summary>
         public int GetSelectedPortSectionIndex() => CurrentPortIndex;
+
+        /// <summary>
+        /// Whether the cargo rows' ports may be edited.
+        /// </summary>
+        public bool CanEditPort { get; set; } = true;
+
+        public double? DefaultFreightRatio { get; set; }
+
+        public double? DefaultCommRatio { get; set; }
+
+        public double? DefaultFrtTaxRatio { get; set; }
+
+        public double? DefaultLinerTermRatio { get; set; }
     }
 }
