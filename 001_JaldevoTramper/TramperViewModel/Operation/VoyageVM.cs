@@ -72,11 +72,17 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The leg condition the sheet's consumption and routing buttons act on: laden (true) or ballast (false).
         /// </summary>
         public bool N2Condition { get; set; }
+        public bool CanEditPort { get; set; } = true;
 
         public bool GetN2Condition() => N2Condition;
+        public double? DefaultFreightRatio { get; set; }
 
         public bool N2ExceptionMessage { get; set; }
+        public double? DefaultCommRatio { get; set; }
 
         public bool IsN2ExceptionMessage() => N2ExceptionMessage;
+        public double? DefaultFrtTaxRatio { get; set; }
+
+        public double? DefaultLinerTermRatio { get; set; }
     }
 }
