@@ -21,5 +21,10 @@ namespace Jaldevo.App.Controls
         /// True when the editor holds a date (or nothing).
         /// </summary>
         public bool IsValueValid() => EditValue == null || EditValue is DateTime;
+
+        /// <summary>
+        /// Puts the focus on the editor.
+        /// </summary>
+        public void FocusEditor() => Focus();
     }
 }

@@ -64,5 +64,10 @@ namespace Jaldevo.App.Controls
         /// The element that takes the typed text: the editor itself.
         /// </summary>
         public IInputElement GetTextEditor() => this;
+
+        /// <summary>
+        /// Puts the focus on the editor.
+        /// </summary>
+        public void FocusEditor() => Focus();
     }
 }

@@ -61,5 +61,10 @@ namespace Jaldevo.App.Controls
                 focusChanged?.Invoke(owner, e);
             }
         }
+
+        /// <summary>
+        /// Whether the focused row is the last one.
+        /// </summary>
+        public bool IsLastRowhandle() => DataControl == null || FocusedRowHandle >= DataControl.VisibleRowCount - 1;
     }
 }

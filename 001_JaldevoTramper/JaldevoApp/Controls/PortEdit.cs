@@ -96,5 +96,27 @@ namespace Jaldevo.App.Controls
             if (disableEventCount > 0)
                 disableEventCount--;
         }
+
+        /// <summary>
+        /// While a port is set from code, the editor raises no port events; the names the
+        /// invoice controls use for <see cref="BeginDisableEvent" /> and <see cref="EndDisableEvent" />.
+        /// </summary>
+        public void BeginRefreshPort() => BeginDisableEvent();
+
+        public void EndRefreshPort() => EndDisableEvent();
+
+        public void BeginEventCaptureLock() => BeginDisableEvent();
+
+        public void EndEventCaptureLock() => EndDisableEvent();
+
+        public void BeginChangingPort() => BeginDisableEvent();
+
+        public void EndChangingPort() => EndDisableEvent();
+
+        public void StartEdit() => BeginDisableEvent();
+
+        public void EndEdit() => EndDisableEvent();
+
+        public bool IsAssigned() => !IsNullOrEmpty();
     }
 }

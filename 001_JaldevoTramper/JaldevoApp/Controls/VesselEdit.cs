@@ -93,5 +93,42 @@ namespace Jaldevo.App.Controls
         /// The width the editor's buttons take beside its text.
         /// </summary>
         public double ButtonsWidth { get; set; }
+
+        /// <summary>
+        /// The vessel the editor holds; a vessel with only the typed name when none was chosen.
+        /// </summary>
+        public Jaldevo.Tramper.Types.VesselData GetVesselData()
+        {
+            switch (Vessel)
+            {
+                case Jaldevo.Tramper.Types.VesselData vessel:
+                    return vessel;
+                case Jaldevo.Tramper.Types.VesselItem item:
+                    return item.ToVesselData();
+                default:
+                    return new Jaldevo.Tramper.Types.VesselData { Name = EditValue as string ?? Text };
+            }
+        }
+
+        public Jaldevo.Tramper.Types.VesselData VesselInfo => GetVesselData();
+
+        public Jaldevo.Tramper.Types.VesselData BuildData() => GetVesselData();
+
+        public Jaldevo.Tramper.Types.VesselData GetValue() => GetVesselData();
+
+        /// <summary>
+        /// The editor that makes the vessel data; the editor itself.
+        /// </summary>
+        public VesselEdit Editor => this;
+
+        /// <summary>
+        /// A new vessel with only the name typed in the editor.
+        /// </summary>
+        public Jaldevo.Tramper.Types.VesselData MakeNewData() => GetVesselData().NewVessel();
+
+        /// <summary>
+        /// Whether the editor holds a vessel or a typed name.
+        /// </summary>
+        public bool IsValid() => Vessel != null || !string.IsNullOrEmpty(EditValue as string);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 
 namespace Jaldevo.App.Windows
@@ -172,5 +173,18 @@ namespace Jaldevo.App.Windows
         public void ApplyWindowPosition(Window window) => SetWindow(window);
 
         public void Position(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// The middle of the screen, with no owner.
+        /// </summary>
+        public static WindowPosition CenterScreen => new WindowPosition(null, WindowStartupLocation.CenterScreen);
+
+        /// <summary>
+        /// Over the application's active window.
+        /// </summary>
+        public static WindowPosition CenterOnParent =>
+            new WindowPosition(Application.Current?.Windows.OfType<Window>().FirstOrDefault(window => window.IsActive), WindowStartupLocation.CenterOwner);
+
+        public static WindowPosition GetDefault(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
     }
 }

@@ -12,5 +12,6 @@ namespace Jaldevo.Tramper.Types
         AccountsPayable,
         AccountsReceivable,
         Ar,
+        Receivable,
     }
 }

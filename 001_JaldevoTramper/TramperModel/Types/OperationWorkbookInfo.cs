@@ -48,5 +48,14 @@ namespace Jaldevo.Tramper.Types
             get => workbook_name;
             set => workbook_name = value;
         }
+
+        /// <summary>
+        /// The operation's status code; null when it is not known.
+        /// </summary>
+        public int? Status { get; set; }
+
+        public OperationWorkbookInfo ToWorkbookInfo() => this;
+
+        public int? GetOperationId() => OperationWorkbookId;
     }
 }

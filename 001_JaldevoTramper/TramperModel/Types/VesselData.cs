@@ -95,5 +95,15 @@ namespace Jaldevo.Tramper.Types
         public static VesselData Create(string name) => new VesselData { Name = name };
 
         public static VesselData FromName(string name) => Create(name);
+
+        /// <summary>
+        /// A copy of the vessel.
+        /// </summary>
+        public VesselData ToVessel() => (VesselData)Clone();
+
+        /// <summary>
+        /// A new vessel that has only this vessel's name.
+        /// </summary>
+        public VesselData NewVessel() => new VesselData { Name = Name };
     }
 }

@@ -53,5 +53,12 @@ namespace Jaldevo.Tramper.Types
         public VesselData ToVesselData() => new VesselData { VesselId = Id, Name = Name, Dwt = Dwt, Grt = Grt };
 
         public Vessel.VesselInfo Info => new Vessel.VesselInfo { Name = Name };
+
+        /// <summary>
+        /// The vessel's id and code, under the names the invoice controls read.
+        /// </summary>
+        public int? data_id => Id;
+
+        public string vesselCode => Name;
     }
 }

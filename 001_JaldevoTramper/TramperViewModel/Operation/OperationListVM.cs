@@ -256,5 +256,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// Searches with the search option set.
         /// </summary>
         public void SearchID() => RefreshWithSearchOption(SearchOption);
+
+        /// <summary>
+        /// The workbook chosen in the list window.
+        /// </summary>
+        public OperationWorkbookInfo SelectedItem { get; set; }
+
+        public OperationWorkbookInfo GetSelectedWorkbook() => SelectedItem;
     }
 }

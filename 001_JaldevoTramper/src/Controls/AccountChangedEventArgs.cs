@@ -23,5 +23,12 @@ namespace Jaldevo.Tramper.Controls
         /// The bank account chosen with the account, if any.
         /// </summary>
         public object AccountBankAccount { get; set; }
+
+        /// <summary>
+        /// The name the account had before the change.
+        /// </summary>
+        public string OldName { get; set; }
+
+        public string NewName => AccountName;
     }
 }

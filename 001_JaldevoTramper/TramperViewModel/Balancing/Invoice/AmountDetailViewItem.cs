@@ -16,5 +16,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public AmountDetailItemType AmountDetailItemType { get => ItemType; set => ItemType = value; }
 
         public InvoiceMovement Movement { get; set; } = new InvoiceMovement();
+
+        public AmountDetailItemType AmountType { get => ItemType; set => ItemType = value; }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Windows.Operation
@@ -22,5 +23,72 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void SetCaptionField(string caption) => Title = caption;
 
         private void ShowWarningMessage(string message) => ShowWarning(message);
+
+        /// <summary>
+        /// The list of all workbooks at <paramref name="windowPosition" />, searched before the
+        /// window is built, as Load(windowPosition, isSelectMode) makes it.
+        /// </summary>
+        public OperationListWindow(WindowPosition windowPosition, bool isSelectMode)
+            : this(CreateSearchedVM(), windowPosition, isSelectMode, true)
+        {
+        }
+
+        private static OperationListVM CreateSearchedVM()
+        {
+            var vm = new OperationListVM();
+            vm.SearchID();
+            return vm;
+        }
+
+        /// <summary>
+        /// The name the window is known by to its opener.
+        /// </summary>
+        public string WindowName { get; set; }
+
+        public string ViewName { get => WindowName; set => WindowName = value; }
+
+        /// <summary>
+        /// The list's view model; its selected item is the workbook chosen in this window.
+        /// </summary>
+        public OperationListVM ViewModel
+        {
+            get
+            {
+                var vm = olcOperationList.DataContext as OperationListVM;
+                if (vm != null)
+                    vm.SelectedItem = SelectedWorkbookInfo;
+                return vm;
+            }
+        }
+
+        public OperationWorkbookInfo TheSelectedInfo => SelectedWorkbookInfo;
+
+        /// <summary>
+        /// The workbook chosen, under the names the invoice controls read.
+        /// </summary>
+        public OperationWorkbookInfo Workbook => SelectedWorkbookInfo;
+
+        public OperationListWindow GetForm() => this;
+
+        public OperationWorkbookInfo GetOperationInfo() => SelectedWorkbookInfo;
+
+        public OperationWorkbookInfo GetRowData() => SelectedWorkbookInfo;
+
+        /// <summary>
+        /// Shows the window as a dialog; <paramref name="onSelected" /> runs when a workbook was
+        /// chosen.
+        /// </summary>
+        public bool? ShowDialogIfReady(Action onSelected) => ShowDialog(onSelected);
+
+        public void DisplayWaitIndicator(Action onSelected) => ShowDialog(onSelected);
+
+        /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onClosed" /> once it is closed.
+        /// </summary>
+        public void WhenClosed(Action onClosed)
+        {
+            ShowDialog();
+            onClosed?.Invoke();
+        }
     }
 }

@@ -11,5 +11,6 @@ namespace DevExpress.Xpf.Grid
         public bool IsFocusedRow { get => (bool)GetValue(IsFocusedRowProperty); set => SetValue(IsFocusedRowProperty, value); }
         public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register(nameof(IsSelected), typeof(bool), typeof(EditGridCellData), new PropertyMetadata(default(bool)));
         public bool IsSelected { get => (bool)GetValue(IsSelectedProperty); set => SetValue(IsSelectedProperty, value); }
+        public bool IsEnabled { get; set; } = true;
     }
 }
