@@ -6,7 +6,8 @@ namespace Jaldevo.Tramper.Types
         Paid,
         NotReleased,
         Ar_Initial,
-        Issued,
         NotIssued,
+        Draft,
+        Issued,
     }
 }

@@ -38,6 +38,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
 
+        public HireSoaInvoiceVM()
+        {
+        }
+
+        public HireSoaInvoiceVM(HireSoaInvoice invoice)
+        {
+            Invoice = invoice;
+        }
+
+        public HireSoaInvoice Invoice { get; }
+
+        public string InvoiceNumber => Invoice?.InvoiceId?.ToString();
+
         public bool IsEditable { get; set; } = true;
 
         public bool IsReadOnly => !IsEditable;

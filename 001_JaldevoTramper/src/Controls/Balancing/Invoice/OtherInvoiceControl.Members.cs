@@ -1,8 +1,11 @@
-namespace Jaldevo.Tramper.Controls.Balancing.Invoice;
-public partial class OtherInvoiceControl
+namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 {
-    /// <summary>
-    /// Puts the focus on the last editor, the item.
-    /// </summary>
-    public void FocusLast() => gteItem.Focus();
+namespace Jaldevo.Tramper.Controls.Balancing.Invoice;
+    public partial class OtherInvoiceControl
+    {
+        /// <summary>
+        /// Puts the focus on the control's last field.
+        /// </summary>
+        public void FocusLast() => gteItem.Focus();
+    }
 }
