@@ -90,5 +90,17 @@ namespace Jaldevo.Tramper.Windows.Operation
             ShowDialog();
             onClosed?.Invoke();
         }
+
+        /// <summary>
+        /// Raised when the window closes with a workbook chosen.
+        /// </summary>
+        public event EventHandler WorkbookSelected;
+
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            if (SelectedWorkbookInfo != null)
+                WorkbookSelected?.Invoke(this, EventArgs.Empty);
+        }
     }
 }
