@@ -208,5 +208,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             set(time);
             return new Result<bool>(true);
         }
+
+        /// <summary>
+        /// The statement of facts was imported; the laytime follows.
+        /// </summary>
+        public void ImportAfter() => CalculateLaytime();
     }
 }

@@ -8,6 +8,7 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Dialogs;
 using Jaldevo.Types;
+using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Laytime;
