@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 
 namespace Jaldevo.App.Windows
@@ -33,5 +34,27 @@ namespace Jaldevo.App.Windows
         /// Closes the window.
         /// </summary>
         public static void ForceClose(Window window) => window.Close();
+
+        /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public static bool? OpenWindow(Window window, Action onOk = null)
+        {
+            var result = window.ShowDialog();
+            if (result == true)
+            {
+                onOk?.Invoke();
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// The screen point of a point given in the element's coordinates.
+        /// </summary>
+        public static Point GetScreenPoint(Window window, UIElement element, double x, double y)
+        {
+            return element.PointToScreen(new Point(x, y));
+        }
     }
 }

@@ -67,5 +67,7 @@ namespace Jaldevo.Tramper.Types
         /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
         /// </summary>
         public static UserLog Get(object user) => Instance(user);
+
+        public int BunkerSimulatorCount { get; set; }
     }
 }

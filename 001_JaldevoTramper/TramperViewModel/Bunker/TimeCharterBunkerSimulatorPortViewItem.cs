@@ -23,7 +23,6 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public bool IsCalculated { get; set; }
 
         public bool IsRedelivery { get; set; }
-    
 
         public TimeCharterPortItem PortItem => Port;
 

@@ -124,7 +124,6 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public void UpdateEuEtsYear(EuEtsYearViewType year) => EuEtsYear = year;
 
         public void UpdateRecentUnitPrice() => Update();
-    
 
         public int VesselKey { get; set; }
 

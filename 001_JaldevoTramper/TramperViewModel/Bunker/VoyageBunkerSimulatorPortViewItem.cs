@@ -17,7 +17,6 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public VoyagePortItem GetPortItem() => Port;
 
         public bool IsFirstItem { get; set; }
-    
 
         public VoyagePortItem PortItem => Port;
 

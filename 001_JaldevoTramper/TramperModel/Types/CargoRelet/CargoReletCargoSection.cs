@@ -8,7 +8,6 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     public class CargoReletCargoSection
     {
         public ObservableCollection<CargoReletCargoItem> Cargos { get; } = new ObservableCollection<CargoReletCargoItem>();
-    
 
         public ObservableCollection<CargoReletCargoItem> Items => Cargos;
     }

@@ -110,7 +110,6 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsFromSyncPort { get; set; }
 
         public bool IsArrivalTime { get; set; }
-    
 
         /// <summary>
         /// The number of the port within its sheet.

@@ -10,7 +10,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public ObservableCollection<VoyageCargoItem> Cargos { get; } = new ObservableCollection<VoyageCargoItem>();
 
         public object Clone() => MemberwiseClone();
-    
 
         public ObservableCollection<VoyageCargoItem> Items => Cargos;
     }

@@ -130,7 +130,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool HasIdleInformation { get; set; }
 
         public bool HasWfInformation { get; set; }
-    
 
         /// <summary>
         /// The number of the port call within its sheet.

@@ -14,7 +14,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object Clone() => MemberwiseClone();
 
         public ObservableCollection<VoyagePortItem> VoyagePorts => Ports;
-    
 
         public ObservableCollection<VoyagePortItem> Items => Ports;
     }

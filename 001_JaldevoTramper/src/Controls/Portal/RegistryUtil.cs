@@ -11,7 +11,6 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// The key, under the current user, that holds the portal's settings.
         /// </summary>
         public static string GetRegistryPath() => AppInfo.RegistryPath;
-    
 
         /// <summary>
         /// The number stored under the name, kept between <paramref name="min" /> and

@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Windows.Operation
     public class LoginUser
     {
         public static LoginUser Current { get; } = new LoginUser();
+
+        public Jaldevo.Tramper.Types.UserLog UserLog => Jaldevo.Tramper.Types.UserLog.Instance(this);
     }
 }
