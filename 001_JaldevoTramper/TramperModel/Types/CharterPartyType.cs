@@ -24,5 +24,7 @@ namespace Jaldevo.Tramper.Types
         Own,
         BareBoat,
         Charterer,
+        HireIn = 租入,
+        HireOut = 租出,
     }
 }

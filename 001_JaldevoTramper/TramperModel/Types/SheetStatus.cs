@@ -1,6 +1,6 @@
 namespace Jaldevo.Tramper.Types
 {
-    public enum SheetStatus
+    public enum SheetStatus : long
     {
         NONE,
         DRAFT,
@@ -13,6 +13,7 @@ namespace Jaldevo.Tramper.Types
         SettlementCompleted,
         EstimationError,
         AttachmentError,
+        EMPTY,
 
         // What a sheet check finds missing or set: one bit each, so that a status can hold several.
         VOYAGEUNIT = 1 << 8,
@@ -37,5 +38,17 @@ namespace Jaldevo.Tramper.Types
         LOADABLEQUANTITY = 1 << 27,
         PORTCOST = 1 << 28,
         ROUTE = 1 << 29,
+
+        // What the laytime check finds missing; past the int bits, so the enum is a long.
+        CARGO_LINE_MISSING = 1L << 30,
+        CARGO_QUANTITY_MISSING = 1L << 31,
+        PORT_ROTATION_MISSING = 1L << 32,
+        TIME_LOST_SUMMARY_MISSING = 1L << 33,
+        TIME_LOST_ZERO = 1L << 34,
+        STATEMENT_TIME_MISSING = 1L << 35,
+        TRANSIT_TIME_MISSING = 1L << 36,
+        DEMURRAGE_RATE_MISSING = 1L << 37,
+        UNKNOWN_BASIS = 1L << 38,
+        REVERSE_BASIS_END_DATE = 1L << 39,
     }
 }

@@ -235,8 +235,8 @@ namespace Jaldevo.Tramper.Windows
             {
                 // Rate and Amount are mutually exclusive: a ByUnit row edits Amount only, and any
                 // other rate type, including null, edits Rate only.
-                this.gcCargoCommissionRate.AllowEditing = viewItem.CommissionRateType != CommissionRateType.ByUnit;
-                this.gcCargoCommissionAmount.AllowEditing = viewItem.CommissionRateType == CommissionRateType.ByUnit;
+                this.gcCargoCommissionRate.AllowEditing = (viewItem.CommissionRateType != CommissionRateType.ByUnit) ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                this.gcCargoCommissionAmount.AllowEditing = (viewItem.CommissionRateType == CommissionRateType.ByUnit) ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             }
         }
 
@@ -428,12 +428,12 @@ namespace Jaldevo.Tramper.Windows
                 // For non-Address commissions an account can be edited only on rows that already
                 // have one; rows without one stay locked and are greyed by
                 // SetPortCommissionCellBackgroud.
-                this.gcPortCommissionAccount.AllowEditing = this.ViewModel.CommissionType == CommissionType.Address ||
-                                                            viewItem.Account != null;
+                this.gcPortCommissionAccount.AllowEditing = (this.ViewModel.CommissionType == CommissionType.Address ||
+                                                            viewItem.Account != null) ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
                 // Unlike the cargo grid, Rate here is editable only for ByPercentage, so a null
                 // rate type leaves both Rate and Amount locked.
-                this.gcPortCommissionRate.AllowEditing = viewItem.CommissionRateType == CommissionRateType.ByPercentage;
-                this.gcPortCommissionAmount.AllowEditing = viewItem.CommissionRateType == CommissionRateType.ByUnit;
+                this.gcPortCommissionRate.AllowEditing = (viewItem.CommissionRateType == CommissionRateType.ByPercentage) ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                this.gcPortCommissionAmount.AllowEditing = (viewItem.CommissionRateType == CommissionRateType.ByUnit) ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             }
         }
 

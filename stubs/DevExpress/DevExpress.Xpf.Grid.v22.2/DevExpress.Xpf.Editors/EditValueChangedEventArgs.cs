@@ -7,6 +7,7 @@ namespace DevExpress.Xpf.Editors
     {
         public object OldValue { get; set; }
         public object NewValue { get; set; }
+        public object EditValue { get => NewValue; set => NewValue = value; }
         public EditValueChangedEventArgs() { }
         public EditValueChangedEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
     }
