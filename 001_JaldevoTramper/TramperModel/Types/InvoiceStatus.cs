@@ -7,6 +7,7 @@ namespace Jaldevo.Tramper.Types
         NotReleased,
         Ar_Initial,
         NotIssued,
+        Draft,
         Issued,
     }
 }

@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
     public partial class FreightInvoiceControl
     {
         /// <summary>
-        /// Puts the focus on the control's last field.
+        /// Puts the focus on the last editor, the contract list.
         /// </summary>
         public void FocusLast() => cleContractInfo.Focus();
     }
