@@ -5,6 +5,8 @@ using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.Types.CargoRelet;
+using Jaldevo.Tramper.Windows.Margin;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
@@ -236,5 +238,21 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// Sizes the window as it was last left.
         /// </summary>
         private void SyncWindowSize() => LoadWindowPosition();
+    
+        private IdleMarginWindow CreateIdleMarginWindow(WindowPosition windowPosition, CargoReletSheet cargoReletSheet, bool isReadOnly)
+            => new IdleMarginWindow(windowPosition, cargoReletSheet, isReadOnly);
+
+        private WorkMarginWindow CreateWorkMarginWindow(WindowPosition windowPosition, CargoReletSheet cargoReletSheet, bool isReadOnly)
+            => new WorkMarginWindow(windowPosition, cargoReletSheet, isReadOnly);
+
+        /// <summary>
+        /// The idle margin window edits the sheet's own port section; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyIdleMargin(CargoReletVM cargoReletVM, IdleMarginWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+
+        /// <summary>
+        /// The work margin window edits the sheet's own port section; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
     }
 }
