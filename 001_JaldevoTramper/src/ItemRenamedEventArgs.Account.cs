@@ -46,6 +46,21 @@ public partial class ItemRenamedEventArgs
     public string OwnerCode { get; set; }
 
     /// <summary>
+    /// The accounts that take the new id, when the editor tells them.
+    /// </summary>
+    public System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo> AccountInfos { get; set; } = new System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo>();
+
+    /// <summary>
+    /// Whether the accounts start again from the new id rather than keep their own.
+    /// </summary>
+    public bool Reset { get; set; }
+
+    /// <summary>
+    /// Whether the change comes from a vessel's port workbook.
+    /// </summary>
+    public bool FromVesselPortWorkbook { get; set; }
+
+    /// <summary>
     /// The grid row the renamed account is in, when the editor sits in a grid.
     /// </summary>
     public int RowHandle { get; set; }
@@ -54,4 +69,32 @@ public partial class ItemRenamedEventArgs
     /// The type of the account the name is given, when the editor tells it.
     /// </summary>
     public string AccountType { get; set; }
+
+    /// <summary>
+    /// The id of the existing item that already bears the name, when the editor tells it.
+    /// </summary>
+    public int? ExistId { get; set; }
+
+    /// <summary>
+    /// The master name the duplicated items share.
+    /// </summary>
+    public string SameMasterName => this.OldName;
+
+    public int[] AccountIdList => this.DuplicatedAccounts;
+
+    /// <summary>
+    /// Whether the renamed item is saved, when the editor tells it.
+    /// </summary>
+    public bool SaveStatus { get; set; }
+
+    public string Name => this.NewName;
+
+    /// <summary>
+    /// The id the duplicated items are merged into, when the editor tells it.
+    /// </summary>
+    public int? BaseId { get; set; }
+
+    public int? Id => this.NewId;
+
+    public int Index => this.RowHandle;
 }

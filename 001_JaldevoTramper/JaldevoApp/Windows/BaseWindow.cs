@@ -345,6 +345,17 @@ namespace Jaldevo.App.Windows
         protected void CloseThisWindow() => Close();
 
         /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialog(Action onOk)
+        {
+            var result = ShowDialog();
+            if (result == true)
+                onOk?.Invoke();
+            return result;
+        }
+
+        /// <summary>
         /// Places the window at <paramref name="windowPosition" />.
         /// </summary>
         protected void PositionHandle(WindowPosition windowPosition) => SetPostion(windowPosition);

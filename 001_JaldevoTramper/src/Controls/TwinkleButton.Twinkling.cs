@@ -10,5 +10,20 @@ namespace Jaldevo.Tramper.Controls
             get { return IsTwinkleCondition; }
             set { IsTwinkleCondition = value; }
         }
+
+        public bool IsTwinkle
+        {
+            get { return IsTwinkling; }
+            set { IsTwinkling = value; }
+        }
+
+        /// <summary>
+        /// Whether the button draws attention, as twinkling does.
+        /// </summary>
+        public bool IsHighlighted
+        {
+            get => IsTwinkling;
+            set => IsTwinkling = value;
+        }
     }
 }
