@@ -7,11 +7,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     /// </summary>
     public class CargoReletSheet : ISheet
     {
-        public CargoReletPortSection PortSection { get; } = new CargoReletPortSection();
+        public CargoReletPortSection PortSection { get; set; } = new CargoReletPortSection();
 
         public CargoReletPortSection Port => PortSection;
 
-        public CargoReletCargoSection CargoSection { get; } = new CargoReletCargoSection();
+        public CargoReletCargoSection CargoSection { get; set; } = new CargoReletCargoSection();
 
         /// <summary>
         /// The sheet's own report header; empty parts fall back to the user's default header.

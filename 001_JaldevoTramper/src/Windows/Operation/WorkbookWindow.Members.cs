@@ -7,6 +7,9 @@ using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Windows.Margin;
+using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Windows.Brokerage;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
@@ -254,5 +257,40 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The work margin window edits the sheet's own port section; the sheet is loaded again with it.
         /// </summary>
         private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+    
+        private CommissionWindow CreateCommissionWindow(WindowPosition windowPosition, CommissionType commissionType,
+            CargoReletCargoSection cargoSection, CargoReletPortSection portSection, CharterPartyType charterPartyType, int? cargoIndex)
+            => new CommissionWindow(windowPosition, commissionType, cargoSection, portSection, charterPartyType, cargoIndex);
+
+        private DemDesDialog CreateDemdesDialog(CargoReletCargoSection cargoSection, CargoReletPortSection portSection,
+            CharterPartyType charterPartyType, WindowPosition windowPosition)
+            => new DemDesDialog(cargoSection, portSection, charterPartyType, windowPosition);
+
+        /// <summary>
+        /// The commission window edits the sheet's own cargo and port sections; the sheet is loaded again with them.
+        /// </summary>
+        private void ApplyCommission(CargoReletVM cargoReletVM, CommissionWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+
+        /// <summary>
+        /// The liner terms are edited in the sheet's own cargo section; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyCargoSection(CargoReletVM cargoReletVM, CommissionWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+
+        /// <summary>
+        /// The dialog writes the demurrage and despatch back to the sheet's port section on OK; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyDemDes(CargoReletVM cargoReletVM, DemDesDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+    
+        private VoyageCargoReletBrokerageWindow CreateBrokerageWindow(CargoReletVM cargoReletVM, WindowPosition windowPosition)
+            => new VoyageCargoReletBrokerageWindow(windowPosition, cargoReletVM.CargoReletSheet.Cargo, cargoReletVM.CargoReletSheet.Port);
+
+        /// <summary>
+        /// The brokerage window works on copies: its cargo and port sections become the sheet's.
+        /// </summary>
+        private void ApplyCommission(CargoReletVM cargoReletVM, VoyageCargoReletBrokerageWindow window)
+        {
+            cargoReletVM.CargoReletSheet.CargoSection = window.CargoReletCargoSection;
+            cargoReletVM.CargoReletSheet.PortSection = window.CargoReletPortSection;
+        }
     }
 }
