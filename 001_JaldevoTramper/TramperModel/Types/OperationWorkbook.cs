@@ -25,5 +25,9 @@ namespace Jaldevo.Tramper.Types
         /// The name the workbook is shown by: its vessel's name.
         /// </summary>
         public string GetDisplayName() => VesselName ?? Vessel?.Name ?? string.Empty;
-    }
+            /// <summary>
+        /// Whether the consumption information of the workbook's sheets may not be modified.
+        /// </summary>
+        public bool ISDISABLEMODIFYCONSUMPTIONINFORMATION { get; set; }
+}
 }

@@ -67,5 +67,117 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's port buttons act on.
         /// </summary>
         public int GetSelectedPortSectionIndex() => CurrentPortIndex;
-    }
+            /// <summary>
+        /// The sheet as the voyage controls read its flags.
+        /// </summary>
+        public VoyageSheet Model => Sheet;
+
+        /// <summary>
+        /// The fixture type of the voyage.
+        /// </summary>
+        public string FixtureType { get; set; }
+
+        public bool CanEditPort => !IsReadOnly;
+
+        public double? DefaultFreightRatio { get; set; }
+
+        public double? DefaultCommRatio { get; set; }
+
+        public double? DefaultFrtTaxRatio { get; set; }
+
+        public double? DefaultLinerTermRatio { get; set; }
+
+        /// <summary>
+        /// The errors the last cargo check found.
+        /// </summary>
+        public SheetValidationErrors CargoCheckResult { get; } = new SheetValidationErrors();
+
+        public Jaldevo.Types.TimeUnitType ResultTimeType { get; private set; }
+
+        public void RefreshResultTimeType(Jaldevo.Types.TimeUnitType timeType) => ResultTimeType = timeType;
+
+        /// <summary>
+        /// The bunker expense is not worked out here, so there is nothing to refresh.
+        /// </summary>
+        public void RefreshBunkerExpense()
+        {
+        }
+
+        /// <summary>
+        /// The ballast bonus is not worked out here, so there is nothing to refresh.
+        /// </summary>
+        public void RefreshAutoBallastBonus()
+        {
+        }
+
+        /// <summary>
+        /// The lump-sum consumption is not worked out here, so there is nothing to refresh.
+        /// </summary>
+        public void RefreshIsLumpsumConsumption()
+        {
+        }
+
+        /// <summary>
+        /// The commission days are not worked out here, so there is nothing to refresh.
+        /// </summary>
+        public void RefreshDaysApplicableForCommission()
+        {
+        }
+
+        /// <summary>
+        /// The sheet holds no rule that can fail, so no error is kept.
+        /// </summary>
+        public void RefreshValidationError() => CargoCheckResult.Clear();
+
+        /// <summary>
+        /// The grid edits go straight into the cargo rows, so there is nothing left to apply.
+        /// </summary>
+        public void ApplyGridEditing()
+        {
+        }
+
+        /// <summary>
+        /// The temporary cargo is checked by no rule here.
+        /// </summary>
+        public void ValidateTempCargoChanged()
+        {
+        }
+
+        /// <summary>
+        /// Gives the cargo in row <paramref name="index" /> the account named.
+        /// </summary>
+        public void ValidateAccountChanged(int index, string accountName, int? accountId)
+        {
+            var cargo = System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, index);
+            if (cargo == null)
+                return;
+            cargo.AccountName = accountName;
+            cargo.AccountInfo.ChangeName(accountName);
+            cargo.AccountInfo.ChangeId(accountId);
+        }
+
+        /// <summary>
+        /// The accounts are not merged here: the rows keep the ids they were given.
+        /// </summary>
+        public void ApplyDuplicatedAccountsId(int? baseId, int? id, int index)
+        {
+        }
+
+        /// <summary>
+        /// The cargoes are not merged here: the rows keep the ids they were given.
+        /// </summary>
+        public void ApplyDuplicatedCargoesId(int? baseId, int index, int? id)
+        {
+        }
+
+        /// <summary>
+        /// No account list is loaded here, so no name is known as a duplicate.
+        /// </summary>
+        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+
+        /// <summary>
+        /// No cargo list is loaded here, so no name is known as a duplicate.
+        /// </summary>
+        public bool IsExistDuplicatedCargoName(string cargoName) => false;
+}
 }

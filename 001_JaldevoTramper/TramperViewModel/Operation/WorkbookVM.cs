@@ -212,5 +212,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// A cargo's discharging port changed: the sheet is updated.
         /// </summary>
         public void OnDischargingPortChanged() => SheetUpdated?.Invoke(this, EventArgs.Empty);
-    }
+            /// <summary>
+        /// The workbook as the sheet controls read its flags.
+        /// </summary>
+        public OperationWorkbook Model => Workbook;
+
+        /// <summary>
+        /// The unit the workbook's sheets show their times in.
+        /// </summary>
+        public Jaldevo.Types.TimeUnitType TimeType { get; set; }
+}
 }

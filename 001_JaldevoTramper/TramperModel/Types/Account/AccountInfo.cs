@@ -61,5 +61,11 @@ namespace Jaldevo.Tramper.Types.Account
             get => AccountId;
             set => AccountId = value;
         }
-    }
+            /// <summary>
+        /// Whether the account is used in a voyage already.
+        /// </summary>
+        public bool Used { get; set; }
+
+        public bool IsUsed() => Used;
+}
 }

@@ -48,4 +48,17 @@ public class VoyageCargoItem : RouteCargoItem
 	/// The port calls where the cargo is discharged, in order.
 	/// </summary>
 	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
+
+	public double? FreightRatio { get; set; }
+
+	public double? CommRatio { get; set; }
+
+	public Jaldevo.Tramper.Types.Account.AccountInfo GetAccount() => AccountInfo;
+
+	/// <summary>
+	/// Whether the cargo is used in the voyage already.
+	/// </summary>
+	public bool Used { get; set; }
+
+	public bool IsUsed() => Used;
 }

@@ -60,5 +60,14 @@ namespace Jaldevo.Tramper.Types.Voyage
         public SheetType SheetType => SheetType.Voyage;
 
         public IList<int> ContractIndices { get; } = new List<int>();
-    }
+            /// <summary>
+        /// Whether emissions are applied to the sheet.
+        /// </summary>
+        public bool HASEMISSION { get; set; }
+
+        /// <summary>
+        /// Whether a bunker simulation is applied to the sheet.
+        /// </summary>
+        public bool HASBUNKERSIMULATION { get; set; }
+}
 }

@@ -847,7 +847,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             if (FocusedRowMove != null)
             {
-                FocusedRowMove(this, new FocusedRowMoveItemIndex(oldIndex, newIndex));
+                FocusedRowMove(this, new FocusedRowMoveEventArgs(oldIndex, newIndex));
             }
         }
 

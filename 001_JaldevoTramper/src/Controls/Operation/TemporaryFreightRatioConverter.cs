@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    public static class TemporaryFreightRatioConverter
+    {
+        /// <summary>
+        /// Whether a temporary ratio is given for the row.
+        /// </summary>
+        public static bool IsExist(double? ratio) => ratio.HasValue;
+    }
+}
