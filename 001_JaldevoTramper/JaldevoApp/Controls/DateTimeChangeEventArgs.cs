@@ -20,5 +20,14 @@ namespace Jaldevo.App.Controls
         public DateTime? DateTime => NewValue;
 
         public double? TimeZoneOffset { get; set; }
-    }
+            /// <summary>
+        /// The time entered.
+        /// </summary>
+        public DateTime? Time => NewValue;
+
+        /// <summary>
+        /// Puts <paramref name="value" /> into the editor in place of the time entered.
+        /// </summary>
+        public void UpdateEditorValue(DateTime? value) => NewValue = value;
+}
 }

@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Types
     /// <summary>
     /// A route port item with the hire and bunker marks that the voyage and time charter port items share.
     /// </summary>
-    public class HirePortItem : RoutePortItem
+    public class HirePortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged
     {
         public bool IsInitialPort { get; set; }
 
@@ -25,5 +25,23 @@ namespace Jaldevo.Tramper.Types
         public Port Port { get; set; }
 
         public double IdleMargin { get; set; }
-    }
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+
+        private string syncId;
+
+        /// <summary>
+        /// The id that ties the port to the same port of the workbook's other sheets.
+        /// </summary>
+        public string SyncId
+        {
+            get => syncId;
+            set
+            {
+                syncId = value;
+                OnPropertyChanged(nameof(SyncId));
+            }
+        }
+}
 }

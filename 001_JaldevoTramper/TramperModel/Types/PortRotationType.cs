@@ -30,5 +30,7 @@ namespace Jaldevo.Tramper.Types
         Transit,
         ShiftingRotation,
         Fixed,
+        Ballast,
+        Terminal,
     }
 }

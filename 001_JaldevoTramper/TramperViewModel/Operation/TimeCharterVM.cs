@@ -62,5 +62,160 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's sections have focused.
         /// </summary>
         public int FocusedPortIndex { get; set; }
-    }
+            /// <summary>
+        /// The sheet as the time charter controls read its bunker flags.
+        /// </summary>
+        public TimeCharterSheet Model => Sheet;
+
+        public TimeCharterSheet TimeCharter => Sheet;
+
+        public TimeCharterRotation GetRotation() => Sheet.Route;
+
+        /// <summary>
+        /// Whether the port of <paramref name="syncId" /> is fixed in the rotation.
+        /// </summary>
+        public bool IsFixedPort(string syncId) => syncId != null && System.Linq.Enumerable.Any(Sheet.Port, p => p.SyncId == syncId && p.IsFixedPort);
+
+        public bool IsBunkerPriceLocked { get; set; }
+
+        public void OnBunkerExpenseUnitPriceChanged() => Sheet.BunkerExpense.IsUnitPriceModified = true;
+
+        public void OnBunkerExpenseQuantityChanged() => Sheet.BunkerExpense.IsConsumptionModified = true;
+
+        public void OnBunkerExpenseIsLumpsumConsumptionChanged() => Sheet.BunkerExpense.IsConsumptionModified = true;
+
+        /// <summary>
+        /// The edited bunker values are not kept beside the sheet, so there is nothing to put back.
+        /// </summary>
+        public void CancelBunkerExpenseChange()
+        {
+        }
+
+        /// <summary>
+        /// The delivery port of the rotation is the charter party's delivery port.
+        /// </summary>
+        public void UpdateDeliveryPort(CharterPartyType cpType)
+        {
+            var first = GetRotation().FirstPort;
+            if (first != null)
+                first.Port = Sheet.GetCp(cpType).DeliveryPort as Jaldevo.Types.Port ?? first.Port;
+        }
+
+        /// <summary>
+        /// The redelivery port of the rotation is the charter party's redelivery port.
+        /// </summary>
+        public void UpdateRedeliveryPort(CharterPartyType cpType)
+        {
+            var last = GetRotation().LastPort;
+            if (last != null)
+                last.Port = Sheet.GetCp(cpType).RedeliveryPort as Jaldevo.Types.Port ?? last.Port;
+        }
+
+        public Jaldevo.App.Data.Result ChangeStartDate(CharterPartyType cpType, object value)
+        {
+            Sheet.GetCp(cpType).FixingInformation.StartDate = value as System.DateTime?;
+            return Jaldevo.App.Data.Result.Valid;
+        }
+
+        public Jaldevo.App.Data.Result ChangeEndDate(CharterPartyType cpType, int index, object value)
+        {
+            var item = System.Linq.Enumerable.ElementAtOrDefault(Sheet.GetCp(cpType).MultiItems, index);
+            if (item != null)
+                item.EndDate = value as System.DateTime?;
+            return Jaldevo.App.Data.Result.Valid;
+        }
+
+        public void ChangeDuration(CharterPartyType cpType, double? duration) => Sheet.GetCp(cpType).Duration = duration;
+
+        public void ChangeUseMultiDuration(CharterPartyType cpType, bool useMultiDuration) => Sheet.GetCp(cpType).UseMultiDuration = useMultiDuration;
+
+        public void ChangeFixType(CharterPartyType cpType, TimeCharterCpFixType fixType) => Sheet.GetCp(cpType).FixingInformation.FixType = fixType;
+
+        public void InsertHireItem(CharterPartyType cpType, int index)
+        {
+            var items = Sheet.GetCp(cpType).MultiItems;
+            items.Insert(System.Math.Max(0, System.Math.Min(index, items.Count)), new TimeCharterCpMultiItem());
+        }
+
+        public void DeleteHireItem(CharterPartyType cpType, int index)
+        {
+            var items = Sheet.GetCp(cpType).MultiItems;
+            if (index >= 0 && index < items.Count)
+                items.RemoveAt(index);
+        }
+
+        /// <summary>
+        /// Gives the charter party the account chosen.
+        /// </summary>
+        public void SetCurrentAccountDataCp(CharterPartyType cpType, object oldValue, object newValue)
+        {
+            var cp = Sheet.GetCp(cpType);
+            cp.Account = newValue as string ?? (newValue as Jaldevo.Tramper.Types.Account.AccountInfo)?.Name;
+        }
+
+        /// <summary>
+        /// No account list is loaded here, so no name is known as a duplicate.
+        /// </summary>
+        public void CheckAndSetDuplicatedAcountNameInfo()
+        {
+        }
+
+        /// <summary>
+        /// The accounts are not merged here: the charter parties keep the ids they were given.
+        /// </summary>
+        public void ApplyDuplicatedAccountsId(int[] accountIds, bool saveStatus, string name)
+        {
+        }
+
+        public bool IsExistDuplicatedAccountName(string accountName) => false;
+
+        public int GetPortIndex(TimeCharterPortItem item) => Sheet.Port.IndexOf(item);
+
+        public int GetPortIndexBySyncId(string syncId)
+        {
+            for (var i = 0; i < Sheet.Port.Count; i++)
+            {
+                if (Sheet.Port[i].SyncId == syncId)
+                    return i;
+            }
+
+            return -1;
+        }
+
+        public bool IsFirstPort(TimeCharterPortItem item) => item != null && item == GetRotation().FirstPort;
+
+        public bool IsAddPortItem(TimeCharterPortItem item) => item != null && item.IsAddPortItem();
+
+        /// <summary>
+        /// A port may be inserted before any row but the first.
+        /// </summary>
+        public bool IsInsertAllowed(TimeCharterPortItem item) => item != null && !IsFirstPort(item);
+
+        /// <summary>
+        /// A row may be dragged unless it is the first port or the row for adding a port.
+        /// </summary>
+        public bool CanDrag(TimeCharterPortItem item) => item != null && !IsFirstPort(item) && !item.IsAddPortItem();
+
+        /// <summary>
+        /// Sets the arrival of the focused port.
+        /// </summary>
+        public Jaldevo.App.Data.Result CalcDateForList(System.DateTime? time)
+        {
+            var port = System.Linq.Enumerable.ElementAtOrDefault(Sheet.Port, FocusedPortIndex);
+            if (port != null)
+                port.Arrival = time;
+            return Jaldevo.App.Data.Result.Valid;
+        }
+
+        /// <summary>
+        /// Sets the departure of the focused port.
+        /// </summary>
+        public Jaldevo.App.Data.Result PlusDateForList(System.DateTime? time)
+        {
+            var port = System.Linq.Enumerable.ElementAtOrDefault(Sheet.Port, FocusedPortIndex);
+            if (port != null)
+                port.Departure = time;
+            return Jaldevo.App.Data.Result.Valid;
+        }
+}
 }

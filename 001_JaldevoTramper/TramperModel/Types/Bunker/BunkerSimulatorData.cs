@@ -10,5 +10,11 @@ namespace Jaldevo.Tramper.Types.Bunker
         private BunkerSimulatorStatus status;
 
         public BunkerSimulatorStatus Status { get => status; set => SetField(ref status, value); }
-    }
+            private bool isApplied;
+
+        /// <summary>
+        /// Whether the simulation's prices and consumptions were applied to the sheet.
+        /// </summary>
+        public bool IsApplied { get => isApplied; set => SetField(ref isApplied, value); }
+}
 }

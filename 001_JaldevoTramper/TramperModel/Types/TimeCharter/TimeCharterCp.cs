@@ -34,4 +34,31 @@ public class TimeCharterCp
 	public Jaldevo.Types.IPort RedeliveryPort { get; set; }
 
 	public bool UseMultiDuration { get; set; }
+	public TimeCharterCpFixing FixingInformation { get; set; } = new TimeCharterCpFixing();
+
+	/// <summary>
+	/// The duration may be entered while it is not split into several periods.
+	/// </summary>
+	public bool IsDurationEditable => !UseMultiDuration;
+
+	public double? Duration { get; set; }
+
+	/// <summary>
+	/// The sync id of the delivery port.
+	/// </summary>
+	public string Port1SyncId { get; set; }
+
+	/// <summary>
+	/// The sync id of the redelivery port.
+	/// </summary>
+	public string Port2SyncId { get; set; }
+
+	public TimeCharterBrokerageCommission BrokerageCommission { get; set; } = new TimeCharterBrokerageCommission();
+
+	/// <summary>
+	/// The last port whose time was approved, or null.
+	/// </summary>
+	public Jaldevo.Types.IPort LastApprovedPort { get; set; }
+
+	public System.Collections.ObjectModel.ObservableCollection<TimeCharterCpMultiItem> MultiItems { get; } = new System.Collections.ObjectModel.ObservableCollection<TimeCharterCpMultiItem>();
 }

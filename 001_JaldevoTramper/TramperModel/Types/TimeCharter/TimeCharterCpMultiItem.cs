@@ -5,5 +5,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     /// </summary>
     public class TimeCharterCpMultiItem
     {
+        public System.DateTime? EndDate { get; set; }
+
+        public double? Duration { get; set; }
+
+        public TimeCharterBrokerageCommission BrokerageCommission { get; set; } = new TimeCharterBrokerageCommission();
     }
 }

@@ -116,5 +116,79 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsBunkerExcluded { get; set; }
 
         public bool IsIdleIncluded { get; set; }
-    }
+            private double? selfemploymentDays;
+
+        public double? SelfemploymentDays
+        {
+            get => selfemploymentDays;
+            set
+            {
+                selfemploymentDays = value;
+                OnPropertyChanged(nameof(SelfemploymentDays));
+            }
+        }
+
+        public bool IsEditing { get; set; }
+
+        public bool IsEditingModifier { get; set; }
+
+        public PortRotationType Rotation => RotationType;
+
+        public double? Longitude { get; set; }
+
+        public double? Latitude { get; set; }
+
+        public double? LinkedLongitude { get; set; }
+
+        public double? LinkedLatitude { get; set; }
+
+        /// <summary>
+        /// Whether the arrival is worked out from the voyage rather than entered.
+        /// </summary>
+        public bool IsArrivalCalculated { get; set; }
+
+        /// <summary>
+        /// Whether the departure is worked out from the voyage rather than entered.
+        /// </summary>
+        public bool IsDepartureCalculated { get; set; }
+
+        public bool IsArrivalCalculateType() => IsArrivalCalculated;
+
+        public bool IsDepartureCalculateType() => IsDepartureCalculated;
+
+        /// <summary>
+        /// The first port of a time charter is its delivery port.
+        /// </summary>
+        public bool IsFirst() => IsDeliveryPort;
+
+        /// <summary>
+        /// The last port of a time charter is its redelivery port.
+        /// </summary>
+        public bool IsLast() => IsRedeliveryPort;
+
+        /// <summary>
+        /// Whether the row is the row for adding a port, not a port.
+        /// </summary>
+        public bool IsAddPort { get; set; }
+
+        public bool IsAddPortItem() => IsAddPort;
+
+        /// <summary>
+        /// Whether the row is an idle port added to the rotation.
+        /// </summary>
+        public bool IsIdleAdditional { get; set; }
+
+        public bool IsIdleAdditionalPort() => IsIdleAdditional;
+        public DateTime? Arrival
+        {
+            get => ArrivalDate;
+            set => ArrivalDate = value;
+        }
+
+        public DateTime? Departure
+        {
+            get => DepartureDate;
+            set => DepartureDate = value;
+        }
+}
 }

@@ -46,5 +46,22 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether speeds and consumptions follow the Beaufort notes.
         /// </summary>
         public bool? IsUseSpeedConsumptionBFNotes { get; set; }
-    }
+            public IEnumerable<BunkerType> BunkerTypes => UsedBunkerTypes;
+
+        public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
+
+        public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
+
+        public TimeCharterCp HeadCp { get; set; } = new TimeCharterCp();
+
+        public TimeCharterCp SubCp { get; set; } = new TimeCharterCp();
+
+        /// <summary>
+        /// The sub side (sub, owner, time charter out) reads the sub charter party; every other the head one.
+        /// </summary>
+        public TimeCharterCp GetCp(CharterPartyType cpType) =>
+            cpType == CharterPartyType.Sub || cpType == CharterPartyType.SubCp || cpType == CharterPartyType.Owner || cpType == CharterPartyType.TimeCharterOut ? SubCp : HeadCp;
+
+        public TimeCharterRotation Route => new TimeCharterRotation(Port);
+}
 }
