@@ -17,10 +17,11 @@ namespace Jaldevo.App.Controls
 
         public DateTime? NewValue { get; set; }
 
-        public DateTime? DateTime => NewValue;
+        public DateTime? DateTime { get => NewValue; set => NewValue = value; }
 
         public double? TimeZoneOffset { get; set; }
-            /// <summary>
+
+        /// <summary>
         /// The time entered.
         /// </summary>
         public DateTime? Time => NewValue;
@@ -29,5 +30,5 @@ namespace Jaldevo.App.Controls
         /// Puts <paramref name="value" /> into the editor in place of the time entered.
         /// </summary>
         public void UpdateEditorValue(DateTime? value) => NewValue = value;
-}
+    }
 }

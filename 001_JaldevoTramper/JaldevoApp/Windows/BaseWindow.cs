@@ -345,8 +345,24 @@ namespace Jaldevo.App.Windows
         protected void CloseThisWindow() => Close();
 
         /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialog(Action onOk)
+        {
+            var result = ShowDialog();
+            if (result == true)
+                onOk?.Invoke();
+            return result;
+        }
+
+        /// <summary>
         /// Places the window at <paramref name="windowPosition" />.
         /// </summary>
         protected void PositionHandle(WindowPosition windowPosition) => SetPostion(windowPosition);
+
+        /// <summary>
+        /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
     }
 }

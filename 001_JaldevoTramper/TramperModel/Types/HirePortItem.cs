@@ -25,7 +25,8 @@ namespace Jaldevo.Tramper.Types
         public Port Port { get; set; }
 
         public double IdleMargin { get; set; }
-            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
 
@@ -43,5 +44,5 @@ namespace Jaldevo.Tramper.Types
                 OnPropertyChanged(nameof(SyncId));
             }
         }
-}
+    }
 }

@@ -6,5 +6,8 @@ namespace Jaldevo.Tramper.Types
         Paid,
         NotReleased,
         Ar_Initial,
+        NotIssued,
+        Draft,
+        Issued,
     }
 }

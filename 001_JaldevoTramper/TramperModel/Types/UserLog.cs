@@ -35,5 +35,37 @@ namespace Jaldevo.Tramper.Types
         public int ComparisonCount { get; set; }
 
         public static UserLog ForUser(object user) => Instance(user);
+
+        /// <summary>
+        /// How often the user opened the account window.
+        /// </summary>
+        public int AccountWindowCount { get; set; }
+
+        /// <summary>
+        /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
+        /// </summary>
+        public static UserLog CreateUserLog(object user) => Instance(user);
+
+        /// <summary>
+        /// How often the user opened the operation expense window.
+        /// </summary>
+        public int OperationExpenseCount { get; private set; }
+
+        public void SetOperationExpenseCount(int count) => OperationExpenseCount = count;
+
+        /// <summary>
+        /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
+        /// </summary>
+        public static UserLog Create(object user) => Instance(user);
+
+        /// <summary>
+        /// How often the user opened the lump-sum bunker simulator, which hides its CII help.
+        /// </summary>
+        public int HideHelpForCii { get; set; }
+
+        /// <summary>
+        /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
+        /// </summary>
+        public static UserLog Get(object user) => Instance(user);
     }
 }

@@ -62,7 +62,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's sections have focused.
         /// </summary>
         public int FocusedPortIndex { get; set; }
-            /// <summary>
+
+        /// <summary>
         /// The sheet as the time charter controls read its bunker flags.
         /// </summary>
         public TimeCharterSheet Model => Sheet;
@@ -76,6 +77,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public bool IsFixedPort(string syncId) => syncId != null && System.Linq.Enumerable.Any(Sheet.Port, p => p.SyncId == syncId && p.IsFixedPort);
 
+        /// <summary>
+        /// Whether the sheet's bunker prices are locked against edits.
+        /// </summary>
         public bool IsBunkerPriceLocked { get; set; }
 
         public void OnBunkerExpenseUnitPriceChanged() => Sheet.BunkerExpense.IsUnitPriceModified = true;
@@ -217,5 +221,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 port.Departure = time;
             return Jaldevo.App.Data.Result.Valid;
         }
-}
+
+        /// <summary>
+        /// Whether this sheet is the head sheet of its workbook.
+        /// </summary>
+        public bool IsHeadSheet { get; set; }
+
+        public bool IsHead() => IsHeadSheet;
+
+        /// <summary>
+        /// The hold cleaning entered for a charter party is kept on that charter party.
+        /// </summary>
+        public void IlohcChanged(double? ilohc, CharterPartyType charterPartyType)
+        {
+            Sheet.GetData().GetCp(charterPartyType).ILOHC = ilohc;
+        }
+    }
 }

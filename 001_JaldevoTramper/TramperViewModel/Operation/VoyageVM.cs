@@ -67,7 +67,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port row the sheet's port buttons act on.
         /// </summary>
         public int GetSelectedPortSectionIndex() => CurrentPortIndex;
-            /// <summary>
+
+        /// <summary>
         /// The sheet as the voyage controls read its flags.
         /// </summary>
         public VoyageSheet Model => Sheet;
@@ -76,16 +77,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The fixture type of the voyage.
         /// </summary>
         public string FixtureType { get; set; }
-
-        public bool CanEditPort => !IsReadOnly;
-
-        public double? DefaultFreightRatio { get; set; }
-
-        public double? DefaultCommRatio { get; set; }
-
-        public double? DefaultFrtTaxRatio { get; set; }
-
-        public double? DefaultLinerTermRatio { get; set; }
 
         /// <summary>
         /// The errors the last cargo check found.
@@ -179,5 +170,22 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// No cargo list is loaded here, so no name is known as a duplicate.
         /// </summary>
         public bool IsExistDuplicatedCargoName(string cargoName) => false;
-}
+
+        /// <summary>
+        /// The leg condition the sheet's consumption and routing buttons act on: laden (true) or ballast (false).
+        /// </summary>
+        public bool N2Condition { get; set; }
+        public bool CanEditPort { get; set; } = true;
+
+        public bool GetN2Condition() => N2Condition;
+        public double? DefaultFreightRatio { get; set; }
+
+        public bool N2ExceptionMessage { get; set; }
+        public double? DefaultCommRatio { get; set; }
+
+        public bool IsN2ExceptionMessage() => N2ExceptionMessage;
+        public double? DefaultFrtTaxRatio { get; set; }
+
+        public double? DefaultLinerTermRatio { get; set; }
+    }
 }

@@ -61,4 +61,18 @@ public class TimeCharterCp
 	public Jaldevo.Types.IPort LastApprovedPort { get; set; }
 
 	public System.Collections.ObjectModel.ObservableCollection<TimeCharterCpMultiItem> MultiItems { get; } = new System.Collections.ObjectModel.ObservableCollection<TimeCharterCpMultiItem>();
+
+	public Hire Hire { get; set; } = new Hire();
+
+	/// <summary>
+	/// The hire's intermediate and lumpsum hold cleaning.
+	/// </summary>
+	public double? ILOHC { get; set; }
+
+	public bool HasAnyBallastBonus { get; set; }
+
+	/// <summary>
+	/// The nested sub charter parties; the first one's hire stands for this one's when there is any.
+	/// </summary>
+	public List<TimeCharterSubCpItem> SubList { get; } = new List<TimeCharterSubCpItem>();
 }

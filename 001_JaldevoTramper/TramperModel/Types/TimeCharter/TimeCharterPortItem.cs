@@ -116,7 +116,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsBunkerExcluded { get; set; }
 
         public bool IsIdleIncluded { get; set; }
-            private double? selfemploymentDays;
+
+        private double? selfemploymentDays;
 
         public double? SelfemploymentDays
         {
@@ -190,5 +191,5 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             get => DepartureDate;
             set => DepartureDate = value;
         }
-}
+    }
 }

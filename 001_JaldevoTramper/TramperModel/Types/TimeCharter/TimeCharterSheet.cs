@@ -63,5 +63,16 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             cpType == CharterPartyType.Sub || cpType == CharterPartyType.SubCp || cpType == CharterPartyType.Owner || cpType == CharterPartyType.TimeCharterOut ? SubCp : HeadCp;
 
         public TimeCharterRotation Route => new TimeCharterRotation(Port);
-}
+
+        public TimeCharterData Data { get; set; } = new TimeCharterData();
+
+        public TimeCharterData GetData() => Data;
+
+        /// <summary>
+        /// The sheet's vessel, or null when none is chosen.
+        /// </summary>
+        public VesselSection Vessel { get; set; }
+
+        public object Clone() => MemberwiseClone();
+    }
 }

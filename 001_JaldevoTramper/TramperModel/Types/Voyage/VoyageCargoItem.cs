@@ -61,4 +61,10 @@ public class VoyageCargoItem : RouteCargoItem
 	public bool Used { get; set; }
 
 	public bool IsUsed() => Used;
+	public BallastBonus BallastBonus { get; set; } = new BallastBonus();
+
+	/// <summary>
+	/// The cargo's intermediate and lumpsum hold cleaning.
+	/// </summary>
+	public double? VoyageIlohc { get; set; }
 }
