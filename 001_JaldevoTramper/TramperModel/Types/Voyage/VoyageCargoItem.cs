@@ -49,6 +49,18 @@ public class VoyageCargoItem : RouteCargoItem
 	/// </summary>
 	public System.Collections.Generic.List<VoyagePortItem> DischargingPortItems { get; } = new System.Collections.Generic.List<VoyagePortItem>();
 
+	public double? FreightRatio { get; set; }
+
+	public double? CommRatio { get; set; }
+
+	public Jaldevo.Tramper.Types.Account.AccountInfo GetAccount() => AccountInfo;
+
+	/// <summary>
+	/// Whether the cargo is used in the voyage already.
+	/// </summary>
+	public bool Used { get; set; }
+
+	public bool IsUsed() => Used;
 	public BallastBonus BallastBonus { get; set; } = new BallastBonus();
 
 	/// <summary>
