@@ -16,5 +16,12 @@ namespace Jaldevo.App.Utility
                 System.Windows.MessageBox.Show(message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Information);
             }
         }
+
+        /// <summary>
+        /// Shows an error that a control caught; <paramref name="log" /> is the log of the control,
+        /// which records it elsewhere.
+        /// </summary>
+        public static void FindLogCategoryAndShow(object log, System.Exception exception) =>
+            System.Windows.MessageBox.Show(exception.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
     }
 }

@@ -24,5 +24,6 @@ namespace Jaldevo.Tramper.Types
         Own,
         BareBoat,
         Charterer,
+        AfraMaxSpotChange,
     }
 }

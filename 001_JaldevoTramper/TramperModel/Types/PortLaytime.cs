@@ -3,4 +3,16 @@ namespace Jaldevo.Tramper.Types;
 public class PortLaytime
 {
 	public double Total { get; set; }
+
+	/// <summary>
+	/// The port the laytime is counted at.
+	/// </summary>
+	public int? PortId { get; set; }
+
+	/// <summary>
+	/// The laytime group the port's laytime is counted in; null when it is counted alone.
+	/// </summary>
+	public LaytimeGroup Group { get; set; }
+
+	public LaytimeCondition Condition { get; set; } = new LaytimeCondition();
 }

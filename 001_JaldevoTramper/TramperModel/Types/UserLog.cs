@@ -67,5 +67,12 @@ namespace Jaldevo.Tramper.Types
         /// The log of <paramref name="user" />, as <see cref="Instance" /> gives it.
         /// </summary>
         public static UserLog Get(object user) => Instance(user);
+
+        /// <summary>
+        /// How often the user opened the laytime operation tab.
+        /// </summary>
+        public int MenuUsageCount { get; set; }
+
+        public static UserLog GetLog(object user) => Instance(user);
     }
 }

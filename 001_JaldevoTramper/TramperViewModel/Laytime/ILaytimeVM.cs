@@ -14,5 +14,15 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// Whether the laytime is of a loading port.
         /// </summary>
         bool IsLoading { get; }
+
+        /// <summary>
+        /// Whether the laytime is that of a group of ports.
+        /// </summary>
+        bool IsGroup { get; }
+
+        /// <summary>
+        /// The position, in the voyage's ports, of the port the laytime is of.
+        /// </summary>
+        int SelectedPortKey { get; }
     }
 }

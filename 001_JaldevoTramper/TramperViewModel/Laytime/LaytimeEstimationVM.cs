@@ -34,5 +34,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// Tells the bindings that the laytime results of the port may have changed.
         /// </summary>
         public void Recalculate() => OnPropertyChanged(nameof(Port));
+
+        /// <summary>
+        /// The sheet the laytime is estimated on, with its laytime groups.
+        /// </summary>
+        public VoyageSheet ViewDatas { get; set; } = new VoyageSheet();
     }
 }

@@ -45,5 +45,51 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         public void SetCharterPartyType(CharterPartyType? charterPartyType) => CharterPartyType = charterPartyType;
 
         public void SetIsFreightSoaMode(bool isFreightSoaMode) => IsFreightSoaMode = isFreightSoaMode;
+
+        private ILaytimeVM selectedLaytime;
+        private ILaytimeVM currentLaytime;
+        private int selectedPortKey;
+
+        /// <summary>
+        /// The sheet of the tab shown.
+        /// </summary>
+        public VoyageSheet SelectedTab => VoyageSheet;
+
+        /// <summary>
+        /// The position, in the voyage's ports, of the port selected.
+        /// </summary>
+        public int SelectedPortKey { get => selectedPortKey; set => SetField(ref selectedPortKey, value); }
+
+        /// <summary>
+        /// The laytime chosen in the port tree.
+        /// </summary>
+        public ILaytimeVM SelectedLaytime { get => selectedLaytime; set => SetField(ref selectedLaytime, value); }
+
+        /// <summary>
+        /// The laytime the tab shows.
+        /// </summary>
+        public ILaytimeVM CurrentLaytime { get => currentLaytime; set => SetField(ref currentLaytime, value); }
+
+        public void Refresh() => OnPropertyChanged(string.Empty);
+
+        /// <summary>
+        /// Gives the port at <paramref name="portKey" /> the laytime of the port item
+        /// <paramref name="model" /> dropped on it.
+        /// </summary>
+        public void CopyListItem(object model, int portKey)
+        {
+            if (model is VoyagePortItem source && VoyageSheet != null && portKey >= 0 && portKey < VoyageSheet.PortItems.Count)
+            {
+                var target = VoyageSheet.PortItems[portKey];
+                target.Laytime = new PortLaytime { PortId = target.Laytime?.PortId, Group = source.Laytime?.Group, Condition = source.Laytime?.Condition ?? new LaytimeCondition(), Total = source.Laytime?.Total ?? 0 };
+                IsModified = true;
+            }
+        }
+
+        /// <summary>
+        /// Whether the laytime view <paramref name="view" /> may be left; nothing here marks a
+        /// laytime invalid, so it always may.
+        /// </summary>
+        public static bool Validate(object view, bool showMessage) => true;
     }
 }

@@ -166,5 +166,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsActual { get; set; }
 
         public VoyagePortType PortType { get; set; }
+
+        /// <summary>
+        /// The laytime at the port.
+        /// </summary>
+        public PortLaytime Laytime { get; set; } = new PortLaytime();
     }
 }

@@ -60,5 +60,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public SheetType SheetType => SheetType.Voyage;
 
         public IList<int> ContractIndices { get; } = new List<int>();
+
+        /// <summary>
+        /// The groups the ports' laytimes are counted in together.
+        /// </summary>
+        public List<LaytimeGroup> LaytimeGroups { get; } = new List<LaytimeGroup>();
+
+        public LaytimeGroup GetLaytimeGroup(string name) => LaytimeGroups.Find(group => group.Name == name);
     }
 }

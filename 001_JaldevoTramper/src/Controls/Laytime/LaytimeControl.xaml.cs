@@ -14,6 +14,7 @@ using System.Windows.Media.Animation;
 using Jaldevo;
 using Jaldevo.App;
 using Jaldevo.App.Dialogs;
+using Jaldevo.App.Utility;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Context;
 using Jaldevo.Tramper.Dialogs;

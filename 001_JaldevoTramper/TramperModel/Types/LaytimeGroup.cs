@@ -1,0 +1,17 @@
+namespace Jaldevo.Tramper.Types
+{
+    /// <summary>
+    /// Ports whose laytimes are counted together.
+    /// </summary>
+    public class LaytimeGroup
+    {
+        public string Name { get; set; }
+
+        public int? PortId { get; set; }
+
+        /// <summary>
+        /// Whether the group holds no laytime data of its own.
+        /// </summary>
+        public bool IsNoDataGroup { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.ViewModel.Laytime
+{
+    /// <summary>
+    /// View model of the laytime of a group of port calls counted together.
+    /// </summary>
+    public class LaytimeOperationGroupVM : ObservableData, ILaytimeVM
+    {
+        private string laytimePhrase;
+
+        public bool IsStaggering { get; set; }
+
+        public bool IsLoading { get; set; }
+
+        public bool IsGroup => true;
+
+        public int SelectedPortKey { get; set; }
+
+        public string LaytimePhrase { get => laytimePhrase; private set => SetField(ref laytimePhrase, value); }
+
+        public void SaveLaytimePhrase(string laytimePhrase) => LaytimePhrase = laytimePhrase;
+    }
+}
