@@ -25,5 +25,6 @@ namespace Jaldevo.Tramper.Types
         BareBoat,
         Charterer,
         AfraMaxSpotChange,
+        Cp,
     }
 }

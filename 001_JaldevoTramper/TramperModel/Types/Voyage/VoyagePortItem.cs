@@ -171,5 +171,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The laytime at the port.
         /// </summary>
         public PortLaytime Laytime { get; set; } = new PortLaytime();
+
+        /// <summary>
+        /// Whether the vessel is laden (true) or in ballast (false) on the leg to this port.
+        /// </summary>
+        public bool IsLadenCondition { get; set; }
     }
 }
