@@ -24,6 +24,7 @@ namespace Jaldevo.Tramper.Types
         Own,
         BareBoat,
         Charterer,
+        AfraMaxSpotChange,
         Cp,
         HireIn = 租入,
         HireOut = 租出,

@@ -69,5 +69,11 @@ namespace Jaldevo.Tramper.Types
         public static UserLog Get(object user) => Instance(user);
 
         public int BunkerSimulatorCount { get; set; }
+        /// <summary>
+        /// How often the user opened the laytime operation tab.
+        /// </summary>
+        public int MenuUsageCount { get; set; }
+
+        public static UserLog GetLog(object user) => Instance(user);
     }
 }

@@ -167,6 +167,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyagePortType PortType { get; set; }
 
         /// <summary>
+        /// The laytime at the port.
+        /// </summary>
+        public PortLaytime Laytime { get; set; } = new PortLaytime();
+
+        /// <summary>
         /// Whether the vessel is laden (true) or in ballast (false) on the leg to this port.
         /// </summary>
         public bool IsLadenCondition { get; set; }

@@ -65,11 +65,13 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether emissions are applied to the sheet.
         /// </summary>
         public bool HASEMISSION { get; set; }
+        public List<LaytimeGroup> LaytimeGroups { get; } = new List<LaytimeGroup>();
 
         /// <summary>
         /// Whether a bunker simulation is applied to the sheet.
         /// </summary>
         public bool HASBUNKERSIMULATION { get; set; }
+        public LaytimeGroup GetLaytimeGroup(string name) => LaytimeGroups.Find(group => group.Name == name);
 
         public VesselSection VesselSection { get; set; } = new VesselSection();
 
