@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     public class TimeCharterOutPortSection
     {
         public TimeCharterOutPortSectionTotalBunker TotalBunker { get; } = new TimeCharterOutPortSectionTotalBunker();
+
+        public object Clone() => MemberwiseClone();
     }
 }

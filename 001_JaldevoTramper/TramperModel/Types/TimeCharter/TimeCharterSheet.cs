@@ -57,5 +57,18 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public VesselSection Vessel { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        public VesselSection VesselSection { get; set; } = new VesselSection();
+
+        /// <summary>
+        /// The charter-out side of the sheet: its ports and their bunkers.
+        /// </summary>
+        public TimeCharterOutPortSection OutPortSection { get; set; } = new TimeCharterOutPortSection();
+
+        public TimeCharterOutBunkerSimulation BunkerSimulation { get; set; } = new TimeCharterOutBunkerSimulation();
+
+        public TimeCharterSheetDetailHistory TimeCharterSheetDetailHistory { get; set; } = new TimeCharterSheetDetailHistory();
+
+        public TimeCharterOutPortDuration TimeCharterOutPortDuration { get; set; } = new TimeCharterOutPortDuration();
     }
 }
