@@ -95,5 +95,10 @@ namespace Jaldevo.Tramper.Types
         public static VesselData Create(string name) => new VesselData { Name = name };
 
         public static VesselData FromName(string name) => Create(name);
+
+        /// <summary>
+        /// The vessel's number in the vessel list; 0 or null for a vessel not saved there.
+        /// </summary>
+        public int? Key { get; set; }
     }
 }

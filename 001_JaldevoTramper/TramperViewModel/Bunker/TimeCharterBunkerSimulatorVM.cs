@@ -165,5 +165,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             if (bunkerType.HasValue)
                 UpdatePriceQuantity(bunkerType.Value, quantity);
         }
+
+        public void UpdateSpeedConsumption(TimeCharterPortItem portItem, SpeedType? speedConsumption)
+        {
+            portItem.SpeedConsumption = speedConsumption;
+            Update();
+        }
     }
 }

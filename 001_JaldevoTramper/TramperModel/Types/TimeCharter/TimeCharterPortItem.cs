@@ -116,5 +116,20 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsBunkerExcluded { get; set; }
 
         public bool IsIdleIncluded { get; set; }
+
+        /// <summary>
+        /// The share of the port's emissions that the EU ETS counts.
+        /// </summary>
+        public double? EuEtsRate { get; set; }
+
+        /// <summary>
+        /// The speed whose consumption is used on the way to the port; null for the vessel's own.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? SpeedConsumption { get; set; }
+
+        /// <summary>
+        /// The port the ship leaves from.
+        /// </summary>
+        public Jaldevo.Types.Port DeparturePort => Port;
     }
 }

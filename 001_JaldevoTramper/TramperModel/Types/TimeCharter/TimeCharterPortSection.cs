@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
@@ -13,5 +14,25 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The rotations of the ports of the charter-out side.
         /// </summary>
         public TimeCharterOutPortRotation Rotation { get; } = new TimeCharterOutPortRotation();
+
+        public ObservableCollection<TimeCharterPortItem> PortItems => Ports;
+
+        /// <summary>
+        /// The ports where the voyage enters and leaves the EU ETS area.
+        /// </summary>
+        public List<TimeCharterPortItem> EuEtsEntryPortItems { get; } = new List<TimeCharterPortItem>();
+
+        public List<TimeCharterPortItem> EuEtsExitPortItems { get; } = new List<TimeCharterPortItem>();
+
+        public bool HasEuEtsEntryPort => EuEtsEntryPortItems.Count > 0;
+
+        public bool HasEuEtsExitPort => EuEtsExitPortItems.Count > 0;
+
+        /// <summary>
+        /// Whether the EU ETS entry and exit rates are applied at those ports.
+        /// </summary>
+        public bool IsEuEtsEntryApplied { get; set; }
+
+        public bool IsEuEtsExitApplied { get; set; }
     }
 }

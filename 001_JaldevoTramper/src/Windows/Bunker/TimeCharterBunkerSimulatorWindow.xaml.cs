@@ -824,7 +824,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 portItem.Port.Name,
                 viewModel.IsEditable);
 
-            WindowUtil.OpenWindow(dialog, () => viewModel.UpdateSpeedConsumption(portItem, dialog.SpeedConsumption));
+            WindowUtil.OpenWindow(dialog, () => viewModel.UpdateSpeedConsumption(portItem, dialog.SpeedConsumptionOption));
         }
 
         #endregion
@@ -838,12 +838,12 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         private void CeApply_MouseEnter(object sender, MouseEventArgs e)
         {
-            ucPriceSection.ShowApplyHighlight();
+            ucPriceSection.ShowApplyBorder();
         }
 
         private void CeApply_MouseLeave(object sender, MouseEventArgs e)
         {
-            ucPriceSection.HideApplyHighlight();
+            ucPriceSection.HideApplyBorder();
         }
 
         #endregion
