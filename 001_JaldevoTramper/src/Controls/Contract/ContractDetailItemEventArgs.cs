@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Controls.Contract
     /// Event data naming one contract detail item by its position in the list, with the contract it
     /// belongs to, which may be null.
     /// </summary>
-    public class ContractDetailItemEventArgs : EventArgs
+    public partial class ContractDetailItemEventArgs : EventArgs
     {
         public int Index { get; set; }
         public int? ContractId { get; set; }
