@@ -142,11 +142,16 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? LinkedLongitude { get; set; }
 
         public double? LinkedLatitude { get; set; }
+        /// <summary>
+        /// The share of the port's emissions that the EU ETS counts.
+        /// </summary>
+        public double? EuEtsRate { get; set; }
 
         /// <summary>
         /// Whether the arrival is worked out from the voyage rather than entered.
         /// </summary>
         public bool IsArrivalCalculated { get; set; }
+        public Jaldevo.Types.SpeedType? SpeedConsumption { get; set; }
 
         /// <summary>
         /// Whether the departure is worked out from the voyage rather than entered.
@@ -191,5 +196,6 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             get => DepartureDate;
             set => DepartureDate = value;
         }
+        public Jaldevo.Types.Port DeparturePort => Port;
     }
 }
