@@ -77,5 +77,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             Sheet.GetData().GetCp(charterPartyType).ILOHC = ilohc;
         }
+
+        /// <summary>
+        /// The other incomes and expenses of the time charter.
+        /// </summary>
+        public OtherData OtherData { get; set; } = new OtherData();
     }
 }

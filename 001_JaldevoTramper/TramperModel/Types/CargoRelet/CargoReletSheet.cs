@@ -49,5 +49,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The sheet's vessel, or null when none is chosen.
         /// </summary>
         public VesselSection Vessel { get; set; }
+
+        public CargoReletMiscSection Misc { get; } = new CargoReletMiscSection();
     }
 }

@@ -59,7 +59,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private bool OpenOthers(TimeCharterVM timeCharterVM, WindowPosition windowPosition, bool isIncomeFocus)
         {
-            var dialog = new TimeCharterOthersSettingWindow(timeCharterVM.OtherData, windowPosition, isIncomeFocus);
+            var dialog = new OthersDialog(timeCharterVM.OtherData, windowPosition, isIncomeFocus);
 
             return dialog.ShowDialog() == true;
         }

@@ -292,5 +292,10 @@ namespace Jaldevo.Tramper.Windows.Operation
             cargoReletVM.CargoReletSheet.CargoSection = window.CargoReletCargoSection;
             cargoReletVM.CargoReletSheet.PortSection = window.CargoReletPortSection;
         }
+    
+        /// <summary>
+        /// The others dialog edits the sheet's own other incomes and expenses; the sheet is loaded again with them.
+        /// </summary>
+        private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
     }
 }
