@@ -6,7 +6,7 @@ using Jaldevo.Tramper.Windows.Vessel;
 
 namespace Jaldevo.Tramper.Windows
 {
-    public static class WindowExtension
+    public static partial class WindowExtension
     {
         /// <summary>
         /// The vessel list, loaded, for picking a vessel; centred on <paramref name="owner" />.

@@ -15,9 +15,9 @@ namespace Jaldevo.Tramper.Types.Voyage
             return UsedBunkerTypes;
         }
 
-        public VoyagePortSection PortSection { get; } = new VoyagePortSection();
+        public VoyagePortSection PortSection { get; set; } = new VoyagePortSection();
 
-        public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
+        public VoyageCargoSection CargoSection { get; set; } = new VoyageCargoSection();
 
         public VoyagePortSection VoyagePortSection => PortSection;
 

@@ -297,5 +297,19 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The others dialog edits the sheet's own other incomes and expenses; the sheet is loaded again with them.
         /// </summary>
         private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+    
+        /// <summary>
+        /// The commission window edits copies: its cargo and port sections become the voyage sheet's.
+        /// </summary>
+        private void ApplyCommission(VoyageVM voyageVM, CommissionWindow window)
+        {
+            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+            voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        }
+
+        /// <summary>
+        /// The commission window edits copies: its cargo section becomes the voyage sheet's.
+        /// </summary>
+        private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window) => voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
     }
 }
