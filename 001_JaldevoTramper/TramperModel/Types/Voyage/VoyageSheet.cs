@@ -72,5 +72,10 @@ namespace Jaldevo.Tramper.Types.Voyage
             ActiveCargoIndex >= 0 && ActiveCargoIndex < CargoSection.Cargos.Count ? CargoSection.Cargos[ActiveCargoIndex] : null;
 
         public VoyageResultSection VoyageResultSection { get; } = new VoyageResultSection();
+
+        /// <summary>
+        /// The sheet's CEV, as the CEV window edits it.
+        /// </summary>
+        public Cev Cev { get; set; } = new Cev();
     }
 }

@@ -161,7 +161,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             } //if
         } //method
         private bool OpenCev(VoyageVM voyageVM,WindowPosition windowPosition) {
-            VoyageCevDialog cev = new VoyageCevDialog(voyageVM.VoyageSheet,windowPosition,true);
+            CevWindow cev = new CevWindow(voyageVM.VoyageSheet,windowPosition,true);
 
             cev.OnApply(() => ApplyCev(voyageVM,cev));
 
@@ -175,7 +175,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             } //if
         } //method
         private bool OpenBallastBonus(VoyageVM voyageVM,WindowPosition windowPosition) {
-            BallastBonus ballastBonus = voyageVM.VoyageSheet.ActiveCargo.BallastBonus;
+            Types.BallastBonus ballastBonus = voyageVM.VoyageSheet.ActiveCargo.BallastBonus;
             double? sog = voyageVM.VoyageSheet.VoyageResultSection.VesselSpeed;
 
             BallastBonusDialog dialog = new BallastBonusDialog(ballastBonus,sog,true,windowPosition);

@@ -194,7 +194,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // The sheet is cast to TimeCharterSheet with a direct cast, so a sheet of any other
             // type throws InvalidCastException instead of being skipped.
-            var window = CargoExpenseDialog.Create(((TimeCharterSheet)timeCharterVM.GetSheet()), charterPartyType,
+            var window = new CevWindow(((TimeCharterSheet)timeCharterVM.GetSheet()), charterPartyType,
                 windowPosition, true);
             var result = window.ShowDialog();
             return result ?? false;

@@ -311,5 +311,15 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The commission window edits copies: its cargo section becomes the voyage sheet's.
         /// </summary>
         private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window) => voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+    
+        /// <summary>
+        /// The CEV edited in the window becomes the voyage sheet's.
+        /// </summary>
+        private void ApplyCev(VoyageVM voyageVM, CevWindow window) => voyageVM.Sheet.Cev = window.Data;
+
+        /// <summary>
+        /// The dialog edits the active cargo's own ballast bonus; it is set on the cargo again.
+        /// </summary>
+        private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog) => voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
     }
 }
