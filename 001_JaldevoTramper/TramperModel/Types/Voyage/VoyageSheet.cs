@@ -15,9 +15,9 @@ namespace Jaldevo.Tramper.Types.Voyage
             return UsedBunkerTypes;
         }
 
-        public VoyagePortSection PortSection { get; } = new VoyagePortSection();
+        public VoyagePortSection PortSection { get; set; } = new VoyagePortSection();
 
-        public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
+        public VoyageCargoSection CargoSection { get; set; } = new VoyageCargoSection();
 
         public VoyagePortSection VoyagePortSection => PortSection;
 
@@ -84,5 +84,10 @@ namespace Jaldevo.Tramper.Types.Voyage
             ActiveCargoIndex >= 0 && ActiveCargoIndex < CargoSection.Cargos.Count ? CargoSection.Cargos[ActiveCargoIndex] : null;
 
         public VoyageResultSection VoyageResultSection { get; } = new VoyageResultSection();
+
+        /// <summary>
+        /// The sheet's CEV, as the CEV window edits it.
+        /// </summary>
+        public Cev Cev { get; set; } = new Cev();
     }
 }
