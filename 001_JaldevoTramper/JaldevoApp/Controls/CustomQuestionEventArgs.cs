@@ -25,5 +25,16 @@ namespace Jaldevo.App.Controls
         /// Whether the question offers Cancel besides Yes and No.
         /// </summary>
         public bool ShowCancel { get; set; }
+
+        public string CustomQuestion
+        {
+            get => Question;
+            set => Question = value;
+        }
+
+        /// <summary>
+        /// Whether the button's own question is not asked, the handler's being asked instead.
+        /// </summary>
+        public bool IgnoreOriginalQuestion { get; set; }
     }
 }

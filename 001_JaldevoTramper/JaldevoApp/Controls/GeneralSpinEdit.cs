@@ -75,5 +75,7 @@ namespace Jaldevo.App.Controls
         /// Gives the keyboard focus to the editor's text.
         /// </summary>
         public void FocusTextEdit() => Focus();
+
+        public bool IsFocusWithin => IsKeyboardFocusWithin;
     }
 }

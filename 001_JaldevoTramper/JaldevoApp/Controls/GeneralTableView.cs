@@ -321,5 +321,55 @@ namespace Jaldevo.App.Controls
         }
 
         public void HideInlineEditor() => HideEditor();
+
+        /// <summary>
+        /// When <paramref name="e" /> leaves the view, <paramref name="handler" /> is raised for <paramref name="sender" /> and the key handled.
+        /// </summary>
+        public void RaiseFocusChanged(KeyEventArgs e, object sender, KeyEventHandler handler)
+        {
+            if (e.Handled || LeavesView(e, out _) == false)
+            {
+                return;
+            }
+
+            handler?.Invoke(sender, e);
+            e.Handled = true;
+        }
+
+        public void PerformKeyDown(KeyEventArgs e, object sender, KeyEventHandler handler) => RaiseFocusChanged(e, sender, handler);
+
+        public void HandleKeyDown(KeyEventArgs e, object sender, KeyEventHandler handler) => RaiseFocusChanged(e, sender, handler);
+
+        public void HandlingMutableColumnKeyDownEvents(KeyEventArgs e, object sender, KeyEventHandler handler) => RaiseFocusChanged(e, sender, handler);
+
+        /// <summary>
+        /// A key that leaves the view runs <paramref name="previous" /> or <paramref name="next" /> (see <see cref="MoveFocus(KeyEventArgs, Action, Action)" />).
+        /// </summary>
+        public void EditReady(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        public void HandleSectionKey(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Whether <paramref name="e" /> is a key that moves between cells.
+        /// </summary>
+        public bool IsNavigationKey(KeyEventArgs e) =>
+            e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.Left || e.Key == Key.Right || e.Key == Key.Tab || e.Key == Key.Enter;
+
+        public bool IsCellMoveOutOfView(KeyEventArgs e) => LeavesView(e, out _);
+
+        public bool IsNewItemRowFocused => FocusedRowHandle == DataControlBase.NewItemRowHandle;
+
+        public bool IsFirstDataRowFocused() => FocusedRowHandle == 0;
+
+        /// <summary>
+        /// A cell can be cleared when a data row and a column are focused and no editor is open.
+        /// </summary>
+        public bool CanClearFocusedCell() => FocusedRowHandle >= 0 && Grid?.CurrentColumn != null && IsEditing == false;
+
+        public bool IsEditorPopupOpen() => ActiveEditor is DevExpress.Xpf.Editors.PopupBaseEdit popup && popup.IsPopupOpen;
+
+        public double ViewportHeight => ActualHeight;
+
+        public int GetRowHandleByFocusedRow() => FocusedRowHandle;
     }
 }

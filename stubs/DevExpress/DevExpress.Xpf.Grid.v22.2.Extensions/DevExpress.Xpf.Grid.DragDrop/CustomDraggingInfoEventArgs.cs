@@ -13,5 +13,6 @@ namespace DevExpress.Xpf.Grid.DragDrop
         public void SetData(object data) => Data = data;
         public bool CompleteDragging { get; set; }
         public string DragInfoText { get; set; }
+        public string Message { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.Xpf.Grid.DragDrop
         public int TargetRowHandle { get; set; }
         public object TargetRow { get; set; }
         public IList DraggedRows { get; set; }
+        public int InsertIndex { get; set; }
     }
 }

@@ -8,5 +8,11 @@ namespace DevExpress.Xpf.Grid.DragDrop
     {
         public bool CanStartDrag { get; set; } = true;
         public IList DraggedRows { get; set; }
+        public bool AllowDrag { get; set; } = true;
+        public bool AllowStartDrag { get; set; } = true;
+        public object Row { get; set; }
+        public int RowHandle { get; set; }
+        public object SourceRow { get; set; }
+        public int SourceRowHandle { get; set; }
     }
 }

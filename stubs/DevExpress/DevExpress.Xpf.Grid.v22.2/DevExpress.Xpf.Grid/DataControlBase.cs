@@ -83,5 +83,8 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
         public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
         public void UnlockUpdateDataSource() { }
+        public void LockUpdateDataSource() { }
+        public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
+        public object GetFocusedValue() => null;
     }
 }
