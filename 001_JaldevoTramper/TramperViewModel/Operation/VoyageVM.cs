@@ -187,5 +187,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public double? DefaultFrtTaxRatio { get; set; }
 
         public double? DefaultLinerTermRatio { get; set; }
+
+        /// <summary>
+        /// Whether the sheet is shown for editing in the portal.
+        /// </summary>
+        public bool PortalDisp { get; set; }
+
+        /// <summary>
+        /// The speeds of the port rows as they were before the last change, by row.
+        /// </summary>
+        public System.Collections.Generic.List<double?> OldSpeedTable { get; } = new System.Collections.Generic.List<double?>();
     }
 }

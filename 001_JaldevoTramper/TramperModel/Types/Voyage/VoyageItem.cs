@@ -17,5 +17,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The cargo the voyage's cargo buttons act on: the sheet's active cargo.
         /// </summary>
         public VoyageCargoItem Cargo => System.Linq.Enumerable.ElementAtOrDefault(Voyage.CargoSection.Cargos, Voyage.ActiveCargoIndex);
+
+        public GroupPortTable GroupPortTable { get; } = new GroupPortTable();
     }
 }

@@ -171,5 +171,117 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the vessel is laden (true) or in ballast (false) on the leg to this port.
         /// </summary>
         public bool IsLadenCondition { get; set; }
+
+        public LaytimeTermItem LaytimeTermItem { get; set; } = new LaytimeTermItem();
+
+        public double? Demurrage { get; set; }
+
+        public double? IdleDuration { get; set; }
+
+        public double? WorkDuration { get; set; }
+
+        /// <summary>
+        /// The sea distance the route gives for the leg, against which an entered distance is compared.
+        /// </summary>
+        public double? SailDistance { get; set; }
+
+        public double? EcaSailDistance { get; set; }
+
+        public PortRotationType Rotation => RotationType;
+
+        public VoyagePortCharge PortCharge { get; set; } = new VoyagePortCharge();
+
+        public VoyagePortCharge PortChargeItem => PortCharge;
+
+        public bool IsInactive { get; set; }
+
+        public bool IsActualDeparture { get; set; }
+
+        public bool HasOriginalArrival { get; set; }
+
+        public bool HasOriginalDeparture { get; set; }
+
+        /// <summary>
+        /// Whether the last port change moved the ETA of the port.
+        /// </summary>
+        public bool WasEtaChanged { get; set; }
+
+        public bool IsArrivalUpdated { get; set; }
+
+        public bool IsDepartureUpdated { get; set; }
+
+        public bool IsRoutingPoint { get; set; }
+
+        public bool IsFree { get; set; }
+
+        public bool IsDeleted { get; set; }
+
+        public bool IsHidden { get; set; }
+
+        public bool IsStartPort { get; set; }
+
+        public bool IsLinkShow { get; set; }
+
+        public bool AtSea { get; set; }
+
+        /// <summary>
+        /// Whether the vessel arrives at the port with cargo on board.
+        /// </summary>
+        public bool Laden { get; set; }
+
+        public static bool IsLaden(VoyagePortItem item) => item != null && item.Laden;
+
+        public double? LoadQuantity { get; set; }
+
+        public double? DischargeQuantity { get; set; }
+
+        public double? StevedoreLoadQuantity { get; set; }
+
+        public double? StevedoreDischargeQuantity { get; set; }
+
+        public double? IntDistance { get; set; }
+
+        /// <summary>
+        /// The hours of bad weather on the leg.
+        /// </summary>
+        public double? JdyHour { get; set; }
+
+        public double? Duration { get; set; }
+
+        public double? ReserveDuration { get; set; }
+
+        public double? PortDelay { get; set; }
+
+        public double? PortRisk { get; set; }
+
+        public double? AdditionalHour { get; set; }
+
+        public bool IgnoreSupply { get; set; }
+
+        public bool IgnoreDebunker { get; set; }
+
+        private string vesselName;
+
+        private string cargoName;
+
+        public string VesselName
+        {
+            get => vesselName;
+            set
+            {
+                vesselName = value;
+                OnPropertyChanged(nameof(VesselName));
+            }
+        }
+
+        public string CargoName
+        {
+            get => cargoName;
+            set
+            {
+                cargoName = value;
+                OnPropertyChanged(nameof(CargoName));
+            }
+        }
     }
 }

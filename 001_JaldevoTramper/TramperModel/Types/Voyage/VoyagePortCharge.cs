@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types.Voyage
+{
+    /// <summary>
+    /// The port charge of a voyage port: whether it is a port fee, and its economic class.
+    /// </summary>
+    public class VoyagePortCharge
+    {
+        public bool IsPortFee { get; set; }
+
+        public string EconomicClassValue { get; set; }
+
+        public bool IsTomPorrCharge { get; set; }
+    }
+}
