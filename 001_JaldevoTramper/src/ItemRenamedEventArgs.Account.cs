@@ -97,4 +97,13 @@ public partial class ItemRenamedEventArgs
     public int? Id => this.NewId;
 
     public int Index => this.RowHandle;
+
+    /// <summary>
+    /// The ids of the items that bear the name and take the given id.
+    /// </summary>
+    public int[] DuplicatedIds => this.DuplicatedAccounts;
+
+    public int? SourceId => this.NewId;
+
+    public string SourceName => this.NewName;
 }

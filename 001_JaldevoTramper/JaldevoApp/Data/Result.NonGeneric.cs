@@ -5,7 +5,7 @@ namespace Jaldevo.App.Data
     /// <summary>
     /// The outcome of a check: valid, or an error message with the data it concerns.
     /// </summary>
-    public class Result
+    public class Result : IResult
     {
         public static Result Valid { get; } = new Result(null, null);
 
@@ -29,6 +29,8 @@ namespace Jaldevo.App.Data
         public bool Success => IsValid;
 
         public string GetMessage() => ErrorMessage;
+
+        public string Message => ErrorMessage;
 
         /// <summary>
         /// What the message is filled with: the data the result concerns.

@@ -27,5 +27,15 @@ namespace Jaldevo.Tramper.Types
         public CommissionRateType RateType { get; set; }
 
         public double? Amount { get; set; }
+
+        /// <summary>
+        /// The rate, for the editors that show a commission as a value.
+        /// </summary>
+        public double? Value { get => Rate; set => Rate = value; }
+
+        /// <summary>
+        /// Whether the commission is given as a rate rather than a lump sum.
+        /// </summary>
+        public bool HasValue() => !IsLumpSum;
     }
 }

@@ -12,5 +12,18 @@ namespace Jaldevo.Tramper.Types.Contract
         public bool IsFixedCommission { get => isFixedCommission; set => SetField(ref isFixedCommission, value); }
 
         public object DeepClone() => MemberwiseClone();
+
+        private bool isPercent;
+        private double? rate;
+        private double? amount;
+        private UnitType? unit;
+
+        public bool IsPercent { get => isPercent; set => SetField(ref isPercent, value); }
+
+        public double? Rate { get => rate; set => SetField(ref rate, value); }
+
+        public double? Amount { get => amount; set => SetField(ref amount, value); }
+
+        public UnitType? Unit { get => unit; set => SetField(ref unit, value); }
     }
 }

@@ -34,5 +34,15 @@ namespace Jaldevo.Tramper.Types.Contract
         public TimeUnitType LaytimeUnit { get => laytimeUnit; set => SetField(ref laytimeUnit, value); }
 
         public ContractLaytimeExcludingRule ExcludingRule { get; } = new ContractLaytimeExcludingRule();
+
+        private bool isLumpsum;
+
+        public bool IsLumpsum { get => isLumpsum; set => SetField(ref isLumpsum, value); }
+
+        public UnitType? Unit { get => QuantityUnitType; set => QuantityUnitType = value; }
+
+        public TimeUnitType UnitTimeType { get => LaytimeUnit; set => LaytimeUnit = value; }
+
+        public double? Value { get => LdRate; set => LdRate = value; }
     }
 }

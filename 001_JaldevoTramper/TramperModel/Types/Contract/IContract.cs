@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.Types.Contract
     /// </summary>
     public interface IContract
     {
+        int? ContractId { get; }
+
+        string Title { get; }
     }
 }

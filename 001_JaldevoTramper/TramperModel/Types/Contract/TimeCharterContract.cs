@@ -12,5 +12,9 @@ namespace Jaldevo.Tramper.Types.Contract
         public ContractCharterType ContractCharterType { get => contractCharterType; set => SetField(ref contractCharterType, value); }
 
         public int? ContractId { get; set; }
+
+        private string title;
+
+        public string Title { get => title; set => SetField(ref title, value); }
     }
 }

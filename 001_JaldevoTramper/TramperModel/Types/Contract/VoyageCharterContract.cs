@@ -10,5 +10,12 @@ namespace Jaldevo.Tramper.Types.Contract
         private ContractCharterType contractCharterType;
 
         public ContractCharterType ContractCharterType { get => contractCharterType; set => SetField(ref contractCharterType, value); }
+
+        private int? contractId;
+        private string title;
+
+        public int? ContractId { get => contractId; set => SetField(ref contractId, value); }
+
+        public string Title { get => title; set => SetField(ref title, value); }
     }
 }

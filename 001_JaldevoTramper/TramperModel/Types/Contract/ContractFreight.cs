@@ -1,0 +1,26 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Contract
+{
+    /// <summary>
+    /// A freight row of a voyage contract.
+    /// </summary>
+    public class ContractFreight : ObservableData
+    {
+        private string cargo;
+        private double? freight;
+        private string term;
+        private bool basedOnLoadingPort;
+        private bool basedOnDischargingPort;
+
+        public string Cargo { get => cargo; set => SetField(ref cargo, value); }
+
+        public double? Freight { get => freight; set => SetField(ref freight, value); }
+
+        public string Term { get => term; set => SetField(ref term, value); }
+
+        public bool BasedOnLoadingPort { get => basedOnLoadingPort; set => SetField(ref basedOnLoadingPort, value); }
+
+        public bool BasedOnDischargingPort { get => basedOnDischargingPort; set => SetField(ref basedOnDischargingPort, value); }
+    }
+}
