@@ -25,5 +25,7 @@ namespace Jaldevo.Tramper.Types
         BareBoat,
         Charterer,
         Cp,
+        HireIn = 租入,
+        HireOut = 租出,
     }
 }
