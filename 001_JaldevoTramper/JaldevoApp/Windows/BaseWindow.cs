@@ -282,7 +282,13 @@ namespace Jaldevo.App.Windows
         /// <summary>
         /// Whether a window is shown as a dialog, so a dialog result can be set.
         /// </summary>
-        public bool IsModal => System.Windows.Interop.ComponentDispatcher.IsThreadModal;
+        public bool IsModal
+        {
+            get => isModal ?? System.Windows.Interop.ComponentDispatcher.IsThreadModal;
+            set => isModal = value;
+        }
+
+        private bool? isModal;
 
         /// <summary>
         /// Shows the print preview of a report at a zoom, in percent. No report engine is rebuilt

@@ -228,5 +228,11 @@ namespace Jaldevo.App.Windows
             new WindowPosition(Application.Current?.Windows.OfType<Window>().FirstOrDefault(window => window.IsActive), WindowStartupLocation.CenterOwner);
 
         public static WindowPosition GetDefault(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
+
+        /// <summary>
+        /// A position over <c>owner</c> at <c>startupLocation</c>, written as a pair.
+        /// </summary>
+        public static implicit operator WindowPosition((Window owner, WindowStartupLocation startupLocation) position) =>
+            new WindowPosition(position.owner, position.startupLocation);
     }
 }

@@ -13,5 +13,10 @@ namespace Jaldevo.Tramper.Types
         /// Whether the group holds no laytime data of its own.
         /// </summary>
         public bool IsNoDataGroup { get; set; }
+
+        /// <summary>
+        /// Whether demurrage and despatch of the group follow the working-time rule.
+        /// </summary>
+        public bool? IsApplyWorkingDemDispatchRule { get; set; }
     }
 }

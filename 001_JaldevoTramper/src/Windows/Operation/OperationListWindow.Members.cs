@@ -102,5 +102,15 @@ namespace Jaldevo.Tramper.Windows.Operation
             if (SelectedWorkbookInfo != null)
                 WorkbookSelected?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// The list of all workbooks, placed later by its opener.
+        /// </summary>
+        public OperationListWindow()
+            : this(CreateSearchedVM(), null, true, true)
+        {
+        }
+
+        public OperationWorkbookInfo selectWorkbookInfo => SelectedWorkbookInfo;
     }
 }

@@ -3,6 +3,7 @@ using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Invoice
 {
@@ -83,5 +84,20 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
         /// application is active.
         /// </summary>
         private void BringToFront(bool isForce) => ActivateWindow(isForce);
+
+        /// <summary>
+        /// The invoice <paramref name="invoiceId" />, opened as <paramref name="openType" /> says.
+        /// </summary>
+        public InvoiceWindow(int invoiceId, WorkbookOpenType openType, WindowPosition position)
+            : this(LoadViewModel(invoiceId, openType), null, position)
+        {
+        }
+
+        private static InvoiceVM LoadViewModel(int invoiceId, WorkbookOpenType openType)
+        {
+            var viewModel = new InvoiceVM();
+            viewModel.LoadInvoice(invoiceId, openType);
+            return viewModel;
+        }
     }
 }
