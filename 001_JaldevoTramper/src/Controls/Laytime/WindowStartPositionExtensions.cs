@@ -15,5 +15,11 @@ namespace Jaldevo.Tramper.Controls.Laytime
             new WindowPosition(window, target.PointToScreen(offset), positionType);
 
         public static WindowPosition StartPosition(this Window window, WindowStartupLocation startupLocation) => new WindowPosition(window, startupLocation);
+
+        /// <summary>
+        /// At (<paramref name="x" />, <paramref name="y" />) from the top left of <paramref name="target" />.
+        /// </summary>
+        public static PositionWindow SetWindowPosition(this Window window, FrameworkElement target, double x, double y) =>
+            new PositionWindow(window, target.PointToScreen(new Point(x, y)));
     }
 }
