@@ -214,5 +214,22 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             set();
             Refresh();
         }
+
+        private Jaldevo.Tramper.Types.Search.ContractSearchOption searchCondition;
+
+        /// <summary>
+        /// The kind of contract searched for; setting it sets <see cref="ContractType" /> and
+        /// <see cref="ContractCharterType" />.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Search.ContractSearchOption SearchCondition
+        {
+            get => searchCondition;
+            set
+            {
+                searchCondition = value;
+                ContractType = value?.ContractType;
+                ContractCharterType = value?.CharterType;
+            }
+        }
     }
 }

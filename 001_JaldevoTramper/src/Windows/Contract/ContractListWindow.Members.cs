@@ -1,0 +1,41 @@
+using System;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Tramper.Types.Search;
+using Jaldevo.Tramper.ViewModel.Contract;
+
+namespace Jaldevo.Tramper.Windows.Contract
+{
+    public partial class ContractListWindow
+    {
+        /// <summary>
+        /// The list searched for contracts of <paramref name="contractType" /> and
+        /// <paramref name="charterType" />, as Load makes it.
+        /// </summary>
+        public ContractListWindow(WindowPosition windowPosition, ContractType contractType, ContractCharterType charterType, bool isSelectMode, bool allowFolderTab)
+            : this(new ContractListVM { SearchCondition = new ContractSearchOption { ContractType = contractType, CharterType = charterType } }, windowPosition, isSelectMode, allowFolderTab)
+        {
+        }
+
+        /// <summary>
+        /// The name the window is known by to its opener.
+        /// </summary>
+        public string ViewName { get; set; }
+
+        /// <summary>
+        /// The contract chosen; null while none is.
+        /// </summary>
+        public ContractInfo SelectedContractInfo => SelectedContractId == 0 ? null : new ContractInfo { ContractId = SelectedContractId };
+
+        public ContractInfo SelectedItem => SelectedContractInfo;
+
+        public ContractType ContractType => SelectedContractType;
+
+        /// <summary>
+        /// Shows the window as a dialog; <paramref name="onSelected" /> runs when a contract was
+        /// chosen.
+        /// </summary>
+        public bool? ShowDialogIfReady(Action onSelected) => ShowDialog(onSelected);
+    }
+}
