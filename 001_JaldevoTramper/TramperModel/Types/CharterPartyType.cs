@@ -26,5 +26,7 @@ namespace Jaldevo.Tramper.Types
         Charterer,
         AfraMaxSpotChange,
         Cp,
+        HireIn = 租入,
+        HireOut = 租出,
     }
 }

@@ -68,6 +68,7 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public static UserLog Get(object user) => Instance(user);
 
+        public int BunkerSimulatorCount { get; set; }
         /// <summary>
         /// How often the user opened the laytime operation tab.
         /// </summary>

@@ -105,5 +105,6 @@ namespace Jaldevo.Tramper.Types
         /// A new vessel that has only this vessel's name.
         /// </summary>
         public VesselData NewVessel() => new VesselData { Name = Name };
+        public int? Key { get; set; }
     }
 }

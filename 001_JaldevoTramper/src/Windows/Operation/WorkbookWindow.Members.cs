@@ -5,6 +5,11 @@ using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.Types.CargoRelet;
+using Jaldevo.Tramper.Windows.Margin;
+using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Windows.Brokerage;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
@@ -236,5 +241,85 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// Sizes the window as it was last left.
         /// </summary>
         private void SyncWindowSize() => LoadWindowPosition();
+    
+        private IdleMarginWindow CreateIdleMarginWindow(WindowPosition windowPosition, CargoReletSheet cargoReletSheet, bool isReadOnly)
+            => new IdleMarginWindow(windowPosition, cargoReletSheet, isReadOnly);
+
+        private WorkMarginWindow CreateWorkMarginWindow(WindowPosition windowPosition, CargoReletSheet cargoReletSheet, bool isReadOnly)
+            => new WorkMarginWindow(windowPosition, cargoReletSheet, isReadOnly);
+
+        /// <summary>
+        /// The idle margin window edits the sheet's own port section; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyIdleMargin(CargoReletVM cargoReletVM, IdleMarginWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+
+        /// <summary>
+        /// The work margin window edits the sheet's own port section; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+    
+        private CommissionWindow CreateCommissionWindow(WindowPosition windowPosition, CommissionType commissionType,
+            CargoReletCargoSection cargoSection, CargoReletPortSection portSection, CharterPartyType charterPartyType, int? cargoIndex)
+            => new CommissionWindow(windowPosition, commissionType, cargoSection, portSection, charterPartyType, cargoIndex);
+
+        private DemDesDialog CreateDemdesDialog(CargoReletCargoSection cargoSection, CargoReletPortSection portSection,
+            CharterPartyType charterPartyType, WindowPosition windowPosition)
+            => new DemDesDialog(cargoSection, portSection, charterPartyType, windowPosition);
+
+        /// <summary>
+        /// The commission window edits the sheet's own cargo and port sections; the sheet is loaded again with them.
+        /// </summary>
+        private void ApplyCommission(CargoReletVM cargoReletVM, CommissionWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+
+        /// <summary>
+        /// The liner terms are edited in the sheet's own cargo section; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyCargoSection(CargoReletVM cargoReletVM, CommissionWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+
+        /// <summary>
+        /// The dialog writes the demurrage and despatch back to the sheet's port section on OK; the sheet is loaded again with it.
+        /// </summary>
+        private void ApplyDemDes(CargoReletVM cargoReletVM, DemDesDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+    
+        private VoyageCargoReletBrokerageWindow CreateBrokerageWindow(CargoReletVM cargoReletVM, WindowPosition windowPosition)
+            => new VoyageCargoReletBrokerageWindow(windowPosition, cargoReletVM.CargoReletSheet.Cargo, cargoReletVM.CargoReletSheet.Port);
+
+        /// <summary>
+        /// The brokerage window works on copies: its cargo and port sections become the sheet's.
+        /// </summary>
+        private void ApplyCommission(CargoReletVM cargoReletVM, VoyageCargoReletBrokerageWindow window)
+        {
+            cargoReletVM.CargoReletSheet.CargoSection = window.CargoReletCargoSection;
+            cargoReletVM.CargoReletSheet.PortSection = window.CargoReletPortSection;
+        }
+    
+        /// <summary>
+        /// The others dialog edits the sheet's own other incomes and expenses; the sheet is loaded again with them.
+        /// </summary>
+        private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+    
+        /// <summary>
+        /// The commission window edits copies: its cargo and port sections become the voyage sheet's.
+        /// </summary>
+        private void ApplyCommission(VoyageVM voyageVM, CommissionWindow window)
+        {
+            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+            voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        }
+
+        /// <summary>
+        /// The commission window edits copies: its cargo section becomes the voyage sheet's.
+        /// </summary>
+        private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window) => voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+    
+        /// <summary>
+        /// The CEV edited in the window becomes the voyage sheet's.
+        /// </summary>
+        private void ApplyCev(VoyageVM voyageVM, CevWindow window) => voyageVM.Sheet.Cev = window.Data;
+
+        /// <summary>
+        /// The dialog edits the active cargo's own ballast bonus; it is set on the cargo again.
+        /// </summary>
+        private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog) => voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
     }
 }
