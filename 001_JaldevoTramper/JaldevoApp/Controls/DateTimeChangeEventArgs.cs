@@ -20,5 +20,11 @@ namespace Jaldevo.App.Controls
         public DateTime? DateTime => NewValue;
 
         public double? TimeZoneOffset { get; set; }
+
+        public DateTime? Value => NewValue;
+
+        public DateTime? NewDateTime { get => NewValue; set => NewValue = value; }
+
+        public DateTime? OlderDate => OldValue;
     }
 }

@@ -6,5 +6,13 @@ namespace Jaldevo.Tramper.Types
         {
             return string.IsNullOrEmpty(text);
         }
+
+        /// <summary>
+        /// True when the text reads as a number.
+        /// </summary>
+        public static bool IsNumeric(this string text)
+        {
+            return double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _);
+        }
     }
 }

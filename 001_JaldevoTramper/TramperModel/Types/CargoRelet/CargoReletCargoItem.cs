@@ -15,4 +15,13 @@ public class CargoReletCargoItem : RouteCargoItem
 	{
 		return string.IsNullOrEmpty(CargoName) && LoadingPort == null && DischargingPort == null;
 	}
+
+	public CargoReletCargoCp HeadCp { get; } = new CargoReletCargoCp();
+
+	public CargoReletCargoCp SubCp { get; } = new CargoReletCargoCp();
+
+	/// <summary>
+	/// The terms of the sub charter party for a sub type, else those of the head.
+	/// </summary>
+	public CargoReletCargoCp GetCp(CharterPartyType cpType) => cpType == CharterPartyType.Sub || cpType == CharterPartyType.SubCp ? SubCp : HeadCp;
 }

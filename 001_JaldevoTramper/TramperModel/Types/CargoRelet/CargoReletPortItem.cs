@@ -112,5 +112,19 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsArrivalTime { get; set; }
 
         public LaytimeActivityType PortActivityType { get; set; }
+
+        public CargoReletPortCpItem HeadCpItem { get; set; } = new CargoReletPortCpItem();
+
+        public CargoReletPortCpItem SubCpItem { get; set; } = new CargoReletPortCpItem();
+
+        /// <summary>
+        /// The port's laytime against the head charter party.
+        /// </summary>
+        public CargoReletLaytimeBalancingData HeadLayTimeBalancingData { get; set; } = new CargoReletLaytimeBalancingData();
+
+        /// <summary>
+        /// The port's laytime against the charter party the port works under.
+        /// </summary>
+        public CargoReletLaytimeBalancingData PortLayTimeBalancingData { get; set; } = new CargoReletLaytimeBalancingData();
     }
 }

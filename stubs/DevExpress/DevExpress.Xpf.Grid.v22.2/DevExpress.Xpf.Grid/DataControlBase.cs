@@ -12,9 +12,11 @@ namespace DevExpress.Xpf.Grid
         public IList VisibleItems { get; } = new List<object>();
         public object GetRowByListIndex(int listSourceRowIndex) => null;
         public int FindRowByValue(string fieldName, object value) => InvalidRowHandle;
+        public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
         public int FindRow(object value) => InvalidRowHandle;
         public void RefreshRow(int rowHandle) { }
         public object GetFocusedRowCellValue(string fieldName) => null;
+        public object GetFocusedRowCellValue(ColumnBase column) => null;
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }
         public void SaveLayoutToXml(System.IO.Stream stream) { }
