@@ -167,5 +167,53 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The code of the relet's vessel; null until a vessel is chosen.
         /// </summary>
         public int? VesselCode { get; set; }
+
+        /// <summary>
+        /// The cargo relet the sheet holds, read through this view model.
+        /// </summary>
+        public CargoReletVM CargoRelet => this;
+
+        public CargoReletSheet CargoReletSheet => Sheet;
+
+        public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> CargoReletPorts => Sheet.PortSection.Ports;
+
+        public CargoReletCargoSection CargoSection => Sheet.CargoSection;
+
+        public CargoReletPortSection PortSection => Sheet.PortSection;
+
+        /// <summary>
+        /// The number of cargo rows of the sheet.
+        /// </summary>
+        public int GetCargoRate() => Sheet.CargoSection.Cargos.Count;
+
+        /// <summary>
+        /// Takes the ports of the edited port section into the sheet.
+        /// </summary>
+        public void UpdatePortSection(CargoReletPortSection portSection)
+        {
+            if (portSection == null || ReferenceEquals(portSection, Sheet.PortSection))
+                return;
+            var ports = portSection.Ports.ToList();
+            Sheet.PortSection.Ports.Clear();
+            foreach (var port in ports)
+                Sheet.PortSection.Ports.Add(port);
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// Takes the cargoes and ports of the edited sections into the sheet.
+        /// </summary>
+        public void UpdateCargoAndPort(CargoReletCargoSection cargoSection, CargoReletPortSection portSection)
+        {
+            if (cargoSection != null && !ReferenceEquals(cargoSection, Sheet.CargoSection))
+            {
+                var cargos = cargoSection.Cargos.ToList();
+                Sheet.CargoSection.Cargos.Clear();
+                foreach (var cargo in cargos)
+                    Sheet.CargoSection.Cargos.Add(cargo);
+            }
+            UpdatePortSection(portSection);
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

@@ -208,5 +208,36 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public VoyageSheet Voyage => VoyageSheet;
 
         public System.Collections.ObjectModel.ObservableCollection<VoyageCargoItem> Cargoes => VoyageSheet.CargoSection.Cargos;
+
+        /// <summary>
+        /// Takes the ports of the edited port section into the sheet.
+        /// </summary>
+        public void SetSelectedValuesVoyagePortSection(VoyagePortSection portSection)
+        {
+            if (portSection == null || ReferenceEquals(portSection, VoyageSheet.PortSection))
+                return;
+            var ports = portSection.Ports.ToList();
+            VoyageSheet.PortSection.Ports.Clear();
+            foreach (var port in ports)
+                VoyageSheet.PortSection.Ports.Add(port);
+            VoyageSheet.PortSection.PortSectionType = portSection.PortSectionType;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        /// <summary>
+        /// Takes the cargoes of the edited cargo section, and the ports of the port section when one is given, into the sheet.
+        /// </summary>
+        public void SetSelectedValuesVoyageCargoCommission(VoyageCargoSection cargoSection, VoyagePortSection portSection = null)
+        {
+            if (cargoSection != null && !ReferenceEquals(cargoSection, VoyageSheet.CargoSection))
+            {
+                var cargos = cargoSection.Cargos.ToList();
+                VoyageSheet.CargoSection.Cargos.Clear();
+                foreach (var cargo in cargos)
+                    VoyageSheet.CargoSection.Cargos.Add(cargo);
+            }
+            SetSelectedValuesVoyagePortSection(portSection);
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
     }
 }

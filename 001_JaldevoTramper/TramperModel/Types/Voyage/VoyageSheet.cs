@@ -60,5 +60,21 @@ namespace Jaldevo.Tramper.Types.Voyage
         public SheetType SheetType => SheetType.Voyage;
 
         public IList<int> ContractIndices { get; } = new List<int>();
+
+        public VoyagePortSection Ports => PortSection;
+
+        public VoyageCargoSection Cargo => CargoSection;
+
+        public VesselSection VesselSection { get; set; } = new VesselSection();
+
+        /// <summary>
+        /// A copy of the sheet's own values; its sections are shared with the sheet.
+        /// </summary>
+        public object CloneProperties() => MemberwiseClone();
+
+        /// <summary>
+        /// The sheet holds no rule that can fail, so it is always valid.
+        /// </summary>
+        public bool IsValid() => true;
     }
 }
