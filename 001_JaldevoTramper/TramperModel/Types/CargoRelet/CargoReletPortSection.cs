@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public ObservableCollection<CargoReletPortItem> Ports { get; } = new ObservableCollection<CargoReletPortItem>();
 
         public ObservableCollection<CargoReletPortItem> Items => Ports;
+
+        public object Clone() => MemberwiseClone();
     }
 }

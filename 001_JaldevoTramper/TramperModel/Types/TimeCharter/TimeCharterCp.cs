@@ -34,4 +34,13 @@ public class TimeCharterCp
 	public Jaldevo.Types.IPort RedeliveryPort { get; set; }
 
 	public bool UseMultiDuration { get; set; }
+
+	public TimeCharterCpMultiDuration MultiDuration { get; } = new TimeCharterCpMultiDuration();
+
+	public TimeCharterBrokerage Brokerage { get; } = new TimeCharterBrokerage();
+
+	/// <summary>
+	/// The duration of the charter party in days.
+	/// </summary>
+	public double? Duration { get; set; }
 }

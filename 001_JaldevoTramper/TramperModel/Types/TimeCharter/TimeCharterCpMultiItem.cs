@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     /// </summary>
     public class TimeCharterCpMultiItem
     {
+        public System.DateTime? EndDate { get; set; }
+
+        public TimeCharterBrokerage Brokerage { get; } = new TimeCharterBrokerage();
     }
 }

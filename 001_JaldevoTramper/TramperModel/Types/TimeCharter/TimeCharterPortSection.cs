@@ -13,5 +13,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The rotations of the ports of the charter-out side.
         /// </summary>
         public TimeCharterOutPortRotation Rotation { get; } = new TimeCharterOutPortRotation();
+
+        public object Clone() => MemberwiseClone();
     }
 }

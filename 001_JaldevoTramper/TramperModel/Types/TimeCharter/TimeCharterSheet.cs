@@ -46,5 +46,18 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether speeds and consumptions follow the Beaufort notes.
         /// </summary>
         public bool? IsUseSpeedConsumptionBFNotes { get; set; }
+
+        public VesselData VesselData { get; set; }
+
+        /// <summary>
+        /// The time charter the sheet holds: the sheet itself.
+        /// </summary>
+        public TimeCharterSheet TimeCharter => this;
+
+        public ObservableCollection<TimeCharterPortItem> Ports => PortSection.Ports;
+
+        public TimeCharterPortSection Itinerary => PortSection;
+
+        public object Clone() => MemberwiseClone();
     }
 }
