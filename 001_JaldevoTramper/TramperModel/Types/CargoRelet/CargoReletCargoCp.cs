@@ -1,17 +1,29 @@
 namespace Jaldevo.Tramper.Types.CargoRelet;
 
 /// <summary>
-/// The terms of one charter party (head or sub) for a cargo of a cargo relet.
+/// The terms of a cargo under one charter party of a cargo relet: commissions, the loading and
+/// discharging terms and the net freight.
 /// </summary>
 public class CargoReletCargoCp
 {
-	public CargoReletCpValue AddComm { get; } = new CargoReletCpValue();
+	public CargoReletCommission AddComm { get; set; } = new CargoReletCommission();
 
-	public CargoReletCpValue Brokerage { get; } = new CargoReletCpValue();
+	public CargoReletCommission Brokerage { get; set; } = new CargoReletCommission();
 
+	public CargoReletTerm LoadingTerm { get; set; } = new CargoReletTerm();
+
+	public CargoReletTerm DischargingTerm { get; set; } = new CargoReletTerm();
+
+	public double NetFreight { get; set; }
+
+	public string Account { get; set; }
+
+	public int? AccountId { get; set; }
+
+	/// <summary>
+	/// The loading liner term as entered over the charter party's default.
+	/// </summary>
 	public CargoReletCpValue LoadingLinerTerm { get; } = new CargoReletCpValue();
 
 	public CargoReletCpValue DischargingLinerTerm { get; } = new CargoReletCpValue();
-
-	public double? NetFreight { get; set; }
 }

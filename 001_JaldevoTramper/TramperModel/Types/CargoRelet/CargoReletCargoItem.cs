@@ -16,12 +16,30 @@ public class CargoReletCargoItem : RouteCargoItem
 		return string.IsNullOrEmpty(CargoName) && LoadingPort == null && DischargingPort == null;
 	}
 
-	public CargoReletCargoCp HeadCp { get; } = new CargoReletCargoCp();
-
-	public CargoReletCargoCp SubCp { get; } = new CargoReletCargoCp();
+	/// <summary>
+	/// The head charter party's terms of the cargo.
+	/// </summary>
+	public CargoReletCargoCp HeadCp { get; set; } = new CargoReletCargoCp();
 
 	/// <summary>
-	/// The terms of the sub charter party for a sub type, else those of the head.
+	/// The sub charter party's terms of the cargo.
 	/// </summary>
-	public CargoReletCargoCp GetCp(CharterPartyType cpType) => cpType == CharterPartyType.Sub || cpType == CharterPartyType.SubCp ? SubCp : HeadCp;
+	public CargoReletCargoCp SubCp { get; set; } = new CargoReletCargoCp();
+
+	/// <summary>
+	/// The owner side is the sub charter party; every other party reads the head charter party.
+	/// </summary>
+	public CargoReletCargoCp GetCp(CharterPartyType cpType) => cpType == CharterPartyType.Owner || cpType == CharterPartyType.Sub || cpType == CharterPartyType.SubCp ? SubCp : HeadCp;
+
+	public Jaldevo.Types.IPort GetEffectiveLoadingPort() => LoadingPort;
+
+	public Jaldevo.Types.IPort GetEffectiveDischargingPort() => DischargingPort;
+
+	public string LoadingPortSyncId { get; set; }
+
+	public string DischargingPortSyncId { get; set; }
+
+	public ConnectState HaveConnectedCargoTask { get; set; }
+
+	public string GetCaption() => CargoName;
 }

@@ -1,10 +1,12 @@
 namespace Jaldevo.Tramper.Types.CargoRelet
 {
     /// <summary>
-    /// The terms of one charter party for a port of a cargo relet: the load/discharge rate and the laytime.
+    /// The port data of a cargo relet port under one charter party.
     /// </summary>
     public class CargoReletPortCpItem
     {
+        public CargoReletPortCpValue Value { get; set; } = new CargoReletPortCpValue();
+
         public string LdRate { get; set; }
 
         public bool HasLdRate => LdRate.IsNumeric();

@@ -58,6 +58,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public TimeCharterPortSection Itinerary => PortSection;
 
+        public TimeCharterData Data { get; set; } = new TimeCharterData();
+
+        public TimeCharterData GetData() => Data;
+
+        /// <summary>
+        /// The sheet's vessel, or null when none is chosen.
+        /// </summary>
+        public VesselSection Vessel { get; set; }
+
         public object Clone() => MemberwiseClone();
     }
 }

@@ -65,8 +65,6 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public VoyageCargoSection Cargo => CargoSection;
 
-        public VesselSection VesselSection { get; set; } = new VesselSection();
-
         /// <summary>
         /// A copy of the sheet's own values; its sections are shared with the sheet.
         /// </summary>
@@ -76,5 +74,17 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The sheet holds no rule that can fail, so it is always valid.
         /// </summary>
         public bool IsValid() => true;
+
+        public VesselSection VesselSection { get; set; } = new VesselSection();
+
+        public VesselSection Vessel => VesselSection;
+
+        /// <summary>
+        /// The cargo at <see cref="ActiveCargoIndex" />, or null when the index points at none.
+        /// </summary>
+        public VoyageCargoItem ActiveCargo =>
+            ActiveCargoIndex >= 0 && ActiveCargoIndex < CargoSection.Cargos.Count ? CargoSection.Cargos[ActiveCargoIndex] : null;
+
+        public VoyageResultSection VoyageResultSection { get; } = new VoyageResultSection();
     }
 }

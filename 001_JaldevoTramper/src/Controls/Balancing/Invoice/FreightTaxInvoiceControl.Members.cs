@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
     public partial class FreightTaxInvoiceControl
     {
         /// <summary>
-        /// Puts the focus on the control's last field.
+        /// Puts the focus on the last editor, the date.
         /// </summary>
         public void FocusLast() => deDate.Focus();
     }
