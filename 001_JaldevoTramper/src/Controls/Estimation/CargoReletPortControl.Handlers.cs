@@ -15,5 +15,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private EventHandler auas;
         private EventHandler auat;
         private EventHandler portChangingHandler;
+        private EventHandler OperationCompleted;
+
+        /// <summary>
+        /// True while the key last pressed asks the grid to search rather than move.
+        /// </summary>
+        private bool SearchEventArgs;
     }
 }

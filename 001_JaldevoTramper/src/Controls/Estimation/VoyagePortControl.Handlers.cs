@@ -9,5 +9,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private FocusedRowMoveHandler aulb;
         private EventHandler aulk;
         private EventHandler aull;
+
+        /// <summary>
+        /// True when the key last pressed moves focus to the last column of the row.
+        /// </summary>
+        private bool isFocusLastColumn;
     }
 }
