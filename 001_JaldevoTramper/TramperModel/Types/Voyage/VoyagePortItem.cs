@@ -171,5 +171,64 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the vessel is laden (true) or in ballast (false) on the leg to this port.
         /// </summary>
         public bool IsLadenCondition { get; set; }
+
+        /// <summary>
+        /// The state of the port row in the port table.
+        /// </summary>
+        public enum EState
+        {
+            Unchanged,
+            New,
+            Modified,
+            Deleted,
+        }
+
+        public EState RowState { get; set; }
+
+        /// <summary>
+        /// Whether the idle time was entered by hand and saved over the calculated one.
+        /// </summary>
+        public bool IsIdleSaved { get; set; }
+
+        public bool GetIsIdleSaved() => IsIdleSaved;
+
+        /// <summary>
+        /// Whether the working time was entered by hand and saved over the calculated one.
+        /// </summary>
+        public bool IsWorkSaved { get; set; }
+
+        public bool GetIsWorkSaved() => IsWorkSaved;
+
+        /// <summary>
+        /// Whether the demurrage or despatch was entered by hand and saved over the calculated one.
+        /// </summary>
+        public bool HasSavedLaytime { get; set; }
+
+        public bool IsLaytimeSaved() => HasSavedLaytime;
+
+        public bool HasDeliveryClaim { get; set; }
+
+        public bool IsDeliveryClaimApplied() => HasDeliveryClaim;
+
+        /// <summary>
+        /// Whether the port belongs to a pair of ports that may be swapped.
+        /// </summary>
+        public bool IsReversible { get; set; }
+
+        public bool IsPartOfReversible() => IsReversible;
+
+        /// <summary>
+        /// The demurrage or despatch amount of the port.
+        /// </summary>
+        public double? DemDes { get; set; }
+
+        public double? GetDemDes() => DemDes;
+
+        /// <summary>
+        /// The laden consumption at the port's speed.
+        /// </summary>
+        public double? LadenConsumption { get; set; }
+
+        public double? GetLCFromSpeed() => LadenConsumption;
     }
 }
