@@ -26,5 +26,15 @@ namespace Jaldevo.App.Controls
         public DateTime? NewDateTime { get => NewValue; set => NewValue = value; }
 
         public DateTime? OlderDate => OldValue;
+
+        /// <summary>
+        /// The time entered.
+        /// </summary>
+        public DateTime? Time => NewValue;
+
+        /// <summary>
+        /// Puts <paramref name="value" /> into the editor in place of the time entered.
+        /// </summary>
+        public void UpdateEditorValue(DateTime? value) => NewValue = value;
     }
 }

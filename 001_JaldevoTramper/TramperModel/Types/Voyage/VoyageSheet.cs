@@ -15,9 +15,9 @@ namespace Jaldevo.Tramper.Types.Voyage
             return UsedBunkerTypes;
         }
 
-        public VoyagePortSection PortSection { get; } = new VoyagePortSection();
+        public VoyagePortSection PortSection { get; set; } = new VoyagePortSection();
 
-        public VoyageCargoSection CargoSection { get; } = new VoyageCargoSection();
+        public VoyageCargoSection CargoSection { get; set; } = new VoyageCargoSection();
 
         public VoyagePortSection VoyagePortSection => PortSection;
 
@@ -75,6 +75,18 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public bool IsValid() => true;
 
+        /// <summary>
+        /// Whether emissions are applied to the sheet.
+        /// </summary>
+        public bool HASEMISSION { get; set; }
+        public List<LaytimeGroup> LaytimeGroups { get; } = new List<LaytimeGroup>();
+
+        /// <summary>
+        /// Whether a bunker simulation is applied to the sheet.
+        /// </summary>
+        public bool HASBUNKERSIMULATION { get; set; }
+        public LaytimeGroup GetLaytimeGroup(string name) => LaytimeGroups.Find(group => group.Name == name);
+
         public VesselSection VesselSection { get; set; } = new VesselSection();
 
         public VesselSection Vessel => VesselSection;
@@ -86,5 +98,10 @@ namespace Jaldevo.Tramper.Types.Voyage
             ActiveCargoIndex >= 0 && ActiveCargoIndex < CargoSection.Cargos.Count ? CargoSection.Cargos[ActiveCargoIndex] : null;
 
         public VoyageResultSection VoyageResultSection { get; } = new VoyageResultSection();
+
+        /// <summary>
+        /// The sheet's CEV, as the CEV window edits it.
+        /// </summary>
+        public Cev Cev { get; set; } = new Cev();
     }
 }

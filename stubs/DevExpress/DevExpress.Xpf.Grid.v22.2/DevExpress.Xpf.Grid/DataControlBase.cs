@@ -12,7 +12,6 @@ namespace DevExpress.Xpf.Grid
         public IList VisibleItems { get; } = new List<object>();
         public object GetRowByListIndex(int listSourceRowIndex) => null;
         public int FindRowByValue(string fieldName, object value) => InvalidRowHandle;
-        public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
         public int FindRow(object value) => InvalidRowHandle;
         public void RefreshRow(int rowHandle) { }
         public object GetFocusedRowCellValue(string fieldName) => null;
@@ -85,5 +84,8 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
         public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
         public void UnlockUpdateDataSource() { }
+        public void LockUpdateDataSource() { }
+        public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
+        public object GetFocusedValue() => null;
     }
 }
