@@ -62,6 +62,10 @@ public class TimeCharterCp
 
 	public System.Collections.ObjectModel.ObservableCollection<TimeCharterCpMultiItem> MultiItems { get; } = new System.Collections.ObjectModel.ObservableCollection<TimeCharterCpMultiItem>();
 
+	public TimeCharterCpMultiDuration MultiDuration { get; } = new TimeCharterCpMultiDuration();
+
+	public TimeCharterBrokerage Brokerage { get; } = new TimeCharterBrokerage();
+
 	public Hire Hire { get; set; } = new Hire();
 
 	/// <summary>

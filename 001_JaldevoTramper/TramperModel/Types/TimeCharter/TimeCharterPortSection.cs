@@ -15,6 +15,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public TimeCharterOutPortRotation Rotation { get; } = new TimeCharterOutPortRotation();
 
+        public object Clone() => MemberwiseClone();
+
         public ObservableCollection<TimeCharterPortItem> PortItems => Ports;
 
         /// <summary>
