@@ -131,7 +131,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             } //if
         } //method
         private bool OpenDemDes(VoyageVM voyageVM,WindowPosition windowPosition) {
-            VoyageDemDesDialog dialog = new VoyageDemDesDialog(voyageVM.VoyageSheet.VoyageCargoSection,voyageVM.VoyageSheet.VoyagePortSection,windowPosition);
+            DemDesDialog dialog = new DemDesDialog(voyageVM.VoyageSheet.VoyageCargoSection,voyageVM.VoyageSheet.VoyagePortSection,windowPosition);
 
             dialog.OnApply(() => ApplyDemDes(voyageVM,dialog));
 

@@ -321,5 +321,10 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The dialog edits the active cargo's own ballast bonus; it is set on the cargo again.
         /// </summary>
         private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog) => voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
+    
+        /// <summary>
+        /// The dialog writes the demurrage and despatch back to the voyage sheet's port section on OK; it is set on the sheet again.
+        /// </summary>
+        private void ApplyDemDes(VoyageVM voyageVM, DemDesDialog dialog) => voyageVM.Sheet.PortSection = dialog.VoyageData;
     }
 }
