@@ -124,7 +124,6 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public void UpdateEuEtsYear(EuEtsYearViewType year) => EuEtsYear = year;
 
         public void UpdateRecentUnitPrice() => Update();
-    
 
         public int VesselKey { get; set; }
 
@@ -165,6 +164,12 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         {
             if (bunkerType.HasValue)
                 UpdatePriceQuantity(bunkerType.Value, quantity);
+        }
+
+        public void UpdateSpeedConsumption(TimeCharterPortItem portItem, SpeedType? speedConsumption)
+        {
+            portItem.SpeedConsumption = speedConsumption;
+            Update();
         }
     }
 }

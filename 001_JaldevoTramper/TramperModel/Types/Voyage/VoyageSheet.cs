@@ -61,6 +61,18 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        /// <summary>
+        /// Whether emissions are applied to the sheet.
+        /// </summary>
+        public bool HASEMISSION { get; set; }
+        public List<LaytimeGroup> LaytimeGroups { get; } = new List<LaytimeGroup>();
+
+        /// <summary>
+        /// Whether a bunker simulation is applied to the sheet.
+        /// </summary>
+        public bool HASBUNKERSIMULATION { get; set; }
+        public LaytimeGroup GetLaytimeGroup(string name) => LaytimeGroups.Find(group => group.Name == name);
+
         public VesselSection VesselSection { get; set; } = new VesselSection();
 
         public VesselSection Vessel => VesselSection;
