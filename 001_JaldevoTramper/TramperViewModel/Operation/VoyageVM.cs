@@ -46,7 +46,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public void SetSwapTotalMargin(double? value) => SwapTotalMargin = value;
 
-        public override void LoadSheet(ISheet sheet) => VoyageItem.Voyage = (VoyageSheet)sheet;
+        public override void LoadSheet(ISheet sheet)
+        {
+            VoyageItem.Voyage = (VoyageSheet)sheet;
+            Status.Loaded = true;
+        }
+
+        public SheetStatus Status { get; } = new SheetStatus();
 
         /// <summary>
         /// The emissions applied to the voyage.
