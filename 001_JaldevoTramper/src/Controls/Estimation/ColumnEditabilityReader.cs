@@ -1,7 +1,7 @@
 using DevExpress.Utils;
 using DevExpress.Xpf.Grid;
 
-namespace Jaldevo.Tramper.Controls.Estimation
+namespace Jaldevo.Tramper.Controls
 {
     internal static class ColumnEditabilityReader
     {

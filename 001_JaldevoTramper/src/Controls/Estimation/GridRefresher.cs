@@ -1,6 +1,6 @@
 using DevExpress.Xpf.Grid;
 
-namespace Jaldevo.Tramper.Controls.Estimation
+namespace Jaldevo.Tramper.Controls
 {
     internal static class GridRefresher
     {

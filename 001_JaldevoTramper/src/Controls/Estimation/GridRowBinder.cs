@@ -2,7 +2,7 @@ using System.Linq;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 
-namespace Jaldevo.Tramper.Controls.Estimation
+namespace Jaldevo.Tramper.Controls
 {
     internal static class GridRowBinder
     {

@@ -1,6 +1,6 @@
 using System.Windows.Input;
 
-namespace Jaldevo.Tramper.Controls.Estimation
+namespace Jaldevo.Tramper.Controls
 {
     internal static class KeyCodeConverter
     {

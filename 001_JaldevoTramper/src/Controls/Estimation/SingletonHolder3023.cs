@@ -1,7 +1,7 @@
 using System.Linq;
 using Jaldevo.App.Controls;
 
-namespace Jaldevo.Tramper.Controls.Estimation
+namespace Jaldevo.Tramper.Controls
 {
     internal static class SingletonHolder3023
     {

@@ -14,6 +14,8 @@ namespace Jaldevo.Tramper.Controls.Operation
     /// </summary>
     public partial class TimeCharterPortControl
     {
+        private EventHandler ArrivalChangedHandler;
+        private EventHandler DepartureChangedHandler;
         private EventHandler atks;
         private EventHandler atky;
         private EventHandler atla;
@@ -31,12 +33,18 @@ namespace Jaldevo.Tramper.Controls.Operation
         private EventHandler atlf => EditOutSummaryClick;
         private EventHandler clearClickHandler => ClearClick;
         private KeyEventHandler focusChangedHandler => FocusChanged;
+        internal KeyEventHandler FocusChangedHandler => FocusChanged;
         private EventHandler getDistanceClickHandler => GetDistanceClick;
         private EventHandler insertClickHandler => InsertClick;
         private EditValueChangedEventHandler timeTypeChanged => TimeTypeChanged;
         private EventHandler toDistanceClickHandler => ToDistanceClick;
 
         private ObservableCollection<TimeCharterPortItem> TcPorts => PortItems;
+
+        /// <summary>
+        /// Deletes the focused row's port, as its editor's delete does.
+        /// </summary>
+        internal void DeletePort(object sender, EventArgs e) => PortEdit_PortDeleting(sender, e);
 
         private void RaiseGridButtonEvent(EventHandler handler, RoutedEventArgs e, string askMsg) => RaiseGridButtonEventAndKeepFocus(handler, e, askMsg);
 
