@@ -130,7 +130,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool HasIdleInformation { get; set; }
 
         public bool HasWfInformation { get; set; }
-    
 
         /// <summary>
         /// The number of the port call within its sheet.
@@ -166,6 +165,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsActual { get; set; }
 
         public VoyagePortType PortType { get; set; }
+
+        /// <summary>
+        /// The laytime at the port.
+        /// </summary>
+        public PortLaytime Laytime { get; set; } = new PortLaytime();
 
         /// <summary>
         /// Whether the vessel is laden (true) or in ballast (false) on the leg to this port.
