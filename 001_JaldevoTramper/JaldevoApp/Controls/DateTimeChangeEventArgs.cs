@@ -17,7 +17,7 @@ namespace Jaldevo.App.Controls
 
         public DateTime? NewValue { get; set; }
 
-        public DateTime? DateTime => NewValue;
+        public DateTime? DateTime { get => NewValue; set => NewValue = value; }
 
         public double? TimeZoneOffset { get; set; }
     }
