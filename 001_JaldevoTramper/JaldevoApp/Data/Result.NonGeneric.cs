@@ -43,5 +43,7 @@ namespace Jaldevo.App.Data
         public bool IsOk => IsValid;
 
         public void ShowMessage(Window owner) => ShowErrorMessage(owner);
+
+        public bool HasError() => !IsValid;
     }
 }

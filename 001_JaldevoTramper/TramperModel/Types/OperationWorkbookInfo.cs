@@ -48,5 +48,12 @@ namespace Jaldevo.Tramper.Types
             get => workbook_name;
             set => workbook_name = value;
         }
+
+        public string WorkbookName { get => workbook_name; set => workbook_name = value; }
+
+        /// <summary>
+        /// True when the whole workbook, not a part of it, is taken.
+        /// </summary>
+        public bool IsEntire { get; set; }
     }
 }

@@ -473,5 +473,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         public bool Bld_ValidOwnerExpenseWorkbookForCurrentInvoice(IContract workbookContract) => true;
+
+        /// <summary>
+        /// The statement the invoice belongs to.
+        /// </summary>
+        public Types.Balancing.Soa.HireSoa Data { get; set; } = new Types.Balancing.Soa.HireSoa();
+
+        public HireSoaInvoice Invoice => Data.Invoice;
+
+        public HireSoaInvoice HireSoaInvoice => Data.Invoice;
+
+        public HireSoaContract Contract { get; set; } = new HireSoaContract();
     }
 }

@@ -11,5 +11,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The stored expense; null for a new row.
         /// </summary>
         public HireSoaOwnerExpense DbHireSoaOwnerExpense { get; set; }
+
+        /// <summary>
+        /// The workbook of a group row; null on an expense row.
+        /// </summary>
+        public HireSoaOwnerExpenseWorkbookReference WorkbookReference { get; set; }
+
+        /// <summary>
+        /// The expense as its workbook holds it; null when it comes from no workbook.
+        /// </summary>
+        public HireSoaOwnerExpenseWorkbook ItemOwnerExpenseWorkbook { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     public class HireSoa : ISoa
     {
         public int? SoaId { get; set; }
+
+        public HireSoaInvoice Invoice { get; set; } = new HireSoaInvoice();
     }
 }

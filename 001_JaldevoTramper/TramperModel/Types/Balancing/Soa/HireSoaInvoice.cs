@@ -8,5 +8,21 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public int? InvoiceId { get; set; }
 
         public InvoiceStatus Status { get; set; }
+
+        public string InvoiceName { get; set; }
+
+        public string InvoiceNumber { get; set; }
+
+        public string RefNumber { get; set; }
+
+        public int? VesselId { get; set; }
+
+        public VesselItem Vessel { get; set; } = new VesselItem();
+
+        public System.DateTime? PeriodFrom { get; set; }
+
+        public System.DateTime? PeriodTo { get; set; }
+
+        public HireSoaHire Hire { get; } = new HireSoaHire();
     }
 }

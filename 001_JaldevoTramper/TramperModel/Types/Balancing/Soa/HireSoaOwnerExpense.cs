@@ -9,5 +9,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// The bill the expense is tied to, if any.
         /// </summary>
         public int? HireSoaBillId { get; set; }
+
+        /// <summary>
+        /// The working status of the expense in its workbook, once it has one.
+        /// </summary>
+        public int? WorkingStatus { get; set; }
     }
 }

@@ -57,7 +57,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private int GetRowHandle(object editor) => (editor as FrameworkElement)?.DataContext is EditGridCellData cellData ? cellData.RowData.RowHandle.Value : tlvOwnerExpense.FocusedRowHandle;
 
-        private static void FocusOnEditor(UIElement editor) => editor.Focus();
+        private void FocusOnEditor(UIElement editor) => editor.Focus();
 
         private void NextFocus() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
 
@@ -66,7 +66,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// <summary>
         /// On Enter, runs <paramref name="previous" /> with Shift held and <paramref name="next" /> otherwise.
         /// </summary>
-        private static void ProcessEnterKey(UIElement editor, KeyEventArgs e, Action previous, Action next)
+        private void ProcessEnterKey(UIElement editor, KeyEventArgs e, Action previous, Action next)
         {
             if (e.Key != Key.Enter)
                 return;
@@ -83,10 +83,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void FocusHireRow(int rowHandle) => tvHire.FocusedRowHandle = rowHandle;
 
-        private static bool IsDeleteableKeyPressed(KeyEventArgs e, DataViewBase view, bool isReadOnly) =>
+        private bool IsDeleteableKeyPressed(KeyEventArgs e, DataViewBase view, bool isReadOnly) =>
             !isReadOnly && !view.IsEditing && e.Key == Key.Delete && Keyboard.Modifiers == ModifierKeys.Control;
 
-        private static bool IsEditableKeyDown(KeyEventArgs e, DataViewBase view, bool isEditable) => isEditable && !view.IsEditing;
+        private bool IsEditableKeyDown(KeyEventArgs e, DataViewBase view, bool isEditable) => isEditable && !view.IsEditing;
 
         private bool IsTvWellControlKeyDown(KeyEventArgs e, DataViewBase view, object detail) => IsEditable && detail != null && !view.IsEditing;
 

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace Jaldevo.Tramper.Types.Balancing.Soa
+{
+    /// <summary>
+    /// The time charter contract a hire statement invoice is made for: its delivery, redelivery
+    /// and operation workbooks.
+    /// </summary>
+    public class HireSoaContract
+    {
+        public DateTimeOffset DeliveryDate { get; set; }
+
+        public DateTimeOffset RedeliveryDate { get; set; }
+
+        public ObservableCollection<HireSoaContractWorkbook> Workbooks { get; } = new ObservableCollection<HireSoaContractWorkbook>();
+    }
+}
