@@ -59,9 +59,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public SheetType GetVesselVoyageType() => Type;
 
         /// <summary>
+        /// The sync id of the port the sheet's sections have focused, or null.
+        /// </summary>
+        public string FocusedPortSyncId { get; set; }
+
+        /// <summary>
         /// The index of the port row the sheet's port buttons act on.
         /// </summary>
         public int GetSelectedPortSectionIndex() => CurrentPortIndex;
-        public string FocusedPortSyncId { get; set; }
     }
 }
