@@ -479,10 +479,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public Types.Balancing.Soa.HireSoa Data { get; set; } = new Types.Balancing.Soa.HireSoa();
 
-        public HireSoaInvoice Invoice => Data.Invoice;
-
         public HireSoaInvoice HireSoaInvoice => Data.Invoice;
 
         public HireSoaContract Contract { get; set; } = new HireSoaContract();
+
+        public HireSoaInvoiceVM(HireSoaInvoice invoice)
+        {
+            Invoice = invoice;
+            Data.Invoice = invoice ?? Data.Invoice;
+        }
+
+        public HireSoaInvoice Invoice { get; }
+
+        public string InvoiceNumber => Invoice?.InvoiceId?.ToString();
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public int? SoaId { get; set; }
 
         public HireSoaInvoice Invoice { get; set; } = new HireSoaInvoice();
+
+        public SoaFileInfo FileInfo { get; } = new SoaFileInfo();
     }
 }
