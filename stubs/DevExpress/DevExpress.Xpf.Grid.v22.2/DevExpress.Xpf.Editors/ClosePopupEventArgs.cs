@@ -8,5 +8,7 @@ namespace DevExpress.Xpf.Editors
         public PopupCloseMode CloseMode { get; set; }
         public PopupCloseMode PopupCloseMode { get => CloseMode; set => CloseMode = value; }
         public object EditValue { get; set; }
+        public object PopupResult { get => EditValue; set => EditValue = value; }
+        public bool Reopen { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.Xpf.Editors
         public object NewValue { get; set; }
         public EditValueChangedEventArgs() { }
         public EditValueChangedEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public object EditValue => NewValue;
     }
 }

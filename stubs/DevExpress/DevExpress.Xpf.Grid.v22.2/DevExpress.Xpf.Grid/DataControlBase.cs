@@ -83,5 +83,6 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
         public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
         public void UnlockUpdateDataSource() { }
+        public int GetListSourceRowIndexByRowHandle(int rowHandle) => rowHandle;
     }
 }

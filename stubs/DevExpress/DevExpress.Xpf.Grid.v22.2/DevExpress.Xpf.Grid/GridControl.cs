@@ -41,5 +41,7 @@ namespace DevExpress.Xpf.Grid
         public void ExpandGroupRow(int rowHandle) { }
         public void CollapseGroupRow(int rowHandle) { }
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
+        public event RowEventHandler MasterRowExpanded;
+        public event RowEventHandler MasterRowCollapsed;
     }
 }
