@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Types
         AccountsPayable,
         AccountsReceivable,
         Ar,
+        Ap,
+        Recievable,
     }
 }

@@ -10,5 +10,11 @@ namespace Jaldevo.Tramper.Windows
         public static Logger Current { get; } = new Logger();
 
         public void LogException(Exception exception) => ErrorLogger.Log(exception, nameof(Logger), nameof(LogException));
+
+        public static Logger Instance => Current;
+
+        public void Error(Exception exception) => LogException(exception);
+
+        public static void Error(System.Reflection.MethodBase method, Exception exception) => Current.LogException(exception);
     }
 }

@@ -148,6 +148,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
         }
 
+        public void UpdateCurrentGridControlItem(object currentItem)
+        {
+        }
+
         public void Recalculate()
         {
         }
@@ -173,7 +177,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void GetNewLaytimeViewItem() => LaytimeViewItems.Add(new FreightSoaLaytimeViewItem());
 
-        public void DeleteLaytime(FreightSoaLaytimeViewItem laytime) => LaytimeViewItems.Remove(laytime);
+        public void DeleteLaytime(FreightSoaLaytime laytime)
+        {
+            var item = LaytimeViewItems.FirstOrDefault(viewItem => viewItem.Laytime == laytime);
+            if (item != null)
+                LaytimeViewItems.Remove(item);
+        }
 
         public void MoveLaytimePosition(int oldIndex, int newIndex) => Move(LaytimeViewItems, oldIndex, newIndex);
 

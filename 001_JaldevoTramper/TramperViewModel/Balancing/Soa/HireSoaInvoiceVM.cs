@@ -138,6 +138,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
         }
 
+        public void ChangeCurrentGridControl(string gridControlName)
+        {
+        }
+
         public void RebindOwnerExpense()
         {
         }
@@ -392,7 +396,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
         }
 
-        public void RemoveOffHire(HireSoaOffHireViewItem offHire)
+        public void RemoveOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire)
         {
         }
 

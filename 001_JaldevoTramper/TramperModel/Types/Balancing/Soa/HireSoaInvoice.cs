@@ -17,7 +17,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public int? VesselId { get; set; }
 
-        public VesselItem Vessel { get; set; } = new VesselItem();
+        public VesselData Vessel { get; set; } = new VesselData();
 
         public System.DateTime? PeriodFrom { get; set; }
 

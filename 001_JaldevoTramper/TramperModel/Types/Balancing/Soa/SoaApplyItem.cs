@@ -16,5 +16,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public bool IsApply { get => isApply; set => SetField(ref isApply, value); }
 
         public bool IsApplyToItem { get => isApplyToItem; set => SetField(ref isApplyToItem, value); }
+
+        public bool IsActive { get => IsApply; set => IsApply = value; }
     }
 }

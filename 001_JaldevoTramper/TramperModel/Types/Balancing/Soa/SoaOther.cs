@@ -8,5 +8,19 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     public class SoaOther
     {
         public ObservableCollection<SoaOtherItem> Items { get; } = new ObservableCollection<SoaOtherItem>();
+
+        public SoaOtherRateInputMode InputMode { get; set; }
+
+        public SoaOtherRateInputMode RateInputMode { get => InputMode; set => InputMode = value; }
+
+        public double? Rate { get; set; }
+
+        public double? Vat { get; set; }
+
+        public double? Amount { get; set; }
+
+        public double? IfTookRate { get; set; }
+
+        public string IfTookRateUnit { get; set; }
     }
 }

@@ -176,5 +176,12 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         private GridColumn GetOwnerExpenseFirstFocusableColumn(int rowHandle) => GetFocusableOwnerExpenseFirstColumn(rowHandle);
 
         private GridColumn GetOwnerExpenseLastFocusableColumn(int rowHandle) => GetFocusableOwnerExpenseLastColumn(rowHandle);
+
+        private void RecaleColumnValue(object sender)
+        {
+            tvHire.RecaleColumnValue();
+            tvBodBunker.RecaleColumnValue();
+            tvBorBunker.RecaleColumnValue();
+        }
     }
 }

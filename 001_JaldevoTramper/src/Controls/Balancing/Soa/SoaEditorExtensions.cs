@@ -147,5 +147,14 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static void SetCurrentCellValue(this GridControl grid, GridColumn column, object value) => grid.SetFocusedRowCellValue(column, value);
 
         public static int FindRowByNumber(this GridControl grid, int number) => grid.GetRowHandleByListIndex(number);
+
+        public static void NavagateKeyDownTo(this BaseEdit edit, KeyEventArgs e, UIElement previous, UIElement next) =>
+            NavigateByKey(e, () => previous?.Focus(), () => next?.Focus());
+
+        public static void EditStart(this DataViewBase view) => view.ShowEditor();
+
+        public static void EditTerminate(this DataViewBase view) => view.HideEditor();
+
+        public static void EditStart(this BaseEdit edit) => edit.Focus();
     }
 }

@@ -1,4 +1,4 @@
-namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
+namespace Jaldevo.Tramper.Types
 {
     /// <summary>
     /// How the rate of an other item of a statement is entered.
