@@ -56,11 +56,31 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public bool IsInTestMode() => false;
 
+        /// <summary>
+        /// Whether the sheet's bunker prices are locked against edits.
+        /// </summary>
+        public bool IsBunkerPriceLocked { get; set; }
+
         public void ChangeFocusedPortSyncId(string syncId) => FocusedPortSyncId = syncId;
 
         /// <summary>
         /// The index of the port row the sheet's sections have focused.
         /// </summary>
         public int FocusedPortIndex { get; set; }
+
+        /// <summary>
+        /// Whether this sheet is the head sheet of its workbook.
+        /// </summary>
+        public bool IsHeadSheet { get; set; }
+
+        public bool IsHead() => IsHeadSheet;
+
+        /// <summary>
+        /// The hold cleaning entered for a charter party is kept on that charter party.
+        /// </summary>
+        public void IlohcChanged(double? ilohc, CharterPartyType charterPartyType)
+        {
+            Sheet.GetData().GetCp(charterPartyType).ILOHC = ilohc;
+        }
     }
 }

@@ -11,6 +11,12 @@ namespace Jaldevo.Tramper.Controls
             set { IsTwinkleCondition = value; }
         }
 
+        public bool IsTwinkle
+        {
+            get { return IsTwinkling; }
+            set { IsTwinkling = value; }
+        }
+
         /// <summary>
         /// Whether the button draws attention, as twinkling does.
         /// </summary>

@@ -38,6 +38,20 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
 
+        public HireSoaInvoiceVM()
+        {
+        }
+
+        public HireSoaInvoiceVM(HireSoaInvoice invoice)
+        {
+            Invoice = invoice;
+            Data.Invoice = invoice ?? Data.Invoice;
+        }
+
+        public HireSoaInvoice Invoice { get; }
+
+        public string InvoiceNumber => Invoice?.InvoiceId?.ToString();
+
         public bool IsEditable { get; set; } = true;
 
         public bool IsReadOnly => !IsEditable;
@@ -486,15 +500,5 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public HireSoaInvoice HireSoaInvoice => Data.Invoice;
 
         public HireSoaContract Contract { get; set; } = new HireSoaContract();
-
-        public HireSoaInvoiceVM(HireSoaInvoice invoice)
-        {
-            Invoice = invoice;
-            Data.Invoice = invoice ?? Data.Invoice;
-        }
-
-        public HireSoaInvoice Invoice { get; }
-
-        public string InvoiceNumber => Invoice?.InvoiceId?.ToString();
     }
 }

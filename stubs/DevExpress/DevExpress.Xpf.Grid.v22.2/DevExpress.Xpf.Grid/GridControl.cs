@@ -43,5 +43,6 @@ namespace DevExpress.Xpf.Grid
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
         public event RowEventHandler MasterRowExpanded;
         public event RowEventHandler MasterRowCollapsed;
+        public object CurrentCellValue { get; set; }
     }
 }

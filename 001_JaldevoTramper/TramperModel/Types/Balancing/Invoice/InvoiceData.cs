@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
     /// <summary>
     /// The heading of an invoice: its names, numbers, dates and accounts.
     /// </summary>
-    public class InvoiceData : INotifyPropertyChanged
+    public class InvoiceData : INotifyPropertyChanged, ISimpleInvoice
     {
         private string invoiceName;
         private string invoiceNumber;
@@ -14,6 +14,13 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         private DateTime? invoiceDate;
         private DateTime? dueDate;
         private bool isReadOnly;
+        private InvoiceType invoiceType;
+        private int? invoiceId;
+        private BalancingStep step;
+        private string remark;
+        private string currency;
+        private ArApType arApType;
+        private InvoiceStatus status;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -38,6 +45,29 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         public OperationWorkbookInfo Workbook { get; set; }
 
         public Jaldevo.Types.IPort Port { get; set; }
+
+        public InvoiceType InvoiceType { get => invoiceType; set => Set(ref invoiceType, value, nameof(InvoiceType)); }
+
+        public int? InvoiceId { get => invoiceId; set => Set(ref invoiceId, value, nameof(InvoiceId)); }
+
+        public BalancingStep Step { get => step; set => Set(ref step, value, nameof(Step)); }
+
+        public string Remark { get => remark; set => Set(ref remark, value, nameof(Remark)); }
+
+        public string Currency { get => currency; set => Set(ref currency, value, nameof(Currency)); }
+
+        public ArApType ArApType { get => arApType; set => Set(ref arApType, value, nameof(ArApType)); }
+
+        public InvoiceStatus Status { get => status; set => Set(ref status, value, nameof(Status)); }
+
+        /// <summary>
+        /// The vessel, under the names the invoice controls read it by.
+        /// </summary>
+        public VesselData VesselData => Vessel;
+
+        public VesselData vessel => Vessel;
+
+        public ArApType GetArApType() => ArApType;
 
         private void Set<T>(ref T field, T value, string propertyName)
         {
