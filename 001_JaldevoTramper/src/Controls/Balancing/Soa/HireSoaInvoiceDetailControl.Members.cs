@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
+using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
@@ -183,5 +184,112 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             tvBodBunker.RecaleColumnValue();
             tvBorBunker.RecaleColumnValue();
         }
+
+        private bool ConfirmOwnerExpenseWorkbook(Jaldevo.Tramper.Types.Contract.IContract workbookContract) =>
+            Confirm(MessageBoxConst.Hire_Soa_OwnerExpenseWorkbookNotInInvoiceMessage);
+
+        private bool CanMoveToPreviousOwnerExpenseCell(int rowHandle) => gcOwnerExpense.VisibleRowCount > 0;
+
+        private bool CanMoveToNextOwnerExpenseCell(int rowHandle) => gcOwnerExpense.VisibleRowCount > 0;
+
+        private bool IsFirstOwnerExpenseCell() =>
+            IsFocusedOwnerExpenseFirstRow() && IsFocusedOwnerExpenseFirstColumn(tlvOwnerExpense.FocusedRowHandle);
+
+        private bool IsLastOwnerExpenseCell() =>
+            IsFocusedOwnerExpenseLastRow() && IsFocusedOwnerExpenseLastColumn(tlvOwnerExpense.FocusedRowHandle);
+
+        private int? GetPreviousOwnerExpenseRowHandle(int rowHandle) => GetOwnerExpensePrevFocusableRowHandle(rowHandle);
+
+        private int? GetNextOwnerExpenseRowHandle(int rowHandle) => GetOwnerExpenseNextFocusableRowHandle(rowHandle);
+
+        private GridColumn GetPreviousOwnerExpenseColumn(int rowHandle) => GetFocusableOwnerExpenseLastColumn(rowHandle);
+
+        private GridColumn GetNextOwnerExpenseColumn(int rowHandle) => GetFocusableOwnerExpenseFirstColumn(rowHandle);
+
+        private void HandleOwnerExpenseEnterKey(KeyEventArgs e) => MoveOwnerExpenseFocusToNextRow(e);
+
+        private void HandleOwnerExpenseEscapeKey(KeyEventArgs e)
+        {
+            if (tlvOwnerExpense.IsEditing)
+            {
+                tlvOwnerExpense.HideEditor();
+                e.Handled = true;
+            }
+        }
+
+        private void HandleOwnerExpenseLeftKey(KeyEventArgs e)
+        {
+        }
+
+        private void HandleOwnerExpenseRightKey(KeyEventArgs e)
+        {
+        }
+
+        private void HandleOwnerExpenseUpKey(KeyEventArgs e)
+        {
+            var rowHandle = GetOwnerExpensePrevFocusableRowHandle(tlvOwnerExpense.FocusedRowHandle);
+            if (rowHandle.HasValue)
+            {
+                tlvOwnerExpense.FocusedRowHandle = rowHandle.Value;
+                e.Handled = true;
+            }
+        }
+
+        private void HandleOwnerExpenseDownKey(KeyEventArgs e)
+        {
+            var rowHandle = GetOwnerExpenseNextFocusableRowHandle(tlvOwnerExpense.FocusedRowHandle);
+            if (rowHandle.HasValue)
+            {
+                tlvOwnerExpense.FocusedRowHandle = rowHandle.Value;
+                e.Handled = true;
+            }
+        }
+
+        private void FocusOwnerExpense() => FocusOwnerExpenseFirstCell();
+
+        private void FocusOwnerExpenseOutlayCommissionAmount() => seOwnerExpenseOutlayCommissionRate.Focus();
+
+        private void FocusPreviousControl() => PrevFocus();
+
+        private void FocusNextControl() => NextFocus();
+
+        /// <summary>
+        /// Puts the picked workbook into the owner expense row of <paramref name="editor" />.
+        /// </summary>
+        private void SetWorkbook(BaseEdit editor, int? workbookId, string workbookName)
+        {
+            var rowHandle = GetRowHandle(editor);
+            var node = tlvOwnerExpense.GetNodeByRowHandle(rowHandle);
+            if (node == null)
+                return;
+            var index = node.ParentNode?.Nodes.IndexOf(node) ?? tlvOwnerExpense.Nodes.IndexOf(node);
+            ViewModel.ChangeOwnerExpenseWorkbook(index, workbookId, workbookName);
+        }
+
+        private void OpenOwnerExpenseWorkbook(HireSoaOwnerExpenseViewItem item)
+        {
+        }
+
+        private void OnPortChanged(PortEdit editor, Jaldevo.Types.IPort port) => ChangePort(editor, port);
+
+        private void PortEdit_UpdateWebMapInfo(PortEdit editor)
+        {
+        }
+
+        private void RecalcGreaterThanEtdOrEtd(BaseEdit editor, Jaldevo.App.Controls.DateTimeChangeEventArgs e, DataViewBase view)
+        {
+        }
+
+        private void SetOtherRate(GridColumnDataEventArgs e, object row)
+        {
+        }
+
+        private bool CanApplyContract(Jaldevo.Tramper.Types.Contract.IContract contract) => contract != null;
+
+        /// <summary>
+        /// The bunker types the bunker type cell of <paramref name="cellData" /> offers.
+        /// </summary>
+        private static IEnumerable<Jaldevo.Types.BunkerType> RefinedBunkerTypeComboItem(EditGridCellData cellData) =>
+            Enum.GetValues(typeof(Jaldevo.Types.BunkerType)).Cast<Jaldevo.Types.BunkerType>();
     }
 }

@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public const string Hire_Soa_NoSelectedWorkbookMessage = nameof(Hire_Soa_NoSelectedWorkbookMessage);
 
         public const string Hire_Soa_NoCheckedWorkbookMessage = nameof(Hire_Soa_NoCheckedWorkbookMessage);
+
+        public const string Hire_Soa_OwnerExpenseWorkbookNotInInvoiceMessage = nameof(Hire_Soa_OwnerExpenseWorkbookNotInInvoiceMessage);
     }
 }
