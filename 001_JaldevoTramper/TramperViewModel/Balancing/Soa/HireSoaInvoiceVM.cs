@@ -500,5 +500,52 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public HireSoaInvoice HireSoaInvoice => Data.Invoice;
 
         public HireSoaContract Contract { get; set; } = new HireSoaContract();
+
+        public Types.Balancing.Soa.HireSoa HireSoa => Data;
+
+        public HireSoaCevOnHire HireSoaCevOnHire { get; set; } = new HireSoaCevOnHire();
+
+        public HireSoaItemCollection HireItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OnHandBunkerItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection ImhcItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OtherExpenseItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OffHireItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OwnerAdditionalExpenseItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection ClaimOffHireItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection BunkerBodDetail { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection BunkerBorDetail { get; } = new HireSoaItemCollection();
+
+        public void UpdateHireSoaCevOnHireCex(Cev cev) => HireSoaCevOnHire.Cev = cev;
+
+        /// <summary>
+        /// Moves the off-hire at <paramref name="oldIndex" /> to <paramref name="newIndex" />.
+        /// </summary>
+        public void MoveItem(int oldIndex, int newIndex)
+        {
+            if (oldIndex >= 0 && oldIndex < Data.OffHireList.Count && newIndex >= 0 && newIndex < Data.OffHireList.Count)
+                Data.OffHireList.Move(oldIndex, newIndex);
+        }
+
+        public void WindowIsActivated()
+        {
+        }
+
+        public void OnWorkbookInfoEditValueChanged(OperationWorkbookInfo oldWorkbookInfo, OperationWorkbookInfo newWorkbookInfo, object option)
+        {
+        }
+
+        public IContract ReadContract(int? contractId) => null;
+
+        public void ApplyContract(IContract contract)
+        {
+        }
     }
 }

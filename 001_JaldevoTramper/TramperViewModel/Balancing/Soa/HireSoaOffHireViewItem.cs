@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// </summary>
     public class HireSoaOffHireViewItem
     {
+        public Types.Balancing.HireSoa.HireSoaOffHire OffHire { get; set; } = new Types.Balancing.HireSoa.HireSoaOffHire();
+
+        public Types.Balancing.HireSoa.HireSoaOffHire HireSoaOffHire => OffHire;
     }
 }

@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
         public IPort StartPort { get; set; }
 
         public IPort EndPort { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

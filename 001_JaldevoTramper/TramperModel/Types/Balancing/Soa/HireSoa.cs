@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public HireSoaInvoice Invoice { get; set; } = new HireSoaInvoice();
 
         public SoaFileInfo FileInfo { get; } = new SoaFileInfo();
+
+        public System.Collections.ObjectModel.ObservableCollection<Types.Balancing.HireSoa.HireSoaOffHire> OffHireList { get; } = new System.Collections.ObjectModel.ObservableCollection<Types.Balancing.HireSoa.HireSoaOffHire>();
     }
 }
