@@ -547,5 +547,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ApplyContract(IContract contract)
         {
         }
+
+        public HireSoaMaster Master { get; } = new HireSoaMaster();
+
+        public HireSoaOwner Owner { get; } = new HireSoaOwner();
     }
 }

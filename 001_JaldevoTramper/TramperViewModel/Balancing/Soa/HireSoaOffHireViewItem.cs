@@ -8,5 +8,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public Types.Balancing.HireSoa.HireSoaOffHire OffHire { get; set; } = new Types.Balancing.HireSoa.HireSoaOffHire();
 
         public Types.Balancing.HireSoa.HireSoaOffHire HireSoaOffHire => OffHire;
+
+        /// <summary>
+        /// Whether the row's detail lists are shown.
+        /// </summary>
+        public bool IsSubDataviewVisible { get; set; }
     }
 }

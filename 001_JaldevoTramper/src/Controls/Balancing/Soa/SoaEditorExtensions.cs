@@ -4,6 +4,8 @@ using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
+using Jaldevo.App.Controls;
+using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa
 {
@@ -156,5 +158,23 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static void EditTerminate(this DataViewBase view) => view.HideEditor();
 
         public static void EditStart(this BaseEdit edit) => edit.Focus();
+
+        public static bool IsValid(this BaseEdit edit) => !System.Windows.Controls.Validation.GetHasError(edit);
+
+        public static bool IsValueValid(this BaseEdit edit) => edit.IsValid();
+
+        public static void BeginWait(this PortEdit edit) => edit.Cursor = Cursors.Wait;
+
+        public static void EndWait(this PortEdit edit) => edit.Cursor = null;
+
+        /// <summary>
+        /// The screen point at (<paramref name="x" />, <paramref name="y" />) of the element.
+        /// </summary>
+        public static Point GetScreenPoint(this UIElement element, double x, double y) => element.PointToScreen(new Point(x, y));
+
+        /// <summary>
+        /// A new vessel named as the editor's typed text, for the vessel dialog.
+        /// </summary>
+        public static VesselData GetVesselInformation(this VesselEdit edit) => new VesselData { Name = edit.EditValue as string };
     }
 }

@@ -1,0 +1,22 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using Jaldevo.Tramper.Types.Contract;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
+{
+    /// <summary>
+    /// The owner side of a hire statement: the contracts it knows.
+    /// </summary>
+    public class HireSoaOwner
+    {
+        public ObservableCollection<ContractInfo> ContractInfos { get; } = new ObservableCollection<ContractInfo>();
+
+        public HireSoaMaster Master { get; } = new HireSoaMaster();
+
+        /// <summary>
+        /// The known contract with the id of <paramref name="contractInfo" />, or null.
+        /// </summary>
+        public ContractInfo FindContractInfo(ContractInfo contractInfo) =>
+            contractInfo == null ? null : ContractInfos.FirstOrDefault(info => info.ContractId == contractInfo.ContractId);
+    }
+}
