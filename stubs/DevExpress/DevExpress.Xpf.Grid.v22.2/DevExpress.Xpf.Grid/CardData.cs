@@ -3,5 +3,6 @@ namespace DevExpress.Xpf.Grid
 {
     public class CardData : RowData
     {
+        public bool IsExpanded { get; set; }
     }
 }

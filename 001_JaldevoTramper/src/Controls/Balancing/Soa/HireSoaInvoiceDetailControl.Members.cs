@@ -291,5 +291,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// </summary>
         private static IEnumerable<Jaldevo.Types.BunkerType> RefinedBunkerTypeComboItem(EditGridCellData cellData) =>
             Enum.GetValues(typeof(Jaldevo.Types.BunkerType)).Cast<Jaldevo.Types.BunkerType>();
+
+        internal void ShowOffHireWindow(Jaldevo.Tramper.Types.Balancing.HireSoa.HireSoaOffHire offHire, bool isNew, bool isReadOnly) =>
+            OpenOffHireWindow(offHire, isNew, isReadOnly);
+
+        private void NewOffHire() => BtnNewOffHire_ItemClick(btnNewOffHire, null);
     }
 }

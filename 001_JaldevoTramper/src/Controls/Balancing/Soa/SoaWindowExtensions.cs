@@ -34,5 +34,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// Closes the window; its own closing handler asks what it needs.
         /// </summary>
         public static void ConfirmClose(this Window window, object sender) => window.Close();
+
+        /// <summary>
+        /// Shows the window as a dialog.
+        /// </summary>
+        public static void ShowWaiting<T>(this T window) where T : Window => window.ShowDialog();
     }
 }
