@@ -93,5 +93,10 @@ namespace Jaldevo.App.Controls
         /// The width the editor's buttons take beside its text.
         /// </summary>
         public double ButtonsWidth { get; set; }
+
+        /// <summary>
+        /// The chosen vessel, or a new one named as the typed text.
+        /// </summary>
+        public Jaldevo.Tramper.Types.VesselData SelectedValue => Vessel as Jaldevo.Tramper.Types.VesselData ?? new Jaldevo.Tramper.Types.VesselData { Name = EditValue as string };
     }
 }

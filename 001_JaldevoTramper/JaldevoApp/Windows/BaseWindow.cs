@@ -54,7 +54,7 @@ namespace Jaldevo.App.Windows
             set => SetValue(WindowResizeModeProperty, value);
         }
 
-        public WindowPosition WindowPosition { get; protected set; }
+        public WindowPosition WindowPosition { get; set; }
 
         /// <summary>
         /// Where the window opens; setting it gives the window that owner and location.

@@ -551,5 +551,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public HireSoaMaster Master { get; } = new HireSoaMaster();
 
         public HireSoaOwner Owner { get; } = new HireSoaOwner();
+
+        /// <summary>
+        /// The vessel of the invoice, for the bunker wizard.
+        /// </summary>
+        public VesselData ShipData => Data.Invoice.Vessel;
     }
 }
