@@ -5,7 +5,7 @@ namespace Jaldevo.App.Data
     /// <summary>
     /// The outcome of a check: valid, or an error message with the data it concerns.
     /// </summary>
-    public class Result
+    public class Result : IResult
     {
         public static Result Valid { get; } = new Result(null, null);
 
@@ -30,6 +30,8 @@ namespace Jaldevo.App.Data
 
         public string GetMessage() => ErrorMessage;
 
+        public string Message => ErrorMessage;
+
         /// <summary>
         /// What the message is filled with: the data the result concerns.
         /// </summary>
@@ -45,5 +47,7 @@ namespace Jaldevo.App.Data
         public void ShowMessage(Window owner) => ShowErrorMessage(owner);
 
         public bool HasError() => !IsValid;
+
+        public bool IsFail => !Success;
     }
 }

@@ -12,6 +12,7 @@ namespace Jaldevo.Tramper.Types
         AccountsPayable,
         AccountsReceivable,
         Ar,
+        Receivable,
         Ap,
         Recievable,
     }

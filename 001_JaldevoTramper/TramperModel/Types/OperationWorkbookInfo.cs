@@ -55,5 +55,14 @@ namespace Jaldevo.Tramper.Types
         /// True when the whole workbook, not a part of it, is taken.
         /// </summary>
         public bool IsEntire { get; set; }
+
+        /// <summary>
+        /// The operation's status code; null when it is not known.
+        /// </summary>
+        public int? Status { get; set; }
+
+        public OperationWorkbookInfo ToWorkbookInfo() => this;
+
+        public int? GetOperationId() => OperationWorkbookId;
     }
 }

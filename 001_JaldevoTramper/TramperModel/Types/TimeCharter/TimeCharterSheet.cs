@@ -46,6 +46,23 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether speeds and consumptions follow the Beaufort notes.
         /// </summary>
         public bool? IsUseSpeedConsumptionBFNotes { get; set; }
+            public IEnumerable<BunkerType> BunkerTypes => UsedBunkerTypes;
+
+        public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
+
+        public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
+
+        public TimeCharterCp HeadCp { get; set; } = new TimeCharterCp();
+
+        public TimeCharterCp SubCp { get; set; } = new TimeCharterCp();
+
+        /// <summary>
+        /// The sub side (sub, owner, time charter out) reads the sub charter party; every other the head one.
+        /// </summary>
+        public TimeCharterCp GetCp(CharterPartyType cpType) =>
+            cpType == CharterPartyType.Sub || cpType == CharterPartyType.SubCp || cpType == CharterPartyType.Owner || cpType == CharterPartyType.TimeCharterOut ? SubCp : HeadCp;
+
+        public TimeCharterRotation Route => new TimeCharterRotation(Port);
 
         public TimeCharterData Data { get; set; } = new TimeCharterData();
 
@@ -57,5 +74,18 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public VesselSection Vessel { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        public VesselSection VesselSection { get; set; } = new VesselSection();
+
+        /// <summary>
+        /// The charter-out side of the sheet: its ports and their bunkers.
+        /// </summary>
+        public TimeCharterOutPortSection OutPortSection { get; set; } = new TimeCharterOutPortSection();
+
+        public TimeCharterOutBunkerSimulation BunkerSimulation { get; set; } = new TimeCharterOutBunkerSimulation();
+
+        public TimeCharterSheetDetailHistory TimeCharterSheetDetailHistory { get; set; } = new TimeCharterSheetDetailHistory();
+
+        public TimeCharterOutPortDuration TimeCharterOutPortDuration { get; set; } = new TimeCharterOutPortDuration();
     }
 }

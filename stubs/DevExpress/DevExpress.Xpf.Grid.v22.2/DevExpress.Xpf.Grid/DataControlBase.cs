@@ -84,5 +84,8 @@ namespace DevExpress.Xpf.Grid
         public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
         public void UnlockUpdateDataSource() { }
         public int GetListSourceRowIndexByRowHandle(int rowHandle) => rowHandle;
+        public void LockUpdateDataSource() { }
+        public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
+        public object GetFocusedValue() => null;
     }
 }
