@@ -8,5 +8,11 @@ namespace Jaldevo.Tramper.Controls.Contract
         public int GetSelectedContractPosition() => FocusedIndex;
 
         public int GetSelectedItems() => FocusedIndex;
+
+        /// <summary>
+        /// The contract of the row that has the focus, or null.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.ContractInfo ContractInfo =>
+            FocusedIndex >= 0 && ContractList != null && FocusedIndex < ContractList.Count ? ContractList[FocusedIndex] : null;
     }
 }
