@@ -1,5 +1,7 @@
 namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 {
+namespace Jaldevo.Tramper.Controls.Balancing.Invoice;
+
     public partial class OtherInvoiceControl
     {
         /// <summary>
