@@ -130,5 +130,10 @@ namespace Jaldevo.App.Controls
         /// Whether the editor holds a vessel or a typed name.
         /// </summary>
         public bool IsValid() => Vessel != null || !string.IsNullOrEmpty(EditValue as string);
+
+        /// <summary>
+        /// The chosen vessel, or a new one named as the typed text.
+        /// </summary>
+        public Jaldevo.Tramper.Types.VesselData SelectedValue => GetVesselData();
     }
 }

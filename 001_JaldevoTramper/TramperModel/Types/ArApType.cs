@@ -13,5 +13,7 @@ namespace Jaldevo.Tramper.Types
         AccountsReceivable,
         Ar,
         Receivable,
+        Ap,
+        Recievable,
     }
 }

@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Media;
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
+using Jaldevo.App.Controls;
+using Jaldevo.App.Data;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.ViewModel.Balancing.Soa;
+
+namespace Jaldevo.Tramper.Controls.Balancing.Soa
+{
+    /// <summary>
+    /// The helpers of the hire statement detail control that its pieces call and none holds.
+    /// </summary>
+    public partial class HireSoaInvoiceDetailControl
+    {
+        private bool IsEditable => ViewModel?.IsEditable ?? false;
+
+        /// <summary>
+        /// The index of the focused off-hire row.
+        /// </summary>
+        private int FocusedOffhire => gcOffHire.GetListIndexByRowHandle(tvOffHire.FocusedRowHandle);
+
+        private void UIElement_IsKeyboardFocusWithinChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+        }
+
+        private void CeHireUseMultiRate_EditValueChanged(object sender, EditValueChangedEventArgs e)
+        {
+        }
+
+        private void ShowErrorMessage(Result result) => this.ShowMessageBox(result);
+
+        private void MessageBox_ShowStop(string message) => this.ShowMessageBox(message);
+
+        private bool Confirm(string message) => BaseWindow.ShowQuestion(Window.GetWindow(this), message);
+
+        private bool ShowQuestion(string message) => Confirm(message);
+
+        private static T FindParent<T>(object element) where T : DependencyObject
+        {
+            var current = element as DependencyObject;
+            while (current != null && !(current is T))
+                current = VisualTreeHelper.GetParent(current);
+            return current as T;
+        }
+
+        private static DataViewBase FindAncestor(object element) => FindParent<DataViewBase>(element);
+
+        private static DataViewBase FindDataView(object element) => FindParent<DataViewBase>(element);
+
+        private static object GetRowData(object sender) => (sender as FrameworkElement)?.DataContext is EditGridCellData cellData ? cellData.Row : (sender as FrameworkElement)?.DataContext;
+
+        private int GetRowHandle(object editor) => (editor as FrameworkElement)?.DataContext is EditGridCellData cellData ? cellData.RowData.RowHandle.Value : tlvOwnerExpense.FocusedRowHandle;
+
+        private void FocusOnEditor(UIElement editor) => editor.Focus();
+
+        private void NextFocus() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+
+        private void PrevFocus() => MoveFocus(new TraversalRequest(FocusNavigationDirection.Previous));
+
+        /// <summary>
+        /// On Enter, runs <paramref name="previous" /> with Shift held and <paramref name="next" /> otherwise.
+        /// </summary>
+        private void ProcessEnterKey(UIElement editor, KeyEventArgs e, Action previous, Action next)
+        {
+            if (e.Key != Key.Enter)
+                return;
+            if (Keyboard.Modifiers == ModifierKeys.Shift)
+                previous?.Invoke();
+            else
+                next?.Invoke();
+            e.Handled = true;
+        }
+
+        private void MoveFocusFirst(UIElement element) => element.Focus();
+
+        private void MoveFocusLast() => tlvOwnerExpense.FocusedRowHandle = gcOwnerExpense.VisibleRowCount - 1;
+
+        private void FocusHireRow(int rowHandle) => tvHire.FocusedRowHandle = rowHandle;
+
+        private bool IsDeleteableKeyPressed(KeyEventArgs e, DataViewBase view, bool isReadOnly) =>
+            !isReadOnly && !view.IsEditing && e.Key == Key.Delete && Keyboard.Modifiers == ModifierKeys.Control;
+
+        private bool IsEditableKeyDown(KeyEventArgs e, DataViewBase view, bool isEditable) => isEditable && !view.IsEditing;
+
+        private bool IsTvWellControlKeyDown(KeyEventArgs e, DataViewBase view, object detail) => IsEditable && detail != null && !view.IsEditing;
+
+        private GridControl GetGridControl(object tabItem)
+        {
+            if (tabItem == tiHire) return gcHire;
+            if (tabItem == tiBunker) return gcBodBunker;
+            if (tabItem == tiOperation) return gcImhc;
+            if (tabItem == tiOffHire) return gcOffHire;
+            if (tabItem == tiOwnerExpense) return gcOwnerExpense;
+            if (tabItem == tiOther) return gcOthers;
+            if (tabItem == tiPayment) return gcPayment;
+            return null;
+        }
+
+        private void RefreshSummary() => ViewModel?.UpdateTotal();
+
+        private void AddHireItem(int rowIndex) => ViewModel.InsertHire(rowIndex);
+
+        private void DeleteHireItem(int rowIndex) => ViewModel.RemoveHire(rowIndex);
+
+        private void AddOwnerExpenseItem(TreeListNode node, TreeListNode parentNode, int index)
+        {
+            if (parentNode?.Content is HireSoaOwnerExpenseViewItem group)
+                ViewModel.AddOwnerExpense(group, index);
+            else
+                ViewModel.AddOwnerExpenseGroup(index);
+        }
+
+        private void DeleteOwnerExpenseItem(TreeListNode node, TreeListNode parentNode, int index)
+        {
+            if (parentNode?.Content is HireSoaOwnerExpenseViewItem group)
+                ViewModel.RemoveOwnerExpense(group, index);
+            else
+                ViewModel.RemoveOwnerExpenseGroup(index);
+        }
+
+        private void ChangeOwnerExpenseAccountInformation(TreeListNode node, TreeListNode parentNode, int index, object account, object bankAccount)
+        {
+        }
+
+        private void UpdateInvoiceExpenseForWorkbook(TreeListNode node, TreeListNode parentNode, int index, Guid? workbookId, string workbookName)
+        {
+        }
+
+        private void UpdateBunkerRateOfOwnerExpenseDetailRow(TreeListNode node, TreeListNode parentNode, int index, Jaldevo.Types.IPort port) => ViewModel.ChangeOwnerExpensePort(index, port);
+
+        private void UpdateOwnerExpenseFormLayoutGroupHeader(int rowHandle)
+        {
+        }
+
+        private bool EnableImportOwnerExpense() => IsEditable;
+
+        private bool IsEditableOwnerExpenseRow(int rowHandle) => IsFocusableOwnerExpenseRow(rowHandle);
+
+        private bool IsEditableBunkerPriceRow(int rowHandle) => IsFocusableOwnerExpenseRow(rowHandle);
+
+        private bool IsFocusableOwnerExpenseRow(int rowHandle) =>
+            gcOwnerExpense.GetRow(rowHandle) is HireSoaOwnerExpenseViewItem item && item.DbHireSoaOwnerExpense?.HireSoaBillId == null;
+
+        private int? GetNextEditableOwnerExpenseRow(int rowHandle)
+        {
+            for (var handle = rowHandle + 1; handle < gcOwnerExpense.VisibleRowCount; handle++)
+            {
+                if (IsFocusableOwnerExpenseRow(handle))
+                    return handle;
+            }
+            return null;
+        }
+
+        private int? GetNextEditableBunkerPriceRow(int rowHandle) => GetNextEditableOwnerExpenseRow(rowHandle);
+
+        private bool IsLastEditableOwnerExpenseRow() => !GetNextEditableOwnerExpenseRow(tlvOwnerExpense.FocusedRowHandle).HasValue;
+
+        private bool IsLastEditableBunkerPriceRow() => IsLastEditableOwnerExpenseRow();
+
+        private GridColumn GetFirstEditableOwnerExpenseColumn(int rowHandle) => GetFocusableOwnerExpenseFirstColumn(rowHandle);
+
+        private GridColumn GetFirstEditableBunkerPriceColumn(int rowHandle) => GetFocusableOwnerExpenseFirstColumn(rowHandle);
+
+        private bool IsEditableColumn(ColumnBase column, int rowHandle) => column != null && IsFocusableOwnerExpenseRow(rowHandle);
+
+        private int? GetOwnerExpenseFirstFocusableRowHandle() => GetFocusableOwnerExpenseFirstRowHandle();
+
+        private int? GetOwnerExpenseLastFocusableRowHandle() => GetFocusableOwnerExpenseLastRowHandle();
+
+        private GridColumn GetOwnerExpenseFirstFocusableColumn(int rowHandle) => GetFocusableOwnerExpenseFirstColumn(rowHandle);
+
+        private GridColumn GetOwnerExpenseLastFocusableColumn(int rowHandle) => GetFocusableOwnerExpenseLastColumn(rowHandle);
+
+        private void RecaleColumnValue(object sender)
+        {
+            tvHire.RecaleColumnValue();
+            tvBodBunker.RecaleColumnValue();
+            tvBorBunker.RecaleColumnValue();
+        }
+
+        private bool ConfirmOwnerExpenseWorkbook(Jaldevo.Tramper.Types.Contract.IContract workbookContract) =>
+            Confirm(MessageBoxConst.Hire_Soa_OwnerExpenseWorkbookNotInInvoiceMessage);
+
+        private bool CanMoveToPreviousOwnerExpenseCell(int rowHandle) => gcOwnerExpense.VisibleRowCount > 0;
+
+        private bool CanMoveToNextOwnerExpenseCell(int rowHandle) => gcOwnerExpense.VisibleRowCount > 0;
+
+        private bool IsFirstOwnerExpenseCell() =>
+            IsFocusedOwnerExpenseFirstRow() && IsFocusedOwnerExpenseFirstColumn(tlvOwnerExpense.FocusedRowHandle);
+
+        private bool IsLastOwnerExpenseCell() =>
+            IsFocusedOwnerExpenseLastRow() && IsFocusedOwnerExpenseLastColumn(tlvOwnerExpense.FocusedRowHandle);
+
+        private int? GetPreviousOwnerExpenseRowHandle(int rowHandle) => GetOwnerExpensePrevFocusableRowHandle(rowHandle);
+
+        private int? GetNextOwnerExpenseRowHandle(int rowHandle) => GetOwnerExpenseNextFocusableRowHandle(rowHandle);
+
+        private GridColumn GetPreviousOwnerExpenseColumn(int rowHandle) => GetFocusableOwnerExpenseLastColumn(rowHandle);
+
+        private GridColumn GetNextOwnerExpenseColumn(int rowHandle) => GetFocusableOwnerExpenseFirstColumn(rowHandle);
+
+        private void HandleOwnerExpenseEnterKey(KeyEventArgs e) => MoveOwnerExpenseFocusToNextRow(e);
+
+        private void HandleOwnerExpenseEscapeKey(KeyEventArgs e)
+        {
+            if (tlvOwnerExpense.IsEditing)
+            {
+                tlvOwnerExpense.HideEditor();
+                e.Handled = true;
+            }
+        }
+
+        private void HandleOwnerExpenseLeftKey(KeyEventArgs e)
+        {
+        }
+
+        private void HandleOwnerExpenseRightKey(KeyEventArgs e)
+        {
+        }
+
+        private void HandleOwnerExpenseUpKey(KeyEventArgs e)
+        {
+            var rowHandle = GetOwnerExpensePrevFocusableRowHandle(tlvOwnerExpense.FocusedRowHandle);
+            if (rowHandle.HasValue)
+            {
+                tlvOwnerExpense.FocusedRowHandle = rowHandle.Value;
+                e.Handled = true;
+            }
+        }
+
+        private void HandleOwnerExpenseDownKey(KeyEventArgs e)
+        {
+            var rowHandle = GetOwnerExpenseNextFocusableRowHandle(tlvOwnerExpense.FocusedRowHandle);
+            if (rowHandle.HasValue)
+            {
+                tlvOwnerExpense.FocusedRowHandle = rowHandle.Value;
+                e.Handled = true;
+            }
+        }
+
+        private void FocusOwnerExpense() => FocusOwnerExpenseFirstCell();
+
+        private void FocusOwnerExpenseOutlayCommissionAmount() => seOwnerExpenseOutlayCommissionRate.Focus();
+
+        private void FocusPreviousControl() => PrevFocus();
+
+        private void FocusNextControl() => NextFocus();
+
+        /// <summary>
+        /// Puts the picked workbook into the owner expense row of <paramref name="editor" />.
+        /// </summary>
+        private void SetWorkbook(BaseEdit editor, int? workbookId, string workbookName)
+        {
+            var rowHandle = GetRowHandle(editor);
+            var node = tlvOwnerExpense.GetNodeByRowHandle(rowHandle);
+            if (node == null)
+                return;
+            var index = node.ParentNode?.Nodes.IndexOf(node) ?? tlvOwnerExpense.Nodes.IndexOf(node);
+            ViewModel.ChangeOwnerExpenseWorkbook(index, workbookId, workbookName);
+        }
+
+        private void OpenOwnerExpenseWorkbook(HireSoaOwnerExpenseViewItem item)
+        {
+        }
+
+        private void OnPortChanged(PortEdit editor, Jaldevo.Types.IPort port) => ChangePort(editor, port);
+
+        private void PortEdit_UpdateWebMapInfo(PortEdit editor)
+        {
+        }
+
+        private void RecalcGreaterThanEtdOrEtd(BaseEdit editor, Jaldevo.App.Controls.DateTimeChangeEventArgs e, DataViewBase view)
+        {
+        }
+
+        private void SetOtherRate(GridColumnDataEventArgs e, object row)
+        {
+        }
+
+        private bool CanApplyContract(Jaldevo.Tramper.Types.Contract.IContract contract) => contract != null;
+
+        /// <summary>
+        /// The bunker types the bunker type cell of <paramref name="cellData" /> offers.
+        /// </summary>
+        private static IEnumerable<Jaldevo.Types.BunkerType> RefinedBunkerTypeComboItem(EditGridCellData cellData) =>
+            Enum.GetValues(typeof(Jaldevo.Types.BunkerType)).Cast<Jaldevo.Types.BunkerType>();
+
+        internal void ShowOffHireWindow(Jaldevo.Tramper.Types.Balancing.HireSoa.HireSoaOffHire offHire, bool isNew, bool isReadOnly) =>
+            OpenOffHireWindow(offHire, isNew, isReadOnly);
+
+        private void NewOffHire() => BtnNewOffHire_ItemClick(btnNewOffHire, null);
+    }
+}
