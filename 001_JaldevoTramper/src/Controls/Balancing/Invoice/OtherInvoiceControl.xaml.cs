@@ -9,6 +9,7 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
+using Jaldevo.Tramper.Windows;
 using Jaldevo.Tramper.Windows.Balancing.Invoice;
 using Jaldevo.Tramper.Windows.Operation;
 
