@@ -21,6 +21,12 @@ namespace Jaldevo.App.Controls
 
         public double? TimeZoneOffset { get; set; }
 
+        public DateTime? Value => NewValue;
+
+        public DateTime? NewDateTime { get => NewValue; set => NewValue = value; }
+
+        public DateTime? OlderDate => OldValue;
+
         /// <summary>
         /// The time entered.
         /// </summary>

@@ -19,4 +19,11 @@ public class CargoReletCargoCp
 	public string Account { get; set; }
 
 	public int? AccountId { get; set; }
+
+	/// <summary>
+	/// The loading liner term as entered over the charter party's default.
+	/// </summary>
+	public CargoReletCpValue LoadingLinerTerm { get; } = new CargoReletCpValue();
+
+	public CargoReletCpValue DischargingLinerTerm { get; } = new CargoReletCpValue();
 }

@@ -64,6 +64,17 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public TimeCharterRotation Route => new TimeCharterRotation(Port);
 
+        public VesselData VesselData { get; set; }
+
+        /// <summary>
+        /// The time charter the sheet holds: the sheet itself.
+        /// </summary>
+        public TimeCharterSheet TimeCharter => this;
+
+        public ObservableCollection<TimeCharterPortItem> Ports => PortSection.Ports;
+
+        public TimeCharterPortSection Itinerary => PortSection;
+
         public TimeCharterData Data { get; set; } = new TimeCharterData();
 
         public TimeCharterData GetData() => Data;

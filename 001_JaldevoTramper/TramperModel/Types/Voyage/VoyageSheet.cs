@@ -61,6 +61,20 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        public VoyagePortSection Ports => PortSection;
+
+        public VoyageCargoSection Cargo => CargoSection;
+
+        /// <summary>
+        /// A copy of the sheet's own values; its sections are shared with the sheet.
+        /// </summary>
+        public object CloneProperties() => MemberwiseClone();
+
+        /// <summary>
+        /// The sheet holds no rule that can fail, so it is always valid.
+        /// </summary>
+        public bool IsValid() => true;
+
         /// <summary>
         /// Whether emissions are applied to the sheet.
         /// </summary>

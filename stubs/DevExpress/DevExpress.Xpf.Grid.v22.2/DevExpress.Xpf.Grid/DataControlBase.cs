@@ -15,6 +15,7 @@ namespace DevExpress.Xpf.Grid
         public int FindRow(object value) => InvalidRowHandle;
         public void RefreshRow(int rowHandle) { }
         public object GetFocusedRowCellValue(string fieldName) => null;
+        public object GetFocusedRowCellValue(ColumnBase column) => null;
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }
         public void SaveLayoutToXml(System.IO.Stream stream) { }
