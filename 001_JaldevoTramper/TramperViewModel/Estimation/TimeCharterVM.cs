@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 
@@ -115,5 +116,63 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// True once the sheet was edited after it was loaded or saved.
         /// </summary>
         public bool HasChanged { get; set; }
+
+        private void OnSheetChanged()
+        {
+            HasChanged = true;
+            OnPropertyChanged(nameof(Estimation));
+        }
+
+        /// <summary>
+        /// Takes the ports of the edited port section into the sheet.
+        /// </summary>
+        public void UpdatePortSection(TimeCharterPortSection portSection)
+        {
+            if (portSection == null || ReferenceEquals(portSection, Estimation.PortSection))
+                return;
+            var ports = portSection.Ports.ToList();
+            Estimation.PortSection.Ports.Clear();
+            foreach (var port in ports)
+                Estimation.PortSection.Ports.Add(port);
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Takes the edited out-port rotation and its bunker simulation into the sheet.
+        /// </summary>
+        public void UpdateOutPort(TimeCharterOutPortSection outPortSection, TimeCharterOutBunkerSimulation outBunkerSimulation)
+        {
+            Estimation.OutPortSection = outPortSection;
+            Estimation.OutBunkerSimulation = outBunkerSimulation;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Takes the consumption, bunker simulation data and out-port bunker simulation edited in the bunker calculator into the sheet.
+        /// </summary>
+        public void UpdateBunker(TimeCharterConsumptionSection consumptionSection, Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData bunkerSimulatorData, TimeCharterOutBunkerSimulation outBunkerSimulation)
+        {
+            Estimation.ConsumptionSection = consumptionSection;
+            Estimation.BunkerSimulatorData = bunkerSimulatorData;
+            Estimation.OutBunkerSimulation = outBunkerSimulation;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Replaces the sheet with the one edited in the analyzer.
+        /// </summary>
+        public void UpdateSheet(TimeCharterSheet sheet)
+        {
+            if (sheet == null)
+                return;
+            Estimation = sheet;
+            OnSheetChanged();
+        }
+
+        public void UpdateOtherData(OtherData otherData)
+        {
+            Estimation.OtherData = otherData;
+            OnSheetChanged();
+        }
     }
 }

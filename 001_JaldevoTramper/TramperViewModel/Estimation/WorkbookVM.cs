@@ -168,5 +168,25 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         {
             FileName = path;
         }
+
+        /// <summary>
+        /// Gives the workbook up after it could not be opened: nothing more is edited in it.
+        /// </summary>
+        public void ReleaseAndStop()
+        {
+            IsEditable = false;
+            IsReadOnly = true;
+            IsBusy = false;
+        }
+
+        /// <summary>
+        /// Opens the workbook for editing again in the given mode.
+        /// </summary>
+        public void SetReadWrite(WorkbookOpenType openType)
+        {
+            OpenType = openType;
+            IsReadOnly = false;
+            IsEditable = true;
+        }
     }
 }

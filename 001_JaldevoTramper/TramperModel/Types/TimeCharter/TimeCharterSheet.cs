@@ -98,5 +98,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterSheetDetailHistory TimeCharterSheetDetailHistory { get; set; } = new TimeCharterSheetDetailHistory();
 
         public TimeCharterOutPortDuration TimeCharterOutPortDuration { get; set; } = new TimeCharterOutPortDuration();
+
+        public TimeCharterOutBunkerSimulation OutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
+
+        public OtherData OtherData { get; set; }
+
+        public TimeCharterConsumptionSection ConsumptionSection { get; set; }
     }
 }
