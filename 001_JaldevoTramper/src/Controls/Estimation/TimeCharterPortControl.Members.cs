@@ -84,5 +84,37 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private int CaptureGridState() => tvTableView.FocusedRowHandle;
 
         private void RestoreGridState(int focusedRowHandle) => tvTableView.FocusedRowHandle = focusedRowHandle;
+
+        // Handlers under the names the XAML gives them; they run the control's own handlers.
+        private void Clear_Click(object sender, RoutedEventArgs e) => BtnClear_Click(sender, e);
+
+        private void Insert_Click(object sender, RoutedEventArgs e) => BtnInsert_Click(sender, e);
+
+        private void Remove_Click(object sender, RoutedEventArgs e) => BtnRemove_Click(sender, e);
+
+        private void MoveUp_Click(object sender, RoutedEventArgs e) => BtnMoveUp_Click(sender, e);
+
+        private void MoveDown_Click(object sender, RoutedEventArgs e) => BtnMoveDown_Click(sender, e);
+
+        private void btnToDistance_Click(object sender, RoutedEventArgs e) => BtnToDistance_Click(sender, e);
+
+        private void btnToOperation_Click(object sender, RoutedEventArgs e) => BtnToOperation_Click(sender, e);
+
+        private void cbTimeType_EditValueChanged(object sender, DevExpress.Xpf.Editors.EditValueChangedEventArgs e) => CbTimeType_EditValueChanged(sender, e);
+
+        /// <summary>
+        /// The row selected in the port grid becomes the view model's focused port.
+        /// </summary>
+        private void GridControlForPort_OnSelectedItemChanged(object sender, SelectedItemChangedEventArgs e)
+        {
+            if (ViewModel != null)
+                ViewModel.FocusedPort = gcGridControl.CurrentItem;
+        }
+
+        private void TableViewForPort_OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            if (ViewModel != null)
+                ViewModel.FocusedPort = gcGridControl.CurrentItem;
+        }
     }
 }

@@ -1,0 +1,36 @@
+using System;
+using DevExpress.Xpf.Editors;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    public partial class VoyageCargoControl
+    {
+        private void RaisePortChanging(EventHandler handler, EditValueChangingEventArgs e) => handler?.Invoke(this, e);
+
+        /// <summary>
+        /// Deleting the port of the focused port cell raises the delete event of that port column.
+        /// </summary>
+        private void PortEdit_PortDeleting(object sender, EventArgs e)
+        {
+            if (gcGridControl.CurrentColumn == gcLoadingPort)
+                LoadingPortDeleting?.Invoke(this, e);
+            else if (gcGridControl.CurrentColumn == gcDischargingPort)
+                DischargingPortDeleting?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// The sync id of the port in the focused port cell; null off the port columns.
+        /// </summary>
+        private string GetFocusedPortSyncId()
+        {
+            var rowHandle = tvTableView.FocusedRowHandle;
+            if (gcGridControl.CurrentColumn == gcLoadingPort)
+                return gcGridControl.GetCellValue(rowHandle, gcLoadingPortSyncId) as string;
+            if (gcGridControl.CurrentColumn == gcDischargingPort)
+                return gcGridControl.GetCellValue(rowHandle, gcDischargingPortSyncId) as string;
+            return null;
+        }
+
+        private void MoveToRow(int rowHandle) => tvTableView.FocusedRowHandle = rowHandle;
+    }
+}
