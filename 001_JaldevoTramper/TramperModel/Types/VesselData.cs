@@ -100,5 +100,15 @@ namespace Jaldevo.Tramper.Types
         /// The vessel's number in the vessel list; 0 or null for a vessel not saved there.
         /// </summary>
         public int? Key { get; set; }
+
+        /// <summary>
+        /// A copy of the vessel.
+        /// </summary>
+        public VesselData ToVessel() => (VesselData)Clone();
+
+        /// <summary>
+        /// A new vessel that has only this vessel's name.
+        /// </summary>
+        public VesselData NewVessel() => new VesselData { Name = Name };
     }
 }

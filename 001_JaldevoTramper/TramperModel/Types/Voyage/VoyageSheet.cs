@@ -61,6 +61,16 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        /// <summary>
+        /// Whether emissions are applied to the sheet.
+        /// </summary>
+        public bool HASEMISSION { get; set; }
+
+        /// <summary>
+        /// Whether a bunker simulation is applied to the sheet.
+        /// </summary>
+        public bool HASBUNKERSIMULATION { get; set; }
+
         public VesselSection VesselSection { get; set; } = new VesselSection();
 
         public VesselSection Vessel => VesselSection;
