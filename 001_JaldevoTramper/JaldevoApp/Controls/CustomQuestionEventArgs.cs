@@ -21,6 +21,12 @@ namespace Jaldevo.App.Controls
             set => Question = value;
         }
 
+        public string QuestionText
+        {
+            get => Question;
+            set => Question = value;
+        }
+
         /// <summary>
         /// Whether the question offers Cancel besides Yes and No.
         /// </summary>

@@ -321,5 +321,14 @@ namespace Jaldevo.App.Controls
         }
 
         public void HideInlineEditor() => HideEditor();
+
+        public void MoveFirstCell() => FocusFirstCell();
+
+        public void MoveLastCell() => FocusLastCell();
+
+        /// <summary>
+        /// Moves the focus out of the view when the key leaves it, as <see cref="MoveFocus(KeyEventArgs, UIElement, UIElement)" /> does.
+        /// </summary>
+        public void ProcessPreviewKeyDown(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
     }
 }

@@ -364,5 +364,10 @@ namespace Jaldevo.App.Windows
         /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
+
+        /// <summary>
+        /// Closes the window for the Escape key, as <see cref="KeyCloseWindow" /> does.
+        /// </summary>
+        public void HandleEscapeKeyDown() => KeyCloseWindow();
     }
 }

@@ -13,5 +13,10 @@ namespace Jaldevo.Tramper.Types
         public ObservableCollection<OtherItem> FlexibleItems { get; } = new ObservableCollection<OtherItem>();
 
         public double TotalAmount { get => totalAmount; set => SetField(ref totalAmount, value); }
+
+        /// <summary>
+        /// The items whose names are fixed, such as the calculated ones.
+        /// </summary>
+        public ObservableCollection<OtherItem> FixedItems { get; } = new ObservableCollection<OtherItem>();
     }
 }

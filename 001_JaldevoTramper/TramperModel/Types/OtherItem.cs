@@ -22,5 +22,10 @@ namespace Jaldevo.Tramper.Types
         /// True for a line whose amount is worked out by the sheet, not typed in.
         /// </summary>
         public bool IsCalculated { get => isCalculated; set => SetField(ref isCalculated, value); }
+
+        /// <summary>
+        /// A new, empty item.
+        /// </summary>
+        public static OtherItem Default() => new OtherItem();
     }
 }

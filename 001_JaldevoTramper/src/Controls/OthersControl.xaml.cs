@@ -162,7 +162,7 @@ namespace Jaldevo.Tramper.Controls
                         this.FlexibleItems.RemoveAt(viewIndex);
                     }
 
-                    this.AutoAdjustFlexibleTotalAmount();
+                    this.Calculate();
                 }
             }
             finally
@@ -268,7 +268,7 @@ namespace Jaldevo.Tramper.Controls
 
                 this.gcFlexibleGridControl.CurrentCellValue = null;
                 e.Handled = true;
-                this.AutoAdjustFlexibleTotalAmount();
+                this.Calculate();
             }
 
             void LeaveByTab()
@@ -335,7 +335,7 @@ namespace Jaldevo.Tramper.Controls
 
         private void TvFlexibleTableView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            this.AutoAdjustFlexibleTotalAmount();
+            this.Calculate();
         }
 
         private void Calculate()

@@ -9,6 +9,7 @@ namespace DevExpress.Xpf.Grid.DragDrop
         public int TargetRowHandle { get; set; }
 
         public object DraggingObject { get; set; }
+        public object Item { get; set; }
         public object Data { get; set; }
         public void SetData(object data) => Data = data;
         public bool CompleteDragging { get; set; }

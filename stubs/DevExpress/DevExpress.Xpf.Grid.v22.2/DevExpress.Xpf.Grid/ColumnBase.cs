@@ -82,6 +82,7 @@ namespace DevExpress.Xpf.Grid
         public bool TabStop { get => (bool)GetValue(TabStopProperty); set => SetValue(TabStopProperty, value); }
 
         public bool IsLast { get; set; }
+        public bool IsFirst { get; set; }
         public static readonly DependencyProperty GlyphSourceProperty = DependencyProperty.Register(nameof(GlyphSource), typeof(System.Windows.Media.ImageSource), typeof(ColumnBase), new PropertyMetadata(null));
         public System.Windows.Media.ImageSource GlyphSource { get => (System.Windows.Media.ImageSource)GetValue(GlyphSourceProperty); set => SetValue(GlyphSourceProperty, value); }
     }
