@@ -330,5 +330,10 @@ namespace Jaldevo.App.Controls
         /// Moves the focus out of the view when the key leaves it, as <see cref="MoveFocus(KeyEventArgs, UIElement, UIElement)" /> does.
         /// </summary>
         public void ProcessPreviewKeyDown(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Set while the drop-down of the active editor is open.
+        /// </summary>
+        public bool IsEditorPopupOpen { get; set; }
     }
 }

@@ -37,7 +37,7 @@ namespace Jaldevo.Tramper.Windows.Vessel
         public VesselListWindow(VesselListVM vm, WindowPosition windowPosition, bool isSelectMode, bool allowFolderTab)
         {
             InitializeComponent();
-            vlcVesselList.ViewModel = vm;
+            vlcVesselList.InitializeViewModel(vm);
             vlcVesselList.AllowFolderTab = allowFolderTab;
             this.isSelectMode = isSelectMode;
             InitializeView();

@@ -10,6 +10,7 @@ namespace DevExpress.Xpf.Grid.DragDrop
 
         public object DraggingObject { get; set; }
         public object Item { get; set; }
+        public object Info { get => DraggingInfo; set => DraggingInfo = value; }
         public object Data { get; set; }
         public void SetData(object data) => Data = data;
         public bool CompleteDragging { get; set; }

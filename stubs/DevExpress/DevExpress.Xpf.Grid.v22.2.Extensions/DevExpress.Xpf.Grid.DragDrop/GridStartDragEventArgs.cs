@@ -9,5 +9,6 @@ namespace DevExpress.Xpf.Grid.DragDrop
         public bool CanStartDrag { get; set; } = true;
         public IList DraggedRows { get; set; }
         public object Row { get; set; }
+        public bool AllowDrag { get => CanStartDrag; set => CanStartDrag = value; }
     }
 }
