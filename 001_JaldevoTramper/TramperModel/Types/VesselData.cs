@@ -110,5 +110,12 @@ namespace Jaldevo.Tramper.Types
         /// A new vessel that has only this vessel's name.
         /// </summary>
         public VesselData NewVessel() => new VesselData { Name = Name };
+
+        /// <summary>
+        /// The vessel's number, and the number of its entry in the vessel manager; null when it has none.
+        /// </summary>
+        public int? VesselNo { get; set; }
+
+        public int? VesselManagerNo { get; set; }
     }
 }

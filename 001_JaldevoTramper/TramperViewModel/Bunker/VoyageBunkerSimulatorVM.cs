@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
@@ -99,5 +100,18 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public void ChaneEuEtsPriceType(EuEtsYearViewType type) => EuEtsPriceType = type;
 
         public void ChangeRecentPortTypeEuAllowanceOption() => OnPropertyChanged(nameof(Sheet));
+
+        /// <summary>
+        /// Quantities entered for each supply of a port.
+        /// </summary>
+        public Dictionary<PortSupplyItem, double?> SupplyQuantities { get; } = new Dictionary<PortSupplyItem, double?>();
+
+        public void ChangeQuantity(VoyagePortItem portItem, PortSupplyItem supply, double? quantity)
+        {
+            if (supply == null)
+                return;
+            SupplyQuantities[supply] = quantity;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

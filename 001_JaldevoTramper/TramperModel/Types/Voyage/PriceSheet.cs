@@ -8,5 +8,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool HasUnitPrice { get; set; }
 
         public bool HasQuantity { get; set; }
+
+        /// <summary>
+        /// Whether the simulated bunker prices, and their EU ETS figures, are applied to the sheet.
+        /// </summary>
+        public bool IsApply { get; set; }
+
+        public bool IsApplyEuEts { get; set; }
     }
 }

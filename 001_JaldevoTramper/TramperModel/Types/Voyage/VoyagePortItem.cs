@@ -170,5 +170,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the vessel is laden (true) or in ballast (false) on the leg to this port.
         /// </summary>
         public bool IsLadenCondition { get; set; }
+
+        /// <summary>
+        /// Whether the port counts for the vessel's CII.
+        /// </summary>
+        public bool IsCiiPort { get; set; }
     }
 }

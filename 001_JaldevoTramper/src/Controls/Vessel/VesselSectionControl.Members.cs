@@ -123,5 +123,10 @@ namespace Jaldevo.Tramper.Controls.Vessel
             var context = new ConsumptionCellContext { CellArgs = e, Owner = this };
             return GetConsumptionItemType(ref context);
         }
+
+        /// <summary>
+        /// Set once the window has filled the section, so later changes count as the user's edits.
+        /// </summary>
+        public bool IsLoadCompleted { get; set; }
     }
 }

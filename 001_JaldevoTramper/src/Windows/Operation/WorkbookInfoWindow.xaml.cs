@@ -1,4 +1,5 @@
 using DevExpress.Xpf.Core.Native;
+using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Contract;
