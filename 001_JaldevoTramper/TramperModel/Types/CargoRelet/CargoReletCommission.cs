@@ -10,4 +10,14 @@ public class CargoReletCommission
 	public bool IsAuto { get; set; }
 
 	public bool IsEmpty => Rate == null;
+
+	/// <summary>
+	/// True while the rate is taken automatically from the charter party.
+	/// </summary>
+	public bool IsDefault() => IsAuto;
+
+	/// <summary>
+	/// True when a rate is entered by hand.
+	/// </summary>
+	public bool IsOverridden() => !IsAuto && Rate != null;
 }

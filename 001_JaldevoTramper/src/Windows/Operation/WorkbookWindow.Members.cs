@@ -292,5 +292,39 @@ namespace Jaldevo.Tramper.Windows.Operation
             cargoReletVM.CargoReletSheet.CargoSection = window.CargoReletCargoSection;
             cargoReletVM.CargoReletSheet.PortSection = window.CargoReletPortSection;
         }
+    
+        /// <summary>
+        /// The others dialog edits the sheet's own other incomes and expenses; the sheet is loaded again with them.
+        /// </summary>
+        private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+    
+        /// <summary>
+        /// The commission window edits copies: its cargo and port sections become the voyage sheet's.
+        /// </summary>
+        private void ApplyCommission(VoyageVM voyageVM, CommissionWindow window)
+        {
+            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+            voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        }
+
+        /// <summary>
+        /// The commission window edits copies: its cargo section becomes the voyage sheet's.
+        /// </summary>
+        private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window) => voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+    
+        /// <summary>
+        /// The CEV edited in the window becomes the voyage sheet's.
+        /// </summary>
+        private void ApplyCev(VoyageVM voyageVM, CevWindow window) => voyageVM.Sheet.Cev = window.Data;
+
+        /// <summary>
+        /// The dialog edits the active cargo's own ballast bonus; it is set on the cargo again.
+        /// </summary>
+        private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog) => voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
+    
+        /// <summary>
+        /// The dialog writes the demurrage and despatch back to the voyage sheet's port section on OK; it is set on the sheet again.
+        /// </summary>
+        private void ApplyDemDes(VoyageVM voyageVM, DemDesDialog dialog) => voyageVM.Sheet.PortSection = dialog.VoyageData;
     }
 }

@@ -15,6 +15,7 @@ namespace DevExpress.Xpf.Grid
         public int FindRow(object value) => InvalidRowHandle;
         public void RefreshRow(int rowHandle) { }
         public object GetFocusedRowCellValue(string fieldName) => null;
+        public object GetFocusedRowCellValue(ColumnBase column) => null;
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }
         public void SaveLayoutToXml(System.IO.Stream stream) { }
@@ -83,5 +84,8 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
         public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
         public void UnlockUpdateDataSource() { }
+        public void LockUpdateDataSource() { }
+        public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
+        public object GetFocusedValue() => null;
     }
 }
