@@ -2,6 +2,7 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using Microsoft.Win32;
 using Jaldevo.App.Dialogs;
+using Jaldevo.App.Extensions;
 using Jaldevo.App.Windows;
 using Jaldevo.Seal;
 using Jaldevo.Tramper.Controls.Laytime;

@@ -16,5 +16,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public ObservableCollection<VoyagePortItem> VoyagePorts => Ports;
 
         public ObservableCollection<VoyagePortItem> Items => Ports;
+
+        /// <summary>
+        /// The laytime groups of the head and sub charter parties.
+        /// </summary>
+        public ObservableCollection<LaytimeGroup> HeadFront { get; } = new ObservableCollection<LaytimeGroup>();
+
+        public ObservableCollection<LaytimeGroup> SubFront { get; } = new ObservableCollection<LaytimeGroup>();
     }
 }
