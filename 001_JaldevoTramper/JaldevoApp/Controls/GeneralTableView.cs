@@ -322,6 +322,15 @@ namespace Jaldevo.App.Controls
 
         public void HideInlineEditor() => HideEditor();
 
+        public void MoveFirstCell() => FocusFirstCell();
+
+        public void MoveLastCell() => FocusLastCell();
+
+        /// <summary>
+        /// Moves the focus out of the view when the key leaves it, as <see cref="MoveFocus(KeyEventArgs, UIElement, UIElement)" /> does.
+        /// </summary>
+        public void ProcessPreviewKeyDown(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
         /// <summary>
         /// When <paramref name="e" /> leaves the view, <paramref name="handler" /> is raised for <paramref name="sender" /> and the key handled.
         /// </summary>

@@ -177,6 +177,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsLadenCondition { get; set; }
 
         /// <summary>
+        /// Whether the port counts for the vessel's CII.
+        /// </summary>
+        public bool IsCiiPort { get; set; }
+
+        /// <summary>
         /// The state of the port row in the port table.
         /// </summary>
         public enum EState
