@@ -54,7 +54,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // The brokerage dialog always edits the head charter party, even when it is opened
             // from the sub charter party button.
             var cp = TimeCharterVM.GetSheet().GetData().HeadCp;
-            var window = BrokerageWindow.Create(cp, windowPosition);
+            var window = new Brokerage.TimeCharterBrokerageWindow(windowPosition, cp);
             // ShowDialog returns null when no result was set; that counts as not confirmed.
             return window.ShowDialog() ?? false;
         }
@@ -168,7 +168,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private bool OpenILOHC(TimeCharterVM timeCharterVM, CharterPartyType charterPartyType, WindowPosition windowPosition)
         {
-            var window = ILOHCDialog.Create(timeCharterVM.GetSheet().GetData().GetCp(charterPartyType).ILOHC,
+            var window = new IlohcDialog(timeCharterVM.GetSheet().GetData().GetCp(charterPartyType).ILOHC,
                 windowPosition);
             var result = window.ShowDialog();
             return result ?? false;
