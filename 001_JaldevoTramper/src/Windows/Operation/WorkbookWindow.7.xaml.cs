@@ -122,7 +122,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         private bool OpenSubCpBallastBonus(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
         {
-            var window = BallastBonusDialog.Create(windowPosition,
+            var window = new BallastBonus.TimeCharterBallastBonusWindow(windowPosition,
                 timeCharterVM.GetSheet().GetData().BallastBonus, GetCpHire(timeCharterVM, CharterPartyType.Sub));
             var result = window.ShowDialog();
             return result ?? false;
