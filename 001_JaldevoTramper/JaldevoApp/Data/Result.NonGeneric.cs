@@ -46,6 +46,8 @@ namespace Jaldevo.App.Data
 
         public void ShowMessage(Window owner) => ShowErrorMessage(owner);
 
+        public bool HasError() => !IsValid;
+
         public bool IsFail => !Success;
     }
 }

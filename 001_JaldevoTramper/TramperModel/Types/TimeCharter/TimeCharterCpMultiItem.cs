@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     {
         public System.DateTime? EndDate { get; set; }
 
+        public TimeCharterBrokerage Brokerage { get; } = new TimeCharterBrokerage();
+
         public double? Duration { get; set; }
 
         public TimeCharterBrokerageCommission BrokerageCommission { get; set; } = new TimeCharterBrokerageCommission();

@@ -15,6 +15,7 @@ namespace DevExpress.Xpf.Grid
         public int FindRow(object value) => InvalidRowHandle;
         public void RefreshRow(int rowHandle) { }
         public object GetFocusedRowCellValue(string fieldName) => null;
+        public object GetFocusedRowCellValue(ColumnBase column) => null;
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }
         public void SaveLayoutToXml(System.IO.Stream stream) { }
@@ -83,6 +84,7 @@ namespace DevExpress.Xpf.Grid
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
         public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
         public void UnlockUpdateDataSource() { }
+        public int GetListSourceRowIndexByRowHandle(int rowHandle) => rowHandle;
         public void LockUpdateDataSource() { }
         public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
         public object GetFocusedValue() => null;
