@@ -224,7 +224,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// 테이블의 첫번째 row로 포커스를 이동하는 메서드
         /// </summary>
         /// <param name="multiGrid"></param>
-        private void InitFocus(bool multiGrid = false)
+        internal void InitFocus(bool multiGrid = false)
         {
             if (!multiGrid)
             {
