@@ -69,5 +69,7 @@ namespace Jaldevo.App.Controls
         /// Puts the focus on the editor.
         /// </summary>
         public void FocusEditor() => Focus();
+
+        public void GetFocus() => Focus();
     }
 }

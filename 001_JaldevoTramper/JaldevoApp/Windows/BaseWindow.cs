@@ -92,6 +92,11 @@ namespace Jaldevo.App.Windows
         public WindowPosition GetWindowPosition() => GetWindowPosition(WindowStartupLocation.CenterOwner);
 
         /// <summary>
+        /// The middle of the screen, with this window as the owner.
+        /// </summary>
+        public WindowPosition ToCenterScreen() => GetWindowPosition(WindowStartupLocation.CenterScreen);
+
+        /// <summary>
         /// A position at <paramref name="point" />, given in this window's coordinates.
         /// </summary>
         public WindowPosition GetWindowPosition(Point point, WindowPositionType positionType = WindowPositionType.Default) =>
