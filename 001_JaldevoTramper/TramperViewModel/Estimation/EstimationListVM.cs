@@ -240,5 +240,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             pageNumber = 1;
             Fill();
         }
+    
+
+        public EstimationSearchOption SearchOption { get; private set; }
+
+        /// <summary>
+        /// Keeps the option and lists the related workbooks again.
+        /// </summary>
+        public void SaveSearchOption(EstimationSearchOption option, int? folderId)
+        {
+            SearchOption = option;
+            RefreshRelatedWorkbook();
+        }
+
+        public void Search(EstimationSearchOption option, int? folderId) => SaveSearchOption(option, folderId);
     }
 }

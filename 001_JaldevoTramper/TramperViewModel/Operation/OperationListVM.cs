@@ -263,5 +263,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public OperationWorkbookInfo SelectedItem { get; set; }
 
         public OperationWorkbookInfo GetSelectedWorkbook() => SelectedItem;
+    
+
+        /// <summary>
+        /// Keeps the option and lists the operations again with it.
+        /// </summary>
+        public void SaveSearchOption(OperationSearchOption option) => RefreshWithSearchOption(option);
+
+        public void Search(OperationSearchOption option) => RefreshWithSearchOption(option);
     }
 }

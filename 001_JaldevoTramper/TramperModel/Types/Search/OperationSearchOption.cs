@@ -18,5 +18,8 @@ namespace Jaldevo.Tramper.Types.Search
         public string AccountName { get; set; }
 
         public Contract.ContractInfo RelatedContract { get; set; }
+    
+
+        public Contract.ContractInfo SourceContract { get => RelatedContract; set => RelatedContract = value; }
     }
 }

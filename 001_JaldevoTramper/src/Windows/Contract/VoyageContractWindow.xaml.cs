@@ -40,6 +40,7 @@ using System.Windows.Threading;
 using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Tramper.Windows.Vessel;
+using WorkbookWindow = Jaldevo.Tramper.Windows.Estimation.WorkbookWindow;
 
 namespace Jaldevo.Tramper.Windows.Contract
 {

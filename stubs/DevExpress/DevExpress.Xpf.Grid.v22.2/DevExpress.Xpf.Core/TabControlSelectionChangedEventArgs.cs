@@ -11,6 +11,7 @@ namespace DevExpress.Xpf.Core
         public object NewSelectedItem { get; set; }
         public object OldItem { get => OldSelectedItem; set => OldSelectedItem = value; }
         public object NewItem { get => NewSelectedItem; set => NewSelectedItem = value; }
+        public DXTabItem SelectedTabItem => NewSelectedItem as DXTabItem;
         public DXTabItem NewTab { get => NewSelectedItem as DXTabItem; set => NewSelectedItem = value; }
     }
 }
