@@ -25,5 +25,12 @@ namespace Jaldevo.App.Controls
         }
 
         public object CurrentTimeZone => TimeZone;
+    
+
+        /// <summary>
+        /// The chosen time zone as its type; UTC when none is chosen.
+        /// </summary>
+        public Jaldevo.Tramper.Types.TimeZoneType GetTimeZoneType() =>
+            TimeZone is Jaldevo.Tramper.Types.TimeZoneType type ? type : Jaldevo.Tramper.Types.TimeZoneType.Utc;
     }
 }

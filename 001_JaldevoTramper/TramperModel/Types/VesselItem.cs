@@ -60,5 +60,8 @@ namespace Jaldevo.Tramper.Types
         public int? data_id => Id;
 
         public string vesselCode => Name;
+    
+
+        public int? GetId() => Id;
     }
 }

@@ -254,5 +254,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         public void Search(EstimationSearchOption option, int? folderId) => SaveSearchOption(option, folderId);
+    
+
+        /// <summary>
+        /// Whether the list shows the items related to one contract.
+        /// </summary>
+        public bool IsRelatedMode { get; set; }
     }
 }

@@ -271,5 +271,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void SaveSearchOption(OperationSearchOption option) => RefreshWithSearchOption(option);
 
         public void Search(OperationSearchOption option) => RefreshWithSearchOption(option);
+    
+
+        /// <summary>
+        /// Whether the list shows the items related to one contract.
+        /// </summary>
+        public bool IsRelatedMode { get; set; }
     }
 }

@@ -170,5 +170,16 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             add => OnSaved += value;
             remove => OnSaved -= value;
         }
+    
+
+        /// <summary>
+        /// The dialog over the owner, on the vessel.
+        /// </summary>
+        public VesselDialog(Window owner, Types.VesselData vessel, bool isReadOnly)
+            : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, isReadOnly)
+        {
+        }
+
+        public Types.VesselData VesselData => Item;
     }
 }
