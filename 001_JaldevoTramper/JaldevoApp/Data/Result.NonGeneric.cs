@@ -15,7 +15,14 @@ namespace Jaldevo.App.Data
             Data = data;
         }
 
+        public Result()
+            : this(null, null)
+        {
+        }
+
         public bool IsValid => ErrorMessage == null;
+
+        public bool IsSuccessful => IsValid;
 
         public string ErrorMessage { get; }
 

@@ -1,17 +1,83 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Contract
 {
     /// <summary>
-    /// A time charter contract as its window edits it.
+    /// A time charter contract as its window edits it. The contract server is not rebuilt: a load
+    /// finds only the id it is given, a save keeps the contract as it is.
     /// </summary>
     public class TimeCharterContractVM : INotifyPropertyChanged, IDisposable
     {
+        /// <summary>
+        /// The work <see cref="ResultWork" /> does.
+        /// </summary>
+        public enum Work
+        {
+            Load,
+            Save,
+        }
+
+        private bool isReadOnly;
+        private bool isChanged;
+        private bool isShowLayCanDateOnly;
+        private string vesselTmpName;
+        private int? vesselId;
+        private object layCanTimeZone;
+        private TimeCharterTimeUnitType? minDurationUnitType;
+        private TimeCharterTimeUnitType? maxDurationUnitType;
+        private TimeCharterTimeUnitType? aboutDurationUnitType;
+        private IPort deliveryPort;
+        private IPort reDeliveryPort;
+        private int? ownerId;
+        private string ownerName;
+        private int? chartererId;
+        private string chartererName;
+        private string saveNewFileName;
+        private int? saveNewFolderId;
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public TimeCharterContract Contract { get; private set; } = new TimeCharterContract();
+
+        public ObservableCollection<ContractBunkerViewItem> Bunkers { get; } = new ObservableCollection<ContractBunkerViewItem>();
+
+        public bool IsReadOnly { get => isReadOnly; set => SetField(ref isReadOnly, value, nameof(IsReadOnly)); }
+
+        public bool IsChanged { get => isChanged; private set => SetField(ref isChanged, value, nameof(IsChanged)); }
+
+        public bool IsShowLayCanDateOnly { get => isShowLayCanDateOnly; private set => SetField(ref isShowLayCanDateOnly, value, nameof(IsShowLayCanDateOnly)); }
+
+        public int? VesselId { get => vesselId; private set => SetField(ref vesselId, value, nameof(VesselId)); }
+
+        public string VesselTmpName { get => vesselTmpName; private set => SetField(ref vesselTmpName, value, nameof(VesselTmpName)); }
+
+        public object LayCanTimeZone { get => layCanTimeZone; private set => SetField(ref layCanTimeZone, value, nameof(LayCanTimeZone)); }
+
+        public TimeCharterTimeUnitType? MinDurationUnitType { get => minDurationUnitType; private set => SetField(ref minDurationUnitType, value, nameof(MinDurationUnitType)); }
+
+        public TimeCharterTimeUnitType? MaxDurationUnitType { get => maxDurationUnitType; private set => SetField(ref maxDurationUnitType, value, nameof(MaxDurationUnitType)); }
+
+        public TimeCharterTimeUnitType? AboutDurationUnitType { get => aboutDurationUnitType; private set => SetField(ref aboutDurationUnitType, value, nameof(AboutDurationUnitType)); }
+
+        public IPort DeliveryPort { get => deliveryPort; private set => SetField(ref deliveryPort, value, nameof(DeliveryPort)); }
+
+        public IPort ReDeliveryPort { get => reDeliveryPort; private set => SetField(ref reDeliveryPort, value, nameof(ReDeliveryPort)); }
+
+        public int? OwnerId { get => ownerId; private set => SetField(ref ownerId, value, nameof(OwnerId)); }
+
+        public string OwnerName { get => ownerName; private set => SetField(ref ownerName, value, nameof(OwnerName)); }
+
+        public int? ChartererId { get => chartererId; private set => SetField(ref chartererId, value, nameof(ChartererId)); }
+
+        public string ChartererName { get => chartererName; private set => SetField(ref chartererName, value, nameof(ChartererName)); }
 
         public void Dispose()
         {
@@ -19,14 +85,225 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
+        private void SetField<T>(ref T field, T value, string propertyName)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return;
+            }
+
+            field = value;
+            OnPropertyChanged(propertyName);
+
+            if (propertyName != nameof(IsChanged) && propertyName != nameof(IsReadOnly))
+            {
+                IsChanged = true;
+            }
+        }
+
+        private void MarkChanged() => IsChanged = true;
+
         /// <summary>
         /// Loads the contract of the id. The contract store is not rebuilt, so the contract holds
         /// only its id.
         /// </summary>
-        public void Load(int contractId)
+        public void Load(int contractId) => ResultWork(Work.Load, contractId);
+
+        /// <summary>
+        /// Loads the contract of the id (a new one without an id), or saves the contract.
+        /// </summary>
+        public void ResultWork(Work work, int? contractId)
         {
-            Contract = new TimeCharterContract { ContractId = contractId };
-            OnPropertyChanged(nameof(Contract));
+            if (work == Work.Load)
+            {
+                Contract = new TimeCharterContract { ContractId = contractId };
+                Bunkers.Clear();
+                OnPropertyChanged(nameof(Contract));
+            }
+
+            IsChanged = false;
         }
+
+        /// <summary>
+        /// Takes the terms of another contract. The contract store is not rebuilt, so there is nothing to take.
+        /// </summary>
+        public void ImportContract(int? contractId)
+        {
+        }
+
+        /// <summary>
+        /// The folder the last contract was saved in; no folder store is rebuilt, so the one of the last save new.
+        /// </summary>
+        public int? GetFolderIdFromLastUsedFolder(object owner) => saveNewFolderId;
+
+        public void PrepareSaveNew(string fileName, int? folderId)
+        {
+            saveNewFileName = fileName;
+            saveNewFolderId = folderId;
+        }
+
+        public bool ProceedToSaveAfterPrepared()
+        {
+            if (saveNewFileName != null)
+            {
+                Contract.Title = saveNewFileName;
+            }
+
+            IsChanged = false;
+            return true;
+        }
+
+        public void SaveContract() => IsChanged = false;
+
+        public void SetIsShowLayCanDateOnly(bool value) => IsShowLayCanDateOnly = value;
+
+        public void ChangeVessel(int? vesselId)
+        {
+            VesselId = vesselId;
+            VesselTmpName = null;
+        }
+
+        public void SetVesselTmpName(string name)
+        {
+            VesselId = null;
+            VesselTmpName = name;
+        }
+
+        public void ResetPropertyByCharterType(ContractCharterType charterType)
+        {
+            Contract.CharterType = charterType;
+            MarkChanged();
+        }
+
+        public void ChangeMinDurationUnitType(TimeCharterTimeUnitType unitType) => MinDurationUnitType = unitType;
+
+        public void ChangeMaxDurationUnitType(TimeCharterTimeUnitType unitType) => MaxDurationUnitType = unitType;
+
+        public void ChangeAboutDurationUnitType(TimeCharterTimeUnitType unitType) => AboutDurationUnitType = unitType;
+
+        public Result ChangeMinDurationMax() => Result.Valid;
+
+        public Result ChangeMaxDurationMin() => Result.Valid;
+
+        public void ChangeDeliveryPort(IPort port) => DeliveryPort = port;
+
+        public void ChangeReDeliveryPort(IPort port) => ReDeliveryPort = port;
+
+        public void CallInitializingValidation()
+        {
+        }
+
+        public Result ChangeLayDate() => Result.Valid;
+
+        public Result ChangeCancelDate() => Result.Valid;
+
+        public Result ChangeHireStartDateForEstimated() => Result.Valid;
+
+        public Result ChangeHireEndDateForEstimated() => Result.Valid;
+
+        public Result ChangeHireStartDateForActual() => Result.Valid;
+
+        public Result ChangeHireEndDateForActual() => Result.Valid;
+
+        public void ChangeTimeZoneForLayCan(object timeZone) => LayCanTimeZone = timeZone;
+
+        private static void Insert<T>(IList<T> list, int index, T item)
+        {
+            list.Insert(index < 0 || index >= list.Count ? list.Count : index + 1, item);
+        }
+
+        private static void RemoveAt<T>(IList<T> list, int index)
+        {
+            if (index >= 0 && index < list.Count)
+            {
+                list.RemoveAt(index);
+            }
+        }
+
+        public void InsertNewBrokerage(int listIndex)
+        {
+            Insert(Contract.Brokeries, listIndex, new Commission());
+            MarkChanged();
+        }
+
+        public void InsertNewBunker(int listIndex)
+        {
+            Insert(Bunkers, listIndex, new ContractBunkerViewItem());
+            MarkChanged();
+        }
+
+        public void DeleteBrokerage(int listIndex)
+        {
+            RemoveAt(Contract.Brokeries, listIndex);
+            MarkChanged();
+        }
+
+        public void DeleteBunker(int listIndex)
+        {
+            RemoveAt(Bunkers, listIndex);
+            MarkChanged();
+        }
+
+        public void SetBunkerType(ContractBunkerViewItem item, BunkerType? bunkerType)
+        {
+            if (item != null)
+            {
+                item.BunkerType = bunkerType;
+                MarkChanged();
+            }
+        }
+
+        public void ChangeBallastBonus(Types.BallastBonus ballastBonus)
+        {
+            Contract.BallastBonus = ballastBonus;
+            MarkChanged();
+        }
+
+        public void ChangeEstimatedCargoVolume(Cev cev)
+        {
+            Contract.EstimatedCargoVolume = cev;
+            MarkChanged();
+        }
+
+        public void SwitchCommissionRateType(int listIndex, CommissionRateType rateType)
+        {
+            if (listIndex >= 0 && listIndex < Contract.Brokeries.Count)
+            {
+                Contract.Brokeries[listIndex].RateType = rateType;
+                MarkChanged();
+            }
+        }
+
+        public void ChangeOwner(int? id, string name)
+        {
+            OwnerId = id;
+            OwnerName = name;
+        }
+
+        public void ChangeCharterer(int? id, string name)
+        {
+            ChartererId = id;
+            ChartererName = name;
+        }
+
+        public void ChangeBrokerage(int listIndex, int? id, string name)
+        {
+            if (listIndex >= 0 && listIndex < Contract.Brokeries.Count)
+            {
+                Contract.Brokeries[listIndex].AccountId = id;
+                Contract.Brokeries[listIndex].AccountName = name;
+                MarkChanged();
+            }
+        }
+
+        /// <summary>
+        /// The contract keeps its accounts by name, so no id changes.
+        /// </summary>
+        public void SetDuplicatedAccountIds(int? counterpartyId, int? branchId, int? contactId)
+        {
+        }
+
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            new[] { OwnerName, ChartererName }.Concat(Contract.Brokeries.Select(item => item.AccountName)).Count(name => name == accountName) > 1;
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.ObjectModel;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.Contract
@@ -16,5 +18,36 @@ namespace Jaldevo.Tramper.Types.Contract
         private string title;
 
         public string Title { get => title; set => SetField(ref title, value); }
+    
+
+        private BorType borType;
+        private BallastBonus ballastBonus = new BallastBonus();
+        private Cev estimatedCargoVolume = new Cev();
+        private double? revenue;
+        private DateTime? baseDate;
+        private double? freightRate;
+        private double? quantity;
+
+        public ContractType Type => ContractType.TimeCharter;
+
+        public ContractCharterType CharterType { get => ContractCharterType; set => ContractCharterType = value; }
+
+        public BorType BorType { get => borType; set => SetField(ref borType, value); }
+
+        public BallastBonus BallastBonus { get => ballastBonus; set => SetField(ref ballastBonus, value); }
+
+        public Cev EstimatedCargoVolume { get => estimatedCargoVolume; set => SetField(ref estimatedCargoVolume, value); }
+
+        public double? Revenue { get => revenue; set => SetField(ref revenue, value); }
+
+        public DateTime? BaseDate { get => baseDate; set => SetField(ref baseDate, value); }
+
+        public double? FreightRate { get => freightRate; set => SetField(ref freightRate, value); }
+
+        public double? Quantity { get => quantity; set => SetField(ref quantity, value); }
+
+        public Hire Hire { get; } = new Hire();
+
+        public ObservableCollection<Commission> Brokeries { get; } = new ObservableCollection<Commission>();
     }
 }
