@@ -46,4 +46,6 @@ public partial class ItemEventArgs
     /// The id of the account the editor held before the change, when the editor tells it.
     /// </summary>
     public int? OldAccountId { get; set; }
+
+    public int? AccountId => this.Id;
 }

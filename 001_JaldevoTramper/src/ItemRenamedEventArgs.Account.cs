@@ -106,4 +106,16 @@ public partial class ItemRenamedEventArgs
     public int? SourceId => this.NewId;
 
     public string SourceName => this.NewName;
+
+    public int? CounterpartyId => this.NewId;
+
+    /// <summary>
+    /// The branch of the account the name is given, when the editor tells it.
+    /// </summary>
+    public int? BranchId { get; set; }
+
+    /// <summary>
+    /// The contact of the account the name is given, when the editor tells it.
+    /// </summary>
+    public int? ContactId { get; set; }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types
         Monthly,
         Hire,
         FreightRate,
+        Molco,
+        Fixed,
     }
 }

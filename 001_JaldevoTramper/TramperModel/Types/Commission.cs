@@ -37,5 +37,10 @@ namespace Jaldevo.Tramper.Types
         /// Whether the commission is given as a rate rather than a lump sum.
         /// </summary>
         public bool HasValue() => !IsLumpSum;
+    
+
+        public bool IsIncludeLumpsum { get => IsLumpSum; set => IsLumpSum = value; }
+
+        public double? LumpSum { get => Lumpsum; set => Lumpsum = value; }
     }
 }

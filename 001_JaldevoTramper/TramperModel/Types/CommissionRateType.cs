@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Types
         PercentRate,
         ByUnit,
         ByPercentage,
+        LumpSum,
+        PercentPTC,
     }
 }

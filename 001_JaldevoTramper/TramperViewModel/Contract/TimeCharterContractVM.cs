@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Types;
 
@@ -222,7 +223,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public void InsertNewBrokerage(int listIndex)
         {
-            Insert(Contract.Brokeries, listIndex, new Commission());
+            Insert(Contract.Brokeries, listIndex, new ContractBrokerage());
             MarkChanged();
         }
 
@@ -269,7 +270,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         {
             if (listIndex >= 0 && listIndex < Contract.Brokeries.Count)
             {
-                Contract.Brokeries[listIndex].RateType = rateType;
+                Contract.Brokeries[listIndex].CommissionType = rateType;
                 MarkChanged();
             }
         }
@@ -290,8 +291,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         {
             if (listIndex >= 0 && listIndex < Contract.Brokeries.Count)
             {
-                Contract.Brokeries[listIndex].AccountId = id;
-                Contract.Brokeries[listIndex].AccountName = name;
+                Contract.Brokeries[listIndex].Account = new AccountInfo { AccountId = id, Name = name };
                 MarkChanged();
             }
         }
@@ -304,6 +304,6 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         }
 
         public bool IsExistDuplicatedAccountNames(string accountName) =>
-            new[] { OwnerName, ChartererName }.Concat(Contract.Brokeries.Select(item => item.AccountName)).Count(name => name == accountName) > 1;
+            new[] { OwnerName, ChartererName }.Concat(Contract.Brokeries.Select(item => item.Account?.Name)).Count(name => name == accountName) > 1;
     }
 }

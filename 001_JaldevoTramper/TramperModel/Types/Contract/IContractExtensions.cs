@@ -7,5 +7,8 @@ namespace Jaldevo.Tramper.Types.Contract
         /// </summary>
         public static ContractInfo ToContractInfo(this IContract contract) =>
             contract == null ? null : new ContractInfo { ContractId = contract.ContractId, ContractName = contract.Title };
+    
+
+        public static ContractInfo ToRelatedContract(this IContract contract) => ToContractInfo(contract);
     }
 }

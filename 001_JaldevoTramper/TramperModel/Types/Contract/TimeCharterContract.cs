@@ -48,6 +48,6 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public Hire Hire { get; } = new Hire();
 
-        public ObservableCollection<Commission> Brokeries { get; } = new ObservableCollection<Commission>();
+        public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
     }
 }
