@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
+using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
@@ -121,5 +122,23 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// A new vessel named by the text.
         /// </summary>
         public static VesselData ToVesselData(this string name) => new VesselData { Name = name };
+    
+
+        public static bool? SetAction(this Window dialog, Action apply) => SetApplyAction(dialog, apply);
+
+        public static void GoToTab(this DXTabControl tabControl, DXTabItem item) => SetSelectingItem(tabControl, item);
+
+        public static bool IsLastRow(this TableView view) => view.FocusedRowHandle >= (view.Grid?.VisibleRowCount ?? 0) - 1;
+
+        public static bool IsMultiRow(this GeneralTableView view) => view.GetRowCount() > 1;
+
+        /// <summary>
+        /// Tab leaves the grid for <paramref name="next" />, Shift+Tab for <paramref name="previous" />.
+        /// </summary>
+        public static void HandleNavigationKey(this GeneralTableView view, KeyEventArgs e, UIElement previous, UIElement next) =>
+            view.SelectFocusColumn(e, previous, next);
+
+        public static void MoveFocusByKey(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            SelectFocusColumn(element, e, previous, next);
     }
 }

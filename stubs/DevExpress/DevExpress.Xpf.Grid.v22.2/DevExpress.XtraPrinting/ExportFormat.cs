@@ -6,5 +6,6 @@ namespace DevExpress.XtraPrinting
         Pdf,
         Csv,
         Xlsx,
+        Xls,
     }
 }
