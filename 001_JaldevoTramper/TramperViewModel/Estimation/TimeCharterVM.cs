@@ -174,5 +174,43 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Estimation.OtherData = otherData;
             OnSheetChanged();
         }
+
+        /// <summary>
+        /// Splits the charter party's duration into periods, or joins them again.
+        /// </summary>
+        public void ChangeMultiCpDurationOption(CharterPartyType cpType, bool useMultiCpDuration)
+        {
+            Estimation.GetCp(cpType).UseMultiCpDurationYn = useMultiCpDuration;
+            OnSheetChanged();
+        }
+
+        public void MakeMultiFixType(CharterPartyType cpType, TimeCharterCpFixType fixType)
+        {
+            Estimation.GetCp(cpType).MultiDuration.FixType = fixType;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Adds a period after the one at the index.
+        /// </summary>
+        public void InsertMultiItem(CharterPartyType cpType, int listIndex)
+        {
+            var items = Estimation.GetCp(cpType).MultiItems;
+            var index = listIndex < 0 ? 0 : System.Math.Min(listIndex + 1, items.Count);
+            items.Insert(index, new TimeCharterCpMultiItem());
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Removes the period at the index; an index outside the periods removes none.
+        /// </summary>
+        public void RemoveMultiItem(CharterPartyType cpType, int listIndex)
+        {
+            var items = Estimation.GetCp(cpType).MultiItems;
+            if (listIndex < 0 || listIndex >= items.Count)
+                return;
+            items.RemoveAt(listIndex);
+            OnSheetChanged();
+        }
     }
 }

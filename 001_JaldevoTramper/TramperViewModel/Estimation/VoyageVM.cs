@@ -239,5 +239,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             SetSelectedValuesVoyagePortSection(portSection);
             OnPropertyChanged(nameof(VoyageSheet));
         }
+
+        /// <summary>
+        /// Whether the user is asked before the cargo's ports are synchronised with the port rotation.
+        /// </summary>
+        public bool EnableSyncAskMessage { get; set; } = true;
     }
 }

@@ -22,6 +22,7 @@ namespace DevExpress.Xpf.Core
         public event TabControlTabHidingEventHandler TabHiding;
         public event TabControlTabMovingEventHandler TabMoving;
         public DXTabItem GetTabItem(int index) => index >= 0 && index < Items.Count ? Items[index] as DXTabItem : null;
+        public DXTabItem GetTabItem(object item) => item is DXTabItem tabItem ? tabItem : GetTabItem(Items.IndexOf(item));
         public FrameworkElement FindTabItem(object item) => ItemContainerGenerator.ContainerFromItem(item) as FrameworkElement;
     }
 }

@@ -13,6 +13,7 @@ namespace DevExpress.Xpf.Grid
         public SelectionState RowSelectionState { get; set; }
         public SelectionState CellSelectionState { get; set; }
         public SelectionState SelectionState { get; set; }
+        public bool IsEditing { get; set; }
         public System.Windows.Media.Brush Background { get; set; }
         public bool IsFontWeightInherited { get; set; }
 
