@@ -1,5 +1,7 @@
+using System;
 using System.Windows.Input;
 using DevExpress.Xpf.Grid;
+using Jaldevo.App.Controls;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -52,5 +54,23 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             return false;
         }
+
+        /// <summary>
+        /// True when the key moves between cells: no editor is open and no modifier is held.
+        /// </summary>
+        public static bool IsCellMoveKey(this GeneralTableView view, KeyEventArgs e) =>
+            view.ActiveEditor == null && Keyboard.Modifiers == ModifierKeys.None;
+
+        /// <summary>
+        /// A key that leaves the view runs the backward or the forward step.
+        /// </summary>
+        public static void GridControlPreviewKeyDown(this GeneralTableView view, KeyEventArgs e, Action backward, Action forward) =>
+            view.MoveFocus(e, backward, forward);
+
+        /// <summary>
+        /// A key that leaves the view is passed on to the owner's focus-change handler.
+        /// </summary>
+        public static void GridControlPreviewKeyDown(this GeneralTableView view, KeyEventArgs e, object sender, KeyEventHandler handler) =>
+            view.MoveFocus(e, () => handler?.Invoke(sender, e), () => handler?.Invoke(sender, e));
     }
 }
