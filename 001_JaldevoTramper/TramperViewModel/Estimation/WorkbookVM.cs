@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Jaldevo.Tramper.Types;
 
@@ -187,6 +188,32 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OpenType = openType;
             IsReadOnly = false;
             IsEditable = true;
+        }
+
+        public IEnumerable<ISheetVM> GetSheetList() => SheetVMs;
+
+        /// <summary>
+        /// Removes the sheet at the tab index; an index outside the sheets removes none.
+        /// </summary>
+        public void DeleteSheet(int index)
+        {
+            if (index < 0 || index >= SheetVMs.Count)
+                return;
+            RemoveSheet(SheetVMs[index]);
+        }
+
+        public void DeleteSheets(IEnumerable<ISheetVM> sheets)
+        {
+            foreach (var sheet in sheets.ToList())
+                RemoveSheet(sheet);
+        }
+
+        private void RemoveSheet(ISheetVM sheetVM)
+        {
+            SheetVMs.Remove(sheetVM);
+            if (sheetVM.Sheet != null)
+                Sheets.Remove(sheetVM.Sheet);
+            IsModified = true;
         }
     }
 }
