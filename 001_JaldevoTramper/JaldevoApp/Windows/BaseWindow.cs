@@ -54,7 +54,7 @@ namespace Jaldevo.App.Windows
             set => SetValue(WindowResizeModeProperty, value);
         }
 
-        public WindowPosition WindowPosition { get; protected set; }
+        public WindowPosition WindowPosition { get; set; }
 
         /// <summary>
         /// Where the window opens; setting it gives the window that owner and location.
@@ -90,6 +90,11 @@ namespace Jaldevo.App.Windows
         public WindowPosition GetWindowPosition(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
 
         public WindowPosition GetWindowPosition() => GetWindowPosition(WindowStartupLocation.CenterOwner);
+
+        /// <summary>
+        /// The middle of the screen, with this window as the owner.
+        /// </summary>
+        public WindowPosition ToCenterScreen() => GetWindowPosition(WindowStartupLocation.CenterScreen);
 
         /// <summary>
         /// A position at <paramref name="point" />, given in this window's coordinates.
@@ -370,5 +375,10 @@ namespace Jaldevo.App.Windows
         /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
+
+        /// <summary>
+        /// Closes the window for the Escape key, as <see cref="KeyCloseWindow" /> does.
+        /// </summary>
+        public void HandleEscapeKeyDown() => KeyCloseWindow();
     }
 }
