@@ -118,4 +118,15 @@ public partial class ItemRenamedEventArgs
     /// The contact of the account the name is given, when the editor tells it.
     /// </summary>
     public int? ContactId { get; set; }
+
+    /// <summary>
+    /// The id the item had before it was renamed, when the editor tells it.
+    /// </summary>
+    public int? OldId { get; set; }
+
+    public string Code => this.OldName;
+
+    public string NewCode => this.NewName;
+
+    public int? Account_Id => this.NewId;
 }

@@ -42,5 +42,30 @@ namespace Jaldevo.App.Controls
         /// Whether the button's own question is not asked, the handler's being asked instead.
         /// </summary>
         public bool IgnoreOriginalQuestion { get; set; }
+    
+
+        public string QuestMessage
+        {
+            get => Question;
+            set => Question = value;
+        }
+
+        /// <summary>
+        /// Whether the question is asked at all.
+        /// </summary>
+        public bool IsQuestionRequired { get; set; }
+    
+
+        public string Owner
+        {
+            get => Question;
+            set => Question = value;
+        }
+
+        public bool UseQuestion
+        {
+            get => IsQuestionRequired;
+            set => IsQuestionRequired = value;
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace Jaldevo.App.Controls
 
         public double? TimeZoneOffset { get; set; }
 
-        public DateTime? Value => NewValue;
+        public DateTime? Value { get => NewValue; set => NewValue = value; }
 
         public DateTime? NewDateTime { get => NewValue; set => NewValue = value; }
 

@@ -54,4 +54,38 @@ public static class TimeCharterPortItemCollectionExtensions
 	{
 		return ports.FirstOrDefault(p => p.IsValid) == port;
 	}
+
+	/// <summary>
+	/// The port of the sync id, or null when none has it.
+	/// </summary>
+	public static TimeCharterPortItem FindBySyncId(this ObservableCollection<TimeCharterPortItem> ports, string syncId)
+	{
+		return ports.FirstOrDefault(p => p.SyncId == syncId);
+	}
+
+	/// <summary>
+	/// Whether a port stands above the port.
+	/// </summary>
+	public static bool HasPrevious(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		return ports.IndexOf(port) > 0;
+	}
+
+	/// <summary>
+	/// The port above the port, or null when there is none.
+	/// </summary>
+	public static TimeCharterPortItem GetPrevious(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		int index = ports.IndexOf(port);
+		return index > 0 ? ports[index - 1] : null;
+	}
+
+	/// <summary>
+	/// The port below the port, or null when there is none.
+	/// </summary>
+	public static TimeCharterPortItem GetNext(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		int index = ports.IndexOf(port);
+		return index >= 0 && index + 1 < ports.Count ? ports[index + 1] : null;
+	}
 }

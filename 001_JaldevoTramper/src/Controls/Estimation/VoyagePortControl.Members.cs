@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using DevExpress.Utils;
 using DevExpress.Xpf.Grid;
@@ -51,5 +52,21 @@ namespace Jaldevo.Tramper.Controls.Estimation
             items.Move(oldIndex, newIndex);
             tvTableView.FocusedRowHandle = gcGridControl.GetRowHandleByListIndex(newIndex);
         }
+    
+
+        /// <summary>
+        /// Whether an editor's popup in the grid is open.
+        /// </summary>
+        private bool IsAnyEditorPopupOpen { get; set; }
+
+        /// <summary>
+        /// Appends a port row, as the append button does.
+        /// </summary>
+        private void AddCommand() => RaiseGridButtonEventAndKeepFocus(this.auky, EventArgs.Empty);
+
+        /// <summary>
+        /// Removes the focused port row, as the remove button does.
+        /// </summary>
+        private void DeleteCommand() => RaiseGridButtonEventAndKeepFocus(this.aula, EventArgs.Empty);
     }
 }
