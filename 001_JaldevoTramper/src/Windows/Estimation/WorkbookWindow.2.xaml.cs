@@ -7,6 +7,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Windows.Brokerage;
+using Jaldevo.Tramper.Windows.Margin;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {

@@ -17,6 +17,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.Windows.Margin;
 #endregion
 
 /// <summary>
