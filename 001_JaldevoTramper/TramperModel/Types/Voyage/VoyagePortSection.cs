@@ -15,6 +15,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public ObservableCollection<VoyagePortItem> VoyagePorts => Ports;
 
+        public ObservableCollection<VoyagePortItem> PortList => Ports;
+
         public ObservableCollection<VoyagePortItem> Items => Ports;
 
         /// <summary>
