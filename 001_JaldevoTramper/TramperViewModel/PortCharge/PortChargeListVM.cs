@@ -45,5 +45,10 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         /// True when no port is chosen, so the charges of a single port cannot be edited.
         /// </summary>
         public bool IsBulk() => PortIndex == null;
+
+        /// <summary>
+        /// Makes the charge the one being calculated.
+        /// </summary>
+        public void SetChargeCalc(PortChargeVM item) => CurrentItem = item;
     }
 }

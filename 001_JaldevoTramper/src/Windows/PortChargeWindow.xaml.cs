@@ -64,7 +64,7 @@ namespace Jaldevo.Tramper.Windows
 
 			} while(false);
 
-			ucPortCharge.SetFocusAndSelection();
+			ucPortCharge.InitFocus();
 
 		}
 
@@ -136,7 +136,7 @@ namespace Jaldevo.Tramper.Windows
 			canalDialog?.Close();
 			ViewModel.SetChargeCalc(e.NewSelectedItem as PortChargeVM);
 
-			ucPortCharge.SetFocusAndSelection();
+			ucPortCharge.InitFocus();
 		}
 
 		private void AleAgents_AddRowButtonClick(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace Jaldevo.Tramper.Windows
 
 		private void AleAgents_NextFocus()
 		{
-			ucPortCharge.SetFocusAndSelection();
+			ucPortCharge.InitFocus();
 		}
 
 		private void AleAgents_PrevFocus()
