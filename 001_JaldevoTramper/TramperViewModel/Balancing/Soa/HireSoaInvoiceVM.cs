@@ -45,6 +45,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public HireSoaInvoiceVM(HireSoaInvoice invoice)
         {
             Invoice = invoice;
+            Data.Invoice = invoice ?? Data.Invoice;
         }
 
         public HireSoaInvoice Invoice { get; }
@@ -148,6 +149,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void OnSoaDataChanged() => Recalculate();
 
         public void ChangeCurrentGridControl()
+        {
+        }
+
+        public void ChangeCurrentGridControl(string gridControlName)
         {
         }
 
@@ -405,7 +410,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
         }
 
-        public void RemoveOffHire(HireSoaOffHireViewItem offHire)
+        public void RemoveOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire)
         {
         }
 
@@ -486,5 +491,70 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         public bool Bld_ValidOwnerExpenseWorkbookForCurrentInvoice(IContract workbookContract) => true;
+
+        /// <summary>
+        /// The statement the invoice belongs to.
+        /// </summary>
+        public Types.Balancing.Soa.HireSoa Data { get; set; } = new Types.Balancing.Soa.HireSoa();
+
+        public HireSoaInvoice HireSoaInvoice => Data.Invoice;
+
+        public HireSoaContract Contract { get; set; } = new HireSoaContract();
+
+        public Types.Balancing.Soa.HireSoa HireSoa => Data;
+
+        public HireSoaCevOnHire HireSoaCevOnHire { get; set; } = new HireSoaCevOnHire();
+
+        public HireSoaItemCollection HireItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OnHandBunkerItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection ImhcItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OtherExpenseItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OffHireItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection OwnerAdditionalExpenseItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection ClaimOffHireItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection BunkerBodDetail { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection BunkerBorDetail { get; } = new HireSoaItemCollection();
+
+        public void UpdateHireSoaCevOnHireCex(Cev cev) => HireSoaCevOnHire.Cev = cev;
+
+        /// <summary>
+        /// Moves the off-hire at <paramref name="oldIndex" /> to <paramref name="newIndex" />.
+        /// </summary>
+        public void MoveItem(int oldIndex, int newIndex)
+        {
+            if (oldIndex >= 0 && oldIndex < Data.OffHireList.Count && newIndex >= 0 && newIndex < Data.OffHireList.Count)
+                Data.OffHireList.Move(oldIndex, newIndex);
+        }
+
+        public void WindowIsActivated()
+        {
+        }
+
+        public void OnWorkbookInfoEditValueChanged(OperationWorkbookInfo oldWorkbookInfo, OperationWorkbookInfo newWorkbookInfo, object option)
+        {
+        }
+
+        public IContract ReadContract(int? contractId) => null;
+
+        public void ApplyContract(IContract contract)
+        {
+        }
+
+        public HireSoaMaster Master { get; } = new HireSoaMaster();
+
+        public HireSoaOwner Owner { get; } = new HireSoaOwner();
+
+        /// <summary>
+        /// The vessel of the invoice, for the bunker wizard.
+        /// </summary>
+        public VesselData ShipData => Data.Invoice.Vessel;
     }
 }
