@@ -375,5 +375,10 @@ namespace Jaldevo.App.Windows
         /// Closes the window for the Escape key, as <see cref="KeyCloseWindow" /> does.
         /// </summary>
         public void HandleEscapeKeyDown() => KeyCloseWindow();
+
+        /// <summary>
+        /// Closes the window with the result, as <see cref="CloseWindowForResult" /> does.
+        /// </summary>
+        public void CloseWindow(bool dialogResult) => CloseWindowForResult(dialogResult);
     }
 }

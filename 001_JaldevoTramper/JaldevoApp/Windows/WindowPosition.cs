@@ -234,5 +234,10 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static implicit operator WindowPosition((Window owner, WindowStartupLocation startupLocation) position) =>
             new WindowPosition(position.owner, position.startupLocation);
+
+        /// <summary>
+        /// Puts the window back where, and at the size, the position holds.
+        /// </summary>
+        public void RestoreStyle(Window window) => SetWindow(window);
     }
 }
