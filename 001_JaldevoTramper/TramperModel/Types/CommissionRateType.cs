@@ -14,5 +14,6 @@ namespace Jaldevo.Tramper.Types
         ByPercentage,
         Percentage,
         LumpSum,
+        PercentPTC,
     }
 }
