@@ -5,4 +5,9 @@ public partial class ItemEventArgs
 {
     public object Item => this.Id;
     public string Key => this.Name;
+
+    /// <summary>
+    /// The id the item had before the change, when the editor tells it.
+    /// </summary>
+    public int? OldId { get => this.OldAccountId; set => this.OldAccountId = value; }
 }

@@ -42,7 +42,6 @@ namespace Jaldevo.App.Controls
         /// Whether the button's own question is not asked, the handler's being asked instead.
         /// </summary>
         public bool IgnoreOriginalQuestion { get; set; }
-    
 
         public string QuestMessage
         {
@@ -54,7 +53,6 @@ namespace Jaldevo.App.Controls
         /// Whether the question is asked at all.
         /// </summary>
         public bool IsQuestionRequired { get; set; }
-    
 
         public string Owner
         {

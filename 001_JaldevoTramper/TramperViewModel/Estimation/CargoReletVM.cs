@@ -215,5 +215,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             UpdatePortSection(portSection);
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// Whether a port row not in sync with the cargo is matched to the cargo's port without asking.
+        /// </summary>
+        public bool ClosePortSyncYn { get; set; }
     }
 }

@@ -212,5 +212,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             items.RemoveAt(listIndex);
             OnSheetChanged();
         }
+
+        /// <summary>
+        /// The delivery port of the charter party was changed in its section.
+        /// </summary>
+        public void ChangeDeliveryPort(CharterPartyType cpType) => OnSheetChanged();
+
+        /// <summary>
+        /// The redelivery port of the charter party was changed in its section.
+        /// </summary>
+        public void ChangeRedeliveryPort(CharterPartyType cpType) => OnSheetChanged();
     }
 }

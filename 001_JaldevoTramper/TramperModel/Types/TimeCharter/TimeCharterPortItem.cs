@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     /// </summary>
     public class TimeCharterPortItem : HirePortItem
     {
+        public string SynchronizationId => SyncId;
+
         /// <summary>
         /// The id of the port's stored record; 0 while it has none.
         /// </summary>

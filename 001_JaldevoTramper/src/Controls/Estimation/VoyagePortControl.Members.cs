@@ -52,7 +52,6 @@ namespace Jaldevo.Tramper.Controls.Estimation
             items.Move(oldIndex, newIndex);
             tvTableView.FocusedRowHandle = gcGridControl.GetRowHandleByListIndex(newIndex);
         }
-    
 
         /// <summary>
         /// Whether an editor's popup in the grid is open.
