@@ -116,5 +116,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
             if (ViewModel != null)
                 ViewModel.FocusedPort = gcGridControl.CurrentItem;
         }
+
+        /// <summary>
+        /// Asks the question; true when it is answered OK.
+        /// </summary>
+        private bool Confirm(string message) => MessageBoxUtil.IsMessageBoxOkBtnClick(this, message);
+
+        private void ShowWarning(string message) => MessageBoxUtil.ShowWarning(this, message);
     }
 }
