@@ -21,7 +21,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // The sheet is passed with the flag true and the given position. The dialog is then
             // made modal, kept off the taskbar and given a fixed size.
-            var bunker = new FreightBunkerCalculatorWindow(timeCharterVM.TimeCharterSheet, true, windowPosition);
+            var bunker = new TimeCharterBunkerCalculatorWindow(windowPosition, timeCharterVM.TimeCharterSheet, true);
             bunker.ShowInTaskbar = false;
             bunker.ResizeMode = ResizeMode.NoResize;
             // This returns true only when the dialog result is true; a false or null result gives
