@@ -1,5 +1,3 @@
-namespace Jaldevo.Tramper.Controls.Balancing.Invoice;
-
 namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 {
 public partial class OtherInvoiceControl
