@@ -38,5 +38,7 @@ namespace Jaldevo.Types
         /// The time now at the port.
         /// </summary>
         public System.DateTime LocalNow => System.DateTime.UtcNow + UtcOffset;
+
+        public string GetName() => Name;
     }
 }

@@ -197,5 +197,28 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             set => DepartureDate = value;
         }
         public Jaldevo.Types.Port DeparturePort => Port;
+
+        /// <summary>
+        /// Whether the port's values come from the CII controller rather than from the sheet.
+        /// </summary>
+        public bool IsFromCIIController { get; set; }
+
+        public bool EcaSailing { get; set; }
+
+        public bool IsECASailing() => EcaSailing;
+
+        public bool EcaSpeedControl { get; set; }
+
+        public bool IsEcaSpeedControl() => EcaSpeedControl;
+
+        /// <summary>
+        /// Whether the row is the port the time charter starts from.
+        /// </summary>
+        public bool IsOrigin { get; set; }
+
+        /// <summary>
+        /// The rotation and options of a port may change while it is neither locked nor the row for adding a port.
+        /// </summary>
+        public bool CanRotate() => !IsLocked && !IsAddPortItem();
     }
 }

@@ -46,7 +46,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 try
                 {
-                    focusedRowMoveHandler?.Invoke(this, new IndexChangeEventArgs(focusedRowIndex, newRowIndex));
+                    focusedRowMoveHandler?.Invoke(this, new FocusedRowMoveEventArgs(focusedRowIndex, newRowIndex));
 
                     mustNotifyHandlers = true;
                 }
