@@ -54,7 +54,7 @@ namespace Jaldevo.App.Windows
             set => SetValue(WindowResizeModeProperty, value);
         }
 
-        public WindowPosition WindowPosition { get; protected set; }
+        public WindowPosition WindowPosition { get; set; }
 
         /// <summary>
         /// Where the window opens; setting it gives the window that owner and location.
@@ -287,7 +287,13 @@ namespace Jaldevo.App.Windows
         /// <summary>
         /// Whether a window is shown as a dialog, so a dialog result can be set.
         /// </summary>
-        public bool IsModal => System.Windows.Interop.ComponentDispatcher.IsThreadModal;
+        public bool IsModal
+        {
+            get => isModal ?? System.Windows.Interop.ComponentDispatcher.IsThreadModal;
+            set => isModal = value;
+        }
+
+        private bool? isModal;
 
         /// <summary>
         /// Shows the print preview of a report at a zoom, in percent. No report engine is rebuilt
@@ -369,5 +375,10 @@ namespace Jaldevo.App.Windows
         /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
+
+        /// <summary>
+        /// Closes the window for the Escape key, as <see cref="KeyCloseWindow" /> does.
+        /// </summary>
+        public void HandleEscapeKeyDown() => KeyCloseWindow();
     }
 }
