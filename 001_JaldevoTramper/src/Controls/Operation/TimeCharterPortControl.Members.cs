@@ -17,6 +17,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         private EventHandler ArrivalChangedHandler;
         private EventHandler DepartureChangedHandler;
         private EventHandler atks;
+        private EventHandler linkConfirmed;
         private EventHandler atky;
         private EventHandler atla;
         private EventHandler atlb;
