@@ -54,7 +54,7 @@ namespace Jaldevo.App.Windows
             set => SetValue(WindowResizeModeProperty, value);
         }
 
-        public WindowPosition WindowPosition { get; protected set; }
+        public WindowPosition WindowPosition { get; set; }
 
         /// <summary>
         /// Where the window opens; setting it gives the window that owner and location.
@@ -370,5 +370,10 @@ namespace Jaldevo.App.Windows
         /// Shows the window as a dialog and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public bool? ShowDialogOk(Action onOk) => ShowDialog(onOk);
+
+        /// <summary>
+        /// Closes the window for the Escape key, as <see cref="KeyCloseWindow" /> does.
+        /// </summary>
+        public void HandleEscapeKeyDown() => KeyCloseWindow();
     }
 }

@@ -97,6 +97,11 @@ namespace Jaldevo.Tramper.Types
         public static VesselData FromName(string name) => Create(name);
 
         /// <summary>
+        /// The vessel's number in the vessel list; 0 or null for a vessel not saved there.
+        /// </summary>
+        public int? Key { get; set; }
+
+        /// <summary>
         /// A copy of the vessel.
         /// </summary>
         public VesselData ToVessel() => (VesselData)Clone();
@@ -105,6 +110,12 @@ namespace Jaldevo.Tramper.Types
         /// A new vessel that has only this vessel's name.
         /// </summary>
         public VesselData NewVessel() => new VesselData { Name = Name };
-        public int? Key { get; set; }
+
+        /// <summary>
+        /// The vessel's number, and the number of its entry in the vessel manager; null when it has none.
+        /// </summary>
+        public int? VesselNo { get; set; }
+
+        public int? VesselManagerNo { get; set; }
     }
 }

@@ -64,6 +64,17 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public TimeCharterRotation Route => new TimeCharterRotation(Port);
 
+        public VesselData VesselData { get; set; }
+
+        /// <summary>
+        /// The time charter the sheet holds: the sheet itself.
+        /// </summary>
+        public TimeCharterSheet TimeCharter => this;
+
+        public ObservableCollection<TimeCharterPortItem> Ports => PortSection.Ports;
+
+        public TimeCharterPortSection Itinerary => PortSection;
+
         public TimeCharterData Data { get; set; } = new TimeCharterData();
 
         public TimeCharterData GetData() => Data;
@@ -87,5 +98,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterSheetDetailHistory TimeCharterSheetDetailHistory { get; set; } = new TimeCharterSheetDetailHistory();
 
         public TimeCharterOutPortDuration TimeCharterOutPortDuration { get; set; } = new TimeCharterOutPortDuration();
+
+        public TimeCharterOutBunkerSimulation OutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
+
+        public OtherData OtherData { get; set; }
+
+        public TimeCharterConsumptionSection ConsumptionSection { get; set; }
     }
 }
