@@ -117,5 +117,8 @@ namespace Jaldevo.App.Controls
         /// The list index of the row that holds the buttons.
         /// </summary>
         public int LocatedRowIndex => RowHandle;
+    
+
+        public DataViewBase ParentView => View;
     }
 }

@@ -234,5 +234,8 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static implicit operator WindowPosition((Window owner, WindowStartupLocation startupLocation) position) =>
             new WindowPosition(position.owner, position.startupLocation);
+    
+
+        public void ShowWindow(Window window) => SetWindow(window);
     }
 }

@@ -75,5 +75,10 @@ namespace Jaldevo.Tramper.Types
         public int MenuUsageCount { get; set; }
 
         public static UserLog GetLog(object user) => Instance(user);
+    
+
+        public int VoyageContractCount { get; set; }
+
+        public int OpenCount { get; set; }
     }
 }
