@@ -10,5 +10,6 @@ namespace Jaldevo.Tramper.Types
         SDE1,
         Voyage,
         Dual,
+        Estimation,
     }
 }
