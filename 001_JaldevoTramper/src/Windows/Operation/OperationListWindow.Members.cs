@@ -112,5 +112,13 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
 
         public OperationWorkbookInfo selectWorkbookInfo => SelectedWorkbookInfo;
+    
+
+        /// <summary>
+        /// The operation list, loaded, for browsing or picking an operation.
+        /// </summary>
+        public static OperationListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
+
+        public int SelectedDataId => SelectedWorkbookId;
     }
 }

@@ -19,5 +19,11 @@ namespace Jaldevo.Tramper.Windows.Vessel
             viewModel.Load(isSelectMode);
             return viewModel;
         }
+    
+
+        /// <summary>
+        /// The vessel list, loaded, for browsing or picking a vessel.
+        /// </summary>
+        public static VesselListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
     }
 }

@@ -1,0 +1,17 @@
+using Jaldevo.App.Windows;
+
+namespace Jaldevo.Tramper.Windows.Estimation
+{
+    /// <summary>
+    /// The members of EstimationListWindow that its callers name and no piece of it holds.
+    /// </summary>
+    public partial class EstimationListWindow
+    {
+        /// <summary>
+        /// The estimation list, loaded, for browsing or picking an estimation sheet.
+        /// </summary>
+        public static EstimationListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
+
+        public int SelectedSheetIndex => SelectedSheetId;
+    }
+}
