@@ -11,6 +11,18 @@ namespace Jaldevo.Tramper.Controls.Operation
     /// </summary>
     public partial class VoyagePortControl
     {
+        private EventHandler atrc;
+        private EventHandler atrd;
+        private EventHandler atro;
+        private EventHandler atrp;
+        private EventHandler atrq;
+        private EventHandler atrr;
+        private EventHandler atrs;
+        private EventHandler atrt;
+        private EventHandler atru;
+        private EventHandler atrv;
+        private EventHandler atrw;
+        private EventHandler atrx;
         private EventHandler atrg;
         private EventHandler atrh;
         private EventHandler atri;
