@@ -37,5 +37,14 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// chosen.
         /// </summary>
         public bool? ShowDialogIfReady(Action onSelected) => ShowDialog(onSelected);
+    
+
+        /// <summary>
+        /// The list searched for contracts of the type and charter type, as Load makes it.
+        /// </summary>
+        public static ContractListWindow Create(WindowPosition windowPosition, ContractType? contractType, ContractCharterType? charterType, bool allowFolderTab, bool isSelectMode) =>
+            Load(windowPosition, contractType, charterType, allowFolderTab, isSelectMode);
+
+        public int ContractId => SelectedContractId;
     }
 }
