@@ -92,6 +92,11 @@ namespace Jaldevo.App.Windows
         public WindowPosition GetWindowPosition() => GetWindowPosition(WindowStartupLocation.CenterOwner);
 
         /// <summary>
+        /// The middle of the screen, with this window as the owner.
+        /// </summary>
+        public WindowPosition ToCenterScreen() => GetWindowPosition(WindowStartupLocation.CenterScreen);
+
+        /// <summary>
         /// A position at <paramref name="point" />, given in this window's coordinates.
         /// </summary>
         public WindowPosition GetWindowPosition(Point point, WindowPositionType positionType = WindowPositionType.Default) =>
@@ -375,5 +380,10 @@ namespace Jaldevo.App.Windows
         /// Closes the window for the Escape key, as <see cref="KeyCloseWindow" /> does.
         /// </summary>
         public void HandleEscapeKeyDown() => KeyCloseWindow();
+
+        /// <summary>
+        /// Closes the window with the result, as <see cref="CloseWindowForResult" /> does.
+        /// </summary>
+        public void CloseWindow(bool dialogResult) => CloseWindowForResult(dialogResult);
     }
 }
