@@ -37,5 +37,10 @@ namespace Jaldevo.Tramper.Types
             clone.Brokerage.Commissions.AddRange(Brokerage.Commissions);
             return clone;
         }
+    
+
+        public double? CalculatedTotalAmount { get; set; }
+
+        public bool IsIncludeTotalAmount { get; set; }
     }
 }

@@ -25,5 +25,21 @@ namespace Jaldevo.Tramper.Types
 
         public double? Rate { get => rate; set => SetField(ref rate, value); }
     
+    
+
+        private double? amount;
+        private double? inputAmount;
+        private bool isEnableCevRateType;
+
+        public double? Amount { get => amount; set => SetField(ref amount, value); }
+
+        /// <summary>
+        /// The amount as the user typed it.
+        /// </summary>
+        public double? InputAmount { get => inputAmount; set => SetField(ref inputAmount, value); }
+
+        public bool IsEnableCevRateType { get => isEnableCevRateType; set => SetField(ref isEnableCevRateType, value); }
+
+        public void SetCRT(CevRateType rateType) => RateType = rateType;
     }
 }

@@ -277,5 +277,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// Whether the list shows the items related to one contract.
         /// </summary>
         public bool IsRelatedMode { get; set; }
+    
+
+        /// <summary>
+        /// Whether items may be added to the list from its window.
+        /// </summary>
+        public bool IsEnableToAdd { get; set; }
     }
 }
