@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DevExpress.Utils;
+using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
@@ -123,5 +124,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private bool Confirm(string message) => MessageBoxUtil.IsMessageBoxOkBtnClick(this, message);
 
         private void ShowWarning(string message) => MessageBoxUtil.ShowWarning(this, message);
+
+        /// <summary>
+        /// Tells the listeners of a port change before it is made; they may cancel it through the arguments.
+        /// </summary>
+        private void RaisePortChanging(EditValueChangingEventArgs args) => portChangingHandler?.Invoke(this, args);
     }
 }
