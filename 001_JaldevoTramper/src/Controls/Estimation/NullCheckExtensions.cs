@@ -11,5 +11,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             return !string.IsNullOrEmpty(value);
         }
+
+        public static bool Empty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
     }
 }

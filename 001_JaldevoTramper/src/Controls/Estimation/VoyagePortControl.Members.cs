@@ -67,5 +67,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Removes the focused port row, as the remove button does.
         /// </summary>
         private void DeleteCommand() => RaiseGridButtonEventAndKeepFocus(this.aula, EventArgs.Empty);
+
+        /// <summary>
+        /// Follows the port focused elsewhere in the sheet by drawing the border around it.
+        /// </summary>
+        private void SyncGlobal(string syncId) => DrawFocusedSyncPortBorder(syncId);
     }
 }
