@@ -30,23 +30,23 @@ namespace Jaldevo.Tramper.Windows
             // ファイルベースポータル
             this.fpmcMain?.SaveGridControlLayout();
             // 船費予定表 船費管理表
-            this.elcEstimationList?.SaveGridControlLayout();
+            this.elcEstimationList?.SaveLayout();
             // 案件管理
-            this.olcOperationList?.SaveGridControlLayout();
+            this.olcOperationList?.SaveLayout();
             // 船舶管理
-            this.vlcVesselList?.SaveGridControlLayout();
+            this.vlcVesselList?.SaveLayout();
             // 積荷管理
-            this.clcCargoList?.SaveGridControlLayout();
+            this.clcCargoList?.SaveLayout();
             // 取引先管理
-            this.alcAccountList?.SaveGridControlLayout();
+            this.alcAccountList?.SaveLayout();
             // 契約管理
-            this.clcContractList?.SaveGridControlLayout();
+            this.clcContractList?.SaveLayout();
             // 地区別日数管理
-            this.plcPortDaList?.SaveGridControlLayout();
+            this.plcPortDaList?.SaveLayout();
             // 統計
-            this.scStatisticsControl?.SaveGridControlLayout();
+            this.scStatisticsControl?.SaveLayout();
             // 案件バランス
-            this.blcBalanceList?.SaveGridControlLayout();
+            this.blcBalanceList?.SaveLayout();
         }
 
         /// <summary>
@@ -297,8 +297,8 @@ namespace Jaldevo.Tramper.Windows
                 // the same instance, and the click handler is never added twice.
                 this.elcEstimationList = new EstimationListControl();
                 this.elcEstimationList.MinHeight = 20.0;
-                this.elcEstimationList.AddRootFolderButtonClick(ElcEstimationList_ChangeRootFolderClick);
-                this.elcEstimationList.ViewModel = this.estimationListViewModel;
+                this.elcEstimationList.ChangeRootFolderClick += ElcEstimationList_ChangeRootFolderClick;
+                this.elcEstimationList.InitializeViewModel(this.estimationListViewModel);
                 this.elcEstimationList.Margin = new Thickness(12.0);
                 this.tiEstimation.Content = this.elcEstimationList;
             }

@@ -179,7 +179,7 @@ namespace Jaldevo.Tramper.Windows
                 this.vlcVesselList = new VesselListControl();
                 this.vlcVesselList.Margin = new Thickness(12);
                 this.vlcVesselList.Height = 20;
-                this.vlcVesselList.GridContext = this.vesselListViewModel;
+                this.vlcVesselList.InitializeViewModel(this.vesselListViewModel);
             }
 
             if (App.AppTypes.HasFlag(AppType.Tramper) || App.AppTypes.HasFlag(AppType.TramperCustomer))

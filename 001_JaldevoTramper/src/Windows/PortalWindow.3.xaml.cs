@@ -238,7 +238,7 @@ namespace Jaldevo.Tramper.Windows
 
                 // When HasSinglePortDa is false, the list is limited to the HadBoss type. When it
                 // is true, a null type is passed.
-                this.plcPortDaList.AssignPortDaListViewModel(this.portDaListViewModel, Settings.Default[Settings.HasSinglePortDa] is false ? PortDaType.HadBoss : default(PortDaType?));
+                this.plcPortDaList.InitializeViewModel(this.portDaListViewModel, Settings.Default[Settings.HasSinglePortDa] is false ? PortDaType.HadBoss : default(PortDaType?));
             }
 
             if (Settings.Default[Settings.HasSinglePortDa] is true)

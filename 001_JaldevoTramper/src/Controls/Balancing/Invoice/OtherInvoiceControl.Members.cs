@@ -1,7 +1,5 @@
 namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 {
-namespace Jaldevo.Tramper.Controls.Balancing.Invoice;
-
     public partial class OtherInvoiceControl
     {
         /// <summary>
