@@ -49,6 +49,13 @@ namespace Jaldevo.Tramper.Types
             set => workbook_name = value;
         }
 
+        public string WorkbookName { get => workbook_name; set => workbook_name = value; }
+
+        /// <summary>
+        /// True when the whole workbook, not a part of it, is taken.
+        /// </summary>
+        public bool IsEntire { get; set; }
+
         /// <summary>
         /// The operation's status code; null when it is not known.
         /// </summary>

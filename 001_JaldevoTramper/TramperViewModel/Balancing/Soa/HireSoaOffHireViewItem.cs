@@ -5,5 +5,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// </summary>
     public class HireSoaOffHireViewItem
     {
+        public Types.Balancing.HireSoa.HireSoaOffHire OffHire { get; set; } = new Types.Balancing.HireSoa.HireSoaOffHire();
+
+        public Types.Balancing.HireSoa.HireSoaOffHire HireSoaOffHire => OffHire;
+
+        /// <summary>
+        /// Whether the row's detail lists are shown.
+        /// </summary>
+        public bool IsSubDataviewVisible { get; set; }
     }
 }
