@@ -1,0 +1,27 @@
+using System.Windows;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Balancing.Soa;
+
+namespace Jaldevo.Tramper.Windows.Balancing.Soa
+{
+    public partial class FreightSoaWindow
+    {
+        /// <summary>
+        /// The statement the portal opens: <paramref name="balancingId" /> for a saved one, null for a new one.
+        /// </summary>
+        public FreightSoaWindow(Window owner, WindowPosition? windowPosition, int? balancingId)
+            : this(CreatePortalFreightSoaVM(balancingId), null!, windowPosition!)
+        {
+            Owner = owner;
+        }
+
+        private static FreightSoaVM CreatePortalFreightSoaVM(int? balancingId)
+        {
+            var viewModel = new FreightSoaVM();
+            if (balancingId is int soaId)
+                viewModel.LoadFreightSoaRequested(soaId, null, WorkbookOpenType.Edit);
+            return viewModel;
+        }
+    }
+}
