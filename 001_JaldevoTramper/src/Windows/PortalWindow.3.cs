@@ -12,6 +12,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Portal;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using Jaldevo.Tramper.Windows.Contract;
+using Constants = Jaldevo.Tramper.Controls.Portal.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
