@@ -454,7 +454,7 @@ namespace Jaldevo.Tramper.Windows
 
                 if (window is TimeCharterOutPortWindow timeCharter)
                 {
-                    timeCharter.LoadRdmlFile(filePath);
+                    timeCharter.FromDistance(filePath);
                 }
 
                 return;
