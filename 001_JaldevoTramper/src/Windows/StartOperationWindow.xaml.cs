@@ -118,14 +118,14 @@ namespace Jaldevo.Tramper.Windows
             int? contractWorkbookId = e.ContractIndex;
             // If the contract is already open in another window, that window is brought forward
             // instead of opening a second import dialog.
-            BaseWindow window = PortalWindow.FindContractWindow(contractWorkbookId.Value, false);
+            BaseWindow window = PortalWindow.GetContractBaseWindow(contractWorkbookId.Value, false);
             if (window != null)
             {
-                window.ActivationAsParentWindow(false);
+                window.ActivateWindow(false);
                 return;
             }
 
-            var importWindow = PortalWindow.Instance.ShowImportContractWindow(contractType, contractWorkbookId.Value, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
+            var importWindow = PortalWindow.GetWindow().ShowImportContractWindow(contractType, contractWorkbookId.Value, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
             var dialogResult = importWindow.ShowDialog();
             if (dialogResult == true && importWindow is Windows.Contract.IContractWindow contractWindow)
             {
