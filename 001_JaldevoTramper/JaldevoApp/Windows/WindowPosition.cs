@@ -239,5 +239,7 @@ namespace Jaldevo.App.Windows
         /// Puts the window back where, and at the size, the position holds.
         /// </summary>
         public void RestoreStyle(Window window) => SetWindow(window);
+
+        public void ShowWindow(Window window) => SetWindow(window);
     }
 }
