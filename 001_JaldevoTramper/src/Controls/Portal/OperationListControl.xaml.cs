@@ -403,7 +403,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             {
                 var workbook = e.Row as Types.OperationWorkbookItem;
                 // New-build workbooks have no cargo, so a fixed label replaces the list.
-                if (workbook?.SheetType == SheetType.NewBuild)
+                if (workbook?.SheetType == Types.SheetType.NewBuild)
                 {
                     e.DisplayText = "- New Building -";
                 }
