@@ -12,6 +12,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Portal;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using Jaldevo.Tramper.Windows.Contract;
+using Constants = Jaldevo.Tramper.Controls.Portal.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -179,7 +180,7 @@ namespace Jaldevo.Tramper.Windows
                 this.vlcVesselList = new VesselListControl();
                 this.vlcVesselList.Margin = new Thickness(12);
                 this.vlcVesselList.Height = 20;
-                this.vlcVesselList.GridContext = this.vesselListViewModel;
+                this.vlcVesselList.InitializeViewModel(this.vesselListViewModel);
             }
 
             if (App.AppTypes.HasFlag(AppType.Tramper) || App.AppTypes.HasFlag(AppType.TramperCustomer))
