@@ -215,5 +215,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 Sheets.Remove(sheetVM.Sheet);
             IsModified = true;
         }
+
+        /// <summary>
+        /// The id of the active sheet.
+        /// </summary>
+        public int? SheetId => ActiveSheet?.SheetId;
     }
 }
