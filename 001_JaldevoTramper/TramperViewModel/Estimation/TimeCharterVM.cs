@@ -102,6 +102,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public TimeCharterSheet TimeCharter => Estimation;
 
+        public TimeCharterSheet ChangeData => Estimation;
+
         public ISheet GetSheet() => Estimation;
 
         /// <summary>

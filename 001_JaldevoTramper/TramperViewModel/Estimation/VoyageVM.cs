@@ -207,6 +207,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public VoyageSheet Voyage => VoyageSheet;
 
+        public VoyageSheet VoyageData => VoyageSheet;
+
         public System.Collections.ObjectModel.ObservableCollection<VoyageCargoItem> Cargoes => VoyageSheet.CargoSection.Cargos;
 
         /// <summary>

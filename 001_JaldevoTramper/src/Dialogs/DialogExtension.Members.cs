@@ -63,4 +63,25 @@ public static partial class DialogExtension
         var portal = topWindow as PortalWindow ?? FileDialogPathProvider.Get();
         return portal?.CreateBalanceWindow(new WindowPosition(owner, WindowStartupLocation.CenterOwner), balancingType, balancingId);
     }
+
+    /// <summary>
+    /// Shows the window as a dialog above every other window.
+    /// </summary>
+    public static void ShowTopMost(this Window window)
+    {
+        window.Topmost = true;
+        window.ShowDialog();
+    }
+
+    /// <summary>
+    /// Once the window is closed, hands it to the action and then disposes it when it can be.
+    /// </summary>
+    public static void DisposeOnClosed<T>(this T window, Action<T> action) where T : Window
+    {
+        window.Closed += (sender, e) =>
+        {
+            action(window);
+            (window as IDisposable)?.Dispose();
+        };
+    }
 }

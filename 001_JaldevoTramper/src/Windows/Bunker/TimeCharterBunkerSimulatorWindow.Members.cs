@@ -19,5 +19,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             window.MaxHeight = SystemParameters.WorkArea.Height;
             LoadWindowPosition();
         }
+
+        public Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet Sheet => Data;
     }
 }
