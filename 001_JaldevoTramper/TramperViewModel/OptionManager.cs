@@ -14,6 +14,14 @@ namespace Jaldevo.Tramper.ViewModel
         public void UpdateAntiPiracyType(AntiPiracyTypes type) => Config.AntiPiracyType = type;
 
         public Jaldevo.Tramper.Types.Option.CurrencyOption CurrencyOption { get; } = new Jaldevo.Tramper.Types.Option.CurrencyOption();
-    
+
+        public static OptionManager Instance => Current;
+
+        /// <summary>
+        /// Whether applying the workbook control dialog asks for confirmation; null until set.
+        /// </summary>
+        public bool? ConfirmWorkbookApply { get; private set; }
+
+        public void SetConfirmWorkbookApply(bool value) => ConfirmWorkbookApply = value;
     }
 }

@@ -207,6 +207,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public VoyageSheet Voyage => VoyageSheet;
 
+        /// <summary>
+        /// The voyage the sheet edits.
+        /// </summary>
+        public VoyageSheet EditedVoyage => VoyageSheet;
+
         public System.Collections.ObjectModel.ObservableCollection<VoyageCargoItem> Cargoes => VoyageSheet.CargoSection.Cargos;
 
         /// <summary>

@@ -180,7 +180,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             var item = (CargoReletPortItem)gcGridControl.GetRowByListIndex(e.ListSourceRowIndex);
             // Rows linked to another row are hidden, so visible row handles do not map one to one
             // onto list indices; moves convert handles to list indices first.
-            e.Visible = !item.HasLinked();
+            e.Visible = !item.HasLinked;
             e.Handled = true;
         }
 
