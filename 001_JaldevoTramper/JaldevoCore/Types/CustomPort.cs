@@ -34,5 +34,7 @@ namespace Jaldevo.Types
         public string GetDisplayPortName(bool viewFullName, bool viewPortCode) => Name;
 
         public object Clone() => MemberwiseClone();
+
+        public string DisplayName => GetDisplayPortName(false, false);
     }
 }

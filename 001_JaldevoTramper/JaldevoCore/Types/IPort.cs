@@ -21,6 +21,8 @@ namespace Jaldevo.Types
 
         string GetDisplayPortName(bool viewFullName, bool viewPortCode);
 
+        string DisplayName { get; }
+
         ModelModule.TramperModel.Port.PortFlowType FlowType { get; }
     }
 }

@@ -40,5 +40,7 @@ namespace Jaldevo.Types
         public System.DateTime LocalNow => System.DateTime.UtcNow + UtcOffset;
 
         public string GetName() => Name;
+
+        public string DisplayName => GetDisplayPortName(false, false);
     }
 }

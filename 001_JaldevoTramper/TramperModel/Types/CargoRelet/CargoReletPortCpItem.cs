@@ -9,6 +9,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public string LdRate { get; set; }
 
+        public double? PortIdleRate { get; set; }
+
+        public double? PortWorkRate { get; set; }
+
         public bool HasLdRate => LdRate.IsNumeric();
 
         public CargoReletCpLaytime LayTime { get; } = new CargoReletCpLaytime();

@@ -1,6 +1,6 @@
 using Jaldevo.App.Controls;
 
-namespace Jaldevo.Tramper.Controls.Estimation
+namespace Jaldevo.Tramper.Controls
 {
     internal static class EditorFocusQuery
     {

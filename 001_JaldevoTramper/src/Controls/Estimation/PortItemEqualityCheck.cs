@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Jaldevo.Tramper.Types.TimeCharter;
 
-namespace Jaldevo.Tramper.Controls.Estimation
+namespace Jaldevo.Tramper.Controls
 {
     internal static class PortItemEqualityCheck
     {

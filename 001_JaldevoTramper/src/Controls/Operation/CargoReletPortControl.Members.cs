@@ -27,5 +27,9 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// The scale of the workbook window the control is shown in.
         /// </summary>
         private double ZoomFactor => (Window.GetWindow(this)?.DataContext as WorkbookVM)?.ScaleFactor ?? 1.0;
+
+        private bool ShowQuestionMessage(string message) => ConfirmationDialog.Show(this, message);
+
+        private void ShowInformationMessage(string message) => Jaldevo.App.Utility.MessageBoxUtil.Information(this, message);
     }
 }
