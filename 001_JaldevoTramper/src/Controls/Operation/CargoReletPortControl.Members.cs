@@ -31,5 +31,21 @@ namespace Jaldevo.Tramper.Controls.Operation
         private bool ShowQuestionMessage(string message) => ConfirmationDialog.Show(this, message);
 
         private void ShowInformationMessage(string message) => Jaldevo.App.Utility.MessageBoxUtil.Information(this, message);
+
+        private bool IsCellFocusable(DevExpress.Xpf.Grid.GridColumn column, int rowHandle) => IsFocusableCell(column, rowHandle);
+
+        private bool IsGridFocusable(DevExpress.Xpf.Grid.GridColumn column, int rowHandle) => IsFocusableCell(column, rowHandle);
+
+        private bool IsCellEditable(DevExpress.Xpf.Grid.GridColumn column, int rowHandle) => IsEditableCell(column, rowHandle);
+
+        private Jaldevo.Tramper.Types.CargoRelet.CargoReletPortItem GetSelectedPort() => gcGridControl.CurrentItem as Jaldevo.Tramper.Types.CargoRelet.CargoReletPortItem;
+
+        private string GetRemoveAskMsg(Jaldevo.Tramper.Types.CargoRelet.CargoReletPortItem portItem) => GetPortDeleteMsg(portItem);
+
+        private void CloseLinkContextMenu()
+        {
+            if (btnLinkContextMenu.ContextMenu != null)
+                btnLinkContextMenu.ContextMenu.IsOpen = false;
+        }
     }
 }
