@@ -39,5 +39,24 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// Shows the window as a dialog.
         /// </summary>
         public static void ShowWaiting<T>(this T window) where T : Window => window.ShowDialog();
+
+        public static MessageBoxResult ShowWarningCustomDialog(this Window window, string message) => MessageDialog.Show(message, window, MessageDialogType.Warning);
+
+        public static MessageBoxResult ShowErrorCustomDialog(this Window window, string message) => MessageDialog.Show(message, window, MessageDialogType.Error);
+
+        /// <summary>
+        /// Asks the question over the window; true for yes.
+        /// </summary>
+        public static bool ShowSelectCustomDialog(this Window window, string format, params object[] args) =>
+            BaseWindow.ShowQuestion(window, args.Length == 0 ? format : string.Format(format, args));
+
+        /// <summary>
+        /// Asks whether to save before closing: "Save & Close" for yes, <paramref name="closeText" /> for no, null when dismissed.
+        /// </summary>
+        public static string ShowCustomDialog(this Window window, string message, string closeText)
+        {
+            var result = System.Windows.MessageBox.Show(window, message, window.Title, MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
+            return result == MessageBoxResult.Yes ? "Save & Close" : result == MessageBoxResult.No ? closeText : null;
+        }
     }
 }
