@@ -1,0 +1,78 @@
+using System;
+using System.Windows;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Windows.Balancing.Soa
+{
+    public partial class FreightSoaWindow
+    {
+        /// <summary>
+        /// Closes the window without asking to save.
+        /// </summary>
+        private void CloseWithoutConfirmation()
+        {
+            Closing -= WFreightSoa_Closing;
+            Close();
+        }
+
+        /// <summary>
+        /// Shows the message; <paramref name="onClosed" /> runs once it is closed.
+        /// </summary>
+        private void ShowQuestionWith(string message, string caption, Action onClosed)
+        {
+            System.Windows.MessageBox.Show(this, message, caption ?? Title, MessageBoxButton.OK, MessageBoxImage.Information);
+            onClosed?.Invoke();
+        }
+
+        /// <summary>
+        /// Asks yes, no or cancel; the answer's text, or null when the box is dismissed.
+        /// </summary>
+        private string ShowMessageWithCancel(string message, string caption)
+        {
+            switch (System.Windows.MessageBox.Show(this, message, caption, MessageBoxButton.YesNoCancel, MessageBoxImage.Question))
+            {
+                case MessageBoxResult.Yes:
+                    return UIText.ShowInvoiceMessageBoxYesText;
+                case MessageBoxResult.No:
+                    return UIText.ShowInvoiceMessageBoxNoText;
+                case MessageBoxResult.Cancel:
+                    return UIText.ShowInvoiceMessageBoxCancelText;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// Asks the folder a new statement is saved into and saves it there; false when the user declines.
+        /// </summary>
+        private bool ShowSaveNewWindow(Action<int> save)
+        {
+            var window = new SaveNewWindow(BalancingType.FreightSoa, new WindowPosition(this, WindowStartupLocation.CenterOwner));
+            if (window.ShowDialog() != true || !window.SelectedFolderId.HasValue)
+            {
+                return false;
+            }
+
+            save(window.SelectedFolderId.Value);
+            return true;
+        }
+
+        private static void ShowChangedExceptionMessage(BaseWindow owner, Exception exception) => owner.ShowErrorMessage(exception);
+
+        private void ShowExportWindow(XtraReport report, ExportFormat exportFormat, bool showExportLogo) =>
+            ExportCommand.ShowExport(this, report, exportFormat, false);
+
+        /// <summary>
+        /// Exports the report under <paramref name="fileName" /> for a mail to attach.
+        /// </summary>
+        private static void ShowExportAndAttachToMail(Window owner, XtraReport report, string fileName, string mailTo, ExportFormat exportFormat, bool showExportLogo)
+        {
+            report.DisplayName = fileName;
+            ExportCommand.ShowExport(owner, report, exportFormat, false);
+        }
+    }
+}
