@@ -21,6 +21,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public FreightSoaImportData ImportData { get; } = new FreightSoaImportData();
 
+        /// <summary>
+        /// The operation workbook the statement takes from.
+        /// </summary>
+        public Jaldevo.Tramper.Types.OperationWorkbook Workbook { get; set; }
+
+        /// <summary>
+        /// The workbook's sheet as it was loaded: a voyage or a cargo relet sheet.
+        /// </summary>
+        public object OriginalDocument { get; set; }
+
         public List<FreightSoaImportCargoViewItem> LaytimeCargoes { get; } = new List<FreightSoaImportCargoViewItem>();
 
         public FreightSoaImportCargoViewItem SelectedCargoViewItem { get; set; }

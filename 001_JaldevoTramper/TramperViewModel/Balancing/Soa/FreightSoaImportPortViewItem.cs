@@ -6,5 +6,20 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     public class FreightSoaImportPortViewItem
     {
         public bool IsChecked { get; set; }
+
+        /// <summary>
+        /// Whether the port may not be taken.
+        /// </summary>
+        public bool IsReadOnly { get; set; }
+
+        /// <summary>
+        /// Whether the port's laytime may not be taken.
+        /// </summary>
+        public bool IsLaytimeReadOnly { get; set; }
+
+        /// <summary>
+        /// The port's row in the operation's itinerary.
+        /// </summary>
+        public int RowIndex { get; set; }
     }
 }
