@@ -15,4 +15,17 @@ public class PortLaytime
 	public LaytimeGroup Group { get; set; }
 
 	public LaytimeCondition Condition { get; set; } = new LaytimeCondition();
+
+	public LaytimeMode Mode { get; set; }
+
+	public LaytimeCalculation Calculation { get; set; } = new LaytimeCalculation();
+
+	public string EstimationCreatedDate { get; set; }
+
+	public string OperationCreatedDate { get; set; }
+
+	/// <summary>
+	/// The date the laytime was created for the given mode: estimation, else operation.
+	/// </summary>
+	public string GetCreatedDate(LaytimeMode mode) => mode == LaytimeMode.Estimation ? EstimationCreatedDate : OperationCreatedDate;
 }

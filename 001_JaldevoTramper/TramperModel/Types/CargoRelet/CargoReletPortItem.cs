@@ -244,5 +244,18 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The key of the rotation the port belongs to: its sync id.
         /// </summary>
         public string GetRotationKey() => SyncId;
+    
+
+        /// <summary>
+        /// The port's data under the head (hire-in) charter party.
+        /// </summary>
+        public CargoReletPortCpItem HireIn => HeadCpItem;
+
+        /// <summary>
+        /// The port's data under the sub (hire-out) charter party.
+        /// </summary>
+        public CargoReletPortCpItem HireOut => SubCpItem;
+
+        public CargoReletPortCpItem Cp(CharterPartyType charterPartyType) => charterPartyType == CharterPartyType.HireOut ? HireOut : HireIn;
     }
 }

@@ -351,5 +351,24 @@ namespace Jaldevo.Tramper.Types.Voyage
                 OnPropertyChanged(nameof(CargoName));
             }
         }
+    
+
+        public bool AlongsideVessel { get; set; }
+
+        public bool Winter { get; set; }
+
+        public bool SeaEntering { get; set; }
+
+        public bool SeaDeparture { get; set; }
+
+        public bool ExtraPumping { get; set; }
+
+        public DateTime? NoticeTendered { get; set; }
+
+        public DateTime? Commenced { get; set; }
+
+        public DateTime? Completed { get; set; }
+
+        public double? Despatch { get; set; }
     }
 }
