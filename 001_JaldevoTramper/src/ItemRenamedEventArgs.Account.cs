@@ -129,4 +129,19 @@ public partial class ItemRenamedEventArgs
     public string NewCode => this.NewName;
 
     public int? Account_Id => this.NewId;
+
+    /// <summary>
+    /// The id the user chose for the duplicated items.
+    /// </summary>
+    public T GetSelectedItemValue<T>() => (T)(object)this.NewId;
+
+    /// <summary>
+    /// The name the user chose for the duplicated items.
+    /// </summary>
+    public T GetSelectedItemNative<T>() => (T)(object)this.NewName;
+
+    /// <summary>
+    /// The id the items had before the choice, when the editor tells it.
+    /// </summary>
+    public int? GetvalueId() => this.OldId;
 }

@@ -70,5 +70,24 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public bool IsExistDuplicatedCargoNames(string cargoName) =>
             StatisticsItem.Count(item => item.Cargo == cargoName) > 1;
+    
+
+        public void OnApplyAccounts(int accountId, int? oldAccountId, string accountName)
+        {
+            foreach (var item in StatisticsItem.Where(i => i.Account == accountName))
+            {
+                item.AccountId = accountId.ToString();
+            }
+            OnPropertyChanged(nameof(StatisticsItem));
+        }
+
+        public void OnApplyCargoes(int cargoId, string cargoName, int? oldCargoId)
+        {
+            foreach (var item in StatisticsItem.Where(i => i.Cargo == cargoName))
+            {
+                item.CargoId = cargoId.ToString();
+            }
+            OnPropertyChanged(nameof(StatisticsItem));
+        }
     }
 }
