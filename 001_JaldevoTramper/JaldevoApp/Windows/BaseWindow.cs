@@ -120,6 +120,8 @@ namespace Jaldevo.App.Windows
 
         public void SetWindowPosition(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
 
+        public void SetRelativePosition(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
         public static WindowPosition GetStartupLocation(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
 
         public void SetDialogResult(bool? dialogResult) => DialogResult = dialogResult;

@@ -98,6 +98,18 @@ namespace Jaldevo.Tramper.Windows
         public static void Error(this Window window, string message) =>
             Trace.TraceError("{0}: {1}", window?.GetType().Name, message);
 
+        /// <summary>
+        /// The point (<paramref name="x" />, <paramref name="y" />) of <paramref name="element" />, in the window's coordinates.
+        /// </summary>
+        public static Point GetElementPosition(this Window window, FrameworkElement element, double x, double y) =>
+            GetRelativeOffset(window, element, x, y);
+
+        /// <summary>
+        /// A position centred on the window.
+        /// </summary>
+        public static WindowPosition GetWindowStartupLocation(this Window window) =>
+            new WindowPosition(window, WindowStartupLocation.CenterOwner);
+
         private static Point ToScreen(Window window, Point point) =>
             window != null && PresentationSource.FromVisual(window) != null ? window.PointToScreen(point) : point;
     }
