@@ -1,3 +1,8 @@
+using System.Linq;
+using System.Windows;
+using System.Windows.Media;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Windows.Margin;
 
@@ -13,5 +18,26 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) =>
             cargoReletVM.UpdatePortSection(window.CargoReletPortSection);
+
+        /// <summary>
+        /// The screen point at (x, y) of the element.
+        /// </summary>
+        private Point GetControlPoint(Visual visual, double x, double y) => visual.PointToScreen(new Point(x, y));
+
+        private WindowPosition GetSubCpBrokeragePosition(TimeCharterControl control) =>
+            GetWindowPosition(WindowStartupLocation.CenterOwner);
+
+        private WindowPosition GetHeadCpBallastBonus(TimeCharterControl control) =>
+            GetWindowPosition(WindowStartupLocation.CenterOwner);
+
+        /// <summary>
+        /// Makes the sheet with the id the active one; an id no sheet has changes nothing.
+        /// </summary>
+        public void ActivateSheet(int sheetId)
+        {
+            var sheetVM = viewModel.SheetVMs.FirstOrDefault(item => item.SheetId == sheetId);
+            if (sheetVM != null)
+                viewModel.ActiveSheet = sheetVM;
+        }
     }
 }
