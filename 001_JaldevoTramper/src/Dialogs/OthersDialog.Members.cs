@@ -1,0 +1,8 @@
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Dialogs;
+
+public partial class OthersDialog
+{
+    public OtherData OtherData => Data;
+}
