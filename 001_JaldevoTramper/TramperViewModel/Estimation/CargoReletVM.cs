@@ -220,5 +220,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Whether a port row not in sync with the cargo is matched to the cargo's port without asking.
         /// </summary>
         public bool ClosePortSyncYn { get; set; }
+
+        public void SetSelectedValuesCargoReletOthers(OtherData otherData)
+        {
+            Sheet.OtherData = otherData;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void SetSelectedValuesPortCargo(CargoReletPortSection portSection) => UpdatePortSection(portSection);
+
+        public void SetSelectedValuesCommission(CargoReletCargoSection cargoSection) => UpdateCargoAndPort(cargoSection, null);
     }
 }

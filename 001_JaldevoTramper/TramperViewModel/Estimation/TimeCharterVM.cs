@@ -224,5 +224,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The redelivery port of the charter party was changed in its section.
         /// </summary>
         public void ChangeRedeliveryPort(CharterPartyType cpType) => OnSheetChanged();
+
+        /// <summary>
+        /// Takes the sections edited in the bunker simulator into the sheet.
+        /// </summary>
+        public void UpdateBunkerSimulation(Jaldevo.Tramper.Types.VesselSection vesselSection, TimeCharterPortSection portSection, TimeCharterOutPortSection outPortSection, Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData bunkerSimulatorData, TimeCharterOutBunkerSimulation outBunkerSimulation, TimeCharterConsumptionSection consumptionSection)
+        {
+            Estimation.VesselSection = vesselSection;
+            UpdatePortSection(portSection);
+            UpdateOutPort(outPortSection, outBunkerSimulation);
+            UpdateBunker(consumptionSection, bunkerSimulatorData, outBunkerSimulation);
+        }
     }
 }

@@ -246,5 +246,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Whether the user is asked before the cargo's ports are synchronised with the port rotation.
         /// </summary>
         public bool EnableSyncAskMessage { get; set; } = true;
+
+        public void SetSelectedValuesVoyageOthers(OtherData otherData)
+        {
+            VoyageSheet.Others = otherData;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
     }
 }

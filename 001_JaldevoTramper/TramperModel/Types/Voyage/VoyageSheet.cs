@@ -103,5 +103,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The sheet's CEV, as the CEV window edits it.
         /// </summary>
         public Cev Cev { get; set; } = new Cev();
+
+        /// <summary>
+        /// The sheet's other incomes and expenses.
+        /// </summary>
+        public OtherData Others { get; set; } = new OtherData();
     }
 }
