@@ -220,5 +220,25 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Whether a port row not in sync with the cargo is matched to the cargo's port without asking.
         /// </summary>
         public bool ClosePortSyncYn { get; set; }
+
+        private LoadableQuantity loadableQuantity = new LoadableQuantity();
+
+        /// <summary>
+        /// The loadable quantity the calculator works out for the sheet.
+        /// </summary>
+        public LoadableQuantity LoadableQuantity
+        {
+            get => loadableQuantity;
+            set
+            {
+                loadableQuantity = value;
+                OnPropertyChanged(nameof(LoadableQuantity));
+            }
+        }
+
+        /// <summary>
+        /// The sheet's vessel.
+        /// </summary>
+        public VesselSection Vessel => Sheet.Vessel;
     }
 }

@@ -51,5 +51,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public VesselSection Vessel { get; set; }
 
         public CargoReletMiscSection Misc { get; } = new CargoReletMiscSection();
+
+        public object Clone() => MemberwiseClone();
     }
 }
