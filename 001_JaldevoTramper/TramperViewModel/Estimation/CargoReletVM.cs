@@ -230,5 +230,25 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void SetSelectedValuesPortCargo(CargoReletPortSection portSection) => UpdatePortSection(portSection);
 
         public void SetSelectedValuesCommission(CargoReletCargoSection cargoSection) => UpdateCargoAndPort(cargoSection, null);
+
+        private LoadableQuantity loadableQuantity = new LoadableQuantity();
+
+        /// <summary>
+        /// The loadable quantity the calculator works out for the sheet.
+        /// </summary>
+        public LoadableQuantity LoadableQuantity
+        {
+            get => loadableQuantity;
+            set
+            {
+                loadableQuantity = value;
+                OnPropertyChanged(nameof(LoadableQuantity));
+            }
+        }
+
+        /// <summary>
+        /// The sheet's vessel.
+        /// </summary>
+        public VesselSection Vessel => Sheet.Vessel;
     }
 }

@@ -53,5 +53,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public CargoReletMiscSection Misc { get; } = new CargoReletMiscSection();
 
         public OtherData OtherData { get; set; } = new OtherData();
+
+        public object Clone() => MemberwiseClone();
     }
 }
