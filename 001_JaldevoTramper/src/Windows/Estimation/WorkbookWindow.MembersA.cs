@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
@@ -29,6 +30,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private WindowPosition GetHeadCpBallastBonus(TimeCharterControl control) =>
             GetWindowPosition(WindowStartupLocation.CenterOwner);
+
+        private void ShowError(Exception exception) => Jaldevo.App.MessageBox.ShowError(exception);
 
         /// <summary>
         /// Makes the sheet with the id the active one; an id no sheet has changes nothing.
