@@ -351,5 +351,7 @@ namespace Jaldevo.Tramper.Types.Voyage
                 OnPropertyChanged(nameof(CargoName));
             }
         }
+
+        public Jaldevo.Types.Port PortInfo => Port;
     }
 }
