@@ -51,5 +51,9 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public VesselSection Vessel { get; set; }
 
         public CargoReletMiscSection Misc { get; } = new CargoReletMiscSection();
+
+        public OtherData OtherData { get; set; } = new OtherData();
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -370,5 +370,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public DateTime? Completed { get; set; }
 
         public double? Despatch { get; set; }
+        public Jaldevo.Types.Port PortInfo => Port;
     }
 }
