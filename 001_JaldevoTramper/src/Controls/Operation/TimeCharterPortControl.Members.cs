@@ -50,5 +50,9 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void RaiseGridButtonEvent(EventHandler handler, RoutedEventArgs e, string askMsg) => RaiseGridButtonEventAndKeepFocus(handler, e, askMsg);
 
         private void BtnClicked(EventHandler handler, RoutedEventArgs e) => RaiseEditButtonEventAndKeepFocus(handler, e);
+
+        private bool CanDragRows(System.Collections.IList rows) => rows != null && System.Linq.Enumerable.All(System.Linq.Enumerable.Cast<object>(rows), CanDragDrop);
+
+        private static bool IsPortItemValid(TimeCharterPortItem item) => item.IsValid;
     }
 }

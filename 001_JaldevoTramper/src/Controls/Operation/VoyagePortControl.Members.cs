@@ -42,5 +42,13 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void RaiseHandler(EventHandler handler, EventArgs e) => RaiseEditButtonEventAndKeepFocus(handler, e);
 
         private void RaiseCellEvent(EventHandler handler, EventArgs e) => RaiseEditButtonEventAndKeepFocus(handler, e);
+
+        private Jaldevo.Tramper.Types.Voyage.VoyagePortItem FocusedPortItem => FindActivePortItem();
+
+        private void NavigatePortByOffset(int newRowHandle) => RaiseFocusedRowMove(newRowHandle);
+
+        private void HeightCaleculate() => gcGridControl.InvalidateMeasure();
+
+        private void DispatchAction(Action action) => Dispatcher.BeginInvoke(action);
     }
 }
