@@ -207,6 +207,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public VoyageSheet Voyage => VoyageSheet;
 
+        public VoyageSheet VoyageData => VoyageSheet;
+        /// <summary>
+        /// The voyage the sheet edits.
+        /// </summary>
+        public VoyageSheet EditedVoyage => VoyageSheet;
+
         public System.Collections.ObjectModel.ObservableCollection<VoyageCargoItem> Cargoes => VoyageSheet.CargoSection.Cargos;
 
         /// <summary>
