@@ -50,5 +50,11 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void HeightCaleculate() => gcGridControl.InvalidateMeasure();
 
         private void DispatchAction(Action action) => Dispatcher.BeginInvoke(action);
+
+        private string SyncPortId => FocusedPortSyncId;
+
+        private void FocusPortBySyncId(string syncId) => DrawFocusedSyncPortBorder(syncId);
+
+        private bool IsCellReadOnly(DevExpress.Xpf.Grid.ColumnBase column, int rowHandle) => IsDisabledCell(column as DevExpress.Xpf.Grid.GridColumn, rowHandle);
     }
 }
