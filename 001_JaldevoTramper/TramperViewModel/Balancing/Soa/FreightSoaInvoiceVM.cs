@@ -243,5 +243,20 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The invoice the view model shows.
         /// </summary>
         public FreightSoaInvoice Invoice { get; set; } = new FreightSoaInvoice();
+
+        /// <summary>
+        /// Whether the invoice's data is there to be saved.
+        /// </summary>
+        public bool IsLoaded => Invoice != null;
+
+        /// <summary>
+        /// Whether the invoice's input is insufficient or invalid.
+        /// </summary>
+        public bool IsInvalid { get; set; }
+
+        /// <summary>
+        /// The invoice the view model edits, as it stands.
+        /// </summary>
+        public FreightSoaInvoice CopyTo() => Invoice;
     }
 }

@@ -556,5 +556,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The vessel of the invoice, for the bunker wizard.
         /// </summary>
         public VesselData ShipData => Data.Invoice.Vessel;
+
+        /// <summary>
+        /// Whether the invoice's data is there to be saved.
+        /// </summary>
+        public bool IsLoaded => HireSoaInvoice != null;
+
+        /// <summary>
+        /// Whether the invoice's input is insufficient or invalid.
+        /// </summary>
+        public bool IsInvalid { get; set; }
+
+        public HireSoaInvoice GetHireSoaInvoice() => HireSoaInvoice;
     }
 }
