@@ -1,0 +1,44 @@
+using System;
+using System.Windows;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Windows.Balancing.Soa
+{
+    public partial class HireSoaWindow
+    {
+        /// <summary>
+        /// Gives <paramref name="window" /> the owner and location of <paramref name="windowPosition" />.
+        /// </summary>
+        private static void RestoreWindowPosition(WindowPosition windowPosition, BaseWindow window) => window.Position = windowPosition;
+
+        /// <summary>
+        /// Closes the window without asking to save.
+        /// </summary>
+        private void ForceCloseWindow()
+        {
+            Closing -= WHireSoa_Closing;
+            Close();
+        }
+
+        /// <summary>
+        /// Asks the folder a new statement is saved into and saves it there; false when the user declines.
+        /// </summary>
+        private bool SaveNew(Action<int> save)
+        {
+            var window = new SaveNewWindow(BalancingType.HireSoa, new WindowPosition(this, WindowStartupLocation.CenterOwner));
+            if (window.ShowDialog() != true || !window.SelectedFolderId.HasValue)
+            {
+                return false;
+            }
+
+            save(window.SelectedFolderId.Value);
+            return true;
+        }
+
+        /// <summary>
+        /// The window a dialog of this window is owned by, placed at <paramref name="startupLocation" />.
+        /// </summary>
+        private WindowPosition GetWindowOwner(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
+    }
+}
