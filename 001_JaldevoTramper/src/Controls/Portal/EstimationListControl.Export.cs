@@ -17,5 +17,10 @@ namespace Jaldevo.Tramper.Controls.Portal
             RegistryHelper.SetString("ExportFolder", dialog.SelectedPath);
             return dialog.SelectedPath;
         }
+
+        /// <summary>
+        /// The workbook id of the selected estimation; null when none is selected.
+        /// </summary>
+        public int? GetSelectedEstimationId() => SelectedWorkbookId;
     }
 }
