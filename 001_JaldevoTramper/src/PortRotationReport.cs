@@ -288,7 +288,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
     }
     private void SetParameters(string lastPortName)
     {
-        LookUpValueCollection values = CreateRotationLookUpValues();
+        LookUpValueCollection values = BuildPortLookUps();
         var settings = new StaticListLookUpSettings();
         settings.LookUpValues.AddRange(values);
         // These lookup values build the pick list the user sees when the report asks for

@@ -26,6 +26,8 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public string GetDisplayName() => VesselName ?? Vessel?.Name ?? string.Empty;
 
+        public string Name => GetDisplayName();
+
         /// <summary>
         /// Whether the consumption information of the workbook's sheets may not be modified.
         /// </summary>

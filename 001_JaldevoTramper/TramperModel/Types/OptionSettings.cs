@@ -57,5 +57,11 @@ namespace Jaldevo.Tramper.Types
         }
 
         public static OptionSettings Instance => Current;
+
+        public Option.CargoOption Cargo { get; set; } = new Option.CargoOption();
+
+        public Option.TimeCharterOption TimeCharterOption { get; set; } = new Option.TimeCharterOption();
+
+        public Option.GeneralOption General { get; set; } = new Option.GeneralOption();
     }
 }

@@ -6,5 +6,11 @@ namespace Jaldevo.Tramper.Types
     public class PersonalInfo
     {
         public string CompanyName { get; set; }
+
+        public string Company
+        {
+            get => CompanyName;
+            set => CompanyName = value;
+        }
     }
 }

@@ -24,6 +24,8 @@ public class TimeZoneData
 
 	public TimeSpan Offset { get; set; }
 
+	public string Name { get; set; }
+
 	/// <summary>
 	/// The offset from UTC in hours, or null where each port keeps its own.
 	/// </summary>

@@ -8,5 +8,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterOutPortSectionTotalBunker TotalBunker { get; } = new TimeCharterOutPortSectionTotalBunker();
 
         public object Clone() => MemberwiseClone();
+
+        public TimeCharterOutPortRotation Rotation { get; set; } = new TimeCharterOutPortRotation();
+
+        public System.Collections.ObjectModel.ObservableCollection<TimeCharterOutPortItem> Items { get; set; } = new System.Collections.ObjectModel.ObservableCollection<TimeCharterOutPortItem>();
     }
 }

@@ -93,6 +93,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public TimeCharterOutPortSection OutPortSection { get; set; } = new TimeCharterOutPortSection();
 
+        public TimeCharterOutPortSection OutPort => OutPortSection;
+
+        public TimeZoneData TimeZone { get; set; } = new TimeZoneData();
+
         public TimeCharterOutBunkerSimulation BunkerSimulation { get; set; } = new TimeCharterOutBunkerSimulation();
 
         public TimeCharterSheetDetailHistory TimeCharterSheetDetailHistory { get; set; } = new TimeCharterSheetDetailHistory();

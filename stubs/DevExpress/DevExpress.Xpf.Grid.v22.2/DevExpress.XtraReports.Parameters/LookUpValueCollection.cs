@@ -9,5 +9,11 @@ namespace DevExpress.XtraReports.Parameters
             foreach (LookUpValue item in items)
                 Add(item);
         }
+
+        public void AddRange(System.Collections.Generic.IEnumerable<LookUpValue> items)
+        {
+            foreach (LookUpValue item in items)
+                Add(item);
+        }
     }
 }
