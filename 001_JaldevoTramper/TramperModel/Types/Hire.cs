@@ -15,5 +15,7 @@ namespace Jaldevo.Tramper.Types
         public double? AdditionalRate { get; set; }
 
         public List<HireItem> Items { get; } = new List<HireItem>();
+
+        public List<Commission> Commissions { get; } = new List<Commission>();
     }
 }

@@ -79,9 +79,9 @@ namespace Jaldevo.Tramper.Windows.Contract
             InitializeView();
             LoadControlsForm(windowPosition);
 
-            // AllowFolderTab is set after Initialize, so Initialize sees the control's default tab
+            // AllowFolderTab is set after InitializeViewModel, so InitializeViewModel sees the control's default tab
             // setting.
-            this.clcContractList.Initialize(vm);
+            this.clcContractList.InitializeViewModel(vm);
             this.clcContractList.AllowFolderTab = allowFolderTab;
         }
 
@@ -175,7 +175,7 @@ namespace Jaldevo.Tramper.Windows.Contract
             // Enter in browse mode, so the contract already open in the owner is never opened
             // again from here.
             if (OwnerContractId.HasValue
-                && OwnerContractId == clcContractList.CurrentContractId)
+                && OwnerContractId == clcContractList.SelectedContractId)
             {
                 XtraMsg(LangModel.ContractMsg.Msg0019());
                 e.Handled = true;
@@ -184,8 +184,8 @@ namespace Jaldevo.Tramper.Windows.Contract
 
         private void SelectContract()
         {
-            var currentId = clcContractList.CurrentContractId;
-            var contractType = clcContractList.CurrentContractType;
+            var currentId = clcContractList.SelectedContractId;
+            var contractType = clcContractList.SelectedContractType;
             // Both id and type must be present, since the caller reads SelectedContractId and
             // SelectedContractType together after a true result.
             if (currentId.HasValue

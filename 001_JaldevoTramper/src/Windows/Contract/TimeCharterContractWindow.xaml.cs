@@ -970,7 +970,7 @@ namespace Jaldevo.Tramper.Windows.Contract
                 && tvBrokerageView.ActiveEditor != null
                 && gcBrokerageControl.CurrentColumn == gcBrokerageRate)
             {
-                if (tvBrokerageView.IsLastRowFocused)
+                if (tvBrokerageView.IsLastRowFocused())
                 {
                     seIlohc.Focus();
                 }

@@ -1,0 +1,28 @@
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Dialogs
+{
+  public partial class BypassEcaOptionDialog
+  {
+    public BypassEcaOptions Options => BypassEcaOption;
+
+    /// <summary>
+    /// Whether the chosen options are to be kept as the user's default.
+    /// </summary>
+    public bool IsDefault { get; set; }
+
+    public double? EcaDistance { get; set; }
+
+    public double? OutsideEcaDistance { get; set; }
+
+    public double? BypassEcaDistance { get; set; }
+
+    public void SetOptions(BypassEcaOptions options) => BypassEcaOption = options;
+
+    public void SetEcaDistance(double? distance) => EcaDistance = distance;
+
+    public void SetOutsideEcaDistance(double? distance) => OutsideEcaDistance = distance;
+
+    public void SetBypassEceDistance(double? distance) => BypassEcaDistance = distance;
+  }
+}
