@@ -11,8 +11,6 @@ namespace Jaldevo.Tramper.Dialogs
     /// </summary>
     public bool IsDefault { get; set; }
 
-    public double? EcaDistance { get; set; }
-
     public double? OutsideEcaDistance { get; set; }
 
     public double? BypassEcaDistance { get; set; }
