@@ -77,6 +77,21 @@ namespace DevExpress.XtraReports.UI
         public ExpressionBindingCollection Bindings => ExpressionBindings;
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public XRControlCollection Controls => controls;
+        public XRControl FindControl(string name, bool ignoreCase)
+        {
+            var children = new System.Collections.Generic.List<XRControl>();
+            foreach (XRControl control in controls) children.Add(control);
+            if (this is XtraReportBase report)
+                foreach (Band band in report.Bands) children.Add(band);
+            var comparison = ignoreCase ? System.StringComparison.OrdinalIgnoreCase : System.StringComparison.Ordinal;
+            foreach (XRControl child in children)
+            {
+                if (string.Equals(child.Name, name, comparison)) return child;
+                var found = child.FindControl(name, ignoreCase);
+                if (found != null) return found;
+            }
+            return null;
+        }
         public XRControl Parent { get; set; }
         public XtraReportBase Report
         {
