@@ -6,4 +6,6 @@ public partial class WrappedEventArgs
     /// The event args that are wrapped.
     /// </summary>
     public EventArgs OriginalEventArgs => InnerArgs;
+
+    public EventArgs EventArgs => InnerArgs;
 }
