@@ -351,8 +351,7 @@ namespace Jaldevo.Tramper.Types.Voyage
                 OnPropertyChanged(nameof(CargoName));
             }
         }
-
-        public Jaldevo.Types.Port PortInfo => Port;
+    
 
         public bool AlongsideVessel { get; set; }
 
@@ -371,5 +370,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public DateTime? Completed { get; set; }
 
         public double? Despatch { get; set; }
+        public Jaldevo.Types.Port PortInfo => Port;
     }
 }
