@@ -215,5 +215,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 Sheets.Remove(sheetVM.Sheet);
             IsModified = true;
         }
+
+        private Jaldevo.Types.TimeUnitType timeUnitType;
+
+        /// <summary>
+        /// The unit the workbook's port sections show their times in.
+        /// </summary>
+        public Jaldevo.Types.TimeUnitType TimeUnitType
+        {
+            get => timeUnitType;
+            set
+            {
+                timeUnitType = value;
+                OnPropertyChanged(nameof(TimeUnitType));
+            }
+        }
+
+        public void TimeUnitFromType(Jaldevo.Types.TimeUnitType type) => TimeUnitType = type;
     }
 }
