@@ -232,5 +232,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         public void TimeUnitFromType(Jaldevo.Types.TimeUnitType type) => TimeUnitType = type;
+
+        /// <summary>
+        /// The index of the selected sheet among the sheet view models; setting it selects that sheet.
+        /// </summary>
+        public int SheetIndex
+        {
+            get => SheetVMs.IndexOf(ActiveSheet);
+            set => ActiveSheet = SheetVMs[value];
+        }
+
+        /// <summary>
+        /// Tells the bindings that every value of the workbook may have changed.
+        /// </summary>
+        public void Refresh() => OnPropertyChanged(string.Empty);
     }
 }

@@ -17,5 +17,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
             else if (gcGridControl.CurrentColumn == gcDischargingPort)
                 DischargingPortDeleting?.Invoke(this, e);
         }
+
+        /// <summary>
+        /// Asks the user the question; true when the user answers OK.
+        /// </summary>
+        private bool AskCheck(string askMsg) => MessageBoxUtil.IsMessageBoxOkBtnClick(this, askMsg);
     }
 }
