@@ -380,5 +380,10 @@ namespace Jaldevo.App.Controls
         public double ViewportHeight => ActualHeight;
 
         public int GetRowHandleByFocusedRow() => FocusedRowHandle;
+
+        /// <summary>
+        /// Whether a cell editor of the view is open.
+        /// </summary>
+        public bool IsEditorVisible => ActiveEditor != null;
     }
 }

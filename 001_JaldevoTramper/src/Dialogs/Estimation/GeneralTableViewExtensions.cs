@@ -1,3 +1,6 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 
@@ -22,5 +25,17 @@ namespace Jaldevo.Tramper.Dialogs.Estimation
                 nextView.FocusedColumn = column;
             nextView.Focus();
         }
+
+        /// <summary>
+        /// A key that leaves the view runs the backward or the forward step.
+        /// </summary>
+        public static void EditCancel(this GeneralTableView view, KeyEventArgs e, Action previous, Action next) =>
+            view.MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// A key that leaves the view moves the focus to the previous or the next control.
+        /// </summary>
+        public static void MoveKeyEvent(this GeneralTableView view, KeyEventArgs e, UIElement previous, UIElement next) =>
+            view.MoveFocus(e, previous, next);
     }
 }
