@@ -207,6 +207,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public VoyageSheet Voyage => VoyageSheet;
 
+        public VoyageSheet VoyageData => VoyageSheet;
         /// <summary>
         /// The voyage the sheet edits.
         /// </summary>

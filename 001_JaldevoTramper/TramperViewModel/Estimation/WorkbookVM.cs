@@ -246,5 +246,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the bindings that every value of the workbook may have changed.
         /// </summary>
         public void Refresh() => OnPropertyChanged(string.Empty);
+
+        /// <summary>
+        /// The id of the active sheet.
+        /// </summary>
+        public int? SheetId => ActiveSheet?.SheetId;
     }
 }
