@@ -240,5 +240,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The sheet's vessel.
         /// </summary>
         public VesselSection Vessel => Sheet.Vessel;
+
+        public void SetSelectedValuesCargoReletOthers(OtherData otherData)
+        {
+            Sheet.OtherData = otherData;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void SetSelectedValuesPortCargo(CargoReletPortSection portSection) => UpdatePortSection(portSection);
+
+        public void SetSelectedValuesCommission(CargoReletCargoSection cargoSection) => UpdateCargoAndPort(cargoSection, null);
     }
 }

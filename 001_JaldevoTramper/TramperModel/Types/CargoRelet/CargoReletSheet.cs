@@ -53,5 +53,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public CargoReletMiscSection Misc { get; } = new CargoReletMiscSection();
 
         public object Clone() => MemberwiseClone();
+
+        public OtherData OtherData { get; set; } = new OtherData();
     }
 }
