@@ -216,6 +216,37 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             IsModified = true;
         }
 
+        private Jaldevo.Types.TimeUnitType timeUnitType;
+
+        /// <summary>
+        /// The unit the workbook's port sections show their times in.
+        /// </summary>
+        public Jaldevo.Types.TimeUnitType TimeUnitType
+        {
+            get => timeUnitType;
+            set
+            {
+                timeUnitType = value;
+                OnPropertyChanged(nameof(TimeUnitType));
+            }
+        }
+
+        public void TimeUnitFromType(Jaldevo.Types.TimeUnitType type) => TimeUnitType = type;
+
+        /// <summary>
+        /// The index of the selected sheet among the sheet view models; setting it selects that sheet.
+        /// </summary>
+        public int SheetIndex
+        {
+            get => SheetVMs.IndexOf(ActiveSheet);
+            set => ActiveSheet = SheetVMs[value];
+        }
+
+        /// <summary>
+        /// Tells the bindings that every value of the workbook may have changed.
+        /// </summary>
+        public void Refresh() => OnPropertyChanged(string.Empty);
+
         /// <summary>
         /// The id of the active sheet.
         /// </summary>
