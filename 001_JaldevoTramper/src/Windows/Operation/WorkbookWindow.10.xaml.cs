@@ -8,6 +8,7 @@ using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Balancing;
 using Jaldevo.Tramper.Windows.Brokerage;
+using Jaldevo.Tramper.Windows.Margin;
 using Microsoft.Win32;
 using System;
 using System.Data.Common;
@@ -248,7 +249,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ShowWorkMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var window = new WorkingMarginWindow(
+            var window = new WorkMarginWindow(
                 windowPosition,
                 (VoyageSheet)voyageVM.Sheet.Clone(),
                 voyageVM.GetNewMarginInputPortDisplays());

@@ -130,7 +130,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private bool OpenOthers(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var dialog = new VoyageOtherWindow((OtherData)voyageVM.Voyage.Sheet.Expense.OtherData.Clone(), windowPosition, true);
+            var dialog = new OthersDialog((OtherData)voyageVM.Voyage.Sheet.Others.Clone(), windowPosition, true);
             dialog.DelayAction(() => { dialog.ClosedNormal(); });
 
             // IsSaved is read right after DelayAction is queued, so the result reflects the dialog
@@ -172,7 +172,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             }
 
             // The consumption object is passed as is, but the vessel section is cloned.
-            var dialog = new VoyageSpeedConsumptionWindow(item.ToConsumption, (VesselSection)voyageVM.Voyage.Sheet.VesselSection.Clone(),
+            var dialog = new SpeedConsumptionOptionWindow(item.ToConsumption, (VesselSection)voyageVM.Voyage.Sheet.VesselSection.Clone(),
                 windowPosition, startPort, item.Port.ToString(), voyageVM.IsN2ExceptionMessage());
 
             dialog.DelayAction(() => { dialog.ClosedNormal(); });
@@ -186,7 +186,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             VoyagePortItem portItem = voyageVM.Voyage.PortItems.FirstOrDefault(item => item.IsLadenCondition == voyageVM.GetN2Condition());
             // The sheet is passed without cloning while the port item is cloned.
-            var dialog = new VoyagePortRoutingPointListWindow(voyageVM.Voyage.Sheet, portItem.Clone(), windowPosition, !voyageVM.IsN2ExceptionMessage());
+            var dialog = new RoutingPointListDialog(voyageVM.Voyage.Sheet, portItem.SyncId, windowPosition, !voyageVM.IsN2ExceptionMessage());
 
             dialog.DelayAction(() => { dialog.ClosedNormal(); });
 
@@ -219,7 +219,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void ShowHire(VoyageVM voyageVM, WindowPosition windowPosition)
         {
             // Hire edits a cloned sheet and nothing is copied back here on close.
-            var hireWindow = new HireWindow(windowPosition, (VoyageSheet)voyageVM.Voyage.Sheet.Clone(), WorkbookType.Voyage);
+            var hireWindow = new Hire.VoyageHireWindow(windowPosition, (VoyageSheet)voyageVM.Voyage.Sheet.Clone(), WorkbookType.Voyage);
             hireWindow.DelayAction(() => { hireWindow.ClosedNormal(); });
         }
 

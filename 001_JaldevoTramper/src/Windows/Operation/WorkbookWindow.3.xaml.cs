@@ -377,13 +377,13 @@ public partial class WorkbookWindow : BaseWindow, IWorkbookWindow, IPortalListIt
         switch (currSheetType)
         {
             case SheetType.Voyage:
-                ucVoyage.CloseEditCell();
+                ucVoyage.CloseEditor();
                 break;
             case SheetType.CargoRelet:
-                ucCargoRelet.CloseEditCell();
+                ucCargoRelet.CloseEditor();
                 break;
             case SheetType.TimeCharter:
-                ucTimeCharter.CloseEditCell();
+                ucTimeCharter.CloseEditor();
                 break;
         }
     }
