@@ -62,5 +62,10 @@ namespace Jaldevo.App.Data
         public int? ErrorCode => Code;
 
         public string GetErrorMessage() => ErrorMessage;
+
+        /// <summary>
+        /// The error as an exception, to show; none when the call succeeded.
+        /// </summary>
+        public System.Exception Exception => IsSuccess ? null : new System.Exception(ErrorMessage);
     }
 }

@@ -64,5 +64,7 @@ namespace Jaldevo.Tramper.Types
         public OperationWorkbookInfo ToWorkbookInfo() => this;
 
         public int? GetOperationId() => OperationWorkbookId;
+
+        public int? OperationId => OperationID;
     }
 }

@@ -258,5 +258,34 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The invoice the view model edits, as it stands.
         /// </summary>
         public FreightSoaInvoice CopyTo() => Invoice;
+
+        /// <summary>
+        /// What the invoice's third-party control shows.
+        /// </summary>
+        public Balancing.Invoice.InvoiceThirdPartyViewData ThirdParty { get; } = new Balancing.Invoice.InvoiceThirdPartyViewData();
+
+        /// <summary>
+        /// Adds a third-party line directly below <paramref name="rowItem" />.
+        /// </summary>
+        public void AddThirdPartyCostDetailNewRow(Balancing.Invoice.ThirdPartyDetailViewItem rowItem) =>
+            ThirdParty.ThirdPartyDetails.Insert(ThirdParty.ThirdPartyDetails.IndexOf(rowItem) + 1, new Balancing.Invoice.ThirdPartyDetailViewItem { ItemType = Balancing.Invoice.AmountDetailItemType.General });
+
+        public void DeleteThirdPartyCostDetail(Balancing.Invoice.ThirdPartyDetailViewItem rowItem) => ThirdParty.ThirdPartyDetails.Remove(rowItem);
+
+        public void SetVatStatus(Balancing.Invoice.ThirdPartyDetailViewItem rowItem, bool value) => rowItem.UseVat = value;
+
+        public void UpdateVatrate(Balancing.Invoice.ThirdPartyDetailViewItem rowItem, double? value) => rowItem.VatRate = value;
+
+        public void UpdateAmount(Balancing.Invoice.ThirdPartyDetailViewItem rowItem, double? value) => rowItem.Amount = value;
+
+        public void UpdateExpenseAmount(double? newVal) => ThirdParty.ThirdPartyExpenseAmount = newVal;
+
+        public void UpdateInvoiceAccount(Balancing.Invoice.ThirdPartyDetailViewItem rowItem, Types.Balancing.Invoice.InvoiceInfo value) => rowItem.InvoiceInfo = value;
+
+        /// <summary>
+        /// The printed invoice: its output lines under the invoice's name.
+        /// </summary>
+        public DevExpress.XtraReports.UI.XtraReport CreateReport() =>
+            new DevExpress.XtraReports.UI.XtraReport { DataSource = InvoiceItems, DisplayName = Invoice?.InvoiceName };
     }
 }

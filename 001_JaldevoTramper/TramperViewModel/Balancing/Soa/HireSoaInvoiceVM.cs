@@ -568,5 +568,47 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public bool IsInvalid { get; set; }
 
         public HireSoaInvoice GetHireSoaInvoice() => HireSoaInvoice;
+
+        /// <summary>
+        /// What the invoice's third-party control shows.
+        /// </summary>
+        public Balancing.Invoice.InvoiceThirdPartyViewData ThirdParty { get; } = new Balancing.Invoice.InvoiceThirdPartyViewData();
+
+        /// <summary>
+        /// Adds a third-party line directly below <paramref name="item" />.
+        /// </summary>
+        public void AddRequestedThirdParty(Balancing.Invoice.ThirdPartyDetailViewItem item) =>
+            ThirdParty.ThirdPartyDetails.Insert(ThirdParty.ThirdPartyDetails.IndexOf(item) + 1, new Balancing.Invoice.ThirdPartyDetailViewItem { ItemType = Balancing.Invoice.AmountDetailItemType.General });
+
+        public void DeleteRequestedThirdParty(Balancing.Invoice.ThirdPartyDetailViewItem item) => ThirdParty.ThirdPartyDetails.Remove(item);
+
+        public void ApplyRequestedUsedVat(Balancing.Invoice.ThirdPartyDetailViewItem item, bool isUsedVat) => item.UseVat = isUsedVat;
+
+        public void ApplyRequestedVatRate(Balancing.Invoice.ThirdPartyDetailViewItem item, double? vatRate) => item.VatRate = vatRate;
+
+        public void ApplyRequestedAmount(Balancing.Invoice.ThirdPartyDetailViewItem item, double? amount) => item.Amount = amount;
+
+        public void ApplyRequestedExpenseAmount(double? expenseAmount) => ThirdParty.ThirdPartyExpenseAmount = expenseAmount;
+
+        public void ApplyRequestedInvoiceInfo(Balancing.Invoice.ThirdPartyDetailViewItem item, Types.Balancing.Invoice.InvoiceInfo invoiceInfo) => item.InvoiceInfo = invoiceInfo;
+
+        /// <summary>
+        /// Gives the third-party lines whose account is among <paramref name="accountIds" /> the
+        /// name <paramref name="accountName" />; all of them unless only the original accounts are meant.
+        /// </summary>
+        public void ApplyDuplicatedAccountsIdToAll(IList<int> accountIds, string accountName, bool isOriginalDuplicatedAccounts)
+        {
+            foreach (var item in ThirdParty.ThirdPartyDetails)
+            {
+                if (!isOriginalDuplicatedAccounts || (item.Account?.Id is int id && accountIds != null && accountIds.Contains(id)))
+                    item.Account = new Types.Account.AccountData { Id = item.Account?.Id, Name = accountName };
+            }
+        }
+
+        /// <summary>
+        /// The printed invoice: its output lines.
+        /// </summary>
+        public DevExpress.XtraReports.UI.XtraReport CreateInvoiceDocument() =>
+            new DevExpress.XtraReports.UI.XtraReport { DataSource = OutputItems, DisplayName = InvoiceNumber };
     }
 }

@@ -21,5 +21,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The expense as its workbook holds it; null when it comes from no workbook.
         /// </summary>
         public HireSoaOwnerExpenseWorkbook ItemOwnerExpenseWorkbook { get; set; }
+
+        /// <summary>
+        /// The expense of the row: the stored one, else the one its workbook holds.
+        /// </summary>
+        public HireSoaOwnerExpense Expense => DbHireSoaOwnerExpense ?? ItemOwnerExpenseWorkbook?.ItemOwnerExpense;
     }
 }

@@ -34,5 +34,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public System.Collections.ObjectModel.ObservableCollection<OperationWorkbookInfo> WorkbookInfos { get; } = new System.Collections.ObjectModel.ObservableCollection<OperationWorkbookInfo>();
 
         public System.Collections.ObjectModel.ObservableCollection<Contract.ContractInfo> ContractInfos { get; } = new System.Collections.ObjectModel.ObservableCollection<Contract.ContractInfo>();
+
+        /// <summary>
+        /// The statement's name.
+        /// </summary>
+        public string name { get; set; }
     }
 }

@@ -18,5 +18,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public System.DateTime? InvoiceDate { get; set; }
 
         public System.DateTime? DueDate { get; set; }
+
+        public InvoiceStatus status { get => Status; set => Status = value; }
     }
 }

@@ -14,5 +14,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// The working status of the expense in its workbook, once it has one.
         /// </summary>
         public int? WorkingStatus { get; set; }
+
+        /// <summary>
+        /// The operation workbook the expense comes from.
+        /// </summary>
+        public OperationWorkbookInfo Operation { get; set; } = OperationWorkbookInfo.Empty;
     }
 }

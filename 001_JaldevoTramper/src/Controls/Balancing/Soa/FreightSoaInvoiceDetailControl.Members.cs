@@ -1,6 +1,7 @@
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
+using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa
 {
@@ -19,6 +20,22 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             if (row.InputMode == SoaOtherRateInputMode.Amount)
                 row.Amount = value;
             row.Rate = value;
+        }
+
+        /// <summary>
+        /// The width the current tab needs beyond what it is shown in.
+        /// </summary>
+        public double ExtraWidth => GetScrollableWidth();
+
+        public void ReBuildViewItems(FreightSoaInvoiceViewType type) => ChangeTabItem(type);
+
+        /// <summary>
+        /// Shows the general tab and focuses its first editor.
+        /// </summary>
+        public void SetFocusToBalanceCurrency()
+        {
+            tcTab.SelectedItem = tiGeneral;
+            FocusTabFirstElement();
         }
     }
 }

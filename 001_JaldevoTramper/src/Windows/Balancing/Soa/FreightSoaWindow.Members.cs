@@ -74,5 +74,10 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             report.DisplayName = fileName;
             ExportCommand.ShowExport(owner, report, exportFormat, false);
         }
+
+        /// <summary>
+        /// The window a dialog of this window is owned by, placed at <paramref name="startupLocation" />.
+        /// </summary>
+        private WindowPosition GetForegroundWindow(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Soa
@@ -40,5 +41,26 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         /// The window a dialog of this window is owned by, placed at <paramref name="startupLocation" />.
         /// </summary>
         private WindowPosition GetWindowOwner(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
+
+        private void ExportSaveFileDialog(DevExpress.XtraReports.UI.XtraReport report, DevExpress.XtraPrinting.ExportFormat exportFormat, bool showExportLogo) =>
+            ExportCommand.ShowExport(this, report, exportFormat, false);
+
+        /// <summary>
+        /// Exports the report under <paramref name="fileName" /> for a mail to attach.
+        /// </summary>
+        private void SendDocumentToOsrs(DevExpress.XtraReports.UI.XtraReport report, string fileName, string mailTo, DevExpress.XtraPrinting.ExportFormat exportFormat, bool showExportLogo)
+        {
+            report.DisplayName = fileName;
+            ExportCommand.ShowExport(this, report, exportFormat, false);
+        }
+
+        /// <summary>
+        /// Opens the windows the statement's rows lead to.
+        /// </summary>
+        private static class WindowLauncher
+        {
+            public static Operation.WorkbookWindow OpenOperation(int operationWorkbookId, Window pivotWindow, WorkbookOpenType? openType, bool isStartOperation) =>
+                Operation.WorkbookWindow.OpenWorkbook(operationWorkbookId, pivotWindow, openType, isStartOperation);
+        }
     }
 }

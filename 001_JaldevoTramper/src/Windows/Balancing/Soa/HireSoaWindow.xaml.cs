@@ -740,7 +740,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         {
             // Only owner-expense rows that are linked to an operation open that operation. Any
             // other row is ignored.
-            var expense = e.Item as HireSoaOwnerExpenseViewItem;
+            var expense = e.Value as HireSoaOwnerExpenseViewItem;
             if (expense == null)
             {
                 return;
