@@ -30,6 +30,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             IsSelectMode = isSelectMode;
         }
 
+        /// <summary>
+        /// A list that searches with <paramref name="searchOption" />.
+        /// </summary>
+        public OperationListVM(OperationSearchOption searchOption)
+        {
+            SearchOption = searchOption;
+        }
+
         public bool IsSelectMode { get; }
 
         public ObservableCollection<OperationWorkbookItem> Workbooks { get; } = new ObservableCollection<OperationWorkbookItem>();

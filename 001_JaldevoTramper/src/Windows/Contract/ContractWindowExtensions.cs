@@ -3,8 +3,12 @@ using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Controls.Portal;
+using Jaldevo.Tramper.Controls.Portal.Statistics;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 
@@ -140,5 +144,29 @@ namespace Jaldevo.Tramper.Windows.Contract
 
         public static void MoveFocusByKey(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
             SelectFocusColumn(element, e, previous, next);
+
+        /// <summary>
+        /// Runs the action behind the loading indicator, as <see cref="RunAction" /> does.
+        /// </summary>
+        public static void ExecuteWithWaiting(this Window window, Action action, LoadingDecorator loadingDecorator) =>
+            RunAction(window, action, loadingDecorator);
+
+        /// <summary>
+        /// True when the dialog was closed with OK.
+        /// </summary>
+        public static bool CloseDialogResultIsTrue(this Window dialog) => dialog.DialogResult == true;
+
+        public static void PrintReport(this Window window, XtraReport report) =>
+            ReportPrintHelper.ShowPrintPreview(window, report, null);
+
+        /// <summary>
+        /// Exports the report and opens a new mail to <paramref name="recipient" />; the subject is
+        /// <paramref name="fileNameFormat" /> with the report's name in it.
+        /// </summary>
+        public static void SendReport(this Window window, XtraReport report, string fileNameFormat, string recipient, ExportFormat format) =>
+            DocumentHelper.SendEmail(window, report, string.Format(fileNameFormat, report.DisplayName), recipient, format, false);
+
+        public static void ExtractReport(this Window window, XtraReport report, ExportFormat format) =>
+            DocumentHelper.Export(window, report, format, false);
     }
 }

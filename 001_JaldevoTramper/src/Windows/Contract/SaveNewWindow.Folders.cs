@@ -1,4 +1,7 @@
 using System;
+using Jaldevo.App.Data;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.ViewModel.Contract;
 
 namespace Jaldevo.Tramper.Windows.Contract
 {
@@ -13,5 +16,35 @@ namespace Jaldevo.Tramper.Windows.Contract
         {
             ViewModel.RenameFolder();
         }
+
+        /// <summary>
+        /// The dialog for <paramref name="contractName" />, its folder tree loaded and opened at
+        /// <paramref name="folderId" />, as <see cref="Load" /> builds it.
+        /// </summary>
+        public SaveNewWindow(string? contractName, int? folderId, WindowPosition windowPosition)
+            : this(CreateViewModel(folderId), contractName, folderId, windowPosition)
+        {
+        }
+
+        private static SaveNewVM CreateViewModel(int? folderId)
+        {
+            SaveNewVM vm = new SaveNewVM();
+            vm.InitialFolderId = folderId;
+            vm.GetDataAll();
+            return vm;
+        }
+
+        public static SaveNewWindow? LoadIntoSelectFolder(string? contractName, int? folderId, WindowPosition windowPosition) =>
+            Load(contractName, folderId, windowPosition);
+
+        /// <summary>
+        /// The name the contract is saved under.
+        /// </summary>
+        public string? FileName => ContractName;
+
+        /// <summary>
+        /// The name of the chosen folder; null while none is chosen.
+        /// </summary>
+        public string? FolderPath => FolderId == null ? null : fcTree.CurrentFoldertPool?.ById(FolderId.Value)?.Name;
     }
 }

@@ -1,4 +1,9 @@
+using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
+using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
 using Jaldevo.App.Data;
 
 namespace Jaldevo.Tramper.Windows.Contract
@@ -17,5 +22,38 @@ namespace Jaldevo.Tramper.Windows.Contract
         void Warning(Result result) => Warning(result.ErrorMessage);
 
         void ForceCloseWindow() => Close();
+
+        /// <summary>
+        /// True when an editor or grid on one of the tabs holds a value that fails its validation;
+        /// that tab is then selected.
+        /// </summary>
+        bool IsValidateTabControl(DXTabControl tabControl)
+        {
+            foreach (var item in tabControl.Items.OfType<DXTabItem>())
+            {
+                if (item.Content is DependencyObject content && HasValidationError(content))
+                {
+                    tabControl.SelectedItem = item;
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        static bool HasValidationError(DependencyObject element)
+        {
+            if (Validation.GetHasError(element) || (element is DataViewBase view && view.HasValidationError) || (element is BaseEdit edit && edit.HasValidationError))
+            {
+                return true;
+            }
+
+            return LogicalTreeHelper.GetChildren(element).OfType<DependencyObject>().Any(HasValidationError);
+        }
+
+        /// <summary>
+        /// The name the save-new dialog offers for the contract.
+        /// </summary>
+        string GetSaveFucntionKey() => Contract?.Title;
     }
 }

@@ -23,6 +23,7 @@ using Jaldevo.Tramper.Windows.BallastBonus;
 using Jaldevo.Tramper.Windows.Estimation;
 using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Tramper.Windows.Vessel;
+using WorkbookWindow = Jaldevo.Tramper.Windows.Estimation.WorkbookWindow;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

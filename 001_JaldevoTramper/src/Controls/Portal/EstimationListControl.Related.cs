@@ -1,0 +1,24 @@
+using Jaldevo.Tramper.ViewModel.Estimation;
+
+namespace Jaldevo.Tramper.Controls.Portal
+{
+    /// <summary>
+    /// The list's view model and chosen estimation under the names the contract windows read them.
+    /// </summary>
+    public partial class EstimationListControl
+    {
+        public EstimationListVM ViewModel
+        {
+            get => viewModel;
+            set => InitializeViewModel(value);
+        }
+
+        public bool IsSelectedRow => SelectedSheet != null;
+
+        public bool IsSelected() => IsSelectedRow;
+
+        public int? GetSelectedWorkbookId() => SelectedWorkbookId;
+
+        public int? GetSelectedDataId() => SelectedSheetId;
+    }
+}
