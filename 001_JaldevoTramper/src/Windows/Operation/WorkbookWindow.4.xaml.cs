@@ -305,13 +305,13 @@ namespace Jaldevo.Tramper.Windows.Operation {
             dialog.Answer(() => BackupWorkbook(dialog.InputText));
         }
         private void BbiBunkerIndex_ItemClick(object sender, ItemClickEventArgs e) {
-            BunkerIndex.Show(this);
+            ShowBunkerInfo();
         }
         private void BbiTcBunkerConsumption_ItemClick(object sender, ItemClickEventArgs e) {
             // FocusedSheetable is read without a null check here, unlike in InitFocus.
             switch(viewModel.FocusedSheetable.Type) {
                 case SheetType.TimeCharter:
-                    ConsSimul.Open(this, (TimeCharterVM)viewModel.FocusedSheetable, this.OwnerByTop());
+                    OpenBunkerCalculator((TimeCharterVM)viewModel.FocusedSheetable, this.OwnerByTop());
                     break;
 
                 default:
@@ -324,11 +324,11 @@ namespace Jaldevo.Tramper.Windows.Operation {
 
             switch(viewModel.FocusedSheetable.Type) {
                 case SheetType.Voyage:
-                    LaytimeCalculator.Open(this, (VoyageVM)viewModel.FocusedSheetable);
+                    ShowVoyageLaytimeCalculator((VoyageVM)viewModel.FocusedSheetable);
                     break;
 
                 case SheetType.CargoRelet:
-                    LaytimeCarRelCalculator.Open(this, (CargoReletVM)viewModel.FocusedSheetable);
+                    ShowCargoReletLaytimeCalculator((CargoReletVM)viewModel.FocusedSheetable);
                     break;
 
                 default:
@@ -341,11 +341,11 @@ namespace Jaldevo.Tramper.Windows.Operation {
         private void BbiBunkerSimulator_ItemClick(object sender, ItemClickEventArgs e) {
             switch(viewModel.FocusedSheetable.Type) {
                 case SheetType.Voyage:
-                    BunkerSimulator.Show(this, (VoyageVM)viewModel.FocusedSheetable, false);
+                    ShowBunkerSimulator((VoyageVM)viewModel.FocusedSheetable, false);
                     break;
 
                 case SheetType.TimeCharter:
-                    TcBunkerSimulator.Show(this, (TimeCharterVM)viewModel.FocusedSheetable, false);
+                    ShowBunkerSimulator((TimeCharterVM)viewModel.FocusedSheetable, false);
                     break;
 
                 default:

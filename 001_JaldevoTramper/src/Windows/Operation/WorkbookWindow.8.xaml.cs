@@ -145,7 +145,7 @@ namespace Jaldevo.Tramper.Windows.Operation
                 // The vertical offset is 45 plus 45 for each row up to and including the selected
                 // port. For example, SelectedPortIndex 2 gives 45 + 45 * 3 = 180, which lines the
                 // dialog up beside that list row.
-                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ucSubCp, pList, pControl, 45 + 45 * (ucTimeCharter.SelectedPortIndex + 1), WindowPositionType.Left);
+                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ucSubCp, pList, pControl, 45 + 45 * (ucTimeCharter.FocusedPortVisibleIndex + 1), WindowPositionType.Left);
                 // PortIndex must be within the range of Port, because an index outside it throws.
                 TimeCharterPortItem port = timeCharterVM.TimeCharterSheet.Port[timeCharterVM.PortIndex];
                 TimeCharterPortConsumptionDialog dialog = new TimeCharterPortConsumptionDialog(port.PortDetail, port.PortDetailMode, port.CargoDelay.PlusOperation, windowPosition, timeCharterVM.TimeCharterSheet.IsUseSpeedConsumptionBFNotes == false);
@@ -158,7 +158,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             {
                 var pList = nameof(TimeCharterPortControl.ListBoxPort);
                 var pControl = nameof(TimeCharterPortControl);
-                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ucSubCp, pList, pControl, 45 + 45 * (ucTimeCharter.SelectedPortIndex + 1), WindowPositionType.Left);
+                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ucSubCp, pList, pControl, 45 + 45 * (ucTimeCharter.FocusedPortVisibleIndex + 1), WindowPositionType.Left);
 
                 // This uses the same indexing rule on PortIndex as the port consumption handler.
                 TimeCharterPortItem port = (timeCharter.TimeCharterSheet.Port[timeCharter.PortIndex]);

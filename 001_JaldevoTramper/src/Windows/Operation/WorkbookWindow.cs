@@ -319,7 +319,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <param name="e"></param>
         private void UcCargoRelet_ToDistanceClick(object sender, EventArgs e)
         {
-            UITool.OpenDistanceTable(this);
+            ToDistance();
         }
 
         /// <summary>
