@@ -241,5 +241,7 @@ namespace Jaldevo.App.Windows
         public void RestoreStyle(Window window) => SetWindow(window);
 
         public void ShowWindow(Window window) => SetWindow(window);
+
+        public void CopyPositionToWindow(Window window) => SetWindow(window);
     }
 }

@@ -26,6 +26,8 @@ namespace Jaldevo.Tramper.Types
         Charterer,
         AfraMaxSpotChange,
         Cp,
+        TCP,
+        TCTO,
         HireIn = 租入,
         HireOut = 租出,
     }

@@ -32,5 +32,10 @@ namespace Jaldevo.Tramper.Types
         /// Whether the consumption information of the workbook's sheets may not be modified.
         /// </summary>
         public bool ISDISABLEMODIFYCONSUMPTIONINFORMATION { get; set; }
+
+        /// <summary>
+        /// The workbook's id.
+        /// </summary>
+        public int? Id { get; set; }
     }
 }

@@ -6,5 +6,10 @@ namespace Jaldevo.Tramper.Windows
     public static class WindowPositionHelper
     {
         public static void SetTramperWPFWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// The place of a window owned by <paramref name="parent" />.
+        /// </summary>
+        public static WindowPosition GetWindowPositionFromParent(Window parent, WindowStartupLocation startupLocation) => new WindowPosition(parent, startupLocation);
     }
 }

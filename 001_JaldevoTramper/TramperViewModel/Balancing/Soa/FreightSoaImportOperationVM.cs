@@ -58,5 +58,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         public void RemoveLaytimeCargo(FreightSoaImportCargoViewItem cargoItem) => LaytimeCargoes.Remove(cargoItem);
+
+        /// <summary>
+        /// The workbooks the statement may take from, for the workbook list.
+        /// </summary>
+        public OperationWorkbookDetailListVM DataFilter { get; } = new OperationWorkbookDetailListVM();
     }
 }

@@ -21,5 +21,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The port's row in the operation's itinerary.
         /// </summary>
         public int RowIndex { get; set; }
+
+        /// <summary>
+        /// What the vessel does at the port.
+        /// </summary>
+        public Types.PortRotationType PortRotationType { get; set; }
+
+        public Jaldevo.Types.IPortDescriptor Port { get; set; }
+
+        /// <summary>
+        /// Whether the port's laytime is taken.
+        /// </summary>
+        public bool IsLaytimeChecked { get; set; }
     }
 }

@@ -221,5 +221,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
+        /// Opens the statement for editing or only for reading, without loading it again.
+        /// </summary>
+        public void SetEditable(bool isEditable)
+        {
+            EditState = new EditState { OpenType = isEditable ? WorkbookOpenType.Editable : WorkbookOpenType.ReadOnly };
+            OnPropertyChanged(string.Empty);
+        }
     }
 }

@@ -20,5 +20,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public System.DateTime? DueDate { get; set; }
 
         public InvoiceStatus status { get => Status; set => Status = value; }
+
+        /// <summary>
+        /// Whether the invoice is receivable or payable.
+        /// </summary>
+        public ArApType ArApType { get; set; }
     }
 }

@@ -296,5 +296,26 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             OpenOffHireWindow(offHire, isNew, isReadOnly);
 
         private void NewOffHire() => BtnNewOffHire_ItemClick(btnNewOffHire, null);
+
+        /// <summary>
+        /// The width the current tab needs beyond what it is shown in.
+        /// </summary>
+        public double RequiredExtraWidth => GetScrollableWidth();
+
+        public void SetInvoiceViewType(HireSoaInvoiceViewType type) => ChangeTabItem(type);
+
+        /// <summary>
+        /// Shows the general tab of a new invoice from its top, its first editor focused.
+        /// </summary>
+        public void ScrollingToRequestedDetail()
+        {
+            ChangeToGeneralTab();
+            InitializeCurrentTab();
+        }
+
+        /// <summary>
+        /// Raised when the kind of detail shown is changed.
+        /// </summary>
+        public event EditValueChangedEventHandler DetailViewTypeEditValueChanged;
     }
 }

@@ -62,5 +62,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             public static Operation.WorkbookWindow OpenOperation(int operationWorkbookId, Window pivotWindow, WorkbookOpenType? openType, bool isStartOperation) =>
                 Operation.WorkbookWindow.OpenWorkbook(operationWorkbookId, pivotWindow, openType, isStartOperation);
         }
+
+        private void SetEditable(bool isEditable) => ViewModel.SetEditable(isEditable);
     }
 }

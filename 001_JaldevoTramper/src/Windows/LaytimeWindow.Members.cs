@@ -1,0 +1,36 @@
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.CargoRelet;
+using Jaldevo.Tramper.Types.Voyage;
+
+namespace Jaldevo.Tramper.Windows
+{
+    /// <summary>
+    /// The ways the statement windows open the laytime window, and what they read back.
+    /// </summary>
+    public partial class LaytimeWindow
+    {
+        /// <summary>
+        /// Opens the laytime of a voyage for a freight statement: read-only unless <paramref name="isEditMode" />.
+        /// </summary>
+        public LaytimeWindow(string voyageNumber, VoyageSheet voyageSheet, int focusedPortIndex, PersonalInfo personalInfo,
+                             WindowPosition position, string title, OperationWorkbook operationWorkbook, bool isEditMode, bool saveConfig)
+            : this(voyageNumber, voyageSheet, focusedPortIndex, position, personalInfo, operationWorkbook, isFreightSoaMode: true)
+        {
+            IsReadOnly = !isEditMode;
+        }
+
+        /// <summary>
+        /// Whether the laytime was saved, and the voyage's port section as the window leaves it.
+        /// </summary>
+        public (bool IsSaved, object Value) Result => (IsSaved, VoyagePortSection);
+
+        public static LaytimeWindow Load(int? workbookId, VoyageSheet voyageSheet, int focusedPortIndex, PersonalInfo personalInfo, WindowPosition position,
+                                         string voyageNumber, OperationWorkbook operationWorkbook, bool removeEmptyOrComplete, bool startChangeValue) =>
+            new LaytimeWindow(voyageNumber, voyageSheet, focusedPortIndex, position, personalInfo, operationWorkbook, true);
+
+        public static LaytimeWindow Load(int? workbookId, CargoReletSheet cargoReletSheet, CharterPartyType initialCharterPartyType, int focusedPortIndex, PersonalInfo personalInfo,
+                                         WindowPosition position, string voyageNumber, OperationWorkbook operationWorkbook, bool startChangeValue) =>
+            new LaytimeWindow(voyageNumber, cargoReletSheet, initialCharterPartyType, focusedPortIndex, position, personalInfo, operationWorkbook);
+    }
+}
