@@ -32,5 +32,14 @@ namespace Jaldevo.App.Controls
         /// </summary>
         public Jaldevo.Tramper.Types.TimeZoneType GetTimeZoneType() =>
             TimeZone is Jaldevo.Tramper.Types.TimeZoneType type ? type : Jaldevo.Tramper.Types.TimeZoneType.Utc;
+
+        /// <summary>
+        /// Sets the time zone and the value shown; null for both clears the box.
+        /// </summary>
+        public void SetTimeZone(object timeZone, object editValue)
+        {
+            TimeZone = timeZone;
+            EditValue = editValue;
+        }
     }
 }

@@ -11,5 +11,7 @@ namespace Jaldevo.Lib
         {
             return Regex.Replace(text, "(?<=[a-z])(?=[A-Z])", " ");
         }
+
+        public static string SeparateCamelCase(this string text) => SplitCamelCase(text);
     }
 }

@@ -63,5 +63,27 @@ namespace Jaldevo.Tramper.Types
         public Option.TimeCharterOption TimeCharterOption { get; set; } = new Option.TimeCharterOption();
 
         public Option.GeneralOption General { get; set; } = new Option.GeneralOption();
+
+        /// <summary>
+        /// The id of the terminal session the program runs in.
+        /// </summary>
+        public int TerminalSessionId => System.Diagnostics.Process.GetCurrentProcess().SessionId;
+
+        /// <summary>
+        /// The bypass-ECA options last confirmed, and those confirmed as the default.
+        /// </summary>
+        public BypassEcaOptions BypassEcaOptions { get; private set; }
+
+        public BypassEcaOptions DefaultBypassEcaOptions { get; private set; }
+
+        public void SaveBypassEcaOptions(BypassEcaOptions options, bool isDefault)
+        {
+            BypassEcaOptions = options;
+
+            if (isDefault)
+            {
+                DefaultBypassEcaOptions = options;
+            }
+        }
     }
 }

@@ -22,5 +22,12 @@ namespace Jaldevo.Tramper.Dialogs
     public void SetOutsideEcaDistance(double? distance) => OutsideEcaDistance = distance;
 
     public void SetBypassEceDistance(double? distance) => BypassEcaDistance = distance;
+
+    /// <summary>
+    /// The terminal session the options are kept for.
+    /// </summary>
+    public int SessionId { get; private set; }
+
+    public void SetSessionId(int sessionId) => SessionId = sessionId;
   }
 }

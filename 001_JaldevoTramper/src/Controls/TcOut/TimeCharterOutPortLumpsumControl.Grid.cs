@@ -19,5 +19,16 @@ namespace Jaldevo.Tramper.Controls.TcOut
         {
             this.gBunker.RefreshRow(e.RowHandle);
         }
+
+        /// <summary>
+        /// Recalculates the bunker and duration totals and shows them.
+        /// </summary>
+        public void CalculateConsumptionTotal()
+        {
+            this.ViewModel?.UpdateBunkerCalculating();
+            this.ViewModel?.UpdateDurationCalculating();
+            this.gBunker.RefreshData();
+            this.gDuration.RefreshData();
+        }
     }
 }
