@@ -287,5 +287,27 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public DevExpress.XtraReports.UI.XtraReport CreateReport() =>
             new DevExpress.XtraReports.UI.XtraReport { DataSource = InvoiceItems, DisplayName = Invoice?.InvoiceName };
+
+        /// <summary>
+        /// Takes what was chosen from the operation workbook into the statement.
+        /// </summary>
+        public void ImportOperationData(OperationWorkbook workbook, FreightSoaImportData importData) =>
+            ImportOperationData(workbook == null ? null : new OperationWorkbookInfo(workbook.Id, workbook.Name), importData);
+
+        /// <summary>
+        /// Puts the chosen contract into the statement's contract list, when the list does not hold it yet.
+        /// </summary>
+        public void ApplyContractInfo(IList<ContractInfo> contractInfos, ContractInfo contractInfo, ContractType contractType)
+        {
+            if (contractInfo == null || contractInfos.Any(info => info.ContractId == contractInfo.ContractId))
+                return;
+            contractInfos.Add(contractInfo);
+        }
+
+        /// <summary>
+        /// Puts the chosen workbook into the statement's workbook list.
+        /// </summary>
+        public void ApplyWorkbookInfo(IList<OperationWorkbookInfo> workbookInfos, OperationWorkbookInfo workbookInfo, SheetType? sheetType) =>
+            ApplyWorkbookInfo(workbookInfos, workbookInfo, (int?)null);
     }
 }

@@ -181,5 +181,7 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         }
 
         public Types.VesselData VesselData => Item;
+
+        public int? vesselId => VesselId;
     }
 }

@@ -46,5 +46,10 @@ namespace Jaldevo.Tramper.Windows.Contract
             Load(windowPosition, contractType, charterType, allowFolderTab, isSelectMode);
 
         public int ContractId => SelectedContractId;
+
+        /// <summary>
+        /// Names the window after the action that opened it.
+        /// </summary>
+        public void SetEditActionLog(string actionName) => ViewName = actionName;
     }
 }

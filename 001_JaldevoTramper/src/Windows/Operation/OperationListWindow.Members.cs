@@ -120,5 +120,40 @@ namespace Jaldevo.Tramper.Windows.Operation
         public static OperationListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
 
         public int SelectedDataId => SelectedWorkbookId;
+
+        /// <summary>
+        /// The list searched for the sheet type, vessel, account and contract, as Load makes it.
+        /// </summary>
+        public OperationListWindow(WindowPosition windowPosition, SheetType? sheetType, string vesselName, string accountName, Types.Contract.ContractInfo relatedContract, bool allowFolderTab, bool isSelectMode)
+            : this(CreateSearchVM(sheetType, vesselName, accountName, relatedContract), windowPosition, isSelectMode, allowFolderTab)
+        {
+        }
+
+        private static OperationListVM CreateSearchVM(SheetType? sheetType, string vesselName, string accountName, Types.Contract.ContractInfo relatedContract) =>
+            new OperationListVM
+            {
+                SearchOption = new Types.Search.OperationSearchOption
+                {
+                    SheetType = sheetType,
+                    VesselName = vesselName,
+                    AccountName = accountName,
+                    RelatedContract = relatedContract ?? new Types.Contract.ContractInfo(),
+                },
+            };
+
+        /// <summary>
+        /// Names the window after the action that opened it.
+        /// </summary>
+        public void SetEditActionLog(string actionName) => WindowName = actionName;
+
+        /// <summary>
+        /// Whether a workbook was chosen, and the chosen workbook.
+        /// </summary>
+        public (bool IsSelected, object Value) Result => (SelectedWorkbookInfo != null, SelectedWorkbookInfo);
+
+        /// <summary>
+        /// The sheet type of the chosen workbook.
+        /// </summary>
+        public SheetType? SheetType => SelectedWorkbookSheetType;
     }
 }

@@ -1,5 +1,4 @@
 using System.Windows;
-using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Types;

@@ -64,5 +64,21 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         }
 
         private void SetEditable(bool isEditable) => ViewModel.SetEditable(isEditable);
+
+        /// <summary>
+        /// The warnings the window shows.
+        /// </summary>
+        private static class MessageDialog
+        {
+            /// <summary>
+            /// Shows the warning; <paramref name="afterCloseAction" /> runs once it is closed.
+            /// </summary>
+            public static MessageBoxResult ShowWarningDialog(string message, string title = null, Action afterCloseAction = null)
+            {
+                var result = System.Windows.MessageBox.Show(message, title ?? string.Empty, MessageBoxButton.OK, MessageBoxImage.Warning);
+                afterCloseAction?.Invoke();
+                return result;
+            }
+        }
     }
 }
