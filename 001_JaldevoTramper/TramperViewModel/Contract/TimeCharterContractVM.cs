@@ -305,5 +305,43 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public bool IsExistDuplicatedAccountNames(string accountName) =>
             new[] { OwnerName, ChartererName }.Concat(Contract.Brokeries.Select(item => item.Account?.Name)).Count(name => name == accountName) > 1;
+
+        /// <summary>
+        /// The estimation workbooks linked to the contract, with the revision linked.
+        /// </summary>
+        public List<(int EstimationId, int? RevisionNumber)> RelatedEstimations { get; } = new List<(int EstimationId, int? RevisionNumber)>();
+
+        /// <summary>
+        /// The operation workbooks linked to the contract.
+        /// </summary>
+        public List<int> RelatedOperations { get; } = new List<int>();
+
+        public void AddRelation(int estimationId, int? revisionNumber)
+        {
+            RelatedEstimations.Add((estimationId, revisionNumber));
+            MarkChanged();
+        }
+
+        /// <summary>
+        /// Unlinks the estimation; the contract keeps one link per estimation, so the sheet
+        /// (<paramref name="ownerId" />) it was chosen from does not narrow it further.
+        /// </summary>
+        public void DeleteRelationToOwner(int estimationId, int ownerId)
+        {
+            RelatedEstimations.RemoveAll(item => item.EstimationId == estimationId);
+            MarkChanged();
+        }
+
+        public void AddOperationRelation(int operationId)
+        {
+            RelatedOperations.Add(operationId);
+            MarkChanged();
+        }
+
+        public void DeleteRelationToOwner(int operationId)
+        {
+            RelatedOperations.Remove(operationId);
+            MarkChanged();
+        }
     }
 }

@@ -20,5 +20,12 @@ namespace Jaldevo.Tramper.Controls.Portal
         public int? GetSelectedWorkbookId() => SelectedWorkbookId;
 
         public int? GetSelectedDataId() => SelectedSheetId;
+
+        public int? SelectedEstimationId => SelectedWorkbookId;
+
+        /// <summary>
+        /// The sheet of the chosen estimation whose link to the contract is meant.
+        /// </summary>
+        public int? SelectedEstimationOwnerId => SelectedSheetId;
     }
 }

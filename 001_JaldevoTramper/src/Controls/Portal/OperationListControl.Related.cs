@@ -18,5 +18,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         public bool IsSelected() => IsSelectedRow;
 
         public int? GetSelectedDataId() => SelectedWorkbookId;
+
+        public int? SelectedOperationId => SelectedWorkbookId;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
@@ -46,5 +47,17 @@ namespace Jaldevo.Tramper.Windows.Contract
             Load(windowPosition, contractType, charterType, allowFolderTab, isSelectMode);
 
         public int ContractId => SelectedContractId;
+
+        /// <summary>
+        /// Places the window where <paramref name="windowPosition" /> says.
+        /// </summary>
+        private void LoadControlsForm(WindowPosition windowPosition) => Windows_InitPosition(windowPosition);
+
+        /// <summary>
+        /// Closes the dialog with the result given.
+        /// </summary>
+        public void Close(bool dialogResult) => CloseWindowForResult(dialogResult);
+
+        private void XtraMsg(string message) => MessageBox.Show(this, message, Title, MessageBoxButton.OK, MessageBoxImage.Information);
     }
 }

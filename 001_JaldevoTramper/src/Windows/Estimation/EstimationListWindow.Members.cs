@@ -13,5 +13,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
         public static EstimationListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
 
         public int SelectedSheetIndex => SelectedSheetId;
+
+        public int EstimationId => SelectedWorkbookId;
+
+        /// <summary>
+        /// The latest revision of the chosen workbook; null, as no workbook store with revisions is rebuilt.
+        /// </summary>
+        public int? WorkbookLatestRevisionNumber => null;
     }
 }

@@ -120,5 +120,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         public static OperationListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
 
         public int SelectedDataId => SelectedWorkbookId;
+
+        public int OperationId => SelectedWorkbookId;
     }
 }
