@@ -143,5 +143,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The loading speed the port row at <paramref name="index" /> was planned with: its own.
         /// </summary>
         public double? GetLoadingSpeed(int index) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, index)?.LpSpeed;
+
+        /// <summary>
+        /// A copy of this view model that shares its sheet.
+        /// </summary>
+        public CargoReletVM Clone() => (CargoReletVM)MemberwiseClone();
     }
 }

@@ -371,5 +371,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double? Despatch { get; set; }
         public Jaldevo.Types.Port PortInfo => Port;
+
+        /// <summary>
+        /// The speed the leg to this port is consumed at.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
     }
 }

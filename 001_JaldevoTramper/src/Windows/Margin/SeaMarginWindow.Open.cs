@@ -35,6 +35,11 @@ namespace Jaldevo.Tramper.Windows.Margin
         public TimeCharterSheet TimeCharterSheet { get; }
 
         /// <summary>
+        /// The cargo relet sheet's view model the window was opened for, when it was.
+        /// </summary>
+        public Jaldevo.Tramper.ViewModel.Operation.CargoReletVM CargoReletVM { get; set; }
+
+        /// <summary>
         /// Shows the window modally and runs <paramref name="apply" /> when it is closed with OK.
         /// </summary>
         public bool? ShowDialog(Action apply)

@@ -119,7 +119,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             if (window.ShowDialog() == true)
             {
                 // Replaces the clicked contract entry with the one picked in the list.
-                ViewModel.ContractDetail(e.ContractId, window.SelectContractId);
+                ViewModel.ContractDetail(e.ContractId, window.SelectedContractId);
             }
         }
 
@@ -128,7 +128,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             ContractType contractType = e.GetContractType(ViewModel.Contracts);
             int? id = e.ContractId;
 
-            BaseWindow window = ContractWindowFactory.CreateContractWindow(PortalWindow.GetInstance(), contractType, id, this.ToCenterScreen());
+            BaseWindow window = PortalWindow.GetWindow().CreateContractWindow(contractType, id, this.ToCenterScreen());
             bool? result = window.ShowDialog();
 
             // Nothing changes unless the contract window returned true and exposes a contract id.
@@ -139,7 +139,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             if (handleWindow == null)
                 return;
 
-            ViewModel.ContractDetail(e.ContractId, handleWindow.GetContractId());
+            ViewModel.ContractDetail(e.ContractId, handleWindow.ContractId);
         }
 
         private void ClcContract_AddContractItemClick(object sender, ContractDetailItemEventArgs e)

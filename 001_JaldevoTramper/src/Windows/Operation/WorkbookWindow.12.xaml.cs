@@ -130,7 +130,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // The notice window is editable only when the controller has not made the workbook
             // read-only.
-            var window = new OperationNoticeWindow(Helper.GetWindowPosition(this, WindowStartupLocation.CenterOwner), viewModel, viewModel.IsWorkbookReadonlyByController is false);
+            var window = OperationNoticeWindow.Load(this.GetWindowPosition(WindowStartupLocation.CenterOwner), viewModel, viewModel.IsWorkbookReadonlyByController);
 
             return window;
         }

@@ -274,7 +274,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
         private void BbiRelatedContract_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ShowOperationInfo(WorkbookInfoWindow.StartupTab.RelatedContract);
+            this.ShowOperationInfo(WorkbookInfoWindow.StartupTab.Contract);
         }
 
 
@@ -287,10 +287,9 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // Building the info window can be slow, so it runs behind the waiting decorator; the
             // tab, closed handler and owner are set in the callback.
-            var workbookInfo = ldDecorator.ShowWaiting(() => new WorkbookInfoWindow());
+            var workbookInfo = ldDecorator.ShowWaiting(() => WorkbookInfoWindow.Create(viewModel.Workbook, this.GetWindowPosition(WindowStartupLocation.CenterOwner), startupTab));
             workbookInfo.ShowWindow(() =>
             {
-                workbookInfo.StartupTab = startupTab;
                 workbookInfo.Closed += (sender, e) =>
                 {
                     // When the info window closes, focus is handed back to this workbook window.

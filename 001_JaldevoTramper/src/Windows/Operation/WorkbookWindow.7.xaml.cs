@@ -31,7 +31,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // The window is built inside ShowWaiting so the wait indicator stays up while the
             // constructor runs.
-            OperationNoticeWindow wndOperationNotice = ldDecorator.ShowWaiting(() => new OperationNoticeWindow());
+            OperationNoticeWindow wndOperationNotice = ldDecorator.ShowWaiting(() => CreateOperationNoticeWindow());
             wndOperationNotice.ShowDialog();
             LoadOperationNoticeStatusInBackground();
         }

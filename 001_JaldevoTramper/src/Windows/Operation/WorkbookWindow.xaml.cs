@@ -119,7 +119,7 @@ namespace Jaldevo.Tramper.Windows.Operation
                 return;
             }
 
-            balancingWindow = DialogExtension.CreateBalancingWindow(AppUtility.GetTopWindow(), Window.GetWindow(this), balancingType, balancingId);
+            balancingWindow = DialogExtension.CreateBalancingWindow(PortalWindow.GetWindow(), Window.GetWindow(this), balancingType, balancingId);
             balancingWindow.Show();
         }
 
