@@ -143,5 +143,55 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The loading speed the port row at <paramref name="index" /> was planned with: its own.
         /// </summary>
         public double? GetLoadingSpeed(int index) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, index)?.LpSpeed;
+
+        /// <summary>
+        /// The port rows of the sheet, as the port grid shows them.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> ReletItemsSource => Sheet.PortSection.Ports;
+
+        /// <summary>
+        /// The view model that owns the sheet's cargo relet: the sheet's own.
+        /// </summary>
+        public CargoReletVM OwnerVM => this;
+
+        /// <summary>
+        /// Whether the cargo worked at the port is carried under a rental charter on that charter party's side.
+        /// </summary>
+        public bool IsRentalCharter(CargoReletPortItem portItem, CharterPartyType cpType)
+        {
+            var cargo = cpType == CharterPartyType.Sub ? portItem?.CgoOther : portItem?.CgoBOM;
+            return cargo?.GetCp(cpType).IsRentalCharter == true;
+        }
+
+        public CargoReletPortItem GetPreviousPort(CargoReletPortItem portItem)
+        {
+            int index = ReletItemsSource.IndexOf(portItem);
+            return index > 0 ? ReletItemsSource[index - 1] : null;
+        }
+
+        public System.Collections.Generic.List<CargoReletPortItem> GetErrorPorts() => InvalidPortItems;
+
+        /// <summary>
+        /// Whether piracy data is reported for the port under the charter party.
+        /// </summary>
+        public bool GetPiracyData(CargoReletPortItem portItem, CharterPartyType cpType) =>
+            (cpType == CharterPartyType.Sub ? portItem?.SubCpItem : portItem?.HeadCpItem)?.HasPiracyData == true;
+
+        /// <summary>
+        /// Collects the ports whose arrival or departure is invalid: only <paramref name="portItem" />, or every port when it is null.
+        /// </summary>
+        public void ValidatePorts(CargoReletPortItem portItem)
+        {
+            if (portItem == null)
+                InvalidPortItems.Clear();
+            else
+                InvalidPortItems.Remove(portItem);
+
+            foreach (var item in ReletItemsSource)
+            {
+                if ((portItem == null || item == portItem) && (item.IsArrivalInvalid || item.IsDepartureInvalid))
+                    InvalidPortItems.Add(item);
+            }
+        }
     }
 }

@@ -26,4 +26,6 @@ public class CargoReletCargoCp
 	public CargoReletCpValue LoadingLinerTerm { get; } = new CargoReletCpValue();
 
 	public CargoReletCpValue DischargingLinerTerm { get; } = new CargoReletCpValue();
+
+	public bool IsRentalCharter { get; set; }
 }

@@ -42,4 +42,9 @@ public class CargoReletCargoItem : RouteCargoItem
 	public ConnectState HaveConnectedCargoTask { get; set; }
 
 	public string GetCaption() => CargoName;
+
+	/// <summary>
+	/// Whether the cargo is being loaded.
+	/// </summary>
+	public bool? isLoading { get; set; }
 }

@@ -6,5 +6,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     public class CargoReletInfo
     {
         public CargoReletRoute Route { get; set; } = new CargoReletRoute();
+
+        /// <summary>
+        /// The first port of the route.
+        /// </summary>
+        public CargoReletPortItem TopPort => Route.CargoReletPortItems.Count > 0 ? Route.CargoReletPortItems[0] : null;
     }
 }

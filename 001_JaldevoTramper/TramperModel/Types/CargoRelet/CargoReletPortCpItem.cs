@@ -52,5 +52,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? DailyDespatchAmount { get; set; }
 
         public bool IsBlocked { get; set; }
+
+        public bool HasPiracyData { get; set; }
     }
 }

@@ -257,5 +257,22 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public CargoReletPortCpItem HireOut => SubCpItem;
 
         public CargoReletPortCpItem Cp(CharterPartyType charterPartyType) => charterPartyType == CharterPartyType.HireOut ? HireOut : HireIn;
+
+        /// <summary>
+        /// The cargo worked at the port under the head charter party.
+        /// </summary>
+        public CargoReletCargoItem CgoBOM { get; set; }
+
+        /// <summary>
+        /// The cargo worked at the port under the sub charter party.
+        /// </summary>
+        public CargoReletCargoItem CgoOther { get; set; }
+
+        /// <summary>
+        /// The cargo quantity worked at the port.
+        /// </summary>
+        public double? Quantity { get; set; }
+
+        public bool IsFocusedLoadPort => IsFocusedPort && IsLoadPort;
     }
 }

@@ -113,7 +113,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 CargoReletPortItem portItem;
 
-                portItem = Context.ReletItemsSource?.FirstOrDefault(item => item.syncId == syncId);
+                portItem = Context.ReletItemsSource?.FirstOrDefault(item => item.SyncId == syncId);
                 // A new row carries the syncId but has no place of its own yet, so the border goes
                 // to the focused load port that is not new. If there is none, IndexOf gets null
                 // and yields -1, and IsRowVisible decides whether anything is drawn.

@@ -296,7 +296,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             Button linkedButton = sender as Button;
             if (linkedButton != null)
             {
-                PortLinkContextButton linkContextButton = linkedButton.ContextMenu as PortLinkContextButton;
+                PortLinkContextButton linkContextButton = linkedButton.Tag as PortLinkContextButton;
                 if (linkContextButton != null)
                 {
                     // The context menu gets the selected port each time it opens, so its commands

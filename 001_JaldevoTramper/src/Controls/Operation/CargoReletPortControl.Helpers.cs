@@ -1,6 +1,8 @@
 using System.Linq;
+using System.Windows.Input;
 using DevExpress.Utils;
 using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {
@@ -14,7 +16,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// <summary>
         /// The general column rule: a column whose editing is not turned off may be edited.
         /// </summary>
-        private bool IsEditableColumn(GridColumn column, int rowHandle) => column != null && column.AllowEditing != DefaultBoolean.False;
+        private bool IsEditableColumn(ColumnBase column, int rowHandle) => column != null && column.AllowEditing != DefaultBoolean.False;
 
         /// <summary>
         /// Moves the focus to the next (or, when <paramref name="forward" /> is false, the previous) visible column of the focused row.
@@ -30,5 +32,87 @@ namespace Jaldevo.Tramper.Controls.Operation
             if (next >= 0 && next < columns.Count)
                 gcGridControl.CurrentColumn = columns[next];
         }
+
+        /// <summary>
+        /// The sheet view model the port rows and their rules come from.
+        /// </summary>
+        private CargoReletVM Context => DataContext as CargoReletVM;
+
+        private CargoReletVM Operation => Context;
+
+        private CargoReletVM voyagePortGridControl => Context;
+
+        private string FocusedSyncId => FocusedPortSyncId;
+
+        /// <summary>
+        /// Set while a batch update of the port rows runs, so the grid is refreshed once at its end.
+        /// </summary>
+        private bool IsUpdating;
+
+        private object CurrentRow => gcGridControl.CurrentItem;
+
+        private bool IsRowVisible(int rowHandle) => IsValidRowHandle(rowHandle);
+
+        private void ProcessReturnKey(object sender, KeyEventArgs e) => ConfigureCellEditor(e);
+
+        /// <summary>
+        /// Up and Down leave the row only once the open editor's value is committed.
+        /// </summary>
+        private void ProcessArrowKey(object sender, KeyEventArgs e)
+        {
+            if (tvTableView.ActiveEditor != null && (!tvTableView.CommitEditing() || tvTableView.HasValidationError))
+                e.Handled = true;
+        }
+
+        /// <summary>
+        /// Sets the focus and editing state of the column for the row.
+        /// </summary>
+        private void IsSameMatrix(GridColumn column, int rowHandle)
+        {
+            new ColumnStateUpdater { Owner = this, rowHandle = rowHandle }.SetColumnState(column);
+        }
+
+        private void ClosePopupEditor() => (tvTableView.ActiveEditor as DevExpress.Xpf.Editors.PopupBaseEdit)?.ClosePopup();
+
+        private string GetCellValue(GridColumn column) => gcGridControl.GetFocusedRowCellValue(column) as string;
+
+        private void ShowAliasPortGuide() => ShowInformationMessage(CargoReletMessage.AlisPort);
+
+        /// <summary>
+        /// A port change is cancelled while the sheet's ports cannot be edited.
+        /// </summary>
+        private void UpdatePortBySelectedEditor(DevExpress.Xpf.Editors.EditValueChangingEventArgs args)
+        {
+            if (ViewModel == null || !ViewModel.IsPortEditable)
+                args.IsCancel = true;
+        }
+
+        private void SetReadOnlyBorderDesignProperty(int index, ref CustomCellAppearanceEventArgs e)
+        {
+            var container = new CellAppearanceContext { Owner = this, CellArgs = e, portItem = PortItems[index] };
+            ApplyCellAppearance(index, ref container);
+        }
+
+        private void SetReadOnlyDesignProperty(int index, ref CustomCellAppearanceEventArgs e)
+        {
+            var container = new CellAppearanceContext { Owner = this, CellArgs = e, portItem = PortItems[index] };
+            ApplyCellHighlight(index, ref container);
+        }
+
+        /// <summary>
+        /// Puts the focus on the port cell of the grid.
+        /// </summary>
+        private void FocusOfCellByEditCell()
+        {
+            gcGridControl.CurrentColumn = gcPort;
+            gcGridControl.Focus();
+        }
+
+        private Jaldevo.Types.TimeUnitType GetPortControlLoaddirection() => ViewModel.TimeType;
+
+        /// <summary>
+        /// The time type editor shows the time type the sheet's ports are entered in.
+        /// </summary>
+        private void AlignPortTimeEditorSettingValueToReletPort(Jaldevo.Types.TimeUnitType timeType) => cbTimeType.EditValue = timeType;
     }
 }

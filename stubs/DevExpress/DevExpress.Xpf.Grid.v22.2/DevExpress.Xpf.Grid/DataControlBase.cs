@@ -88,5 +88,6 @@ namespace DevExpress.Xpf.Grid
         public void LockUpdateDataSource() { }
         public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
         public object GetFocusedValue() => null;
+        public DevExpress.Data.DataController DataController { get; } = new DevExpress.Data.DataController();
     }
 }
