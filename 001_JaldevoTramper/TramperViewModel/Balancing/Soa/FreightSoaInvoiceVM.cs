@@ -112,13 +112,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 workbookInfos.RemoveAt(workbookInfos.Count - 1);
         }
 
-        public void ApplyWorkbookInfo(IList<OperationWorkbookInfo> workbookInfos, OperationWorkbookInfo workbookInfo, int? index)
+        /// <summary>
+        /// Puts the chosen workbook into the statement's workbook list, when the list does not hold it yet.
+        /// </summary>
+        public void ApplyWorkbookInfo(IList<OperationWorkbookInfo> workbookInfos, OperationWorkbookInfo workbookInfo, SheetType? sheetType)
         {
-            if (workbookInfo == null)
-                return;
-            if (index.HasValue && index.Value < workbookInfos.Count)
-                workbookInfos[index.Value] = workbookInfo;
-            else if (!workbookInfos.Contains(workbookInfo))
+            if (workbookInfo != null && !workbookInfos.Contains(workbookInfo))
                 workbookInfos.Add(workbookInfo);
         }
 
@@ -303,11 +302,5 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 return;
             contractInfos.Add(contractInfo);
         }
-
-        /// <summary>
-        /// Puts the chosen workbook into the statement's workbook list.
-        /// </summary>
-        public void ApplyWorkbookInfo(IList<OperationWorkbookInfo> workbookInfos, OperationWorkbookInfo workbookInfo, SheetType? sheetType) =>
-            ApplyWorkbookInfo(workbookInfos, workbookInfo, (int?)null);
     }
 }

@@ -183,5 +183,27 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public Types.VesselData VesselData => Item;
 
         public int? vesselId => VesselId;
+
+        /// <summary>
+        /// Opens the dialog of <paramref name="vessel" /> over <paramref name="owner" />; it tells
+        /// <see cref="Saved" /> of each save.
+        /// </summary>
+        public static VesselDialog Show(Window owner, Types.VesselData vessel, bool isReadOnly)
+        {
+            var dialog = new VesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, isReadOnly);
+            dialog.VesselSaved += (sender, savedVessel) => dialog.Saved?.Invoke();
+            dialog.Show();
+            return dialog;
+        }
+
+        /// <summary>
+        /// Raised each time the dialog saves the vessel.
+        /// </summary>
+        public event Action Saved;
+
+        /// <summary>
+        /// The vessel the dialog shows.
+        /// </summary>
+        public object ViewData => DataContext;
     }
 }

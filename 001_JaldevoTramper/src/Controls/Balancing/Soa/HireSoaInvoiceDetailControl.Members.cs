@@ -317,5 +317,22 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// Raised when the kind of detail shown is changed.
         /// </summary>
         public event EditValueChangedEventHandler DetailViewTypeEditValueChanged;
+
+        /// <summary>
+        /// Opens the CEV dialog below <paramref name="anchor" />; <paramref name="apply" /> takes the CEV when it is confirmed.
+        /// </summary>
+        private void OpenCevDetail(UIElement anchor, Jaldevo.Tramper.Types.Cev cev, Action<Jaldevo.Tramper.Types.Cev> apply)
+        {
+            var dialog = new Jaldevo.Tramper.Dialogs.Contract.CevDialog(cev, new WindowPosition((FrameworkElement)anchor, WindowPositionType.BottomLeft));
+            dialog.ShowDialog(() => apply(dialog.Data));
+        }
+
+        /// <summary>
+        /// The portal's log, which the control's pieces write their errors to.
+        /// </summary>
+        private static class Logger
+        {
+            public static global::Jaldevo.Tramper.Windows.Logger Instance => global::Jaldevo.Tramper.Windows.Logger.Instance;
+        }
     }
 }
