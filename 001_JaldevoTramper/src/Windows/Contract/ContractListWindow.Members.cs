@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
@@ -51,5 +52,13 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// Names the window after the action that opened it.
         /// </summary>
         public void SetEditActionLog(string actionName) => ViewName = actionName;
+        private void LoadControlsForm(WindowPosition windowPosition) => Windows_InitPosition(windowPosition);
+
+        /// <summary>
+        /// Closes the dialog with the result given.
+        /// </summary>
+        public void Close(bool dialogResult) => CloseWindowForResult(dialogResult);
+
+        private void XtraMsg(string message) => MessageBox.Show(this, message, Title, MessageBoxButton.OK, MessageBoxImage.Information);
     }
 }

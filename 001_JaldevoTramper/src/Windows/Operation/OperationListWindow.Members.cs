@@ -155,5 +155,6 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The sheet type of the chosen workbook.
         /// </summary>
         public SheetType? SheetType => SelectedWorkbookSheetType;
+        public int OperationId => SelectedWorkbookId;
     }
 }
