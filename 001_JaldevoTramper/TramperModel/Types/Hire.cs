@@ -17,5 +17,12 @@ namespace Jaldevo.Tramper.Types
         public List<HireItem> Items { get; } = new List<HireItem>();
 
         public List<Commission> Commissions { get; } = new List<Commission>();
+
+        /// <summary>
+        /// The time unit the hire rate is paid by (per day, per month, ...).
+        /// </summary>
+        public TimeCharterTimeUnitType? Type { get; set; }
+
+        public TimeCharterTimeUnitType? PaymentType { get => Type; set => Type = value; }
     }
 }

@@ -68,5 +68,10 @@ namespace Jaldevo.Tramper.Types.Account
         public bool Used { get; set; }
 
         public bool IsUsed() => Used;
+
+        /// <summary>
+        /// Where an account is kept by its id (a commission's account), the account gives its id.
+        /// </summary>
+        public static implicit operator int?(AccountInfo account) => account?.AccountId;
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types.Contract
         int? ContractId { get; }
 
         string Title { get; }
+
+        ContractCharterType CharterType { get; }
     }
 }

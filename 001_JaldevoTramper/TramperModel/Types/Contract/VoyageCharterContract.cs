@@ -17,5 +17,7 @@ namespace Jaldevo.Tramper.Types.Contract
         public int? ContractId { get => contractId; set => SetField(ref contractId, value); }
 
         public string Title { get => title; set => SetField(ref title, value); }
+
+        public ContractCharterType CharterType => ContractCharterType;
     }
 }

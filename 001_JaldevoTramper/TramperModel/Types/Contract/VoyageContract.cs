@@ -76,5 +76,10 @@ namespace Jaldevo.Tramper.Types.Contract
         public ObservableCollection<Commission> Brokerages { get; } = new ObservableCollection<Commission>();
 
         public int? GetSourceContractId() => SourceContractId ?? ContractId;
+
+        /// <summary>
+        /// A voyage contract is always a voyage charter.
+        /// </summary>
+        public ContractCharterType CharterType => ContractCharterType.VoyageCharter;
     }
 }
