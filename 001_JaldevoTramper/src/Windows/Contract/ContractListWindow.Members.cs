@@ -49,8 +49,9 @@ namespace Jaldevo.Tramper.Windows.Contract
         public int ContractId => SelectedContractId;
 
         /// <summary>
-        /// Places the window where <paramref name="windowPosition" /> says.
+        /// Names the window after the action that opened it.
         /// </summary>
+        public void SetEditActionLog(string actionName) => ViewName = actionName;
         private void LoadControlsForm(WindowPosition windowPosition) => Windows_InitPosition(windowPosition);
 
         /// <summary>
