@@ -42,5 +42,9 @@ namespace Jaldevo.Types
         public string GetName() => Name;
 
         public string DisplayName => GetDisplayPortName(false, false);
+        /// <summary>
+        /// The port's name as it is shown to the user.
+        /// </summary>
+        public string GetConvertedPortName() => GetDisplayPortName(false, false);
     }
 }

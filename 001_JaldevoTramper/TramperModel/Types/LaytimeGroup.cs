@@ -18,5 +18,11 @@ namespace Jaldevo.Tramper.Types
         /// Whether demurrage and despatch of the group follow the working-time rule.
         /// </summary>
         public bool? IsApplyWorkingDemDispatchRule { get; set; }
+        /// <summary>
+        /// The demurrage or despatch day rate set for the group.
+        /// </summary>
+        public double Amount { get; set; }
+
+        public bool HasAmount { get; set; }
     }
 }

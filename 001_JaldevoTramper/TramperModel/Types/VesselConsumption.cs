@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using Jaldevo.Types;
 
@@ -12,5 +13,10 @@ namespace Jaldevo.Tramper.Types
 
         public IEnumerable<VesselBunkerConsumptionItem> GetBunkerConsumptions(SpeedType speedType) =>
             BunkerConsumptions.TryGetValue(speedType, out var items) ? items : new List<VesselBunkerConsumptionItem>();
+        /// <summary>
+        /// The speed types of the table that hold consumptions for the speed type given.
+        /// </summary>
+        public IEnumerable<SpeedType> GetSpeedTypes(SpeedType speedType) =>
+            BunkerConsumptions.Where(pair => pair.Key == speedType && pair.Value.Count > 0).Select(pair => pair.Key);
     }
 }

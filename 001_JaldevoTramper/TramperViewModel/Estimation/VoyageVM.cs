@@ -256,5 +256,32 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VoyageSheet.Others = otherData;
             OnPropertyChanged(nameof(VoyageSheet));
         }
+        /// <summary>
+        /// The vessel's speed, laden or in ballast, at the speed type of the port in the row given.
+        /// </summary>
+        public double? GetConstantSpeed(int index)
+        {
+            var ports = VoyageSheet.PortSection.Ports;
+            if (index < 0 || index >= ports.Count)
+                return null;
+            var port = ports[index];
+            var speed = VoyageSheet.VesselSection.VesselSpeeds.GetSpeedData(port.SpeedType ?? VoyageSheet.VesselSection.SpeedType);
+            return port.Laden ? speed.LadenSpeed : speed.BallastSpeed;
+        }
+
+        public VoyagePortSection GetPortOperations() => VoyageSheet.PortOperations;
+        /// <summary>
+        /// The arrival date a port had before its last edit.
+        /// </summary>
+        public System.DateTime? PreviousArrivalDate { get; private set; }
+
+        public void OnArrivalDateChanged(System.DateTime? oldDate) => PreviousArrivalDate = oldDate;
+
+        /// <summary>
+        /// The departure date a port had before its last edit.
+        /// </summary>
+        public System.DateTime? PreviousDepartureDate { get; private set; }
+
+        public void OnDepartureDateChanged(System.DateTime? oldDate) => PreviousDepartureDate = oldDate;
     }
 }

@@ -371,5 +371,56 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double? Despatch { get; set; }
         public Jaldevo.Types.Port PortInfo => Port;
+            /// <summary>
+        /// The speed type the vessel sails at on the leg to this port.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? SpeedType { get; set; }
+
+        public Jaldevo.Types.SpeedType? GetSpeedType() => SpeedType;
+
+        /// <summary>
+        /// Whether a port charge is held for the port.
+        /// </summary>
+        public bool IsPortChargeAvailable() => PortCharge != null && (PortChargeLumpSum.HasValue || TotalPortChargeAmount > 0);
+
+        public double? GetBestSeaDistance() => SailDistance;
+
+        public double? GetBestEcaDistance() => EcaSailDistance;
+
+        public double? GetIdle() => IdleDuration;
+
+        /// <summary>
+        /// The idle time saved as the port's default.
+        /// </summary>
+        public double? SavedIdleDuration { get; set; }
+
+        public double? GetIdle2() => SavedIdleDuration;
+
+        public double? GetWork() => WorkDuration;
+
+        /// <summary>
+        /// The working time saved as the port's default.
+        /// </summary>
+        public double? SavedWorkDuration { get; set; }
+
+        public double? GetWork2() => SavedWorkDuration;
+
+        /// <summary>
+        /// Whether the port's laytime ends in despatch rather than demurrage.
+        /// </summary>
+        public bool IsDespatch() => Despatch.HasValue && !Demurrage.HasValue;
+
+        /// <summary>
+        /// The sync id of the port this port is linked under; null when it is not linked.
+        /// </summary>
+        public string LinkedSyncId { get; set; }
+
+        /// <summary>
+        /// Whether the port leads a link: a linked port that another visible port stands for.
+        /// </summary>
+        public bool GuideLinking() => IsLinked && !string.IsNullOrEmpty(LinkedSyncId);
+
+        public bool IsLinkedWith(VoyagePortItem other) =>
+            other != null && other != this && !string.IsNullOrEmpty(other.LinkedSyncId) && other.LinkedSyncId == SyncId;
     }
 }

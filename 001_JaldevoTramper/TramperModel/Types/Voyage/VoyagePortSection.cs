@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 
 namespace Jaldevo.Tramper.Types.Voyage
@@ -25,5 +27,17 @@ namespace Jaldevo.Tramper.Types.Voyage
         public ObservableCollection<LaytimeGroup> HeadFront { get; } = new ObservableCollection<LaytimeGroup>();
 
         public ObservableCollection<LaytimeGroup> SubFront { get; } = new ObservableCollection<LaytimeGroup>();
+        /// <summary>
+        /// The ports whose place in the rotation is fixed.
+        /// </summary>
+        public IEnumerable<VoyagePortItem> GetFixedPortItems() => Ports.Where(port => port.IsFree == false);
+
+        /// <summary>
+        /// The laytime group, of the head or the sub charter party, the port belongs to.
+        /// </summary>
+        public LaytimeGroup GetLaytimeGroup(VoyagePortItem item) =>
+            item?.Port == null ? null : HeadFront.Concat(SubFront).FirstOrDefault(group => group.PortId == item.Port.PortId);
+
+        public bool IsPartOfReversible(VoyagePortItem item) => item != null && Ports.Contains(item) && item.IsPartOfReversible();
     }
 }

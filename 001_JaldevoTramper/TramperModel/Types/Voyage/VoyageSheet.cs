@@ -108,5 +108,18 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The sheet's other incomes and expenses.
         /// </summary>
         public OtherData Others { get; set; } = new OtherData();
+        /// <summary>
+        /// The port operations of the sheet: its port section.
+        /// </summary>
+        public VoyagePortSection PortOperations => PortSection;
+
+        /// <summary>
+        /// Whether the port is the one the voyage starts from.
+        /// </summary>
+        public bool IsStarting(VoyagePortItem item) => item != null && PortSection.Ports.Count > 0 && PortSection.Ports[0] == item;
+        /// <summary>
+        /// Whether the sheet holds no port.
+        /// </summary>
+        public bool IsEmpty() => PortSection.Ports.Count == 0;
     }
 }

@@ -1,4 +1,5 @@
 using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.Types.Voyage;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -36,6 +37,24 @@ namespace Jaldevo.Tramper.Controls.Estimation
         public static void SetCurrentCellValue(this GridControl grid, ColumnBase column, object value)
         {
             grid.SetCellValue(grid.View.FocusedRowHandle, column, value);
+        }
+        public static VoyagePortItem GetFocusedVoyageItem(this GridControl grid) => grid.CurrentItem as VoyagePortItem;
+
+        /// <summary>
+        /// Whether the focused cell, a shore crane cell, is checked.
+        /// </summary>
+        public static bool IsOnlyShoreCrane(this GridControl grid) => grid.GetCellValue(grid.View.FocusedRowHandle, grid.CurrentColumn) is true;
+
+        /// <summary>
+        /// The focused port's working time is no longer taken as saved; its work cell is redrawn.
+        /// </summary>
+        public static void ClearIsWorkSaved(this GridControl grid, ColumnBase workColumn)
+        {
+            if (grid.GetFocusedVoyageItem() is VoyagePortItem item)
+            {
+                item.IsWorkSaved = false;
+                grid.RefreshRow(grid.View.FocusedRowHandle);
+            }
         }
     }
 }

@@ -16,5 +16,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             return string.IsNullOrEmpty(value);
         }
+        public static bool Empty(this Jaldevo.Tramper.Types.PortRotationType? value)
+        {
+            return !value.HasValue;
+        }
     }
 }

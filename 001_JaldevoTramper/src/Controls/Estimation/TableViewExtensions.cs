@@ -2,6 +2,8 @@ using System;
 using System.Windows.Input;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -72,5 +74,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// </summary>
         public static void GridControlPreviewKeyDown(this GeneralTableView view, KeyEventArgs e, object sender, KeyEventHandler handler) =>
             view.MoveFocus(e, () => handler?.Invoke(sender, e), () => handler?.Invoke(sender, e));
+        /// <summary>
+        /// The view's columns in the order they are shown.
+        /// </summary>
+        public static IEnumerable<GridColumn> GetColumnsOrdered(this TableView view) =>
+            view.Grid == null ? Enumerable.Empty<GridColumn>() : view.Grid.Columns.OrderBy(column => column.VisibleIndex).ToList();
     }
 }

@@ -141,11 +141,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
                     // and no earlier handler has set the background, so it keeps the selection
                     // colour; otherwise it is coloured like any other row.
                     if (e.RowSelectionState == SelectionState.Focused && !e.Handled && gcGridControl.IsKeyboardFocusWithin) return;
-                    PpsColumnColoring(e, item, rowIndex);
+                    SetCellBackground(e, item, rowIndex);
                 }
                 else if (e.Property == TextBlock.ForegroundProperty)
                 {
-                    PortColumnColoring(e, item, rowIndex);
+                    SetCellForeground(e, item, rowIndex);
                 }
             }
         }

@@ -494,7 +494,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             // The editor container is not a popup editor for most columns. In that case the popup
             // is reported as closed.
-            var popup = tvTableView.EditorContainer as PopupBaseEdit;
+            var popup = tvTableView.ActiveEditor as PopupBaseEdit;
             if (popup == null)
                 return false;
             return popup.IsPopupOpen;

@@ -225,7 +225,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 //Show Detail
                 if (this.tvTableView.FocusedRowHandle != this.gcGridControl.VisibleRowCount - 1 &&
                     this.gcGridControl.CurrentColumn != this.gcPort &&
-                    this.tvTableView.ActiveEditor is PopupContentEdit == false)
+                    this.tvTableView.ActiveEditor is PopupBaseEdit == false)
                 {
                     this.EditDetailVoyagePort(e);
                 }                                

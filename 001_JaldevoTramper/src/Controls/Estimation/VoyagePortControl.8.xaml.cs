@@ -195,7 +195,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             // Confirmation is only asked while the combo box is read-only; otherwise the change
             // proceeds untouched.
-            var changingValue = ((PortSectionRotationTypeComboBoxEdit)sender).ReadOnly;
+            var changingValue = ((PortSectionRotationTypeComboBoxEdit)sender).IsReadOnly;
             if (!changingValue) return;
             var newValue = e.NewValue as PortRotationType?;
             var oldValue = e.OldValue as PortRotationType?;

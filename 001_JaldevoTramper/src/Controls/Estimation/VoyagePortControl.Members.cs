@@ -3,6 +3,11 @@ using System.Collections.ObjectModel;
 using DevExpress.Utils;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Types.Voyage;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Input;
+using DevExpress.Xpf.Editors;
+using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -72,5 +77,69 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Follows the port focused elsewhere in the sheet by drawing the border around it.
         /// </summary>
         private void SyncGlobal(string syncId) => DrawFocusedSyncPortBorder(syncId);
+        private ObservableCollection<VoyagePortItem> GetPortItems() => PortItems;
+
+        /// <summary>
+        /// Stores the value in the focused cell.
+        /// </summary>
+        private void SetEdited(object value) => gcGridControl.SetCurrentCellValue(gcGridControl.CurrentColumn, value);
+
+        private void RaisePortChangingArgs(EditValueChangingEventArgs args) => portChangingHandler?.Invoke(this, args);
+
+        /// <summary>
+        /// F1 closes the cell editor and leaves the key to the window, which opens the help.
+        /// </summary>
+        private void ProcessF1Key(KeyEventArgs e) => tvTableView.CloseEditor();
+
+        /// <summary>
+        /// Opens the focused cell's editor with its popup, where it has one.
+        /// </summary>
+        private void EditDetailVoyagePort(KeyEventArgs e)
+        {
+            tvTableView.ShowEditor();
+            if (tvTableView.ActiveEditor is PopupBaseEdit popup)
+                popup.ShowPopup();
+            e.Handled = true;
+        }
+
+        private VoyagePortSetting VoyagePortSetting { get; } = new VoyagePortSetting();
+
+        /// <summary>
+        /// The total duration of the ports, as the duration summary shows it.
+        /// </summary>
+        private string durationTotalText;
+
+        private string GetDurationTotalText() =>
+            (PortItems?.Sum(item => item.Duration ?? 0) ?? 0).ToString("N2");
+
+        private void SetDurationTotalText(string text) => durationTotalText = text;
+
+        private int refreshSuspendCount;
+
+        private bool IsRefreshSuspended() => refreshSuspendCount > 0;
+
+        /// <summary>
+        /// Follows each port's changes so the duration total stays current.
+        /// </summary>
+        private void SubscribeVoyagePortItems()
+        {
+            if (PortItems == null)
+                return;
+            foreach (var item in PortItems)
+            {
+                item.PropertyChanged -= VoyagePortItem_PropertyChanged;
+                item.PropertyChanged += VoyagePortItem_PropertyChanged;
+            }
+        }
+
+        private void VoyagePortItem_PropertyChanged(object sender, PropertyChangedEventArgs e) =>
+            SetDurationTotalText(GetDurationTotalText());
+
+        /// <summary>
+        /// The view model of the sheet the control sits in.
+        /// </summary>
+        private VoyageVM ViewHost => ViewModel;
+
+        private bool AskForConfirmation(string message) => ConfirmationDialog.Show(this, message);
     }
 }

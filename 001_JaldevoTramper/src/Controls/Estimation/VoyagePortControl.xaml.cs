@@ -99,7 +99,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         public static readonly DependencyProperty FocusedPortSyncIdProperty
             = DependencyProperty.Register("FocusedPortSyncId",
                 typeof(Guid?),
-                typeof(VoyagePortSummaryControl));
+                typeof(VoyagePortControl));
 
         /// <summary>
         /// A direct cast rather than "as". A DataContext of any other type throws
