@@ -5,19 +5,23 @@ namespace Jaldevo.Tramper.Controls
     public partial class PortLinkContextButton
     {
         /// <summary>
-        /// Whether the menu's "Add Link" item, its first, can be chosen.
+        /// The port row the menu's link commands act on.
+        /// </summary>
+        public object LinkTarget { get; private set; }
+
+        public void SetLinkContextMenuCommand(object port) => LinkTarget = port;
+
+        /// <summary>
+        /// Whether the "Add Link" item (the first of the menu) can be clicked.
         /// </summary>
         public bool IsAddLinkEnabled
         {
-            get => AddLinkItem?.IsEnabled ?? false;
+            get => (PortLinkContextPopupMenu.Items[0] as BarButtonItem)?.IsEnabled ?? false;
             set
             {
-                if (AddLinkItem != null)
-                    AddLinkItem.IsEnabled = value;
+                if (PortLinkContextPopupMenu.Items[0] is BarButtonItem buttonItem)
+                    buttonItem.IsEnabled = value;
             }
         }
-
-        private BarButtonItem AddLinkItem =>
-            PortLinkContextPopupMenu.Items.Count > 0 ? PortLinkContextPopupMenu.Items[0] as BarButtonItem : null;
     }
 }

@@ -371,7 +371,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double? Despatch { get; set; }
         public Jaldevo.Types.Port PortInfo => Port;
-            /// <summary>
+
+        /// <summary>
         /// The speed type the vessel sails at on the leg to this port.
         /// </summary>
         public Jaldevo.Types.SpeedType? SpeedType { get; set; }
@@ -422,5 +423,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public bool IsLinkedWith(VoyagePortItem other) =>
             other != null && other != this && !string.IsNullOrEmpty(other.LinkedSyncId) && other.LinkedSyncId == SyncId;
+
+        /// <summary>
+        /// The speed the leg to this port is consumed at.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
     }
 }

@@ -117,9 +117,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the port is the one the voyage starts from.
         /// </summary>
         public bool IsStarting(VoyagePortItem item) => item != null && PortSection.Ports.Count > 0 && PortSection.Ports[0] == item;
+
         /// <summary>
         /// Whether the sheet holds no port.
         /// </summary>
         public bool IsEmpty() => PortSection.Ports.Count == 0;
+
+        public VoyagePortSection Itinerary => PortSection;
     }
 }
