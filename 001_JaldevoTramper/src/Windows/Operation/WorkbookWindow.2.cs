@@ -58,15 +58,15 @@ namespace Jaldevo.Tramper.Windows.Operation {
                 } //if
             } //if
 
-            VoyageLaytimeWindow laytimeWindow = new VoyageLaytimeWindow(viewModel.Workbook.LaytimeSheets,voyageVM.VoyageSheet,portIndex.Value,windowPosition,viewModel.Workbook.PersonalInfo,viewModel.Workbook,false);
+            LaytimeWindow laytimeWindow = new LaytimeWindow(viewModel.Workbook.LaytimeSheet,voyageVM.VoyageSheet,portIndex.Value,windowPosition,viewModel.Workbook.PersonalInfo,viewModel.Workbook,false);
 
             // Portal-provider voyages open the calculator read-only.
-            laytimeWindow.IsEditable = !voyageVM.IsPortalProvider;
+            laytimeWindow.IsReadOnly = voyageVM.IsPortalProvider;
             laytimeWindow.OnApply(() => ApplyLaytime(voyageVM,laytimeWindow));
 
             // A save to the database counts as a change even when the dialog is cancelled
             // afterwards, so callers still treat the sheet as modified.
-            return laytimeWindow.ShowDialog() == true || laytimeWindow.SavedInDb;
+            return laytimeWindow.ShowDialog() == true || laytimeWindow.IsSaved;
         }
 
         private void UcVoyage_VesselDetailClick(object sender, EventArgs e) {
@@ -117,7 +117,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             } //if
         } //method
         private bool OpenILOHC(VoyageVM voyageVM,WindowPosition windowPosition) {
-            VoyageIlohcDialog dialog = new VoyageIlohcDialog(voyageVM.VoyageSheet.ActiveCargo.VoyageIlohc,voyageVM.VoyageSheet.ActiveCargo.CargoName,windowPosition);
+            IlohcDialog dialog = new IlohcDialog(voyageVM.VoyageSheet.ActiveCargo.VoyageIlohc,windowPosition);
 
             dialog.OnApply(() => ApplyIlohc(voyageVM,dialog));
 

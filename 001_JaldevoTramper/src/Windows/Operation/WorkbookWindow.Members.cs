@@ -326,5 +326,15 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The dialog writes the demurrage and despatch back to the voyage sheet's port section on OK; it is set on the sheet again.
         /// </summary>
         private void ApplyDemDes(VoyageVM voyageVM, DemDesDialog dialog) => voyageVM.Sheet.PortSection = dialog.VoyageData;
+
+        /// <summary>
+        /// The laytime calculator edits the voyage's port section; it becomes the sheet's.
+        /// </summary>
+        private void ApplyLaytime(VoyageVM voyageVM, LaytimeWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+
+        /// <summary>
+        /// The ILOHC amount entered in the dialog becomes the active cargo's.
+        /// </summary>
+        private void ApplyIlohc(VoyageVM voyageVM, IlohcDialog dialog) => voyageVM.Sheet.ActiveCargo.VoyageIlohc = dialog.Amount;
     }
 }
