@@ -39,5 +39,10 @@ namespace Jaldevo.Tramper.ViewModel
         public static void Validate(this ISheetVM sheetVM) => sheetVM.Sheet?.Validate();
 
         public static SheetType GetSheetType(this ISheetVM sheetVM) => sheetVM.Type;
+
+        public static void UpdateNavigationFormulaType(this ISheetVM sheetVM, int navigationFormulaType, int navigationFormulaField)
+        {
+            (sheetVM as OperationSheetVM)?.UpdateNavigationFormulaType(navigationFormulaType, navigationFormulaField);
+        }
     }
 }

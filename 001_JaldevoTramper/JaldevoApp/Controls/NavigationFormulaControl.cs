@@ -48,5 +48,36 @@ namespace Jaldevo.App.Controls
         public double? GetCalcResult() => CalcResult;
 
         public int? GetItemIndex() => ItemIndex;
+
+        /// <summary>
+        /// The navigation formula type and field chosen in the panel; null until one is.
+        /// </summary>
+        public int? NavigationFormulaType { get; set; }
+
+        public int? NavigationFormulaField { get; set; }
+
+        /// <summary>
+        /// Whether the chosen formula was applied when the panel closed; null while it is open.
+        /// </summary>
+        public bool? IsApplied { get; set; }
+
+        /// <summary>
+        /// Shows the panel with a sheet's navigation formula type and field.
+        /// </summary>
+        public void Initialize(int navigationFormulaType, int navigationFormulaField)
+        {
+            NavigationFormulaType = navigationFormulaType;
+            NavigationFormulaField = navigationFormulaField;
+            IsApplied = null;
+            Visibility = System.Windows.Visibility.Visible;
+        }
+
+        /// <summary>
+        /// Clears what was applied, for the newly selected sheet.
+        /// </summary>
+        public void LoadSheet()
+        {
+            IsApplied = null;
+        }
     }
 }

@@ -23,5 +23,12 @@ namespace Jaldevo.Tramper.Types
         /// The indexes of the contracts the sheet is estimated against.
         /// </summary>
         IList<int> ContractIndices { get; }
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        int NavigationFormulaType { get; set; }
+
+        int NavigationFormulaField { get; set; }
     }
 }

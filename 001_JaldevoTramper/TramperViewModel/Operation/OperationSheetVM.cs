@@ -100,5 +100,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public override string ToString() => Name;
 
         public bool IsEditable => !IsReadOnly;
+
+        public void UpdateNavigationFormulaType(int navigationFormulaType, int navigationFormulaField)
+        {
+            var sheet = CurrentSheet;
+            if (sheet == null)
+                return;
+
+            sheet.NavigationFormulaType = navigationFormulaType;
+            sheet.NavigationFormulaField = navigationFormulaField;
+        }
     }
 }

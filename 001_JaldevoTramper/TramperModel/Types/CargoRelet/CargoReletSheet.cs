@@ -55,5 +55,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public OtherData OtherData { get; set; } = new OtherData();
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        public int NavigationFormulaType { get; set; }
+
+        public int NavigationFormulaField { get; set; }
     }
 }

@@ -108,5 +108,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public OtherData OtherData { get; set; }
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        public int NavigationFormulaType { get; set; }
+
+        public int NavigationFormulaField { get; set; }
     }
 }

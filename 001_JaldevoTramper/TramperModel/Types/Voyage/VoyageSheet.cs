@@ -110,5 +110,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public OtherData Others { get; set; } = new OtherData();
 
         public VoyagePortSection Itinerary => PortSection;
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        public int NavigationFormulaType { get; set; }
+
+        public int NavigationFormulaField { get; set; }
     }
 }

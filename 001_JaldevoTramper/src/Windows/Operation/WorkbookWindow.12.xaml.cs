@@ -21,8 +21,8 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void UpdateBunkerIndexState(object s, EventArgs eventArgs)
         {
             bbiBunkerIndex.IsEnabled = true;
-            ucTimeCharter.BunkerIndexButton.IsEnabled = true;
-            ucVoyage.BunkerIndexButton.IsEnabled = true;
+            ucTimeCharter.BunkerInfoButton.IsEnabled = true;
+            ucVoyage.BunkerInfoButton.IsEnabled = true;
         }
         private async Task LoadStatusAsync()
         {

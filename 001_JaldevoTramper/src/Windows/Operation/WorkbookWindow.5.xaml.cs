@@ -123,8 +123,8 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             // All three entry points are disabled while the non-modal browser is open, so that
             // only one bunker index dialog can exist at a time.
-            ucVoyage.BunkerIndexButton.IsEnabled = false;
-            ucTimeCharter.BunkerIndexButton.IsEnabled = false;
+            ucVoyage.BunkerInfoButton.IsEnabled = false;
+            ucTimeCharter.BunkerInfoButton.IsEnabled = false;
             bbiBunkerIndex.IsEnabled = false;
         }
         #endregion
