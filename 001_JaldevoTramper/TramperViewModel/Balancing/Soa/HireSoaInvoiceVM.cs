@@ -610,5 +610,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public DevExpress.XtraReports.UI.XtraReport CreateInvoiceDocument() =>
             new DevExpress.XtraReports.UI.XtraReport { DataSource = OutputItems, DisplayName = InvoiceNumber };
+
+        /// <summary>
+        /// The kind of detail the invoice refers to.
+        /// </summary>
+        public SoaDetailType? SelectedSoaDetailType { get; private set; }
+
+        public void SetSelectedSoaDetailType(SoaDetailType detailType) => SelectedSoaDetailType = detailType;
     }
 }

@@ -1,0 +1,11 @@
+namespace Jaldevo.Tramper.Types.Balancing.Soa
+{
+    /// <summary>
+    /// The kind of detail a statement invoice refers to.
+    /// </summary>
+    public enum SoaDetailType
+    {
+        HireInvoice,
+        VoyageEstimate,
+    }
+}
