@@ -1,6 +1,6 @@
 namespace Jaldevo.Tramper.Properties {
     /// <summary>
-    ///   The statement windows' messages, read from the resources like the generated members.
+    ///   The statement windows' messages, read from the resources like the generated members; their texts are not in the repository, so each resource holds its own name.
     /// </summary>
     internal partial class Resources {
         
