@@ -277,7 +277,7 @@ namespace Jaldevo.Tramper.Windows.PortDa
             var dialog = VesselDialog.ShowDialog(this, vesselData, isChangingAgentCompany: false);
             dialog.VesselSaved += VesselDialog_VesselSaved;
 
-            void VesselDialog_VesselSaved()
+            void VesselDialog_VesselSaved(object sender, VesselData savedVessel)
             {
                 // The saved vessel is cloned, so later edits in the dialog do not change the copy
                 // handed to the view model.
