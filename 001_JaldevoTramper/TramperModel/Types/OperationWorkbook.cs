@@ -37,5 +37,12 @@ namespace Jaldevo.Tramper.Types
         /// The workbook's id.
         /// </summary>
         public int? Id { get; set; }
+
+        /// <summary>
+        /// The charter-out ports of the workbook's time charter.
+        /// </summary>
+        public TimeCharter.TimeCharterOutPortSection PortSection { get; set; } = new TimeCharter.TimeCharterOutPortSection();
+
+        public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
     }
 }

@@ -47,5 +47,10 @@ namespace Jaldevo.Tramper.Windows
             MessageDialogType.Error => MessageBoxImage.Error,
             _ => MessageBoxImage.None,
         };
+
+        /// <summary>
+        /// The channel through which windows hand messages to each other.
+        /// </summary>
+        public static MessageChannel Default { get; } = new MessageChannel();
     }
 }

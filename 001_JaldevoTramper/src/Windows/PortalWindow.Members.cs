@@ -244,5 +244,10 @@ namespace Jaldevo.Tramper.Windows
         private void PortalWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e) => SaveGridControlLayout();
 
         private void PortalWindow_Closed(object sender, EventArgs e) => trayIcon?.Dispose();
+
+        /// <summary>
+        /// The open portal window; null when none is open.
+        /// </summary>
+        public static PortalWindow Current => GetWindow();
     }
 }

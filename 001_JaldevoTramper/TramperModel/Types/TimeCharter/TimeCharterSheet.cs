@@ -108,5 +108,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public OtherData OtherData { get; set; }
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
+
+        public TimeCharterOutPortLumpsumBunker TimeCharterOutPortLumpsumBunker { get; set; } = new TimeCharterOutPortLumpsumBunker();
+
+        public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
     }
 }
