@@ -5,5 +5,9 @@ namespace Jaldevo.App.Data
     /// </summary>
     public class MamdData
     {
+        /// <summary>
+        /// The data as the link file that handed it over holds it.
+        /// </summary>
+        public string Text { get; set; }
     }
 }

@@ -251,5 +251,26 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The id of the active sheet.
         /// </summary>
         public int? SheetId => ActiveSheet?.SheetId;
+
+        /// <summary>
+        /// The contract last loaded into the workbook, and the kind of sheet it was loaded as. The
+        /// sheet store is not rebuilt, so no sheet is built from it.
+        /// </summary>
+        public Types.Contract.IContract LoadedContract { get; private set; }
+
+        public SheetType? LoadedContractSheetType { get; private set; }
+
+        public void LoadContractBy(SheetType sheetType, Types.Contract.IContract contract)
+        {
+            LoadedContractSheetType = sheetType;
+            LoadedContract = contract;
+            IsLoadContract = true;
+        }
+
+        /// <summary>
+        /// Takes the contract into the workbook as a sheet of <paramref name="sheetType" />, as
+        /// <see cref="LoadContractBy" /> does.
+        /// </summary>
+        public void ExportContract(SheetType sheetType, Types.Contract.IContract contract) => LoadContractBy(sheetType, contract);
     }
 }

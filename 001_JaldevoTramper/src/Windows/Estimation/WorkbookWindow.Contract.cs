@@ -64,5 +64,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
 			Application.Current?.Windows.OfType<WorkbookWindow>().FirstOrDefault(window => window.WorkbookId == workbookId);
 
 		public static WorkbookWindow FindOpened(int? workbookId) => Find(workbookId);
+
+		/// <summary>
+		/// Takes in the MAMD data of a link file, as <see cref="ApplyMamd" /> does.
+		/// </summary>
+		public void FromMamd(string linkData) => ApplyMamd(new Jaldevo.App.Data.MamdData { Text = linkData });
 	}
 }
