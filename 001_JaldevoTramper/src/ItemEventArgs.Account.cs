@@ -48,4 +48,12 @@ public partial class ItemEventArgs
     public int? OldAccountId { get; set; }
 
     public int? AccountId => this.Id;
+    /// <summary>
+    /// The account chosen: its id.
+    /// </summary>
+    public int? AccountVM => this.Id;
+    /// <summary>
+    /// The account held before the change: its id.
+    /// </summary>
+    public int? AccountBackup => this.OldAccountId;
 }

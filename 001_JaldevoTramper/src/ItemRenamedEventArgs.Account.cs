@@ -144,4 +144,12 @@ public partial class ItemRenamedEventArgs
     /// The id the items had before the choice, when the editor tells it.
     /// </summary>
     public int? GetvalueId() => this.OldId;
+    /// <summary>
+    /// The name the duplicated accounts take.
+    /// </summary>
+    public string Backup1 => this.NewName;
+    /// <summary>
+    /// The id the duplicated accounts take.
+    /// </summary>
+    public int? Backup2 => this.NewId;
 }

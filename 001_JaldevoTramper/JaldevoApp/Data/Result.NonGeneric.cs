@@ -56,5 +56,6 @@ namespace Jaldevo.App.Data
         public bool HasError() => !IsValid;
 
         public bool IsFail => !Success;
+        public bool NG => !IsValid;
     }
 }

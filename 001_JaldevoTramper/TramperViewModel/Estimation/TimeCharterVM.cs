@@ -2,6 +2,9 @@ using System.ComponentModel;
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
+using System;
+using Jaldevo.App.Data;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
@@ -234,6 +237,153 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             UpdatePortSection(portSection);
             UpdateOutPort(outPortSection, outBunkerSimulation);
             UpdateBunker(consumptionSection, bunkerSimulatorData, outBunkerSimulation);
+        }
+        private object selectedItemData;
+
+        /// <summary>
+        /// The item picked in the port editor; null when none is.
+        /// </summary>
+        public object SelectedItemData
+        {
+            get => selectedItemData;
+            set
+            {
+                if (selectedItemData == value)
+                    return;
+                selectedItemData = value;
+                OnPropertyChanged(nameof(SelectedItemData));
+            }
+        }
+
+        /// <summary>
+        /// Sets the arrival of the selected port.
+        /// </summary>
+        public Result SetArrival(DateTime? value)
+        {
+            var port = Estimation.Ports.ElementAtOrDefault(SelectedItemIndex);
+            if (port != null && port.Arrival != value)
+            {
+                port.Arrival = value;
+                OnSheetChanged();
+            }
+            return Result.Valid;
+        }
+
+        /// <summary>
+        /// Sets the departure of the selected port.
+        /// </summary>
+        public Result SetDeparture(DateTime? value)
+        {
+            var port = Estimation.Ports.ElementAtOrDefault(SelectedItemIndex);
+            if (port != null && port.Departure != value)
+            {
+                port.Departure = value;
+                OnSheetChanged();
+            }
+            return Result.Valid;
+        }
+
+        /// <summary>
+        /// True while a port row is dragged over the grid.
+        /// </summary>
+        public bool IsOverDragArea { get; set; }
+
+        /// <summary>
+        /// The bunker part of the sheet: its bunker types and expense.
+        /// </summary>
+        public TimeCharterSheet BunkerSection => Estimation;
+
+        /// <summary>
+        /// The recent bunker prices replace the ones entered by hand.
+        /// </summary>
+        public void ApplyRecentBunkerPrices()
+        {
+            Estimation.BunkerExpense.IsUnitPriceModified = false;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// The editors show the bunker prices the sheet holds again.
+        /// </summary>
+        public void RestoreBunkerPrices() => OnPropertyChanged(nameof(BunkerSection));
+
+        public void ChangeBunkerUnitPrice(BunkerType bunkerType)
+        {
+            Estimation.BunkerExpense.IsUnitPriceModified = true;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Gives the charter party the account chosen; the one it held before is kept by the editor.
+        /// </summary>
+        public void SetAccount(CharterPartyType cpType, int? accountId, int? backupAccountId)
+        {
+            var cp = Estimation.GetCp(cpType);
+            if (cp == null)
+                return;
+            cp.AccountInfo.ChangeId(accountId);
+            if (accountId == null)
+                cp.AccountInfo.ChangeName(null);
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// The charter parties holding one of the duplicated accounts take the account chosen for them.
+        /// </summary>
+        public void ApplyDuplicatedAccount(int[] duplicatedAccounts, int? accountId, string accountName)
+        {
+            if (duplicatedAccounts == null)
+                return;
+            foreach (var cp in new[] { Estimation.HeadCp, Estimation.SubCp })
+            {
+                if (cp?.AccountInfo.AccountId is int id && duplicatedAccounts.Contains(id))
+                {
+                    cp.AccountInfo.ChangeId(accountId);
+                    cp.AccountInfo.ChangeName(accountName);
+                }
+            }
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Whether a charter party of the sheet already holds an account of the name.
+        /// </summary>
+        public bool AccountDuplicated(string accountName) =>
+            new[] { Estimation.HeadCp, Estimation.SubCp }.Any(cp => cp?.AccountInfo.Name == accountName);
+
+        /// <summary>
+        /// The duration entered as the charter party's total.
+        /// </summary>
+        public void MakeSumItem(CharterPartyType cpType, double? duration)
+        {
+            var cp = Estimation.GetCp(cpType);
+            if (cp == null)
+                return;
+            cp.Duration = duration;
+            cp.IsManualDuration = true;
+            OnSheetChanged();
+        }
+
+        public Result ChangeCpEndDate(CharterPartyType cpType, int listIndex, DateTime? endDate)
+        {
+            var item = Estimation.GetCp(cpType)?.MultiItems.ElementAtOrDefault(listIndex);
+            if (item != null)
+            {
+                item.EndDate = endDate;
+                OnSheetChanged();
+            }
+            return Result.Valid;
+        }
+
+        public Result ChangeCpStartDate(CharterPartyType cpType, DateTime? startDate)
+        {
+            var cp = Estimation.GetCp(cpType);
+            if (cp != null)
+            {
+                cp.MultiDuration.StartDate = startDate;
+                OnSheetChanged();
+            }
+            return Result.Valid;
         }
     }
 }

@@ -8,5 +8,9 @@ namespace Jaldevo.Tramper.Types.Bunker
         public bool IsUnitPriceModified { get; set; }
 
         public bool IsConsumptionModified { get; set; }
+        /// <summary>
+        /// Whether nothing of the expense was entered by hand.
+        /// </summary>
+        public bool IsEmpty => !IsUnitPriceModified && !IsConsumptionModified;
     }
 }

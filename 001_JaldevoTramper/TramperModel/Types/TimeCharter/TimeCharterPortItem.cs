@@ -222,5 +222,18 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The rotation and options of a port may change while it is neither locked nor the row for adding a port.
         /// </summary>
         public bool CanRotate() => !IsLocked && !IsAddPortItem();
+        /// <summary>
+        /// Whether the row holds no port.
+        /// </summary>
+        public bool IsEmpty => Port == null;
+
+        public bool HasArrival => ArrivalDate.HasValue;
+
+        public bool HasDeparture => DepartureDate.HasValue;
+
+        /// <summary>
+        /// Whether the row stands in for a port not fixed yet.
+        /// </summary>
+        public bool IsTemporary => !IsFixedPort;
     }
 }

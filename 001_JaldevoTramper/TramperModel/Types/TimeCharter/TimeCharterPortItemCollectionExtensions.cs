@@ -88,4 +88,12 @@ public static class TimeCharterPortItemCollectionExtensions
 		int index = ports.IndexOf(port);
 		return index >= 0 && index + 1 < ports.Count ? ports[index + 1] : null;
 	}
+	/// <summary>
+	/// Whether a port stands below the port.
+	/// </summary>
+	public static bool HasNext(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		int index = ports.IndexOf(port);
+		return index >= 0 && index + 1 < ports.Count;
+	}
 }

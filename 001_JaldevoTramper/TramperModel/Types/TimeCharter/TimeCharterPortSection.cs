@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
@@ -36,5 +37,14 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsEuEtsEntryApplied { get; set; }
 
         public bool IsEuEtsExitApplied { get; set; }
+        /// <summary>
+        /// The port the vessel is delivered at; an empty row when none is marked.
+        /// </summary>
+        public TimeCharterPortItem DeliveryPortItem => Ports.FirstOrDefault(port => port.IsDeliveryPort) ?? new TimeCharterPortItem();
+
+        /// <summary>
+        /// The port the vessel is redelivered at; an empty row when none is marked.
+        /// </summary>
+        public TimeCharterPortItem RedeliveryPortItem => Ports.LastOrDefault(port => port.IsRedeliveryPort) ?? new TimeCharterPortItem();
     }
 }

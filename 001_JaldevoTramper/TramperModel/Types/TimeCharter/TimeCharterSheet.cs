@@ -108,5 +108,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public OtherData OtherData { get; set; }
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
+        public Bunker.SheetBunkerExpenseState Expense => BunkerExpense;
+
+        /// <summary>
+        /// The legs of the rotation: one into each port after the first.
+        /// </summary>
+        public IList<TimeCharterPortItem> Legs => Ports.Skip(1).ToList();
     }
 }

@@ -9,5 +9,17 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Tells the listeners of a port change while it is being made; they may cancel it through the arguments.
         /// </summary>
         private void RaiseDuringPortChanging(EventHandler handler, EditValueChangingEventArgs e) => handler?.Invoke(this, e);
+
+        /// <summary>
+        /// Clears the focused port cell as a port change to none, which the port listeners may cancel.
+        /// </summary>
+        private void PortEdit_PortDeleting(object sender, EventArgs e)
+        {
+            var changingEvent = new EditValueChangingEventArgs(gcBaseGrid.GetCellValue(tvBaseView.FocusedRowHandle, gcBaseGrid.CurrentColumn), null);
+            CheckPortChangable(changingEvent);
+            if (changingEvent.IsCancel)
+                return;
+            RaisePortChanged(null, e);
+        }
     }
 }

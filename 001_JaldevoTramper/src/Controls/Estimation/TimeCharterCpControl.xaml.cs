@@ -20,6 +20,7 @@ using Jaldevo.Tramper.ViewModel.Balancing;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Controls.Portal.Balancing;
+using Jaldevo.Tramper.Controls.Balancing.Soa;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -277,7 +278,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                     return false;
                 }
 
-                if (!port.HasNext)
+                if (!ports.HasNext(port))
                     return false;
 
                 var nextPort = ports.GetNext(port);
@@ -772,7 +773,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 return;
             // Tab from the start date goes through Validate, with one target in the base grid and
             // one on the first multi grid cell.
-            dteStartDate.Validate(e, () => SetLastFocus(false), () =>
+            dteStartDate.MoveFocus(e, () => SetLastFocus(false), () =>
             {
                 tvMultiView.FocusFirstCell();
             });

@@ -235,7 +235,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             TimeCharterPortItem FocusedSyncTCPortItem = TimeCharterPortItems.Where(x => x.SynchronizationId == syncId).FirstOrDefault();
 
             int focusedRowHandle = gcGridControl.GetRowHandleByListIndex(TimeCharterPortItems.IndexOf(FocusedSyncTCPortItem));
-            if (tvTableView.IsGroupRowHandle(focusedRowHandle) || focusedRowHandle == GridControl.InvalidRowHandle)
+            if (gcGridControl.IsGroupRowHandle(focusedRowHandle) || focusedRowHandle == GridControl.InvalidRowHandle)
                 return;
 
             // A single-port segment always spans two rows; other segments take the row count of
