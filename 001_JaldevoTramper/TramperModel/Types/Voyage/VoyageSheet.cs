@@ -124,5 +124,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsEmpty() => PortSection.Ports.Count == 0;
 
         public VoyagePortSection Itinerary => PortSection;
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        public int NavigationFormulaType { get; set; }
+
+        public int NavigationFormulaField { get; set; }
     }
 }
