@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of an operation workbook window: the workbook and its current sheet.
     /// </summary>
-    public class WorkbookVM
+    public class WorkbookVM : IWorkbookVM
     {
         public OperationWorkbook Workbook { get; set; }
 

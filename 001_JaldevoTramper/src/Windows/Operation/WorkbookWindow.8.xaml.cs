@@ -119,7 +119,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // Compliance details are switched on before Show, so the simulator opens already
             // showing them.
             if (showEmission)
-                bunkerSimulator.ShowComplianceDetails();
+                bunkerSimulator.ShowEmissionTab();
 
             // Show rather than ShowDialog keeps the simulator modeless, so this method returns at
             // once.
