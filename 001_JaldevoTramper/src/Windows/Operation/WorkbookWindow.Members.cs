@@ -336,5 +336,10 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The ILOHC amount entered in the dialog becomes the active cargo's.
         /// </summary>
         private void ApplyIlohc(VoyageVM voyageVM, IlohcDialog dialog) => voyageVM.Sheet.ActiveCargo.VoyageIlohc = dialog.Amount;
+
+        /// <summary>
+        /// The program's option dialog, over this window.
+        /// </summary>
+        private bool? ShowOptionDialog() => OptionDialog.ShowDialog(this);
     }
 }
