@@ -55,17 +55,13 @@ namespace Jaldevo.Tramper.Windows.Operation
         private bool OpenBrokerage(VoyageVM voyageVM, WindowPosition windowPosition)
         {
             // The window is built inside ShowWaiting so a waiting indicator covers its
-            // construction. Unlike the clone-based dialogs, this window is handed the live
-            // VoyageVM.
+            // construction. Unlike the clone-based dialogs, this window is handed the voyage's live
+            // sections.
             var window = ldDecorator.ShowWaiting(
-                () => new VoyageCargoReletBrokerageWindow()
-                {
-                    VoyageVM = voyageVM,
-                    WindowPosition = windowPosition
-                });
+                () => new VoyageCargoReletBrokerageWindow(windowPosition, voyageVM.Sheet.CargoSection, voyageVM.Sheet.PortSection));
             // Brokerage can change both the cargo and the port sections, so both are applied back.
             // Liner term and freight tax apply only the cargo section.
-            window.ApplyAction = () => ApplyCargoAndPortSections(voyageVM, window);
+            window.OnApply(() => ApplyCargoAndPortSections(voyageVM, window));
             return window.ShowDialog() == true;
         }
         #endregion
@@ -175,19 +171,15 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private bool OpenPortCharge(VoyageVM voyageVM, WindowPosition windowPosition, int? portIndex = null, bool showCanalTollCalculator = false)
         {
-            // PortChargeWindow receives the live VoyageVM. The port index decides its scope: a
-            // number targets the selected port, and null, used by the total port charge handler,
-            // covers all ports.
+            // PortChargeWindow receives the voyage's live port section. The port index decides its
+            // scope: a number targets the selected port, and null, used by the total port charge
+            // handler, covers all ports.
             var portChargeWindow = ldDecorator.ShowWaiting(
-                () => new PortChargeWindow
-                {
-                    VoyageVM = voyageVM,
-                    WindowPosition = windowPosition,
-                    PortIndex = portIndex,
-                    showCanalTollCalculator = showCanalTollCalculator
-                }
+                () => PortChargeWindow.Load(voyageVM.Sheet.PortSection, portIndex, showCanalTollCalculator, viewModel.VesselData, voyageVM.IsEditable, windowPosition)
              );
-            portChargeWindow.ApplyAction = () => ApplyPortCharge(voyageVM, portChargeWindow);
+            if (portChargeWindow == null)
+                return false;
+            portChargeWindow.OnApply(() => ApplyPortCharge(voyageVM, portChargeWindow));
             return portChargeWindow.ShowDialog() == true;
         }
         #endregion
@@ -205,13 +197,12 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ShowSeaMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            // The whole sheet is cloned because margin edits can touch more than one section. The
-            // port display list is built fresh for each dialog.
-            var window = new SeaMarginWindow(
+            // The whole sheet is cloned because margin edits can touch more than one section.
+            var window = SeaMarginWindow.Load(
                 windowPosition,
                 (VoyageSheet)voyageVM.Sheet.Clone(),
-                voyageVM.GetNewMarginInputPortDisplays());
-            window.ApplyAction = () => ApplySeaMargin(voyageVM, window);
+                voyageVM.IsEditable);
+            window.OnClosed(() => ApplySeaMargin(voyageVM, window));
         }
         #endregion
 
@@ -228,11 +219,11 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ShowIdleMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var window = new IdleMarginWindow(
+            var window = IdleMarginWindow.Load(
                 windowPosition,
                 (VoyageSheet)voyageVM.Sheet.Clone(),
-                voyageVM.GetNewMarginInputPortDisplays());
-            window.ApplyAction = () => ApplyIdleMargin(voyageVM, window);
+                voyageVM.IsEditable);
+            window.OnClosed(() => ApplyIdleMargin(voyageVM, window));
         }
         #endregion
 
@@ -249,11 +240,11 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ShowWorkMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var window = new WorkMarginWindow(
+            var window = WorkMarginWindow.Load(
                 windowPosition,
                 (VoyageSheet)voyageVM.Sheet.Clone(),
-                voyageVM.GetNewMarginInputPortDisplays());
-            window.ApplyAction = () => ApplyWorkMargin(voyageVM, window);
+                voyageVM.IsEditable);
+            window.OnClosed(() => ApplyWorkMargin(voyageVM, window));
         }
         #endregion
 

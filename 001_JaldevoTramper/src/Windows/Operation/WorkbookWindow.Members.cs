@@ -341,5 +341,28 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The program's option dialog, over this window.
         /// </summary>
         private bool? ShowOptionDialog() => OptionDialog.ShowDialog(this);
+
+        /// <summary>
+        /// The margin windows edit a copy of the voyage sheet: its port section becomes the sheet's.
+        /// </summary>
+        private void ApplySeaMargin(VoyageVM voyageVM, SeaMarginWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+
+        private void ApplyIdleMargin(VoyageVM voyageVM, IdleMarginWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+
+        private void ApplyWorkMargin(VoyageVM voyageVM, WorkMarginWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+
+        /// <summary>
+        /// Brokerage can change both sections: the window's cargo and port sections become the voyage sheet's.
+        /// </summary>
+        private void ApplyCargoAndPortSections(VoyageVM voyageVM, VoyageCargoReletBrokerageWindow window)
+        {
+            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+            voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        }
+
+        /// <summary>
+        /// The port charges edited in the window become the voyage sheet's port section.
+        /// </summary>
+        private void ApplyPortCharge(VoyageVM voyageVM, PortChargeWindow window) => voyageVM.Sheet.PortSection = window.PortSection;
     }
 }
