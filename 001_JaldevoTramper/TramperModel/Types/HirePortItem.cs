@@ -44,5 +44,7 @@ namespace Jaldevo.Tramper.Types
                 OnPropertyChanged(nameof(SyncId));
             }
         }
+
+        public PortBunker Bunker => PortBunker;
     }
 }

@@ -12,5 +12,12 @@ namespace Jaldevo.Tramper.Types
 
         public IEnumerable<VesselBunkerConsumptionItem> GetBunkerConsumptions(SpeedType speedType) =>
             BunkerConsumptions.TryGetValue(speedType, out var items) ? items : new List<VesselBunkerConsumptionItem>();
+
+        /// <summary>
+        /// The consumptions of <paramref name="vessel" />, or none for no vessel.
+        /// </summary>
+        public static VesselConsumption From(VesselSection vessel) => vessel?.VesselConsumption ?? new VesselConsumption();
+
+        public IEnumerable<VesselBunkerConsumptionItem> Where(SpeedType speedType) => GetBunkerConsumptions(speedType);
     }
 }

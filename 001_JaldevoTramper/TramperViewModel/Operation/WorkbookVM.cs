@@ -222,5 +222,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The unit the workbook's sheets show their times in.
         /// </summary>
         public Jaldevo.Types.TimeUnitType TimeType { get; set; }
+
+        /// <summary>
+        /// The selected sheet when it is a voyage sheet.
+        /// </summary>
+        public VoyageVM SelectedOperation => SelectedSheet as VoyageVM;
     }
 }

@@ -19,5 +19,7 @@ namespace Jaldevo.Tramper.Types.Bunker
                 return item;
             }
         }
+
+        public IEnumerable<PortBunkerItem> Items => items.Values;
     }
 }

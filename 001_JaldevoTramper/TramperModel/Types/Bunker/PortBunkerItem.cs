@@ -9,5 +9,11 @@ namespace Jaldevo.Tramper.Types.Bunker
         public BunkerDailyConsumption WorkingConsumption { get; set; } = new BunkerDailyConsumption();
 
         public BunkerDailyConsumption IdleConsumption { get; set; } = new BunkerDailyConsumption();
+
+        public PortSupply Supply { get; } = new PortSupply();
+
+        public PortSupply Delivery { get; } = new PortSupply();
+
+        public PortSupply Debunker { get; } = new PortSupply();
     }
 }

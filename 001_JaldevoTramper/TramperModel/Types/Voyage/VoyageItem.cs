@@ -19,5 +19,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyageCargoItem Cargo => System.Linq.Enumerable.ElementAtOrDefault(Voyage.CargoSection.Cargos, Voyage.ActiveCargoIndex);
 
         public GroupPortTable GroupPortTable { get; } = new GroupPortTable();
+
+        public System.Collections.ObjectModel.ObservableCollection<VoyagePortItem> PortList => PortSection.PortList;
+
+        public VesselSection Vessel => Voyage.Vessel;
     }
 }

@@ -371,5 +371,12 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double? Despatch { get; set; }
         public Jaldevo.Types.Port PortInfo => Port;
+
+        /// <summary>
+        /// The speed type the vessel sails to the port at.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? SpeedType { get; set; }
+
+        public PortWorkDays WorkDays { get; } = new PortWorkDays();
     }
 }

@@ -16,5 +16,11 @@ namespace Jaldevo.Tramper.Controls.Operation
         public const string ReletLinkSeparateAllowFreightInDays2 = nameof(ReletLinkSeparateAllowFreightInDays2);
 
         public const string ReletLinkMustPortSeparateAskUnlink = nameof(ReletLinkMustPortSeparateAskUnlink);
+
+        public const string PortDeleteConfirm = nameof(PortDeleteConfirm);
+
+        public const string StartPortRemoveConfirm = nameof(StartPortRemoveConfirm);
+
+        public const string PortLinkConfirm = nameof(PortLinkConfirm);
     }
 }

@@ -3,7 +3,7 @@ using Jaldevo.Tramper.Extension;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {
-    public static class UIHelper
+    public static partial class UIHelper
     {
         /// <summary>
         /// Asks <paramref name="message" /> over the window of <paramref name="owner" />; true for yes.
@@ -11,5 +11,6 @@ namespace Jaldevo.Tramper.Controls.Operation
         public static bool ConfirmSkippable(DependencyObject owner, string message) => owner.Confirm(message);
 
         public static void ShowWarning(DependencyObject owner, string message) => ControlExtension.Warning(owner, message);
+
     }
 }

@@ -15,5 +15,13 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// </summary>
         public static bool IsSamePort(Port port, Port other) =>
             ReferenceEquals(port, other) || (port != null && other != null && port.Id == other.Id);
+
+        /// <summary>
+        /// Whether a port's loaded or discharged quantity differs from the stevedore's.
+        /// </summary>
+        public static bool NeedCheckQuantity(System.Collections.Generic.IEnumerable<VoyagePortItem> ports) =>
+            System.Linq.Enumerable.Any(ports, port =>
+                (port.StevedoreLoadQuantity.HasValue && port.StevedoreLoadQuantity != port.LoadQuantity)
+                || (port.StevedoreDischargeQuantity.HasValue && port.StevedoreDischargeQuantity != port.DischargeQuantity));
     }
 }

@@ -44,5 +44,6 @@ namespace DevExpress.Xpf.Grid
         public event RowEventHandler MasterRowExpanded;
         public event RowEventHandler MasterRowCollapsed;
         public object CurrentCellValue { get; set; }
+        public bool IsEditing { get; set; }
     }
 }
