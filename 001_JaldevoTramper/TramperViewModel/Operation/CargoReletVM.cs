@@ -193,5 +193,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                     InvalidPortItems.Add(item);
             }
         }
+
+        /// <summary>
+        /// A copy of this view model that shares its sheet.
+        /// </summary>
+        public CargoReletVM Clone() => (CargoReletVM)MemberwiseClone();
     }
 }

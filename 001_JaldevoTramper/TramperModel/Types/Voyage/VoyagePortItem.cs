@@ -373,10 +373,15 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.Port PortInfo => Port;
 
         /// <summary>
-        /// The speed type the vessel sails to the port at.
+        /// The speed type the vessel sails to the port at: the speed the leg is consumed at.
         /// </summary>
-        public Jaldevo.Types.SpeedType? SpeedType { get; set; }
+        public Jaldevo.Types.SpeedType? SpeedType { get => ToConsumption; set => ToConsumption = value; }
 
         public PortWorkDays WorkDays { get; } = new PortWorkDays();
+
+        /// <summary>
+        /// The speed the leg to this port is consumed at.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
     }
 }
