@@ -81,5 +81,10 @@ namespace Jaldevo.App.Controls
                 }
             }
         }
+
+        /// <summary>
+        /// Whether the editor's list of default rates is open.
+        /// </summary>
+        public bool IsPopupOpen { get; set; }
     }
 }

@@ -255,7 +255,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 if (item == null || !TcPorts.CanRotate(item))
                     return;
 
-                if (!ConfirmationDialog.Show(this, Portal.Properties.Resources.Balancing_IsEditable))
+                if (!ConfirmationDialog.Show(this, Tramper.Properties.Resources.Balancing_IsEditable))
                     return;
 
                 e.Handled = true;

@@ -346,22 +346,22 @@ namespace Jaldevo.Tramper.Controls.Operation
             /// All four supply predicates currently apply the same negated test and return
             /// identical results.
             /// </summary>
-            internal bool IsPortSupplyAvailable(PortSupplyItem i)
+            internal static bool IsPortSupplyAvailable(PortSupplyItem i)
             {
                 return !SingletonHolder2266.cefr(i);
             }
 
-            internal bool IsPortSupplyPending(PortSupplyItem i)
+            internal static bool IsPortSupplyPending(PortSupplyItem i)
             {
                 return !SingletonHolder2266.cefr(i);
             }
 
-            internal bool IsPortSupplyLoaded(PortSupplyItem i)
+            internal static bool IsPortSupplyLoaded(PortSupplyItem i)
             {
                 return !SingletonHolder2266.cefr(i);
             }
 
-            internal bool IsPortSupplyReady(PortSupplyItem i)
+            internal static bool IsPortSupplyReady(PortSupplyItem i)
             {
                 return !SingletonHolder2266.cefr(i);
             }

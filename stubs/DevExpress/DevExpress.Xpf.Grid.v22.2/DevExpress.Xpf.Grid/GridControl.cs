@@ -45,5 +45,6 @@ namespace DevExpress.Xpf.Grid
         public event RowEventHandler MasterRowCollapsed;
         public object CurrentCellValue { get; set; }
         public bool IsEditing { get; set; }
+        public void RefreshCell(string fieldName, int rowHandle) { }
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.Xpf.Grid
         public bool InRow { get; set; }
         public bool InRowCell { get; set; }
         public bool InDataRow { get; set; }
+        public bool InCell { get; set; }
     }
 }
