@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using Jaldevo.Types;
 
@@ -19,5 +20,11 @@ namespace Jaldevo.Tramper.Types
         public static VesselConsumption From(VesselSection vessel) => vessel?.VesselConsumption ?? new VesselConsumption();
 
         public IEnumerable<VesselBunkerConsumptionItem> Where(SpeedType speedType) => GetBunkerConsumptions(speedType);
+
+        /// <summary>
+        /// The speed types of the table that hold consumptions for the speed type given.
+        /// </summary>
+        public IEnumerable<SpeedType> GetSpeedTypes(SpeedType speedType) =>
+            BunkerConsumptions.Where(pair => pair.Key == speedType && pair.Value.Count > 0).Select(pair => pair.Key);
     }
 }

@@ -145,6 +145,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public double? GetLoadingSpeed(int index) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, index)?.LpSpeed;
 
         /// <summary>
+        /// A copy of this view model that shares its sheet.
+        /// </summary>
+        public CargoReletVM Clone() => (CargoReletVM)MemberwiseClone();
+
+        /// <summary>
         /// The port rows of the sheet, as the port grid shows them.
         /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> ReletItemsSource => Sheet.PortSection.Ports;
@@ -193,10 +198,5 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                     InvalidPortItems.Add(item);
             }
         }
-
-        /// <summary>
-        /// A copy of this view model that shares its sheet.
-        /// </summary>
-        public CargoReletVM Clone() => (CargoReletVM)MemberwiseClone();
     }
 }
