@@ -57,5 +57,20 @@ namespace Jaldevo.App.Controls
         public void ReleasePopupExtension()
         {
         }
+
+        /// <summary>
+        /// Tab runs <paramref name="forward" />, Shift+Tab runs <paramref name="backward" />; the key is then handled.
+        /// </summary>
+        public void HandlingTabKeyDownEvents(System.Windows.Input.KeyEventArgs e, Action backward, Action forward)
+        {
+            if (e.Key != System.Windows.Input.Key.Tab)
+                return;
+
+            if (System.Windows.Input.Keyboard.Modifiers == System.Windows.Input.ModifierKeys.Shift)
+                backward?.Invoke();
+            else
+                forward?.Invoke();
+            e.Handled = true;
+        }
     }
 }

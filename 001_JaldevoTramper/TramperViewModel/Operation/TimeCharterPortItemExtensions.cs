@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
@@ -12,5 +14,45 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             return new TimeCharterPortItemVM(item, port);
         }
+
+        public static TimeCharterPortItem FindSegmentPortData(this IEnumerable<TimeCharterPortItem> ports, string syncId) =>
+            ports.FirstOrDefault(port => port.SyncId == syncId);
+
+        /// <summary>
+        /// Whether the port is in a cluster: linked to the ports beside it.
+        /// </summary>
+        public static bool ExistsCluster(this IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem port) => port != null && port.IsLinked;
+
+        /// <summary>
+        /// The first port of the run of linked ports that <paramref name="port" /> is in.
+        /// </summary>
+        public static TimeCharterPortItem FindCluster(this IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem port)
+        {
+            var list = ports.ToList();
+            int index = list.IndexOf(port);
+            if (index < 0)
+                return null;
+            while (index > 0 && list[index - 1].IsLinked)
+                index--;
+            return list[index];
+        }
+
+        /// <summary>
+        /// The nearest fixed port at or before <paramref name="port" />.
+        /// </summary>
+        public static TimeCharterPortItem FixedPort(this IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem port)
+        {
+            var list = ports.ToList();
+            for (int index = list.IndexOf(port); index >= 0; index--)
+            {
+                if (list[index].IsFixedPort)
+                    return list[index];
+            }
+            return null;
+        }
+
+        public static TimeCharterPortItem GetDeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) => ports.FirstOrDefault(port => port.IsDeliveryPort);
+
+        public static TimeCharterPortItem GetRedeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) => ports.LastOrDefault(port => port.IsRedeliveryPort);
     }
 }

@@ -241,5 +241,35 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The other incomes and expenses of the time charter.
         /// </summary>
         public OtherData OtherData { get; set; } = new OtherData();
+
+        /// <summary>
+        /// The sheet view model the charter parties belong to: this one.
+        /// </summary>
+        public TimeCharterVM Parent => this;
+
+        public TimeCharterVM Operation => this;
+
+        public TimeCharterSheet Voyage => Sheet;
+
+        /// <summary>
+        /// The hire periods the time charter in is split into.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<TimeCharterCpMultiItem> TimeCharterSegments => Sheet.HeadCp.MultiItems;
+
+        public TimeCharterOutPortSection OutPortSection => Sheet.OutPortSection;
+
+        /// <summary>
+        /// The other port column of <paramref name="cp" /> tied to the same port as <paramref name="fieldName" />, or null.
+        /// </summary>
+        public string FindSameSyncIdColumn(CharterPartyType cpType, TimeCharterCp cp, string fieldName)
+        {
+            if (cp == null || string.IsNullOrEmpty(cp.Port1SyncId) || cp.Port1SyncId != cp.Port2SyncId)
+                return null;
+            if (fieldName == nameof(TimeCharterCp.Port1SyncId))
+                return nameof(TimeCharterCp.Port2SyncId);
+            if (fieldName == nameof(TimeCharterCp.Port2SyncId))
+                return nameof(TimeCharterCp.Port1SyncId);
+            return null;
+        }
     }
 }

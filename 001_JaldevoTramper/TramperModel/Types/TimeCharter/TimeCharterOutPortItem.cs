@@ -39,5 +39,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsEditable { get; set; } = true;
 
         public int? Portcode { get; set; }
+
+        /// <summary>
+        /// Whether the port is still an estimate rather than the port agreed on.
+        /// </summary>
+        public bool IsEstimated { get; set; }
     }
 }

@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterOutPortRotation Rotation { get; set; } = new TimeCharterOutPortRotation();
 
         public System.Collections.ObjectModel.ObservableCollection<TimeCharterOutPortItem> Items { get; set; } = new System.Collections.ObjectModel.ObservableCollection<TimeCharterOutPortItem>();
+
+        /// <summary>
+        /// The port the time charter out ends at.
+        /// </summary>
+        public TimeCharterOutPortItem Port { get; set; } = new TimeCharterOutPortItem();
     }
 }

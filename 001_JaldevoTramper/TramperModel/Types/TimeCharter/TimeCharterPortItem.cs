@@ -222,5 +222,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The rotation and options of a port may change while it is neither locked nor the row for adding a port.
         /// </summary>
         public bool CanRotate() => !IsLocked && !IsAddPortItem();
+
+        public bool IsDelivered { get; set; }
+
+        public bool IsRedelivered { get; set; }
+
+        public bool HasActualArrival { get; set; }
+
+        public bool HasActualDeparture { get; set; }
+
+        public bool IsEmptyPort() => Port == null;
     }
 }

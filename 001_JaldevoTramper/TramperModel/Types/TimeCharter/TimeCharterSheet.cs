@@ -108,5 +108,13 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public OtherData OtherData { get; set; }
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
+
+        public ObservableCollection<TimeCharterPortItem> PortItems => Port;
+
+        public TimeCharterPortItem FirstPortItem => Route.FirstPort;
+
+        public TimeCharterPortItem LastPortItem => Route.LastPort;
+
+        public TimeCharterSummary Summary { get; } = new TimeCharterSummary();
     }
 }
