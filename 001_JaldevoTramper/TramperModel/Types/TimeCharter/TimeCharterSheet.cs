@@ -116,5 +116,14 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterPortItem LastPortItem => Route.LastPort;
 
         public TimeCharterSummary Summary { get; } = new TimeCharterSummary();
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        public int NavigationFormulaType { get; set; }
+        public TimeCharterOutPortLumpsumBunker TimeCharterOutPortLumpsumBunker { get; set; } = new TimeCharterOutPortLumpsumBunker();
+
+        public int NavigationFormulaField { get; set; }
+        public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
     }
 }
