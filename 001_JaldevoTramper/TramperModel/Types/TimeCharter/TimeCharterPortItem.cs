@@ -228,12 +228,19 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsEmpty => Port == null;
 
         public bool HasArrival => ArrivalDate.HasValue;
+        public bool IsDelivered { get; set; }
 
         public bool HasDeparture => DepartureDate.HasValue;
+        public bool IsRedelivered { get; set; }
 
         /// <summary>
         /// Whether the row stands in for a port not fixed yet.
         /// </summary>
         public bool IsTemporary => !IsFixedPort;
+        public bool HasActualArrival { get; set; }
+
+        public bool HasActualDeparture { get; set; }
+
+        public bool IsEmptyPort() => Port == null;
     }
 }

@@ -428,5 +428,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The speed the leg to this port is consumed at.
         /// </summary>
         public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
+
+        public PortWorkDays WorkDays { get; } = new PortWorkDays();
     }
 }
