@@ -151,10 +151,58 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         public (bool IsSelected, object Value) Result => (SelectedWorkbookInfo != null, SelectedWorkbookInfo);
 
+        private SheetType? searchSheetType;
+
+        private Types.Contract.ContractInfo searchContractInfo;
+
+        private Controls.Operation.WorkbookListEdit listEdit;
+
         /// <summary>
-        /// The sheet type of the chosen workbook.
+        /// The sheet type the list is searched for; once a workbook is chosen, the chosen workbook's sheet type.
         /// </summary>
-        public SheetType? SheetType => SelectedWorkbookSheetType;
+        public SheetType? SheetType
+        {
+            get => SelectedWorkbookSheetType ?? searchSheetType;
+            set
+            {
+                searchSheetType = value;
+                RefreshSearch();
+            }
+        }
+
+        /// <summary>
+        /// The contract whose workbooks the list is searched for.
+        /// </summary>
+        public Types.Contract.ContractInfo ContractInfo
+        {
+            get => searchContractInfo;
+            set
+            {
+                searchContractInfo = value;
+                RefreshSearch();
+            }
+        }
+
+        /// <summary>
+        /// The list edit the chosen workbook is added to.
+        /// </summary>
+        public Controls.Operation.WorkbookListEdit ListEdit
+        {
+            get => listEdit;
+            set
+            {
+                if (listEdit == null && value != null)
+                    WorkbookSelected += (sender, e) => listEdit?.WorkbookList?.Add(SelectedWorkbookInfo);
+                listEdit = value;
+            }
+        }
+
+        private void RefreshSearch() =>
+            (olcOperationList.DataContext as OperationListVM)?.RefreshWithSearchOption(new Types.Search.OperationSearchOption
+            {
+                SheetType = searchSheetType,
+                RelatedContract = searchContractInfo ?? new Types.Contract.ContractInfo(),
+            });
         public int OperationId => SelectedWorkbookId;
     }
 }
