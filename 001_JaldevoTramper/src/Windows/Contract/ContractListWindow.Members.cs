@@ -60,5 +60,38 @@ namespace Jaldevo.Tramper.Windows.Contract
         public void Close(bool dialogResult) => CloseWindowForResult(dialogResult);
 
         private void XtraMsg(string message) => MessageBox.Show(this, message, Title, MessageBoxButton.OK, MessageBoxImage.Information);
+
+        private readonly Controls.Contract.ContractListEdit listEdit;
+
+        /// <summary>
+        /// The list searched for contracts of <paramref name="charterType" />; the contract chosen
+        /// is added to <paramref name="listEdit" />.
+        /// </summary>
+        public ContractListWindow(Controls.Contract.ContractListEdit listEdit, ContractCharterType charterType)
+            : this(new ContractListVM { SearchCondition = new ContractSearchOption { CharterType = charterType } }, null, true, true)
+        {
+            this.listEdit = listEdit;
+            Closed += (sender, e) =>
+            {
+                if (SelectedContractInfo != null)
+                    this.listEdit?.ContractList?.Add(SelectedContractInfo);
+            };
+        }
+
+        /// <summary>
+        /// The charter type the list is searched for.
+        /// </summary>
+        public ContractCharterType? ContractCharterType
+        {
+            get => (clcContractList.DataContext as ContractListVM)?.SearchCondition?.CharterType;
+            set
+            {
+                if (clcContractList.DataContext is ContractListVM vm)
+                {
+                    vm.SearchCondition = new ContractSearchOption { ContractType = vm.SearchCondition?.ContractType, CharterType = value };
+                    vm.Refresh();
+                }
+            }
+        }
     }
 }
