@@ -112,5 +112,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterOutPortLumpsumBunker TimeCharterOutPortLumpsumBunker { get; set; } = new TimeCharterOutPortLumpsumBunker();
 
         public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        public int NavigationFormulaType { get; set; }
+
+        public int NavigationFormulaField { get; set; }
     }
 }
