@@ -24,5 +24,15 @@ namespace Jaldevo.Tramper.ViewModel
         ISheetVM SheetContext { get; }
 
         SheetValidator Validator { get; }
+
+        /// <summary>
+        /// The sheet the view model edits.
+        /// </summary>
+        ISheet Document { get; }
+
+        /// <summary>
+        /// Raised when the sheet's data has changed.
+        /// </summary>
+        event System.EventHandler SheetUpdated;
     }
 }

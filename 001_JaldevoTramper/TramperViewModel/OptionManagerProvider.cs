@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.ViewModel
         public static Types.OptionSettings GetOptionManager() => Types.OptionSettings.Current;
 
         public static Types.OptionSettings awhi() => GetOptionManager();
+
+        public static Types.OptionSettings Current => GetOptionManager();
     }
 }

@@ -144,4 +144,23 @@ public partial class ItemRenamedEventArgs
     /// The id the items had before the choice, when the editor tells it.
     /// </summary>
     public int? GetvalueId() => this.OldId;
+
+    /// <summary>
+    /// The account id the editor gives the name.
+    /// </summary>
+    public int? EditableValue => this.NewId;
+
+    /// <summary>
+    /// The ids of the accounts of the salary category that bear the name.
+    /// </summary>
+    public int[] SalaryCategory => this.DuplicatedAccounts;
+
+    /// <summary>
+    /// The item renamed, when the editor tells it.
+    /// </summary>
+    public object Item { get; set; }
+
+    public string NewValue => this.NewName;
+
+    public string OldValue => this.OldName;
 }

@@ -5,6 +5,7 @@ using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Option;
 using Jaldevo.Types;
+using Jaldevo.Tramper.ViewModel;
 using System.ComponentModel;
 
 public partial class ReportDocument : DevExpress.XtraReports.UI.XtraReport, IReport

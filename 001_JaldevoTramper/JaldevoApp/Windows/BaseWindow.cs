@@ -387,5 +387,10 @@ namespace Jaldevo.App.Windows
         /// Closes the window with the result, as <see cref="CloseWindowForResult" /> does.
         /// </summary>
         public void CloseWindow(bool dialogResult) => CloseWindowForResult(dialogResult);
+
+        /// <summary>
+        /// Closes the window with a negative result.
+        /// </summary>
+        public void Cancel() => DialogResult = false;
     }
 }

@@ -6,5 +6,7 @@ namespace Jaldevo.Tramper.Types
     public class Company
     {
         public CurrencyItem BaseCurrency { get; set; }
+
+        public string Name { get; set; }
     }
 }

@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.Types
         /// The indexes of the contracts the sheet is estimated against.
         /// </summary>
         IList<int> ContractIndices { get; }
+
+        /// <summary>
+        /// What the sheet lacks, as flags.
+        /// </summary>
+        SheetStatus SheetStatus { get; }
     }
 }

@@ -117,5 +117,25 @@ namespace Jaldevo.Tramper.Types
         public int? VesselNo { get; set; }
 
         public int? VesselManagerNo { get; set; }
+
+        /// <summary>
+        /// The owner of the vessel, with its agent.
+        /// </summary>
+        public VesselParty VesselOwner { get; set; } = new VesselParty();
+
+        /// <summary>
+        /// The charterer of the vessel, with its agent.
+        /// </summary>
+        public VesselParty VesselCharterer { get; set; } = new VesselParty();
+
+        /// <summary>
+        /// The vessel's gears as one text, as <see cref="GearDesc" />.
+        /// </summary>
+        public string VesselGearDesc => GearDesc;
+
+        /// <summary>
+        /// The vessel's name as the documents show it.
+        /// </summary>
+        public string VesselNmSyntacticID => Name;
     }
 }

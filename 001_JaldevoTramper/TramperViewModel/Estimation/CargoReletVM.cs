@@ -250,5 +250,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The sheet's vessel.
         /// </summary>
         public VesselSection Vessel => Sheet.Vessel;
+
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

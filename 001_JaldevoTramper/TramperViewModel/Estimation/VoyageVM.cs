@@ -256,5 +256,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VoyageSheet.Others = otherData;
             OnPropertyChanged(nameof(VoyageSheet));
         }
+
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

@@ -143,5 +143,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The loading speed the port row at <paramref name="index" /> was planned with: its own.
         /// </summary>
         public double? GetLoadingSpeed(int index) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, index)?.LpSpeed;
+
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

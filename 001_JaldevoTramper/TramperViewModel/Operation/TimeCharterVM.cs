@@ -241,5 +241,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The other incomes and expenses of the time charter.
         /// </summary>
         public OtherData OtherData { get; set; } = new OtherData();
+
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

@@ -203,5 +203,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The speeds of the port rows as they were before the last change, by row.
         /// </summary>
         public System.Collections.Generic.List<double?> OldSpeedTable { get; } = new System.Collections.Generic.List<double?>();
+
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

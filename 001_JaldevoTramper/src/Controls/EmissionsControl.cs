@@ -302,7 +302,7 @@ namespace Jaldevo.Tramper.Controls
             {
                 // Only Tab or Return pressed during an edit on the last row appends a line.
                 // Elsewhere the key keeps its usual grid navigation.
-                if (!tvFlexibleTableView.IsEditing || !tvFlexibleTableView.IsLastRowFocused)
+                if (!tvFlexibleTableView.IsEditing || !tvFlexibleTableView.IsLastRowFocused())
                 {
                     return;
                 }

@@ -29,5 +29,16 @@ namespace Jaldevo.Tramper.Controls
             this.tvFixedTableView.CloseEditor();
             this.tvFlexibleTableView.CloseEditor();
         }
+
+        /// <summary>
+        /// Takes the focus from the grid beside this one, which holds rowCount rows, and puts it on
+        /// the matching row here (the last one when this grid has fewer).
+        /// </summary>
+        public void ResetFocusedRowHandle(System.Windows.Input.KeyEventArgs e, int rowCount)
+        {
+            int index = System.Math.Max(0, System.Math.Min(rowCount, this.Other.FlexibleItems.Count) - 1);
+            this.tvFlexibleTableView.Focus();
+            this.SetFocus(e, index);
+        }
     }
 }

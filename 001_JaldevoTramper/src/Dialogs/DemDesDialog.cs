@@ -4,6 +4,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
+using Jaldevo.Tramper.Windows;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;

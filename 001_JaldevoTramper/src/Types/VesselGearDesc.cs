@@ -59,5 +59,21 @@ namespace Jaldevo.Tramper.Types {
         public string GearSize => GearWeight;
 
         public string GearNumber => GearQuantity;
+
+        public string TpVoidTypeDvsCd => GearType;
+
+        public string TpVoidAmt => GearQuantity;
+
+        public string TpVoidLdgCapcMtt => GearWeight;
+
+        /// <summary>
+        /// The actual load capacity of the gear, when it is told.
+        /// </summary>
+        public string TpVoidActLdgCapcMtt { get; set; }
+
+        /// <summary>
+        /// The outreach of the gear, when it is told.
+        /// </summary>
+        public string TpVoidOutreachMtr { get; set; }
     }
 }

@@ -6,5 +6,10 @@ namespace Jaldevo.Tramper.Windows
     public static class WindowPositionHelper
     {
         public static void SetTramperWPFWindowPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Places the window where the position tells (owner and location).
+        /// </summary>
+        public static void AddPosition(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

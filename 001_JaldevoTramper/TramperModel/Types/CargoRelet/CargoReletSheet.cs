@@ -55,5 +55,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public OtherData OtherData { get; set; } = new OtherData();
 
         public object Clone() => MemberwiseClone();
+
+        public SheetStatus SheetStatus { get; set; }
     }
 }

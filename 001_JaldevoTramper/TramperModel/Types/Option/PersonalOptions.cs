@@ -42,5 +42,10 @@ namespace Jaldevo.Tramper.Types.Option
         public string Approval2 { get; set; }
 
         public string Approval3 { get; set; }
+
+        /// <summary>
+        /// The user settings the reports print, as <see cref="User" />.
+        /// </summary>
+        public PersonalUser UserSetting => User;
     }
 }

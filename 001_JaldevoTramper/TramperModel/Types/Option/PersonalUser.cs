@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types.Option
         public string Department { get; set; }
 
         public string Name { get; set; }
+
+        public string CompanyName => Company;
     }
 }

@@ -108,5 +108,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public OtherData OtherData { get; set; }
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
+
+        public SheetStatus SheetStatus { get; set; }
     }
 }

@@ -108,5 +108,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The sheet's other incomes and expenses.
         /// </summary>
         public OtherData Others { get; set; } = new OtherData();
+
+        public SheetStatus SheetStatus { get; set; }
     }
 }

@@ -70,5 +70,17 @@ namespace Jaldevo.Tramper.Controls.Account
             var edit = (AccountEdit)d;
             edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs((int?)e.NewValue, null));
         }
+
+        public static readonly DependencyProperty AccountDenominatorIdProperty = DependencyProperty.Register(
+            nameof(AccountDenominatorId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        /// <summary>
+        /// The id of the denominator of the account chosen.
+        /// </summary>
+        public int? AccountDenominatorId
+        {
+            get => (int?)GetValue(AccountDenominatorIdProperty);
+            set => SetValue(AccountDenominatorIdProperty, value);
+        }
     }
 }

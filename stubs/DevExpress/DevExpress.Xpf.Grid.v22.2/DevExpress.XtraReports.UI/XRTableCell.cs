@@ -6,5 +6,6 @@ namespace DevExpress.XtraReports.UI
         public double Weight { get; set; } = 1;
         public int RowSpan { get; set; } = 1;
         public XRTableRow Row => Parent as XRTableRow;
+        public string ToolTip { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+namespace Jaldevo.Tramper.Types
+{
+    public class Country
+    {
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+    }
+}

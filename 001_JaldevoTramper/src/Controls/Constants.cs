@@ -1,0 +1,19 @@
+namespace Jaldevo.Tramper.Controls
+{
+    /// <summary>
+    /// Limits and registry names of the sheet entry controls.
+    /// </summary>
+    public static class Constants
+    {
+        /// <summary>
+        /// The most lines a flexible list holds (as EmissionsControl's MaxItemCount).
+        /// </summary>
+        public const int MaxFlexibleCount = 30;
+
+        public const char DefaultListDelimiter = ';';
+
+        public const string RegistryItemNameKeyPrefix = "ItemNames_";
+
+        public static string RegistryRootKey => Jaldevo.App.Global.Constants.Registry;
+    }
+}
