@@ -28,5 +28,12 @@ namespace Jaldevo.Tramper.Types
         /// What the sheet lacks, as flags.
         /// </summary>
         SheetStatus SheetStatus { get; }
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        int NavigationFormulaType { get; set; }
+
+        int NavigationFormulaField { get; set; }
     }
 }

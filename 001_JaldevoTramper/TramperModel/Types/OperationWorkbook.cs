@@ -32,5 +32,17 @@ namespace Jaldevo.Tramper.Types
         /// Whether the consumption information of the workbook's sheets may not be modified.
         /// </summary>
         public bool ISDISABLEMODIFYCONSUMPTIONINFORMATION { get; set; }
+
+        /// <summary>
+        /// The workbook's id.
+        /// </summary>
+        public int? Id { get; set; }
+
+        /// <summary>
+        /// The charter-out ports of the workbook's time charter.
+        /// </summary>
+        public TimeCharter.TimeCharterOutPortSection PortSection { get; set; } = new TimeCharter.TimeCharterOutPortSection();
+
+        public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
     }
 }

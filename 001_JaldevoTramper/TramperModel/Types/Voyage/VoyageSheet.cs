@@ -110,5 +110,29 @@ namespace Jaldevo.Tramper.Types.Voyage
         public OtherData Others { get; set; } = new OtherData();
 
         public SheetStatus SheetStatus { get; set; }
+
+        /// <summary>
+        /// The port operations of the sheet: its port section.
+        /// </summary>
+        public VoyagePortSection PortOperations => PortSection;
+
+        /// <summary>
+        /// Whether the port is the one the voyage starts from.
+        /// </summary>
+        public bool IsStarting(VoyagePortItem item) => item != null && PortSection.Ports.Count > 0 && PortSection.Ports[0] == item;
+
+        /// <summary>
+        /// Whether the sheet holds no port.
+        /// </summary>
+        public bool IsEmpty() => PortSection.Ports.Count == 0;
+
+        public VoyagePortSection Itinerary => PortSection;
+
+        /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        public int NavigationFormulaType { get; set; }
+
+        public int NavigationFormulaField { get; set; }
     }
 }
