@@ -256,6 +256,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VoyageSheet.Others = otherData;
             OnPropertyChanged(nameof(VoyageSheet));
         }
+
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+
         /// <summary>
         /// The vessel's speed, laden or in ballast, at the speed type of the port in the row given.
         /// </summary>
