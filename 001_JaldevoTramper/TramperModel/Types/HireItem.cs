@@ -14,5 +14,9 @@ namespace Jaldevo.Tramper.Types
         public double? UnitHire { get; set; }
 
         public double? AddressCommissionRate { get; set; }
+        /// <summary>
+        /// The port the hire period starts at.
+        /// </summary>
+        public HirePortItem StartupPort { get; set; }
     }
 }

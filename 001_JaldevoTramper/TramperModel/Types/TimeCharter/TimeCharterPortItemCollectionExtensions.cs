@@ -96,4 +96,19 @@ public static class TimeCharterPortItemCollectionExtensions
 		int index = ports.IndexOf(port);
 		return index >= 0 && index + 1 < ports.Count;
 	}
+	public static TimeCharterPortItem FindPortItem(this ObservableCollection<TimeCharterPortItem> ports, string syncId)
+	{
+		return ports?.FindBySyncId(syncId);
+	}
+	/// <summary>
+	/// The first port below the port that needs no port of its own; the port itself when there is none.
+	/// </summary>
+	public static TimeCharterPortItem RelinkTail(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		return ports.Skip(ports.IndexOf(port) + 1).FirstOrDefault(p => !p.IsPortNeeded) ?? port;
+	}
+	public static bool IsLinkedPort(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		return port != null && ports.Contains(port) && port.IsLinked;
+	}
 }

@@ -122,5 +122,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+        /// <summary>
+        /// The hire period of the sheet.
+        /// </summary>
+        public HireItem HireItem { get; } = new HireItem();
     }
 }

@@ -79,5 +79,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// </summary>
         public static IEnumerable<GridColumn> GetColumnsOrdered(this TableView view) =>
             view.Grid == null ? Enumerable.Empty<GridColumn>() : view.Grid.Columns.OrderBy(column => column.VisibleIndex).ToList();
+        /// <summary>
+        /// The width the view's visible columns take together.
+        /// </summary>
+        public static double GetColumnTotalWidth(this TableView view) => view.VisibleColumns.Sum(column => column.ActualHeaderWidth);
     }
 }

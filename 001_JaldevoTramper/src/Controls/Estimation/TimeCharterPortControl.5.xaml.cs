@@ -147,7 +147,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void GridDragDropManager_StartDrag(object sender, GridStartDragEventArgs e)
         {
-            e.Allow = CanDragDrop(e.Row);
+            e.CanStartDrag = CanDragDrop(e.Row);
         }
 
         private void GridDragDropManager_DragOver(object sender, GridDragOverEventArgs e)

@@ -7,6 +7,9 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
+using System.Collections.ObjectModel;
+using Jaldevo.Types;
+using Jaldevo.App.Controls;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -129,5 +132,67 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Tells the listeners of a port change before it is made; they may cancel it through the arguments.
         /// </summary>
         private void RaisePortChanging(EditValueChangingEventArgs args) => portChangingHandler?.Invoke(this, args);
+        /// <summary>
+        /// Blocked rows are greyed; a time charter out row and calculated times take their own colours.
+        /// </summary>
+        private void ApplyCellBackground(int listIndex, TimeCharterPortItem item, CustomCellAppearanceEventArgs e)
+        {
+            if (item.IsBlockDelete || item.IsBlockCalculate || e.Column == gcRowNumber)
+                e.Result = blockedBrush;
+            else if ((e.Column == gcArrival && item.IsArrivalCalculated) || (e.Column == gcDeparture && item.IsDepartureCalculated))
+                e.Result = calculatedBrush;
+            else if (item.IsTcOut)
+                e.Result = tcOutBrush;
+        }
+
+        /// <summary>
+        /// A port entered by hand rather than chosen from the port list is shown as a warning.
+        /// </summary>
+        private void ApplyCellForeground(int listIndex, TimeCharterPortItem item, CustomCellAppearanceEventArgs e)
+        {
+            if (e.Column == gcPort && item.Port is CustomPort)
+                e.Result = GridBrushes.WarningForeground;
+        }
+
+        /// <summary>
+        /// A row whose port changes loses the coordinates of its old port.
+        /// </summary>
+        private void RaiseUpdateCoordinatesEventIfRequired(object value)
+        {
+            if (!(gcGridControl.CurrentItem is TimeCharterPortItem item) || Equals(item.Port, value))
+                return;
+            item.Latitude = null;
+            item.Longitude = null;
+        }
+
+        /// <summary>
+        /// The port rows, as the link steps look them up.
+        /// </summary>
+        private ObservableCollection<TimeCharterPortItem> PortSchedule => TimeCharterPortItems;
+
+        /// <summary>
+        /// The sync border and the time charter out marker follow the row height.
+        /// </summary>
+        private void UpdateLinkButtons()
+        {
+            DrawFocusedSyncPortBorder(ViewModel?.FocusedPortSyncId);
+            DrawTcOutSection();
+        }
+
+        /// <summary>
+        /// Sets the time zone box to this computer's offset.
+        /// </summary>
+        private void PCSimpleButton_Click(object sender, RoutedEventArgs e)
+        {
+            var now = TimeZoneComboBoxItem.Now();
+            tzcbTimeZone.SetTimeZone(now, now.Current);
+        }
+
+        private void btnTimeZone_Click(object sender, RoutedEventArgs e) => tzcbTimeZone.ShowPopup();
+
+        internal sealed partial class KeyHandlerState
+        {
+            internal void CloseEditor() => Owner.CloseEditor();
+        }
     }
 }
