@@ -131,5 +131,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public int NavigationFormulaField { get; set; }
         public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
+        /// <summary>
+        /// The hire period of the sheet.
+        /// </summary>
+        public HireItem HireItem { get; } = new HireItem();
     }
 }
