@@ -228,7 +228,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // throws here, before any dialog is created.
             var portItem = cargoReletVM.CargoReletSheet.Port.Items[cargoReletVM.SelectedPortIndex];
             // The list is editable only when the sheet is not read-only.
-            var dialog = CreatePortRoutingPointList(cargoReletVM.CargoReletSheet, portItem.RoutingPoints, windowPosition, cargoReletVM.IsReadOnly == false);
+            var dialog = new RoutingPointListDialog(cargoReletVM.CargoReletSheet, portItem.SyncId, windowPosition, cargoReletVM.IsReadOnly);
             // The port item is captured now, so closing the dialog applies the routing points to
             // this item even if the selected port changes while the dialog is open.
             dialog.OnClosed(() => this.ApplyRoutingPoint(cargoReletVM, portItem, dialog));

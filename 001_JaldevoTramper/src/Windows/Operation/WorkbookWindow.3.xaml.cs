@@ -311,8 +311,8 @@ public partial class WorkbookWindow : BaseWindow, IWorkbookWindow, IPortalListIt
     {
         var sheet = viewModel.SelectedSheet;
         // sheet is dereferenced without a null check, so this needs a selected sheet.
-        var noteDialog = RemarkDialog.Create(sheet!.Sheet.Note, this.GetDialogStartUpLocation());
-        noteDialog.Finished += new Action(NoteDialog_Finished);
+        var noteDialog = new RemarkDialog(sheet!.Sheet.Note, this.GetWindowPosition(this.GetDialogStartUpLocation()));
+        noteDialog.OnClosed(() => sheet.SetRemark(noteDialog.Remark));
     }
 
     #endregion

@@ -364,5 +364,10 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The port charges edited in the window become the voyage sheet's port section.
         /// </summary>
         private void ApplyPortCharge(VoyageVM voyageVM, PortChargeWindow window) => voyageVM.Sheet.PortSection = window.PortSection;
+
+        /// <summary>
+        /// The dialog edits the routing points of the sheet's own port item; the sheet is loaded again.
+        /// </summary>
+        private void ApplyRoutingPoint(CargoReletVM cargoReletVM, CargoReletPortItem portItem, RoutingPointListDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
     }
 }
