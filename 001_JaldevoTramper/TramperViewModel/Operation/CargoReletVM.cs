@@ -148,6 +148,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// A copy of this view model that shares its sheet.
         /// </summary>
         public CargoReletVM Clone() => (CargoReletVM)MemberwiseClone();
+
+        /// <summary>
+        /// The port rows of the sheet, as the port grid shows them.
+        /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> ReletItemsSource => Sheet.PortSection.Ports;
 
         /// <summary>
