@@ -113,7 +113,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // Building the list window runs under the loading decorator's splash.
             var window = ldLoading.ShowWaiting(()=>
             {
-                return new ContractListWindow(this.ToCenterScreen(), ViewModel.Contracts, ViewModel.AllContracts, true, true);
+                return ContractListWindow.Load(this.ToCenterScreen(), true);
             });
 
             if (window.ShowDialog() == true)
