@@ -8,5 +8,17 @@ namespace Jaldevo.Tramper.Types.Bunker
         public bool IsUnitPriceModified { get; set; }
 
         public bool IsConsumptionModified { get; set; }
+
+        /// <summary>
+        /// The bunker prices the sheet's expense is priced with.
+        /// </summary>
+        public MultiBunkerPrice BunkerPrices { get; set; } = new MultiBunkerPrice();
+
+        /// <summary>
+        /// Whether the sheet holds its own bunker expense rather than the price list's.
+        /// </summary>
+        public bool HasSheetExpense { get; set; }
+
+        public bool IsLumpsumConsumption { get; set; }
     }
 }

@@ -47,4 +47,11 @@ public class CargoReletCargoItem : RouteCargoItem
 	/// Whether the cargo is being loaded.
 	/// </summary>
 	public bool? isLoading { get; set; }
+
+	public double? Quantity { get; set; }
+
+	/// <summary>
+	/// The most the charter party allows to be carried.
+	/// </summary>
+	public double? MaxQuantity { get; set; }
 }

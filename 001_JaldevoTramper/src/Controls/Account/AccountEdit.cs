@@ -70,5 +70,10 @@ namespace Jaldevo.Tramper.Controls.Account
             var edit = (AccountEdit)d;
             edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs((int?)e.NewValue, null));
         }
+
+        /// <summary>
+        /// The grid cell the editor edits, when it is a grid's in-place editor.
+        /// </summary>
+        public DevExpress.Xpf.Grid.EditGridCellData EditGridCellData => DataContext as DevExpress.Xpf.Grid.EditGridCellData;
     }
 }
