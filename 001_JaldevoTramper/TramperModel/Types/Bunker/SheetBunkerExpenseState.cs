@@ -20,5 +20,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         public bool HasSheetExpense { get; set; }
 
         public bool IsLumpsumConsumption { get; set; }
+
+        /// <summary>
+        /// Whether nothing of the expense was entered by hand.
+        /// </summary>
+        public bool IsEmpty => !IsUnitPriceModified && !IsConsumptionModified;
     }
 }

@@ -109,8 +109,13 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
 
+        public Bunker.SheetBunkerExpenseState Expense => BunkerExpense;
         public ObservableCollection<TimeCharterPortItem> PortItems => Port;
 
+        /// <summary>
+        /// The legs of the rotation: one into each port after the first.
+        /// </summary>
+        public IList<TimeCharterPortItem> Legs => Ports.Skip(1).ToList();
         public TimeCharterPortItem FirstPortItem => Route.FirstPort;
 
         public TimeCharterPortItem LastPortItem => Route.LastPort;
