@@ -130,7 +130,5 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public int NavigationFormulaField { get; set; }
         public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
-
-        public Bunker.SheetBunkerExpenseState Expense => BunkerExpense;
     }
 }
