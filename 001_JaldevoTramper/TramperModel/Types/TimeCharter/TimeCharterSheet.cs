@@ -121,6 +121,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterPortItem LastPortItem => Route.LastPort;
 
         public TimeCharterSummary Summary { get; } = new TimeCharterSummary();
+        public SheetStatus SheetStatus { get; set; }
 
         /// <summary>
         /// The navigation formula the sheet's distances are figured with, and its field.

@@ -75,5 +75,17 @@ namespace Jaldevo.Tramper.Controls.Account
         /// The grid cell the editor edits, when it is a grid's in-place editor.
         /// </summary>
         public DevExpress.Xpf.Grid.EditGridCellData EditGridCellData => DataContext as DevExpress.Xpf.Grid.EditGridCellData;
+
+        public static readonly DependencyProperty AccountDenominatorIdProperty = DependencyProperty.Register(
+            nameof(AccountDenominatorId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        /// <summary>
+        /// The id of the denominator of the account chosen.
+        /// </summary>
+        public int? AccountDenominatorId
+        {
+            get => (int?)GetValue(AccountDenominatorIdProperty);
+            set => SetValue(AccountDenominatorIdProperty, value);
+        }
     }
 }
