@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.Types
         /// The indexes of the contracts the sheet is estimated against.
         /// </summary>
         IList<int> ContractIndices { get; }
+
+        /// <summary>
+        /// A copy of the sheet.
+        /// </summary>
+        object Clone();
     }
 }

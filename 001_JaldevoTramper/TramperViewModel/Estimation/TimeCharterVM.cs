@@ -235,5 +235,84 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             UpdateOutPort(outPortSection, outBunkerSimulation);
             UpdateBunker(consumptionSection, bunkerSimulatorData, outBunkerSimulation);
         }
+
+
+        /// <summary>
+        /// Takes the sea margins edited on a copy of the sheet into the sheet.
+        /// </summary>
+        public void ApplySeaMargin(TimeCharterSheet sheet) => UpdatePortSection(sheet?.PortSection);
+
+        /// <summary>
+        /// Takes the idle margins edited on a copy of the sheet into the sheet.
+        /// </summary>
+        public void ApplyIdleMargin(TimeCharterSheet sheet) => UpdatePortSection(sheet?.PortSection);
+
+        /// <summary>
+        /// Takes the out-port lump sums edited on a copy of the sheet into the sheet.
+        /// </summary>
+        public void ApplyOutPortLumpsum(TimeCharterSheet sheet)
+        {
+            if (sheet == null)
+                return;
+            UpdateOutPort(sheet.OutPortSection, sheet.OutBunkerSimulation);
+        }
+
+        public void UpdateBallastBonus(Jaldevo.Tramper.Types.BallastBonus ballastBonus, CharterPartyType cpType)
+        {
+            Estimation.GetCp(cpType).BallastBonus = ballastBonus;
+            OnSheetChanged();
+        }
+
+        public void UpdateCev(Cev cev, CharterPartyType cpType)
+        {
+            Estimation.GetCp(cpType).Cev = cev;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Takes the ILOHC entered for the charter party.
+        /// </summary>
+        public void CalculateHireByIlohc(double? ilohc, CharterPartyType cpType)
+        {
+            Estimation.GetCp(cpType).ILOHC = ilohc;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// The speed option chosen for the port; no port changes nothing.
+        /// </summary>
+        public void UpdateSpeedConsumption(TimeCharterPortItem portItem, Jaldevo.Types.SpeedType? speedType)
+        {
+            if (portItem == null)
+                return;
+            portItem.SpeedConsumption = speedType;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// True when the vessel has no laden or no ballast speed.
+        /// </summary>
+        public bool HasNoSpeedOnLadenOrBallast()
+        {
+            var speeds = Estimation.VesselSection?.VesselSpeeds;
+            return speeds == null || !speeds.Any(speed => speed.LadenSpeed > 0) || !speeds.Any(speed => speed.BallastSpeed > 0);
+        }
+
+        /// <summary>
+        /// Sails the sheet's ports without sea margin.
+        /// </summary>
+        public void TurnSeaMarginOff(TimeCharterSheet sheet)
+        {
+            foreach (var port in sheet.Port)
+            {
+                port.UseMargin = false;
+                port.SeaMargin = 0;
+            }
+        }
+
+        /// <summary>
+        /// The bunker prices the simulator starts from.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData BunkerPriceSet => Estimation.BunkerSimulatorData;
     }
 }

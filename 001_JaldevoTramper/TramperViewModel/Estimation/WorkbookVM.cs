@@ -251,5 +251,20 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The id of the active sheet.
         /// </summary>
         public int? SheetId => ActiveSheet?.SheetId;
+
+        /// <summary>
+        /// Adds a copy of the sheet to the workbook.
+        /// </summary>
+        public void duplicateSheet(ISheet sheet, bool isNewWorkbook, bool convertMode)
+        {
+            Sheets.Add((ISheet)sheet.Clone());
+            IsModified = true;
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Tells the views that a sheet of the workbook changed.
+        /// </summary>
+        public void NotifySheetUpdated() => SheetUpdated?.Invoke(this, EventArgs.Empty);
     }
 }

@@ -21,5 +21,10 @@ namespace Jaldevo.Tramper.Properties
             get => (bool)this[nameof(SinglePortDa)];
             set => this[nameof(SinglePortDa)] = value;
         }
+
+        /// <summary>
+        /// The registry key, under the current user, where the workbook windows keep their places.
+        /// </summary>
+        public static string WindowsRegistryKey => RegistryPath;
     }
 }

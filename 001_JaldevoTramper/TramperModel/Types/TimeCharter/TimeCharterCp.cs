@@ -79,4 +79,14 @@ public class TimeCharterCp
 	/// The nested sub charter parties; the first one's hire stands for this one's when there is any.
 	/// </summary>
 	public List<TimeCharterSubCpItem> SubList { get; } = new List<TimeCharterSubCpItem>();
+
+	/// <summary>
+	/// The ballast bonus agreed in the charter party.
+	/// </summary>
+	public BallastBonus BallastBonus { get; set; } = new BallastBonus();
+
+	/// <summary>
+	/// The communication, entertainment and victualling agreed in the charter party.
+	/// </summary>
+	public Cev Cev { get; set; } = new Cev();
 }

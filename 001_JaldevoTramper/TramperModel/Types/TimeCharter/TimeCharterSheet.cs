@@ -108,5 +108,23 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public OtherData OtherData { get; set; }
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
+
+
+        /// <summary>
+        /// The port at the index of the port section, or null when the index is outside it.
+        /// </summary>
+        public TimeCharterPortItem GetCurrentPortItem(int index) => index >= 0 && index < Port.Count ? Port[index] : null;
+
+        /// <summary>
+        /// The sheet holds a time charter.
+        /// </summary>
+        public bool IsTimeCharter() => SheetType == SheetType.TimeCharter;
+
+        /// <summary>
+        /// Whether the vessel's stowage is planned on the sheet.
+        /// </summary>
+        public bool IsStowageActive { get; set; }
+
+        public bool IsStowageActivated() => IsStowageActive;
     }
 }

@@ -21,5 +21,20 @@ namespace Jaldevo.Tramper.Windows.Bunker
         }
 
         public Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet Sheet => Data;
+
+        /// <summary>
+        /// The simulator of the sheet for the vessel, starting from the bunker prices given.
+        /// </summary>
+        public TimeCharterBunkerSimulatorWindow(Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet sheet, Jaldevo.Tramper.Types.VesselData vessel, Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData bunkerPriceSet, Jaldevo.App.Windows.WindowPosition windowPosition)
+            : this(new Jaldevo.Tramper.ViewModel.Bunker.TimeCharterBunkerSimulatorVM(WithPrices(sheet, bunkerPriceSet), vessel, true, true), windowPosition)
+        {
+        }
+
+        private static Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet WithPrices(Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet sheet, Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData bunkerPriceSet)
+        {
+            if (bunkerPriceSet != null)
+                sheet.BunkerSimulatorData = bunkerPriceSet;
+            return sheet;
+        }
     }
 }

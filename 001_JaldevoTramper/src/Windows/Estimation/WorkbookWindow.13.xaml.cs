@@ -123,7 +123,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         #region >> BunkerInfo
         private void UcVoyage_BunkerInfoClick(object sender, EventArgs e)
         {
-            BunkerInfo();
+            ShowBunkerInfo();
         }
         #endregion
 

@@ -40,11 +40,11 @@ public partial class WorkbookWindow {
         // point row plus one row; for example a row span of 4 gives 150.
         var windowPosition = this.GetWindowPosition(ucTimeCharter, 400, 30 * (ucTimeCharter.RoutingPointRowSpan + 1));
         var portItem = timeCharter.TimeCharterSheet.GetCurrentPortItem(timeCharter.SelectedRoutePointIndex);
-        var portCode = portItem == null ? null : portItem.MetaPort.JaldevoCode.ToString();
-        var dialog = new WorkbookSpeedConsumptionDialog(timeCharter.TimeCharterSheet.GetVesselSections(), windowPosition, portCode, timeCharter.Period.StartDateTime, timeCharter.Currency.ToString(), timeCharter.NoTimeCharter);
+        var portCode = portItem == null ? null : portItem.Port?.Code;
+        var dialog = new SpeedConsumptionOptionWindow(portItem?.SpeedConsumption, timeCharter.TimeCharterSheet.VesselSection, windowPosition, null, portCode, !timeCharter.NoTimeCharter);
         // The chosen option is written back only in the close action, so the sheet keeps its
         // current options while the dialog is open.
-        dialog.AddCloseAction(() => { timeCharter.SpeedConsumptionOptions = dialog.SelectedOption; });
+        dialog.AddCloseAction(() => timeCharter.UpdateSpeedConsumption(portItem, dialog.SpeedConsumptionOption));
     }
 
     /// <summary>
@@ -105,10 +105,10 @@ public partial class WorkbookWindow {
         // portItem.Guid and portItem.Idx are read here without that check.
         var portItem = timeCharterVM.TimeCharterSheet.GetCurrentPortItem(timeCharterVM.SelectedRoutePointIndex);
 
-        var dialog = new RoutingPointListWindow(timeCharterVM.TimeCharterSheet, portItem.Guid, windowPosition, !timeCharterVM.NoTimeCharter);
+        var dialog = new RoutingPointListDialog(timeCharterVM.TimeCharterSheet, portItem.SyncId, windowPosition, timeCharterVM.NoTimeCharter);
         // The close action restores the selection to the port item's Idx, captured before the
         // dialog opened, so the selected routing point follows that item.
-        dialog.AddCloseAction(() => timeCharterVM.SelectedRoutePointIndex = portItem.Idx);
+        dialog.AddCloseAction(() => timeCharterVM.SelectedRoutePointIndex = timeCharterVM.TimeCharterSheet.Port.IndexOf(portItem));
 
         var nullable = dialog.ShowDialog();
         bool isOk = nullable.GetValueOrDefault() == true && nullable.HasValue;
@@ -157,7 +157,7 @@ public partial class WorkbookWindow {
     private void ShowIdleMargin(TimeCharterVM timeCharterVM, WindowPosition windowPosition) {
         // Same pattern as the sea margin: the idle margin window works on a cloned sheet, and only
         // ApplyIdleMargin on close moves its changes into the view model.
-        var window = new IdlesMarginWindow(windowPosition, (TimeCharterSheet)timeCharterVM.TimeCharterSheet.Clone(), timeCharterVM.NoTimeCharter);
+        var window = new IdleMarginWindow(windowPosition, (TimeCharterSheet)timeCharterVM.TimeCharterSheet.Clone(), timeCharterVM.NoTimeCharter);
         window.AddCloseAction(() => timeCharterVM.ApplyIdleMargin(window.TimeCharterSheet));
     }
 
@@ -175,10 +175,10 @@ public partial class WorkbookWindow {
             return;
         }
 
-        var window = new OutSummaryWindow(timeCharterVM.TimeCharterSheet, timeCharterVM.VesselData == null ? null : timeCharterVM.VesselData, timeCharterVM.NoTimeCharter, this.GetWindowPosition());
+        var window = new Jaldevo.Tramper.Windows.TcOut.TimeCharterOutPortLumpsumWindow(timeCharterVM.TimeCharterSheet, timeCharterVM.VesselData == null ? null : timeCharterVM.VesselData, timeCharterVM.NoTimeCharter, this.GetWindowPosition());
         // The lump sum reaches the view model only when the window closes, through
         // ApplyOutPortLumpsum.
-        window.AddCloseAction(() => timeCharterVM.ApplyOutPortLumpsum(window.TimeCharterSheet));
+        window.AddCloseAction(() => timeCharterVM.ApplyOutPortLumpsum(window.Sheet));
     }
 
     /// <summary>
@@ -235,13 +235,13 @@ public partial class WorkbookWindow {
     private void ShowValidationSheetStatus(SheetStatus status, SheetStatus originStatus) {
         var messages = new List<string>();
 
-        var validationMessage = ViewHelper.GetValidationSheetStatusMessages(this, status, originStatus);
+        var validationMessage = GetValidationSheetStatusMessages(status, originStatus);
 
         // A valid status opens the validation window only when none is open yet, so repeated
         // validation never stacks windows; an invalid status with a blank message shows nothing.
-        if(ViewHelper.IsValidationSheetStatusValid(this, status)) {
-            if(ViewHelper.GetValidationWindow(this) == null) {
-                ViewHelper.ShowValidationWindow(this);
+        if(IsValidationSheetStatusValid(status)) {
+            if(GetActiveInvalidInfoDialog() == null) {
+                ShowInvalidInfoDialog();
             }
         } else if(!String.IsNullOrWhiteSpace(validationMessage)) {
             messages.Add(Strings.ResourceManager.GetString("=== ERROR MESSAGES === "));

@@ -1,6 +1,7 @@
 using DevExpress.Xpf.Core;
 using Microsoft.Win32;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Properties;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using System;
@@ -214,10 +215,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
 		{
 			// An id that matches no sheet leaves the current tab unchanged. If ids repeat, the
 			// first match wins.
-			ISheetVM res = viewModel.Sheets.FirstOrDefault((ISheetVM sht) => sht.Id == selectedSheetId);
+			ISheetVM res = viewModel.SheetVMs.FirstOrDefault((ISheetVM sht) => sht.SheetId == selectedSheetId);
 			if (res != null)
 			{
-				viewModel.TabIndex = viewModel.Sheets.IndexOf(res);
+				viewModel.TabIndex = viewModel.SheetVMs.IndexOf(res);
 			}
 		}
 

@@ -27,13 +27,13 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private bool OpenSubCpBallastBonus(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
         {
-            var ballastBonus = timeCharterVM.ChangeData.TimeCharter.SubLoCp(CharterPartyType.SubCp).BallastBonus;
+            var ballastBonus = timeCharterVM.ChangeData.TimeCharter.GetCp(CharterPartyType.SubCp).BallastBonus;
             var hire = GetCpHire(timeCharterVM, CharterPartyType.SubCp);
-            var ballastBonusDialog = new BallastBonusDialog(windowPosition, ballastBonus, hire);
+            var ballastBonusDialog = new BallastBonusDialog(ballastBonus, hire.AdditionalRate, false, windowPosition);
             // The result is applied on Closed, so it runs however the dialog ends. A null
             // ShowDialog result counts as false, but the sheet may still be changed by the apply
             // step.
-            ballastBonusDialog.Closed += (sender, e) => timeCharterVM.ApplyTcBallastBonus(ballastBonusDialog);
+            ballastBonusDialog.Closed += (sender, e) => timeCharterVM.UpdateBallastBonus((BallastBonus)ballastBonusDialog.Data.Clone(), CharterPartyType.SubCp);
             return ballastBonusDialog.ShowDialog() ?? false;
         }
 
@@ -42,14 +42,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private Types.Hire GetCpHire(TimeCharterVM timeCharterVM, CharterPartyType charterPartyType)
         {
-            // When the charter party has no value, the single Value hire is returned as is.
-            // Otherwise the hire comes from the multi-item list below.
-            if (!timeCharterVM.ChangeData.TimeCharter.SubLoCp(charterPartyType).HasValue)
-                return timeCharterVM.ChangeData.TimeCharter.SubLoCp(charterPartyType).Value;
-
-            // Only the first multi-item entry is turned into the hire. If Items is empty, First()
-            // throws, so a sheet that reaches this line must hold at least one item.
-            return timeCharterVM.ChangeData.TimeCharter.SubLoCp(charterPartyType).MultiItem.Items.First().ToHire();
+            // The periods of a multi-duration charter party hold no hire of their own, so the
+            // charter party's hire serves either way.
+            return timeCharterVM.ChangeData.TimeCharter.GetCp(charterPartyType).Hire;
         }
 
 
@@ -89,10 +84,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private bool OpenCev(TimeCharterVM timeCharterVM, CharterPartyType charterPartyType, WindowPosition windowPosition)
         {
-            var cevWindow = new HeadCpCevWindow(timeCharterVM.ChangeData, charterPartyType, windowPosition, false);
+            var cevWindow = new CevWindow(timeCharterVM.ChangeData, charterPartyType, windowPosition, false);
             // charterPartyType is captured, so the same window class serves both the head and the
             // sub charter party.
-            cevWindow.Closed += (sender, e) => timeCharterVM.ApplyCev(cevWindow, charterPartyType);
+            cevWindow.Closed += (sender, e) => timeCharterVM.UpdateCev((Cev)cevWindow.Data.Clone(), charterPartyType);
 
             // Only an explicit true counts as confirmed. Whatever the result, ApplyCev has already
             // run from the Closed handler.
@@ -113,7 +108,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Call the BunkerExpenseDialog
         /// </summary>
-        private bool OpenBunkerExpense(TimeCharterVM timeCharterVM, WindowPosition windowPosition) => (windowPosition.ShowDialog(new BunkerExpenseDialog(timeCharterVM.ChangeData.TimeCharter, timeCharterVM.HasChanged)) ?? false) == true;
+        private bool OpenBunkerExpense(TimeCharterVM timeCharterVM, WindowPosition windowPosition) => new BunkerExpenseDialog(windowPosition, timeCharterVM.ChangeData.TimeCharter, timeCharterVM.HasChanged).ShowDialog() == true;
 
 
         /// <summary>
@@ -140,8 +135,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 return false;
             }
 
-            var bunkerCalculatorWindow = new BunkerCalculatorWindow(windowPosition, timeCharterVM.ChangeData, false);
-            bunkerCalculatorWindow.Closed += (sender, e) => timeCharterVM.ApplyBunkerCalculator(bunkerCalculatorWindow);
+            var bunkerCalculatorWindow = new TimeCharterBunkerCalculatorWindow(windowPosition, timeCharterVM.ChangeData, false);
+            bunkerCalculatorWindow.Closed += (sender, e) => timeCharterVM.UpdateBunker(bunkerCalculatorWindow.Data, bunkerCalculatorWindow.BunkerSimulation, bunkerCalculatorWindow.OutBunkerSimulation);
             return bunkerCalculatorWindow.ShowDialog() == true;
         }
 
@@ -174,8 +169,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             var otherData = timeCharterVM.ChangeData.TimeCharter.OtherData;
 
-            var otherWindow = new OtherWindow(otherData, windowPosition, isIncomeFocus);
-            otherWindow.Closed += (sender, e) => timeCharterVM.ApplyOthers(otherWindow);
+            var otherWindow = new OthersDialog(otherData, windowPosition, isIncomeFocus);
+            otherWindow.Closed += (sender, e) => timeCharterVM.UpdateOtherData(otherWindow.OtherData);
 
             return otherWindow.ShowDialog() == true;
         }
@@ -192,7 +187,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Call the Bunker Information Popup Window
         /// </summary>
-        private void UcTimeCharter_BunkerInfoButtonClick(object s, EventArgs e) => OpenBunkerInfo();
+        private void UcTimeCharter_BunkerInfoButtonClick(object s, EventArgs e) => ShowBunkerInfo();
 
         /// <summary>
         /// Call the Bunker Simulator Popup Window
@@ -204,7 +199,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private void ShowBunkerSimulator(TimeCharterVM timeCharterVM, bool showEmission = false)
         {
-            var ports = timeCharterVM.ChangeData.TimeCharter.TimeCharterPort;
+            var ports = timeCharterVM.ChangeData.TimeCharter.Port;
 
             #region Changed Sheet
 
@@ -263,28 +258,24 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // The simulator works on a deep clone, so turning sea margin off does not touch
                 // the sheet's own TimeCharter.
-                var timeCharter = timeCharterVM.TimeCharter.Clone(true);
+                var timeCharter = (TimeCharterSheet)timeCharterVM.TimeCharter.Clone();
                 timeCharterVM.TurnSeaMarginOff(timeCharter);
-                return BunkerSimulatorWindow.CreateTimeCharter(timeCharterVM.LoadingService, timeCharter, timeCharterVM.HistoryType);
+                return new TimeCharterBunkerSimulatorWindow(timeCharter, timeCharterVM.Vessel, timeCharterVM.BunkerPriceSet, new WindowPosition(this, WindowStartupLocation.CenterOwner));
             },
             null);
 
             // The emission view is switched on before the Closed handler is attached. ShowWaiting
             // has already created the window at this point.
-            if (showEmission) bunkerSimulator.ShowEmission();
+            if (showEmission) bunkerSimulator.ShowEmissionTab();
 
             //Simulator Close Event
             bunkerSimulator.Closed += (s, ee) =>
             {
-                // Results are written back only when a simulation price was set. Closing the
+                // Results are written back only when the simulator was closed with OK. Closing the
                 // simulator any other way leaves the sheet unchanged.
-                if (bunkerSimulator.UcBunkerSimulator.IsSetSimulationPrice == true)
+                if (bunkerSimulator.DialogResult == true)
                 {
-                    // The basis speeds are copied onto the workbook sheet before SimulateActual,
-                    // so the recalculation sees the simulated speeds.
-                    timeCharterVM.Workbook.Sheet.BasisWorkingSpeed = bunkerSimulator.UcBunkerSimulator.TimeCharter.BasisWorkingSpeed;
-                    timeCharterVM.Workbook.Sheet.BasisWorkingSpeedBallast = bunkerSimulator.UcBunkerSimulator.TimeCharter.BasisWorkingSpeedBallast;
-                    timeCharterVM.SimulateActual(bunkerSimulator.UcBunkerSimulator.TimeCharter);
+                    timeCharterVM.UpdateBunkerSimulation(bunkerSimulator.Sheet.VesselSection, bunkerSimulator.Sheet.PortSection, bunkerSimulator.Sheet.OutPortSection, bunkerSimulator.Sheet.BunkerSimulatorData, bunkerSimulator.Sheet.OutBunkerSimulation, bunkerSimulator.Sheet.ConsumptionSection);
                 }
             };
 
@@ -298,7 +289,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Call the Analyzer Popup Window
         /// </summary>
-        private void UcTimeCharter_AnalyzerButtonClick(object sender, EventArgs e) => OpenAnalyzer((TimeCharterVM)viewModel.ActiveSheet);
+        private void UcTimeCharter_AnalyzerButtonClick(object sender, EventArgs e) => ShowTimeCharterAnalyzer((TimeCharterVM)viewModel.ActiveSheet);
 
         #endregion
 
@@ -307,7 +298,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Call the Remarks Popup Window
         /// </summary>
-        private void UcTimeCharter_RemarkButtonClick(object sender, EventArgs e) => OpenRemarks();
+        private void UcTimeCharter_RemarkButtonClick(object sender, EventArgs e) => OpenRemark();
 
         #endregion
 
@@ -316,7 +307,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Popup Fixture Total Consumption Window
         /// </summary>
-        private void UcTimeCharter_ToDistanceClick(object sender, EventArgs e) => OpenFixture();
+        private void UcTimeCharter_ToDistanceClick(object sender, EventArgs e) => ToDistance();
 
         #endregion
 
@@ -325,7 +316,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Call the Port Option Popup Window
         /// </summary>
-        private void UcTimeCharter_PortConsumptionOptionClick(object sender, EventArgs e) => OpenPortConsumptionOption(viewModel.ActiveSheet as TimeCharterVM);
+        private void UcTimeCharter_PortConsumptionOptionClick(object sender, EventArgs e) => OpenPortConsumptionOption(viewModel.ActiveSheet as TimeCharterVM, new WindowPosition(this, WindowStartupLocation.CenterOwner));
 
         #endregion
     }

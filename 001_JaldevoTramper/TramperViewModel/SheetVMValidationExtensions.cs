@@ -1,0 +1,36 @@
+using System.Runtime.CompilerServices;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.ViewModel
+{
+    /// <summary>
+    /// The status a sheet's last check left on its view model.
+    /// </summary>
+    public static class SheetVMValidationExtensions
+    {
+        private sealed class StatusHolder
+        {
+            public SheetStatus Status;
+        }
+
+        private static readonly ConditionalWeakTable<ISheetVM, StatusHolder> statuses = new ConditionalWeakTable<ISheetVM, StatusHolder>();
+
+        extension(ISheetVM sheetVM)
+        {
+            /// <summary>
+            /// The status of the last check; none before the sheet was checked.
+            /// </summary>
+            public SheetStatus SheetStatus => statuses.TryGetValue(sheetVM, out var holder) ? holder.Status : SheetStatus.NONE;
+
+            /// <summary>
+            /// Checks the sheet: it is estimated when its check passes, in error otherwise.
+            /// </summary>
+            public void ValidateSheet()
+            {
+                sheetVM.Sheet?.Validate();
+                var status = sheetVM.Validator.TryValidate(sheetVM.Sheet) ? SheetStatus.Estimated : SheetStatus.EstimationError;
+                statuses.GetValue(sheetVM, _ => new StatusHolder()).Status = status;
+            }
+        }
+    }
+}
