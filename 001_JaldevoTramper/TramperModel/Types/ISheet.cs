@@ -25,6 +25,13 @@ namespace Jaldevo.Tramper.Types
         IList<int> ContractIndices { get; }
 
         /// <summary>
+        /// The navigation formula the sheet's distances are figured with, and its field.
+        /// </summary>
+        int NavigationFormulaType { get; set; }
+
+        int NavigationFormulaField { get; set; }
+
+        /// <summary>
         /// A copy of the sheet.
         /// </summary>
         object Clone();

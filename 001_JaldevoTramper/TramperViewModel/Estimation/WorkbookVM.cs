@@ -253,6 +253,27 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public int? SheetId => ActiveSheet?.SheetId;
 
         /// <summary>
+        /// The contract last loaded into the workbook, and the kind of sheet it was loaded as. The
+        /// sheet store is not rebuilt, so no sheet is built from it.
+        /// </summary>
+        public Types.Contract.IContract LoadedContract { get; private set; }
+
+        public SheetType? LoadedContractSheetType { get; private set; }
+
+        public void LoadContractBy(SheetType sheetType, Types.Contract.IContract contract)
+        {
+            LoadedContractSheetType = sheetType;
+            LoadedContract = contract;
+            IsLoadContract = true;
+        }
+
+        /// <summary>
+        /// Takes the contract into the workbook as a sheet of <paramref name="sheetType" />, as
+        /// <see cref="LoadContractBy" /> does.
+        /// </summary>
+        public void ExportContract(SheetType sheetType, Types.Contract.IContract contract) => LoadContractBy(sheetType, contract);
+
+        /// <summary>
         /// Adds a copy of the sheet to the workbook.
         /// </summary>
         public void duplicateSheet(ISheet sheet, bool isNewWorkbook, bool convertMode)

@@ -18,5 +18,12 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public System.DateTime? InvoiceDate { get; set; }
 
         public System.DateTime? DueDate { get; set; }
+
+        public InvoiceStatus status { get => Status; set => Status = value; }
+
+        /// <summary>
+        /// Whether the invoice is receivable or payable.
+        /// </summary>
+        public ArApType ArApType { get; set; }
     }
 }

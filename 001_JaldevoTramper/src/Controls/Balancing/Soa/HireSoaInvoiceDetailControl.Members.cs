@@ -296,5 +296,43 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             OpenOffHireWindow(offHire, isNew, isReadOnly);
 
         private void NewOffHire() => BtnNewOffHire_ItemClick(btnNewOffHire, null);
+
+        /// <summary>
+        /// The width the current tab needs beyond what it is shown in.
+        /// </summary>
+        public double RequiredExtraWidth => GetScrollableWidth();
+
+        public void SetInvoiceViewType(HireSoaInvoiceViewType type) => ChangeTabItem(type);
+
+        /// <summary>
+        /// Shows the general tab of a new invoice from its top, its first editor focused.
+        /// </summary>
+        public void ScrollingToRequestedDetail()
+        {
+            ChangeToGeneralTab();
+            InitializeCurrentTab();
+        }
+
+        /// <summary>
+        /// Raised when the kind of detail shown is changed.
+        /// </summary>
+        public event EditValueChangedEventHandler DetailViewTypeEditValueChanged;
+
+        /// <summary>
+        /// Opens the CEV dialog below <paramref name="anchor" />; <paramref name="apply" /> takes the CEV when it is confirmed.
+        /// </summary>
+        private void OpenCevDetail(UIElement anchor, Jaldevo.Tramper.Types.Cev cev, Action<Jaldevo.Tramper.Types.Cev> apply)
+        {
+            var dialog = new Jaldevo.Tramper.Dialogs.Contract.CevDialog(cev, new WindowPosition((FrameworkElement)anchor, WindowPositionType.BottomLeft));
+            dialog.ShowDialog(() => apply(dialog.Data));
+        }
+
+        /// <summary>
+        /// The portal's log, which the control's pieces write their errors to.
+        /// </summary>
+        private static class Logger
+        {
+            public static global::Jaldevo.Tramper.Windows.Logger Instance => global::Jaldevo.Tramper.Windows.Logger.Instance;
+        }
     }
 }
