@@ -30,5 +30,11 @@ namespace Jaldevo.Tramper.Resources
         public static readonly string SEA_ROUTE_INVALID_POINT = nameof(SEA_ROUTE_INVALID_POINT);
         public static readonly string SEA_ROUTE_APPLIED = nameof(SEA_ROUTE_APPLIED);
         public static readonly string ERROR_COULD_NOT_DELETE_REMOVE_FILE = nameof(ERROR_COULD_NOT_DELETE_REMOVE_FILE);
+        public static readonly string SyncPortCargo = nameof(SyncPortCargo);
+
+        /// <summary>
+        /// Looks the resource texts up by name; as a stand-in it holds none, so a name gives itself.
+        /// </summary>
+        public static StringsResourceManager ResourceManager { get; } = new StringsResourceManager();
     }
 }

@@ -250,5 +250,28 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The sheet's vessel.
         /// </summary>
         public VesselSection Vessel => Sheet.Vessel;
+
+        /// <summary>
+        /// Takes the chosen vessel into the sheet's vessel section; none changes nothing.
+        /// </summary>
+        public void UpdateVessel(VesselData vessel)
+        {
+            if (vessel == null)
+                return;
+            Sheet.Vessel = vessel as VesselSection ?? new VesselSection { Id = vessel.Id, VesselId = vessel.VesselId, Name = vessel.Name, VesselCode = vessel.VesselCode };
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// Takes the consumption option chosen for the port at the index; an option of another
+        /// kind, or an index outside the ports, changes nothing.
+        /// </summary>
+        public void UpdatePortConsumption(int portIndex, object portConsumption)
+        {
+            if (portIndex < 0 || portIndex >= Sheet.PortSection.Ports.Count || !(portConsumption is Jaldevo.Types.PortConsumptionOption option))
+                return;
+            Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

@@ -314,5 +314,38 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The bunker prices the simulator starts from.
         /// </summary>
         public Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData BunkerPriceSet => Estimation.BunkerSimulatorData;
+
+        /// <summary>
+        /// Takes the sub charter party, whose brokerage the brokerage window edits.
+        /// </summary>
+        public void UpdateCp(TimeCharterCp cp)
+        {
+            Estimation.SubCp = cp;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Takes the chosen vessel; none changes nothing.
+        /// </summary>
+        public void UpdateVessel(VesselData vessel)
+        {
+            if (vessel == null)
+                return;
+            VesselData = vessel;
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Takes the consumption option chosen for the port at the index; an option of another
+        /// kind, or an index outside the ports, changes nothing.
+        /// </summary>
+        public void UpdatePortConsumption(int portIndex, object portConsumption)
+        {
+            var portItem = Estimation.GetCurrentPortItem(portIndex);
+            if (portItem == null || !(portConsumption is Jaldevo.Types.PortConsumptionOption option))
+                return;
+            portItem.PortConsumptionOption = option;
+            OnSheetChanged();
+        }
     }
 }

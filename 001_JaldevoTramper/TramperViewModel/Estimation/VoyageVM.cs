@@ -283,5 +283,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public System.DateTime? PreviousDepartureDate { get; private set; }
 
         public void OnDepartureDateChanged(System.DateTime? oldDate) => PreviousDepartureDate = oldDate;
+
+        /// <summary>
+        /// Takes the chosen vessel; none changes nothing.
+        /// </summary>
+        public void UpdateVessel(VesselData vessel)
+        {
+            if (vessel == null)
+                return;
+            VesselData = vessel;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
     }
 }

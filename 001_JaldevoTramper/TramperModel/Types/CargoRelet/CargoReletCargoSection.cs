@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public ObservableCollection<CargoReletCargoItem> Cargos { get; } = new ObservableCollection<CargoReletCargoItem>();
 
         public ObservableCollection<CargoReletCargoItem> Items => Cargos;
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -222,5 +222,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The rotation and options of a port may change while it is neither locked nor the row for adding a port.
         /// </summary>
         public bool CanRotate() => !IsLocked && !IsAddPortItem();
+
+        /// <summary>
+        /// A port that is set and is no canal.
+        /// </summary>
+        public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
     }
 }

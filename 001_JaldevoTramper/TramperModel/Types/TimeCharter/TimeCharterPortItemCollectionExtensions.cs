@@ -88,4 +88,30 @@ public static class TimeCharterPortItemCollectionExtensions
 		int index = ports.IndexOf(port);
 		return index >= 0 && index + 1 < ports.Count ? ports[index + 1] : null;
 	}
+
+	/// <summary>
+	/// The delivery port, or the first port when none is marked.
+	/// </summary>
+	public static TimeCharterPortItem DeliveryPort(this ObservableCollection<TimeCharterPortItem> ports) =>
+		ports.FirstOrDefault(port => port.IsDeliveryPort) ?? ports.FirstOrDefault();
+
+	/// <summary>
+	/// The redelivery port, or the last port when none is marked.
+	/// </summary>
+	public static TimeCharterPortItem RedeliveryPort(this ObservableCollection<TimeCharterPortItem> ports) =>
+		ports.LastOrDefault(port => port.IsRedeliveryPort) ?? ports.LastOrDefault();
+
+	/// <summary>
+	/// The first port where cargo is loaded or discharged.
+	/// </summary>
+	public static TimeCharterPortItem FirstCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.FirstOrDefault(IsCargoPort);
+
+	/// <summary>
+	/// The last port where cargo is loaded or discharged.
+	/// </summary>
+	public static TimeCharterPortItem LastCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.LastOrDefault(IsCargoPort);
+
+	private static bool IsCargoPort(TimeCharterPortItem port) =>
+		port.RotationType == PortRotationType.Load || port.RotationType == PortRotationType.Discharge || port.RotationType == PortRotationType.LoadingDischarging
+		|| port.RotationType == PortRotationType.LoadingOnly || port.RotationType == PortRotationType.DischargingOnly;
 }

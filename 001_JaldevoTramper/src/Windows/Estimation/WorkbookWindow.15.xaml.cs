@@ -311,7 +311,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // Stores a clone so the sheet holds no reference to the brokerage window's Cp
                 // after the window closes.
-                TimeCharterVM.UpdateCp((TimeCharterCp)window.Cp.Clone());
+                TimeCharterVM.UpdateCp((TimeCharterCp)window.Data.Clone());
             }
         }
 
@@ -334,7 +334,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // Both sections are written back together so cargo and port brokerage stay
                 // consistent in one update.
-                cargoReletVM.UpdateCargoAndPort((CargoReletCargoSection)window.CargoSection.Clone(), (CargoReletPortSection)window.PortSection.Clone());
+                cargoReletVM.UpdateCargoAndPort((CargoReletCargoSection)window.CargoReletCargoSection.Clone(), (CargoReletPortSection)window.CargoReletPortSection.Clone());
             }
         }
 
@@ -348,7 +348,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // This dialog always writes the charter-in ballast bonus; the time-charter ballast
                 // bonus window below writes the charter-out side.
-                timeCharterVM.UpdateBallastBonus((Jaldevo.Tramper.Types.BallastBonus)window.BallastBonus.Clone(), CharterPartyType.In);
+                timeCharterVM.UpdateBallastBonus((Jaldevo.Tramper.Types.BallastBonus)window.Data.Clone(), CharterPartyType.TimeCharterIn);
             }
         }
 
@@ -360,7 +360,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyTcBallastBonus()
             {
-                timeCharterVM.UpdateBallastBonus((Jaldevo.Tramper.Types.BallastBonus)window.BallastBonus.Clone(), CharterPartyType.Out);
+                timeCharterVM.UpdateBallastBonus((Jaldevo.Tramper.Types.BallastBonus)window.BallastBonus.Clone(), CharterPartyType.TimeCharterOut);
             }
         }
 
@@ -376,7 +376,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // The charter party side is set by whoever fills this context, so one window
                 // serves both in and out.
-                timeCharterVM.UpdateCev((Jaldevo.Tramper.Types.Cev)cev.Cev.Clone(), charterPartyType);
+                timeCharterVM.UpdateCev((Jaldevo.Tramper.Types.Cev)cev.Data.Clone(), charterPartyType);
             }
         }
 
@@ -390,7 +390,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // All three results come from the same calculator window and are cloned so later
                 // edits in the window do not reach the sheet.
-                timeCharterVM.UpdateBunker((TimeCharterConsumptionSection)bunker.ConsumptionSection.Clone(), (Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData)bunker.BunkerSimulatorData.Clone(), (TimeCharterOutBunkerSimulation)bunker.OutBunkerSimulation.Clone());
+                timeCharterVM.UpdateBunker((TimeCharterConsumptionSection)bunker.Data.Clone(), (Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData)bunker.BunkerSimulation.Clone(), (TimeCharterOutBunkerSimulation)bunker.OutBunkerSimulation.Clone());
             }
         }
 
@@ -433,7 +433,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // The remark is assigned as is, without a clone, unlike the other results written
                 // back here.
-                sheet.Remark = dialog.Remark;
+                sheet.Sheet.Note = dialog.Remark;
             }
         }
 
@@ -447,7 +447,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // Laytime, sea, idle and work margin results all replace the whole cargo-relet
                 // port section, so the last one applied wins.
-                cargoReletVM.UpdatePortSection((CargoReletPortSection)laytimeWindow.PortSection.Clone());
+                cargoReletVM.UpdatePortSection((CargoReletPortSection)laytimeWindow.CargoReletPortSection.Clone());
             }
         }
 
@@ -546,7 +546,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyTimeCharterAnalysis()
             {
-                timeCharterVM.UpdateSheet((TimeCharterSheet)analyzer.Sheet.Clone());
+                timeCharterVM.UpdateSheet((TimeCharterSheet)analyzer.ApplyData.Clone());
             }
         }
 
@@ -581,7 +581,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // The selected port index is read when the result is applied, not when the dialog
                 // opened, so changing the selection in between moves the result to another port.
-                timeCharter.UpdateSpeedConsumption(timeCharter.SelectedPortIndex, dialog.SpeedConsumption);
+                timeCharter.UpdateSpeedConsumption(timeCharter.TimeCharterSheet.GetCurrentPortItem(timeCharter.SelectedPortIndex), dialog.SpeedConsumptionOption);
             }
         }
 
@@ -729,7 +729,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // The commission window returns both sections, and both replace the sheet's
                 // sections together, the same as brokerage.
-                cargoReletVM.UpdateCargoAndPort((CargoReletCargoSection)window.CargoSection.Clone(), (CargoReletPortSection)window.PortSection.Clone());
+                cargoReletVM.UpdateCargoAndPort((CargoReletCargoSection)window.CargoReletCargoSection.Clone(), (CargoReletPortSection)window.CargoReletPortSection.Clone());
             }
         }
     }

@@ -13,6 +13,7 @@ using Jaldevo.Tramper.Converters.Balancing;
 using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Estimation;
+using Jaldevo.Tramper.Resources;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel;
@@ -62,7 +63,7 @@ public partial class WorkbookWindow {
             return;
         }
 
-        var windowPosition = this.GetWindowPosition(ucTimeCharter, ucTimeCharter.ActualWidth, ucTimeCharter.CharterBaseButton.ActualHeight, WindowStartupLocation.Manual);
+        var windowPosition = this.GetWindowPosition(ucTimeCharter, ucTimeCharter.ActualWidth, ucTimeCharter.CharterBaseButton.ActualHeight, WindowPositionType.Default);
         OpenCBaseCalculator(timeCharterVM, windowPosition);
     }
 

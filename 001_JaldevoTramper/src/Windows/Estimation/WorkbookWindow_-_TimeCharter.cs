@@ -33,7 +33,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // The result is applied on Closed, so it runs however the dialog ends. A null
             // ShowDialog result counts as false, but the sheet may still be changed by the apply
             // step.
-            ballastBonusDialog.Closed += (sender, e) => timeCharterVM.UpdateBallastBonus((BallastBonus)ballastBonusDialog.Data.Clone(), CharterPartyType.SubCp);
+            ballastBonusDialog.Closed += (sender, e) => timeCharterVM.UpdateBallastBonus((Types.BallastBonus)ballastBonusDialog.Data.Clone(), CharterPartyType.SubCp);
             return ballastBonusDialog.ShowDialog() ?? false;
         }
 

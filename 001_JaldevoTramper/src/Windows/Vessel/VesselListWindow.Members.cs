@@ -25,5 +25,10 @@ namespace Jaldevo.Tramper.Windows.Vessel
         /// The vessel list, loaded, for browsing or picking a vessel.
         /// </summary>
         public static VesselListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
+
+        /// <summary>
+        /// The vessel picked in the list, or null when none was picked.
+        /// </summary>
+        public Jaldevo.Tramper.Types.VesselData SelectedVessel => SelectedVesselId == 0 ? null : new Jaldevo.Tramper.Types.VesselData { Id = SelectedVesselId, VesselId = SelectedVesselId };
     }
 }
