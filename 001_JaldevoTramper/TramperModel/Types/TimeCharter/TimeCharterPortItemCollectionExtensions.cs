@@ -88,6 +88,14 @@ public static class TimeCharterPortItemCollectionExtensions
 		int index = ports.IndexOf(port);
 		return index >= 0 && index + 1 < ports.Count ? ports[index + 1] : null;
 	}
+	/// <summary>
+	/// Whether a port stands below the port.
+	/// </summary>
+	public static bool HasNext(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		int index = ports.IndexOf(port);
+		return index >= 0 && index + 1 < ports.Count;
+	}
 
 	/// <summary>
 	/// The delivery port, or the first port when none is marked.
