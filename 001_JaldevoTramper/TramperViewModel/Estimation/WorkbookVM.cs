@@ -272,5 +272,20 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// <see cref="LoadContractBy" /> does.
         /// </summary>
         public void ExportContract(SheetType sheetType, Types.Contract.IContract contract) => LoadContractBy(sheetType, contract);
+
+        /// <summary>
+        /// Adds a copy of the sheet to the workbook.
+        /// </summary>
+        public void duplicateSheet(ISheet sheet, bool isNewWorkbook, bool convertMode)
+        {
+            Sheets.Add((ISheet)sheet.Clone());
+            IsModified = true;
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Tells the views that a sheet of the workbook changed.
+        /// </summary>
+        public void NotifySheetUpdated() => SheetUpdated?.Invoke(this, EventArgs.Empty);
     }
 }
