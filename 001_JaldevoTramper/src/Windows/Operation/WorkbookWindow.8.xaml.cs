@@ -33,11 +33,11 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             if (viewModel.CurrentSheetVM is TimeCharterVM timeCharterVM)
             {
-                string f = nameof(TimeCharterSubInfoControl.OthersIncomeButton);
-                string s = nameof(TimeCharterSubInfoControl);
-                // The position is worked out from the income button inside the sub-info control
+                string f = nameof(TimeCharterResultControl.gcIncome);
+                string s = nameof(TimeCharterResultControl);
+                // The position is worked out from the income column inside the result control
                 // and placed wide.
-                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ucSubInfo, f, s, WindowPositionType.Wide);
+                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ResultSection, f, s, WindowPositionType.Wide);
                 // Passing true opens the dialog with the income side focused, and the expense
                 // handler passes false.
                 OpenOthers(timeCharterVM, windowPosition, true);
@@ -48,11 +48,11 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             if (viewModel.CurrentSheetVM is TimeCharterVM timeCharterVM)
             {
-                var f = nameof(TimeCharterSubInfoControl.OthersExpenseBlock);
-                var s = nameof(TimeCharterSubInfoControl);
-                // The expense dialog is anchored on the expense block rather than a button, in the
-                // same sub-info control.
-                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ucSubInfo, f, s, WindowPositionType.Wide);
+                var f = nameof(TimeCharterResultControl.gcExpense);
+                var s = nameof(TimeCharterResultControl);
+                // The expense dialog is anchored on the expense column, in the same result
+                // control.
+                WindowPosition windowPosition = this.Calculate(ucTimeCharter.ResultSection, f, s, WindowPositionType.Wide);
                 OpenOthers(timeCharterVM, windowPosition, false);
             }
         }
@@ -140,7 +140,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             if (viewModel.CurrentSheetVM is TimeCharterVM timeCharterVM)
             {
-                var pList = nameof(TimeCharterPortControl.ListBoxPort);
+                var pList = nameof(TimeCharterPortControl.gcGridControl);
                 var pControl = nameof(TimeCharterPortControl);
                 // The vertical offset is 45 plus 45 for each row up to and including the selected
                 // port. For example, SelectedPortIndex 2 gives 45 + 45 * 3 = 180, which lines the
@@ -156,7 +156,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             if (viewModel.CurrentSheetVM is TimeCharterVM timeCharter)
             {
-                var pList = nameof(TimeCharterPortControl.ListBoxPort);
+                var pList = nameof(TimeCharterPortControl.gcGridControl);
                 var pControl = nameof(TimeCharterPortControl);
                 WindowPosition windowPosition = this.Calculate(ucTimeCharter.ucSubCp, pList, pControl, 45 + 45 * (ucTimeCharter.FocusedPortVisibleIndex + 1), WindowPositionType.Left);
 
