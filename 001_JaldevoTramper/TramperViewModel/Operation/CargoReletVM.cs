@@ -144,6 +144,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public double? GetLoadingSpeed(int index) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, index)?.LpSpeed;
 
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+
         /// <summary>
         /// A copy of this view model that shares its sheet.
         /// </summary>

@@ -246,10 +246,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The sheet view model the charter parties belong to: this one.
         /// </summary>
         public TimeCharterVM Parent => this;
+        public ISheet Document => ((ISheetVM)this).Sheet;
 
         public TimeCharterVM Operation => this;
 
         public TimeCharterSheet Voyage => Sheet;
+        public event System.EventHandler SheetUpdated;
 
         /// <summary>
         /// The hire periods the time charter in is split into.
@@ -271,5 +273,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 return nameof(TimeCharterCp.Port1SyncId);
             return null;
         }
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

@@ -121,6 +121,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterPortItem LastPortItem => Route.LastPort;
 
         public TimeCharterSummary Summary { get; } = new TimeCharterSummary();
+        public SheetStatus SheetStatus { get; set; }
 
         /// <summary>
         /// The navigation formula the sheet's distances are figured with, and its field.
@@ -130,5 +131,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public int NavigationFormulaField { get; set; }
         public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
+        /// <summary>
+        /// The hire period of the sheet.
+        /// </summary>
+        public HireItem HireItem { get; } = new HireItem();
     }
 }
