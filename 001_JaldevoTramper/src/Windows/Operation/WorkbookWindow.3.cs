@@ -9,6 +9,7 @@ using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows.Bunker;
+using Jaldevo.Tramper.Windows.PortSof;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
