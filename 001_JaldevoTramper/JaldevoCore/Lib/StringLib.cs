@@ -13,5 +13,10 @@ namespace Jaldevo.Lib
         }
 
         public static string SeparateCamelCase(this string text) => SplitCamelCase(text);
+
+        /// <summary>
+        /// True for null or an empty text.
+        /// </summary>
+        public static bool IsEmpty(this string text) => string.IsNullOrEmpty(text);
     }
 }

@@ -63,5 +63,12 @@ namespace Jaldevo.Tramper.Dialogs
                 return uri.ToString();
             return new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), path ?? string.Empty).ToString();
         }
+
+        /// <summary>
+        /// The opacity of the back and forward buttons.
+        /// </summary>
+        public double LeftButtonOpacity { get; set; } = 1;
+
+        public double RightButtonOpacity { get; set; } = 1;
     }
 }

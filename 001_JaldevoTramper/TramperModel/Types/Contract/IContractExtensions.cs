@@ -10,5 +10,13 @@ namespace Jaldevo.Tramper.Types.Contract
     
 
         public static ContractInfo ToRelatedContract(this IContract contract) => ToContractInfo(contract);
+
+        /// <summary>
+        /// The currencies the contract's amounts are in, besides the base currency when
+        /// <paramref name="excludeMainCurrency" /> is set; the contract types here hold their amounts in the base
+        /// currency alone, so the list is empty.
+        /// </summary>
+        public static System.Collections.Generic.List<string> GetUsedCurrencyList(this IContract contract, bool excludeMainCurrency) =>
+            new System.Collections.Generic.List<string>();
     }
 }

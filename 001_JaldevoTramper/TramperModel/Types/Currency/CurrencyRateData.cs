@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -6,7 +7,7 @@ namespace Jaldevo.Tramper.Types.Currency
     /// <summary>
     /// The base currency of a sheet and its exchange rates.
     /// </summary>
-    public class CurrencyRateData
+    public class CurrencyRateData : ICloneable
     {
         public string Currency { get; set; }
 
@@ -18,5 +19,20 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The quotes of the rates: each currency against the main quote currency.
         /// </summary>
         public List<CurrencyRateItem> Value { get; set; } = new List<CurrencyRateItem>();
+
+        public bool ShowMainCurrencyOnly { get; set; }
+
+        public bool AllowSubCurrencyAbbreviatedNumberScale { get; set; }
+
+        /// <summary>
+        /// A copy with copies of the rates.
+        /// </summary>
+        public object Clone()
+        {
+            var copy = (CurrencyRateData)MemberwiseClone();
+            copy.Rates = Rates.Select(item => (CurrencyRateItem)item.Clone()).ToList();
+            copy.Value = Value.Select(item => (CurrencyRateItem)item.Clone()).ToList();
+            return copy;
+        }
     }
 }

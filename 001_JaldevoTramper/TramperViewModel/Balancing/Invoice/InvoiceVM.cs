@@ -540,6 +540,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public void SetPort(IPort port) => Model.Invoice.Port = port;
 
+        /// <summary>
+        /// Gives the invoice the base currency and rates chosen in the rate dialog.
+        /// </summary>
+        public void SetCurrencyRates(Jaldevo.Tramper.Types.Currency.CurrencyRateData currencyRates)
+        {
+            Model.Invoice.CurrencyRateData = currencyRates;
+            Model.Invoice.Currency = currencyRates.Currency;
+        }
+
         #endregion
 
         private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)

@@ -255,18 +255,18 @@ namespace Jaldevo.Tramper.Dialogs.Currency
 
             DataContext = this;
             CurrencyRateData = currencyRateData;
-            MainCurrency = currencyRateData.MainCurrency;
+            MainCurrency = currencyRateData.Currency;
             // The base amount starts at 1000, so inputs show rate times 1000; for example rate
             // 0.85 shows 850.
             MainInput = DefaultInputAmount;
-            Jaldevo.App.Lib.ScreenLib.ScreenManager.SetStartupPosition(windowPosition, this);
+            SetWindowPosition(windowPosition);
         }
         #endregion
 
         #region Event Method
         private void WCurrencyRate_Loaded(object sender, RoutedEventArgs e)
         {
-            this.CreateSubCurrencyRateViewItems(this.CurrencyRateData.Items.ToList(), MainInput);
+            this.CreateSubCurrencyRateViewItems(this.CurrencyRateData.Rates.ToList(), MainInput);
 
             this.HandleInvoiceDescriptionVisibility(MainCurrency);
 
@@ -301,7 +301,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             // again here.
             if (ContractLoaderMode && this.DialogResult.HasValue == false)
             {
-                if (this.MsgCommon_ConfirmMessagePrint(LocaleCurrency.CUR.CloseConfirmation) == false)
+                if (this.ShowQuestion(LocaleCurrency.CUR.CloseConfirmation) == false)
                 {
                     e.Cancel = true;
                 }
@@ -411,7 +411,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
                 var viewDataSub = this.SubCurrencyViewItems.Any(item => item.CurrencyRateItem.Currency.IsEmpty() == false && item.CurrencyRateItem.Currency == viewData.newCurrency);
                 if (viewDataSub)
                 {
-                    this.MsgCommon_InformationMessagePrint(LocaleCurrency.CUR.RegisteredCurrencyCanNotBeSelectedMainCurrency);
+                    this.ShowMessage(LocaleCurrency.CUR.RegisteredCurrencyCanNotBeSelectedMainCurrency);
                     e.IsCancel = true;
                     e.Handled = true;
                     return;
@@ -459,7 +459,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
                 // currency is neither listed nor shown.
                 if (Enumerable.FirstOrDefault(this.SubCurrencyViewItems, item => item.CurrencyRateItem.Currency == viewData.defaultMainCurrency && item.CurrencyRateItem.IsShowCurrency) == null)
                 {
-                    this.MsgCommon_InformationMessagePrint(string.Format(LocaleCurrency.CUR.MSG_BASIC_CURRENCY_ONLY, viewData.defaultMainCurrency));
+                    this.ShowMessage(string.Format(LocaleCurrency.CUR.MSG_BASIC_CURRENCY_ONLY, viewData.defaultMainCurrency));
                 }
             }
         }
@@ -553,7 +553,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             // Main-currency rate rows cannot be deleted; only a message is shown.
             if (viewItem.CurrencyRateItem != null && viewItem.IsMainCurrencyRateRow)
             {
-                this.MsgCommon_InformationMessagePrint(LocaleCurrency.CUR.CurrencyDeleteConfirmation);
+                this.ShowMessage(LocaleCurrency.CUR.CurrencyDeleteConfirmation);
                 return;
             }
 
@@ -591,7 +591,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
                 // is asked.
                 if (viewItem.IsMainCurrencyRateRow && e.OldValue is double previousRate)
                 {
-                    if (this.MsgCommon_ConfirmMessagePrint(LocaleCurrency.CUR.RateChangeConfirmation))
+                    if (this.ShowQuestion(LocaleCurrency.CUR.RateChangeConfirmation))
                     {
                         this.RecalculateInputByRate(viewItem);
                         return;
@@ -609,7 +609,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
                 // when it is declined.
                 if (viewItem.IsMainCurrencyRateRow && e.OldValue is double previousInput)
                 {
-                    if (this.MsgCommon_ConfirmMessagePrint(LocaleCurrency.CUR.RateChangeConfirmation))
+                    if (this.ShowQuestion(LocaleCurrency.CUR.RateChangeConfirmation))
                     {
                         this.RecalculateRateByInput(viewItem);
                         return;
@@ -829,7 +829,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             // the currency box.
             if (this.MainCurrency.IsEmpty())
             {
-                this.MsgCommon_InformationMessagePrint(LocaleCurrency.CUR.BaseCurrencyIsRequired);
+                this.ShowMessage(LocaleCurrency.CUR.BaseCurrencyIsRequired);
                 Common.SetFocus(this.cbeMainCurrency);
                 return;
             }
@@ -838,15 +838,15 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             var corruptedCurrency = this.GetCorruptedCurrencies();
             if (corruptedCurrency.Any())
             {
-                this.MsgCommon_InformationMessagePrint(string.Format(LocaleCurrency.CUR.CorruptedCurrencyMessage, string.Join(", ", corruptedCurrency)));
+                this.ShowMessage(string.Format(LocaleCurrency.CUR.CorruptedCurrencyMessage, string.Join(", ", corruptedCurrency)));
                 this.FocusFirstCorruptedRate();
                 return;
             }
 
-            this.CurrencyRateData.MainCurrency = this.MainCurrency;
+            this.CurrencyRateData.Currency = this.MainCurrency;
             // Rows with no currency are placeholders and are dropped; the order of the grid is
             // kept.
-            this.CurrencyRateData.Items = this.SubCurrencyViewItems.Select(x => x.CurrencyRateItem).Where(i => i.Currency.IsEmpty() == false).ToMakeObservableCollection();
+            this.CurrencyRateData.Rates = this.SubCurrencyViewItems.Select(x => x.CurrencyRateItem).Where(i => i.Currency.IsEmpty() == false).ToList();
 
             this.SaveRecentCurrencyRateItems();
 
@@ -859,7 +859,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
         {
             if (this.ContractLoaderMode)
             {
-                if (this.MsgCommon_ConfirmMessagePrint(LocaleCurrency.CUR.CancelConfirmation) == false)
+                if (this.ShowQuestion(LocaleCurrency.CUR.CancelConfirmation) == false)
                 {
                     return;
                 }
@@ -881,7 +881,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             // refused, and the row goes back to its previous code.
             if (this.MainCurrency == newCurrency || this.SubCurrencyViewItems.Count(item => item.CurrencyRateItem.Currency == newCurrency) > 1)
             {
-                this.MsgCommon_InformationMessagePrint(LocaleCurrency.CUR.CurrencyCanNotBeSelected);
+                this.ShowMessage(LocaleCurrency.CUR.CurrencyCanNotBeSelected);
                 this.SubCurrencyViewItems[index].CurrencyRateItem.Currency = previousCurrency;
             }
         }
@@ -995,7 +995,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
                     }
                     catch(Exception ex)
                     {
-                        Jaldevo.Tramper.Commons.Utils.NetLogger.WriteLog(ex, LocaleCurrency.CUR.FailedToLoadBasicCurrency, LocaleCurrency.CUR.RecentDataCannotMigrate);
+                        ErrorLogger.Log(ex, LocaleCurrency.CUR.FailedToLoadBasicCurrency, LocaleCurrency.CUR.RecentDataCannotMigrate);
                     }
                 }
 
@@ -1032,7 +1032,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             {
                 // Only rows with a currency reach Items, which BtnOk_Click sets just before this
                 // call, so the saved recent list holds exactly the confirmed rates.
-                root.SetValue(RegistryKeyName.BasicCurrency, this.CurrencyRateData.Items.Serialize(false, null));
+                root.SetValue(RegistryKeyName.BasicCurrency, this.CurrencyRateData.Rates.Serialize(false, null));
             }
         }
         #endregion

@@ -8,9 +8,9 @@ namespace Jaldevo.Tramper.Dialogs.Currency
     /// </summary>
     public class SubCurrencyViewItem
     {
-        public CurrencyRateItem SubCurrencyItem { get; set; }
+        public CurrencyRateItem CurrencyRateItem { get; set; } = new CurrencyRateItem();
 
-        public bool UsedCurrency { get; set; }
+        public bool IsMainCurrencyRateRow { get; set; }
 
         public double? Input { get; set; }
 
@@ -20,11 +20,11 @@ namespace Jaldevo.Tramper.Dialogs.Currency
 
         public SubCurrencyViewItem(CurrencyRateItem subCurrencyItem, double? mainInput, bool usedCurrency)
         {
-            SubCurrencyItem = subCurrencyItem;
+            CurrencyRateItem = subCurrencyItem;
             // Null base input stays null through the lifted multiply; e.g. 100 at rate 1.3 gives
             // 130.
             Input = mainInput * subCurrencyItem.Rate;
-            UsedCurrency = usedCurrency;
+            IsMainCurrencyRateRow = usedCurrency;
         }
     }
 }

@@ -9,5 +9,12 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         /// The invoice's total amount in its currency.
         /// </summary>
         CurrencyItem GetTotal();
+
+        /// <summary>
+        /// The invoice's base currency and its rates.
+        /// </summary>
+        Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; }
+
+        InvoiceInfo Info { get; }
     }
 }

@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
     /// <summary>
     /// An invoice by its type.
     /// </summary>
-    public interface ISimpleInvoice
+    public interface ISimpleInvoice : IInvoice
     {
         InvoiceType InvoiceType { get; }
 

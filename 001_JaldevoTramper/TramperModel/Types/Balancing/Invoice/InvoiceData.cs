@@ -74,5 +74,14 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
             field = value;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
+
+        public InvoiceInfo Info => new InvoiceInfo { InvoiceId = InvoiceId, InvoiceNumber = InvoiceNumber, Name = InvoiceName };
+
+        /// <summary>
+        /// The invoice's currency; the heading holds no amount.
+        /// </summary>
+        public CurrencyItem GetTotal() => new CurrencyItem { Currency = Currency };
     }
 }

@@ -16,5 +16,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         public int? SoaId { get; set; }
 
         public ProjectType ProjectType { get; set; }
+
+        /// <summary>
+        /// The invoice's name.
+        /// </summary>
+        public string Name { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     /// <summary>
     /// An invoice of a freight statement of account.
     /// </summary>
-    public class FreightSoaInvoice
+    public class FreightSoaInvoice : Invoice.IInvoice
     {
         public int? no { get; set; }
 
@@ -25,5 +25,14 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// Whether the invoice is receivable or payable.
         /// </summary>
         public ArApType ArApType { get; set; }
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
+
+        public Invoice.InvoiceInfo Info => new Invoice.InvoiceInfo { InvoiceId = no, InvoiceNumber = InvoiceNumber, Name = InvoiceName };
+
+        /// <summary>
+        /// The invoice's base currency; the invoice holds no total amount.
+        /// </summary>
+        public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency };
     }
 }

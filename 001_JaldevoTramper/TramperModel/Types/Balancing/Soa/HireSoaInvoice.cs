@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     /// <summary>
     /// An invoice of a hire statement of account.
     /// </summary>
-    public class HireSoaInvoice
+    public class HireSoaInvoice : Invoice.IInvoice
     {
         public int? InvoiceId { get; set; }
 
@@ -24,5 +24,14 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public System.DateTime? PeriodTo { get; set; }
 
         public HireSoaHire Hire { get; } = new HireSoaHire();
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
+
+        public Invoice.InvoiceInfo Info => new Invoice.InvoiceInfo { InvoiceId = InvoiceId, InvoiceNumber = InvoiceNumber, Name = InvoiceName };
+
+        /// <summary>
+        /// The invoice's base currency; the invoice holds no total amount.
+        /// </summary>
+        public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency };
     }
 }

@@ -438,10 +438,10 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
             // read-only. The last argument tells the dialog whether this is an AR invoice.
             bool isReadOnly = Invoice.Step == BalancingStep.Final || ViewModel.LockInfo.OpenType == WorkbookOpenType.ReadOnly;
 
-            CurrencyRateDialog dialog = new CurrencyRateDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), Invoice, defaultSubCurrency, isReadOnly, Invoice.ArApType == ArApType.AR);
+            CurrencyRateDialog dialog = CurrencyRateDialog.CreateInvoiceCurrencyRateDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), Invoice, defaultSubCurrency, isReadOnly, Invoice.ArApType == ArApType.AR);
             // The rates are applied only through the dialog's callback, so dismissing the dialog
             // leaves the current rates untouched.
-            dialog.ShowDialog(() => ViewModel.SetCurrencyRates(dialog.CurrencyRates));
+            dialog.ShowDialog(() => ViewModel.SetCurrencyRates(dialog.CurrencyRateData));
         }
 
         private void BbiPrint_ItemClick(object sender, ItemClickEventArgs e)

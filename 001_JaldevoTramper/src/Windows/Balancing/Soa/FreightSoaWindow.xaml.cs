@@ -414,7 +414,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
             // The dialog gets a copy of the invoice, so edits reach the view model only through
             // the callback when the dialog is confirmed. It opens read-only outside edit mode.
-            dialog = new CurrencyRateDialog(this.GetForegroundWindow(WindowStartupLocation.CenterOwner), invoiceItem.CopyTo(), defaultSubCurrency, ViewModel.IsEditMode == false, canModifyMainCurrency);
+            dialog = CurrencyRateDialog.CreateInvoiceCurrencyRateDialog(this.GetForegroundWindow(WindowStartupLocation.CenterOwner), invoiceItem.CopyTo(), defaultSubCurrency, ViewModel.IsEditMode == false, canModifyMainCurrency);
             dialog.ShowDialog(() =>
             {
                 if (canModifyMainCurrency)
@@ -422,7 +422,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                     ViewModel.ChangeAllCurrencyByMain(dialog.MainCurrency);
                 }
 
-                ViewModel.ChangeCurrency(dialog.Param);
+                ViewModel.ChangeCurrency(dialog.CurrencyRateData);
             });
         }
 

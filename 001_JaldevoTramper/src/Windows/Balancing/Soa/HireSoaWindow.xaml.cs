@@ -450,7 +450,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             bool canModifyMainCurrency = ViewModel.CanModifyMainCurrency;
             CurrencyRateDialog? dialog = null;
 
-            dialog = CurrencyDialogViewData.CreateCurrencyRateDialog(this.GetWindowOwner(WindowStartupLocation.CenterOwner), invoice.GetHireSoaInvoice(), this.defaultSubCurrency, !ViewModel.IsInputEditable, canModifyMainCurrency);
+            dialog = CurrencyRateDialog.CreateInvoiceCurrencyRateDialog(this.GetWindowOwner(WindowStartupLocation.CenterOwner), invoice.GetHireSoaInvoice(), this.defaultSubCurrency, !ViewModel.IsInputEditable, canModifyMainCurrency);
 
             // 콜백 함수
             dialog.ShowDialog(() =>
