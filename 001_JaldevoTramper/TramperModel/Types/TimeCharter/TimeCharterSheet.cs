@@ -131,5 +131,23 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public int NavigationFormulaField { get; set; }
         public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
+
+        /// <summary>
+        /// The hire period of the sheet.
+        /// </summary>
+        public HireItem HireItem { get; } = new HireItem();
+        public TimeCharterPortItem GetCurrentPortItem(int index) => index >= 0 && index < Port.Count ? Port[index] : null;
+
+        /// <summary>
+        /// The sheet holds a time charter.
+        /// </summary>
+        public bool IsTimeCharter() => SheetType == SheetType.TimeCharter;
+
+        /// <summary>
+        /// Whether the vessel's stowage is planned on the sheet.
+        /// </summary>
+        public bool IsStowageActive { get; set; }
+
+        public bool IsStowageActivated() => IsStowageActive;
     }
 }
