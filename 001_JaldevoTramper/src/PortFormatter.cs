@@ -17,4 +17,12 @@ public static class PortFormatter
 
         return text;
     }
+
+    /// <summary>
+    /// The port's name, with its code and its country when wanted.
+    /// </summary>
+    public static string Format(IPort port, bool withCountry, bool withCode)
+    {
+        return GetPortText(port, withCode ? PortTextType.Code : PortTextType.Name, withCountry);
+    }
 }

@@ -11,26 +11,26 @@ public partial class TimeCharterContractReport : XtraReport, ICustomSettingRepor
     /// Builds the label from whichever dates are set. A missing date leaves its side blank, but "
     /// to " is always written.
     /// </summary>
-    private void FillPeriodLabel(TimeCharterContract data, GeneralOptions option) {
+    private void FillPeriodLabel(TimeCharterContract data, GeneralOption option) {
         string deliveryText = "";
         string redeliveryText = "";
         string durationText = "";
         DateTime? commenceDate = null;
 
         if (!data.DeliveryCommenceDate.IsNull()) {
-            commenceDate = data.DeliveryCommenceDate.JaldevoValue;
+            commenceDate = data.DeliveryCommenceDate.Value;
             DateTime deliveryDate = commenceDate.Value;
             TimeSpan? deliveryOffset = data.DeliveryTimeDifference;
             // A null offset counts as zero. A null or false DST option passes true here, because
             // of the != true test.
-            deliveryText = TramperCore.Helper.TimeDifference.DDelivery(deliveryDate, deliveryOffset.IsNull() ? TimeSpan.Zero : deliveryOffset.Value, option.DstAdjustmentForTimeOffsets != true, false, false);
+            deliveryText = Jaldevo.Utility.DateTimeUtility.GetTimeInfo(deliveryDate, deliveryOffset.IsNull() ? TimeSpan.Zero : deliveryOffset.Value, option.DstAdjustmentForTimeOffsets != true, false, false);
         }
 
         if (!data.RedeliveryCommenceDate.IsNull()) {
-            commenceDate = data.RedeliveryCommenceDate.JaldevoValue;
+            commenceDate = data.RedeliveryCommenceDate.Value;
             DateTime redeliveryDate = commenceDate.Value;
             TimeSpan? redeliveryOffset = data.DeliveryTimeDifference;
-            redeliveryText = TramperCore.Helper.TimeDifference.DDelivery(redeliveryDate, redeliveryOffset.IsNull() ? TimeSpan.Zero : redeliveryOffset.Value, option.DstAdjustmentForTimeOffsets != true, false, false);
+            redeliveryText = Jaldevo.Utility.DateTimeUtility.GetTimeInfo(redeliveryDate, redeliveryOffset.IsNull() ? TimeSpan.Zero : redeliveryOffset.Value, option.DstAdjustmentForTimeOffsets != true, false, false);
         }
 
         TimeSpan? durationDelta = data.DeliveryTimeDifference;
@@ -43,7 +43,7 @@ public partial class TimeCharterContractReport : XtraReport, ICustomSettingRepor
         }
 
         // String.Concat treats the null element as an empty string.
-        this.anyg.Text = string.Concat(new string[6]
+        this.laycanValueLabel.Text = string.Concat(new string[6]
         {
             deliveryText,
             " to ",

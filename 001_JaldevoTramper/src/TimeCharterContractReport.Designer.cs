@@ -852,7 +852,7 @@ public partial class TimeCharterContractReport : DevExpress.XtraReports.UI.XtraR
         this.clauseLabel8.StylePriority.UseFont = false;
         this.clauseLabel8.StylePriority.UseTextAlignment = false;
         this.clauseLabel8.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-        this.clauseLabel8.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.ClauseLabel_BeforePrint);
+        this.clauseLabel8.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.PortLabel_BeforePrint);
         // 
         // clauseLabel9
         // 
@@ -899,7 +899,7 @@ public partial class TimeCharterContractReport : DevExpress.XtraReports.UI.XtraR
         this.clauseLabel11.StylePriority.UseFont = false;
         this.clauseLabel11.StylePriority.UseTextAlignment = false;
         this.clauseLabel11.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-        this.clauseLabel11.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.ClauseLabel_BeforePrint);
+        this.clauseLabel11.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.PortLabel_BeforePrint);
         // 
         // clauseLabel12
         // 
@@ -1292,7 +1292,7 @@ public partial class TimeCharterContractReport : DevExpress.XtraReports.UI.XtraR
         // 
         // tableStyle
         // 
-        this.tableStyle.BackColor = InstanceHolder1022.GetColor();
+        this.tableStyle.BackColor = InstanceHolder1022.GetStyleBackColor();
         this.tableStyle.Name = StringTable2.StringResolver(180445);
         this.tableStyle.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, ConstantProvider.FloatConstantProvider(4));
         // 
@@ -1474,7 +1474,7 @@ public partial class TimeCharterContractReport : DevExpress.XtraReports.UI.XtraR
         this.feesHeaderCell2.Text = StringTable2.StringResolver(225578);
         this.feesHeaderCell2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
         this.feesHeaderCell2.Weight = ConstantProvider.ScaledValueProvider(1355);
-        this.feesHeaderCell2.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.FeesHeaderCell_BeforePrint);
+        this.feesHeaderCell2.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.BrokerageCell_BeforePrint);
         // 
         // feesHeaderBand
         // 

@@ -12,7 +12,6 @@ using DevExpress.XtraReports.UI;
 using Jaldevo.App.Data;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types.Contract;
-using Jaldevo.Tramper.Types.Enum;
 using Jaldevo.Tramper.Types.Option;
 using Jaldevo.Tramper.ViewModel.Contract;
 using Jaldevo.Types;
@@ -204,7 +203,7 @@ public partial class TimeCharterContractReport : DevExpress.XtraReports.UI.XtraR
     #region Event
     private void FillPeriodLabel(TimeCharterContract contract, PersonalOptions option)
     {
-        this.DisplayName = contract.Name;
+        this.DisplayName = contract.Title;
         this.Company = option.CompanyName.Trim();
     }
     private void PortLabel_BeforePrint(object sender, CancelEventArgs e)
@@ -246,12 +245,12 @@ public partial class TimeCharterContractReport : DevExpress.XtraReports.UI.XtraR
                         // The amount is the contract parameter times the rate, e.g. 50000 at
                         // 0.0125 gives 625. The "######.##" format prints at most two decimals and
                         // drops trailing zeros, so 625 prints as "625" and 0.5 prints as ".5".
-                        cell.Text = (Convert.ToDecimal(this.contractParameter.Value) * contractBrokerage.Rate).ToString("######.##");
+                        cell.Text = (Convert.ToDecimal(this.contractParameter.Value) * (decimal)contractBrokerage.Rate.GetValueOrDefault()).ToString("######.##");
                         break;
                     }
                 case TimeCharterDeduction.Charger: // Charger
                     {
-                        cell.Text = (Convert.ToDecimal(this.contractParameter.Value) * contractBrokerage.Rate).ToString("######.##");
+                        cell.Text = (Convert.ToDecimal(this.contractParameter.Value) * (decimal)contractBrokerage.Rate.GetValueOrDefault()).ToString("######.##");
                         break;
                     }
                 // Any other deduction value returns before the Tag is set, so the cell keeps both

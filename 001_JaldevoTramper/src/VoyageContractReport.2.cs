@@ -2,8 +2,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Data;
 using Jaldevo.App.Report;
-using Jaldevo.Library;
-using Jaldevo.Tramper.App.Extensions;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.ViewModel.Contract;
@@ -17,9 +15,9 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
     {
         // Header and footer content comes from the user's report settings before the sections are
         // made visible.
-        this.ReportSetting.Header.PrintTo(this.logoPicture, this.aoct, this.aocy, this.headerLabel2);
+        this.ReportSetting.Header.Apply(this.logoPicture, this.aoct, this.aocy, this.headerLabel2);
         this.reportHeader.Visible = true;
-        this.ReportSetting.Footer.PrintTo(this.aoda, this.headerLabel4, this.logoPicture3, this.headerLabel3);
+        this.ReportSetting.Footer.Apply(this.aoda, this.headerLabel4, this.logoPicture3, this.headerLabel3);
         this.pageHeader.Visible = true;
 
         // 表示設定

@@ -1,11 +1,8 @@
 using System;
 using Jaldevo.App.Report;
-using Jaldevo.Tramper.CustomEnum;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Types.Base;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Option;
-using Jaldevo.Unit;
 using Jaldevo.Utility;
 using DevExpress.XtraReports.UI;
 
@@ -15,7 +12,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
     /// Builds one rich-text summary: start and end date-times joined by a grey tilde, then a
     /// description block. A missing date leaves its side empty but the tilde always shows.
     /// </summary>
-    private void FillSummaryLabel(VoyageCharterContract data, GeneralOptions option)
+    private void FillSummaryLabel(VoyageCharterContract data, GeneralOption option)
     {
         #region StartDate
 

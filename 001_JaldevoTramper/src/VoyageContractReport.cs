@@ -247,7 +247,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
         {
             return;
         }
-        InstanceHolder0192.bnba(xrlabel, PortFormatter.bclw(port, portFormatOption1, portFormatOption2));
+        InstanceHolder0192.bnba(xrlabel, PortFormatter.Format(port, portFormatOption1, portFormatOption2));
         InstanceHolder0262.bnbo(xrlabel, InstanceHolder0252.bnbm(xrlabel));
     }
 

@@ -12,5 +12,20 @@ namespace Jaldevo.Tramper.Types.Contract
         public CommissionRateType CommissionType { get; set; }
 
         public double? Rate { get; set; }
+
+        /// <summary>
+        /// The side of a time charter the brokerage is deducted from.
+        /// </summary>
+        public TimeCharterDeduction Deduction { get; set; }
+
+        /// <summary>
+        /// How a voyage charter brokerage is given: by the contract's formula or as a fixed price.
+        /// </summary>
+        public KindContractBrokerage Kind { get; set; }
+
+        /// <summary>
+        /// The brokerage amount of a voyage charter.
+        /// </summary>
+        public double? Price { get; set; }
     }
 }

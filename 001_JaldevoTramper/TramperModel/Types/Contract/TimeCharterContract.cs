@@ -49,5 +49,18 @@ namespace Jaldevo.Tramper.Types.Contract
         public Hire Hire { get; } = new Hire();
 
         public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
+
+        private DateTime? deliveryCommenceDate;
+        private DateTime? redeliveryCommenceDate;
+        private TimeSpan? deliveryTimeDifference;
+
+        public DateTime? DeliveryCommenceDate { get => deliveryCommenceDate; set => SetField(ref deliveryCommenceDate, value); }
+
+        public DateTime? RedeliveryCommenceDate { get => redeliveryCommenceDate; set => SetField(ref redeliveryCommenceDate, value); }
+
+        /// <summary>
+        /// The time offset of the delivery place from UTC.
+        /// </summary>
+        public TimeSpan? DeliveryTimeDifference { get => deliveryTimeDifference; set => SetField(ref deliveryTimeDifference, value); }
     }
 }

@@ -8,5 +8,15 @@ namespace Jaldevo.Tramper.Types.Option
         public string CompanyAddress { get; set; }
 
         public int DecimalPlaces { get; set; }
+
+        /// <summary>
+        /// Whether time offsets are adjusted for daylight saving time.
+        /// </summary>
+        public bool? DstAdjustmentForTimeOffsets { get; set; }
+
+        /// <summary>
+        /// Whether midnight is written as 24:00 of the day before.
+        /// </summary>
+        public bool MidnightIs2400Time { get; set; }
     }
 }

@@ -47,5 +47,10 @@ namespace Jaldevo.Tramper.Types.Option
         /// The user settings the reports print, as <see cref="User" />.
         /// </summary>
         public PersonalUser UserSetting => User;
+
+        /// <summary>
+        /// The company name the reports print, as <see cref="User" /> holds it.
+        /// </summary>
+        public string CompanyName => User.CompanyName;
     }
 }

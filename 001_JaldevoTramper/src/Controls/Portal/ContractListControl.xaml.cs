@@ -843,7 +843,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void ShowContractWindow(Jaldevo.Tramper.Types.ContractType contractType, System.Nullable<int> contractId, bool isNew = false)
         {
             var position = PipeClient.GetWindowPosition(Window.GetWindow(this));
-            var win = Jaldevo.Tramper.Dialogs.Contract.Layday.LaydayWindowFactory.CreateContractWindow(Jaldevo.Tramper.File.Service.GetProposeLayday, contractType, contractId, position);
+            var win = Jaldevo.Tramper.Windows.PortalWindow.Current.CreateContractWindow(contractType, contractId, position);
             if (isNew && win is Jaldevo.Tramper.Windows.Contract.IContractWindow contractWindow)
             {
                 // Only a new contract is given a folder: the one currently selected in the tree.
