@@ -242,5 +242,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool HasActualDeparture { get; set; }
 
         public bool IsEmptyPort() => Port == null;
+
+        /// <summary>
+        /// A port that is set and is no canal.
+        /// </summary>
+        public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
     }
 }
