@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.ViewModel
         public bool? ConfirmWorkbookApply { get; private set; }
 
         public void SetConfirmWorkbookApply(bool value) => ConfirmWorkbookApply = value;
+
+        /// <summary>
+        /// The personal settings of the options (as <see cref="Types.OptionSettings.PersonalOptions" />).
+        /// </summary>
+        public Jaldevo.Tramper.Types.Option.PersonalOptions Setting => Jaldevo.Tramper.Types.OptionSettings.Current.PersonalOptions;
     }
 }

@@ -119,5 +119,10 @@ namespace Jaldevo.App.Windows
             element.MoveFocus(new TraversalRequest(direction));
             e.Handled = true;
         }
+
+        /// <summary>
+        /// Places the window where the position tells (owner and location).
+        /// </summary>
+        public static void SetPosition(this Window window, WindowPosition position) => position?.SetWindow(window);
     }
 }

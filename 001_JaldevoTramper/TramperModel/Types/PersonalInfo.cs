@@ -12,5 +12,12 @@ namespace Jaldevo.Tramper.Types
             get => CompanyName;
             set => CompanyName = value;
         }
+
+        /// <summary>
+        /// Whether nothing is filled in.
+        /// </summary>
+        public bool IsEmpty => string.IsNullOrEmpty(CompanyName);
+
+        public object Clone() => MemberwiseClone();
     }
 }

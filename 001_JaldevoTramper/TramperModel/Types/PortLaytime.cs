@@ -28,4 +28,10 @@ public class PortLaytime
 	/// The date the laytime was created for the given mode: estimation, else operation.
 	/// </summary>
 	public string GetCreatedDate(LaytimeMode mode) => mode == LaytimeMode.Estimation ? EstimationCreatedDate : OperationCreatedDate;
+
+	public PortLaytime Clone() => (PortLaytime)MemberwiseClone();
+
+	public PortLaytimeEstimation Estimation { get; set; } = new PortLaytimeEstimation();
+
+	public PortLaytimeOperation Operation { get; set; } = new PortLaytimeOperation();
 }

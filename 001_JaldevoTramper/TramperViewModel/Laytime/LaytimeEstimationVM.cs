@@ -39,5 +39,23 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The sheet the laytime is estimated on, with its laytime groups.
         /// </summary>
         public VoyageSheet ViewDatas { get; set; } = new VoyageSheet();
+
+        /// <summary>
+        /// Takes the quantity the quantity dialog gives: a lumpsum quantity when one is chosen,
+        /// else the cargo quantity.
+        /// </summary>
+        public void SetCargoLumpsumQuantity(double? cargoQuantity, double? lumpsumQuantity)
+        {
+            Jaldevo.Tramper.Types.PortLaytimeEstimation estimation = Port?.Laytime?.Estimation;
+            if (estimation == null)
+                return;
+
+            estimation.IsCargoLumpsumQuantity = lumpsumQuantity.HasValue;
+            if (lumpsumQuantity.HasValue)
+                estimation.CargoLumpsumQuantity = lumpsumQuantity.Value;
+            else if (cargoQuantity.HasValue)
+                estimation.EstimationCargoQuantity = cargoQuantity.Value;
+            Recalculate();
+        }
     }
 }

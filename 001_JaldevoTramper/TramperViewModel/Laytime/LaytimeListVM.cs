@@ -91,5 +91,37 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// laytime invalid, so it always may.
         /// </summary>
         public static bool Validate(object view, bool showMessage) => true;
+
+        /// <summary>
+        /// The edits are made on the voyage sheet itself; saving marks them kept.
+        /// </summary>
+        public void SaveToVoyageSheet() => IsModified = false;
+
+        /// <summary>
+        /// Gives each port of this sheet the laytime of the same port in the source's sheet; unless
+        /// <paramref name="isOverwriteCreatedDates" />, the ports keep their own created dates.
+        /// </summary>
+        public void Copy(LaytimeListVM source, bool isOverwriteCreatedDates)
+        {
+            if (VoyageSheet == null || source?.VoyageSheet == null)
+                return;
+
+            foreach (VoyagePortItem port in VoyageSheet.PortSection.Ports)
+            {
+                VoyagePortItem sourcePort = source.VoyageSheet.PortSection.Ports.GetByPort(port.Port);
+                if (sourcePort?.Laytime == null)
+                    continue;
+
+                PortLaytime laytime = sourcePort.Laytime.Clone();
+                if (!isOverwriteCreatedDates && port.Laytime != null)
+                {
+                    laytime.EstimationCreatedDate = port.Laytime.EstimationCreatedDate;
+                    laytime.OperationCreatedDate = port.Laytime.OperationCreatedDate;
+                }
+                port.Laytime = laytime;
+            }
+            IsModified = true;
+            Refresh();
+        }
     }
 }

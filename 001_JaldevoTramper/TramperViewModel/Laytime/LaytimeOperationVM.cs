@@ -213,5 +213,23 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The statement of facts was imported; the laytime follows.
         /// </summary>
         public void ImportAfter() => CalculateLaytime();
+
+        /// <summary>
+        /// Takes the quantity the quantity dialog gives: a lumpsum order quantity when one is
+        /// chosen, else the order quantity.
+        /// </summary>
+        public void SetLumpsumOrderQuantity(double? orderQuantity, double? lumpsumQuantity)
+        {
+            PortLaytimeOperationCargo cargo = Port?.Laytime?.Operation?.Cargo;
+            if (cargo == null)
+                return;
+
+            cargo.IsLumpsumOrderQuantity = lumpsumQuantity.HasValue;
+            if (lumpsumQuantity.HasValue)
+                cargo.LumpsumOrderQuantity = lumpsumQuantity.Value;
+            else if (orderQuantity.HasValue)
+                cargo.EstimationOrder = orderQuantity.Value;
+            CalculateLaytime();
+        }
     }
 }

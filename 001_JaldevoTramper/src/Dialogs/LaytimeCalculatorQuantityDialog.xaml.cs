@@ -57,5 +57,15 @@ namespace Jaldevo.Tramper.Dialogs {
                 this.Close();
             }
         }
+
+        /// <summary>
+        /// The cargo quantity the dialog shows.
+        /// </summary>
+        public double? CargoQuantity => double.TryParse(this.gseQuantity.EditValue?.ToString(), out double value) ? value : (double?)null;
+
+        /// <summary>
+        /// The lumpsum quantity taken on OK when the lumpsum choice is made, else null.
+        /// </summary>
+        public double? CargoLumpsumRate => this.IsLumpsumQuantity ? this.LumpsumQuantity : (double?)null;
     }
 }

@@ -32,5 +32,18 @@ namespace Jaldevo.Tramper.Windows
         public static LaytimeWindow Load(int? workbookId, CargoReletSheet cargoReletSheet, CharterPartyType initialCharterPartyType, int focusedPortIndex, PersonalInfo personalInfo,
                                          WindowPosition position, string voyageNumber, OperationWorkbook operationWorkbook, bool startChangeValue) =>
             new LaytimeWindow(voyageNumber, cargoReletSheet, initialCharterPartyType, focusedPortIndex, position, personalInfo, operationWorkbook);
+
+        /// <summary>
+        /// The user's options, as the window reads them.
+        /// </summary>
+        private static class OptionManager
+        {
+            public static Jaldevo.Tramper.ViewModel.OptionManager Instance => Jaldevo.Tramper.ViewModel.OptionManager.Instance;
+        }
+
+        /// <summary>
+        /// Asks the question (a format with its arguments); true when the user answers yes.
+        /// </summary>
+        private bool ShowConfirmMessage(string format, params object[] args) => ShowQuestion(format, args);
     }
 }

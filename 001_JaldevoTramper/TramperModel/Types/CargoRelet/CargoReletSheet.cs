@@ -64,5 +64,41 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+
+        /// <summary>
+        /// A voyage sheet whose ports carry the laytime side of the charter party given: hire-in
+        /// takes the head groups of the front, hire-out those of the back (the reverse of what the
+        /// laytime window does when it writes the two sides back).
+        /// </summary>
+        public Voyage.VoyageSheet BuildForLaytime(CharterPartyType charterPartyType)
+        {
+            var sheet = new Voyage.VoyageSheet();
+            foreach (CargoReletPortItem port in PortSection.Ports)
+            {
+                CargoReletPortCpItem cp = port.Cp(charterPartyType);
+                sheet.PortSection.Ports.Add(new Voyage.VoyagePortItem
+                {
+                    Port = port.Port as Jaldevo.Types.Port,
+                    Laytime = cp.Laytime,
+                    AlongsideVessel = cp.AlongsideVessel,
+                    Winter = cp.Winter,
+                    SeaEntering = cp.SeaEntering,
+                    SeaDeparture = cp.SeaDeparture,
+                    ExtraPumping = cp.ExtraPumping,
+                    NoticeTendered = cp.NoticeTendered,
+                    Commenced = cp.Commenced,
+                    Completed = cp.Completed,
+                    Demurrage = cp.Demurrage,
+                    Despatch = cp.Despatch
+                });
+            }
+
+            bool isHireOut = charterPartyType == CharterPartyType.HireOut;
+            foreach (LaytimeGroup group in isHireOut ? PortSection.HeadBack : PortSection.HeadFront)
+                sheet.PortSection.HeadFront.Add(group);
+            foreach (LaytimeGroup group in isHireOut ? PortSection.SubBack : PortSection.SubFront)
+                sheet.PortSection.SubFront.Add(group);
+            return sheet;
+        }
     }
 }

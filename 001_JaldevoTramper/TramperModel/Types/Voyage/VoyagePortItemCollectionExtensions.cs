@@ -17,4 +17,10 @@ public static class VoyagePortItemCollectionExtensions
 	{
 		return ports.Skip(index + 1).FirstOrDefault(p => includeWaterLogging || !p.IsWaterLogging());
 	}
+
+	/// <summary>
+	/// The first port item of the list at the port given.
+	/// </summary>
+	public static VoyagePortItem GetByPort(this System.Collections.Generic.IEnumerable<VoyagePortItem> ports, object port) =>
+		ports.FirstOrDefault(item => item.Port != null && Equals(item.Port, port));
 }

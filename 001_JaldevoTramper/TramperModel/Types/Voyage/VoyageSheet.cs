@@ -134,5 +134,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+
+        /// <summary>
+        /// The personal information the sheet's documents print.
+        /// </summary>
+        public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
     }
 }

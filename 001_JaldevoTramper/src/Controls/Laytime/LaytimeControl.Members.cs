@@ -26,5 +26,22 @@ namespace Jaldevo.Tramper.Controls.Laytime
                 PortList_Loaded(sender, e);
             }
         }
+
+        /// <summary>
+        /// Opens the control on the page of the laytime mode given (estimation first, then
+        /// operation).
+        /// </summary>
+        public void Set(Jaldevo.Tramper.Types.OperationWorkbook operationWorkbook, Jaldevo.Tramper.Types.LaytimeMode mode, bool isFreightSoaMode) =>
+            Initialize(operationWorkbook, mode == Jaldevo.Tramper.Types.LaytimeMode.Estimation ? 0 : 1, isFreightSoaMode);
+
+        /// <summary>
+        /// Whether the laytime shown may be kept.
+        /// </summary>
+        public bool Validate(bool focusedOnFirstError) => Jaldevo.Tramper.ViewModel.Laytime.LaytimeListVM.Validate(this, focusedOnFirstError);
+
+        /// <summary>
+        /// Whether the laytime groups may be kept.
+        /// </summary>
+        public bool ValidateGroup() => Jaldevo.Tramper.ViewModel.Laytime.LaytimeListVM.Validate(this, false);
     }
 }

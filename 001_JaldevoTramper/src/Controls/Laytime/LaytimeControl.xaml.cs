@@ -38,7 +38,7 @@ namespace Jaldevo.Tramper.Controls.Laytime
     /// </summary>
     public partial class LaytimeControl : UserControl
     {
-        private LaytimeListVM ViewModel => (LaytimeListVM)DataContext;
+        public LaytimeListVM ViewModel => (LaytimeListVM)DataContext;
         public VoyagePortSection PortSection => ViewModel.SelectedTab.PortSection;
 
         public event EventHandler LastEditFocusChange;

@@ -21,5 +21,7 @@ namespace Jaldevo.Tramper.Controls.Laytime
         {
             e.IsCancel = false;
         }
+
+        public Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationVM GetLaytimeOperation() => ViewModel;
     }
 }

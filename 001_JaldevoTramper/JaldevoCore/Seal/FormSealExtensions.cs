@@ -2,7 +2,7 @@ using System.Windows;
 
 namespace Jaldevo.Seal
 {
-    public static class WindowExtensions
+    public static class FormSealExtensions
     {
         /// <summary>
         /// Fixes the window's frame: it can be neither resized nor shown in the task bar.

@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Controls.Laytime
+{
+    public partial class LaytimeEstimationControl
+    {
+        public Jaldevo.Tramper.ViewModel.Laytime.LaytimeEstimationVM GetLaytimeEstimation() => ViewModel;
+    }
+}
