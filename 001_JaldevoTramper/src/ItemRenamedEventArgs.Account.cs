@@ -163,4 +163,13 @@ public partial class ItemRenamedEventArgs
     public string NewValue => this.NewName;
 
     public string OldValue => this.OldName;
+
+    /// <summary>
+    /// The name the duplicated accounts take.
+    /// </summary>
+    public string Backup1 => this.NewName;
+    /// <summary>
+    /// The id the duplicated accounts take.
+    /// </summary>
+    public int? Backup2 => this.NewId;
 }

@@ -111,6 +111,19 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public SheetStatus SheetStatus { get; set; }
 
+        public Bunker.SheetBunkerExpenseState Expense => BunkerExpense;
+        public ObservableCollection<TimeCharterPortItem> PortItems => Port;
+
+        /// <summary>
+        /// The legs of the rotation: one into each port after the first.
+        /// </summary>
+        public IList<TimeCharterPortItem> Legs => Ports.Skip(1).ToList();
+        public TimeCharterPortItem FirstPortItem => Route.FirstPort;
+
+        public TimeCharterPortItem LastPortItem => Route.LastPort;
+
+        public TimeCharterSummary Summary { get; } = new TimeCharterSummary();
+
         /// <summary>
         /// The navigation formula the sheet's distances are figured with, and its field.
         /// </summary>
