@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
@@ -50,5 +51,66 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         /// Makes the charge the one being calculated.
         /// </summary>
         public void SetChargeCalc(PortChargeVM item) => CurrentItem = item;
+
+        /// <summary>
+        /// The agents of the port.
+        /// </summary>
+        public ObservableCollection<Types.Account.AccountInfo> Agents { get; } = new ObservableCollection<Types.Account.AccountInfo>();
+
+        /// <summary>
+        /// Adds an empty agent after the one given (at the end when none is given).
+        /// </summary>
+        public void AddAgent(Types.Account.AccountInfo after)
+        {
+            int index = after == null ? Agents.Count : Agents.IndexOf(after) + 1;
+            Agents.Insert(index, new Types.Account.AccountInfo());
+        }
+
+        public void DeleteAgent(Types.Account.AccountInfo agent)
+        {
+            if (agent != null)
+                Agents.Remove(agent);
+        }
+
+        /// <summary>
+        /// The agent given takes the new name.
+        /// </summary>
+        public void AgentEdited(Types.Account.AccountInfo agent, string newName, string oldName)
+        {
+            agent?.ChangeName(newName);
+        }
+
+        /// <summary>
+        /// Puts the amount in the first charge line of the charge being calculated.
+        /// </summary>
+        public void ApplyChargeValue(double amount)
+        {
+            if (CurrentItem == null)
+                return;
+            if (CurrentItem.Items.Count == 0)
+                CurrentItem.AppendItem();
+            CurrentItem.Items[0].Amount = amount;
+            CurrentItem.RaiseItemChanged(0);
+        }
+
+        /// <summary>
+        /// The agents named <paramref name="oldName" /> take the account given and its new name.
+        /// </summary>
+        public void ApplyAccounts(object accountId, string newName, string oldName)
+        {
+            foreach (Types.Account.AccountInfo agent in Agents)
+            {
+                if (agent.Name == oldName)
+                {
+                    agent.ChangeId(accountId as int?);
+                    agent.ChangeName(newName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether more than one agent bears the account name.
+        /// </summary>
+        public bool IsExistDuplicatedAccountNames(string accountName) => Agents.Count(agent => agent.Name == accountName) > 1;
     }
 }

@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Controls.Account
         /// The accounts of the list that are chosen: those with an account id.
         /// </summary>
         public List<AccountInfo> GetSelectedAccountInfos() => (AccountList ?? Enumerable.Empty<AccountInfo>()).Where(account => account.AccountId != null).ToList();
+
+        /// <summary>
+        /// The account of the focused row, or null.
+        /// </summary>
+        public AccountInfo EditValue => AccountList?.ElementAtOrDefault(FocusedIndex);
     }
 }

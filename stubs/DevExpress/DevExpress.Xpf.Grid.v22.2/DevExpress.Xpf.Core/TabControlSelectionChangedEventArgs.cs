@@ -3,7 +3,7 @@ using System;
 
 namespace DevExpress.Xpf.Core
 {
-    public class TabControlSelectionChangedEventArgs : EventArgs
+    public class TabControlSelectionChangedEventArgs : System.Windows.RoutedEventArgs
     {
         public int OldSelectedIndex { get; set; }
         public int NewSelectedIndex { get; set; }
