@@ -146,13 +146,15 @@ public partial class ItemRenamedEventArgs
     public int? GetvalueId() => this.OldId;
 
     /// <summary>
-    /// The account id the editor gives the name.
+    /// The name the duplicated accounts take.
     /// </summary>
+    public string Backup1 => this.NewName;
     public int? EditableValue => this.NewId;
 
     /// <summary>
-    /// The ids of the accounts of the salary category that bear the name.
+    /// The id the duplicated accounts take.
     /// </summary>
+    public int? Backup2 => this.NewId;
     public int[] SalaryCategory => this.DuplicatedAccounts;
 
     /// <summary>
@@ -163,13 +165,4 @@ public partial class ItemRenamedEventArgs
     public string NewValue => this.NewName;
 
     public string OldValue => this.OldName;
-
-    /// <summary>
-    /// The name the duplicated accounts take.
-    /// </summary>
-    public string Backup1 => this.NewName;
-    /// <summary>
-    /// The id the duplicated accounts take.
-    /// </summary>
-    public int? Backup2 => this.NewId;
 }

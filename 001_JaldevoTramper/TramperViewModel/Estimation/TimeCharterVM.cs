@@ -238,17 +238,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             UpdateOutPort(outPortSection, outBunkerSimulation);
             UpdateBunker(consumptionSection, bunkerSimulatorData, outBunkerSimulation);
         }
+        private object selectedItemData;
 
         public ISheet Document => ((ISheetVM)this).Sheet;
 
         public event System.EventHandler SheetUpdated;
-
-        /// <summary>
-        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
-        /// </summary>
-        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
-
-        private object selectedItemData;
 
         /// <summary>
         /// The item picked in the port editor; null when none is.
@@ -395,5 +389,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             }
             return Result.Valid;
         }
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

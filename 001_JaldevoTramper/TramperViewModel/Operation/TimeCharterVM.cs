@@ -242,23 +242,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public OtherData OtherData { get; set; } = new OtherData();
 
-        public ISheet Document => ((ISheetVM)this).Sheet;
-
-        public event System.EventHandler SheetUpdated;
-
-        /// <summary>
-        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
-        /// </summary>
-        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
-
         /// <summary>
         /// The sheet view model the charter parties belong to: this one.
         /// </summary>
         public TimeCharterVM Parent => this;
+        public ISheet Document => ((ISheetVM)this).Sheet;
 
         public TimeCharterVM Operation => this;
 
         public TimeCharterSheet Voyage => Sheet;
+        public event System.EventHandler SheetUpdated;
 
         /// <summary>
         /// The hire periods the time charter in is split into.
@@ -280,5 +273,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 return nameof(TimeCharterCp.Port1SyncId);
             return null;
         }
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }
