@@ -4,7 +4,7 @@ using System;
 /// <summary>
 /// Item or folder data; IsFolder tells which the Id and Name refer to.
 /// </summary>
-public class FolderItemEventArgs : EventArgs
+public partial class FolderItemEventArgs : EventArgs
 {
     public int? Id { get; private set; }
     public string Name { get; private set; }

@@ -36,5 +36,7 @@ namespace Jaldevo.Types
         public object Clone() => MemberwiseClone();
 
         public string DisplayName => GetDisplayPortName(false, false);
+
+        public string DisplayText => DisplayName;
     }
 }

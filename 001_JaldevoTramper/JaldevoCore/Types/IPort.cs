@@ -24,5 +24,10 @@ namespace Jaldevo.Types
         string DisplayName { get; }
 
         ModelModule.TramperModel.Port.PortFlowType FlowType { get; }
+
+        /// <summary>
+        /// The port as grids show it.
+        /// </summary>
+        string DisplayText { get; }
     }
 }

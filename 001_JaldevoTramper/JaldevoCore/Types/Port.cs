@@ -51,5 +51,7 @@ namespace Jaldevo.Types
         /// The key the port is told by: its code.
         /// </summary>
         public string Key => Code;
+
+        public string DisplayText => DisplayName;
     }
 }

@@ -19,4 +19,19 @@ public class InvalidStatisticsViewItem
 	{
 		return !string.IsNullOrEmpty(CargoId);
 	}
+
+	/// <summary>
+	/// What is missing in the field named (the field's name), or null when nothing is.
+	/// </summary>
+	public object this[string fieldName]
+	{
+		get
+		{
+			if (fieldName == nameof(Account) || fieldName == nameof(AccountId))
+				return IsAccountAssigned() ? null : fieldName;
+			if (fieldName == nameof(Cargo) || fieldName == nameof(CargoId))
+				return IsCargoNodeAssigned() ? null : fieldName;
+			return null;
+		}
+	}
 }

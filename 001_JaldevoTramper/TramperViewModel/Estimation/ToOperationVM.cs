@@ -89,5 +89,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             }
             OnPropertyChanged(nameof(StatisticsItem));
         }
+
+        /// <summary>
+        /// The sheet of the estimation workbook the operation starts from.
+        /// </summary>
+        public ISheetVM Workbook { get; set; }
+
+        /// <summary>
+        /// The contract entries of the main tab.
+        /// </summary>
+        public ToOperationContractTab MainTabItem => new ToOperationContractTab(Contracts);
     }
 }

@@ -44,5 +44,10 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
                     property.SetValue(vessel, property.GetValue(Vessel));
             }
         }
+
+        /// <summary>
+        /// Merges the vessel read into the vessel given (as <see cref="CopyTo" />).
+        /// </summary>
+        public void ApplyData(VesselData vessel) => CopyTo(vessel);
     }
 }

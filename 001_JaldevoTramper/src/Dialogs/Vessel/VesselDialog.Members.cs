@@ -205,5 +205,21 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         /// The vessel the dialog shows.
         /// </summary>
         public object ViewData => DataContext;
+
+        /// <summary>
+        /// A dialog of the vessel read (see the constructor taking the vessel itself).
+        /// </summary>
+        public VesselDialog(WindowPosition windowPosition, ReadVesselResponse response, Action<int?, Types.VesselData> saved, bool isReadOnly)
+            : this(windowPosition, response?.Vessel, saved, isReadOnly)
+        {
+        }
+
+        /// <summary>
+        /// A dialog of the vessel, owned by the window given, that can be edited.
+        /// </summary>
+        public VesselDialog(Window owner, Types.VesselData vessel)
+            : this(owner, vessel, false)
+        {
+        }
     }
 }

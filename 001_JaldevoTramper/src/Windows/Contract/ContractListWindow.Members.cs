@@ -93,5 +93,10 @@ namespace Jaldevo.Tramper.Windows.Contract
                 }
             }
         }
+
+        /// <summary>
+        /// The workbook of the contract chosen; null while none is.
+        /// </summary>
+        public int? WorkbookId => SelectedContractId == 0 ? (int?)null : SelectedContractId;
     }
 }
