@@ -254,10 +254,27 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public ISheet Document => ((ISheetVM)this).Sheet;
 
         public event System.EventHandler SheetUpdated;
+        /// <summary>
+        /// Takes the chosen vessel into the sheet's vessel section; none changes nothing.
+        /// </summary>
+        public void UpdateVessel(VesselData vessel)
+        {
+            if (vessel == null)
+                return;
+            Sheet.Vessel = vessel as VesselSection ?? new VesselSection { Id = vessel.Id, VesselId = vessel.VesselId, Name = vessel.Name, VesselCode = vessel.VesselCode };
+            OnPropertyChanged(nameof(Sheet));
+        }
 
         /// <summary>
         /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
         /// </summary>
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+        public void UpdatePortConsumption(int portIndex, object portConsumption)
+        {
+            if (portIndex < 0 || portIndex >= Sheet.PortSection.Ports.Count || !(portConsumption is Jaldevo.Types.PortConsumptionOption option))
+                return;
+            Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }
