@@ -385,5 +385,24 @@ namespace Jaldevo.App.Controls
         /// Whether a cell editor of the view is open.
         /// </summary>
         public bool IsEditorVisible => ActiveEditor != null;
-    }
+    
+        /// <summary>
+        /// Moves focus on the keys that leave the view: back to <paramref name="previous" />, on to <paramref name="next" />.
+        /// </summary>
+        public void PreviewKeyEventHandler(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Gives the keyboard focus back to the focused row.
+        /// </summary>
+        public void FocusDataRow() => Focus();
+
+        /// <summary>
+        /// Drops the open cell editor and the row's uncommitted edit.
+        /// </summary>
+        public void CancelEditing()
+        {
+            HideEditor();
+            CancelRowEdit();
+        }
+}
 }

@@ -93,7 +93,7 @@ namespace Jaldevo.Tramper.Dialogs {
         private DivideDischargingPortViewItem NewItem => Items[NewIndex];
 
         private void WDivideDischargingPort_Loaded(object sender, RoutedEventArgs e) {
-            gsTotal.Value = totalQuantity;
+            gsTotal.EditValue = totalQuantity;
             // Focus starts on the new row's port cell, since that is the first thing the user
             // fills in.
             tvTableView.FocusedRowHandle = NewIndex;

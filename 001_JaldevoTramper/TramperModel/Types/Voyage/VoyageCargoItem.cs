@@ -67,4 +67,9 @@ public class VoyageCargoItem : RouteCargoItem
 	/// The cargo's intermediate and lumpsum hold cleaning.
 	/// </summary>
 	public double? VoyageIlohc { get; set; }
+
+	/// <summary>
+	/// The quantity ordered for the cargo.
+	/// </summary>
+	public double? QuantityOrdered { get; set; }
 }

@@ -430,5 +430,15 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
 
         public PortWorkDays WorkDays { get; } = new PortWorkDays();
+
+        /// <summary>
+        /// How the consumption is counted at the port the leg goes to.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOption { get; set; }
+
+        /// <summary>
+        /// How the consumption is counted at the port the leg goes to when its condition is mixed.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOptionMix { get; set; }
     }
 }

@@ -35,7 +35,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             // The dialog edits a clone of the last discharge item, so the voyage's own list is not
             // changed through this reference; only the tooltip refresh runs after a normal close.
-            var divideDischargingDialog = new VoyageCargoItemDividingWindow((VoyageCargoItem)item.Clone(), position);
+            var divideDischargingDialog = new DivideDischargingPortDialog((VoyageCargoItem)item.Clone(), position);
             divideDischargingDialog.DelayAction(() =>
             {
                 divideDischargingDialog.ClosedNormal(

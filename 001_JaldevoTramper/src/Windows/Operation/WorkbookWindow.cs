@@ -117,7 +117,7 @@ namespace Jaldevo.Tramper.Windows.Operation
                 // index used for positioning. The array index throws if that record has no
                 // matching cargo item.
                 var cargo = cargoReletVM.Sheet.Descriptive.CargoItemList.ToArray()[cargoReletVM.CalcLoadingDischargingRecordIndex()];
-                var divideDischargingWindow = new DivideDischargingWindow(cargo, windowPosition);
+                var divideDischargingWindow = new DivideDischargingPortDialog(cargo, windowPosition);
                 divideDischargingWindow.CustomShowDialog(() => divideDischargingWindow.LoadSheetData(cargoReletVM));
             }
         }
