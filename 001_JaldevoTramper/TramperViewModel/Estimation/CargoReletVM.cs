@@ -273,5 +273,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// Takes the sheet edited in the analyzer; none changes nothing.
+        /// </summary>
+        public void ApplyCargoReletSheetValue(CargoReletSheet sheet)
+        {
+            if (sheet == null)
+                return;
+            Sheet = sheet;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void ApplyLoadableQuantity(LoadableQuantity loadableQuantity)
+        {
+            Sheet.LoadableQuantity = loadableQuantity;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

@@ -294,5 +294,95 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VesselData = vessel;
             OnPropertyChanged(nameof(VoyageSheet));
         }
+
+        /// <summary>
+        /// Takes the ILOHC and the account it is paid to.
+        /// </summary>
+        public void SetBonus(Jaldevo.Tramper.Types.Account.AccountInfo account, double? amount)
+        {
+            VoyageSheet.IlohcAccount = account;
+            VoyageSheet.Ilohc = amount;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        public void SetCev(Cev cev)
+        {
+            VoyageSheet.Cev = cev;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        public void SetBallastBonus(Jaldevo.Tramper.Types.BallastBonus ballastBonus)
+        {
+            VoyageSheet.BallastBonus = ballastBonus;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        public void SetEmissions(Emission emission)
+        {
+            VoyageSheet.Emission = emission;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        public void ApplyLoadableQuantity(LoadableQuantity loadableQuantity)
+        {
+            VoyageSheet.LoadableQuantity = loadableQuantity;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        /// <summary>
+        /// Takes the sheet edited in the analyzer; none changes nothing.
+        /// </summary>
+        public void ApplyVoyageSheetValue(VoyageSheet sheet)
+        {
+            if (sheet == null)
+                return;
+            VoyageSheet = sheet;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        /// <summary>
+        /// Takes the vessel, ports and bunker setting edited in the bunker simulator.
+        /// </summary>
+        public void ApplyBunkerSimulatorData(VesselSection vesselSection, VoyagePortSection portSection, BunkerSetting bunkerSetting)
+        {
+            VoyageSheet.VesselSection = vesselSection;
+            VoyageSheet.BunkerSetting = bunkerSetting;
+            SetSelectedValuesVoyagePortSection(portSection);
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        /// <summary>
+        /// The speed option chosen for the port at the index; an index outside the ports changes nothing.
+        /// </summary>
+        public void ApplySpeedConsumptionDTO(int portIndex, Jaldevo.Types.SpeedType? speedType)
+        {
+            var ports = VoyageSheet.PortSection.PortList;
+            if (portIndex < 0 || portIndex >= ports.Count)
+                return;
+            ports[portIndex].SpeedType = speedType;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        /// <summary>
+        /// The consumption option chosen for the port at the index; an option of another kind, or
+        /// an index outside the ports, changes nothing.
+        /// </summary>
+        public void ApplyPortSpeedConsumptionDTO(int portIndex, object portConsumption)
+        {
+            var ports = VoyageSheet.PortSection.PortList;
+            if (portIndex < 0 || portIndex >= ports.Count || !(portConsumption is Jaldevo.Types.PortConsumptionOption option))
+                return;
+            ports[portIndex].PortConsumptionOption = option;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        /// <summary>
+        /// Takes the hire and the ports edited in the hire window.
+        /// </summary>
+        public void SetSelectedValuesHireCommission(HireData hireData, VoyagePortSection portSection)
+        {
+            VoyageSheet.SetHireData(hireData);
+            SetSelectedValuesVoyagePortSection(portSection);
+        }
     }
 }

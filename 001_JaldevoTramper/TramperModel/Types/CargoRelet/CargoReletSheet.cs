@@ -62,5 +62,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+
+        public LoadableQuantity LoadableQuantity { get; set; }
     }
 }

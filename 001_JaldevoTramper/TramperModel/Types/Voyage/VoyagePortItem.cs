@@ -430,5 +430,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
 
         public PortWorkDays WorkDays { get; } = new PortWorkDays();
+
+        /// <summary>
+        /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
+        /// </summary>
+        public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
     }
 }

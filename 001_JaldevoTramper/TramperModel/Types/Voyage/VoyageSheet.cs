@@ -131,5 +131,42 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+
+        /// <summary>
+        /// The ILOHC of the voyage and the account it is paid to.
+        /// </summary>
+        public double? Ilohc { get; set; }
+
+        public Account.AccountInfo IlohcAccount { get; set; }
+
+        public BallastBonus BallastBonus { get; set; } = new BallastBonus();
+
+        public Emission Emission { get; set; }
+
+        public LoadableQuantity LoadableQuantity { get; set; }
+
+        /// <summary>
+        /// The fuel the vessel burns on the voyage; null or empty when it is not set.
+        /// </summary>
+        public string FuelType { get; set; }
+
+        /// <summary>
+        /// The vessel of the voyage: its vessel section.
+        /// </summary>
+        public VesselData VesselData => VesselSection;
+
+        /// <summary>
+        /// Takes the hire edited elsewhere into the sheet's hire.
+        /// </summary>
+        public void SetHireData(HireData hireData)
+        {
+            if (hireData == null || ReferenceEquals(hireData, HireData))
+                return;
+            HireData.IsRepeated = hireData.IsRepeated;
+            HireData.FixType = hireData.FixType;
+            var items = new List<HireItem>(hireData.Items);
+            HireData.Items.Clear();
+            HireData.Items.AddRange(items);
+        }
     }
 }

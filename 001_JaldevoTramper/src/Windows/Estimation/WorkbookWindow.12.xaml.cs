@@ -35,23 +35,13 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             PortChargeWindow portCharge = ldDecorator.ShowWaiting<PortChargeWindow>(() =>
             {
-                PortChargeWindow view = new PortChargeWindow();
-
-                view.voyageVM = voyageVM;
-                view.portIndex = portIndex;
-                view.showCanalTollCalculator = showCanalTollCalculator;
-
-                view.windowPosition = windowPosition;
-
-                // A voyage without loaded vessel data falls back to the vessel looked up by the
-                // voyage's vessel code, so the port charge window always receives vessel data.
+                // A voyage without loaded vessel data falls back to the vessel of the voyage's
+                // vessel section, so the port charge window always receives vessel data.
                 VesselData vesselData = voyageVM.VesselData;
                 if (vesselData == null)
-                    vesselData = new SimpleVessel(voyageVM.VoyageData.VesselCode).GetVesselData();
+                    vesselData = voyageVM.VoyageData.VesselSection;
 
-                view.vesselData = vesselData;
-
-                return view;
+                return PortChargeWindow.Load(voyageVM.VoyageSheet.PortSection, portIndex, showCanalTollCalculator, vesselData, !voyageVM.IsReadOnly, windowPosition);
             });
             portCharge.Closed += delegate
             {
@@ -78,12 +68,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // The three margin dialogs share one window class and differ only in the period type
             // passed here.
-            SoaPeriodDayWindow window = new SoaPeriodDayWindow(SoaPeriodType.SeaMargin);
-            window.windowPosition = windowPosition;
             // The window gets a copy of the voyage sheet, so edits made in the dialog do not reach
             // the view model's sheet directly.
-            window.voyageSheet = (VoyageSheet)voyageVM.VoyageSheet.CloneProperties();
-            window.voyageId = voyageVM.VoyageId;
+            var window = SeaMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
 
             window.Closed += delegate
             {
@@ -104,11 +91,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void ShowIdleMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            SoaPeriodDayWindow window = new SoaPeriodDayWindow(SoaPeriodType.IdleMargin);
-            window.windowPosition = windowPosition;
             // A copy is passed for the same reason as in the sea margin dialog.
-            window.voyageSheet = (VoyageSheet)voyageVM.VoyageSheet.CloneProperties();
-            window.voyageId = voyageVM.VoyageId;
+            var window = IdleMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
 
             window.Closed += delegate
             {
@@ -129,11 +113,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void ShowWorkMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            SoaPeriodDayWindow window = new SoaPeriodDayWindow(SoaPeriodType.WorkMargin);
-            window.windowPosition = windowPosition;
             // A copy is passed for the same reason as in the sea margin dialog.
-            window.voyageSheet = (VoyageSheet)voyageVM.VoyageSheet.CloneProperties();
-            window.voyageId = voyageVM.VoyageId;
+            var window = WorkMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
 
             window.Closed += delegate
             {
@@ -166,7 +147,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // When the view model has not been laid out yet (width or height of 1 or less), an
             // offset relative to a control would be meaningless, so the window is centred on
             // screen instead.
-            if (checkWindowScale && (viewModel.ActualWidth <= 1 || viewModel.ActualHeight <= 1))
+            if (checkWindowScale && (ActualWidth <= 1 || ActualHeight <= 1))
                 return WindowExtension.GetWindowPosition(this, WindowStartupLocation.CenterScreen);
             else
                 return WindowExtension.GetWindowPosition(this, WindowExtension.GetRelativeOffset(this, visual, relativePointX, relativePointY), positionType);
@@ -188,7 +169,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 this.ShowSimpleMessageBox("Fuel type of vessel is not set." + Environment.NewLine + "Please check fuel type of vessel.");
                 return;
             }
-            else if (voyageVM.VoyageData.Itinerary.Count(item => item.SpeedDataFOCList != null) < 2)
+            else if (voyageVM.VoyageData.Itinerary.PortList.Count(item => item.SpeedDataFOCList != null) < 2)
             {
                 this.ShowSimpleMessageBox(StringTable2.StringResolver(63594));
                 return;
@@ -201,18 +182,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             var bunkerSimulator = this.ShowWaiting<VoyageBunkerSimulatorWindow>(() =>
             {
-                VoyageBunkerSimulatorWindow window = new VoyageBunkerSimulatorWindow();
-                window.windowPosition = WindowExtension.GetRelativeWindowPosition(viewModel, this.ActualWidth, this.ActualHeight);
-                window.isReadOnly = false;
-
-                // -1 is passed as the worksheet id here, and the voyage is identified by its id.
-                window.worksheetId = -1;
-                window.voyageId = voyageVM.VoyageId;
-                return window;
+                return new VoyageBunkerSimulatorWindow(voyageVM.VoyageSheet, voyageVM.VoyageData.VesselData, WindowExtension.GetRelativeWindowPosition(this, this.ActualWidth, this.ActualHeight));
             });
-            // Index 1 selects the emission tab; by default the simulator opens on its first tab.
+            // By default the simulator opens on its first tab.
             if (showEmission)
-                bunkerSimulator.tabControl.SelectedIndex = 1;
+                bunkerSimulator.ShowEmissionTab();
 
             bunkerSimulator.Closed += delegate
             {
@@ -235,7 +209,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // The dialog edits a copy of the other-cost data rather than the voyage's own
             // instance.
-            OthersDialog dialog = new OthersDialog((OtherData)voyageVM.VoyageData.Others.CloneProperties(), windowPosition, true);
+            OthersDialog dialog = new OthersDialog((OtherData)voyageVM.VoyageData.Others.Clone(), windowPosition, true);
             dialog.Closed += delegate
             {
             };
@@ -259,7 +233,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenModifyVessel(VoyageVM voyageVM)
         {
-            VesselDialog dialog = new VesselDialog(voyageVM.VesselData);
+            VesselDialog dialog = CreateVesselDialog(voyageVM.VesselData);
             dialog.Closed += delegate
             {
             };
@@ -293,7 +267,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenContractVessel(VoyageVM voyageVM)
         {
-            var dialog = ContractVesselDialog.Create(this.GetParentWindow(), voyageVM.VesselData, true);
+            var dialog = this.OpenVesselDetailForHireSoa(voyageVM.VesselData, true);
             dialog.Closed += delegate
             {
             };
@@ -313,11 +287,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             VesselListWindow vesselList = ldDecorator.ShowWaiting<VesselListWindow>(() =>
             {
-                VesselListWindow view = new VesselListWindow();
-                view.voyageVM = voyageVM;
-                view.windowPosition = windowPosition;
-
-                return view;
+                return new VesselListWindow(windowPosition, true);
             });
             vesselList.Closed += delegate
             {

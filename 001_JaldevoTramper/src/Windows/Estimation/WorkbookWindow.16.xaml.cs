@@ -162,7 +162,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyLaytimePortSection()
             {
-                voyageVM.SetSelectedValuesVoyagePortSection(laytime.laytimeSection);
+                voyageVM.SetSelectedValuesVoyagePortSection(laytime.VoyagePortSection);
             }
         }
 
@@ -176,7 +176,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyIlohcSelection()
             {
-                voyageVM.SetBonus(dialog.OwnerAllowance, dialog.ChartererAllowance);
+                voyageVM.SetBonus(dialog.Account, dialog.Amount);
             }
         }
 
@@ -187,7 +187,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyDemDesPortSection()
             {
-                voyageVM.SetSelectedValuesVoyagePortSection(dialog.LayTimeSection);
+                voyageVM.SetSelectedValuesVoyagePortSection(dialog.VoyageData);
             }
         }
 
@@ -198,7 +198,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyCev()
             {
-                voyageVM.SetCev(CevWindow.cev);
+                voyageVM.SetCev(CevWindow.Data);
             }
         }
 
@@ -209,7 +209,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyBallastBonus()
             {
-                voyageVM.SetBallastBonus(dialog.BallastBonus);
+                voyageVM.SetBallastBonus(dialog.Data);
             }
         }
 
@@ -256,7 +256,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyCargoReletPortSection()
             {
-                cargoReletVM.SetSelectedValuesPortCargo(dialog.CargoReletPortSection);
+                cargoReletVM.SetSelectedValuesPortCargo(dialog.CargoReletData);
             }
         }
 
@@ -308,12 +308,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
             /// </summary>
             internal PortChargeWindow CreatePortChargeWindow()
             {
-                return new PortChargeWindow(voyageVM.VoyageSheet.VoyagePortSection, portIndex, showCanalTollCalculator, vesselData, voyageVM.AllSheetsCalculatableInformations, windowPosition, false);
+                return PortChargeWindow.Load(voyageVM.VoyageSheet.VoyagePortSection, portIndex, showCanalTollCalculator, vesselData, !voyageVM.IsReadOnly, windowPosition, false);
             }
 
             internal void ApplyPortChargeSection()
             {
-                voyageVM.SetSelectedValuesVoyagePortSection(portCharge.voyagePortSection);
+                voyageVM.SetSelectedValuesVoyagePortSection(portCharge.PortSection);
             }
         }
 
@@ -361,7 +361,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal VoyageBunkerSimulatorWindow CreateBunkerSimulatorWindow()
             {
-                return new VoyageBunkerSimulatorWindow(voyageVM.VoyageSheet, voyageVM.VesselSheet, voyageVM.AllSheetsCalculatableInformations, OwnerWorkbook.GetWindowPosition(WindowStartupLocation.CenterOwner));
+                return new VoyageBunkerSimulatorWindow(voyageVM.VoyageSheet, voyageVM.VesselData, OwnerWorkbook.GetWindowPosition(WindowStartupLocation.CenterOwner));
             }
 
             /// <summary>
@@ -370,7 +370,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             /// </summary>
             internal void ApplyBunkerSimulatorData()
             {
-                voyageVM.ApplyBunkerSimulatorData(bunkerSimulator.VoyageSheet.VesselSection, bunkerSimulator.VoyageSheet.VoyagePortSection, bunkerSimulator.VoyageSheet.BunkerSimulatorData);
+                voyageVM.ApplyBunkerSimulatorData(bunkerSimulator.Sheet.VesselSection, bunkerSimulator.Sheet.VoyagePortSection, bunkerSimulator.Sheet.BunkerSetting);
             }
         }
 
@@ -401,7 +401,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyVesselSelection()
             {
-                voyageVM.ApplyVesselData(vesselList.SelectedRowVesselData);
+                voyageVM.UpdateVessel(vesselList.SelectedVessel);
             }
         }
 
@@ -429,7 +429,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyVoyageAnalysisSheet()
             {
-                voyageVM.ApplyVoyageSheetValue(analyzer.CurrentVoyageSheet);
+                voyageVM.ApplyVoyageSheetValue(analyzer.ApplyData);
             }
         }
 
@@ -440,7 +440,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyLoadableQuantity()
             {
-                voyageVM.ApplyLoadableQuantity(dialog.loadableQuantity);
+                voyageVM.ApplyLoadableQuantity(dialog.LoadableQuantity);
             }
         }
 
@@ -451,7 +451,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyFreightSimulatorCargo()
             {
-                voyageVM.SetSelectedValuesVoyageCargoCommission(freightSimulator.VoyageCargoSection);
+                voyageVM.SetSelectedValuesVoyageCargoCommission(freightSimulator.Data);
             }
         }
 
@@ -481,7 +481,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplySpeedConsumptionOptions()
             {
-                voyageVM.ApplySpeedConsumptionDTO(voyageVM.CargoIndex, dialog.GetDTO());
+                voyageVM.ApplySpeedConsumptionDTO(voyageVM.SelectedPortIndex, dialog.SpeedConsumptionOption);
             }
         }
 
@@ -507,7 +507,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyHireData()
             {
-                voyageVM.SetSelectedValuesHireCommission(window.HireData, window.VoyagePortSection);
+                voyageVM.SetSelectedValuesHireCommission(window.Data, window.PortSection);
             }
         }
 
@@ -518,7 +518,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyEmissions()
             {
-                voyageVM.SetEmissions(dialog.SelectedEmissionCalculation);
+                voyageVM.SetEmissions(dialog.Emission);
             }
         }
 
@@ -540,7 +540,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyCargoReletAnalysisSheet()
             {
-                cargoReletVM.ApplyCargoReletSheetValue(analyzer.CurrentCargoReletSheet);
+                cargoReletVM.ApplyCargoReletSheetValue(analyzer.ApplyData);
             }
         }
 
@@ -551,7 +551,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyCargoReletLoadableQuantity()
             {
-                cargoReletVM.ApplyLoadableQuantity(dialog.loadableQuantity);
+                cargoReletVM.ApplyLoadableQuantity(dialog.LoadableQuantity);
             }
         }
 

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
@@ -86,5 +88,16 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private static IEnumerable<SheetStatus> GetFailedChecks(SheetStatus status) =>
             Enum.GetValues(typeof(SheetStatus)).Cast<SheetStatus>().Where(check => (long)check >= (long)SheetStatus.VOYAGEUNIT && (status & check) == check);
+
+        private void ShowCanalPortWindow(VoyageVM voyageVM, WindowPosition windowPosition, int portIndex, bool showCanalTollCalculator) =>
+            OpenPortCharge(voyageVM, windowPosition, portIndex, showCanalTollCalculator);
+
+        private void ShowOthersWindow(VoyageVM voyageVM, WindowPosition windowPosition) => OpenOthers(voyageVM, windowPosition);
+
+        private void ShowVesselDetailWindow(VoyageVM voyageVM) => OpenContractVessel(voyageVM);
+
+        private void ShowVesselListWindow(VoyageVM voyageVM, WindowPosition windowPosition) => OpenVesselList(voyageVM, windowPosition);
+
+        private void ShowCargoLinerTermWindow(VoyageVM voyageVM, WindowPosition windowPosition, int cargoIndex) => OpenLinerTerm(voyageVM, windowPosition, cargoIndex);
     }
 }

@@ -1,0 +1,18 @@
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Bunker;
+
+namespace Jaldevo.Tramper.Windows.Bunker
+{
+    public partial class VoyageBunkerSimulatorWindow
+    {
+        /// <summary>
+        /// The bunker simulator of the voyage sheet for the vessel.
+        /// </summary>
+        public VoyageBunkerSimulatorWindow(VoyageSheet sheet, VesselData vessel, WindowPosition windowPosition)
+            : this(new VoyageBunkerSimulatorVM(sheet, vessel, true), windowPosition)
+        {
+        }
+    }
+}
