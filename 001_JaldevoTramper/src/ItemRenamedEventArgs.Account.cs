@@ -144,12 +144,25 @@ public partial class ItemRenamedEventArgs
     /// The id the items had before the choice, when the editor tells it.
     /// </summary>
     public int? GetvalueId() => this.OldId;
+
     /// <summary>
     /// The name the duplicated accounts take.
     /// </summary>
     public string Backup1 => this.NewName;
+    public int? EditableValue => this.NewId;
+
     /// <summary>
     /// The id the duplicated accounts take.
     /// </summary>
     public int? Backup2 => this.NewId;
+    public int[] SalaryCategory => this.DuplicatedAccounts;
+
+    /// <summary>
+    /// The item renamed, when the editor tells it.
+    /// </summary>
+    public object Item { get; set; }
+
+    public string NewValue => this.NewName;
+
+    public string OldValue => this.OldName;
 }

@@ -25,6 +25,11 @@ namespace Jaldevo.Tramper.Types
         IList<int> ContractIndices { get; }
 
         /// <summary>
+        /// What the sheet lacks, as flags.
+        /// </summary>
+        SheetStatus SheetStatus { get; }
+
+        /// <summary>
         /// The navigation formula the sheet's distances are figured with, and its field.
         /// </summary>
         int NavigationFormulaType { get; set; }

@@ -251,6 +251,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public VesselSection Vessel => Sheet.Vessel;
 
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
         /// <summary>
         /// Takes the chosen vessel into the sheet's vessel section; none changes nothing.
         /// </summary>
@@ -263,9 +266,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Takes the consumption option chosen for the port at the index; an option of another
-        /// kind, or an index outside the ports, changes nothing.
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
         /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
         public void UpdatePortConsumption(int portIndex, object portConsumption)
         {
             if (portIndex < 0 || portIndex >= Sheet.PortSection.Ports.Count || !(portConsumption is Jaldevo.Types.PortConsumptionOption option))

@@ -56,6 +56,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public object Clone() => MemberwiseClone();
 
+        public SheetStatus SheetStatus { get; set; }
+
         /// <summary>
         /// The navigation formula the sheet's distances are figured with, and its field.
         /// </summary>

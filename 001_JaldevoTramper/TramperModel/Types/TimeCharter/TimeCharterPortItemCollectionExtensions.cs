@@ -96,10 +96,22 @@ public static class TimeCharterPortItemCollectionExtensions
 		int index = ports.IndexOf(port);
 		return index >= 0 && index + 1 < ports.Count;
 	}
+	public static TimeCharterPortItem FindPortItem(this ObservableCollection<TimeCharterPortItem> ports, string syncId)
+	{
+		return ports?.FindBySyncId(syncId);
+	}
 
 	/// <summary>
-	/// The delivery port, or the first port when none is marked.
+	/// The first port below the port that needs no port of its own; the port itself when there is none.
 	/// </summary>
+	public static TimeCharterPortItem RelinkTail(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		return ports.Skip(ports.IndexOf(port) + 1).FirstOrDefault(p => !p.IsPortNeeded) ?? port;
+	}
+	public static bool IsLinkedPort(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
+	{
+		return port != null && ports.Contains(port) && port.IsLinked;
+	}
 	public static TimeCharterPortItem DeliveryPort(this ObservableCollection<TimeCharterPortItem> ports) =>
 		ports.FirstOrDefault(port => port.IsDeliveryPort) ?? ports.FirstOrDefault();
 

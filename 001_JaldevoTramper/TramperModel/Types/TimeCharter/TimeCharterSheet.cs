@@ -121,6 +121,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterPortItem LastPortItem => Route.LastPort;
 
         public TimeCharterSummary Summary { get; } = new TimeCharterSummary();
+        public SheetStatus SheetStatus { get; set; }
 
         /// <summary>
         /// The navigation formula the sheet's distances are figured with, and its field.
@@ -132,8 +133,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
 
         /// <summary>
-        /// The port at the index of the port section, or null when the index is outside it.
+        /// The hire period of the sheet.
         /// </summary>
+        public HireItem HireItem { get; } = new HireItem();
         public TimeCharterPortItem GetCurrentPortItem(int index) => index >= 0 && index < Port.Count ? Port[index] : null;
 
         /// <summary>

@@ -70,5 +70,22 @@ namespace Jaldevo.Tramper.Controls.Account
             var edit = (AccountEdit)d;
             edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs((int?)e.NewValue, null));
         }
+
+        /// <summary>
+        /// The grid cell the editor edits, when it is a grid's in-place editor.
+        /// </summary>
+        public DevExpress.Xpf.Grid.EditGridCellData EditGridCellData => DataContext as DevExpress.Xpf.Grid.EditGridCellData;
+
+        public static readonly DependencyProperty AccountDenominatorIdProperty = DependencyProperty.Register(
+            nameof(AccountDenominatorId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        /// <summary>
+        /// The id of the denominator of the account chosen.
+        /// </summary>
+        public int? AccountDenominatorId
+        {
+            get => (int?)GetValue(AccountDenominatorIdProperty);
+            set => SetValue(AccountDenominatorIdProperty, value);
+        }
     }
 }
