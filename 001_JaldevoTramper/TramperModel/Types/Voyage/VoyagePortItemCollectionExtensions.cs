@@ -17,4 +17,13 @@ public static class VoyagePortItemCollectionExtensions
 	{
 		return ports.Skip(index + 1).FirstOrDefault(p => includeWaterLogging || !p.IsWaterLogging());
 	}
+
+	/// <summary>
+	/// The port after the port, or null for the last one.
+	/// </summary>
+	public static VoyagePortItem GetNextPort(this ObservableCollection<VoyagePortItem> ports, VoyagePortItem port)
+	{
+		int index = ports.IndexOf(port);
+		return index >= 0 && index + 1 < ports.Count ? ports[index + 1] : null;
+	}
 }

@@ -70,7 +70,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // passed here.
             // The window gets a copy of the voyage sheet, so edits made in the dialog do not reach
             // the view model's sheet directly.
-            var window = SeaMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
+            var window = Jaldevo.Tramper.Windows.Margin.SeaMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
 
             window.Closed += delegate
             {
@@ -92,7 +92,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void ShowIdleMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
             // A copy is passed for the same reason as in the sea margin dialog.
-            var window = IdleMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
+            var window = Jaldevo.Tramper.Windows.Margin.IdleMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
 
             window.Closed += delegate
             {
@@ -114,7 +114,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void ShowWorkMargin(VoyageVM voyageVM, WindowPosition windowPosition)
         {
             // A copy is passed for the same reason as in the sea margin dialog.
-            var window = WorkMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
+            var window = Jaldevo.Tramper.Windows.Margin.WorkMarginWindow.Load(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), !voyageVM.IsReadOnly);
 
             window.Closed += delegate
             {
@@ -267,7 +267,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenContractVessel(VoyageVM voyageVM)
         {
-            var dialog = this.OpenVesselDetailForHireSoa(voyageVM.VesselData, true);
+            var dialog = CreateVesselDialog(voyageVM.VesselData);
             dialog.Closed += delegate
             {
             };

@@ -20,11 +20,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
         #region >> OpenAddVessel
         private bool OpenAddVessel(VoyageVM voyageVM)
         {
-            var selection = voyageVM.VoyageSheet.ToVesselData();
-            // The vessel data is built from the sheet, and its UniqueId is reset to 0 so the
+            var selection = (VesselData)voyageVM.VoyageSheet.VesselSection.Clone();
+            // The vessel data is copied from the sheet, and its Id is reset to 0 so the
             // dialog treats it as a new vessel rather than the one already on the sheet.
-            selection.UniqueId = 0;
-            var dialog = new AddVesselWindow(this, selection);
+            selection.Id = 0;
+            var dialog = new Jaldevo.Tramper.Dialogs.Vessel.VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), selection, null, false);
             // The handler is attached before ShowDialog, because ShowDialog blocks until the
             // window closes and Closed would otherwise be missed.
             dialog.Closed += (sender, e) =>
@@ -51,8 +51,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             // The analyzer works on clones of the sheet and vessel; the live voyage changes only
             // through ApplyVoyageAnalysisSheet when the window closes.
-            var analyzer = Jaldevo.Tramper.Windows.Estimation.VoyageAnalyzerWindow.ShowWindow((VoyageSheet)voyageVM.VoyageSheet.Clone(),
-                (VesselData)voyageVM.SelectedVessel?.Clone(), voyageVM.SelectedVesselItem, voyageVM.PortalDataService,
+            var analyzer = new VoyageAnalysisWindow((VoyageSheet)voyageVM.VoyageSheet.Clone(),
+                (VesselData)voyageVM.SelectedVessel?.Clone(), voyageVM.Name, null,
                 new WindowPosition(this, WindowStartupLocation.CenterOwner));
             analyzer.Closed += (_sender, _e) =>
             {
@@ -68,7 +68,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         }
         private void ShowVoyageLoadableQuantityCalculator(VoyageVM voyageVM)
         {
-            var selection = voyageVM.VoyageSheet.VesselSection.ToVesselData(voyageVM.SelectedVessel);
+            var selection = voyageVM.SelectedVessel ?? voyageVM.VoyageSheet.VesselSection;
             var dialog = new LoadableQuantityCalculatorWindow((LoadableQuantity)voyageVM.VoyageSheet.LoadableQuantity.Clone(), selection,
                 new WindowPosition(this, WindowStartupLocation.CenterOwner));
             dialog.Closed += (_sender, _e) =>
@@ -93,7 +93,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             // Only cargo lines with a quantity above 2 count, so a sheet whose cargoes are all 2
             // or less (including an empty cargo list) is stopped here.
-            if(voyageVM.VoyageSheet.CargoSection.CargoList.Count(x => x.Quantity > 2) < 1)
+            if(voyageVM.VoyageSheet.CargoSection.Cargos.Count(x => x.Quantity > 2) < 1)
             {
                 Dialog.WarningBox(this, "There is not need for analysis. Quantity is less than 0.");
                 return;
@@ -109,7 +109,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             // The sheet and vessel are cloned so edits inside the simulator leave the voyage
             // untouched until the Closed handler applies them; a null selected vessel stays null.
-            var freightSimulator = FreightSimulatorWindow.ShowWindow((VoyageSheet)voyageVM.VoyageSheet.Clone(), (VesselData)voyageVM.SelectedVessel?.Clone(),
+            var freightSimulator = new FreightSimulatorWindow((VoyageSheet)voyageVM.VoyageSheet.Clone(), (VesselData)voyageVM.SelectedVessel?.Clone(),
                 new WindowPosition(this, WindowStartupLocation.CenterOwner));
             // Results are applied from the Closed handler, so they are taken whenever the window
             // closes, not only on a confirming result.
@@ -149,7 +149,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             var voyagePortItem = voyageVM.VoyageSheet.PortSection.PortList[voyageVM.SelectedPortIndex];
             // Editing is allowed only when the voyage is not read-only; note this window takes the
             // negated flag while the speed window takes IsReadOnly as is.
-            var dialog = new ConsumptionOptionPortWindow(voyagePortItem.PortInfo.ToString(), voyagePortItem.PortId, voyagePortItem.ConsumptionOption, windowPosition, !voyageVM.IsReadOnly);
+            var dialog = new Jaldevo.App.Dialogs.PortConsumptionOptionDialog(voyagePortItem.PortConsumptionOption, voyagePortItem.PortInfo.ToString(), voyagePortItem.RotationType, windowPosition, !voyageVM.IsReadOnly);
             dialog.Closed += (_sender, _e) =>
             {
                 ApplyPortConsumptionOptions(voyageVM, dialog);
@@ -180,7 +180,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             string portIdInfo;
             if (voyagePortNext != null)
             {
-                portIdInfo = voyagePortNext.PortIdInfo.ToString();
+                portIdInfo = voyagePortNext.PortInfo?.ToString();
             }
             else
             {
@@ -190,7 +190,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // The vessel section is cloned so the speed window edits a copy; changes reach the
             // sheet only through ApplySpeedConsumptionOptions.
             var vesselSection = (VesselSection)voyageVM.VoyageSheet.VesselSection.Clone();
-            var dialog = new ConsumptionOptionSpeedWindow(voyagePortItem.BaseVessel, vesselSection, windowPosition, portIdInfo, voyagePortItem.PortInfo.ToString(), voyageVM.IsReadOnly);
+            var dialog = new SpeedConsumptionOptionWindow(voyagePortItem.SpeedType, vesselSection, windowPosition, portIdInfo, voyagePortItem.PortInfo.ToString(), !voyageVM.IsReadOnly);
             dialog.Closed += (_sender, _e) =>
             {
                 ApplySpeedConsumptionOptions(voyageVM, dialog);
@@ -220,7 +220,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             var voyagePortItem = voyageVM.VoyageSheet.PortSection.PortList[voyageVM.SelectedPortIndex];
             // The sheet itself is passed here, not a clone, unlike the analyzer, simulator and
             // hire windows.
-            var dialog = new RoutingPointListWindow(voyageVM.VoyageSheet, voyagePortItem.ToPortItem(), windowPosition, !voyageVM.IsReadOnly);
+            var dialog = new Jaldevo.Tramper.Dialogs.RoutingPointListDialog(voyageVM.VoyageSheet, voyagePortItem.SyncId, windowPosition, voyageVM.IsReadOnly);
             dialog.Closed += (_sender, _e) =>
             {
                 // The port item captured before the dialog opened is passed on, so the points are
@@ -245,7 +245,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // Hire works on a cloned sheet; the live sheet changes only through ApplyHireData when
             // the window closes.
-            var dialog = new HirePlusMenuWindow(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.Clone(), WorkbookType.Unknown);
+            var dialog = new Jaldevo.Tramper.Windows.Hire.VoyageHireWindow(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.Clone(), WorkbookType.Unknown);
             dialog.Closed += (_sender, _e) =>
             {
                 ApplyHireData(voyageVM, dialog);
@@ -264,7 +264,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         }
         private void ShowEmission(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var dialog = new EuMthCalcWindow(new EuMthInputVM(voyageVM.VoyageSheet.BaseInfo), windowPosition);
+            var dialog = new Jaldevo.Tramper.Dialogs.EmissionsDialog((Emission)voyageVM.VoyageSheet.Emission?.Clone() ?? new Emission(), windowPosition);
             dialog.Closed += (_sender, _e) =>
             {
                 ApplyEmissions(voyageVM, dialog);

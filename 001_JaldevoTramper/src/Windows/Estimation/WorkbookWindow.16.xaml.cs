@@ -324,7 +324,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplySeaMarginSection()
             {
-                voyageVM.SetSelectedValuesVoyagePortSection(window.selectedValues);
+                voyageVM.SetSelectedValuesVoyagePortSection(window.VoyagePortSection);
             }
         }
 
@@ -335,7 +335,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyIdleMarginSection()
             {
-                voyageVM.SetSelectedValuesVoyagePortSection(window.selectedValues);
+                voyageVM.SetSelectedValuesVoyagePortSection(window.VoyagePortSection);
             }
         }
 
@@ -346,7 +346,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyWorkMarginSection()
             {
-                voyageVM.SetSelectedValuesVoyagePortSection(window.selectedValues);
+                voyageVM.SetSelectedValuesVoyagePortSection(window.VoyagePortSection);
             }
         }
 

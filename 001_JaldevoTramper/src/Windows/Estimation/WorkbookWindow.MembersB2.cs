@@ -99,5 +99,39 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void ShowVesselListWindow(VoyageVM voyageVM, WindowPosition windowPosition) => OpenVesselList(voyageVM, windowPosition);
 
         private void ShowCargoLinerTermWindow(VoyageVM voyageVM, WindowPosition windowPosition, int cargoIndex) => OpenLinerTerm(voyageVM, windowPosition, cargoIndex);
+
+        /// <summary>
+        /// Takes the vessel added in the dialog when it was saved.
+        /// </summary>
+        private void ApplyAddVessel(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.Vessel.VesselDialog dialog)
+        {
+            if (dialog.DialogResult == true)
+                voyageVM.UpdateVessel(dialog.VesselData);
+        }
+
+        private void ApplyVoyageAnalysisSheet(VoyageVM voyageVM, VoyageAnalysisWindow analyzer) =>
+            new VoyageAnalysisBinding { voyageVM = voyageVM, analyzer = analyzer }.ApplyVoyageAnalysisSheet();
+
+        private void ApplyLoadableQuantity(VoyageVM voyageVM, LoadableQuantityCalculatorWindow dialog) =>
+            new LoadableQuantityBinding { voyageVM = voyageVM, dialog = dialog }.ApplyLoadableQuantity();
+
+        private void ApplyFreightSimulatorCargo(VoyageVM voyageVM, FreightSimulatorWindow freightSimulator) =>
+            new FreightSimulatorBinding { voyageVM = voyageVM, freightSimulator = freightSimulator }.ApplyFreightSimulatorCargo();
+
+        private void ApplyPortConsumptionOptions(VoyageVM voyageVM, Jaldevo.App.Dialogs.PortConsumptionOptionDialog dialog) =>
+            new PortConsumptionBinding { voyageVM = voyageVM, dialog = dialog }.ApplyPortConsumptionOptions();
+
+        private void ApplySpeedConsumptionOptions(VoyageVM voyageVM, SpeedConsumptionOptionWindow dialog) =>
+            new SpeedConsumptionBinding { voyageVM = voyageVM, dialog = dialog }.ApplySpeedConsumptionOptions();
+
+        private void ApplyHireData(VoyageVM voyageVM, Jaldevo.Tramper.Windows.Hire.VoyageHireWindow window) =>
+            new HireBinding { voyageVM = voyageVM, window = window }.ApplyHireData();
+
+        private void ApplyEmissions(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.EmissionsDialog dialog) =>
+            new EmissionState { voyageVM = voyageVM, dialog = dialog }.ApplyEmissions();
+
+        private void ShowPortSettingOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenPortConsumptionOption(voyageVM, windowPosition);
+
+        private void ShowSpeedOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenSpeedConsumptionOption(voyageVM, windowPosition);
     }
 }
