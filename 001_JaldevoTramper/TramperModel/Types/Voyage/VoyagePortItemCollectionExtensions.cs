@@ -19,6 +19,12 @@ public static class VoyagePortItemCollectionExtensions
 	}
 
 	/// <summary>
+	/// The first port item of the list at the port given.
+	/// </summary>
+	public static VoyagePortItem GetByPort(this System.Collections.Generic.IEnumerable<VoyagePortItem> ports, object port) =>
+		ports.FirstOrDefault(item => item.Port != null && Equals(item.Port, port));
+
+	/// <summary>
 	/// The port after the port, or null for the last one.
 	/// </summary>
 	public static VoyagePortItem GetNextPort(this ObservableCollection<VoyagePortItem> ports, VoyagePortItem port)

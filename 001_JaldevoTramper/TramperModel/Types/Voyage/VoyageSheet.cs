@@ -136,6 +136,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int NavigationFormulaField { get; set; }
 
         /// <summary>
+        /// The personal information the sheet's documents print.
+        /// </summary>
+        public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
+
+        /// <summary>
         /// The ILOHC of the voyage and the account it is paid to.
         /// </summary>
         public double? Ilohc { get; set; }
