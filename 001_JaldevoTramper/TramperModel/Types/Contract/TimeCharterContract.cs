@@ -62,5 +62,12 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The time offset of the delivery place from UTC.
         /// </summary>
         public TimeSpan? DeliveryTimeDifference { get => deliveryTimeDifference; set => SetField(ref deliveryTimeDifference, value); }
+
+        /// <summary>
+        /// The ports where the vessel is delivered and redelivered; null while none is set.
+        /// </summary>
+        public Jaldevo.Types.IPort DeliveryPort { get; set; }
+
+        public Jaldevo.Types.IPort RedeliveryPort { get; set; }
     }
 }
