@@ -23,4 +23,9 @@ public static class VoyagePortItemCollectionExtensions
 	/// </summary>
 	public static VoyagePortItem GetByPort(this System.Collections.Generic.IEnumerable<VoyagePortItem> ports, object port) =>
 		ports.FirstOrDefault(item => item.Port != null && Equals(item.Port, port));
+	public static VoyagePortItem GetNextPort(this ObservableCollection<VoyagePortItem> ports, VoyagePortItem port)
+	{
+		int index = ports.IndexOf(port);
+		return index >= 0 && index + 1 < ports.Count ? ports[index + 1] : null;
+	}
 }
