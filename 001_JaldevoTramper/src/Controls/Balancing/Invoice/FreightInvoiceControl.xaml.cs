@@ -266,17 +266,17 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
             var contractId = contractInfo.GetContractId();
             if (contractId == null) return;
 
-            var contractDetailWindow = Jaldevo.Tramper.Common.WindowsExtension.GetContractDetailWindow(contractId.Value, false);
+            var contractDetailWindow = Windows.PortalWindow.GetContractBaseWindow(contractId.Value, false);
             // A detail window already open for this contract is brought forward instead of opening
             // a second one.
             if (contractDetailWindow != null)
             {
-                contractDetailWindow.Focus(false);
+                contractDetailWindow.ActivateWindow(false);
                 return;
             }
 
             // The detail window is editable only while the view model is not read-only.
-            ContractDetailSvc.ShowWindowAsync(new ContractDetailWindowParam(ContractDataSvc.Instance, ContractType.Freight, contractId.Value, this.ViewModel.IsReadOnly == false, windowPosition));
+            Windows.PortalWindow.GetWindow().CreateContractWindow(ContractType.VoyageCharter, contractId.Value, this.ViewModel.IsReadOnly, windowPosition)?.Show();
         }
 
         private void CleContractInfo_ContractListClick(object sender, EventArgs e)

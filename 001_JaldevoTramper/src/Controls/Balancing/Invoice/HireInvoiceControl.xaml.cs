@@ -409,11 +409,11 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 
             // An existing window for the contract is reused and only made non-modal. A new one
             // opens read-only when past data is not editable.
-            BaseWindow ledWindow = LedDialogProvider.FindLedWindow(contractId.Value, false);
+            BaseWindow ledWindow = Windows.PortalWindow.GetContractBaseWindow(contractId.Value, false);
             if (ledWindow == null)
             {
-                LedDialogProvider.CreateLedWindow(DialogHelper.WindowProvider, ContractType.HirePurchase,
-                    contractId, ViewModel.IsPastEditable == false, location).Show();
+                Windows.PortalWindow.GetWindow().CreateContractWindow(ContractType.TimeCharter,
+                    contractId, ViewModel.IsPastEditable == false, location)?.Show();
                 return;
             }
 

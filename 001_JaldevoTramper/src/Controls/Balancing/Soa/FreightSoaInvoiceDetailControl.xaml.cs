@@ -1092,12 +1092,12 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
             // An already open window for this contract is activated instead of opening a second
             // one.
-            var openedWindow = ContractWindow.FindOpenedWindow(contractId.Value, false);
+            var openedWindow = PortalWindow.GetContractBaseWindow(contractId.Value, false);
 
             if (openedWindow == null)
             {
-                new ContractWindow(Application.Current.MainWindow, ContractType.Master,
-                    contractId.Value, !ViewModel.IsEditable, windowPosition).Show();
+                PortalWindow.GetWindow().CreateContractWindow(ContractType.VoyageCharter,
+                    contractId.Value, !ViewModel.IsEditable, windowPosition)?.Show();
                 return;
             }
 

@@ -219,10 +219,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     // contractId is non-null in this branch, so num is always the contract id and
                     // never the fallback 0.
                     int num = contractId.HasValue ? scrollContractId.GetValueOrDefault() : 0;
-                    ContractWindow contractWindow = ContractWindow.Create(num, false);
+                    BaseWindow contractWindow = Windows.PortalWindow.GetWindow().CreateContractWindow(ContractType.TimeCharter, num, false, windowPosition);
 
                     contractWindow.Owner = window;
-                    contractWindow.ShowWindow(windowPosition);
+                    contractWindow.Show();
                 }
                 else
                 {

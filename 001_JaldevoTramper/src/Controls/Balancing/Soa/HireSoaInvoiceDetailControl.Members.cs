@@ -334,5 +334,22 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         {
             public static global::Jaldevo.Tramper.Windows.Logger Instance => global::Jaldevo.Tramper.Windows.Logger.Instance;
         }
+
+        /// <summary>
+        /// Shows the contract without edit rights: a known contract opens in its window, read-only unless
+        /// <paramref name="isEditable" />; with no contract, the contracts of <paramref name="charterType" /> are listed for browsing.
+        /// </summary>
+        private void Contract(Jaldevo.Tramper.ViewModel.Contract.ContractListVM contractList, Jaldevo.Tramper.Types.ContractCharterType charterType, int? contractId, bool isEditable, WindowPosition windowPosition)
+        {
+            if (contractId.HasValue)
+            {
+                var contractType = charterType == Jaldevo.Tramper.Types.ContractCharterType.TimeCharter ? Jaldevo.Tramper.Types.ContractType.TimeCharter : Jaldevo.Tramper.Types.ContractType.VoyageCharter;
+                Jaldevo.Tramper.Windows.PortalWindow.GetWindow().CreateContractWindow(contractType, contractId, isEditable == false, windowPosition)?.Show();
+                return;
+            }
+
+            contractList.SearchCondition = new Jaldevo.Tramper.Types.Search.ContractSearchOption { CharterType = charterType };
+            new Jaldevo.Tramper.Windows.Contract.ContractListWindow(contractList, windowPosition, false, true) { Owner = window }.Show();
+        }
     }
 }
