@@ -139,10 +139,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The personal information the sheet's documents print.
         /// </summary>
         public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
-
-        /// <summary>
-        /// The ILOHC of the voyage and the account it is paid to.
-        /// </summary>
         public double? Ilohc { get; set; }
 
         public Account.AccountInfo IlohcAccount { get; set; }
