@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
@@ -86,5 +88,50 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private static IEnumerable<SheetStatus> GetFailedChecks(SheetStatus status) =>
             Enum.GetValues(typeof(SheetStatus)).Cast<SheetStatus>().Where(check => (long)check >= (long)SheetStatus.VOYAGEUNIT && (status & check) == check);
+
+        private void ShowCanalPortWindow(VoyageVM voyageVM, WindowPosition windowPosition, int portIndex, bool showCanalTollCalculator) =>
+            OpenPortCharge(voyageVM, windowPosition, portIndex, showCanalTollCalculator);
+
+        private void ShowOthersWindow(VoyageVM voyageVM, WindowPosition windowPosition) => OpenOthers(voyageVM, windowPosition);
+
+        private void ShowVesselDetailWindow(VoyageVM voyageVM) => OpenContractVessel(voyageVM);
+
+        private void ShowVesselListWindow(VoyageVM voyageVM, WindowPosition windowPosition) => OpenVesselList(voyageVM, windowPosition);
+
+        private void ShowCargoLinerTermWindow(VoyageVM voyageVM, WindowPosition windowPosition, int cargoIndex) => OpenLinerTerm(voyageVM, windowPosition, cargoIndex);
+
+        /// <summary>
+        /// Takes the vessel added in the dialog when it was saved.
+        /// </summary>
+        private void ApplyAddVessel(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.Vessel.VesselDialog dialog)
+        {
+            if (dialog.DialogResult == true)
+                voyageVM.UpdateVessel(dialog.VesselData);
+        }
+
+        private void ApplyVoyageAnalysisSheet(VoyageVM voyageVM, VoyageAnalysisWindow analyzer) =>
+            new VoyageAnalysisBinding { voyageVM = voyageVM, analyzer = analyzer }.ApplyVoyageAnalysisSheet();
+
+        private void ApplyLoadableQuantity(VoyageVM voyageVM, LoadableQuantityCalculatorWindow dialog) =>
+            new LoadableQuantityBinding { voyageVM = voyageVM, dialog = dialog }.ApplyLoadableQuantity();
+
+        private void ApplyFreightSimulatorCargo(VoyageVM voyageVM, FreightSimulatorWindow freightSimulator) =>
+            new FreightSimulatorBinding { voyageVM = voyageVM, freightSimulator = freightSimulator }.ApplyFreightSimulatorCargo();
+
+        private void ApplyPortConsumptionOptions(VoyageVM voyageVM, Jaldevo.App.Dialogs.PortConsumptionOptionDialog dialog) =>
+            new PortConsumptionBinding { voyageVM = voyageVM, dialog = dialog }.ApplyPortConsumptionOptions();
+
+        private void ApplySpeedConsumptionOptions(VoyageVM voyageVM, SpeedConsumptionOptionWindow dialog) =>
+            new SpeedConsumptionBinding { voyageVM = voyageVM, dialog = dialog }.ApplySpeedConsumptionOptions();
+
+        private void ApplyHireData(VoyageVM voyageVM, Jaldevo.Tramper.Windows.Hire.VoyageHireWindow window) =>
+            new HireBinding { voyageVM = voyageVM, window = window }.ApplyHireData();
+
+        private void ApplyEmissions(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.EmissionsDialog dialog) =>
+            new EmissionState { voyageVM = voyageVM, dialog = dialog }.ApplyEmissions();
+
+        private void ShowPortSettingOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenPortConsumptionOption(voyageVM, windowPosition);
+
+        private void ShowSpeedOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenSpeedConsumptionOption(voyageVM, windowPosition);
     }
 }
