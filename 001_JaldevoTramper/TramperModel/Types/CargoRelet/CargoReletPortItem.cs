@@ -274,5 +274,25 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? Quantity { get; set; }
 
         public bool IsFocusedLoadPort => IsFocusedPort && IsLoadPort;
+
+        /// <summary>
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
+        public DateTime? ArrivalTime { get; set; }
+
+        /// <summary>
+        /// When the vessel left the port; null until it is recorded.
+        /// </summary>
+        public DateTime? DepartureTime { get; set; }
+
+        /// <summary>
+        /// The days the vessel lay idle at the port.
+        /// </summary>
+        public double? IdleDays { get; set; }
+
+        /// <summary>
+        /// The days the vessel worked cargo at the port.
+        /// </summary>
+        public double? WorkDays { get; set; }
     }
 }

@@ -1,8 +1,6 @@
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
-using Jaldevo.Files;
-using Jaldevo.Logs;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
@@ -116,7 +114,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void FixRecord(bool? isUpdated = null)
         {
             Result result = ViewModel.FixRecord();
-            if (result.Ok)
+            if (result.IsOk)
             {
                 if (isUpdated != null)
                     ViewModel.SetUpdated(isUpdated.Value);

@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Operation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Tramper.Types.Vessel;

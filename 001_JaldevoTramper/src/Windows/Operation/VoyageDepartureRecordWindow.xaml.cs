@@ -1,7 +1,6 @@
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using Microsoft.WindowsAPICodePack.Shell;
 using Jaldevo.App;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;

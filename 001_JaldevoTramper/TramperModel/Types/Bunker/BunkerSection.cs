@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    /// <summary>
+    /// The bunker part of a sheet: its prices, its supplies, and whether bunkers are counted as an
+    /// expense.
+    /// </summary>
+    public class BunkerSection
+    {
+        public BunkerPrice BunkerPrice { get; set; } = new BunkerPrice();
+
+        public List<PortSupplyItem> Supplies { get; set; } = new List<PortSupplyItem>();
+
+        public bool IsExpense { get; set; }
+
+        public bool HasExpense => IsExpense;
+
+        public bool HasSupply() => Supplies.Any();
+
+        public object ShallowCopy() => MemberwiseClone();
+    }
+}
