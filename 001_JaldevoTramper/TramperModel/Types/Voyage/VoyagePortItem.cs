@@ -445,5 +445,15 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
         /// </summary>
         public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
+
+        /// <summary>
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
+        public DateTime? Arrival { get; set; }
+
+        /// <summary>
+        /// When the vessel left the port; null until it is recorded.
+        /// </summary>
+        public DateTime? Departure { get; set; }
     }
 }
