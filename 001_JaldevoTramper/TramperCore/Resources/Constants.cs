@@ -12,5 +12,16 @@ namespace Jaldevo.Tramper.Resources
         public const string PortArrival = nameof(PortArrival);
 
         public const string PortDeparture = nameof(PortDeparture);
+
+        public static class Controls
+        {
+            public static class Estimation
+            {
+                public static class LaytimeCalculatorControl
+                {
+                    public const string NoPortFound = nameof(NoPortFound);
+                }
+            }
+        }
     }
 }

@@ -137,5 +137,40 @@ namespace Jaldevo.Tramper.Types
         /// The vessel's name as the documents show it.
         /// </summary>
         public string VesselNmSyntacticID => Name;
+
+        public VesselData()
+        {
+        }
+
+        /// <summary>
+        /// The vessel of the item, with its laycan.
+        /// </summary>
+        public VesselData(VesselItem vesselItem, LaycanItem laycanItem)
+        {
+            Id = vesselItem.Id;
+            VesselId = vesselItem.Id;
+            Name = vesselItem.Name;
+            Dwt = vesselItem.Dwt;
+            Grt = vesselItem.Grt;
+            Laycan = laycanItem;
+        }
+
+        public LaycanItem Laycan { get; set; }
+
+        /// <summary>
+        /// Takes the particulars of the sheet's vessel into this vessel.
+        /// </summary>
+        public VesselData NewVesselFromCargoReletSheet(CargoRelet.CargoReletSheet sheet)
+        {
+            var vessel = sheet?.Vessel;
+            if (vessel == null)
+                return this;
+            Name = vessel.Name;
+            VesselId = vessel.VesselId;
+            Dwt = vessel.Dwt;
+            Grt = vessel.Grt;
+            Nrt = vessel.Nrt;
+            return this;
+        }
     }
 }

@@ -259,5 +259,42 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
         /// </summary>
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+
+        private VesselInformation vesselInfo;
+
+        /// <summary>
+        /// The vessel chosen for the relet, with its laycan; null until one is chosen.
+        /// </summary>
+        public VesselInformation VesselInfo
+        {
+            get => vesselInfo;
+            set
+            {
+                vesselInfo = value;
+                OnPropertyChanged(nameof(VesselInfo));
+            }
+        }
+
+        /// <summary>
+        /// The vessel of the contract the sheet was loaded from; null when no contract gave one.
+        /// </summary>
+        public VesselData ContractVessel { get; set; }
+
+        /// <summary>
+        /// The ports of the sheet's route.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<Jaldevo.Types.IPort> PortInfos => Sheet.PortSection.Ports.Select(p => p.Port);
+
+        /// <summary>
+        /// The sheet the view model edits.
+        /// </summary>
+        public CargoReletSheet Parent => Sheet;
+
+        /// <summary>
+        /// Whether a cargo carries brokerage under the head charter party.
+        /// </summary>
+        public bool HeadBrokerageState => Sheet.CargoSection.Cargos.Any(c => !c.HeadCp.Brokerage.IsEmpty);
+
+        public bool SubBrokerageState => Sheet.CargoSection.Cargos.Any(c => !c.SubCp.Brokerage.IsEmpty);
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
@@ -32,5 +33,23 @@ namespace Jaldevo.Tramper.Windows
         public static LaytimeWindow Load(int? workbookId, CargoReletSheet cargoReletSheet, CharterPartyType initialCharterPartyType, int focusedPortIndex, PersonalInfo personalInfo,
                                          WindowPosition position, string voyageNumber, OperationWorkbook operationWorkbook, bool startChangeValue) =>
             new LaytimeWindow(voyageNumber, cargoReletSheet, initialCharterPartyType, focusedPortIndex, position, personalInfo, operationWorkbook);
+
+        /// <summary>
+        /// The laytime of a cargo relet sheet, opened on the port at <paramref name="focusedPortIndex" />.
+        /// </summary>
+        public static LaytimeWindow OpenLaytimeCalculator(IEnumerable<Jaldevo.Types.IPort> portInfos, CargoReletSheet cargoReletSheet,
+                                                          CharterPartyType initialCharterPartyType, int focusedPortIndex, WindowPosition windowPosition = null) =>
+            new LaytimeWindow(null, cargoReletSheet, initialCharterPartyType, focusedPortIndex, windowPosition);
+
+        public bool IsEditable
+        {
+            get => !IsReadOnly;
+            set => IsReadOnly = !value;
+        }
+
+        /// <summary>
+        /// Whether the laytime was saved or edited.
+        /// </summary>
+        public bool IsChanged => IsSaved || MainViewModel.IsModified || SubViewModel.IsModified;
     }
 }

@@ -274,5 +274,16 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? Quantity { get; set; }
 
         public bool IsFocusedLoadPort => IsFocusedPort && IsLoadPort;
+
+        /// <summary>
+        /// The code of the port; null while the row has no port.
+        /// </summary>
+        public string PortCode => Port?.PortId.ToString();
+
+        public string PortName => Port?.PortName;
+
+        public LaytimeActivityType Activity => PortActivityType;
+
+        public PortConsumption PortConsumption => new PortConsumption(this);
     }
 }

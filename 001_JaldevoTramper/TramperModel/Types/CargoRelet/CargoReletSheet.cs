@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Jaldevo.Tramper.Types.CargoRelet
 {
@@ -64,5 +65,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+
+        /// <summary>
+        /// Whether a cargo carries an address commission or brokerage under either charter party.
+        /// </summary>
+        public bool HasCommission => CargoSection.Cargos.Any(c =>
+            !c.HeadCp.AddComm.IsEmpty || !c.HeadCp.Brokerage.IsEmpty || !c.SubCp.AddComm.IsEmpty || !c.SubCp.Brokerage.IsEmpty);
     }
 }

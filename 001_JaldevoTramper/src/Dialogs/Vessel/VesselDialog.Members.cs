@@ -205,5 +205,19 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         /// The vessel the dialog shows.
         /// </summary>
         public object ViewData => DataContext;
+
+        /// <summary>
+        /// The vessel of the dialog as the vessel editors offer it.
+        /// </summary>
+        public Types.VesselItem VesselItem => Item == null ? null : new Types.VesselItem
+        {
+            Id = Item.VesselId ?? Item.Id,
+            Name = Item.Name,
+            VesselName = Item.Name,
+            Dwt = Item.Dwt,
+            Grt = Item.Grt,
+        };
+
+        public Types.LaycanItem LaycanItem => Item?.Laycan;
     }
 }

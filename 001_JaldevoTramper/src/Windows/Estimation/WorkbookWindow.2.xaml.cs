@@ -83,7 +83,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // The null cargo index makes the add-comm dialog work on the whole cargo section
             // rather than one cargo.
-            var window = new AddcommWindow(
+            var window = new CommissionWindow(
                 windowPosition, CommissionType.AddComm,
                 cargoReletVM.Sheet.CargoSection, cargoReletVM.Sheet.PortSection,
                 cpType, null);
@@ -143,7 +143,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // Demurrage/despatch edits the port section, and its results are applied back to the
             // port section of the sheet.
-            var dialog = new DemDesWindow(
+            var dialog = new DemDesDialog(
                 cargoReletVM.Sheet.CargoSection, cargoReletVM.Sheet.PortSection,
                 cpType, windowPosition);
             UtilityMethod.ActionInvoke(dialog, () => ApplyCargoReletPortSection(cargoReletVM, dialog));
@@ -175,7 +175,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // Liner terms reuse the add-comm window with CommissionType.LinerTerm, but the result
             // is applied to the cargo section, not as a commission.
-            var window = new AddcommWindow(
+            var window = new CommissionWindow(
                 windowPosition, CommissionType.LinerTerm,
                 cargoReletVM.Sheet.CargoSection, cargoReletVM.Sheet.PortSection,
                 cpType, cargoIndex);
@@ -197,7 +197,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // Edits the estimate-level other data, not sheet-specific data, and is applied back
             // through the cargo relet sheet.
-            var dialog = new OtherDataWindow(cargoReletVM.Sheet.Estimate.OtherData, windowPosition, true);
+            var dialog = new OthersDialog(cargoReletVM.Sheet.OtherData, windowPosition, true);
             UtilityMethod.ActionInvoke(dialog, () => ApplyCargoReletOtherData(cargoReletVM, dialog));
 
             return dialog.ShowDialog() == true;

@@ -3,6 +3,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Windows.Brokerage;
 using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Windows.Margin;
@@ -42,5 +46,55 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (sheetVM != null)
                 viewModel.ActiveSheet = sheetVM;
         }
+
+        private void ApplyCommission(CargoReletVM cargoReletVM, CommissionWindow window) =>
+            new AddCommState { cargoReletVM = cargoReletVM, window = window }.ApplyCommission();
+
+        private VoyageCargoReletBrokerageWindow CreateCargoReletBrokerage(CargoReletVM cargoReletVM, WindowPosition windowPosition) =>
+            new BrokerageState2 { cargoReletVM = cargoReletVM, windowPosition = windowPosition }.CreateCargoReletBrokerage();
+
+        private void ApplyCargoReletBrokerage(CargoReletVM cargoReletVM, VoyageCargoReletBrokerageWindow window) =>
+            new BrokerageState2 { cargoReletVM = cargoReletVM, window = window }.ApplyCargoReletBrokerage();
+
+        private void ApplyCargoReletPortSection(CargoReletVM cargoReletVM, DemDesDialog dialog) =>
+            new CargoReletDemDesBinding { cargoReletVM = cargoReletVM, dialog = dialog }.ApplyCargoReletPortSection();
+
+        private void ApplyCargoReletCargoSection(CargoReletVM cargoReletVM, CommissionWindow window) =>
+            new CargoReletCargoBinding { cargoReletVM = cargoReletVM, window = window }.ApplyCargoReletCargoSection();
+
+        private void ApplyCargoReletOtherData(CargoReletVM cargoReletVM, OthersDialog dialog) =>
+            new CargoReletOtherDataBinding { cargoReletVM = cargoReletVM, dialog = dialog }.ApplyCargoReletOtherData();
+
+        private void ApplyCargoReletAnalysisSheet(CargoReletVM cargoReletVM, CargoReletAnalysisWindow analyzer) =>
+            new AnalyzerState { cargoReletVM = cargoReletVM, analyzer = analyzer }.ApplyCargoReletAnalysisSheet();
+
+        private void OpenRemark() => ShowRemark();
+
+        private void OpenLoadableQuebntity(CargoReletVM cargoReletVM) => ShowLoadableQuantityCalculator(cargoReletVM);
+
+        private bool OpenCpLinerTerm(CargoReletVM cargoReletVM, CharterPartyType cpType, WindowPosition windowPosition, int cargoIndex) =>
+            OpenLinerTerm(cargoReletVM, cpType, windowPosition, cargoIndex);
+
+        private void OpenSeaMargin(CargoReletVM cargoReletVM, WindowPosition windowPosition) => ShowSeaMargin(cargoReletVM, windowPosition);
+
+        private void ToDistanceSheetVM() => ToDistance();
+
+        /// <summary>
+        /// The position of a dialog opened from a button of the sheet: at the element the button
+        /// sits in.
+        /// </summary>
+        private WindowPosition CreateWindowPosition(FrameworkElement element, string dialogName, string cpName,
+            WindowPositionType positionType, bool checkWindowScale) =>
+            new WindowPosition(this, element, 0, 0, positionType, checkWindowScale);
+
+        private VesselDialog ShowVesselDialog(VesselData vessel, bool readOnly) =>
+            VesselDialog.CreateVesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vessel, readOnly);
+
+        /// <summary>
+        /// Shows the notice alarm button as the alarms of the workbook now stand.
+        /// </summary>
+        private void UpdateAlarmButtonLabel() => ActivateNoticeAlarm();
+
+        private void UpdateAlarmButtonGoTo() => btnNoticeAlarm.InvalidateVisual();
     }
 }

@@ -17,6 +17,8 @@ using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.Windows.Contract;
 using Jaldevo.Tramper.Windows.Estimation;
 using Jaldevo.Tramper.Windows.Vessel;
+using Constants = Jaldevo.Tramper.Resources.Constants;
+using LanguageManager = Jaldevo.Tramper.Windows.Bunker.LanguageManager;
 
 #nullable enable
 
@@ -51,11 +53,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenVesselList(CargoReletVM cargoReletVM, WindowPosition windowPosition)
         {
-            var window = ldDecorator.ShowWaiting(() => new VesselListWindow
+            var window = ldDecorator.ShowWaiting(() => new VesselListOpener
             {
                 cargoReletVM = cargoReletVM,
                 windowPosition = windowPosition
-            });
+            }.CreateVesselListWindow());
             // Subscribed before ShowDialog, which blocks until the window closes; the alarm button
             // only refreshes if a vessel or laycan ended up selected.
             window.Closed += delegate

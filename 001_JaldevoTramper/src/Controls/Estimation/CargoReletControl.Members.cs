@@ -1,0 +1,27 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    public partial class CargoReletControl
+    {
+        /// <summary>
+        /// The cargo section; dialogs of the cargo rows are placed beside it.
+        /// </summary>
+        public FrameworkElement gStack => ucCargoSection;
+
+        /// <summary>
+        /// The port section; dialogs of the port rows are placed beside it.
+        /// </summary>
+        public FrameworkElement gPortStack => ucPortSection;
+
+        /// <summary>
+        /// The result section with the figures; dialogs of its buttons are placed at it.
+        /// </summary>
+        public FrameworkElement NumId => ucResultSection;
+
+        /// <summary>
+        /// The number of cargo rows of the sheet shown; 0 without a sheet.
+        /// </summary>
+        public int GetCargoRate() => SheetVM?.GetCargoRate() ?? 0;
+    }
+}
