@@ -34,5 +34,34 @@ namespace Jaldevo.Tramper.ViewModel
         /// Raised when the sheet's data has changed.
         /// </summary>
         event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// The contract loaded into the sheet; null when none is.
+        /// </summary>
+        Types.Contract.IContract Contract { get; set; }
+
+        SheetEcaOption EcaOption { get; }
+
+        void SetEcaOption(object codeNoItem, object listItem, object contractTag);
+
+        Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyTypes();
+
+        void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType);
+
+        /// <summary>
+        /// Takes the note and the ECA values of another sheet into this one.
+        /// </summary>
+        void CopyFrom(ISheet sheet);
+
+        void HandleReturnNavigationFormulaDialog(bool navigationFormula, int selectedListSu);
+
+        int? ItemId { get; }
+
+        /// <summary>
+        /// Asks for the distances of the sheet's ports; <see cref="DistanceRequested" /> tells it.
+        /// </summary>
+        void RequestDistanceUsingPort();
+
+        event System.EventHandler DistanceRequested;
     }
 }
