@@ -340,5 +340,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public event System.EventHandler DistanceRequested;
 
         public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
+        /// <summary>
+        /// Takes the chosen vessel; none changes nothing.
+        /// </summary>
+        public void UpdateVessel(VesselData vessel)
+        {
+            if (vessel == null)
+                return;
+            VesselData = vessel;
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
     }
 }
