@@ -360,5 +360,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// The year the sheet is worked out for; null until one is set.
+        /// </summary>
+        public int? Year { get; set; }
+
+        public int? WorkYear => Year;
+
+        public int? OperationYear => Year;
+
+        /// <summary>
+        /// The vessel the loadable quantity is worked out with: the sheet's vessel.
+        /// </summary>
+        public static VesselData GetVesselData(VesselSection vessel, int? year) => vessel;
     }
 }

@@ -41,7 +41,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public ISheet SelectedSheet { get; set; }
 
-        public int? WorkbookId { get; set; }
+        public int? WorkbookId { get => Workbook.Id; set => Workbook.Id = value; }
 
         public bool IsBusy { get => isBusy; set => Set(ref isBusy, value); }
 
@@ -287,5 +287,69 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the views that a sheet of the workbook changed.
         /// </summary>
         public void NotifySheetUpdated() => SheetUpdated?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// The workbook the view model edits.
+        /// </summary>
+        public Workbook Workbook { get; } = new Workbook();
+
+        public void OpenWorkbook(WorkbookOpenType openType, object loadArgument) => Load(openType, loadArgument);
+
+        /// <summary>
+        /// Takes the ports' names again into the sheets' views.
+        /// </summary>
+        public void UpdateCharacterList() => Refresh();
+
+        public void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType)
+        {
+            foreach (var sheetVM in SheetVMs)
+                sheetVM.ApplyAntiPiracyType(antiPiracyType);
+            IsModified = true;
+        }
+
+        /// <summary>
+        /// The sheets of the list that are in the workbook.
+        /// </summary>
+        public List<ISheetVM> GetAvailableSheets(IEnumerable<ISheetVM> sheets) => sheets.Where(SheetVMs.Contains).ToList();
+
+        /// <summary>
+        /// Asks again for the distances of the sheet with the id.
+        /// </summary>
+        public void GetDistanceFromWorkbook(int sheetId)
+        {
+            var sheetVM = SheetVMs.FirstOrDefault(s => s.SheetId == sheetId);
+            if (sheetVM == null)
+                return;
+            GetDistanceSheet = sheetVM;
+            sheetVM.RequestDistanceUsingPort();
+        }
+
+        /// <summary>
+        /// Ends the loading of the sheets: the workbook can be edited again.
+        /// </summary>
+        public void ReleaseInitLock(IEnumerable<ISheetVM> sheetVMs)
+        {
+            IsBusy = false;
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The distance files taken into the workbook.
+        /// </summary>
+        public List<string> DistanceFiles { get; } = new List<string>();
+
+        public void AddDistanceFile(string filePath)
+        {
+            if (!DistanceFiles.Contains(filePath))
+                DistanceFiles.Add(filePath);
+            ToDistanceId = null;
+        }
+
+        /// <summary>
+        /// Raised with the id of an operation workbook to open in a new window.
+        /// </summary>
+        public event EventHandler<int> OpenNewWindow;
+
+        public void RequestOpenNewWindow(int operationWorkbookId) => OpenNewWindow?.Invoke(this, operationWorkbookId);
     }
 }

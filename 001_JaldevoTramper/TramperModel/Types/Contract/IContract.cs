@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Types.Contract
         string Title { get; }
 
         ContractCharterType CharterType { get; }
+
+        /// <summary>
+        /// The contract's index, as the sheets' contract indexes name it.
+        /// </summary>
+        int? ContractIndex { get; }
     }
 }

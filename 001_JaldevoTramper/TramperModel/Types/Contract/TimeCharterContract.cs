@@ -49,5 +49,7 @@ namespace Jaldevo.Tramper.Types.Contract
         public Hire Hire { get; } = new Hire();
 
         public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
+
+        public int? ContractIndex => ContractId;
     }
 }

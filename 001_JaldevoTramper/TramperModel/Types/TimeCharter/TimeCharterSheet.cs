@@ -149,5 +149,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsStowageActive { get; set; }
 
         public bool IsStowageActivated() => IsStowageActive;
+
+        /// <summary>
+        /// The contract the sheet is balanced against; null when it is not.
+        /// </summary>
+        public BalanceOption BalanceOption { get; set; }
     }
 }

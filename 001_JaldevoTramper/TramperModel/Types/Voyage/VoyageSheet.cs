@@ -134,5 +134,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+
+        /// <summary>
+        /// The contract the sheet is balanced against; null when it is not.
+        /// </summary>
+        public BalanceOption BalanceOption { get; set; }
+
+        public VoyageSheet Voyage => this;
     }
 }

@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// The number of cargo rows of the sheet shown; 0 without a sheet.
         /// </summary>
         public int GetCargoRate() => SheetVM?.GetCargoRate() ?? 0;
+
+        /// <summary>
+        /// The index of the port row whose routing points are asked for: the selected port.
+        /// </summary>
+        public int ActivePortRoutingPointRowIndex => SheetVM?.SelectedPortIndex ?? 0;
     }
 }

@@ -27,7 +27,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         #region UIイベント
         private void ShowLoadableQuantityCalculator(CargoReletVM cargoReletVM)
         {
-            var vesselData = ViewModel.Estimation.CargoReletVM.GetVesselData(cargoReletVM.Vessel, cargoReletVM.Year);
+            var vesselData = Jaldevo.Tramper.ViewModel.Estimation.CargoReletVM.GetVesselData(cargoReletVM.Vessel, cargoReletVM.Year);
             // The calculator edits a clone of the quantity. The sheet's quantity is replaced only
             // when Applied fires, so cancelling the dialog leaves the sheet unchanged.
             var dialog = Jaldevo.Tramper.Dialogs.CargoRelet.LoadableQuantityCalculatorDialog.Create((LoadableQuantity)cargoReletVM.CargoRelet.LoadableQuantity.Clone(), vesselData, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
@@ -82,7 +82,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <summary>
         /// Unlike the nullable members above, these dereference viewModel directly.
         /// </summary>
-        public ObservableCollection<ISheetVM> Sheets => viewModel.Sheets;
+        public ObservableCollection<ISheetVM> Sheets => viewModel.SheetVMs;
 
         public bool IsModified => viewModel.IsModified;
 
