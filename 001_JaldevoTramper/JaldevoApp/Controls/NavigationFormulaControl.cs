@@ -79,5 +79,26 @@ namespace Jaldevo.App.Controls
         {
             IsApplied = null;
         }
+
+        public bool? DialogResult => IsApplied;
+
+        public bool IsChecked => IsApplied == true;
+
+        /// <summary>
+        /// Whether the navigation formula is to be used, and the list chosen for it; null until
+        /// chosen in the panel.
+        /// </summary>
+        public bool? NavigationFormula { get; set; }
+
+        public int? SelectedListSu { get; set; }
+
+        /// <summary>
+        /// Shows the panel again with what it holds.
+        /// </summary>
+        public void Refresh()
+        {
+            if (NavigationFormulaType.HasValue && NavigationFormulaField.HasValue)
+                Initialize(NavigationFormulaType.Value, NavigationFormulaField.Value);
+        }
     }
 }

@@ -374,5 +374,13 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The vessel the loadable quantity is worked out with: the sheet's vessel.
         /// </summary>
         public static VesselData GetVesselData(VesselSection vessel, int? year) => vessel;
+
+        /// <summary>
+        /// Takes a vessel saved in the vessel dialog into the sheet's vessel section: a new one
+        /// and a changed one alike.
+        /// </summary>
+        public void NewSectionVessel(VesselData vessel) => UpdateVessel(vessel);
+
+        public void SetSectionVessel(VesselData vessel) => UpdateVessel(vessel);
     }
 }

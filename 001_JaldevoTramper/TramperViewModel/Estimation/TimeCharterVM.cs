@@ -548,5 +548,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             portItem.PortConsumptionOption = option;
             OnSheetChanged();
         }
+
+        /// <summary>
+        /// Takes a vessel saved in the vessel dialog into the sheet: a new one and a changed one alike.
+        /// </summary>
+        public void NewVessel(VesselData vessel) => UpdateVessel(vessel);
+
+        public void SetVessel(VesselData vessel) => UpdateVessel(vessel);
     }
 }

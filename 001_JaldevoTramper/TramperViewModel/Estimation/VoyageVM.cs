@@ -350,5 +350,13 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VesselData = vessel;
             OnPropertyChanged(nameof(VoyageSheet));
         }
+
+        /// <summary>
+        /// Takes a vessel saved in the vessel dialog into the sheet's vessel section: a new one
+        /// and a changed one alike.
+        /// </summary>
+        public void NewSectionVessel(VesselData vessel) => UpdateVessel(vessel);
+
+        public void SetSectionVessel(VesselData vessel) => UpdateVessel(vessel);
     }
 }

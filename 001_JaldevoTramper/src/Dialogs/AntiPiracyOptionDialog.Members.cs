@@ -7,5 +7,11 @@ namespace Jaldevo.Tramper.Dialogs
         /// check box.
         /// </summary>
         public bool IsApplyAll => DoApplyDefaultOption;
+
+        public Jaldevo.Types.AntiPiracyTypes? AntiPiracyTypes
+        {
+            get => AntiPiracyType;
+            set => AntiPiracyType = value;
+        }
     }
 }

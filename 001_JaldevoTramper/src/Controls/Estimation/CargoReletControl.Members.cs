@@ -28,5 +28,15 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// The index of the port row whose routing points are asked for: the selected port.
         /// </summary>
         public int ActivePortRoutingPointRowIndex => SheetVM?.SelectedPortIndex ?? 0;
+
+        /// <summary>
+        /// Moves the focus to the sheet shown.
+        /// </summary>
+        public void Focus(Jaldevo.Tramper.ViewModel.Estimation.CargoReletVM cargoReletVM)
+        {
+            if (cargoReletVM != null)
+                SheetVM = cargoReletVM;
+            Focus();
+        }
     }
 }

@@ -96,5 +96,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void UpdateAlarmButtonLabel() => ActivateNoticeAlarm();
 
         private void UpdateAlarmButtonGoTo() => btnNoticeAlarm.InvalidateVisual();
+
+        /// <summary>
+        /// The open window of the type that this window owns; null when none is open.
+        /// </summary>
+        private T FindForm<T>() where T : Window => OwnedWindows.OfType<T>().FirstOrDefault();
     }
 }
