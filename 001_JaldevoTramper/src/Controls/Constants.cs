@@ -15,5 +15,10 @@ namespace Jaldevo.Tramper.Controls
         public const string RegistryItemNameKeyPrefix = "ItemNames_";
 
         public static string RegistryRootKey => Jaldevo.App.Global.Constants.Registry;
+
+        /// <summary>
+        /// A whole in percent, as the window scale slider counts.
+        /// </summary>
+        public const double HundredPercent = 100;
     }
 }

@@ -29,5 +29,24 @@ namespace Jaldevo.Tramper.Dialogs
     public int SessionId { get; private set; }
 
     public void SetSessionId(int sessionId) => SessionId = sessionId;
+
+    /// <summary>
+    /// The type of the sheet whose distance is asked for.
+    /// </summary>
+    public SheetType SheetType { get; set; }
+
+    /// <summary>
+    /// Whether the optimized bypass route is offered.
+    /// </summary>
+    public bool NeedOptimized { get; set; }
+
+    /// <summary>
+    /// The distances of the route: inside the ECA, with the default bypass, and when longer than the direct ECA route.
+    /// </summary>
+    public double? EcaControlAreaDistance { get; set; }
+
+    public double? DefaultEcaBypassDistance { get; set; }
+
+    public double? LongerThanDecaDistance { get; set; }
   }
 }

@@ -249,13 +249,13 @@ public partial class WorkbookWindow : BaseWindow, IWorkbookWindow
     {
         if (Keyboard.Modifiers == ModifierKeys.Control)
         {
-            if (WpfMouse.GetWheelDeltaValue(e) > 0)
+            if (e.Delta > 0)
             {
                 // Rounding to two decimals stops repeated steps from piling up floating-point
                 // error, so the scale stays comparable with the rounded slider value.
                 this.viewModel.WindowScale = Math.Round(this.viewModel.WindowScale + Constants.StepWindowScale, 2);
             }
-            else if (WpfMouse.GetWheelDeltaValue(e) < 0)
+            else if (e.Delta < 0)
             {
                 this.viewModel.WindowScale = Math.Round(this.viewModel.WindowScale - Constants.StepWindowScale, 2);
             }

@@ -51,7 +51,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // open counterpart are skipped, and open sheets missing from the backup are left as
             // they are.
             Esd5Contents contents = TramperFileHub.Esd5.Archive.Esd5ArchiveWriter.LoadContents(backupFilePath);
-            List<ISheetVM> sheetVMs = viewModel.Sheets.ToList();
+            List<ISheetVM> sheetVMs = viewModel.SheetVMs.ToList();
             foreach (ISheet sheet in contents.Sheets)
             {
                 ISheetVM? sheetVM = sheetVMs.FirstOrDefault(item => item.ItemId == sheet.ItemId);
@@ -160,7 +160,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void WorkbookVM_GetBypassEcaDistance(object sender, GetBypassEcaDistanceEventArgs e)
         {
-            (BypassEcaOptions BypassEcaOption, double? OptimizedDistance) = OpenBypassEcaOption(viewModel.GetDistanceSheet!, e, WindowPosition.CenterOwner);
+            (BypassEcaOptions BypassEcaOption, double? OptimizedDistance) = OpenBypassEcaOption(viewModel.GetDistanceSheet!, e, GetDialogOwner(WindowStartupLocation.CenterOwner));
             e.BypassEcaOption = BypassEcaOption;
             e.OptimizedDistance = OptimizedDistance;
         }
@@ -197,7 +197,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void WorkbookVM_GetOptimizedBypassEcaDistance(object sender, GetOptimizedBypassEcaDistanceEventArg e)
         {
-            e.BypassEcaOption = OpenOptimizedBypassEcaOption(viewModel.GetDistanceSheet!, WindowPosition.CenterOwner, e.ListItemDistance);
+            e.BypassEcaOption = OpenOptimizedBypassEcaOption(viewModel.GetDistanceSheet!, GetDialogOwner(WindowStartupLocation.CenterOwner), e.ListItemDistance);
         }
 
         private BypassEcaOptions OpenOptimizedBypassEcaOption(ISheetVM sheetVM, WindowPosition windowPosition, AsyncGetDistanceResult getDistanceResult)
@@ -313,7 +313,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 // A workbook that is already open is brought to the front and, when a sheet id is
                 // given, switched to that sheet. No second window is created. A null id always
                 // opens a new window.
-                var existsWindow = WindowExt.Windows.WorkbookWindow(workbookId!.Value);
+                var existsWindow = GetOpenedWorkbook(workbookId!.Value);
                 if (existsWindow != null)
                 {
                     ActivateWorkbook(existsWindow, sheetId);

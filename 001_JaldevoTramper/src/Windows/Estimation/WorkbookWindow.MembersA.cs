@@ -101,5 +101,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// The open window of the type that this window owns; null when none is open.
         /// </summary>
         private T FindForm<T>() where T : Window => OwnedWindows.OfType<T>().FirstOrDefault();
+
+        private static WorkbookWindow OpenWorkbookCore(int? workbookId, int? sheetId, Window pivotWindow, Types.WorkbookOpenType? openType) =>
+            CreateWorkbook(workbookId, sheetId, pivotWindow, openType);
     }
 }
