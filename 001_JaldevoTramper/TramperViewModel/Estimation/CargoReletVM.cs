@@ -382,5 +382,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void NewSectionVessel(VesselData vessel) => UpdateVessel(vessel);
 
         public void SetSectionVessel(VesselData vessel) => UpdateVessel(vessel);
+
+        /// <summary>
+        /// Takes the sheet edited in the analyzer; none changes nothing.
+        /// </summary>
+        public void ApplyCargoReletSheetValue(CargoReletSheet sheet)
+        {
+            if (sheet == null)
+                return;
+            Sheet = sheet;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void ApplyLoadableQuantity(LoadableQuantity loadableQuantity)
+        {
+            Sheet.LoadableQuantity = loadableQuantity;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

@@ -51,5 +51,18 @@ namespace Jaldevo.Tramper.Windows
         /// Whether the laytime was saved or edited.
         /// </summary>
         public bool IsChanged => IsSaved || MainViewModel.IsModified || SubViewModel.IsModified;
+
+        /// <summary>
+        /// The user's options, as the window reads them.
+        /// </summary>
+        private static class OptionManager
+        {
+            public static Jaldevo.Tramper.ViewModel.OptionManager Instance => Jaldevo.Tramper.ViewModel.OptionManager.Instance;
+        }
+
+        /// <summary>
+        /// Asks the question (a format with its arguments); true when the user answers yes.
+        /// </summary>
+        private bool ShowConfirmMessage(string format, params object[] args) => ShowQuestion(format, args);
     }
 }

@@ -51,5 +51,25 @@ namespace Jaldevo.Tramper.Types.Contract
         public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
 
         public int? ContractIndex => ContractId;
+
+        private DateTime? deliveryCommenceDate;
+        private DateTime? redeliveryCommenceDate;
+        private TimeSpan? deliveryTimeDifference;
+
+        public DateTime? DeliveryCommenceDate { get => deliveryCommenceDate; set => SetField(ref deliveryCommenceDate, value); }
+
+        public DateTime? RedeliveryCommenceDate { get => redeliveryCommenceDate; set => SetField(ref redeliveryCommenceDate, value); }
+
+        /// <summary>
+        /// The time offset of the delivery place from UTC.
+        /// </summary>
+        public TimeSpan? DeliveryTimeDifference { get => deliveryTimeDifference; set => SetField(ref deliveryTimeDifference, value); }
+
+        /// <summary>
+        /// The ports where the vessel is delivered and redelivered; null while none is set.
+        /// </summary>
+        public Jaldevo.Types.IPort DeliveryPort { get; set; }
+
+        public Jaldevo.Types.IPort RedeliveryPort { get; set; }
     }
 }

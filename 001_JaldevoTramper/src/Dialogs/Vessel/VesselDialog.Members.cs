@@ -219,5 +219,21 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         };
 
         public Types.LaycanItem LaycanItem => Item?.Laycan;
+
+        /// <summary>
+        /// A dialog of the vessel read (see the constructor taking the vessel itself).
+        /// </summary>
+        public VesselDialog(WindowPosition windowPosition, ReadVesselResponse response, Action<int?, Types.VesselData> saved, bool isReadOnly)
+            : this(windowPosition, response?.Vessel, saved, isReadOnly)
+        {
+        }
+
+        /// <summary>
+        /// A dialog of the vessel, owned by the window given, that can be edited.
+        /// </summary>
+        public VesselDialog(Window owner, Types.VesselData vessel)
+            : this(owner, vessel, false)
+        {
+        }
     }
 }
