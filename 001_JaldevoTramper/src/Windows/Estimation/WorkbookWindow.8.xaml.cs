@@ -52,7 +52,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 				if (shown != null)
 				{
-					estimation.Loaded(shown);
+					estimation.Loaded += (sender, e) => shown(sender, e);
 				}
 				(estimation).Show();
 
@@ -70,7 +70,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 		private static Jaldevo.Tramper.Windows.Operation.WorkbookWindow OpenOperationWorkbook(int operationWorkbookId, WorkbookWindow estimation)
 		{
-			return Jaldevo.Tramper.Windows.Operation.WorkbookWindow.CreateWorkbook(operationWorkbookId, estimation, WorkbookOpenType.Editor);
+			return Jaldevo.Tramper.Windows.Operation.WorkbookWindow.OpenWorkbook(operationWorkbookId, estimation, WorkbookOpenType.Editor);
 		}
 
 		private static void DuplicateWorkbook(Window pivotWindow, SheetContext e)

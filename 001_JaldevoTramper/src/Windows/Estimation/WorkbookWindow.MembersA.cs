@@ -104,5 +104,16 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private static WorkbookWindow OpenWorkbookCore(int? workbookId, int? sheetId, Window pivotWindow, Types.WorkbookOpenType? openType) =>
             CreateWorkbook(workbookId, sheetId, pivotWindow, openType);
+
+        /// <summary>
+        /// A window on the workbook of the option, opened as the option says and showing its sheet.
+        /// </summary>
+        internal WorkbookWindow(WorkbookWindowOption option)
+            : this(new WorkbookVM { WorkbookId = option.workbookId }, option.windowPosition)
+        {
+            viewModel.Load(option.workbookOpenType, option.sheetId);
+            if (option.sheetId != null)
+                ActivateSheet(option.sheetId.Value);
+        }
     }
 }
