@@ -69,10 +69,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
             switch (viewModel.Sheet.GetSheetType())
             {
                 case SheetType.Voyage:
-                    LaytimeCalculator.ShowComputation(this, (VoyageVM)viewModel.Sheet);
+                    ShowVoyageLaytimeCalculator((VoyageVM)viewModel.Sheet);
                     break;
                 case SheetType.CargoRelet:
-                    LaytimeCalculator.ShowComputation(this, (CargoReletVM)viewModel.Sheet);
+                    ShowCargoReletLaytimeCalculator((CargoReletVM)viewModel.Sheet);
                     break;
                 case SheetType.TimeCharter:
                     throw new InvalidOperationException();
@@ -84,10 +84,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
             switch (viewModel.Sheet.GetSheetType())
             {
                 case SheetType.Voyage:
-                    LoadableQuantityDialog.OpenDialog(this, (VoyageVM)viewModel.Sheet);
+                    ShowVoyageLoadableQuantityCalculator((VoyageVM)viewModel.Sheet);
                     break;
                 case SheetType.CargoRelet:
-                    LoadableQuantityCargoReletDialog.OpenDialog(this, (CargoReletVM)viewModel.Sheet);
+                    ShowLoadableQuantityCalculator((CargoReletVM)viewModel.Sheet);
                     break;
                 case SheetType.TimeCharter:
                     throw new InvalidOperationException();
@@ -102,7 +102,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             switch (viewModel.Sheet.GetSheetType())
             {
                 case SheetType.Voyage:
-                    FreightSimulator.ShowDialog(this, (VoyageVM)viewModel.Sheet);
+                    ShowFreightSimulator((VoyageVM)viewModel.Sheet);
                     break;
                 case SheetType.CargoRelet:
                 case SheetType.TimeCharter:
@@ -134,12 +134,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
             switch (viewModel.Sheet.GetSheetType())
             {
                 case SheetType.Voyage:
-                    BunkerSimulator.ShowDialog(this, (VoyageVM)viewModel.Sheet, false);
+                    ShowBunkerSimulator((VoyageVM)viewModel.Sheet, false);
                     break;
                 case SheetType.CargoRelet:
                     throw new InvalidOperationException();
                 case SheetType.TimeCharter:
-                    TimeCharterBunkerSimulatorDialog.ShowDialog(this, (TimeCharterVM)viewModel.Sheet, false);
+                    ShowBunkerSimulator((TimeCharterVM)viewModel.Sheet, false);
                     break;
             }
         }
@@ -149,12 +149,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
             switch (viewModel.Sheet.GetSheetType())
             {
                 case SheetType.Voyage:
-                    BunkerSimulator.ShowDialog(this, (VoyageVM)viewModel.Sheet, true);
+                    ShowBunkerSimulator((VoyageVM)viewModel.Sheet, true);
                     break;
                 case SheetType.CargoRelet:
                     throw new InvalidOperationException();
                 case SheetType.TimeCharter:
-                    TimeCharterBunkerSimulatorDialog.ShowDialog(this, (TimeCharterVM)viewModel.Sheet, true);
+                    ShowBunkerSimulator((TimeCharterVM)viewModel.Sheet, true);
                     break;
             }
         }
@@ -251,7 +251,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 if (!(item is WorkbookControlDialog dialog)) continue;
 
-                if (dialog.GetOwner() == this)
+                if (dialog.Owner == this)
                 {
                     openedDialog = dialog;
                     break;

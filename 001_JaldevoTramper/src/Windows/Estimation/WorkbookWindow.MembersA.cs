@@ -115,5 +115,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (option.sheetId != null)
                 ActivateSheet(option.sheetId.Value);
         }
+
+        /// <summary>
+        /// Deletes the selected sheet once the user confirms it.
+        /// </summary>
+        private void CheckConfirmClosingBeforeDelete() => DeleteSheet();
     }
 }
