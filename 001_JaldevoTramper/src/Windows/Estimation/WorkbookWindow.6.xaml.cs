@@ -151,7 +151,7 @@ public partial class WorkbookWindow : BaseWindow, IWorkbookWindow
                                                                          this.stcSheetTab.SheetInfoButton.ActualHeight),
                                                     WindowPositionType.Bottom);
         // The waiting indicator stays up while the window is built.
-        var window = this.ldDecorator.ShowWaiting(() => new SheetInfoWindow(this, selectedSheet, windowPosition, initialContractTab));
+        var window = this.ldDecorator.ShowWaiting(() => new SheetInfoOpener { selectedSheet = selectedSheet, windowPosition = windowPosition, initialContractTab = initialContractTab }.CreateSheetInfoWindow());
         var dialogResult = window.ShowDialog();
 
         // Cancelling the window leaves the current sheet untouched.

@@ -171,7 +171,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 Owner = this,
                 Position = windowPosition,
-                SheetType = sheetVM.Sheet.TypeOf,
+                SheetType = sheetVM.Sheet.SheetType,
                 NeedOptimized = App.GetCurrentEmployee().IsEcaBypassRouteOptimization(),
                 EcaControlAreaDistance = e.EcaControlAreaDistance,
                 DefaultEcaBypassDistance = e.DefaultEcaBypassDistance,

@@ -120,5 +120,30 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// Deletes the selected sheet once the user confirms it.
         /// </summary>
         private void CheckConfirmClosingBeforeDelete() => DeleteSheet();
+
+        /// <summary>
+        /// The contracts between contractors the voyage sheet is balanced against; none when it is
+        /// not.
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<BalanceOption> GetShippingPairContractSets(Types.Voyage.VoyageSheet sheet)
+        {
+            if (sheet.BalanceOption != null)
+                yield return sheet.BalanceOption;
+        }
+
+        /// <summary>
+        /// Whether the contract is the one the time charter sheet is balanced against.
+        /// </summary>
+        private static bool IsPairContractMatched(Types.TimeCharter.TimeCharterSheet sheet, Types.Contract.TimeCharterContract contract) =>
+            sheet.BalanceOption?.ContractIndex != null && sheet.BalanceOption.ContractIndex == contract.ContractIndex;
+
+        /// <summary>
+        /// Loads the contract into the sheet; true when the workbook took it.
+        /// </summary>
+        private bool LoadContract(Jaldevo.Tramper.ViewModel.ISheetVM sheetVM, Types.Contract.IContract contract, bool isCargoRelet)
+        {
+            viewModel.LoadContractBy(sheetVM.SheetType, contract);
+            return ReferenceEquals(viewModel.LoadedContract, contract);
+        }
     }
 }
