@@ -287,5 +287,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the views that a sheet of the workbook changed.
         /// </summary>
         public void NotifySheetUpdated() => SheetUpdated?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// The active sheet when it is a voyage; null otherwise.
+        /// </summary>
+        public VoyageVM Voyage => ActiveSheet as VoyageVM;
     }
 }

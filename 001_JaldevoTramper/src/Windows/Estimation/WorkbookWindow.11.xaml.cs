@@ -38,7 +38,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // The callback reassigns only the local parameter, so the caller's voyage
                 // reference is not replaced by it.
-                DialogExtension.SubscribeDisposed(dialog, () => voyageVM = dialog.ViewModel.Voyage);
+                DialogExtension.SubscribeDisposed(dialog, () => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
                 dialog.ShowTopMost();
                 return dialog.DialogResult == true;
             }
@@ -82,9 +82,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             CevWindow dialog = null;
             dialog = new CevWindow((VoyageSheet)voyageVM.VoyageSheet.Clone(), windowPosition, false);
-            // Assigning window.VoyageVM to the parameter on close has no effect outside this
+            // Assigning the window's voyage to the parameter on close has no effect outside this
             // method.
-            dialog.DisposeOnClosed(window => voyageVM = window.VoyageVM);
+            dialog.DisposeOnClosed(window => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
             return dialog.DialogResult == true;
         }
@@ -99,14 +99,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenBallastBonus(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            // The cast assumes the ballast bonus view model's data value is always a BallastBonus;
-            // any other type throws InvalidCastException before the dialog opens.
-            var voyageVoyageBallastBonus = (BallastBonus)voyageVM.BallastBonusViewModel.Data.Value;
-            // A missing ballast speed in the voyage option is passed on as null rather than zero.
-            double? ballastSpeed = voyageVM.GetVoyageOption().BallastSpeed.ToNullable();
+            var voyageVoyageBallastBonus = (Types.BallastBonus)voyageVM.VoyageSheet.BallastBonus.Clone();
+            // A vessel without ballast speed passes null rather than zero.
+            double? ballastSpeed = voyageVM.VoyageSheet.VesselSection?.VesselSpeeds.Count > 0 ? voyageVM.VoyageSheet.VesselSection.VesselSpeeds[0].BallastSpeed : (double?)null;
             
             BallastBonusDialog dialog = null;
-            dialog = new BallastBonusDialog(voyageVoyageBallastBonus, ballastSpeed, all: true, windowPosition);
+            dialog = new BallastBonusDialog(voyageVoyageBallastBonus, ballastSpeed, true, windowPosition);
             dialog.DisposeOnClosed(_ => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
             return dialog.DialogResult == true;
@@ -122,7 +120,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 // voyage only shows a message and the calculator is not opened.
                 if (!voyageVM.IsCargoSynched)
                 {
-                    CustomMessageBox.Show(Strings.SyncPortCargo);
+                    ShowInformation(Jaldevo.Tramper.Resources.Strings.SyncPortCargo);
                     return;
                 }
                 OpenCBaseCalculator(voyageVM, ucVoyage.GetWindowPosition());
@@ -178,22 +176,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             VoyageCargoReletBrokerageWindow dialog = null;
             // The window is built under the waiting indicator because construction may be slow.
-            // The dialog is anchored to the bottom of ldDecorator, with its left edge 300 left of
-            // the window centre; for an ActualWidth of 1200 that puts x at 300.
-            dialog = ldDecorator.ShowWaiting(() => new VoyageCargoReletBrokerageWindow(voyageVM, windowPosition,
-                dialogPosition: new WindowPosition(
-                    ActualWidth / 2 - 300,
-                    500,
-                    400,
-                    Jaldevo.Tramper.Windows.Brokerage.VoyageCargoReletBrokerageWindow.EXPECT_HEIGHT,
-                    WindowPositionType.Bottom,
-                    offsetItem: ldDecorator
-                ),
-                dockPanel: WindowDockPanel.Right
-            ));
-            // VoyageVM is read on close from the dialog itself, unlike the commission dialogs,
-            // which read the voyage of this window.
-            dialog.DisposeOnClosed(_ => voyageVM = dialog.VoyageVM);
+            // It works on copies of the cargo and port sections.
+            dialog = ldDecorator.ShowWaiting(() => new VoyageCargoReletBrokerageWindow(windowPosition,
+                (VoyageCargoSection)voyageVM.VoyageSheet.Cargo.Clone(),
+                (VoyagePortSection)voyageVM.VoyageSheet.Ports.Clone()));
+            dialog.DisposeOnClosed(_ => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
             return dialog.DialogResult == true;
         }

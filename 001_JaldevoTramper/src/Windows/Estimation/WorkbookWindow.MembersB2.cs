@@ -8,8 +8,10 @@ using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
-    public partial class WorkbookWindow
+    public partial class WorkbookWindow : IWindowWithVoyage
     {
+        WorkbookVM IWindowWithVoyage.ViewModel => viewModel;
+
         /// <summary>
         /// Set once the invalid-information dialog of a voyage sheet was closed.
         /// </summary>
