@@ -266,5 +266,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Whether items may be added to the list from its window.
         /// </summary>
         public bool IsEnableToAdd { get; set; }
+
+        /// <summary>
+        /// Sets the search the list shows: the kind of sheet it is limited to.
+        /// </summary>
+        public void SetData(EstimationSearchOption searchOption = null)
+        {
+            SearchOption = searchOption;
+            SearchSheetType = searchOption?.SheetType;
+        }
     }
 }

@@ -29,5 +29,10 @@ namespace Jaldevo.Tramper.Types.Contract
         public string GetContractHeaderName() => ContractName;
 
         public int? GetContractId() => ContractId;
+
+        /// <summary>
+        /// A contract information naming no contract.
+        /// </summary>
+        public static ContractInfo Empty => new ContractInfo();
     }
 }

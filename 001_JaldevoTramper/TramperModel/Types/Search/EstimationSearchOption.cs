@@ -8,5 +8,12 @@ namespace Jaldevo.Tramper.Types.Search
         public Contract.ContractInfo RelatedContract { get; set; }
 
         public Contract.ContractInfo SourceContract { get => RelatedContract; set => RelatedContract = value; }
+
+        /// <summary>
+        /// The kind of sheet searched for; null for every kind.
+        /// </summary>
+        public SheetType? SheetType { get; set; }
+
+        public Contract.ContractInfo RelatedContractInfo { get => RelatedContract; set => RelatedContract = value; }
     }
 }

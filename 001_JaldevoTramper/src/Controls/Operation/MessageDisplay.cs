@@ -11,5 +11,10 @@ namespace Jaldevo.Tramper.Controls.Operation
         public static bool YesNo(DependencyObject owner, string message) => owner.Confirm(message);
 
         public static void Warning(DependencyObject owner, string message) => ControlExtension.Warning(owner, message);
+
+        /// <summary>
+        /// Shows the message as a warning over the active window.
+        /// </summary>
+        public static void ShowAlert(string message) => MessageBox.Show(message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Warning);
     }
 }

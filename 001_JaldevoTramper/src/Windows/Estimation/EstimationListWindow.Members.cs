@@ -20,5 +20,20 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// The latest revision of the chosen workbook; null, as no workbook store with revisions is rebuilt.
         /// </summary>
         public int? WorkbookLatestRevisionNumber => null;
+
+        /// <summary>
+        /// Closes the window with the result; a window not shown as a dialog only closes.
+        /// </summary>
+        private void Close(bool result)
+        {
+            try
+            {
+                DialogResult = result;
+            }
+            catch (System.InvalidOperationException)
+            {
+                Close();
+            }
+        }
     }
 }

@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Tramper.Controls.Operation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
@@ -64,7 +65,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             InitializeComponent();
             this.elcEstimationList.LoadData(vm);
             this.isSelectMode = isSelectMode;
-            this.elcEstimationList.AllowFolderTab(allowFolderTab);
+            this.elcEstimationList.AllowFolderTab = allowFolderTab;
             // Select mode decides whether the OK button is shown and whether opening a row returns
             // a selection or opens the estimation.
             this.elcEstimationList.EnableSelectMode(isSelectMode);
