@@ -240,6 +240,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
         private object selectedItemData;
 
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
         /// <summary>
         /// The item picked in the port editor; null when none is.
         /// </summary>
@@ -385,5 +389,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             }
             return Result.Valid;
         }
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
     }
 }

@@ -144,10 +144,23 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public double? GetLoadingSpeed(int index) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, index)?.LpSpeed;
 
+        public ISheet Document => ((ISheetVM)this).Sheet;
+
+        public event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
+        /// </summary>
+        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+
         /// <summary>
         /// A copy of this view model that shares its sheet.
         /// </summary>
         public CargoReletVM Clone() => (CargoReletVM)MemberwiseClone();
+
+        /// <summary>
+        /// The port rows of the sheet, as the port grid shows them.
+        /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> ReletItemsSource => Sheet.PortSection.Ports;
 
         /// <summary>

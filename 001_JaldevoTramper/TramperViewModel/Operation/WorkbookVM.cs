@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of an operation workbook window: the workbook and its current sheet.
     /// </summary>
-    public class WorkbookVM
+    public class WorkbookVM : IWorkbookVM
     {
         public OperationWorkbook Workbook { get; set; }
 
@@ -222,5 +222,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The unit the workbook's sheets show their times in.
         /// </summary>
         public Jaldevo.Types.TimeUnitType TimeType { get; set; }
+
+        /// <summary>
+        /// The selected sheet when it is a voyage sheet.
+        /// </summary>
+        public VoyageVM SelectedOperation => SelectedSheet as VoyageVM;
     }
 }

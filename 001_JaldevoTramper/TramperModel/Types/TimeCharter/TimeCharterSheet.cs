@@ -110,21 +110,32 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
 
         public Bunker.SheetBunkerExpenseState Expense => BunkerExpense;
+        public ObservableCollection<TimeCharterPortItem> PortItems => Port;
 
         /// <summary>
         /// The legs of the rotation: one into each port after the first.
         /// </summary>
         public IList<TimeCharterPortItem> Legs => Ports.Skip(1).ToList();
+        public TimeCharterPortItem FirstPortItem => Route.FirstPort;
+
+        public TimeCharterPortItem LastPortItem => Route.LastPort;
+
+        public TimeCharterSummary Summary { get; } = new TimeCharterSummary();
+        public SheetStatus SheetStatus { get; set; }
 
         /// <summary>
         /// The navigation formula the sheet's distances are figured with, and its field.
         /// </summary>
         public int NavigationFormulaType { get; set; }
+        public TimeCharterOutPortLumpsumBunker TimeCharterOutPortLumpsumBunker { get; set; } = new TimeCharterOutPortLumpsumBunker();
 
         public int NavigationFormulaField { get; set; }
+
         /// <summary>
         /// The hire period of the sheet.
         /// </summary>
         public HireItem HireItem { get; } = new HireItem();
+
+        public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
     }
 }

@@ -108,6 +108,9 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The sheet's other incomes and expenses.
         /// </summary>
         public OtherData Others { get; set; } = new OtherData();
+
+        public SheetStatus SheetStatus { get; set; }
+
         /// <summary>
         /// The port operations of the sheet: its port section.
         /// </summary>
