@@ -293,5 +293,39 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public System.DateTime? PreviousDepartureDate { get; private set; }
 
         public void OnDepartureDateChanged(System.DateTime? oldDate) => PreviousDepartureDate = oldDate;
+        /// <summary>
+        /// A load port row whose port is not the cargo's loading port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void SyncLoadingPortFromCargo(System.Func<VoyagePortItem, bool> askMatch) =>
+            SyncPortFromCargo(cargo => cargo.LoadingPort, PortRotationType.Load, askMatch);
+
+        /// <summary>
+        /// A discharge port row whose port is not the cargo's discharging port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void SyncDischargingPortFromCargo(System.Func<VoyagePortItem, bool> askMatch) =>
+            SyncPortFromCargo(cargo => cargo.DischargingPort, PortRotationType.Discharge, askMatch);
+
+        private void SyncPortFromCargo(System.Func<VoyageCargoItem, Jaldevo.Types.IPort> cargoPort, PortRotationType rotationType, System.Func<VoyagePortItem, bool> askMatch)
+        {
+            var ports = VoyageSheet.PortSection.Ports;
+            foreach (var cargo in VoyageSheet.CargoSection.Cargos)
+            {
+                if (!(cargoPort(cargo) is Jaldevo.Types.Port port))
+                    continue;
+                var match = ports.FirstOrDefault(item => item.RotationType == rotationType && item.Port?.PortId != port.PortId);
+                if (match != null && askMatch(match))
+                    match.Port = port;
+            }
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
+
+        /// <summary>
+        /// The sheet is shown again with the unit price of the bunker type changed.
+        /// </summary>
+        public void UpdateBunkerExpenseUnitPrice(Jaldevo.Types.BunkerType bunkerType) => OnPropertyChanged(nameof(VoyageSheet));
+
+        public void UpdateRecentBunkerPrice() => OnPropertyChanged(nameof(VoyageSheet));
+
+        public void UpdateHireFromSoa() => OnPropertyChanged(nameof(VoyageSheet));
     }
 }

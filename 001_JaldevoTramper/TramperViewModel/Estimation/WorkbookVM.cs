@@ -272,5 +272,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// <see cref="LoadContractBy" /> does.
         /// </summary>
         public void ExportContract(SheetType sheetType, Types.Contract.IContract contract) => LoadContractBy(sheetType, contract);
+        /// <summary>
+        /// The time unit the ports' waiting at anchorage is shown in.
+        /// </summary>
+        public void UpdateShowPortWaitingAnchorage(Jaldevo.Types.TimeUnitType type) => TimeUnitFromType(type);
     }
 }

@@ -502,7 +502,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// </summary>
         public void ShowVesselSectionBunkerTypeHighlight(bool isShow)
         {
-            ucVesselSection.ShowBunkerHighlight(isShow);
+            ucVesselSection.ShowBunkerTypeHighlight(isShow);
         }
 
         public void ShowCargoSectionPortHighlight(bool isShow)

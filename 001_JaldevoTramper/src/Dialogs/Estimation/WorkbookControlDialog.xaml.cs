@@ -9,6 +9,7 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Controls.Balancing.HireSoa;
 using Jaldevo.Tramper.Controls.Portal.Balancing;
+using Jaldevo.Tramper.Helpers;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
@@ -119,7 +120,7 @@ namespace Jaldevo.Tramper.Dialogs.Estimation
             // Hire and bunker prices come from the bound sheet. The grids edit these same objects,
             // and BtnApply_Click later sends them unchanged, so they must not be replaced between
             // editing and applying.
-            var hireUnitPriceAndLumpsum = this.GetResultParam(this.ViewModel.Sheet.BoundSheet);
+            var hireUnitPriceAndLumpsum = this.GetResultParam(this.ViewModel.Sheet.Sheet);
 
             this.hire = hireUnitPriceAndLumpsum.hire;
             this.bunkerUnitPrice = hireUnitPriceAndLumpsum.bunkerUnitPrice;
@@ -230,7 +231,7 @@ namespace Jaldevo.Tramper.Dialogs.Estimation
                 var item = this.gProfit.GetRow(index) as ISheetVM;
 
                 if (item != null)
-                    e.Value = this.GetResultParam(item.BoundSheet).profit;
+                    e.Value = this.GetResultParam(item.Sheet).profit;
             }
         }
 
