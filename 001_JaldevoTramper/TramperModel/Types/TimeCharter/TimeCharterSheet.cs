@@ -130,12 +130,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterOutPortLumpsumBunker TimeCharterOutPortLumpsumBunker { get; set; } = new TimeCharterOutPortLumpsumBunker();
 
         public int NavigationFormulaField { get; set; }
-
+        public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
         /// <summary>
         /// The hire period of the sheet.
         /// </summary>
         public HireItem HireItem { get; } = new HireItem();
-
-        public TimeCharterOutBunkerSimulation TimeCharterOutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
     }
 }

@@ -71,6 +71,11 @@ namespace Jaldevo.Tramper.Controls.Account
             edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs((int?)e.NewValue, null));
         }
 
+        /// <summary>
+        /// The grid cell the editor edits, when it is a grid's in-place editor.
+        /// </summary>
+        public DevExpress.Xpf.Grid.EditGridCellData EditGridCellData => DataContext as DevExpress.Xpf.Grid.EditGridCellData;
+
         public static readonly DependencyProperty AccountDenominatorIdProperty = DependencyProperty.Register(
             nameof(AccountDenominatorId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
