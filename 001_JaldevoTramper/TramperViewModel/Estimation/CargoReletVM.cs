@@ -259,5 +259,31 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
         /// </summary>
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+        /// <summary>
+        /// A load port row whose port is not the cargo's loading port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void MatchLoadingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
+            MatchPort(cargo => cargo.LoadingPort, port => port.IsLoadPort, askMatch);
+
+        /// <summary>
+        /// A discharge port row whose port is not the cargo's discharging port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void MatchDischargingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
+            MatchPort(cargo => cargo.DischargingPort, port => port.IsPort && !port.IsLoadPort, askMatch);
+
+        private void MatchPort(System.Func<CargoReletCargoItem, Jaldevo.Types.IPort> cargoPort, System.Func<CargoReletPortItem, bool> isPortOfType, System.Func<CargoReletPortItem, bool> askMatch)
+        {
+            var ports = Sheet.PortSection.Ports;
+            foreach (var cargo in Sheet.CargoSection.Cargos)
+            {
+                var port = cargoPort(cargo);
+                if (port == null)
+                    continue;
+                var match = ports.FirstOrDefault(item => isPortOfType(item) && item.Port?.PortId != port.PortId);
+                if (match != null && askMatch(match))
+                    match.Port = port;
+            }
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

@@ -327,5 +327,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void UpdateRecentBunkerPrice() => OnPropertyChanged(nameof(VoyageSheet));
 
         public void UpdateHireFromSoa() => OnPropertyChanged(nameof(VoyageSheet));
+        /// <summary>
+        /// Whether the cargo the sheet's cargo buttons act on is worked in an operation.
+        /// </summary>
+        public bool IsActiveCargoOpe() => VoyageSheet.ActiveCargo?.IsActiveCargoOpe ?? false;
     }
 }

@@ -22,5 +22,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Asks the user the question; true when the user answers OK.
         /// </summary>
         private bool AskCheck(string askMsg) => MessageBoxUtil.IsMessageBoxOkBtnClick(this, askMsg);
+        /// <summary>
+        /// Sets the row height the sync-port border is placed by from the view's current height.
+        /// </summary>
+        public void InitLineSpace() => rowHeight = tvTableView.ActualHeight / (gcGridControl.VisibleRowCount + 2);
     }
 }

@@ -258,7 +258,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             if (!e.Handled)
             {
                 ///<summary> 그리드 경계에서의 키 입력에 대해 포커스 변경 이벤트를 발생시킵니다. </summary>
-                tvTableView.HandleBoundaryNavigation(e, this, FocusChanged);
+                tvTableView.GridControlPreviewKeyDown(e, this, FocusChanged);
             }
             #endregion // Code
 
@@ -480,7 +480,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // The sync id is recomputed first so the border is redrawn for the rows of the new
             // source; ChangeFocusedPortSyncId does nothing unless the grid has keyboard focus.
             ChangeFocusedPortSyncId();
-            UpdateSyncPortBorder(FocusedPortSyncId);
+            DrawFocusedSyncPortBorder(FocusedPortSyncId);
             #endregion
         }
         #endregion
@@ -836,7 +836,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             #region Code
             /// <summary> 기본 확인 </summary>
-            CargoReletCargoItem item = e.DraggedItem as CargoReletCargoItem;
+            CargoReletCargoItem item = e.Item as CargoReletCargoItem;
             if (item == null)
             {
                 return;
@@ -849,7 +849,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
             // Parts that are missing are null and string.Concat drops them, so a row with no name
             // or ports gives an empty drag caption.
-            e.CustomInfo = string.Concat(title, subTitle1, subTitle2);
+            e.DraggingInfo = string.Concat(title, subTitle1, subTitle2);
 
             e.Handled = true;
             #endregion

@@ -443,12 +443,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         public void ShowCargoSectionPortHighlight(bool isShow)
         {
-            ucCargoSection.ShowIdlePortHighlight(isShow);
+            ucCargoSection.ShowPortHighlight(isShow);
         }
 
         public void ShowPortSectionPortHighlight(bool isShow)
         {
-            ucPortSection.ShowIdlePortHighLight(isShow);
+            ucPortSection.ShowPortHighlight(isShow);
         }
     }
 }

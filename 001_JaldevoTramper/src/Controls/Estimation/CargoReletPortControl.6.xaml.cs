@@ -265,11 +265,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
         }
 
         private void GridDragDropManager_StartDrag(object sender, GridStartDragEventArgs e)
-            => e.CanStartDrag = CanDragDrop(e.DragRowHandle);
+            => e.CanStartDrag = CanDragDrop(e.SourceRowHandle);
 
         private void GridDragDropManager_DragOver(object sender, GridDragOverEventArgs e)
         {
-            e.AllowDrop = CanDragDrop(e.RowHandle);
+            e.AllowDrop = CanDragDrop(e.TargetRowHandle);
             e.Handled = true;
         }
 

@@ -43,5 +43,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// </summary>
         private bool SaveMessageBoxDialogShow(string format, params object[] args) =>
             MessageBoxUtil.IsMessageBoxOkBtnClick(this, string.Format(format, args));
+        /// <summary>
+        /// Sets the row height the sync-port border is placed by from the view's current height.
+        /// </summary>
+        public void InitLineSpace() => rowHeight = tvTableView.ActualHeight / (gcGridControl.VisibleRowCount + 2);
     }
 }

@@ -4,6 +4,7 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.DragDrop;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Controls.Account;
+using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Estimation;
