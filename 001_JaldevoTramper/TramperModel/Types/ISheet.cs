@@ -35,5 +35,10 @@ namespace Jaldevo.Tramper.Types
         int NavigationFormulaType { get; set; }
 
         int NavigationFormulaField { get; set; }
+
+        /// <summary>
+        /// A copy of the sheet.
+        /// </summary>
+        object Clone();
     }
 }
