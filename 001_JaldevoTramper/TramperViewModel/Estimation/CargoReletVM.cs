@@ -304,5 +304,39 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
             OnPropertyChanged(nameof(Sheet));
         }
+        /// <summary>
+        /// The id of the operation data the sheet's ports are linked under; empty when there is none.
+        /// </summary>
+        public string ParentId { get; set; }
+
+        /// <summary>
+        /// Laytime is computed for the port under the charter party when its load rate is a number.
+        /// </summary>
+        public bool IsComputableLaytime(CargoReletPortItem portItem, CharterPartyType cpType) =>
+            (cpType == CharterPartyType.Sub ? portItem.SubCpItem : portItem.HeadCpItem)?.HasLdRate ?? false;
+
+        /// <summary>
+        /// Sets the arrival of the selected port.
+        /// </summary>
+        public void SetArrival(System.DateTime? value)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(SelectedPortIndex);
+            if (port == null || port.Arrival == value)
+                return;
+            port.Arrival = value;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// Sets the departure of the selected port.
+        /// </summary>
+        public void SetDeparture(System.DateTime? value)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(SelectedPortIndex);
+            if (port == null || port.Departure == value)
+                return;
+            port.Departure = value;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

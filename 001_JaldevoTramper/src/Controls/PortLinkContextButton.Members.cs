@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.Controls
                     buttonItem.IsEnabled = value;
             }
         }
+
+        /// <summary>
+        /// Opens the link menu over <paramref name="owner" />.
+        /// </summary>
+        public void ShowContextMenu(System.Windows.UIElement owner) => PortLinkContextPopupMenu.ShowPopup(owner);
     }
 }

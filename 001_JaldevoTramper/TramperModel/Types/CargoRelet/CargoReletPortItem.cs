@@ -274,5 +274,39 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? Quantity { get; set; }
 
         public bool IsFocusedLoadPort => IsFocusedPort && IsLoadPort;
+        public IPort GetPortItem() => Port;
+
+        /// <summary>
+        /// The amount the row stands for, when it is an amount row rather than a port.
+        /// </summary>
+        public double? Amount { get; set; }
+
+        public bool IsAmount() => Amount.HasValue;
+
+        public double? GetPortDistance() => Distance;
+
+        public double? GetLinkedPortDistance() => LinkedDistance;
+
+        public double? GetEcaDistance() => EcaDistance;
+
+        public double? GetLinkedEcaDistance() => LinkedEcaDistance;
+
+        /// <summary>
+        /// Whether the row marks a port type rather than a port.
+        /// </summary>
+        public bool IsPortType { get; set; }
+
+        /// <summary>
+        /// The first and the last port of the rotation stay.
+        /// </summary>
+        public bool IsRemovable() => !IsFirstPort && !IsLastPort;
+        public DateTime? Arrival { get; set; }
+
+        public DateTime? Departure { get; set; }
+
+        /// <summary>
+        /// The days from the arrival to the departure; 0 while either is missing.
+        /// </summary>
+        public double GetDayDifference() => Arrival.HasValue && Departure.HasValue ? (Departure.Value - Arrival.Value).TotalDays : 0;
     }
 }

@@ -17,4 +17,17 @@ public static class CargoReletPortItemCollectionExtensions
 	{
 		return ports.Skip(index + 1).FirstOrDefault(p => includeWaterLogging || !p.IsWaterLogging());
 	}
+	public static bool HasPortAt(this ObservableCollection<CargoReletPortItem> ports, int index)
+	{
+		return index >= 0 && index < ports.Count;
+	}
+
+	/// <summary>
+	/// The port the row at <paramref name="index" /> is linked with, or null when it is not linked.
+	/// </summary>
+	public static CargoReletPortItem SyncPortItem(this ObservableCollection<CargoReletPortItem> ports, int index)
+	{
+		var port = ports.HasPortAt(index) ? ports[index] : null;
+		return port?.HasLinked == true ? ports.FirstOrDefault(p => p.SyncId == port.LinkedSyncId) : null;
+	}
 }

@@ -501,7 +501,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // 1. 항구 변경 적용
             this.ApplyPortChanged(value);
 
-            var portChanged = PortChanged;
+            var portChanged = auak;
 
             // 2. 외부 UI 갱신
             if (portChanged != null)

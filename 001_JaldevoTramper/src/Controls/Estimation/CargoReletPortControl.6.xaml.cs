@@ -33,7 +33,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
             aual?.Invoke(this, e);
             // Passing null as the new value clears the port from the row.
-            ApplyPortChange(null, e);
+            RaisePortChanged(null, e);
         }
 
         private string GetPortDeleteMsg(CargoReletPortItem portItem)
@@ -54,7 +54,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             RaisePortChanging(ce);
             if (ce.IsCancel)
                 return;
-            ApplyPortChange(e.NewValue, e);
+            RaisePortChanged(e.NewValue, e);
         }
 
         private void BtnLinkContextMenu_Click(object sender, RoutedEventArgs e)

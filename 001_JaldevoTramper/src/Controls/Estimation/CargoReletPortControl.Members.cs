@@ -3,6 +3,10 @@ using DevExpress.Utils;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Types.CargoRelet;
+using System.Windows;
+using System.Windows.Input;
+using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -47,5 +51,75 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Sets the row height the sync-port border is placed by from the view's current height.
         /// </summary>
         public void InitLineSpace() => rowHeight = tvTableView.ActualHeight / (gcGridControl.VisibleRowCount + 2);
+        /// <summary>
+        /// Insert adds a port row above the focused one, as the insert button does.
+        /// </summary>
+        private void ProcessShortcutKey(object sender, KeyEventArgs e)
+        {
+            if (e.Key != Key.Insert || tvTableView.ActiveEditor != null)
+                return;
+            RaiseGridButtonEventAndKeepFocus(InsertClick, e);
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// Delete or Backspace outside an editor clears the focused cell: the port through the port removal, any other editable cell directly.
+        /// </summary>
+        private void ProcessDeleteKey(object sender, KeyEventArgs e)
+        {
+            if (e.Handled || tvTableView.ActiveEditor != null || !(gcGridControl.CurrentColumn is GridColumn column) || column.AllowEditing == DefaultBoolean.False)
+                return;
+            if (column == gcPort)
+                PortEdit_PortDeleting(sender, e);
+            else
+                gcGridControl.SetCellValue(tvTableView.FocusedRowHandle, column, null);
+            e.Handled = true;
+        }
+
+        private void UpdateColumnEditState(GridColumn column, int rowHandle) =>
+            column.AllowEditing = IsFocusableCell(column, rowHandle) ? DefaultBoolean.True : DefaultBoolean.False;
+
+        private CargoReletVM VMasterVM => ViewModel;
+
+        /// <summary>
+        /// Stores the port in the focused row's port cell.
+        /// </summary>
+        private void ApplyPortChanged(object value) => gcGridControl.SetCellValue(tvTableView.FocusedRowHandle, gcPort, value);
+
+        private void RaisePortChanging(EditValueChangingEventArgs args) => portChangingHandler?.Invoke(this, args);
+
+        /// <summary>
+        /// Cells that take no input are drawn blocked.
+        /// </summary>
+        private void SetBackColor(int portIndex, CargoReletPortItem portItem, CustomCellAppearanceEventArgs e)
+        {
+            if (e.Column is GridColumn column && !IsFocusableCell(column, e.RowHandle))
+                e.Result = blockedBrush;
+        }
+
+        /// <summary>
+        /// A distance that differs from the linked port's is shown as a warning.
+        /// </summary>
+        private void SetForeColor(int portIndex, CargoReletPortItem portItem, CustomCellAppearanceEventArgs e)
+        {
+            if (e.Column == gcDistance && portItem.HasLinked && portItem.GetPortDistance() != portItem.GetLinkedPortDistance())
+                e.Result = GridBrushes.WarningForeground;
+        }
+
+        /// <summary>
+        /// The buttons that act on a row are enabled only while a row is focused.
+        /// </summary>
+        private void UpdateButtonStates(CargoReletPortItem focusedPortItem)
+        {
+            btnRemove.IsEnabled = focusedPortItem != null && focusedPortItem.IsRemovable();
+            btnInsert.IsEnabled = focusedPortItem != null;
+            btnMoveUp.IsEnabled = focusedPortItem != null;
+            btnMoveDown.IsEnabled = focusedPortItem != null;
+        }
+
+        /// <summary>
+        /// The element the link menu opens over.
+        /// </summary>
+        private FrameworkElement ContextMenuOwner => btnLinkContextMenu;
     }
 }
