@@ -15,5 +15,10 @@ namespace Jaldevo.Tramper.Controls
         public const string RegistryItemNameKeyPrefix = "ItemNames_";
 
         public static string RegistryRootKey => Jaldevo.App.Global.Constants.Registry;
+
+        /// <summary>
+        /// What the log records when a sheet is given an empty name.
+        /// </summary>
+        public const string SheetNameEmpty = "The sheet name is empty.";
     }
 }

@@ -121,5 +121,13 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// The element the link menu opens over.
         /// </summary>
         private FrameworkElement ContextMenuOwner => btnLinkContextMenu;
+        /// <summary>
+        /// After a time input mode is chosen the cell editor is closed, unless it is to stay open.
+        /// </summary>
+        private void ResetTimeInputMode(bool keepEditorOpen)
+        {
+            if (!keepEditorOpen)
+                tvTableView.CloseEditor();
+        }
     }
 }

@@ -9,5 +9,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// </summary>
         public static void ForceEditValue(this PopupBaseEdit edit) =>
             edit.GetBindingExpression(BaseEdit.EditValueProperty)?.UpdateSource();
+        /// <summary>
+        /// The popup takes the height of its content again.
+        /// </summary>
+        public static void AdjustPopupHeightToDefaultDocumentHeight(this PopupBaseEdit edit) => edit.PopupHeight = double.NaN;
     }
 }

@@ -1172,7 +1172,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 string dischargingPortText = item.DischargingPort == null ? null : string.Format(Estimates.Data.SoeLanguage.labelDischargingPort,
                     item.DischargingPort.ToString());
 
-                e.DraggingContent = ContentHelper.Combine(accountLabel, portLabel, dischargingPortText);
+                e.DraggingInfo = ContentHelper.Combine(accountLabel, portLabel, dischargingPortText);
                 e.Handled = true;
             }
         }

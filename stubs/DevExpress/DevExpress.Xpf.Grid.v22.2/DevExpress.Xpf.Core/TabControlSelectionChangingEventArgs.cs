@@ -9,5 +9,13 @@ namespace DevExpress.Xpf.Core
         public int NewSelectedIndex { get; set; }
         public object OldSelectedItem { get; set; }
         public object NewSelectedItem { get; set; }
+        public TabControlSelectionChangingEventArgs() { }
+        public TabControlSelectionChangingEventArgs(int oldSelectedIndex, int newSelectedIndex, object oldSelectedItem, object newSelectedItem)
+        {
+            OldSelectedIndex = oldSelectedIndex;
+            NewSelectedIndex = newSelectedIndex;
+            OldSelectedItem = oldSelectedItem;
+            NewSelectedItem = newSelectedItem;
+        }
     }
 }
