@@ -304,6 +304,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
             OnPropertyChanged(nameof(Sheet));
         }
+
         /// <summary>
         /// The id of the operation data the sheet's ports are linked under; empty when there is none.
         /// </summary>
@@ -336,6 +337,23 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (port == null || port.Departure == value)
                 return;
             port.Departure = value;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// Takes the sheet edited in the analyzer; none changes nothing.
+        /// </summary>
+        public void ApplyCargoReletSheetValue(CargoReletSheet sheet)
+        {
+            if (sheet == null)
+                return;
+            Sheet = sheet;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void ApplyLoadableQuantity(LoadableQuantity loadableQuantity)
+        {
+            Sheet.LoadableQuantity = loadableQuantity;
             OnPropertyChanged(nameof(Sheet));
         }
     }
