@@ -31,6 +31,22 @@ namespace Jaldevo.Tramper.ViewModel
                 var status = sheetVM.Validator.TryValidate(sheetVM.Sheet) ? SheetStatus.Estimated : SheetStatus.EstimationError;
                 statuses.GetValue(sheetVM, _ => new StatusHolder()).Status = status;
             }
+
+            /// <summary>
+            /// Puts the status back, as it was before a check.
+            /// </summary>
+            public void SetSheetStatus(SheetStatus status) => statuses.GetValue(sheetVM, _ => new StatusHolder()).Status = status;
+
+            /// <summary>
+            /// Applies the ECA bypass chosen for the sheet: it is sailed with the ECA taken into
+            /// account; no distance leaves the sheet as it is.
+            /// </summary>
+            public void ApplyBypassEca(double? bypassEcaDistance)
+            {
+                if (bypassEcaDistance.HasValue && sheetVM.Sheet != null)
+                    sheetVM.Sheet.IsEcaApplied = true;
+            }
         }
+
     }
 }

@@ -297,5 +297,23 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The active sheet when it is a voyage; null otherwise.
         /// </summary>
         public VoyageVM Voyage => ActiveSheet as VoyageVM;
+
+        /// <summary>
+        /// The name and folder the workbook was saved under as a new workbook.
+        /// </summary>
+        public string WorkbookName { get; private set; }
+
+        public int? FolderId { get; private set; }
+
+        /// <summary>
+        /// Saves the workbook as a new one under the name in the folder; the workbook store is not
+        /// rebuilt, so only the name and folder are kept.
+        /// </summary>
+        public void SaveNew(string workbookName, int folderId)
+        {
+            WorkbookName = workbookName;
+            FolderId = folderId;
+            IsModified = false;
+        }
     }
 }

@@ -89,4 +89,6 @@ public class TimeCharterCp
 	/// The communication, entertainment and victualling agreed in the charter party.
 	/// </summary>
 	public Cev Cev { get; set; } = new Cev();
+
+	public object Clone() => MemberwiseClone();
 }

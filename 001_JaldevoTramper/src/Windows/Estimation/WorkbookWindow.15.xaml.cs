@@ -230,7 +230,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             internal SheetInfoWindow CreateSheetInfoWindow()
             {
                 // The dialog edits a clone, so cancelling it never changes the selected sheet.
-                return new SheetInfoWindow((Jaldevo.Tramper.Types.ISheet)selectedSheet.Sheet.Clone(), windowPosition, initialContractTab);
+                return new SheetInfoWindow(new SheetInfoVM((Jaldevo.Tramper.Types.ISheet)selectedSheet.Sheet.Clone()), windowPosition, initialContractTab);
             }
         }
 
@@ -248,7 +248,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal WorkbookWindow OpenWorkbook2()
             {
-                return new WorkbookWindow(windowPosition, workbookId, sheetId, workbookOpenType, createType);
+                return CreateWorkbookWindow(windowPosition, workbookId, sheetId, workbookOpenType, createType);
             }
         }
 
@@ -562,12 +562,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 // The custom selection is applied to the sheet only for the Custom option; the
                 // chosen option is always saved to the user settings either way.
-                if(dialog.Option == BypassEcaOptions.Custom)
+                if(dialog.Options == BypassEcaOptions.Custom)
                 {
-                    sheetVM.ApplyBypassEca(dialog.Selection);
+                    sheetVM.ApplyBypassEca(dialog.BypassEcaDistance);
                 }
 
-                BypassEcaSetting.Save(Workbook.UserSettings, dialog.Option, dialog.IsDefault);
+                BypassEcaSetting.Save(Workbook.UserSettings, dialog.Options, dialog.IsDefault);
             }
         }
 

@@ -135,5 +135,39 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void ShowPortSettingOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenPortConsumptionOption(voyageVM, windowPosition);
 
         private void ShowSpeedOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenSpeedConsumptionOption(voyageVM, windowPosition);
+
+        /// <summary>
+        /// The key, under the current user, that keeps the workbook window's settings.
+        /// </summary>
+        internal string UserSettings => Jaldevo.Tramper.Properties.Settings.WindowsRegistryKey;
+
+        internal void SetSheetStatus(SheetStatus status) => viewModel.ActiveSheet?.SetSheetStatus(status);
+
+        private void UpdateSheetViews() => viewModel.Refresh();
+
+        /// <summary>
+        /// Saves the workbook where it was opened from; tells that it was saved when asked to.
+        /// </summary>
+        private void Save(bool showStatus)
+        {
+            viewModel.SaveAs(viewModel.FileName, true, false);
+            viewModel.IsModified = false;
+            if (showStatus)
+                ShowSaveStatus();
+        }
+
+        /// <summary>
+        /// A workbook window for the workbook, opened as the open type says, with the sheet of
+        /// the id active when there is one.
+        /// </summary>
+        internal static WorkbookWindow CreateWorkbookWindow(WindowPosition windowPosition, int? workbookId, int? sheetId, WorkbookOpenType workbookOpenType, SheetType? createType)
+        {
+            var workbookVM = new WorkbookVM { WorkbookId = workbookId };
+            workbookVM.Load(workbookOpenType, createType);
+            var window = new WorkbookWindow(workbookVM, windowPosition);
+            if (sheetId.HasValue)
+                window.ActivateSheet(sheetId.Value);
+            return window;
+        }
     }
 }
