@@ -113,5 +113,17 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             SupplyQuantities[supply] = quantity;
             OnPropertyChanged(nameof(Sheet));
         }
+
+        public void ChangePortConsumptionOption(VoyagePortItem portItem, PortConsumptionOption? option)
+        {
+            portItem.ConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void ChangeSpeedConsumptionOption(VoyagePortItem portItem, SpeedType? option)
+        {
+            portItem.SpeedConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

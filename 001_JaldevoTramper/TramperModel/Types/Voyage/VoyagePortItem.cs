@@ -430,5 +430,20 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
 
         public PortWorkDays WorkDays { get; } = new PortWorkDays();
+
+        /// <summary>
+        /// How the port's bunker consumption is worked out, when it is chosen.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? ConsumptionOption { get; set; }
+
+        /// <summary>
+        /// The speed type the leg into the port is sailed at, when it is chosen.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? SpeedConsumptionOption { get; set; }
+
+        /// <summary>
+        /// The port the local services of the call are bought at: the port itself.
+        /// </summary>
+        public Jaldevo.Types.Port LocalServicePort => Port;
     }
 }

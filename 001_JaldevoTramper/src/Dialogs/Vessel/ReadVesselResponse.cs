@@ -49,5 +49,11 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         /// Merges the vessel read into the vessel given (as <see cref="CopyTo" />).
         /// </summary>
         public void ApplyData(VesselData vessel) => CopyTo(vessel);
+
+        public VesselData VesselData
+        {
+            get => Vessel;
+            set => Vessel = value;
+        }
     }
 }

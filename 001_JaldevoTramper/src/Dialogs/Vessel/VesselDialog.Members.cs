@@ -221,5 +221,19 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             : this(owner, vessel, false)
         {
         }
+
+        /// <summary>
+        /// Whether the dialog opens on the vessel management.
+        /// </summary>
+        public bool IsStartManage { get; set; }
+
+        /// <summary>
+        /// Raised when the vessel is saved from the vessel management (as <see cref="VesselSaved" />).
+        /// </summary>
+        public event EventHandler<Types.VesselData> VesselManagerSaved
+        {
+            add => VesselSaved += value;
+            remove => VesselSaved -= value;
+        }
     }
 }
