@@ -134,4 +134,14 @@ public static class TimeCharterPortItemCollectionExtensions
 	private static bool IsCargoPort(TimeCharterPortItem port) =>
 		port.RotationType == PortRotationType.Load || port.RotationType == PortRotationType.Discharge || port.RotationType == PortRotationType.LoadingDischarging
 		|| port.RotationType == PortRotationType.LoadingOnly || port.RotationType == PortRotationType.DischargingOnly;
+
+	/// <summary>
+	/// The port before the port given, passing over idle ports unless they are included; null for
+	/// the first port.
+	/// </summary>
+	public static TimeCharterPortItem GetPreviousItem(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port, bool includeIdle)
+	{
+		int index = ports.IndexOf(port);
+		return index <= 0 ? null : ports.Take(index).Reverse().FirstOrDefault(p => includeIdle || (p.RotationType != PortRotationType.Idle && p.RotationType != PortRotationType.FixedIdle));
+	}
 }

@@ -128,5 +128,10 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// Set once the window has filled the section, so later changes count as the user's edits.
         /// </summary>
         public bool IsLoadCompleted { get; set; }
+
+        /// <summary>
+        /// Shows or hides the carbon intensity rating (CII type) column.
+        /// </summary>
+        public void SetIsCarbonIntensityRatingVisible(bool isVisible) => gcCiiType.Visible = isVisible;
     }
 }

@@ -36,5 +36,10 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 sheet.BunkerSimulatorData = bunkerPriceSet;
             return sheet;
         }
+
+        /// <summary>
+        /// Asks whether the simulation is applied to the sheet; true when the user answers yes.
+        /// </summary>
+        private bool ConfirmApplyChange() => ShowQuestion(LanguageResources.GetString("ConfirmApplyChange"));
     }
 }

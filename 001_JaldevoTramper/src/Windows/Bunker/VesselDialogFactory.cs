@@ -12,5 +12,11 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         public static VesselDialog CreateReadOnlyDialog(Window owner, ReadVesselResponse response, Action<int?, VesselData> saveVessel, bool isReadOnly) =>
             VesselDialog.Create(owner, response, saveVessel, isReadOnly);
+
+        public static VesselDialog Create(Window owner, VesselData vessel, bool isReadOnly) =>
+            VesselDialog.Create(owner, vessel, isReadOnly);
+
+        public static VesselDialog Create(Window owner, ReadVesselResponse response, Action<int?, VesselData> saveVessel, bool isReadOnly) =>
+            VesselDialog.Create(owner, response, saveVessel, isReadOnly);
     }
 }
