@@ -445,5 +445,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The port the local services of the call are bought at: the port itself.
         /// </summary>
         public Jaldevo.Types.Port LocalServicePort => Port;
+
+        /// <summary>
+        /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
+        /// </summary>
+        public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
     }
 }
