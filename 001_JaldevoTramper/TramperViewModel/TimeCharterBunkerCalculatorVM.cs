@@ -50,5 +50,14 @@ namespace Jaldevo.Tramper.ViewModel
         /// Nothing in the calculator can be left invalid, so every change is accepted.
         /// </summary>
         public Result ConfirmChange() => Result.Valid;
+
+        /// <summary>
+        /// A price was edited: the calculation counts as changed.
+        /// </summary>
+        public void ChangePrice()
+        {
+            IsChanged = true;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

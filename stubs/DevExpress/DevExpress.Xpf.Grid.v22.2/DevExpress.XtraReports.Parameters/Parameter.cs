@@ -14,6 +14,7 @@ namespace DevExpress.XtraReports.Parameters
         public object Tag { get; set; }
         public bool AllowNull { get; set; }
         public bool MultiValue { get; set; }
+        public bool SelectAllValues { get; set; }
         public ValueSourceSettings ValueSourceSettings { get; set; }
         public LookUpSettings LookUpSettings
         {

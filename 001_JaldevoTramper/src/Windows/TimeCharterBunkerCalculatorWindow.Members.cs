@@ -1,0 +1,37 @@
+using DevExpress.Xpf.Grid;
+using Jaldevo.App.Data;
+
+namespace Jaldevo.Tramper.Windows
+{
+    public partial class TimeCharterBunkerCalculatorWindow
+    {
+        /// <summary>
+        /// The keys of the window's texts, which its resources hold.
+        /// </summary>
+        private static class Resource
+        {
+            public const string Msg_SimulationCalculationCheckList = nameof(Msg_SimulationCalculationCheckList);
+
+            public const string Total_TCBIFOAvgTitle = nameof(Total_TCBIFOAvgTitle);
+
+            public const string Total_TCBVLSFOAvgTitle = nameof(Total_TCBVLSFOAvgTitle);
+
+            public const string Total_TCPriceTitle = nameof(Total_TCPriceTitle);
+
+            public const string Total_TCBAvgPriceTitle = nameof(Total_TCBAvgPriceTitle);
+        }
+
+        private void ShowErrors(Result result) => ShowErrorMessage(result.Message);
+
+        /// <summary>
+        /// Asks the question named by its key (from the window's resources), with the detail given;
+        /// true when the user answers yes.
+        /// </summary>
+        private bool Msg(string messageKey, string detail) =>
+            ShowQuestion(messageKey.GetResourceValue(Resources) + System.Environment.NewLine + detail);
+
+        private void TvConsumptionPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();
+
+        private void TvSupplyPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();
+    }
+}
