@@ -269,11 +269,74 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
         /// </summary>
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>
+        /// A load port row whose port is not the cargo's loading port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void MatchLoadingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
+            MatchPort(cargo => cargo.LoadingPort, port => port.IsLoadPort, askMatch);
+
+        /// <summary>
+        /// A discharge port row whose port is not the cargo's discharging port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void MatchDischargingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
+            MatchPort(cargo => cargo.DischargingPort, port => port.IsPort && !port.IsLoadPort, askMatch);
+
+        private void MatchPort(System.Func<CargoReletCargoItem, Jaldevo.Types.IPort> cargoPort, System.Func<CargoReletPortItem, bool> isPortOfType, System.Func<CargoReletPortItem, bool> askMatch)
+        {
+            var ports = Sheet.PortSection.Ports;
+            foreach (var cargo in Sheet.CargoSection.Cargos)
+            {
+                var port = cargoPort(cargo);
+                if (port == null)
+                    continue;
+                var match = ports.FirstOrDefault(item => isPortOfType(item) && item.Port?.PortId != port.PortId);
+                if (match != null && askMatch(match))
+                    match.Port = port;
+            }
+            OnPropertyChanged(nameof(Sheet));
+        }
+
         public void UpdatePortConsumption(int portIndex, object portConsumption)
         {
             if (portIndex < 0 || portIndex >= Sheet.PortSection.Ports.Count || !(portConsumption is Jaldevo.Types.PortConsumptionOption option))
                 return;
             Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// The id of the operation data the sheet's ports are linked under; empty when there is none.
+        /// </summary>
+        public string ParentId { get; set; }
+
+        /// <summary>
+        /// Laytime is computed for the port under the charter party when its load rate is a number.
+        /// </summary>
+        public bool IsComputableLaytime(CargoReletPortItem portItem, CharterPartyType cpType) =>
+            (cpType == CharterPartyType.Sub ? portItem.SubCpItem : portItem.HeadCpItem)?.HasLdRate ?? false;
+
+        /// <summary>
+        /// Sets the arrival of the selected port.
+        /// </summary>
+        public void SetArrival(System.DateTime? value)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(SelectedPortIndex);
+            if (port == null || port.Arrival == value)
+                return;
+            port.Arrival = value;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// Sets the departure of the selected port.
+        /// </summary>
+        public void SetDeparture(System.DateTime? value)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(SelectedPortIndex);
+            if (port == null || port.Departure == value)
+                return;
+            port.Departure = value;
             OnPropertyChanged(nameof(Sheet));
         }
 
