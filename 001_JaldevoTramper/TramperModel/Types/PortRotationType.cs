@@ -32,5 +32,6 @@ namespace Jaldevo.Tramper.Types
         Fixed,
         Ballast,
         Terminal,
+        Port,
     }
 }

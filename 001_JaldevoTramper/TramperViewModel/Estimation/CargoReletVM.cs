@@ -356,5 +356,36 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.LoadableQuantity = loadableQuantity;
             OnPropertyChanged(nameof(Sheet));
         }
+        /// <summary>
+        /// Whether ports not known to the port list are marked.
+        /// </summary>
+        public bool ShowUn { get; set; }
+
+        /// <summary>
+        /// The arrival of the selected port is taken again: the one given, or none so it is figured anew.
+        /// </summary>
+        public void RecalculateArrival(System.DateTime? arrival) => SetArrival(arrival);
+
+        public void RecalculateDeparture(System.DateTime? departure) => SetDeparture(departure);
+
+        /// <summary>
+        /// The view model that follows the ports synchronized from a voyage: the sheet's own.
+        /// </summary>
+        public CargoReletVM SyncViewModel => this;
+
+        public bool IsSingleVoyageSynchronized(CargoReletPortItem port) => port != null && port.IsFromSyncPort;
+
+        /// <summary>
+        /// The vessel's speed on the leg into the port of row <paramref name="index" />: in ballast into a load port, laden otherwise.
+        /// </summary>
+        public double? GetPortsSpeedSyncValue(int index)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(index);
+            var vessel = Sheet.Vessel;
+            if (port == null || vessel == null)
+                return null;
+            var speed = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
+            return port.IsLoadPort ? speed.BallastSpeed : speed.LadenSpeed;
+        }
     }
 }

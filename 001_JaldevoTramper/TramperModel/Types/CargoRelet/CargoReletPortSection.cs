@@ -1,4 +1,6 @@
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Collections.Generic;
 
 namespace Jaldevo.Tramper.Types.CargoRelet
 {
@@ -24,5 +26,16 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public ObservableCollection<LaytimeGroup> HeadBack { get; } = new ObservableCollection<LaytimeGroup>();
 
         public ObservableCollection<LaytimeGroup> SubBack { get; } = new ObservableCollection<LaytimeGroup>();
+        /// <summary>
+        /// The port the port is linked with, or null when it is not linked.
+        /// </summary>
+        public CargoReletPortItem FindLinkedPort(CargoReletPortItem port) =>
+            port?.HasLinked == true ? Ports.FirstOrDefault(p => p.SyncId == port.LinkedSyncId) : null;
+
+        /// <summary>
+        /// The ports of a link: those linked with another port and those another port is linked with.
+        /// </summary>
+        public IEnumerable<CargoReletPortItem> LinkedPorts =>
+            Ports.Where(p => p.HasLinked || Ports.Any(other => other.LinkedSyncId != null && other.LinkedSyncId == p.SyncId)).ToList();
     }
 }

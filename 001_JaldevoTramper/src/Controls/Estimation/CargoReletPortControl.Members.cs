@@ -129,5 +129,13 @@ namespace Jaldevo.Tramper.Controls.Estimation
             if (!keepEditorOpen)
                 tvTableView.CloseEditor();
         }
+        private CargoReletVM ParentViewModel => ViewModel;
+
+        private CargoReletPortSection CargoReletModel => ViewModel?.PortSection;
+
+        /// <summary>
+        /// A key on the port cell opens its editor.
+        /// </summary>
+        private void PortCell_Loaded(object sender, KeyEventArgs e) => tvTableView.ShowEditor();
     }
 }
