@@ -308,5 +308,29 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The days from the arrival to the departure; 0 while either is missing.
         /// </summary>
         public double GetDayDifference() => Arrival.HasValue && Departure.HasValue ? (Departure.Value - Arrival.Value).TotalDays : 0;
+        /// <summary>
+        /// The port above this one in its section; null for the first.
+        /// </summary>
+        public CargoReletPortItem PreviousPortItem { get; set; }
+
+        /// <summary>
+        /// The port above this one; an empty row for the first, so nothing is read from it.
+        /// </summary>
+        public CargoReletPortItem GetPreviousPort() => PreviousPortItem ?? new CargoReletPortItem();
+
+        public CargoReletPortItem GetCurrentPort() => this;
+
+        public double? GetQuantity() => Quantity;
+
+        public DateTime? GetArrivalValue() => Arrival;
+
+        public DateTime? GetDepartureValue() => Departure;
+
+        /// <summary>
+        /// The days from the port's date to its arrival; 0 while either is missing.
+        /// </summary>
+        public double GetArrivalDays() => Date.HasValue && Arrival.HasValue ? (Arrival.Value - Date.Value).TotalDays : 0;
+
+        public double GetDepartureDays() => GetDayDifference();
     }
 }

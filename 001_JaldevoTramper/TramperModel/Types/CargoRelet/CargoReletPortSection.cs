@@ -37,5 +37,16 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// </summary>
         public IEnumerable<CargoReletPortItem> LinkedPorts =>
             Ports.Where(p => p.HasLinked || Ports.Any(other => other.LinkedSyncId != null && other.LinkedSyncId == p.SyncId)).ToList();
+        /// <summary>
+        /// Each port is told the port above it whenever the list changes.
+        /// </summary>
+        public CargoReletPortSection()
+        {
+            Ports.CollectionChanged += (sender, e) =>
+            {
+                for (int index = 0; index < Ports.Count; index++)
+                    Ports[index].PreviousPortItem = index > 0 ? Ports[index - 1] : null;
+            };
+        }
     }
 }
