@@ -226,6 +226,7 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             if (vessel?.VesselId is int id)
                 vesselData[id] = vessel;
             SearchList();
+            VesselSaved?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -241,6 +242,7 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             }
 
             SearchList();
+            VesselSaved?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -264,5 +266,10 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// they are shown to choose one.
         /// </summary>
         public void Load(bool isSelectMode) => Refresh();
+
+        /// <summary>
+        /// Raised after a vessel of the list has been saved.
+        /// </summary>
+        public event EventHandler VesselSaved;
     }
 }

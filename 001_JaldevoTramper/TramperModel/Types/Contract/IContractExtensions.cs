@@ -18,5 +18,11 @@ namespace Jaldevo.Tramper.Types.Contract
         /// </summary>
         public static System.Collections.Generic.List<string> GetUsedCurrencyList(this IContract contract, bool excludeMainCurrency) =>
             new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// The rates to apply the contract with, a copy of <paramref name="exchangeRate" />, and the currencies the contract uses.
+        /// </summary>
+        public static (Currency.CurrencyRateData, System.Collections.Generic.List<string>) GetAdditionalMarketInfo(this IContract contract, Currency.CurrencyRateData exchangeRate, bool isReceivable) =>
+            ((Currency.CurrencyRateData)exchangeRate?.Clone() ?? new Currency.CurrencyRateData(), contract.GetUsedCurrencyList(true));
     }
 }

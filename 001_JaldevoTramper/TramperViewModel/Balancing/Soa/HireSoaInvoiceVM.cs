@@ -476,7 +476,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public Result Bld_PeriodFromChange(DateTime? dateTime) => Result.Valid;
 
-        public Result Bld_PeriodToChange(DateTime? dateTime, double? days, HireSoaPeriodToEditMode editMode) => Result.Valid;
+        /// <summary>
+        /// Moves the end of the invoice's period to <paramref name="dateTime" />.
+        /// </summary>
+        public Result Bld_PeriodToChange(DateTime? dateTime, double? days, HireSoaPeriodToEditMode editMode)
+        {
+            HireSoaInvoice.PeriodTo = dateTime;
+            return Result.Valid;
+        }
 
         public void Bld_DeliveryPortChange(IPort port)
         {

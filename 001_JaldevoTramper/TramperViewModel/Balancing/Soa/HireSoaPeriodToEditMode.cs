@@ -5,6 +5,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// </summary>
     public enum HireSoaPeriodToEditMode
     {
-        Date
+        Date,
+
+        /// <summary>
+        /// The number of days from the start of the period.
+        /// </summary>
+        Days
     }
 }

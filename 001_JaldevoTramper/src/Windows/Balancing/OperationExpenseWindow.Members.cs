@@ -71,5 +71,12 @@ namespace Jaldevo.Tramper.Windows.Balancing
                 Owner.viewModel.SaveNewByVessel(dialog.GetData());
             }
         }
+
+        /// <summary>
+        /// Asks whether to save the changes; gives the name of the answer (Yes, No or Cancel). The
+        /// message comes in two languages; the first is shown.
+        /// </summary>
+        private string SaveQuestion(string message, string localizedMessage) =>
+            MessageBox.Show(this, message, Title, MessageBoxButton.YesNoCancel, MessageBoxImage.Question).ToString();
     }
 }

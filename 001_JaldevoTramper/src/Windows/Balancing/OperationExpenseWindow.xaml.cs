@@ -154,7 +154,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
             {
                 return;
             }
-            string text = base.ShowQuestion("내용이 변경 되었습니다. 저장하시겠습니까?", "変更された内容があります。保存しますか？");
+            string text = SaveQuestion("내용이 변경 되었습니다. 저장하시겠습니까?", "変更された内容があります。保存しますか？");
             // A null answer from the dialog is treated as Cancel so the close is aborted rather
             // than discarding edits.
             string answer = text ?? "Cancel";

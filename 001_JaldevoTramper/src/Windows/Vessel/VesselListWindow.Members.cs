@@ -30,5 +30,23 @@ namespace Jaldevo.Tramper.Windows.Vessel
         /// The vessel picked in the list, or null when none was picked.
         /// </summary>
         public Jaldevo.Tramper.Types.VesselData SelectedVessel => SelectedVesselId == 0 ? null : new Jaldevo.Tramper.Types.VesselData { Id = SelectedVesselId, VesselId = SelectedVesselId };
+
+        /// <summary>
+        /// Raised after a vessel opened from the list has been saved.
+        /// </summary>
+        public event System.Action Saved;
+
+        /// <summary>
+        /// The vessel list, loaded, shown for browsing over <paramref name="owner" />.
+        /// </summary>
+        public static VesselListWindow Show(System.Windows.Window owner)
+        {
+            var viewModel = new VesselListVM();
+            viewModel.Load(false);
+            var window = new VesselListWindow(viewModel, new WindowPosition(owner, System.Windows.WindowStartupLocation.CenterOwner), false, true) { Owner = owner };
+            viewModel.VesselSaved += (sender, e) => window.Saved?.Invoke();
+            window.Show();
+            return window;
+        }
     }
 }

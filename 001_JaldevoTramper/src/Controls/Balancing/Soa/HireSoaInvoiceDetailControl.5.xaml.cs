@@ -58,7 +58,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             DataViewBase view = FindParent<DataViewBase>(editor);
             if (view != null)
             {
-                GridColumn column = view.FocusedColumn;
+                var column = view.FocusedColumn;
                 int handle = view.FocusedRowHandle;
                 // Only commits when a real data row and column are focused. The grid uses negative
                 // handles for rows that are not data rows.
@@ -283,10 +283,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         private bool ApplyContractCurrencyToInvoice(IContract contract)
         {
             (CurrencyRateData freightRateData, List<string> currencies) =
-                contract.GetAdditionalMarketInfo(ViewModel?.ExchangeRate.ToCurrencyRateData(), ViewModel.Kind == ArApType.Recievable);
+                contract.GetAdditionalMarketInfo(ViewModel?.HireSoaInvoice.CurrencyRateData, ViewModel.Kind == ArApType.Recievable);
 
             bool dialogResult = false;
-            SoaContractCurrencyWindow dialog = freightRateData.ShowChangeCurrencyWindow(currencies, window);
+            CurrencyRateDialog dialog = freightRateData.ShowChangeCurrencyWindow(currencies, window);
             // The dialog result is read only inside the Closing handler, so dialogResult keeps its
             // initial false until the dialog closes.
             dialog.Closing += (s, args) =>
@@ -326,7 +326,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     window.GetPosition(btnPeriodDays.GetScreenPoint(0, 0), WindowPositionType.BottomLeft);
 
                 // A null DaysPerMonth is passed to the dialog as 0.
-                CalculatePeriodDaysWindow dialog = fromDate.ShowCalculatePeriodDaysWindow(ViewModel.DaysPerMonth.GetValueOrDefault(),
+                Dialogs.Balancing.HireSoaPeriodDayDialog dialog = new Dialogs.Balancing.HireSoaPeriodDayDialog(fromDate, ViewModel.DaysPerMonth.GetValueOrDefault(),
                     windowPosition);
                 // ApplyPeriodDays is passed in as the dialog's callback and reads its values from
                 // the dialog.

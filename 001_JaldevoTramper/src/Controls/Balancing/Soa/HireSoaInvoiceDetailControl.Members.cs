@@ -351,5 +351,17 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             contractList.SearchCondition = new Jaldevo.Tramper.Types.Search.ContractSearchOption { CharterType = charterType };
             new Jaldevo.Tramper.Windows.Contract.ContractListWindow(contractList, windowPosition, false, true) { Owner = window }.Show();
         }
+
+        /// <summary>
+        /// Ends the period where the period-days dialog put it.
+        /// </summary>
+        private void ApplyPeriodDays(Jaldevo.Tramper.Dialogs.Balancing.HireSoaPeriodDayDialog dialog)
+        {
+            var result = ViewModel.Bld_PeriodToChange(dialog.PeriodTo, dialog.PeriodDay, HireSoaPeriodToEditMode.Days);
+            if (result.HasError())
+            {
+                ShowErrorMessage(result);
+            }
+        }
     }
 }

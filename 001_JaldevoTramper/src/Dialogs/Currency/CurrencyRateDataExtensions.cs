@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Windows;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types.Currency;
+
+namespace Jaldevo.Tramper.Dialogs.Currency
+{
+    public static class CurrencyRateDataExtensions
+    {
+        /// <summary>
+        /// Shows the rate dialog for the currencies a contract brings in, over <paramref name="owner" />; the dialog edits
+        /// <paramref name="currencyRateData" />.
+        /// </summary>
+        public static CurrencyRateDialog ShowChangeCurrencyWindow(this CurrencyRateData currencyRateData, List<string> currencies, Window owner)
+        {
+            var dialog = CurrencyRateDialog.CreateContractLoaderCurrencyRateDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), currencies, currencyRateData);
+            dialog.Owner = owner;
+            dialog.Show();
+            return dialog;
+        }
+    }
+}
