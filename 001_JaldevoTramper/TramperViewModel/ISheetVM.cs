@@ -34,5 +34,17 @@ namespace Jaldevo.Tramper.ViewModel
         /// Raised when the sheet's data has changed.
         /// </summary>
         event System.EventHandler SheetUpdated;
+
+        /// <summary>
+        /// The contract the sheet is estimated against; null when it has none.
+        /// </summary>
+        Jaldevo.Tramper.Types.Contract.IContract Contract { get; }
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        IEditableWorkbookVM Workbook { get; }
+
+        bool IsEditable { get; }
     }
 }

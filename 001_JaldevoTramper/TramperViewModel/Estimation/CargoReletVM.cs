@@ -293,5 +293,17 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.LoadableQuantity = loadableQuantity;
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// The contract the sheet is estimated against; null when it has none.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        public IEditableWorkbookVM Workbook { get; set; }
+
+        public bool IsEditable => !IsReadOnly;
     }
 }

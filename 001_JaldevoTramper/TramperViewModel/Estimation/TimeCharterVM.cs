@@ -502,5 +502,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             portItem.PortConsumptionOption = option;
             OnSheetChanged();
         }
+
+        /// <summary>
+        /// The contract the sheet is estimated against; null when it has none.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        public IEditableWorkbookVM Workbook { get; set; }
     }
 }

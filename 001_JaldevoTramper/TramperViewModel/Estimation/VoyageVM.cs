@@ -394,5 +394,17 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VoyageSheet.SetHireData(hireData);
             SetSelectedValuesVoyagePortSection(portSection);
         }
+
+        /// <summary>
+        /// The contract the sheet is estimated against; null when it has none.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        public IEditableWorkbookVM Workbook { get; set; }
+
+        public bool IsEditable => !IsReadOnly;
     }
 }

@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of an estimation workbook.
     /// </summary>
-    public class WorkbookVM : INotifyPropertyChanged
+    public class WorkbookVM : INotifyPropertyChanged, IEditableWorkbookVM
     {
         private bool isBusy;
         private bool isReadOnly;
@@ -287,5 +287,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the views that a sheet of the workbook changed.
         /// </summary>
         public void NotifySheetUpdated() => SheetUpdated?.Invoke(this, EventArgs.Empty);
+
+        public bool CanEdit() => IsEditable;
     }
 }

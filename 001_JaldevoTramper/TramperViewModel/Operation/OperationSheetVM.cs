@@ -110,5 +110,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             sheet.NavigationFormulaType = navigationFormulaType;
             sheet.NavigationFormulaField = navigationFormulaField;
         }
+
+        /// <summary>
+        /// The contract the sheet is estimated against; null when it has none.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        public IEditableWorkbookVM Workbook { get; set; }
     }
 }

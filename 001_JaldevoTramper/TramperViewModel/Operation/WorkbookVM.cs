@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of an operation workbook window: the workbook and its current sheet.
     /// </summary>
-    public class WorkbookVM : IWorkbookVM
+    public class WorkbookVM : IWorkbookVM, IEditableWorkbookVM
     {
         public OperationWorkbook Workbook { get; set; }
 
@@ -227,5 +227,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The selected sheet when it is a voyage sheet.
         /// </summary>
         public VoyageVM SelectedOperation => SelectedSheet as VoyageVM;
+
+        public bool CanEdit() => IsEditable;
     }
 }
