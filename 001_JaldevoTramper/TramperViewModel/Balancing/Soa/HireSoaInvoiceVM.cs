@@ -624,5 +624,36 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public SoaDetailType? SelectedSoaDetailType { get; private set; }
 
         public void SetSelectedSoaDetailType(SoaDetailType detailType) => SelectedSoaDetailType = detailType;
+
+        /// <summary>
+        /// The owner expenses of the invoice.
+        /// </summary>
+        public HireSoaItemCollection OwnerExpenseItems { get; } = new HireSoaItemCollection();
+
+        /// <summary>
+        /// Adds the off-hire entries taken from an operation; each is marked as added to a statement.
+        /// </summary>
+        public void ImportOffHire(System.Collections.Generic.IEnumerable<Types.Balancing.HireSoa.HireSoaOffHire> offHires)
+        {
+            foreach (var offHire in offHires)
+            {
+                offHire.SoaInfo.IsAdded = true;
+                OffHireItems.Add(new HireSoaOffHireViewItem { OffHire = offHire });
+            }
+        }
+
+        /// <summary>
+        /// Adds the expenses of the owner expense ports taken from an operation.
+        /// </summary>
+        public void ImportOwnerExpense(System.Collections.Generic.IEnumerable<Types.Balancing.Soa.HireSoaOwnerExpensePort> ports)
+        {
+            foreach (var port in ports)
+            {
+                foreach (var expense in port.Expenses)
+                {
+                    OwnerExpenseItems.Add(new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = expense });
+                }
+            }
+        }
     }
 }

@@ -14,5 +14,14 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
         public IPort EndPort { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        public System.DateTime? StartTime { get; set; }
+
+        public System.DateTime? EndTime { get; set; }
+
+        /// <summary>
+        /// Where the entry stands in hire statements.
+        /// </summary>
+        public HireSoaOffHireSoaInfo SoaInfo { get; set; } = new HireSoaOffHireSoaInfo();
     }
 }

@@ -33,5 +33,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// The invoice's base currency; the invoice holds no total amount.
         /// </summary>
         public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency };
+
+        /// <summary>
+        /// Whether the invoice is receivable or payable.
+        /// </summary>
+        public ArApType ArApType { get; set; }
     }
 }

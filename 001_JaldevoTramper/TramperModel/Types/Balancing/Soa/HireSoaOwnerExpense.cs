@@ -19,5 +19,17 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// The operation workbook the expense comes from.
         /// </summary>
         public OperationWorkbookInfo Operation { get; set; } = OperationWorkbookInfo.Empty;
+
+        /// <summary>
+        /// What the expense is for.
+        /// </summary>
+        public string Item { get; set; }
+
+        /// <summary>
+        /// The account the expense is booked to.
+        /// </summary>
+        public string Account { get; set; }
+
+        public double? Amount { get; set; }
     }
 }

@@ -304,14 +304,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             // owner's current location.
             var windowPosition = BaseWindow.GetStartupLocation(window, WindowStartupLocation.Manual);
             HireSoaImportOperationWindow importWindow = null;
-            importWindow = DialogExtension.ShowWaiting(window, () => new HireSoaImportOperationWindow(ViewModel.SoaSeq)
-            {
-                Owner = window,
-                WindowStartupLocation = windowPosition
-            });
+            importWindow = DialogExtension.ShowWaiting(window, () => HireSoaImportOperationWindow.Load(windowPosition, ViewModel.HireSoaInvoice, HireSoaImportMode.Add));
             // The import is applied by the callback from ShowDialog, using the import window's
             // Import result.
-            importWindow.ShowDialog(() => ViewModel.ImportOffHire(importWindow.Import));
+            importWindow.ShowDialog(() => ViewModel.ImportOffHire(importWindow.OffHireItems));
         }
 
         private void GcOffHire_MasterRowExpanded(object sender, RowEventArgs e)

@@ -363,5 +363,14 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                 ShowErrorMessage(result);
             }
         }
+
+        /// <summary>
+        /// The window that takes owner expenses of an operation into the invoice.
+        /// </summary>
+        private Jaldevo.Tramper.Windows.Balancing.Soa.HireSoaImportOperationWindow CreateImportOwnerExpenseWindow(WindowPosition windowPosition) =>
+            Jaldevo.Tramper.Windows.Balancing.Soa.HireSoaImportOperationWindow.Load(windowPosition, ViewModel.HireSoaInvoice, HireSoaImportMode.Update);
+
+        private void ImportOwnerExpense(Jaldevo.Tramper.Windows.Balancing.Soa.HireSoaImportOperationWindow importWindow) =>
+            ViewModel.ImportOwnerExpense(importWindow.OwnerExpenseItems);
     }
 }

@@ -49,10 +49,10 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         {
             InitializeComponent();
 
-            owdlcWorkbook.LoadByVm(viewModel.workbookListControlVM);
+            owdlcWorkbook.InitializeViewModel(viewModel.workbookListControlVM);
             DataContext = viewModel;
 
-            windowPosition.ApplyPosition(this);
+            windowPosition.SetWindow(this);
         }
 
         private void WHireSoaImportOperation_KeyDown(object sender, KeyEventArgs e)
@@ -77,7 +77,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             // In Update mode the owner expense selection is cleared, so that a row from the
             // previous workbook is not left selected.
             if (ViewModel.ImportMode == HireSoaImportMode.Update)
-                tlvOwnerExpense.UnselectAll();
+                gOwnerExpense.UnselectAll();
         }
 
         private void BtnOpenOffHire_Click(object sender, RoutedEventArgs e) => OpenOffHire();
@@ -143,9 +143,9 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                 // This is the position of the selected port in the voyage's port list.
                 // PortChargeWindow uses it to open at that port, which assumes viewItem.Model is
                 // one of PortTree.Ports.
-                var index = voyageVM.Model.PortTree.Ports.IndexOf(viewItem.Model);
+                var index = voyageVM.Model.PortSection.Ports.IndexOf(viewItem.Model);
 
-                var portChargeWindow = ldLoading.ShowWaiting(() => PortChargeWindow.Load((VoyagePortSection)voyageVM.Model.PortTree.Root, index, false, ViewModel.Vessel, ViewModel.hireStatementVM.Currency, false, this.CreateWindowPosition(WindowStartupLocation.CenterOwner), true, true));
+                var portChargeWindow = ldLoading.ShowWaiting(() => PortChargeWindow.Load((VoyagePortSection)voyageVM.Model.PortSection, index, false, ViewModel.Vessel, false, this.CreateWindowPosition(WindowStartupLocation.CenterOwner), true));
                 portChargeWindow.ShowDialog();
             }
             else
