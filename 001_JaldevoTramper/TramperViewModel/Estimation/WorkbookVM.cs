@@ -274,6 +274,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void ExportContract(SheetType sheetType, Types.Contract.IContract contract) => LoadContractBy(sheetType, contract);
 
         /// <summary>
+        /// The time unit the ports' waiting at anchorage is shown in.
+        /// </summary>
+        public void UpdateShowPortWaitingAnchorage(Jaldevo.Types.TimeUnitType type) => TimeUnitFromType(type);
+
+        /// <summary>
         /// Adds a copy of the sheet to the workbook.
         /// </summary>
         public void duplicateSheet(ISheet sheet, bool isNewWorkbook, bool convertMode)
