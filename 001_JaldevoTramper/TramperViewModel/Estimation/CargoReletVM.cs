@@ -367,11 +367,13 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void RecalculateArrival(System.DateTime? arrival) => SetArrival(arrival);
 
         public void RecalculateDeparture(System.DateTime? departure) => SetDeparture(departure);
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
 
         /// <summary>
         /// The view model that follows the ports synchronized from a voyage: the sheet's own.
         /// </summary>
         public CargoReletVM SyncViewModel => this;
+        public IEditableWorkbookVM Workbook { get; set; }
 
         public bool IsSingleVoyageSynchronized(CargoReletPortItem port) => port != null && port.IsFromSyncPort;
 
@@ -387,5 +389,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var speed = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
             return port.IsLoadPort ? speed.BallastSpeed : speed.LadenSpeed;
         }
+        public bool IsEditable => !IsReadOnly;
     }
 }
