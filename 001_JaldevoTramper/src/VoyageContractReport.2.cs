@@ -15,13 +15,13 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
     {
         // Header and footer content comes from the user's report settings before the sections are
         // made visible.
-        this.ReportSetting.Header.Apply(this.logoPicture, this.aoct, this.aocy, this.headerLabel2);
-        this.reportHeader.Visible = true;
-        this.ReportSetting.Footer.Apply(this.aoda, this.headerLabel4, this.logoPicture3, this.headerLabel3);
-        this.pageHeader.Visible = true;
+        this.Settings.Header.Apply(this.xrPictureBox1, this.xrLabel14, this.xrPictureBox2, this.xrLabel15);
+        this.ReportHeader.Visible = true;
+        this.Settings.Footer.Apply(this.xrPictureBox3, this.xrLabel16, this.xrPictureBox4, this.xrLabel17);
+        this.PageHeader.Visible = true;
 
         // 表示設定
-        if (this.ReportSetting.IsDispNumber)
+        if (this.Settings.IsDispNumber)
         {
             this.aocs.Visible = true;
         }
@@ -30,7 +30,7 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
             this.aocs.Visible = false;
         }
 
-        if (this.ReportSetting.IsDispPurveyor)
+        if (this.Settings.IsDispPurveyor)
         {
             this.aocr.Visible = true;
         }
@@ -39,7 +39,7 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
             this.aocr.Visible = false;
         }
 
-        this.ReportPrintOption();
+        this.CreateDocument();
     }
 
     #region イベント
@@ -70,7 +70,7 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
         {
             // Formula-based brokerage shows the amount in the contractParameter format followed by
             // a fixed suffix, and returns so the fixed-price format is not applied as well.
-            cell.Text = string.Format(Convert.ToString(this.contractParameter.Value), brokerage.Price) + StringTable2.StringResolver(72094);
+            cell.Text = string.Format(Convert.ToString(this.numberFormatParameter.Value), brokerage.Price) + StringTable2.StringResolver(72094);
             cell.TextAlignment = cell.TextAlignment;
             return;
         }
@@ -81,8 +81,8 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
             // template; a null unit is shown as UnitType.None.
             cell.Text = string.Format(
                 StringTable2.StringResolver(72099),
-                string.Format(Convert.ToString(this.contractParameter.Value), brokerage.Price),
-                this.contractViewModel.UnitType ?? UnitType.None);
+                string.Format(Convert.ToString(this.numberFormatParameter.Value), brokerage.Price),
+                this.viewModel.Margin);
             cell.TextAlignment = cell.TextAlignment;
         }
     }
@@ -99,21 +99,21 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
             case MarginSide.Left:
                 // Margins is replaced with a new instance that copies the other three sides, so
                 // only the dragged side changes.
-                this.Margins = new Margins((int)e.Value, this.Margins.Right, this.Margins.Top, this.Margins.Bottom);
+                this.Margins = new Margins((int)e.Value, this.PageMargins.Right, this.PageMargins.Top, this.PageMargins.Bottom);
                 break;
             case MarginSide.Right:
-                this.Margins = new Margins(this.Margins.Left, (int)e.Value, this.Margins.Top, this.Margins.Bottom);
+                this.Margins = new Margins(this.PageMargins.Left, (int)e.Value, this.PageMargins.Top, this.PageMargins.Bottom);
                 break;
             case MarginSide.Top:
-                this.Margins = new Margins(this.Margins.Left, this.Margins.Right, (int)e.Value, this.Margins.Bottom);
+                this.Margins = new Margins(this.PageMargins.Left, this.PageMargins.Right, (int)e.Value, this.PageMargins.Bottom);
                 break;
             case MarginSide.Bottom:
-                this.Margins = new Margins(this.Margins.Left, this.Margins.Right, this.Margins.Top, (int)e.Value);
+                this.Margins = new Margins(this.PageMargins.Left, this.PageMargins.Right, this.PageMargins.Top, (int)e.Value);
                 break;
         }
         // The updated margins are passed on as a clone so the stored report option keeps its own
         // copy, not the report's live Margins object.
-        this.ReportOption(ReportExp.PrintMarginsFromPrinterMargins((Margins)this.Margins.Clone()));
+        this.ReportOption(ReportExp.PrintMarginsFromPrinterMargins((Margins)this.Margins));
     }
 
     #endregion
@@ -123,9 +123,9 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
         // The copy is built from the same view model and initialized flag, then takes this
         // report's margins and a cloned settings object, so later changes to either report do not
         // affect the other.
-        var result = VoyageContractVM.CreateReport(this.contractViewModel, this.isInitialized);
-        result.ReportOption(ReportExp.PrintMarginsFromPrinterMargins((Margins)this.Margins.Clone()));
-        result.ReportSetting = (CustomReportSettings)this.ReportSetting.Clone();
+        var result = VoyageContractReporter.GetReport(this.viewModel, this.reportFlag);
+        result.ReportOption(ReportExp.PrintMarginsFromPrinterMargins((Margins)this.Margins));
+        result.Settings = (CustomReportSettings)this.Settings.Clone();
         return result;
     }
 

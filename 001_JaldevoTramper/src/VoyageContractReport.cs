@@ -273,7 +273,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
             string format = StringTable2.StringResolver(75685);
             // The number format comes from the report parameter on every print, so a change to the
             // parameter affects the next rendering.
-            string format2 = ValueConverterHelper.ayvx(InstanceHolder0132.bnao(numberFormatParameter));
+            string format2 = System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter));
             double? value;
             if (InstanceHolder376.bjou(contractLaytime) != TimeUnitType.None)
             {
@@ -315,11 +315,11 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
         // 75348 together with bjpo.
         if (InstanceHolder383.bjpi(contractDetention))
         {
-            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder384.bjpk(contractDetention)), StringTable2.StringResolver(75264)));
+            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder384.bjpk(contractDetention)), StringTable2.StringResolver(75264)));
         }
         else
         {
-            InstanceHolder0192.bnba(label, ArgumentFormatter.avwe(StringTable2.StringResolver(75348), StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder385.bjpm(contractDetention)), InstanceHolder386.bjpo(contractDetention)));
+            InstanceHolder0192.bnba(label, Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(75348), StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder385.bjpm(contractDetention)), InstanceHolder386.bjpo(contractDetention)));
         }
         InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
     }
@@ -339,7 +339,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
         // existing content, and bnbo is not called for it.
         if (SelfHolder043.awzs(InstanceHolder379.bjpa(contractPort)))
         {
-            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder380.bjpc(InstanceHolder379.bjpa(contractPort))), StringTable2.StringResolver(75380)));
+            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder380.bjpc(InstanceHolder379.bjpa(contractPort))), StringTable2.StringResolver(75380)));
             InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
         }
     }
@@ -357,7 +357,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
         // reaches at the end.
         if (SelfHolder043.awzs(contractLinerTerm))
         {
-            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder380.bjpc(contractLinerTerm)), StringTable2.StringResolver(75460)));
+            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder380.bjpc(contractLinerTerm)), StringTable2.StringResolver(75460)));
             InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
             return;
         }
@@ -367,7 +367,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
         // absent, an empty string is written rather than leaving the label untouched.
         if (NullableHasValueChecker2.awis(ref num) || InstanceHolder375.bjos(ref changePercentUnit))
         {
-            InstanceHolder0192.bnba(label, ArgumentFormatter.avwe(StringTable2.StringResolver(71945), StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder381.bjpe(contractLinerTerm)), InstanceHolder388.bjps(contractLinerTerm)));
+            InstanceHolder0192.bnba(label, Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(71945), StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder381.bjpe(contractLinerTerm)), InstanceHolder388.bjps(contractLinerTerm)));
         }
         else
         {
@@ -384,7 +384,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
             // reference to lku.bqrd.
             QuantityUnitBox unitBox = default;
             unitBox.Unit = voyageCharterQuantityUnitType;
-            string text = lku.bqrd(ref unitBox);
+            string text = DescribeQuantityUnit(ref unitBox);
             InstanceHolder0192.bnba(label, text);
             // Here the same text is passed to both calls, while the other handlers pass the result
             // of bnbm as the second value.
@@ -413,7 +413,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
             {
                 // Both original values are passed to the format here, not the fallback result, so
                 // one of them may be null.
-                InstanceHolder0192.bnba(xrtableCell, ArgumentFormatter.avwe(StringTable2.StringResolver(72031), lky.bqrl(contractFreight), lkz.bqrn(contractFreight)));
+                InstanceHolder0192.bnba(xrtableCell, Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(72031), lky.bqrl(contractFreight), lkz.bqrn(contractFreight)));
             }
             else
             {

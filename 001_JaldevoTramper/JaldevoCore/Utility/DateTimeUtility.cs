@@ -12,5 +12,13 @@ namespace Jaldevo.Utility
         {
             return (date.Date + time).ToString("g", CultureInfo.CurrentCulture);
         }
+
+        /// <summary>
+        /// The time as hours and minutes.
+        /// </summary>
+        public static string AspValue(this TimeSpan time)
+        {
+            return time.ToString(@"hh\:mm", CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -22,5 +22,18 @@ namespace Jaldevo.Tramper.Types.Contract
         public bool BasedOnLoadingPort { get => basedOnLoadingPort; set => SetField(ref basedOnLoadingPort, value); }
 
         public bool BasedOnDischargingPort { get => basedOnDischargingPort; set => SetField(ref basedOnDischargingPort, value); }
+
+        private int? loadingPortNo;
+        private int? dischargingPortNo;
+
+        /// <summary>
+        /// The number of the loading port the freight is based on.
+        /// </summary>
+        public int? LoadingPortNo { get => loadingPortNo; set => SetField(ref loadingPortNo, value); }
+
+        /// <summary>
+        /// The number of the discharging port the freight is based on.
+        /// </summary>
+        public int? DischargingPortNo { get => dischargingPortNo; set => SetField(ref dischargingPortNo, value); }
     }
 }

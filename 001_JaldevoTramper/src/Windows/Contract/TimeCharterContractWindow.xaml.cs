@@ -691,7 +691,7 @@ namespace Jaldevo.Tramper.Windows.Contract
         private void CcpcCharterParty_VesselAddClick(object sender, EventArgs e)
         {
             var dialog = VesselDialog.Load(this.GetWindowPosition(WindowStartupLocation.CenterOwner),
-                new Types.Vessel.VesselData
+                new Types.VesselData
                 {
                     VE_VESSEL_TYPE = ccpcCharterParty.veVessel.GetVesselType().ToSafeString(),
                 }, true);

@@ -1,0 +1,9 @@
+using DevExpress.XtraReports.UI;
+
+public static class InstanceHolder0192
+{
+    public static void bnba(XRControl control, string text)
+    {
+        control.Text = text;
+    }
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraReports.UI;
+
+public static class InstanceHolder0242
+{
+    public static object bnbk(XRControl control)
+    {
+        return control.Tag;
+    }
+}

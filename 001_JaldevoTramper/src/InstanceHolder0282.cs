@@ -1,0 +1,12 @@
+using DevExpress.XtraReports.UI;
+
+public static class InstanceHolder0282
+{
+    /// <summary>
+    /// The data row the report is printing.
+    /// </summary>
+    public static object bnbs(XtraReportBase report)
+    {
+        return report.GetCurrentRow();
+    }
+}

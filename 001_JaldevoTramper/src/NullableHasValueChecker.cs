@@ -1,0 +1,7 @@
+public static class NullableHasValueChecker
+{
+    public static bool awha(ref int? value)
+    {
+        return value.HasValue;
+    }
+}

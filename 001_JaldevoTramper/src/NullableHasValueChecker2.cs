@@ -1,0 +1,7 @@
+public static class NullableHasValueChecker2
+{
+    public static bool awis(ref double? value)
+    {
+        return value.HasValue;
+    }
+}

@@ -1,0 +1,7 @@
+public static class NullableValueReader
+{
+    public static double awiq(ref double? value)
+    {
+        return value.Value;
+    }
+}

@@ -1,0 +1,7 @@
+public static class lkt
+{
+    public static void bqrb(VoyageContractReport report, string company)
+    {
+        report.Company = company;
+    }
+}
