@@ -135,5 +135,10 @@ namespace Jaldevo.App.Controls
         /// The chosen vessel, or a new one named as the typed text.
         /// </summary>
         public Jaldevo.Tramper.Types.VesselData SelectedValue => GetVesselData();
+
+        /// <summary>
+        /// The type of the vessel in the editor.
+        /// </summary>
+        public Jaldevo.Types.CiiVesselType? GetVesselType() => GetVesselData().CiiVesselType;
     }
 }

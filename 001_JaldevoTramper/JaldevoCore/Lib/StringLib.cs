@@ -18,5 +18,10 @@ namespace Jaldevo.Lib
         /// True for null or an empty text.
         /// </summary>
         public static bool IsEmpty(this string text) => string.IsNullOrEmpty(text);
+
+        /// <summary>
+        /// The value as text; an empty text for null.
+        /// </summary>
+        public static string ToSafeString(this object value) => value?.ToString() ?? string.Empty;
     }
 }

@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types
     /// <summary>
     /// The particulars of a vessel.
     /// </summary>
-    public class VesselData
+    public class VesselData : ICloneable
     {
         private readonly Dictionary<SpeedType, VesselDataBunkerConsumption> consumptions = new Dictionary<SpeedType, VesselDataBunkerConsumption>();
 
@@ -137,5 +137,10 @@ namespace Jaldevo.Tramper.Types
         /// The vessel's name as the documents show it.
         /// </summary>
         public string VesselNmSyntacticID => Name;
+
+        /// <summary>
+        /// The vessel's type, as text.
+        /// </summary>
+        public string VE_VESSEL_TYPE { get; set; }
     }
 }

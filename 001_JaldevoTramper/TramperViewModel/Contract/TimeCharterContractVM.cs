@@ -343,5 +343,14 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             RelatedOperations.Remove(operationId);
             MarkChanged();
         }
+
+        /// <summary>
+        /// Takes the edited vessel as the contract's vessel.
+        /// </summary>
+        public void EditVessel(VesselData vessel)
+        {
+            Contract.VesselInfo = vessel;
+            ChangeVessel(vessel?.VesselId);
+        }
     }
 }

@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Types.Contract
         string Title { get; }
 
         ContractCharterType CharterType { get; }
+
+        /// <summary>
+        /// The vessel of the contract.
+        /// </summary>
+        VesselData VesselInfo { get; }
     }
 }

@@ -62,5 +62,9 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The time offset of the delivery place from UTC.
         /// </summary>
         public TimeSpan? DeliveryTimeDifference { get => deliveryTimeDifference; set => SetField(ref deliveryTimeDifference, value); }
+
+        private VesselData vesselInfo;
+
+        public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
     }
 }

@@ -21,5 +21,9 @@ namespace Jaldevo.Tramper.Types.Contract
         public ContractCharterType CharterType => ContractCharterType;
 
         public ContractPeriod Period { get; } = new ContractPeriod();
+
+        private VesselData vesselInfo;
+
+        public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
     }
 }

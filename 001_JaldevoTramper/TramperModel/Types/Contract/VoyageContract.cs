@@ -81,5 +81,7 @@ namespace Jaldevo.Tramper.Types.Contract
         /// A voyage contract is always a voyage charter.
         /// </summary>
         public ContractCharterType CharterType => ContractCharterType.VoyageCharter;
+
+        public VesselData VesselInfo => Vessel.Vessel;
     }
 }

@@ -221,5 +221,11 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             : this(owner, vessel, false)
         {
         }
+
+        /// <summary>
+        /// The contract's vessel dialog at the position, editable or read-only.
+        /// </summary>
+        public static VesselDialog Load(WindowPosition windowPosition, Types.VesselData vessel, bool isEditable) =>
+            CreateContractVesselDialog(windowPosition, vessel, !isEditable);
     }
 }

@@ -698,7 +698,7 @@ namespace Jaldevo.Tramper.Windows.Contract
 
             dialog.SetAction(() =>
             {
-                var item = dialog.ViewModel.Item;
+                var item = dialog.Item;
                 ViewModel.ChangeVessel(item.VesselId);
             });
         }
@@ -714,7 +714,7 @@ namespace Jaldevo.Tramper.Windows.Contract
 
             dialog.SetAction(() =>
             {
-                ViewModel.EditVessel(dialog.ViewModel.Item);
+                ViewModel.EditVessel(dialog.Item);
             });
         }
 
