@@ -10,6 +10,7 @@ namespace Jaldevo.Tramper.Types
         ByFiles = File,
         ByFolder = Folder,
         WorkbookFolder = Folder,
+        Normal = Folder,
     }
 
     public enum OffHireAppliedStatus

@@ -1,10 +1,8 @@
 using Jaldevo.App;
 using Jaldevo.App.Data;
-using Jaldevo.App.Mvvm.ViewModel;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.ViewModel.Report;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using System;
 using System.Collections.Generic;
@@ -57,7 +55,7 @@ namespace Jaldevo.Tramper.Windows.Vessel
 			// reaches the user prompt.
 			ViewModel.VesselDuplicated += ViewModel_VesselDuplicated;
 			this.importMode = importMode;
-			SetWidowPosition(windowPosition);
+			SetWindowPosition(windowPosition);
 			// The view model receives the same failed folder path that is later checked and opened
 			// in Explorer.
 			ViewModel.FailedFolderPath = FailedFolderPath;
@@ -346,8 +344,8 @@ namespace Jaldevo.Tramper.Windows.Vessel
 			//OKの場合
 			if (result == true)
 			{
-				ViewModel.DoDuplicatedVesselWindowSelected = dialog.IsAll;
-				ViewModel.DuplicationHandlingType = dialog.DuplicationHandlingType;
+				ViewModel.DoDuplicatedVesselWindowSelected = dialog.UseSameDuplicationHandlingType;
+				ViewModel.DuplicationHandlingType = dialog.SelectedType;
 			}
 			else
 			{
