@@ -66,5 +66,12 @@ namespace Jaldevo.Tramper.Types.Contract
         private VesselData vesselInfo;
 
         public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
+
+        /// <summary>
+        /// The ports where the vessel is delivered and redelivered; null while none is set.
+        /// </summary>
+        public Jaldevo.Types.IPort DeliveryPort { get; set; }
+
+        public Jaldevo.Types.IPort RedeliveryPort { get; set; }
     }
 }
