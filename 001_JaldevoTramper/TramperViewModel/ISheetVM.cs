@@ -63,5 +63,12 @@ namespace Jaldevo.Tramper.ViewModel
         void RequestDistanceUsingPort();
 
         event System.EventHandler DistanceRequested;
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        IEditableWorkbookVM Workbook { get; }
+
+        bool IsEditable { get; }
     }
 }

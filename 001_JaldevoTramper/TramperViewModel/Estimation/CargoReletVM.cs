@@ -353,6 +353,34 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public event System.EventHandler DistanceRequested;
 
         public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>
+        /// A load port row whose port is not the cargo's loading port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void MatchLoadingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
+            MatchPort(cargo => cargo.LoadingPort, port => port.IsLoadPort, askMatch);
+
+        /// <summary>
+        /// A discharge port row whose port is not the cargo's discharging port takes it, when <paramref name="askMatch" /> lets it.
+        /// </summary>
+        public void MatchDischargingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
+            MatchPort(cargo => cargo.DischargingPort, port => port.IsPort && !port.IsLoadPort, askMatch);
+
+        private void MatchPort(System.Func<CargoReletCargoItem, Jaldevo.Types.IPort> cargoPort, System.Func<CargoReletPortItem, bool> isPortOfType, System.Func<CargoReletPortItem, bool> askMatch)
+        {
+            var ports = Sheet.PortSection.Ports;
+            foreach (var cargo in Sheet.CargoSection.Cargos)
+            {
+                var port = cargoPort(cargo);
+                if (port == null)
+                    continue;
+                var match = ports.FirstOrDefault(item => isPortOfType(item) && item.Port?.PortId != port.PortId);
+                if (match != null && askMatch(match))
+                    match.Port = port;
+            }
+            OnPropertyChanged(nameof(Sheet));
+        }
+
         public void UpdatePortConsumption(int portIndex, object portConsumption)
         {
             if (portIndex < 0 || portIndex >= Sheet.PortSection.Ports.Count || !(portConsumption is Jaldevo.Types.PortConsumptionOption option))
@@ -384,6 +412,41 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void SetSectionVessel(VesselData vessel) => UpdateVessel(vessel);
 
         /// <summary>
+        /// The id of the operation data the sheet's ports are linked under; empty when there is none.
+        /// </summary>
+        public string ParentId { get; set; }
+
+        /// <summary>
+        /// Laytime is computed for the port under the charter party when its load rate is a number.
+        /// </summary>
+        public bool IsComputableLaytime(CargoReletPortItem portItem, CharterPartyType cpType) =>
+            (cpType == CharterPartyType.Sub ? portItem.SubCpItem : portItem.HeadCpItem)?.HasLdRate ?? false;
+
+        /// <summary>
+        /// Sets the arrival of the selected port.
+        /// </summary>
+        public void SetArrival(System.DateTime? value)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(SelectedPortIndex);
+            if (port == null || port.Arrival == value)
+                return;
+            port.Arrival = value;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// Sets the departure of the selected port.
+        /// </summary>
+        public void SetDeparture(System.DateTime? value)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(SelectedPortIndex);
+            if (port == null || port.Departure == value)
+                return;
+            port.Departure = value;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
         /// Takes the sheet edited in the analyzer; none changes nothing.
         /// </summary>
         public void ApplyCargoReletSheetValue(CargoReletSheet sheet)
@@ -399,5 +462,38 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.LoadableQuantity = loadableQuantity;
             OnPropertyChanged(nameof(Sheet));
         }
+        /// <summary>
+        /// Whether ports not known to the port list are marked.
+        /// </summary>
+        public bool ShowUn { get; set; }
+
+        /// <summary>
+        /// The arrival of the selected port is taken again: the one given, or none so it is figured anew.
+        /// </summary>
+        public void RecalculateArrival(System.DateTime? arrival) => SetArrival(arrival);
+
+        public void RecalculateDeparture(System.DateTime? departure) => SetDeparture(departure);
+
+        /// <summary>
+        /// The view model that follows the ports synchronized from a voyage: the sheet's own.
+        /// </summary>
+        public CargoReletVM SyncViewModel => this;
+        public IEditableWorkbookVM Workbook { get; set; }
+
+        public bool IsSingleVoyageSynchronized(CargoReletPortItem port) => port != null && port.IsFromSyncPort;
+
+        /// <summary>
+        /// The vessel's speed on the leg into the port of row <paramref name="index" />: in ballast into a load port, laden otherwise.
+        /// </summary>
+        public double? GetPortsSpeedSyncValue(int index)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(index);
+            var vessel = Sheet.Vessel;
+            if (port == null || vessel == null)
+                return null;
+            var speed = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
+            return port.IsLoadPort ? speed.BallastSpeed : speed.LadenSpeed;
+        }
+        public bool IsEditable => !IsReadOnly;
     }
 }

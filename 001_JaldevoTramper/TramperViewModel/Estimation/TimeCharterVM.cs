@@ -555,5 +555,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void NewVessel(VesselData vessel) => UpdateVessel(vessel);
 
         public void SetVessel(VesselData vessel) => UpdateVessel(vessel);
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        public IEditableWorkbookVM Workbook { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of an estimation workbook.
     /// </summary>
-    public class WorkbookVM : INotifyPropertyChanged
+    public class WorkbookVM : INotifyPropertyChanged, IEditableWorkbookVM
     {
         private bool isBusy;
         private bool isReadOnly;
@@ -274,6 +274,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void ExportContract(SheetType sheetType, Types.Contract.IContract contract) => LoadContractBy(sheetType, contract);
 
         /// <summary>
+        /// The time unit the ports' waiting at anchorage is shown in.
+        /// </summary>
+        public void UpdateShowPortWaitingAnchorage(Jaldevo.Types.TimeUnitType type) => TimeUnitFromType(type);
+
+        /// <summary>
         /// Adds a copy of the sheet to the workbook.
         /// </summary>
         public void duplicateSheet(ISheet sheet, bool isNewWorkbook, bool convertMode)
@@ -351,5 +356,29 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public event EventHandler<int> OpenNewWindow;
 
         public void RequestOpenNewWindow(int operationWorkbookId) => OpenNewWindow?.Invoke(this, operationWorkbookId);
+
+        /// <summary>
+        /// The active sheet when it is a voyage; null otherwise.
+        /// </summary>
+        public VoyageVM Voyage => ActiveSheet as VoyageVM;
+
+        /// <summary>
+        /// The name and folder the workbook was saved under as a new workbook.
+        /// </summary>
+        public string WorkbookName { get; private set; }
+
+        public int? FolderId { get; private set; }
+
+        /// <summary>
+        /// Saves the workbook as a new one under the name in the folder; the workbook store is not
+        /// rebuilt, so only the name and folder are kept.
+        /// </summary>
+        public void SaveNew(string workbookName, int folderId)
+        {
+            WorkbookName = workbookName;
+            FolderId = folderId;
+            IsModified = false;
+        }
+        public bool CanEdit() => IsEditable;
     }
 }

@@ -20,5 +20,10 @@ namespace Jaldevo.Tramper.Controls
         /// A whole in percent, as the window scale slider counts.
         /// </summary>
         public const double HundredPercent = 100;
+
+        /// <summary>
+        /// What the log records when a sheet is given an empty name.
+        /// </summary>
+        public const string SheetNameEmpty = "The sheet name is empty.";
     }
 }

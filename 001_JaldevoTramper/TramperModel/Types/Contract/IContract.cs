@@ -15,5 +15,10 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The contract's index, as the sheets' contract indexes name it.
         /// </summary>
         int? ContractIndex { get; }
+
+        /// <summary>
+        /// The vessel of the contract.
+        /// </summary>
+        VesselData VesselInfo { get; }
     }
 }

@@ -83,5 +83,7 @@ namespace Jaldevo.Tramper.Types.Contract
         public ContractCharterType CharterType => ContractCharterType.VoyageCharter;
 
         public int? ContractIndex => ContractId;
+
+        public VesselData VesselInfo => Vessel.Vessel;
     }
 }
