@@ -13,5 +13,15 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// The part of the result section whose voyage cost cell opens the C-BASE calculator.
         /// </summary>
         public FrameworkElement CharterBaseButton => ucResultSection.gOperationSection;
+
+        /// <summary>
+        /// Moves the focus to the sheet shown.
+        /// </summary>
+        public void Focus(Jaldevo.Tramper.ViewModel.Estimation.TimeCharterVM timeCharterVM)
+        {
+            if (timeCharterVM != null)
+                SheetVM = timeCharterVM;
+            Focus();
+        }
     }
 }

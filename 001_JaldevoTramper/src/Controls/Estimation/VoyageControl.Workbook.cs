@@ -51,5 +51,15 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Marks the bunker consumption as not filled in, or takes the mark away.
         /// </summary>
         public void BunkerUnfilled(bool isUnfilled) => ucResultSection.bdConsumption.Visibility = isUnfilled ? Visibility.Visible : Visibility.Collapsed;
+
+        /// <summary>
+        /// Moves the focus to the sheet shown.
+        /// </summary>
+        public void Focus(Jaldevo.Tramper.ViewModel.Estimation.VoyageVM voyageVM)
+        {
+            if (voyageVM != null)
+                SheetVM = voyageVM;
+            Focus();
+        }
     }
 }

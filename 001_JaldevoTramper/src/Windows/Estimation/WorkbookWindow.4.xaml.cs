@@ -80,7 +80,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (sender == viewModel.SelectedSheet)
                 UpdateSheetInfo();
 
-            FindForm<WorkbookControlDialog>()?.Reload();
+            FindForm<WorkbookControlDialog>()?.Refresh();
         }
 
         /// <summary>
