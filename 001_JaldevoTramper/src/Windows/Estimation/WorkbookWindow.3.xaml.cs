@@ -109,7 +109,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// <returns>ダイアログが閉じられたときにdialog.DialogResultの値がTrueの場合はtrue、その他falseを返す</returns>
         private bool OpenRoutingPointList(CargoReletVM cargoReletVM, WindowPosition windowPosition)
         {
-            var dialog = RoutingPointListDialog.Create(this.viewModel.MessageProvider, cargoReletVM, this.viewModel.PortRoutingPointUpdateNotifier, windowPosition, false);
+            var dialog = new RoutingPointListDialog(cargoReletVM.Sheet, cargoReletVM.CargoReletPorts[cargoReletVM.SelectedPortIndex].SyncId, windowPosition, false);
             // ShowDialog returns a nullable bool. Only an explicit true counts as success; false
             // and null both return false.
             return dialog.ShowDialog() == true;

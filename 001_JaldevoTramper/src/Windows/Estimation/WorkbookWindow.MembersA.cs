@@ -145,5 +145,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
             viewModel.LoadContractBy(sheetVM.SheetType, contract);
             return ReferenceEquals(viewModel.LoadedContract, contract);
         }
+
+        /// <summary>
+        /// Shows the options, on the page of the type; null shows the first page.
+        /// </summary>
+        private bool? ShowOptionDialog(OptionDialogType? type) => OptionDialog.ShowDialog(this, type);
     }
 }
