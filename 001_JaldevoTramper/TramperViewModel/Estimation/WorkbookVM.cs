@@ -37,9 +37,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(propertyName);
         }
 
-        public ObservableCollection<ISheet> Sheets { get; } = new ObservableCollection<ISheet>();
+        /// <summary>
+        /// The sheets of the workbook, in tab order: the view models of <see cref="SheetVMs" />.
+        /// </summary>
+        public ObservableCollection<ISheetVM> Sheets => SheetVMs;
 
-        public ISheet SelectedSheet { get; set; }
+        public ISheetVM SelectedSheet { get => ActiveSheet; set => ActiveSheet = value; }
 
         public int? WorkbookId { get => Workbook.Id; set => Workbook.Id = value; }
 
@@ -211,8 +214,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         private void RemoveSheet(ISheetVM sheetVM)
         {
             SheetVMs.Remove(sheetVM);
-            if (sheetVM.Sheet != null)
-                Sheets.Remove(sheetVM.Sheet);
             IsModified = true;
         }
 
@@ -283,7 +284,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void duplicateSheet(ISheet sheet, bool isNewWorkbook, bool convertMode)
         {
-            Sheets.Add((ISheet)sheet.Clone());
+            var sheetVM = CreateSheetVM((ISheet)sheet.Clone());
+            if (sheetVM != null)
+                SheetVMs.Add(sheetVM);
             IsModified = true;
             SheetUpdated?.Invoke(this, EventArgs.Empty);
         }
@@ -380,5 +383,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             IsModified = false;
         }
         public bool CanEdit() => IsEditable;
+
+        /// <summary>
+        /// The view model of a sheet of the workbook; null for a sheet of no estimation type.
+        /// </summary>
+        private static ISheetVM CreateSheetVM(ISheet sheet) => sheet switch
+        {
+            Types.Voyage.VoyageSheet voyageSheet => new VoyageVM { VoyageSheet = voyageSheet },
+            Types.CargoRelet.CargoReletSheet cargoReletSheet => new CargoReletVM { Sheet = cargoReletSheet },
+            Types.TimeCharter.TimeCharterSheet timeCharterSheet => new TimeCharterVM { Estimation = timeCharterSheet },
+            _ => null,
+        };
     }
 }
