@@ -85,5 +85,10 @@ namespace Jaldevo.Tramper.Types
                 DefaultBypassEcaOptions = options;
             }
         }
+
+        /// <summary>
+        /// Whether voyage numbers are counted by year.
+        /// </summary>
+        public bool VoyageNoByYear { get; set; }
     }
 }

@@ -28,5 +28,15 @@ namespace Jaldevo.Tramper.Types.PortDa
         public double? NrtQuantity { get; set; }
 
         public PortDaCargoQuantity CargoQuantity { get; set; } = new PortDaCargoQuantity();
+
+        /// <summary>
+        /// The status of the disbursement account, when one is set.
+        /// </summary>
+        public int? Status { get; set; }
+
+        /// <summary>
+        /// The port of the disbursement account (its port code).
+        /// </summary>
+        public int? PortId => PortCode;
     }
 }
