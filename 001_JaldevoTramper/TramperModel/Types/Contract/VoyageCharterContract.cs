@@ -20,6 +20,8 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public ContractCharterType CharterType => ContractCharterType;
 
+        public int? ContractIndex => ContractId;
+
         public ContractPeriod Period { get; } = new ContractPeriod();
 
         private VesselData vesselInfo;

@@ -136,6 +136,13 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int NavigationFormulaField { get; set; }
 
         /// <summary>
+        /// The contract the sheet is balanced against; null when it is not.
+        /// </summary>
+        public BalanceOption BalanceOption { get; set; }
+
+        public VoyageSheet Voyage => this;
+
+        /// <summary>
         /// The personal information the sheet's documents print.
         /// </summary>
         public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
