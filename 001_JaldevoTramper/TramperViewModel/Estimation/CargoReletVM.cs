@@ -356,5 +356,21 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.LoadableQuantity = loadableQuantity;
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// The routing point picked last and the port it was picked for.
+        /// </summary>
+        public object EditedRoutingPoint { get; private set; }
+
+        public void SetRoutingPoint(CargoReletPortItem portItem, object routingPoint)
+        {
+            if (routingPoint == null)
+                return;
+            EditedRoutingPoint = routingPoint;
+            var index = Sheet.PortSection.Ports.IndexOf(portItem);
+            if (index >= 0)
+                SelectedPortIndex = index;
+            OnPropertyChanged(nameof(EditedRoutingPoint));
+        }
     }
 }

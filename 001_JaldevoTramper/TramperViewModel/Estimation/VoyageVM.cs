@@ -433,5 +433,23 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VoyageSheet.SetHireData(hireData);
             SetSelectedValuesVoyagePortSection(portSection);
         }
+
+        /// <summary>
+        /// A voyage whose ports and cargoes are out of step is not clean.
+        /// </summary>
+        public bool IsDirtyVoyage() => !IsCargoSynched;
+
+        /// <summary>
+        /// Takes the routing point picked for the port: it becomes the point edited, at that port.
+        /// </summary>
+        public void SetRoutingPoint(VoyagePortItem portItem, object routingPoint)
+        {
+            if (routingPoint == null)
+                return;
+            var index = VoyageSheet.PortSection.PortList.IndexOf(portItem);
+            if (index >= 0)
+                SelectedPortIndex = index;
+            SetEditedRoutingPoint(routingPoint);
+        }
     }
 }

@@ -8,5 +8,10 @@ namespace Jaldevo.Tramper.Dialogs
         {
             this.DialogResult = true;
         }
+
+        /// <summary>
+        /// The routing point picked in the list; null when none is.
+        /// </summary>
+        public object SelectedRoutingPoint => gcGridControl.SelectedItem;
     }
 }

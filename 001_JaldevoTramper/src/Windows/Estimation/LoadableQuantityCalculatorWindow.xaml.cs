@@ -102,7 +102,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             UiHelper.ImplementWindow(list, () =>
             {
                 // The picked vessel is applied only through the callback given to ImplementWindow.
-                ViewModel.ApplyToLoadableQuantity(list.VesselData);
+                ViewModel.ApplyToLoadableQuantity(list.SelectedVessel);
             });
         }
 

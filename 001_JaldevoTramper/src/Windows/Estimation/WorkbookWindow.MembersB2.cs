@@ -169,5 +169,22 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 window.ActivateSheet(sheetId.Value);
             return window;
         }
+
+        private void ApplyRoutingPoints(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.RoutingPointListDialog dialog, Jaldevo.Tramper.Types.Voyage.VoyagePortItem portItem) =>
+            new RoutingPointBinding { voyageVM = voyageVM, dialog = dialog, portItem = portItem }.ApplyRoutingPoints();
+
+        /// <summary>
+        /// The consumption option of the port selected in the time charter sheet; the sheet takes
+        /// it when the dialog is closed.
+        /// </summary>
+        private bool OpenPortConsumptionOption(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
+        {
+            if (timeCharterVM == null)
+                return false;
+            var portItem = timeCharterVM.TimeCharterSheet.GetCurrentPortItem(timeCharterVM.SelectedPortIndex);
+            var dialog = new Jaldevo.App.Dialogs.PortConsumptionOptionDialog(portItem?.PortConsumptionOption, portItem?.Port?.ToString(), portItem?.RotationType, windowPosition, !timeCharterVM.NoTimeCharter);
+            dialog.Closed += (sender, e) => new PortConsumptionContext { timeCharterVM = timeCharterVM, dialog = dialog }.ApplyTcPortConsumption();
+            return dialog.ShowDialog() == true;
+        }
     }
 }
