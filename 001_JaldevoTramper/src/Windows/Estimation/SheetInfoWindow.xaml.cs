@@ -65,7 +65,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void UcContractDetail_ContractItemClick(object sender, ContractDetailItemEventArgs e)
         {
-            ContractType type = this.ViewModel.ContractDetailControl.GetContractType(e);
+            ContractType type = e.DocType;
 
             BaseWindow window = null;
 
@@ -79,7 +79,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             if (window == null)
             {
-                PortalWindow parent = (PortalWindow)AppBase.PortalWindow;
+                PortalWindow parent = PortalWindow.Current;
 
                 contractId = e.ContractId;
                 // Otherwise a new contract window is built for the contract type and owned by the
@@ -101,7 +101,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
                 if (c != null)
                 {
-                    this.ViewModel.OnContractItemClickCore(e.DocType, c.ViewModel);
+                    this.ViewModel.OnContractItemClickCore(e.DocType, c.Contract);
 
                     return;
                 }
@@ -133,7 +133,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // The list window is built while the loading decorator is showing, limited to this
             // sheet's concern and doc type, and opens modally with the option to create a new
             // contract.
-            var dc = this.ldDecorator.ShowWaiting<ContractListWindow>(() => new ContractListWindow(this.GetWindowStartupLocation(), this.Sheet.Concern, this.Sheet.DocType, showNew: true, isModal: true));
+            var dc = this.ldDecorator.ShowWaiting<ContractListWindow>(() => new ContractListWindow(this.GetWindowStartupLocation(), e.DocType, this.ViewModel.Concern, true, true));
 
             var result = dc.ShowDialog();
 
@@ -141,7 +141,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // leaves the sheet as it was.
             if (result == true)
             {
-                this.ViewModel.OnContractListClick(e.DocType, dc.SelectedId);
+                this.ViewModel.OnContractListClick(e.DocType, dc.SelectedContractId);
             }
         }
     }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
