@@ -435,6 +435,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// The contract the sheet is estimated against; null when it has none.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        public IEditableWorkbookVM Workbook { get; set; }
+
+        public bool IsEditable => !IsReadOnly;
+
+        /// <summary>
         /// A voyage whose ports and cargoes are out of step is not clean.
         /// </summary>
         public bool IsDirtyVoyage() => !IsCargoSynched;

@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of an estimation workbook.
     /// </summary>
-    public class WorkbookVM : INotifyPropertyChanged
+    public class WorkbookVM : INotifyPropertyChanged, IEditableWorkbookVM
     {
         private bool isBusy;
         private bool isReadOnly;
@@ -315,5 +315,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             FolderId = folderId;
             IsModified = false;
         }
+        public bool CanEdit() => IsEditable;
     }
 }

@@ -19,5 +19,11 @@ namespace Jaldevo.Tramper.Types.Contract
         public string Title { get => title; set => SetField(ref title, value); }
 
         public ContractCharterType CharterType => ContractCharterType;
+
+        public ContractPeriod Period { get; } = new ContractPeriod();
+
+        private VesselData vesselInfo;
+
+        public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
     }
 }

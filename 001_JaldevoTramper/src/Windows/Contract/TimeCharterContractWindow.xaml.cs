@@ -691,14 +691,14 @@ namespace Jaldevo.Tramper.Windows.Contract
         private void CcpcCharterParty_VesselAddClick(object sender, EventArgs e)
         {
             var dialog = VesselDialog.Load(this.GetWindowPosition(WindowStartupLocation.CenterOwner),
-                new Types.Vessel.VesselData
+                new Types.VesselData
                 {
                     VE_VESSEL_TYPE = ccpcCharterParty.veVessel.GetVesselType().ToSafeString(),
                 }, true);
 
             dialog.SetAction(() =>
             {
-                var item = dialog.ViewModel.Item;
+                var item = dialog.Item;
                 ViewModel.ChangeVessel(item.VesselId);
             });
         }
@@ -714,7 +714,7 @@ namespace Jaldevo.Tramper.Windows.Contract
 
             dialog.SetAction(() =>
             {
-                ViewModel.EditVessel(dialog.ViewModel.Item);
+                ViewModel.EditVessel(dialog.Item);
             });
         }
 
