@@ -495,5 +495,21 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             return port.IsLoadPort ? speed.BallastSpeed : speed.LadenSpeed;
         }
         public bool IsEditable => !IsReadOnly;
+
+        /// <summary>
+        /// The routing point picked last and the port it was picked for.
+        /// </summary>
+        public object EditedRoutingPoint { get; private set; }
+
+        public void SetRoutingPoint(CargoReletPortItem portItem, object routingPoint)
+        {
+            if (routingPoint == null)
+                return;
+            EditedRoutingPoint = routingPoint;
+            var index = Sheet.PortSection.Ports.IndexOf(portItem);
+            if (index >= 0)
+                SelectedPortIndex = index;
+            OnPropertyChanged(nameof(EditedRoutingPoint));
+        }
     }
 }
