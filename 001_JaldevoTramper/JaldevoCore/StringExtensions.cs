@@ -22,5 +22,10 @@ namespace Jaldevo
         {
             return key;
         }
+
+        /// <summary>
+        /// The text on one line: its line breaks dropped; null stays null.
+        /// </summary>
+        public static string ToSingleLine(this string value) => value?.Replace("\r", string.Empty).Replace("\n", string.Empty);
     }
 }

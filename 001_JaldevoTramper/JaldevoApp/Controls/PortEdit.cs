@@ -13,7 +13,7 @@ namespace Jaldevo.App.Controls
         public static readonly DependencyProperty PortProperty = DependencyProperty.Register(
             nameof(Port), typeof(object), typeof(PortEdit),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                (d, e) => ((PortEdit)d).PortChanged?.Invoke(d, new EditValueChangedEventArgs(e.OldValue, e.NewValue))));
+                (d, e) => { if (((PortEdit)d).heldNotifications == 0) ((PortEdit)d).PortChanged?.Invoke(d, new EditValueChangedEventArgs(e.OldValue, e.NewValue)); }));
 
         public static readonly DependencyProperty PortTypeProperty = DependencyProperty.Register(
             nameof(PortType), typeof(PortEditType), typeof(PortEdit), new PropertyMetadata(PortEditType.None));
@@ -118,5 +118,20 @@ namespace Jaldevo.App.Controls
         public void EndEdit() => EndDisableEvent();
 
         public bool IsAssigned() => !IsNullOrEmpty();
+
+        private int heldNotifications;
+
+        /// <summary>
+        /// Holds <see cref="PortChanged" /> until the matching <see cref="EndNotify" />.
+        /// </summary>
+        public void BeginNotify() => heldNotifications++;
+
+        public void EndNotify()
+        {
+            if (heldNotifications > 0)
+            {
+                heldNotifications--;
+            }
+        }
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types
         None,
         Ballast,
         Laden,
+        InPort,
+        OutPort,
     }
 }

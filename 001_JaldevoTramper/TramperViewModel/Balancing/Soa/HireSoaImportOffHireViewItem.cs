@@ -17,12 +17,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public bool IsChecked { get; set; }
 
-        public string Location => Model.StartPort?.Name;
+        public string Location => Model.PortStart?.Name;
 
-        public string Name => Model.EndPort?.Name;
+        public string Name => Model.DueTo;
 
-        public DateTime? StartTime => Model.StartTime;
+        public DateTime? StartTime => Model.PortStartTime;
 
-        public DateTime? EndTime => Model.EndTime;
+        public DateTime? EndTime => Model.PortEndTime;
     }
 }

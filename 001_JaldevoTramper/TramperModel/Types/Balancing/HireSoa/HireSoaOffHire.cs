@@ -15,9 +15,39 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
 
         public object Clone() => MemberwiseClone();
 
-        public System.DateTime? StartTime { get; set; }
+        /// <summary>
+        /// Where and when the off-hire starts and, at sea, where it ends.
+        /// </summary>
+        public IPort PortStart { get; set; }
 
-        public System.DateTime? EndTime { get; set; }
+        public IPort PortEndSea { get; set; }
+
+        public System.DateTime? PortStartTime { get; set; }
+
+        public System.DateTime? PortEndTime { get; set; }
+
+        /// <summary>
+        /// What the off-hire is due to.
+        /// </summary>
+        public string DueTo { get; set; }
+
+        public double? LumpSumHireRate { get; set; }
+
+        /// <summary>
+        /// The hire lines the off-hire runs over.
+        /// </summary>
+        public HireSoaOffHireRoot Root { get; } = new HireSoaOffHireRoot();
+
+        public System.Collections.ObjectModel.ObservableCollection<HireSoaOffHireBunker> Bunker { get; } = new System.Collections.ObjectModel.ObservableCollection<HireSoaOffHireBunker>();
+
+        public System.Collections.ObjectModel.ObservableCollection<HireSoaOffHireOther> Others { get; } = new System.Collections.ObjectModel.ObservableCollection<HireSoaOffHireOther>();
+
+        /// <summary>
+        /// The rate of the C/E/V during the off-hire.
+        /// </summary>
+        public Cev Cev { get; set; }
+
+        public double? CevRate { get; set; }
 
         /// <summary>
         /// Where the entry stands in hire statements.

@@ -6,5 +6,14 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     public class HireSoaHireItem
     {
         public System.DateTime? DateTime { get; set; }
+
+        public System.DateTime? StartTime { get; set; }
+
+        public System.DateTime? EndTime { get => DateTime; set => DateTime = value; }
+
+        /// <summary>
+        /// The days from the start to the end of the line; null while either is unset.
+        /// </summary>
+        public double? Duration => EndTime.HasValue && StartTime.HasValue ? (EndTime.Value - StartTime.Value).TotalDays : (double?)null;
     }
 }

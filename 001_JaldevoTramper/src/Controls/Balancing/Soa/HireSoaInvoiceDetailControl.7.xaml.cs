@@ -8,6 +8,7 @@ using System.Windows.Input;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.Types.Balancing.HireSoa;
+using Jaldevo.Tramper.Windows.Balancing.Soa;
 
 namespace Jaldevo.Tramper.Controls.Balancing.Soa
 {
@@ -43,7 +44,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// </summary>
         private void OpenOffHireWindow(Jaldevo.Tramper.Types.Balancing.HireSoa.HireSoaOffHire offHire, bool isNew, bool isReadOnly)
         {
-            var offHireWindow = new HireSoaOffHireWindow(window.CenterWindow(WindowStartupLocation.CenterOwner), ViewModel.HireSoaInvoice.Vessel, ViewModel.HireSoaCevOnHire, offHire, isReadOnly);
+            var offHireWindow = new HireSoaOffHireWindow(window.CenterWindow(WindowStartupLocation.CenterOwner), ViewModel.Data, ViewModel.HireSoaInvoice, offHire, isReadOnly);
             offHireWindow.ShowDialog(() =>
             {
                 // The totals are recalculated after the dialog closes, because the off-hire entry

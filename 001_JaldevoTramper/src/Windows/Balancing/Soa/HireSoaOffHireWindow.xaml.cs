@@ -3,6 +3,7 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App;
 using Jaldevo.App.Controls;
+using Jaldevo.App.Extensions;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.Controls.Account;
@@ -49,7 +50,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 		public HireSoaOffHireWindow(
 			WindowPosition windowPosition,
 			Tramper.Types.Balancing.Soa.HireSoa hireSoa,
-			Tramper.Types.Balancing.Soa.HireSoaInvoiceDetail detail,
+			Tramper.Types.Balancing.Soa.HireSoaInvoice detail,
 			Tramper.Types.Balancing.HireSoa.HireSoaOffHire offHire,
 			bool isReadOnly)
 		{
@@ -59,7 +60,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 			calculatedBrush = (Brush)this.TryFindResource("NtlCalculated");
 			InitializeComponent();
 
-			windowPosition.InitializeWindow(this);
+			windowPosition.SetWindow(this);
 			// The view model comes from the XAML DataContext, so it exists only after
 			// InitializeComponent. The data must be initialised before any binding handler reads
 			// Data.
@@ -368,7 +369,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 				// The editor is always overwritten with the stored start time, even after a
 				// warning. A value the view model refuses is not left on screen. The check on
 				// keyboard focus skips echoes caused by setting the value in code.
-				e.SetEditValue(ViewModel.Data.PortStartTime);
+				e.UpdateEditorValue(ViewModel.Data.PortStartTime);
 			}
 		}
 
@@ -387,7 +388,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 					JaldevoMessageBox.Warning(this, result);
 				}
 
-				e.SetEditValue(ViewModel.Data.PortEndTime);
+				e.UpdateEditorValue(ViewModel.Data.PortEndTime);
 			}
 		}
 		#endregion
@@ -445,7 +446,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 				JaldevoMessageBox.Warning(this, result);
 			}
 
-			e.SetEditValue(ViewModel.Data.Root.Hire[rowIndex].EndTime);
+			e.UpdateEditorValue(ViewModel.Data.Root.Hire[rowIndex].EndTime);
 		}
 
 		/// <summary>
@@ -472,7 +473,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 			// The last hire line's end time is not editable and is drawn with the calculated
 			// brush. Its end follows from the off-hire end, so only earlier lines accept an end
 			// time. A handle that does not map to a hire item also makes the column unfocusable.
-			gcHireEndTime.AllowFocus = gcHire.GetRow(rowHandle) is Tramper.Types.Balancing.HireSoa.HireSoaHireItem item &&
+			gcHireEndTime.AllowFocus = gcHire.GetRow(rowHandle) is Tramper.Types.Balancing.Soa.HireSoaHireItem item &&
 				item != ViewModel.Data.Root.Hire.LastOrDefault();
 		}
 
@@ -530,7 +531,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 					e.Handled = true;
 				}
 				else if (e.Column == gcHireEndTime &&
-					gcHire.GetRow(e.RowHandle) is Tramper.Types.Balancing.HireSoa.HireSoaHireItem item &&
+					gcHire.GetRow(e.RowHandle) is Tramper.Types.Balancing.Soa.HireSoaHireItem item &&
 					item == ViewModel.Data.Root.Hire.LastOrDefault())
 				{
 					e.Result = calculatedBrush;
@@ -593,10 +594,10 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 		/// <param name="e"></param>
 		private void BtnCev_Click(object sender, RoutedEventArgs e)
 		{
-			var dialog = new CevDialog(MainWindow.Instance.CurrentPosition, this);
+			var dialog = new CevDialog(ViewModel.Data.Cev, new WindowPosition(this, WindowStartupLocation.CenterOwner));
 			if (dialog.ShowDialog() ?? false)
 			{
-				ViewModel.ApplyCev(dialog.GetCev());
+				ViewModel.ApplyCev(dialog.Cev);
 			}
 		}
 
@@ -718,7 +719,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
 			if (component is GridRowButtonControl addRowButton && addRowButton is not null)
 			{
-				return addRowButton.FindParentView();
+				return addRowButton.View;
 			}
 
 			return null;

@@ -1,0 +1,16 @@
+namespace Jaldevo.Tramper.Types.Balancing.HireSoa
+{
+    /// <summary>
+    /// A bunker consumed during an off-hire.
+    /// </summary>
+    public class HireSoaOffHireBunker
+    {
+        public string BunkerType { get; set; }
+
+        public double? Quantity { get; set; }
+
+        public double? UnitPrice { get; set; }
+
+        public double? Amount => Quantity * UnitPrice;
+    }
+}

@@ -1,0 +1,16 @@
+namespace Jaldevo.Tramper.Types.Balancing.HireSoa
+{
+    /// <summary>
+    /// An other amount of an off-hire, booked to an account.
+    /// </summary>
+    public class HireSoaOffHireOther
+    {
+        public string Item { get; set; }
+
+        public object Account { get; set; }
+
+        public object Branch { get; set; }
+
+        public double? Amount { get; set; }
+    }
+}
