@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Input;
@@ -67,5 +68,10 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             Items.Remove(SelectedItem);
             SelectedItem = Items.Count == 0 ? null : Items[System.Math.Min(index, Items.Count - 1)];
         }
+
+        /// <summary>
+        /// The ports of the selected rotation; null without a selection.
+        /// </summary>
+        public IList<TimeCharterOutPortItem> PortItems => SelectedItem?.PortItems;
     }
 }

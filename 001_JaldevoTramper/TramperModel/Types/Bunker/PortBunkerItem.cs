@@ -15,5 +15,15 @@ namespace Jaldevo.Tramper.Types.Bunker
         public PortSupply Delivery { get; } = new PortSupply();
 
         public PortSupply Debunker { get; } = new PortSupply();
+
+        /// <summary>
+        /// The quantity remaining on board at the port.
+        /// </summary>
+        public double? Rob { get; set; }
+
+        /// <summary>
+        /// The quantity consumed at the port.
+        /// </summary>
+        public PortBunkerConsumption Consumption { get; } = new PortBunkerConsumption();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace Jaldevo.Tramper.Types.TimeCharter
@@ -44,5 +45,19 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether the port is still an estimate rather than the port agreed on.
         /// </summary>
         public bool IsEstimated { get; set; }
+
+        /// <summary>
+        /// The number of the port in its rotation.
+        /// </summary>
+        public int Sequence { get; set; }
+
+        public DateTime? DepartureTime { get; set; }
+
+        /// <summary>
+        /// True once the stay at the port was reset.
+        /// </summary>
+        public bool HasStayResetted { get; set; }
+
+        public Bunker.PortBunker Bunkers => PortBunker;
     }
 }

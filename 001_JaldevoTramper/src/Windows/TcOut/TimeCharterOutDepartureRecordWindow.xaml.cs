@@ -15,7 +15,6 @@ using DevExpress.Utils;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Types;
 using Jaldevo.Tramper.Dialogs;
-using Jaldevo.Tramper.Model.Common;
 using System.Windows.Controls;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using System.Windows.Media;

@@ -1,0 +1,14 @@
+namespace Jaldevo.Tramper.Types.Bunker
+{
+    /// <summary>
+    /// What a bunker is consumed at a port: while working and while idle.
+    /// </summary>
+    public class PortBunkerConsumption
+    {
+        public double Working { get; set; }
+
+        public double Idle { get; set; }
+
+        public double Total => Working + Idle;
+    }
+}
