@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of an estimation workbook.
     /// </summary>
-    public class WorkbookVM : INotifyPropertyChanged
+    public class WorkbookVM : INotifyPropertyChanged, IEditableWorkbookVM
     {
         private bool isBusy;
         private bool isReadOnly;
@@ -292,5 +292,29 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the views that a sheet of the workbook changed.
         /// </summary>
         public void NotifySheetUpdated() => SheetUpdated?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// The active sheet when it is a voyage; null otherwise.
+        /// </summary>
+        public VoyageVM Voyage => ActiveSheet as VoyageVM;
+
+        /// <summary>
+        /// The name and folder the workbook was saved under as a new workbook.
+        /// </summary>
+        public string WorkbookName { get; private set; }
+
+        public int? FolderId { get; private set; }
+
+        /// <summary>
+        /// Saves the workbook as a new one under the name in the folder; the workbook store is not
+        /// rebuilt, so only the name and folder are kept.
+        /// </summary>
+        public void SaveNew(string workbookName, int folderId)
+        {
+            WorkbookName = workbookName;
+            FolderId = folderId;
+            IsModified = false;
+        }
+        public bool CanEdit() => IsEditable;
     }
 }

@@ -223,8 +223,18 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         }
 
         /// <summary>
-        /// The contract's vessel dialog at the position, editable or read-only.
+        /// Whether the dialog opens on the vessel management.
         /// </summary>
+        public bool IsStartManage { get; set; }
+
+        /// <summary>
+        /// Raised when the vessel is saved from the vessel management (as <see cref="VesselSaved" />).
+        /// </summary>
+        public event EventHandler<Types.VesselData> VesselManagerSaved
+        {
+            add => VesselSaved += value;
+            remove => VesselSaved -= value;
+        }
         public static VesselDialog Load(WindowPosition windowPosition, Types.VesselData vessel, bool isEditable) =>
             CreateContractVesselDialog(windowPosition, vessel, !isEditable);
     }
