@@ -63,6 +63,10 @@ namespace Jaldevo.Tramper.Types.Contract
         /// </summary>
         public TimeSpan? DeliveryTimeDifference { get => deliveryTimeDifference; set => SetField(ref deliveryTimeDifference, value); }
 
+        private VesselData vesselInfo;
+
+        public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
+
         /// <summary>
         /// The ports where the vessel is delivered and redelivered; null while none is set.
         /// </summary>

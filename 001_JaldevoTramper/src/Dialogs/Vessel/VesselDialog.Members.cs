@@ -235,5 +235,7 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             add => VesselSaved += value;
             remove => VesselSaved -= value;
         }
+        public static VesselDialog Load(WindowPosition windowPosition, Types.VesselData vessel, bool isEditable) =>
+            CreateContractVesselDialog(windowPosition, vessel, !isEditable);
     }
 }
