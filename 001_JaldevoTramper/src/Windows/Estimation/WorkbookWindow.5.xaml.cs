@@ -118,7 +118,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             switch (viewModel.Sheet.GetSheetType())
             {
                 case SheetType.TimeCharter:
-                    TcBunkerConstructDialog.OpenDialog(this, (TimeCharterVM)viewModel.Sheet, this.GetWindowPosition());
+                    OpenBunkerCalculator((TimeCharterVM)viewModel.Sheet, this.GetWindowPosition());
                     break;
                 default:
                     throw new InvalidOperationException();

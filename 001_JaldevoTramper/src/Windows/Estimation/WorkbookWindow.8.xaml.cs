@@ -75,7 +75,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 		private static void DuplicateWorkbook(Window pivotWindow, SheetContext e)
 		{
-			var workbook = e.window;
+			var workbook = e.Window;
 			if (workbook == null)
 			{
 				workbook = CreateWorkbook(null, null, pivotWindow, WorkbookOpenType.Editor);
