@@ -197,9 +197,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 		private bool OpenVesselList(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
 		{
-			var window = ldDecorator.ShowWaiting(() => new VesselListWindow());
-
-			window.Loaded(() => window.Open(timeCharterVM, true, windowPosition));
+			var handler = new TimeCharterVesselListHandler { timeCharterVM = timeCharterVM, windowPosition = windowPosition };
+			var window = ldDecorator.ShowWaiting(() => handler.CreateTcVesselList());
+			handler.window = window;
+			window.Closed += (sender, e) => { if (window.DialogResult == true) handler.ApplyTcVesselList(); };
 
 			// Only an explicit OK counts as success; false and null both return false.
 			bool? result = window.DialogIsOk();
