@@ -70,5 +70,10 @@ namespace Jaldevo.Tramper.ViewModel
         IEditableWorkbookVM Workbook { get; }
 
         bool IsEditable { get; }
+
+        /// <summary>
+        /// The name the sheet is shown under in questions about it.
+        /// </summary>
+        string FullName { get; }
     }
 }

@@ -511,5 +511,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 SelectedPortIndex = index;
             OnPropertyChanged(nameof(EditedRoutingPoint));
         }
+
+        public string FullName => Name;
     }
 }

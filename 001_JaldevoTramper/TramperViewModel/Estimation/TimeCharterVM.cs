@@ -560,5 +560,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The workbook the sheet belongs to.
         /// </summary>
         public IEditableWorkbookVM Workbook { get; set; }
+
+        public string FullName => Name;
     }
 }

@@ -512,5 +512,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 SelectedPortIndex = index;
             SetEditedRoutingPoint(routingPoint);
         }
+
+        public string FullName => Name;
     }
 }

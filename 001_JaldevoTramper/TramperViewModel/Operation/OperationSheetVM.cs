@@ -162,5 +162,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The workbook the sheet belongs to.
         /// </summary>
         public IEditableWorkbookVM Workbook { get; set; }
+
+        public string FullName => Name;
     }
 }

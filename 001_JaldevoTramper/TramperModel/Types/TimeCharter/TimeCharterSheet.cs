@@ -154,5 +154,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The contract the sheet is balanced against; null when it is not.
         /// </summary>
         public BalanceOption BalanceOption { get; set; }
+
+        /// <summary>
+        /// A copy of the sheet's vessel, to be saved as a new vessel.
+        /// </summary>
+        public VesselData CopyAsNew() => VesselSection?.Copy() ?? new VesselData();
     }
 }
