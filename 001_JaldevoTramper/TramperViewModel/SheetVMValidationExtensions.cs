@@ -33,6 +33,11 @@ namespace Jaldevo.Tramper.ViewModel
             }
 
             /// <summary>
+            /// The id and name of the sheet.
+            /// </summary>
+            public SheetInfo SheetInfo => new SheetInfo { Id = sheetVM.SheetId, Name = sheetVM.Name };
+
+            /// <summary>
             /// Puts the status back, as it was before a check.
             /// </summary>
             public void SetSheetStatus(SheetStatus status) => statuses.GetValue(sheetVM, _ => new StatusHolder()).Status = status;

@@ -316,5 +316,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             IsModified = false;
         }
         public bool CanEdit() => IsEditable;
+
+        /// <summary>
+        /// Adds a voyage sheet for the sheet information, as the workbook's last sheet.
+        /// </summary>
+        public void AddSheet(SheetInfo sheetInfo)
+        {
+            var sheetVM = new VoyageVM { SheetId = sheetInfo.Id, Name = sheetInfo.Name };
+            SheetVMs.Add(sheetVM);
+            Sheets.Add(sheetVM.Sheet);
+            IsModified = true;
+        }
     }
 }

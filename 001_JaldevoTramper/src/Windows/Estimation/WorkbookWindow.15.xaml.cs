@@ -215,7 +215,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             internal StartOperationWindow CreateStartOperationWindow()
             {
                 // Centers the window on the workbook window that owns it.
-                return new StartOperationWindow(sheetInfo, sheet, sectionVessel, caontractVessel, new WindowPosition(Owner, WindowStartupLocation.CenterOwner));
+                return new StartOperationWindow(new ToOperationVM { WorkbookId = sheetInfo?.Id ?? 0, Vessel = sectionVessel ?? caontractVessel }, new WindowPosition(Owner, WindowStartupLocation.CenterOwner));
             }
         }
 

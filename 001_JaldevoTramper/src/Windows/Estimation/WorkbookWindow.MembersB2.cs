@@ -187,5 +187,25 @@ namespace Jaldevo.Tramper.Windows.Estimation
             dialog.Closed += (sender, e) => new PortConsumptionContext { timeCharterVM = timeCharterVM, dialog = dialog }.ApplyTcPortConsumption();
             return dialog.ShowDialog() == true;
         }
+
+        /// <summary>
+        /// Makes the sheet the context names the active one.
+        /// </summary>
+        internal void OnSheetChanged(SheetContext e)
+        {
+            if (e.SheetId.HasValue)
+                ActivateSheet(e.SheetId.Value);
+        }
+
+        /// <summary>
+        /// Opens a workbook window for the workbook, owned by the window given.
+        /// </summary>
+        internal static WorkbookWindow ShowWorkbook(int? workbookId, int? sheetId, Window owner, WorkbookOpenType workbookOpenType)
+        {
+            var window = CreateWorkbookWindow(new WindowPosition(owner, WindowStartupLocation.CenterOwner), workbookId, sheetId, workbookOpenType, null);
+            window.Owner = owner;
+            window.Show();
+            return window;
+        }
     }
 }
