@@ -17,6 +17,11 @@ namespace Jaldevo.Tramper.Controls
         public static string RegistryRootKey => Jaldevo.App.Global.Constants.Registry;
 
         /// <summary>
+        /// A whole in percent, as the window scale slider counts.
+        /// </summary>
+        public const double HundredPercent = 100;
+
+        /// <summary>
         /// What the log records when a sheet is given an empty name.
         /// </summary>
         public const string SheetNameEmpty = "The sheet name is empty.";

@@ -12,6 +12,11 @@ namespace Jaldevo.Tramper.Types.Contract
         ContractCharterType CharterType { get; }
 
         /// <summary>
+        /// The contract's index, as the sheets' contract indexes name it.
+        /// </summary>
+        int? ContractIndex { get; }
+
+        /// <summary>
         /// The vessel of the contract.
         /// </summary>
         VesselData VesselInfo { get; }
