@@ -230,25 +230,24 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenLaytimeCalculator(WindowPosition windowPosition, VoyageVM voyageVM, int? portIndex = null)
         {
-            // Without an explicit port, the first route entry that is both load and discharge is
-            // used; if none exists an exception is thrown.
+            // Without an explicit port, the first port where cargo is both loaded and discharged
+            // is used; if none exists an exception is thrown.
             if (!portIndex.HasValue)
             {
-                var foundPort = voyageVM.Sheet.Route.Routes.FirstOrDefault(i => i.IsBothLoadDischarge);
+                var foundPort = voyageVM.Sheet.PortSection.PortList.FirstOrDefault(i => i.RotationType == PortRotationType.LoadingDischarging);
                 if (foundPort != null)
-                    portIndex = voyageVM.Sheet.Route.Routes.IndexOf(foundPort);
+                    portIndex = voyageVM.Sheet.PortSection.PortList.IndexOf(foundPort);
                 else
                     throw new ArgumentNullException("portIndex");
             }
-            var layTimeWindow = this.ui.LaytimeCalculatorWindow.Show(voyageVM.CargoGrouping, voyageVM.Sheet, portIndex.Value, windowPosition);
-            // Following is disabled when the workbook is read-only.
-            layTimeWindow.AllowFollow = !viewModel.IsReadOnly;
-            layTimeWindow.UpdateHaven += voyageVM.OnUpdateHavenImmediately;
-            // A confirmed dialog returns true; otherwise the result reflects the window's
-            // batch-manage setting.
-            if (layTimeWindow.ShowDialog() == true)
-                return true;
-            return layTimeWindow.BatchManageFollowContractPort;
+            var layTimeWindow = LaytimeWindow.Load(viewModel.WorkbookId, voyageVM.Sheet, portIndex.Value, null, windowPosition, voyageVM.Name, null, false, false);
+            // The laytime reaches the sheet only when the window is closed with OK.
+            layTimeWindow.Closed += (sender, e) =>
+            {
+                if (layTimeWindow.DialogResult == true)
+                    new LaytimeCalculatorState { voyageVM = voyageVM, laytime = layTimeWindow }.ApplyLaytimePortSection();
+            };
+            return layTimeWindow.ShowDialog() == true;
         }
 
         private void UcVoyage_ResultPlusClick(object sender, EventArgs e)
@@ -266,7 +265,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // Places the dialog's bottom-right corner relative to the button, shifted 439 pixels
             // left and 60 up from its bottom-right.
             var windowPosition = this.ToWindowPosition(this.GetScreenPoint(this.ucVoyage.ResultPlusButton, this.ucVoyage.ResultPlusButton.ActualWidth - 439, this.ucVoyage.ResultPlusButton.ActualHeight - 60), WindowPositionType.BottomRight);
-            this.resultPlusDialog = new VoyageResultPlusDialog(voyageVM.Sheet.VoyageResult.ResultPlus, windowPosition);
+            this.resultPlusDialog = new VoyageResultPlusDialog(voyageVM.Sheet.VoyageResultSection.ResultPlus, windowPosition);
             this.resultPlusDialog.Loaded += this.OnVoyageRoutedClick;
             // Scrolls to the grid's scaled extent, width and height each multiplied by the zoom
             // factor.
@@ -288,21 +287,25 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void UcVoyage_IlohcClick(object sender, EventArgs e)
         {
             if (viewModel.ActiveSheet is VoyageVM voyageVM)
-                this.OpenILOHC(voyageVM, this.ComputationInfoButton.ToWindowPosition(this.ucVoyage));
+                this.OpenILOHC(voyageVM, this.ucVoyage.GetWindowPosition());
         }
 
         private bool OpenILOHC(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            // Both the editable cost and a read-only copy are passed to the summary window.
-            var window = this.ui.ILOHCSummary.Show(voyageVM.Sheet.QuickItems.IlohcCost, voyageVM.Sheet.QuickItems.IlohcCost.ToReadOnly(), windowPosition);
-            window.UpdateHaven += voyageVM.OnUpdateHavenImmediately;
+            var window = new IlohcDialog(voyageVM.Sheet.IlohcAccount, voyageVM.Sheet.Ilohc, windowPosition);
+            // The ILOHC reaches the sheet only when the window is closed with OK.
+            window.Closed += (sender, e) =>
+            {
+                if (window.DialogResult == true)
+                    new IlohcDialogState { voyageVM = voyageVM, dialog = window }.ApplyIlohcSelection();
+            };
             return window.ShowDialog() == true;
         }
 
         private void UcVoyage_DemDesClick(object sender, EventArgs e)
         {
             if (viewModel.ActiveSheet is VoyageVM voyageVM)
-                this.ui.OpenDemDesWindow(this, voyageVM, this.DemLaytimeButton.ToWindowPosition(this.ucVoyage));
+                this.OpenDemDes(voyageVM, this.ucVoyage.GetWindowPosition());
         }
     }
 
