@@ -46,5 +46,6 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The port the vessel is redelivered at; an empty row when none is marked.
         /// </summary>
         public TimeCharterPortItem RedeliveryPortItem => Ports.LastOrDefault(port => port.IsRedeliveryPort) ?? new TimeCharterPortItem();
+        public TimeCharterPortSummary Summary => new TimeCharterPortSummary(Ports);
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
+using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.Controls.Estimation
 {
@@ -20,6 +22,16 @@ namespace Jaldevo.Tramper.Controls.Estimation
             if (changingEvent.IsCancel)
                 return;
             RaisePortChanged(null, e);
+        }
+
+        /// <summary>
+        /// A period that ends before the periods start is shown as a warning.
+        /// </summary>
+        private void ChangeMultiGridCellForeground(CustomCellAppearanceEventArgs e)
+        {
+            if (e.Column == gcEndDate && gcMultiGrid.GetRow(e.RowHandle) is TimeCharterCpMultiItem item
+                && item.EndDate < Cp.MultiDuration.StartDate)
+                e.Result = GridBrushes.WarningForeground;
         }
     }
 }
