@@ -1,13 +1,13 @@
-namespace Jaldevo.Tramper.Types.TimeCharter
+namespace Jaldevo.Tramper.Types.TimeCharter;
+
+public class TimeCharterPortTotal : PortTotal
 {
-    /// <summary>
-    /// A total of a time charter's ports.
-    /// </summary>
-    public class TimeCharterPortTotal
-    {
-        /// <summary>
-        /// The days the total spans; null while the ports hold no dates.
-        /// </summary>
-        public double? Duration { get; set; }
-    }
+	public double OffHireDays { get; set; }
+
+	public double HireDays { get; set; }
+
+	/// <summary>
+	/// The days the total spans; null while the ports hold no dates.
+	/// </summary>
+	public double? Duration { get; set; }
 }
