@@ -275,7 +275,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
         private void OpenVoyageOffHire(VoyageVM voyageVM, HireSoaImportOffHireViewItem offHire)
         {
-            var importFuelOilWindow = ImportFuelOilWindow.Load(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), voyageVM, ViewModel.hireStatementVM, ViewModel.Vessel, offHire.Model, null, true, true);
+            var importFuelOilWindow = new HireSoaOffHireWindow(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), null, ViewModel.Invoice, offHire.Model, true);
             importFuelOilWindow.ShowDialog();
         }
         private void OpenTimeCharterOffHire(
@@ -285,7 +285,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             // For a time charter, the charter party type comes from the invoice side. Ar maps to
             // TimeCharterIn and anything else maps to TimeCharterOut.
             var type = ViewModel.Invoice.ArApType == Tramper.Types.ArApType.Ar ? CharterPartyType.TimeCharterIn : CharterPartyType.TimeCharterOut;
-            var importFuelOilWindow = ImportFuelOilWindow.Load(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), timeCharterVM, ViewModel.hireStatementVM, ViewModel.Vessel, type, viewItem.Model, null, true, true);
+            var importFuelOilWindow = new HireSoaOffHireWindow(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), null, ViewModel.Invoice, viewItem.Model, true);
             importFuelOilWindow.ShowDialog();
         }
 
