@@ -333,6 +333,52 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public bool IsActiveCargoOpe() => VoyageSheet.ActiveCargo?.IsActiveCargoOpe ?? false;
 
+        private Jaldevo.Types.AntiPiracyTypes? antiPiracyType;
+
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        public SheetEcaOption EcaOption { get; } = new SheetEcaOption();
+
+        public void SetEcaOption(object codeNoItem, object listItem, object contractTag)
+        {
+            EcaOption.CodeNoItem = codeNoItem;
+            EcaOption.ListItem = listItem;
+            EcaOption.ContractTag = contractTag;
+        }
+
+        public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyTypes() => antiPiracyType;
+
+        public void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType) => this.antiPiracyType = antiPiracyType;
+
+        public void CopyFrom(ISheet sheet)
+        {
+            var target = (this as ISheetVM)?.Sheet;
+            if (sheet == null || target == null || ReferenceEquals(sheet, target))
+                return;
+            target.Note = sheet.Note;
+            target.IsEcaApplied = sheet.IsEcaApplied;
+            target.EcaWaterConsumptionCO2 = sheet.EcaWaterConsumptionCO2;
+            target.EcaWaterConsumptionSO2 = sheet.EcaWaterConsumptionSO2;
+        }
+
+        /// <summary>
+        /// Whether the navigation formula is used, and the list chosen in its dialog.
+        /// </summary>
+        public bool NavigationFormula { get; private set; }
+
+        public int NavigationFormulaListSu { get; private set; }
+
+        public void HandleReturnNavigationFormulaDialog(bool navigationFormula, int selectedListSu)
+        {
+            NavigationFormula = navigationFormula;
+            NavigationFormulaListSu = selectedListSu;
+        }
+
+        public int? ItemId => (this as ISheetVM)?.SheetId;
+
+        public event System.EventHandler DistanceRequested;
+
+        public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
         /// <summary>
         /// Takes the chosen vessel; none changes nothing.
         /// </summary>
@@ -343,6 +389,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             VesselData = vessel;
             OnPropertyChanged(nameof(VoyageSheet));
         }
+
+        /// <summary>
+        /// Takes a vessel saved in the vessel dialog into the sheet's vessel section: a new one
+        /// and a changed one alike.
+        /// </summary>
+        public void NewSectionVessel(VesselData vessel) => UpdateVessel(vessel);
+
+        public void SetSectionVessel(VesselData vessel) => UpdateVessel(vessel);
 
         /// <summary>
         /// Takes the ILOHC and the account it is paid to.
@@ -435,15 +489,28 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The contract the sheet is estimated against; null when it has none.
-        /// </summary>
-        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
-
-        /// <summary>
         /// The workbook the sheet belongs to.
         /// </summary>
         public IEditableWorkbookVM Workbook { get; set; }
 
         public bool IsEditable => !IsReadOnly;
+
+        /// <summary>
+        /// A voyage whose ports and cargoes are out of step is not clean.
+        /// </summary>
+        public bool IsDirtyVoyage() => !IsCargoSynched;
+
+        /// <summary>
+        /// Takes the routing point picked for the port: it becomes the point edited, at that port.
+        /// </summary>
+        public void SetRoutingPoint(VoyagePortItem portItem, object routingPoint)
+        {
+            if (routingPoint == null)
+                return;
+            var index = VoyageSheet.PortSection.PortList.IndexOf(portItem);
+            if (index >= 0)
+                SelectedPortIndex = index;
+            SetEditedRoutingPoint(routingPoint);
+        }
     }
 }
