@@ -59,5 +59,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool HasStayResetted { get; set; }
 
         public Bunker.PortBunker Bunkers => PortBunker;
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -629,7 +629,7 @@ public partial class TimeCharterOutDepartureRecordWindow : BaseWindow
             return;
 
         var index = ViewModel.SupplyItems.Where(s => s.BunkerType == supply.BunkerType).ToList().IndexOf(supply);
-        ViewModel.AccountChanged(supply.BunkerType, index, e.OldItem, e.NewItem);
+        ViewModel.AccountChanged(supply.BunkerType, index, e.OldId, e.Id);
     }
 
     #endregion Supply

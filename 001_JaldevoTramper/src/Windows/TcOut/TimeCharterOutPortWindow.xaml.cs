@@ -446,7 +446,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             // The window is built while the loading decorator shows a waiting splash. It returns
             // true only when the user confirmed the dialog.
             TimeCharterOutDepartureRecordWindow departure = ldDecorator.ShowWaiting(() => new TimeCharterOutDepartureRecordWindow(ViewModel.Rotation, Workbook, portIndex, ViewModel.IsReadOnly, windowPosition));
-            departure.ShowDialog(() => rotationVM.UpdatePort(portIndex, (TimeCharterOutPortItem)departure.Port.Clone()));
+            departure.ShowDialog(() => rotationVM.UpdatePort(portIndex, (TimeCharterOutPortItem)departure.PortItem.Clone()));
             return departure.DialogResult == true;
         }
 
