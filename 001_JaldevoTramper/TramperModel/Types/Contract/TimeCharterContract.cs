@@ -50,6 +50,8 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
 
+        public int? ContractIndex => ContractId;
+
         private DateTime? deliveryCommenceDate;
         private DateTime? redeliveryCommenceDate;
         private TimeSpan? deliveryTimeDifference;

@@ -82,6 +82,8 @@ namespace Jaldevo.Tramper.Types.Contract
         /// </summary>
         public ContractCharterType CharterType => ContractCharterType.VoyageCharter;
 
+        public int? ContractIndex => ContractId;
+
         public VesselData VesselInfo => Vessel.Vessel;
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
@@ -168,6 +169,23 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (sheetId.HasValue)
                 window.ActivateSheet(sheetId.Value);
             return window;
+        }
+
+        private void ApplyRoutingPoints(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.RoutingPointListDialog dialog, Jaldevo.Tramper.Types.Voyage.VoyagePortItem portItem) =>
+            new RoutingPointBinding { voyageVM = voyageVM, dialog = dialog, portItem = portItem }.ApplyRoutingPoints();
+
+        /// <summary>
+        /// The consumption option of the port selected in the time charter sheet; the sheet takes
+        /// it when the dialog is closed.
+        /// </summary>
+        private bool OpenPortConsumptionOption(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
+        {
+            if (timeCharterVM == null)
+                return false;
+            var portItem = timeCharterVM.TimeCharterSheet.GetCurrentPortItem(timeCharterVM.SelectedPortIndex);
+            var dialog = new Jaldevo.App.Dialogs.PortConsumptionOptionDialog(portItem?.PortConsumptionOption, portItem?.Port?.ToString(), portItem?.RotationType, windowPosition, !timeCharterVM.NoTimeCharter);
+            dialog.Closed += (sender, e) => new PortConsumptionContext { timeCharterVM = timeCharterVM, dialog = dialog }.ApplyTcPortConsumption();
+            return dialog.ShowDialog() == true;
         }
     }
 }
