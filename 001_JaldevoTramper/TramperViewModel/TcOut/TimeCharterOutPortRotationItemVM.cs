@@ -157,5 +157,17 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         /// Takes a route the distance program gave back.
         /// </summary>
         public void ImportRdml(RdmlData rdmlData) => OnPropertyChanged(nameof(PortItems));
+
+        /// <summary>
+        /// Sets the speed of the selected port.
+        /// </summary>
+        public void SetSpeedConsumption(Jaldevo.Types.SpeedType? speedType)
+        {
+            var port = Item.Ports.GetPort(GetFakeIndex());
+            if (port != null)
+            {
+                port.Option = speedType;
+            }
+        }
     }
 }

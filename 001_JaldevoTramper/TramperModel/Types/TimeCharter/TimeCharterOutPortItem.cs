@@ -61,5 +61,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Bunker.PortBunker Bunkers => PortBunker;
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The speed the vessel sails to the port at; null for the vessel's default.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? Option { get; set; }
     }
 }

@@ -15,7 +15,6 @@ namespace Jaldevo.Tramper.Windows.TcOut
     using Jaldevo.App.Controls;
     using Jaldevo.App.Windows;
     using Jaldevo.Lib;
-    using Jaldevo.Service;
     using Jaldevo.Tramper.Dialogs;
     using Jaldevo.Tramper.Types;
     using Jaldevo.Tramper.Types.Monitor;

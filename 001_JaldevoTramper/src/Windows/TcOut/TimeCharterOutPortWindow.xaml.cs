@@ -411,7 +411,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             FrameworkElement fElement = routedEventArgs.OriginalSource as FrameworkElement;
             var windowPosition = GetWindowPosition(fElement, fElement.ActualWidth, fElement.ActualHeight, WindowPositionType.LeftTop);
             SpeedConsumptionOptionWindow dialog = new SpeedConsumptionOptionWindow(port.Portcode, (VesselSection)itemVM.VesselSection.Clone(), windowPosition, text2, text, !itemVM.IsReadOnly);
-            dialog.ShowDialog(() => itemVM.SetSpeedConsumption(dialog.SpeedConsumption));
+            dialog.ShowDialog(() => itemVM.SetSpeedConsumption(dialog.SpeedConsumptionOption));
         }
 
         private void UcRotation_ArrivalClick(object sender, EventArgs e)
