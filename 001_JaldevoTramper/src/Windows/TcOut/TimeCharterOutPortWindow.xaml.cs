@@ -411,7 +411,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             FrameworkElement fElement = routedEventArgs.OriginalSource as FrameworkElement;
             var windowPosition = GetWindowPosition(fElement, fElement.ActualWidth, fElement.ActualHeight, WindowPositionType.LeftTop);
             SpeedConsumptionOptionWindow dialog = new SpeedConsumptionOptionWindow(port.Portcode, (VesselSection)itemVM.VesselSection.Clone(), windowPosition, text2, text, !itemVM.IsReadOnly);
-            dialog.ShowDialog(() => itemVM.SetSpeedConsumption(dialog.SpeedConsumption));
+            dialog.ShowDialog(() => itemVM.SetSpeedConsumption(dialog.SpeedConsumptionOption));
         }
 
         private void UcRotation_ArrivalClick(object sender, EventArgs e)
@@ -446,7 +446,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             // The window is built while the loading decorator shows a waiting splash. It returns
             // true only when the user confirmed the dialog.
             TimeCharterOutDepartureRecordWindow departure = ldDecorator.ShowWaiting(() => new TimeCharterOutDepartureRecordWindow(ViewModel.Rotation, Workbook, portIndex, ViewModel.IsReadOnly, windowPosition));
-            departure.ShowDialog(() => rotationVM.UpdatePort(portIndex, (TimeCharterOutPortItem)departure.Port.Clone()));
+            departure.ShowDialog(() => rotationVM.UpdatePort(portIndex, (TimeCharterOutPortItem)departure.PortItem.Clone()));
             return departure.DialogResult == true;
         }
 
