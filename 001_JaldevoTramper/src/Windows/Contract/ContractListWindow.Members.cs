@@ -98,5 +98,24 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// The workbook of the contract chosen; null while none is.
         /// </summary>
         public int? WorkbookId => SelectedContractId == 0 ? (int?)null : SelectedContractId;
+
+        /// <summary>
+        /// The list, with the contracts loaded at once when <paramref name="isLoadingContractList" />,
+        /// and with its search conditions cleared unless <paramref name="isAppliedContractCondition" />.
+        /// </summary>
+        public ContractListWindow(WindowPosition windowPosition, bool isLoadingContractList, bool isAppliedContractCondition, bool isSelectMode, bool allowFolderTab)
+            : this(CreateViewModel(isLoadingContractList, isAppliedContractCondition), windowPosition, isSelectMode, allowFolderTab)
+        {
+        }
+
+        private static ContractListVM CreateViewModel(bool isLoadingContractList, bool isAppliedContractCondition)
+        {
+            var viewModel = new ContractListVM();
+            if (!isAppliedContractCondition)
+                viewModel.ClearSearchOption();
+            if (isLoadingContractList)
+                viewModel.Refresh();
+            return viewModel;
+        }
     }
 }
