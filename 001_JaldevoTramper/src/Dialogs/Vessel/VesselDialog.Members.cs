@@ -207,6 +207,20 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public object ViewData => DataContext;
 
         /// <summary>
+        /// The vessel of the dialog as the vessel editors offer it.
+        /// </summary>
+        public Types.VesselItem VesselItem => Item == null ? null : new Types.VesselItem
+        {
+            Id = Item.VesselId ?? Item.Id,
+            Name = Item.Name,
+            VesselName = Item.Name,
+            Dwt = Item.Dwt,
+            Grt = Item.Grt,
+        };
+
+        public Types.LaycanItem LaycanItem => Item?.Laycan;
+
+        /// <summary>
         /// A dialog of the vessel read (see the constructor taking the vessel itself).
         /// </summary>
         public VesselDialog(WindowPosition windowPosition, ReadVesselResponse response, Action<int?, Types.VesselData> saved, bool isReadOnly)
