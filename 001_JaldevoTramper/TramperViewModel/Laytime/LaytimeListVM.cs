@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
     /// </summary>
     public class LaytimeListVM : ObservableData
     {
-        private Port selectedPort;
+        private VoyagePortItem selectedPort;
         private bool isModified;
 
         public VoyageSheet VoyageSheet { get; private set; }
@@ -26,7 +26,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
 
         public bool IsFreightSoaMode { get; private set; }
 
-        public Port SelectedPort { get => selectedPort; private set => SetField(ref selectedPort, value); }
+        public VoyagePortItem SelectedPort { get => selectedPort; private set => SetField(ref selectedPort, value); }
 
         public bool IsModified { get => isModified; set => SetField(ref isModified, value); }
 
@@ -38,7 +38,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             OnPropertyChanged(nameof(VoyageSheet));
         }
 
-        public void SelectPort(Port port) => SelectedPort = port;
+        public void SelectPort(Port port) => SelectedPort = VoyageSheet?.PortSection.Ports.GetByPort(port);
 
         public void SetPersonalInfo(PersonalInfo personalInfo) => PersonalInfo = personalInfo;
 
