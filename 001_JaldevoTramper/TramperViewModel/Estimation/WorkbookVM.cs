@@ -394,5 +394,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Types.TimeCharter.TimeCharterSheet timeCharterSheet => new TimeCharterVM { Estimation = timeCharterSheet },
             _ => null,
         };
+
+        /// <summary>
+        /// Adds a voyage sheet for the sheet information, as the workbook's last sheet.
+        /// </summary>
+        public void AddSheet(SheetInfo sheetInfo)
+        {
+            var sheetVM = new VoyageVM { SheetId = sheetInfo.Id, Name = sheetInfo.Name };
+            SheetVMs.Add(sheetVM);
+            IsModified = true;
+        }
     }
 }
