@@ -512,5 +512,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 SelectedPortIndex = index;
             SetEditedRoutingPoint(routingPoint);
         }
+
+        /// <summary>
+        /// The port selected in the port table; null when the selection is outside the ports.
+        /// </summary>
+        public VoyagePortItem GetPort() => VoyageSheet.PortSection.PortList.ElementAtOrDefault(SelectedPortIndex);
     }
 }

@@ -591,7 +591,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             /// </summary>
             internal ContractListWindow CreateContractListWindow()
             {
-                return new ContractListWindow(windowPosition, sheetVM.Sheet.SheetType, sheetVM.Sheet.Id, true, true);
+                return new ContractListWindow(windowPosition, sheetVM.Sheet.SheetType == SheetType.TimeCharter ? ContractType.TimeCharter : ContractType.Voyage, new SheetInfoVM(sheetVM.Sheet).Concern, true, true);
             }
 
             /// <summary>
