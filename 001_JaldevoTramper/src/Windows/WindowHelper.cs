@@ -42,5 +42,11 @@ namespace Jaldevo.Tramper.Windows
 
         [DllImport("user32.dll")]
         private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
+
+        /// <summary>
+        /// Titles the window after the voyage it shows.
+        /// </summary>
+        public static void SetTitle(Window window, Jaldevo.Tramper.ViewModel.Estimation.VoyageVM voyageVM, bool isNewWorkbook, bool isReadOnly) =>
+            window.Title = voyageVM?.Name ?? string.Empty;
     }
 }

@@ -207,5 +207,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
             window.Show();
             return window;
         }
+
+        /// <summary>
+        /// Tells of the error under the message.
+        /// </summary>
+        private void ShowErrorDialog(Exception exception, string message) =>
+            Jaldevo.App.Extensions.DependencyObjectExtensions.ShowErrorDialog(this, message + Environment.NewLine + exception.Message);
     }
 }
