@@ -326,7 +326,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // tab's index, not the sheet's own id.
             if (viewModel.SelectedSheet.IsEmpty()
                 || MessageWindow.ShowConfirm(this, "Would you like to delete Sheet '{0}' ?", viewModel.SelectedSheet.FullName))
-                viewModel.DeleteSheet(stcSheetTab.GetTabItemIndex());
+                viewModel.DeleteSheet(stcSheetTab.SelectedIndex);
         }
 
         /// <summary>

@@ -161,7 +161,7 @@ public partial class WorkbookWindow : BaseWindow, IWorkbookWindow
         }
 
         // The edited model is copied into the current sheet only after the user confirms.
-        this.viewModel.CurrentSheet.CopyFrom((ISheet)window.SelectedSheet.Model);
+        this.viewModel.CurrentSheet.CopyFrom(window.Sheet);
     }
 
     /// <summary>
