@@ -137,5 +137,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// A key on the port cell opens its editor.
         /// </summary>
         private void PortCell_Loaded(object sender, KeyEventArgs e) => tvTableView.ShowEditor();
+        /// <summary>
+        /// Lets go of the old source before a new one is taken: the editor holding one of its values is closed.
+        /// </summary>
+        private void UnsubscribeEvent() => tvTableView.CloseEditor();
     }
 }

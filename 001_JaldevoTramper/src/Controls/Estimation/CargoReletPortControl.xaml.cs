@@ -62,7 +62,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 		/// null section; a column whose Data is not a CargoReletPortSection throws
 		/// InvalidCastException.
 		/// </summary>
-		private CargoReletPortSection PortSection => ((CargoReletPortSection)((GridColumn)tvTableView.FocusedColumn)?.Data);
+		private CargoReletPortSection PortSection => ((CargoReletPortSection)((GridColumn)tvTableView.FocusedColumn)?.Tag);
 		
 		/// <summary>
 		/// Throws InvalidCastException if ItemsSource is bound to anything other than an
