@@ -16,5 +16,10 @@ namespace Jaldevo.Tramper.Windows
         public void Error(Exception exception) => LogException(exception);
 
         public static void Error(System.Reflection.MethodBase method, Exception exception) => Current.LogException(exception);
+
+        /// <summary>
+        /// Writes the message to the trace log as an error.
+        /// </summary>
+        public static void LogError(string message) => System.Diagnostics.Trace.TraceError(message);
     }
 }

@@ -133,7 +133,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
                 if (String.IsNullOrEmpty(displayText))
                 {
-                    Tramper.Logger.LogError(Constants.SheetNameEmpty);
+                    Tramper.Windows.Logger.LogError(Constants.SheetNameEmpty);
                     return;
                 }
 
