@@ -797,7 +797,7 @@ public partial class TimeCharterOutDepartureRecordWindow : BaseWindow
         ImportCaptainReportWindow createWindow()
         {
             var position = new WindowPosition(this, this.GetScreenPoint(this.ActualWidth + 12, 28), WindowPositionType.TopLeft);
-            return new ImportCaptainReportWindow(
+            return ImportCaptainReportWindow.Load(
                 position,
                 ViewModel.Workbook,
                 ViewModel.ReportTimeZone,
@@ -812,7 +812,7 @@ public partial class TimeCharterOutDepartureRecordWindow : BaseWindow
         {
             // Assemble changes the port item directly, so every grid and the departure time editor
             // are refreshed to show the imported values.
-            this.ViewModel.Assemble(window!.Report);
+            this.ViewModel.Assemble(window!.SelectedCaptainReport);
             gSupply.RefreshData();
             gPortStay.RefreshData();
             deDepartureTime.EditValue = PortItem.DepartureTime;
@@ -837,7 +837,7 @@ public partial class TimeCharterOutDepartureRecordWindow : BaseWindow
                 return;
             // Mismatches are only listed for the user; report supplies are never written into the
             // supply grid here.
-            if (window!.Report is not DepartureReport report)
+            if (window!.SelectedCaptainReport is not DepartureReport report)
                 return;
 
             var reportSupply = report.ToSupplyDictionary();
