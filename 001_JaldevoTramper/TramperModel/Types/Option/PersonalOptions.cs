@@ -51,6 +51,6 @@ namespace Jaldevo.Tramper.Types.Option
         /// <summary>
         /// The company name the reports print, as <see cref="User" /> holds it.
         /// </summary>
-        public string CompanyName => User.CompanyName;
+        public string CompanyName => User.CompanyName ?? string.Empty;
     }
 }
