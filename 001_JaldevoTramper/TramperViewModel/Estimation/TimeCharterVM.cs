@@ -560,5 +560,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The workbook the sheet belongs to.
         /// </summary>
         public IEditableWorkbookVM Workbook { get; set; }
+
+        /// <summary>
+        /// Takes the routing points chosen for the port; no port changes nothing.
+        /// </summary>
+        public void UpdateRoutingPoints(TimeCharterPortItem portItem, System.Collections.IEnumerable routingPoints)
+        {
+            if (portItem == null)
+                return;
+            portItem.RoutingPoints = routingPoints?.Cast<object>().ToList();
+            OnSheetChanged();
+        }
     }
 }

@@ -13,5 +13,10 @@ namespace Jaldevo.Tramper.Dialogs
         /// The routing point picked in the list; null when none is.
         /// </summary>
         public object SelectedRoutingPoint => gcGridControl.SelectedItem;
+
+        /// <summary>
+        /// The routing points the list shows.
+        /// </summary>
+        public System.Collections.IEnumerable RoutingPoints => gcGridControl.ItemsSource as System.Collections.IEnumerable;
     }
 }

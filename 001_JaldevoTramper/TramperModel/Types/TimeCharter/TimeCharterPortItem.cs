@@ -247,5 +247,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// A port that is set and is no canal.
         /// </summary>
         public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
+
+        /// <summary>
+        /// The routing points sailed to the port; null while none were chosen.
+        /// </summary>
+        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
     }
 }
