@@ -5,7 +5,7 @@ namespace Jaldevo.App.Controls
     /// <summary>
     /// Lets the handler set the caption shown while rows are dragged.
     /// </summary>
-    public class CustomDraggingEventArgs : DevExpress.Xpf.Grid.DragDrop.CustomDraggingInfoEventArgs
+    public class CustomDraggingEventArgs : SimpleDraggingInfoEventArgs
     {
         public string Title { get; set; }
 

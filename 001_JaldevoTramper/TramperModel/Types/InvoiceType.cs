@@ -29,5 +29,7 @@ namespace Jaldevo.Tramper.Types
         Freight,
         FreightTax,
         LinerTerm,
+        HireSoa,
+        FreightSoa,
     }
 }

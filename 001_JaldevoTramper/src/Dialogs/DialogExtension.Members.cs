@@ -84,4 +84,14 @@ public static partial class DialogExtension
             (window as IDisposable)?.Dispose();
         };
     }
+
+    /// <summary>
+    /// Runs the action with the waiting indicator of the application's main window.
+    /// </summary>
+    public static void ShowWaiting(Action action) => ShowWaiting(Application.Current.MainWindow, action);
+
+    /// <summary>
+    /// Runs the action with the waiting indicator of the window that holds the element.
+    /// </summary>
+    public static void ShowWaiting(this FrameworkElement element, Action action) => ShowWaiting(Window.GetWindow(element), action);
 }

@@ -556,5 +556,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
             field = value;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
+
+        public static InvoiceVM Create() => new InvoiceVM();
+
+        /// <summary>
+        /// A view model for the new invoice <paramref name="invoice" />.
+        /// </summary>
+        public static InvoiceVM Create(ISimpleInvoice invoice)
+        {
+            var viewModel = new InvoiceVM();
+            viewModel.CreateInvoice(invoice);
+            return viewModel;
+        }
     }
 }

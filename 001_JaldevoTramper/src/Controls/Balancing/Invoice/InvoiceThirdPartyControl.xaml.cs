@@ -344,7 +344,7 @@ public partial class InvoiceThirdPartyControl
 
         var subWindow = window.ShowWaiting(() =>
         {
-            var invoiceListWindow = NewDialogWindowExtension.Create<InvoiceListWindow>(windowPosition, true);
+            var invoiceListWindow = InvoiceListWindow.Load(windowPosition, true);
             return invoiceListWindow;
         }
         );

@@ -16,6 +16,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Portal.Preview;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
@@ -23,6 +24,7 @@ using Jaldevo.Tramper.Types.Balancing.Invoice;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Search;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.Windows.Balancing.Invoice;
@@ -382,12 +384,12 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             var window = HireSoaWindow.FindWindow(soaId, false);
             if (window is null)
             {
-                new HireSoaWindow(Application.Current.MainWindow, soaId, invoiceId, Window.GetWindow(this).GetOwnerWindow(), null).Show();
+                new HireSoaWindow(soaId, invoiceId, WorkbookOpenType.Edit, Window.GetWindow(this).GetOwnerlessWindowPosition()).Show();
                 return;
             }
 
             window.ActivateWindow(false);
-            window.SelectInvoice(invoiceId);
+            window.ChangeSelectedInvoice(invoiceId);
         }
 
         private void OpenFreightSoaWindow(int soaId, int invoiceId)
@@ -395,12 +397,12 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             var window = FreightSoaWindow.FindWindow(soaId, false);
             if (window is null)
             {
-                new FreightSoaWindow(Application.Current.MainWindow, soaId, invoiceId, Window.GetWindow(this).GetOwnerWindow(), null).Show();
+                new FreightSoaWindow(soaId, invoiceId, WorkbookOpenType.Edit, Window.GetWindow(this).GetOwnerlessWindowPosition()).Show();
                 return;
             }
 
             window.ActivateWindow(false);
-            window.SelectInvoice(invoiceId);
+            window.ChangeSelectedInvoice(invoiceId);
         }
 
         private void OpenInvoiceWindow(int invoiceId)
@@ -412,7 +414,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 return;
             }
 
-            new InvoiceWindow(Application.Current.MainWindow, invoiceId, Window.GetWindow(this).GetOwnerWindow(), null).Show();
+            new InvoiceWindow(invoiceId, WorkbookOpenType.Edit, Window.GetWindow(this).GetOwnerlessWindowPosition()).Show();
         }
 
         private void BtnDelete_ItemClick(object sender, ItemClickEventArgs e)
@@ -949,7 +951,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 case InvoiceType.HireSoa:
                     {
                         HireSoa hireSoa = new HireSoa();
-                        HireSoaWindow window = new HireSoaWindow(Application.Current.MainWindow, hireSoa, null, Window.GetWindow(this).GetOwnerWindow());
+                        HireSoaWindow window = new HireSoaWindow(Application.Current.MainWindow, Window.GetWindow(this).GetOwnerlessWindowPosition(), null);
                         window.SetWindowIcon(ViewModel.SelectedFolder.Id);
                         window.Show();
                         return;
@@ -957,7 +959,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 case InvoiceType.FreightSoa:
                     {
                         FreightSoa freightSoa = new FreightSoa();
-                        FreightSoaWindow window = new FreightSoaWindow(Application.Current.MainWindow, freightSoa, null, Window.GetWindow(this).GetOwnerWindow());
+                        FreightSoaWindow window = new FreightSoaWindow(Application.Current.MainWindow, Window.GetWindow(this).GetOwnerlessWindowPosition(), null);
                         window.SetWindowIcon(ViewModel.SelectedFolder.Id);
                         window.Show();
                         return;
@@ -966,7 +968,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                     {
                         ISimpleInvoice invoice = CreateInvoice();
 
-                        InvoiceWindow commonInvoice = new InvoiceWindow(Application.Current.MainWindow, invoice, Window.GetWindow(this).GetOwnerWindow());
+                        InvoiceWindow commonInvoice = new InvoiceWindow(InvoiceVM.Create(invoice), null, Window.GetWindow(this).GetOwnerlessWindowPosition());
                         commonInvoice.SetWindowIcon(ViewModel.SelectedFolder.Id);
                         commonInvoice.Show();
 
@@ -978,21 +980,21 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             {
                 switch (invoiceType)
                 {
-                    case InvoiceType.HireInvoice:
+                    case InvoiceType.Hire:
                         return new HireInvoice();
-                    case InvoiceType.FreightInvoice:
+                    case InvoiceType.Freight:
                         return new FreightInvoice();
-                    case InvoiceType.PortChargeInvoice:
+                    case InvoiceType.PortCharge:
                         return new PortChargeInvoice();
-                    case InvoiceType.BunkerChargeInvoice:
+                    case InvoiceType.BunkerCharge:
                         return new BunkerChargeInvoice();
-                    case InvoiceType.BrokerageInvoice:
+                    case InvoiceType.Brokerage:
                         return new BrokerageInvoice();
-                    case InvoiceType.OthersInvoice:
+                    case InvoiceType.Other:
                         return new OthersInvoice();
-                    case InvoiceType.LinerTermInvoice:
+                    case InvoiceType.LinerTerm:
                         return new LinerTermInvoice();
-                    case InvoiceType.FreightTaxInvoice:
+                    case InvoiceType.FreightTax:
                         return new FreightTaxInvoice();
                     default:
                         throw new ArgumentOutOfRangeException();
@@ -1019,7 +1021,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 return;
             }
 
-            if (!this.ShowConfirm(Properties.Resources.Message_DeleteInvoiceConfirm))
+            if (!this.Confirm(Properties.Resources.Message_DeleteInvoiceConfirm))
                 return;
 
             // Open invoice windows for the deleted ids are closed before the delete runs.
@@ -1059,7 +1061,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                     })
                     .ToList();
 
-                this.ShowErrors(errors, string.Format(Properties.Resources.Message_DeleteInvoiceFailed, failedList.Count()));
+                this.ShowError(errors, string.Format(Properties.Resources.Message_DeleteInvoiceFailed, failedList.Count()));
             }
         }
 

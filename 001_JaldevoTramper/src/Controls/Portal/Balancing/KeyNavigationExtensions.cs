@@ -30,5 +30,13 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         {
             Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(editor, e, previous, next);
         }
+
+        /// <summary>
+        /// Moves the focus from the search editor to the one before or after it, as the key says.
+        /// </summary>
+        public static void MoveFocusOnKeyDown(this UIElement editor, KeyEventArgs e, UIElement previous, UIElement next)
+        {
+            Jaldevo.App.Utility.BunkerKeyNavigator.Navigate(editor, e, previous, next);
+        }
     }
 }

@@ -4,6 +4,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
 using Jaldevo.Tramper.Controls.Portal.Balancing;
+using Jaldevo.Tramper.Dialogs;
 using DevExpress.Xpf.Grid;
 using System;
 using System.ComponentModel;
@@ -69,7 +70,7 @@ public partial class InvoiceListWindow
 
             if (incompleteInvoiceWindow != null)
             {
-                incompleteInvoiceWindow.ShowWindow(false);
+                incompleteInvoiceWindow.ActivateWindow(false);
                 return incompleteInvoiceWindow;
             }
 
@@ -88,12 +89,12 @@ public partial class InvoiceListWindow
 
         this.viewModel = viewModel;
 
-        ilcInvoiceList.Setup(viewModel);
+        ilcInvoiceList.InitializeViewModel(viewModel);
 
-        ilcInvoiceList.SetAllowFolderTab(allowFolderTab);
-        ilcInvoiceList.SetAllowSearchTab(allowSearchTab);
-        ilcInvoiceList.SetShowListModifyMenu(showListModifyMenu);
-        ilcInvoiceList.SetShowSettlementColumn(showSettlementColumn);
+        ilcInvoiceList.AllowFolderTab = allowFolderTab;
+        ilcInvoiceList.AllowSearchTab = allowSearchTab;
+        ilcInvoiceList.ShowListModifyMenu = showListModifyMenu;
+        ilcInvoiceList.ShowSettlementColumn = showSettlementColumn;
 
         this.isSelectMode = isSelectMode;
 
@@ -156,7 +157,7 @@ public partial class InvoiceListWindow
     {
         if (e.Key == Key.Escape)
         {
-            CloseDialog();
+            KeyCloseWindow();
             return;
         }
     }
@@ -170,7 +171,7 @@ public partial class InvoiceListWindow
 
     private void BtnCancel_Click(object sender, RoutedEventArgs e)
     {
-        Close(false);
+        CloseWindow(false);
     }
 
     #endregion
@@ -178,9 +179,9 @@ public partial class InvoiceListWindow
     /// <summary>
     /// 상세 윈도우 열기 버튼, 그리드 더블 클릭 이벤트 핸들러
     /// </summary>
-    private void IlcInvoiceList_OpenInvoiceClick(object sender, InvoiceListEventArgs e)
+    private void IlcInvoiceList_OpenInvoiceClick(object sender, InvoiceEventArgs e)
     {
-        var excludeIds = ilcInvoiceList.GetExcludedInvoiceId();
+        var excludeIds = ilcInvoiceList.SelectedInvoiceIds;
 
         // 그리드 더블 클릭, 엔터 키일 때 선택 모드면 정산서 선택
         if (e.OriginalEventArgs is RowDoubleClickEventArgs || e.OriginalEventArgs is KeyEventArgs)
@@ -196,42 +197,42 @@ public partial class InvoiceListWindow
         // 정산서 작성 모달 단계에서 열려 있는 정산서는 열지 않음
         if (OwnerInvoiceId is { } currentInvoiceId && excludeIds.Contains(currentInvoiceId))
         {
-            MessageBoxExt.Show(this, WindowsStrings.Invoice_InvoiceListWindow_AlreadyExistsOnCalculation);
+            this.ShowMessageBox(WindowsStrings.Invoice_InvoiceListWindow_AlreadyExistsOnCalculation);
             e.Handled = true;
         }
     }
 
     private void SelectInvoice()
     {
-        var excludeIds = ilcInvoiceList.GetExcludedInvoiceId();
+        var excludeIds = ilcInvoiceList.SelectedInvoiceIds;
 
         // Nothing is selected, so the dialog stays open with a message rather than closing with a
         // null result.
         if (!excludeIds.Any())
         {
-            MessageBoxExt.Show(this, WindowsStrings.Invoice_InvoiceListWindow_NoSelectedInvoice);
+            this.ShowMessageBox(WindowsStrings.Invoice_InvoiceListWindow_NoSelectedInvoice);
             return;
         }
 
         // 정산서 작성 모달 단계에서 열려 있는 정산서 선택 불가
         if (OwnerInvoiceId is { } currentInvoiceId && excludeIds.Contains(currentInvoiceId))
         {
-            MessageBoxExt.Show(this, WindowsStrings.Invoice_InvoiceListWindow_AlreadyExistsOnCalculation);
+            this.ShowMessageBox(WindowsStrings.Invoice_InvoiceListWindow_AlreadyExistsOnCalculation);
             return;
         }
 
         // SelectedInvoiceItem is set only on a confirmed choice; after cancel or Escape it stays
         // null.
-        SelectedInvoiceItem = ilcInvoiceList.SelectedInvoiceItem;
-        Close(true);
+        SelectedInvoiceItem = ilcInvoiceList.SelectedInvoice;
+        CloseWindow(true);
     }
 
     /// <summary>
     /// 정산서 콘텐츠 - Row 삭제 이벤트
     /// </summary>
-    private void IlcInvoiceList_DeleteInvoiceClick(object sender, InvoiceListEventArgs e)
+    private void IlcInvoiceList_DeleteInvoiceClick(object sender, InvoiceEventArgs e)
     {
-        var excludeIds = ilcInvoiceList.GetExcludedInvoiceId();
+        var excludeIds = ilcInvoiceList.SelectedInvoiceIds;
 
         var curInvoiceId = OwnerInvoiceId;
         
@@ -240,7 +241,7 @@ public partial class InvoiceListWindow
         if (curInvoiceId is null || excludeIds.Contains(curInvoiceId.Value) == false)
             return;
 
-        MessageBoxExt.Show(this, WindowsStrings.Invoice_InvoiceListWindow_AlreadyDone);
+        this.ShowMessageBox(WindowsStrings.Invoice_InvoiceListWindow_AlreadyDone);
         // Marking the event handled blocks deleting the invoice that is currently being edited.
         e.Handled = true;
     }

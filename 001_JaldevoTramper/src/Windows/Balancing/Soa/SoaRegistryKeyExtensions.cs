@@ -23,5 +23,16 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         public static int GetInt(this RegistryKey key, string name, int defaultValue) => key.GetValue(name) is int value ? value : defaultValue;
 
         public static void SetInt(this RegistryKey key, string name, int value) => key.SetValue(name, value, RegistryValueKind.DWord);
+
+        /// <summary>
+        /// The stored flag (written as text or as a number), or the default when it is missing or unreadable.
+        /// </summary>
+        public static bool GetBoolean(this RegistryKey key, string name, bool defaultValue)
+        {
+            var value = key.GetValue(name);
+            return value is int number ? number != 0
+                : value is string text && bool.TryParse(text, out var flag) ? flag
+                : defaultValue;
+        }
     }
 }

@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Portal.Balancing
+{
+    public delegate void InvoiceEventHandler(object sender, InvoiceEventArgs e);
+}
