@@ -59,5 +59,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool HasStayResetted { get; set; }
 
         public Bunker.PortBunker Bunkers => PortBunker;
+
+        public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The speed the vessel sails to the port at; null for the vessel's default.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? Option { get; set; }
     }
 }
