@@ -129,7 +129,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             WindowState = ReadWindowState(registry, nameof(WindowState));
             // The last selected tab is restored. 0, the Bunker Price tab, is used when nothing has
             // been saved.
-            tcTab.SelectedIndex = registry.GetInt(nameof(tcTab), 0);
+            tcTab.SelectedIndex = registry.GetInt32(nameof(tcTab), 0);
         }
 
         private void SaveWindowPosition()
@@ -137,15 +137,15 @@ namespace Jaldevo.Tramper.Windows.TcOut
             using var registry = Registry.CurrentUser.GetSubKey(BasePolicy.UserRegistrySubKey);
             registry.SetDouble(nameof(Width), Width);
             registry.SetDouble(nameof(Height), Height);
-            registry.SetInt(nameof(WindowState), (int)WindowState);
-            registry.SetInt(nameof(tcTab), tcTab.SelectedIndex);
+            registry.SetInt32(nameof(WindowState), (int)WindowState);
+            registry.SetInt32(nameof(tcTab), tcTab.SelectedIndex);
         }
 
         internal static WindowState ReadWindowState(RegistryKey registry, string registryValue)
         {
             // A window saved while minimized reopens as Normal. Any other stored state is returned
             // as read, and 0 is the default when no value is stored.
-            var windowState = (WindowState)registry.GetInt(registryValue, 0);
+            var windowState = (WindowState)registry.GetInt32(registryValue, 0);
             if (windowState == WindowState.Minimized)
                 return WindowState.Normal;
 

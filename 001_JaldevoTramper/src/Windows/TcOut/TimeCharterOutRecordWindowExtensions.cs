@@ -79,5 +79,15 @@ namespace Jaldevo.Tramper.Windows.TcOut
         /// The point at <paramref name="x" />, <paramref name="y" /> of the window, on the window.
         /// </summary>
         public static Point GetScreenPoint(this BaseWindow window, double x, double y) => window.GetScreenPoint(window, x, y);
+
+        /// <summary>
+        /// Moves the focus into the control when a key leaves the control before it.
+        /// </summary>
+        public static void FocusByKey(this UIElement element, KeyEventArgs e) => element.Focus();
+
+        /// <summary>
+        /// The sub key of the key, made when missing.
+        /// </summary>
+        public static Microsoft.Win32.RegistryKey GetSubKey(this Microsoft.Win32.RegistryKey key, string subKey) => key.CreateSubKey(subKey);
     }
 }
