@@ -250,9 +250,9 @@ namespace Jaldevo.Tramper.Windows.TcOut
         #region PortalSection
         private void UcPortSection_PortConsumptionOptionClick(object sender, TimeCharterItemEventArgs e)
         {
-            var portItem = e.Item.PortItem;
+            var portItem = e.Item.Port;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             var dialog = new PortConsumptionOptionDialog(portItem.PortEvent.ToPortConsumptionType(),
@@ -286,9 +286,9 @@ namespace Jaldevo.Tramper.Windows.TcOut
 
         private void UcPortSection_SpeedConsumptionOptionClick(object sender, TimeCharterItemEventArgs e)
         {
-            var portItem = e.Item.PortItem;
+            var portItem = e.Item.Port;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             // Null when no segment follows the port. The dialog is then given a null segment
@@ -310,13 +310,13 @@ namespace Jaldevo.Tramper.Windows.TcOut
         #region TabSection
         private void UcPortSection_ArrivalSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
-            viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
+            viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
                 e.Item.ArrivalSupplyQuantities, e.FieldName);
         }
 
         private void UcPortSection_DepartureSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
-            viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
+            viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
                 e.Item.DepartureSupplyQuantities, e.FieldName);
         }
         #endregion
@@ -388,7 +388,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
 
         private void UcCiiSection_OpenVesselManagerDetailClick(object sender, EventArgs e)
         {
-            var portal = PortalWindow.Portal;
+            var portal = PortalWindow.Current;
             portal.Activate();
             var dialog = portal.OpenVesselDialog(viewModel.VesselData.LinkVesselId);
             dialog.IsManualMode = true;
@@ -459,7 +459,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             if (portItem == null)
                 return;
 
-            var point = this.GetRelativePoint(ucEuEtsSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucEuEtsSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             ShowPortEuAllowanceOption(windowPosition, portItem,
