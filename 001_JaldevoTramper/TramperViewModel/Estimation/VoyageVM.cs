@@ -513,6 +513,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             SetEditedRoutingPoint(routingPoint);
         }
 
+        public string FullName => Name;
+
         /// <summary>
         /// The port selected in the port table; null when the selection is outside the ports.
         /// </summary>
