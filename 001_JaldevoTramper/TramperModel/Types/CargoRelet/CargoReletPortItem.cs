@@ -276,6 +276,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsFocusedLoadPort => IsFocusedPort && IsLoadPort;
 
         /// <summary>
+<<<<<<< HEAD
         /// When the vessel arrived at the port; null until it is recorded.
         /// </summary>
         public DateTime? ArrivalTime { get; set; }
@@ -294,5 +295,75 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The days the vessel worked cargo at the port.
         /// </summary>
         public double? WorkDays { get; set; }
+=======
+        /// The code of the port; null while the row has no port.
+        /// </summary>
+        public string PortCode => Port?.PortId.ToString();
+
+        public string PortName => Port?.PortName;
+
+        public LaytimeActivityType Activity => PortActivityType;
+
+        public PortConsumption PortConsumption => new PortConsumption(this);
+
+        public IPort GetPortItem() => Port;
+
+        /// <summary>
+        /// The amount the row stands for, when it is an amount row rather than a port.
+        /// </summary>
+        public double? Amount { get; set; }
+
+        public bool IsAmount() => Amount.HasValue;
+
+        public double? GetPortDistance() => Distance;
+
+        public double? GetLinkedPortDistance() => LinkedDistance;
+
+        public double? GetEcaDistance() => EcaDistance;
+
+        public double? GetLinkedEcaDistance() => LinkedEcaDistance;
+
+        /// <summary>
+        /// Whether the row marks a port type rather than a port.
+        /// </summary>
+        public bool IsPortType { get; set; }
+
+        /// <summary>
+        /// The first and the last port of the rotation stay.
+        /// </summary>
+        public bool IsRemovable() => !IsFirstPort && !IsLastPort;
+        public DateTime? Arrival { get; set; }
+
+        public DateTime? Departure { get; set; }
+
+        /// <summary>
+        /// The days from the arrival to the departure; 0 while either is missing.
+        /// </summary>
+        public double GetDayDifference() => Arrival.HasValue && Departure.HasValue ? (Departure.Value - Arrival.Value).TotalDays : 0;
+        /// <summary>
+        /// The port above this one in its section; null for the first.
+        /// </summary>
+        public CargoReletPortItem PreviousPortItem { get; set; }
+
+        /// <summary>
+        /// The port above this one; an empty row for the first, so nothing is read from it.
+        /// </summary>
+        public CargoReletPortItem GetPreviousPort() => PreviousPortItem ?? new CargoReletPortItem();
+
+        public CargoReletPortItem GetCurrentPort() => this;
+
+        public double? GetQuantity() => Quantity;
+
+        public DateTime? GetArrivalValue() => Arrival;
+
+        public DateTime? GetDepartureValue() => Departure;
+
+        /// <summary>
+        /// The days from the port's date to its arrival; 0 while either is missing.
+        /// </summary>
+        public double GetArrivalDays() => Date.HasValue && Arrival.HasValue ? (Arrival.Value - Date.Value).TotalDays : 0;
+
+        public double GetDepartureDays() => GetDayDifference();
+>>>>>>> main
     }
 }

@@ -50,6 +50,8 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
 
+        public int? ContractIndex => ContractId;
+
         private DateTime? deliveryCommenceDate;
         private DateTime? redeliveryCommenceDate;
         private TimeSpan? deliveryTimeDifference;
@@ -62,6 +64,10 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The time offset of the delivery place from UTC.
         /// </summary>
         public TimeSpan? DeliveryTimeDifference { get => deliveryTimeDifference; set => SetField(ref deliveryTimeDifference, value); }
+
+        private VesselData vesselInfo;
+
+        public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
 
         /// <summary>
         /// The ports where the vessel is delivered and redelivered; null while none is set.

@@ -432,6 +432,26 @@ namespace Jaldevo.Tramper.Types.Voyage
         public PortWorkDays WorkDays { get; } = new PortWorkDays();
 
         /// <summary>
+        /// How the port's bunker consumption is worked out, when it is chosen.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? ConsumptionOption { get; set; }
+
+        /// <summary>
+        /// The speed type the leg into the port is sailed at, when it is chosen.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? SpeedConsumptionOption { get; set; }
+
+        /// <summary>
+        /// The port the local services of the call are bought at: the port itself.
+        /// </summary>
+        public Jaldevo.Types.Port LocalServicePort => Port;
+
+        /// <summary>
+        /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
+        /// </summary>
+        public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
+
+        /// <summary>
         /// How the consumption is counted at the port the leg goes to.
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOption { get; set; }
@@ -440,11 +460,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// How the consumption is counted at the port the leg goes to when its condition is mixed.
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOptionMix { get; set; }
-
-        /// <summary>
-        /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
-        /// </summary>
-        public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
 
         /// <summary>
         /// When the vessel arrived at the port; null until it is recorded.

@@ -52,7 +52,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 				if (shown != null)
 				{
-					estimation.Loaded(shown);
+					estimation.Loaded += (sender, e) => shown(sender, e);
 				}
 				(estimation).Show();
 
@@ -70,12 +70,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 		private static Jaldevo.Tramper.Windows.Operation.WorkbookWindow OpenOperationWorkbook(int operationWorkbookId, WorkbookWindow estimation)
 		{
-			return Jaldevo.Tramper.Windows.Operation.WorkbookWindow.CreateWorkbook(operationWorkbookId, estimation, WorkbookOpenType.Editor);
+			return Jaldevo.Tramper.Windows.Operation.WorkbookWindow.OpenWorkbook(operationWorkbookId, estimation, WorkbookOpenType.Editor);
 		}
 
 		private static void DuplicateWorkbook(Window pivotWindow, SheetContext e)
 		{
-			var workbook = e.window;
+			var workbook = e.Window;
 			if (workbook == null)
 			{
 				workbook = CreateWorkbook(null, null, pivotWindow, WorkbookOpenType.Editor);
@@ -197,9 +197,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 		private bool OpenVesselList(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
 		{
-			var window = ldDecorator.ShowWaiting(() => new VesselListWindow());
-
-			window.Loaded(() => window.Open(timeCharterVM, true, windowPosition));
+			var handler = new TimeCharterVesselListHandler { timeCharterVM = timeCharterVM, windowPosition = windowPosition };
+			var window = ldDecorator.ShowWaiting(() => handler.CreateTcVesselList());
+			handler.window = window;
+			window.Closed += (sender, e) => { if (window.DialogResult == true) handler.ApplyTcVesselList(); };
 
 			// Only an explicit OK counts as success; false and null both return false.
 			bool? result = window.DialogIsOk();

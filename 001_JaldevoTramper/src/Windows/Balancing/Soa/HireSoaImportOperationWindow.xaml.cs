@@ -49,10 +49,10 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         {
             InitializeComponent();
 
-            owdlcWorkbook.LoadByVm(viewModel.workbookListControlVM);
+            owdlcWorkbook.InitializeViewModel(viewModel.workbookListControlVM);
             DataContext = viewModel;
 
-            windowPosition.ApplyPosition(this);
+            windowPosition.SetWindow(this);
         }
 
         private void WHireSoaImportOperation_KeyDown(object sender, KeyEventArgs e)
@@ -77,7 +77,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             // In Update mode the owner expense selection is cleared, so that a row from the
             // previous workbook is not left selected.
             if (ViewModel.ImportMode == HireSoaImportMode.Update)
-                tlvOwnerExpense.UnselectAll();
+                gOwnerExpense.UnselectAll();
         }
 
         private void BtnOpenOffHire_Click(object sender, RoutedEventArgs e) => OpenOffHire();
@@ -143,9 +143,9 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                 // This is the position of the selected port in the voyage's port list.
                 // PortChargeWindow uses it to open at that port, which assumes viewItem.Model is
                 // one of PortTree.Ports.
-                var index = voyageVM.Model.PortTree.Ports.IndexOf(viewItem.Model);
+                var index = voyageVM.Model.PortSection.Ports.IndexOf(viewItem.Model);
 
-                var portChargeWindow = ldLoading.ShowWaiting(() => PortChargeWindow.Load((VoyagePortSection)voyageVM.Model.PortTree.Root, index, false, ViewModel.Vessel, ViewModel.hireStatementVM.Currency, false, this.CreateWindowPosition(WindowStartupLocation.CenterOwner), true, true));
+                var portChargeWindow = ldLoading.ShowWaiting(() => PortChargeWindow.Load((VoyagePortSection)voyageVM.Model.PortSection, index, false, ViewModel.Vessel, false, this.CreateWindowPosition(WindowStartupLocation.CenterOwner), true));
                 portChargeWindow.ShowDialog();
             }
             else
@@ -275,7 +275,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
         private void OpenVoyageOffHire(VoyageVM voyageVM, HireSoaImportOffHireViewItem offHire)
         {
-            var importFuelOilWindow = ImportFuelOilWindow.Load(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), voyageVM, ViewModel.hireStatementVM, ViewModel.Vessel, offHire.Model, null, true, true);
+            var importFuelOilWindow = new HireSoaOffHireWindow(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), null, ViewModel.Invoice, offHire.Model, true);
             importFuelOilWindow.ShowDialog();
         }
         private void OpenTimeCharterOffHire(
@@ -285,7 +285,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             // For a time charter, the charter party type comes from the invoice side. Ar maps to
             // TimeCharterIn and anything else maps to TimeCharterOut.
             var type = ViewModel.Invoice.ArApType == Tramper.Types.ArApType.Ar ? CharterPartyType.TimeCharterIn : CharterPartyType.TimeCharterOut;
-            var importFuelOilWindow = ImportFuelOilWindow.Load(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), timeCharterVM, ViewModel.hireStatementVM, ViewModel.Vessel, type, viewItem.Model, null, true, true);
+            var importFuelOilWindow = new HireSoaOffHireWindow(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), null, ViewModel.Invoice, viewItem.Model, true);
             importFuelOilWindow.ShowDialog();
         }
 

@@ -1,0 +1,48 @@
+using System.Windows;
+
+namespace Jaldevo.Tramper.Controls.Estimation
+{
+    public partial class CargoReletControl
+    {
+        /// <summary>
+        /// The cargo section; dialogs of the cargo rows are placed beside it.
+        /// </summary>
+        public FrameworkElement gStack => ucCargoSection;
+
+        /// <summary>
+        /// The port section; dialogs of the port rows are placed beside it.
+        /// </summary>
+        public FrameworkElement gPortStack => ucPortSection;
+
+        /// <summary>
+        /// The result section with the figures; dialogs of its buttons are placed at it.
+        /// </summary>
+        public FrameworkElement NumId => ucResultSection;
+
+        /// <summary>
+        /// The number of cargo rows of the sheet shown; 0 without a sheet.
+        /// </summary>
+        public int GetCargoRate() => SheetVM?.GetCargoRate() ?? 0;
+
+        /// <summary>
+        /// The index of the port row whose routing points are asked for: the selected port.
+        /// </summary>
+        public int ActivePortRoutingPointRowIndex => SheetVM?.SelectedPortIndex ?? 0;
+
+        /// <summary>
+        /// Moves the focus to the sheet shown.
+        /// </summary>
+        public void Focus(Jaldevo.Tramper.ViewModel.Estimation.CargoReletVM cargoReletVM)
+        {
+            if (cargoReletVM != null)
+                SheetVM = cargoReletVM;
+            Focus();
+        }
+
+        /// <summary>
+        /// Asks the question of the resource <paramref name="messageKey" />, filled with <paramref name="arg" />; true for Yes.
+        /// </summary>
+        private bool AskMatchPortYesNo(string messageKey, string arg) =>
+            ConfirmationDialog.Show(this, string.Format(Properties.Resources.ResourceManager.GetString(messageKey) ?? messageKey, arg));
+    }
+}
