@@ -276,26 +276,6 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool IsFocusedLoadPort => IsFocusedPort && IsLoadPort;
 
         /// <summary>
-<<<<<<< HEAD
-        /// When the vessel arrived at the port; null until it is recorded.
-        /// </summary>
-        public DateTime? ArrivalTime { get; set; }
-
-        /// <summary>
-        /// When the vessel left the port; null until it is recorded.
-        /// </summary>
-        public DateTime? DepartureTime { get; set; }
-
-        /// <summary>
-        /// The days the vessel lay idle at the port.
-        /// </summary>
-        public double? IdleDays { get; set; }
-
-        /// <summary>
-        /// The days the vessel worked cargo at the port.
-        /// </summary>
-        public double? WorkDays { get; set; }
-=======
         /// The code of the port; null while the row has no port.
         /// </summary>
         public string PortCode => Port?.PortId.ToString();
@@ -364,6 +344,23 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double GetArrivalDays() => Date.HasValue && Arrival.HasValue ? (Arrival.Value - Date.Value).TotalDays : 0;
 
         public double GetDepartureDays() => GetDayDifference();
->>>>>>> main
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
+        public DateTime? ArrivalTime { get => Arrival; set => Arrival = value; }
+
+        /// <summary>
+        /// When the vessel left the port; null until it is recorded.
+        /// </summary>
+        public DateTime? DepartureTime { get => Departure; set => Departure = value; }
+
+        /// <summary>
+        /// The days the vessel lay idle at the port.
+        /// </summary>
+        public double? IdleDays { get; set; }
+
+        /// <summary>
+        /// The days the vessel worked cargo at the port.
+        /// </summary>
+        public double? WorkDays { get; set; }
     }
 }
