@@ -26,7 +26,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
 
             // The dialog is built inside ShowWaiting so the busy indicator covers its
             // construction; the built window is returned and shown afterwards.
-            VoyageDepartureRecordWindow departure = ldDecorator.ShowWaiting(() => new VoyageDepartureRecordWindow(this, voyageVM, portIndex, windowPosition));
+            VoyageDepartureRecordWindow departure = ldDecorator.ShowWaiting(() => new VoyageDepartureRecordWindow(voyageVM, windowPosition, portIndex, viewModel.VesselData, viewModel.Workbook));
 
             // Apply is wired before ShowDialog because ShowDialog blocks until the dialog closes.
             departure.OnApply(() => ApplyDepartureRecord(voyageVM,departure));

@@ -209,7 +209,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             // The arrival window is built under ShowWaiting on ldDecorator, so a busy indicator
             // covers construction.
-            var arrival = DialogExtension.ShowWaiting(ldDecorator, () => new TimeCharterArrivalRecordWindow(timeCharterVM, portIndex, windowPosition, this));
+            var arrival = DialogExtension.ShowWaiting(ldDecorator, () => new TimeCharterArrivalRecordWindow(timeCharterVM, windowPosition, portIndex, viewModel.Workbook));
             arrival.ShowInTaskbar = false;
             // The selected port is scrolled into view before the modal dialog blocks input, so the
             // row being recorded stays visible behind it.

@@ -172,7 +172,7 @@ namespace Jaldevo.Tramper.Windows.Operation
                 }
             }
 
-            CargoReletArrivalRecordWindow arrival = ldDecorator.ShowWaiting(() => new CargoReletArrivalRecordWindow { CargoReletVM = cargoReletVM, PortIndex = portIndex, WindowPosition = windowPosition, WorkbookWindow = this });
+            CargoReletArrivalRecordWindow arrival = ldDecorator.ShowWaiting(() => new CargoReletArrivalRecordWindow(cargoReletVM, portIndex, windowPosition, viewModel.Workbook));
 
             arrival.SafeActivated(() =>
             {
@@ -231,7 +231,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             }
 
-            CargoReletDepartureRecordWindow departure = ldDecorator.ShowWaiting(() => new CargoReletDepartureRecordWindow { CargoReletVM = cargoReletVM, PortIndex = portIndex, WindowPosition = windowPosition, WorkbookWindow = this });
+            CargoReletDepartureRecordWindow departure = ldDecorator.ShowWaiting(() => new CargoReletDepartureRecordWindow(cargoReletVM, portIndex, windowPosition, viewModel.Workbook));
 
             departure.SafeActivated(() =>
             {
