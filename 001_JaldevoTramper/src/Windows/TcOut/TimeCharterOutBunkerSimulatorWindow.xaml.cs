@@ -452,7 +452,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
         {
             // Rows that are not TimeCharterOutEuEtsViewItem, or that have no port item, are
             // ignored and open no dialog.
-            if (e.SourceRow is not TimeCharterOutEuEtsViewItem tabItem)
+            if (e.Item is not TimeCharterOutEuEtsViewItem tabItem)
                 return;
 
             var portItem = tabItem.PortItem;
