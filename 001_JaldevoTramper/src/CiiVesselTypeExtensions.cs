@@ -9,4 +9,20 @@ public static class CiiVesselTypeExtensions
     {
         return type.ToString();
     }
+
+    /// <summary>
+    /// The ship type's name as a report shows it.
+    /// </summary>
+    public static string GetPlusSign(this CiiVesselType type)
+    {
+        return CiiVesselTypeExtension.GetDescription(type);
+    }
+
+    extension(CiiVesselType type)
+    {
+        /// <summary>
+        /// The ship type's name as the vessel report shows it.
+        /// </summary>
+        public string CarryFunName => CiiVesselTypeExtension.GetDescription(type);
+    }
 }

@@ -25,4 +25,12 @@ public static class PortFormatter
     {
         return GetPortText(port, withCode ? PortTextType.Code : PortTextType.Name, withCountry);
     }
+
+    /// <summary>
+    /// The port's name, full or by its code.
+    /// </summary>
+    public static string ToCode(IPort port, bool viewFullName, bool viewPortCode)
+    {
+        return port.GetDisplayPortName(viewFullName, viewPortCode);
+    }
 }

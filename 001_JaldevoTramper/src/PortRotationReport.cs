@@ -14,10 +14,10 @@ using Jaldevo.Tramper.Types.Option;
 public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport
 {
     /// <summary>
-    /// Personal options are fetched from the repository on every access, so each use below reads
+    /// Personal options are read from the shared settings on every access, so each use below reads
     /// the current settings.
     /// </summary>
-    private OptionSettings OptionManager => Jaldevo.Tramper.App.Repository.PersonalOptionRepository.GetOptionSettings();
+    private OptionSettings OptionManager => OptionSettings.Instance;
     private TimeCharterOutPortRotation Rotation;
     private ObservableCollection<TimeCharterOutPortRotationItem> RotationItems;
     private TimeZoneData TimeZone;

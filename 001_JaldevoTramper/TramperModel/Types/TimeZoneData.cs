@@ -41,4 +41,9 @@ public class TimeZoneData
 				return Offset.TotalHours;
 		}
 	}
+
+	/// <summary>
+	/// The zone's offset from UTC; zero where each port keeps its own.
+	/// </summary>
+	public TimeSpan Zone0Offset => TimeSpan.FromHours(UtcOffset() ?? 0);
 }

@@ -69,5 +69,9 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// </summary>
         IContract Contract { get; }
         int? FolderIdForSaveNew { get; set; }
+        /// <summary>
+        /// The id of the saved state of the contract the window shows.
+        /// </summary>
+        int? ContractHisId { get; }
     }
 }

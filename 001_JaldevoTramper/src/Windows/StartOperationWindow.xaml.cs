@@ -125,7 +125,7 @@ namespace Jaldevo.Tramper.Windows
                 return;
             }
 
-            var importWindow = PortalWindow.GetWindow().ShowImportContractWindow(contractType, contractWorkbookId.Value, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
+            var importWindow = PortalWindow.GetWindow().CreateContractWindow(contractType, contractWorkbookId.Value, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
             var dialogResult = importWindow.ShowDialog();
             if (dialogResult == true && importWindow is Windows.Contract.IContractWindow contractWindow)
             {

@@ -48,5 +48,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
                     Ports[index].PreviousPortItem = index > 0 ? Ports[index - 1] : null;
             };
         }
+
+        /// <summary>
+        /// Whether the port's laytime under the charter party is used up past its allowance:
+        /// demurrage is due, so no despatch can be earned.
+        /// </summary>
+        public bool IsCpExceedMin(CargoReletPortItem item, CharterPartyType cpType) => item.Cp(cpType).Demurrage > 0;
     }
 }

@@ -66,5 +66,17 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The speed the vessel sails to the port at; null for the vessel's default.
         /// </summary>
         public Jaldevo.Types.SpeedType? Option { get; set; }
+
+        /// <summary>
+        /// Whether the vessel leaves the port laden.
+        /// </summary>
+        public bool IsLoaded { get; set; }
+
+        /// <summary>
+        /// Whether the vessel is redelivered at the port.
+        /// </summary>
+        public bool IsRedelivery { get; set; }
+
+        public string PortName => Port?.Name;
     }
 }

@@ -247,5 +247,16 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// A port that is set and is no canal.
         /// </summary>
         public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
+
+        /// <summary>
+        /// The date the port counts for the charter: the departure from the delivery port, the
+        /// arrival at every other port.
+        /// </summary>
+        public DateTime? Date => IsDeliveryPort ? DepartureDate : ArrivalDate;
+
+        /// <summary>
+        /// Where the port lies: the port itself, which holds its offset from UTC.
+        /// </summary>
+        public Jaldevo.Types.Port Location => Port;
     }
 }

@@ -154,5 +154,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The contract the sheet is balanced against; null when it is not.
         /// </summary>
         public BalanceOption BalanceOption { get; set; }
+
+        /// <summary>
+        /// The ports the sheet's distances run between.
+        /// </summary>
+        public TimeCharterDistance Distance => new TimeCharterDistance(Ports);
     }
 }

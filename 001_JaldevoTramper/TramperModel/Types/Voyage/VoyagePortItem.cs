@@ -456,5 +456,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// How the consumption is counted at the port the leg goes to when its condition is mixed.
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOptionMix { get; set; }
+
+        /// <summary>
+        /// Whether the port's laytime is used up past its allowance: demurrage is due, so no
+        /// despatch can be earned.
+        /// </summary>
+        public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => Demurrage > 0;
     }
 }

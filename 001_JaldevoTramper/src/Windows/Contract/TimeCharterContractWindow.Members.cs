@@ -55,5 +55,10 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// The name the save-new dialog offers for the contract.
         /// </summary>
         string GetSaveFucntionKey() => Contract?.Title;
+
+        /// <summary>
+        /// The id of the saved state of the contract the window shows: the contract's own id.
+        /// </summary>
+        public int? ContractHisId => ContractId;
     }
 }

@@ -26,5 +26,10 @@ namespace Jaldevo.Tramper.Windows.Contract
 				gTotalShipment.UpdateLayout();
 			}
 		}
+
+		/// <summary>
+		/// The id of the saved state of the contract the window shows: the contract's own id.
+		/// </summary>
+		public int? ContractHisId => ContractId;
 	}
 }

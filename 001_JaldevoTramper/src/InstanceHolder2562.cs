@@ -1,0 +1,13 @@
+using System.Drawing;
+
+/// <summary>
+/// Stand-in for a hidden report colour. It holds none of the hidden values: it gives no colour, so
+/// the report's own colour stays.
+/// </summary>
+public static class InstanceHolder2562
+{
+    public static Color bnto()
+    {
+        return Color.Empty;
+    }
+}
