@@ -462,6 +462,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOptionMix { get; set; }
 
         /// <summary>
+        /// Whether the port's laytime is used up past its allowance: demurrage is due, so no
+        /// despatch can be earned.
+        /// </summary>
+        public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => Demurrage > 0;
+
+        /// <summary>
         /// When the vessel arrived at the port; null until it is recorded.
         /// </summary>
         public DateTime? Arrival { get; set; }
