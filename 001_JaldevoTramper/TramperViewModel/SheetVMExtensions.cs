@@ -44,5 +44,23 @@ namespace Jaldevo.Tramper.ViewModel
         {
             (sheetVM as OperationSheetVM)?.UpdateNavigationFormulaType(navigationFormulaType, navigationFormulaField);
         }
+
+        /// <summary>
+        /// Whether the sheet holds no port; a view model without a sheet is empty.
+        /// </summary>
+        public static bool IsEmpty(this ISheetVM sheetVM)
+        {
+            switch (sheetVM.Sheet)
+            {
+                case Types.Voyage.VoyageSheet voyage:
+                    return voyage.IsEmpty();
+                case Types.CargoRelet.CargoReletSheet cargoRelet:
+                    return cargoRelet.PortSection.Ports.Count == 0;
+                case Types.TimeCharter.TimeCharterSheet timeCharter:
+                    return timeCharter.Ports.Count == 0;
+                default:
+                    return sheetVM.Sheet == null;
+            }
+        }
     }
 }

@@ -267,9 +267,9 @@ namespace Jaldevo.App.Windows
         }
 
         /// <summary>
-        /// True while the window is shown and not closed.
+        /// True while the window is shown and not closed; setting it false marks the window closed.
         /// </summary>
-        public bool IsOpened => IsVisible && !IsClosed;
+        public bool IsOpened { get => IsVisible && !IsClosed; set => IsClosed = !value; }
 
         /// <summary>
         /// Closes the window the way the portal closes its item windows.

@@ -39,7 +39,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public ObservableCollection<ISheet> Sheets { get; } = new ObservableCollection<ISheet>();
 
-        public ISheet SelectedSheet { get; set; }
+        public ISheetVM SelectedSheet { get => ActiveSheet; set => ActiveSheet = value; }
 
         public int? WorkbookId { get => Workbook.Id; set => Workbook.Id = value; }
 

@@ -89,10 +89,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void WWorkbook_Closing(object sender, CancelEventArgs e)
         {
             // closeResult is kept in a field so the Closed handler path can act on the user's
-            // choice; when it equals IOController.CloseEditor the close is cancelled and the
+            // choice; when it equals CancelClose the close is cancelled and the
             // window stays open.
-            closeResult = IOController.ConfirmClose();
-            if (closeResult == IOController.CloseEditor)
+            closeResult = ConfirmClose();
+            if (closeResult == CancelClose)
                 e.Cancel = true;
         }
 
@@ -105,7 +105,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             // The setting is read with a default of false and may come back as a non-bool, so it
             // is type-checked before use; only an explicit true closes the project item.
-            var result = Settings.Current["SelectedWorkbookClose", false];
+            var result = Jaldevo.Tramper.ViewModel.Portal.Settings.Instance.GetValue("SelectedWorkbookClose");
             if (result is bool && (bool)result)
                 FileHub.CurrentProjectFile.CloseSelectedProjectItem(viewModel);
 
@@ -325,8 +325,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // An empty sheet is deleted without confirmation; the index passed is the selected
             // tab's index, not the sheet's own id.
             if (viewModel.SelectedSheet.IsEmpty()
-                || MessageWindow.ShowConfirm(this, "Would you like to delete Sheet '{0}' ?", viewModel.SelectedSheet.FullName))
-                viewModel.DeleteSheet(stcSheetTab.GetTabItemIndex());
+                || MessageWindow.ShowConfirm(this, "Would you like to delete Sheet '{0}' ?", viewModel.SelectedSheet.Name))
+                viewModel.DeleteSheet(stcSheetTab.SelectedIndex);
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             // Closing the editor first makes the value still being typed part of what is saved.
             CloseEditor();
-            IOController.Save(this, false);
+            Save(true);
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void BbiSaveAs_ItemClick(object sender, DevExpress.Xpf.Bars.ItemClickEventArgs e)
         {
             CloseEditor();
-            IOController.Save(this, true);
+            SaveWorkbookAs();
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             var sheetVM = viewModel.SelectedSheet;
             if (sheetVM == null) return;
 
-            sheetVM.UnDo();
+            sheetVM.Undo();
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             var sheetVM = viewModel.SelectedSheet;
             if (sheetVM == null) return;
 
-            sheetVM.ReDo();
+            sheetVM.Redo();
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // list.
             var tempSheetList = new System.Collections.Generic.List<ISheetVM>();
             tempSheetList.Add(viewModel.SelectedSheet);
-            PrintController.Portrait(this, tempSheetList);
+            PrintPortrait(tempSheetList);
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             var tempSheetList = new System.Collections.Generic.List<ISheetVM>();
             tempSheetList.Add(viewModel.SelectedSheet);
-            PrintController.Landscape(this, tempSheetList);
+            PrintLandscape(tempSheetList);
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 throw new System.InvalidOperationException();
 
             var voyageVM = viewModel.SelectedSheet as VoyageVM;
-            RPController.ResultPlus(this, voyageVM);
+            ShowResultPlus(voyageVM);
         }
 
         /// <summary>
@@ -443,13 +443,13 @@ namespace Jaldevo.Tramper.Windows.Estimation
             switch (viewModel.SelectedSheet.GetSheetType())
             {
                 case Types.SheetType.Voyage:
-                    AnalyzerController.Voyage(this, viewModel.SelectedSheet as VoyageVM);
+                    ShowVoyageAnalyzer(viewModel.SelectedSheet as VoyageVM);
                     break;
                 case Types.SheetType.CargoRelet:
-                    AnalyzerController.CargoRelet(this, viewModel.SelectedSheet as CargoReletVM);
+                    ShowCargoReletAnalyzer(viewModel.SelectedSheet as CargoReletVM);
                     break;
                 case Types.SheetType.TimeCharter:
-                    AnalyzerController.TimeCharter(this, viewModel.SelectedSheet as TimeCharterVM);
+                    ShowTimeCharterAnalyzer(viewModel.SelectedSheet as TimeCharterVM);
                     break;
             }
         }
