@@ -325,7 +325,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // An empty sheet is deleted without confirmation; the index passed is the selected
             // tab's index, not the sheet's own id.
             if (viewModel.SelectedSheet.IsEmpty()
-                || MessageWindow.ShowConfirm(this, "Would you like to delete Sheet '{0}' ?", viewModel.SelectedSheet.Name))
+                || MessageWindow.ShowConfirm(this, "Would you like to delete Sheet '{0}' ?", viewModel.SelectedSheet.FullName))
                 viewModel.DeleteSheet(stcSheetTab.SelectedIndex);
         }
 

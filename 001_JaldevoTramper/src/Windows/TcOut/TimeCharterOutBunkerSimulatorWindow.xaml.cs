@@ -129,7 +129,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             WindowState = ReadWindowState(registry, nameof(WindowState));
             // The last selected tab is restored. 0, the Bunker Price tab, is used when nothing has
             // been saved.
-            tcTab.SelectedIndex = registry.GetInt(nameof(tcTab), 0);
+            tcTab.SelectedIndex = registry.GetInt32(nameof(tcTab), 0);
         }
 
         private void SaveWindowPosition()
@@ -137,15 +137,15 @@ namespace Jaldevo.Tramper.Windows.TcOut
             using var registry = Registry.CurrentUser.GetSubKey(BasePolicy.UserRegistrySubKey);
             registry.SetDouble(nameof(Width), Width);
             registry.SetDouble(nameof(Height), Height);
-            registry.SetInt(nameof(WindowState), (int)WindowState);
-            registry.SetInt(nameof(tcTab), tcTab.SelectedIndex);
+            registry.SetInt32(nameof(WindowState), (int)WindowState);
+            registry.SetInt32(nameof(tcTab), tcTab.SelectedIndex);
         }
 
         internal static WindowState ReadWindowState(RegistryKey registry, string registryValue)
         {
             // A window saved while minimized reopens as Normal. Any other stored state is returned
             // as read, and 0 is the default when no value is stored.
-            var windowState = (WindowState)registry.GetInt(registryValue, 0);
+            var windowState = (WindowState)registry.GetInt32(registryValue, 0);
             if (windowState == WindowState.Minimized)
                 return WindowState.Normal;
 
@@ -250,9 +250,9 @@ namespace Jaldevo.Tramper.Windows.TcOut
         #region PortalSection
         private void UcPortSection_PortConsumptionOptionClick(object sender, TimeCharterItemEventArgs e)
         {
-            var portItem = e.Item.PortItem;
+            var portItem = e.Item.Port;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             var dialog = new PortConsumptionOptionDialog(portItem.PortEvent.ToPortConsumptionType(),
@@ -286,9 +286,9 @@ namespace Jaldevo.Tramper.Windows.TcOut
 
         private void UcPortSection_SpeedConsumptionOptionClick(object sender, TimeCharterItemEventArgs e)
         {
-            var portItem = e.Item.PortItem;
+            var portItem = e.Item.Port;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             // Null when no segment follows the port. The dialog is then given a null segment
@@ -310,13 +310,13 @@ namespace Jaldevo.Tramper.Windows.TcOut
         #region TabSection
         private void UcPortSection_ArrivalSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
-            viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
+            viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
                 e.Item.ArrivalSupplyQuantities, e.FieldName);
         }
 
         private void UcPortSection_DepartureSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
-            viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
+            viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
                 e.Item.DepartureSupplyQuantities, e.FieldName);
         }
         #endregion
@@ -388,7 +388,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
 
         private void UcCiiSection_OpenVesselManagerDetailClick(object sender, EventArgs e)
         {
-            var portal = PortalWindow.Portal;
+            var portal = PortalWindow.Current;
             portal.Activate();
             var dialog = portal.OpenVesselDialog(viewModel.VesselData.LinkVesselId);
             dialog.IsManualMode = true;
@@ -452,14 +452,14 @@ namespace Jaldevo.Tramper.Windows.TcOut
         {
             // Rows that are not TimeCharterOutEuEtsViewItem, or that have no port item, are
             // ignored and open no dialog.
-            if (e.SourceRow is not TimeCharterOutEuEtsViewItem tabItem)
+            if (e.Item is not TimeCharterOutEuEtsViewItem tabItem)
                 return;
 
             var portItem = tabItem.PortItem;
             if (portItem == null)
                 return;
 
-            var point = this.GetRelativePoint(ucEuEtsSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucEuEtsSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             ShowPortEuAllowanceOption(windowPosition, portItem,
