@@ -208,5 +208,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        public static FreightSoaVM Create() => new FreightSoaVM();
     }
 }

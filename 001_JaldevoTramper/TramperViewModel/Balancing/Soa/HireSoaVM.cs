@@ -230,5 +230,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             EditState = new EditState { OpenType = isEditable ? WorkbookOpenType.Editable : WorkbookOpenType.ReadOnly };
             OnPropertyChanged(string.Empty);
         }
+
+        public static HireSoaVM Create() => new HireSoaVM();
     }
 }

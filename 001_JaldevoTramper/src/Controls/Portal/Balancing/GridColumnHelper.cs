@@ -8,8 +8,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
     /// </summary>
     public static class GridColumnHelper
     {
-        public static ImageSource GetHeaderImage(GridColumn column) => column.HeaderImage;
+        public static ImageSource GetHeaderImage(ColumnBase column) => column.HeaderImage;
 
-        public static void SetHeaderImage(GridColumn column, ImageSource image) => column.HeaderImage = image;
+        public static void SetHeaderImage(ColumnBase column, ImageSource image) => column.HeaderImage = image;
     }
 }

@@ -13,6 +13,13 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         private const string InvoicePreviewVisibleKey = "InvoicePreviewVisible";
 
         /// <summary>
+        /// The chosen invoice as other sheets refer to it; null when none is chosen.
+        /// </summary>
+        public InvoiceInfo InvoiceInfo => SelectedInvoice is { } item
+            ? new InvoiceInfo { InvoiceId = item.Id, InvoiceNumber = item.InvoiceNumber, SoaId = item.SoaId }
+            : null;
+
+        /// <summary>
         /// Shows how many invoices the list holds.
         /// </summary>
         private void HandleInvoicesCountChanged()

@@ -1075,7 +1075,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             if (report is null)
                 return;
 
-            window.PrintPreview(report,
+            PrintHelper.Send(window, report,
                 string.Format(Properties.Resources.Message_PrintPreviewTitle, DefaultValue.ReportTitle1), null, ExportFormat.Pdf, true);
         }
 
@@ -1106,20 +1106,20 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 case InvoiceType.HireSoa:
                     {
                         var viewVM = HireSoaVM.Create();
-                        viewVM.Load(SelectedInvoice.SoaId.Value, SelectedInvoiceId, WorkbookOpenType.Read);
-                        return HireSoaReports.Get(HireSoaViewData.Create(viewVM));
+                        viewVM.SetId(SelectedInvoice.SoaId.Value, SelectedInvoiceId, WorkbookOpenType.Read);
+                        return viewVM.SelectedInvoiceVM.CreateInvoiceDocument();
                     }
                 case InvoiceType.FreightSoa:
                     {
                         var viewVM = FreightSoaVM.Create();
-                        viewVM.Load(SelectedInvoice.SoaId.Value, SelectedInvoiceId, WorkbookOpenType.Read);
-                        return FreightSoaReports.Get(FreightSoaViewData.Create(viewVM));
+                        viewVM.LoadFreightSoaRequested(SelectedInvoice.SoaId.Value, SelectedInvoiceId, WorkbookOpenType.Read);
+                        return viewVM.SelectedInvoice.CreateReport();
                     }
                 default:
                     {
                         var viewVM = InvoiceVM.Create();
-                        viewVM.Load(SelectedInvoiceId.Value, WorkbookOpenType.Read);
-                        return InvoiceReports.Get(InvoiceViewData.Create(viewVM), viewVM.PrintOption);
+                        viewVM.LoadInvoice(SelectedInvoiceId.Value, WorkbookOpenType.Read);
+                        return new InvoiceReport(viewVM.Invoice, viewVM.ReportData);
                     }
             }
         }
