@@ -243,5 +243,10 @@ namespace Jaldevo.App.Windows
         public void ShowWindow(Window window) => SetWindow(window);
 
         public void CopyPositionToWindow(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Sizes and places the window as the position says; a null position leaves it as it is.
+        /// </summary>
+        public static void GetOwnerSize(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

@@ -70,5 +70,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         }
 
         public BalancingWeeklyStatisticsVM WeeklyStatisticsViewModel { get; } = new BalancingWeeklyStatisticsVM();
+
+        /// <summary>
+        /// The conditions the list was opened with from a balancing window.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Search.BalancingSearchOption SearchOption { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Commands;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Search;
@@ -158,7 +157,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
             // Sizes the window from the given position before the content is bound.
             WindowPosition.GetOwnerSize(windowPosition, this);
 
-            blcBalancingList.ViewModel = viewModel;
+            blcBalancingList.InitializeViewModel(viewModel);
             blcBalancingList.AllowFolderTab = allowFolderTab;
             // The grid is always kept out of its own select mode. Selection is decided by this
             // window's IsSelectMode.
