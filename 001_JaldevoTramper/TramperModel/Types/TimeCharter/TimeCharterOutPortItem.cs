@@ -66,5 +66,17 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The speed the vessel sails to the port at; null for the vessel's default.
         /// </summary>
         public Jaldevo.Types.SpeedType? Option { get; set; }
+
+        /// <summary>
+        /// True for the first and the last of the ports between the rotation's ends.
+        /// </summary>
+        public bool IsFirstMidPort { get; set; }
+
+        public bool IsLastMidPort { get; set; }
+
+        /// <summary>
+        /// True when the port's EU allowance is marked with a remark.
+        /// </summary>
+        public bool IsAsterisked { get; set; }
     }
 }
