@@ -36,7 +36,7 @@ public class BunkerTypeEventArgs : EventArgs
 /// Source and target indexes for a conversion. ConvertMode defaults to false when the caller leaves
 /// it out.
 /// </summary>
-public class IndexConvertEventArgs : EventArgs
+public partial class IndexConvertEventArgs : EventArgs
 {
     public int SourceIndex { get; private set; }
     public int TargetIndex { get; private set; }

@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Carries the sheet type that was selected.
 /// </summary>
-public class SheetTypeEventArgs : EventArgs
+public partial class SheetTypeEventArgs : EventArgs
 {
     public Jaldevo.Tramper.Types.SheetType SheetType { get; private set; }
 

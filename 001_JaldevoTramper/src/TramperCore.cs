@@ -16,5 +16,17 @@ namespace Jaldevo.Tramper
             /// </summary>
             public static Brush RequiredColour => Application.Current?.TryFindResource(nameof(RequiredColour)) as Brush;
         }
+
+        /// <summary>
+        /// The signed-in employee's working environment.
+        /// </summary>
+        public static class Environment
+        {
+            public static string Port
+            {
+                get => Jaldevo.App.Data.AppData.Employee.Current.Port;
+                set => Jaldevo.App.Data.AppData.Employee.Current.Port = value;
+            }
+        }
     }
 }

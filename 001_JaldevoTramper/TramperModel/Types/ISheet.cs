@@ -40,5 +40,10 @@ namespace Jaldevo.Tramper.Types
         /// A copy of the sheet.
         /// </summary>
         object Clone();
+
+        /// <summary>
+        /// The id of the sheet's item in the workbook store; null for a sheet not stored yet.
+        /// </summary>
+        int? ItemId { get; set; }
     }
 }

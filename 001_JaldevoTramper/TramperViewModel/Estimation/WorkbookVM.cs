@@ -404,5 +404,52 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             SheetVMs.Add(sheetVM);
             IsModified = true;
         }
+
+        /// <summary>
+        /// Inserts a new sheet of the type at the tab index (clamped to the sheets) and selects it.
+        /// </summary>
+        public void InsertSheet(int index, SheetType sheetType)
+        {
+            ISheetVM sheetVM = sheetType switch
+            {
+                SheetType.Voyage => new VoyageVM(),
+                SheetType.Relet or SheetType.CargoRelet => new CargoReletVM(),
+                SheetType.TimeCharter => new TimeCharterVM(),
+                _ => null,
+            };
+            if (sheetVM == null)
+                return;
+            SheetVMs.Insert(Math.Max(0, Math.Min(index, SheetVMs.Count)), sheetVM);
+            ActiveSheet = sheetVM;
+            IsModified = true;
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Puts a copy of the sheet at tab index From at tab index To.
+        /// </summary>
+        public void CopySheet((int From, int To) sheets)
+        {
+            if (sheets.From < 0 || sheets.From >= SheetVMs.Count)
+                return;
+            var sheetVM = CreateSheetVM((ISheet)SheetVMs[sheets.From].Sheet.Clone());
+            if (sheetVM == null)
+                return;
+            SheetVMs.Insert(Math.Max(0, Math.Min(sheets.To, SheetVMs.Count)), sheetVM);
+            IsModified = true;
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Moves the sheet at tab index From to tab index To.
+        /// </summary>
+        public void MoveSheet((int From, int To) sheets)
+        {
+            if (sheets.From < 0 || sheets.From >= SheetVMs.Count)
+                return;
+            SheetVMs.Move(sheets.From, Math.Max(0, Math.Min(sheets.To, SheetVMs.Count - 1)));
+            IsModified = true;
+            SheetUpdated?.Invoke(this, EventArgs.Empty);
+        }
     }
 }

@@ -25,5 +25,11 @@ namespace Jaldevo.Tramper.Controls
         /// What the log records when a sheet is given an empty name.
         /// </summary>
         public const string SheetNameEmpty = "The sheet name is empty.";
+
+        /// <summary>
+        /// The step of one Ctrl+mouse-wheel turn on the workbook's window scale (a factor, 1 being
+        /// whole): the tenth of a whole that the percent scale sliders step by (SmallStep 10).
+        /// </summary>
+        public const double StepWindowScale = 0.1;
     }
 }

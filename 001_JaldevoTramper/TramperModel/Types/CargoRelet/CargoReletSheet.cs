@@ -108,5 +108,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
             return sheet;
         }
         public LoadableQuantity LoadableQuantity { get; set; }
+
+        public int? ItemId { get; set; }
     }
 }

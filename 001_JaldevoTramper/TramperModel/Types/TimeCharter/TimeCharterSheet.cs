@@ -159,5 +159,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// A copy of the sheet's vessel, to be saved as a new vessel.
         /// </summary>
         public VesselData CopyAsNew() => VesselSection?.Copy() ?? new VesselData();
+
+        public int? ItemId { get; set; }
     }
 }

@@ -179,5 +179,7 @@ namespace Jaldevo.Tramper.Types.Voyage
             HireData.Items.Clear();
             HireData.Items.AddRange(items);
         }
+
+        public int? ItemId { get; set; }
     }
 }

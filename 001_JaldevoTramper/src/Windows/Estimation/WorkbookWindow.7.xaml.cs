@@ -144,7 +144,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             }
             // The prompt appears only for manually entered distances on a voyage sheet, outside
             // developer mode, and only while an environment port is set.
-            if (e.IsManualInput && !Settings.DeveloperMode && !string.IsNullOrWhiteSpace(TramperCore.Environment.Port) && viewModel.GetDistanceSheet is VoyageVM)
+            if (e.IsManualInput && !Properties.Settings.DeveloperMode && !string.IsNullOrWhiteSpace(TramperCore.Environment.Port) && viewModel.GetDistanceSheet is VoyageVM)
             {
                 var ret = this.Confirm("선택한 대지(Port) 정상화 포트로 변경제출 하시겠습니까?");
                 if (ret)
@@ -303,7 +303,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void BtnNoticeAlarm_Click(object sender, RoutedEventArgs e)
         {
-            AlarmController.OpenWindow(App.MainWindow, this);
+            AlarmController.OpenWindow(App.Current.MainWindow, this);
         }
 
         public static WorkbookWindow OpenWorkbook(int? workbookId, int? sheetId, System.Windows.Window pivotWindow, WorkbookOpenType? openType = null)

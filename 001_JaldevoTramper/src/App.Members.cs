@@ -1,0 +1,23 @@
+using Jaldevo.App.Data.AppData;
+using Jaldevo.Tramper.Windows.Operation;
+
+namespace Jaldevo.Tramper;
+
+public partial class App
+{
+	/// <summary>
+	/// The signed-in employee's settings.
+	/// </summary>
+	public static Employee Employee
+	{
+		get => Employee.Current;
+		set => Employee.Current = value;
+	}
+
+	public static Employee GetCurrentEmployee() => Employee.Current;
+
+	/// <summary>
+	/// The signed-in user's session.
+	/// </summary>
+	public static LoginUser Session => LoginUser.Current;
+}
