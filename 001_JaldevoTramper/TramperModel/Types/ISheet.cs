@@ -37,6 +37,11 @@ namespace Jaldevo.Tramper.Types
         int NavigationFormulaField { get; set; }
 
         /// <summary>
+        /// The contract the sheet was made from; null when none.
+        /// </summary>
+        Contract.IContract Contract { get; set; }
+
+        /// <summary>
         /// A copy of the sheet.
         /// </summary>
         object Clone();

@@ -9,7 +9,6 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.ViewControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,13 +1,7 @@
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
-using Jaldevo.DAL.MIB;
-using Jaldevo.SEAL.App;
-using Jaldevo.Services.MIB;
-using Jaldevo.Services.SEAL;
-using Jaldevo.Tramper.SEAL.LineUp;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.ViewModel.LineUp;
 using Jaldevo.Types;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -42,6 +42,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public SheetType SheetType => SheetType.CargoRelet;
 
         public IList<int> ContractIndices { get; } = new List<int>();
+
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
         public CargoReletDescriptive Descriptive => new CargoReletDescriptive(this);
 
         public CargoReletCargoSection Cargo => CargoSection;

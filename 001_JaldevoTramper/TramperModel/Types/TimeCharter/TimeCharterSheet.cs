@@ -42,6 +42,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
         /// <summary>
         /// Whether speeds and consumptions follow the Beaufort notes.
         /// </summary>

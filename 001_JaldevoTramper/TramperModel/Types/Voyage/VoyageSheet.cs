@@ -61,6 +61,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
         public VoyagePortSection Ports => PortSection;
 
         public VoyageCargoSection Cargo => CargoSection;

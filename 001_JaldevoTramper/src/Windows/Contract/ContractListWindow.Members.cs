@@ -117,5 +117,26 @@ namespace Jaldevo.Tramper.Windows.Contract
                 viewModel.Refresh();
             return viewModel;
         }
+
+        /// <summary>
+        /// The contract chosen, as a contract of its type; null while none is.
+        /// </summary>
+        public IContract SelectedContract
+        {
+            get
+            {
+                if (SelectedContractId == 0)
+                    return null;
+                switch (SelectedContractType)
+                {
+                    case ContractType.TimeCharter:
+                        return new TimeCharterContract { ContractId = SelectedContractId };
+                    case ContractType.VoyageCharter:
+                        return new VoyageCharterContract { ContractId = SelectedContractId };
+                    default:
+                        return new VoyageContract { ContractId = SelectedContractId };
+                }
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.Helpers;
 using Jaldevo.Tramper.Services;
 using Jaldevo.Tramper.Utilities;
 using Jaldevo.Tramper.ViewModel;
@@ -93,7 +94,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 // Looks the vessel up again by its id from the vessel section; a missing id
                 // becomes the default value, and when no vessel matches nothing changes and no
                 // dialog is shown.
-                var vs = DataProvider.GetVesselSection(voyageVM.VesselVM.Vessel);
+                var vs = DataProvider.GetVesselSection(voyageVM.Vessel);
                 var vessel = DataProvider.Vessels.GetVessel(vs.Vessel.VesselId.ToValueOrDefault());
 
                 if(vessel == null)

@@ -69,5 +69,14 @@ namespace Jaldevo.Tramper.Windows.Estimation
 		/// Takes in the MAMD data of a link file, as <see cref="ApplyMamd" /> does.
 		/// </summary>
 		public void FromMamd(string linkData) => ApplyMamd(new Jaldevo.App.Data.MamdData { Text = linkData });
+
+		/// <summary>
+		/// Loads the contract into the workbook as a sheet of the sheet's type; true when the workbook took it.
+		/// </summary>
+		internal bool ApplyContract(ISheet sheet, IContract contract)
+		{
+			viewModel.LoadContractBy(sheet.SheetType, contract);
+			return ReferenceEquals(viewModel.LoadedContract, contract);
+		}
 	}
 }
