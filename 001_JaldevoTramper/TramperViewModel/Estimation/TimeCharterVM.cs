@@ -561,6 +561,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public IEditableWorkbookVM Workbook { get; set; }
 
+        public string FullName => Name;
         /// <summary>
         /// Takes the routing points chosen for the port; no port changes nothing.
         /// </summary>
