@@ -71,6 +71,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether the vessel leaves the port laden.
         /// </summary>
         public bool IsLoaded { get; set; }
+        public bool IsFirstMidPort { get; set; }
+
+        public bool IsLastMidPort { get; set; }
 
         /// <summary>
         /// Whether the vessel is redelivered at the port.
@@ -78,5 +81,6 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsRedelivery { get; set; }
 
         public string PortName => Port?.Name;
+        public bool IsAsterisked { get; set; }
     }
 }
