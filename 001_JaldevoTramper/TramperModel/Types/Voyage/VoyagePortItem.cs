@@ -466,6 +466,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// despatch can be earned.
         /// </summary>
         public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => Demurrage > 0;
+
+        /// <summary>
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
         public DateTime? Arrival { get; set; }
 
         /// <summary>
