@@ -54,6 +54,21 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public PortSupplyViewItem ToVM() => this;
 
+        private bool isAutoCalculated;
+        private bool isForEstimatePortTc;
+        private PortSupplyMenuType menuType;
+
+        /// <summary>
+        /// The row's supply record: the row holds it itself.
+        /// </summary>
+        public PortSupplyViewItem Supply => this;
+
+        public bool IsAutoCalculated { get => isAutoCalculated; set => Set(ref isAutoCalculated, value); }
+
+        public bool IsForEstimatePortTc { get => isForEstimatePortTc; set => Set(ref isForEstimatePortTc, value); }
+
+        public PortSupplyMenuType MenuType { get => menuType; set => Set(ref menuType, value); }
+
         private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
             field = value;
