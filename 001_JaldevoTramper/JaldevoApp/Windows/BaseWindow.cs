@@ -315,6 +315,12 @@ namespace Jaldevo.App.Windows
         public void ShowError(string message) => ShowErrorMessage(message);
 
         /// <summary>
+        /// Shows the error of the message key, with the values it takes.
+        /// </summary>
+        public void ShowError(string messageKey, params object[] args) =>
+            ShowErrorMessage(args.Length == 0 ? messageKey : messageKey + " (" + string.Join(", ", args) + ")");
+
+        /// <summary>
         /// True for the application's main window.
         /// </summary>
         public bool IsMainWindow => Application.Current?.MainWindow == this;
