@@ -70,5 +70,15 @@ namespace Jaldevo.Tramper.Dialogs
         public double LeftButtonOpacity { get; set; } = 1;
 
         public double RightButtonOpacity { get; set; } = 1;
+
+        public BrowserDialog(string url, string title)
+            : this(url, title, false, null)
+        {
+        }
+
+        /// <summary>
+        /// The line shown with the title that tells what the page holds.
+        /// </summary>
+        public string Description { get; set; }
     }
 }

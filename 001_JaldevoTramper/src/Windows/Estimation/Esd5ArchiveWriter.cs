@@ -18,5 +18,13 @@ namespace TramperFileHub.Esd5.Archive
                 return (Esd5Contents)serializer.Deserialize(stream);
             }
         }
+
+        public static void SaveContents(string path, Esd5Contents contents)
+        {
+            using (var stream = File.Create(path))
+            {
+                serializer.Serialize(stream, contents);
+            }
+        }
     }
 }
