@@ -519,5 +519,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The port selected in the port table; null when the selection is outside the ports.
         /// </summary>
         public VoyagePortItem GetPort() => VoyageSheet.PortSection.PortList.ElementAtOrDefault(SelectedPortIndex);
+
+        public VoyageLaytime Laytime => new VoyageLaytime(VoyageSheet);
+
+        /// <summary>
+        /// Tells the views that the laytime is to be read again from the sheet.
+        /// </summary>
+        public void UpdateLaytime() => OnPropertyChanged(nameof(Laytime));
+
+        /// <summary>
+        /// The name of the schedule template the operation is started from.
+        /// </summary>
+        public string ScheduletemplateName { get; set; }
+
+        /// <summary>
+        /// The weather factor the operation is started with; null when none.
+        /// </summary>
+        public double? Weather { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 namespace Jaldevo.Tramper.Types.Bunker
 {
-    public class BunkerConsumption
+    public class BunkerConsumption : System.ICloneable
     {
         public double Sea { get; set; }
 
@@ -19,5 +19,9 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double GetSumOfIniErrCost() => IniErrCost;
 
         public double GetSumOfSupplyCost() => SupplyCost;
+
+        public double Port => InPort;
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -63,5 +63,12 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double? DummyQuantity { get; set; }
 
         public double? Price { get; set; }
+
+        public BunkerType Type => BunkerType;
+
+        /// <summary>
+        /// Whether the row stands for a bunker of the sheet; a dummy row does not.
+        /// </summary>
+        public bool IsAvailable => !IsDummy;
     }
 }

@@ -162,5 +162,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public VesselData CopyAsNew() => VesselSection?.Copy() ?? new VesselData();
         public TimeCharterDistance Distance => new TimeCharterDistance(Ports);
+
+        /// <summary>
+        /// The bunker expenses of the sheet, one a bunker type.
+        /// </summary>
+        public System.Collections.Generic.List<Bunker.BunkerExpense> Items { get; } = new System.Collections.Generic.List<Bunker.BunkerExpense>();
+
+        /// <summary>
+        /// The sheet's bunker consumption in all.
+        /// </summary>
+        public Bunker.BunkerConsumption B_C_SUPPLY_WRAPPER_1 { get; set; } = new Bunker.BunkerConsumption();
     }
 }

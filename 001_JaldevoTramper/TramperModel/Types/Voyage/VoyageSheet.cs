@@ -181,5 +181,24 @@ namespace Jaldevo.Tramper.Types.Voyage
             HireData.Items.Clear();
             HireData.Items.AddRange(items);
         }
+
+        public VoyageRoute Route => new VoyageRoute(PortSection);
+
+        public VoyageDistances Distances => new VoyageDistances(PortSection);
+
+        /// <summary>
+        /// The bunker expenses of the sheet, one a bunker type.
+        /// </summary>
+        public List<Bunker.BunkerExpense> Items { get; } = new List<Bunker.BunkerExpense>();
+
+        /// <summary>
+        /// The sheet's bunker consumption in all.
+        /// </summary>
+        public Bunker.BunkerConsumption Consumption { get; set; } = new Bunker.BunkerConsumption();
+
+        /// <summary>
+        /// The amounts of the additional charges; null when the voyage has none.
+        /// </summary>
+        public IList<double> AddChargeList { get; set; }
     }
 }

@@ -61,7 +61,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private bool OpenBunkerExpense(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var dialog = new BunkerExpenseDialog(windowPosition, voyageVM.Voyage, voyageVM.BunkerExpenseDetailViewModel);
+            var dialog = new BunkerExpenseDialog(windowPosition, voyageVM.Voyage, voyageVM.IsDirtyVoyage());
             dialog.ShowTopMost();
             return dialog.DialogResult == true;
         }
