@@ -172,5 +172,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The sheet's bunker consumption in all.
         /// </summary>
         public Bunker.BunkerConsumption B_C_SUPPLY_WRAPPER_1 { get; set; } = new Bunker.BunkerConsumption();
+
+        public int? ItemId { get; set; }
     }
 }

@@ -200,5 +200,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The amounts of the additional charges; null when the voyage has none.
         /// </summary>
         public IList<double> AddChargeList { get; set; }
+
+        public int? ItemId { get; set; }
     }
 }
