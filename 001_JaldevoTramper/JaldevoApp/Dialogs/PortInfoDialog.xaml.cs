@@ -26,5 +26,28 @@ namespace Jaldevo.App.Dialogs
         }
 
         public void SetInitialPortInfo(Port port) => Port = port;
+
+        private Rect? startupRect;
+
+        /// <summary>
+        /// The area the dialog opens centred in; null leaves its own startup location.
+        /// </summary>
+        public Rect? StartupRect
+        {
+            get => startupRect;
+            set
+            {
+                startupRect = value;
+                if (value is Rect rect)
+                {
+                    WindowStartupLocation = WindowStartupLocation.Manual;
+                    Loaded += (sender, e) =>
+                    {
+                        Left = rect.Left + (rect.Width - ActualWidth) / 2;
+                        Top = rect.Top + (rect.Height - ActualHeight) / 2;
+                    };
+                }
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Controls.Balancing.Soa;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
@@ -65,9 +66,9 @@ namespace Jaldevo.Tramper.Dialogs
 
         VoyagePortItem GetOppositePort(VoyageCargoItem cargoItem, VoyagePortItem portItem)
         {
-            if (portItem.PortRotationType == PortRotationType.Discharging)
+            if (portItem.PortRotationType == PortRotationType.Discharge)
                 return portSection.Items.GetItem(cargoItem.LoadingPortKey);
-            else if (portItem.PortRotationType == PortRotationType.Loading)
+            else if (portItem.PortRotationType == PortRotationType.Load)
                 return portSection.Items.GetItem(cargoItem.DischargingPortKey);
             
             // Only Loading and Discharging have an opposite port. For any other rotation type the
@@ -79,7 +80,7 @@ namespace Jaldevo.Tramper.Dialogs
         {
             // The quantity header names the opposite operation. Cargo discharged here was loaded
             // elsewhere, and any other rotation type is labelled "Discharged".
-            lbOppositePortType.Content = (SelectedPortItem.PortRotationType == PortRotationType.Discharging) ? "Loaded (MT)" : "Discharged (MT)";
+            lbOppositePortType.Content = (SelectedPortItem.PortRotationType == PortRotationType.Discharge) ? "Loaded (MT)" : "Discharged (MT)";
         }
 
         void WLDCargo_KeyDown(object sender, KeyEventArgs e)

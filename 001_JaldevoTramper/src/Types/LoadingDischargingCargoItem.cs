@@ -9,5 +9,6 @@ namespace Jaldevo.Tramper.Types
     {
         public VoyageCargoItem CargoItem { get; set; }
         public VoyagePortItem PortItem { get; set; }
+        public VoyagePortItem OppositePortItem { get => PortItem; set => PortItem = value; }
     }
 }

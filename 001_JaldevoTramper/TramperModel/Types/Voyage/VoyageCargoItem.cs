@@ -72,4 +72,21 @@ public class VoyageCargoItem : RouteCargoItem
 	/// The quantity ordered for the cargo.
 	/// </summary>
 	public double? QuantityOrdered { get; set; }
+
+	/// <summary>
+	/// The freight a unit of the cargo.
+	/// </summary>
+	public double? Freight { get; set; }
+
+	/// <summary>
+	/// The freight of the whole quantity.
+	/// </summary>
+	public double Revenue => (Quantity ?? 0) * (Freight ?? 0);
+
+	/// <summary>
+	/// The sync ids of the port items the cargo is loaded and discharged at.
+	/// </summary>
+	public string LoadingPortKey { get; set; }
+
+	public string DischargingPortKey { get; set; }
 }

@@ -472,5 +472,19 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// When the vessel left the port; null until it is recorded.
         /// </summary>
         public DateTime? Departure { get; set; }
+
+        public PortRotationType PortRotationType => RotationType;
+
+        /// <summary>
+        /// The port of the row, and the second port a row of two ports has; null when it has one.
+        /// </summary>
+        public Jaldevo.Types.Port UpperPort => Port;
+
+        public Jaldevo.Types.Port LowerPort { get; set; }
+
+        /// <summary>
+        /// The cargo id of the cargo the port is for.
+        /// </summary>
+        public string CargoItemKey { get; set; }
     }
 }
