@@ -404,5 +404,27 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             SheetVMs.Add(sheetVM);
             IsModified = true;
         }
+
+        /// <summary>
+        /// The profit of the workbook's voyage, cargo relet and time charter sheets, as XML: a
+        /// Sheet element with the name and the profit (when known) of each sheet of the kind.
+        /// </summary>
+        public string XmlProfit_Voyage => GetXmlProfit(SheetType.Voyage);
+
+        public string XmlProfit_CargoRelet => GetXmlProfit(SheetType.CargoRelet);
+
+        public string XmlProfit_TimeCharter => GetXmlProfit(SheetType.TimeCharter);
+
+        private string GetXmlProfit(SheetType sheetType)
+        {
+            var sheets = SheetVMs.Where(sheetVM => sheetVM.Type == sheetType).Select(sheetVM =>
+            {
+                var profit = SheetResult.GetProfit(sheetVM.Sheet);
+                return new System.Xml.Linq.XElement("Sheet",
+                    new System.Xml.Linq.XAttribute("Name", sheetVM.Name ?? string.Empty),
+                    profit.HasValue ? new System.Xml.Linq.XAttribute("Profit", profit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)) : null);
+            });
+            return new System.Xml.Linq.XElement("Profit", new System.Xml.Linq.XAttribute("SheetType", sheetType), sheets).ToString();
+        }
     }
 }

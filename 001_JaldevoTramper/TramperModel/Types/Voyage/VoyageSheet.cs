@@ -179,5 +179,15 @@ namespace Jaldevo.Tramper.Types.Voyage
             HireData.Items.Clear();
             HireData.Items.AddRange(items);
         }
+
+        /// <summary>
+        /// The daily hire paid for the voyage's vessel.
+        /// </summary>
+        public Hire Hire { get; set; } = new Hire();
+
+        /// <summary>
+        /// The sheet's bunker prices and whether they were changed.
+        /// </summary>
+        public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
     }
 }
