@@ -1,3 +1,8 @@
+using System.Data;
+using System.IO;
+using System.Windows;
+using DevExpress.XtraReports.UI;
+using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
 
@@ -14,5 +19,17 @@ public static class ReportHelper
     {
         double days = total.PortTime.Total;
         return (unit == TimeUnitType.Hour ? days * 24 : days).ToString("N2");
+    }
+
+    /// <summary>
+    /// Shows the print preview of a report whose data is the XML; the zoom is a fraction of the
+    /// page's size.
+    /// </summary>
+    public static void Preview(Window owner, string xml, double zoom)
+    {
+        var data = new DataSet();
+        using (var reader = new StringReader(xml))
+            data.ReadXml(reader);
+        ReportPrintHelper.ShowPrintPreview(owner, new XtraReport { DataSource = data }, zoom * 100);
     }
 }
