@@ -107,11 +107,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // is type-checked before use; only an explicit true closes the project item.
             var result = Jaldevo.Tramper.ViewModel.Portal.Settings.Instance.GetValue("SelectedWorkbookClose");
             if (result is bool && (bool)result)
-                FileHub.CurrentProjectFile.CloseSelectedProjectItem(viewModel);
+                CloseSelectedProjectItem(viewModel);
 
             // The auto-backup file is removed only after the window has closed, so a cancelled
             // close leaves the backup in place.
-            IOController.DeleteAutoBackupFile(viewModel);
+            DeleteAutoBackupFile(viewModel);
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void StartAutoBackup()
         {
             if (viewModel.FileName != null)
-                FileHub.CurrentProjectFile.PerformAutoBackup(viewModel);
+                PerformAutoBackup(viewModel);
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Windows;
+using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
@@ -45,6 +47,26 @@ namespace Jaldevo.Tramper.Windows.Estimation
             var saveNew = CreateSaveNewWindow();
             if (saveNew.ShowDialog() == true && saveNew.FolderId.HasValue)
                 new SaveNewWorkbookHandler { saveNew = saveNew, Workbook = this }.SaveNewWorkbook();
+        }
+
+        /// <summary>
+        /// Gives up the workbook of the closed window: nothing more is edited in it.
+        /// </summary>
+        private static void CloseSelectedProjectItem(WorkbookVM workbookVM) => workbookVM.ReleaseAndStop();
+
+        /// <summary>
+        /// Copies the workbook's file to the backup folder.
+        /// </summary>
+        private static void PerformAutoBackup(WorkbookVM workbookVM)
+        {
+            if (File.Exists(workbookVM.FileName))
+                WorkbookBackup.BackupFile(workbookVM.FileName);
+        }
+
+        private static void DeleteAutoBackupFile(WorkbookVM workbookVM)
+        {
+            if (workbookVM.FileName != null)
+                WorkbookBackup.DeleteBackupFile(workbookVM.FileName);
         }
     }
 }
