@@ -160,5 +160,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public VesselData CopyAsNew() => VesselSection?.Copy() ?? new VesselData();
         public TimeCharterDistance Distance => new TimeCharterDistance(Ports);
+
+        public int? ItemId { get; set; }
     }
 }

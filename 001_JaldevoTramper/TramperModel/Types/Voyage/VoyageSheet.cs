@@ -189,5 +189,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The sheet's bunker prices and whether they were changed.
         /// </summary>
         public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
+
+        public int? ItemId { get; set; }
     }
 }
