@@ -1,4 +1,5 @@
 using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Grid;
 
 namespace Jaldevo.App.Controls
 {
@@ -7,5 +8,9 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class BunkerTypeComboBoxEdit : ComboBoxEdit
     {
+        /// <summary>
+        /// The grid column whose header holds this combo box.
+        /// </summary>
+        public ColumnBase Column => GridColumnHeader.GetGridColumn(this);
     }
 }
