@@ -258,5 +258,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Where the port lies: the port itself, which holds its offset from UTC.
         /// </summary>
         public Jaldevo.Types.Port Location => Port;
+
+        public DateTime? ArrivalTime { get => ArrivalDate; set => ArrivalDate = value; }
+
+        /// <summary>
+        /// Whether the ship leaves the port laden: the opposite of a TC ballast leg.
+        /// </summary>
+        public bool IsLaden => !IsTcBallast;
     }
 }
