@@ -572,5 +572,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             portItem.RoutingPoints = routingPoints?.Cast<object>().ToList();
             OnSheetChanged();
         }
+
+        /// <summary>
+        /// Tells the views bound to the sheet, such as the analyzer's charts, to read its data again.
+        /// </summary>
+        public void LoadChartData() => OnPropertyChanged(nameof(Estimation));
     }
 }

@@ -174,17 +174,17 @@ namespace Jaldevo.Tramper.Windows.Estimation
 				return;
 			}
 
-			var analyzer = TimeCharterShip.Create
+			var analyzer = new TimeCharterAnalysisWindow
 			(
 				(TimeCharterSheet)timeCharterVM.GetSheet(),
 				timeCharterVM.Estimation?.VesselData == null ? null : (VesselData)timeCharterVM.Estimation.VesselData,
-				timeCharterVM.GetVesselNotes(),
-				timeCharterVM.GetEntityId(),
+				timeCharterVM.Name,
+				null,
 				this.GetStartupPosition()
 			);
 
 			// Chart data is loaded only after the analyzer window has loaded.
-			analyzer.Loaded(() => timeCharterVM.LoadChartData());
+			analyzer.Loaded += (sender, e) => timeCharterVM.LoadChartData();
 		}
 
 		private void UcTimeCharter_VesselListClick(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 			var dialog = this.OpenAddVessel(vesselData);
 
-			dialog.Loaded(() => dialog.UsingInput());
+			dialog.Loaded += (sender, e) => dialog.AllowEdit = true;
 
 			bool? result = dialog.DialogIsOk();
 
@@ -299,9 +299,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
 			WindowPosition windowPosition)
 		{
 			var outData = (TimeCharterCp)((TimeCharterSheet)TimeCharterVM.GetSheet())
-				.GetCpTimeCharterVM(CharterPartyType.SubCp);
+				.GetCp(CharterPartyType.SubCp);
 
-			var window = new TimeCharterCpBrokerageView(windowPosition, outData);
+			var window = new Jaldevo.Tramper.Windows.Brokerage.TimeCharterBrokerageWindow(windowPosition, outData);
 
 			bool? result = window.DialogIsOk();
 
@@ -318,12 +318,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 		private bool OpenHeadCpBallastBonus(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
 		{
-			var originOut = (BallastBonus)((TimeCharterSheet)timeCharterVM.GetSheet()).GetBallastBonusVM(
-				CharterPartyType.HeadCp);
+			var originOut = (Types.BallastBonus)((TimeCharterSheet)timeCharterVM.GetSheet()).GetCp(
+				CharterPartyType.HeadCp).BallastBonus;
 
-			var headCpBallastBonusGridVars = ((TimeCharterSheet)timeCharterVM.GetSheet()).GetHeadCpBallastBonusGridVars();
+			var headCpBallastBonusGridVars = GetCpHire(timeCharterVM, CharterPartyType.HeadCp).AdditionalRate;
 
-			var window = new BallastBonusView(originOut, headCpBallastBonusGridVars, true,
+			var window = new BallastBonusDialog(originOut, headCpBallastBonusGridVars, true,
 					windowPosition);
 
 			bool? result = window.DialogIsOk();

@@ -1,5 +1,8 @@
 using System.IO;
 using System.Windows;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
@@ -68,5 +71,25 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (workbookVM.FileName != null)
                 WorkbookBackup.DeleteBackupFile(workbookVM.FileName);
         }
+
+        /// <summary>
+        /// A vessel dialog, not yet shown, for the vessel as a new one; the saved vessel goes into
+        /// the workbook.
+        /// </summary>
+        private VesselDialog OpenAddVessel(VesselData vesselData) =>
+            new VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vesselData, ApplyVesselData, false);
+
+        /// <summary>
+        /// A vessel dialog, not yet shown, that edits the vessel; the saved vessel goes into the
+        /// workbook.
+        /// </summary>
+        private VesselDialog OpenModifyVessel(VesselData vesselData) =>
+            new VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vesselData, ApplyVesselData, false);
+
+        /// <summary>
+        /// A vessel dialog, not yet shown, that shows the vessel's details.
+        /// </summary>
+        private VesselDialog OpenVesselDetailForHireSoa(VesselData vesselData, bool isReadOnly) =>
+            new VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vesselData, null, isReadOnly);
     }
 }
