@@ -577,5 +577,35 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Tells the views bound to the sheet, such as the analyzer's charts, to read its data again.
         /// </summary>
         public void LoadChartData() => OnPropertyChanged(nameof(Estimation));
+
+        /// <summary>
+        /// The head charter party's duration, whose start is the time charter's commence date.
+        /// </summary>
+        public TimeCharterCpMultiDuration GetCommenceDate() => Estimation.HeadCp.MultiDuration;
+
+        /// <summary>
+        /// The legs of the rotation that carry the distances: one into each port after the first.
+        /// </summary>
+        public System.Collections.Generic.IList<TimeCharterPortItem> GetDistanceList() => Estimation.Legs;
+
+        /// <summary>
+        /// The sheet as it is saved: with the view model's vessel when the sheet has none.
+        /// </summary>
+        public TimeCharterSheet GetSaveData()
+        {
+            if (Estimation.VesselData == null)
+                Estimation.VesselData = VesselData;
+            return Estimation;
+        }
+
+        /// <summary>
+        /// The contract (charter party) loaded into the sheet; null when none is.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Contract.IContract GetCpTab() => Contract;
+
+        /// <summary>
+        /// The name an operation started from the sheet goes under: the sheet's name.
+        /// </summary>
+        public string LogManager => Name;
     }
 }

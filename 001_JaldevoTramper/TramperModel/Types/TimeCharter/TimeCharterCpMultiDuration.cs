@@ -10,6 +10,8 @@ public class TimeCharterCpMultiDuration
 {
 	public DateTime? StartDate { get; set; }
 
+	public DateTime? StartDateTime => StartDate;
+
 	public TimeCharterCpFixType FixType { get; set; }
 
 	/// <summary>

@@ -163,7 +163,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 				}
 			}
 
-			this.OpenOperation(timeCharterVM.LogManager, (TimeCharterSheet)timeCharterVM.GetSheet(), timeCharterVM.GetCpTab(), timeCharterVM.Estimation.VesselData);
+			this.ShowOperationWindow(timeCharterVM.LogManager, (TimeCharterSheet)timeCharterVM.GetSheet(), timeCharterVM.GetCpTab(), timeCharterVM.Estimation.VesselData);
 		}
 
 		private void ShowTimeCharterAnalyzer(TimeCharterVM timeCharterVM)

@@ -3,6 +3,7 @@ using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
@@ -91,5 +92,22 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private VesselDialog OpenVesselDetailForHireSoa(VesselData vesselData, bool isReadOnly) =>
             new VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vesselData, null, isReadOnly);
+
+        /// <summary>
+        /// Asks whether a vessel is added to a sheet that has none.
+        /// </summary>
+        private bool CheckVesselNull() => this.Confirm("The sheet has no vessel. Do you want to add one?");
+
+        /// <summary>
+        /// Starts an operation from the time charter sheet through the start-operation window,
+        /// under the name given as its voyage number; a loaded contract goes with it.
+        /// </summary>
+        private bool ShowOperationWindow(string voyageNumber, TimeCharterSheet sheet, Types.Contract.IContract contract, VesselData vessel)
+        {
+            var vm = new ToOperationVM { WorkbookId = viewModel.WorkbookId ?? 0, Vessel = vessel ?? sheet.VesselData, VoyageNumber = voyageNumber };
+            if (contract != null)
+                vm.AddContractItem(ContractType.TimeCharter);
+            return new StartOperationWindow(vm, GetWindowPosition(WindowStartupLocation.CenterOwner)).ShowDialog() == true;
+        }
     }
 }
