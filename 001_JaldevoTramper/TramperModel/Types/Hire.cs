@@ -24,5 +24,13 @@ namespace Jaldevo.Tramper.Types
         public TimeCharterTimeUnitType? Type { get; set; }
 
         public TimeCharterTimeUnitType? PaymentType { get => Type; set => Type = value; }
+
+        /// <summary>
+        /// The daily hire and its address commission rate, as the workbook control's hire grid
+        /// names them.
+        /// </summary>
+        public double? DailyHire { get => Rate; set => Rate = value; }
+
+        public double? HireAddCommRate { get => AdditionalRate; set => AdditionalRate = value; }
     }
 }

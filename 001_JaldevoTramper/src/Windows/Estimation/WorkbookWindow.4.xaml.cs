@@ -342,7 +342,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (showResult.HasValue is false || showResult.Value is false)
                 return;
 
-            viewModel.DeleteSheets(dialog.GetSelectedSheetList());
+            viewModel.DeleteSheets(dialog.SelectedSheets);
         }
 
         /// <summary>
