@@ -122,8 +122,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
             WorkbookComparisonViewItem w = view.Grid.GetRow(hi.RowHandle) as WorkbookComparisonViewItem;
             if (w != null)
             {
-                // SheetIndex must be a valid index into Workbook.SheetVMs, or this throws.
-                ViewModel.Workbook.SelectedSheet = ViewModel.Workbook.SheetVMs[w.SheetIndex];
+                // SheetIndex must be a valid index into Workbook.Sheets, or this throws.
+                ViewModel.Workbook.SelectedSheet = ViewModel.Workbook.Sheets[w.SheetIndex];
             }
         }
     }
