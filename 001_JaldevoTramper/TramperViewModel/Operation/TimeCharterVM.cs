@@ -274,5 +274,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             return null;
         }
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+
+        public TimeCharterData GetData() => Sheet.GetData();
     }
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Manager;
 using Jaldevo.Tramper.Types.Bunker;
 
 namespace Jaldevo.Tramper.Dialogs
@@ -19,5 +21,19 @@ namespace Jaldevo.Tramper.Dialogs
 			}
 			gcGridControl.ItemsSource = rows;
 		}
+
+		private BunkerExpenseDialog(WindowPosition windowPosition, IEnumerable<BunkerExpense> bunkerExpenses)
+		{
+			this.InitializeComponent();
+			this.gcTcOut.Visible = true;
+			this.Initialize(bunkerExpenses, null, false);
+			WindowPositionManager.SetWindowPosition(windowPosition, this);
+		}
+
+		/// <summary>
+		/// The dialog on a time charter's bunker expenses, one row each; the prices are not shown.
+		/// </summary>
+		public static BunkerExpenseDialog Create(WindowPosition windowPosition, MultiBunkerPrice bunkerPrices, IEnumerable<BunkerExpense> bunkerExpenses) =>
+			new BunkerExpenseDialog(windowPosition, bunkerExpenses);
 	}
 }

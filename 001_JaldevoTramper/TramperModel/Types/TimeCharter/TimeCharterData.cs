@@ -17,4 +17,11 @@ public class TimeCharterData
 	{
 		return charterPartyType == CharterPartyType.Head || charterPartyType == CharterPartyType.HeadCp ? HeadCp : SubCp;
 	}
+
+	/// <summary>
+	/// The bunker prices and bunker expenses of the time charter.
+	/// </summary>
+	public Bunker.MultiBunkerPrice BunkerPrices { get; set; } = new Bunker.MultiBunkerPrice();
+
+	public System.Collections.Generic.List<Bunker.BunkerExpense> BunkerExpenses { get; } = new System.Collections.Generic.List<Bunker.BunkerExpense>();
 }
