@@ -185,6 +185,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyageRoute Route => new VoyageRoute(PortSection);
 
         public VoyageDistances Distances => new VoyageDistances(PortSection);
+        /// <summary>
+        /// The daily hire paid for the voyage's vessel.
+        /// </summary>
+        public Hire Hire { get; set; } = new Hire();
 
         /// <summary>
         /// The bunker expenses of the sheet, one a bunker type.
@@ -200,6 +204,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The amounts of the additional charges; null when the voyage has none.
         /// </summary>
         public IList<double> AddChargeList { get; set; }
+        public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
 
         public int? ItemId { get; set; }
     }
