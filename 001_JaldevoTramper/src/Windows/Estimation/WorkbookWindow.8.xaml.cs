@@ -48,7 +48,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 				// events raised while the window is open reach them. Each call adds a new handler
 				// to the new window only.
 				estimation.viewModel.OpenNewWindow += (sender, e) => OpenOperationWorkbook(e, estimation);
-				estimation.viewModel.DuplicateWorkbook += (sender, e) => DuplicateWorkbook(pivotWindow, e);
+				estimation.DuplicateVoyage += (sender, e) => DuplicateWorkbook(pivotWindow, e);
 
 				if (shown != null)
 				{
@@ -83,7 +83,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 			// The second argument is true only when a new window was just created to host the
 			// duplicate.
-			workbook.OpenDuplicateWindow(e.duplicateWorkbookVM, e.window == null, e.positionType);
+			workbook.OpenDuplicateWindow(e.SelectedSheet, e.Window == null, e.ConvertMode);
 
 			workbook.Dispatcher.InvokeBalancing();
 		}

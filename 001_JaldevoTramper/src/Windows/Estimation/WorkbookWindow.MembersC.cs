@@ -4,6 +4,7 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
@@ -108,6 +109,15 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (contract != null)
                 vm.AddContractItem(ContractType.TimeCharter);
             return new StartOperationWindow(vm, GetWindowPosition(WindowStartupLocation.CenterOwner)).ShowDialog() == true;
+        }
+
+        /// <summary>
+        /// Adds a copy of the sheet to the workbook and brings the window to the front.
+        /// </summary>
+        private void OpenDuplicateWindow(ISheetVM sheetVM, bool isNewWorkbook, bool convertMode)
+        {
+            viewModel.duplicateSheet(sheetVM.Sheet, isNewWorkbook, convertMode);
+            Activate();
         }
     }
 }
