@@ -89,10 +89,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
             new VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vesselData, ApplyVesselData, false);
 
         /// <summary>
-        /// A vessel dialog, not yet shown, that shows the vessel's details.
+        /// The hire SOA's vessel dialog, not yet shown, with the vessel's details.
         /// </summary>
         private VesselDialog OpenVesselDetailForHireSoa(VesselData vesselData, bool isReadOnly) =>
-            new VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vesselData, null, isReadOnly);
+            VesselDialog.CreateHireSoaVesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), vesselData, isReadOnly);
 
         /// <summary>
         /// Asks whether a vessel is added to a sheet that has none.
