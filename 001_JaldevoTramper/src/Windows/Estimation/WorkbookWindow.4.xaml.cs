@@ -342,7 +342,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (showResult.HasValue is false || showResult.Value is false)
                 return;
 
-            viewModel.DeleteSheets(dialog.SelectedSheets);
+            viewModel.DeleteSheets(dialog.GetSelectedSheetList());
         }
 
         /// <summary>
