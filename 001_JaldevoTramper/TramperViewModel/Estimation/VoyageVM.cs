@@ -512,5 +512,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 SelectedPortIndex = index;
             SetEditedRoutingPoint(routingPoint);
         }
+
+        public string FullName => Name;
+
+        /// <summary>
+        /// The port selected in the port table; null when the selection is outside the ports.
+        /// </summary>
+        public VoyagePortItem GetPort() => VoyageSheet.PortSection.PortList.ElementAtOrDefault(SelectedPortIndex);
     }
 }

@@ -258,5 +258,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Where the port lies: the port itself, which holds its offset from UTC.
         /// </summary>
         public Jaldevo.Types.Port Location => Port;
+
+        /// <summary>
+        /// The routing points sailed to the port; null while none were chosen.
+        /// </summary>
+        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
     }
 }

@@ -159,5 +159,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The ports the sheet's distances run between.
         /// </summary>
         public TimeCharterDistance Distance => new TimeCharterDistance(Ports);
+
+        /// <summary>
+        /// A copy of the sheet's vessel, to be saved as a new vessel.
+        /// </summary>
+        public VesselData CopyAsNew() => VesselSection?.Copy() ?? new VesselData();
     }
 }

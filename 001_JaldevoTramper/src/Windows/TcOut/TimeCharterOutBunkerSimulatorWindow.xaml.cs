@@ -17,11 +17,9 @@ using Jaldevo.Tramper.Controls.TcOut;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Controls.Portal;
-using Jaldevo.Tramper.Interfaces.Ets;
 using Jaldevo.Tramper.Services;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
-using Jaldevo.Tramper.Utils;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Tramper.ViewModel.TcOut;
@@ -131,7 +129,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             WindowState = ReadWindowState(registry, nameof(WindowState));
             // The last selected tab is restored. 0, the Bunker Price tab, is used when nothing has
             // been saved.
-            tcTab.SelectedIndex = registry.GetInt(nameof(tcTab), 0);
+            tcTab.SelectedIndex = registry.GetInt32(nameof(tcTab), 0);
         }
 
         private void SaveWindowPosition()
@@ -139,15 +137,15 @@ namespace Jaldevo.Tramper.Windows.TcOut
             using var registry = Registry.CurrentUser.GetSubKey(BasePolicy.UserRegistrySubKey);
             registry.SetDouble(nameof(Width), Width);
             registry.SetDouble(nameof(Height), Height);
-            registry.SetInt(nameof(WindowState), (int)WindowState);
-            registry.SetInt(nameof(tcTab), tcTab.SelectedIndex);
+            registry.SetInt32(nameof(WindowState), (int)WindowState);
+            registry.SetInt32(nameof(tcTab), tcTab.SelectedIndex);
         }
 
         internal static WindowState ReadWindowState(RegistryKey registry, string registryValue)
         {
             // A window saved while minimized reopens as Normal. Any other stored state is returned
             // as read, and 0 is the default when no value is stored.
-            var windowState = (WindowState)registry.GetInt(registryValue, 0);
+            var windowState = (WindowState)registry.GetInt32(registryValue, 0);
             if (windowState == WindowState.Minimized)
                 return WindowState.Normal;
 
@@ -252,9 +250,9 @@ namespace Jaldevo.Tramper.Windows.TcOut
         #region PortalSection
         private void UcPortSection_PortConsumptionOptionClick(object sender, TimeCharterItemEventArgs e)
         {
-            var portItem = e.Item.PortItem;
+            var portItem = e.Item.Port;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             var dialog = new PortConsumptionOptionDialog(portItem.PortEvent.ToPortConsumptionType(),
@@ -288,9 +286,9 @@ namespace Jaldevo.Tramper.Windows.TcOut
 
         private void UcPortSection_SpeedConsumptionOptionClick(object sender, TimeCharterItemEventArgs e)
         {
-            var portItem = e.Item.PortItem;
+            var portItem = e.Item.Port;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             // Null when no segment follows the port. The dialog is then given a null segment
@@ -312,13 +310,13 @@ namespace Jaldevo.Tramper.Windows.TcOut
         #region TabSection
         private void UcPortSection_ArrivalSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
-            viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
+            viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
                 e.Item.ArrivalSupplyQuantities, e.FieldName);
         }
 
         private void UcPortSection_DepartureSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
-            viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
+            viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
                 e.Item.DepartureSupplyQuantities, e.FieldName);
         }
         #endregion
@@ -390,7 +388,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
 
         private void UcCiiSection_OpenVesselManagerDetailClick(object sender, EventArgs e)
         {
-            var portal = PortalWindow.Portal;
+            var portal = PortalWindow.Current;
             portal.Activate();
             var dialog = portal.OpenVesselDialog(viewModel.VesselData.LinkVesselId);
             dialog.IsManualMode = true;
@@ -461,7 +459,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             if (portItem == null)
                 return;
 
-            var point = this.GetRelativePoint(ucEuEtsSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucEuEtsSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             ShowPortEuAllowanceOption(windowPosition, portItem,
