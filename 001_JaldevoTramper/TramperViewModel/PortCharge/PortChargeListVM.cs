@@ -37,6 +37,8 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         {
             PortSection = portSection;
             PortIndex = portIndex;
+            if (portSection != null)
+                portSection.Port = portIndex is int index && index >= 0 && index < portSection.Ports.Count ? portSection.Ports[index].Port : null;
             FirstShowCanalToll = firstShowCanalToll;
             Voyage = vessel;
             CanModify = canModify;
@@ -112,5 +114,19 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         /// Whether more than one agent bears the account name.
         /// </summary>
         public bool IsExistDuplicatedAccountNames(string accountName) => Agents.Count(agent => agent.Name == accountName) > 1;
+
+        /// <summary>
+        /// The port DA picked for the first clearance of the port.
+        /// </summary>
+        public int? FirstClearancePortDaId { get; private set; }
+
+        /// <summary>
+        /// Takes the port DA picked as the one the port's first clearance charges come from.
+        /// </summary>
+        public void ApplyFirstClearance(int portDaId)
+        {
+            FirstClearancePortDaId = portDaId;
+            OnPropertyChanged(nameof(FirstClearancePortDaId));
+        }
     }
 }

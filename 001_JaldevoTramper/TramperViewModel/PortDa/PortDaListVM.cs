@@ -163,5 +163,27 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
             var item = PortDaList.FirstOrDefault(p => p.GetPortDaId() == portDaId);
             return new PortDaData { PortDaId = portDaId, OperationWorkbookId = item?.WorkbookId, PortName = item?.Port?.GetPortName() };
         }
+
+        /// <summary>
+        /// What the list searches for.
+        /// </summary>
+        public PortDaSearchOption SearchOption { get; set; } = new PortDaSearchOption();
+
+        /// <summary>
+        /// Whether the list loads its port DAs as soon as it is shown.
+        /// </summary>
+        public bool LoadPortDasOnStart { get; private set; } = true;
+
+        /// <summary>
+        /// Sets whether the list loads on start; <paramref name="refresh" /> shows the list again at once.
+        /// </summary>
+        public void SetLoadPortDasOnStart(bool loadOnStart, bool refresh)
+        {
+            LoadPortDasOnStart = loadOnStart;
+            if (refresh)
+            {
+                RefreshList(resetPage: true, reinitFilter: false);
+            }
+        }
     }
 }

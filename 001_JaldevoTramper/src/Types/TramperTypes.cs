@@ -34,5 +34,10 @@ namespace Jaldevo.Tramper.Types
         PortCharge = 1,
         PortSof = 2,
         HadBoss = 4,
+        /// <summary>
+        /// The port DAs the vessel's side sells, or buys, as a port DA list picks them.
+        /// </summary>
+        Sell = 8,
+        Buy = 16,
     }
 }

@@ -186,7 +186,7 @@ namespace Jaldevo.Tramper.Windows
 			WindowPosition? windowPosition = WindowPosition.Create(this, WindowStartupLocation.CenterOwner);
 			var dialog = ldLoading.ShowWaiting<PortDaListWindow>(()
 				=> PortDaListWindow.Create(windowPosition, ViewModel.PortSection.Port,
-					PortDaType.Port, ViewModel.IsNaClearanceActivated));
+					PortDaType.PortCharge, ViewModel.IsNaClearanceActivated));
 
 			var res = dialog.ShowDialog();
 			// ShowDialog returns null or false on cancel; only an explicit true applies the

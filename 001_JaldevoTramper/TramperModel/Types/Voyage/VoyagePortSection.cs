@@ -39,5 +39,10 @@ namespace Jaldevo.Tramper.Types.Voyage
             item?.Port == null ? null : HeadFront.Concat(SubFront).FirstOrDefault(group => group.PortId == item.Port.PortId);
 
         public bool IsPartOfReversible(VoyagePortItem item) => item != null && Ports.Contains(item) && item.IsPartOfReversible();
+
+        /// <summary>
+        /// The port of the section that a window works on; null for the whole section.
+        /// </summary>
+        public Jaldevo.Types.Port Port { get; set; }
     }
 }

@@ -26,7 +26,7 @@ namespace Jaldevo.Tramper.Windows.PortDa {
       private readonly Boolean isSelectMode;
 
       private Jaldevo.Tramper.Windows.PortDa.PortDaWindow ownerPortDa;
-      private Jaldevo.Tramper.Balancing.IWorkbookWindow ownerWorkbook;
+      private Jaldevo.Tramper.Windows.IWorkbookWindow ownerWorkbook;
       public Int32 SelectedPortDaId { get; private set; }
 
       /// <summary>
@@ -78,7 +78,7 @@ namespace Jaldevo.Tramper.Windows.PortDa {
 
          this.isSelectMode = isSelectMode;
 
-         plcPortDaList.Initialize(vm, portDaType);
+         plcPortDaList.InitializeViewModel(vm, portDaType);
 
          InitializeView(portDaType);
 
@@ -127,8 +127,8 @@ namespace Jaldevo.Tramper.Windows.PortDa {
          return null;
       }
 
-      private Tramper.Balancing.IWorkbookWindow GetOwnerWorkbook(Window owner) {
-         if (owner is Tramper.Balancing.IWorkbookWindow) { return (Tramper.Balancing.IWorkbookWindow)owner; }
+      private Tramper.Windows.IWorkbookWindow GetOwnerWorkbook(Window owner) {
+         if (owner is Tramper.Windows.IWorkbookWindow) { return (Tramper.Windows.IWorkbookWindow)owner; }
          if (owner != null) {
             return GetOwnerWorkbook(owner.Owner);
          }
@@ -174,7 +174,7 @@ namespace Jaldevo.Tramper.Windows.PortDa {
          }
          Nullable<Int32> workbookId = OwnerWorkbookId;
          if (workbookId != null) {
-            Nullable<Int32> selectedWorkbookId = plcPortDaList.SelectedWorkbookId;
+            Nullable<Int32> selectedWorkbookId = plcPortDaList.SelectedPortDaWorkbookId;
             if (OwnerWorkbookId == selectedWorkbookId) {
                // Opening is refused only when the application-wide "WorkbookPortDaLocked" property
                // is the Boolean true. A missing or non-Boolean value lets it through.
@@ -195,7 +195,7 @@ namespace Jaldevo.Tramper.Windows.PortDa {
       /// </summary>
       private void SelectPortDa() {
          Nullable<Int32> portDaId = plcPortDaList.SelectedPortDaId;
-         Nullable<Tramper.Types.PortDaType> selectingPortDaType = plcPortDaList.SelectingPortDaType; //購入・売却の選択
+         Nullable<Tramper.Types.PortDaType> selectingPortDaType = plcPortDaList.PortDaType; //購入・売却の選択
          Nullable<Tramper.Types.PortDaType> selectedPortDaType = plcPortDaList.SelectedPortDaType;  //購入・売却の選択
          if (portDaId != null) {
             // If the selection was asked for as Buy, the chosen row must carry the Buy flag. A
@@ -230,7 +230,7 @@ namespace Jaldevo.Tramper.Windows.PortDa {
       }
 
       private void PlcPortDaList_DeletePortDaClick(Object sender, WrappedEventArgs e) {
-         IEnumerable<Int32> targetPortDaIds = plcPortDaList.TargetPortDaIds;
+         IEnumerable<Int32> targetPortDaIds = plcPortDaList.SelectedPortDaIds;
          // Marking the event handled makes the list control skip the delete when the owner's
          // account is among the targets.
          if (OwnerPortDaId != null && targetPortDaIds.Contains(OwnerPortDaId.Value)) {
