@@ -8,14 +8,11 @@ using DevExpress.XtraPrinting;
 using Jaldevo.App.Data;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using Jaldevo.App.Core;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Laytime;
-using Jaldevo.Text;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Option;
-using Jaldevo.Tramper.Types.Laytime;
 
 public partial class CustomSettingsReport : XtraReport, ICustomSettingReport, IReport {
     private LaytimeOperationGroupVM laytimeOperation;

@@ -1,0 +1,57 @@
+/// <summary>
+/// The controls of CustomSettingsReport that its InitializeComponent builds and no piece declares.
+/// </summary>
+public partial class CustomSettingsReport
+{
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel1;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel2;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel3;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel4;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel5;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel6;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel7;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel8;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel9;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel10;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel11;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel12;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel13;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel14;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel15;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel16;
+    private DevExpress.XtraReports.UI.XRLabel firstDetailLabel17;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel1;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel2;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel3;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel4;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel5;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel6;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel7;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel8;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel9;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel10;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel11;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel12;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel13;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel14;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel15;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel16;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel17;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel18;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel19;
+    private DevExpress.XtraReports.UI.XRLabel firstHeaderLabel20;
+    private DevExpress.XtraReports.UI.XRLine firstFooterLine;
+    private DevExpress.XtraReports.UI.XRLine secondDetailLine;
+    private DevExpress.XtraReports.UI.XRLabel secondReportHeaderLabel;
+    private DevExpress.XtraReports.UI.XRLine secondFooterLine;
+    private DevExpress.XtraReports.UI.XRTableCell secondDetailCell1;
+    private DevExpress.XtraReports.UI.XRLabel thirdReportHeaderLabel;
+    private DevExpress.XtraReports.UI.XRLine thirdFooterLine;
+    private DevExpress.XtraReports.Parameters.Parameter displayHistoryParameter;
+    private DevExpress.XtraReports.UI.XRControlStyle cellStyle;
+    private DevExpress.XtraReports.UI.XRControlStyle oddRowStyle;
+    private DevExpress.XtraReports.UI.ReportHeaderBand reportHeaderBand;
+    private DevExpress.XtraReports.UI.PageFooterBand pageFooterBand;
+    private DevExpress.Drawing.DXFont Font;
+    private DevExpress.Drawing.DXMargins Margins;
+}
