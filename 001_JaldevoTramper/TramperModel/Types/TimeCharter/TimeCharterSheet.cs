@@ -42,6 +42,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
         /// <summary>
         /// Whether speeds and consumptions follow the Beaufort notes.
         /// </summary>
@@ -164,5 +166,16 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// A copy of the sheet's vessel, to be saved as a new vessel.
         /// </summary>
         public VesselData CopyAsNew() => VesselSection?.Copy() ?? new VesselData();
+        /// <summary>
+        /// The bunker expenses of the sheet, one a bunker type.
+        /// </summary>
+        public System.Collections.Generic.List<Bunker.BunkerExpense> Items { get; } = new System.Collections.Generic.List<Bunker.BunkerExpense>();
+
+        /// <summary>
+        /// The sheet's bunker consumption in all.
+        /// </summary>
+        public Bunker.BunkerConsumption B_C_SUPPLY_WRAPPER_1 { get; set; } = new Bunker.BunkerConsumption();
+
+        public int? ItemId { get; set; }
     }
 }

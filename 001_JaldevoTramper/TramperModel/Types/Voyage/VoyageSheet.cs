@@ -61,6 +61,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
         public VoyagePortSection Ports => PortSection;
 
         public VoyageCargoSection Cargo => CargoSection;
@@ -179,5 +181,26 @@ namespace Jaldevo.Tramper.Types.Voyage
             HireData.Items.Clear();
             HireData.Items.AddRange(items);
         }
+
+        public VoyageRoute Route => new VoyageRoute(PortSection);
+
+        public VoyageDistances Distances => new VoyageDistances(PortSection);
+
+        /// <summary>
+        /// The bunker expenses of the sheet, one a bunker type.
+        /// </summary>
+        public List<Bunker.BunkerExpense> Items { get; } = new List<Bunker.BunkerExpense>();
+
+        /// <summary>
+        /// The sheet's bunker consumption in all.
+        /// </summary>
+        public Bunker.BunkerConsumption Consumption { get; set; } = new Bunker.BunkerConsumption();
+
+        /// <summary>
+        /// The amounts of the additional charges; null when the voyage has none.
+        /// </summary>
+        public IList<double> AddChargeList { get; set; }
+
+        public int? ItemId { get; set; }
     }
 }
