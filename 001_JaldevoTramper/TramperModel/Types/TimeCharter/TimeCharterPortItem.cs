@@ -249,14 +249,19 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
 
         /// <summary>
-        /// The routing points sailed to the port; null while none were chosen.
+        /// The date the port counts for the charter: the departure from the delivery port, the
+        /// arrival at every other port.
         /// </summary>
-        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
         public DateTime? Date => IsDeliveryPort ? DepartureDate : ArrivalDate;
 
         /// <summary>
         /// Where the port lies: the port itself, which holds its offset from UTC.
         /// </summary>
         public Jaldevo.Types.Port Location => Port;
+
+        /// <summary>
+        /// The routing points sailed to the port; null while none were chosen.
+        /// </summary>
+        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
     }
 }
