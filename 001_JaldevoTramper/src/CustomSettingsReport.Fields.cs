@@ -54,4 +54,9 @@ public partial class CustomSettingsReport
     private DevExpress.XtraReports.UI.PageFooterBand pageFooterBand;
     private DevExpress.Drawing.DXFont Font;
     private DevExpress.Drawing.DXMargins Margins;
+
+    /// <summary>
+    /// Whether the report's settings are other than the ones the group holds.
+    /// </summary>
+    public bool IsSettingsChanged => !ReferenceEquals(settings, laytimeOperation?.ReportSettings);
 }

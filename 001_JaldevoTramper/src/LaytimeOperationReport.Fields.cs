@@ -20,4 +20,9 @@ public partial class LaytimeOperationReport
     private XRLabel reportLabel05;
     private XRLabel reportLabel06;
     private ReportFooterBand summaryReportFooter;
+
+    /// <summary>
+    /// Whether the user has set the report's settings.
+    /// </summary>
+    public bool IsSettingsChanged => !(Settings is Jaldevo.App.Data.NoneCustomReportSettings);
 }

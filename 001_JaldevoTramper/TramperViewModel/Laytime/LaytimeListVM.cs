@@ -123,5 +123,25 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             IsModified = true;
             Refresh();
         }
+
+        /// <summary>
+        /// Keeps the print settings the user chose for the laytime's report; the laytimes are then modified.
+        /// </summary>
+        public void ApplyPrintSettings(ILaytimeVM laytime, Jaldevo.App.Data.CustomReportSettings settings)
+        {
+            switch (laytime)
+            {
+                case LaytimeOperationGroupVM group:
+                    group.ReportSettings = settings;
+                    break;
+                case LaytimeOperationVM operation:
+                    operation.ReportSettings = settings;
+                    break;
+                default:
+                    return;
+            }
+
+            IsModified = true;
+        }
     }
 }

@@ -20,5 +20,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         public string LaytimePhrase { get => laytimePhrase; private set => SetField(ref laytimePhrase, value); }
 
         public void SaveLaytimePhrase(string laytimePhrase) => LaytimePhrase = laytimePhrase;
+
+        /// <summary>
+        /// The print settings of the group's report.
+        /// </summary>
+        public Jaldevo.App.Data.CustomReportSettings ReportSettings { get; set; } = new Jaldevo.App.Data.CustomReportSettings();
     }
 }

@@ -231,5 +231,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
                 cargo.EstimationOrder = orderQuantity.Value;
             CalculateLaytime();
         }
+
+        /// <summary>
+        /// The print settings of the port's report.
+        /// </summary>
+        public CustomReportSettings ReportSettings { get; set; } = new CustomReportSettings();
     }
 }
