@@ -10,4 +10,12 @@ public partial class ItemEventArgs
     /// The id the item had before the change, when the editor tells it.
     /// </summary>
     public int? OldId { get => this.OldAccountId; set => this.OldAccountId = value; }
+
+    public object NewItem => this.Id;
+    public object OldItem => this.OldAccountId;
+
+    public int? AccountID => this.Id;
+    public string AccountCode => this.Name;
+
+    public int? BunkerTypeId { get; set; }
 }

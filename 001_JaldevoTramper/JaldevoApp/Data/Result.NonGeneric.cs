@@ -57,5 +57,14 @@ namespace Jaldevo.App.Data
 
         public bool IsFail => !Success;
         public bool NG => !IsValid;
+
+        public bool IsSucceeded => IsValid;
+
+        /// <summary>
+        /// A result carries no warning kind: valid results pass.
+        /// </summary>
+        public bool IsSucceededOrWarning => IsValid;
+
+        public void SendMessage(Window owner) => ShowErrorMessage(owner);
     }
 }

@@ -202,6 +202,23 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             }
         }
 
+        /// <summary>
+        /// The distances of the captain's arrival report, where one was imported.
+        /// </summary>
+        public void ImportDistance()
+        {
+            if (CaptainReport is ArrivalReport report)
+            {
+                Distance = report.DistanceTotal;
+                SecaDistance = report.DistanceEca;
+            }
+        }
+
+        /// <summary>
+        /// No AIS track is held here: the captain's reported distances are imported.
+        /// </summary>
+        public void ImportAisBasedDistance() => ImportDistance();
+
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

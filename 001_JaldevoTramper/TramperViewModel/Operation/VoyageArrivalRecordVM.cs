@@ -214,6 +214,17 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             return PortSupplies.Where(supply => supply.BunkerType == bunkerType).ElementAt(index);
         }
 
+        /// <summary>
+        /// No AIS track is held here: the distances the port item holds are shown again.
+        /// </summary>
+        public void ImportAisDistance()
+        {
+            DistanceValue = PortItem.Distance;
+            SecaDistanceValue = PortItem.EcaDistance;
+        }
+
+        public void ImportAisEastimatedDistance() => ImportAisDistance();
+
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

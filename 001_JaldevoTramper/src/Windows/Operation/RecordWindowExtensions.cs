@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
 using System.Windows.Input;
 
@@ -54,5 +55,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The point (<paramref name="x" />, <paramref name="y" />) in the window's coordinates, where a window opened by a button goes.
         /// </summary>
         public static Point GetButtonPosition(this BaseWindow window, double x, double y) => new Point(x, y);
+
+        public static void ShowResult(this Window window, Result result) => result.ShowErrorMessage(window);
     }
 }
