@@ -46,5 +46,12 @@ namespace Jaldevo.Types
         /// The port's name as it is shown to the user.
         /// </summary>
         public string GetConvertedPortName() => GetDisplayPortName(false, false);
+
+        /// <summary>
+        /// The key the port is told by: its code.
+        /// </summary>
+        public string Key => Code;
+
+        public string DisplayText => DisplayName;
     }
 }

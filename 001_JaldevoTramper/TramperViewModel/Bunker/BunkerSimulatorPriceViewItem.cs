@@ -13,5 +13,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public string CurrencyCode { get; set; }
 
         public BunkerSimulatorPriceViewType ViewType { get; set; }
+
+
+        /// <summary>
+        /// The bunker type the row's purchase quantity is bought as.
+        /// </summary>
+        public BunkerType? PurchaseQuantityNormalType => Type;
     }
 }

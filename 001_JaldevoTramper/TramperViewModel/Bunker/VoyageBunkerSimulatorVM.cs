@@ -58,6 +58,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
         public void Load()
         {
+            RefreshBunkerQuantity();
             OnPropertyChanged(nameof(Sheet));
         }
 
@@ -111,6 +112,52 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             if (supply == null)
                 return;
             SupplyQuantities[supply] = quantity;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+
+        public VoyageBunkerViewItem VoyageBunkerViewItem { get; } = new VoyageBunkerViewItem();
+
+        /// <summary>
+        /// Rebuilds the bunker quantity rows from the bunker types the sheet uses.
+        /// </summary>
+        public void RefreshBunkerQuantity()
+        {
+            var items = VoyageBunkerViewItem.BunkerQuantity.Items;
+            items.Clear();
+
+            foreach (BunkerType type in Sheet.GetActualUsedBunkerTypes())
+                items.Add(new BunkerSimulatorConsumptionViewItem { BunkerType = type });
+        }
+
+        public void ChangePortConsumptionOption(VoyagePortItem portItem, PortConsumptionOption? option)
+        {
+            portItem.ConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void ChangePortEuEtsOption(VoyagePortItem portItem, Jaldevo.Tramper.Types.Ets.PortAllowanceOption option, Jaldevo.Tramper.Types.Ets.PortAllowanceOption dischargingOption, EuEtsPeriodType euEtsType)
+        {
+            portItem.EuAllowanceOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void ChangeSpeedConsumptionOption(VoyagePortItem portItem, SpeedType? option)
+        {
+            portItem.SpeedConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        /// <summary>
+        /// Quantities entered to be bought of each bunker type.
+        /// </summary>
+        public Dictionary<BunkerType, double?> PurchaseQuantities { get; } = new Dictionary<BunkerType, double?>();
+
+        public void ChangePurchase(BunkerType? type, double? quantity)
+        {
+            if (type == null)
+                return;
+            PurchaseQuantities[type.Value] = quantity;
             OnPropertyChanged(nameof(Sheet));
         }
     }

@@ -9,5 +9,8 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         public bool IsFirstPort { get; set; }
 
         public bool IsLastPort { get; set; }
+
+
+        public Jaldevo.Tramper.Types.Ets.EuEtsPortItem EtsItem { get; set; } = new Jaldevo.Tramper.Types.Ets.EuEtsPortItem();
     }
 }

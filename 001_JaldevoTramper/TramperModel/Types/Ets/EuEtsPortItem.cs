@@ -11,5 +11,13 @@ namespace Jaldevo.Tramper.Types.Ets
         public PortAllowanceOption PortAllowanceOption { get; set; }
 
         public PortAllowanceOption GetPortAllowanceOption() => PortAllowanceOption;
+
+
+        /// <summary>
+        /// Whether the vessel only passes the port, with no call in it.
+        /// </summary>
+        public bool IsEuEtsPassingPort { get; set; }
+
+        public bool IsPassingPort => IsEuEtsPassingPort;
     }
 }

@@ -247,5 +247,18 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// A port that is set and is no canal.
         /// </summary>
         public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
+
+
+        /// <summary>
+        /// The consumption a day while the vessel idles in the port.
+        /// </summary>
+        public double? IdleConsumption { get; set; }
+
+        /// <summary>
+        /// The consumption a day while the vessel works in the port.
+        /// </summary>
+        public double? WorkingConsumption { get; set; }
+
+        public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuEtsOption { get; set; }
     }
 }

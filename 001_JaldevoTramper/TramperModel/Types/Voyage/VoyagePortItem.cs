@@ -430,5 +430,24 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.SpeedType? ToConsumption { get; set; }
 
         public PortWorkDays WorkDays { get; } = new PortWorkDays();
+
+
+        public Jaldevo.Types.PortConsumptionOption? ConsumptionOption
+        {
+            get => PortConsumptionOption;
+            set => PortConsumptionOption = value;
+        }
+
+        public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
+
+        /// <summary>
+        /// The speed the port's consumption is taken at; null when the sheet's speed applies.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? SpeedConsumptionOption { get; set; }
+
+        /// <summary>
+        /// The port whose local service the item is for: the port itself.
+        /// </summary>
+        public Jaldevo.Types.Port LocalServicePort => Port;
     }
 }

@@ -134,5 +134,8 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int NavigationFormulaType { get; set; }
 
         public int NavigationFormulaField { get; set; }
+
+
+        public VoyageEuEts EuEts { get; } = new VoyageEuEts();
     }
 }

@@ -44,5 +44,12 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
                     property.SetValue(vessel, property.GetValue(Vessel));
             }
         }
+
+
+        public VesselData VesselData
+        {
+            get => Vessel;
+            set => Vessel = value;
+        }
     }
 }

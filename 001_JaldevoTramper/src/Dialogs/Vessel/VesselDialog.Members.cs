@@ -205,5 +205,29 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         /// The vessel the dialog shows.
         /// </summary>
         public object ViewData => DataContext;
+
+
+        /// <summary>
+        /// The dialog over the owner, on the vessel, editable.
+        /// </summary>
+        public VesselDialog(Window owner, Types.VesselData vessel)
+            : this(owner, vessel, false)
+        {
+        }
+
+        /// <summary>
+        /// Whether the dialog was opened to manage the vessel (from the CII section's vessel
+        /// manager link).
+        /// </summary>
+        public bool IsStartManage { get; set; }
+
+        /// <summary>
+        /// Raised when the vessel manager saves the vessel, with the vessel saved.
+        /// </summary>
+        public event EventHandler<Types.VesselData> VesselManagerSaved
+        {
+            add => VesselSaved += value;
+            remove => VesselSaved -= value;
+        }
     }
 }

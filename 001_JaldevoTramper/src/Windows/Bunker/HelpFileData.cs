@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Windows.Bunker
+{
+    /// <summary>
+    /// The help files the bunker windows open.
+    /// </summary>
+    public enum HelpFileData
+    {
+        BunkerSimulator,
+    }
+}
