@@ -135,6 +135,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public int NavigationFormulaField { get; set; }
 
+        /// <summary>
+        /// The personal information the sheet's documents print.
+        /// </summary>
+        public PersonalInfo PersonalInfo { get; set; } = new PersonalInfo();
 
         public VoyageEuEts EuEts { get; } = new VoyageEuEts();
     }

@@ -45,6 +45,10 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             }
         }
 
+        /// <summary>
+        /// Merges the vessel read into the vessel given (as <see cref="CopyTo" />).
+        /// </summary>
+        public void ApplyData(VesselData vessel) => CopyTo(vessel);
 
         public VesselData VesselData
         {
