@@ -26,5 +26,8 @@ namespace Jaldevo.App
             report.CreateDocument();
             report.ShowPreview();
         }
+
+
+        public static void Print(Window owner, DevExpress.XtraReports.UI.XtraReport report, double zoom) => PreviewAndPrint(owner, report, zoom);
     }
 }

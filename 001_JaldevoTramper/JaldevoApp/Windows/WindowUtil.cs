@@ -56,5 +56,14 @@ namespace Jaldevo.App.Windows
         {
             return element.PointToScreen(new Point(x, y));
         }
+
+
+        /// <summary>
+        /// Makes the window that shows a vessel, over an owner, from the vessel's key; the program
+        /// sets it, as this library has no vessel window of its own.
+        /// </summary>
+        public static Func<Window, int, Window> VesselViewWindowFactory { get; set; }
+
+        public static Window CreateVesselViewWindow(Window owner, int vesselKey) => VesselViewWindowFactory?.Invoke(owner, vesselKey);
     }
 }

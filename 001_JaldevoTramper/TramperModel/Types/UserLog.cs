@@ -80,5 +80,12 @@ namespace Jaldevo.Tramper.Types
         public int VoyageContractCount { get; set; }
 
         public int OpenCount { get; set; }
+
+
+        public int Open
+        {
+            get => OpenCount;
+            set => OpenCount = value;
+        }
     }
 }

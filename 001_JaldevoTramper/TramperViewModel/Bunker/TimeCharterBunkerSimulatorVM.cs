@@ -61,7 +61,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
         public EuEtsYearViewType EuEtsYear { get; private set; }
 
-        public void Update() => OnPropertyChanged(nameof(Data));
+        public void Update()
+        {
+            RefreshSimulation();
+            OnPropertyChanged(nameof(Data));
+        }
 
         public Result Ok() => Result.Valid;
 
@@ -169,6 +173,41 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public void UpdateSpeedConsumption(TimeCharterPortItem portItem, SpeedType? speedConsumption)
         {
             portItem.SpeedConsumption = speedConsumption;
+            Update();
+        }
+
+
+        public TimeCharterBunkerSimulationViewItem Simulation { get; } = new TimeCharterBunkerSimulationViewItem();
+
+        /// <summary>
+        /// Rebuilds the simulation's bunker rows from the bunker types the sheet uses.
+        /// </summary>
+        public void RefreshSimulation()
+        {
+            var items = Simulation.BunkerSection.BunkerItems;
+            items.Clear();
+
+            foreach (BunkerType type in Data.GetActualUsedBunkerTypes())
+                items.Add(new BunkerSimulatorBunkerViewItem { Type = type, IsVisible = !HiddenBunkerTypes.Contains(type) });
+        }
+
+        /// <summary>
+        /// The idle and working consumptions the port consumption dialog hands back.
+        /// </summary>
+        public void UpdatePortConsumption(TimeCharterPortItem portItem, object portConsumption)
+        {
+            if (portConsumption is double?[] consumptions && consumptions.Length == 2)
+            {
+                portItem.IdleConsumption = consumptions[0];
+                portItem.WorkingConsumption = consumptions[1];
+            }
+            Update();
+        }
+
+        public void UpdatePortEuAllowance(TimeCharterPortItem portItem, double? euEtsRate, Jaldevo.Tramper.Types.Ets.PortAllowanceOption euEtsOption, bool isEuEtsPassingPort)
+        {
+            portItem.EuEtsRate = euEtsRate;
+            portItem.EuEtsOption = euEtsOption;
             Update();
         }
     }

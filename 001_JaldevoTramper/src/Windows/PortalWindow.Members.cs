@@ -249,5 +249,21 @@ namespace Jaldevo.Tramper.Windows
         /// The open portal window; null when none is open.
         /// </summary>
         public static PortalWindow Current => GetWindow();
+
+
+        /// <summary>
+        /// The portal window that is open.
+        /// </summary>
+        public static PortalWindow Instance => GetWindow();
+
+        /// <summary>
+        /// Opens the dialog of the vessel with the code over the portal.
+        /// </summary>
+        public Dialogs.Vessel.VesselDialog OpenVesselDialog(string vesselCode)
+        {
+            var dialog = new Dialogs.Vessel.VesselDialog(new WindowPosition(this, WindowStartupLocation.CenterOwner), new VesselData { VesselCode = vesselCode });
+            dialog.Show();
+            return dialog;
+        }
     }
 }

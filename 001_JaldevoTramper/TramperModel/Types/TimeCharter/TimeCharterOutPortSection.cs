@@ -17,5 +17,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The port the time charter out ends at.
         /// </summary>
         public TimeCharterOutPortItem Port { get; set; } = new TimeCharterOutPortItem();
+
+
+        public TimeCharterOutPortHire Hire { get; set; } = new TimeCharterOutPortHire();
     }
 }

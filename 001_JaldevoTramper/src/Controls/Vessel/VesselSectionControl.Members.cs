@@ -128,5 +128,11 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// Set once the window has filled the section, so later changes count as the user's edits.
         /// </summary>
         public bool IsLoadCompleted { get; set; }
+
+
+        /// <summary>
+        /// Shows or hides the vessel's carbon intensity (CII) rating column.
+        /// </summary>
+        public void SetIsCarbonIntensityRatingVisible(bool isVisible) => gcCiiType.Visible = isVisible;
     }
 }

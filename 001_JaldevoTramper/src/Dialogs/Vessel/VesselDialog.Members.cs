@@ -236,5 +236,22 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             add => VesselSaved += value;
             remove => VesselSaved -= value;
         }
+
+
+        private bool closeOnSave;
+
+        /// <summary>
+        /// Whether the dialog closes once it has saved the vessel.
+        /// </summary>
+        public bool CloseOnSave
+        {
+            get => closeOnSave;
+            set
+            {
+                if (value && !closeOnSave)
+                    VesselSaved += (sender, savedVessel) => { if (closeOnSave) Close(); };
+                closeOnSave = value;
+            }
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System.Windows;
+using Jaldevo.App.Data;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.ViewModel.Portal;
 
 namespace Jaldevo.Tramper.Windows.Bunker
@@ -36,5 +38,29 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 sheet.BunkerSimulatorData = bunkerPriceSet;
             return sheet;
         }
+
+        static TimeCharterBunkerSimulatorWindow()
+        {
+            WindowUtil.VesselViewWindowFactory ??= VesselDetailSilverlightWindow.CreateWindow;
+        }
+
+        /// <summary>
+        /// When OK turns the bunker or EU ETS prices on or off for the sheet, the user confirms it.
+        /// </summary>
+        private bool ConfirmApplyChange()
+        {
+            var history = Data.TimeCharterSheetDetailHistory;
+
+            if (history.IsApply == initialIsApply && history.IsApplyEuEts == initialIsApplyEuEts)
+                return true;
+
+            return ShowQuestion(Application.Current.FindString(nameof(ConfirmApplyChange)));
+        }
+
+        /// <summary>
+        /// What the user is told of the tank sounding and direct scavenge figures; null when there is
+        /// nothing to tell, as the sheet holds none of them.
+        /// </summary>
+        private Result? ValidateTankSoundingAndDirectScave() => null;
     }
 }

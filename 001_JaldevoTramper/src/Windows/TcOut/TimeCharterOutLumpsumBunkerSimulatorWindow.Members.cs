@@ -35,4 +35,12 @@ public partial class TimeCharterOutLumpsumBunkerSimulatorWindow
     }
 
     public TimeCharterSheet Sheet => Data;
+
+    /// <summary>
+    /// The simulator of the sheet for the vessel, opened from the time charter bunker simulator.
+    /// </summary>
+    public TimeCharterOutLumpsumBunkerSimulatorWindow(TimeCharterSheet data, int vesselKey, int sheetKey, VesselData vessel, bool isEditable, WindowPosition windowPosition)
+        : this(new TimeCharterOutLumpsumBunkerSimulatorVM(data, vessel, isEditable), windowPosition)
+    {
+    }
 }

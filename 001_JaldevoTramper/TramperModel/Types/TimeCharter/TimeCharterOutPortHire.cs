@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.TimeCharter
+{
+    /// <summary>
+    /// How the time charter out is hired: by the day or as a lump sum.
+    /// </summary>
+    public class TimeCharterOutPortHire
+    {
+        public bool IsLumpsum { get; set; }
+    }
+}
