@@ -100,5 +100,6 @@ namespace Jaldevo.Tramper.Types.CargoRelet
                 sheet.PortSection.SubFront.Add(group);
             return sheet;
         }
+        public LoadableQuantity LoadableQuantity { get; set; }
     }
 }
