@@ -50,5 +50,11 @@ namespace Jaldevo.Tramper.ViewModel
         /// Nothing in the calculator can be left invalid, so every change is accepted.
         /// </summary>
         public Result ConfirmChange() => Result.Valid;
+
+
+        /// <summary>
+        /// Marks the calculator changed by an edit of its price rows.
+        /// </summary>
+        public void SetChanged() => IsChanged = true;
     }
 }

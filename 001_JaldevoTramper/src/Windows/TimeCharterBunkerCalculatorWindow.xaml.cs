@@ -539,7 +539,7 @@ namespace Jaldevo.Tramper.Windows
                     {
                         // Arrow keys are left to an open editor popup so it can move through its
                         // own list.
-                        if (tableView.IsEditorPopupOpen)
+                        if (tableView.IsEditorPopupOpen())
                             return;
 
                         int? handle = GetPrevFocusableRowHandle(tableView.FocusedRowHandle, gridControl);
@@ -564,7 +564,7 @@ namespace Jaldevo.Tramper.Windows
                     }
                 case Key.Down:
                     {
-                        if (tableView.IsEditorPopupOpen)
+                        if (tableView.IsEditorPopupOpen())
                             return;
 
                         int? handle = GetPostFocusableRowHandle(tableView.FocusedRowHandle, gridControl);
@@ -680,7 +680,7 @@ namespace Jaldevo.Tramper.Windows
                     }
                 case Key.Enter:
                     {
-                        if (tableView.IsEditorPopupOpen)
+                        if (tableView.IsEditorPopupOpen())
                             return;
 
                         // Enter takes over only while a cell editor is active, so the edit is
