@@ -435,6 +435,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
         /// </summary>
         public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
+        public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOption { get; set; }
+
+        /// <summary>
+        /// How the consumption is counted at the port the leg goes to when its condition is mixed.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOptionMix { get; set; }
 
         public Jaldevo.Types.PortConsumptionOption? ConsumptionOption
         {

@@ -4,6 +4,7 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.DragDrop;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Controls.Account;
+using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Estimation;
@@ -1171,7 +1172,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 string dischargingPortText = item.DischargingPort == null ? null : string.Format(Estimates.Data.SoeLanguage.labelDischargingPort,
                     item.DischargingPort.ToString());
 
-                e.DraggingContent = ContentHelper.Combine(accountLabel, portLabel, dischargingPortText);
+                e.DraggingInfo = ContentHelper.Combine(accountLabel, portLabel, dischargingPortText);
                 e.Handled = true;
             }
         }
