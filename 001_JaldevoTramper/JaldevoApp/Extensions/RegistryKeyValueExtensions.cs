@@ -36,5 +36,10 @@ namespace Jaldevo.App.Extensions
             double value = key.GetDouble(name, defaultValue);
             return value < min || value > max ? defaultValue : value;
         }
+
+
+        public static int GetInt(this RegistryKey key, string name, int defaultValue) => key.GetInt32(name, defaultValue);
+
+        public static void SetInt(this RegistryKey key, string name, int value) => key.SetInt32(name, value);
     }
 }

@@ -392,5 +392,11 @@ namespace Jaldevo.App.Windows
         /// Closes the window with a negative result.
         /// </summary>
         public void Cancel() => DialogResult = false;
+
+
+        /// <summary>
+        /// Shows the window and runs <paramref name="onOk" /> when it closes with OK.
+        /// </summary>
+        public void Show(Action onOk) => ShowDialog(onOk);
     }
 }

@@ -87,5 +87,8 @@ namespace Jaldevo.Tramper.Types
             get => OpenCount;
             set => OpenCount = value;
         }
+
+
+        public int UserSequence { get; set; }
     }
 }

@@ -137,5 +137,11 @@ namespace Jaldevo.Tramper.Types
         /// The vessel's name as the documents show it.
         /// </summary>
         public string VesselNmSyntacticID => Name;
+
+
+        /// <summary>
+        /// The id of the vessel the data is linked to.
+        /// </summary>
+        public int? LinkVesselId => VesselId;
     }
 }

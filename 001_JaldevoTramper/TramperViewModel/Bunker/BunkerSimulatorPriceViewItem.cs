@@ -19,5 +19,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// The bunker type the row's purchase quantity is bought as.
         /// </summary>
         public BunkerType? PurchaseQuantityNormalType => Type;
+
+
+        /// <summary>
+        /// The price row the row's events tell of: the row itself.
+        /// </summary>
+        public BunkerSimulatorPriceViewItem PriceItem => this;
     }
 }

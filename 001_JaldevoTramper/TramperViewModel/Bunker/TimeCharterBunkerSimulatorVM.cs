@@ -210,5 +210,16 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             portItem.EuEtsOption = euEtsOption;
             Update();
         }
+
+
+        /// <summary>
+        /// Takes the ports and the bunker simulation the time charter out simulator hands back.
+        /// </summary>
+        public void UpdateTcOutBunkerSimulation(TimeCharterOutPortSection portSection, TimeCharterOutBunkerSimulation simulation)
+        {
+            if (portSection != null)
+                Data.OutPortSection = portSection;
+            UpdateTcOutBunkerSimulation(simulation);
+        }
     }
 }

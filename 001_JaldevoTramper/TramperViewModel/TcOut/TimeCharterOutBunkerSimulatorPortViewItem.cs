@@ -16,5 +16,18 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public TimeCharterOutPortItem GetPortItem() => Port;
 
         public TimeCharterOutBunkerSimulatorPortItemType ItemType { get; set; } = TimeCharterOutBunkerSimulatorPortItemType.Port;
+
+
+        public TimeCharterOutPortItem PortItem => Port;
+
+        /// <summary>
+        /// The quantity of the row's bunker supplied on arrival.
+        /// </summary>
+        public TimeCharterOutSupplyQuantity ArrivalSupplyQuantities { get; } = new TimeCharterOutSupplyQuantity();
+
+        /// <summary>
+        /// The quantity of the row's bunker supplied on departure.
+        /// </summary>
+        public TimeCharterOutSupplyQuantity DepartureSupplyQuantities { get; } = new TimeCharterOutSupplyQuantity();
     }
 }

@@ -70,5 +70,11 @@ namespace Jaldevo.Tramper.Dialogs
         public double LeftButtonOpacity { get; set; } = 1;
 
         public double RightButtonOpacity { get; set; } = 1;
+
+
+        public BrowserDialog(string url, string title, bool isPopUp)
+            : this(url, title, isPopUp, null)
+        {
+        }
     }
 }

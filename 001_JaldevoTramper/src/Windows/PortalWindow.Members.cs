@@ -265,5 +265,16 @@ namespace Jaldevo.Tramper.Windows
             dialog.Show();
             return dialog;
         }
+
+
+        /// <summary>
+        /// The portal window that is open.
+        /// </summary>
+        public static PortalWindow Portal => GetWindow();
+
+        /// <summary>
+        /// Opens the dialog of the vessel with the id over the portal.
+        /// </summary>
+        public Dialogs.Vessel.VesselDialog OpenVesselDialog(int? vesselId) => OpenVessel(vesselId);
     }
 }

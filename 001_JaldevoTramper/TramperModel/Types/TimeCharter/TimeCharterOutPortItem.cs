@@ -44,5 +44,37 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether the port is still an estimate rather than the port agreed on.
         /// </summary>
         public bool IsEstimated { get; set; }
+
+
+        /// <summary>
+        /// What the vessel does at the port (works, idles, sails); null when it is not set.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? PortEvent => PortConsumptionOption;
+
+        /// <summary>
+        /// What the vessel does on the leg that follows the port; null when it is not set.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? Segment { get; set; }
+
+        public bool IsFirstMidPort { get; set; }
+
+        public bool IsLastMidPort { get; set; }
+
+        /// <summary>
+        /// The speed the port's consumption is taken at; null when the sheet's speed applies.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? Option { get; set; }
+
+        /// <summary>
+        /// How the port's EU allowances are counted from its consumption.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? EuAllowanceConsumptionOption { get; set; }
+
+        /// <summary>
+        /// Whether the port's allowances are marked to be looked at, with the remark why.
+        /// </summary>
+        public bool IsAsterisked { get; set; }
+
+        public string AsteriskedRemark { get; set; }
     }
 }

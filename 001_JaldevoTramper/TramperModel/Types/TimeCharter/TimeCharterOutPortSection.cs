@@ -20,5 +20,22 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
 
         public TimeCharterOutPortHire Hire { get; set; } = new TimeCharterOutPortHire();
+
+
+        /// <summary>
+        /// The EU allowances the ports consume, before and after pooling.
+        /// </summary>
+        public double? TotalCalculatedEuaConsumed { get; set; }
+
+        public double? TotalCalculatedEuaConsumedAfterPooling { get; set; }
+
+        /// <summary>
+        /// The item after <paramref name="portItem" />: the leg that follows it; null for the last.
+        /// </summary>
+        public TimeCharterOutPortItem GetFirstSegmentAfterPort(TimeCharterOutPortItem portItem)
+        {
+            int index = Items.IndexOf(portItem);
+            return index >= 0 && index + 1 < Items.Count ? Items[index + 1] : null;
+        }
     }
 }

@@ -149,5 +149,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsStowageActive { get; set; }
 
         public bool IsStowageActivated() => IsStowageActive;
+
+
+        public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
     }
 }

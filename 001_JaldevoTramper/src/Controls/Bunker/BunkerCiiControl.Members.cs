@@ -44,5 +44,11 @@ namespace Jaldevo.Tramper.Controls.Bunker
             spDescription.Visibility = System.Windows.Visibility.Collapsed;
             dpCiiPromotion.Visibility = System.Windows.Visibility.Visible;
         }
+
+
+        /// <summary>
+        /// Shows the ratings again once CII is turned on: the description in place of the notice.
+        /// </summary>
+        public void RefreshCiiRequired() => ShowVesselManagerLink();
     }
 }

@@ -43,5 +43,11 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static RegistryKey GetSubKey(this RegistryKey key) => key.CreateSubKey(RegistryUtil.GetRegistryPath());
 
         public static double GetDouble(this RegistryKey key, string name, double defValue) => key.GetDouble(name, defValue, 0, 0);
+
+
+        /// <summary>
+        /// The sub key of the path given, made when it is not there yet.
+        /// </summary>
+        public static RegistryKey GetSubKey(this RegistryKey key, string subKeyPath) => key.CreateSubKey(subKeyPath);
     }
 }

@@ -253,5 +253,16 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
                 closeOnSave = value;
             }
         }
+
+
+        /// <summary>
+        /// Whether the dialog was opened to manage the vessel by hand (from the CII section's vessel
+        /// manager link).
+        /// </summary>
+        public bool IsManualMode
+        {
+            get => IsStartManage;
+            set => IsStartManage = value;
+        }
     }
 }

@@ -14,14 +14,13 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Bunker;
 using Jaldevo.Tramper.Controls.Ets;
 using Jaldevo.Tramper.Controls.TcOut;
+using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Controls.Portal;
-using Jaldevo.Tramper.Interfaces.Ets;
 using Jaldevo.Tramper.Services;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
-using Jaldevo.Tramper.Utils;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Tramper.ViewModel.TcOut;
@@ -254,7 +253,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
         {
             var portItem = e.Item.PortItem;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             var dialog = new PortConsumptionOptionDialog(portItem.PortEvent.ToPortConsumptionType(),
@@ -290,7 +289,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
         {
             var portItem = e.Item.PortItem;
 
-            var point = this.GetRelativePoint(ucPortSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucPortSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             // Null when no segment follows the port. The dialog is then given a null segment
@@ -313,13 +312,13 @@ namespace Jaldevo.Tramper.Windows.TcOut
         private void UcPortSection_ArrivalSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
             viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
-                e.Item.ArrivalSupplyQuantities, e.FieldName);
+                e.Item.ArrivalSupplyQuantities, e.Value);
         }
 
         private void UcPortSection_DepartureSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
             viewModel.ChangePortTabValueAndRefresh(e.Item.PortItem,
-                e.Item.DepartureSupplyQuantities, e.FieldName);
+                e.Item.DepartureSupplyQuantities, e.Value);
         }
         #endregion
 
@@ -454,14 +453,14 @@ namespace Jaldevo.Tramper.Windows.TcOut
         {
             // Rows that are not TimeCharterOutEuEtsViewItem, or that have no port item, are
             // ignored and open no dialog.
-            if (e.SourceRow is not TimeCharterOutEuEtsViewItem tabItem)
+            if (e.Item is not TimeCharterOutEuEtsViewItem tabItem)
                 return;
 
             var portItem = tabItem.PortItem;
             if (portItem == null)
                 return;
 
-            var point = this.GetRelativePoint(ucEuEtsSection, e.Position.X, e.Position.Y);
+            var point = this.GetRelativePoint(ucEuEtsSection, e.VisiblePoint.X, e.VisiblePoint.Y);
             var windowPosition = this.GetWindowPosition(point, WindowPositionType.Default);
 
             ShowPortEuAllowanceOption(windowPosition, portItem,
