@@ -51,10 +51,13 @@ namespace Jaldevo.Tramper.ViewModel
         /// </summary>
         public Result ConfirmChange() => Result.Valid;
 
-
         /// <summary>
-        /// Marks the calculator changed by an edit of its price rows.
+        /// A price was edited: the calculation counts as changed.
         /// </summary>
-        public void SetChanged() => IsChanged = true;
+        public void ChangePrice()
+        {
+            IsChanged = true;
+            OnPropertyChanged(nameof(Sheet));
+        }
     }
 }

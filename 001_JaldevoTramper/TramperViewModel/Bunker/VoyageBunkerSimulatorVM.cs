@@ -115,6 +115,18 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             OnPropertyChanged(nameof(Sheet));
         }
 
+        public void ChangePortConsumptionOption(VoyagePortItem portItem, PortConsumptionOption? option)
+        {
+            portItem.ConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
+        public void ChangeSpeedConsumptionOption(VoyagePortItem portItem, SpeedType? option)
+        {
+            portItem.SpeedConsumptionOption = option;
+            OnPropertyChanged(nameof(Sheet));
+        }
+
 
         public VoyageBunkerViewItem VoyageBunkerViewItem { get; } = new VoyageBunkerViewItem();
 
@@ -130,21 +142,9 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
                 items.Add(new BunkerSimulatorConsumptionViewItem { BunkerType = type });
         }
 
-        public void ChangePortConsumptionOption(VoyagePortItem portItem, PortConsumptionOption? option)
-        {
-            portItem.ConsumptionOption = option;
-            OnPropertyChanged(nameof(Sheet));
-        }
-
         public void ChangePortEuEtsOption(VoyagePortItem portItem, Jaldevo.Tramper.Types.Ets.PortAllowanceOption option, Jaldevo.Tramper.Types.Ets.PortAllowanceOption dischargingOption, EuEtsPeriodType euEtsType)
         {
             portItem.EuAllowanceOption = option;
-            OnPropertyChanged(nameof(Sheet));
-        }
-
-        public void ChangeSpeedConsumptionOption(VoyagePortItem portItem, SpeedType? option)
-        {
-            portItem.SpeedConsumptionOption = option;
             OnPropertyChanged(nameof(Sheet));
         }
 

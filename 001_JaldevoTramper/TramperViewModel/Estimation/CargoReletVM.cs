@@ -270,6 +270,90 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
 
+        private VesselInformation vesselInfo;
+
+        /// <summary>
+        /// The vessel chosen for the relet, with its laycan; null until one is chosen.
+        /// </summary>
+        public VesselInformation VesselInfo
+        {
+            get => vesselInfo;
+            set
+            {
+                vesselInfo = value;
+                OnPropertyChanged(nameof(VesselInfo));
+            }
+        }
+
+        /// <summary>
+        /// The vessel of the contract the sheet was loaded from; null when no contract gave one.
+        /// </summary>
+        public VesselData ContractVessel { get; set; }
+
+        /// <summary>
+        /// The ports of the sheet's route.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<Jaldevo.Types.IPort> PortInfos => Sheet.PortSection.Ports.Select(p => p.Port);
+
+        /// <summary>
+        /// The sheet the view model edits.
+        /// </summary>
+        public CargoReletSheet Parent => Sheet;
+
+        /// <summary>
+        /// Whether a cargo carries brokerage under the head charter party.
+        /// </summary>
+        public bool HeadBrokerageState => Sheet.CargoSection.Cargos.Any(c => !c.HeadCp.Brokerage.IsEmpty);
+
+        public bool SubBrokerageState => Sheet.CargoSection.Cargos.Any(c => !c.SubCp.Brokerage.IsEmpty);
+
+        private Jaldevo.Types.AntiPiracyTypes? antiPiracyType;
+
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        public SheetEcaOption EcaOption { get; } = new SheetEcaOption();
+
+        public void SetEcaOption(object codeNoItem, object listItem, object contractTag)
+        {
+            EcaOption.CodeNoItem = codeNoItem;
+            EcaOption.ListItem = listItem;
+            EcaOption.ContractTag = contractTag;
+        }
+
+        public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyTypes() => antiPiracyType;
+
+        public void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType) => this.antiPiracyType = antiPiracyType;
+
+        public void CopyFrom(ISheet sheet)
+        {
+            var target = (this as ISheetVM)?.Sheet;
+            if (sheet == null || target == null || ReferenceEquals(sheet, target))
+                return;
+            target.Note = sheet.Note;
+            target.IsEcaApplied = sheet.IsEcaApplied;
+            target.EcaWaterConsumptionCO2 = sheet.EcaWaterConsumptionCO2;
+            target.EcaWaterConsumptionSO2 = sheet.EcaWaterConsumptionSO2;
+        }
+
+        /// <summary>
+        /// Whether the navigation formula is used, and the list chosen in its dialog.
+        /// </summary>
+        public bool NavigationFormula { get; private set; }
+
+        public int NavigationFormulaListSu { get; private set; }
+
+        public void HandleReturnNavigationFormulaDialog(bool navigationFormula, int selectedListSu)
+        {
+            NavigationFormula = navigationFormula;
+            NavigationFormulaListSu = selectedListSu;
+        }
+
+        public int? ItemId => (this as ISheetVM)?.SheetId;
+
+        public event System.EventHandler DistanceRequested;
+
+        public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
+
         /// <summary>
         /// A load port row whose port is not the cargo's loading port takes it, when <paramref name="askMatch" /> lets it.
         /// </summary>
@@ -304,6 +388,28 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheet.PortSection.Ports[portIndex].PortConsumptionOption = option;
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// The year the sheet is worked out for; null until one is set.
+        /// </summary>
+        public int? Year { get; set; }
+
+        public int? WorkYear => Year;
+
+        public int? OperationYear => Year;
+
+        /// <summary>
+        /// The vessel the loadable quantity is worked out with: the sheet's vessel.
+        /// </summary>
+        public static VesselData GetVesselData(VesselSection vessel, int? year) => vessel;
+
+        /// <summary>
+        /// Takes a vessel saved in the vessel dialog into the sheet's vessel section: a new one
+        /// and a changed one alike.
+        /// </summary>
+        public void NewSectionVessel(VesselData vessel) => UpdateVessel(vessel);
+
+        public void SetSectionVessel(VesselData vessel) => UpdateVessel(vessel);
 
         /// <summary>
         /// The id of the operation data the sheet's ports are linked under; empty when there is none.
@@ -355,6 +461,55 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         {
             Sheet.LoadableQuantity = loadableQuantity;
             OnPropertyChanged(nameof(Sheet));
+        }
+        /// <summary>
+        /// Whether ports not known to the port list are marked.
+        /// </summary>
+        public bool ShowUn { get; set; }
+
+        /// <summary>
+        /// The arrival of the selected port is taken again: the one given, or none so it is figured anew.
+        /// </summary>
+        public void RecalculateArrival(System.DateTime? arrival) => SetArrival(arrival);
+
+        public void RecalculateDeparture(System.DateTime? departure) => SetDeparture(departure);
+
+        /// <summary>
+        /// The view model that follows the ports synchronized from a voyage: the sheet's own.
+        /// </summary>
+        public CargoReletVM SyncViewModel => this;
+        public IEditableWorkbookVM Workbook { get; set; }
+
+        public bool IsSingleVoyageSynchronized(CargoReletPortItem port) => port != null && port.IsFromSyncPort;
+
+        /// <summary>
+        /// The vessel's speed on the leg into the port of row <paramref name="index" />: in ballast into a load port, laden otherwise.
+        /// </summary>
+        public double? GetPortsSpeedSyncValue(int index)
+        {
+            var port = Sheet.PortSection.Ports.ElementAtOrDefault(index);
+            var vessel = Sheet.Vessel;
+            if (port == null || vessel == null)
+                return null;
+            var speed = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
+            return port.IsLoadPort ? speed.BallastSpeed : speed.LadenSpeed;
+        }
+        public bool IsEditable => !IsReadOnly;
+
+        /// <summary>
+        /// The routing point picked last and the port it was picked for.
+        /// </summary>
+        public object EditedRoutingPoint { get; private set; }
+
+        public void SetRoutingPoint(CargoReletPortItem portItem, object routingPoint)
+        {
+            if (routingPoint == null)
+                return;
+            EditedRoutingPoint = routingPoint;
+            var index = Sheet.PortSection.Ports.IndexOf(portItem);
+            if (index >= 0)
+                SelectedPortIndex = index;
+            OnPropertyChanged(nameof(EditedRoutingPoint));
         }
     }
 }

@@ -3,10 +3,10 @@ using Jaldevo.App.Windows;
 
 namespace Jaldevo.Tramper.Windows
 {
-    internal static class EventsManager
+    public static class EventsManager
     {
         /// <summary>
-        /// Places <paramref name="window" /> where <paramref name="windowPosition" /> says.
+        /// Places the window where the position tells (owner and location).
         /// </summary>
         public static void RegisterPositionChangedEvents(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }

@@ -5,10 +5,9 @@ namespace Jaldevo.Tramper.Windows
     public static class ResourceKeyExtensions
     {
         /// <summary>
-        /// The text <paramref name="resources" /> holds under the key; the key itself when they hold
-        /// none.
+        /// The text the resources hold under the key, or the key itself when they hold none.
         /// </summary>
         public static string GetResourceValue(this string key, ResourceDictionary resources) =>
-            resources != null && resources.Contains(key) ? resources[key] as string ?? key : key;
+            resources?.Contains(key) == true ? resources[key] as string ?? key : key;
     }
 }

@@ -4,9 +4,6 @@ namespace Jaldevo.Tramper.Windows
 {
     public partial class SpeedConsumptionOptionWindow
     {
-        public SpeedType? Option => SpeedConsumptionOption;
-
-
         /// <summary>
         /// The window on the speed of a time charter out port, titled with what the vessel does on
         /// the leg before and at the port; an idle vessel's speed cannot be changed.

@@ -1,4 +1,3 @@
-using System.Windows;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Data;
 
@@ -6,17 +5,33 @@ namespace Jaldevo.Tramper.Windows
 {
     public partial class TimeCharterBunkerCalculatorWindow
     {
-        private void TvConsumptionPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.SetChanged();
+        /// <summary>
+        /// The keys of the window's texts, which its resources hold.
+        /// </summary>
+        private static class Resource
+        {
+            public const string Msg_SimulationCalculationCheckList = nameof(Msg_SimulationCalculationCheckList);
 
-        private void TvSupplyPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.SetChanged();
+            public const string Total_TCBIFOAvgTitle = nameof(Total_TCBIFOAvgTitle);
 
-        private void ShowErrors(Result result) => result.ShowErrorMessage(this);
+            public const string Total_TCBVLSFOAvgTitle = nameof(Total_TCBVLSFOAvgTitle);
+
+            public const string Total_TCPriceTitle = nameof(Total_TCPriceTitle);
+
+            public const string Total_TCBAvgPriceTitle = nameof(Total_TCBAvgPriceTitle);
+        }
+
+        private void ShowErrors(Result result) => ShowErrorMessage(result.Message);
 
         /// <summary>
-        /// Asks the user about the message under <paramref name="key" />, filled with
-        /// <paramref name="detail" />; true when the user goes on.
+        /// Asks the question named by its key (from the window's resources), with the detail given;
+        /// true when the user answers yes.
         /// </summary>
-        private bool Msg(string key, string detail) =>
-            MessageBox.Show(this, string.Join("\n - ", key.GetResourceValue(Resources), detail), Title, MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.OK;
+        private bool Msg(string messageKey, string detail) =>
+            ShowQuestion(messageKey.GetResourceValue(Resources) + System.Environment.NewLine + detail);
+
+        private void TvConsumptionPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();
+
+        private void TvSupplyPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();
     }
 }

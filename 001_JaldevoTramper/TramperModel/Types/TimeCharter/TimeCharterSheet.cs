@@ -150,6 +150,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public bool IsStowageActivated() => IsStowageActive;
 
+        /// <summary>
+        /// The contract the sheet is balanced against; null when it is not.
+        /// </summary>
+        public BalanceOption BalanceOption { get; set; }
+
 
         public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
     }

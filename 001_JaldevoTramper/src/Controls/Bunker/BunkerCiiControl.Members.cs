@@ -10,44 +10,37 @@ namespace Jaldevo.Tramper.Controls.Bunker
         /// </summary>
         public void ShowReferenceLine() => gcReferenceCii.Visible = true;
 
-
         /// <summary>
-        /// For a vessel manager: the link to the vessel manager and annual data that can be edited.
+        /// A vessel manager may edit the voyage ratings.
         /// </summary>
         public void ShowManagerMode()
         {
-            ShowVesselManagerLink();
             spAnnualData.IsEnabled = true;
+            dpAnuualDataPromotion.Visibility = System.Windows.Visibility.Collapsed;
         }
 
         /// <summary>
-        /// For a viewer: the link to the vessel manager and annual data that is only shown.
+        /// A viewer sees the voyage ratings without editing them.
         /// </summary>
         public void ShowViewerMode()
         {
-            ShowVesselManagerLink();
             spAnnualData.IsEnabled = false;
-        }
-
-        public void ShowVesselManagerLink()
-        {
-            spDescription.Visibility = System.Windows.Visibility.Visible;
-            dpCiiPromotion.Visibility = System.Windows.Visibility.Collapsed;
+            dpAnuualDataPromotion.Visibility = System.Windows.Visibility.Collapsed;
         }
 
         /// <summary>
-        /// In a trial the section shows the notice with the link to the manual in place of the
-        /// description.
+        /// A trial user sees the promotion in place of the rating.
         /// </summary>
-        public void ShowTrialNotice()
-        {
-            spDescription.Visibility = System.Windows.Visibility.Collapsed;
-            dpCiiPromotion.Visibility = System.Windows.Visibility.Visible;
-        }
+        public void ShowTrialNotice() => SetCiiPromotionMode();
+
+        /// <summary>
+        /// Shows the link to the vessel management next to the rating.
+        /// </summary>
+        public void ShowVesselManagerLink() => dpCiiPromotion.Visibility = System.Windows.Visibility.Visible;
 
 
         /// <summary>
-        /// Shows the ratings again once CII is turned on: the description in place of the notice.
+        /// Shows the section again once CII is turned on: the link to the vessel manager.
         /// </summary>
         public void RefreshCiiRequired() => ShowVesselManagerLink();
     }

@@ -129,9 +129,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// </summary>
         public bool IsLoadCompleted { get; set; }
 
-
         /// <summary>
-        /// Shows or hides the vessel's carbon intensity (CII) rating column.
+        /// Shows or hides the carbon intensity rating (CII type) column.
         /// </summary>
         public void SetIsCarbonIntensityRatingVisible(bool isVisible) => gcCiiType.Visible = isVisible;
     }

@@ -207,6 +207,20 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public object ViewData => DataContext;
 
         /// <summary>
+        /// The vessel of the dialog as the vessel editors offer it.
+        /// </summary>
+        public Types.VesselItem VesselItem => Item == null ? null : new Types.VesselItem
+        {
+            Id = Item.VesselId ?? Item.Id,
+            Name = Item.Name,
+            VesselName = Item.Name,
+            Dwt = Item.Dwt,
+            Grt = Item.Grt,
+        };
+
+        public Types.LaycanItem LaycanItem => Item?.Laycan;
+
+        /// <summary>
         /// A dialog of the vessel read (see the constructor taking the vessel itself).
         /// </summary>
         public VesselDialog(WindowPosition windowPosition, ReadVesselResponse response, Action<int?, Types.VesselData> saved, bool isReadOnly)
@@ -223,18 +237,30 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         }
 
         /// <summary>
-        /// Whether the dialog was opened to manage the vessel (from the CII section's vessel
-        /// manager link).
+        /// Whether the dialog opens on the vessel management.
         /// </summary>
         public bool IsStartManage { get; set; }
 
         /// <summary>
-        /// Raised when the vessel manager saves the vessel, with the vessel saved.
+        /// Raised when the vessel is saved from the vessel management (as <see cref="VesselSaved" />).
         /// </summary>
         public event EventHandler<Types.VesselData> VesselManagerSaved
         {
             add => VesselSaved += value;
             remove => VesselSaved -= value;
+        }
+        public static VesselDialog Load(WindowPosition windowPosition, Types.VesselData vessel, bool isEditable) =>
+            CreateContractVesselDialog(windowPosition, vessel, !isEditable);
+
+
+        /// <summary>
+        /// Whether the dialog was opened to manage the vessel by hand (from the CII section's vessel
+        /// manager link).
+        /// </summary>
+        public bool IsManualMode
+        {
+            get => IsStartManage;
+            set => IsStartManage = value;
         }
 
 
@@ -252,17 +278,6 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
                     VesselSaved += (sender, savedVessel) => { if (closeOnSave) Close(); };
                 closeOnSave = value;
             }
-        }
-
-
-        /// <summary>
-        /// Whether the dialog was opened to manage the vessel by hand (from the CII section's vessel
-        /// manager link).
-        /// </summary>
-        public bool IsManualMode
-        {
-            get => IsStartManage;
-            set => IsStartManage = value;
         }
     }
 }

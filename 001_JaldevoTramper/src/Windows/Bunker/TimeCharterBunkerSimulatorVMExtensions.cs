@@ -6,10 +6,13 @@ namespace Jaldevo.Tramper.Windows.Bunker
     public static class TimeCharterBunkerSimulatorVMExtensions
     {
         /// <summary>
-        /// The vessel with the code, as the simulator holds it; the simulator holds the only copy of
-        /// its vessel here.
+        /// Reads a vessel by its code. The vessel service is not rebuilt: the simulator's own vessel
+        /// answers when it has that code, else an empty answer.
         /// </summary>
-        public static ReadVesselResponse ReadVessel(this TimeCharterBunkerSimulatorVM viewModel, string vesselCode) =>
-            new ReadVesselResponse { Vessel = viewModel.VesselData?.VesselCode == vesselCode ? viewModel.VesselData : null };
+        public static ReadVesselResponse ReadVessel(this TimeCharterBunkerSimulatorVM viewModel, string vesselCode)
+        {
+            var vessel = viewModel.VesselData;
+            return new ReadVesselResponse { Vessel = vessel != null && vessel.VesselCode == vesselCode ? vessel : null };
+        }
     }
 }

@@ -3,12 +3,12 @@ using Jaldevo.Tramper.Types;
 namespace Jaldevo.Tramper.Windows.Bunker
 {
     /// <summary>
-    /// The settings the client runs with.
+    /// The client's configuration as the bunker windows read it.
     /// </summary>
     public class TramperClientConfig
     {
         public static TramperClientConfig Instance { get; } = new TramperClientConfig();
 
-        public OptionSettings OptionManager => OptionSettings.Current;
+        public OptionSettings OptionManager => OptionSettings.Instance;
     }
 }

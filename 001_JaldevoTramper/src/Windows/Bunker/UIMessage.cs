@@ -3,11 +3,18 @@ using Jaldevo.App.Data;
 
 namespace Jaldevo.Tramper.Windows.Bunker
 {
-    internal static class UIMessage
+    /// <summary>
+    /// Shows the message of a result over a window: as an error when the result failed, else as
+    /// information.
+    /// </summary>
+    public static class UIMessage
     {
-        /// <summary>
-        /// Shows the message of <paramref name="result" /> over <paramref name="owner" />.
-        /// </summary>
-        public static void Show(Window owner, Result result) => result.ShowErrorMessage(owner);
+        public static void Show(Window owner, Result result)
+        {
+            if (string.IsNullOrEmpty(result?.Message))
+                return;
+            MessageBox.Show(owner, result.Message, owner?.Title ?? string.Empty, MessageBoxButton.OK,
+                result.IsFail ? MessageBoxImage.Error : MessageBoxImage.Information);
+        }
     }
 }

@@ -6,10 +6,13 @@ namespace Jaldevo.Tramper.Windows.Bunker
     public static class VoyageBunkerSimulatorVMExtensions
     {
         /// <summary>
-        /// The vessel of the simulator as the vessel manager shows it: the simulator holds the only
-        /// copy of the vessel here, so it is the one answered.
+        /// The vessel management data of the vessel. The vessel service is not rebuilt: the
+        /// simulator's own vessel answers when it has that number, else an empty answer.
         /// </summary>
-        public static ReadVesselResponse CreateVesselManagerInfoData(this VoyageBunkerSimulatorVM viewModel, int? vesselNo) =>
-            new ReadVesselResponse { Vessel = viewModel.VesselData?.VesselNo == vesselNo ? viewModel.VesselData : null };
+        public static ReadVesselResponse CreateVesselManagerInfoData(this VoyageBunkerSimulatorVM viewModel, int? vesselNo)
+        {
+            var vessel = viewModel.VesselData;
+            return new ReadVesselResponse { Vessel = vessel != null && vessel.VesselNo == vesselNo ? vessel : null };
+        }
     }
 }

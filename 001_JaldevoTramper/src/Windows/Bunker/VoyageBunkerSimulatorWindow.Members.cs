@@ -1,59 +1,45 @@
-using System;
-using System.IO;
 using System.Windows;
 using Jaldevo.App.Data;
-using Jaldevo.App.Windows;
 
 namespace Jaldevo.Tramper.Windows.Bunker
 {
     public partial class VoyageBunkerSimulatorWindow
     {
         /// <summary>
-        /// Whether OK also saves the simulation to its file; the opener may turn it off.
+        /// True while the window waits for the vessel management to save.
+        /// </summary>
+        private bool IsBusy { get; set; }
+
+        /// <summary>
+        /// Whether OK stores the window with the simulation; the opener may turn it off.
         /// </summary>
         public bool IsDefaultFileSave { get; set; } = true;
 
         /// <summary>
-        /// The file the simulation is saved to; null when it has none.
-        /// </summary>
-        public string SaveFilePath { get; set; }
-
-        /// <summary>
-        /// True while the window waits for another window to finish (the vessel manager's).
-        /// </summary>
-        public bool IsBusy
-        {
-            get => IsExecuting(this);
-            set => SetExecuting(this, value);
-        }
-
-        private Window GetWindow() => this;
-
-        private void ShowMessageAsError(Result result) => result.ShowErrorMessage(this);
-
-        private void MessageAsError(string message) => ShowErrorMessage(message);
-
-        /// <summary>
-        /// Makes sure the folder of <see cref="SaveFilePath" /> exists; the message tells why it
-        /// could not be made, null when it is there.
+        /// Stores the window's layout; answers the error message when that fails, else null.
         /// </summary>
         private string SetSaveFilePath()
         {
-            string folder = string.IsNullOrEmpty(SaveFilePath) ? null : Path.GetDirectoryName(SaveFilePath);
-
-            if (string.IsNullOrEmpty(folder))
-                return null;
-
             try
             {
-                Directory.CreateDirectory(folder);
+                this.SaveWindowPosition();
                 return null;
             }
-            catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException || exception is ArgumentException || exception is NotSupportedException)
+            catch (System.Exception exception)
             {
                 return exception.Message;
             }
         }
+
+        private void ShowMessageAsError(Result result) => this.ShowErrorMessage(result.Message);
+
+        private void MessageAsError(string message) => this.ShowErrorMessage(message);
+
+        /// <summary>
+        /// The window that owns the dialogs this window opens: this one.
+        /// </summary>
+        private Window GetWindow() => this;
+
 
         private void ShowPreview(object report, double zoom) => ShowPrintPreview(report, zoom);
     }

@@ -3,11 +3,11 @@ using Jaldevo.App.Windows;
 
 namespace Jaldevo.Tramper.Windows.Bunker
 {
-    internal static class WindowLocationHelper
+    public static class WindowLocationHelper
     {
         /// <summary>
-        /// Places <paramref name="window" /> where <paramref name="windowPosition" /> says.
+        /// Places the window where the position tells (owner and location).
         /// </summary>
-        public static void Set(WindowPosition windowPosition, Window window) => WindowPosition.Set(windowPosition, window);
+        public static void Set(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }

@@ -4,12 +4,15 @@ using System.Linq;
 using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
-    public partial class WorkbookWindow
+    public partial class WorkbookWindow : IWindowWithVoyage
     {
+        WorkbookVM IWindowWithVoyage.ViewModel => viewModel;
+
         /// <summary>
         /// Set once the invalid-information dialog of a voyage sheet was closed.
         /// </summary>
@@ -133,5 +136,76 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void ShowPortSettingOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenPortConsumptionOption(voyageVM, windowPosition);
 
         private void ShowSpeedOption(VoyageVM voyageVM, WindowPosition windowPosition) => OpenSpeedConsumptionOption(voyageVM, windowPosition);
+
+        /// <summary>
+        /// The key, under the current user, that keeps the workbook window's settings.
+        /// </summary>
+        internal string UserSettings => Jaldevo.Tramper.Properties.Settings.WindowsRegistryKey;
+
+        internal void SetSheetStatus(SheetStatus status) => viewModel.ActiveSheet?.SetSheetStatus(status);
+
+        private void UpdateSheetViews() => viewModel.Refresh();
+
+        /// <summary>
+        /// Saves the workbook where it was opened from; tells that it was saved when asked to.
+        /// </summary>
+        private void Save(bool showStatus)
+        {
+            viewModel.SaveAs(viewModel.FileName, true, false);
+            viewModel.IsModified = false;
+            if (showStatus)
+                ShowSaveStatus();
+        }
+
+        /// <summary>
+        /// A workbook window for the workbook, opened as the open type says, with the sheet of
+        /// the id active when there is one.
+        /// </summary>
+        internal static WorkbookWindow CreateWorkbookWindow(WindowPosition windowPosition, int? workbookId, int? sheetId, WorkbookOpenType workbookOpenType, SheetType? createType)
+        {
+            var workbookVM = new WorkbookVM { WorkbookId = workbookId };
+            workbookVM.Load(workbookOpenType, createType);
+            var window = new WorkbookWindow(workbookVM, windowPosition);
+            if (sheetId.HasValue)
+                window.ActivateSheet(sheetId.Value);
+            return window;
+        }
+
+        private void ApplyRoutingPoints(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.RoutingPointListDialog dialog, Jaldevo.Tramper.Types.Voyage.VoyagePortItem portItem) =>
+            new RoutingPointBinding { voyageVM = voyageVM, dialog = dialog, portItem = portItem }.ApplyRoutingPoints();
+
+        /// <summary>
+        /// The consumption option of the port selected in the time charter sheet; the sheet takes
+        /// it when the dialog is closed.
+        /// </summary>
+        private bool OpenPortConsumptionOption(TimeCharterVM timeCharterVM, WindowPosition windowPosition)
+        {
+            if (timeCharterVM == null)
+                return false;
+            var portItem = timeCharterVM.TimeCharterSheet.GetCurrentPortItem(timeCharterVM.SelectedPortIndex);
+            var dialog = new Jaldevo.App.Dialogs.PortConsumptionOptionDialog(portItem?.PortConsumptionOption, portItem?.Port?.ToString(), portItem?.RotationType, windowPosition, !timeCharterVM.NoTimeCharter);
+            dialog.Closed += (sender, e) => new PortConsumptionContext { timeCharterVM = timeCharterVM, dialog = dialog }.ApplyTcPortConsumption();
+            return dialog.ShowDialog() == true;
+        }
+
+        /// <summary>
+        /// Makes the sheet the context names the active one.
+        /// </summary>
+        internal void OnSheetChanged(SheetContext e)
+        {
+            if (e.SheetId.HasValue)
+                ActivateSheet(e.SheetId.Value);
+        }
+
+        /// <summary>
+        /// Opens a workbook window for the workbook, owned by the window given.
+        /// </summary>
+        internal static WorkbookWindow ShowWorkbook(int? workbookId, int? sheetId, Window owner, WorkbookOpenType workbookOpenType)
+        {
+            var window = CreateWorkbookWindow(new WindowPosition(owner, WindowStartupLocation.CenterOwner), workbookId, sheetId, workbookOpenType, null);
+            window.Owner = owner;
+            window.Show();
+            return window;
+        }
     }
 }
