@@ -60,6 +60,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public Bunker.PortBunker Bunkers => PortBunker;
 
+        public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The speed the vessel sails to the port at; null for the vessel's default.
+        /// </summary>
+        public Jaldevo.Types.SpeedType? Option { get; set; }
 
         /// <summary>
         /// What the vessel does at the port (works, idles, sails); null when it is not set.
@@ -74,11 +80,6 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsFirstMidPort { get; set; }
 
         public bool IsLastMidPort { get; set; }
-
-        /// <summary>
-        /// The speed the port's consumption is taken at; null when the sheet's speed applies.
-        /// </summary>
-        public Jaldevo.Types.SpeedType? Option { get; set; }
 
         /// <summary>
         /// How the port's EU allowances are counted from its consumption.
