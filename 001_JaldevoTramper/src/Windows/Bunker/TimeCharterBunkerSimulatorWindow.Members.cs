@@ -48,5 +48,11 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// nothing to tell, as the sheet holds none of them.
         /// </summary>
         private Jaldevo.App.Data.Result ValidateTankSoundingAndDirectScave() => null;
+
+
+        static TimeCharterBunkerSimulatorWindow()
+        {
+            Jaldevo.App.Windows.WindowUtil.VesselViewWindowFactory ??= VesselDetailSilverlightWindow.CreateWindow;
+        }
     }
 }
