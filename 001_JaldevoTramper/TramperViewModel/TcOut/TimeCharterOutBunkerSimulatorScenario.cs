@@ -1,12 +1,11 @@
 using Jaldevo.Tramper.ViewModel.Bunker;
-using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.TcOut
 {
     /// <summary>
-    /// The scenario the time charter out bunker simulator shows: its bunker rows.
+    /// A scenario of the time charter out bunker simulation: the bunkers it prices.
     /// </summary>
-    public class TimeCharterOutBunkerSimulatorScenario : ObservableData
+    public class TimeCharterOutBunkerSimulatorScenario
     {
         public BunkerSimulatorPriceViewSection BunkerSection { get; } = new BunkerSimulatorPriceViewSection();
     }

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel.Bunker;
@@ -7,12 +7,16 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.TcOut
 {
     /// <summary>
-    /// View model of the bunker simulator of a time charter out: a copy of the sheet, the vessel it
-    /// is simulated for and the inputs of the simulation.
+    /// The bunker simulation of a time charter out sheet: the bunkers shown, the window scale and
+    /// the EU ETS prices.
     /// </summary>
     public class TimeCharterOutBunkerSimulatorVM : ObservableData
     {
-        private double scaleValue = 1.0;
+        private double scaleValue = 1.6;
+        private double? euroAllowancePrice;
+        private double? exchangeRate;
+        private double? actualAllowancePrice;
+        private double? extraDiscount;
 
         public TimeCharterOutBunkerSimulatorVM(TimeCharterSheet data, VesselData vesselData, bool isEditable)
         {
@@ -23,78 +27,66 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
 
         public TimeCharterSheet Data { get; }
 
+        /// <summary>
+        /// The sheet as it is printed.
+        /// </summary>
+        public TimeCharterSheet PrintData => Data;
+
         public VesselData VesselData { get; private set; }
 
         public bool IsEditable { get; }
 
         /// <summary>
-        /// True when the vessel idles through the time charter out rather than sailing laden.
+        /// True when the window uses the compact style.
+        /// </summary>
+        public bool IsCompactLayout { get; set; }
+
+        /// <summary>
+        /// True while the vessel lies idle rather than sailing laden.
         /// </summary>
         public bool IsVesselIdle { get; set; }
-
-        public double ScaleValue { get => scaleValue; set => SetField(ref scaleValue, value); }
 
         public TimeCharterOutBunkerSimulatorScenario CurrentScenario { get; } = new TimeCharterOutBunkerSimulatorScenario();
 
         /// <summary>
-        /// What the simulator prints: the sheet simulated.
+        /// The zoom of the window's content.
         /// </summary>
-        public TimeCharterSheet PrintData => Data;
+        public double ScaleValue { get => scaleValue; set => SetField(ref scaleValue, value); }
+
+        public double? EuroAllowancePrice { get => euroAllowancePrice; private set => SetField(ref euroAllowancePrice, value); }
+
+        public double? ExchangeRate { get => exchangeRate; private set => SetField(ref exchangeRate, value); }
+
+        public double? ActualAllowancePrice { get => actualAllowancePrice; private set => SetField(ref actualAllowancePrice, value); }
+
+        public double? ExtraDiscount { get => extraDiscount; private set => SetField(ref extraDiscount, value); }
 
         /// <summary>
-        /// The bunker types whose supplies are simulated.
-        /// </summary>
-        public HashSet<BunkerType> SupplyBunkerTypes { get; } = new HashSet<BunkerType>();
-
-        public double? EuroAllowancePrice { get; private set; }
-
-        public double? ExchangeRate { get; private set; }
-
-        public double? ActualAllowancePrice { get; private set; }
-
-        public double? ExtraDiscount { get; private set; }
-
-        /// <summary>
-        /// Builds the scenario's bunker rows from the bunker types the sheet uses.
+        /// Lists the bunkers the sheet uses in the current scenario.
         /// </summary>
         public void Initialize()
         {
-            var bunkers = CurrentScenario.BunkerSection.BunkerList;
-            bunkers.Clear();
-
-            foreach (BunkerType type in Data.GetActualUsedBunkerTypes())
+            var bunkerList = CurrentScenario.BunkerSection.BunkerList;
+            bunkerList.Clear();
+            foreach (var bunkerType in Data.UsedBunkerTypes)
             {
-                SupplyBunkerTypes.Add(type);
-                bunkers.Add(new BunkerSimulatorBunkerViewItem { Type = type, IsVisible = true });
+                bunkerList.Add(new BunkerSimulatorBunkerViewItem { Type = bunkerType, IsVisible = true });
             }
-
-            Refresh();
         }
 
-        public void AddBunkerSupplySimulator(BunkerType bunkerType, bool isAdded)
+        /// <summary>
+        /// Shows or hides the bunker in the simulation.
+        /// </summary>
+        public void AddBunkerSupplySimulator(BunkerType bunkerType, bool isShown)
         {
-            if (isAdded)
-                SupplyBunkerTypes.Add(bunkerType);
-            else
-                SupplyBunkerTypes.Remove(bunkerType);
-
-            foreach (var item in CurrentScenario.BunkerSection.BunkerList)
+            var item = CurrentScenario.BunkerSection.BunkerList.FirstOrDefault(bunker => bunker.BunkerType == bunkerType);
+            if (item != null)
             {
-                if (item.BunkerType == bunkerType)
-                    item.IsVisible = isAdded;
+                item.IsVisible = isShown;
             }
-
-            Refresh();
         }
 
-        public void UpdateVesselData(VesselData vesselData)
-        {
-            if (vesselData == null)
-                return;
-
-            VesselData = vesselData;
-            OnPropertyChanged(nameof(VesselData));
-        }
+        public void UpdateVesselData(VesselData vesselData) => VesselData = vesselData;
 
         public void ChangeEuroAllowancePrice(double? value) => EuroAllowancePrice = value;
 
@@ -104,42 +96,37 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
 
         public void ChangeExtraDiscount(double? value) => ExtraDiscount = value;
 
-        public void RefreshEuAllowancePriceForSelectRecent() => Refresh();
-
-        private void Refresh() => OnPropertyChanged(nameof(Data));
-
-
         /// <summary>
-        /// Whether the simulator is laid out in its compact style.
+        /// Takes the allowance price again from the prices the user picked last.
         /// </summary>
-        public bool IsCompactLayout { get; set; }
+        public void RefreshEuAllowancePriceForSelectRecent() => OnPropertyChanged(nameof(EuroAllowancePrice));
+
 
         /// <summary>
-        /// Takes the supply quantity entered for a port's bunkers and refreshes the simulation.
+        /// Takes the supply quantity entered for a port's bunker and refreshes the simulation.
         /// </summary>
         public void ChangePortTabValueAndRefresh(TimeCharterOutPortItem portItem, TimeCharterOutSupplyQuantity supply, double? quantity)
         {
             supply.Quantity = quantity;
-            Refresh();
+            OnPropertyChanged(nameof(Data));
         }
 
         /// <summary>
         /// The quantities entered to be bought of each bunker type.
         /// </summary>
-        public Dictionary<BunkerType, double?> PriceQuantities { get; } = new Dictionary<BunkerType, double?>();
+        public System.Collections.Generic.Dictionary<BunkerType, double?> PriceQuantities { get; } = new System.Collections.Generic.Dictionary<BunkerType, double?>();
 
         public void ChangePortTabValueAndRefresh(BunkerSimulatorPriceViewItem priceItem, double? quantity)
         {
             if (priceItem.BunkerType is BunkerType type)
                 PriceQuantities[type] = quantity;
-            Refresh();
+            OnPropertyChanged(nameof(Data));
         }
-
 
         public void ChangePortConsumptionOption(TimeCharterOutPortItem portItem, PortConsumptionOption option)
         {
             portItem.PortConsumptionOption = option;
-            Refresh();
+            OnPropertyChanged(nameof(Data));
         }
 
         public void ChangePortEuaConsumptionOption(TimeCharterOutPortItem portItem, PortConsumptionOption? option, bool isAsterisked, string asteriskedRemark)
@@ -147,13 +134,13 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             portItem.EuAllowanceConsumptionOption = option;
             portItem.IsAsterisked = isAsterisked;
             portItem.AsteriskedRemark = asteriskedRemark;
-            Refresh();
+            OnPropertyChanged(nameof(Data));
         }
 
         public void ChangePortSpeedConsumptionOption(TimeCharterOutPortItem portItem, SpeedType? option)
         {
             portItem.Option = option;
-            Refresh();
+            OnPropertyChanged(nameof(Data));
         }
     }
 }

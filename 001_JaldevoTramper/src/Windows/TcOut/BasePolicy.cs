@@ -1,10 +1,15 @@
+using Jaldevo.Tramper.Types;
+
 namespace Jaldevo.Tramper.Windows.TcOut
 {
-    internal static class BasePolicy
+    /// <summary>
+    /// Where the time charter out windows keep the user's settings.
+    /// </summary>
+    public static class BasePolicy
     {
         /// <summary>
-        /// The key, under the current user, that holds the program's settings.
+        /// The program's key under the user's registry.
         /// </summary>
-        public static string UserRegistrySubKey => Jaldevo.App.Global.Constants.Registry;
+        public static string UserRegistrySubKey => Constant.RegistryPath;
     }
 }

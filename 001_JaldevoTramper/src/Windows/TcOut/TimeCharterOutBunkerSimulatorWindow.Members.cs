@@ -1,39 +1,42 @@
-using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.ViewModel.TcOut;
 
-namespace Jaldevo.Tramper.Windows.TcOut
+namespace Jaldevo.Tramper.Windows.TcOut;
+
+/// <summary>
+/// The way the time charter out port window opens the simulator.
+/// </summary>
+public partial class TimeCharterOutBunkerSimulatorWindow
 {
-    public partial class TimeCharterOutBunkerSimulatorWindow
+    /// <summary>
+    /// The simulator of <paramref name="portSection" /> on the sheet, for the workbook's vessel.
+    /// </summary>
+    public TimeCharterOutBunkerSimulatorWindow(TimeCharterSheet data, TimeCharterOutPortSection portSection, OperationWorkbook workbook, bool isEditable, WindowPosition windowPosition)
+        : this(new TimeCharterOutBunkerSimulatorVM(WithPortSection(data, portSection), workbook?.Vessel, isEditable), windowPosition)
     {
-        /// <summary>
-        /// The simulator of the sheet for the vessel, opened from the time charter bunker simulator.
-        /// </summary>
-        public TimeCharterOutBunkerSimulatorWindow(TimeCharterSheet data, int vesselKey, int sheetKey, VesselData vessel, bool isEditable, WindowPosition windowPosition)
-            : this(new TimeCharterOutBunkerSimulatorVM(data, vessel, isEditable), windowPosition)
-        {
-        }
-
-        /// <summary>
-        /// The simulator of <paramref name="portSection" /> on the sheet, for the workbook's vessel.
-        /// </summary>
-        public TimeCharterOutBunkerSimulatorWindow(TimeCharterSheet data, TimeCharterOutPortSection portSection, OperationWorkbook workbook, bool isEditable, WindowPosition windowPosition)
-            : this(new TimeCharterOutBunkerSimulatorVM(WithPortSection(data, portSection), workbook?.Vessel, isEditable), windowPosition)
-        {
-        }
-
-        private static TimeCharterSheet WithPortSection(TimeCharterSheet data, TimeCharterOutPortSection portSection)
-        {
-            if (portSection != null)
-                data.OutPortSection = portSection;
-
-            return data;
-        }
-
-        public TimeCharterSheet Sheet => Data;
-
-        private void CloseEx() => Close();
     }
+
+    private static TimeCharterSheet WithPortSection(TimeCharterSheet data, TimeCharterOutPortSection portSection)
+    {
+        if (portSection != null)
+        {
+            data.OutPortSection = portSection;
+        }
+
+        return data;
+    }
+
+    public TimeCharterSheet Sheet => Data;
+
+    /// <summary>
+    /// The simulator of the sheet for the vessel, opened from the time charter bunker simulator.
+    /// </summary>
+    public TimeCharterOutBunkerSimulatorWindow(TimeCharterSheet data, int vesselKey, int sheetKey, VesselData vessel, bool isEditable, WindowPosition windowPosition)
+        : this(new TimeCharterOutBunkerSimulatorVM(data, vessel, isEditable), windowPosition)
+    {
+    }
+
+    private void CloseEx() => Close();
 }
