@@ -248,6 +248,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
 
+        /// <summary>
+        /// The routing points sailed to the port; null while none were chosen.
+        /// </summary>
+        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
+
 
         /// <summary>
         /// The consumption a day while the vessel idles in the port.

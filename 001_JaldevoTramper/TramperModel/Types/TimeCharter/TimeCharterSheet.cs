@@ -155,6 +155,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public BalanceOption BalanceOption { get; set; }
 
+        /// <summary>
+        /// A copy of the sheet's vessel, to be saved as a new vessel.
+        /// </summary>
+        public VesselData CopyAsNew() => VesselSection?.Copy() ?? new VesselData();
+
 
         public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
     }
