@@ -8,7 +8,9 @@ namespace Jaldevo.Tramper.ViewModel.Ets
 
         public bool IsReservedData { get; set; }
 
-
+        /// <summary>
+        /// The port of the time charter out rotation the row is for.
+        /// </summary>
         public Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortItem PortItem { get; set; }
 
         public bool IsFirstPort { get; set; }
@@ -16,8 +18,8 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         public bool IsLastPort { get; set; }
 
         /// <summary>
-        /// The EU ETS zone data of the port the row stands for.
+        /// The EU ETS zone the port lies in.
         /// </summary>
-        public Jaldevo.Tramper.Types.Ets.EuEtsPortItem PortZoneItem { get; set; } = new Jaldevo.Tramper.Types.Ets.EuEtsPortItem();
+        public TimeCharterOutEuEtsPortZoneItem PortZoneItem { get; set; } = new TimeCharterOutEuEtsPortZoneItem();
     }
 }

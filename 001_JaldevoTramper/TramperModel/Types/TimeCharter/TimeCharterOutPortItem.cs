@@ -68,6 +68,17 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Jaldevo.Types.SpeedType? Option { get; set; }
 
         /// <summary>
+        /// Whether the vessel leaves the port laden.
+        /// </summary>
+        public bool IsLoaded { get; set; }
+
+        /// <summary>
+        /// Whether the vessel is redelivered at the port.
+        /// </summary>
+        public bool IsRedelivery { get; set; }
+
+        public string PortName => Port?.Name;
+
         /// What the vessel does at the port (works, idles, sails); null when it is not set.
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption? PortEvent => PortConsumptionOption;

@@ -252,7 +252,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The routing points sailed to the port; null while none were chosen.
         /// </summary>
         public System.Collections.Generic.List<object> RoutingPoints { get; set; }
+        public DateTime? Date => IsDeliveryPort ? DepartureDate : ArrivalDate;
 
+        /// <summary>
+        /// Where the port lies: the port itself, which holds its offset from UTC.
+        /// </summary>
+        public Jaldevo.Types.Port Location => Port;
 
         /// <summary>
         /// The consumption a day while the vessel idles in the port.

@@ -457,6 +457,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOptionMix { get; set; }
 
+        /// <summary>
+        /// Whether the port's laytime is used up past its allowance: demurrage is due, so no
+        /// despatch can be earned.
+        /// </summary>
+        public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => Demurrage > 0;
 
         public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
     }
