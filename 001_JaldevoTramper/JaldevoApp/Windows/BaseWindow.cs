@@ -267,9 +267,9 @@ namespace Jaldevo.App.Windows
         }
 
         /// <summary>
-        /// True while the window is shown and not closed.
+        /// True while the window is shown and not closed; setting it false marks the window closed.
         /// </summary>
-        public bool IsOpened => IsVisible && !IsClosed;
+        public bool IsOpened { get => IsVisible && !IsClosed; set => IsClosed = !value; }
 
         /// <summary>
         /// Closes the window the way the portal closes its item windows.
@@ -313,6 +313,12 @@ namespace Jaldevo.App.Windows
         public Point GetScreenPoint(Visual visual, double x, double y) => visual.TransformToVisual(this).Transform(new Point(x, y));
 
         public void ShowError(string message) => ShowErrorMessage(message);
+
+        /// <summary>
+        /// Shows the error of the message key, with the values it takes.
+        /// </summary>
+        public void ShowError(string messageKey, params object[] args) =>
+            ShowErrorMessage(args.Length == 0 ? messageKey : messageKey + " (" + string.Join(", ", args) + ")");
 
         /// <summary>
         /// True for the application's main window.

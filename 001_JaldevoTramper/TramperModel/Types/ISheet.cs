@@ -37,8 +37,18 @@ namespace Jaldevo.Tramper.Types
         int NavigationFormulaField { get; set; }
 
         /// <summary>
+        /// The contract the sheet was made from; null when none.
+        /// </summary>
+        Contract.IContract Contract { get; set; }
+
+        /// <summary>
         /// A copy of the sheet.
         /// </summary>
         object Clone();
+
+        /// <summary>
+        /// The id of the sheet's item in the workbook store; null for a sheet not stored yet.
+        /// </summary>
+        int? ItemId { get; set; }
     }
 }

@@ -344,5 +344,23 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double GetArrivalDays() => Date.HasValue && Arrival.HasValue ? (Arrival.Value - Date.Value).TotalDays : 0;
 
         public double GetDepartureDays() => GetDayDifference();
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
+        public DateTime? ArrivalTime { get => Arrival; set => Arrival = value; }
+
+        /// <summary>
+        /// When the vessel left the port; null until it is recorded.
+        /// </summary>
+        public DateTime? DepartureTime { get => Departure; set => Departure = value; }
+
+        /// <summary>
+        /// The days the vessel lay idle at the port.
+        /// </summary>
+        public double? IdleDays { get; set; }
+
+        /// <summary>
+        /// The days the vessel worked cargo at the port.
+        /// </summary>
+        public double? WorkDays { get; set; }
     }
 }

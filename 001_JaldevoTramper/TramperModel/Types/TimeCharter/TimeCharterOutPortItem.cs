@@ -71,6 +71,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether the vessel leaves the port laden.
         /// </summary>
         public bool IsLoaded { get; set; }
+        public bool IsFirstMidPort { get; set; }
+
+        public bool IsLastMidPort { get; set; }
 
         /// <summary>
         /// Whether the vessel is redelivered at the port.
@@ -78,6 +81,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsRedelivery { get; set; }
 
         public string PortName => Port?.Name;
+        public bool IsAsterisked { get; set; }
 
         /// What the vessel does at the port (works, idles, sails); null when it is not set.
         /// </summary>
@@ -88,19 +92,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption? Segment { get; set; }
 
-        public bool IsFirstMidPort { get; set; }
-
-        public bool IsLastMidPort { get; set; }
-
         /// <summary>
         /// How the port's EU allowances are counted from its consumption.
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption? EuAllowanceConsumptionOption { get; set; }
-
-        /// <summary>
-        /// Whether the port's allowances are marked to be looked at, with the remark why.
-        /// </summary>
-        public bool IsAsterisked { get; set; }
 
         public string AsteriskedRemark { get; set; }
     }

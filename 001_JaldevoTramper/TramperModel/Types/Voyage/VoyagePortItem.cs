@@ -450,6 +450,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
         /// </summary>
         public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
+
+        /// <summary>
+        /// How the consumption is counted at the port the leg goes to.
+        /// </summary>
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOption { get; set; }
 
         /// <summary>
@@ -462,6 +466,30 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// despatch can be earned.
         /// </summary>
         public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => Demurrage > 0;
+
+        /// <summary>
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
+        public DateTime? Arrival { get; set; }
+
+        /// <summary>
+        /// When the vessel left the port; null until it is recorded.
+        /// </summary>
+        public DateTime? Departure { get; set; }
+
+        public PortRotationType PortRotationType => RotationType;
+
+        /// <summary>
+        /// The port of the row, and the second port a row of two ports has; null when it has one.
+        /// </summary>
+        public Jaldevo.Types.Port UpperPort => Port;
+
+        public Jaldevo.Types.Port LowerPort { get; set; }
+
+        /// <summary>
+        /// The cargo id of the cargo the port is for.
+        /// </summary>
+        public string CargoItemKey { get; set; }
 
         public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
     }
