@@ -82,5 +82,21 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public string PortName => Port?.Name;
         public bool IsAsterisked { get; set; }
+
+        /// What the vessel does at the port (works, idles, sails); null when it is not set.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? PortEvent => PortConsumptionOption;
+
+        /// <summary>
+        /// What the vessel does on the leg that follows the port; null when it is not set.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? Segment { get; set; }
+
+        /// <summary>
+        /// How the port's EU allowances are counted from its consumption.
+        /// </summary>
+        public Jaldevo.Types.PortConsumptionOption? EuAllowanceConsumptionOption { get; set; }
+
+        public string AsteriskedRemark { get; set; }
     }
 }

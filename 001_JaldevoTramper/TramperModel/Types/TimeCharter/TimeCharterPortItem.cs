@@ -263,5 +263,13 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The routing points sailed to the port; null while none were chosen.
         /// </summary>
         public System.Collections.Generic.List<object> RoutingPoints { get; set; }
+        public double? IdleConsumption { get; set; }
+
+        /// <summary>
+        /// The consumption a day while the vessel works in the port.
+        /// </summary>
+        public double? WorkingConsumption { get; set; }
+
+        public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuEtsOption { get; set; }
     }
 }

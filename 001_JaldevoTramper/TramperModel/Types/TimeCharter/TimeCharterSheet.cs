@@ -177,5 +177,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Bunker.BunkerConsumption B_C_SUPPLY_WRAPPER_1 { get; set; } = new Bunker.BunkerConsumption();
 
         public int? ItemId { get; set; }
+
+        public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
     }
 }
