@@ -71,7 +71,7 @@ namespace Jaldevo.Tramper.Types
             foreach (var bunkerType in GetUsedBunkerTypes(sheet))
             {
                 var price = prices?.Items.FirstOrDefault(item => item.BunkerType == bunkerType);
-                parcel.Items.Add(new BunkerParcelItem<double?> { BunkerName = bunkerType.ToString(), Item = price?.UnitPrice?.Value });
+                parcel.Items.Add(new BunkerParcelItem<double?> { BunkerType = bunkerType, BunkerName = bunkerType.ToString(), Item = price?.UnitPrice?.Value });
             }
 
             return parcel;
@@ -89,7 +89,7 @@ namespace Jaldevo.Tramper.Types
 
             foreach (var bunkerType in GetUsedBunkerTypes(sheet))
             {
-                var parcelItem = parcel.Items.FirstOrDefault(item => item.BunkerName == bunkerType.ToString());
+                var parcelItem = parcel.Items.FirstOrDefault(item => item.BunkerType == bunkerType);
                 if (parcelItem == null)
                     continue;
 

@@ -15,5 +15,12 @@ namespace Jaldevo.Tramper.Types.Bunker
         public T Item { get => item; set => SetField(ref item, value); }
 
         public string GetBunkerName() => BunkerName;
+
+        private BunkerType bunkerType;
+
+        /// <summary>
+        /// The bunker type the item is of, where the parcel is made from a sheet's bunker types.
+        /// </summary>
+        public BunkerType BunkerType { get => bunkerType; set => SetField(ref bunkerType, value); }
     }
 }
