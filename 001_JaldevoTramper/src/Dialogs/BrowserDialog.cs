@@ -80,5 +80,10 @@ namespace Jaldevo.Tramper.Dialogs
         /// The line shown with the title that tells what the page holds.
         /// </summary>
         public string Description { get; set; }
+
+        public BrowserDialog(string url, string title, bool isPopUp)
+            : this(url, title, isPopUp, null)
+        {
+        }
     }
 }

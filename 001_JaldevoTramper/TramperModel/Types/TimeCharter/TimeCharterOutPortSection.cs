@@ -17,5 +17,25 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The port the time charter out ends at.
         /// </summary>
         public TimeCharterOutPortItem Port { get; set; } = new TimeCharterOutPortItem();
+
+
+        public TimeCharterOutPortHire Hire { get; set; } = new TimeCharterOutPortHire();
+
+
+        /// <summary>
+        /// The EU allowances the ports consume, before and after pooling.
+        /// </summary>
+        public double? TotalCalculatedEuaConsumed { get; set; }
+
+        public double? TotalCalculatedEuaConsumedAfterPooling { get; set; }
+
+        /// <summary>
+        /// The item after <paramref name="portItem" />: the leg that follows it; null for the last.
+        /// </summary>
+        public TimeCharterOutPortItem GetFirstSegmentAfterPort(TimeCharterOutPortItem portItem)
+        {
+            int index = Items.IndexOf(portItem);
+            return index >= 0 && index + 1 < Items.Count ? Items[index + 1] : null;
+        }
     }
 }

@@ -41,5 +41,18 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// Asks whether the simulation is applied to the sheet; true when the user answers yes.
         /// </summary>
         private bool ConfirmApplyChange() => ShowQuestion(LanguageResources.GetString("ConfirmApplyChange"));
+
+
+        /// <summary>
+        /// What the user is told of the tank sounding and direct scavenge figures; null when there is
+        /// nothing to tell, as the sheet holds none of them.
+        /// </summary>
+        private Jaldevo.App.Data.Result ValidateTankSoundingAndDirectScave() => null;
+
+
+        static TimeCharterBunkerSimulatorWindow()
+        {
+            Jaldevo.App.Windows.WindowUtil.VesselViewWindowFactory ??= VesselDetailSilverlightWindow.CreateWindow;
+        }
     }
 }

@@ -39,5 +39,8 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// The window that owns the dialogs this window opens: this one.
         /// </summary>
         private Window GetWindow() => this;
+
+
+        private void ShowPreview(object report, double zoom) => ShowPrintPreview(report, zoom);
     }
 }
