@@ -63,11 +63,11 @@ namespace Jaldevo.Tramper.Windows.Operation
             // editor is offered.
             if (cargoReletVM.Sheet.Vessel != null)
             {
-                VesselViewWindow.ShowVesselViewWindow(this, cargoReletVM);
+                OpenModifyVessel(cargoReletVM);
             }
             else
             {
-                VesselNameEditWindow.ShowVesselNameEditWindow(this, cargoReletVM);
+                OpenAddVessel(cargoReletVM);
             }
         }
 
