@@ -31,5 +31,10 @@ namespace Jaldevo.Types
         {
             return port.GetDisplayPortName(showFullCountryName, false);
         }
+
+        /// <summary>
+        /// The port's name.
+        /// </summary>
+        public static string AsName(this IPort port) => port.Name;
     }
 }

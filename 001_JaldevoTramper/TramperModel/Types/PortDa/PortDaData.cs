@@ -38,5 +38,19 @@ namespace Jaldevo.Tramper.Types.PortDa
         /// The port of the disbursement account (its port code).
         /// </summary>
         public int? PortId => PortCode;
+
+        public PortDaAgencyList Agencies { get; set; } = new PortDaAgencyList();
+
+        public PortDaVoyage Voyage { get; set; } = new PortDaVoyage();
+
+        /// <summary>
+        /// The bunker grades the port DA prices.
+        /// </summary>
+        public System.Collections.Generic.List<PortDaBunker> Bunker { get; } = new System.Collections.Generic.List<PortDaBunker>();
+
+        /// <summary>
+        /// The port of the port DA; null when it names none.
+        /// </summary>
+        public Jaldevo.Types.Port AsPort() => PortCode == null && string.IsNullOrEmpty(PortName) ? null : new Jaldevo.Types.Port { Id = PortCode ?? 0, Name = PortName };
     }
 }
