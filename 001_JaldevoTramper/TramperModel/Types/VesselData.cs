@@ -177,5 +177,11 @@ namespace Jaldevo.Tramper.Types
         /// The vessel's type, as text.
         /// </summary>
         public string VE_VESSEL_TYPE { get; set; }
+
+
+        /// <summary>
+        /// The id of the vessel the data is linked to.
+        /// </summary>
+        public int? LinkVesselId => VesselId;
     }
 }

@@ -13,5 +13,17 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public string CurrencyCode { get; set; }
 
         public BunkerSimulatorPriceViewType ViewType { get; set; }
+
+
+        /// <summary>
+        /// The bunker type the row's purchase quantity is bought as.
+        /// </summary>
+        public BunkerType? PurchaseQuantityNormalType => Type;
+
+
+        /// <summary>
+        /// The price row the row's events tell of: the row itself.
+        /// </summary>
+        public BunkerSimulatorPriceViewItem PriceItem => this;
     }
 }

@@ -100,5 +100,47 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         /// Takes the allowance price again from the prices the user picked last.
         /// </summary>
         public void RefreshEuAllowancePriceForSelectRecent() => OnPropertyChanged(nameof(EuroAllowancePrice));
+
+
+        /// <summary>
+        /// Takes the supply quantity entered for a port's bunker and refreshes the simulation.
+        /// </summary>
+        public void ChangePortTabValueAndRefresh(TimeCharterOutPortItem portItem, TimeCharterOutSupplyQuantity supply, double? quantity)
+        {
+            supply.Quantity = quantity;
+            OnPropertyChanged(nameof(Data));
+        }
+
+        /// <summary>
+        /// The quantities entered to be bought of each bunker type.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<BunkerType, double?> PriceQuantities { get; } = new System.Collections.Generic.Dictionary<BunkerType, double?>();
+
+        public void ChangePortTabValueAndRefresh(BunkerSimulatorPriceViewItem priceItem, double? quantity)
+        {
+            if (priceItem.BunkerType is BunkerType type)
+                PriceQuantities[type] = quantity;
+            OnPropertyChanged(nameof(Data));
+        }
+
+        public void ChangePortConsumptionOption(TimeCharterOutPortItem portItem, PortConsumptionOption option)
+        {
+            portItem.PortConsumptionOption = option;
+            OnPropertyChanged(nameof(Data));
+        }
+
+        public void ChangePortEuaConsumptionOption(TimeCharterOutPortItem portItem, PortConsumptionOption? option, bool isAsterisked, string asteriskedRemark)
+        {
+            portItem.EuAllowanceConsumptionOption = option;
+            portItem.IsAsterisked = isAsterisked;
+            portItem.AsteriskedRemark = asteriskedRemark;
+            OnPropertyChanged(nameof(Data));
+        }
+
+        public void ChangePortSpeedConsumptionOption(TimeCharterOutPortItem portItem, SpeedType? option)
+        {
+            portItem.Option = option;
+            OnPropertyChanged(nameof(Data));
+        }
     }
 }

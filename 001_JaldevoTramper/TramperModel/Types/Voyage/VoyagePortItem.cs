@@ -490,5 +490,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The cargo id of the cargo the port is for.
         /// </summary>
         public string CargoItemKey { get; set; }
+
+        public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
     }
 }

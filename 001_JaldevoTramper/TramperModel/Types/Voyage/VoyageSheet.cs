@@ -207,5 +207,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
 
         public int? ItemId { get; set; }
+
+        public VoyageEuEts EuEts { get; } = new VoyageEuEts();
     }
 }

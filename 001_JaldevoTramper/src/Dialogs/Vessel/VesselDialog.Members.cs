@@ -251,5 +251,33 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         }
         public static VesselDialog Load(WindowPosition windowPosition, Types.VesselData vessel, bool isEditable) =>
             CreateContractVesselDialog(windowPosition, vessel, !isEditable);
+
+
+        /// <summary>
+        /// Whether the dialog was opened to manage the vessel by hand (from the CII section's vessel
+        /// manager link).
+        /// </summary>
+        public bool IsManualMode
+        {
+            get => IsStartManage;
+            set => IsStartManage = value;
+        }
+
+
+        private bool closeOnSave;
+
+        /// <summary>
+        /// Whether the dialog closes once it has saved the vessel.
+        /// </summary>
+        public bool CloseOnSave
+        {
+            get => closeOnSave;
+            set
+            {
+                if (value && !closeOnSave)
+                    VesselSaved += (sender, savedVessel) => { if (closeOnSave) Close(); };
+                closeOnSave = value;
+            }
+        }
     }
 }

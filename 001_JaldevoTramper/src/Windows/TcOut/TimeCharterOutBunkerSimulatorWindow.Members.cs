@@ -29,4 +29,14 @@ public partial class TimeCharterOutBunkerSimulatorWindow
     }
 
     public TimeCharterSheet Sheet => Data;
+
+    /// <summary>
+    /// The simulator of the sheet for the vessel, opened from the time charter bunker simulator.
+    /// </summary>
+    public TimeCharterOutBunkerSimulatorWindow(TimeCharterSheet data, int vesselKey, int sheetKey, VesselData vessel, bool isEditable, WindowPosition windowPosition)
+        : this(new TimeCharterOutBunkerSimulatorVM(data, vessel, isEditable), windowPosition)
+    {
+    }
+
+    private void CloseEx() => Close();
 }
