@@ -47,5 +47,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public TimeCharterPortItem RedeliveryPortItem => Ports.LastOrDefault(port => port.IsRedeliveryPort) ?? new TimeCharterPortItem();
         public TimeCharterPortSummary Summary => new TimeCharterPortSummary(Ports);
+
+        public ObservableCollection<TimeCharterPortItem> Items => Ports;
     }
 }

@@ -179,5 +179,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public int? ItemId { get; set; }
 
         public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
+
+        /// <summary>
+        /// The port calls of the sheet: its port section.
+        /// </summary>
+        public TimeCharterPortSection PortCalls => PortSection;
     }
 }

@@ -209,5 +209,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public int? ItemId { get; set; }
 
         public VoyageEuEts EuEts { get; } = new VoyageEuEts();
+
+        /// <summary>
+        /// The port calls of the sheet: its port section.
+        /// </summary>
+        public VoyagePortSection PortCalls => PortSection;
     }
 }
