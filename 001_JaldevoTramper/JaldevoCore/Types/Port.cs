@@ -53,5 +53,7 @@ namespace Jaldevo.Types
         public string Key => Code;
 
         public string DisplayText => DisplayName;
+
+        public int? ShipId { get; set; }
     }
 }

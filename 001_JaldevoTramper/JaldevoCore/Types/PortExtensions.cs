@@ -31,5 +31,10 @@ namespace Jaldevo.Types
         {
             return port.GetDisplayPortName(showFullCountryName, false);
         }
+
+        /// <summary>
+        /// The port's name as <see cref="IPort.GetDisplayPortName" /> gives it.
+        /// </summary>
+        public static string GetPortName(this IPort port, bool viewFullName, bool viewPortCode) => port.GetDisplayPortName(viewFullName, viewPortCode);
     }
 }

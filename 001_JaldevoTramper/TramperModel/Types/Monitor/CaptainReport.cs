@@ -22,5 +22,25 @@ namespace Jaldevo.Tramper.Types.Monitor
         public void SetProjectDateTime(DateTime dateTime) => projectDateTime = dateTime;
 
         public int? Id { get; set; }
+
+        /// <summary>
+        /// The port the report was sent from, as the captain wrote it.
+        /// </summary>
+        public string PortName { get; set; }
+
+        /// <summary>
+        /// The ship that sent the report.
+        /// </summary>
+        public int? ShipId { get; set; }
+
+        /// <summary>
+        /// The monitor task the report belongs to; null or negative when it belongs to none.
+        /// </summary>
+        public int? TaskID { get; set; }
+
+        /// <summary>
+        /// The monitor (order) the report belongs to.
+        /// </summary>
+        public int? OrderID { get; set; }
     }
 }

@@ -78,5 +78,36 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// True when the port's EU allowance is marked with a remark.
         /// </summary>
         public bool IsAsterisked { get; set; }
+
+        /// <summary>
+        /// Whether the vessel leaves the port laden.
+        /// </summary>
+        public bool IsLoaded { get; set; }
+
+        /// <summary>
+        /// Whether the vessel is redelivered at the port.
+        /// </summary>
+        public bool IsRedelivery { get; set; }
+
+        public string PortName => Port?.Name;
+
+        /// <summary>
+        /// The routing points of the leg to the port as the user set them.
+        /// </summary>
+        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
+
+        /// <summary>
+        /// The routing points of the leg to the port as the master route gives them.
+        /// </summary>
+        public System.Collections.Generic.List<object> MasterRouting { get; set; }
+
+        /// <summary>
+        /// The speed option of the leg to the port (the same value as <see cref="Option" />).
+        /// </summary>
+        public Jaldevo.Types.SpeedType? ConsumptionOption
+        {
+            get => Option;
+            set => Option = value;
+        }
     }
 }
