@@ -450,6 +450,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The speeds and fuel oil consumptions sailed to the port; null when none are set.
         /// </summary>
         public System.Collections.Generic.List<VesselSpeedConsumptionItem> SpeedDataFOCList { get; set; }
+
+        /// <summary>
+        /// How the consumption is counted at the port the leg goes to.
+        /// </summary>
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOption { get; set; }
 
         /// <summary>
@@ -462,5 +466,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// despatch can be earned.
         /// </summary>
         public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => Demurrage > 0;
+        public DateTime? Arrival { get; set; }
+
+        /// <summary>
+        /// When the vessel left the port; null until it is recorded.
+        /// </summary>
+        public DateTime? Departure { get; set; }
     }
 }

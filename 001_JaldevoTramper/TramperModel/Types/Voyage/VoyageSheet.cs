@@ -61,6 +61,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public IList<int> ContractIndices { get; } = new List<int>();
 
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
         public VoyagePortSection Ports => PortSection;
 
         public VoyageCargoSection Cargo => CargoSection;
@@ -179,5 +181,7 @@ namespace Jaldevo.Tramper.Types.Voyage
             HireData.Items.Clear();
             HireData.Items.AddRange(items);
         }
+
+        public int? ItemId { get; set; }
     }
 }
