@@ -258,5 +258,17 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Where the port lies: the port itself, which holds its offset from UTC.
         /// </summary>
         public Jaldevo.Types.Port Location => Port;
+
+        /// <summary>
+        /// The consumption a day while the vessel idles in the port.
+        /// </summary>
+        public double? IdleConsumption { get; set; }
+
+        /// <summary>
+        /// The consumption a day while the vessel works in the port.
+        /// </summary>
+        public double? WorkingConsumption { get; set; }
+
+        public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuEtsOption { get; set; }
     }
 }

@@ -164,5 +164,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterDistance Distance => new TimeCharterDistance(Ports);
 
         public int? ItemId { get; set; }
+
+        public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
     }
 }

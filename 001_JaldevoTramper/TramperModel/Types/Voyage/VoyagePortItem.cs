@@ -472,5 +472,8 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// When the vessel left the port; null until it is recorded.
         /// </summary>
         public DateTime? Departure { get; set; }
+
+
+        public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
     }
 }

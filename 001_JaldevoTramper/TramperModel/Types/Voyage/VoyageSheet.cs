@@ -183,5 +183,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         }
 
         public int? ItemId { get; set; }
+
+        public VoyageEuEts EuEts { get; } = new VoyageEuEts();
     }
 }

@@ -37,5 +37,11 @@ namespace Jaldevo.Tramper.Controls.Bunker
         /// Shows the link to the vessel management next to the rating.
         /// </summary>
         public void ShowVesselManagerLink() => dpCiiPromotion.Visibility = System.Windows.Visibility.Visible;
+
+
+        /// <summary>
+        /// Shows the section again once CII is turned on: the link to the vessel manager.
+        /// </summary>
+        public void RefreshCiiRequired() => ShowVesselManagerLink();
     }
 }

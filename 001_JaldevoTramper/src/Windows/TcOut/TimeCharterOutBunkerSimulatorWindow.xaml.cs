@@ -14,6 +14,7 @@ using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Bunker;
 using Jaldevo.Tramper.Controls.Ets;
 using Jaldevo.Tramper.Controls.TcOut;
+using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Dialogs.Balancing;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Controls.Portal;
@@ -311,13 +312,13 @@ namespace Jaldevo.Tramper.Windows.TcOut
         private void UcPortSection_ArrivalSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
             viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
-                e.Item.ArrivalSupplyQuantities, e.FieldName);
+                e.Item.ArrivalSupplyQuantities, e.Value);
         }
 
         private void UcPortSection_DepartureSupplyQuantityChanged(object sender, TimeCharterValueEventArgs e)
         {
             viewModel.ChangePortTabValueAndRefresh(e.Item.Port,
-                e.Item.DepartureSupplyQuantities, e.FieldName);
+                e.Item.DepartureSupplyQuantities, e.Value);
         }
         #endregion
 
