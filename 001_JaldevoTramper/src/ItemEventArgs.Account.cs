@@ -56,4 +56,8 @@ public partial class ItemEventArgs
     /// The account held before the change: its id.
     /// </summary>
     public int? AccountBackup => this.OldAccountId;
+    /// <summary>
+    /// The account chosen: its id, as its code.
+    /// </summary>
+    public int? Code => this.Id;
 }

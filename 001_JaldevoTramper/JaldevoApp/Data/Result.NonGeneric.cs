@@ -57,5 +57,7 @@ namespace Jaldevo.App.Data
 
         public bool IsFail => !Success;
         public bool NG => !IsValid;
+
+        public bool Successful => IsValid;
     }
 }

@@ -55,5 +55,10 @@ namespace Jaldevo.Types
         public string DisplayText => DisplayName;
 
         public int? ShipId { get; set; }
+
+        /// <summary>
+        /// True for a marine port; supplies there show no unit price.
+        /// </summary>
+        public bool IsMarine { get; set; }
     }
 }

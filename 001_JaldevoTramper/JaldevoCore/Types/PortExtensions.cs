@@ -36,5 +36,10 @@ namespace Jaldevo.Types
         /// The port's name as <see cref="IPort.GetDisplayPortName" /> gives it.
         /// </summary>
         public static string GetPortName(this IPort port, bool viewFullName, bool viewPortCode) => port.GetDisplayPortName(viewFullName, viewPortCode);
+
+        /// <summary>
+        /// The port's full display name.
+        /// </summary>
+        public static string GetDisplayFullName(this IPort port) => port.GetDisplayPortName(true, false);
     }
 }

@@ -15,5 +15,15 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public BunkerType BunkerType { get; }
 
         public TimeCharterOutPortSupply Supply { get; } = new TimeCharterOutPortSupply();
+
+        /// <summary>
+        /// The group the supply is listed in: its bunker type.
+        /// </summary>
+        public BunkerType Category => BunkerType;
+
+        /// <summary>
+        /// The port the supply is taken at.
+        /// </summary>
+        public Port Port { get; set; }
     }
 }

@@ -21,5 +21,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         }
 
         public IEnumerable<PortBunkerItem> Items => items.Values;
+
+        /// <summary>
+        /// The quantities of the bunker at the port (as the indexer gives them).
+        /// </summary>
+        public PortBunkerItem GetConsumption(BunkerType bunkerType) => this[bunkerType];
     }
 }

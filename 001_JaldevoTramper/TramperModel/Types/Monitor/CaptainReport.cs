@@ -42,5 +42,10 @@ namespace Jaldevo.Tramper.Types.Monitor
         /// The monitor (order) the report belongs to.
         /// </summary>
         public int? OrderID { get; set; }
+
+        /// <summary>
+        /// The quantity of each bunker remaining on board, as the captain reported it.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> Rob { get; } = new System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double>();
     }
 }

@@ -126,5 +126,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Jaldevo.Types.PortConsumptionOption? EuAllowanceConsumptionOption { get; set; }
 
         public string AsteriskedRemark { get; set; }
+
+        /// <summary>
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
+        public DateTime? ArrivalTime { get; set; }
+
+        /// <summary>
+        /// True when the record is of the arrival at the port; false when of the anchoring off it.
+        /// </summary>
+        public bool IsArrival { get; set; }
     }
 }

@@ -435,7 +435,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
 
         private void MoveSupplyNext(KeyEventArgs e, bool isEnterKey, bool isTabKey)
         {
-            if (this.tvSupply.IsLastRowFocused == false)
+            if (this.tvSupply.IsLastRowFocused() == false)
             {
                 this.gSupply.CurrentColumn = this.gcAccount;
                 this.tvSupply.FocusedRowHandle = this.tvSupply.FocusedRowHandle + 1;
@@ -456,7 +456,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
         {
             // On the first row the key is left unhandled so the default grid navigation moves
             // focus out of the grid.
-            if (this.tvSupply.IsFirstRowFocused) return;
+            if (this.tvSupply.IsFirstRowFocused()) return;
 
             this.gSupply.CurrentColumn = this.GetSupplyLastColumn();
             this.tvSupply.FocusedRowHandle = this.tvSupply.FocusedRowHandle - 1;
@@ -836,7 +836,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
         {
             // After picking a type, focus moves on to the next row's Account; on the last row it
             // leaves the grid.
-            if (this.tvSupply.IsLastRowFocused == false)
+            if (this.tvSupply.IsLastRowFocused() == false)
             {
                 this.gSupply.CurrentColumn = this.gcAccount;
                 this.tvSupply.MoveNextRow();

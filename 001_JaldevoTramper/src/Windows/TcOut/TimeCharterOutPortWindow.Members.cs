@@ -36,5 +36,16 @@ namespace Jaldevo.Tramper.Windows.TcOut
         /// </summary>
         private bool ConfirmYesNo(string message) =>
             System.Windows.MessageBox.Show(this, message, Title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+
+        /// <summary>
+        /// Opens the arrival record of the rotation's selected port; true when the user confirmed it.
+        /// </summary>
+        private bool OpenArrivalRecord(Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutPortRotationItemVM rotationVM, WindowPosition windowPosition)
+        {
+            int portIndex = rotationVM.GetFakeIndex();
+            var arrival = ldDecorator.ShowWaiting(() => new TimeCharterOutArrivalRecordWindow(ViewModel.Rotation, Workbook, portIndex, ViewModel.IsReadOnly, windowPosition));
+            arrival.ShowDialog(() => rotationVM.UpdatePort(portIndex, (Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortItem)arrival.PortItem.Clone()));
+            return arrival.DialogResult == true;
+        }
     }
 }

@@ -23,6 +23,8 @@ namespace Jaldevo.Tramper.Windows.TcOut
             public bool IsLastRow => view.FocusedRowHandle >= (view.Grid?.VisibleRowCount ?? 0) - 1;
 
             public GridColumn LastVisibleColumn => view.VisibleColumns.LastOrDefault();
+
+            public bool HasVisibleRows => view.HasRows;
         }
 
         /// <summary>
@@ -79,6 +81,11 @@ namespace Jaldevo.Tramper.Windows.TcOut
         /// The point at <paramref name="x" />, <paramref name="y" /> of the window, on the window.
         /// </summary>
         public static Point GetScreenPoint(this BaseWindow window, double x, double y) => window.GetScreenPoint(window, x, y);
+
+        /// <summary>
+        /// The screen point at (<paramref name="x" />, <paramref name="y" />) in the window.
+        /// </summary>
+        public static Point GetWindowPosition(this BaseWindow window, double x, double y) => window.GetScreenPoint(window, x, y);
 
         /// <summary>
         /// Moves the focus into the control when a key leaves the control before it.

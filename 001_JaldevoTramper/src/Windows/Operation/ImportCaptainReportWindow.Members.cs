@@ -1,0 +1,32 @@
+using System;
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Monitor;
+using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Windows.Operation
+{
+    public partial class ImportCaptainReportWindow
+    {
+        /// <summary>
+        /// Lists the reports of <paramref name="recordReportType" /> sent for the port between the two times.
+        /// </summary>
+        public ImportCaptainReportWindow(WindowPosition position, OperationWorkbook workbook, TimeZoneData timeZoneData, IPort port, DateTime? prevTime, DateTime? nextTime, Type recordReportType, bool isStartPortItem)
+            : this(position, LoadViewModel(workbook, timeZoneData, port, prevTime, nextTime, recordReportType, isStartPortItem))
+        {
+        }
+
+        /// <summary>
+        /// The report chosen (as <see cref="SelectedCaptainReport" />).
+        /// </summary>
+        public CaptainReport Report => SelectedCaptainReport;
+
+        private static CaptainReportListVM LoadViewModel(OperationWorkbook workbook, TimeZoneData timeZoneData, IPort port, DateTime? prevTime, DateTime? nextTime, Type recordReportType, bool isStartPortItem)
+        {
+            var viewModel = new CaptainReportListVM();
+            viewModel.Load(workbook, timeZoneData, port, prevTime, nextTime, recordReportType, isStartPortItem);
+            return viewModel;
+        }
+    }
+}
