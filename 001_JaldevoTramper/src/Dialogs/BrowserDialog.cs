@@ -71,6 +71,15 @@ namespace Jaldevo.Tramper.Dialogs
 
         public double RightButtonOpacity { get; set; } = 1;
 
+        public BrowserDialog(string url, string title)
+            : this(url, title, false, null)
+        {
+        }
+
+        /// <summary>
+        /// The line shown with the title that tells what the page holds.
+        /// </summary>
+        public string Description { get; set; }
 
         public BrowserDialog(string url, string title, bool isPopUp)
             : this(url, title, isPopUp, null)

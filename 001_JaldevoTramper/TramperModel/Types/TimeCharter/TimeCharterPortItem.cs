@@ -249,9 +249,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsOrdinaryPort => Port != null && !Port.IsCanal;
 
         /// <summary>
-        /// The routing points sailed to the port; null while none were chosen.
+        /// The date the port counts for the charter: the departure from the delivery port, the
+        /// arrival at every other port.
         /// </summary>
-        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
         public DateTime? Date => IsDeliveryPort ? DepartureDate : ArrivalDate;
 
         /// <summary>
@@ -260,8 +260,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Jaldevo.Types.Port Location => Port;
 
         /// <summary>
-        /// The consumption a day while the vessel idles in the port.
+        /// The routing points sailed to the port; null while none were chosen.
         /// </summary>
+        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
         public double? IdleConsumption { get; set; }
 
         /// <summary>

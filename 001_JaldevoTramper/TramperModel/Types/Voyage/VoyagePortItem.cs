@@ -477,6 +477,19 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public DateTime? Departure { get; set; }
 
+        public PortRotationType PortRotationType => RotationType;
+
+        /// <summary>
+        /// The port of the row, and the second port a row of two ports has; null when it has one.
+        /// </summary>
+        public Jaldevo.Types.Port UpperPort => Port;
+
+        public Jaldevo.Types.Port LowerPort { get; set; }
+
+        /// <summary>
+        /// The cargo id of the cargo the port is for.
+        /// </summary>
+        public string CargoItemKey { get; set; }
 
         public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
     }
