@@ -47,5 +47,10 @@ namespace Jaldevo.Tramper.Types.Monitor
         /// The quantity of each bunker remaining on board, as the captain reported it.
         /// </summary>
         public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> Rob { get; } = new System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double>();
+
+        /// <summary>
+        /// The bunkers remaining on board (as <see cref="Rob" />).
+        /// </summary>
+        public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> RemainBunkerFuel => Rob;
     }
 }

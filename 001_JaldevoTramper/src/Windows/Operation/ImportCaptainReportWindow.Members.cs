@@ -22,6 +22,18 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         public CaptainReport Report => SelectedCaptainReport;
 
+        /// <summary>
+        /// The report chosen (as <see cref="SelectedCaptainReport" />).
+        /// </summary>
+        public CaptainReport CaptainReport => SelectedCaptainReport;
+
+        public CaptainReport GetCaptainReport() => SelectedCaptainReport;
+
+        /// <summary>
+        /// Shows the list as a dialog; <paramref name="onImported" /> runs when a report was imported.
+        /// </summary>
+        public bool? Open(Action onImported) => ShowDialog(onImported);
+
         private static CaptainReportListVM LoadViewModel(OperationWorkbook workbook, TimeZoneData timeZoneData, IPort port, DateTime? prevTime, DateTime? nextTime, Type recordReportType, bool isStartPortItem)
         {
             var viewModel = new CaptainReportListVM();
