@@ -66,5 +66,6 @@ namespace Jaldevo.App.Data
         public bool IsSucceededOrWarning => IsValid;
 
         public void SendMessage(Window owner) => ShowErrorMessage(owner);
+        public bool Successful => IsValid;
     }
 }

@@ -29,5 +29,10 @@ namespace Jaldevo.Types
         /// The port as grids show it.
         /// </summary>
         string DisplayText { get; }
+
+        /// <summary>
+        /// The ship whose call at the port this is; null when the port stands for no call.
+        /// </summary>
+        int? ShipId { get; }
     }
 }

@@ -169,5 +169,18 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
                 port.Option = speedType;
             }
         }
+
+        /// <summary>
+        /// Sets the routing points of the selected port.
+        /// </summary>
+        public void SetRoutingPoints(System.Collections.IEnumerable routingPoints)
+        {
+            var port = Item.Ports.GetPort(GetFakeIndex());
+            if (port != null)
+            {
+                port.RoutingPoints = routingPoints == null ? null : routingPoints.Cast<object>().ToList();
+                OnPropertyChanged(nameof(PortItems));
+            }
+        }
     }
 }

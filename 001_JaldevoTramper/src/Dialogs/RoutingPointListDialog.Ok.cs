@@ -18,5 +18,13 @@ namespace Jaldevo.Tramper.Dialogs
         /// The routing points the list shows.
         /// </summary>
         public System.Collections.IEnumerable RoutingPoints => gcGridControl.ItemsSource as System.Collections.IEnumerable;
+
+        /// <summary>
+        /// Routing points of a time-charter rotation's port, handed over as they are.
+        /// </summary>
+        public RoutingPointListDialog(Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortRotationItem rotationItem, System.Collections.IEnumerable routingPoints, Jaldevo.App.Windows.WindowPosition windowPosition, bool isReadOnly = false) : this(windowPosition, isReadOnly)
+        {
+            this.gcGridControl.ItemsSource = routingPoints;
+        }
     }
 }

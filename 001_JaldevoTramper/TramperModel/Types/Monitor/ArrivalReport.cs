@@ -2,8 +2,6 @@ namespace Jaldevo.Tramper.Types.Monitor
 {
     public class ArrivalReport : CaptainReport
     {
-        public string PortName { get; set; }
-
         public double? DistanceTotal { get; set; }
 
         public double? DistanceEca { get; set; }
