@@ -77,5 +77,10 @@ namespace Jaldevo.App.Controls
         public void FocusTextEdit() => Focus();
 
         public bool IsFocusWithin => IsKeyboardFocusWithin;
+
+        /// <summary>
+        /// A spin edit has no drop-down, so it is never open.
+        /// </summary>
+        public bool IsPopupOpen => false;
     }
 }

@@ -492,5 +492,19 @@ namespace Jaldevo.Tramper.Types.Voyage
         public string CargoItemKey { get; set; }
 
         public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
+
+        public DateTime? DepartureDateTime { get => Departure; set => Departure = value; }
+
+        public Jaldevo.Types.Port PortData => Port;
+
+        /// <summary>
+        /// Whether the stay at the port used the overstay allowance.
+        /// </summary>
+        public bool IsUsedOverstayAllowance { get; set; }
+
+        /// <summary>
+        /// What the ship calls at the port for: its rotation type.
+        /// </summary>
+        public PortRotationType Purpose => RotationType;
     }
 }

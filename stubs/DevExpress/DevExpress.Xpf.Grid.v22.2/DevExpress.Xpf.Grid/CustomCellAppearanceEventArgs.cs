@@ -26,5 +26,6 @@ namespace DevExpress.Xpf.Grid
         public DataViewBase GetView() => Column?.View;
         public new DataViewBase Source { get; set; }
         public System.Windows.Media.Brush Foreground { get; set; }
+        public object Value { get => Result; set => Result = value; }
     }
 }
