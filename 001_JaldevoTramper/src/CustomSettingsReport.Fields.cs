@@ -59,4 +59,13 @@ public partial class CustomSettingsReport
     /// Whether the report's settings are other than the ones the group holds.
     /// </summary>
     public bool IsSettingsChanged => !ReferenceEquals(settings, laytimeOperation?.ReportSettings);
+
+    /// <summary>
+    /// The report's print settings, by the name its pieces use.
+    /// </summary>
+    public Jaldevo.App.Data.CustomReportSettings Setting
+    {
+        get => Settings;
+        set => Settings = value;
+    }
 }
