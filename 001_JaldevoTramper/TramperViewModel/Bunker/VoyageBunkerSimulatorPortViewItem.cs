@@ -23,5 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public PortSupplyItem ArrivalSupply { get; set; }
 
         public PortSupplyItem DepartureSupply { get; set; }
+
+        public VoyagePortItem VoyagePort => Port;
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraReports.UI
 
         public object GetCurrentRow() => null;
         public object GetCurrentColumnValue(string columnName) => null;
+        public object GetPreviousRow() => null;
     }
 }

@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.Types.Option
+{
+    public enum PortAllowanceOption
+    {
+        Default,
+        Allowed,
+        Restricted,
+        Prohibited,
+    }
+}
