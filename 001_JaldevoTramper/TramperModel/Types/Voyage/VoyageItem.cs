@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public System.Collections.ObjectModel.ObservableCollection<VoyagePortItem> PortList => PortSection.PortList;
 
         public VesselSection Vessel => Voyage.Vessel;
+
+        /// <summary>
+        /// The section being worked on: the voyage's port section.
+        /// </summary>
+        public VoyagePortSection CurrentSection => PortSection;
     }
 }

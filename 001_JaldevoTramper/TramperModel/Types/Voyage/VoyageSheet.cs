@@ -214,5 +214,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The port calls of the sheet: its port section.
         /// </summary>
         public VoyagePortSection PortCalls => PortSection;
+
+        /// <summary>
+        /// The section being worked on: the port section.
+        /// </summary>
+        public VoyagePortSection CurrentSection => PortSection;
     }
 }
