@@ -362,5 +362,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The days the vessel worked cargo at the port.
         /// </summary>
         public double? WorkDays { get; set; }
+
+        public IPort PortOfCall => Port;
     }
 }
