@@ -52,5 +52,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         /// The bunkers remaining on board (as <see cref="Rob" />).
         /// </summary>
         public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> RemainBunkerFuel => Rob;
+
+        public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> Robs => Rob;
     }
 }

@@ -30,6 +30,19 @@ namespace Jaldevo.Tramper.Windows.Operation
         public CaptainReport GetCaptainReport() => SelectedCaptainReport;
 
         /// <summary>
+        /// The report chosen, read for the bunkers it reports on board.
+        /// </summary>
+        public CaptainReport ReportRob => SelectedCaptainReport;
+
+        /// <summary>
+        /// An empty list, centred over the main window.
+        /// </summary>
+        public ImportCaptainReportWindow()
+            : this(new WindowPosition(System.Windows.Application.Current?.MainWindow, System.Windows.WindowStartupLocation.CenterOwner), new CaptainReportListVM())
+        {
+        }
+
+        /// <summary>
         /// Shows the list as a dialog; <paramref name="onImported" /> runs when a report was imported.
         /// </summary>
         public bool? Open(Action onImported) => ShowDialog(onImported);
