@@ -259,6 +259,13 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public Jaldevo.Types.Port Location => Port;
 
+        public DateTime? ArrivalTime { get => ArrivalDate; set => ArrivalDate = value; }
+
+        /// <summary>
+        /// Whether the ship leaves the port laden: the opposite of a TC ballast leg.
+        /// </summary>
+        public bool IsLaden => !IsTcBallast;
+
         /// <summary>
         /// The routing points sailed to the port; null while none were chosen.
         /// </summary>
