@@ -11,5 +11,9 @@ namespace Jaldevo.Tramper.Types.Vessel
         {
             return Name;
         }
+
+        public int? VesselId { get; set; }
+
+        public VesselInfo Clone() => (VesselInfo)MemberwiseClone();
     }
 }
