@@ -38,5 +38,7 @@ namespace Jaldevo.Types
         public string DisplayName => GetDisplayPortName(false, false);
 
         public string DisplayText => DisplayName;
+
+        public int? ShipId { get; set; }
     }
 }

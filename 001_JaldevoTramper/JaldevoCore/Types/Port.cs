@@ -53,5 +53,12 @@ namespace Jaldevo.Types
         public string Key => Code;
 
         public string DisplayText => DisplayName;
+
+        public int? ShipId { get; set; }
+
+        /// <summary>
+        /// True for a marine port; supplies there show no unit price.
+        /// </summary>
+        public bool IsMarine { get; set; }
     }
 }
