@@ -25,5 +25,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The print settings of the group's report.
         /// </summary>
         public Jaldevo.App.Data.CustomReportSettings ReportSettings { get; set; } = new Jaldevo.App.Data.CustomReportSettings();
+
+        /// <summary>
+        /// The company the laytimes are counted for.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Company Company { get; set; } = new Jaldevo.Tramper.Types.Company();
     }
 }

@@ -236,5 +236,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The print settings of the port's report.
         /// </summary>
         public CustomReportSettings ReportSettings { get; set; } = new CustomReportSettings();
+
+        /// <summary>
+        /// The company the laytime is counted for.
+        /// </summary>
+        public Company Company { get; set; } = new Company();
     }
 }

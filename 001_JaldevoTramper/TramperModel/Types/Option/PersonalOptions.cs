@@ -52,5 +52,10 @@ namespace Jaldevo.Tramper.Types.Option
         /// The company name the reports print, as <see cref="User" /> holds it.
         /// </summary>
         public string CompanyName => User.CompanyName ?? string.Empty;
+
+        /// <summary>
+        /// The user's company, by its name.
+        /// </summary>
+        public Company Company => new Company { Name = CompanyName };
     }
 }
