@@ -1,0 +1,10 @@
+namespace Jaldevo.Tramper.ViewModel.TcOut
+{
+    public enum PortAllowanceOption
+    {
+        Auto,
+        Load,
+        Discharge,
+        Both,
+    }
+}
