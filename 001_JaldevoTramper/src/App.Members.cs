@@ -20,4 +20,9 @@ public partial class App
 	/// The signed-in user's session.
 	/// </summary>
 	public static LoginUser Session => LoginUser.Current;
+
+	/// <summary>
+	/// The program's log.
+	/// </summary>
+	public static Jaldevo.Tramper.Windows.Logger Logger => Jaldevo.Tramper.Windows.Logger.Current;
 }

@@ -2,8 +2,6 @@ namespace Jaldevo.Tramper.Types.Monitor
 {
     public class DepartureReport : CaptainReport
     {
-        public string PortName { get; set; }
-
         public double MaximumDistance { get; set; } = double.MaxValue;
 
         public double? TotalDistance { get; set; }

@@ -68,12 +68,21 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Jaldevo.Types.SpeedType? Option { get; set; }
 
         /// <summary>
-        /// Whether the vessel leaves the port laden.
+        /// True for the first and the last of the ports between the rotation's ends.
         /// </summary>
-        public bool IsLoaded { get; set; }
         public bool IsFirstMidPort { get; set; }
 
         public bool IsLastMidPort { get; set; }
+
+        /// <summary>
+        /// True when the port's EU allowance is marked with a remark.
+        /// </summary>
+        public bool IsAsterisked { get; set; }
+
+        /// <summary>
+        /// Whether the vessel leaves the port laden.
+        /// </summary>
+        public bool IsLoaded { get; set; }
 
         /// <summary>
         /// Whether the vessel is redelivered at the port.
@@ -81,8 +90,27 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsRedelivery { get; set; }
 
         public string PortName => Port?.Name;
-        public bool IsAsterisked { get; set; }
 
+        /// <summary>
+        /// The routing points of the leg to the port as the user set them.
+        /// </summary>
+        public System.Collections.Generic.List<object> RoutingPoints { get; set; }
+
+        /// <summary>
+        /// The routing points of the leg to the port as the master route gives them.
+        /// </summary>
+        public System.Collections.Generic.List<object> MasterRouting { get; set; }
+
+        /// <summary>
+        /// The speed option of the leg to the port (the same value as <see cref="Option" />).
+        /// </summary>
+        public Jaldevo.Types.SpeedType? ConsumptionOption
+        {
+            get => Option;
+            set => Option = value;
+        }
+
+        /// <summary>
         /// What the vessel does at the port (works, idles, sails); null when it is not set.
         /// </summary>
         public Jaldevo.Types.PortConsumptionOption? PortEvent => PortConsumptionOption;
@@ -98,5 +126,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Jaldevo.Types.PortConsumptionOption? EuAllowanceConsumptionOption { get; set; }
 
         public string AsteriskedRemark { get; set; }
+
+        /// <summary>
+        /// When the vessel arrived at the port; null until it is recorded.
+        /// </summary>
+        public DateTime? ArrivalTime { get; set; }
+
+        /// <summary>
+        /// True when the record is of the arrival at the port; false when of the anchoring off it.
+        /// </summary>
+        public bool IsArrival { get; set; }
     }
 }
