@@ -1,0 +1,26 @@
+using System.Linq;
+using Jaldevo.Tramper.ViewModel.Bunker;
+using Jaldevo.Tramper.ViewModel.TcOut;
+
+public partial class BunkerSimulatorReport
+{
+    /// <summary>
+    /// The report of the time charter simulator: its simulation and the out ports of its sheet. The
+    /// simulator's view model holds no port, price, emission or consumption view items, so those
+    /// sections print empty.
+    /// </summary>
+    public BunkerSimulatorReport(TimeCharterBunkerSimulatorVM viewModel)
+    {
+        InitializeComponent();
+
+        this.bunkerSimulation = viewModel.TcOutBunkerSimulation;
+        this.OutPorts = viewModel.Data.OutPortSection.Items;
+        this.FirstPort = this.OutPorts.FirstOrDefault();
+        this.LastPort = this.OutPorts.LastOrDefault();
+        this.PortViewItems = Enumerable.Empty<TimeCharterOutBunkerSimulatorPortViewItem>();
+        this.priceViewItems = Enumerable.Empty<BunkerSimulatorPriceViewItem>();
+        this.emissionViewItems = Enumerable.Empty<BunkerSimulatorEmissionViewItem>();
+        this.consumptionViewItems = Enumerable.Empty<BunkerSimulatorConsumptionViewItem>();
+        this.objectDataSource.DataSource = viewModel;
+    }
+}
