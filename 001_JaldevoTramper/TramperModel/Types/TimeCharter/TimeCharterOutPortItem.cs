@@ -136,5 +136,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// True when the record is of the arrival at the port; false when of the anchoring off it.
         /// </summary>
         public bool IsArrival { get; set; }
+
+        /// <summary>
+        /// True for a lumpsum TC-out port.
+        /// </summary>
+        public bool IsLumpsum { get; set; }
     }
 }

@@ -179,5 +179,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public int? ItemId { get; set; }
 
         public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
+
+        /// <summary>
+        /// The time charter out part of the sheet (as <see cref="OutPortSection" />).
+        /// </summary>
+        public TimeCharterOutPortSection TcOutSection => OutPortSection;
     }
 }
