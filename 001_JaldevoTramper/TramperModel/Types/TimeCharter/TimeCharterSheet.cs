@@ -184,5 +184,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The time charter out part of the sheet (as <see cref="OutPortSection" />).
         /// </summary>
         public TimeCharterOutPortSection TcOutSection => OutPortSection;
+
+        /// <summary>
+        /// The port calls of the sheet: its port section.
+        /// </summary>
+        public TimeCharterPortSection PortCalls => PortSection;
     }
 }
