@@ -90,5 +90,12 @@ namespace Jaldevo.Tramper.Types
         /// Whether voyage numbers are counted by year.
         /// </summary>
         public bool VoyageNoByYear { get; set; }
+
+        public Option.LaytimeOptions LaytimeOptions { get; set; } = new Option.LaytimeOptions();
+
+        /// <summary>
+        /// How numbers are shown: the general option's decimal places.
+        /// </summary>
+        public Option.GeneralOption NumberFormat => General;
     }
 }

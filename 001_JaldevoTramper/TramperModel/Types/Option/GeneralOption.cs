@@ -18,5 +18,7 @@ namespace Jaldevo.Tramper.Types.Option
         /// Whether midnight is written as 24:00 of the day before.
         /// </summary>
         public bool MidnightIs2400Time { get; set; }
+
+        public int DecimalDigits => DecimalPlaces;
     }
 }
