@@ -241,5 +241,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The company the laytime is counted for.
         /// </summary>
         public Company Company { get; set; } = new Company();
+
+        /// <summary>
+        /// The name the laytime's report is shown under: its port's name.
+        /// </summary>
+        public string ReportName => Port?.Port?.Name;
     }
 }
