@@ -30,5 +30,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The company the laytimes are counted for.
         /// </summary>
         public Jaldevo.Tramper.Types.Company Company { get; set; } = new Jaldevo.Tramper.Types.Company();
+
+        /// <summary>
+        /// The actual laytime lines of the group's ports; null while the group holds none.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.LaytimeOperationActualItem> Items { get; set; }
     }
 }
