@@ -607,5 +607,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The name an operation started from the sheet goes under: the sheet's name.
         /// </summary>
         public string LogManager => Name;
+
+        /// <summary>
+        /// Takes the vessel into the sheet and keeps it as the chosen vessel.
+        /// </summary>
+        public void VesselItemChange(VesselItem vessel, ValueAccessor<VesselItem> chosenVessel)
+        {
+            if (vessel == null)
+                return;
+            UpdateVessel(new VesselData { Id = vessel.Id, VesselId = vessel.Id, Name = vessel.Name, Dwt = vessel.Dwt, Grt = vessel.Grt });
+            chosenVessel.Value = vessel;
+        }
     }
 }

@@ -536,5 +536,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The weather factor the operation is started with; null when none.
         /// </summary>
         public double? Weather { get; set; }
+
+        /// <summary>
+        /// Takes the vessel into the sheet and keeps it as the chosen vessel.
+        /// </summary>
+        public void VesselItemChange(VesselItem vessel, ValueAccessor<VesselItem> chosenVessel)
+        {
+            if (vessel == null)
+                return;
+            UpdateVessel(new VesselData { Id = vessel.Id, VesselId = vessel.Id, Name = vessel.Name, Dwt = vessel.Dwt, Grt = vessel.Grt });
+            chosenVessel.Value = vessel;
+        }
     }
 }

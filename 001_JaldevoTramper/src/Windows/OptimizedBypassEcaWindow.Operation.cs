@@ -16,5 +16,10 @@ namespace Jaldevo.Tramper.Windows
 		public void Initialize()
 		{
 		}
+
+		/// <summary>
+		/// The distance of the chosen route; null when no route is chosen or it has none.
+		/// </summary>
+		public double? OptimizedDistance => SelectedSheet?.Distance;
 	}
 }
