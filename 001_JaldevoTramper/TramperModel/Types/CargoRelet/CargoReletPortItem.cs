@@ -364,5 +364,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? WorkDays { get; set; }
 
         public IPort PortOfCall => Port;
+
+        /// <summary>
+        /// Whether the port times come from AIS data rather than from editing.
+        /// </summary>
+        public bool PortTimeIsUseAisData { get; set; }
     }
 }

@@ -57,5 +57,15 @@ namespace Jaldevo.Tramper.Windows.Operation
         public static Point GetButtonPosition(this BaseWindow window, double x, double y) => new Point(x, y);
 
         public static void ShowResult(this Window window, Result result) => result.ShowErrorMessage(window);
+
+        /// <summary>
+        /// Shows a failed result over the window.
+        /// </summary>
+        public static void ShowTopParentResult(this Window window, Result result) => result.ShowErrorMessage(window);
+
+        /// <summary>
+        /// Cancel: the window closes without a result.
+        /// </summary>
+        public static void PressCancel(this Window window) => window.Close();
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Windows.Operation
     public partial class TimeCharterArrivalRecordWindow
     {
         private void DeArrivalTime_DateTimeChange(object sender, DateTimeChangeEventArgs e) => PortItem.ArrivalDate = e.NewValue;
+
+        private void ShowInformationMessage(string message) => ShowMessage("{0}", message);
     }
 }
