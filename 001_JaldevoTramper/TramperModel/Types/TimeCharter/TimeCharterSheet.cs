@@ -181,6 +181,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterOutPart TcOut => new TimeCharterOutPart(OutPortSection);
 
         /// <summary>
+        /// The time charter out part of the sheet (as <see cref="OutPortSection" />).
+        /// </summary>
+        public TimeCharterOutPortSection TcOutSection => OutPortSection;
+
+        /// <summary>
         /// The port calls of the sheet: its port section.
         /// </summary>
         public TimeCharterPortSection PortCalls => PortSection;
