@@ -8,5 +8,15 @@ namespace Jaldevo.Tramper.Types.Option
         public bool IsFirstPortFound { get; set; }
 
         public bool IsLastPortFound { get; set; }
+
+        /// <summary>
+        /// Whether a port is shown with its country.
+        /// </summary>
+        public bool IsPersonalOption { get; set; }
+
+        /// <summary>
+        /// Whether a port is shown with its code.
+        /// </summary>
+        public bool IsSecondaryOption { get; set; }
     }
 }
