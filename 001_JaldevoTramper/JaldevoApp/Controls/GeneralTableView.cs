@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -404,5 +405,22 @@ namespace Jaldevo.App.Controls
             HideEditor();
             CancelRowEdit();
         }
+
+        public bool IsFocusedFirstRow() => IsFirstRowFocused();
+
+        public bool IsFocusedLastRow() => IsLastRowFocused();
+
+        public bool HasNextRow() => FocusedRowHandle < GetRowCount() - 1;
+
+        /// <summary>
+        /// The rightmost column shown; null when none is.
+        /// </summary>
+        public GridColumn GetLastVisibleColumn() =>
+            Grid?.Columns.Where(column => column.Visible).OrderBy(column => column.VisibleIndex).LastOrDefault();
+
+        /// <summary>
+        /// Moves the focus out of a grid of time cells as the keys ask: back to <paramref name="previous" /> or on to <paramref name="next" />.
+        /// </summary>
+        public void OnUtcDateTimeEditCellNavigation(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
 }
 }

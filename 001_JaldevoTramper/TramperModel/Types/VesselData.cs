@@ -34,7 +34,9 @@ namespace Jaldevo.Tramper.Types
 
         public double Grt { get; set; }
 
-        public object Clone() => MemberwiseClone();
+        public VesselData Clone() => (VesselData)MemberwiseClone();
+
+        object ICloneable.Clone() => Clone();
 
         /// <summary>
         /// The region whose bunker prices the vessel buys at.
@@ -183,5 +185,11 @@ namespace Jaldevo.Tramper.Types
         /// The id of the vessel the data is linked to.
         /// </summary>
         public int? LinkVesselId => VesselId;
+
+        /// <summary>
+        /// The vessel as a sheet names it.
+        /// </summary>
+        public static implicit operator Vessel.VesselInfo(VesselData vessel) =>
+            vessel == null ? null : new Vessel.VesselInfo { Name = vessel.Name, VesselId = vessel.VesselId };
     }
 }

@@ -124,10 +124,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// The captain's arrival report gives the port its distances.
         /// </summary>
-        public void SetAutoPortTime(ArrivalReport report)
+        public void SetAutoPortTime(CaptainReport captainReport)
         {
-            PortKmd = report.DistanceTotal;
-            PortSm = report.DistanceEca;
+            if (captainReport is ArrivalReport report)
+            {
+                PortKmd = report.DistanceTotal;
+                PortSm = report.DistanceEca;
+            }
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
@@ -224,6 +225,23 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         public void ImportAisEastimatedDistance() => ImportAisDistance();
+
+        /// <summary>
+        /// The captain's report gives the arrival time and the bunkers remaining on board.
+        /// </summary>
+        public void ApplyMonitorReport(CaptainReport report)
+        {
+            if (report == null)
+            {
+                return;
+            }
+            PortItem.Arrival = report.ProjectDateTime();
+            foreach (var rob in report.Rob)
+            {
+                UpdateRobRob(rob.Key, rob.Value);
+            }
+            OnPropertyChanged(string.Empty);
+        }
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

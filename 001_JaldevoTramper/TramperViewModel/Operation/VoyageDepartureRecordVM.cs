@@ -6,6 +6,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
@@ -213,6 +214,32 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         private PortSupplyViewItem SupplyOf(BunkerType bunkerType, int index) => Supplies.Where(supply => supply.BunkerType == bunkerType).ElementAt(index);
+
+        /// <summary>
+        /// The port SOF window edits this port of the sheet; the record shows the port as it left it.
+        /// </summary>
+        public void ImportPortSof()
+        {
+            PortItem = Voyage.PortSection.Ports[PortIndex];
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// The captain's report gives the departure time and the bunkers remaining on board.
+        /// </summary>
+        public void ImportCaptainReport(CaptainReport report)
+        {
+            if (report == null)
+            {
+                return;
+            }
+            PortItem.Departure = report.ProjectDateTime();
+            foreach (var rob in report.Rob)
+            {
+                robs[rob.Key] = rob.Value;
+            }
+            OnPropertyChanged(string.Empty);
+        }
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

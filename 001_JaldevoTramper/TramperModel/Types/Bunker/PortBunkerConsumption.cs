@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double Idle { get; set; }
 
         public double Total => Working + Idle;
+
+        /// <summary>
+        /// The whole consumption at the port.
+        /// </summary>
+        public double GetValueOrDefault() => Total;
     }
 }

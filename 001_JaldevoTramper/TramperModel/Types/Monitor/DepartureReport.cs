@@ -14,5 +14,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> Supplies { get; } = new System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double>();
 
         public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> ToSupplyDictionary() => new System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double>(Supplies);
+
+        public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> GetSupplies() => Supplies;
     }
 }

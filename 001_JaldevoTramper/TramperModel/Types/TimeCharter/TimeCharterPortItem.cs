@@ -231,6 +231,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsDelivered { get; set; }
 
         public bool HasDeparture => DepartureDate.HasValue;
+
+        public bool IsRecorded => HasArrival;
+
+        public bool IsDeparted => HasDeparture;
         public bool IsRedelivered { get; set; }
 
         /// <summary>

@@ -23,6 +23,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public ObservableCollection<TimeCharterPortItem> Port => PortSection.Ports;
 
+        /// <summary>
+        /// The ports the vessel calls at, with their arrivals and departures.
+        /// </summary>
+        public TimeCharterPortSection Schedule => PortSection;
+
         public string Note { get; set; }
 
         public bool IsEcaApplied { get; set; }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace Jaldevo.Tramper.Types.Voyage
 {
@@ -12,5 +13,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object Clone() => MemberwiseClone();
 
         public ObservableCollection<VoyageCargoItem> Items => Cargos;
+
+        /// <summary>
+        /// The cargo of the sequence number; null when none has it.
+        /// </summary>
+        public VoyageCargoItem GetCargoItem(int sequenceNumber) => Cargos.FirstOrDefault(cargo => cargo.SequenceNumber == sequenceNumber);
     }
 }

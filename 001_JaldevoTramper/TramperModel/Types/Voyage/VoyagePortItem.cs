@@ -506,5 +506,19 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// What the ship calls at the port for: its rotation type.
         /// </summary>
         public PortRotationType Purpose => RotationType;
+
+        /// <summary>
+        /// The sequence number of the cargo the port is called for.
+        /// </summary>
+        public int CargoId => CargoSerial;
+
+        /// <summary>
+        /// The vessel has arrived at the port.
+        /// </summary>
+        public bool IsStayed => Arrival.HasValue;
+
+        public bool IsDeparted => Departure.HasValue;
+
+        public Jaldevo.Tramper.Types.Bunker.PortBunker Bunkers => PortBunker;
     }
 }

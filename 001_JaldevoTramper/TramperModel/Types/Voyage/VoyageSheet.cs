@@ -23,6 +23,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public VoyageCargoSection VoyageCargoSection => CargoSection;
 
+        public VoyageCargoSection CargoItems => CargoSection;
+
         public HireData HireData { get; } = new HireData();
 
         public List<VoyagePortItem> PortItems { get; } = new List<VoyagePortItem>();

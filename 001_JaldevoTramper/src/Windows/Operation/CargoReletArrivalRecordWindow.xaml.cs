@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         private void BtnResetStay_Click(object sender, RoutedEventArgs e)
         {
-            if (this.ShowMessage("Do you want to reset your ship staying records ?"))
+            if (this.ShowQuestion("Do you want to reset your ship staying records ?"))
             {
                 ViewModel.ResetStay();
                 DialogResult = true;

@@ -63,7 +63,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void BtnResetStay_Click(object sender, RoutedEventArgs e)
         {
-            var answer = this.ShowMessageBox("Are you sure you want to reset this to the model value?");
+            var answer = this.ShowQuestion("Are you sure you want to reset this to the model value?");
             if (answer == true)
             {
                 //잡값 초기화

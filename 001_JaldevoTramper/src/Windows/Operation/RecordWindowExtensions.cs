@@ -67,5 +67,12 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// Cancel: the window closes without a result.
         /// </summary>
         public static void PressCancel(this Window window) => window.Close();
+
+        public static void MoveToRevoveWindow(this WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// Writes the error to the program's log.
+        /// </summary>
+        public static void PrintErrorLog(this Exception exception) => Logger.Current.Error(exception);
     }
 }

@@ -20,6 +20,7 @@ using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Vessel;
 using Jaldevo.Tramper.Types.Voyage;
 using MonitorReport = Jaldevo.Tramper.Types.Monitor.ArrivalReport;
+using LogManager = Jaldevo.Tramper.Windows.TcOut.LogManager;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {

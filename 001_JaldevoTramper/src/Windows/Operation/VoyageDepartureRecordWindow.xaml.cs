@@ -840,7 +840,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void BtnImportSheet_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // The sheet list is limited to this vessel's workbooks.
-            var window = ldLoading.ShowWaiting(() => new OperationListWindow(this.GetWindowPosition(WindowStartupLocation.CenterOwner), vessel.VesselId, null, null, false, true));
+            var window = ldLoading.ShowWaiting(() => new OperationListWindow(this.GetWindowPosition(WindowStartupLocation.CenterOwner), vessel, null, null, false, true));
             if (window.ShowDialog() == true)
             {
                 ImportPrevSheet(window.SelectedWorkbookId);
