@@ -26,5 +26,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The quantities of the bunker at the port (as the indexer gives them).
         /// </summary>
         public PortBunkerItem GetConsumption(BunkerType bunkerType) => this[bunkerType];
+
+        public PortBunkerItem GetItem(BunkerType bunkerType) => this[bunkerType];
     }
 }
