@@ -40,5 +40,7 @@ namespace Jaldevo.Types
         public string DisplayText => DisplayName;
 
         public int? ShipId { get; set; }
+
+        public string Group { get; set; }
     }
 }

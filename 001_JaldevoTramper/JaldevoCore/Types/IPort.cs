@@ -34,5 +34,10 @@ namespace Jaldevo.Types
         /// The ship whose call at the port this is; null when the port stands for no call.
         /// </summary>
         int? ShipId { get; }
+
+        /// <summary>
+        /// The group the port belongs to; null when it belongs to none.
+        /// </summary>
+        string Group { get; }
     }
 }

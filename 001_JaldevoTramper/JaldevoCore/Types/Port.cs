@@ -60,5 +60,7 @@ namespace Jaldevo.Types
         /// True for a marine port; supplies there show no unit price.
         /// </summary>
         public bool IsMarine { get; set; }
+
+        public string Group { get; set; }
     }
 }

@@ -276,5 +276,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
 
         public TimeCharterData GetData() => Sheet.GetData();
+
+        public VesselFormula VesselFormula { get; set; } = new VesselFormula();
+
+        /// <summary>
+        /// The index of the port call the routing point list opens on.
+        /// </summary>
+        public int SelectedPortIndex { get; set; }
     }
 }

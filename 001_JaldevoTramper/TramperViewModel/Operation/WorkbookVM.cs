@@ -229,5 +229,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public VoyageVM SelectedOperation => SelectedSheet as VoyageVM;
 
         public bool CanEdit() => IsEditable;
+
+        /// <summary>
+        /// The workbook's vessel, as the vessel detail and off-hire windows read it.
+        /// </summary>
+        public VesselData units => VesselData;
+
+        /// <summary>
+        /// The start of the period the workbook's off-hire rates are estimated from.
+        /// </summary>
+        public System.DateTime? PeriodStart { get; set; }
     }
 }

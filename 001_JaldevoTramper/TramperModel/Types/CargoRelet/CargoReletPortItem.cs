@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     /// <summary>
     /// A port of a cargo relet's route.
     /// </summary>
-    public class CargoReletPortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged
+    public class CargoReletPortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged, IPortItem
     {
         public IPort Port { get; set; }
 
@@ -369,5 +369,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// Whether the port times come from AIS data rather than from editing.
         /// </summary>
         public bool PortTimeIsUseAisData { get; set; }
+
+        int IPortItem.Index => SequenceNumber;
     }
 }

@@ -91,4 +91,9 @@ public class TimeCharterCp
 	public Cev Cev { get; set; } = new Cev();
 
 	public object Clone() => MemberwiseClone();
+
+	/// <summary>
+	/// The share of the charter period expected off hire, in percent.
+	/// </summary>
+	public double? EstimatedOffHireRate { get; set; }
 }

@@ -278,5 +278,26 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? WorkingConsumption { get; set; }
 
         public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuEtsOption { get; set; }
+
+        /// <summary>
+        /// The port's working and idle days and consumptions, as the port consumption dialog edits them.
+        /// </summary>
+        public TimeCharterPortDetail PortDetail { get; set; } = new TimeCharterPortDetail();
+
+        public PortDetailMode PortDetailMode { get; set; }
+
+        public CargoDelay CargoDelay { get; set; } = new CargoDelay();
+
+        /// <summary>
+        /// The speed and sea time of the leg to the next port.
+        /// </summary>
+        public TimeSpeed TimeSpeed { get; set; } = new TimeSpeed();
+
+        public double? Speed { get; set; }
+
+        /// <summary>
+        /// The date the port counts for the charter, with the port's offset from UTC.
+        /// </summary>
+        public PortOperationDate OperationDate => new PortOperationDate(Date, Port?.UtcOffset);
     }
 }

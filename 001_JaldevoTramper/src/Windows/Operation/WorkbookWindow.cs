@@ -294,7 +294,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             cargoReletLaytimeCalculatorWindow = new CargoReletLaytimeCalculatorWindow
             {
                 Owner = this,
-                cargoReletSheetVM = viewModel.SheetVM as CargoReletSheetVM,
+                cargoReletSheetVM = viewModel.SheetVM as CargoReletVM,
                 cpType = cpType,
                 PortIndex = portIndex.GetValueOrDefault(),
                 WindowPosition = windowPosition,
