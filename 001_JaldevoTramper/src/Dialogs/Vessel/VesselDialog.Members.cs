@@ -279,5 +279,10 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
                 closeOnSave = value;
             }
         }
+
+        /// <summary>
+        /// The dialog stays open after it saves the vessel: only OK or Cancel close it.
+        /// </summary>
+        public void DoNotClose() => CloseOnSave = false;
     }
 }
