@@ -176,8 +176,8 @@ public partial class BunkerSimulatorReport : XtraReport, IReport
 		{
 			return;
 		}
-		binding.ApplyText (binding.Price.Item);
-		binding.ApplyStyle (binding.Price.Item);
+		binding.FormatPriceCell (binding.Price.Item);
+		binding.ApplyBorder (binding.Price.Item);
 	}
 
 	/// <summary>
@@ -200,8 +200,8 @@ public partial class BunkerSimulatorReport : XtraReport, IReport
 		{
 			return;
 		}
-		binding.ApplyText (binding.ViewItem.Item);
-		binding.ApplyStyle (binding.ViewItem.Item);
+		binding.ApplyEmissionBorders (binding.ViewItem.Item);
+		binding.ApplyCellBorders (binding.ViewItem.Item);
 	}
 
 	/// <summary>
@@ -223,7 +223,7 @@ public partial class BunkerSimulatorReport : XtraReport, IReport
 		// A row that is not a consumption view item is left as already printed, with no change.
 		if (binding.ViewItem != null)
 		{
-			binding.Apply ();
+			binding.ApplyBorderIfLast ();
 		}
 	}
 

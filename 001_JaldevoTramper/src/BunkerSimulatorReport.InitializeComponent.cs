@@ -8,6 +8,8 @@ using DevExpress.XtraReports.UI;
 
 public partial class BunkerSimulatorReport
 {
+    private Parameter companyNameParameter;
+
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
@@ -799,6 +801,10 @@ public partial class BunkerSimulatorReport
         this.summaryParameter1.Name = nameof(this.summaryParameter1);
         this.Parameters.Add(this.summaryParameter2);
         this.summaryParameter2.Name = nameof(this.summaryParameter2);
+        this.companyNameParameter = new Parameter();
+        this.companyNameParameter.Name = nameof(this.companyNameParameter);
+        this.companyNameParameter.Visible = false;
+        this.Parameters.Add(this.companyNameParameter);
         this.Bands.Add(this.DetailBand);
         this.DetailBand.Name = nameof(this.DetailBand);
         this.DetailBand.Bands.Add(this.summaryDetail2);
@@ -901,5 +907,13 @@ public partial class BunkerSimulatorReport
         this.notesRow3Cell7.Name = nameof(this.notesRow3Cell7);
         this.summaryFooter.Controls.Add(this.notesLine);
         this.notesLine.Name = nameof(this.notesLine);
+    }
+
+    /// <summary>
+    /// The company name the report prints.
+    /// </summary>
+    private void SetCompanyName(string name)
+    {
+        companyNameParameter.Value = name;
     }
 }

@@ -49,6 +49,7 @@ public partial class BunkerSimulatorReport2
     private XRTableCell priceCell;
     private XRPictureBox apck;
     private XRPictureBox chartPicture;
+    private Parameter footerTextParameter;
     private Parameter apdd;
     private Parameter apde;
     private Parameter apdg;
@@ -244,6 +245,18 @@ public partial class BunkerSimulatorReport2
         this.Parameters.Add(this.parameter8);
         this.PortIndexParameter.Name = nameof(this.PortIndexParameter);
         this.Parameters.Add(this.PortIndexParameter);
+        this.footerTextParameter = new Parameter();
+        this.footerTextParameter.Name = nameof(this.footerTextParameter);
+        this.footerTextParameter.Visible = false;
+        this.Parameters.Add(this.footerTextParameter);
         this.DataSource = this.dataSource;
+    }
+
+    /// <summary>
+    /// The footer text the report prints.
+    /// </summary>
+    private void SetFooterText(string text)
+    {
+        footerTextParameter.Value = text;
     }
 }

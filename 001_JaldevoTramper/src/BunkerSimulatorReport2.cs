@@ -107,7 +107,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
     {
         var context = new BunkerTypeContext();
         context.Report = this;
-        context.Bunkers = vm.VoyageInformation.Bunkers;
+        context.AllowedTypes = vm.VoyageInformation.Bunkers;
         return EnumLib.GetValues<BunkerType>().Count( context.IsAllowedBunkerType );
     }
 

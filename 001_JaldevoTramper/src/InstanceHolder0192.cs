@@ -6,4 +6,6 @@ public static class InstanceHolder0192
     {
         control.Text = text;
     }
+
+    public static void SetText(XRControl control, string text) => bnba(control, text);
 }

@@ -6,4 +6,6 @@ public static class InstanceHolder0242
     {
         return control.Tag;
     }
+
+    public static object GetTag(XRControl control) => bnbk(control);
 }

@@ -6,4 +6,6 @@ public static class InstanceHolder0252
     {
         return control.Text;
     }
+
+    public static string GetText(XRControl control) => bnbm(control);
 }

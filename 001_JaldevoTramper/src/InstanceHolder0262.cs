@@ -6,4 +6,6 @@ public static class InstanceHolder0262
     {
         control.Tag = value;
     }
+
+    public static void SetTag(XRControl control, object value) => bnbo(control, value);
 }

@@ -9,4 +9,6 @@ public static class InstanceHolder0282
     {
         return report.GetCurrentRow();
     }
+
+    public static object GetCurrentRow(XtraReportBase report) => bnbs(report);
 }

@@ -10,4 +10,9 @@ public static class InstanceHolder0952
     {
         return Color.Empty;
     }
+
+    public static Color DefaultBackColor()
+    {
+        return Color.Empty;
+    }
 }

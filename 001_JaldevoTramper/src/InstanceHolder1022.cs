@@ -15,4 +15,6 @@ public static class InstanceHolder1022
     {
         return Color.Empty;
     }
+
+    public static Color HighlightBackColor() => bnhk();
 }

@@ -10,4 +10,6 @@ public static class InstanceHolder2552
     {
         return Color.Empty;
     }
+
+    public static Color NormalBorderColor() => GetColor();
 }

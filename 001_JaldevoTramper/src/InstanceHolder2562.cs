@@ -10,4 +10,6 @@ public static class InstanceHolder2562
     {
         return Color.Empty;
     }
+
+    public static Color EmphasisBorderColor() => bnto();
 }

@@ -6,4 +6,6 @@ public static class StringFormatter3
     {
         return string.Format(CultureInfo.CurrentCulture, format, value);
     }
+
+    public static string Format(string format, object value) => babt(format, value);
 }

@@ -13,5 +13,15 @@ namespace Jaldevo.Tramper.Types
         /// How many decimals quantities are printed with.
         /// </summary>
         public int QuantityDecimals { get; set; }
+
+        /// <summary>
+        /// The level the user's reports are marked with.
+        /// </summary>
+        public int Level { get; set; }
+
+        /// <summary>
+        /// The period the reports apply to, as printed.
+        /// </summary>
+        public string DateRange { get; set; }
     }
 }

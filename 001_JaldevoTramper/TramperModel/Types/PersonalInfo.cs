@@ -19,5 +19,12 @@ namespace Jaldevo.Tramper.Types
         public bool IsEmpty => string.IsNullOrEmpty(CompanyName);
 
         public object Clone() => MemberwiseClone();
+
+        public string CompanyAddress { get; set; }
+
+        /// <summary>
+        /// The text the reports print in their footers.
+        /// </summary>
+        public string FooterText { get; set; }
     }
 }

@@ -40,5 +40,7 @@ namespace Jaldevo.Tramper.Types
         /// The particulars of the section's vessel.
         /// </summary>
         public VesselSpec Spec => Origin;
+
+        public Bunker.VesselBunkerList BunkerList { get; } = new Bunker.VesselBunkerList();
     }
 }

@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Bunker
@@ -7,5 +8,10 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public BunkerType? BunkerType { get; set; }
 
         public BunkerSimulatorEmissionViewType ViewType { get; set; }
+
+        /// <summary>
+        /// The emission the row shows.
+        /// </summary>
+        public BunkerEmissionItem Item { get; set; }
     }
 }

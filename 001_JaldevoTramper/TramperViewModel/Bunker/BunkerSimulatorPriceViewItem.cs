@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Bunker
@@ -25,5 +26,10 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// The price row the row's events tell of: the row itself.
         /// </summary>
         public BunkerSimulatorPriceViewItem PriceItem => this;
+
+        /// <summary>
+        /// The price the row shows.
+        /// </summary>
+        public BunkerPriceItem Item { get; set; }
     }
 }

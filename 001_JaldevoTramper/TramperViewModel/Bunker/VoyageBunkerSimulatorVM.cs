@@ -160,5 +160,23 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             PurchaseQuantities[type.Value] = quantity;
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// The voyage sheet the simulator works on.
+        /// </summary>
+        public VoyageSheet VoyageInformation => Sheet;
+
+        public VoyageBunkerSimulation BunkerSimulator { get; } = new VoyageBunkerSimulation();
+
+        /// <summary>
+        /// The saved simulation shown; null for a live one.
+        /// </summary>
+        public VoyageBunkerSimulatorSnapshot Snapshot { get; set; }
+
+        public bool IsSnapshot => Snapshot != null;
+
+        public string Title { get; set; }
+
+        public bool CanShare { get; set; }
     }
 }

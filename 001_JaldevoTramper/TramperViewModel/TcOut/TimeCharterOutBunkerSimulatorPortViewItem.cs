@@ -29,5 +29,10 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         /// The quantity of the row's bunker supplied on departure.
         /// </summary>
         public TimeCharterOutSupplyQuantity DepartureSupplyQuantities { get; } = new TimeCharterOutSupplyQuantity();
+
+        /// <summary>
+        /// The port of the row, as <see cref="Port" />.
+        /// </summary>
+        public TimeCharterOutPortItem Item => Port;
     }
 }

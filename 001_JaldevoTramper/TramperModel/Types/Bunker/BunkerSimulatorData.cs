@@ -17,5 +17,14 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// Whether the simulation's prices and consumptions were applied to the sheet.
         /// </summary>
         public bool IsApplied { get => isApplied; set => SetField(ref isApplied, value); }
+
+        public BunkerSimulatorSettings Settings { get; set; } = new BunkerSimulatorSettings();
+
+        /// <summary>
+        /// The bunker types whose rows the simulation hides.
+        /// </summary>
+        public System.Collections.Generic.HashSet<BunkerType> HiddenBunkerTypes { get; } = new System.Collections.Generic.HashSet<BunkerType>();
+
+        public bool IsVisibleBunkerType(BunkerType type) => !HiddenBunkerTypes.Contains(type);
     }
 }

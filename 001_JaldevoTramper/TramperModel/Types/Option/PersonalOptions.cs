@@ -57,5 +57,21 @@ namespace Jaldevo.Tramper.Types.Option
         /// The user's company, by its name.
         /// </summary>
         public Company Company => new Company { Name = CompanyName };
+
+        /// <summary>
+        /// The formats the reports print dates, times, numbers and amounts in.
+        /// </summary>
+        public string DateFormat { get; set; }
+
+        public string TimeFormat { get; set; }
+
+        public string NumberFormat { get; set; }
+
+        public string CurrencyFormat { get; set; }
+
+        /// <summary>
+        /// The user's particulars, as <see cref="PersonalInfo" />.
+        /// </summary>
+        public PersonalInfo Info => PersonalInfo;
     }
 }

@@ -506,5 +506,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// What the ship calls at the port for: its rotation type.
         /// </summary>
         public PortRotationType Purpose => RotationType;
+
+        /// <summary>
+        /// Whether the port is removed from the voyage, as <see cref="IsDeleted" />.
+        /// </summary>
+        public bool IsRemoved => IsDeleted;
     }
 }

@@ -219,5 +219,20 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The section being worked on: the port section.
         /// </summary>
         public VoyagePortSection CurrentSection => PortSection;
+
+        /// <summary>
+        /// The sheet's bunker simulation.
+        /// </summary>
+        public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
+
+        /// <summary>
+        /// The fuel the vessel burns on the voyage, as <see cref="FuelType" />.
+        /// </summary>
+        public string FuelName => FuelType;
+
+        /// <summary>
+        /// The bunker types the sheet uses, as <see cref="UsedBunkerTypes" />.
+        /// </summary>
+        public IEnumerable<BunkerType> Bunkers => UsedBunkerTypes;
     }
 }

@@ -1,0 +1,20 @@
+using System.Drawing;
+using System.IO;
+
+public static class InstanceHolder2162
+{
+    /// <summary>
+    /// The image stored in the given bytes; null when there are none.
+    /// </summary>
+    public static Image bnqm(byte[] data)
+    {
+        if (data == null || data.Length == 0)
+            return null;
+        using (var stream = new MemoryStream(data))
+        {
+            return new Bitmap(Image.FromStream(stream));
+        }
+    }
+
+    public static Image LoadSvg(byte[] data) => bnqm(data);
+}

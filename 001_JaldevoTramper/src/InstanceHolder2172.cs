@@ -1,0 +1,15 @@
+using System.Drawing;
+using DevExpress.XtraPrinting.Drawing;
+
+public static class InstanceHolder2172
+{
+    /// <summary>
+    /// The image as a report image source; null for no image.
+    /// </summary>
+    public static ImageSource bnqo(Image image)
+    {
+        return image == null ? null : new ImageSource(image);
+    }
+
+    public static ImageSource ToImageSource(Image image) => bnqo(image);
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// Stand-in for a hidden report icon. It holds none of the hidden values: it gives no image, so
+/// the report prints no icon.
+/// </summary>
+public static class InstanceHolder2662
+{
+    public static byte[] bnui()
+    {
+        return null;
+    }
+
+    public static byte[] NoBunkerIcon() => bnui();
+}

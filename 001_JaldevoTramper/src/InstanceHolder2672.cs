@@ -1,0 +1,13 @@
+/// <summary>
+/// Stand-in for a hidden report icon. It holds none of the hidden values: it gives no image, so
+/// the report prints no icon.
+/// </summary>
+public static class InstanceHolder2672
+{
+    public static byte[] bnuk()
+    {
+        return null;
+    }
+
+    public static byte[] TransitIcon() => bnuk();
+}
