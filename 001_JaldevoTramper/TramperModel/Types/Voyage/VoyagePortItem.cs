@@ -508,6 +508,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public PortRotationType Purpose => RotationType;
 
         /// <summary>
+        /// Whether the port is removed from the voyage, as <see cref="IsDeleted" />.
+        /// </summary>
+        public bool IsRemoved => IsDeleted;
+
+        /// <summary>
         /// The sequence number of the cargo the port is called for.
         /// </summary>
         public int CargoId => CargoSerial;
