@@ -154,6 +154,18 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             OnPropertyChanged(string.Empty);
         }
 
+        /// <summary>
+        /// The record's own data, under the name the window reads the workbook through.
+        /// </summary>
+        public CargoReletDepartureRecordVM InteractionData => this;
+
+        public TimeZoneData LocalTZData { get; set; } = new TimeZoneData();
+
+        /// <summary>
+        /// The last sheet of the operation workbook <paramref name="workbookId" />, as the database holds it.
+        /// </summary>
+        public ISheet GetSheet(int workbookId) => WorkbookVM.Open(workbookId, WorkbookOpenType.FromDatabase).LastSheet?.Sheet;
+
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

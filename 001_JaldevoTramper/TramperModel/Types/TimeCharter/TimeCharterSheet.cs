@@ -57,6 +57,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
 
+        /// <summary>
+        /// The bunker prices and supplies of the sheet.
+        /// </summary>
+        public Bunker.BunkerSection BunkerSection { get; set; } = new Bunker.BunkerSection();
+
         public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
 
         public TimeCharterCp HeadCp { get; set; } = new TimeCharterCp();

@@ -208,6 +208,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public IList<double> AddChargeList { get; set; }
         public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
 
+        /// <summary>
+        /// The bunker prices and supplies of the sheet.
+        /// </summary>
+        public Bunker.BunkerSection BunkerSection { get; set; } = new Bunker.BunkerSection();
+
         public int? ItemId { get; set; }
 
         public VoyageEuEts EuEts { get; } = new VoyageEuEts();

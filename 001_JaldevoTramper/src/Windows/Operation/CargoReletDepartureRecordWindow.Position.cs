@@ -1,5 +1,6 @@
 using System.Windows;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Windows.Operation
 {
@@ -12,5 +13,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             new Rect(Left + (ActualWidth - width) / 2, Top + (ActualHeight - height) / 2, width, height);
 
         private void ShowValidationMessageBox(Result result) => result.ShowErrorMessage(this);
+
+        private CargoReletDepartureRecordVM MainViewModel => ViewModel;
     }
 }
