@@ -64,5 +64,12 @@ namespace Jaldevo.Tramper.Windows
         /// Asks the question (a format with its arguments); true when the user answers yes.
         /// </summary>
         private bool ShowConfirmMessage(string format, params object[] args) => ShowQuestion(format, args);
+
+        /// <summary>
+        /// The edited port section of the voyage, as the record windows take it back.
+        /// </summary>
+        public VoyagePortSection PortSection => VoyagePortSection;
+
+        public CargoReletPortSection DepartureSectionModel => CargoReletPortSection;
     }
 }

@@ -54,4 +54,6 @@ public class CargoReletCargoItem : RouteCargoItem
 	/// The most the charter party allows to be carried.
 	/// </summary>
 	public double? MaxQuantity { get; set; }
+
+	public string GetCargoName() => CargoName;
 }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace Jaldevo.Tramper.Types.CargoRelet
 {
@@ -12,5 +13,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public ObservableCollection<CargoReletCargoItem> Items => Cargos;
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The cargo of the sequence number; null when none has it.
+        /// </summary>
+        public CargoReletCargoItem FindCargoItem(int sequenceNumber) => Cargos.FirstOrDefault(cargo => cargo.SequenceNumber == sequenceNumber);
     }
 }

@@ -121,6 +121,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// </summary>
         public int CargoSerial { get; set; }
 
+        /// <summary>
+        /// The sequence number of the cargo the port is called for.
+        /// </summary>
+        public int OrderCargoId => CargoSerial;
+
         public bool IsBetweenDestinationPorts { get; set; }
 
         public bool IsRetenderingOnly { get; set; }

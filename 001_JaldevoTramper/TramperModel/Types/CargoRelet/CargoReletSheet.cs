@@ -14,6 +14,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public CargoReletCargoSection CargoSection { get; set; } = new CargoReletCargoSection();
 
+        public CargoReletCargoSection CargoItems => CargoSection;
+
         /// <summary>
         /// The sheet's own report header; empty parts fall back to the user's default header.
         /// </summary>

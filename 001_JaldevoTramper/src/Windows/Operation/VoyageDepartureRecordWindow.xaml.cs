@@ -832,7 +832,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // The port-charge window works on a clone of the current section. Its result comes
             // back only through SetPortCharge.
-            var portChargeWindow = new PortChargeWindow((VoyagePortSection)ViewModel.Voyage.CurrentSection.Clone(), ViewModel.PortIndex, false, ViewModel.OperationWorkbook.VesselId, ViewModel.IsReadOnly, this.GetWindowPosition(WindowStartupLocation.CenterOwner), true);
+            var portChargeWindow = new PortChargeWindow((VoyagePortSection)ViewModel.Voyage.CurrentSection.Clone(), ViewModel.PortIndex, false, ViewModel.OperationWorkbook.Vessel, ViewModel.IsReadOnly, this.GetWindowPosition(WindowStartupLocation.CenterOwner), true);
 
             portChargeWindow.ShowDialog(() => ViewModel.SetPortCharge((VoyagePortSection)portChargeWindow.PortSection.Clone()));
         }
