@@ -10,7 +10,7 @@ using Jaldevo.Tramper.ViewModel.Bunker;
 
 public partial class BunkerSimulatorReport2
 {
-    private BunkerSimulatorData bunkerData;
+    internal BunkerSimulatorData bunkerData;
     private System.Collections.Generic.IEnumerable<VoyageBunkerSimulatorPortViewItem> portItems;
     private System.Collections.Generic.IEnumerable<BunkerSimulatorPriceViewItem> priceItems;
     private System.Collections.Generic.IEnumerable<BunkerSimulatorEmissionViewItem> emissionItems;

@@ -1,9 +1,11 @@
 using Jaldevo.Tramper.ViewModel.Bunker;
-using Jaldevo.Types;
 
 public static class InstanceHolder2832
 {
-    public static BunkerType? GetPriceType(BunkerSimulatorPriceViewItem item) => item.Type;
+    /// <summary>
+    /// The kind of price a price line shows, which its rows are grouped by.
+    /// </summary>
+    public static BunkerSimulatorPriceViewType GetPriceType(BunkerSimulatorPriceViewItem item) => item.ViewType;
 
-    public static BunkerType? bnvq(BunkerSimulatorPriceViewItem item) => GetPriceType(item);
+    public static BunkerSimulatorPriceViewType bnvq(BunkerSimulatorPriceViewItem item) => GetPriceType(item);
 }

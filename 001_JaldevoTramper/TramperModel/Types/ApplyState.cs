@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.Types
         /// The period the reports apply to, as printed.
         /// </summary>
         public string DateRange { get; set; }
+
+        /// <summary>
+        /// The rate the reports convert amounts at; null for none.
+        /// </summary>
+        public double? ExchangeRate { get; set; }
     }
 }

@@ -11,6 +11,8 @@ namespace Jaldevo.Tramper.Types
         TimeCharterOut,
         TimeCharterOutPort,
         Period,
+        SubTotal,
+        Total,
         Summary,
     }
 }

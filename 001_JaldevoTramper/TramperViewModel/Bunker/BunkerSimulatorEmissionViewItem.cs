@@ -13,5 +13,16 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// The emission the row shows.
         /// </summary>
         public BunkerEmissionItem Item { get; set; }
+
+        /// <summary>
+        /// The fuel the row's figures are driven by, as <see cref="BunkerType" />; null on the
+        /// rows that total the fuels.
+        /// </summary>
+        public BunkerType? DriverType => BunkerType;
+
+        /// <summary>
+        /// The kind of row, as <see cref="ViewType" />.
+        /// </summary>
+        public BunkerSimulatorEmissionViewType ConsumptionType => ViewType;
     }
 }

@@ -4,7 +4,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
 {
     public class TimeCharterEuEtsViewItem : EuEtsViewItem
     {
-        public TimeCharterPortItem PortItem { get; set; }
+        public new TimeCharterPortItem PortItem { get => (TimeCharterPortItem)base.PortItem; set => base.PortItem = value; }
 
         public bool IsFirstPort { get; set; }
 

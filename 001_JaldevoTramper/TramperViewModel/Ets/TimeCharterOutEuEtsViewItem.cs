@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         /// <summary>
         /// The port of the time charter out rotation the row is for.
         /// </summary>
-        public Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortItem PortItem { get; set; }
+        public new Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortItem PortItem { get => (Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortItem)base.PortItem; set => base.PortItem = value; }
 
         public bool IsFirstPort { get; set; }
 

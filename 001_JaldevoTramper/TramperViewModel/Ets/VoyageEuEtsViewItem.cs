@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
     /// </summary>
     public class VoyageEuEtsViewItem : EuEtsViewItem
     {
-        public VoyagePortItem PortItem { get; set; }
+        public new VoyagePortItem PortItem { get => (VoyagePortItem)base.PortItem; set => base.PortItem = value; }
 
         public VoyagePortItem GetPortItem() => PortItem;
 

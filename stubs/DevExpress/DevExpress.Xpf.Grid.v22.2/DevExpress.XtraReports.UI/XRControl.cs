@@ -114,5 +114,7 @@ namespace DevExpress.XtraReports.UI
             brick.Sides = Borders;
             brick.BackColor = BackColor;
         }
+
+        public string AccessibleDescription { get; set; }
     }
 }
