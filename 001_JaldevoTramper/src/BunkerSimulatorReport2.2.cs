@@ -229,7 +229,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         context.TableRow = sender as XRTableRow;
         if (context.TableRow != null)
         {
-            RowStateUpdater.bqxr(this, ref context);
+            ApplyTableRowBorder(ref context);
         }
     }
 

@@ -33,4 +33,6 @@ public static class PortFormatter
     {
         return port.GetDisplayPortName(viewFullName, viewPortCode);
     }
+
+    public static string bclw(IPort port, bool withCountry, bool withCode) => Format(port, withCountry, withCode);
 }

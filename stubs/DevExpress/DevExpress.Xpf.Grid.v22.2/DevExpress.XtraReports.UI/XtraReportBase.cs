@@ -14,5 +14,6 @@ namespace DevExpress.XtraReports.UI
         public object GetCurrentRow() => null;
         public object GetCurrentColumnValue(string columnName) => null;
         public object GetPreviousRow() => null;
+        public object GetNextRow() => null;
     }
 }
