@@ -28,5 +28,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         public PortBunkerItem GetConsumption(BunkerType bunkerType) => this[bunkerType];
 
         public PortBunkerItem GetItem(BunkerType bunkerType) => this[bunkerType];
+
+        public PortBunkerItem GetBunker(BunkerType bunkerType) => this[bunkerType];
     }
 }

@@ -511,5 +511,19 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the port is removed from the voyage, as <see cref="IsDeleted" />.
         /// </summary>
         public bool IsRemoved => IsDeleted;
+
+        /// <summary>
+        /// The sequence number of the cargo the port is called for.
+        /// </summary>
+        public int CargoId => CargoSerial;
+
+        /// <summary>
+        /// The vessel has arrived at the port.
+        /// </summary>
+        public bool IsStayed => Arrival.HasValue;
+
+        public bool IsDeparted => Departure.HasValue;
+
+        public Jaldevo.Tramper.Types.Bunker.PortBunker Bunkers => PortBunker;
     }
 }
