@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         public List<BunkerPriceItem> Items { get; set; } = new List<BunkerPriceItem>();
 
         public object ShallowCopy() => MemberwiseClone();
+
+        public BunkerPrice PriceItems => this;
     }
 }

@@ -23,5 +23,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// Quantity times unit price; null while either is missing.
         /// </summary>
         public double? Price { get; set; }
+
+        /// <summary>
+        /// The price the bunker is booked at as an expense.
+        /// </summary>
+        public double? ExpensePrice { get; set; }
     }
 }

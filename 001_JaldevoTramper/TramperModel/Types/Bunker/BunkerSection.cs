@@ -20,5 +20,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         public bool HasSupply() => Supplies.Any();
 
         public object ShallowCopy() => MemberwiseClone();
+
+        /// <summary>
+        /// The price list the sheet uses.
+        /// </summary>
+        public BunkerPrice SelectedPrice => BunkerPrice;
     }
 }

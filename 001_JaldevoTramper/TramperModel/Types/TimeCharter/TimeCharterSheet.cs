@@ -62,6 +62,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public Bunker.BunkerSection BunkerSection { get; set; } = new Bunker.BunkerSection();
 
+        public Bunker.BunkerSection BunkerSimulator => BunkerSection;
+
         public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
 
         public TimeCharterCp HeadCp { get; set; } = new TimeCharterCp();

@@ -213,6 +213,8 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public Bunker.BunkerSection BunkerSection { get; set; } = new Bunker.BunkerSection();
 
+        public Bunker.BunkerSection BunkerPriceSheet => BunkerSection;
+
         public int? ItemId { get; set; }
 
         public VoyageEuEts EuEts { get; } = new VoyageEuEts();
