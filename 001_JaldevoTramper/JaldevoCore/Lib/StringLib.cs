@@ -23,5 +23,10 @@ namespace Jaldevo.Lib
         /// The value as text; an empty text for null.
         /// </summary>
         public static string ToSafeString(this object value) => value?.ToString() ?? string.Empty;
+
+        /// <summary>
+        /// True for null, an empty text or one of white space only.
+        /// </summary>
+        public static bool IsNullOrWhiteSpace(this string text) => string.IsNullOrWhiteSpace(text);
     }
 }
