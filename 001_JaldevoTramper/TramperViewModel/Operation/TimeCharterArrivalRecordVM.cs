@@ -219,6 +219,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public void ImportAisBasedDistance() => ImportDistance();
 
+        /// <summary>
+        /// The supplies the sheet's bunker simulator plans at this port replace the ones recorded.
+        /// </summary>
+        public void ImportSupplyFromBunkerSimulator()
+        {
+            PortSupplies.Clear();
+            foreach (var supply in TimeCharterVM.TimeCharterSheet.BunkerSection.Supplies.Where(supply => supply.PortIndex == PortIndex))
+            {
+                PortSupplies.Add(new PortSupplyViewItem { BunkerType = supply.BunkerType, Quantity = supply.Quantity, UnitPrice = supply.UnitPrice });
+            }
+            OnPropertyChanged(string.Empty);
+        }
+
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

@@ -243,6 +243,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             OnPropertyChanged(string.Empty);
         }
 
+        /// <summary>
+        /// The supplies the sheet's bunker simulator plans at this port replace the ones recorded.
+        /// </summary>
+        public void ImportPrevSheetSupply()
+        {
+            PortSupplies.Clear();
+            foreach (var supply in VoyageVM.Sheet.BunkerSection.Supplies.Where(supply => supply.PortIndex == PortIndex))
+            {
+                PortSupplies.Add(new PortSupplyViewItem { BunkerType = supply.BunkerType, Quantity = supply.Quantity, UnitPrice = supply.UnitPrice });
+                changedSupplies.Add(supply.BunkerType);
+            }
+            OnPropertyChanged(string.Empty);
+        }
+
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

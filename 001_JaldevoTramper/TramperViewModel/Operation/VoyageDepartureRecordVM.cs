@@ -241,6 +241,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             OnPropertyChanged(string.Empty);
         }
 
+        /// <summary>
+        /// The supplies the sheet's bunker simulator plans at this port replace the ones recorded.
+        /// </summary>
+        public void ImportPortSupplyList()
+        {
+            Supplies.Clear();
+            foreach (var supply in Voyage.BunkerSection.Supplies.Where(supply => supply.PortIndex == PortIndex))
+            {
+                Supplies.Add(new PortSupplyViewItem { BunkerType = supply.BunkerType, Quantity = supply.Quantity, UnitPrice = supply.UnitPrice });
+            }
+            OnPropertyChanged(string.Empty);
+        }
+
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

@@ -5,5 +5,15 @@ namespace Jaldevo.Tramper.Types.Bunker
     /// </summary>
     public class PortSupplyItem
     {
+        public Jaldevo.Types.BunkerType BunkerType { get; set; }
+
+        /// <summary>
+        /// The index of the port the bunker is supplied at.
+        /// </summary>
+        public int PortIndex { get; set; }
+
+        public double? Quantity { get; set; }
+
+        public double? UnitPrice { get; set; }
     }
 }
