@@ -53,7 +53,6 @@ public partial class CustomSettingsReport
     private DevExpress.XtraReports.UI.ReportHeaderBand reportHeaderBand;
     private DevExpress.XtraReports.UI.PageFooterBand pageFooterBand;
     private DevExpress.Drawing.DXFont Font;
-    private DevExpress.Drawing.DXMargins Margins;
 
     /// <summary>
     /// Whether the report's settings are other than the ones the group holds.
@@ -68,4 +67,43 @@ public partial class CustomSettingsReport
         get => Settings;
         set => Settings = value;
     }
+    // The report's own names of the members its pieces share.
+    private Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationGroupVM accy => laytimeOperation;
+    private DevExpress.XtraReports.UI.XRLabel acff => secondDetailLabel7;
+    private DevExpress.XtraReports.UI.XRLabel acfl => secondDetailLabel9;
+    private DevExpress.XtraReports.UI.ReportHeaderBand acit => reportHeaderBand;
+    private DevExpress.XtraReports.UI.PageFooterBand aciv => pageFooterBand;
+    private DevExpress.XtraReports.UI.XRPictureBox acix => logoPictureBox1;
+    private DevExpress.XtraReports.UI.XRPictureBox aciy => logoPictureBox2;
+    private DevExpress.XtraReports.UI.XRPictureBox aciz => logoPictureBox3;
+
+    /// <summary>
+    /// The text printed in place of the values of a line that is not a main line.
+    /// </summary>
+    public string DefaultLaytimeStatementWords { get; set; }
+
+    /// <summary>
+    /// The copy of the group that the report prints, with its own list of lines.
+    /// </summary>
+    private static Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationGroupVM CreateReportGroup(Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationGroupVM group)
+    {
+        return new Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationGroupVM
+        {
+            IsStaggering = group.IsStaggering,
+            IsLoading = group.IsLoading,
+            SelectedPortKey = group.SelectedPortKey,
+            ReportSettings = group.ReportSettings,
+            Company = group.Company,
+            Operation = group.Operation,
+            Items = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.LaytimeOperationActualItem>(group.Items),
+        };
+    }
+
+    private void PrintSecondValue(object sender, System.ComponentModel.CancelEventArgs e) => PrintIntValue(sender, e);
+
+    private void PrintThirdValue(object sender, System.ComponentModel.CancelEventArgs e) => PrintIntValue(sender, e);
+
+    private void PrintFourthValue(object sender, System.ComponentModel.CancelEventArgs e) => PrintIntValue(sender, e);
+
+    private void PrintFifthValue(object sender, System.ComponentModel.CancelEventArgs e) => PrintIntValue(sender, e);
 }

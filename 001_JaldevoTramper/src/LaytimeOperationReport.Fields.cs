@@ -25,4 +25,59 @@ public partial class LaytimeOperationReport
     /// Whether the user has set the report's settings.
     /// </summary>
     public bool IsSettingsChanged => !(Settings is Jaldevo.App.Data.NoneCustomReportSettings);
+    // The report's own names of the members its pieces share.
+    private Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationVM acke => laytimeOperation;
+    private bool ackf => showRelatedMessages;
+    private bool ackg => showChildOperations;
+    private System.ComponentModel.IContainer ackl => components;
+    private XRLabel aclw => voyageLabel02;
+    private XRLabel acly => voyageLabel04;
+    private XRLabel acoi => itemLabel10;
+    private XRLabel acoj => itemLabel11;
+    private XRLabel acok => itemLabel12;
+    private XRLabel acom => itemLabel14;
+    private XRLabel acon => itemLabel15;
+    private XRLabel acoo => itemLabel16;
+    private ReportHeaderBand acpe => reportHeader;
+    private ReportFooterBand acph => reportFooter;
+    private XRPictureBox acpl => logoPicture04;
+
+    /// <summary>
+    /// The report's print settings, by the name its pieces use.
+    /// </summary>
+    public Jaldevo.App.Data.CustomReportSettings Setting
+    {
+        get => Settings;
+        set => Settings = value;
+    }
+
+    /// <summary>
+    /// Keeps the margins the user set, for the copies made from this report.
+    /// </summary>
+    private void SaveMargins(System.Drawing.Printing.Margins margins)
+    {
+        PageMargins = margins;
+    }
+
+    /// <summary>
+    /// Gives the report the margins and keeps them.
+    /// </summary>
+    public void SetMargin(System.Drawing.Printing.Margins margins)
+    {
+        SaveMargins(margins);
+        Margins = (System.Drawing.Printing.Margins)margins.Clone();
+    }
+
+    private void FormatFirstFieldLabel(object sender, System.ComponentModel.CancelEventArgs e) => FormatIntegerLabel(sender, e);
+
+    private void FormatSecondFieldLabel(object sender, System.ComponentModel.CancelEventArgs e) => FormatIntegerLabel(sender, e);
+
+    private void FormatThirdFieldLabel(object sender, System.ComponentModel.CancelEventArgs e) => FormatIntegerLabel(sender, e);
+    /// <summary>
+    /// Shows the report under the laytime's company code.
+    /// </summary>
+    private void ApplyCompanyCode(string code)
+    {
+        DisplayName = code;
+    }
 }

@@ -26,5 +26,15 @@ namespace Jaldevo.App.Data
             clone.Footer = (ReportTitleSetting)Footer.Clone();
             return clone;
         }
+
+        /// <summary>
+        /// The header, by the name the laytime report uses.
+        /// </summary>
+        public ReportTitleSetting FirstBackground => Header;
+
+        /// <summary>
+        /// The footer, by the name the laytime report uses.
+        /// </summary>
+        public ReportTitleSetting SecondBackground => Footer;
     }
 }

@@ -34,5 +34,7 @@ namespace Jaldevo.App.Data
         }
 
         public object Clone() => MemberwiseClone();
+
+        public void BuildBackground(XRPictureBox reportLogo, XRLabel reportLabel, XRPictureBox pageLogo, XRLabel pageLabel) => Apply(reportLogo, reportLabel, pageLogo, pageLabel);
     }
 }

@@ -13,5 +13,10 @@ namespace Jaldevo.Tramper.Types
         /// How many decimals quantities are printed with.
         /// </summary>
         public int QuantityDecimals { get; set; }
+
+        /// <summary>
+        /// How far the reports indent a line.
+        /// </summary>
+        public int Level { get; set; }
     }
 }

@@ -48,5 +48,15 @@ namespace Jaldevo.Tramper.Types
         /// The share of the time that counts, in percent.
         /// </summary>
         public double? Rate { get => rate; set => SetField(ref rate, value); }
+
+        /// <summary>
+        /// The kind of line the report prints it as.
+        /// </summary>
+        public string LineType { get; set; }
+
+        /// <summary>
+        /// The port the line belongs to.
+        /// </summary>
+        public IPort Port { get; set; }
     }
 }

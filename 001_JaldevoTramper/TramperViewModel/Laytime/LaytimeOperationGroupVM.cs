@@ -35,5 +35,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The actual laytime lines of the group's ports; null while the group holds none.
         /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.LaytimeOperationActualItem> Items { get; set; }
+
+        /// <summary>
+        /// The code of the group's operation.
+        /// </summary>
+        public string Operation { get; set; }
     }
 }

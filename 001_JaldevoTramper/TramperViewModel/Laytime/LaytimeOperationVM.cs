@@ -26,7 +26,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
 
         public void SetCanEdit(bool value) => canEdit = value;
 
-        public LaytimeOperation LaytimeOperation { get; } = new LaytimeOperation();
+        public LaytimeOperation LaytimeOperation { get; private set; } = new LaytimeOperation();
 
         private System.Collections.ObjectModel.ObservableCollection<LaytimeOperationActualItem> Items => LaytimeOperation.LaytimeOpSof.TimeTableItems;
 
@@ -246,5 +246,40 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The name the laytime's report is shown under: its port's name.
         /// </summary>
         public string ReportName => Port?.Port?.Name;
+
+        public LaytimeOperationVM()
+        {
+        }
+
+        /// <summary>
+        /// A view model of the same laytime for another owner (a report prints from its own one).
+        /// </summary>
+        public LaytimeOperationVM(object owner, LaytimeOperationVM source)
+        {
+            Owner = owner;
+            port = source.Port;
+            canEdit = source.canEdit;
+            LaytimeOperation = source.LaytimeOperation;
+            Operation = source.Operation;
+            ReportSettings = source.ReportSettings;
+            Company = source.Company;
+        }
+
+        /// <summary>
+        /// What the view model was made for; null for one that is not made for another owner.
+        /// </summary>
+        public object Owner { get; }
+
+        /// <summary>
+        /// The voyage of the operation the laytime belongs to.
+        /// </summary>
+        public VoyageItem Operation { get; set; } = new VoyageItem();
+
+        public VoyageSheet Voyage => Operation.Voyage;
+
+        /// <summary>
+        /// The itinerary entry the laytime is counted for.
+        /// </summary>
+        public VoyagePortItem CurrentPortItem => Port;
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Jaldevo.Tramper.Types.Voyage
@@ -16,5 +17,20 @@ namespace Jaldevo.Tramper.Types.Voyage
         }
 
         public bool AllowFollow => sheet.CargoSection.Cargos.Any() && sheet.PortSection.Ports.Count(port => port.Port != null) >= 2;
+
+        /// <summary>
+        /// The actual laytime lines of the voyage.
+        /// </summary>
+        public List<LaytimeOperationActualItem> ActualItems { get; } = new List<LaytimeOperationActualItem>();
+
+        /// <summary>
+        /// The code of the company the laytime is counted for.
+        /// </summary>
+        public string CompanyCode { get; set; }
+
+        /// <summary>
+        /// The company the laytime is counted for.
+        /// </summary>
+        public Company Company { get; set; } = new Company();
     }
 }

@@ -506,5 +506,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// What the ship calls at the port for: its rotation type.
         /// </summary>
         public PortRotationType Purpose => RotationType;
+
+        /// <summary>
+        /// The details of the item: the port call it belongs to.
+        /// </summary>
+        public PortDetail PortDetail { get; set; } = new PortDetail();
     }
 }

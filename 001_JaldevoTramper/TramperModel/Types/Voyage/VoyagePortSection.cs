@@ -44,5 +44,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The port of the section that a window works on; null for the whole section.
         /// </summary>
         public Jaldevo.Types.Port Port { get; set; }
+
+        public ObservableCollection<VoyagePortItem> PortItems => Ports;
     }
 }

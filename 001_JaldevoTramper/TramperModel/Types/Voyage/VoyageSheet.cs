@@ -219,5 +219,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The section being worked on: the port section.
         /// </summary>
         public VoyagePortSection CurrentSection => PortSection;
+
+        private VoyageLaytime laytime;
+
+        /// <summary>
+        /// The laytime of the sheet.
+        /// </summary>
+        public VoyageLaytime Laytime => laytime ??= new VoyageLaytime(this);
     }
 }

@@ -12,7 +12,7 @@ namespace DevExpress.XtraReports.UI
         public ParameterPanelLayoutItemCollection ParameterPanelLayoutItems { get; } = new ParameterPanelLayoutItemCollection();
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public ComponentCollection ComponentStorage { get; } = new ComponentCollection();
-        public DXMargins Margins { get; set; } = new DXMargins(100F, 100F, 100F, 100F);
+        public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
         public bool Landscape { get; set; }
         public int PageWidth { get; set; } = 850;
