@@ -525,5 +525,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsDeparted => Departure.HasValue;
 
         public Jaldevo.Tramper.Types.Bunker.PortBunker Bunkers => PortBunker;
+        public PortDetail PortDetail { get; set; } = new PortDetail();
     }
 }
