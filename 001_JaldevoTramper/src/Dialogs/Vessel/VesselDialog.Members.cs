@@ -284,5 +284,25 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         /// The dialog stays open after it saves the vessel: only OK or Cancel close it.
         /// </summary>
         public void DoNotClose() => CloseOnSave = false;
+
+        /// <summary>
+        /// Raised when the dialog closes confirmed (OK after a successful save).
+        /// </summary>
+        public event Action Confirmed;
+
+        protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+        {
+            base.OnClosing(e);
+            if (!e.Cancel && DialogResult == true)
+                Confirmed?.Invoke();
+        }
+
+        public VesselDialogSetter VesselDialogSetter => new VesselDialogSetter(this);
+
+        internal void ShowVessel(Types.VesselData vessel)
+        {
+            Item = (Types.VesselData)vessel?.Clone() ?? new Types.VesselData();
+            DataContext = Item;
+        }
     }
 }
