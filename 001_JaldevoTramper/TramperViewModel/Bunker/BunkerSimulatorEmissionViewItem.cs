@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Bunker
@@ -7,5 +8,21 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public BunkerType? BunkerType { get; set; }
 
         public BunkerSimulatorEmissionViewType ViewType { get; set; }
+
+        /// <summary>
+        /// The emission the row shows.
+        /// </summary>
+        public BunkerEmissionItem Item { get; set; }
+
+        /// <summary>
+        /// The fuel the row's figures are driven by, as <see cref="BunkerType" />; null on the
+        /// rows that total the fuels.
+        /// </summary>
+        public BunkerType? DriverType => BunkerType;
+
+        /// <summary>
+        /// The kind of row, as <see cref="ViewType" />.
+        /// </summary>
+        public BunkerSimulatorEmissionViewType ConsumptionType => ViewType;
     }
 }

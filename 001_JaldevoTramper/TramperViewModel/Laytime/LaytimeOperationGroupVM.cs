@@ -25,5 +25,20 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The print settings of the group's report.
         /// </summary>
         public Jaldevo.App.Data.CustomReportSettings ReportSettings { get; set; } = new Jaldevo.App.Data.CustomReportSettings();
+
+        /// <summary>
+        /// The company the laytimes are counted for.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Company Company { get; set; } = new Jaldevo.Tramper.Types.Company();
+
+        /// <summary>
+        /// The actual laytime lines of the group's ports; null while the group holds none.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.LaytimeOperationActualItem> Items { get; set; }
+
+        /// <summary>
+        /// The code of the group's operation.
+        /// </summary>
+        public string Operation { get; set; }
     }
 }

@@ -202,6 +202,36 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             }
         }
 
+        /// <summary>
+        /// The distances of the captain's arrival report, where one was imported.
+        /// </summary>
+        public void ImportDistance()
+        {
+            if (CaptainReport is ArrivalReport report)
+            {
+                Distance = report.DistanceTotal;
+                SecaDistance = report.DistanceEca;
+            }
+        }
+
+        /// <summary>
+        /// No AIS track is held here: the captain's reported distances are imported.
+        /// </summary>
+        public void ImportAisBasedDistance() => ImportDistance();
+
+        /// <summary>
+        /// The supplies the sheet's bunker simulator plans at this port replace the ones recorded.
+        /// </summary>
+        public void ImportSupplyFromBunkerSimulator()
+        {
+            PortSupplies.Clear();
+            foreach (var supply in TimeCharterVM.TimeCharterSheet.BunkerSection.Supplies.Where(supply => supply.PortIndex == PortIndex))
+            {
+                PortSupplies.Add(new PortSupplyViewItem { BunkerType = supply.BunkerType, Quantity = supply.Quantity, UnitPrice = supply.UnitPrice });
+            }
+            OnPropertyChanged(string.Empty);
+        }
+
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

@@ -2,8 +2,6 @@ namespace Jaldevo.Tramper.Types.Monitor
 {
     public class DepartureReport : CaptainReport
     {
-        public string PortName { get; set; }
-
         public double MaximumDistance { get; set; } = double.MaxValue;
 
         public double? TotalDistance { get; set; }
@@ -16,5 +14,7 @@ namespace Jaldevo.Tramper.Types.Monitor
         public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> Supplies { get; } = new System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double>();
 
         public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> ToSupplyDictionary() => new System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double>(Supplies);
+
+        public System.Collections.Generic.Dictionary<Jaldevo.Types.BunkerType, double> GetSupplies() => Supplies;
     }
 }

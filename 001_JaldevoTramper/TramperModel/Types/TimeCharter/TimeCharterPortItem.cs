@@ -231,6 +231,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsDelivered { get; set; }
 
         public bool HasDeparture => DepartureDate.HasValue;
+
+        public bool IsRecorded => HasArrival;
+
+        public bool IsDeparted => HasDeparture;
         public bool IsRedelivered { get; set; }
 
         /// <summary>
@@ -259,6 +263,13 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public Jaldevo.Types.Port Location => Port;
 
+        public DateTime? ArrivalTime { get => ArrivalDate; set => ArrivalDate = value; }
+
+        /// <summary>
+        /// Whether the ship leaves the port laden: the opposite of a TC ballast leg.
+        /// </summary>
+        public bool IsLaden => !IsTcBallast;
+
         /// <summary>
         /// The routing points sailed to the port; null while none were chosen.
         /// </summary>
@@ -271,5 +282,26 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? WorkingConsumption { get; set; }
 
         public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuEtsOption { get; set; }
+
+        /// <summary>
+        /// The port's working and idle days and consumptions, as the port consumption dialog edits them.
+        /// </summary>
+        public TimeCharterPortDetail PortDetail { get; set; } = new TimeCharterPortDetail();
+
+        public PortDetailMode PortDetailMode { get; set; }
+
+        public CargoDelay CargoDelay { get; set; } = new CargoDelay();
+
+        /// <summary>
+        /// The speed and sea time of the leg to the next port.
+        /// </summary>
+        public TimeSpeed TimeSpeed { get; set; } = new TimeSpeed();
+
+        public double? Speed { get; set; }
+
+        /// <summary>
+        /// The date the port counts for the charter, with the port's offset from UTC.
+        /// </summary>
+        public PortOperationDate OperationDate => new PortOperationDate(Date, Port?.UtcOffset);
     }
 }

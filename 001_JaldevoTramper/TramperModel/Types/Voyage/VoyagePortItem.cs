@@ -492,5 +492,39 @@ namespace Jaldevo.Tramper.Types.Voyage
         public string CargoItemKey { get; set; }
 
         public Jaldevo.Tramper.Types.Ets.PortAllowanceOption EuAllowanceOption { get; set; }
+
+        public DateTime? DepartureDateTime { get => Departure; set => Departure = value; }
+
+        public Jaldevo.Types.Port PortData => Port;
+
+        /// <summary>
+        /// Whether the stay at the port used the overstay allowance.
+        /// </summary>
+        public bool IsUsedOverstayAllowance { get; set; }
+
+        /// <summary>
+        /// What the ship calls at the port for: its rotation type.
+        /// </summary>
+        public PortRotationType Purpose => RotationType;
+
+        /// <summary>
+        /// Whether the port is removed from the voyage, as <see cref="IsDeleted" />.
+        /// </summary>
+        public bool IsRemoved => IsDeleted;
+
+        /// <summary>
+        /// The sequence number of the cargo the port is called for.
+        /// </summary>
+        public int CargoId => CargoSerial;
+
+        /// <summary>
+        /// The vessel has arrived at the port.
+        /// </summary>
+        public bool IsStayed => Arrival.HasValue;
+
+        public bool IsDeparted => Departure.HasValue;
+
+        public Jaldevo.Tramper.Types.Bunker.PortBunker Bunkers => PortBunker;
+        public PortDetail PortDetail { get; set; } = new PortDetail();
     }
 }

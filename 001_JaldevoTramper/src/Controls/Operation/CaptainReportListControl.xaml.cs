@@ -8,8 +8,6 @@ using Jaldevo.Tramper.Extensions;
 using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows;
-using Jaldevo.Custom.Extensions;
-using Jaldevo.Helpers;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Operation
@@ -97,7 +95,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // 0.
             if (report is null) Msg.Show(this, "Select order first");
             else
-                new PortalWindow().Show(Window.GetWindow(this), report.OrderID,
+                new PortalWindow().OpenMonitor(Window.GetWindow(this), report.OrderID,
                     (MonitorStep)this.GetViewModel<CaptainReportListVM>().Step, report.TaskID ?? 0);
         }
         #endregion

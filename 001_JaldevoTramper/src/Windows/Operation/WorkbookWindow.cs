@@ -63,11 +63,11 @@ namespace Jaldevo.Tramper.Windows.Operation
             // editor is offered.
             if (cargoReletVM.Sheet.Vessel != null)
             {
-                VesselViewWindow.ShowVesselViewWindow(this, cargoReletVM);
+                OpenModifyVessel(cargoReletVM);
             }
             else
             {
-                VesselNameEditWindow.ShowVesselNameEditWindow(this, cargoReletVM);
+                OpenAddVessel(cargoReletVM);
             }
         }
 
@@ -294,7 +294,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             cargoReletLaytimeCalculatorWindow = new CargoReletLaytimeCalculatorWindow
             {
                 Owner = this,
-                cargoReletSheetVM = viewModel.SheetVM as CargoReletSheetVM,
+                cargoReletSheetVM = viewModel.SheetVM as CargoReletVM,
                 cpType = cpType,
                 PortIndex = portIndex.GetValueOrDefault(),
                 WindowPosition = windowPosition,
