@@ -248,7 +248,7 @@ namespace Jaldevo.Tramper.Windows
         public void InstallDistance()
         {
             // インストールファイルのパスを取得する
-            string zipPath = TramperLocalDataStorage.GetWriteFilePath(Constants.EstimationInstallFileName, false);
+            string zipPath = TramperLocalDataStorage.GetWriteFilePath(Controls.Portal.Constants.EstimationInstallFileName, false);
             try
             {
                 string rootPath = TramperLocalDataStorage.GetLocalAppDataDesktopFolder("data");

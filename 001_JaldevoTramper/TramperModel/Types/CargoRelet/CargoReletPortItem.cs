@@ -376,5 +376,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public bool PortTimeIsUseAisData { get; set; }
 
         int IPortItem.Index => SequenceNumber;
+
+        /// <summary>
+        /// The number of the port within its sheet, as the record windows title it.
+        /// </summary>
+        public int IntermediateOrderNumber => SequenceNumber;
     }
 }
