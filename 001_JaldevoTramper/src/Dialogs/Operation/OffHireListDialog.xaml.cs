@@ -7,7 +7,6 @@ using System.Windows.Media;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using Jaldevo.App.Constants;
 using Jaldevo.App.Utilities;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel;
