@@ -202,7 +202,7 @@ public partial class BunkerSimulatorReport
         // Each consumption option maps to a fixed icon. An option not listed here gets no icon.
         switch (consumptionOption)
         {
-            case PortConsumptionOption.FilledBunkerPort:
+            case PortConsumptionOption.Auto:
                 // Both fill states return an icon, so the final null is reached only if IsFilled
                 // changes between the two calls.
                 if (PortBunkerChecker.IsFilled(dataObject.Port))
@@ -214,15 +214,15 @@ public partial class BunkerSimulatorReport
                         InstanceHolder2162.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                     );
                 return null;
-            case PortConsumptionOption.FilledBunkerRangePort:
+            case PortConsumptionOption.Exclude:
                 return InstanceHolder2172.ToImageSource(
                     InstanceHolder2162.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                 );
-            case PortConsumptionOption.EmptyBunkerPort:
+            case PortConsumptionOption.Include:
                 return InstanceHolder2172.ToImageSource(
                     InstanceHolder2162.LoadSvg(InstanceHolder2652.BunkerIcon())
                 );
-            case PortConsumptionOption.TransitBunkerPort:
+            case PortConsumptionOption.Manual:
                 return InstanceHolder2172.ToImageSource(
                     InstanceHolder2162.LoadSvg(InstanceHolder2672.TransitIcon())
                 );

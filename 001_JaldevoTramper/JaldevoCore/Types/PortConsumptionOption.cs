@@ -6,4 +6,8 @@ public enum PortConsumptionOption
 	WORKING_SEA,
 	WORKING_IDLE,
 	WORKING_IDLE_WORKING_SEA,
+	Auto,
+	Exclude,
+	Include,
+	Manual,
 }

@@ -1,0 +1,7 @@
+using Jaldevo.Tramper.Types;
+
+public static class TcOutDepartureResult
+{
+    public static bool IsDeparture(RoutePortItem item) =>
+        item.GetRotationType() == PortRotationType.Departure;
+}
