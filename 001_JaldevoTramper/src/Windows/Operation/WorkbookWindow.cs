@@ -25,7 +25,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // The window is built inside ShowWaiting, so its construction cost runs behind the
             // waiting indicator.
-            VesselListWindow window = ldDecorator.ShowWaiting(() => new VesselListWindow { CargoReletVM = cargoReletVM, WindowPosition = windowPosition });
+            VesselListWindow window = ldDecorator.ShowWaiting(() => new VesselListWindow(windowPosition, true));
             window.SafeActivated(() =>
             {
             });
