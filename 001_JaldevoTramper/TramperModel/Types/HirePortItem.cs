@@ -46,5 +46,9 @@ namespace Jaldevo.Tramper.Types
         }
 
         public PortBunker Bunker => PortBunker;
+
+        public bool IsDischarge => RotationType == PortRotationType.Discharge || RotationType == PortRotationType.DischargingOnly;
+
+        public bool IsBoth => RotationType == PortRotationType.LoadingDischarging;
     }
 }
