@@ -212,5 +212,21 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
         /// </summary>
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>
+        /// Whether a port call without a port stands before one that has a port.
+        /// </summary>
+        public bool HasPortCallGap()
+        {
+            var missing = false;
+            foreach (var portItem in Sheet.PortCalls.Items)
+            {
+                if (!portItem.HasPort)
+                    missing = true;
+                else if (missing)
+                    return true;
+            }
+            return false;
+        }
     }
 }
