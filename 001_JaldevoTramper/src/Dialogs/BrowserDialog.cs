@@ -85,5 +85,23 @@ namespace Jaldevo.Tramper.Dialogs
             : this(url, title, isPopUp, null)
         {
         }
+
+        public BrowserDialog(Jaldevo.Tramper.ViewModel.BrowserVM viewModel)
+            : this(viewModel.Url, null)
+        {
+            DataContext = viewModel;
+        }
+
+        /// <summary>
+        /// Shows the text of the key as the title.
+        /// </summary>
+        public void SetHeader(string key) => Title = Jaldevo.Types.Helpers.Localize.Get(key);
+
+        /// <summary>
+        /// The key of the result the shown page gives.
+        /// </summary>
+        public string ResultKey { get; private set; }
+
+        public void SetResultKey(string key) => ResultKey = key;
     }
 }
