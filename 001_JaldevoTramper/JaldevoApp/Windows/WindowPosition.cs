@@ -248,5 +248,10 @@ namespace Jaldevo.App.Windows
         /// Sizes and places the window as the position says; a null position leaves it as it is.
         /// </summary>
         public static void GetOwnerSize(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// The left of the place the window opens at: its screen point, else its owner's left.
+        /// </summary>
+        public double Left => ScreenPoint?.X ?? Owner?.Left ?? 0;
     }
 }
