@@ -15,5 +15,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The whole consumption at the port.
         /// </summary>
         public double GetValueOrDefault() => Total;
+
+        /// <summary>
+        /// The whole consumption as fuel quantities are shown: to two decimal places.
+        /// </summary>
+        public double ToRound() => System.Math.Round(Total, 2);
     }
 }
