@@ -14,5 +14,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// known.
         /// </summary>
         public static string Format(string url, params string[] args) => url == null ? "about:blank" : string.Format(url, args);
+
+        public static string Weather => ServiceUrl.Get(nameof(Weather));
     }
 }

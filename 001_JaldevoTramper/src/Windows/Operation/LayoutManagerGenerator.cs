@@ -11,5 +11,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         public static string GenerateBunkerIndex() => WebUrl.Format(WebUrl.BunkerIndex);
 
         public static string GenerateEcaList() => UriExt.Create(TramperUri.EcaListHtml);
+
+        public static string GenerateWeather() => WebUrl.Format(WebUrl.Weather);
     }
 }

@@ -369,5 +369,16 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The dialog edits the routing points of the sheet's own port item; the sheet is loaded again.
         /// </summary>
         private void ApplyRoutingPoint(CargoReletVM cargoReletVM, CargoReletPortItem portItem, RoutingPointListDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+
+        /// <summary>
+        /// Opens the weather forecast page; the weather button stays off while it is open.
+        /// </summary>
+        private void ShowWeather()
+        {
+            var dialog = new BrowserDialog(new BrowserVM(LayoutManagerGenerator.GenerateWeather())) { Owner = this };
+            dialog.Closed += (sender, e) => bbiWeather.IsEnabled = true;
+            bbiWeather.IsEnabled = false;
+            dialog.Show();
+        }
     }
 }
