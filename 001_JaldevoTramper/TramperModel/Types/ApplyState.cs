@@ -15,8 +15,18 @@ namespace Jaldevo.Tramper.Types
         public int QuantityDecimals { get; set; }
 
         /// <summary>
-        /// How far the reports indent a line.
+        /// The level the user's reports are marked with.
         /// </summary>
         public int Level { get; set; }
+
+        /// <summary>
+        /// The period the reports apply to, as printed.
+        /// </summary>
+        public string DateRange { get; set; }
+
+        /// <summary>
+        /// The rate the reports convert amounts at; null for none.
+        /// </summary>
+        public double? ExchangeRate { get; set; }
     }
 }

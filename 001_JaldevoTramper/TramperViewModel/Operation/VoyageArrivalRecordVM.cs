@@ -6,6 +6,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
@@ -224,6 +225,37 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         public void ImportAisEastimatedDistance() => ImportAisDistance();
+
+        /// <summary>
+        /// The captain's report gives the arrival time and the bunkers remaining on board.
+        /// </summary>
+        public void ApplyMonitorReport(CaptainReport report)
+        {
+            if (report == null)
+            {
+                return;
+            }
+            PortItem.Arrival = report.ProjectDateTime();
+            foreach (var rob in report.Rob)
+            {
+                UpdateRobRob(rob.Key, rob.Value);
+            }
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// The supplies the sheet's bunker simulator plans at this port replace the ones recorded.
+        /// </summary>
+        public void ImportPrevSheetSupply()
+        {
+            PortSupplies.Clear();
+            foreach (var supply in VoyageVM.Sheet.BunkerSection.Supplies.Where(supply => supply.PortIndex == PortIndex))
+            {
+                PortSupplies.Add(new PortSupplyViewItem { BunkerType = supply.BunkerType, Quantity = supply.Quantity, UnitPrice = supply.UnitPrice });
+                changedSupplies.Add(supply.BunkerType);
+            }
+            OnPropertyChanged(string.Empty);
+        }
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

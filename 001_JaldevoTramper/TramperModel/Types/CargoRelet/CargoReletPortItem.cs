@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     /// <summary>
     /// A port of a cargo relet's route.
     /// </summary>
-    public class CargoReletPortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged
+    public class CargoReletPortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged, IPortItem
     {
         public IPort Port { get; set; }
 
@@ -120,6 +120,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The sequence number of the cargo worked at the port.
         /// </summary>
         public int CargoSerial { get; set; }
+
+        /// <summary>
+        /// The sequence number of the cargo the port is called for.
+        /// </summary>
+        public int OrderCargoId => CargoSerial;
 
         public bool IsBetweenDestinationPorts { get; set; }
 
@@ -369,5 +374,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// Whether the port times come from AIS data rather than from editing.
         /// </summary>
         public bool PortTimeIsUseAisData { get; set; }
+
+        int IPortItem.Index => SequenceNumber;
     }
 }

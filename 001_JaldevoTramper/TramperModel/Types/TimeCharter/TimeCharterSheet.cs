@@ -23,6 +23,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public ObservableCollection<TimeCharterPortItem> Port => PortSection.Ports;
 
+        /// <summary>
+        /// The ports the vessel calls at, with their arrivals and departures.
+        /// </summary>
+        public TimeCharterPortSection Schedule => PortSection;
+
         public string Note { get; set; }
 
         public bool IsEcaApplied { get; set; }
@@ -51,6 +56,13 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             public IEnumerable<BunkerType> BunkerTypes => UsedBunkerTypes;
 
         public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
+
+        /// <summary>
+        /// The bunker prices and supplies of the sheet.
+        /// </summary>
+        public Bunker.BunkerSection BunkerSection { get; set; } = new Bunker.BunkerSection();
+
+        public Bunker.BunkerSection BunkerSimulator => BunkerSection;
 
         public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
 

@@ -23,6 +23,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public VoyageCargoSection VoyageCargoSection => CargoSection;
 
+        public VoyageCargoSection CargoItems => CargoSection;
+
         public HireData HireData { get; } = new HireData();
 
         public List<VoyagePortItem> PortItems { get; } = new List<VoyagePortItem>();
@@ -206,6 +208,13 @@ namespace Jaldevo.Tramper.Types.Voyage
         public IList<double> AddChargeList { get; set; }
         public Bunker.SheetBunkerExpenseState BunkerExpense { get; } = new Bunker.SheetBunkerExpenseState();
 
+        /// <summary>
+        /// The bunker prices and supplies of the sheet.
+        /// </summary>
+        public Bunker.BunkerSection BunkerSection { get; set; } = new Bunker.BunkerSection();
+
+        public Bunker.BunkerSection BunkerPriceSheet => BunkerSection;
+
         public int? ItemId { get; set; }
 
         public VoyageEuEts EuEts { get; } = new VoyageEuEts();
@@ -226,5 +235,20 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The laytime of the sheet.
         /// </summary>
         public VoyageLaytime Laytime => laytime ??= new VoyageLaytime(this);
+
+        /// <summary>
+        /// The sheet's bunker simulation.
+        /// </summary>
+        public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
+
+        /// <summary>
+        /// The fuel the vessel burns on the voyage, as <see cref="FuelType" />.
+        /// </summary>
+        public string FuelName => FuelType;
+
+        /// <summary>
+        /// The bunker types the sheet uses, as <see cref="UsedBunkerTypes" />.
+        /// </summary>
+        public IEnumerable<BunkerType> Bunkers => UsedBunkerTypes;
     }
 }

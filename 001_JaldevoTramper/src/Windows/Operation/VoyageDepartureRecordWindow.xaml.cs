@@ -832,7 +832,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             // The port-charge window works on a clone of the current section. Its result comes
             // back only through SetPortCharge.
-            var portChargeWindow = new PortChargeWindow((VoyagePortSection)ViewModel.Voyage.CurrentSection.Clone(), ViewModel.PortIndex, false, ViewModel.OperationWorkbook.VesselId, ViewModel.IsReadOnly, this.GetWindowPosition(WindowStartupLocation.CenterOwner), true);
+            var portChargeWindow = new PortChargeWindow((VoyagePortSection)ViewModel.Voyage.CurrentSection.Clone(), ViewModel.PortIndex, false, ViewModel.OperationWorkbook.Vessel, ViewModel.IsReadOnly, this.GetWindowPosition(WindowStartupLocation.CenterOwner), true);
 
             portChargeWindow.ShowDialog(() => ViewModel.SetPortCharge((VoyagePortSection)portChargeWindow.PortSection.Clone()));
         }
@@ -840,7 +840,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void BtnImportSheet_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // The sheet list is limited to this vessel's workbooks.
-            var window = ldLoading.ShowWaiting(() => new OperationListWindow(this.GetWindowPosition(WindowStartupLocation.CenterOwner), vessel.VesselId, null, null, false, true));
+            var window = ldLoading.ShowWaiting(() => new OperationListWindow(this.GetWindowPosition(WindowStartupLocation.CenterOwner), vessel, null, null, false, true));
             if (window.ShowDialog() == true)
             {
                 ImportPrevSheet(window.SelectedWorkbookId);
