@@ -508,11 +508,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public PortRotationType Purpose => RotationType;
 
         /// <summary>
-        /// The details of the item: the port call it belongs to.
-        /// </summary>
-        public PortDetail PortDetail { get; set; } = new PortDetail();
-
-        /// <summary>
         /// Whether the port is removed from the voyage, as <see cref="IsDeleted" />.
         /// </summary>
         public bool IsRemoved => IsDeleted;
@@ -530,5 +525,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         public bool IsDeparted => Departure.HasValue;
 
         public Jaldevo.Tramper.Types.Bunker.PortBunker Bunkers => PortBunker;
+        public PortDetail PortDetail { get; set; } = new PortDetail();
     }
 }

@@ -229,17 +229,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public VoyagePortSection CurrentSection => PortSection;
 
-        private VoyageLaytime laytime;
-
-        /// <summary>
-        /// The laytime of the sheet.
-        /// </summary>
-        public VoyageLaytime Laytime => laytime ??= new VoyageLaytime(this);
-
         /// <summary>
         /// The sheet's bunker simulation.
         /// </summary>
         public Bunker.BunkerSimulatorData BunkerSimulatorData { get; set; } = new Bunker.BunkerSimulatorData();
+        private VoyageLaytime laytime;
 
         /// <summary>
         /// The fuel the vessel burns on the voyage, as <see cref="FuelType" />.
@@ -250,5 +244,6 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The bunker types the sheet uses, as <see cref="UsedBunkerTypes" />.
         /// </summary>
         public IEnumerable<BunkerType> Bunkers => UsedBunkerTypes;
+        public VoyageLaytime Laytime => laytime ??= new VoyageLaytime(this);
     }
 }
