@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a time charter sheet of an estimation workbook.
     /// </summary>
-    public class TimeCharterVM : INotifyPropertyChanged, ISheetVM
+    public class TimeCharterVM : SheetVMCommon, INotifyPropertyChanged, ISheetVM
     {
         private string focusedPortSyncId;
         private object focusedPort;
@@ -390,53 +390,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             return Result.Valid;
         }
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
-
-        private Jaldevo.Types.AntiPiracyTypes? antiPiracyType;
-
-        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
-
-        public SheetEcaOption EcaOption { get; } = new SheetEcaOption();
-
-        public void SetEcaOption(object codeNoItem, object listItem, object contractTag)
-        {
-            EcaOption.CodeNoItem = codeNoItem;
-            EcaOption.ListItem = listItem;
-            EcaOption.ContractTag = contractTag;
-        }
-
-        public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyTypes() => antiPiracyType;
-
-        public void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType) => this.antiPiracyType = antiPiracyType;
-
-        public void CopyFrom(ISheet sheet)
-        {
-            var target = (this as ISheetVM)?.Sheet;
-            if (sheet == null || target == null || ReferenceEquals(sheet, target))
-                return;
-            target.Note = sheet.Note;
-            target.IsEcaApplied = sheet.IsEcaApplied;
-            target.EcaWaterConsumptionCO2 = sheet.EcaWaterConsumptionCO2;
-            target.EcaWaterConsumptionSO2 = sheet.EcaWaterConsumptionSO2;
-        }
-
-        /// <summary>
-        /// Whether the navigation formula is used, and the list chosen in its dialog.
-        /// </summary>
-        public bool NavigationFormula { get; private set; }
-
-        public int NavigationFormulaListSu { get; private set; }
-
-        public void HandleReturnNavigationFormulaDialog(bool navigationFormula, int selectedListSu)
-        {
-            NavigationFormula = navigationFormula;
-            NavigationFormulaListSu = selectedListSu;
-        }
-
-        public int? ItemId => (this as ISheetVM)?.SheetId;
-
-        public event System.EventHandler DistanceRequested;
-
-        public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
 
         /// <summary>
         /// Takes the sea margins edited on a copy of the sheet into the sheet.

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// <summary>
     /// View model of a voyage sheet of an estimation workbook.
     /// </summary>
-    public class VoyageVM : INotifyPropertyChanged, ISheetVM
+    public class VoyageVM : SheetVMCommon, INotifyPropertyChanged, ISheetVM
     {
         private string editedPortSyncId;
         private object editedRoutingPoint;
@@ -333,52 +333,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public bool IsActiveCargoOpe() => VoyageSheet.ActiveCargo?.IsActiveCargoOpe ?? false;
 
-        private Jaldevo.Types.AntiPiracyTypes? antiPiracyType;
-
-        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
-
-        public SheetEcaOption EcaOption { get; } = new SheetEcaOption();
-
-        public void SetEcaOption(object codeNoItem, object listItem, object contractTag)
-        {
-            EcaOption.CodeNoItem = codeNoItem;
-            EcaOption.ListItem = listItem;
-            EcaOption.ContractTag = contractTag;
-        }
-
-        public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyTypes() => antiPiracyType;
-
-        public void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType) => this.antiPiracyType = antiPiracyType;
-
-        public void CopyFrom(ISheet sheet)
-        {
-            var target = (this as ISheetVM)?.Sheet;
-            if (sheet == null || target == null || ReferenceEquals(sheet, target))
-                return;
-            target.Note = sheet.Note;
-            target.IsEcaApplied = sheet.IsEcaApplied;
-            target.EcaWaterConsumptionCO2 = sheet.EcaWaterConsumptionCO2;
-            target.EcaWaterConsumptionSO2 = sheet.EcaWaterConsumptionSO2;
-        }
-
-        /// <summary>
-        /// Whether the navigation formula is used, and the list chosen in its dialog.
-        /// </summary>
-        public bool NavigationFormula { get; private set; }
-
-        public int NavigationFormulaListSu { get; private set; }
-
-        public void HandleReturnNavigationFormulaDialog(bool navigationFormula, int selectedListSu)
-        {
-            NavigationFormula = navigationFormula;
-            NavigationFormulaListSu = selectedListSu;
-        }
-
-        public int? ItemId => (this as ISheetVM)?.SheetId;
-
-        public event System.EventHandler DistanceRequested;
-
-        public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
         /// <summary>
         /// Takes the chosen vessel; none changes nothing.
         /// </summary>

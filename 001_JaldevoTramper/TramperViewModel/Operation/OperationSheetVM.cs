@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// What the voyage, cargo relet and time charter sheet view models of an operation workbook share:
     /// the sheet's name and type, and whether it is read-only or being edited.
     /// </summary>
-    public abstract class OperationSheetVM
+    public abstract class OperationSheetVM : SheetVMCommon
     {
         public string Name { get; set; }
 
@@ -110,53 +110,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             sheet.NavigationFormulaType = navigationFormulaType;
             sheet.NavigationFormulaField = navigationFormulaField;
         }
-
-        private Jaldevo.Types.AntiPiracyTypes? antiPiracyType;
-
-        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
-
-        public SheetEcaOption EcaOption { get; } = new SheetEcaOption();
-
-        public void SetEcaOption(object codeNoItem, object listItem, object contractTag)
-        {
-            EcaOption.CodeNoItem = codeNoItem;
-            EcaOption.ListItem = listItem;
-            EcaOption.ContractTag = contractTag;
-        }
-
-        public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyTypes() => antiPiracyType;
-
-        public void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType) => this.antiPiracyType = antiPiracyType;
-
-        public void CopyFrom(ISheet sheet)
-        {
-            var target = (this as ISheetVM)?.Sheet;
-            if (sheet == null || target == null || ReferenceEquals(sheet, target))
-                return;
-            target.Note = sheet.Note;
-            target.IsEcaApplied = sheet.IsEcaApplied;
-            target.EcaWaterConsumptionCO2 = sheet.EcaWaterConsumptionCO2;
-            target.EcaWaterConsumptionSO2 = sheet.EcaWaterConsumptionSO2;
-        }
-
-        /// <summary>
-        /// Whether the navigation formula is used, and the list chosen in its dialog.
-        /// </summary>
-        public bool NavigationFormula { get; private set; }
-
-        public int NavigationFormulaListSu { get; private set; }
-
-        public void HandleReturnNavigationFormulaDialog(bool navigationFormula, int selectedListSu)
-        {
-            NavigationFormula = navigationFormula;
-            NavigationFormulaListSu = selectedListSu;
-        }
-
-        public int? ItemId => (this as ISheetVM)?.SheetId;
-
-        public event System.EventHandler DistanceRequested;
-
-        public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
 
         /// <summary>
         /// The workbook the sheet belongs to.

@@ -1,0 +1,58 @@
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.ViewModel
+{
+    /// <summary>
+    /// What the estimation and operation sheet view models share: the sheet's contract, ECA and
+    /// anti-piracy options, copying from another sheet, the navigation formula and distance requests.
+    /// </summary>
+    public abstract class SheetVMCommon
+    {
+        private Jaldevo.Types.AntiPiracyTypes? antiPiracyType;
+
+        public Jaldevo.Tramper.Types.Contract.IContract Contract { get; set; }
+
+        public SheetEcaOption EcaOption { get; } = new SheetEcaOption();
+
+        public void SetEcaOption(object codeNoItem, object listItem, object contractTag)
+        {
+            EcaOption.CodeNoItem = codeNoItem;
+            EcaOption.ListItem = listItem;
+            EcaOption.ContractTag = contractTag;
+        }
+
+        public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyTypes() => antiPiracyType;
+
+        public void ApplyAntiPiracyType(Jaldevo.Types.AntiPiracyTypes antiPiracyType) => this.antiPiracyType = antiPiracyType;
+
+        public void CopyFrom(ISheet sheet)
+        {
+            var target = (this as ISheetVM)?.Sheet;
+            if (sheet == null || target == null || ReferenceEquals(sheet, target))
+                return;
+            target.Note = sheet.Note;
+            target.IsEcaApplied = sheet.IsEcaApplied;
+            target.EcaWaterConsumptionCO2 = sheet.EcaWaterConsumptionCO2;
+            target.EcaWaterConsumptionSO2 = sheet.EcaWaterConsumptionSO2;
+        }
+
+        /// <summary>
+        /// Whether the navigation formula is used, and the list chosen in its dialog.
+        /// </summary>
+        public bool NavigationFormula { get; private set; }
+
+        public int NavigationFormulaListSu { get; private set; }
+
+        public void HandleReturnNavigationFormulaDialog(bool navigationFormula, int selectedListSu)
+        {
+            NavigationFormula = navigationFormula;
+            NavigationFormulaListSu = selectedListSu;
+        }
+
+        public int? ItemId => (this as ISheetVM)?.SheetId;
+
+        public event System.EventHandler DistanceRequested;
+
+        public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
+    }
+}
