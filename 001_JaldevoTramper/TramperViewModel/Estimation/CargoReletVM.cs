@@ -466,5 +466,25 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         public string FullName => Name;
+
+        /// <summary>
+        /// The distances of the sheet's route.
+        /// </summary>
+        public CargoReletDistances Distances => new CargoReletDistances(Sheet.PortSection);
+
+        /// <summary>
+        /// The estimation sheets an operation started from this sheet is linked to.
+        /// </summary>
+        public System.Collections.Generic.List<int> EstimationSheetIds { get; } = new System.Collections.Generic.List<int>();
+
+        /// <summary>
+        /// Links the operation about to start to this sheet.
+        /// </summary>
+        public void SetEstimationInfo()
+        {
+            EstimationSheetIds.Clear();
+            if (SheetId.HasValue)
+                EstimationSheetIds.Add(SheetId.Value);
+        }
     }
 }

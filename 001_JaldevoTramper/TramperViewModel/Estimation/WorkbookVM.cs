@@ -473,5 +473,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             IsModified = true;
             SheetUpdated?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// The item of the workbook that is active: the selected sheet.
+        /// </summary>
+        public ISheetVM ActiveItem => ActiveSheet;
     }
 }

@@ -207,5 +207,17 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                     InvalidPortItems.Add(item);
             }
         }
+
+        /// <summary>
+        /// The view model of the sheet's charter party parts: the sheet's own.
+        /// </summary>
+        public CargoReletVM CpVM => this;
+
+        /// <summary>
+        /// The sheet's vessel; null while the sheet has none.
+        /// </summary>
+        public VesselSpeedVM VesselVM => Vessel.VesselData == null ? null : new VesselSpeedVM(Vessel.VesselData);
+
+        public RouteVM RouteVM => new RouteVM(Sheet);
     }
 }

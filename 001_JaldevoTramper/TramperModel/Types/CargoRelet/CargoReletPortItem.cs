@@ -381,5 +381,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The number of the port within its sheet, as the record windows title it.
         /// </summary>
         public int IntermediateOrderNumber => SequenceNumber;
+
+        /// <summary>
+        /// Whether the vessel's arrival at the port is recorded.
+        /// </summary>
+        public bool IsArrived => IsArrivalTime;
     }
 }

@@ -138,5 +138,40 @@ namespace Jaldevo.Tramper.Windows.Contract
                 }
             }
         }
+
+        /// <summary>
+        /// Raised when the list closes with a contract chosen.
+        /// </summary>
+        public event Action Applied;
+
+        /// <summary>
+        /// The contract chosen; null while none is.
+        /// </summary>
+        public IContract Contract => SelectedContract;
+
+        /// <summary>
+        /// The window the list was opened from, when the portal keeps it among its favourites.
+        /// </summary>
+        public Jaldevo.Tramper.Windows.IPortalFavoriteWindow FavoriteWindow { get; private set; }
+
+        /// <summary>
+        /// The list searched for the contracts a sheet of <paramref name="sheetType" /> can load:
+        /// voyage charters for a cargo relet sheet, time charters for a time charter sheet, any for
+        /// a voyage sheet. <see cref="Applied" /> is raised when it closes with a contract chosen.
+        /// </summary>
+        public static ContractListWindow Create(SheetType sheetType, string companyCode, VesselData vessel, bool isSelectMode, WindowPosition windowPosition, Jaldevo.Tramper.Windows.IPortalFavoriteWindow favoriteWindow)
+        {
+            ContractType? contractType = sheetType == SheetType.CargoRelet ? ContractType.VoyageCharter
+                : sheetType == SheetType.TimeCharter ? ContractType.TimeCharter
+                : (ContractType?)null;
+            var window = Load(windowPosition, contractType, null, true, isSelectMode);
+            window.FavoriteWindow = favoriteWindow;
+            window.Closed += (sender, e) =>
+            {
+                if (window.SelectedContractId != 0)
+                    window.Applied?.Invoke();
+            };
+            return window;
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             var vesselData = Jaldevo.Tramper.ViewModel.Estimation.CargoReletVM.GetVesselData(cargoReletVM.Vessel, cargoReletVM.Year);
             // The calculator edits a clone of the quantity. The sheet's quantity is replaced only
             // when Applied fires, so cancelling the dialog leaves the sheet unchanged.
-            var dialog = Jaldevo.Tramper.Dialogs.CargoRelet.LoadableQuantityCalculatorDialog.Create((LoadableQuantity)cargoReletVM.CargoRelet.LoadableQuantity.Clone(), vesselData, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
+            var dialog = LoadableQuantityCalculatorWindow.Create((LoadableQuantity)cargoReletVM.CargoRelet.LoadableQuantity.Clone(), vesselData, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
             dialog.Applied += () => cargoReletVM.CargoRelet.LoadableQuantity = dialog.LoadableQuantity;
         }
         /// <summary>
