@@ -75,5 +75,7 @@ namespace Jaldevo.Tramper.ViewModel
         /// The name the sheet is shown under in questions about it.
         /// </summary>
         string FullName { get; }
+
+        int SailingStatus { get; }
     }
 }

@@ -54,5 +54,10 @@ namespace Jaldevo.Tramper.ViewModel
         public event System.EventHandler DistanceRequested;
 
         public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>
+        /// The sailing status the sheet's navigation formula is made for.
+        /// </summary>
+        public int SailingStatus { get; set; }
     }
 }

@@ -100,5 +100,12 @@ namespace Jaldevo.App.Controls
             if (NavigationFormulaType.HasValue && NavigationFormulaField.HasValue)
                 Initialize(NavigationFormulaType.Value, NavigationFormulaField.Value);
         }
+
+        /// <summary>
+        /// Shows the panel with the navigation formula of a sheet of the type, for its sailing
+        /// status.
+        /// </summary>
+        public void CreateNavigationFormula(Jaldevo.Tramper.Types.SheetType sheetType, int sailingStatus) =>
+            Initialize((int)sheetType, sailingStatus);
     }
 }

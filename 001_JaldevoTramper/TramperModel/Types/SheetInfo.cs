@@ -14,5 +14,12 @@ namespace Jaldevo.Tramper.Types
         public int? SheetId { get => Id; set => Id = value; }
 
         public string Name { get; set; }
+
+        /// <summary>
+        /// The folder the sheet's workbook is filed in.
+        /// </summary>
+        public string Folder { get; set; }
+
+        public string GetFolder() => Folder;
     }
 }

@@ -99,5 +99,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The contract entries of the main tab.
         /// </summary>
         public ToOperationContractTab MainTabItem => new ToOperationContractTab(Contracts);
+
+        /// <summary>
+        /// The id of the operation started, as the operation service gives it; 0 until it does (the
+        /// service is not rebuilt).
+        /// </summary>
+        public int OperationId { get; set; }
     }
 }

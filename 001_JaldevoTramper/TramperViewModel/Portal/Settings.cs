@@ -32,5 +32,10 @@ namespace Jaldevo.Tramper.ViewModel.Portal
         /// When a new user is asked to choose vessels; by default only while the list is empty.
         /// </summary>
         public static ShowInitialVesselSelectDialog ShowInitialVesselSelectDialog { get; set; } = ShowInitialVesselSelectDialog.ShowWhenVesselCountIs0;
+
+        /// <summary>
+        /// The user's option of the name, as <see cref="GetValue" /> holds it.
+        /// </summary>
+        public object GetOption(string name) => GetValue(name);
     }
 }

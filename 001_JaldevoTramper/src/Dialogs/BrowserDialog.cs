@@ -103,5 +103,37 @@ namespace Jaldevo.Tramper.Dialogs
         public string ResultKey { get; private set; }
 
         public void SetResultKey(string key) => ResultKey = key;
+
+        /// <summary>
+        /// Whether the page may be reloaded from the dialog.
+        /// </summary>
+        public bool IsRefreshable { get; set; }
+
+        public BrowserDialog SetOwner(Window owner)
+        {
+            Owner = owner;
+            return this;
+        }
+
+        public BrowserDialog SetWidth(double width)
+        {
+            Width = width;
+            return this;
+        }
+
+        public BrowserDialog SetHeight(double height)
+        {
+            Height = height;
+            return this;
+        }
+
+        /// <summary>
+        /// Raised when the dialog has closed.
+        /// </summary>
+        public event EventHandler BrowserClosed
+        {
+            add => Closed += value;
+            remove => Closed -= value;
+        }
     }
 }

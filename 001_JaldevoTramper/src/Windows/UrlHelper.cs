@@ -37,5 +37,10 @@ namespace Jaldevo.Tramper.Windows
         /// The product's home page; no address is known.
         /// </summary>
         public static string GetTramperUrl() => null;
+
+        /// <summary>
+        /// The address as an absolute address.
+        /// </summary>
+        public static Uri ToUri( string url ) => new Uri( url, UriKind.Absolute );
     }
 }

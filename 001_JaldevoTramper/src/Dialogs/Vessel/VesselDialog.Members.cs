@@ -304,5 +304,14 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             Item = (Types.VesselData)vessel?.Clone() ?? new Types.VesselData();
             DataContext = Item;
         }
+
+        /// <summary>
+        /// A dialog of the vessel read, over <paramref name="owner" /> (see the constructor taking
+        /// a window position).
+        /// </summary>
+        public VesselDialog(Window owner, ReadVesselResponse response, Action<int?, Types.VesselData> saved, bool isReadOnly)
+            : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saved, isReadOnly)
+        {
+        }
     }
 }

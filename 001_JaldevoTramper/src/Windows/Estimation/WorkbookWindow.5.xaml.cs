@@ -203,8 +203,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
             browser.BrowserClosed += OnSheetSelectionChanged;
             browser.Show();
             bbiBunkerIndex.IsEnabled = false;
-            ucTimeCharter.BunkerIndexButton.IsEnabled = false;
-            ucVoyage.BunkerIndexButton.IsEnabled = false;
+            ucTimeCharter.BunkerInfoButton.IsEnabled = false;
+            ucVoyage.BunkerInfoButton.IsEnabled = false;
         }
 
         private void BbiWeather_ItemClick(object sender, DevExpress.Xpf.Bars.ItemClickEventArgs e)
@@ -366,7 +366,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void ShowFeedback()
         {
-            new FeedbackWindow(this).ShowDialog();
+            new Feedback(this).ShowDialog();
         }
 
 
