@@ -191,5 +191,10 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public static implicit operator Vessel.VesselInfo(VesselData vessel) =>
             vessel == null ? null : new Vessel.VesselInfo { Name = vessel.Name, VesselId = vessel.VesselId };
+
+        /// <summary>
+        /// The vessel's bunker consumption in all.
+        /// </summary>
+        public Bunker.BunkerConsumption Consumption { get; set; }
     }
 }

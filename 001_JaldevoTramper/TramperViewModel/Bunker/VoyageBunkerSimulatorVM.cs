@@ -178,5 +178,10 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public string Title { get; set; }
 
         public bool CanShare { get; set; }
+
+        /// <summary>
+        /// The consumption the simulator works the bunkers out with: its speed.
+        /// </summary>
+        public SpeedType BunkerConsumptionOption => SpeedType;
     }
 }

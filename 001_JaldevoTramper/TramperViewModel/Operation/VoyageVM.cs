@@ -228,5 +228,25 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             }
             return false;
         }
+
+        /// <summary>
+        /// The voyage's bunker expenses, one a bunker type.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<Jaldevo.Tramper.Types.Bunker.BunkerExpense> VoyageBunkerSection => Sheet.Items;
+
+        /// <summary>
+        /// The vessel of the voyage sheet.
+        /// </summary>
+        public VesselData VesselData => Sheet.VesselData;
+
+        /// <summary>
+        /// The bunker part of the voyage: its stock.
+        /// </summary>
+        public VoyageBunkerVM Bunker { get; } = new VoyageBunkerVM();
+
+        /// <summary>
+        /// Tells the bunker stock's bindings that its tooltips are to be read again.
+        /// </summary>
+        public void ChangeBunkerStockTooltipProperties() => Bunker.BunkerStockVM.RefreshTooltips();
     }
 }

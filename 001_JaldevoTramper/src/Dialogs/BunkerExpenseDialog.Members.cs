@@ -35,5 +35,16 @@ namespace Jaldevo.Tramper.Dialogs
 		/// </summary>
 		public static BunkerExpenseDialog Create(WindowPosition windowPosition, MultiBunkerPrice bunkerPrices, IEnumerable<BunkerExpense> bunkerExpenses) =>
 			new BunkerExpenseDialog(windowPosition, bunkerExpenses);
+
+		/// <summary>
+		/// The dialog on the bunker expenses given, one row each, then the consumption's total.
+		/// </summary>
+		public BunkerExpenseDialog(WindowPosition windowPosition, IEnumerable<BunkerExpense> bunkerExpenses, BunkerConsumption consumption)
+		{
+			this.InitializeComponent();
+			this.gcTcOut.Visible = false;
+			this.Initialize(bunkerExpenses, consumption, false);
+			WindowPositionManager.SetWindowPosition(windowPosition, this);
+		}
 	}
 }

@@ -70,7 +70,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
         }
 
         private void UcVoyage_VesselDetailClick(object sender, EventArgs e) {
-            new VesselWindow(this.Owner,viewModel.VesselData).ShowWaiting();
+            VesselDetailWindow.Create(this.Owner,viewModel.VesselData).ShowDialog();
         }
         private void UcVoyage_SheetComparisonClick(object sender, EventArgs e) {
             ShowSheetComparison();
