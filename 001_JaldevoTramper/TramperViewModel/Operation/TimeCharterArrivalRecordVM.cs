@@ -234,5 +234,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
+        /// The bunkers the vessel is delivered into the time charter with: the time charter's
+        /// bunker prices and quantities.
+        /// </summary>
+        public TimeCharterData DeliveryBunker => TimeCharterVM?.Sheet.Data;
     }
 }

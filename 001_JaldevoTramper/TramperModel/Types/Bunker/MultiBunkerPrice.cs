@@ -15,5 +15,11 @@ namespace Jaldevo.Tramper.Types.Bunker
         public bool IsSingle { get; set; } = true;
 
         public List<BunkerPriceItem> Items { get; set; } = new List<BunkerPriceItem>();
+
+        /// <summary>
+        /// The item of the bunker type; an empty item of that type when the list has none.
+        /// </summary>
+        public BunkerPriceItem GetPrice(Jaldevo.Types.BunkerType bunkerType) =>
+            Items.Find(item => item.BunkerType == bunkerType) ?? new BunkerPriceItem { BunkerType = bunkerType };
     }
 }

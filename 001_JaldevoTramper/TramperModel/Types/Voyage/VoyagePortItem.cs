@@ -526,5 +526,16 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public Jaldevo.Tramper.Types.Bunker.PortBunker Bunkers => PortBunker;
         public PortDetail PortDetail { get; set; } = new PortDetail();
+
+        /// <summary>
+        /// Whether the port's stay can go back a step: its arrival is recorded and the vessel has
+        /// not departed.
+        /// </summary>
+        public bool CanGoToPrevious => Arrival.HasValue && !IsActualDeparture;
+
+        /// <summary>
+        /// Whether the port's stay can go on a step: the vessel has not departed.
+        /// </summary>
+        public bool CanGoToNext => !IsActualDeparture;
     }
 }

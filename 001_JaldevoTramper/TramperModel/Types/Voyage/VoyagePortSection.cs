@@ -46,5 +46,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.Port Port { get; set; }
 
         public ObservableCollection<VoyagePortItem> PortItems => Ports;
+
+        public VoyagePortItem this[int index] => Ports[index];
     }
 }

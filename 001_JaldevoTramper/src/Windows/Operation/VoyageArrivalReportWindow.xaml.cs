@@ -66,9 +66,9 @@ namespace Jaldevo.Tramper.Windows.Operation
                 ? Visibility.Collapsed
                 : Visibility.Visible;
 
-            bool CanGoToPreviousPort() => voyageVM.Workbook.Sheet.Ports[portIndex].CanGoToPrevious;
+            bool CanGoToPreviousPort() => voyageVM.Sheet.Ports[portIndex].CanGoToPrevious;
 
-            bool CanGoToNextPort() => voyageVM.Workbook.Sheet.Ports[portIndex].CanGoToNext;
+            bool CanGoToNextPort() => voyageVM.Sheet.Ports[portIndex].CanGoToNext;
         }
 
         private void WVoyageArrivalRecord_Loaded(object sender, RoutedEventArgs e)
