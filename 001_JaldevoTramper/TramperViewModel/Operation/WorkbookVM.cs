@@ -239,5 +239,29 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The start of the period the workbook's off-hire rates are estimated from.
         /// </summary>
         public System.DateTime? PeriodStart { get; set; }
+
+        /// <summary>
+        /// Adds a sheet under the name, of the type of the workbook's last sheet (a voyage sheet
+        /// when it has none), and returns its index.
+        /// </summary>
+        public int AddSheet(string name)
+        {
+            OperationSheetVM sheet;
+            switch (LastSheet?.Type ?? SheetType.Voyage)
+            {
+                case SheetType.CargoRelet:
+                    sheet = new CargoReletVM();
+                    break;
+                case SheetType.TimeCharter:
+                    sheet = new TimeCharterVM();
+                    break;
+                default:
+                    sheet = new VoyageVM();
+                    break;
+            }
+            sheet.Name = name;
+            Sheets.Add((ISheetVM)sheet);
+            return Sheets.Count - 1;
+        }
     }
 }

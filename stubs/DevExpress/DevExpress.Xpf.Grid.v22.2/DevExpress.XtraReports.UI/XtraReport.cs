@@ -35,5 +35,7 @@ namespace DevExpress.XtraReports.UI
         public void ExportToPdf(string path) { }
         public void ShowPreview() { }
         public void ApplyLocalization(string cultureName) { }
+
+        public PageList Pages { get; } = new PageList();
     }
 }

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Jaldevo.Tramper.Report.Operation;
+using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Windows.Operation.TimeCharter
+{
+    /// <summary>
+    /// Makes the comparison report of the chosen sheets of an operation workbook.
+    /// </summary>
+    public class TimeCharterComparisonReportFactory
+    {
+        public TimeCharterComparisonReport Create(WorkbookVM workbook, List<ISheetVM> sheets) => new TimeCharterComparisonReport(workbook, sheets);
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Jaldevo.Tramper.Report.Operation;
+using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Windows.Operation.Voyage
+{
+    /// <summary>
+    /// Makes the comparison report of the chosen sheets of an operation workbook.
+    /// </summary>
+    public class CargoReletComparisonReportFactory
+    {
+        public CargoReletComparisonReport Create(WorkbookVM workbook, List<ISheetVM> sheets) => new CargoReletComparisonReport(workbook, sheets);
+    }
+}

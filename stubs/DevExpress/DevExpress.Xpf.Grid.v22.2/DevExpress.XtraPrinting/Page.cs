@@ -1,0 +1,7 @@
+// Stand-in for DevExpress Page: holds values and raises events only.
+namespace DevExpress.XtraPrinting
+{
+    public class Page
+    {
+    }
+}
