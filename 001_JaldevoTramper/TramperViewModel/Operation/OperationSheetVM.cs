@@ -117,5 +117,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public IEditableWorkbookVM Workbook { get; set; }
 
         public string FullName => Name;
+
+        /// <summary>
+        /// The sheet as it is printed upright.
+        /// </summary>
+        public SheetPrintVM PrintableVM => new SheetPrintVM(SheetContext, false);
+
+        /// <summary>
+        /// The sheet as it is printed on its side.
+        /// </summary>
+        public SheetPrintVM LandscapeVM => new SheetPrintVM(SheetContext, true);
     }
 }

@@ -239,5 +239,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The start of the period the workbook's off-hire rates are estimated from.
         /// </summary>
         public System.DateTime? PeriodStart { get; set; }
+
+        /// <summary>
+        /// The workbook's result, as its balancing windows start from.
+        /// </summary>
+        public ProfitCalculator ProfitCalculator => new ProfitCalculator(this);
+
+        public WorkbookSheetTabs MstSheetTabs => new WorkbookSheetTabs(this);
+
+        /// <summary>
+        /// The notices raised on the workbook's sheets.
+        /// </summary>
+        public ObservableCollection<NoticeViewItem> NoticeAlarms { get; } = new ObservableCollection<NoticeViewItem>();
+
+        public ViewModelContext ViewModelContext { get; } = new ViewModelContext();
     }
 }

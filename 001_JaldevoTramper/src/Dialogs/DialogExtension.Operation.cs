@@ -29,4 +29,16 @@ public static partial class DialogExtension
     {
         return VesselDialog.CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel, isReadOnly);
     }
+
+    /// <summary>
+    /// A new operation expense of the workbook's vessel, centred on its owner.
+    /// </summary>
+    public static Jaldevo.Tramper.Windows.Balancing.OperationExpenseWindow CreateOperationExpenseWindow(Jaldevo.Tramper.ViewModel.Operation.ProfitCalculator profitCalculator, Window owner)
+    {
+        var vessel = profitCalculator.Vessel;
+        var data = new Jaldevo.Tramper.Types.Balancing.OperationExpense.OperationExpenseData { Vessel = vessel, VesselId = vessel?.Id };
+        var window = Jaldevo.Tramper.Windows.Balancing.OperationExpenseWindow.Create(data, new WindowPosition(owner, WindowStartupLocation.CenterOwner));
+        window.Owner = owner;
+        return window;
+    }
 }

@@ -34,5 +34,10 @@ namespace Jaldevo.Tramper.Types.Contract
         /// A contract information naming no contract.
         /// </summary>
         public static ContractInfo Empty => new ContractInfo();
+
+        /// <summary>
+        /// The parties of the contract's cargo.
+        /// </summary>
+        public ContractCargoRelated CargoRelated { get; } = new ContractCargoRelated();
     }
 }

@@ -380,5 +380,10 @@ namespace Jaldevo.Tramper.Windows.Operation
             bbiWeather.IsEnabled = false;
             dialog.Show();
         }
+
+        /// <summary>
+        /// The sheet of a backup's sheet entry: the open sheet of its id, else a sheet added under its name.
+        /// </summary>
+        private ISheetVM AddSheetFromBackup(SheetInfo sheetInfo) => FindSheetVM(sheetInfo);
     }
 }
