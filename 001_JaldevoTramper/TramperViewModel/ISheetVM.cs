@@ -75,5 +75,10 @@ namespace Jaldevo.Tramper.ViewModel
         /// The name the sheet is shown under in questions about it.
         /// </summary>
         string FullName { get; }
+
+        /// <summary>
+        /// The off-hire items claimed on the sheet.
+        /// </summary>
+        System.Collections.Generic.List<OffHireItem> OffHireItems { get; }
     }
 }

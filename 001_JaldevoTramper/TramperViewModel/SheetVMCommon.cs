@@ -54,5 +54,10 @@ namespace Jaldevo.Tramper.ViewModel
         public event System.EventHandler DistanceRequested;
 
         public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>
+        /// The off-hire items claimed on the sheet.
+        /// </summary>
+        public System.Collections.Generic.List<OffHireItem> OffHireItems { get; } = new System.Collections.Generic.List<OffHireItem>();
     }
 }

@@ -56,6 +56,15 @@ namespace Jaldevo.App.Windows
         }
 
         /// <summary>
+        /// Opens at the startup location given, with the size given.
+        /// </summary>
+        public WindowPosition(Window owner, WindowStartupLocation startupLocation, Size size)
+            : this(owner, startupLocation)
+        {
+            Size = size;
+        }
+
+        /// <summary>
         /// The size the window opens with; none keeps its own.
         /// </summary>
         public Size? Size { get; }

@@ -28,6 +28,8 @@ namespace Jaldevo.Tramper.Types
         Cp,
         TCP,
         TCTO,
+        ToOwner,
+        ToCharterer,
         HireIn = 租入,
         HireOut = 租出,
     }

@@ -21,5 +21,27 @@ namespace Jaldevo.Tramper.Types
         {
             return SailingType;
         }
+
+        /// <summary>
+        /// The item's own id, kept apart from every copy of it.
+        /// </summary>
+        public string Id { get; set; } = System.Guid.NewGuid().ToString();
+
+        /// <summary>
+        /// The charter party side the item is claimed on; none on a voyage.
+        /// </summary>
+        public CharterPartyType? CharterPartyType { get; set; }
+
+        /// <summary>
+        /// Whether the item was copied from the other side's list.
+        /// </summary>
+        public bool IsCopied { get; set; }
+
+        /// <summary>
+        /// Whether the item's values are referenced by a statement of account.
+        /// </summary>
+        public bool IsValueReferenced { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

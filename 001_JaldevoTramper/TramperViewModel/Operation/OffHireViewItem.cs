@@ -10,5 +10,28 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public OffHirePeriod Period { get; set; } = new OffHirePeriod();
 
         public Types.Hire Hire { get; set; } = new Types.Hire();
+
+        public OffHireViewItem()
+        {
+        }
+
+        public OffHireViewItem(OffHireItem offHireItem)
+        {
+            OffHireItem = offHireItem;
+        }
+
+        /// <summary>
+        /// The off-hire item the row shows.
+        /// </summary>
+        public OffHireItem OffHireItem { get; }
+
+        /// <summary>
+        /// Whether the row is picked in the copy list.
+        /// </summary>
+        public bool IsChecked { get; set; }
+
+        public bool IsCopied() => OffHireItem?.IsCopied == true;
+
+        public bool IsValueReferenced() => OffHireItem?.IsValueReferenced == true;
     }
 }

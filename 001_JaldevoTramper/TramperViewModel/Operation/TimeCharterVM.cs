@@ -283,5 +283,28 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The index of the port call the routing point list opens on.
         /// </summary>
         public int SelectedPortIndex { get; set; }
+
+        /// <summary>
+        /// Claims the item on the charter party side given.
+        /// </summary>
+        public void AddOffHireItem(CharterPartyType charterPartyType, OffHireItem offHireItem)
+        {
+            offHireItem.CharterPartyType = charterPartyType;
+            OffHireItems.Add(offHireItem);
+        }
+
+        public void RemoveOffHireItem(CharterPartyType charterPartyType, OffHireItem offHireItem) => OffHireItems.Remove(offHireItem);
+
+        /// <summary>
+        /// Puts <paramref name="newItem" /> in the place of <paramref name="oldItem" />, on the side given.
+        /// </summary>
+        public void UpdateOffHireItem(CharterPartyType charterPartyType, OffHireItem oldItem, OffHireItem newItem)
+        {
+            var index = OffHireItems.IndexOf(oldItem);
+            if (index < 0)
+                return;
+            newItem.CharterPartyType = charterPartyType;
+            OffHireItems[index] = newItem;
+        }
     }
 }

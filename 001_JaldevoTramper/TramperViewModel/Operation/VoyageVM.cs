@@ -248,5 +248,24 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// Tells the bunker stock's bindings that its tooltips are to be read again.
         /// </summary>
         public void ChangeBunkerStockTooltipProperties() => Bunker.BunkerStockVM.RefreshTooltips();
+
+        /// <summary>
+        /// Whether the voyage is being edited.
+        /// </summary>
+        public bool IsEditMode => IsEdit;
+
+        public void AddOffHireItem(OffHireItem offHireItem) => OffHireItems.Add(offHireItem);
+
+        public void RemoveOffHireItem(OffHireItem offHireItem) => OffHireItems.Remove(offHireItem);
+
+        /// <summary>
+        /// Puts <paramref name="newItem" /> in the place of <paramref name="oldItem" />.
+        /// </summary>
+        public void UpdateOffHireItem(OffHireItem oldItem, OffHireItem newItem)
+        {
+            var index = OffHireItems.IndexOf(oldItem);
+            if (index >= 0)
+                OffHireItems[index] = newItem;
+        }
     }
 }
