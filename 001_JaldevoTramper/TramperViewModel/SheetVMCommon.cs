@@ -59,5 +59,6 @@ namespace Jaldevo.Tramper.ViewModel
         /// The sailing status the sheet's navigation formula is made for.
         /// </summary>
         public int SailingStatus { get; set; }
+        public System.Collections.Generic.List<OffHireItem> OffHireItems { get; } = new System.Collections.Generic.List<OffHireItem>();
     }
 }
