@@ -77,5 +77,9 @@ namespace Jaldevo.Tramper.ViewModel
         string FullName { get; }
 
         int SailingStatus { get; }
+        /// <summary>
+        /// The off-hire items claimed on the sheet.
+        /// </summary>
+        System.Collections.Generic.List<OffHireItem> OffHireItems { get; }
     }
 }
