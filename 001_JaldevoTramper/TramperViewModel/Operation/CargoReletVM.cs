@@ -207,5 +207,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                     InvalidPortItems.Add(item);
             }
         }
+
+        /// <summary>
+        /// The sheet the relet's voyage is kept in; its vessel is the one the voyage sails.
+        /// </summary>
+        public CargoReletSheet RootVoyage => Sheet;
+
+        /// <summary>
+        /// What the record windows ask about the relet's ports.
+        /// </summary>
+        public CargoReletVM CargoReletPortInteration => this;
+
+        /// <summary>
+        /// Whether the port at <paramref name="portIndex" /> has a departure on record, which a reset can clear.
+        /// </summary>
+        public bool GetIsEditionPort(int portIndex) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, portIndex)?.IsDeparted == true;
     }
 }
