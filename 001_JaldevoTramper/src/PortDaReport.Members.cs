@@ -19,4 +19,13 @@ public partial class PortDaReport
     /// </summary>
     static string GetAccountText(PortDaBankAccount account) =>
         string.Join(" ", new[] { account.BankName, account.AccountNumber, account.AccountHolder }.Where(text => !string.IsNullOrEmpty(text)));
+
+    /// <summary>
+    /// The designer part holds no field layout of its own, so only the title is bound: the port
+    /// the disbursement account is for.
+    /// </summary>
+    void SetControlsBinding(PortDaData data, bool showOptions, bool useAgency, bool voyageNoByYear)
+    {
+        Title.Text = data.PortName;
+    }
 }

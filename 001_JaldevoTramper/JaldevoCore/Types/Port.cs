@@ -62,5 +62,15 @@ namespace Jaldevo.Types
         public bool IsMarine { get; set; }
 
         public string Group { get; set; }
+
+        /// <summary>
+        /// Whether calls at the port are restricted.
+        /// </summary>
+        public bool IsRestricted { get; set; }
+
+        /// <summary>
+        /// Whether calls at the port are prohibited.
+        /// </summary>
+        public bool IsProhibited { get; set; }
     }
 }

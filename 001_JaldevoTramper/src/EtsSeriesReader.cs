@@ -1,0 +1,6 @@
+using Jaldevo.Types;
+
+public static class EtsSeriesReader
+{
+    public static bool baxi(Port port) => port.IsProhibited;
+}

@@ -1,0 +1,11 @@
+using System.Linq;
+using Jaldevo.Tramper.Types;
+
+public static class InstanceHolder2692
+{
+    /// <summary>
+    /// Whether any bunker is consumed at the port.
+    /// </summary>
+    public static bool HasConsumption(HirePortItem port) =>
+        port.PortBunker.Items.Any(item => item.Consumption.Total > 0);
+}
