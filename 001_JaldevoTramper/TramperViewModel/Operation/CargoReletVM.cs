@@ -217,10 +217,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// What the record windows ask about the relet's ports.
         /// </summary>
         public CargoReletVM CargoReletPortInteration => this;
+        public VesselSpeedVM VesselVM => Vessel.VesselData == null ? null : new VesselSpeedVM(Vessel.VesselData);
 
         /// <summary>
         /// Whether the port at <paramref name="portIndex" /> has a departure on record, which a reset can clear.
         /// </summary>
         public bool GetIsEditionPort(int portIndex) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, portIndex)?.IsDeparted == true;
+        public RouteVM RouteVM => new RouteVM(Sheet);
     }
 }
