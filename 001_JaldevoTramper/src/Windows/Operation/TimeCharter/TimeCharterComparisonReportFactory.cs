@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DevExpress.XtraReports.UI;
 using Jaldevo.Tramper.Report.Operation;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
@@ -10,6 +11,6 @@ namespace Jaldevo.Tramper.Windows.Operation.TimeCharter
     /// </summary>
     public class TimeCharterComparisonReportFactory
     {
-        public TimeCharterComparisonReport Create(WorkbookVM workbook, List<ISheetVM> sheets) => new TimeCharterComparisonReport(workbook, sheets);
+        public XtraReport Create(WorkbookVM workbook, List<ISheetVM> sheets) => new TimeCharterComparisonReport(workbook, sheets);
     }
 }

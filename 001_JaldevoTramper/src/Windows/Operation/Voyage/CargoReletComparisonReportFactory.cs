@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DevExpress.XtraReports.UI;
 using Jaldevo.Tramper.Report.Operation;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
@@ -10,6 +11,6 @@ namespace Jaldevo.Tramper.Windows.Operation.Voyage
     /// </summary>
     public class CargoReletComparisonReportFactory
     {
-        public CargoReletComparisonReport Create(WorkbookVM workbook, List<ISheetVM> sheets) => new CargoReletComparisonReport(workbook, sheets);
+        public XtraReport Create(WorkbookVM workbook, List<ISheetVM> sheets) => new CargoReletComparisonReport(workbook, sheets);
     }
 }
