@@ -18,4 +18,6 @@ public partial class ItemEventArgs
     public string AccountCode => this.Name;
 
     public int? BunkerTypeId { get; set; }
+
+    public string Provider => this.Name;
 }

@@ -45,5 +45,7 @@ namespace Jaldevo.App.Controls
         public void HandleKeyDown(KeyEventArgs e) => OpenDropdown(e);
 
         public void FilterKeyDown(KeyEventArgs e) => OpenDropdown(e);
+
+        public void ProcessKeyDown(KeyEventArgs e) => OpenDropdown(e);
     }
 }

@@ -67,5 +67,7 @@ namespace Jaldevo.App.Data
 
         public void SendMessage(Window owner) => ShowErrorMessage(owner);
         public bool Successful => IsValid;
+
+        public bool Validated() => IsValid;
     }
 }

@@ -262,5 +262,10 @@ namespace Jaldevo.App.Windows
         /// The left of the place the window opens at: its screen point, else its owner's left.
         /// </summary>
         public double Left => ScreenPoint?.X ?? Owner?.Left ?? 0;
+
+        /// <summary>
+        /// Places the window where the position says, as it opens.
+        /// </summary>
+        public void InitStartPosition(Window window) => SetWindow(window);
     }
 }

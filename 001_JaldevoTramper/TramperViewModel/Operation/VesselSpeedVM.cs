@@ -18,6 +18,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// The vessel the view model was made from, as the vessel lists know it.
         /// </summary>
-        public VesselInfo SourceData => new VesselInfo { Name = Vessel.Name, VesselId = Vessel.VesselId };
+        public VesselInfo SourceData => new VesselInfo(Vessel);
     }
 }

@@ -112,5 +112,22 @@ namespace Jaldevo.Tramper.Windows
 
         private static Point ToScreen(Window window, Point point) =>
             window != null && PresentationSource.FromVisual(window) != null ? window.PointToScreen(point) : point;
+
+        /// <summary>
+        /// Asks the question made of the format and its argument.
+        /// </summary>
+        public static bool Confirm(this Window window, string format, object arg0) =>
+            MessageBox.Show(window, string.Format(format, arg0), window?.Title ?? string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+
+        /// <summary>
+        /// Shows the result's error; a valid result shows nothing.
+        /// </summary>
+        public static void ShowError(this BaseWindow window, Jaldevo.App.Data.Result result)
+        {
+            if (!result.IsValid)
+            {
+                window.ShowError(result.ErrorMessage);
+            }
+        }
     }
 }

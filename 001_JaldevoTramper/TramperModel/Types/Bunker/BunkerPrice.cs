@@ -12,5 +12,12 @@ namespace Jaldevo.Tramper.Types.Bunker
         public object ShallowCopy() => MemberwiseClone();
 
         public BunkerPrice PriceItems => this;
+
+        /// <summary>
+        /// The fuel prices: the items of the list.
+        /// </summary>
+        public BunkerPrice Fuel => this;
+
+        public List<BunkerPriceItem> PriceFOItems => Items;
     }
 }

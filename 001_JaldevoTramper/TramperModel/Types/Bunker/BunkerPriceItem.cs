@@ -28,5 +28,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The price the bunker is booked at as an expense.
         /// </summary>
         public double? ExpensePrice { get; set; }
+
+        public BunkerType Type => BunkerType;
     }
 }

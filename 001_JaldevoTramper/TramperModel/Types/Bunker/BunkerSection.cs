@@ -25,5 +25,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The price list the sheet uses.
         /// </summary>
         public BunkerPrice SelectedPrice => BunkerPrice;
+
+        /// <summary>
+        /// The prices of the bunkers bought outside the sheet's own expense: the price list.
+        /// </summary>
+        public BunkerPrice PriceOuter => BunkerPrice;
     }
 }

@@ -37,5 +37,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             int index = Items.IndexOf(portItem);
             return index >= 0 && index + 1 < Items.Count ? Items[index + 1] : null;
         }
+
+        /// <summary>
+        /// The bunker setting of the time charter out: that of its end port, which says whether
+        /// the bunkers are lumpsum.
+        /// </summary>
+        public TimeCharterOutPortItem Bunker => Port;
     }
 }

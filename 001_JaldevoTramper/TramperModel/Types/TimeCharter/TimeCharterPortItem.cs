@@ -303,5 +303,22 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The date the port counts for the charter, with the port's offset from UTC.
         /// </summary>
         public PortOperationDate OperationDate => new PortOperationDate(Date, Port?.UtcOffset);
+
+        public DateTime? DepartureTime { get => DepartureDate; set => DepartureDate = value; }
+
+        /// <summary>
+        /// The number of the port within its sheet.
+        /// </summary>
+        public int Sequence { get; set; }
+
+        /// <summary>
+        /// Whether the arrival at the port is fixed, so the stay can be taken back.
+        /// </summary>
+        public bool IsEntryLocked => IsArrivalFixed;
+
+        /// <summary>
+        /// Whether the departure from the port is fixed.
+        /// </summary>
+        public bool IsExitLocked => IsDepartureFixed;
     }
 }

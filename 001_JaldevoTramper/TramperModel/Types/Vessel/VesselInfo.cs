@@ -15,5 +15,21 @@ namespace Jaldevo.Tramper.Types.Vessel
         public int? VesselId { get; set; }
 
         public VesselInfo Clone() => (VesselInfo)MemberwiseClone();
+
+        public VesselInfo(VesselData vessel)
+        {
+            Data = vessel;
+            Name = vessel?.Name;
+            VesselId = vessel?.VesselId;
+        }
+
+        public VesselInfo()
+        {
+        }
+
+        /// <summary>
+        /// The vessel the information was made from; null when it was made from none.
+        /// </summary>
+        public VesselData Data { get; }
     }
 }

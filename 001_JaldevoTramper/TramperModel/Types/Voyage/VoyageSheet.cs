@@ -245,5 +245,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public IEnumerable<BunkerType> Bunkers => UsedBunkerTypes;
         public VoyageLaytime Laytime => laytime ??= new VoyageLaytime(this);
+
+        /// <summary>
+        /// The bunker prices of the sheet.
+        /// </summary>
+        public Bunker.BunkerSection Price => BunkerSection;
     }
 }

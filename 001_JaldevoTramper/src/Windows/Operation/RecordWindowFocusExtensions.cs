@@ -55,5 +55,21 @@ namespace Jaldevo.Tramper.Windows.Operation
             e.Key is not (Key.Tab or Key.Enter or Key.Up or Key.Down or Key.Left or Key.Right);
 
         private static Action ToFocus(DependencyObject target) => target is UIElement element ? () => element.Focus() : null;
+
+        /// <summary>
+        /// Tab and Enter move the focus from the control to <paramref name="next" />, Shift+Tab and
+        /// Shift+Enter to <paramref name="previous" />.
+        /// </summary>
+        public static void LocalKeyDown(this UIElement element, KeyEventArgs e, DependencyObject previous, DependencyObject next) =>
+            element.SetToCancelFocus(e, previous, next);
+
+        public static void LocalKeyDown(this UIElement element, KeyEventArgs e, Action previous, Action next) =>
+            element.SetToCancelFocus(e, previous, next);
+
+        /// <summary>
+        /// Tab out of the grid's first or last cell goes to <paramref name="previous" /> or <paramref name="next" />.
+        /// </summary>
+        public static void LocalKeyDown(this TableView view, KeyEventArgs e, DependencyObject previous, DependencyObject next) =>
+            view.SetTableViewToCancelFocus(e, previous, next);
     }
 }

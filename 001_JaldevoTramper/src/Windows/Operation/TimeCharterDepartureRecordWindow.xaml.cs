@@ -128,7 +128,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             try
             {
-                var prevSheet = OperationWorkbook.GetSheet(workbookId);
+                var prevSheet = SheetManager.GetSheet(workbookId);
                 if (this.ConfirmApplyPrevSheet(prevSheet))
                 {
                     ViewModel.ImportPrevSheet(prevSheet);

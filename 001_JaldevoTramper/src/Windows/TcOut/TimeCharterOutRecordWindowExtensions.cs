@@ -69,12 +69,6 @@ namespace Jaldevo.Tramper.Windows.TcOut
             }
         }
 
-        /// <summary>
-        /// Asks the question made of the format and its argument.
-        /// </summary>
-        public static bool Confirm(this Window window, string format, object arg0) =>
-            MessageBox.Show(window, string.Format(format, arg0), window?.Title ?? string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
-
         public static void Fit(this WindowPosition windowPosition, Window window) => windowPosition.Apply(window);
 
         /// <summary>
