@@ -385,5 +385,19 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// The sheet of a backup's sheet entry: the open sheet of its id, else a sheet added under its name.
         /// </summary>
         private ISheetVM AddSheetFromBackup(SheetInfo sheetInfo) => FindSheetVM(sheetInfo);
+
+        /// <summary>
+        /// The window of the balancing chosen in the list: a new hire statement when the list
+        /// created one, else the open window of the chosen balancing or a new one on it.
+        /// </summary>
+        private BaseWindow CreateHireSoaWindow(Jaldevo.Tramper.Windows.Balancing.BalancingListWindow listWindow, CharterPartyType? charterPartyType)
+        {
+            if (listWindow.IsCreatedBalaincing)
+                return new Jaldevo.Tramper.Windows.Balancing.Soa.HireSoaWindow(Window.GetWindow(this), this.GetWindowPosition(WindowStartupLocation.CenterOwner), null);
+
+            var balancingId = listWindow.SelectedBalancingId;
+            return DialogExtension.FindBalancingWindow(balancingId, false)
+                ?? DialogExtension.CreateBalancingWindow(PortalWindow.GetWindow(), Window.GetWindow(this), listWindow.SelectedBalancingType, balancingId);
+        }
     }
 }
