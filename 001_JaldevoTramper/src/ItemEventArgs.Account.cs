@@ -60,4 +60,12 @@ public partial class ItemEventArgs
     /// The account chosen: its id, as its code.
     /// </summary>
     public int? Code => this.Id;
+
+    /// <summary>
+    /// The commission rates of the account chosen, when the editor tells them.
+    /// </summary>
+    public double? CommissionRate { get; set; }
+
+    public double? AddressCommissionRate { get; set; }
 }
+

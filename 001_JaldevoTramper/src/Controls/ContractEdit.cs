@@ -3,8 +3,6 @@ using DevExpress.Xpf.Grid.LookUp;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Popups;
 using DevExpress.Xpf.Core;
-using Jaldevo.Tramper.Grid;
-using Jaldevo.Tramper.PortalService;
 using Jaldevo.Tramper.ViewModel;
 using System;
 using System.ComponentModel;

@@ -73,5 +73,9 @@ namespace Jaldevo.Tramper.Types.Account
         /// Where an account is kept by its id (a commission's account), the account gives its id.
         /// </summary>
         public static implicit operator int?(AccountInfo account) => account?.AccountId;
+
+        public double? CommissionRate { get; set; }
+
+        public double? AddressCommissionRate { get; set; }
     }
 }

@@ -39,5 +39,18 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The parties of the contract's cargo.
         /// </summary>
         public ContractCargoRelated CargoRelated { get; } = new ContractCargoRelated();
+
+        public ContractInfo()
+        {
+        }
+
+        /// <summary>
+        /// The information of the contract: its id and title.
+        /// </summary>
+        public ContractInfo(IContract contract)
+        {
+            ContractId = contract.ContractId;
+            ContractName = contract.Title;
+        }
     }
 }

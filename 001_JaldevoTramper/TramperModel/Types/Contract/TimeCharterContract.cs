@@ -75,5 +75,10 @@ namespace Jaldevo.Tramper.Types.Contract
         public Jaldevo.Types.IPort DeliveryPort { get; set; }
 
         public Jaldevo.Types.IPort RedeliveryPort { get; set; }
+
+        /// <summary>
+        /// The account the time charter is made with.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Account.AccountInfo Account { get; set; }
     }
 }

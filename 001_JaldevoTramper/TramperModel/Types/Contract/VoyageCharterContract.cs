@@ -27,5 +27,12 @@ namespace Jaldevo.Tramper.Types.Contract
         private VesselData vesselInfo;
 
         public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
+
+        public int? Id => ContractId;
+
+        /// <summary>
+        /// The account of the vessel's owner.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Account.AccountInfo OwnerAccount { get; set; }
     }
 }
