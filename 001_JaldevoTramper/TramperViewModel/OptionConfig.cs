@@ -8,5 +8,10 @@ namespace Jaldevo.Tramper.ViewModel
     public class OptionConfig
     {
         public AntiPiracyTypes AntiPiracyType { get; set; }
+
+        /// <summary>
+        /// Whether a distance that bypasses an ECA is truncated.
+        /// </summary>
+        public bool IsTruncationOnBypassEca { get; set; }
     }
 }

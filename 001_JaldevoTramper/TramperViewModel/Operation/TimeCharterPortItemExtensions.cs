@@ -54,5 +54,17 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public static TimeCharterPortItem GetDeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) => ports.FirstOrDefault(port => port.IsDeliveryPort);
 
         public static TimeCharterPortItem GetRedeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) => ports.LastOrDefault(port => port.IsRedeliveryPort);
+
+        /// <summary>
+        /// The index of the port that dates the head charter party, its delivery port; -1 when
+        /// there is none.
+        /// </summary>
+        public static int GetHeadCpDateType(this IList<TimeCharterPortItem> ports) => ports.IndexOf(ports.GetDeliveryPortItem());
+
+        /// <summary>
+        /// The index of the port that dates the sub charter party, the first time charter out
+        /// port; -1 when there is none.
+        /// </summary>
+        public static int GetSubCpDateType(this IList<TimeCharterPortItem> ports) => ports.IndexOf(ports.FirstOrDefault(port => port.IsTcOut));
     }
 }

@@ -239,5 +239,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The start of the period the workbook's off-hire rates are estimated from.
         /// </summary>
         public System.DateTime? PeriodStart { get; set; }
+
+        /// <summary>
+        /// The names of the monitors a new monitor of this workbook may be chosen among.
+        /// </summary>
+        public List<string> AisCandidateMonitorNames { get; } = new List<string>();
+
+        /// <summary>
+        /// Creates the workbook's monitor from the vessel chosen; the new monitor's id and step
+        /// follow.
+        /// </summary>
+        public void CreateMonitor(Jaldevo.Tramper.Types.Monitor.AisVesselInfo monitorData)
+        {
+            MonitorId = Jaldevo.Tramper.Types.General.MonitorDataManager.CreateMonitor(WorkbookId, monitorData);
+            MonitorStep = MonitorId == null ? (Jaldevo.Tramper.Types.MonitorStep?)null : Jaldevo.Tramper.Types.MonitorStep.Ready;
+        }
     }
 }

@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Types.General
         public static void InsertDummyAisReport(string userName, int monitorId, AisVesselInfo aisVesselInfo)
         {
         }
+
+        /// <summary>
+        /// Creates the monitor of a workbook; the id the service gives, none here.
+        /// </summary>
+        public static int? CreateMonitor(int? workbookId, AisVesselInfo aisVesselInfo) => null;
     }
 }

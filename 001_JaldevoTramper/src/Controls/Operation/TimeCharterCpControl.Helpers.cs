@@ -43,5 +43,10 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void TvBaseView_CellValueChanged(object sender, CellValueChangedEventArgs e) => gcBaseGrid.RefreshData();
 
         private void TvMultiView_CellValueChanged(object sender, CellValueChangedEventArgs e) => gcMultiGrid.RefreshData();
+
+        /// <summary>
+        /// The grid of the charter party's delivery and redelivery ports.
+        /// </summary>
+        public GridControl ListBoxPort => gcBaseGrid;
     }
 }
