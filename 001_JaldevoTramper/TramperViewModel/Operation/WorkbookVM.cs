@@ -241,6 +241,40 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public System.DateTime? PeriodStart { get; set; }
 
         /// <summary>
+        /// Adds a sheet under the name, of the type of the workbook's last sheet (a voyage sheet
+        /// when it has none), and returns its index.
+        /// </summary>
+        public int AddSheet(string name)
+        {
+            OperationSheetVM sheet;
+            switch (LastSheet?.Type ?? SheetType.Voyage)
+            {
+                case SheetType.CargoRelet:
+                    sheet = new CargoReletVM();
+                    break;
+                case SheetType.TimeCharter:
+                    sheet = new TimeCharterVM();
+                    break;
+                default:
+                    sheet = new VoyageVM();
+                    break;
+            }
+            sheet.Name = name;
+            Sheets.Add((ISheetVM)sheet);
+            return Sheets.Count - 1;
+        }
+        public ProfitCalculator ProfitCalculator => new ProfitCalculator(this);
+
+        public WorkbookSheetTabs MstSheetTabs => new WorkbookSheetTabs(this);
+
+        /// <summary>
+        /// The notices raised on the workbook's sheets.
+        /// </summary>
+        public ObservableCollection<NoticeViewItem> NoticeAlarms { get; } = new ObservableCollection<NoticeViewItem>();
+
+        public ViewModelContext ViewModelContext { get; } = new ViewModelContext();
+
+        /// <summary>
         /// The names of the monitors a new monitor of this workbook may be chosen among.
         /// </summary>
         public List<string> AisCandidateMonitorNames { get; } = new List<string>();
