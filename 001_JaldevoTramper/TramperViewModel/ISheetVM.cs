@@ -76,6 +76,8 @@ namespace Jaldevo.Tramper.ViewModel
         /// </summary>
         string FullName { get; }
 
+        int SailingStatus { get; }
+
         /// <summary>
         /// The off-hire items claimed on the sheet.
         /// </summary>
