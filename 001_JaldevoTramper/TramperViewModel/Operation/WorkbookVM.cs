@@ -263,5 +263,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             Sheets.Add((ISheetVM)sheet);
             return Sheets.Count - 1;
         }
+        public ProfitCalculator ProfitCalculator => new ProfitCalculator(this);
+
+        public WorkbookSheetTabs MstSheetTabs => new WorkbookSheetTabs(this);
+
+        /// <summary>
+        /// The notices raised on the workbook's sheets.
+        /// </summary>
+        public ObservableCollection<NoticeViewItem> NoticeAlarms { get; } = new ObservableCollection<NoticeViewItem>();
+
+        public ViewModelContext ViewModelContext { get; } = new ViewModelContext();
     }
 }
