@@ -77,6 +77,7 @@ namespace Jaldevo.Tramper.ViewModel
         string FullName { get; }
 
         int SailingStatus { get; }
+
         /// <summary>
         /// The off-hire items claimed on the sheet.
         /// </summary>

@@ -59,6 +59,10 @@ namespace Jaldevo.Tramper.ViewModel
         /// The sailing status the sheet's navigation formula is made for.
         /// </summary>
         public int SailingStatus { get; set; }
+
+        /// <summary>
+        /// The off-hire items claimed on the sheet.
+        /// </summary>
         public System.Collections.Generic.List<OffHireItem> OffHireItems { get; } = new System.Collections.Generic.List<OffHireItem>();
     }
 }
