@@ -24,5 +24,12 @@ namespace Jaldevo
         {
             return dateTime.ToString(format: dateFormat);
         }
+
+        /// <summary>
+        /// Writes the editor's value to its binding source now, without waiting for the focus to
+        /// leave the editor.
+        /// </summary>
+        public static void UpdateBindingSource(DevExpress.Xpf.Editors.BaseEdit edit) =>
+            edit.GetBindingExpression(DevExpress.Xpf.Editors.BaseEdit.EditValueProperty)?.UpdateSource();
     }
 }

@@ -72,5 +72,10 @@ namespace Jaldevo.Types
         /// Whether calls at the port are prohibited.
         /// </summary>
         public bool IsProhibited { get; set; }
+
+        /// <summary>
+        /// The port's offset from UTC, as <see cref="UtcOffset" />.
+        /// </summary>
+        public System.TimeSpan Timezone => UtcOffset;
     }
 }

@@ -37,5 +37,12 @@ namespace Jaldevo.Tramper.Types
         public double? DemurrageAmount { get => demurrageAmount; set => SetField(ref demurrageAmount, value); }
 
         public string LaytimePhrase { get => laytimePhrase; set => SetField(ref laytimePhrase, value); }
+
+        private LaytimeExcludingRule excludingRule;
+
+        /// <summary>
+        /// The weekend and holidays the laytime excludes; null when none is set.
+        /// </summary>
+        public LaytimeExcludingRule ExcludingRule { get => excludingRule; set => SetField(ref excludingRule, value); }
     }
 }

@@ -281,5 +281,14 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The itinerary entry the laytime is counted for.
         /// </summary>
         public VoyagePortItem CurrentPortItem => Port;
+
+        /// <summary>
+        /// The laytime follows the excluding rule chosen in the dialog.
+        /// </summary>
+        public void CalculateLaytimeAllowed(LaytimeExcludingRule rule)
+        {
+            LaytimeOperation.ExcludingRule = rule;
+            CalculateLaytime();
+        }
     }
 }
