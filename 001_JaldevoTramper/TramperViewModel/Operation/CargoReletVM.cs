@@ -224,5 +224,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public bool GetIsEditionPort(int portIndex) => System.Linq.Enumerable.ElementAtOrDefault(Sheet.PortSection.Ports, portIndex)?.IsDeparted == true;
         public RouteVM RouteVM => new RouteVM(Sheet);
+
+        /// <summary>
+        /// The view model of the sheet's charter party parts: the sheet's own.
+        /// </summary>
+        public CargoReletVM CpVM => this;
     }
 }
