@@ -253,5 +253,15 @@ namespace Jaldevo.App.Windows
         /// The left of the place the window opens at: its screen point, else its owner's left.
         /// </summary>
         public double Left => ScreenPoint?.X ?? Owner?.Left ?? 0;
+
+        /// <summary>
+        /// Places the window as the position says; a null position leaves it as it is.
+        /// </summary>
+        public static void SetLocation(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// The position of a window opened over <paramref name="owner" />, centred on it.
+        /// </summary>
+        public static WindowPosition GetPosition(Window owner) => new WindowPosition(owner, WindowStartupLocation.CenterOwner);
     }
 }

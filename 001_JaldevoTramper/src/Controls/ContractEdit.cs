@@ -38,7 +38,7 @@ namespace Jaldevo.Tramper.Controls {
 		#region LookUpEdit context menu init
 
 		protected override EditStrategyBase CreateEditStrategy() {
-			return new DataBindingContextMenuEditStrategy(this);
+			return new ContractEditStrategy(this);
 		}
 		#endregion
 

@@ -52,5 +52,10 @@ namespace Jaldevo.Tramper.Types.Contract
             ContractId = contract.ContractId;
             ContractName = contract.Title;
         }
+
+        /// <summary>
+        /// The code the contract editors know the contract by: its id.
+        /// </summary>
+        public int? ContractCode { get => ContractId; set => ContractId = value; }
     }
 }

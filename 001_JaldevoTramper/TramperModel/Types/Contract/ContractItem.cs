@@ -30,5 +30,12 @@ namespace Jaldevo.Tramper.Types.Contract
         public string ContractName { get; set; }
 
         public ContractCharterType ContractCharterType { get => CharterType; set => CharterType = value; }
+
+        public string Name { get => ContractName; set => ContractName = value; }
+
+        /// <summary>
+        /// The code the contract editors know the contract by: its id.
+        /// </summary>
+        public int? Code => ContractId;
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.ViewModel.Balancing.FreightSoa;

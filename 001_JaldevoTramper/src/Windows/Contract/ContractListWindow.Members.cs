@@ -138,5 +138,10 @@ namespace Jaldevo.Tramper.Windows.Contract
                 }
             }
         }
+
+        /// <summary>
+        /// The id of the contract chosen, or null when none is.
+        /// </summary>
+        public int? SelectedId => SelectedContractId == 0 ? (int?)null : SelectedContractId;
     }
 }

@@ -11,6 +11,12 @@ namespace DevExpress.Data.Filtering
             Operands = new List<CriteriaOperator>(operands);
         }
 
+        public FunctionOperator(string customFunctionName, IEnumerable<CriteriaOperator> operands)
+            : this(FunctionOperatorType.Custom, operands)
+        {
+            Operands.Insert(0, new OperandValue(customFunctionName));
+        }
+
         public FunctionOperatorType OperatorType { get; set; }
 
         public List<CriteriaOperator> Operands { get; }

@@ -4,5 +4,7 @@ namespace DevExpress.Data.Filtering
     public enum FunctionOperatorType
     {
         Contains,
+        StartsWith,
+        Custom,
     }
 }

@@ -11,6 +11,11 @@ namespace DevExpress.Data.Filtering
             Operands = new List<CriteriaOperator>(operands);
         }
 
+        public GroupOperator(params CriteriaOperator[] operands)
+            : this(GroupOperatorType.And, operands)
+        {
+        }
+
         public GroupOperatorType OperatorType { get; set; }
 
         public List<CriteriaOperator> Operands { get; }

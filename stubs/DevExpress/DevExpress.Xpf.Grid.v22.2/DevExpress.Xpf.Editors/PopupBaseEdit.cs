@@ -39,5 +39,7 @@ namespace DevExpress.Xpf.Editors
 
         public static readonly DependencyProperty PopupMaxHeightProperty = DependencyProperty.Register(nameof(PopupMaxHeight), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(double.PositiveInfinity));
         public double PopupMaxHeight { get => (double)GetValue(PopupMaxHeightProperty); set => SetValue(PopupMaxHeightProperty, value); }
+        public static readonly DependencyProperty PopupMaxWidthProperty = DependencyProperty.Register(nameof(PopupMaxWidth), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(double.PositiveInfinity));
+        public double PopupMaxWidth { get => (double)GetValue(PopupMaxWidthProperty); set => SetValue(PopupMaxWidthProperty, value); }
     }
 }
