@@ -241,8 +241,28 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public System.DateTime? PeriodStart { get; set; }
 
         /// <summary>
-        /// The workbook's result, as its balancing windows start from.
+        /// Adds a sheet under the name, of the type of the workbook's last sheet (a voyage sheet
+        /// when it has none), and returns its index.
         /// </summary>
+        public int AddSheet(string name)
+        {
+            OperationSheetVM sheet;
+            switch (LastSheet?.Type ?? SheetType.Voyage)
+            {
+                case SheetType.CargoRelet:
+                    sheet = new CargoReletVM();
+                    break;
+                case SheetType.TimeCharter:
+                    sheet = new TimeCharterVM();
+                    break;
+                default:
+                    sheet = new VoyageVM();
+                    break;
+            }
+            sheet.Name = name;
+            Sheets.Add((ISheetVM)sheet);
+            return Sheets.Count - 1;
+        }
         public ProfitCalculator ProfitCalculator => new ProfitCalculator(this);
 
         public WorkbookSheetTabs MstSheetTabs => new WorkbookSheetTabs(this);
@@ -253,5 +273,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public ObservableCollection<NoticeViewItem> NoticeAlarms { get; } = new ObservableCollection<NoticeViewItem>();
 
         public ViewModelContext ViewModelContext { get; } = new ViewModelContext();
+
+        /// <summary>
+        /// The names of the monitors a new monitor of this workbook may be chosen among.
+        /// </summary>
+        public List<string> AisCandidateMonitorNames { get; } = new List<string>();
+
+        /// <summary>
+        /// Creates the workbook's monitor from the vessel chosen; the new monitor's id and step
+        /// follow.
+        /// </summary>
+        public void CreateMonitor(Jaldevo.Tramper.Types.Monitor.AisVesselInfo monitorData)
+        {
+            MonitorId = Jaldevo.Tramper.Types.General.MonitorDataManager.CreateMonitor(WorkbookId, monitorData);
+            MonitorStep = MonitorId == null ? (Jaldevo.Tramper.Types.MonitorStep?)null : Jaldevo.Tramper.Types.MonitorStep.Ready;
+        }
     }
 }

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using DevExpress.XtraReports.UI;
+using Jaldevo.Tramper.Report.Operation;
+using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Windows.Operation.TimeCharter
+{
+    /// <summary>
+    /// Makes the comparison report of the chosen sheets of an operation workbook.
+    /// </summary>
+    public class TimeCharterComparisonReportFactory
+    {
+        public XtraReport Create(WorkbookVM workbook, List<ISheetVM> sheets) => new TimeCharterComparisonReport(workbook, sheets);
+    }
+}
