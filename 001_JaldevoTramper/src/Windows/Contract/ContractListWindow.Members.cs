@@ -173,5 +173,10 @@ namespace Jaldevo.Tramper.Windows.Contract
             };
             return window;
         }
+
+        /// <summary>
+        /// The id of the contract chosen, or null when none is.
+        /// </summary>
+        public int? SelectedId => SelectedContractId == 0 ? (int?)null : SelectedContractId;
     }
 }
