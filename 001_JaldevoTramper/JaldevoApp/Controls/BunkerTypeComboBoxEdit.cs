@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
@@ -45,5 +47,34 @@ namespace Jaldevo.App.Controls
         public void HandleKeyDown(KeyEventArgs e) => OpenDropdown(e);
 
         public void FilterKeyDown(KeyEventArgs e) => OpenDropdown(e);
+
+        /// <summary>
+        /// The change of IsKeyboardFocusWithin as a routed event, so that a handler can be set on
+        /// the combo box where only routed events may be, as in a style's setter value.
+        /// </summary>
+        public static readonly RoutedEvent IsKeyboardFocusWithinChangedEvent = EventManager.RegisterRoutedEvent(
+            nameof(IsKeyboardFocusWithinChanged), RoutingStrategy.Direct, typeof(DependencyPropertyChangedEventHandler), typeof(BunkerTypeComboBoxEdit));
+
+        public new event DependencyPropertyChangedEventHandler IsKeyboardFocusWithinChanged
+        {
+            add => AddHandler(IsKeyboardFocusWithinChangedEvent, value);
+            remove => RemoveHandler(IsKeyboardFocusWithinChangedEvent, value);
+        }
+
+        protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnIsKeyboardFocusWithinChanged(e);
+            RaiseEvent(new FocusWithinChangedEventArgs(e) { RoutedEvent = IsKeyboardFocusWithinChangedEvent });
+        }
+
+        private sealed class FocusWithinChangedEventArgs : RoutedEventArgs
+        {
+            private readonly DependencyPropertyChangedEventArgs change;
+
+            public FocusWithinChangedEventArgs(DependencyPropertyChangedEventArgs change) => this.change = change;
+
+            protected override void InvokeEventHandler(Delegate genericHandler, object genericTarget) =>
+                ((DependencyPropertyChangedEventHandler)genericHandler)(genericTarget, change);
+        }
     }
 }
