@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Data;
-using System.Web.UI;
 using DevExpress.XtraReports.Parameters;
 using Jaldevo.Tramper.ViewModel.Operation;
 

@@ -2,13 +2,8 @@ using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
-using Jaldevo.Seal.Literal;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Types.CargoRelet;
-using Jaldevo.Tramper.App.Common;
-using Jaldevo.Tramper.Literal.Operation;
-using Jaldevo.Tramper.Literal.Trader;
-using Jaldevo.Tramper.Report.General;
 using Jaldevo.Tramper.Types.Currency;
 
 namespace Jaldevo.Tramper.Report.Operation

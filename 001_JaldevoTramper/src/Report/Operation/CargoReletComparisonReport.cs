@@ -5,13 +5,11 @@ using System.Linq;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
-using Jaldevo.Tramper.Common.Operation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Tramper.ViewModel.Voyage;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Report.Operation

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using Jaldevo.Tramper.Service;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.Currency;

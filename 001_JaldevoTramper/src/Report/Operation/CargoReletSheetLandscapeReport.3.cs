@@ -6,7 +6,6 @@ using DevExpress.XtraReports.UI;
 
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Model;
-using Jaldevo.Tramper.ServiceModel;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.Currency;

@@ -10,7 +10,6 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Common;
-using Jaldevo.Tramper.Report.Operation.Common;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.Currency;
@@ -32,7 +31,7 @@ namespace Jaldevo.Tramper.Report.Operation
         public string Company { get; set; }
         private readonly CargoReletVM cargoReletVM;
         private readonly CurrencyRateData currencyRateData;
-        private PersonalOptionsManager OptionManager => PersonalOptionsManager.Manager;
+        private PersonalOptionManager OptionManager => PersonalOptionManager.Instance;
 
         private IContainer components;
         private TopMarginBand TopMargin;

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
-using Jaldevo.Tramper.InternalUtil;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.Option;
@@ -11,10 +10,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Jaldevo.Tramper.Util;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.PDA.WebApi.V2.CargoRelet;
-using Jaldevo.Tramper.Report.Operation.USM;
 
 namespace Jaldevo.Tramper.Report.Operation
 {

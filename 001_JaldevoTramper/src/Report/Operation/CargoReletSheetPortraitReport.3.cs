@@ -2,7 +2,6 @@ using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.Types.Language;
 using Jaldevo.Tramper.Types.CargoRelet;
 
 namespace Jaldevo.Tramper.Report.Operation

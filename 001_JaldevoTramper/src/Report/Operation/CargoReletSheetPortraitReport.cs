@@ -1,14 +1,10 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UI.Native;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Controls;
-using Jaldevo.Tramper.Helper;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.Types.Operation.Voyage;
 using Jaldevo.Tramper.ViewModel.Operation;
-using Jaldevo.Utilities;
 using System.Linq.Expressions;
 
 namespace Jaldevo.Tramper.Report.Operation

@@ -5,7 +5,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Jaldevo.App.Report;
-using Jaldevo.Tramper.Model.Operation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.ViewModel.Operation;

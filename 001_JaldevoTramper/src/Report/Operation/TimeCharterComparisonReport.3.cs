@@ -1,7 +1,5 @@
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UI.PivotGrid.Data;
 using Jaldevo.App.Report;
-using Jaldevo.Configuration;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
-using Jaldevo.WPF.Report;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Option;
@@ -12,9 +11,6 @@ using Jaldevo.App.Report;
 using Jaldevo.Tramper.ViewModel;
 using System.Windows.Forms;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.ViewModel.Converter.Currency;
-using Jaldevo.Tramper.ViewModel.Converter;
-using Jaldevo.Tramper.ViewModel.Converter.Operation;
 
 namespace Jaldevo.Tramper.Report.Operation
 {

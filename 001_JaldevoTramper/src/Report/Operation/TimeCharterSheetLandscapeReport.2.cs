@@ -6,29 +6,16 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.Charts.Native;
 using DevExpress.XtraReports.UI;
-using Jaldevo.App.Option;
 using Jaldevo.App.Report;
-using Jaldevo.Core;
-using Jaldevo.Model.Types;
 using Jaldevo.Types;
-using Jaldevo.Tramper.Extension.Bunker;
-using Jaldevo.Tramper.ExtensionMethodEx;
-using Jaldevo.Tramper.ExtensionMethodEx.Report;
-using Jaldevo.Tramper.Management;
-using Jaldevo.Tramper.Management.Option;
-using Jaldevo.Tramper.Type;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
-using Jaldevo.Tramper.Types.CargoMasters;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.Option;
-using Jaldevo.Tramper.Types.Option.Report;
 using Jaldevo.Tramper.Types.TimeCharter;
-using Jaldevo.Tramper.Type.OperationBase;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;
 using SizeF = System.Drawing.SizeF;
-using Jaldevo.Tramper.ExtensionMethodEx.Extension;
 
 
 namespace Jaldevo.Tramper.Report.Operation

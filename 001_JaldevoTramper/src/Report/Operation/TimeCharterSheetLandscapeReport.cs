@@ -10,11 +10,8 @@ namespace Jaldevo.Tramper.Report.Operation {
 	using Jaldevo.Tramper.Types;
 	using System.Collections.Generic;
 	using DevExpress.XtraReports.UI;
-	using Jaldevo.Tramper.Types.Operation;
 	using Jaldevo.Tramper.ViewModel.Operation;
 	using Jaldevo.Tramper.Types.Currency;
-	using DevExpress.Xpo.DB.Exceptions;
-	using Jaldevo.Tramper.MashMeta;
 
 	public partial class TimeCharterSheetLandscapeReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport {
 		private readonly bool showFullCountryName;

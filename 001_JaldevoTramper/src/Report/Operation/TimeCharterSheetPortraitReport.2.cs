@@ -1,4 +1,3 @@
-using DevExpress.Data.Browsing;
 using DevExpress.XtraReports.UI;
 using Jaldevo;
 using Jaldevo.App;
@@ -70,7 +69,7 @@ namespace Jaldevo.Tramper.Report.Operation
             //可编辑的其他费用
             SetOtherTable(timeCharterVM.Data.Result.Others.OtherExpense, xrtOtherExpense);
         }
-        private OptionManager OptionManager => Option.OptionManager;
+        private ViewModel.OptionManager OptionManager => ViewModel.OptionManager.Current;
 
         private void SetOutPortSection(TimeCharterSheet data)
         {

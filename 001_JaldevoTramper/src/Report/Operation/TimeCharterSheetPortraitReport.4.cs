@@ -6,12 +6,9 @@ using DevExpress.XtraReports.UI;
 using Jaldevo.Tramper.Windows.Operation;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
-using Jaldevo.Tramper.Types.SeaDistance;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.Types.Port;
 using Jaldevo.Tramper.Types.TimeCharter;
-using Jaldevo.Tramper.Types.VesselCost;
 using Jaldevo.App.Report;
 using Jaldevo.App.Util;
 

@@ -2,9 +2,7 @@ using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
-using Jaldevo.Common.Model.Coordinate;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Util;
 using Jaldevo.Tramper.ViewModel.Operation;
 using System.ComponentModel;
 
@@ -22,7 +20,7 @@ namespace Jaldevo.Tramper.Report.Operation
         private readonly bool showTimeZone;
         private readonly TimeZoneData sheetTimeZoneData;
         private readonly TimeCharterVM timeCharterVM;
-        private readonly Currency.CurrencyRateData currencyRateData;
+        private readonly Types.Currency.CurrencyRateData currencyRateData;
 
         /// <summary>
         /// None of the component, style, band, control and parameter fields below has an

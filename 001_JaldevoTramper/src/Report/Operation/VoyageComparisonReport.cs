@@ -1,11 +1,9 @@
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
-using Jaldevo.Tramper.Sub.Report.Operation;
 using Jaldevo.Tramper.TemplateSelector;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.Types.Operation;
 using Jaldevo.Tramper.Types.Option;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Operation;

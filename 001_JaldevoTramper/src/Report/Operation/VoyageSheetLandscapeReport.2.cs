@@ -2,7 +2,6 @@ using DevExpress.XtraReports.UI;
 using Jaldevo.App;
 using Jaldevo.App.Report;
 using Jaldevo.Types;
-using Jaldevo.Util.Extensions;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -11,7 +10,6 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.Voyage;
-using Jaldevo.Tramper.Util.Extensions;
 using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Report.Operation

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
-using Jaldevo.Tramper.Helpers.Date;
 using Jaldevo.Tramper.Types.Voyage;
 using System.ComponentModel;
 using Jaldevo.Types;

@@ -3,18 +3,9 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Extensions;
-using Jaldevo.Tramper.Models.CommunicationModels.Voyage.Responses;
-using Jaldevo.Tramper.Report.AnalSheet;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Cargo;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.Types.Emission;
-using Jaldevo.Tramper.Types.EmissionTradingSystem.EuEts;
-using Jaldevo.Tramper.Types.FuelEu;
-using Jaldevo.Tramper.Types.IMO;
-using Jaldevo.Tramper.Types.IMO.MRV.EU;
-using Jaldevo.Tramper.Types.IMO.MRV.UK;
-using Jaldevo.Tramper.Types.Voyage.Financial;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Types;
 using System;
@@ -22,7 +13,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Jaldevo.Tramper.Types.Operation.Document;
 
 namespace Jaldevo.Tramper.Report.Operation;
 

@@ -1,12 +1,5 @@
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
-using Jaldevo.Core;
-using Jaldevo.Core.Interface;
-using Jaldevo.MVVM.Common;
-using Jaldevo.Skin;
-using Jaldevo.Tramper.Report.ReportFiles;
-using Jaldevo.Tramper.Report.WatchFile;
-using Jaldevo.Tramper.ViewModel.Model.Operation;
 using Jaldevo.Tramper.ViewModels.Operation;
 using System;
 using System.Collections.Generic;

@@ -2,19 +2,11 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App;
-using Jaldevo.App.Route.Core;
 using Jaldevo.App.Report;
-using Jaldevo.App.Validation.Attributes;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Extension;
-using Jaldevo.Tramper.Helper;
-using Jaldevo.Tramper.Reference.Lookup;
-using Jaldevo.Tramper.Report.Control;
-using Jaldevo.Tramper.Report.Operation.Custom;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Option;
-using Jaldevo.Tramper.Types.Operation;
-using Jaldevo.Tramper.ViewModel.Global;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.Windows;
 using Jaldevo.Tramper.Windows.Operation;
@@ -22,16 +14,8 @@ using Jaldevo.Tramper;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using JaldevoSeal.Tramper;
-using Jaldevo.Tramper.Exception;
 using Jaldevo.Tramper.Controls.Ets;
-using Jaldevo.Tramper.Report.Format;
-using Jaldevo.Tramper.ViewModel.Global.Abstract;
 using Jaldevo.Tramper.Types.Currency;
-using Jaldevo.Tramper.Service.Operation;
-using Jaldevo.Tramper.Types.Calculation;
-using Jaldevo.Tramper.ViewModel.Global.Interface;
-using Jaldevo.Tramper.Types.Operation.Globals;
 
 namespace Jaldevo.Tramper.Report.Operation
 {
