@@ -4,14 +4,12 @@ using System.Diagnostics;
 namespace Jaldevo.Lib.Log
 {
     /// <summary>
-    /// Writes the exceptions that a screen catches and goes on after to the trace log.
+    /// Records exceptions that were caught and handled, to the trace listeners.
     /// </summary>
     public class ExceptionLog
     {
-        private readonly TraceSource source = new TraceSource("Exception");
-
         public static ExceptionLog Instance { get; } = new ExceptionLog();
 
-        public void Handle(Exception exception) => JaldevoLogger.Write(source, exception);
+        public void Handle(Exception exception) => Trace.TraceError(exception.ToString());
     }
 }
