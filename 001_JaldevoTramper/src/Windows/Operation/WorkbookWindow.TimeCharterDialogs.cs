@@ -15,6 +15,11 @@ namespace Jaldevo.Tramper.Windows.Operation
         private WorkbookContext WorkbookContext => workbookContext ??= new WorkbookContext(this, viewModel);
 
         /// <summary>
+        /// The window's view model, for the record windows it opens.
+        /// </summary>
+        internal WorkbookVM WorkbookViewModel => viewModel;
+
+        /// <summary>
         /// The names of the monitors the vessel search offers.
         /// </summary>
         private List<string> MonitorNameList => viewModel.AisCandidateMonitorNames;
