@@ -10,4 +10,6 @@ public static class InstanceHolder0742
     {
         return Color.Empty;
     }
+
+    public static Color bnfg() => GetTableBackColor();
 }

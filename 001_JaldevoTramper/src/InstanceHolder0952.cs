@@ -15,4 +15,6 @@ public static class InstanceHolder0952
     {
         return Color.Empty;
     }
+
+    public static Color bngw() => GetTitleBackColor();
 }

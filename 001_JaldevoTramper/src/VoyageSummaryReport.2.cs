@@ -10,7 +10,6 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Cii;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Tramper.ViewModel.Bunker;
-using Jaldevo.Tramper.Controls.Operation.PortalReportDesigns;
 using Jaldevo.Types;
 
 public partial class VoyageSummaryReport : XtraReport, IReport

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Jaldevo.App.Report;
-using Jaldevo.Lang;
 using Jaldevo.Tramper.ViewModel.Ets;
 using DevExpress.XtraReports.UI;
 using Jaldevo.Tramper.Types;

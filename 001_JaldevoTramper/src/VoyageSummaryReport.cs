@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Text;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
+using Jaldevo.Tramper.Types;
 
 public partial class VoyageSummaryReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport
 {

@@ -18,5 +18,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public VesselData Vessel { get; }
 
         public VesselPerformedOperationInfo Operation { get; }
+
+        /// <summary>
+        /// The voyage summary of the operation workbook's vessel and current operation.
+        /// </summary>
+        public VoyageSummaryVM(WorkbookVM workbookVM)
+            : this(workbookVM.VesselData, null)
+        {
+            Workbook = workbookVM;
+        }
+
+        public WorkbookVM Workbook { get; }
     }
 }

@@ -1,0 +1,14 @@
+using Jaldevo.App.Windows;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Windows.Operation
+{
+    public partial class VoyageSummaryWindow
+    {
+        /// <summary>
+        /// Shows the voyage summary of the workbook.
+        /// </summary>
+        public static void ShowWindow(WindowPosition windowPosition, WorkbookVM workbookVM) =>
+            new VoyageSummaryWindow(windowPosition, workbookVM).ShowDialog();
+    }
+}
