@@ -60,4 +60,16 @@ public partial class ItemEventArgs
     /// The account chosen: its id, as its code.
     /// </summary>
     public int? Code => this.Id;
+    /// <summary>
+    /// The account chosen: its id.
+    /// </summary>
+    public int? SelectedAccount => this.Id;
+    /// <summary>
+    /// The text the editor shows for the item: its name.
+    /// </summary>
+    public string NewText => this.Name;
+    /// <summary>
+    /// Whether the user typed the item rather than picked it.
+    /// </summary>
+    public bool IsByUserInput { get; set; }
 }

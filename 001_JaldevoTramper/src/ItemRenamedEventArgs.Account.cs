@@ -165,4 +165,19 @@ public partial class ItemRenamedEventArgs
     public string NewValue => this.NewName;
 
     public string OldValue => this.OldName;
+
+    /// <summary>
+    /// The row of the workbook the account was renamed in.
+    /// </summary>
+    public int WorkbookRow => this.RowHandle;
+
+    public string OldAccount => this.OldName;
+
+    public int? NewAccount => this.NewId;
+
+    public int? NewAccountId => this.NewId;
+
+    public string BaseAccountName => this.OldName;
+
+    public int? BaseAccountId => this.BaseId;
 }

@@ -422,5 +422,31 @@ namespace Jaldevo.App.Controls
         /// Moves the focus out of a grid of time cells as the keys ask: back to <paramref name="previous" /> or on to <paramref name="next" />.
         /// </summary>
         public void OnUtcDateTimeEditCellNavigation(KeyEventArgs e, UIElement previous, UIElement next) => MoveFocus(e, previous, next);
+
+        /// <summary>
+        /// Tab past the view's edge: Shift+Tab on the first row runs <paramref name="previous" />,
+        /// Tab on the last row runs <paramref name="next" />; the key is then handled.
+        /// </summary>
+        public void ProcessTabKey(KeyEventArgs e, Action previous, Action next)
+        {
+            if (e.Key != Key.Tab)
+                return;
+
+            if ((Keyboard.Modifiers & ModifierKeys.Shift) != 0)
+            {
+                if (IsFirstRow())
+                {
+                    previous();
+                    e.Handled = true;
+                }
+            }
+            else if (IsLastRow())
+            {
+                next();
+                e.Handled = true;
+            }
+        }
+
+        public void HandleEdgeNavigation(KeyEventArgs e, Action previous, Action next) => ProcessTabKey(e, previous, next);
 }
 }

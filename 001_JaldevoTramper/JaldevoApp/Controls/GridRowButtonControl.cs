@@ -120,5 +120,10 @@ namespace Jaldevo.App.Controls
     
 
         public DataViewBase ParentView => View;
+
+        /// <summary>
+        /// The grid row the buttons stand in: its handle.
+        /// </summary>
+        public int RecordIndex => RowHandle;
     }
 }

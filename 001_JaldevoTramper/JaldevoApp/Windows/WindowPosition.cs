@@ -83,6 +83,8 @@ namespace Jaldevo.App.Windows
 
         public static WindowPosition Create(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
 
+        public static WindowPosition Create(Window owner, Point screenPoint, WindowPositionType positionType) => new WindowPosition(owner, screenPoint, positionType);
+
         public WindowPositionType PositionType { get; private set; }
 
         /// <summary>

@@ -62,5 +62,10 @@ namespace Jaldevo.Types
         public bool IsMarine { get; set; }
 
         public string Group { get; set; }
+
+        /// <summary>
+        /// The short name of the port: its code.
+        /// </summary>
+        public string PortAbbreviation => Code;
     }
 }

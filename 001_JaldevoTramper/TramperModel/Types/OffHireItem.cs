@@ -43,5 +43,34 @@ namespace Jaldevo.Tramper.Types
         public bool IsValueReferenced { get; set; }
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The port the off-hire began at or off.
+        /// </summary>
+        public IPort Port { get; set; }
+
+        public IPort StartSea { get; set; }
+
+        public IPort EndSea { get; set; }
+
+        /// <summary>
+        /// What the off-hire was due to.
+        /// </summary>
+        public string DueTo { get; set; }
+
+        public System.DateTime? StartTime { get; set; }
+
+        public System.DateTime? EndTime { get; set; }
+
+        public System.DateTime? StartTimeNullable { get => StartTime; set => StartTime = value; }
+
+        public System.DateTime? EndTimeNullable { get => EndTime; set => EndTime = value; }
+
+        /// <summary>
+        /// The share of the hire that is off, as a ratio.
+        /// </summary>
+        public double? Rate { get; set; }
+
+        public OffHireSailingType Type { get => SailingType; set => SailingType = value; }
     }
 }

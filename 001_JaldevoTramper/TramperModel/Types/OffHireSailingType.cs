@@ -10,5 +10,7 @@ namespace Jaldevo.Tramper.Types
         Laden,
         InPort,
         OutPort,
+        Port,
+        Sea,
     }
 }

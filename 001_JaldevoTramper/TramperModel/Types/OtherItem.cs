@@ -27,5 +27,7 @@ namespace Jaldevo.Tramper.Types
         /// A new, empty item.
         /// </summary>
         public static OtherItem Default() => new OtherItem();
+
+        public string Currency { get; set; }
     }
 }

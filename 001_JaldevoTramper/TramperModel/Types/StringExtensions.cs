@@ -14,5 +14,10 @@ namespace Jaldevo.Tramper.Types
         {
             return double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _);
         }
+
+        /// <summary>
+        /// The text, or null when it is empty.
+        /// </summary>
+        public static string NullIfEmpty(this string text) => string.IsNullOrEmpty(text) ? null : text;
     }
 }

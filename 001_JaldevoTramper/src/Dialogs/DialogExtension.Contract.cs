@@ -23,4 +23,9 @@ public static partial class DialogExtension
         window.ContentRendered += Clear;
         window.Closed += Clear;
     }
+
+    /// <summary>
+    /// Shows the information message of the key over the window.
+    /// </summary>
+    public static void ShowInformation(this Window window, string keyMessage) => window.ShowMessageBox(keyMessage);
 }

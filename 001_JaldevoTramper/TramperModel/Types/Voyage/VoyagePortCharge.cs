@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public string EconomicClassValue { get; set; }
 
         public bool IsTomPorrCharge { get; set; }
+
+        /// <summary>
+        /// The charges of the port, one a row.
+        /// </summary>
+        public System.Collections.Generic.List<VoyagePortChargeItem> PortChargeItems { get; } = new System.Collections.Generic.List<VoyagePortChargeItem>();
     }
 }

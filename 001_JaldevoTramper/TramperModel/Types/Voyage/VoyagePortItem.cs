@@ -526,5 +526,10 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public Jaldevo.Tramper.Types.Bunker.PortBunker Bunkers => PortBunker;
         public PortDetail PortDetail { get; set; } = new PortDetail();
+
+        /// <summary>
+        /// The name of the port of the row.
+        /// </summary>
+        public string Name => Port?.Name;
     }
 }

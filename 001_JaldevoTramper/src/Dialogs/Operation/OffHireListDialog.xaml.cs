@@ -366,7 +366,7 @@ namespace Jaldevo.Tramper.Dialogs.Operation
             // The child window gets a clone, so edits there do not touch the stored item unless
             // the window is confirmed.
             var window = new VoyageOffHireItemWindow(
-                position: DialogHelper.GetDialogPosition(this, WindowStartupLocation.CenterOwner),
+                windowPosition: DialogHelper.GetDialogPosition(this, WindowStartupLocation.CenterOwner),
                 voyageVM,
                 Workbook,
                 Vessel,
@@ -396,7 +396,7 @@ namespace Jaldevo.Tramper.Dialogs.Operation
             OffHireItem offHireItem)
         {
             var window = new TimeCharterOffHireItemWindow(
-                position: DialogHelper.GetDialogPosition(this, WindowStartupLocation.CenterOwner),
+                windowPosition: DialogHelper.GetDialogPosition(this, WindowStartupLocation.CenterOwner),
                 timeCharterVM,
                 Workbook,
                 Vessel,

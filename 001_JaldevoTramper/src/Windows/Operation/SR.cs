@@ -14,5 +14,13 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             public static string ArrivalDraftDataIsMissing_CanCaculate => nameof(ArrivalDraftDataIsMissing_CanCaculate);
         }
+
+        public static string MESSAGE_TCL_STARTTIME_001 => nameof(MESSAGE_TCL_STARTTIME_001);
+
+        public static string MESSAGE_TCL_ONFTIME_001 => nameof(MESSAGE_TCL_ONFTIME_001);
+
+        public static string MESSAGE_TCL_DUETO_001 => nameof(MESSAGE_TCL_DUETO_001);
+
+        public static string MESSAGE_TCL_RATE_001 => nameof(MESSAGE_TCL_RATE_001);
     }
 }

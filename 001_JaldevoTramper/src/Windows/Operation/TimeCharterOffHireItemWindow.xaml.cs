@@ -236,7 +236,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void VeVessel_DetailButtonClick(object sender, EventArgs e)
         {
-            new VesselDetailDialog(this.GetWindowPosition(), this.ViewModel.VesselData).ShowDialog();
+            new VesselDetailWindow(this.GetWindowPosition(), this.ViewModel.VesselData).ShowDialog();
         }
 
         #endregion Vassel Property

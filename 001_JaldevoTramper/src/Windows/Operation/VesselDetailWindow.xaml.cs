@@ -26,5 +26,14 @@ namespace Jaldevo.Tramper.Windows.Operation
                 WindowStartupLocation = WindowStartupLocation.CenterOwner
             };
         }
+
+        /// <summary>
+        /// The details of the vessel, placed as the position says.
+        /// </summary>
+        public VesselDetailWindow(WindowPosition windowPosition, VesselData vessel)
+            : this(vessel)
+        {
+            windowPosition.SetWindow(this);
+        }
     }
 }

@@ -108,7 +108,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 			var port = Data.Port;
 			if (port == null)
 			{
-				var errorMessage = string.Format(Resources.OffHire_Validation_NoInputValue_Text, Resources.Label_Port);
+				var errorMessage = string.Format(Properties.Resources.OffHire_Validation_NoInputValue_Text, Properties.Resources.Label_Port);
 				MessageBoxService.ShowError(this, errorMessage);
 
 				cbStartPort.Focus();
@@ -125,7 +125,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 			}
 			else if (Data.StartSea == null)
 			{
-				var errorMessage = string.Format(Resources.OffHire_Validation_NoInputValue_Text, Resources.OffHirePeriod_StartSea_Text);
+				var errorMessage = string.Format(Properties.Resources.OffHire_Validation_NoInputValue_Text, Properties.Resources.OffHirePeriod_StartSea_Text);
 				MessageBoxService.ShowError(this, errorMessage);
 
 				cbStartSea.Focus();
@@ -141,7 +141,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
 			if (string.IsNullOrEmpty(trimmedDueTo))
 			{
-				var errorMessage = string.Format(Resources.OffHire_Validation_NoInputValue_Text, Resources.OffHirePeriod_DueTo_Text);
+				var errorMessage = string.Format(Properties.Resources.OffHire_Validation_NoInputValue_Text, Properties.Resources.OffHirePeriod_DueTo_Text);
 				MessageBoxService.ShowError(this, errorMessage);
 
 				teDueTo.Focus();
@@ -150,7 +150,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
 			if (Data.StartTimeNullable == null)
 			{
-				var errorMessage = string.Format(Resources.OffHire_Validation_NoInputValue_Text, Resources.OffHirePeriod_StartTime_Text);
+				var errorMessage = string.Format(Properties.Resources.OffHire_Validation_NoInputValue_Text, Properties.Resources.OffHirePeriod_StartTime_Text);
 				MessageBoxService.ShowError(this, errorMessage);
 
 				deStartTime.Focus();
@@ -159,7 +159,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
 			if (Data.EndTimeNullable == null)
 			{
-				var errorMessage = string.Format(Resources.OffHire_Validation_NoInputValue_Text, Resources.OffHirePeriod_EndTime_Text);
+				var errorMessage = string.Format(Properties.Resources.OffHire_Validation_NoInputValue_Text, Properties.Resources.OffHirePeriod_EndTime_Text);
 				MessageBoxService.ShowError(this, errorMessage);
 
 				deEndTime.Focus();
@@ -168,7 +168,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
 			if (Data.Rate == null)
 			{
-				var errorMessage = string.Format(Resources.OffHire_Validation_NoInputValue_Text, Resources.OffHirePeriod_OffHireRatio_Text);
+				var errorMessage = string.Format(Properties.Resources.OffHire_Validation_NoInputValue_Text, Properties.Resources.OffHirePeriod_OffHireRatio_Text);
 				MessageBoxService.ShowError(this, errorMessage);
 
 				seRate.Focus();

@@ -1,0 +1,31 @@
+using DevExpress.Xpf.Editors;
+using Jaldevo.Tramper.Types;
+
+namespace Jaldevo.Tramper.Windows.Operation
+{
+	public partial class VoyageOffHireItemWindow
+	{
+		/// <summary>
+		/// The off-hire item as edited.
+		/// </summary>
+		public OffHireItem OffHireItem => Data;
+
+		/// <summary>
+		/// A start after the end is refused.
+		/// </summary>
+		private void DeStartTime_EditValueChanging(object sender, EditValueChangingEventArgs e)
+		{
+			if (e.NewValue is System.DateTime start && Data.EndTimeNullable is System.DateTime end && start > end)
+				e.IsCancel = true;
+		}
+
+		/// <summary>
+		/// An end before the start is refused.
+		/// </summary>
+		private void DeEndTime_EditValueChanging(object sender, EditValueChangingEventArgs e)
+		{
+			if (e.NewValue is System.DateTime end && Data.StartTimeNullable is System.DateTime start && end < start)
+				e.IsCancel = true;
+		}
+	}
+}
