@@ -64,6 +64,21 @@ namespace Jaldevo.Types
         public string Group { get; set; }
 
         /// <summary>
+        /// Whether calls at the port are restricted.
+        /// </summary>
+        public bool IsRestricted { get; set; }
+
+        /// <summary>
+        /// Whether calls at the port are prohibited.
+        /// </summary>
+        public bool IsProhibited { get; set; }
+
+        /// <summary>
+        /// The port's offset from UTC, as <see cref="UtcOffset" />.
+        /// </summary>
+        public System.TimeSpan Timezone => UtcOffset;
+
+        /// <summary>
         /// The short name of the port: its code.
         /// </summary>
         public string PortAbbreviation => Code;
