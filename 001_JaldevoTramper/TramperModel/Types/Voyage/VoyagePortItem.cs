@@ -537,5 +537,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the port's stay can go on a step: the vessel has not departed.
         /// </summary>
         public bool CanGoToNext => !IsActualDeparture;
+
+        /// <summary>
+        /// The name of the port of the row.
+        /// </summary>
+        public string Name => Port?.Name;
     }
 }
