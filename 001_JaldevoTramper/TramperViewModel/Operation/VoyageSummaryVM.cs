@@ -25,9 +25,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public VoyageSummaryVM(WorkbookVM workbookVM)
             : this(workbookVM.VesselData, null)
         {
-            Workbook = workbookVM;
+            WorkbookVM = workbookVM;
         }
 
-        public WorkbookVM Workbook { get; }
+        public WorkbookVM WorkbookVM { get; }
+
+        public OperationWorkbook Workbook => WorkbookVM?.Workbook;
+
+        /// <summary>
+        /// The vessel's yearly carbon intensity ratings.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Cii.CiiItemCollection Cii { get; } = new Jaldevo.Tramper.Types.Cii.CiiItemCollection();
     }
 }
