@@ -44,5 +44,15 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection PortSection { get; set; } = new TimeCharter.TimeCharterOutPortSection();
 
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
+
+        /// <summary>
+        /// The voyage number of the operation.
+        /// </summary>
+        public string VoyageNo { get; set; }
+
+        /// <summary>
+        /// The company the operation is run for.
+        /// </summary>
+        public Company Company { get; set; } = new Company();
     }
 }

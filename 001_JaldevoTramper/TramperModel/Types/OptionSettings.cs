@@ -97,5 +97,10 @@ namespace Jaldevo.Tramper.Types
         /// How numbers are shown: the general option's decimal places.
         /// </summary>
         public Option.GeneralOption NumberFormat => General;
+
+        /// <summary>
+        /// The number display options (as <see cref="General" />).
+        /// </summary>
+        public Option.GeneralOption Display => General;
     }
 }

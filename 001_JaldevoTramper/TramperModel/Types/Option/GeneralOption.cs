@@ -20,5 +20,10 @@ namespace Jaldevo.Tramper.Types.Option
         public bool MidnightIs2400Time { get; set; }
 
         public int DecimalDigits => DecimalPlaces;
+
+        /// <summary>
+        /// The currency amounts are shown in.
+        /// </summary>
+        public string CurrencyUnit { get; set; }
     }
 }

@@ -10,5 +10,12 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         public static void ShowWindow(WindowPosition windowPosition, WorkbookVM workbookVM) =>
             new VoyageSummaryWindow(windowPosition, workbookVM).ShowDialog();
+
+        /// <summary>
+        /// Whether the window finished loading, its size set.
+        /// </summary>
+        public bool IsLoadSuccess { get; private set; }
+
+        private void SetLoadSuccess() => IsLoadSuccess = true;
     }
 }
