@@ -6,4 +6,6 @@ public static class CurrentDateProvider
     {
         return DateTime.Now;
     }
+
+    public static DateTime GetNow() => Now();
 }
