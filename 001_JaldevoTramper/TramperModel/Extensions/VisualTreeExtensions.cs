@@ -17,5 +17,10 @@ namespace Jaldevo.Tramper.Extensions
             }
             return (T)parent;
         }
+    
+        /// <summary>
+        /// The nearest ancestor of the given type; null when there is none.
+        /// </summary>
+        public static T GetParent<T>(this DependencyObject element) where T : DependencyObject => element.FindParent<T>();
     }
 }

@@ -16,5 +16,7 @@ namespace Jaldevo.Tramper.Windows
         /// The place of a window owned by <paramref name="parent" />.
         /// </summary>
         public static WindowPosition GetWindowPositionFromParent(Window parent, WindowStartupLocation startupLocation) => new WindowPosition(parent, startupLocation);
+
+        public static void Apply(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
     }
 }
