@@ -30,5 +30,10 @@ namespace Jaldevo.Tramper.Controls
         public string OldName { get; set; }
 
         public string NewName => AccountName;
+
+        /// <summary>
+        /// The code of the chosen account.
+        /// </summary>
+        public int? AccountCode { get; set; }
     }
 }

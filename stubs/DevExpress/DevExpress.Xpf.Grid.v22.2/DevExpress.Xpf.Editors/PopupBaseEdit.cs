@@ -41,5 +41,6 @@ namespace DevExpress.Xpf.Editors
         public double PopupMaxHeight { get => (double)GetValue(PopupMaxHeightProperty); set => SetValue(PopupMaxHeightProperty, value); }
         public static readonly DependencyProperty PopupMaxWidthProperty = DependencyProperty.Register(nameof(PopupMaxWidth), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(double.PositiveInfinity));
         public double PopupMaxWidth { get => (double)GetValue(PopupMaxWidthProperty); set => SetValue(PopupMaxWidthProperty, value); }
+        public void ToggleQuickPopup() => IsPopupOpen = !IsPopupOpen;
     }
 }

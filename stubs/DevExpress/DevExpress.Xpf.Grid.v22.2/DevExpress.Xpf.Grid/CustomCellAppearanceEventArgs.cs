@@ -27,5 +27,7 @@ namespace DevExpress.Xpf.Grid
         public new DataViewBase Source { get; set; }
         public System.Windows.Media.Brush Foreground { get; set; }
         public object Value { get => Result; set => Result = value; }
+        public bool IsEditorFocused { get; set; }
+        public DataViewBase View { get; set; }
     }
 }

@@ -10,5 +10,20 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
         public IPort StartPort { get; set; }
 
         public IPort EndPort { get; set; }
+
+        /// <summary>
+        /// The statement the claim belongs to.
+        /// </summary>
+        public Soa.HireSoa Soa { get; set; } = new Soa.HireSoa();
+
+        /// <summary>
+        /// The port the claim starts at sea from.
+        /// </summary>
+        public IPort LoadPort => StartPort;
+
+        /// <summary>
+        /// The port the claim ends at sea at.
+        /// </summary>
+        public IPort DischargePort => EndPort;
     }
 }

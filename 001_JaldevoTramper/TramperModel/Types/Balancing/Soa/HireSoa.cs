@@ -12,5 +12,12 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public SoaFileInfo FileInfo { get; } = new SoaFileInfo();
 
         public System.Collections.ObjectModel.ObservableCollection<Types.Balancing.HireSoa.HireSoaOffHire> OffHireList { get; } = new System.Collections.ObjectModel.ObservableCollection<Types.Balancing.HireSoa.HireSoaOffHire>();
+
+        public System.Collections.ObjectModel.ObservableCollection<HireSoaHireItem> HireItemList { get; } = new System.Collections.ObjectModel.ObservableCollection<HireSoaHireItem>();
+
+        /// <summary>
+        /// True when the statement is made out to a management company, which gets no address commission.
+        /// </summary>
+        public bool IsManagementCompany { get; set; }
     }
 }

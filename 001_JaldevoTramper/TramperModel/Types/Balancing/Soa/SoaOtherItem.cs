@@ -68,5 +68,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public void ChangePort(IPort newPort) => Port = newPort;
 
         public void ChangeIsApply(bool apply) => IsApply = apply;
+
+        /// <summary>
+        /// The amount the item adds to the statement.
+        /// </summary>
+        public double? OtherItemSum => Amount;
     }
 }

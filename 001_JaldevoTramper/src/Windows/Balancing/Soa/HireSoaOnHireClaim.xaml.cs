@@ -467,7 +467,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                 var index = parentTableView.DataControl.GetListIndexByRowHandle(editor.RowHandle);
                 switch (sender)
                 {
-                    case _ when parentTableView == tvHire:
+                    case var _ when parentTableView == tvHire:
                         ViewModel.AddNewHire(index);
                         // After the view model inserts a hire row, the row is refreshed and the
                         // duration focusability is recomputed, because the last row may have
@@ -475,10 +475,10 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                         gcHire.RefreshRow(parentTableView.FocusedRowHandle);
                         ChangeHireColumnStatus(parentTableView.FocusedRowHandle);
                         break;
-                    case _ when parentTableView == tvBunker:
+                    case var _ when parentTableView == tvBunker:
                         ViewModel.AddNewBunker(index);
                         break;
-                    case _ when parentTableView == tvOthers:
+                    case var _ when parentTableView == tvOthers:
                         ViewModel.AddNewOther(index);
                         break;
                 }
@@ -494,17 +494,17 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
                 switch (sender)
                 {
-                    case _ when parentTableView == tvHire:
+                    case var _ when parentTableView == tvHire:
                         ViewModel.DeleteHire(index);
                         // Deleting can make a different row the last one, so the duration
                         // focusability is re-evaluated before the row is redrawn.
                         ChangeHireColumnStatus(parentTableView.FocusedRowHandle);
                         gcHire.RefreshRow(parentTableView.FocusedRowHandle);
                         break;
-                    case _ when parentTableView == tvBunker:
+                    case var _ when parentTableView == tvBunker:
                         ViewModel.DeleteBunker(index);
                         break;
-                    case _ when parentTableView == tvOthers:
+                    case var _ when parentTableView == tvOthers:
                         ViewModel.DeleteOther(index);
                         break;
                 }

@@ -1,0 +1,27 @@
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Types.Balancing.Soa
+{
+    /// <summary>
+    /// A bunker line of a hire statement: the bunker, its quantity and price.
+    /// </summary>
+    public class HireSoaBunkerPriceItem : ObservableData
+    {
+        private string bunkerName;
+        private double? quantity;
+        private double? unitPrice;
+
+        public string BunkerName { get => bunkerName; set => SetField(ref bunkerName, value); }
+
+        public double? Quantity { get => quantity; set => SetField(ref quantity, value); }
+
+        public double? UnitPrice { get => unitPrice; set => SetField(ref unitPrice, value); }
+
+        public double? Price => Quantity * UnitPrice;
+
+        /// <summary>
+        /// The bunker name as read from the statement or as entered.
+        /// </summary>
+        public string OriginalOrEnteredBunkerName => BunkerName;
+    }
+}

@@ -1,0 +1,12 @@
+using DevExpress.Xpf.Grid;
+
+namespace Jaldevo.Tramper.Controls.Bunker
+{
+    public partial class BunkerEdit
+    {
+        /// <summary>
+        /// Hands the chosen bunker to the grid cell the editor is shown in.
+        /// </summary>
+        public void PostEditor() => (DataContext as EditGridCellData)?.View?.PostEditor();
+    }
+}
