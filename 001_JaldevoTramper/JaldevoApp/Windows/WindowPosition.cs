@@ -83,6 +83,8 @@ namespace Jaldevo.App.Windows
 
         public static WindowPosition Create(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
 
+        public static WindowPosition Create(Window owner, Point screenPoint, WindowPositionType positionType) => new WindowPosition(owner, screenPoint, positionType);
+
         public WindowPositionType PositionType { get; private set; }
 
         /// <summary>
@@ -262,5 +264,20 @@ namespace Jaldevo.App.Windows
         /// The left of the place the window opens at: its screen point, else its owner's left.
         /// </summary>
         public double Left => ScreenPoint?.X ?? Owner?.Left ?? 0;
+
+        /// <summary>
+        /// Places the window where the position says, as it opens.
+        /// </summary>
+        public void InitStartPosition(Window window) => SetWindow(window);
+
+        /// <summary>
+        /// Places the window as the position says; a null position leaves it as it is.
+        /// </summary>
+        public static void SetLocation(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
+
+        /// <summary>
+        /// The position of a window opened over <paramref name="owner" />, centred on it.
+        /// </summary>
+        public static WindowPosition GetPosition(Window owner) => new WindowPosition(owner, WindowStartupLocation.CenterOwner);
     }
 }

@@ -77,5 +77,10 @@ namespace Jaldevo.Types
         /// The port's offset from UTC, as <see cref="UtcOffset" />.
         /// </summary>
         public System.TimeSpan Timezone => UtcOffset;
+
+        /// <summary>
+        /// The short name of the port: its code.
+        /// </summary>
+        public string PortAbbreviation => Code;
     }
 }
