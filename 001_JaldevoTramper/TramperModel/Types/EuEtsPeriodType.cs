@@ -14,5 +14,7 @@ namespace Jaldevo.Tramper.Types
         SubTotal,
         Total,
         Summary,
+        Voyage,
+        EuSharing,
     }
 }

@@ -19,5 +19,7 @@ namespace Jaldevo.Tramper.Types.Ets
         public bool IsEuEtsPassingPort { get; set; }
 
         public bool IsPassingPort => IsEuEtsPassingPort;
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -320,5 +320,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// Whether the departure from the port is fixed.
         /// </summary>
         public bool IsExitLocked => IsDepartureFixed;
+
+        public object Clone() => MemberwiseClone();
     }
 }
