@@ -114,5 +114,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public LoadableQuantity LoadableQuantity { get; set; }
 
         public int? ItemId { get; set; }
+
+        /// <summary>
+        /// The currency rates the sheet's amounts are converted at.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
     }
 }

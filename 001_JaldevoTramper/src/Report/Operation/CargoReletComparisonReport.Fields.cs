@@ -6,6 +6,18 @@ namespace Jaldevo.Tramper.Report.Operation
     public partial class CargoReletComparisonReport
     {
         private System.ComponentModel.IContainer components;
+
+        private readonly System.Collections.Generic.List<Jaldevo.Tramper.ViewModel.Operation.CargoReletVM> cargoReletList = new System.Collections.Generic.List<Jaldevo.Tramper.ViewModel.Operation.CargoReletVM>();
+        private readonly System.Collections.Generic.Dictionary<Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet, Jaldevo.Tramper.Types.Currency.CurrencyData> totalExpenseDic = new System.Collections.Generic.Dictionary<Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet, Jaldevo.Tramper.Types.Currency.CurrencyData>();
+        private Jaldevo.Tramper.ViewModel.Operation.CargoReletVM lastCargoReletVM;
+        private Jaldevo.Tramper.Types.Currency.CurrencyRateData currencyRateData;
+
+        private string totalRevenueCurrencyCode;
+        private string totalExpenseCurrencyCode;
+        private string totalProfitCurrencyCode;
+
+        public string RemarkText { get; set; }
+
         private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
         private DevExpress.XtraReports.UI.DetailBand VesselReportInfo;

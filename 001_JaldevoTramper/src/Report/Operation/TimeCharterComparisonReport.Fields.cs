@@ -8,6 +8,31 @@ namespace Jaldevo.Tramper.Report.Operation
     {
         private System.ComponentModel.IContainer components;
 
+        private readonly System.Collections.Generic.List<Jaldevo.Tramper.ViewModel.Operation.TimeCharterVM> timeCharterList = new System.Collections.Generic.List<Jaldevo.Tramper.ViewModel.Operation.TimeCharterVM>();
+        private Jaldevo.Tramper.ViewModel.Operation.TimeCharterVM lastTimeCharterVM;
+        private Jaldevo.Tramper.Types.Currency.CurrencyRateData currencyRateData;
+
+        private string totalRevenueCurrencyCode;
+        private string totalExpenseCurrencyCode;
+        private string totalProfitCurrencyCode;
+        private string totalCharterBaseCurrencyCode;
+
+        public string RemarkText { get; set; }
+        public string ReportTitle { get; set; }
+        public string ReportFileName { get; set; }
+        public bool IsRemarkChanged { get; set; }
+
+        private DevExpress.XtraReports.UI.DetailReportBand TotalRevenue;
+        private DevExpress.XtraReports.UI.DetailReportBand TotalExpense;
+        private DevExpress.XtraReports.UI.DetailReportBand TotalDuration;
+        private DevExpress.XtraReports.UI.DetailReportBand CharterBase;
+        private DevExpress.XtraReports.UI.DetailReportBand Profit;
+        private ProgressRatioBar totalRevenueBar;
+        private ProgressRatioBar totalExpenseBar;
+        private ProgressRatioBar totalDurationBar;
+        private ProgressRatioBar charterBaseBar;
+        private ProgressRatioBar profitBar;
+
         private DevExpress.XtraReports.UI.XRControlStyle HeaderStyle;
         private DevExpress.XtraReports.UI.XRTableCell SheetNameHeader0;
         private DevExpress.XtraReports.UI.XRTableCell SheetNameHeader1;
@@ -460,6 +485,16 @@ namespace Jaldevo.Tramper.Report.Operation
             srNormalMain = new DevExpress.XtraReports.UI.XRSubreport();
             srNormalSub = new DevExpress.XtraReports.UI.XRSubreport();
             xtVesselInfo = new DevExpress.XtraReports.UI.XRTable();
+            TotalRevenue = new DevExpress.XtraReports.UI.DetailReportBand();
+            TotalExpense = new DevExpress.XtraReports.UI.DetailReportBand();
+            TotalDuration = new DevExpress.XtraReports.UI.DetailReportBand();
+            CharterBase = new DevExpress.XtraReports.UI.DetailReportBand();
+            Profit = new DevExpress.XtraReports.UI.DetailReportBand();
+            totalRevenueBar = new ProgressRatioBar();
+            totalExpenseBar = new ProgressRatioBar();
+            totalDurationBar = new ProgressRatioBar();
+            charterBaseBar = new ProgressRatioBar();
+            profitBar = new ProgressRatioBar();
             InitializeComponentPart3();
             InitializeComponentPart4();
         }
