@@ -14,4 +14,14 @@ public partial class VoyageSummaryReport
     /// The rating rows printed (as <see cref="GetCiiItems" /> chooses them).
     /// </summary>
     private System.Collections.Generic.List<Jaldevo.Tramper.Types.Cii.CiiItem> CiiItems => GetCiiItems();
+
+    /// <summary>
+    /// The voyage summary the report prints (as <see cref="VoyageSummary" />).
+    /// </summary>
+    private Jaldevo.Tramper.ViewModel.Operation.VoyageSummaryVM Data => VoyageSummary;
+
+    /// <summary>
+    /// The flag of a port's emission allowance (as <see cref="GetAllowanceImage" /> gives it).
+    /// </summary>
+    private static DevExpress.XtraPrinting.Drawing.ImageSource GetFlagImage(Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem item) => GetAllowanceImage(item);
 }

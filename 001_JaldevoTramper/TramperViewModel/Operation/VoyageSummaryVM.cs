@@ -36,5 +36,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The vessel's yearly carbon intensity ratings.
         /// </summary>
         public Jaldevo.Tramper.Types.Cii.CiiItemCollection Cii { get; } = new Jaldevo.Tramper.Types.Cii.CiiItemCollection();
+
+        /// <summary>
+        /// The emissions of the voyage's bunkers, by bunker type.
+        /// </summary>
+        public Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection BunkerEmission { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection();
     }
 }
