@@ -44,5 +44,10 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection PortSection { get; set; } = new TimeCharter.TimeCharterOutPortSection();
 
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
+
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
     }
 }

@@ -73,5 +73,10 @@ namespace Jaldevo.Tramper.Types.Option
         /// The user's particulars, as <see cref="PersonalInfo" />.
         /// </summary>
         public PersonalInfo Info => PersonalInfo;
+
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public Jaldevo.Tramper.Types.PrintInfo PrintInfo { get; set; } = new Jaldevo.Tramper.Types.PrintInfo();
     }
 }
