@@ -203,5 +203,15 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             return value?.ToString("0." + new string('#', decimalPlaces), CultureInfo.CurrentCulture) ?? string.Empty;
         }
+
+        public static CurrencyData operator +(CurrencyData left, CurrencyData right)
+        {
+            var sum = left.Copy();
+            sum.Value = (left.Value ?? 0) + (right?.Value ?? 0);
+            sum.ValueInUsd = left.ValueInUsd + (right?.ValueInUsd ?? 0);
+            return sum;
+        }
+
+        public static CurrencyData Add(CurrencyData left, CurrencyData right) => left + right;
     }
 }
