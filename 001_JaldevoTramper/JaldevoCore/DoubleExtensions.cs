@@ -16,5 +16,10 @@ namespace Jaldevo
         {
             return TimeSpan.FromDays(days);
         }
+
+        /// <summary>
+        /// True when the two numbers differ by less than rounding error.
+        /// </summary>
+        public static bool IsEqual(this double value, double other) => Math.Abs(value - other) < 1e-9;
     }
 }
