@@ -54,5 +54,6 @@ namespace Jaldevo.Tramper.Types
         /// The company the operation is run for.
         /// </summary>
         public Company Company { get; set; } = new Company();
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
     }
 }
