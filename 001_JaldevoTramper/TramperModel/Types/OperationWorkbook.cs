@@ -46,8 +46,14 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
 
         /// <summary>
-        /// The header its printed reports show.
+        /// The voyage number of the operation.
         /// </summary>
+        public string VoyageNo { get; set; }
+
+        /// <summary>
+        /// The company the operation is run for.
+        /// </summary>
+        public Company Company { get; set; } = new Company();
         public PrintInfo PrintInfo { get; set; } = new PrintInfo();
     }
 }
