@@ -213,5 +213,12 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         public static CurrencyData Add(CurrencyData left, CurrencyData right) => left + right;
+
+        public string GetCurrencyCode() => CurrencyCode;
+
+        /// <summary>
+        /// The currency the amount is in: its own, or <paramref name="localCurrency" /> when it has none.
+        /// </summary>
+        public string GetCurrencyCode(string localCurrency) => string.IsNullOrEmpty(CurrencyCode) ? localCurrency : CurrencyCode;
     }
 }
