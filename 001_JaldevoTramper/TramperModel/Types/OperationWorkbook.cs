@@ -54,6 +54,18 @@ namespace Jaldevo.Tramper.Types
         /// The company the operation is run for.
         /// </summary>
         public Company Company { get; set; } = new Company();
+
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
         public PrintInfo PrintInfo { get; set; } = new PrintInfo();
+
+        public PrintInfo PrintOption => PrintInfo;
+
+        public PrintInfo Operator => PrintInfo;
+
+        public PrintInfo Line => PrintInfo;
+
+        public PrintInfo ApprovalNameOption => PrintInfo;
     }
 }

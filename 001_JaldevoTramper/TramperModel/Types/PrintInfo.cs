@@ -19,5 +19,11 @@ namespace Jaldevo.Tramper.Types
         public string Remark { get; set; }
 
         public string ExchangeRate { get; set; }
+
+        public string WorkbookTitle { get; set; }
+
+        public string Position { get; set; }
+
+        public string CompanyName { get => Company; set => Company = value; }
     }
 }

@@ -78,5 +78,13 @@ namespace Jaldevo.Tramper.Types.Option
         /// The header its printed reports show.
         /// </summary>
         public Jaldevo.Tramper.Types.PrintInfo PrintInfo { get; set; } = new Jaldevo.Tramper.Types.PrintInfo();
+
+        public Jaldevo.Tramper.Types.PrintInfo PrintOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo DefaultApprovalManager => PrintInfo;
     }
 }
