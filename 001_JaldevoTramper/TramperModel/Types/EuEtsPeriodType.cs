@@ -16,5 +16,7 @@ namespace Jaldevo.Tramper.Types
         Summary,
         Voyage,
         EuSharing,
+        Import,
+        Export,
     }
 }

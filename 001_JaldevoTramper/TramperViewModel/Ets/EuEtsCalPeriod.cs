@@ -7,5 +7,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         public EuEtsPeriodType PeriodType { get; set; }
 
         public EuEtsPeriodType ToTypeAsDate() => PeriodType;
+
+        public EuEtsPeriodType ToEuEtsPeriodType() => PeriodType;
     }
 }

@@ -29,5 +29,24 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         /// Whether the row counts days in its period.
         /// </summary>
         public bool HasPeriodDays { get; set; }
+
+        /// <summary>
+        /// The period the row is of (as <see cref="CalPeriod" />).
+        /// </summary>
+        public EuEtsCalPeriod EuPeriodType => CalPeriod;
+
+        /// <summary>
+        /// Whether the row is of a biofuel.
+        /// </summary>
+        public bool Biofuel { get; set; }
+
+        public bool IsBiofuel() => Biofuel;
+
+        /// <summary>
+        /// Whether the EU ETS applies to the row: not where its period is outside the EU.
+        /// </summary>
+        public bool IsEtsApplicable =>
+            CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEu
+            && CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEuPort;
     }
 }
