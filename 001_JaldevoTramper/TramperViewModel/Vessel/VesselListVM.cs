@@ -118,10 +118,19 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             if (searchMaxDwt.HasValue)
                 items = items.Where(v => v.Dwt <= searchMaxDwt.Value);
 
-            if (OrderField == VesselOrderField.Dwt)
-                items = OrderDirection == OrderDirection.Descending ? items.OrderByDescending(v => v.Dwt) : items.OrderBy(v => v.Dwt);
-            else
-                items = OrderDirection == OrderDirection.Descending ? items.OrderByDescending(v => v.VesselName ?? v.Name) : items.OrderBy(v => v.VesselName ?? v.Name);
+            Func<VesselItem, object> key = OrderField switch
+            {
+                VesselOrderField.Dwt => v => v.Dwt,
+                VesselOrderField.Built => v => v.Built,
+                VesselOrderField.Flag => v => v.Flag,
+                VesselOrderField.Owner => v => v.Owner,
+                VesselOrderField.RightType => v => v.RightType,
+                VesselOrderField.Draft => v => v.Draft,
+                VesselOrderField.Grt => v => v.Grt,
+                VesselOrderField.Creator => v => v.Creator,
+                _ => v => v.VesselName ?? v.Name,
+            };
+            items = OrderDirection == OrderDirection.Descending ? items.OrderByDescending(key) : items.OrderBy(key);
 
             Vessels.Clear();
             foreach (var item in items.Skip((pageNumber - 1) * fetchCount).Take(fetchCount))

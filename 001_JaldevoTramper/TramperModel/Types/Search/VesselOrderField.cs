@@ -1,14 +1,18 @@
 namespace Jaldevo.Tramper.Types.Search
 {
     /// <summary>
-    /// The field a vessel list is ordered by.
+    /// The field a vessel list is ordered by: one for each column of the vessel list.
     /// </summary>
     public enum VesselOrderField
     {
-        Name,
+        VesselName,
         Dwt,
         Built,
         Flag,
-        Account,
+        Owner,
+        RightType,
+        Draft,
+        Grt,
+        Creator,
     }
 }

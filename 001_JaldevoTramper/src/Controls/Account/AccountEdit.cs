@@ -56,6 +56,11 @@ namespace Jaldevo.Tramper.Controls.Account
         public event System.EventHandler<AccountChangedEventArgs> AccountChanged;
 
         /// <summary>
+        /// Raised when the account chosen is taken by the editor.
+        /// </summary>
+        public event System.EventHandler<AccountChangedEventArgs> AccountValidated;
+
+        /// <summary>
         /// Raised when a name that several accounts bear is given the id of one of them.
         /// </summary>
         public event System.EventHandler<ApplyDuplicatedAccountsIdEventArgs> ApplyDuplicatedAccountsId;
@@ -68,7 +73,9 @@ namespace Jaldevo.Tramper.Controls.Account
         private static void OnAccountIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (AccountEdit)d;
-            edit.AccountChanged?.Invoke(edit, new AccountChangedEventArgs((int?)e.NewValue, null));
+            var args = new AccountChangedEventArgs((int?)e.NewValue, null);
+            edit.AccountChanged?.Invoke(edit, args);
+            edit.AccountValidated?.Invoke(edit, args);
         }
 
         /// <summary>

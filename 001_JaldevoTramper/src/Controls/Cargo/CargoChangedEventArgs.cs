@@ -7,8 +7,14 @@ namespace Jaldevo.Tramper.Controls.Cargo
     /// </summary>
     public class CargoChangedEventArgs : EventArgs
     {
-        public int? CargoId { get; set; }
+        public CargoChangedEventArgs(int? cargoId, string cargoName)
+        {
+            CargoId = cargoId;
+            CargoName = cargoName;
+        }
 
-        public string CargoName { get; set; }
+        public int? CargoId { get; }
+
+        public string CargoName { get; }
     }
 }

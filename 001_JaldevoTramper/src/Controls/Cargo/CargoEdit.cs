@@ -20,6 +20,11 @@ namespace Jaldevo.Tramper.Controls.Cargo
 
         public event Action<object, CargoChangedEventArgs> CargoChanged;
 
+        /// <summary>
+        /// The cargo chosen was taken by the editor.
+        /// </summary>
+        public event Action<object, CargoChangedEventArgs> CargoValidated;
+
         public event ApplyDuplicatedIdsEventHandler ApplyDuplicatedCargoesId;
 
         public event Func<string, bool> IsExistDuplicatedCargoNames;
@@ -32,7 +37,9 @@ namespace Jaldevo.Tramper.Controls.Cargo
         private static void OnCargoIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (CargoEdit)d;
-            edit.CargoChanged?.Invoke(edit, new CargoChangedEventArgs { CargoId = (int?)e.NewValue });
+            var args = new CargoChangedEventArgs((int?)e.NewValue, edit.Text);
+            edit.CargoChanged?.Invoke(edit, args);
+            edit.CargoValidated?.Invoke(edit, args);
         }
     }
 }

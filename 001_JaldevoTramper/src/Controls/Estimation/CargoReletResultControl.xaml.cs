@@ -66,6 +66,7 @@ public partial class CargoReletResultControl : UserControl
     public CargoReletResultControl()
     {
         InitializeComponent();
+        tvTableView.PreviewKeyDown += TvTableView_PreviewKeyDown;
     }
 
     private void BtnRemark_Click(object sender, System.Windows.RoutedEventArgs e)

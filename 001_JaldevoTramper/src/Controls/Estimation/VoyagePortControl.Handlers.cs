@@ -14,10 +14,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// True when the key last pressed moves focus to the last column of the row.
         /// </summary>
         private bool isFocusLastColumn;
-        private EventHandler aulc;
-        private EventHandler auld;
-        private EventHandler aule;
-        private EventHandler aulf;
-        private EventHandler aulg;
+        private EventHandler aulc => LdRateCalculateClick;
+        private EventHandler auld => PortChargeClick;
+        private EventHandler aule => LdCargoClick;
+        private EventHandler aulf => PortRoutingPointClick;
+        private EventHandler aulg => PortConsumptionOptionClick;
     }
 }

@@ -341,6 +341,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         public CargoReletResultControl()
         {
             this.InitializeComponent();
+            tvTableView.PreviewKeyDown += TvTableView_PreviewKeyDown;
         }
 
         /// <summary>

@@ -13,16 +13,6 @@ namespace Jaldevo.Tramper.Controls.Operation
     {
         private EventHandler atrc;
         private EventHandler atrd;
-        private EventHandler atro;
-        private EventHandler atrp;
-        private EventHandler atrq;
-        private EventHandler atrr;
-        private EventHandler atrs;
-        private EventHandler atrt;
-        private EventHandler atru;
-        private EventHandler atrv;
-        private EventHandler atrw;
-        private EventHandler atrx;
         private EventHandler atrg;
         private EventHandler atrh;
         private EventHandler atri;
@@ -31,6 +21,16 @@ namespace Jaldevo.Tramper.Controls.Operation
         private EventHandler atrm;
         private EventHandler insertClickHandler;
 
+        private EventHandler atro => LdRateCalculateClick;
+        private EventHandler atrp => PortChargeClick;
+        private EventHandler atrq => LdCargoClick;
+        private EventHandler atrr => PortRoutingPointClick;
+        private EventHandler atrs => PortConsumptionOptionClick;
+        private EventHandler atrt => SpeedConsumptionOptionClick;
+        private EventHandler atru => CanalPortClick;
+        private EventHandler atrv => SeaMarginClick;
+        private EventHandler atrw => IdleMarginClick;
+        private EventHandler atrx => WorkMarginClick;
         private EventHandler atrb => PortLinkedChanged;
         private EventHandler atre => PortUnlinkClick;
         private EventHandler atrf => GetDistanceClick;
