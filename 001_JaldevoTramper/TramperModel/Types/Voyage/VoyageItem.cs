@@ -28,5 +28,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The section being worked on: the voyage's port section.
         /// </summary>
         public VoyagePortSection CurrentSection => PortSection;
+
+        /// <summary>
+        /// The voyage's expenses by kind.
+        /// </summary>
+        public VoyageExpense Expense { get; set; } = new VoyageExpense();
     }
 }
