@@ -6,5 +6,10 @@ namespace Jaldevo.Tramper.ViewModel
     public interface IEditableWorkbookVM
     {
         bool CanEdit();
+
+        /// <summary>
+        /// The id of the port item last brought up to date.
+        /// </summary>
+        string LastUpdatedPortItemId { get; }
     }
 }

@@ -8,5 +8,9 @@ namespace Jaldevo.Tramper.Types
         Arrival_AtSea,
         Departure_InPort,
         Departure_AtSea,
+        NormalMain,
+        EcaMain,
+        NormalSub,
+        EcaSub,
     }
 }

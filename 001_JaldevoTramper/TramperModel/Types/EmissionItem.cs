@@ -22,5 +22,19 @@ namespace Jaldevo.Tramper.Types
         /// True for a line whose value is worked out by the sheet, not typed in.
         /// </summary>
         public bool IsCalculated { get => isCalculated; set => SetField(ref isCalculated, value); }
+
+        /// <summary>
+        /// The line's name and amount, as the sheet reports print them.
+        /// </summary>
+        public string Name => Item;
+
+        public string Category => Item;
+
+        public double? Amount => Value;
+
+        /// <summary>
+        /// Whether the line is used: it holds a value.
+        /// </summary>
+        public bool Usage => Value.HasValue;
     }
 }

@@ -44,5 +44,22 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection PortSection { get; set; } = new TimeCharter.TimeCharterOutPortSection();
 
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
+
+        /// <summary>
+        /// The department, name and company the workbook's reports print, as <see cref="PersonalInfo" />.
+        /// </summary>
+        public PersonalInfo ApprovalNameOption => PersonalInfo;
+
+        public PersonalInfo Line => PersonalInfo;
+
+        /// <summary>
+        /// The space (cargo space) text the sheet reports print.
+        /// </summary>
+        public string Space { get; set; }
+
+        /// <summary>
+        /// The id of the port item last brought up to date.
+        /// </summary>
+        public string LastUpdatedPortItemId { get; set; }
     }
 }

@@ -97,5 +97,12 @@ namespace Jaldevo.Tramper.Types
         /// How numbers are shown: the general option's decimal places.
         /// </summary>
         public Option.GeneralOption NumberFormat => General;
+
+        /// <summary>
+        /// The port and program options, as the sheet reports read them.
+        /// </summary>
+        public Option.TramperOption PortOptions => Option.TramperOptionProvider.Option;
+
+        public Option.TramperOption TramperOptions => Option.TramperOptionProvider.Option;
     }
 }

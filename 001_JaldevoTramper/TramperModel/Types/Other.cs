@@ -18,5 +18,12 @@ namespace Jaldevo.Tramper.Types
         /// The items whose names are fixed, such as the calculated ones.
         /// </summary>
         public ObservableCollection<OtherItem> FixedItems { get; } = new ObservableCollection<OtherItem>();
+
+        /// <summary>
+        /// All lines: the fixed ones, then the flexible ones.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<OtherItem> Items => System.Linq.Enumerable.Concat(FixedItems, FlexibleItems);
+
+        public double Total => TotalAmount;
     }
 }

@@ -29,5 +29,12 @@ namespace Jaldevo.Tramper.Types
         public static OtherItem Default() => new OtherItem();
 
         public string Currency { get; set; }
+
+        public string Category => Name;
+
+        /// <summary>
+        /// Whether the line is used: it holds an amount.
+        /// </summary>
+        public bool Usage => Amount.HasValue;
     }
 }

@@ -26,5 +26,12 @@ namespace Jaldevo.Tramper.Types
         /// The text the reports print in their footers.
         /// </summary>
         public string FooterText { get; set; }
+
+        /// <summary>
+        /// The department and the name printed under the approval boxes of the reports.
+        /// </summary>
+        public string Department { get; set; }
+
+        public string Name { get; set; }
     }
 }

@@ -42,5 +42,14 @@ namespace Jaldevo.Tramper.Types
         public VesselSpec Spec => Origin;
 
         public Bunker.VesselBunkerList BunkerList { get; } = new Bunker.VesselBunkerList();
+
+        /// <summary>
+        /// The speed consumption table and the entry of it the sheet uses.
+        /// </summary>
+        public List<VesselSpeedConsumptionItem> ConsumptionTable => Consumptions;
+
+        public int ConsumptionMode => SelectedIndex;
+
+        public int ConsumptionId => SelectedIndex;
     }
 }

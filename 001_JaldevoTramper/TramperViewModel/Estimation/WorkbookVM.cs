@@ -478,5 +478,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The item of the workbook that is active: the selected sheet.
         /// </summary>
         public ISheetVM ActiveItem => ActiveSheet;
+
+        /// <summary>
+        /// The id of the port item last brought up to date; an estimation workbook keeps none.
+        /// </summary>
+        public string LastUpdatedPortItemId => null;
     }
 }

@@ -267,5 +267,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             if (index >= 0)
                 OffHireItems[index] = newItem;
         }
+
+        /// <summary>
+        /// The operation workbook the sheet belongs to.
+        /// </summary>
+        public WorkbookVM WorkbookVM => Workbook as WorkbookVM;
     }
 }

@@ -288,5 +288,29 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             MonitorId = Jaldevo.Tramper.Types.General.MonitorDataManager.CreateMonitor(WorkbookId, monitorData);
             MonitorStep = MonitorId == null ? (Jaldevo.Tramper.Types.MonitorStep?)null : Jaldevo.Tramper.Types.MonitorStep.Ready;
         }
+
+        /// <summary>
+        /// The selected sheet when it is a voyage sheet, as the voyage sheet reports read it.
+        /// </summary>
+        public VoyageVM VoyageVM => SelectedOperation;
+
+        public VoyageVM SelectedVoyageVM => SelectedOperation;
+
+        /// <summary>
+        /// The exchange rates of the selected voyage sheet.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData => SelectedOperation?.Sheet.CurrencyRateData;
+
+        public string LastUpdatedPortItemId => Workbook?.LastUpdatedPortItemId;
+
+        /// <summary>
+        /// The given port item id when the selected voyage sheet still holds that port item;
+        /// otherwise null.
+        /// </summary>
+        public string GetLastUpdatedPortItemId(string portItemId)
+        {
+            var ports = SelectedOperation?.Sheet.PortSection.Ports;
+            return ports != null && ports.Any(item => item != null && item.PortItemId == portItemId) ? portItemId : null;
+        }
     }
 }

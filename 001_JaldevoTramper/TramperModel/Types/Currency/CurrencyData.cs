@@ -203,5 +203,37 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             return value?.ToString("0." + new string('#', decimalPlaces), CultureInfo.CurrentCulture) ?? string.Empty;
         }
+
+        /// <summary>
+        /// An amount made from a number, so that totals add up as amounts.
+        /// </summary>
+        public static implicit operator CurrencyData(double? value) => new CurrencyData(value);
+
+        /// <summary>
+        /// The amount as the reports print it, with <paramref name="decimalPlace" /> decimal places;
+        /// an unset amount prints as zero when <paramref name="showNullAsZero" /> is true, else as nothing.
+        /// </summary>
+        public string GetDataString(CurrencyRateData currencyRateData, int decimalPlace, bool showNullAsZero)
+        {
+            if (!value.HasValue && !showNullAsZero)
+            {
+                return string.Empty;
+            }
+
+            return (value ?? 0).ToString("N" + decimalPlace.ToString(CultureInfo.InvariantCulture), CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// The amount as the reports print it, with the culture's decimal places.
+        /// </summary>
+        public string FormattedCurrency(CurrencyRateData currencyRateData, double? usdExchangeRate, bool showNullAsZero)
+        {
+            if (!value.HasValue && !showNullAsZero)
+            {
+                return string.Empty;
+            }
+
+            return (value ?? 0).ToString("N", CultureInfo.CurrentCulture);
+        }
     }
 }

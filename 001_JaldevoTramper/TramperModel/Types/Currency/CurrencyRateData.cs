@@ -34,5 +34,10 @@ namespace Jaldevo.Tramper.Types.Currency
             copy.Value = Value.Select(item => (CurrencyRateItem)item.Clone()).ToList();
             return copy;
         }
+
+        /// <summary>
+        /// The name of the sheet's local (base) currency.
+        /// </summary>
+        public string LocalCurrencyName => Currency;
     }
 }

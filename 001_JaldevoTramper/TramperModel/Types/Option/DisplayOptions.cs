@@ -30,5 +30,20 @@ namespace Jaldevo.Tramper.Types.Option
         }
 
         public void SetDefaultDisplayScale() => DisplayScale = DefaultDisplayScale;
+
+        /// <summary>
+        /// The decimal places numbers are shown with (the reports take the fourth), the decimal
+        /// places of percentages and the unit times are shown in.
+        /// </summary>
+        public (int, int, int, int) DecimalPlace { get; set; }
+
+        public int DecimalPercent { get; set; }
+
+        public Jaldevo.Types.TimeUnitType TimeType { get; set; }
+
+        /// <summary>
+        /// The decimal places weather factors are rounded to.
+        /// </summary>
+        public int WeatherFactorDigits { get; set; }
     }
 }

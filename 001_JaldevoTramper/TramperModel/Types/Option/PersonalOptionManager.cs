@@ -8,5 +8,21 @@ namespace Jaldevo.Tramper.Types.Option
         public static PersonalOptionManager Instance { get; } = new PersonalOptionManager();
 
         public PersonalOptions CurrentOption { get; set; } = new PersonalOptions();
+
+        public PersonalOptions Options => CurrentOption;
+
+        public DisplayOptions DisplayOptions { get; } = new DisplayOptions();
+
+        /// <summary>
+        /// Whether the reports print ports with their full country name and their time zone.
+        /// </summary>
+        public bool ShowMaritimeFullCountryName => Jaldevo.Types.PortSettings.DefaultShowFullCountryName;
+
+        public bool ShowMaritimeTimeZone => Jaldevo.Types.PortSettings.DefaultShowTimeZone;
+
+        /// <summary>
+        /// The display settings, as the sheet reports read them.
+        /// </summary>
+        public DisplayOptions Setting => DisplayOptions;
     }
 }

@@ -73,5 +73,31 @@ namespace Jaldevo.Tramper.Types.Option
         /// The user's particulars, as <see cref="PersonalInfo" />.
         /// </summary>
         public PersonalInfo Info => PersonalInfo;
+
+        /// <summary>
+        /// The approval names under the names the sheet reports read them by.
+        /// </summary>
+        public string RequestName => Approval0;
+
+        public string ApproveName => Approval1;
+
+        public string CheckName => Approval2;
+
+        public string ConfirmName => Approval3;
+
+        public string LineString0 => Approval0;
+
+        public string LineString1 => Approval1;
+
+        public string LineString2 => Approval2;
+
+        public string LineString3 => Approval3;
+
+        /// <summary>
+        /// The department, name and company the reports print, as <see cref="PersonalInfo" />.
+        /// </summary>
+        public PersonalInfo ApprovalNameOption => PersonalInfo;
+
+        public PersonalInfo Line => PersonalInfo;
     }
 }

@@ -28,5 +28,21 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The section being worked on: the voyage's port section.
         /// </summary>
         public VoyagePortSection CurrentSection => PortSection;
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData => Voyage.CurrencyRateData;
+
+        /// <summary>
+        /// The sheet's emission and other income and expense, as the reports read them.
+        /// </summary>
+        public VoyageSheet Summary => Voyage;
+
+        public VoyagePortSection PortRotation => PortSection;
+
+        /// <summary>
+        /// The ids (fuel names) of the sheet's bunker expenses, and the bunker they are read from.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<string> BunkerExpenseIds => Voyage.GetBunkerFuelNames();
+
+        public VoyageBunker Bunker => Voyage.Bunker;
     }
 }

@@ -542,5 +542,24 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The name of the port of the row.
         /// </summary>
         public string Name => Port?.Name;
+
+        /// <summary>
+        /// The port item's id, as <see cref="HirePortItem.SyncId" />.
+        /// </summary>
+        public string Id => SyncId;
+
+        public string PortItemId => SyncId;
+
+        /// <summary>
+        /// Whether cargo is loaded or discharged at the port item.
+        /// </summary>
+        public PortItemKind ItemKind =>
+            RotationType == PortRotationType.Load ? PortItemKind.Load :
+            RotationType == PortRotationType.Discharge ? PortItemKind.Discharge : PortItemKind.Other;
+
+        /// <summary>
+        /// Whether the port item has its port filled in.
+        /// </summary>
+        public bool IsPopulated => HasPort;
     }
 }

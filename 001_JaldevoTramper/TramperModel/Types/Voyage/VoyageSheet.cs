@@ -156,7 +156,7 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public BallastBonus BallastBonus { get; set; } = new BallastBonus();
 
-        public Emission Emission { get; set; }
+        public Emission Emission { get; set; } = new Emission();
 
         public LoadableQuantity LoadableQuantity { get; set; }
 
@@ -250,5 +250,52 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The bunker prices of the sheet.
         /// </summary>
         public Bunker.BunkerSection Price => BunkerSection;
+
+        /// <summary>
+        /// The base currency of the sheet and its exchange rates.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
+
+        /// <summary>
+        /// The number of sea passages (one between each two ports) and of cargoes.
+        /// </summary>
+        public int SeaCount => PortSection.Ports.Count > 0 ? PortSection.Ports.Count - 1 : 0;
+
+        public int CargoCount => CargoSection.Cargos.Count;
+
+        public IEnumerable<string> GetCargoNames() =>
+            System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(CargoSection.Cargos, cargo => cargo?.CargoName), name => !string.IsNullOrEmpty(name));
+
+        /// <summary>
+        /// How the sheet's freight is rated.
+        /// </summary>
+        public FreightRateType FreightRateType { get; set; }
+
+        /// <summary>
+        /// The fuels the sheet has bunker expenses for, by name, each once.
+        /// </summary>
+        public IEnumerable<string> GetBunkerFuelNames() =>
+            System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(Items, item => item.BunkerType.ToString()));
+
+        public VoyageBunker Bunker => new VoyageBunker(this);
+
+        /// <summary>
+        /// The other expenses and incomes typed in by hand (not calculated), as named amounts.
+        /// </summary>
+        public Currency.DataMatrix GetManualInputExpense() =>
+            new Currency.DataMatrix { Currency.Data.From(System.Linq.Enumerable.Where(Others.Expense.Items, item => !item.IsCalculated)) };
+
+        public Currency.DataMatrix GetManualInputIncome() =>
+            new Currency.DataMatrix { Currency.Data.From(System.Linq.Enumerable.Where(Others.Income.Items, item => !item.IsCalculated)) };
+
+        /// <summary>
+        /// The carbon emission cost the sheet counts as other income: the emission total.
+        /// </summary>
+        public double GetOtherIncomeCarbonEmissionCost() => Emission?.Total ?? 0;
+
+        /// <summary>
+        /// The port items the port summary is made of.
+        /// </summary>
+        public IEnumerable<VoyagePortItem> PortInfos => PortSection.Ports;
     }
 }

@@ -25,5 +25,8 @@ namespace DevExpress.Drawing
         public bool Italic => (Style & DXFontStyle.Italic) != 0;
         public bool Underline => (Style & DXFontStyle.Underline) != 0;
         public bool Strikeout => (Style & DXFontStyle.Strikeout) != 0;
+
+        public static implicit operator DXFont(System.Drawing.Font font) =>
+            font == null ? null : new DXFont(font.Name, font.SizeInPoints, (DXFontStyle)(int)font.Style);
     }
 }

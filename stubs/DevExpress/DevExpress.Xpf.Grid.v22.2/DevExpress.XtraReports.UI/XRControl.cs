@@ -116,5 +116,26 @@ namespace DevExpress.XtraReports.UI
         }
 
         public string AccessibleDescription { get; set; }
+
+        public Point Location
+        {
+            get => Point.Round(LocationF);
+            set => LocationF = value;
+        }
+        public Size Size
+        {
+            get => Size.Round(SizeF);
+            set => SizeF = value;
+        }
+        public int Width
+        {
+            get => (int)System.Math.Round(WidthF);
+            set => WidthF = value;
+        }
+        public int Height
+        {
+            get => (int)System.Math.Round(HeightF);
+            set => HeightF = value;
+        }
     }
 }
