@@ -46,13 +46,6 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
 
         /// <summary>
-        /// The department, name and company the workbook's reports print, as <see cref="PersonalInfo" />.
-        /// </summary>
-        public PersonalInfo ApprovalNameOption => PersonalInfo;
-
-        public PersonalInfo Line => PersonalInfo;
-
-        /// <summary>
         /// The space (cargo space) text the sheet reports print.
         /// </summary>
         public string Space { get; set; }
@@ -61,5 +54,28 @@ namespace Jaldevo.Tramper.Types
         /// The id of the port item last brought up to date.
         /// </summary>
         public string LastUpdatedPortItemId { get; set; }
+
+        /// <summary>
+        /// The voyage number of the operation.
+        /// </summary>
+        public string VoyageNo { get; set; }
+
+        /// <summary>
+        /// The company the operation is run for.
+        /// </summary>
+        public Company Company { get; set; } = new Company();
+
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
+
+        public PrintInfo PrintOption => PrintInfo;
+
+        public PrintInfo Operator => PrintInfo;
+
+        public PrintInfo Line => PrintInfo;
+
+        public PrintInfo ApprovalNameOption => PrintInfo;
     }
 }

@@ -104,5 +104,10 @@ namespace Jaldevo.Tramper.Types
         public Option.TramperOption PortOptions => Option.TramperOptionProvider.Option;
 
         public Option.TramperOption TramperOptions => Option.TramperOptionProvider.Option;
+
+        /// <summary>
+        /// The number display options (as <see cref="General" />).
+        /// </summary>
+        public Option.GeneralOption Display => General;
     }
 }

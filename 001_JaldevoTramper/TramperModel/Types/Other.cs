@@ -20,7 +20,7 @@ namespace Jaldevo.Tramper.Types
         public ObservableCollection<OtherItem> FixedItems { get; } = new ObservableCollection<OtherItem>();
 
         /// <summary>
-        /// All lines: the fixed ones, then the flexible ones.
+        /// All the lines: the fixed ones, then the flexible ones.
         /// </summary>
         public System.Collections.Generic.IEnumerable<OtherItem> Items => System.Linq.Enumerable.Concat(FixedItems, FlexibleItems);
 

@@ -235,5 +235,23 @@ namespace Jaldevo.Tramper.Types.Currency
 
             return (value ?? 0).ToString("N", CultureInfo.CurrentCulture);
         }
+
+        /// <summary>
+        public static CurrencyData operator +(CurrencyData left, CurrencyData right)
+        {
+            var sum = left.Copy();
+            sum.Value = (left.Value ?? 0) + (right?.Value ?? 0);
+            sum.ValueInUsd = left.ValueInUsd + (right?.ValueInUsd ?? 0);
+            return sum;
+        }
+
+        public static CurrencyData Add(CurrencyData left, CurrencyData right) => left + right;
+
+        public string GetCurrencyCode() => CurrencyCode;
+
+        /// <summary>
+        /// The currency the amount is in: its own, or <paramref name="localCurrency" /> when it has none.
+        /// </summary>
+        public string GetCurrencyCode(string localCurrency) => string.IsNullOrEmpty(CurrencyCode) ? localCurrency : CurrencyCode;
     }
 }

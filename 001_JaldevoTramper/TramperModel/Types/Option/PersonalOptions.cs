@@ -94,10 +94,16 @@ namespace Jaldevo.Tramper.Types.Option
         public string LineString3 => Approval3;
 
         /// <summary>
-        /// The department, name and company the reports print, as <see cref="PersonalInfo" />.
+        /// The header its printed reports show.
         /// </summary>
-        public PersonalInfo ApprovalNameOption => PersonalInfo;
+        public Jaldevo.Tramper.Types.PrintInfo PrintInfo { get; set; } = new Jaldevo.Tramper.Types.PrintInfo();
 
-        public PersonalInfo Line => PersonalInfo;
+        public Jaldevo.Tramper.Types.PrintInfo PrintOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo DefaultApprovalManager => PrintInfo;
     }
 }
