@@ -46,6 +46,16 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
 
         /// <summary>
+        /// The space (cargo space) text the sheet reports print.
+        /// </summary>
+        public string Space { get; set; }
+
+        /// <summary>
+        /// The id of the port item last brought up to date.
+        /// </summary>
+        public string LastUpdatedPortItemId { get; set; }
+
+        /// <summary>
         /// The voyage number of the operation.
         /// </summary>
         public string VoyageNo { get; set; }
