@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.Balancing
+{
+    public delegate void NewLocationOpeningEventHandler(object sender, NewLocationOpeningEventArgs e);
+}
