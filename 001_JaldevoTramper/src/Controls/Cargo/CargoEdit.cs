@@ -18,6 +18,28 @@ namespace Jaldevo.Tramper.Controls.Cargo
             set => SetValue(CargoIdProperty, value);
         }
 
+        public static readonly DependencyProperty CargoProperty = DependencyProperty.Register(
+            nameof(Cargo), typeof(string), typeof(CargoEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((CargoEdit)d).Text = (string)e.NewValue));
+
+        /// <summary>
+        /// The name of the cargo, shown in the editor.
+        /// </summary>
+        public string Cargo
+        {
+            get => (string)GetValue(CargoProperty);
+            set => SetValue(CargoProperty, value);
+        }
+
+        /// <summary>
+        /// Which cargo use the editor offers cargoes for (e.g. LoadDischarge), as the view names it.
+        /// </summary>
+        public string CargoMode { get; set; }
+
+        /// <summary>
+        /// Which kind of cargoes the editor offers (e.g. Fixture), as the view names it.
+        /// </summary>
+        public string FilterCargoTypes { get; set; }
+
         public event Action<object, CargoChangedEventArgs> CargoChanged;
 
         /// <summary>
