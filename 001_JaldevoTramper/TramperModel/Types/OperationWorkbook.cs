@@ -46,6 +46,16 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
 
         /// <summary>
+        /// The space (cargo space) text the sheet reports print.
+        /// </summary>
+        public string Space { get; set; }
+
+        /// <summary>
+        /// The id of the port item last brought up to date.
+        /// </summary>
+        public string LastUpdatedPortItemId { get; set; }
+
+        /// <summary>
         /// The voyage number of the operation.
         /// </summary>
         public string VoyageNo { get; set; }
@@ -54,5 +64,18 @@ namespace Jaldevo.Tramper.Types
         /// The company the operation is run for.
         /// </summary>
         public Company Company { get; set; } = new Company();
+
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
+
+        public PrintInfo PrintOption => PrintInfo;
+
+        public PrintInfo Operator => PrintInfo;
+
+        public PrintInfo Line => PrintInfo;
+
+        public PrintInfo ApprovalNameOption => PrintInfo;
     }
 }
