@@ -62,8 +62,6 @@ namespace Jaldevo.Tramper.Types
 
         public PrintInfo PrintOption => PrintInfo;
 
-        public PrintInfo Operator => PrintInfo;
-
         public PrintInfo Line => PrintInfo;
 
         public PrintInfo ApprovalNameOption => PrintInfo;

@@ -84,7 +84,5 @@ namespace Jaldevo.Tramper.Types.Option
         public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
 
         public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
-
-        public Jaldevo.Tramper.Types.PrintInfo DefaultApprovalManager => PrintInfo;
     }
 }
