@@ -27,5 +27,12 @@ namespace Jaldevo
         /// The text on one line: its line breaks dropped; null stays null.
         /// </summary>
         public static string ToSingleLine(this string value) => value?.Replace("\r", string.Empty).Replace("\n", string.Empty);
+
+        public static bool IsNotNullOrEmpty(this string value) => !string.IsNullOrEmpty(value);
+
+        /// <summary>
+        /// Whether the text is set: not null and not empty.
+        /// </summary>
+        public static bool HasValue(this string value) => !string.IsNullOrEmpty(value);
     }
 }
