@@ -31,6 +31,11 @@ namespace Jaldevo.Tramper.Report.Operation
         public static string GetDisplayPortSummary(this TimeUnitType timeType, IEnumerable<string> cargoNames, string freightRateTypeName) =>
             string.Join(", ", cargoNames) + " / " + freightRateTypeName;
 
+        /// <summary>
+        /// The rate type's name as the reports print it.
+        /// </summary>
+        public static string GetFreightRateTypeName(this Jaldevo.Tramper.Types.Voyage.FreightRateType type) => type.ToString();
+
         public static double RoundWeatherFactor(this double weatherFactor, int digits) => Math.Round(weatherFactor, Math.Max(0, Math.Min(15, digits)));
 
         /// <summary>
