@@ -44,5 +44,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public System.Collections.Generic.IEnumerable<string> BunkerExpenseIds => Voyage.GetBunkerFuelNames();
 
         public VoyageBunker Bunker => Voyage.Bunker;
+
+        /// <summary>
+        /// The voyage's expenses by kind.
+        /// </summary>
+        public VoyageExpense Expense { get; set; } = new VoyageExpense();
     }
 }
