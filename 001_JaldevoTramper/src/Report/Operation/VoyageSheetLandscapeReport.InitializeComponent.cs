@@ -5,8 +5,10 @@ namespace Jaldevo.Tramper.Report.Operation
     public partial class VoyageSheetLandscapeReport
     {
         /// <summary>
-        /// Creates the report's controls, bands, parameters and data sources; no designer part of the
-        /// report lays them out.
+        /// Creates the report's controls, bands, parameters and data sources, puts the rows and cells
+        /// into their tables (in the order the fields are declared, table by table) and hooks the
+        /// print handlers of the report, its amount cells, port name, weather factor, profit label
+        /// and port summary; no designer part of the report lays them out.
         /// </summary>
         private void InitializeComponent()
         {
@@ -383,6 +385,125 @@ namespace Jaldevo.Tramper.Report.Operation
             xrTableRow4 = new XRTableRow();
             xrTableCell13 = new XRTableCell();
             xrTableCell14 = new XRTableCell();
+            xtVesselInfo.Rows.AddRange(new XRTableRow[] { xrTableRow1, xrTableRow2 });
+            xrTable7.Rows.AddRange(new XRTableRow[] { xrTableRow17 });
+            xrTable4.Rows.AddRange(new XRTableRow[] { xrTableRow14 });
+            xrTable5.Rows.AddRange(new XRTableRow[] { xrTableRow15 });
+            xrtResult.Rows.AddRange(new XRTableRow[] { xrTableRow94, xrTableRow95, xrTableRow96, xrTableRow97, xrTableRow98, xrTableRow99, xrTableRow100, xrTableRow101, xrTableRow102, xrTableRow103, xrTableRow104 });
+            xrtExpense.Rows.AddRange(new XRTableRow[] { xrTableRow62, xrTableRow63, xrTableRow64, xrTableRow65, xrTableRow66, xrTableRow67, xrTableRow68, xrTableRow69, xrTableRow70 });
+            xrtOtherExpense.Rows.AddRange(new XRTableRow[] { xrTableRow27, xrTableRow28, xrTableRow29, xrTableRow30, xrTableRow31, xrTableRow32, xrTableRow33, xrTableRow34, xrTableRow35, xrTableRow36 });
+            xrtOtherIncome.Rows.AddRange(new XRTableRow[] { xrTableRow16, xrTableRow18, xrTableRow19, xrTableRow20, xrTableRow21, xrTableRow22, xrTableRow23, xrTableRow24, xrTableRow25, xrTableRow26, xrTableRow37 });
+            xrTable1.Rows.AddRange(new XRTableRow[] { xrTableRow11 });
+            xrTable2.Rows.AddRange(new XRTableRow[] { xrTableRow12 });
+            xrTable16.Rows.AddRange(new XRTableRow[] { xrTableRow53 });
+            xrTable9.Rows.AddRange(new XRTableRow[] { xrTableRow42, xrTableRow43 });
+            xrTable3.Rows.AddRange(new XRTableRow[] { xrTableRow13, xrTableRow54 });
+            xrtEmission.Rows.AddRange(new XRTableRow[] { xrTableRow48, xrTableRow49, xrTableRow50, xrTableRow51, xrTableRow52, xrTableRow55, xrTableRow56, xrTableRow57, xrTableRow58, xrTableRow59 });
+            xrTable6.Rows.AddRange(new XRTableRow[] { xrTableRow61, xrTableRow3, xrTableRow5, xrTableRow4 });
+            xrTableRow1.Cells.AddRange(new XRTableCell[] { xrTableCell1, xrTableCell2, xrTableCell3 });
+            xrTableRow2.Cells.AddRange(new XRTableCell[] { xrTableCell4, xrTableCell5, xrTableCell6 });
+            xrTableRow17.Cells.AddRange(new XRTableCell[] { xrTableCell109, xrTableCell110, xrTableCell111, xrTableCell112, xrTableCell113, xrTableCell114, xrTableCell115, xrTableCell116, xrTableCell76, xrTableCell77, xrTableCell78, xrTableCell79, xrTableCell80, xrTableCell81, PortCharge });
+            xrTableRow14.Cells.AddRange(new XRTableCell[] { xrTableCell82, tcPortName, xrTableCell84, tcWeatherFactor, xrTableCell86, xrTableCell87, xrTableCell88, xrTableCell89, xrTableCell92, xrTableCell93, tcDemurrage, tcDespatch, xrTableCell96, xrTableCell97, xrTableCell98 });
+            xrTableRow15.Cells.AddRange(new XRTableCell[] { xrTableCell99, xrTableCell100, xrTableCell101, xrTableCell102, xrTableCell103, xrTableCell104, xrTableCell105, xrTableCell106, xrTableCell107, xrTableCell108, tcTotalDemurrage, tcTotalDespatch, tcTotalPortCharge, xrTableCell120, xrTableCell121, xrTableCell122, xrTableCell123 });
+            xrTableRow94.Cells.AddRange(new XRTableCell[] { xrTableCell285, tcDailyHire });
+            xrTableRow95.Cells.AddRange(new XRTableCell[] { xrTableCell287, tcHireAddressCommission });
+            xrTableRow96.Cells.AddRange(new XRTableCell[] { xrTableCell289, tcRevenue });
+            xrTableRow97.Cells.AddRange(new XRTableCell[] { xrTableCell291, tcOperationExpense });
+            xrTableRow98.Cells.AddRange(new XRTableCell[] { xrTableCell293, tcOperationProfit });
+            xrTableRow99.Cells.AddRange(new XRTableCell[] { xrTableCell295, tcTotalHire });
+            xrTableRow100.Cells.AddRange(new XRTableCell[] { xrTableCell297, tcTotalExpense });
+            xrTableRow101.Cells.AddRange(new XRTableCell[] { xrTableCell299, tcDailyRevenue });
+            xrTableRow102.Cells.AddRange(new XRTableCell[] { xrTableCell301, tcDailyExpense });
+            xrTableRow103.Cells.AddRange(new XRTableCell[] { xrTableCell303, tcDailyProfit });
+            xrTableRow104.Cells.AddRange(new XRTableCell[] { xrTableCell305, tcDailyCharterBase });
+            xrTableRow62.Cells.AddRange(new XRTableCell[] { xrTableCell221, tcDemDes });
+            xrTableRow63.Cells.AddRange(new XRTableCell[] { xrTableCell223, tcAddressCommission });
+            xrTableRow64.Cells.AddRange(new XRTableCell[] { xrTableCell225, tcBrokerage });
+            xrTableRow65.Cells.AddRange(new XRTableCell[] { xrTableCell227, tcFreightTax });
+            xrTableRow66.Cells.AddRange(new XRTableCell[] { xrTableCell229, tcLinerTermExpense });
+            xrTableRow67.Cells.AddRange(new XRTableCell[] { xrTableCell231, tcPortChargeExpense });
+            xrTableRow68.Cells.AddRange(new XRTableCell[] { xrTableCell233, tcCev });
+            xrTableRow69.Cells.AddRange(new XRTableCell[] { xrTableCell235, tcIlohc });
+            xrTableRow70.Cells.AddRange(new XRTableCell[] { xrTableCell237, tcBallastBonus });
+            xrTableRow27.Cells.AddRange(new XRTableCell[] { xrTableCell144, xrTableCell145 });
+            xrTableRow28.Cells.AddRange(new XRTableCell[] { xrTableCell146, xrTableCell147 });
+            xrTableRow29.Cells.AddRange(new XRTableCell[] { xrTableCell148, xrTableCell149 });
+            xrTableRow30.Cells.AddRange(new XRTableCell[] { xrTableCell150, xrTableCell151 });
+            xrTableRow31.Cells.AddRange(new XRTableCell[] { xrTableCell152, xrTableCell153 });
+            xrTableRow32.Cells.AddRange(new XRTableCell[] { xrTableCell154, xrTableCell155 });
+            xrTableRow33.Cells.AddRange(new XRTableCell[] { xrTableCell156, xrTableCell157 });
+            xrTableRow34.Cells.AddRange(new XRTableCell[] { xrTableCell158, xrTableCell159 });
+            xrTableRow35.Cells.AddRange(new XRTableCell[] { xrTableCell160, xrTableCell161 });
+            xrTableRow36.Cells.AddRange(new XRTableCell[] { xrTableCell162, xrTableCell163 });
+            xrTableRow16.Cells.AddRange(new XRTableCell[] { xrTableCell124, xrTableCell125 });
+            xrTableRow18.Cells.AddRange(new XRTableCell[] { xrTableCell126, xrTableCell127 });
+            xrTableRow19.Cells.AddRange(new XRTableCell[] { xrTableCell128, xrTableCell129 });
+            xrTableRow20.Cells.AddRange(new XRTableCell[] { xrTableCell130, xrTableCell131 });
+            xrTableRow21.Cells.AddRange(new XRTableCell[] { xrTableCell132, xrTableCell133 });
+            xrTableRow22.Cells.AddRange(new XRTableCell[] { xrTableCell134, xrTableCell135 });
+            xrTableRow23.Cells.AddRange(new XRTableCell[] { xrTableCell136, xrTableCell137 });
+            xrTableRow24.Cells.AddRange(new XRTableCell[] { xrTableCell138, xrTableCell139 });
+            xrTableRow25.Cells.AddRange(new XRTableCell[] { xrTableCell140, xrTableCell141 });
+            xrTableRow26.Cells.AddRange(new XRTableCell[] { xrTableCell142, xrTableCell143 });
+            xrTableRow37.Cells.AddRange(new XRTableCell[] { xrTableCell164, tcOffHire });
+            xrTableRow11.Cells.AddRange(new XRTableCell[] { xrTableCell34, xrTableCell39, xrTableCell44, xrTableCell83, xrTableCell49, xrTableCell54, xrTableCell53, xrTableCell55, xrTableCell56, xrTableCell57, xrTableCell58, xrTableCell59 });
+            xrTableRow12.Cells.AddRange(new XRTableCell[] { xrTableCell60, xrTableCell61, xrTableCell166, xrTableCell62, xrTableCell63, xrTableCell64, tcFreight, xrTableCell66, tcGrossFreight, xrTableCell90, xrTableCell91, xrTableCell167, tcLinerTerm });
+            xrTableRow53.Cells.AddRange(new XRTableCell[] { xrTableCell207, xrTableCell208, xrTableCell169, xrTableCell170, xrTableCell209, xrTableCell210, tcTotalFreight, xrTableCell212, tcTotalGrossFreight, xrTableCell214, xrTableCell215, xrTableCell216, tcTotalLinerTerm });
+            xrTableRow42.Cells.AddRange(new XRTableCell[] { xrTableCell190, xrTableCell191, xrTableCell192 });
+            xrTableRow43.Cells.AddRange(new XRTableCell[] { xrTableCell196, xrTableCell197, xrTableCell198 });
+            xrTableRow13.Cells.AddRange(new XRTableCell[] { xrTableCell74, xrTableCell68, xrTableCell69, xrTableCell70, xrTableCell7 });
+            xrTableRow54.Cells.AddRange(new XRTableCell[] { xrTableCell75, xrTableCell71, xrTableCell72, xrTableCell73, xrTableCell8, xrTableCell9, xrTableCell10 });
+            xrTableRow48.Cells.AddRange(new XRTableCell[] { xrTableCell194, xrTableCell199 });
+            xrTableRow49.Cells.AddRange(new XRTableCell[] { xrTableCell200, xrTableCell201 });
+            xrTableRow50.Cells.AddRange(new XRTableCell[] { xrTableCell202, xrTableCell203 });
+            xrTableRow51.Cells.AddRange(new XRTableCell[] { xrTableCell204, xrTableCell205 });
+            xrTableRow52.Cells.AddRange(new XRTableCell[] { xrTableCell206, xrTableCell218 });
+            xrTableRow55.Cells.AddRange(new XRTableCell[] { xrTableCell219, xrTableCell220 });
+            xrTableRow56.Cells.AddRange(new XRTableCell[] { xrTableCell241, xrTableCell242 });
+            xrTableRow57.Cells.AddRange(new XRTableCell[] { xrTableCell243, xrTableCell244 });
+            xrTableRow58.Cells.AddRange(new XRTableCell[] { xrTableCell245, xrTableCell246 });
+            xrTableRow59.Cells.AddRange(new XRTableCell[] { xrTableCell247, xrTableCell248 });
+            xrTableRow61.Cells.AddRange(new XRTableCell[] { xrTableCell65, xrTableCell67 });
+            xrTableRow3.Cells.AddRange(new XRTableCell[] { xrTableCell11, xrTableCell12 });
+            xrTableRow5.Cells.AddRange(new XRTableCell[] { xrTableCell15, xrTableCell16 });
+            xrTableRow4.Cells.AddRange(new XRTableCell[] { xrTableCell13, xrTableCell14 });
+            BeforePrint += VoyageSheetLandscapeReport_BeforePrint;
+            tcPortName.BeforePrint += TcPortName_BeforePrint;
+            tcWeatherFactor.BeforePrint += TcWeatherFactor_BeforePrint;
+            tcDemurrage.BeforePrint += CurrencyData_BeforePrint;
+            tcDespatch.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalDemurrage.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalDespatch.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalPortCharge.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyHire.BeforePrint += CurrencyData_BeforePrint;
+            tcHireAddressCommission.BeforePrint += CurrencyData_BeforePrint;
+            tcRevenue.BeforePrint += CurrencyData_BeforePrint;
+            tcOperationExpense.BeforePrint += CurrencyData_BeforePrint;
+            tcOperationProfit.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalHire.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalExpense.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyRevenue.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyExpense.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyProfit.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyCharterBase.BeforePrint += CurrencyData_BeforePrint;
+            tcDemDes.BeforePrint += CurrencyData_BeforePrint;
+            tcAddressCommission.BeforePrint += CurrencyData_BeforePrint;
+            tcBrokerage.BeforePrint += CurrencyData_BeforePrint;
+            tcFreightTax.BeforePrint += CurrencyData_BeforePrint;
+            tcLinerTermExpense.BeforePrint += CurrencyData_BeforePrint;
+            tcPortChargeExpense.BeforePrint += CurrencyData_BeforePrint;
+            tcCev.BeforePrint += CurrencyData_BeforePrint;
+            tcIlohc.BeforePrint += CurrencyData_BeforePrint;
+            tcBallastBonus.BeforePrint += CurrencyData_BeforePrint;
+            tcOffHire.BeforePrint += CurrencyData_BeforePrint;
+            tcFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcGrossFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcLinerTerm.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalGrossFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalLinerTerm.BeforePrint += CurrencyData_BeforePrint;
+            xrTableCell65.BeforePrint += LbProfit_BeforePrint;
+            xrLabel28.BeforePrint += PortSummary_BeforePrint;
         }
     }
 }
