@@ -32,6 +32,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData => Voyage.CurrencyRateData;
 
         /// <summary>
+        /// The voyage's expenses by kind.
+        /// </summary>
+        public VoyageExpense Expense { get; set; } = new VoyageExpense();
+
+        /// <summary>
         /// The sheet's emission and other income and expense, as the reports read them.
         /// </summary>
         public VoyageSheet Summary => Voyage;
@@ -44,10 +49,5 @@ namespace Jaldevo.Tramper.Types.Voyage
         public System.Collections.Generic.IEnumerable<string> BunkerExpenseIds => Voyage.GetBunkerFuelNames();
 
         public VoyageBunker Bunker => Voyage.Bunker;
-
-        /// <summary>
-        /// The voyage's expenses by kind.
-        /// </summary>
-        public VoyageExpense Expense { get; set; } = new VoyageExpense();
     }
 }
