@@ -35,6 +35,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The voyage's expenses by kind.
         /// </summary>
         public VoyageExpense Expense { get; set; } = new VoyageExpense();
+
+        /// <summary>
+        /// The sheet's emission and other income and expense, as the reports read them.
+        /// </summary>
         public VoyageSheet Summary => Voyage;
 
         public VoyagePortSection PortRotation => PortSection;
