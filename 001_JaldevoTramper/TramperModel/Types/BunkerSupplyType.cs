@@ -8,5 +8,11 @@ namespace Jaldevo.Tramper.Types
         Arrival_AtSea,
         Departure_InPort,
         Departure_AtSea,
+        MainEngine,
+        AuxiliaryEngine,
+        EcaMainEngine,
+        EcaAuxiliaryEngine,
+        VoyageCharter,
+        TimeCharter,
     }
 }

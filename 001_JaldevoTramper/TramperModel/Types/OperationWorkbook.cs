@@ -54,5 +54,25 @@ namespace Jaldevo.Tramper.Types
         /// The company the operation is run for.
         /// </summary>
         public Company Company { get; set; } = new Company();
+
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
+
+        /// <summary>
+        /// The print header under its other name.
+        /// </summary>
+        public PrintInfo PrintOption => PrintInfo;
+
+        /// <summary>
+        /// The workbook's status, as the printed sheets show it.
+        /// </summary>
+        public string Status { get; set; }
+
+        /// <summary>
+        /// The name the workbook is saved under.
+        /// </summary>
+        public string WorkbookName { get; set; }
     }
 }

@@ -10,5 +10,10 @@ namespace Jaldevo.Tramper.Types
         public Other Income { get; set; } = new Other();
 
         public Other Expense { get; set; } = new Other();
+
+        /// <summary>
+        /// The names of the income lines, then of the expense lines.
+        /// </summary>
+        public string GetOtherName() => string.Join(", ", System.Linq.Enumerable.Select(System.Linq.Enumerable.Concat(System.Linq.Enumerable.Concat(Income.FixedItems, Income.FlexibleItems), System.Linq.Enumerable.Concat(Expense.FixedItems, Expense.FlexibleItems)), item => item.Name));
     }
 }

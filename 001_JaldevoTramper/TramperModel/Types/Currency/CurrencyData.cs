@@ -203,5 +203,12 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             return value?.ToString("0." + new string('#', decimalPlaces), CultureInfo.CurrentCulture) ?? string.Empty;
         }
+
+        /// <summary>
+        /// The amount as a decimal, zero when there is none.
+        /// </summary>
+        public decimal TotDBAmt => Amount ?? 0;
+
+        public static implicit operator CurrencyData(double? value) => new CurrencyData(value);
     }
 }

@@ -34,5 +34,12 @@ namespace Jaldevo.Tramper.Types.Currency
             copy.Value = Value.Select(item => (CurrencyRateItem)item.Clone()).ToList();
             return copy;
         }
+
+        /// <summary>
+        /// The base currency, as the sheet reports name it.
+        /// </summary>
+        public string CurrencyUnit => Currency;
+
+        public string GetCurrencyCode() => Currency;
     }
 }

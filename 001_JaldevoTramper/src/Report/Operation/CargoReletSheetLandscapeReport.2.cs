@@ -46,7 +46,7 @@ namespace Jaldevo.Tramper.Report.Operation
         {
             // The amount is converted with the report's currency rates and the user's kind. With
             // showNullAsZero true, a null amount is shown as zero.
-            string str = value.ToDisplayText(currencyRateData, Application.Service.UserInfoService.Kind, showNullAsZero, false);
+            string str = value.ToDisplayText(currencyRateData, Service.Application.Service.UserInfoService.Kind, showNullAsZero, false);
             control.Text = str;
         }
 
