@@ -61,11 +61,6 @@ namespace Jaldevo.Tramper.Types
         public PrintInfo PrintInfo { get; set; } = new PrintInfo();
 
         /// <summary>
-        /// The print header under its other name.
-        /// </summary>
-        public PrintInfo PrintOption => PrintInfo;
-
-        /// <summary>
         /// The workbook's status, as the printed sheets show it.
         /// </summary>
         public string Status { get; set; }
@@ -74,5 +69,13 @@ namespace Jaldevo.Tramper.Types
         /// The name the workbook is saved under.
         /// </summary>
         public string WorkbookName { get; set; }
+
+        public PrintInfo PrintOption => PrintInfo;
+
+        public PrintInfo Operator => PrintInfo;
+
+        public PrintInfo Line => PrintInfo;
+
+        public PrintInfo ApprovalNameOption => PrintInfo;
     }
 }

@@ -20,9 +20,10 @@ namespace Jaldevo.Tramper.Types
 
         public string ExchangeRate { get; set; }
 
-        /// <summary>
-        /// The title printed above the workbook's sheets.
-        /// </summary>
         public string WorkbookTitle { get; set; }
+
+        public string Position { get; set; }
+
+        public string CompanyName { get => Company; set => Company = value; }
     }
 }

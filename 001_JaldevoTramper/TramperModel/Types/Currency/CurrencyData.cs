@@ -210,5 +210,22 @@ namespace Jaldevo.Tramper.Types.Currency
         public decimal TotDBAmt => Amount ?? 0;
 
         public static implicit operator CurrencyData(double? value) => new CurrencyData(value);
+
+        public static CurrencyData operator +(CurrencyData left, CurrencyData right)
+        {
+            var sum = left.Copy();
+            sum.Value = (left.Value ?? 0) + (right?.Value ?? 0);
+            sum.ValueInUsd = left.ValueInUsd + (right?.ValueInUsd ?? 0);
+            return sum;
+        }
+
+        public static CurrencyData Add(CurrencyData left, CurrencyData right) => left + right;
+
+        public string GetCurrencyCode() => CurrencyCode;
+
+        /// <summary>
+        /// The currency the amount is in: its own, or <paramref name="localCurrency" /> when it has none.
+        /// </summary>
+        public string GetCurrencyCode(string localCurrency) => string.IsNullOrEmpty(CurrencyCode) ? localCurrency : CurrencyCode;
     }
 }

@@ -80,11 +80,6 @@ namespace Jaldevo.Tramper.Types.Option
         public Jaldevo.Tramper.Types.PrintInfo PrintInfo { get; set; } = new Jaldevo.Tramper.Types.PrintInfo();
 
         /// <summary>
-        /// The print header under its other name.
-        /// </summary>
-        public Jaldevo.Tramper.Types.PrintInfo PrintOption => PrintInfo;
-
-        /// <summary>
         /// The names of the approval boxes, first to fourth, as the sheet reports read them.
         /// </summary>
         public string UserSign => Approval0;
@@ -107,5 +102,13 @@ namespace Jaldevo.Tramper.Types.Option
         /// The number of decimal places the sheet reports print amounts with.
         /// </summary>
         public int Decimal { get; set; }
+
+        public Jaldevo.Tramper.Types.PrintInfo PrintOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo DefaultApprovalManager => PrintInfo;
     }
 }
