@@ -324,5 +324,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         private static IList<OtherItem> GetCargoReletOthers(Other other) =>
             other == null ? new List<OtherItem>() : other.FixedItems.Concat(other.FlexibleItems).ToList();
+
+        /// <summary>
+        /// Each operation sheet added to the workbook knows the workbook it belongs to.
+        /// </summary>
+        public WorkbookVM()
+        {
+            Sheets.CollectionChanged += (sender, e) =>
+            {
+                if (e.NewItems == null)
+                    return;
+                foreach (var sheet in e.NewItems.OfType<OperationSheetVM>())
+                    sheet.Workbook = this;
+            };
+        }
     }
 }
