@@ -8,11 +8,18 @@ namespace Jaldevo.Tramper.Types
         Arrival_AtSea,
         Departure_InPort,
         Departure_AtSea,
+<<<<<<< HEAD
         MainEngine,
         AuxiliaryEngine,
         EcaMainEngine,
         EcaAuxiliaryEngine,
         VoyageCharter,
         TimeCharter,
+=======
+        NormalMain,
+        EcaMain,
+        NormalSub,
+        EcaSub,
+>>>>>>> main
     }
 }

@@ -99,6 +99,13 @@ namespace Jaldevo.Tramper.Types
         public Option.GeneralOption NumberFormat => General;
 
         /// <summary>
+        /// The port and program options, as the sheet reports read them.
+        /// </summary>
+        public Option.TramperOption PortOptions => Option.TramperOptionProvider.Option;
+
+        public Option.TramperOption TramperOptions => Option.TramperOptionProvider.Option;
+
+        /// <summary>
         /// The number display options (as <see cref="General" />).
         /// </summary>
         public Option.GeneralOption Display => General;

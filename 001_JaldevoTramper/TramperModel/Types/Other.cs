@@ -23,5 +23,7 @@ namespace Jaldevo.Tramper.Types
         /// All the lines: the fixed ones, then the flexible ones.
         /// </summary>
         public System.Collections.Generic.IEnumerable<OtherItem> Items => System.Linq.Enumerable.Concat(FixedItems, FlexibleItems);
+
+        public double Total => TotalAmount;
     }
 }

@@ -290,6 +290,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
+<<<<<<< HEAD
         /// The selected sheet, which the cargo relet sheet reports print: a report of another sheet
         /// type fails here.
         /// </summary>
@@ -337,6 +338,29 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 foreach (var sheet in e.NewItems.OfType<OperationSheetVM>())
                     sheet.Workbook = this;
             };
+=======
+        /// The selected sheet when it is a voyage sheet, as the voyage sheet reports read it.
+        /// </summary>
+        public VoyageVM VoyageVM => SelectedOperation;
+
+        public VoyageVM SelectedVoyageVM => SelectedOperation;
+
+        /// <summary>
+        /// The exchange rates of the selected voyage sheet.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData => SelectedOperation?.Sheet.CurrencyRateData;
+
+        public string LastUpdatedPortItemId => Workbook?.LastUpdatedPortItemId;
+
+        /// <summary>
+        /// The given port item id when the selected voyage sheet still holds that port item;
+        /// otherwise null.
+        /// </summary>
+        public string GetLastUpdatedPortItemId(string portItemId)
+        {
+            var ports = SelectedOperation?.Sheet.PortSection.Ports;
+            return ports != null && ports.Any(item => item != null && item.PortItemId == portItemId) ? portItemId : null;
+>>>>>>> main
         }
     }
 }

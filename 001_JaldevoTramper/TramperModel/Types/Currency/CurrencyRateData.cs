@@ -36,10 +36,16 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+<<<<<<< HEAD
         /// The base currency, as the sheet reports name it.
         /// </summary>
         public string CurrencyUnit => Currency;
 
         public string GetCurrencyCode() => Currency;
+=======
+        /// The name of the sheet's local (base) currency.
+        /// </summary>
+        public string LocalCurrencyName => Currency;
+>>>>>>> main
     }
 }

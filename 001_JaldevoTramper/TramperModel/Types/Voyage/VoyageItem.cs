@@ -29,9 +29,21 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public VoyagePortSection CurrentSection => PortSection;
 
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData => Voyage.CurrencyRateData;
+
         /// <summary>
         /// The voyage's expenses by kind.
         /// </summary>
         public VoyageExpense Expense { get; set; } = new VoyageExpense();
+        public VoyageSheet Summary => Voyage;
+
+        public VoyagePortSection PortRotation => PortSection;
+
+        /// <summary>
+        /// The ids (fuel names) of the sheet's bunker expenses, and the bunker they are read from.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<string> BunkerExpenseIds => Voyage.GetBunkerFuelNames();
+
+        public VoyageBunker Bunker => Voyage.Bunker;
     }
 }

@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.Report.Operation
     {
         /// <summary>
         /// Creates the report's controls, bands, parameters and data sources; no designer part of the
-        /// report lays them out.
+        /// report lays them out. The report and the cells its print handlers name get those handlers.
         /// </summary>
         private void InitializeComponent()
         {
@@ -321,6 +321,18 @@ namespace Jaldevo.Tramper.Report.Operation
             srNormalSub = new XRSubreport();
             srEcaSub = new XRSubreport();
             srEcaMain = new XRSubreport();
+            BeforePrint += CargoReletSheetLandscapeReport_BeforePrint;
+            lbProfit.BeforePrint += LbProfit_BeforePrint;
+            tcHeadFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadNetFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadLinerTerms.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadDem.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadDes.BeforePrint += CurrencyData_BeforePrint;
+            tcSubFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcSubNetFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcSubLinerTerms.BeforePrint += CurrencyData_BeforePrint;
+            tcSubDem.BeforePrint += CurrencyData_BeforePrint;
+            tcSubDes.BeforePrint += CurrencyData_BeforePrint;
         }
     }
 }
