@@ -8,18 +8,15 @@ namespace Jaldevo.Tramper.Types
         Arrival_AtSea,
         Departure_InPort,
         Departure_AtSea,
-<<<<<<< HEAD
-        MainEngine,
-        AuxiliaryEngine,
-        EcaMainEngine,
-        EcaAuxiliaryEngine,
-        VoyageCharter,
-        TimeCharter,
-=======
         NormalMain,
         EcaMain,
         NormalSub,
         EcaSub,
->>>>>>> main
+        MainEngine = NormalMain,
+        AuxiliaryEngine = NormalSub,
+        EcaMainEngine = EcaMain,
+        EcaAuxiliaryEngine = EcaSub,
+        VoyageCharter,
+        TimeCharter,
     }
 }

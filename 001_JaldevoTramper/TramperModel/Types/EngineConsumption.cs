@@ -3,36 +3,20 @@ using System.Collections.Generic;
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-    /// The bunker consumptions of one kind of engine, outside and inside emission control areas.
+    /// The speed consumption entries of one kind of engine, outside and inside emission control areas.
     /// </summary>
     public class EngineConsumption
     {
-        public List<VesselBunkerConsumptionItem> Normal { get; } = new List<VesselBunkerConsumptionItem>();
+        public List<VesselSpeedConsumptionItem> Normal { get; } = new List<VesselSpeedConsumptionItem>();
 
-        public List<VesselBunkerConsumptionItem> Eca { get; } = new List<VesselBunkerConsumptionItem>();
+        public List<VesselSpeedConsumptionItem> Eca { get; } = new List<VesselSpeedConsumptionItem>();
 
         /// <summary>
-        /// These main engine consumptions and the auxiliary ones given, split into normal and ECA parts.
+        /// These main engine entries and the auxiliary ones given, split into normal and ECA parts.
         /// </summary>
         public VesselConsumptionData ToVesselConsumptionData(EngineConsumption auxiliary)
         {
             var data = new VesselConsumptionData();
-            data.NormalMainEngine.AddRange(Normal);
-            data.EcaMainEngine.AddRange(Eca);
-            if (auxiliary != null)
-            {
-                data.NormalAuxiliaryEngine.AddRange(auxiliary.Normal);
-                data.EcaAuxiliaryEngine.AddRange(auxiliary.Eca);
-            }
-            return data;
-        }
-
-        /// <summary>
-        /// These main engine consumptions and the auxiliary ones given, as the bunker summary prints them.
-        /// </summary>
-        public BunkerSummaryData GetBunkerSummaryData(EngineConsumption auxiliary)
-        {
-            var data = new BunkerSummaryData();
             data.NormalMain.AddRange(Normal);
             data.EcaMain.AddRange(Eca);
             if (auxiliary != null)
@@ -42,5 +26,10 @@ namespace Jaldevo.Tramper.Types
             }
             return data;
         }
+
+        /// <summary>
+        /// The bunker summary of these main engine entries and the auxiliary ones given.
+        /// </summary>
+        public VesselConsumptionData GetBunkerSummaryData(EngineConsumption auxiliary) => ToVesselConsumptionData(auxiliary);
     }
 }

@@ -30,7 +30,6 @@ namespace Jaldevo.Tramper.Types
 
         public string Currency { get; set; }
 
-<<<<<<< HEAD
         /// <summary>
         /// The amount in US dollars: the amount, which no rate converts here.
         /// </summary>
@@ -53,13 +52,12 @@ namespace Jaldevo.Tramper.Types
         {
             yield return new Jaldevo.Tramper.Types.Currency.CurrencyData(Amount) { CurrencyCode = Currency };
         }
-=======
+
         public string Category => Name;
 
         /// <summary>
         /// Whether the line is used: it holds an amount.
         /// </summary>
         public bool Usage => Amount.HasValue;
->>>>>>> main
     }
 }

@@ -3,19 +3,6 @@ using System.Collections.Generic;
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-<<<<<<< HEAD
-    /// A vessel's bunker consumptions by engine, outside and inside emission control areas.
-    /// </summary>
-    public class VesselConsumptionData
-    {
-        public List<VesselBunkerConsumptionItem> NormalMainEngine { get; } = new List<VesselBunkerConsumptionItem>();
-
-        public List<VesselBunkerConsumptionItem> NormalAuxiliaryEngine { get; } = new List<VesselBunkerConsumptionItem>();
-
-        public List<VesselBunkerConsumptionItem> EcaMainEngine { get; } = new List<VesselBunkerConsumptionItem>();
-
-        public List<VesselBunkerConsumptionItem> EcaAuxiliaryEngine { get; } = new List<VesselBunkerConsumptionItem>();
-=======
     /// The speed consumption entries a sheet prints, for the main and sub engines outside and
     /// inside emission control areas.
     /// </summary>
@@ -28,6 +15,16 @@ namespace Jaldevo.Tramper.Types
         public List<VesselSpeedConsumptionItem> NormalSub { get; } = new List<VesselSpeedConsumptionItem>();
 
         public List<VesselSpeedConsumptionItem> EcaSub { get; } = new List<VesselSpeedConsumptionItem>();
->>>>>>> main
+
+        /// <summary>
+        /// The same entries by engine: the main engine's and the auxiliary (sub) engines'.
+        /// </summary>
+        public List<VesselSpeedConsumptionItem> NormalMainEngine => NormalMain;
+
+        public List<VesselSpeedConsumptionItem> NormalAuxiliaryEngine => NormalSub;
+
+        public List<VesselSpeedConsumptionItem> EcaMainEngine => EcaMain;
+
+        public List<VesselSpeedConsumptionItem> EcaAuxiliaryEngine => EcaSub;
     }
 }

@@ -290,7 +290,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-<<<<<<< HEAD
         /// The selected sheet, which the cargo relet sheet reports print: a report of another sheet
         /// type fails here.
         /// </summary>
@@ -338,7 +337,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 foreach (var sheet in e.NewItems.OfType<OperationSheetVM>())
                     sheet.Workbook = this;
             };
-=======
+        }
+
+        /// <summary>
         /// The selected sheet when it is a voyage sheet, as the voyage sheet reports read it.
         /// </summary>
         public VoyageVM VoyageVM => SelectedOperation;
@@ -360,7 +361,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             var ports = SelectedOperation?.Sheet.PortSection.Ports;
             return ports != null && ports.Any(item => item != null && item.PortItemId == portItemId) ? portItemId : null;
->>>>>>> main
         }
     }
 }

@@ -205,14 +205,11 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
-<<<<<<< HEAD
         /// The amount as a decimal, zero when there is none.
         /// </summary>
         public decimal TotDBAmt => Amount ?? 0;
 
-        public static implicit operator CurrencyData(double? value) => new CurrencyData(value);
-
-=======
+        /// <summary>
         /// An amount made from a number, so that totals add up as amounts.
         /// </summary>
         public static implicit operator CurrencyData(double? value) => new CurrencyData(value);
@@ -245,7 +242,6 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
->>>>>>> main
         public static CurrencyData operator +(CurrencyData left, CurrencyData right)
         {
             var sum = left.Copy();

@@ -36,16 +36,15 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
-<<<<<<< HEAD
         /// The base currency, as the sheet reports name it.
         /// </summary>
         public string CurrencyUnit => Currency;
 
         public string GetCurrencyCode() => Currency;
-=======
+
+        /// <summary>
         /// The name of the sheet's local (base) currency.
         /// </summary>
         public string LocalCurrencyName => Currency;
->>>>>>> main
     }
 }

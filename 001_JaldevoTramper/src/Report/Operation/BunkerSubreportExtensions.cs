@@ -12,7 +12,7 @@ namespace Jaldevo.Tramper.Report.Operation
         /// <summary>
         /// <paramref name="current" /> (a new report when there is none) showing the consumptions.
         /// </summary>
-        public static XtraReport LoadBunkerSummary(this List<VesselBunkerConsumptionItem> items, BunkerSupplyType supplyType, XtraReport current)
+        public static XtraReport LoadBunkerSummary(this List<VesselSpeedConsumptionItem> items, BunkerSupplyType supplyType, XtraReport current)
         {
             var report = current ?? new XtraReport();
             report.DataSource = items;
@@ -23,7 +23,7 @@ namespace Jaldevo.Tramper.Report.Operation
         /// <summary>
         /// A new report showing the consumptions, from the page given.
         /// </summary>
-        public static XtraReport ToBunkerSubreport(this List<VesselBunkerConsumptionItem> items, BunkerSupplyType supplyType, int showingPage)
+        public static XtraReport ToBunkerSubreport(this List<VesselSpeedConsumptionItem> items, BunkerSupplyType supplyType, int showingPage)
         {
             return new XtraReport { DataSource = items, DisplayName = supplyType.ToString() };
         }
