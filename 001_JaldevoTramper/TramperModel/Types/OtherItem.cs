@@ -30,6 +30,29 @@ namespace Jaldevo.Tramper.Types
 
         public string Currency { get; set; }
 
+        /// <summary>
+        /// The amount in US dollars: the amount, which no rate converts here.
+        /// </summary>
+        public double? AmountUsd => Amount;
+
+        /// <summary>
+        /// True for a line marked as no good.
+        /// </summary>
+        public bool IsNogood { get; set; }
+
+        /// <summary>
+        /// The line's whole-number flag; 1 marks a line printed on the first page.
+        /// </summary>
+        public int IntVal { get; set; }
+
+        /// <summary>
+        /// The line's amount in its currency.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<Jaldevo.Tramper.Types.Currency.CurrencyData> GetCurrencys()
+        {
+            yield return new Jaldevo.Tramper.Types.Currency.CurrencyData(Amount) { CurrencyCode = Currency };
+        }
+
         public string Category => Name;
 
         /// <summary>

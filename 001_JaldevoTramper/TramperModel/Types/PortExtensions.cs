@@ -11,4 +11,23 @@ public static class PortExtensions
 	{
 		return false;
 	}
+
+	/// <summary>
+	/// The port's name as the printed sheets show it: full or short, with the port's UTC offset when
+	/// <paramref name="showTimeZone" /> is set and the port keeps one.
+	/// </summary>
+	public static string ToDisplayName(this IPort port, bool showFullCountryName, bool showTimeZone)
+	{
+		if (port == null)
+			return null;
+		var name = port.GetDisplayPortName(showFullCountryName, false);
+		if (showTimeZone && port is Port withOffset)
+		{
+			var offset = withOffset.UtcOffset;
+			name += " (UTC" + (offset < System.TimeSpan.Zero ? "-" : "+") + offset.Duration().ToString(@"hh\:mm") + ")";
+		}
+		return name;
+	}
+
+	public static string GetFullName(this IPort port, bool showFullCountryName, bool showTimeZone) => port.ToDisplayName(showFullCountryName, showTimeZone);
 }

@@ -15,5 +15,16 @@ namespace Jaldevo.Tramper.Types
         public List<VesselSpeedConsumptionItem> NormalSub { get; } = new List<VesselSpeedConsumptionItem>();
 
         public List<VesselSpeedConsumptionItem> EcaSub { get; } = new List<VesselSpeedConsumptionItem>();
+
+        /// <summary>
+        /// The same entries by engine: the main engine's and the auxiliary (sub) engines'.
+        /// </summary>
+        public List<VesselSpeedConsumptionItem> NormalMainEngine => NormalMain;
+
+        public List<VesselSpeedConsumptionItem> NormalAuxiliaryEngine => NormalSub;
+
+        public List<VesselSpeedConsumptionItem> EcaMainEngine => EcaMain;
+
+        public List<VesselSpeedConsumptionItem> EcaAuxiliaryEngine => EcaSub;
     }
 }

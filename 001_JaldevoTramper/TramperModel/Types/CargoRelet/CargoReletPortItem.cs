@@ -386,5 +386,29 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// Whether the vessel's arrival at the port is recorded.
         /// </summary>
         public bool IsArrived => IsArrivalTime;
+
+        /// <summary>
+        /// Whether the port lies in an emission control area.
+        /// </summary>
+        public bool IsEca => EcaArea;
+
+        public bool IsNotNormalPortItem() => EcaArea;
+
+        /// <summary>
+        /// Whether the port's handling charge is an extra one.
+        /// </summary>
+        public bool IsExtraHandle { get; set; }
+
+        /// <summary>
+        /// The handling charge paid at the port.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyData LifteHandleCharge { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyData();
+
+        /// <summary>
+        /// The port row's id: its sync id.
+        /// </summary>
+        public string CargoReletPortItemId => SyncId;
+
+        public string Id() => SyncId;
     }
 }

@@ -8,7 +8,7 @@ namespace Jaldevo.Tramper.Report.Operation
     {
         /// <summary>
         /// Creates the report's controls, bands, parameters and data sources; no designer part of the
-        /// report lays them out.
+        /// report lays them out. The report and the cells its print handlers name get those handlers.
         /// </summary>
         private void InitializeComponent()
         {
@@ -355,6 +355,18 @@ namespace Jaldevo.Tramper.Report.Operation
             srNormalSub = new XRSubreport();
             srEcaMain = new XRSubreport();
             srECASub = new XRSubreport();
+            BeforePrint += CargoReletSheetPortraitReport_BeforePrint;
+            tcWeatherFactor.BeforePrint += TcWeatherFactor_BeforePrint;
+            tcHeadFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadNetFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadDem.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadDes.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadLinerTerm.BeforePrint += CurrencyData_BeforePrint;
+            tcSubFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcSubNetFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcSubDem.BeforePrint += CurrencyData_BeforePrint;
+            tcSubDes.BeforePrint += CurrencyData_BeforePrint;
+            tcSubLinerTerm.BeforePrint += CurrencyData_BeforePrint;
         }
     }
 }
