@@ -70,9 +70,17 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public PrintInfo PrintInfo { get; set; } = new PrintInfo();
 
-        public PrintInfo PrintOption => PrintInfo;
+        /// <summary>
+        /// The workbook's status, as the printed sheets show it.
+        /// </summary>
+        public string Status { get; set; }
 
-        public PrintInfo Operator => PrintInfo;
+        /// <summary>
+        /// The name the workbook is saved under.
+        /// </summary>
+        public string WorkbookName { get; set; }
+
+        public PrintInfo PrintOption => PrintInfo;
 
         public PrintInfo Line => PrintInfo;
 

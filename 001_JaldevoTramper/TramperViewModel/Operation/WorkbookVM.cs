@@ -290,6 +290,56 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
+        /// The selected sheet, which the cargo relet sheet reports print: a report of another sheet
+        /// type fails here.
+        /// </summary>
+        public static explicit operator CargoReletVM(WorkbookVM workbook) => workbook == null ? null : (CargoReletVM)workbook.SelectedSheet;
+
+        /// <summary>
+        /// The selected sheet's view model, as the sheet reports read it.
+        /// </summary>
+        public OperationSheetVM VM => SelectedSheet as OperationSheetVM;
+
+        /// <summary>
+        /// When the workbook was created.
+        /// </summary>
+        public DateTime CreatedDate { get; set; }
+
+        /// <summary>
+        /// The signed-in user's options the workbook is printed with.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Option.PersonalOptions Option => OptionSettings.Current.PersonalOptions;
+
+        /// <summary>
+        /// The selected cargo relet sheet's relet, or null when another sheet is selected.
+        /// </summary>
+        public Jaldevo.Tramper.Types.CargoRelet.CargoReletInfo CargoRelet => (SelectedSheet as CargoReletVM)?.CargoRelet;
+
+        /// <summary>
+        /// The other income and other expense lines of the selected cargo relet sheet, as printed.
+        /// </summary>
+        public IList<OtherItem> CargoReletOtherIncomeTranslations => GetCargoReletOthers((SelectedSheet as CargoReletVM)?.Sheet.OtherData.Income);
+
+        public IList<OtherItem> CargoReletOtherExpenseTranslations => GetCargoReletOthers((SelectedSheet as CargoReletVM)?.Sheet.OtherData.Expense);
+
+        private static IList<OtherItem> GetCargoReletOthers(Other other) =>
+            other == null ? new List<OtherItem>() : other.FixedItems.Concat(other.FlexibleItems).ToList();
+
+        /// <summary>
+        /// Each operation sheet added to the workbook knows the workbook it belongs to.
+        /// </summary>
+        public WorkbookVM()
+        {
+            Sheets.CollectionChanged += (sender, e) =>
+            {
+                if (e.NewItems == null)
+                    return;
+                foreach (var sheet in e.NewItems.OfType<OperationSheetVM>())
+                    sheet.Workbook = this;
+            };
+        }
+
+        /// <summary>
         /// The selected sheet when it is a voyage sheet, as the voyage sheet reports read it.
         /// </summary>
         public VoyageVM VoyageVM => SelectedOperation;

@@ -205,6 +205,11 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The amount as a decimal, zero when there is none.
+        /// </summary>
+        public decimal TotDBAmt => Amount ?? 0;
+
+        /// <summary>
         /// An amount made from a number, so that totals add up as amounts.
         /// </summary>
         public static implicit operator CurrencyData(double? value) => new CurrencyData(value);
