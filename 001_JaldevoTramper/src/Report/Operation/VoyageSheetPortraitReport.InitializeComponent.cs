@@ -7,9 +7,11 @@ namespace Jaldevo.Tramper.Report.Operation
     public partial class VoyageSheetPortraitReport
     {
         /// <summary>
-        /// Creates the report's declared controls, bands, parameters and data sources, then lets the
-        /// designer parts (InitializeComponentPart2 to Part4) lay them out; Part4 ends the
-        /// initialization begun here.
+        /// Creates the report's declared controls, bands, parameters and data sources, puts the rows
+        /// and cells of the tables the designer parts leave unfilled into them (in the order the
+        /// fields are declared), hooks the print handlers of their port name, weather factor and
+        /// freight cells, then lets the designer parts (InitializeComponentPart2 to Part4) lay
+        /// everything out; Part4 ends the initialization begun here.
         /// </summary>
         private void InitializeComponent()
         {
@@ -362,6 +364,35 @@ namespace Jaldevo.Tramper.Report.Operation
             ((System.ComponentModel.ISupportInitialize)(xrTable19)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(bsOPWorkBookVM)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            xtVesselInfo.Rows.AddRange(new XRTableRow[] { xrTableRow1, xrTableRow2 });
+            xrTable1.Rows.AddRange(new XRTableRow[] { xrTableRow11 });
+            xrTable2.Rows.AddRange(new XRTableRow[] { xrTableRow12 });
+            xrTable16.Rows.AddRange(new XRTableRow[] { xrTableRow53 });
+            xrTable8.Rows.AddRange(new XRTableRow[] { xrTableRow18 });
+            xrTable7.Rows.AddRange(new XRTableRow[] { xrTableRow17 });
+            xrTable9.Rows.AddRange(new XRTableRow[] { xrTableRow19 });
+            xrTable5.Rows.AddRange(new XRTableRow[] { xrTableRow43, xrTableRow44 });
+            xrTable3.Rows.AddRange(new XRTableRow[] { xrTableRow13, xrTableRow54 });
+            xrTableRow1.Cells.AddRange(new XRTableCell[] { xrTableCell1, xrTableCell2, xrTableCell3 });
+            xrTableRow2.Cells.AddRange(new XRTableCell[] { xrTableCell4, xrTableCell5, xrTableCell6 });
+            xrTableRow11.Cells.AddRange(new XRTableCell[] { xrTableCell34, xrTableCell39, xrTableCell49, xrTableCell54, xrTableCell44, xrTableCell53, xrTableCell55, xrTableCell56, xrTableCell57, xrTableCell58 });
+            xrTableRow12.Cells.AddRange(new XRTableCell[] { xrTableCell59, xrTableCell60, xrTableCell61, xrTableCell62, tcFreight, xrTableCell64, tcGrossFreight, xrTableCell66, xrTableCell67, xrTableCell90, tcLinerTerm });
+            xrTableRow53.Cells.AddRange(new XRTableCell[] { xrTableCell207, xrTableCell208, xrTableCell209, xrTableCell210, tcTotalFreight, xrTableCell212, tcTotalGrossFreight, xrTableCell214, xrTableCell215, xrTableCell216, tcTotalLinerTerm });
+            xrTableRow18.Cells.AddRange(new XRTableCell[] { xrTableCell117, tcPortName1, xrTableCell119, xrTableCell120, tcWeatherFactor, xrTableCell122, xrTableCell123, xrTableCell124, xrTableCell125, xrTableCell126 });
+            xrTableRow17.Cells.AddRange(new XRTableCell[] { xrTableCell109, xrTableCell110, xrTableCell111, xrTableCell112, xrTableCell113, xrTableCell114, xrTableCell115, xrTableCell116 });
+            xrTableRow19.Cells.AddRange(new XRTableCell[] { xrTableCell127, xrTableCell128, xrTableCell129, xrTableCell130, xrTableCell131, xrTableCell132, xrTableCell133, xrTableCell134, xrTableCell135, xrTableCell136 });
+            xrTableRow43.Cells.AddRange(new XRTableCell[] { xrTableCell106, xrTableCell107, xrTableCell108 });
+            xrTableRow44.Cells.AddRange(new XRTableCell[] { xrTableCell139, xrTableCell140, xrTableCell143 });
+            xrTableRow13.Cells.AddRange(new XRTableCell[] { xrTableCell74, xrTableCell68, xrTableCell69, xrTableCell70, xrTableCell7 });
+            xrTableRow54.Cells.AddRange(new XRTableCell[] { xrTableCell75, xrTableCell71, xrTableCell72, xrTableCell73, xrTableCell8 });
+            tcPortName1.BeforePrint += TcPortName_BeforePrint;
+            tcWeatherFactor.BeforePrint += TcWeatherFactor_BeforePrint;
+            tcFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcGrossFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcLinerTerm.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalGrossFreight.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalLinerTerm.BeforePrint += CurrencyData_BeforePrint;
             InitializeComponentPart2();
             InitializeComponentPart3();
             InitializeComponentPart4();
