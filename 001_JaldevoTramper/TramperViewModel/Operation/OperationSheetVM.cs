@@ -127,5 +127,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The sheet as it is printed on its side.
         /// </summary>
         public SheetPrintVM LandscapeVM => new SheetPrintVM(SheetContext, true);
+
+        /// <summary>
+        /// The number of the sheet's document, as the printed sheets show it.
+        /// </summary>
+        public string DocumentNumber { get; set; }
     }
 }

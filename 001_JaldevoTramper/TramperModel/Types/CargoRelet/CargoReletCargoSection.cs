@@ -18,5 +18,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The cargo of the sequence number; null when none has it.
         /// </summary>
         public CargoReletCargoItem FindCargoItem(int sequenceNumber) => Cargos.FirstOrDefault(cargo => cargo.SequenceNumber == sequenceNumber);
+
+        /// <summary>
+        /// The cargo lines, as the printed sheets name them.
+        /// </summary>
+        public ObservableCollection<CargoReletCargoItem> CargoLines => Cargos;
     }
 }
