@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
 
@@ -9,4 +10,6 @@ public static class EtsItemKeyReader
     public static Port GetKey(EuEtsViewItem item) => item.Port;
 
     public static Port baxg(EuEtsViewItem item) => GetKey(item);
+
+    public static HirePortItem ReadKey(EuEtsViewItem item) => item.EtsItemKey;
 }

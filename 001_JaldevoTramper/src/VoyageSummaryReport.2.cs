@@ -24,7 +24,7 @@ public partial class VoyageSummaryReport : XtraReport, IReport
         var cellsByBonkerType = new Dictionary<BunkerType, (List<XRTableCell> Cells, bool IsExistDataType)>
         {
             {
-                BunkerType.Bunker,
+                BunkerType.Hsfo,
                 (new List<XRTableCell>
                     {
                         cell22, cell27, cell32,
@@ -35,7 +35,7 @@ public partial class VoyageSummaryReport : XtraReport, IReport
                     data.Bunker_HasValue())
             },
             {
-                BunkerType.Bunker_1,
+                BunkerType.Vlsfo,
                 (new List<XRTableCell>
                     {
                         cell23, cell28, cell33,
@@ -46,7 +46,7 @@ public partial class VoyageSummaryReport : XtraReport, IReport
                     data.Bunker_1_HasValue())
             },
             {
-                BunkerType.Bunker_2,
+                BunkerType.Ulsfo,
                 (new List<XRTableCell>
                     {
                         cell24, cell29, cell34,
@@ -57,7 +57,7 @@ public partial class VoyageSummaryReport : XtraReport, IReport
                     data.Bunker_2_HasValue())
             },
             {
-                BunkerType.Bunker_5,
+                BunkerType.Mgo,
                 (new List<XRTableCell>
                     {
                         cell25, cell30, cell35,
@@ -68,7 +68,7 @@ public partial class VoyageSummaryReport : XtraReport, IReport
                     data.Bunker_5_HasValue())
             },
             {
-                BunkerType.Bunker_3,
+                BunkerType.Lng,
                 (new List<XRTableCell>
                     {
                         cell26, cell31, cell36,

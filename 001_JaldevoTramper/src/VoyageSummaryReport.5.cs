@@ -5,6 +5,9 @@ using DevExpress.XtraPrinting.Drawing;
 using Jaldevo.Tramper.Types.Cii;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
+using Jaldevo.Tramper.ViewModel.TcOut;
+using Jaldevo.Tramper.Properties;
+using Jaldevo.Tramper.Controls.Ets;
 
 public partial class VoyageSummaryReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport
 {
@@ -69,7 +72,7 @@ public partial class VoyageSummaryReport : DevExpress.XtraReports.UI.XtraReport,
 
         switch (EtsItemKeyReader.ReadKey(item).AllowanceOption)
         {
-            case PortAllowanceOption.AdhereToGeographicalBoundaryOrBerthClassification:
+            case PortAllowanceOption.Auto:
                 // Under this option an EU port gets the full image, and any other port gets the
                 // discharging or loading image by its port role.
                 if (EtsSeriesReader.IsEuPort(EtsItemKeyReader.ReadKey(item)))
@@ -83,11 +86,11 @@ public partial class VoyageSummaryReport : DevExpress.XtraReports.UI.XtraReport,
                 }
 
                 return new ImageSource(ImageHelper.ToBitmap(Resources.AllowanceLoadingImage));
-            case PortAllowanceOption.HoldFromLastEuLoadingPortToFirstDischargingBerth:
+            case PortAllowanceOption.Load:
                 return new ImageSource(ImageHelper.ToBitmap(Resources.AllowanceLoadingImage));
-            case PortAllowanceOption.HoldFromLastDischargingPortToFirstLoadingBerth:
+            case PortAllowanceOption.Discharge:
                 return new ImageSource(ImageHelper.ToBitmap(Resources.AllowanceDischargingImage));
-            case PortAllowanceOption.FullAllowance:
+            case PortAllowanceOption.Both:
                 return new ImageSource(ImageHelper.ToBitmap(Resources.AllowanceFullImage));
             default:
                 return null;

@@ -50,5 +50,10 @@ namespace Jaldevo.Tramper.Types
         public bool IsDischarge => RotationType == PortRotationType.Discharge || RotationType == PortRotationType.DischargingOnly;
 
         public bool IsBoth => RotationType == PortRotationType.LoadingDischarging;
+
+        /// <summary>
+        /// Whether the port is a discharging port (as <see cref="IsDischarge" />).
+        /// </summary>
+        public bool IsDischargingPort => IsDischarge;
     }
 }

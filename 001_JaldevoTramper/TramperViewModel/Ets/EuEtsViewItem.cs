@@ -48,5 +48,10 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         public bool IsEtsApplicable =>
             CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEu
             && CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEuPort;
+
+        /// <summary>
+        /// The key the report rows are grouped by: the row's port item (as <see cref="PortItem" />).
+        /// </summary>
+        public Jaldevo.Tramper.Types.HirePortItem EtsItemKey => PortItem;
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Vessel;
 using Jaldevo.Types;
@@ -41,5 +42,21 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The emissions of the voyage's bunkers, by bunker type.
         /// </summary>
         public Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection BunkerEmission { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection();
+
+        // The bunker columns of the voyage summary report, left to right: HSFO, VLSFO, ULSFO, MGO, LNG.
+        public bool Bunker_HasValue() => UsesBunker(BunkerType.Hsfo);
+
+        public bool Bunker_1_HasValue() => UsesBunker(BunkerType.Vlsfo);
+
+        public bool Bunker_2_HasValue() => UsesBunker(BunkerType.Ulsfo);
+
+        public bool Bunker_3_HasValue() => UsesBunker(BunkerType.Lng);
+
+        public bool Bunker_5_HasValue() => UsesBunker(BunkerType.Mgo);
+
+        /// <summary>
+        /// Whether the voyage uses the bunker type.
+        /// </summary>
+        private bool UsesBunker(BunkerType type) => BunkerEmission.BunkerItems.Any(item => item.BunkerType == type && item.BunkerUsage);
     }
 }

@@ -17,5 +17,7 @@ namespace Jaldevo.Tramper.Controls.Ets
             image.EndInit();
             return image;
         }
+
+        public static System.Drawing.Bitmap ToBitmap(System.Drawing.Image image) => new System.Drawing.Bitmap(image);
     }
 }
