@@ -229,5 +229,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The view model of the sheet's charter party parts: the sheet's own.
         /// </summary>
         public CargoReletVM CpVM => this;
+
+        /// <summary>
+        /// The sheet's total expense.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyData TotalExpense => Sheet.Result.TotalExpense;
     }
 }

@@ -119,5 +119,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The currency rates the sheet's amounts are converted at.
         /// </summary>
         public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
+
+        /// <summary>
+        /// The sheet's result: total revenue, total expense and profit.
+        /// </summary>
+        public CargoReletResult Result { get; set; } = new CargoReletResult();
     }
 }

@@ -250,6 +250,11 @@ namespace Jaldevo.Tramper.Types.Currency
         public string GetCurrencyCode() => CurrencyCode;
 
         /// <summary>
+        /// The amount as a finite number: unset, infinite or not-a-number gives 0.
+        /// </summary>
+        public double AsFiniteDouble => value is double amount && !double.IsNaN(amount) && !double.IsInfinity(amount) ? amount : 0;
+
+        /// <summary>
         /// The currency the amount is in: its own, or <paramref name="localCurrency" /> when it has none.
         /// </summary>
         public string GetCurrencyCode(string localCurrency) => string.IsNullOrEmpty(CurrencyCode) ? localCurrency : CurrencyCode;
