@@ -12,5 +12,11 @@ namespace Jaldevo.Tramper.Types
         EcaMain,
         NormalSub,
         EcaSub,
+        MainEngine = NormalMain,
+        AuxiliaryEngine = NormalSub,
+        EcaMainEngine = EcaMain,
+        EcaAuxiliaryEngine = EcaSub,
+        VoyageCharter,
+        TimeCharter,
     }
 }

@@ -70,6 +70,16 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public PrintInfo PrintInfo { get; set; } = new PrintInfo();
 
+        /// <summary>
+        /// The workbook's status, as the printed sheets show it.
+        /// </summary>
+        public string Status { get; set; }
+
+        /// <summary>
+        /// The name the workbook is saved under.
+        /// </summary>
+        public string WorkbookName { get; set; }
+
         public PrintInfo PrintOption => PrintInfo;
 
         public PrintInfo Line => PrintInfo;

@@ -234,5 +234,24 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The sheet's total expense.
         /// </summary>
         public Jaldevo.Tramper.Types.Currency.CurrencyData TotalExpense => Sheet.Result.TotalExpense;
+
+        /// <summary>
+        /// The workbook the sheet belongs to.
+        /// </summary>
+        public new WorkbookVM Workbook { get => base.Workbook as WorkbookVM; set => base.Workbook = value; }
+
+        /// <summary>
+        /// The cargo lines of the sheet.
+        /// </summary>
+        public CargoReletCargoSection CargoOperation => Sheet.CargoSection;
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData GetCurrencyRateData() => Sheet.CurrencyRateData;
+
+        /// <summary>
+        /// The id of the last port the vessel has arrived at, or null.
+        /// </summary>
+        public string GetLastIsAfterPort() => System.Linq.Enumerable.LastOrDefault(Sheet.PortSection.Ports, port => port.IsArrived)?.SyncId;
+
+        public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> PortItems => Sheet.PortSection.Ports;
     }
 }

@@ -124,5 +124,25 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The sheet's result: total revenue, total expense and profit.
         /// </summary>
         public CargoReletResult Result { get; set; } = new CargoReletResult();
+
+        /// <summary>
+        /// The port rows of the sheet.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> Ports => PortSection.Ports;
+
+        /// <summary>
+        /// The date of the first port, or null.
+        /// </summary>
+        public System.DateTime? StartDate => PortSection.Ports.FirstOrDefault()?.Date;
+
+        /// <summary>
+        /// The other incomes and expenses of the sheet.
+        /// </summary>
+        public OtherData Other => OtherData;
+
+        /// <summary>
+        /// The sheet's route: the names of its ports in order.
+        /// </summary>
+        public string GetTransportPlanName() => string.Join(" - ", PortSection.Ports.Where(p => p.Port != null).Select(p => p.Port.Name));
     }
 }

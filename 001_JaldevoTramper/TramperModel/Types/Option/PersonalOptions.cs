@@ -98,6 +98,30 @@ namespace Jaldevo.Tramper.Types.Option
         /// </summary>
         public Jaldevo.Tramper.Types.PrintInfo PrintInfo { get; set; } = new Jaldevo.Tramper.Types.PrintInfo();
 
+        /// <summary>
+        /// The names of the approval boxes, first to fourth, as the sheet reports read them.
+        /// </summary>
+        public string UserSign => Approval0;
+
+        public string UserSign2 => Approval1;
+
+        public string UserSign3 => Approval2;
+
+        public string UserSign4 => Approval3;
+
+        public string CalculateApprovalCode() => Approval0;
+
+        public string GetApprovalName1() => Approval1;
+
+        public string GetApprovalName2() => Approval2;
+
+        public string GetApprovalName3() => Approval3;
+
+        /// <summary>
+        /// The number of decimal places the sheet reports print amounts with.
+        /// </summary>
+        public int Decimal { get; set; }
+
         public Jaldevo.Tramper.Types.PrintInfo PrintOption => PrintInfo;
 
         public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
