@@ -254,6 +254,13 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public string GetCurrencyCode() => CurrencyCode;
 
+        public string CurrencyId => CurrencyCode;
+
+        /// <summary>
+        /// An amount of 0 that amounts can be added to.
+        /// </summary>
+        public static CurrencyData CreateCalculable() => new CurrencyData(0d);
+
         /// <summary>
         /// The amount as a finite number: unset, infinite or not-a-number gives 0.
         /// </summary>

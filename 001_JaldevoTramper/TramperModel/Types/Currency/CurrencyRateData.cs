@@ -42,6 +42,8 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public string GetCurrencyCode() => Currency;
 
+        public string CurrencyCode => Currency;
+
         /// <summary>
         /// The name of the sheet's local (base) currency.
         /// </summary>

@@ -18,6 +18,8 @@ namespace Jaldevo.Tramper.Report.Operation
 
         public string RemarkText { get; set; }
 
+        public bool IsRemarkChanged { get; set; }
+
         private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
         private DevExpress.XtraReports.UI.DetailBand VesselReportInfo;
