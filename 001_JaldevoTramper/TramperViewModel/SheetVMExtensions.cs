@@ -62,5 +62,10 @@ namespace Jaldevo.Tramper.ViewModel
                     return sheetVM.Sheet == null;
             }
         }
+
+        /// <summary>
+        /// Loads the sheet view model from the sheet it holds.
+        /// </summary>
+        public static void Load(this ISheetVM sheetVM) => sheetVM.LoadSheet(sheetVM.Sheet);
     }
 }

@@ -75,5 +75,12 @@ namespace Jaldevo.Tramper.Types
         public PrintInfo Line => PrintInfo;
 
         public PrintInfo ApprovalNameOption => PrintInfo;
+
+        /// <summary>
+        /// The file the workbook was opened from or saved to.
+        /// </summary>
+        public string FileName { get; set; }
+
+        public string Title { get; set; }
     }
 }

@@ -15,5 +15,13 @@ namespace Jaldevo.Tramper.Types
         public List<VesselSpeedConsumptionItem> NormalSub { get; } = new List<VesselSpeedConsumptionItem>();
 
         public List<VesselSpeedConsumptionItem> EcaSub { get; } = new List<VesselSpeedConsumptionItem>();
+
+        public List<VesselSpeedConsumptionItem> VesselConsumptionValueData => NormalMain;
+
+        public List<VesselSpeedConsumptionItem> VesselConsumptionValueDataEca => EcaMain;
+
+        public List<VesselSpeedConsumptionItem> VesselConsumptionSubConsumption => NormalSub;
+
+        public List<VesselSpeedConsumptionItem> VesselConsumptionSubConsumptionEca => EcaSub;
     }
 }

@@ -306,5 +306,39 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             newItem.CharterPartyType = charterPartyType;
             OffHireItems[index] = newItem;
         }
+
+        public TimeCharterSheet Operation_DelqSheet => Sheet;
+
+        /// <summary>
+        /// The sheet's figures read as a contract.
+        /// </summary>
+        public TimeCharterSheetContract ToContract() => new TimeCharterSheetContract(Sheet);
+
+        /// <summary>
+        /// The hire paid over the head charter party's duration.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyData GetHire() =>
+            new Jaldevo.Tramper.Types.Currency.CurrencyData(Sheet.HeadCp.Hire.Rate * Sheet.HeadCp.Duration, Sheet.CurrencySetting.ExpenseCurrency.Code);
+
+        /// <summary>
+        /// The CEV of the head charter party.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyData GetCevInsurance() =>
+            new Jaldevo.Tramper.Types.Currency.CurrencyData(Sheet.HeadCp.Cev.Amount, Sheet.CurrencySetting.ExpenseCurrency.Code);
+
+        /// <summary>
+        /// The periods of the time charter in days: the whole operation (first arrival to last
+        /// departure, else the charter), the charter party's duration, and the time before it
+        /// (ballast).
+        /// </summary>
+        public (double operationPeriodDayLength, double laydayPeriodDayLength, double charterPeriodDayLength) TcProcess
+        {
+            get
+            {
+                var charter = Sheet.HeadCp.Duration ?? 0;
+                var operation = Sheet.PortSection.Summary.TimeCharterTotal.Duration ?? charter;
+                return (operation, operation - charter, charter);
+            }
+        }
     }
 }

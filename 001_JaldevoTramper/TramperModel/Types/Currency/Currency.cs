@@ -26,5 +26,15 @@ namespace Jaldevo.Tramper.Types.Currency
         public string Code { get; }
 
         public string Symbol1 { get; }
+
+        /// <summary>
+        /// The currency of <paramref name="code" />: the known one, else one with no symbol.
+        /// </summary>
+        public static Currency Get(string code) => All.GetByCode(code) ?? new Currency(code, null);
+
+        /// <summary>
+        /// The power of ten the currency's amounts are shown in (0: as they are).
+        /// </summary>
+        public int MagnitudeDigit { get; set; }
     }
 }

@@ -253,5 +253,47 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The currency the amount is in: its own, or <paramref name="localCurrency" /> when it has none.
         /// </summary>
         public string GetCurrencyCode(string localCurrency) => string.IsNullOrEmpty(CurrencyCode) ? localCurrency : CurrencyCode;
+
+        public CurrencyData(double? value, string currencyCode) : this(value)
+        {
+            CurrencyCode = currencyCode;
+        }
+
+        /// <summary>
+        /// The one currency a total is given in: its own, or <paramref name="baseCurrency" /> when it has none.
+        /// </summary>
+        public string GetBaseCurrencyCode(string baseCurrency) => GetCurrencyCode(baseCurrency);
+
+        /// <summary>
+        /// The amount in <paramref name="currencyCode" />, by the rates of <paramref name="currencyRateData" />
+        /// against its base currency; a currency with no rate counts as the base.
+        /// </summary>
+        public static CurrencyData Convert(CurrencyData data, string currencyCode, CurrencyRateData currencyRateData)
+        {
+            var converted = data.Copy();
+            converted.CurrencyCode = currencyCode;
+            if (data.Value.HasValue && data.CurrencyCode != currencyCode)
+                converted.Value = data.Value * GetRate(currencyRateData, data.CurrencyCode) / GetRate(currencyRateData, currencyCode);
+            return converted;
+        }
+
+        private static double GetRate(CurrencyRateData currencyRateData, string currencyCode)
+        {
+            var rate = currencyRateData?.Rates.Find(item => item.Currency == currencyCode)?.Rate;
+            return rate.HasValue && rate.Value != 0 ? rate.Value : 1;
+        }
+
+        /// <summary>
+        /// The amount with its currency, followed by the amount in the second currency when it has one.
+        /// </summary>
+        public string ToDisplayStringWithAmountInAllCurrency()
+        {
+            var text = string.Join(" ", CurrencyCode, (value ?? 0).ToString("N", CultureInfo.CurrentCulture)).Trim();
+            if (IsMultiCurrency())
+                text += "\n" + string.Join(" ", SubCurrencyCode, GetSubCurrencyValue().ToString("N", CultureInfo.CurrentCulture));
+            return text;
+        }
+
+        public static explicit operator double(CurrencyData data) => data?.Value ?? 0;
     }
 }

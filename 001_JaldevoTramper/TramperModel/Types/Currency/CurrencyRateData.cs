@@ -39,5 +39,10 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The name of the sheet's local (base) currency.
         /// </summary>
         public string LocalCurrencyName => Currency;
+
+        /// <summary>
+        /// The base currency the rates are given against.
+        /// </summary>
+        public string BaseCurrency => Currency;
     }
 }

@@ -25,5 +25,12 @@ namespace Jaldevo.Tramper.Types.Option
         /// The currency amounts are shown in.
         /// </summary>
         public string CurrencyUnit { get; set; }
+
+        public int DecimalPlace => DecimalPlaces;
+
+        /// <summary>
+        /// Whether durations are shown in days or hours.
+        /// </summary>
+        public Jaldevo.Types.TimeUnitType TimeType { get; set; }
     }
 }

@@ -103,5 +103,13 @@ namespace Jaldevo.Tramper.Types.Option
         public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
 
         public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
+
+        public string CO_APPROVAL1_USER => Approval0;
+
+        public string CO_APPROVAL2_USER => Approval1;
+
+        public string CO_APPROVAL3_USER => Approval2;
+
+        public string CO_APPROVAL4_USER => Approval3;
     }
 }

@@ -22,5 +22,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The time charter from the first arrival to the last departure.
         /// </summary>
         public TimeCharterPortTotal TimeCharterTotal { get; }
+
+        public TimeCharterPortTotal Operation_PortTotal => TimeCharterTotal;
     }
 }

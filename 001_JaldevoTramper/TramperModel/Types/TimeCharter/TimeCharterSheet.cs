@@ -201,5 +201,34 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The port calls of the sheet: its port section.
         /// </summary>
         public TimeCharterPortSection PortCalls => PortSection;
+
+        /// <summary>
+        /// The currencies the sheet's revenue and expense are given in.
+        /// </summary>
+        public TimeCharterCurrencySetting CurrencySetting { get; } = new TimeCharterCurrencySetting();
+
+        /// <summary>
+        /// The commissions of the sheet's revenue and expense.
+        /// </summary>
+        public TimeCharterAmounts Commission { get; } = new TimeCharterAmounts();
+
+        /// <summary>
+        /// The account amounts of the sheet's revenue and expense.
+        /// </summary>
+        public TimeCharterAmounts Account { get; } = new TimeCharterAmounts();
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData Operation_CurrencyRateData => CurrencyRateData;
+
+        public TimeCharterAmounts Operation_DelqCommission => Commission;
+
+        public TimeCharterAmounts Operation_DelqAccount => Account;
+
+        public TimeCharterSummary Operation_DelqVoyageDetail => Summary;
+
+        public TimeCharterPortSummary Operation_DelqPerformanceVoyageDetail => PortSection.Summary;
+
+        public VesselSection Operation_VesselInformation => VesselSection;
     }
 }

@@ -8,7 +8,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
 [ToolboxItem(true)]
-public class ProgressRatioBar : XRControl
+public partial class ProgressRatioBar : XRControl
 {
     const int maxVal = 1;
     float pos1 = 0;

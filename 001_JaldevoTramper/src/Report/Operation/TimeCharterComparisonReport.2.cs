@@ -23,8 +23,8 @@ namespace Jaldevo.Tramper.Report.Operation
 			var profit = profitBar.Tag as CurrencyData;
 			if (profit == null)
 				return;
-			double max = timeCharterList.Max(item => item.Sheet.Summary.Profit.Value);
-			double min = timeCharterList.Min(item => item.Sheet.Summary.Profit.Value);
+			double max = timeCharterList.Max(item => item.Sheet.Summary.Profit.Value ?? 0);
+			double min = timeCharterList.Min(item => item.Sheet.Summary.Profit.Value ?? 0);
 			// Profits within the IsEqual tolerance are made exactly equal, so the bar gets a
 			// zero-width range instead of a tiny nonzero one.
 			if (max.IsEqual(min))
@@ -109,7 +109,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			int index = Convert.ToInt32(string.Format("{0}", cell.Tag));
 			TimeCharterVM timeCharter = timeCharterList.ElementAtOrDefault(index);
 			if (timeCharter != null)
-				cell.Text = timeCharter.Sheet.Name;
+				cell.Text = timeCharter.Name;
 		}
 
 		private void DataCell_BeforePrint(object sender, CancelEventArgs e)

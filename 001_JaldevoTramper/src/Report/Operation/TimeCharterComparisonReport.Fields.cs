@@ -258,6 +258,15 @@ namespace Jaldevo.Tramper.Report.Operation
         private DevExpress.XtraReports.UI.XRSubreport srNormalSub;
         private DevExpress.XtraReports.UI.XRTable xtVesselInfo;
 
+        // The total labels and duration rows the handlers tell apart; the layout places none of them.
+        private readonly DevExpress.XtraReports.UI.XRLabel labelTotalRevenue = new DevExpress.XtraReports.UI.XRLabel();
+        private readonly DevExpress.XtraReports.UI.XRLabel labelTotalExpense = new DevExpress.XtraReports.UI.XRLabel();
+        private readonly DevExpress.XtraReports.UI.XRLabel labelTotalCharterBase = new DevExpress.XtraReports.UI.XRLabel();
+        private readonly DevExpress.XtraReports.UI.XRLabel labelTotalProfit = new DevExpress.XtraReports.UI.XRLabel();
+        private readonly DevExpress.XtraReports.UI.XRTableRow DurationTotalRow = new DevExpress.XtraReports.UI.XRTableRow();
+        private readonly DevExpress.XtraReports.UI.XRTableRow DurationBallastRow = new DevExpress.XtraReports.UI.XRTableRow();
+        private readonly DevExpress.XtraReports.UI.XRTableRow DurationTCRow = new DevExpress.XtraReports.UI.XRTableRow();
+
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -498,5 +507,24 @@ namespace Jaldevo.Tramper.Report.Operation
             InitializeComponentPart3();
             InitializeComponentPart4();
         }
+
+        /// <summary>
+        /// The duration of <paramref name="timeCharter" /> that <paramref name="row" /> shows, in days.
+        /// </summary>
+        private double GetRowValue(Jaldevo.Tramper.ViewModel.Operation.TimeCharterVM timeCharter, DevExpress.XtraReports.UI.XRTableRow row) => GetData(timeCharter, row);
+
+        private Jaldevo.Tramper.Types.Currency.CurrencyData ConvertCurrency(Jaldevo.Tramper.Types.Currency.CurrencyData currencyData, string totalCurrencyCode) =>
+            ConvertedInTotalCurrency(currencyData, totalCurrencyCode);
+
+        private void SetCurrencyText(DevExpress.XtraReports.UI.XRControl control, Jaldevo.Tramper.Types.Currency.CurrencyData total, Jaldevo.Tramper.Types.Currency.CurrencyData commission, Jaldevo.Tramper.Types.Currency.CurrencyData net) =>
+            DisplayWithUSDAndAmountInAllCurrency(control, total, commission, net);
+
+        private void SetCurrencyText(DevExpress.XtraReports.UI.XRControl control, Jaldevo.Tramper.Types.Currency.CurrencyData total) =>
+            DisplayWithUSD(control, total);
+
+        /// <summary>
+        /// The currency the amounts are shown in: the base currency of the last sheet's rates.
+        /// </summary>
+        private string DisplayCurrencyCode() => currencyRateData?.BaseCurrency;
     }
 }

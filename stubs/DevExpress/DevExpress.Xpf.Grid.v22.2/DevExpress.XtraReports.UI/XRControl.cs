@@ -137,5 +137,7 @@ namespace DevExpress.XtraReports.UI
             get => (int)System.Math.Round(HeightF);
             set => HeightF = value;
         }
+
+        public virtual StyleUsing ParentStyleUsing { get; } = new StyleUsing();
     }
 }

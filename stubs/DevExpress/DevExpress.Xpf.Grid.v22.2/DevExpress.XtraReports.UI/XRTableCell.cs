@@ -7,5 +7,6 @@ namespace DevExpress.XtraReports.UI
         public int RowSpan { get; set; } = 1;
         public XRTableRow Row => Parent as XRTableRow;
         public string ToolTip { get; set; }
+        public int TableIndex => Row?.Cells.IndexOf(this) ?? -1;
     }
 }
