@@ -36,6 +36,13 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The base currency, as the sheet reports name it.
+        /// </summary>
+        public string CurrencyUnit => Currency;
+
+        public string GetCurrencyCode() => Currency;
+
+        /// <summary>
         /// The name of the sheet's local (base) currency.
         /// </summary>
         public string LocalCurrencyName => Currency;

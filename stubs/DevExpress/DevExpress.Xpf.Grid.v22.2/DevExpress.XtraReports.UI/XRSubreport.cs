@@ -6,5 +6,6 @@ namespace DevExpress.XtraReports.UI
         public XtraReport ReportSource { get; set; }
         public bool GenerateOwnPages { get; set; }
         public ParameterBindingCollection ParameterBindings { get; } = new ParameterBindingCollection();
+        public int ShowingPage { get; set; }
     }
 }
