@@ -85,5 +85,10 @@ namespace Jaldevo.Tramper.Types
         public PrintInfo Line => PrintInfo;
 
         public PrintInfo ApprovalNameOption => PrintInfo;
+
+        /// <summary>
+        /// The remark its printed reports show.
+        /// </summary>
+        public string Remark { get => PrintInfo.Remark; set => PrintInfo.Remark = value; }
     }
 }

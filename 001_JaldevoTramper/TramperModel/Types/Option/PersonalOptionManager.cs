@@ -24,5 +24,7 @@ namespace Jaldevo.Tramper.Types.Option
         /// The display settings, as the sheet reports read them.
         /// </summary>
         public DisplayOptions Setting => DisplayOptions;
+
+        public PersonalOptions PersonalOptions => CurrentOption;
     }
 }
