@@ -92,5 +92,6 @@ namespace Jaldevo.Tramper.Types
         public string FileName { get; set; }
 
         public string Title { get; set; }
+        public string Remark { get => PrintInfo.Remark; set => PrintInfo.Remark = value; }
     }
 }
