@@ -571,5 +571,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             UpdateVessel(new VesselData { Id = vessel.Id, VesselId = vessel.Id, Name = vessel.Name, Dwt = vessel.Dwt, Grt = vessel.Grt });
             chosenVessel.Value = vessel;
         }
+
+        /// <summary>
+        /// The port grid's fields that its custom total summaries (port idle, departure) stand under.
+        /// </summary>
+        public const string Col_PortIdleFormattedTotal = nameof(TimeCharterPortItem.PortIdle);
+
+        public const string Col_PortDepartureDisplayTotal = nameof(TimeCharterPortItem.Departure);
     }
 }
