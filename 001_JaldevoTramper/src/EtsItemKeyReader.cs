@@ -9,4 +9,6 @@ public static class EtsItemKeyReader
     public static Port GetKey(EuEtsViewItem item) => item.Port;
 
     public static Port baxg(EuEtsViewItem item) => GetKey(item);
+
+    public static EtsItemKey ReadKey(EuEtsViewItem item) => item.EtsItemKey;
 }

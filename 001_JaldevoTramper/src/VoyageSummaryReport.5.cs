@@ -5,6 +5,9 @@ using DevExpress.XtraPrinting.Drawing;
 using Jaldevo.Tramper.Types.Cii;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
+using Jaldevo.Tramper.Types.Ets;
+using Jaldevo.Tramper.Properties;
+using Jaldevo.Tramper.Controls.Ets;
 
 public partial class VoyageSummaryReport : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport
 {

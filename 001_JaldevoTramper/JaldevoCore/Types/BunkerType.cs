@@ -14,5 +14,12 @@ namespace Jaldevo.Types
         Ulsfo,
         Mgo = MGO,
         Lng = LNG,
+
+        // The bunker types by their ids, as the report cells name them ("TotalBunker_3" is id 3).
+        Bunker = 0,
+        Bunker_1 = 1,
+        Bunker_2 = 2,
+        Bunker_3 = 3,
+        Bunker_5 = 5,
     }
 }

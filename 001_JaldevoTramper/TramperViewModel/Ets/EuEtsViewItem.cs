@@ -48,5 +48,17 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         public bool IsEtsApplicable =>
             CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEu
             && CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEuPort;
+
+        private EtsItemKey etsItemKey;
+
+        /// <summary>
+        /// The key the row is grouped under in the reports; rows of one port call share it. Until
+        /// one is set, the row's own port call gives it.
+        /// </summary>
+        public EtsItemKey EtsItemKey
+        {
+            get => etsItemKey ??= new EtsItemKey { Port = Port, IsDischargingPort = PortItem?.IsDischarge ?? false };
+            set => etsItemKey = value;
+        }
     }
 }

@@ -41,5 +41,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The emissions of the voyage's bunkers, by bunker type.
         /// </summary>
         public Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection BunkerEmission { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection();
+
+        /// <summary>
+        /// Whether the voyage's emissions hold the bunker type; the report hides the others' columns.
+        /// </summary>
+        public bool HasBunkerValue(BunkerType bunkerType) => System.Linq.Enumerable.Any(BunkerEmission.Items, item => item.BunkerType == bunkerType);
+
+        public bool Bunker_HasValue() => HasBunkerValue(BunkerType.Bunker);
+
+        public bool Bunker_1_HasValue() => HasBunkerValue(BunkerType.Bunker_1);
+
+        public bool Bunker_2_HasValue() => HasBunkerValue(BunkerType.Bunker_2);
+
+        public bool Bunker_3_HasValue() => HasBunkerValue(BunkerType.Bunker_3);
+
+        public bool Bunker_5_HasValue() => HasBunkerValue(BunkerType.Bunker_5);
     }
 }

@@ -21,6 +21,12 @@ namespace Jaldevo.Tramper.Properties
 
         internal static Icon PortProhibited { get; } = Icon.FromHandle(Square(Color.Firebrick).GetHicon());
 
+        internal static Bitmap AllowanceLoadingImage => AllowanceLoad;
+
+        internal static Bitmap AllowanceDischargingImage => AllowanceDischarge;
+
+        internal static Bitmap AllowanceFullImage { get; } = Square(Color.SeaGreen);
+
         private static Bitmap Square(Color color)
         {
             var bitmap = new Bitmap(16, 16);

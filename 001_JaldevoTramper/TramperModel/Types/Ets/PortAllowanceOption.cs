@@ -5,5 +5,9 @@ namespace Jaldevo.Tramper.Types.Ets
         NEITHER_PORT,
         EU_PORT,
         PASSING_PORT,
+        AdhereToGeographicalBoundaryOrBerthClassification,
+        HoldFromLastEuLoadingPortToFirstDischargingBerth,
+        HoldFromLastDischargingPortToFirstLoadingBerth,
+        FullAllowance,
     }
 }

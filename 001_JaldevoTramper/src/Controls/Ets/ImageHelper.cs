@@ -17,5 +17,10 @@ namespace Jaldevo.Tramper.Controls.Ets
             image.EndInit();
             return image;
         }
+
+        /// <summary>
+        /// A bitmap copy of the image, for the print controls.
+        /// </summary>
+        public static System.Drawing.Bitmap ToBitmap(System.Drawing.Image image) => new System.Drawing.Bitmap(image);
     }
 }
