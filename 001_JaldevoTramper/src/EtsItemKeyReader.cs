@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
 
@@ -10,5 +11,5 @@ public static class EtsItemKeyReader
 
     public static Port baxg(EuEtsViewItem item) => GetKey(item);
 
-    public static EtsItemKey ReadKey(EuEtsViewItem item) => item.EtsItemKey;
+    public static HirePortItem ReadKey(EuEtsViewItem item) => item.EtsItemKey;
 }

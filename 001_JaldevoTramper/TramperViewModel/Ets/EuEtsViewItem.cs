@@ -49,16 +49,9 @@ namespace Jaldevo.Tramper.ViewModel.Ets
             CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEu
             && CalPeriod.PeriodType != Jaldevo.Tramper.Types.EuEtsPeriodType.OutsideEuPort;
 
-        private EtsItemKey etsItemKey;
-
         /// <summary>
-        /// The key the row is grouped under in the reports; rows of one port call share it. Until
-        /// one is set, the row's own port call gives it.
+        /// The key the report rows are grouped by: the row's port item (as <see cref="PortItem" />).
         /// </summary>
-        public EtsItemKey EtsItemKey
-        {
-            get => etsItemKey ??= new EtsItemKey { Port = Port, IsDischargingPort = PortItem?.IsDischarge ?? false };
-            set => etsItemKey = value;
-        }
+        public Jaldevo.Tramper.Types.HirePortItem EtsItemKey => PortItem;
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Vessel;
 using Jaldevo.Types;
@@ -42,19 +43,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection BunkerEmission { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection();
 
+        // The bunker columns of the voyage summary report, left to right: HSFO, VLSFO, ULSFO, MGO, LNG.
+        public bool Bunker_HasValue() => UsesBunker(BunkerType.Hsfo);
+
+        public bool Bunker_1_HasValue() => UsesBunker(BunkerType.Vlsfo);
+
+        public bool Bunker_2_HasValue() => UsesBunker(BunkerType.Ulsfo);
+
+        public bool Bunker_3_HasValue() => UsesBunker(BunkerType.Lng);
+
+        public bool Bunker_5_HasValue() => UsesBunker(BunkerType.Mgo);
+
         /// <summary>
-        /// Whether the voyage's emissions hold the bunker type; the report hides the others' columns.
+        /// Whether the voyage uses the bunker type.
         /// </summary>
-        public bool HasBunkerValue(BunkerType bunkerType) => System.Linq.Enumerable.Any(BunkerEmission.Items, item => item.BunkerType == bunkerType);
-
-        public bool Bunker_HasValue() => HasBunkerValue(BunkerType.Bunker);
-
-        public bool Bunker_1_HasValue() => HasBunkerValue(BunkerType.Bunker_1);
-
-        public bool Bunker_2_HasValue() => HasBunkerValue(BunkerType.Bunker_2);
-
-        public bool Bunker_3_HasValue() => HasBunkerValue(BunkerType.Bunker_3);
-
-        public bool Bunker_5_HasValue() => HasBunkerValue(BunkerType.Bunker_5);
+        private bool UsesBunker(BunkerType type) => BunkerEmission.BunkerItems.Any(item => item.BunkerType == type && item.BunkerUsage);
     }
 }

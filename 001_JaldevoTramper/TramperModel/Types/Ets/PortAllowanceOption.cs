@@ -5,9 +5,5 @@ namespace Jaldevo.Tramper.Types.Ets
         NEITHER_PORT,
         EU_PORT,
         PASSING_PORT,
-        AdhereToGeographicalBoundaryOrBerthClassification,
-        HoldFromLastEuLoadingPortToFirstDischargingBerth,
-        HoldFromLastDischargingPortToFirstLoadingBerth,
-        FullAllowance,
     }
 }
