@@ -44,9 +44,16 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public string CurrencyCode => Currency;
 
+        public string LocalCurrency => Currency;
+
         /// <summary>
         /// The name of the sheet's local (base) currency.
         /// </summary>
         public string LocalCurrencyName => Currency;
+
+        /// <summary>
+        /// The base currency the rates are given against.
+        /// </summary>
+        public string BaseCurrency => Currency;
     }
 }
