@@ -7,7 +7,9 @@ using Jaldevo.Tramper.Types;
 namespace Jaldevo.Tramper.Controls.Estimation
 {
     /// <summary>
-    /// The suffix a port's consumption cell shows after BeforePrompt: Default where the port takes the default option (no option of its own); where it has its own, nothing when Disappear, else the option. With ActiveOnly a row without a port shows nothing.
+    /// The suffix a port's consumption cell shows after BeforePrompt: Default where the
+    /// port takes the default option (no option of its own); where it has its own, nothing
+    /// when Disappear, else the option. With ActiveOnly a row without a port shows nothing.
     /// </summary>
     public class PortConsumptionOptionConverter : MarkupExtension, IValueConverter
     {

@@ -8,7 +8,8 @@ using Jaldevo.Tramper.Types.TimeCharter;
 namespace Jaldevo.Tramper.Controls.Estimation
 {
     /// <summary>
-    /// The alignment of a port's speed consumption option: the missing-value mark is centred, an option takes DefaultAlignment.
+    /// The alignment of a port's speed consumption option: the missing-value mark is
+    /// centred, an option takes DefaultAlignment.
     /// </summary>
     public class PortOptionSpdAlignConverter : MarkupExtension, IValueConverter
     {

@@ -7,7 +7,8 @@ using Jaldevo.Tramper.Types.TimeCharter;
 namespace Jaldevo.Tramper.Controls.Estimation
 {
     /// <summary>
-    /// The ECA distance of a time charter port row: with the parameter true the row's ECA distance, with false its whole distance where the port lies in an ECA.
+    /// The ECA distance of a time charter port row: with the parameter true the row's ECA
+    /// distance, with false its whole distance where the port lies in an ECA.
     /// </summary>
     public class TimeCharterEcaDistanceConverter : MarkupExtension, IValueConverter
     {
