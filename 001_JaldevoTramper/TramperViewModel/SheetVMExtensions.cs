@@ -67,5 +67,10 @@ namespace Jaldevo.Tramper.ViewModel
         /// Loads the sheet view model from the sheet it holds.
         /// </summary>
         public static void Load(this ISheetVM sheetVM) => sheetVM.LoadSheet(sheetVM.Sheet);
+
+        /// <summary>
+        /// Calculates the sheet; only a voyage keeps what it comes to.
+        /// </summary>
+        public static void CalculateProcess(this ISheetVM sheetVM) => (sheetVM as VoyageVM)?.CalculateProcess();
     }
 }

@@ -18,5 +18,7 @@ namespace Jaldevo.Tramper.Types
         EcaAuxiliaryEngine = EcaSub,
         VoyageCharter,
         TimeCharter,
+        MGO,
+        ECA = Eca,
     }
 }

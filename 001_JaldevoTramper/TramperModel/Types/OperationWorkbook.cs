@@ -92,5 +92,10 @@ namespace Jaldevo.Tramper.Types
         public string FileName { get; set; }
 
         public string Title { get; set; }
+
+        /// <summary>
+        /// The remark its printed reports show.
+        /// </summary>
+        public string Remark { get => PrintInfo.Remark; set => PrintInfo.Remark = value; }
     }
 }

@@ -5,5 +5,11 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class PortDuration
     {
+        /// <summary>
+        /// The duration in hours, and the part of it given as it was entered; null when none was.
+        /// </summary>
+        public double TotalHours { get; set; }
+
+        public double? Raw { get; set; }
     }
 }

@@ -51,5 +51,11 @@ namespace Jaldevo.Tramper.Types
         public int ConsumptionMode => SelectedIndex;
 
         public int ConsumptionId => SelectedIndex;
+
+        /// <summary>
+        /// The consumption tables of the selected speed entry; the section keeps one set of
+        /// entries, so the time the data was taken at does not change them.
+        /// </summary>
+        public VesselConsumptionData GetConsumption(System.DateTime? dataTime) => Consumptions.GetConsumptionData(SelectedIndex);
     }
 }

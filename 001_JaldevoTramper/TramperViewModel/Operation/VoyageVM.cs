@@ -272,5 +272,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The operation workbook the sheet belongs to.
         /// </summary>
         public WorkbookVM WorkbookVM => Workbook as WorkbookVM;
+
+        /// <summary>
+        /// What the voyage came to when it was last calculated; null until then.
+        /// </summary>
+        public VoyageOperationData OperationData { get; private set; }
+
+        public void CalculateProcess() => OperationData = new VoyageOperationData(VoyageItem);
     }
 }

@@ -362,5 +362,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             var ports = SelectedOperation?.Sheet.PortSection.Ports;
             return ports != null && ports.Any(item => item != null && item.PortItemId == portItemId) ? portItemId : null;
         }
+
+        public ISheetVM LastSheetVM => LastSheet;
     }
 }

@@ -312,5 +312,39 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         public static explicit operator double(CurrencyData data) => data?.Value ?? 0;
+
+        /// <summary>
+        /// The amount as the local currency compares it: amounts are kept in the sheet's local
+        /// currency, so this is the finite amount.
+        /// </summary>
+        public double ConvertToLocal => AsFiniteDouble;
+
+        /// <summary>
+        /// The amount in <paramref name="currencyCode" />, by the rates of <paramref name="currencyRateData" />.
+        /// </summary>
+        public CurrencyData Convert(string currencyCode, CurrencyRateData currencyRateData) => Convert(this, currencyCode, currencyRateData);
+
+        /// <summary>
+        /// The amount with <paramref name="dataDecimalPlace" /> decimal places; the compact format
+        /// gives thousands as K and millions as M, and the currency unit follows when asked (the
+        /// local currency of <paramref name="currencyRateData" /> when the amount has none).
+        /// </summary>
+        public string ToCurrencyString(CurrencyRateData currencyRateData, int dataDecimalPlace, bool useCompactFormat, bool showCurrencyUnit)
+        {
+            var amount = ReadonlyMoney;
+            var suffix = string.Empty;
+            if (useCompactFormat && Math.Abs(amount) >= 1000000)
+            {
+                amount /= 1000000;
+                suffix = "M";
+            }
+            else if (useCompactFormat && Math.Abs(amount) >= 1000)
+            {
+                amount /= 1000;
+                suffix = "K";
+            }
+            var text = amount.ToString("N" + Math.Max(0, dataDecimalPlace), System.Globalization.CultureInfo.CurrentCulture) + suffix;
+            return showCurrencyUnit ? text + " " + GetCurrencyCode(currencyRateData?.Currency) : text;
+        }
     }
 }

@@ -44,6 +44,8 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public string CurrencyCode => Currency;
 
+        public string LocalCurrency => Currency;
+
         /// <summary>
         /// The name of the sheet's local (base) currency.
         /// </summary>

@@ -24,5 +24,12 @@ namespace Jaldevo.Tramper.Types.Option
         /// The display settings, as the sheet reports read them.
         /// </summary>
         public DisplayOptions Setting => DisplayOptions;
+
+        public PersonalOptions PersonalOptions => CurrentOption;
+
+        /// <summary>
+        /// The personal options in force, as the comparison reports read their settings.
+        /// </summary>
+        public PersonalOptions CurrentSetting => CurrentOption;
     }
 }

@@ -135,5 +135,13 @@ namespace Jaldevo.Tramper.Types.Option
         public string CO_APPROVAL3_USER => Approval2;
 
         public string CO_APPROVAL4_USER => Approval3;
+
+        /// <summary>
+        /// The unit durations are printed in, and the decimal places amounts are printed with (as
+        /// <see cref="Decimal" />).
+        /// </summary>
+        public Jaldevo.Types.TimeUnitType TimeType { get; set; }
+
+        public int DecimalPlace { get => Decimal; set => Decimal = value; }
     }
 }

@@ -49,5 +49,14 @@ namespace Jaldevo.Tramper.Types.Voyage
         public System.Collections.Generic.IEnumerable<string> BunkerExpenseIds => Voyage.GetBunkerFuelNames();
 
         public VoyageBunker Bunker => Voyage.Bunker;
+
+        /// <summary>
+        /// The voyage's summary figures, its freight and its port rotation.
+        /// </summary>
+        public VoyageEstimate Estimate { get; set; } = new VoyageEstimate();
+
+        public VoyageFreight Freight { get; set; } = new VoyageFreight();
+
+        public VoyagePortSection Itinerary => Voyage.Itinerary;
     }
 }

@@ -561,5 +561,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// Whether the port item has its port filled in.
         /// </summary>
         public bool IsPopulated => HasPort;
+
+        /// <summary>
+        /// The hours the vessel works at the port: its duration; null when it has none.
+        /// </summary>
+        public double? OnPortOperationHour() => Duration;
     }
 }

@@ -48,5 +48,17 @@ namespace Jaldevo.Tramper.Types.Voyage
         public ObservableCollection<VoyagePortItem> PortItems => Ports;
 
         public VoyagePortItem this[int index] => Ports[index];
+
+        /// <summary>
+        /// What the port rotation comes to.
+        /// </summary>
+        public VoyageItineraryResult Result { get; set; } = new VoyageItineraryResult();
+
+        /// <summary>
+        /// The ports the vessel arrives at in ballast, and those it arrives at laden.
+        /// </summary>
+        public IEnumerable<VoyagePortItem> BallastPorts => Ports.Where(port => !VoyagePortItem.IsLaden(port));
+
+        public IEnumerable<VoyagePortItem> LadenPorts => Ports.Where(VoyagePortItem.IsLaden);
     }
 }

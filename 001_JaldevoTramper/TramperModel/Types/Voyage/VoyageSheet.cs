@@ -297,5 +297,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The port items the port summary is made of.
         /// </summary>
         public IEnumerable<VoyagePortItem> PortInfos => PortSection.Ports;
+
+        /// <summary>
+        /// The name of the sheet, as the reports head its column with it.
+        /// </summary>
+        public string SheetName { get; set; }
+
+        public string DisplayString => SheetName;
     }
 }

@@ -47,7 +47,7 @@ namespace Jaldevo.Tramper.Report.Operation
 
 			// Runs only when the cell's Type parameter holds a CiiVesselType; otherwise the
 			// designer text stays.
-			var param = cell.Parameters[Jaldevo.Tramper.Constants.ETC.ReportParameterKey.Type];
+			var param = cell.Parameters[ReportParameterKey.Type];
 			if (param == null
 				|| param.Value is Jaldevo.Types.CiiVesselType != true)
 			{
@@ -106,7 +106,7 @@ namespace Jaldevo.Tramper.Report.Operation
 
 			// The table row tells GetReportData which figure to fetch, so one handler serves every
 			// data row.
-			var value = GetReportData(voyage, row);
+			var value = GetData(voyage, row);
 
 			cell.Text = pDecimalPlace.Value + value.ToString();
         }
@@ -128,11 +128,11 @@ namespace Jaldevo.Tramper.Report.Operation
 				return;
 			}
 
-			var value = GetReportData(voyage, row);
+			var value = GetData(voyage, row);
 
             // A Day unit prints the value as fetched; any other unit prints it multiplied by 1000,
             // e.g. 2.5 becomes 2500.
-            cell.Text = pDecimalPlace.Value + (((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? value : value * 1000);
+            cell.Text = pDecimalPlace.Value.ToString() + (((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? value : value * 1000);
         }
 		/// <summary>
 		/// 항차 기간 차이 셀 출력 전 이벤트 
@@ -154,14 +154,14 @@ namespace Jaldevo.Tramper.Report.Operation
 			var firstVoyage = voyageList.First();
 			var lastVoyage = voyageList.Last();
 
-			var firstValue = GetReportData(firstVoyage, row);
-			var lastValue = GetReportData(lastVoyage, row);
+			var firstValue = GetData(firstVoyage, row);
+			var lastValue = GetData(lastVoyage, row);
 
 			// Last minus first, so a later voyage with a larger figure gives a positive result,
 			// e.g. 12 - 10 = 2.
 			var diffValue = lastValue - firstValue;
 
-            cell.Text = pDecimalPlace.Value + (((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? diffValue : diffValue * 1000);
+            cell.Text = pDecimalPlace.Value.ToString() + (((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? diffValue : diffValue * 1000);
         }
 
         private void DiffCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -177,12 +177,12 @@ namespace Jaldevo.Tramper.Report.Operation
 			var firstVoyage = voyageList.First();
 			var lastVoyage = voyageList.Last();
 
-			var firstValue = GetReportData(firstVoyage, row);
-			var lastValue = GetReportData(lastVoyage, row);
+			var firstValue = GetData(firstVoyage, row);
+			var lastValue = GetData(lastVoyage, row);
 
 			var diffValue = lastValue - firstValue;
 
-            cell.Text = pDecimalPlace.Value + diffValue;
+            cell.Text = pDecimalPlace.Value.ToString() + diffValue;
         }
 
 		private void RateCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -198,8 +198,8 @@ namespace Jaldevo.Tramper.Report.Operation
 			var firstVoyage = voyageList.First();
 			var lastVoyage = voyageList.Last();
 
-			var firstValue = GetReportData(firstVoyage, row);
-			var lastValue = GetReportData(lastVoyage, row);
+			var firstValue = GetData(firstVoyage, row);
+			var lastValue = GetData(lastVoyage, row);
 
 			// A zero base has no defined change rate, so the cell is left as designed.
 			if (firstValue == 0)
@@ -232,7 +232,7 @@ namespace Jaldevo.Tramper.Report.Operation
 				return;
 			}
 
-			var data = GetCurrencyReportData(voyage, row);
+			var data = GetCurrencyData(voyage, row);
 			// Currency cells share the report's decimal places, compact-format and unit switches,
 			// so every currency column formats alike.
 			var currencyString = data.ToCurrencyString(currencyRateData: currencyRateData,
@@ -255,8 +255,8 @@ namespace Jaldevo.Tramper.Report.Operation
 			var firstVoyage = voyageList.First();
 			var lastVoyage = voyageList.Last();
 
-			var firstData = GetCurrencyReportData(firstVoyage, row);
-			var lastData = GetCurrencyReportData(lastVoyage, row);
+			var firstData = GetCurrencyData(firstVoyage, row);
+			var lastData = GetCurrencyData(lastVoyage, row);
 
 			// Subtraction of the two currency values, last minus first as in the plain difference
 			// columns.

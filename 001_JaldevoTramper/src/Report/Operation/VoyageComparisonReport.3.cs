@@ -157,7 +157,7 @@ namespace Jaldevo.Tramper.Report.Operation
             else if (sender == labelTotalProfit)
                 totalCurrencyData = GetTotalCurrencyData(currencyData, totalProfitCurrencyCode);
 
-            DisplayCurrencyData(control, totalCurrencyData);
+            FillTotalAsMoney(control, totalCurrencyData);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace Jaldevo.Tramper.Report.Operation
         /// </summary>
         private CurrencyData GetTotalCurrencyData(CurrencyData currencyData, string totalCurrencyCode)
         {
-            if (currencyData.HasValue() && currencyData.GetCurrencyCode() == totalCurrencyCode)
+            if (currencyData.HasValue && currencyData.GetCurrencyCode() == totalCurrencyCode)
             {
                 return currencyData.Clone();
             }

@@ -66,6 +66,7 @@ namespace Jaldevo.Tramper.Report.Operation
         private DevExpress.XtraReports.UI.XRTableRow DurationBallastRow;
         private DevExpress.XtraReports.UI.XRTableRow CharterBaseRow;
         private DevExpress.XtraReports.UI.DetailReportBand CharterBase;
+        private DevExpress.XtraReports.UI.XRLabel VesselType;
 
         private void InitializeComponent()
         {
@@ -128,6 +129,7 @@ namespace Jaldevo.Tramper.Report.Operation
             DurationBallastRow = new DevExpress.XtraReports.UI.XRTableRow();
             CharterBaseRow = new DevExpress.XtraReports.UI.XRTableRow();
             CharterBase = new DevExpress.XtraReports.UI.DetailReportBand();
+            VesselType = new DevExpress.XtraReports.UI.XRLabel();
         }
     }
 }

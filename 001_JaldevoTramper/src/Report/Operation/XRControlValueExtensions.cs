@@ -44,5 +44,10 @@ namespace Jaldevo.Tramper.Report.Operation
         {
             cell.Text = value?.Value?.ToString("N") ?? string.Empty;
         }
+
+        /// <summary>
+        /// Shows <paramref name="text" /> in the control.
+        /// </summary>
+        public static void FillText(this XRControl control, string text) => control.Text = text;
     }
 }

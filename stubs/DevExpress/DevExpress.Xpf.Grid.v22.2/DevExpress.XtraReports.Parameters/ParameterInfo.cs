@@ -6,5 +6,7 @@ namespace DevExpress.XtraReports.Parameters
         public ParameterInfo(Parameter parameter) { Parameter = parameter; }
 
         public Parameter Parameter { get; }
+
+        public object Value { get => Parameter?.Value; set { if (Parameter != null) Parameter.Value = value; } }
     }
 }

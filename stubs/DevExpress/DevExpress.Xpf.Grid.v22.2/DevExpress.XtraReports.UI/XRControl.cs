@@ -139,5 +139,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         public virtual StyleUsing ParentStyleUsing { get; } = new StyleUsing();
+
+        public DevExpress.XtraReports.Parameters.ParameterCollection Parameters { get; } = new DevExpress.XtraReports.Parameters.ParameterCollection();
     }
 }
