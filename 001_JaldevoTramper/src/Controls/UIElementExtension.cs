@@ -1,7 +1,6 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.Native;
 using DevExpress.Xpf.LayoutControl;
 using System;
 using System.Windows;
