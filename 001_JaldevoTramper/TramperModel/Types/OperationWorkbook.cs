@@ -90,5 +90,12 @@ namespace Jaldevo.Tramper.Types
         /// The remark its printed reports show.
         /// </summary>
         public string Remark { get => PrintInfo.Remark; set => PrintInfo.Remark = value; }
+
+        /// <summary>
+        /// The file the workbook was opened from or saved to.
+        /// </summary>
+        public string FileName { get; set; }
+
+        public string Title { get; set; }
     }
 }
