@@ -87,15 +87,11 @@ namespace Jaldevo.Tramper.Types
         public PrintInfo ApprovalNameOption => PrintInfo;
 
         /// <summary>
-        /// The remark its printed reports show.
-        /// </summary>
-        public string Remark { get => PrintInfo.Remark; set => PrintInfo.Remark = value; }
-
-        /// <summary>
         /// The file the workbook was opened from or saved to.
         /// </summary>
         public string FileName { get; set; }
 
         public string Title { get; set; }
+        public string Remark { get => PrintInfo.Remark; set => PrintInfo.Remark = value; }
     }
 }
