@@ -28,5 +28,11 @@ namespace Jaldevo.Tramper.ViewModel
         /// The personal settings of the options (as <see cref="Types.OptionSettings.PersonalOptions" />).
         /// </summary>
         public Jaldevo.Tramper.Types.Option.PersonalOptions Setting => Jaldevo.Tramper.Types.OptionSettings.Current.PersonalOptions;
+
+        public Jaldevo.Tramper.Types.Option.PersonalOptions PersonalOptions => Setting;
+
+        public Jaldevo.Tramper.Types.Option.DisplayOptions DisplayOptions => Jaldevo.Tramper.Types.OptionSettings.Current.DisplayOption;
+
+        public Jaldevo.Tramper.Types.Option.CommonOptions CommonOptions { get; } = new Jaldevo.Tramper.Types.Option.CommonOptions();
     }
 }

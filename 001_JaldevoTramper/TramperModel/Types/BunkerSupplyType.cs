@@ -8,5 +8,13 @@ namespace Jaldevo.Tramper.Types
         Arrival_AtSea,
         Departure_InPort,
         Departure_AtSea,
+        NormalMain,
+        EcaMain,
+        NormalSub,
+        EcaSub,
+        MainNormal = NormalMain,
+        MainEca = EcaMain,
+        SubNormal = NormalSub,
+        SubEca = EcaSub,
     }
 }

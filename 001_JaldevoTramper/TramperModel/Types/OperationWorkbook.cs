@@ -44,5 +44,18 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection PortSection { get; set; } = new TimeCharter.TimeCharterOutPortSection();
 
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
+
+        /// <summary>
+        /// The operator of the workbook, whose department, name and position the reports print.
+        /// </summary>
+        public Option.PersonalUser Operator { get; set; } = new Option.PersonalUser();
+
+        public string GetCompany() => PersonalInfo.Company;
+
+        public string GetCompanyName() => PersonalInfo.CompanyName;
+
+        public string GetCompanyDepartment() => Operator.Department;
+
+        public string GetCompanyPhoneNumber() => Operator.PhoneNumber;
     }
 }

@@ -1,4 +1,7 @@
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types
@@ -6,7 +9,7 @@ namespace Jaldevo.Tramper.Types
     /// <summary>
     /// Other incomes or other expenses of a sheet: the lines and their total.
     /// </summary>
-    public class Other : ObservableData
+    public class Other : ObservableData, IEnumerable<OtherItem>
     {
         private double totalAmount;
 
@@ -18,5 +21,14 @@ namespace Jaldevo.Tramper.Types
         /// The items whose names are fixed, such as the calculated ones.
         /// </summary>
         public ObservableCollection<OtherItem> FixedItems { get; } = new ObservableCollection<OtherItem>();
+
+        /// <summary>
+        /// All the items: the fixed ones, then the flexible ones.
+        /// </summary>
+        public IEnumerable<OtherItem> Items => FixedItems.Concat(FlexibleItems);
+
+        public IEnumerator<OtherItem> GetEnumerator() => Items.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -29,5 +29,12 @@ namespace Jaldevo.Tramper.Types
         public static OtherItem Default() => new OtherItem();
 
         public string Currency { get; set; }
+
+        /// <summary>
+        /// True for a line with neither a name nor an amount.
+        /// </summary>
+        public bool IsEmpty => string.IsNullOrEmpty(Name) && !Amount.HasValue;
+
+        public double? Value => Amount;
     }
 }

@@ -11,4 +11,20 @@ public static class PortExtensions
 	{
 		return false;
 	}
+
+	/// <summary>
+	/// The port's offset from UTC.
+	/// </summary>
+	public static System.TimeSpan DateTimeOffset(this Port port) => port.UtcOffset;
+
+	/// <summary>
+	/// The port's name with its country (full or short) and, when asked, its offset from UTC.
+	/// </summary>
+	public static string ToDisplayName(this Port port, bool showFullCountryName, bool showTimeZone)
+	{
+		if (port == null)
+			return null;
+		var name = port.GetDisplayPortName(showFullCountryName, false);
+		return showTimeZone ? name + " " + ((double?)port.UtcOffset.TotalHours).ToTimeZoneString() : name;
+	}
 }

@@ -46,4 +46,11 @@ public class TimeZoneData
 	/// The zone's offset from UTC; zero where each port keeps its own.
 	/// </summary>
 	public TimeSpan Zone0Offset => TimeSpan.FromHours(UtcOffset() ?? 0);
+
+	/// <summary>
+	/// The offset from UTC in hours, or null where each port keeps its own (as <see cref="UtcOffset" />).
+	/// </summary>
+	public double? Value => UtcOffset();
+
+	public double? GetFixedTimeZone() => UtcOffset();
 }

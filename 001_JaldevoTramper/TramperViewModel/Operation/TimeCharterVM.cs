@@ -306,5 +306,71 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             newItem.CharterPartyType = charterPartyType;
             OffHireItems[index] = newItem;
         }
+
+        /// <summary>
+        /// The sheet as the sheet reports read it.
+        /// </summary>
+        public TimeCharterSheet Data => Sheet;
+
+        public TimeCharterSheet GetTimeCharterSheet() => Sheet;
+
+        /// <summary>
+        /// The time charter view model the sheet reports bind: this one, and the list of them they print.
+        /// </summary>
+        public TimeCharterVM OPTimeCharterVM => this;
+
+        public System.Collections.Generic.List<TimeCharterVM> OPTimeCharterVM_List => new System.Collections.Generic.List<TimeCharterVM> { this };
+
+        public TimeCharterVM OPVoyageVM => this;
+
+        /// <summary>
+        /// ECA when the sheet applies the ECA, else normal.
+        /// </summary>
+        public CalculateType CalculateType => Sheet.IsEcaApplied ? CalculateType.ECA : CalculateType.Normal;
+
+        public CalculateType VoyageCalcType => CalculateType;
+
+        /// <summary>
+        /// The workbook the sheet belongs to, once a report has asked the workbook for it.
+        /// </summary>
+        public WorkbookVM OPWorkbookVM { get; set; }
+
+        public TimeCharterStatisticsVM OPTimeCharterStatisticsVM { get; } = new TimeCharterStatisticsVM();
+
+        /// <summary>
+        /// The currency and rates the revenue amounts are converted with, such as "USD KRW=1200".
+        /// </summary>
+        public string GetCurrencyTextRevenue(Jaldevo.Tramper.Types.Currency.CurrencyRateData currencyRateData) => GetCurrencyText(currencyRateData);
+
+        public string GetCurrencyTextExpense(Jaldevo.Tramper.Types.Currency.CurrencyRateData currencyRateData) => GetCurrencyText(currencyRateData);
+
+        private static string GetCurrencyText(Jaldevo.Tramper.Types.Currency.CurrencyRateData currencyRateData)
+        {
+            if (currencyRateData == null)
+                return string.Empty;
+            var rates = System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(currencyRateData.Rates, r => !r.IsEmpty), r => r.Currency + "=" + r.Rate);
+            return string.Join(" ", System.Linq.Enumerable.Concat(new[] { currencyRateData.Currency }, rates)).Trim();
+        }
+
+        public System.Collections.Generic.List<Jaldevo.Tramper.Types.Currency.CurrencyRateData> CurrencyRateDataList => new System.Collections.Generic.List<Jaldevo.Tramper.Types.Currency.CurrencyRateData> { Sheet.CurrencyRate };
+
+        /// <summary>
+        /// The time zone of the moment the report is made: the machine's.
+        /// </summary>
+        public TimeZoneString CurrentDateTimeTimeZoneString => TimeZoneString.Local();
+
+        /// <summary>
+        /// The result and consumption summary rows of the sheet.
+        /// </summary>
+        public System.Collections.Generic.List<ResultItemVM> ResultItemVMList { get; } = new System.Collections.Generic.List<ResultItemVM>();
+
+        public System.Collections.Generic.List<ResultItemVM> ConsumptionSummaryVMList { get; } = new System.Collections.Generic.List<ResultItemVM>();
+
+        /// <summary>
+        /// The bunker expenses of the sheet as the sheet reports read them.
+        /// </summary>
+        public TimeCharterVM BunkerExpenseVM => this;
+
+        public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> OTSBunker => Sheet.Items;
     }
 }

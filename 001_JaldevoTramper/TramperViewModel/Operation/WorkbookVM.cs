@@ -288,5 +288,39 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             MonitorId = Jaldevo.Tramper.Types.General.MonitorDataManager.CreateMonitor(WorkbookId, monitorData);
             MonitorStep = MonitorId == null ? (Jaldevo.Tramper.Types.MonitorStep?)null : Jaldevo.Tramper.Types.MonitorStep.Ready;
         }
+
+        /// <summary>
+        /// The sheet view model the sheet reports print: the selected one.
+        /// </summary>
+        public ISheetVM OPCharterVM => SelectedSheet;
+
+        public OperationWorkbook OPWorkbook => Workbook;
+
+        public OperationWorkbook GetWorkbook() => Workbook;
+
+        /// <summary>
+        /// The selected time charter sheet, tied to this workbook, or null.
+        /// </summary>
+        public TimeCharterVM GetTimeCharter()
+        {
+            var timeCharter = SelectedSheet as TimeCharterVM;
+            if (timeCharter != null)
+                timeCharter.OPWorkbookVM = this;
+            return timeCharter;
+        }
+
+        /// <summary>
+        /// The time zone the workbook's times are shown in.
+        /// </summary>
+        public TimeZoneData TZAbbreviationData { get; set; } = new TimeZoneData();
+
+        /// <summary>
+        /// The voyage settings of the workbook as the sheet reports read them.
+        /// </summary>
+        public WorkbookVM OPVoyageVM => this;
+
+        public WorkbookVM WSVoyageVM => this;
+
+        public int DisplayDecimalPlace => OptionManager.Current.CommonOptions.DecimalPlace;
     }
 }

@@ -203,5 +203,10 @@ namespace Jaldevo.Tramper.Types.Currency
         {
             return value?.ToString("0." + new string('#', decimalPlaces), CultureInfo.CurrentCulture) ?? string.Empty;
         }
+
+        /// <summary>
+        /// The name the amount is shown under: its currency code.
+        /// </summary>
+        public string Name => CurrencyCode;
     }
 }

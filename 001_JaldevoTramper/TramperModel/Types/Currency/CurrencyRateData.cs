@@ -34,5 +34,7 @@ namespace Jaldevo.Tramper.Types.Currency
             copy.Value = Value.Select(item => (CurrencyRateItem)item.Clone()).ToList();
             return copy;
         }
+
+        public string CurrencyCode => Currency;
     }
 }

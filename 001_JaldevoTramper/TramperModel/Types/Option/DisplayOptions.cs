@@ -30,5 +30,12 @@ namespace Jaldevo.Tramper.Types.Option
         }
 
         public void SetDefaultDisplayScale() => DisplayScale = DefaultDisplayScale;
+
+        /// <summary>
+        /// Whether ports are shown with their full country name and with their time zone.
+        /// </summary>
+        public bool ShowFullCountryName { get; set; } = Jaldevo.Types.PortSettings.DefaultShowFullCountryName;
+
+        public bool ShowTimeZone { get; set; } = Jaldevo.Types.PortSettings.DefaultShowTimeZone;
     }
 }

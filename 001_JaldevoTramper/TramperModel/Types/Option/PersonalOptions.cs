@@ -73,5 +73,48 @@ namespace Jaldevo.Tramper.Types.Option
         /// The user's particulars, as <see cref="PersonalInfo" />.
         /// </summary>
         public PersonalInfo Info => PersonalInfo;
+
+        /// <summary>
+        /// Whether the reports print the approval boxes: each one that has a name.
+        /// </summary>
+        public bool IsShowApprovalPlace => !string.IsNullOrEmpty(Approval0);
+
+        public bool IsShowApproval1 => !string.IsNullOrEmpty(Approval1);
+
+        public bool IsShowApproval2 => !string.IsNullOrEmpty(Approval2);
+
+        public bool IsShowApproval3 => !string.IsNullOrEmpty(Approval3);
+
+        public string GetApprovalUser0() => Approval0;
+
+        public string GetApprovalUser1() => Approval1;
+
+        public string GetApprovalUser2() => Approval2;
+
+        public string GetApprovalUser3() => Approval3;
+
+        /// <summary>
+        /// The user whose department, name and position the reports print where the workbook names no operator.
+        /// </summary>
+        public PersonalUser DefaultApprovalManager => User;
+
+        public string GetCompanyDepartment() => User.Department;
+
+        public string GetCompanyName() => CompanyName;
+
+        public string GetCompanyPhoneNumber() => User.PhoneNumber;
+
+        /// <summary>
+        /// The options the reports are printed with.
+        /// </summary>
+        public ReportOptions ReportOptions { get; set; } = new ReportOptions();
+
+        public ReportOptions GetReportOptions() => ReportOptions;
+
+        public Jaldevo.Types.TimeUnitType GetReportTimeType() => ReportOptions.TimeType;
+
+        public bool ShowFullCountryName() => Jaldevo.Types.PortSettings.DefaultShowFullCountryName;
+
+        public bool ShowTimeZone() => Jaldevo.Types.PortSettings.DefaultShowTimeZone;
     }
 }

@@ -12,5 +12,9 @@ namespace Jaldevo.Tramper.Types.Option
         public string Name { get; set; }
 
         public string CompanyName => Company;
+
+        public string Position { get; set; }
+
+        public string PhoneNumber { get; set; }
     }
 }

@@ -96,4 +96,27 @@ public class TimeCharterCp
 	/// The share of the charter period expected off hire, in percent.
 	/// </summary>
 	public double? EstimatedOffHireRate { get; set; }
+
+	/// <summary>
+	/// The delivery port, whose time zone the charter party's dates are given in.
+	/// </summary>
+	public Jaldevo.Types.Port Port => DeliveryPort as Jaldevo.Types.Port;
+
+	/// <summary>
+	/// The multi duration of the charter party as the sheet reports read it: its periods and how they are fixed.
+	/// </summary>
+	public TimeCharterCp CharterPartyMultiDuration => this;
+
+	/// <summary>
+	/// Whether the periods are fixed by their dates or by their durations.
+	/// </summary>
+	public MultiDurationType DurationType => FixingInformation.FixType == TimeCharterCpFixType.ByDate ? MultiDurationType.DateTimeFix : MultiDurationType.Duration;
+
+	public TimeCharterCpDateTimeFixStatus GetDateTimeFixStatus() => DurationType == MultiDurationType.DateTimeFix ? TimeCharterCpDateTimeFixStatus.Exists : TimeCharterCpDateTimeFixStatus.None;
+
+	public bool UseMultiDurationItem() => UseMultiDuration;
+
+	public bool IsUsedMultiDurationRates() => UseMultiDuration;
+
+	public IEnumerable<TimeCharterCpMultiItem> GetTimeCharterCpMultiDurationItem() => MultiItems;
 }

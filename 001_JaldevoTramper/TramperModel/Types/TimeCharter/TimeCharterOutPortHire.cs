@@ -6,5 +6,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     public class TimeCharterOutPortHire
     {
         public bool IsLumpsum { get; set; }
+
+        /// <summary>
+        /// The rate of hire set on the out port rotation, or null.
+        /// </summary>
+        public double? RateOfHire { get; set; }
+
+        public bool HasRateOfHire => RateOfHire.HasValue;
     }
 }

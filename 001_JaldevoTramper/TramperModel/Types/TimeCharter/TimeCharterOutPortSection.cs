@@ -43,5 +43,19 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// the bunkers are lumpsum.
         /// </summary>
         public TimeCharterOutPortItem Bunker => Port;
+
+        /// <summary>
+        /// The out port rotation item edited last, or null.
+        /// </summary>
+        public TimeCharterOutPortItem LastEdittedPortRotationItem { get; set; }
+
+        public int? GetOutPortSectionItemId() => LastEdittedPortRotationItem?.Sequence;
+
+        public TimeCharterOutPortItem GetOutPort() => Port;
+
+        /// <summary>
+        /// Whether a rate of hire is set on the out port rotation.
+        /// </summary>
+        public bool HasRotationRateOfHire() => Hire.HasRateOfHire;
     }
 }

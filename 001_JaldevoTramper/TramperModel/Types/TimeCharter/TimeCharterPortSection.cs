@@ -49,5 +49,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterPortSummary Summary => new TimeCharterPortSummary(Ports);
 
         public ObservableCollection<TimeCharterPortItem> Items => Ports;
+
+        /// <summary>
+        /// The port item edited last, or null.
+        /// </summary>
+        public TimeCharterPortItem LastEdittedItem { get; set; }
+
+        /// <summary>
+        /// Whether the cross-up cargo is shown in place of the out port rotation.
+        /// </summary>
+        public bool ShowCrossUpCargo { get; set; }
     }
 }

@@ -201,5 +201,72 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The port calls of the sheet: its port section.
         /// </summary>
         public TimeCharterPortSection PortCalls => PortSection;
+
+        /// <summary>
+        /// The currency rates the sheet's amounts are converted with.
+        /// </summary>
+        public Currency.CurrencyRateData CurrencyRate { get; set; } = new Currency.CurrencyRateData();
+
+        public Currency.CurrencyRateData GetCurrencyRates() => CurrencyRate;
+
+        public TimeZoneData GetTimeZoneData() => TimeZone;
+
+        /// <summary>
+        /// The charter parties of the sheet (head and sub) as the sheet reports read them.
+        /// </summary>
+        public TimeCharterSheet CharterParties => this;
+
+        public TimeCharterSheet GetCpSection() => this;
+
+        public TimeCharterCp GetHeadCp() => HeadCp;
+
+        public TimeCharterCp GetSubCp() => SubCp;
+
+        /// <summary>
+        /// The voyage part of the sheet (port rotation, out port section) as the sheet reports read it.
+        /// </summary>
+        public TimeCharterSheet Voyage => this;
+
+        public TimeCharterPortSection PortRotation => PortSection;
+
+        public TimeCharterOutPortSection OutPortSectionItem => OutPortSection;
+
+        public TimeCharterOutPortSection Revenue => OutPortSection;
+
+        public TimeCharterOutPortSection GetOutPortSection() => OutPortSection;
+
+        /// <summary>
+        /// The result part of the sheet (other incomes and expenses) as the sheet reports read it.
+        /// </summary>
+        public TimeCharterSheet Result => this;
+
+        public TimeCharterSheet Others => this;
+
+        public Other OtherIncome => (OtherData ?? (OtherData = new OtherData())).Income;
+
+        public Other OtherExpense => (OtherData ?? (OtherData = new OtherData())).Expense;
+
+        public Other GetOtherIncomes() => OtherIncome;
+
+        public Other GetOtherExpenses() => OtherExpense;
+
+        /// <summary>
+        /// The id of the port item edited last, or null.
+        /// </summary>
+        public int? LastUpdatedPortItemId => PortSection.LastEdittedItem?.IDPortInfo;
+
+        /// <summary>
+        /// The date-time fix status of the head charter party: whether a period of it is fixed by date.
+        /// </summary>
+        public TimeCharterCpDateTimeFixStatus GetHeadCpDateTimeFixStatus() => HeadCp.GetDateTimeFixStatus();
+
+        public TimeCharterCpDateTimeFixStatus GetSubCpDateTimeFixStatus() => SubCp.GetDateTimeFixStatus();
+
+        /// <summary>
+        /// The port whose time zone the head charter party's fixed dates are given in, or null.
+        /// </summary>
+        public Port GetHeadCpDateTimeFixedPort() => HeadCp.GetDateTimeFixStatus() == TimeCharterCpDateTimeFixStatus.Exists ? HeadCp.Port : null;
+
+        public Port GetSubCPDateTimeFixedPort() => SubCp.GetDateTimeFixStatus() == TimeCharterCpDateTimeFixStatus.Exists ? SubCp.Port : null;
     }
 }

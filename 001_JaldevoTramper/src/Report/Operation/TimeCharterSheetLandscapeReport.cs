@@ -515,7 +515,7 @@ namespace Jaldevo.Tramper.Report.Operation {
 			// section may be set back to true. Without the reset, a true left from an earlier
 			// render of this report (for example preview, then print) would carry over even after
 			// fix items appear.
-			new List<DetailBand> {
+			new List<DetailReportBand> {
 				this.VesselParticularSection,
 				this.CharterPartySection,
 				this.PortSection,

@@ -8,6 +8,7 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Cargo;
 using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Lib;
 using Jaldevo.Types;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;

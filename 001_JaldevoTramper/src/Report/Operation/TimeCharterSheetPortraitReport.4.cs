@@ -33,8 +33,8 @@ namespace Jaldevo.Tramper.Report.Operation
             TimeCharterPortItem departurePort = data.TimeCharter.Port.FirstPort;
             TimeCharterPortItem arrivalPort = data.TimeCharter.Port.LastPort;
 
-            tcDelivery.Text = departurePort != null ? departurePort.Port.DisplayName(showFullCountryName, showTimeZone) : null;
-            tcRedelivery.Text = arrivalPort != null ? arrivalPort.Port.DisplayName(showFullCountryName, showTimeZone) : null;
+            tcDelivery.Text = departurePort != null ? departurePort.Port.ToDisplayName(showFullCountryName, showTimeZone) : null;
+            tcRedelivery.Text = arrivalPort != null ? arrivalPort.Port.ToDisplayName(showFullCountryName, showTimeZone) : null;
 
             if (departurePort != null && departurePort.ArrivalTime != null)
             {

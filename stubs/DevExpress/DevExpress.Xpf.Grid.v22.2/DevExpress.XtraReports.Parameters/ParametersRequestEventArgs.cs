@@ -7,5 +7,7 @@ namespace DevExpress.XtraReports.Parameters
         public ParametersRequestEventArgs(ParameterInfo[] parametersInformation) { ParametersInformation = parametersInformation; }
 
         public ParameterInfo[] ParametersInformation { get; }
+
+        public System.Collections.Generic.IEnumerable<Parameter> Parameters => System.Linq.Enumerable.Select(ParametersInformation, i => i.Parameter);
     }
 }

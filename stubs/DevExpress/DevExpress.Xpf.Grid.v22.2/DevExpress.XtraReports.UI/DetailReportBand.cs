@@ -5,5 +5,7 @@ namespace DevExpress.XtraReports.UI
     {
         public int Level { get; set; }
         public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
+
+        public bool PrintAtBottom { get; set; }
     }
 }

@@ -15,5 +15,7 @@ namespace DevExpress.XtraReports.UI
             get => TextTrimming;
             set => TextTrimming = value;
         }
+
+        public string ResultExcelText { get; set; }
     }
 }

@@ -37,5 +37,7 @@ namespace DevExpress.XtraReports.UI
         public void ApplyLocalization(string cultureName) { }
 
         public PageList Pages { get; } = new PageList();
+
+        public void PrintDialog() { }
     }
 }

@@ -1,0 +1,19 @@
+using DevExpress.XtraReports.UI;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Report.Operation
+{
+    /// <summary>
+    /// The bunker expense sub report of the time charter sheet report: one row per bunker expense of the sheet.
+    /// </summary>
+    public class BunkerExpenseReport : XtraReport
+    {
+        public BunkerExpenseReport(TimeCharterVM timeCharterVM, bool showTitle)
+        {
+            ShowTitle = showTitle;
+            DataSource = timeCharterVM?.OTSBunker;
+        }
+
+        public bool ShowTitle { get; }
+    }
+}
