@@ -46,16 +46,39 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
 
         /// <summary>
-        /// The operator of the workbook, whose department, name and position the reports print.
+        /// The voyage number of the operation.
         /// </summary>
-        public Option.PersonalUser Operator { get; set; } = new Option.PersonalUser();
+        public string VoyageNo { get; set; }
 
-        public string GetCompany() => PersonalInfo.Company;
+        /// <summary>
+        /// The company the operation is run for.
+        /// </summary>
+        public Company Company { get; set; } = new Company();
 
-        public string GetCompanyName() => PersonalInfo.CompanyName;
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
+
+        public PrintInfo PrintOption => PrintInfo;
+
+        public PrintInfo Operator => PrintInfo;
+
+        public PrintInfo Line => PrintInfo;
+
+        public PrintInfo ApprovalNameOption => PrintInfo;
+
+        /// <summary>
+        /// The company, and the department, name and phone number of the operator, the sheet reports print.
+        /// </summary>
+        public string GetCompany() => PrintInfo.Company;
+
+        public string GetCompanyName() => Operator.Name;
 
         public string GetCompanyDepartment() => Operator.Department;
 
-        public string GetCompanyPhoneNumber() => Operator.PhoneNumber;
+        public string GetCompanyPhoneNumber() => PhoneNumber;
+
+        public string PhoneNumber { get; set; }
     }
 }

@@ -75,6 +75,19 @@ namespace Jaldevo.Tramper.Types.Option
         public PersonalInfo Info => PersonalInfo;
 
         /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public Jaldevo.Tramper.Types.PrintInfo PrintInfo { get; set; } = new Jaldevo.Tramper.Types.PrintInfo();
+
+        public Jaldevo.Tramper.Types.PrintInfo PrintOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
+
+        public Jaldevo.Tramper.Types.PrintInfo DefaultApprovalManager => PrintInfo;
+
+        /// <summary>
         /// Whether the reports print the approval boxes: each one that has a name.
         /// </summary>
         public bool IsShowApprovalPlace => !string.IsNullOrEmpty(Approval0);
@@ -93,14 +106,9 @@ namespace Jaldevo.Tramper.Types.Option
 
         public string GetApprovalUser3() => Approval3;
 
-        /// <summary>
-        /// The user whose department, name and position the reports print where the workbook names no operator.
-        /// </summary>
-        public PersonalUser DefaultApprovalManager => User;
-
         public string GetCompanyDepartment() => User.Department;
 
-        public string GetCompanyName() => CompanyName;
+        public string GetCompanyName() => User.Name;
 
         public string GetCompanyPhoneNumber() => User.PhoneNumber;
 
