@@ -22,5 +22,21 @@ namespace Jaldevo.Tramper.Types
             double? hours = timeZone.UtcOffset();
             return hours.HasValue ? TimeSpan.FromHours(hours.Value) : port?.UtcOffset ?? TimeSpan.Zero;
         }
+
+        /// <summary>
+        /// The offset times at a port of offset <paramref name="portOffset" /> are shown with under <paramref name="timeZone" />.
+        /// </summary>
+        public static TimeSpan GetOffset(this TimeSpan portOffset, TimeZoneData timeZone)
+        {
+            double? hours = timeZone?.UtcOffset();
+            return hours.HasValue ? TimeSpan.FromHours(hours.Value) : portOffset;
+        }
+
+        /// <summary>
+        /// The port's name with its country, full or short, and its offset from UTC when asked.
+        /// </summary>
+        public static string GetNameAndCountryStringText(this IPort port, bool showFullCountryName, bool showTimeZone) => (port as Port)?.ToDisplayName(showFullCountryName, showTimeZone) ?? port?.GetDisplayPortName(showFullCountryName, false);
+
+        public static string GetShowPortFullName(this IPort port, bool showFullCountryName, bool showTimeZone) => port.GetNameAndCountryStringText(showFullCountryName, showTimeZone);
     }
 }

@@ -21,5 +21,16 @@ namespace Jaldevo.Tramper.Types {
             if ((HeadItem != null || SubItem != null) == false) return true;
             return false;
         }
+
+        /// <summary>
+        /// The head and sub charter party items under the names the sheet reports give them.
+        /// </summary>
+        public TimeCharterCpMultiItem HeadCpItem { get => HeadItem; set => HeadItem = value; }
+
+        public TimeCharterCpMultiItem SubCpItem { get => SubItem; set => SubItem = value; }
+
+        public TimeCharterCpMultiItem HeadCpMultiDurationItem { get => HeadItem; set => HeadItem = value; }
+
+        public TimeCharterCpMultiItem SubCpMultiDurationItem { get => SubItem; set => SubItem = value; }
     }
 }

@@ -8,5 +8,12 @@ namespace Jaldevo.Tramper.Types
         /// Starts as an empty list, so callers never see null here.
         /// </summary>
         public List<ReportMutiDurationItem> MultiDurationItems { get; set; } = new List<ReportMutiDurationItem>();
+
+        /// <summary>
+        /// The rows under the names the sheet reports give them.
+        /// </summary>
+        public List<ReportMutiDurationItem> Data => MultiDurationItems;
+
+        public List<ReportMutiDurationItem> ReportMutiDurationItemCollection => MultiDurationItems;
     }
 }

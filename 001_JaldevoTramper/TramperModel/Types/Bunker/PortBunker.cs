@@ -13,7 +13,7 @@ namespace Jaldevo.Tramper.Types.Bunker
             {
                 if (!items.TryGetValue(bunkerType, out var item))
                 {
-                    item = new PortBunkerItem();
+                    item = new PortBunkerItem { BunkerType = bunkerType };
                     items[bunkerType] = item;
                 }
                 return item;
@@ -30,5 +30,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         public PortBunkerItem GetItem(BunkerType bunkerType) => this[bunkerType];
 
         public PortBunkerItem GetBunker(BunkerType bunkerType) => this[bunkerType];
+
+        public IEnumerable<PortBunkerItem> GetItems() => Items;
     }
 }

@@ -20,5 +20,7 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The whole consumption as fuel quantities are shown: to two decimal places.
         /// </summary>
         public double ToRound() => System.Math.Round(Total, 2);
+
+        public double GetTotal() => Total;
     }
 }

@@ -25,5 +25,21 @@ namespace Jaldevo.Tramper.Types.Bunker
         /// The quantity consumed at the port.
         /// </summary>
         public PortBunkerConsumption Consumption { get; } = new PortBunkerConsumption();
+
+        /// <summary>
+        /// The bunker the item is of.
+        /// </summary>
+        public Jaldevo.Types.BunkerType BunkerType { get; set; }
+
+        public string BunkerTypeString => BunkerType.ToString();
+
+        public string GetBunkerName() => BunkerTypeString;
+
+        /// <summary>
+        /// The price of the bunker supplied at the port.
+        /// </summary>
+        public Currency.CurrencyData TotalPrice { get; set; } = new Currency.CurrencyData();
+
+        public PortBunkerConsumption GetConsumption() => Consumption;
     }
 }

@@ -226,5 +226,7 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The currency the amount is in: its own, or <paramref name="localCurrency" /> when it has none.
         /// </summary>
         public string GetCurrencyCode(string localCurrency) => string.IsNullOrEmpty(CurrencyCode) ? localCurrency : CurrencyCode;
+
+        public double ValueOrDefault => value ?? 0;
     }
 }

@@ -141,5 +141,41 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// True for a lumpsum TC-out port.
         /// </summary>
         public bool IsLumpsum { get; set; }
+
+        public bool IsValid => Port != null;
+
+        public bool HasPort => Port != null;
+
+        /// <summary>
+        /// Whether the port call is optional, a business call, a bunkering call.
+        /// </summary>
+        public bool IsOptional { get; set; }
+
+        public bool IsBusiness { get; set; }
+
+        public bool IsBunkering { get; set; }
+
+        public bool IsArrived => ArrivalTime.HasValue;
+
+        public bool IsDeparted => DepartureTime.HasValue;
+
+        public bool IsCompleted => IsDeparted;
+
+        /// <summary>
+        /// The time from arrival to departure; zero without both.
+        /// </summary>
+        public TimeSpan GetTimeSummaryChartTime() => ArrivalTime.HasValue && DepartureTime.HasValue ? DepartureTime.Value - ArrivalTime.Value : TimeSpan.Zero;
+
+        /// <summary>
+        /// Whether the voyage time to the port is shown: once the vessel has arrived.
+        /// </summary>
+        public bool GetShowVoyageTime() => IsArrived;
+
+        /// <summary>
+        /// The bunkers of the port call.
+        /// </summary>
+        public Bunker.PortBunker GetBunkers() => PortBunker;
+
+        public System.Collections.Generic.IEnumerable<Bunker.PortBunkerItem> Items => PortBunker.Items;
     }
 }

@@ -322,5 +322,20 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsExitLocked => IsDepartureFixed;
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// The port's own offset from UTC.
+        /// </summary>
+        public TimeSpan TimeZone => Port?.UtcOffset ?? TimeSpan.Zero;
+
+        /// <summary>
+        /// The date of the port call (departure at the delivery port, else arrival).
+        /// </summary>
+        public DateTime? LocalDate => Date;
+
+        /// <summary>
+        /// The distance sailed to the port and the speed it is sailed at.
+        /// </summary>
+        public PortSeaDistance SeaDistance => new PortSeaDistance(TotalDistance, Speed);
     }
 }

@@ -9,7 +9,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     /// </summary>
     public class TimeCharterPortSection
     {
-        public ObservableCollection<TimeCharterPortItem> Ports { get; } = new ObservableCollection<TimeCharterPortItem>();
+        public TimeCharterPortCollection Ports { get; } = new TimeCharterPortCollection();
 
         /// <summary>
         /// The rotations of the ports of the charter-out side.

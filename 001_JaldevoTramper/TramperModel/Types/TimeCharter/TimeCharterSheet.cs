@@ -21,7 +21,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public TimeCharterPortSection PortSection { get; } = new TimeCharterPortSection();
 
-        public ObservableCollection<TimeCharterPortItem> Port => PortSection.Ports;
+        public TimeCharterPortCollection Port => PortSection.Ports;
 
         /// <summary>
         /// The ports the vessel calls at, with their arrivals and departures.
@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public TimeCharterSheet TimeCharter => this;
 
-        public ObservableCollection<TimeCharterPortItem> Ports => PortSection.Ports;
+        public TimeCharterPortCollection Ports => PortSection.Ports;
 
         public TimeCharterPortSection Itinerary => PortSection;
 
@@ -268,5 +268,44 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public Port GetHeadCpDateTimeFixedPort() => HeadCp.GetDateTimeFixStatus() == TimeCharterCpDateTimeFixStatus.Exists ? HeadCp.Port : null;
 
         public Port GetSubCPDateTimeFixedPort() => SubCp.GetDateTimeFixStatus() == TimeCharterCpDateTimeFixStatus.Exists ? SubCp.Port : null;
+
+        /// <summary>
+        /// The bunker expenses of the sheet as the sheet reports read them.
+        /// </summary>
+        public TimeCharterBunkerExpenses Bunker => new TimeCharterBunkerExpenses(this);
+
+        public TimeCharterBunkerExpenses BunkerExpenses => Bunker;
+
+        public TimeCharterBunkerExpenses GetBunkerExpenses() => Bunker;
+
+        public IEnumerable<BunkerType> GetFuelTypes(bool withPlan) => GetActualUsedBunkerTypes(withPlan);
+
+        public IEnumerable<string> GetBunkerNames(bool withPlan) => GetActualUsedBunkerTypes(withPlan).Select(bunkerType => bunkerType.ToString());
+
+        /// <summary>
+        /// The time zone the sheet's times are shown in.
+        /// </summary>
+        public TimeZoneData TimeZoneOption => TimeZone;
+
+        /// <summary>
+        /// The offset of that time zone in hours; zero where each port keeps its own.
+        /// </summary>
+        public double GetTimeZoneId() => TimeZone.UtcOffset() ?? 0;
+
+        public TimeCharterPortSummary PortSummary => PortSection.Summary;
+
+        /// <summary>
+        /// The days before the first port as first entered.
+        /// </summary>
+        public double? PreDays { get; set; }
+
+        public System.TimeSpan PreDaysOriginal() => System.TimeSpan.FromDays(PreDays ?? 0);
+
+        /// <summary>
+        /// The share of the main engine's power fixed for idle days, in percent.
+        /// </summary>
+        public double FixIdlePowerPercentage() => IdlePowerPercentage ?? 0;
+
+        public double? IdlePowerPercentage { get; set; }
     }
 }

@@ -195,7 +195,7 @@ namespace Jaldevo.Tramper.Report.Operation
             // the last row.
             var maxRowCount = 1;
 
-            var otherItems = other.Items.Where(i => !i.IsEmpty()).ToList();
+            var otherItems = other.Items.Where(i => !i.IsEmpty).ToList();
 
             var shownItems = otherItems.Where((item, itemIndex) => itemIndex < maxRowCount).ToList();
 
