@@ -30,5 +30,7 @@ namespace Jaldevo.Tramper.Types
         public IEnumerator<OtherItem> GetEnumerator() => Items.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public double Total => TotalAmount;
     }
 }

@@ -36,5 +36,12 @@ namespace Jaldevo.Tramper.Types
         public bool IsEmpty => string.IsNullOrEmpty(Name) && !Amount.HasValue;
 
         public double? Value => Amount;
+
+        public string Category => Name;
+
+        /// <summary>
+        /// Whether the line is used: it holds an amount.
+        /// </summary>
+        public bool Usage => Amount.HasValue;
     }
 }

@@ -36,5 +36,10 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         public string CurrencyCode => Currency;
+
+        /// <summary>
+        /// The name of the sheet's local (base) currency.
+        /// </summary>
+        public string LocalCurrencyName => Currency;
     }
 }
