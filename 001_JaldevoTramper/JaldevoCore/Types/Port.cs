@@ -82,5 +82,10 @@ namespace Jaldevo.Types
         /// The short name of the port: its code.
         /// </summary>
         public string PortAbbreviation => Code;
+
+        /// <summary>
+        /// The port's time zone: its offset from UTC.
+        /// </summary>
+        public System.TimeSpan TimeZone => UtcOffset;
     }
 }

@@ -27,4 +27,9 @@ public static class PortExtensions
 		var name = port.GetDisplayPortName(showFullCountryName, false);
 		return showTimeZone ? name + " " + ((double?)port.UtcOffset.TotalHours).ToTimeZoneString() : name;
 	}
+
+	/// <summary>
+	/// The port's full name.
+	/// </summary>
+	public static string FullName(this Port port) => port.GetDisplayPortName(true, false);
 }

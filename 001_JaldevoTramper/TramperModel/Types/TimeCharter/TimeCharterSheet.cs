@@ -307,5 +307,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double FixIdlePowerPercentage() => IdlePowerPercentage ?? 0;
 
         public double? IdlePowerPercentage { get; set; }
+
+        /// <summary>
+        /// The vessel of the sheet as its reports read it.
+        /// </summary>
+        public TimeCharterVesselDetail VesselDetail => new TimeCharterVesselDetail(this);
+
+        public TimeCharterVesselDetail GetWorks() => VesselDetail;
     }
 }

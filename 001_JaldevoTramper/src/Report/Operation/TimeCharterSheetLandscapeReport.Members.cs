@@ -40,8 +40,11 @@ namespace Jaldevo.Tramper.Report.Operation
         /// </summary>
         private void SetOtherItems(Other other, XRTable table, XRTable table2) => FillOtherTables(other, table, table2);
 
-        private void SetOtherRow(XRTable table, int rowIndex, string name, double? amount) => SetOtherRow(table, rowIndex, name, new CurrencyData(amount));
-
         private void SetCurrencyCell(XRControl control, CurrencyData value, bool showNullAsZero) => SetCellCurrencyData(control, value, showNullAsZero);
+
+        /// <summary>
+        /// The number format of the total consumption: the report's decimal places.
+        /// </summary>
+        private string TotalConsumptionFormat => "#,0" + GetDecimalPlaceString();
     }
 }
