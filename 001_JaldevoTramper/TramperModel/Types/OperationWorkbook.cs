@@ -72,11 +72,14 @@ namespace Jaldevo.Tramper.Types
 
         public PrintInfo PrintOption => PrintInfo;
 
-        public PrintInfo Operator => PrintInfo;
-
         public PrintInfo Line => PrintInfo;
 
         public PrintInfo ApprovalNameOption => PrintInfo;
+
+        /// <summary>
+        /// The operator of the workbook, whose department, name, position and phone number the reports print.
+        /// </summary>
+        public Option.PersonalUser Operator { get; set; } = new Option.PersonalUser();
 
         /// <summary>
         /// The company, and the department, name and phone number of the operator, the sheet reports print.
@@ -87,8 +90,6 @@ namespace Jaldevo.Tramper.Types
 
         public string GetCompanyDepartment() => Operator.Department;
 
-        public string GetCompanyPhoneNumber() => PhoneNumber;
-
-        public string PhoneNumber { get; set; }
+        public string GetCompanyPhoneNumber() => Operator.PhoneNumber;
     }
 }

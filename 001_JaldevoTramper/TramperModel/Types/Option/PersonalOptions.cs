@@ -104,8 +104,6 @@ namespace Jaldevo.Tramper.Types.Option
 
         public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
 
-        public Jaldevo.Tramper.Types.PrintInfo DefaultApprovalManager => PrintInfo;
-
         /// <summary>
         /// Whether the reports print the approval boxes: each one that has a name.
         /// </summary>
@@ -124,6 +122,11 @@ namespace Jaldevo.Tramper.Types.Option
         public string GetApprovalUser2() => Approval2;
 
         public string GetApprovalUser3() => Approval3;
+
+        /// <summary>
+        /// The user whose department, name and position the reports print where the workbook names no operator.
+        /// </summary>
+        public PersonalUser DefaultApprovalManager => User;
 
         public string GetCompanyDepartment() => User.Department;
 
