@@ -6,8 +6,11 @@ namespace Jaldevo.Tramper.Report.Operation
     public partial class TimeCharterSheetLandscapeReport
     {
         /// <summary>
-        /// Creates the report's controls, bands, parameters and data sources; no designer part of the
-        /// report lays them out.
+        /// Creates the report's controls, bands, parameters and data sources, names the parameters (and adds
+        /// them to the report) and the subreports, puts the rows and cells into their tables (in the order the
+        /// fields are declared, table by table) and the bands into the report and their sections (by their
+        /// names), and hooks the print handlers of the report, its sections, subreports, port name, weather
+        /// factor, port summary and amount cells; no designer part of the report lays them out.
         /// </summary>
         private void InitializeComponent()
         {
@@ -447,6 +450,172 @@ namespace Jaldevo.Tramper.Report.Operation
             srEcaMain = new XRSubreport();
             srBunkerExpense = new XRSubreport();
             srTotalConsumption = new XRSubreport();
+            xrTable6.Rows.AddRange(new XRTableRow[] { xrTableRow40, xrTableRow41, xrTableRow42, xrTableRow43 });
+            xrTable8.Rows.AddRange(new XRTableRow[] { xrTableRow44, xrTableRow45, xrTableRow46, xrTableRow47 });
+            xrTable10.Rows.AddRange(new XRTableRow[] { xrTableRow11, xrTableRow12, xrTableRow37, xrTableRow48, xrTableRow49, xrTableRow50, xrTableRow51, xrTableRow52, xrTableRow53, xrTableRow55 });
+            xrtOtherIncome.Rows.AddRange(new XRTableRow[] { xrtOtherRow });
+            xrtOtherIncome2.Rows.AddRange(new XRTableRow[] { xrTableRow58 });
+            xrtOtherExpense.Rows.AddRange(new XRTableRow[] { xrTableRow56 });
+            xrtOtherExpense2.Rows.AddRange(new XRTableRow[] { xrTableRow57 });
+            xrTable7.Rows.AddRange(new XRTableRow[] { xrTableRow17 });
+            xrTable9.Rows.AddRange(new XRTableRow[] { xrTableRow19 });
+            xrTable1.Rows.AddRange(new XRTableRow[] { xrTableRow18 });
+            xtVesselInfo.Rows.AddRange(new XRTableRow[] { xrTableRow1, xrTableRow2 });
+            xrTable2.Rows.AddRange(new XRTableRow[] { xrTableRow14, xrTableRow15 });
+            xrTable3.Rows.AddRange(new XRTableRow[] { xrTableRow13, xrTableRow54 });
+            xrTable4.Rows.AddRange(new XRTableRow[] { xrTableRow16, xrTableRow20, xrTableRow21 });
+            xrTable5.Rows.AddRange(new XRTableRow[] { xrTableRow38 });
+            xrTable11.Rows.AddRange(new XRTableRow[] { xrTableRow39 });
+            xrTable12.Rows.AddRange(new XRTableRow[] { xrTableRow22 });
+            xrTable13.Rows.AddRange(new XRTableRow[] { xrTableRow23, xrTableRow25, xrTableRow24 });
+            xrTable14.Rows.AddRange(new XRTableRow[] { xrTableRow26, xrTableRow27, xrTableRow28 });
+            xrTable16.Rows.AddRange(new XRTableRow[] { xrTableRow32 });
+            xrTable17.Rows.AddRange(new XRTableRow[] { xrTableRow33 });
+            tableHeadCpMultiDuration.Rows.AddRange(new XRTableRow[] { xrTableRow34 });
+            tableSubCpMultiDuration.Rows.AddRange(new XRTableRow[] { xrTableRow35 });
+            xrTable18.Rows.AddRange(new XRTableRow[] { xrTableRow36 });
+            xrTable19.Rows.AddRange(new XRTableRow[] { xrTableRow59 });
+            xrTable20.Rows.AddRange(new XRTableRow[] { xrTableRow60 });
+            xrTableRow40.Cells.AddRange(new XRTableCell[] { xrTableCell177, xrTableCell178, xrTableCell179, xrTableCell180, xrTableCell181, xrTableCell247 });
+            xrTableRow41.Cells.AddRange(new XRTableCell[] { xrTableCell248, tcHeadBallastBonus, tcHeadIlohc, tcHeadCev, tcHeadBunker, tcHeadTotal });
+            xrTableRow42.Cells.AddRange(new XRTableCell[] { xrTableCell255, tcSubBallastBonus, tcSubIlohc, tcSubCev, tcSubBunker, tcSubTotal });
+            xrTableRow43.Cells.AddRange(new XRTableCell[] { xrTableCell264, tcBallastBonus, tcIlohc, tcCev, xrTableCell272, tcTotal });
+            xrTableRow44.Cells.AddRange(new XRTableCell[] { xrTableCell175, xrTableCell176, xrTableCell182, xrTableCell184, xrTableCell185, xrTableCell186, xrTableCell187 });
+            xrTableRow45.Cells.AddRange(new XRTableCell[] { xrTableCell188, tcHeadDailyGrossHire, tcHeadDailyNetHire, tcHeadAddressCommission, xrTableCell193, tcHeadOffHire, tcHeadTotalNetHire });
+            xrTableRow46.Cells.AddRange(new XRTableCell[] { xrTableCell196, tcSubDailyGrossHire, tcSubDailyNetHire, tcSubAddressCommission, tcSubBrokerage, tcSubOffHire, tcSubTotalNetHire });
+            xrTableRow47.Cells.AddRange(new XRTableCell[] { xrTableCell204, tcDailyGrossHire, tcDailyNetHire, xrTableCell219, xrTableCell220, xrTableCell221, tcTotalNetHire });
+            xrTableRow11.Cells.AddRange(new XRTableCell[] { xrTableCell34, tcDailyRevenue });
+            xrTableRow12.Cells.AddRange(new XRTableCell[] { xrTableCell44, tcDailyExpense });
+            xrTableRow37.Cells.AddRange(new XRTableCell[] { xrTableCell53, tcDailyProfit });
+            xrTableRow48.Cells.AddRange(new XRTableCell[] { xrTableCell55, tcCharterBase });
+            xrTableRow49.Cells.AddRange(new XRTableCell[] { xrTableCell57, tcRevenue });
+            xrTableRow50.Cells.AddRange(new XRTableCell[] { xrTableCell59, tcOperationExpense });
+            xrTableRow51.Cells.AddRange(new XRTableCell[] { xrTableCell61, tcOperationProfit });
+            xrTableRow52.Cells.AddRange(new XRTableCell[] { xrTableCell63, tcTotalHire });
+            xrTableRow53.Cells.AddRange(new XRTableCell[] { xrTableCell65, tcTotalExpense });
+            xrTableRow55.Cells.AddRange(new XRTableCell[] { xrTableCell67, xrTableCell83 });
+            xrtOtherRow.Cells.AddRange(new XRTableCell[] { xrTableCell90, xrTableCell91 });
+            xrTableRow58.Cells.AddRange(new XRTableCell[] { xrTableCell164, xrTableCell165 });
+            xrTableRow56.Cells.AddRange(new XRTableCell[] { xrTableCell166, xrTableCell167 });
+            xrTableRow57.Cells.AddRange(new XRTableCell[] { xrTableCell168, xrTableCell169 });
+            xrTableRow17.Cells.AddRange(new XRTableCell[] { xrTableCell109, xrTableCell110, xrTableCell111, xrTableCell112, xrTableCell113, xrTableCell114, xrTableCell76, xrTableCell115, xrTableCell116 });
+            xrTableRow19.Cells.AddRange(new XRTableCell[] { xrTableCell127, xrTableCell128, xrTableCell129, xrTableCell130, xrTableCell131, xrTableCell132, xrTableCell133, xrTableCell134, xrTableCell78, xrTableCell135, xrTableCell136 });
+            xrTableRow18.Cells.AddRange(new XRTableCell[] { xrTableCell117, tcPortName1, xrTableCell119, xrTableCell120, tcWeatherFactor, xrTableCell122, xrTableCell123, xrTableCell124, xrTableCell77, xrTableCell125, xrTableCell126 });
+            xrTableRow1.Cells.AddRange(new XRTableCell[] { xrTableCell1, xrTableCell2, xrTableCell3 });
+            xrTableRow2.Cells.AddRange(new XRTableCell[] { xrTableCell4, xrTableCell5, xrTableCell6 });
+            xrTableRow14.Cells.AddRange(new XRTableCell[] { xrTableCell82, xrTableCell84, xrTableCell85 });
+            xrTableRow15.Cells.AddRange(new XRTableCell[] { xrTableCell86, xrTableCell87, xrTableCell88 });
+            xrTableRow13.Cells.AddRange(new XRTableCell[] { xrTableCell74, xrTableCell68, xrTableCell69, xrTableCell70, xrTableCell71 });
+            xrTableRow54.Cells.AddRange(new XRTableCell[] { xrTableCell75, xrTableCell72, xrTableCell73, xrTableCell89, xrTableCell92, xrTableCell94, xrTableCell93 });
+            xrTableRow16.Cells.AddRange(new XRTableCell[] { xrTableCell95, xrTableCell96, xrTableCell97 });
+            xrTableRow20.Cells.AddRange(new XRTableCell[] { xrTableCell100, tcDelivery, tcDeliveryTime });
+            xrTableRow21.Cells.AddRange(new XRTableCell[] { xrTableCell105, tcRedelivery, tcRedeliveryTime });
+            xrTableRow38.Cells.AddRange(new XRTableCell[] { xrTableCell212, xrTableCell213, xrTableCell214, xrTableCell215, xrTableCell216, xrTableCell217, xrTableCell218, xrTableCell107, xrTableCell108, xrTableCell118, xrTableCell137, xrTableCell223 });
+            xrTableRow39.Cells.AddRange(new XRTableCell[] { xrTableCell224, xrTableCell225, xrTableCell226, xrTableCell227, tcTCOutWeatherFactor, xrTableCell229, xrTableCell230, xrTableCell231, xrTableCell232, xrTableCell233, xrTableCell234, xrTableCell235 });
+            xrTableRow22.Cells.AddRange(new XRTableCell[] { xrTableCell236, xrTableCell237, xrTableCell238, xrTableCell239, xrTableCell240, xrTableCell241, xrTableCell242, xrTableCell243, xrTableCell244, xrTableCell245, xrTableCell246, xrTableCell278 });
+            xrTableRow23.Cells.AddRange(new XRTableCell[] { xrTableCell98 });
+            xrTableRow25.Cells.AddRange(new XRTableCell[] { xrTableCell99 });
+            xrTableRow24.Cells.AddRange(new XRTableCell[] { xrTableCell101 });
+            xrTableRow26.Cells.AddRange(new XRTableCell[] { xrTableCell102 });
+            xrTableRow27.Cells.AddRange(new XRTableCell[] { xrTableCell103, xrTableCell104, xrTableCell106 });
+            xrTableRow28.Cells.AddRange(new XRTableCell[] { xrTableCell138, xrTableCell139, xrTableCell140 });
+            xrTableRow32.Cells.AddRange(new XRTableCell[] { xrTableCell39, xrTableCell49, xrTableCell54, xrTableCell56, xrTableCell58 });
+            xrTableRow33.Cells.AddRange(new XRTableCell[] { xrTableCell60, xrTableCell62, xrTableCell64, xrTableCell66, xrTableCell121, xrTableCell152 });
+            xrTableRow34.Cells.AddRange(new XRTableCell[] { xrTableCell153, xrTableCell154, xrTableCell155, xrTableCell156, xrTableCell157, xrTableCell158 });
+            xrTableRow35.Cells.AddRange(new XRTableCell[] { xrTableCell159, xrTableCell160, xrTableCell161, xrTableCell162, xrTableCell163, xrTableCell170, xrTableCell171 });
+            xrTableRow36.Cells.AddRange(new XRTableCell[] { xrTableCell172, xrTableCell173 });
+            xrTableRow59.Cells.AddRange(new XRTableCell[] { xrTableCell174 });
+            xrTableRow60.Cells.AddRange(new XRTableCell[] { xrTableCell189, xrTableCell183, xrTableCell190 });
+            pDecimalPlace.Name = "pDecimalPlace";
+            pDecimalPercent.Name = "pDecimalPercent";
+            pApproval0.Name = "pApproval0";
+            pApproval1.Name = "pApproval1";
+            pApproval2.Name = "pApproval2";
+            pApproval3.Name = "pApproval3";
+            pTimeType.Name = "pTimeType";
+            pLastUpdatedPortItemId.Name = "pLastUpdatedPortItemId";
+            pIsHeadCpDateTimeFix.Name = "pIsHeadCpDateTimeFix";
+            pDepartment.Name = "pDepartment";
+            pName.Name = "pName";
+            pSpace1.Name = "pSpace1";
+            pIsSubCpDateTimeFix.Name = "pIsSubCpDateTimeFix";
+            pHeadCpTimeZoneString.Name = "pHeadCpTimeZoneString";
+            pSubCpTimeZoneString.Name = "pSubCpTimeZoneString";
+            pTimeZone.Name = "pTimeZone";
+            pLastUpdatedOutPortItemId.Name = "pLastUpdatedOutPortItemId";
+            pSpace2.Name = "pSpace2";
+            pShowOutPortRotation.Name = "pShowOutPortRotation";
+            Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { pDecimalPlace, pDecimalPercent, pApproval0, pApproval1, pApproval2, pApproval3, pTimeType, pLastUpdatedPortItemId, pIsHeadCpDateTimeFix, pDepartment, pName, pSpace1, pIsSubCpDateTimeFix, pHeadCpTimeZoneString, pSubCpTimeZoneString, pTimeZone, pLastUpdatedOutPortItemId, pSpace2, pShowOutPortRotation });
+            srNormalMain.Name = "srNormalMain";
+            srNormalSub.Name = "srNormalSub";
+            srEcaSub.Name = "srEcaSub";
+            srEcaMain.Name = "srEcaMain";
+            srBunkerExpense.Name = "srBunkerExpense";
+            srTotalConsumption.Name = "srTotalConsumption";
+            Bands.AddRange(new Band[] { TopMargin, VesselInfoSection, VesselParticularSection, CharterPartySection, CharterPartyMultiDurationSection, PortSection, OutTotalSection, OutPortRotationSection, ResultSection, OtherSection, ProfitSection, BottomMargin });
+            VesselParticularSection.Bands.AddRange(new Band[] { VesselParticularDetail });
+            CharterPartySection.Bands.AddRange(new Band[] { CharterPartyDetail });
+            CharterPartyMultiDurationSection.Bands.AddRange(new Band[] { CharterPartyMultiDurationDetail, CharterPartyMultiDurationHeader, CharterPartyMultiDurationFooter });
+            PortSection.Bands.AddRange(new Band[] { PortKeepTogetherDetail, PortReport });
+            PortReport.Bands.AddRange(new Band[] { PortDetail, PortHeader, PortFooter });
+            OutTotalSection.Bands.AddRange(new Band[] { OutTotalDetail });
+            OutPortRotationSection.Bands.AddRange(new Band[] { OutPortRotationDetail, OutPortRotationReport });
+            OutPortRotationReport.Bands.AddRange(new Band[] { OutPortRotationDetail2, OutPortRotationHeader, OutPortRotationFooter });
+            ResultSection.Bands.AddRange(new Band[] { ResultKeepTogetherDetail, ResultReport });
+            ResultReport.Bands.AddRange(new Band[] { ResultDetail });
+            OtherSection.Bands.AddRange(new Band[] { OtherKeepTogetherDetail, OtherReport });
+            OtherReport.Bands.AddRange(new Band[] { OtherDetail, OhterFooter });
+            ProfitSection.Bands.AddRange(new Band[] { ProfitDetail });
+            BeforePrint += TimeCharterSheetLandscapeReport_BeforePrint;
+            ParametersRequestBeforeShow += PortReport_ParametersRequestBeforeShow;
+            VesselInfoSection.BeforePrint += (sender, e) => VesselInfoSection_BeforePrint(sender, new System.Drawing.Printing.PrintEventArgs());
+            CharterPartyDetail.BeforePrint += (sender, e) => CharterPartySection_BeforePrint(sender, new System.Drawing.Printing.PrintEventArgs());
+            OutPortRotationDetail.BeforePrint += (sender, e) => OutPortRotationSection_BeforePrint(sender, new System.Drawing.Printing.PrintEventArgs());
+            srNormalMain.BeforePrint += (sender, e) => SubreportBeforePrint(sender, new System.Drawing.Printing.PrintEventArgs());
+            srEcaMain.BeforePrint += (sender, e) => SubreportBeforePrint(sender, new System.Drawing.Printing.PrintEventArgs());
+            srBunkerExpense.BeforePrint += (sender, e) => SubreportBeforePrint(sender, new System.Drawing.Printing.PrintEventArgs());
+            srTotalConsumption.BeforePrint += (sender, e) => SubreportBeforePrint(sender, new System.Drawing.Printing.PrintEventArgs());
+            tcPortName1.BeforePrint += TcPortName_BeforePrint;
+            tcWeatherFactor.BeforePrint += TcWeatherFactor_BeforePrint;
+            tcTCOutWeatherFactor.BeforePrint += TcWeatherFactor_BeforePrint;
+            PortSummary.BeforePrint += PortSummary_BeforePrint;
+            tcHeadBallastBonus.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadIlohc.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadCev.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadBunker.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadTotal.BeforePrint += CurrencyData_BeforePrint;
+            tcSubBallastBonus.BeforePrint += CurrencyData_BeforePrint;
+            tcSubIlohc.BeforePrint += CurrencyData_BeforePrint;
+            tcSubCev.BeforePrint += CurrencyData_BeforePrint;
+            tcSubBunker.BeforePrint += CurrencyData_BeforePrint;
+            tcSubTotal.BeforePrint += CurrencyData_BeforePrint;
+            tcBallastBonus.BeforePrint += CurrencyData_BeforePrint;
+            tcIlohc.BeforePrint += CurrencyData_BeforePrint;
+            tcCev.BeforePrint += CurrencyData_BeforePrint;
+            tcTotal.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadDailyGrossHire.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadDailyNetHire.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadAddressCommission.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadOffHire.BeforePrint += CurrencyData_BeforePrint;
+            tcHeadTotalNetHire.BeforePrint += CurrencyData_BeforePrint;
+            tcSubDailyGrossHire.BeforePrint += CurrencyData_BeforePrint;
+            tcSubDailyNetHire.BeforePrint += CurrencyData_BeforePrint;
+            tcSubAddressCommission.BeforePrint += CurrencyData_BeforePrint;
+            tcSubBrokerage.BeforePrint += CurrencyData_BeforePrint;
+            tcSubOffHire.BeforePrint += CurrencyData_BeforePrint;
+            tcSubTotalNetHire.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyGrossHire.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyNetHire.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalNetHire.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyRevenue.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyExpense.BeforePrint += CurrencyData_BeforePrint;
+            tcDailyProfit.BeforePrint += CurrencyData_BeforePrint;
+            tcCharterBase.BeforePrint += CurrencyData_BeforePrint;
+            tcRevenue.BeforePrint += CurrencyData_BeforePrint;
+            tcOperationExpense.BeforePrint += CurrencyData_BeforePrint;
+            tcOperationProfit.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalHire.BeforePrint += CurrencyData_BeforePrint;
+            tcTotalExpense.BeforePrint += CurrencyData_BeforePrint;
         }
     }
 }

@@ -7,8 +7,11 @@ namespace Jaldevo.Tramper.Report.Operation
     public partial class TimeCharterSheetPortraitReport
     {
         /// <summary>
-        /// Creates the report's controls, bands, parameters and data sources; no designer part of the
-        /// report lays them out.
+        /// Creates the report's controls, bands, parameters and data sources, names the parameters (and adds
+        /// them to the report) and the subreports, puts the rows and cells into their tables (in the order the
+        /// fields are declared, table by table) and the bands into the report and their sections (by their
+        /// names), and hooks the print handlers of the report, its port name, weather factor and port summary;
+        /// no designer part of the report lays them out.
         /// </summary>
         private void InitializeComponent()
         {
@@ -496,6 +499,139 @@ namespace Jaldevo.Tramper.Report.Operation
             srNormalMain = new XRSubreport();
             srBunkerExpense = new XRSubreport();
             srTotalConsumption = new XRSubreport();
+            xrTable8.Rows.AddRange(new XRTableRow[] { xrTableRow18 });
+            xrTable7.Rows.AddRange(new XRTableRow[] { xrTableRow17 });
+            xrTable9.Rows.AddRange(new XRTableRow[] { xrTableRow19 });
+            xtVesselInfo.Rows.AddRange(new XRTableRow[] { xrTableRow1, xrTableRow2 });
+            xrTable1.Rows.AddRange(new XRTableRow[] { xrTableRow43, xrTableRow44 });
+            xrTable3.Rows.AddRange(new XRTableRow[] { xrTableRow13, xrTableRow54 });
+            xrTable4.Rows.AddRange(new XRTableRow[] { xrTableRow38 });
+            xrTable11.Rows.AddRange(new XRTableRow[] { xrTableRow39 });
+            xrTable12.Rows.AddRange(new XRTableRow[] { xrTableRow40 });
+            xrTable2.Rows.AddRange(new XRTableRow[] { xrTableRow11, xrTableRow12, xrTableRow37 });
+            xrTable13.Rows.AddRange(new XRTableRow[] { xrTableRow41, xrTableRow42, xrTableRow53 });
+            xrTable14.Rows.AddRange(new XRTableRow[] { xrTableRow55, xrTableRow56, xrTableRow57 });
+            xrTable5.Rows.AddRange(new XRTableRow[] { xrTableRow32, xrTableRow15, xrTableRow16, xrTableRow22 });
+            xrTable6.Rows.AddRange(new XRTableRow[] { xrTableRow33, xrTableRow34, xrTableRow35, xrTableRow36 });
+            xrTable16.Rows.AddRange(new XRTableRow[] { xrTableRow71 });
+            xrTable17.Rows.AddRange(new XRTableRow[] { xrTableRow72 });
+            tableHeadCpMultiDuration.Rows.AddRange(new XRTableRow[] { xrTableRow73 });
+            tableSubCpMultiDuration.Rows.AddRange(new XRTableRow[] { xrTableRow74 });
+            xrTable10.Rows.AddRange(new XRTableRow[] { xrTableRow20, xrTableRow23, xrTableRow25, xrTableRow26, xrTableRow27, xrTableRow14, xrTableRow28, xrTableRow24, xrTableRow29, xrTableRow30 });
+            xrtOtherExpense.Rows.AddRange(new XRTableRow[] { xrTableRow59, xrTableRow60, xrTableRow61, xrTableRow62, xrTableRow63, xrTableRow64, xrTableRow65, xrTableRow66, xrTableRow67, xrTableRow68 });
+            xrtOtherIncome.Rows.AddRange(new XRTableRow[] { xrTableRow21, xrTableRow31, xrTableRow45, xrTableRow46, xrTableRow47, xrTableRow48, xrTableRow49, xrTableRow50, xrTableRow51, xrTableRow52 });
+            xrTable20.Rows.AddRange(new XRTableRow[] { xrTableRow77 });
+            xrTable19.Rows.AddRange(new XRTableRow[] { xrTableRow76 });
+            xrTable18.Rows.AddRange(new XRTableRow[] { xrTableRow75 });
+            xrTableRow18.Cells.AddRange(new XRTableCell[] { xrTableCell117, tcPortName1, xrTableCell119, xrTableCell120, tcWeatherFactor, xrTableCell122, xrTableCell123, xrTableCell124, xrTableCell125, xrTableCell126 });
+            xrTableRow17.Cells.AddRange(new XRTableCell[] { xrTableCell109, xrTableCell110, xrTableCell111, xrTableCell112, xrTableCell113, xrTableCell114, xrTableCell115, xrTableCell116, xrTableCell39, xrTableCell34 });
+            xrTableRow19.Cells.AddRange(new XRTableCell[] { xrTableCell127, xrTableCell128, xrTableCell129, xrTableCell130, xrTableCell131, xrTableCell132, xrTableCell133, xrTableCell134, xrTableCell55, xrTableCell135, xrTableCell136 });
+            xrTableRow1.Cells.AddRange(new XRTableCell[] { xrTableCell1, xrTableCell2, xrTableCell3 });
+            xrTableRow2.Cells.AddRange(new XRTableCell[] { xrTableCell4, xrTableCell5, xrTableCell6 });
+            xrTableRow43.Cells.AddRange(new XRTableCell[] { xrTableCell59, xrTableCell60, xrTableCell61 });
+            xrTableRow44.Cells.AddRange(new XRTableCell[] { xrTableCell62, xrTableCell63, xrTableCell64 });
+            xrTableRow13.Cells.AddRange(new XRTableCell[] { xrTableCell74, xrTableCell68, xrTableCell69, xrTableCell70, xrTableCell65 });
+            xrTableRow54.Cells.AddRange(new XRTableCell[] { xrTableCell75, xrTableCell71, xrTableCell72, xrTableCell73, xrTableCell66, xrTableCell67, xrTableCell76 });
+            xrTableRow38.Cells.AddRange(new XRTableCell[] { xrTableCell212, xrTableCell213, xrTableCell214, xrTableCell215, xrTableCell216, xrTableCell217, xrTableCell218, xrTableCell219, xrTableCell220, xrTableCell221, xrTableCell222, xrTableCell223 });
+            xrTableRow39.Cells.AddRange(new XRTableCell[] { xrTableCell224, xrTableCell225, xrTableCell226, xrTableCell227, tcTCOutWeatherFactor, xrTableCell229, xrTableCell230, xrTableCell231, xrTableCell232, xrTableCell233, xrTableCell234, xrTableCell235 });
+            xrTableRow40.Cells.AddRange(new XRTableCell[] { xrTableCell236, xrTableCell237, xrTableCell238, xrTableCell239, xrTableCell240, xrTableCell241, xrTableCell242, xrTableCell243, xrTableCell244, xrTableCell245, xrTableCell246, xrTableCell278 });
+            xrTableRow11.Cells.AddRange(new XRTableCell[] { xrTableCell77, xrTableCell78, xrTableCell90 });
+            xrTableRow12.Cells.AddRange(new XRTableCell[] { xrTableCell91, tcDelivery, tcDeliveryTime });
+            xrTableRow37.Cells.AddRange(new XRTableCell[] { xrTableCell94, tcRedelivery, tcRedeliveryTime });
+            xrTableRow41.Cells.AddRange(new XRTableCell[] { xrTableCell95 });
+            xrTableRow42.Cells.AddRange(new XRTableCell[] { xrTableCell96 });
+            xrTableRow53.Cells.AddRange(new XRTableCell[] { xrTableCell173 });
+            xrTableRow55.Cells.AddRange(new XRTableCell[] { xrTableCell182 });
+            xrTableRow56.Cells.AddRange(new XRTableCell[] { xrTableCell183, xrTableCell184, xrTableCell204 });
+            xrTableRow57.Cells.AddRange(new XRTableCell[] { xrTableCell205, xrTableCell206, xrTableCell207 });
+            xrTableRow32.Cells.AddRange(new XRTableCell[] { xrTableCell170, xrTableCell171, xrTableCell172, xrTableCell174, xrTableCell175, xrTableCell176, xrTableCell44 });
+            xrTableRow15.Cells.AddRange(new XRTableCell[] { xrTableCell81, tcHeadDailyGrossHire, tcHeadDailyNetHire, tcHeadAddressCommission, xrTableCell146, tcHeadOffHire, tcHeadTotalNetHire });
+            xrTableRow16.Cells.AddRange(new XRTableCell[] { xrTableCell83, tcSubDailyGrossHire, tcSubDailyNetHire, tcSubAddressCommission, tcSubBrokerage, tcSubOffHire, tcSubTotalNetHire });
+            xrTableRow22.Cells.AddRange(new XRTableCell[] { xrTableCell85, tcDailyGrossHire, tcDailyNetHire, xrTableCell145, xrTableCell166, xrTableCell169, tcTotalNetHire });
+            xrTableRow33.Cells.AddRange(new XRTableCell[] { xrTableCell177, xrTableCell178, xrTableCell179, xrTableCell180, xrTableCell181, xrTableCell247 });
+            xrTableRow34.Cells.AddRange(new XRTableCell[] { xrTableCell248, tcHeadBallastBonus, tcHeadIlohc, tcHeadCev, tcHeadBunker, tcHeadTotal });
+            xrTableRow35.Cells.AddRange(new XRTableCell[] { xrTableCell255, tcSubBallastBonus, tcSubIlohc, tcSubCev, tcSubBunker, tcSubTotal });
+            xrTableRow36.Cells.AddRange(new XRTableCell[] { xrTableCell264, tcBallastBonus, tcIlohc, tcCev, xrTableCell272, tcTotal });
+            xrTableRow71.Cells.AddRange(new XRTableCell[] { xrTableCell49, xrTableCell53, xrTableCell54, xrTableCell80, xrTableCell82 });
+            xrTableRow72.Cells.AddRange(new XRTableCell[] { xrTableCell84, xrTableCell86, xrTableCell89, xrTableCell92, xrTableCell93, xrTableCell104 });
+            xrTableRow73.Cells.AddRange(new XRTableCell[] { xrTableCell105, xrTableCell121, xrTableCell142, xrTableCell148, xrTableCell150, xrTableCell152 });
+            xrTableRow74.Cells.AddRange(new XRTableCell[] { xrTableCell154, xrTableCell156, xrTableCell158, xrTableCell160, xrTableCell165, xrTableCell167, xrTableCell168 });
+            xrTableRow20.Cells.AddRange(new XRTableCell[] { xrTableCell141, tcDailyRevenue });
+            xrTableRow23.Cells.AddRange(new XRTableCell[] { xrTableCell147, tcDailyExpense });
+            xrTableRow25.Cells.AddRange(new XRTableCell[] { xrTableCell151, tcDailyProfit });
+            xrTableRow26.Cells.AddRange(new XRTableCell[] { xrTableCell153, tcCharterBase });
+            xrTableRow27.Cells.AddRange(new XRTableCell[] { xrTableCell155, tcRevenue });
+            xrTableRow14.Cells.AddRange(new XRTableCell[] { xrTableCell79, tcOperationExpense });
+            xrTableRow28.Cells.AddRange(new XRTableCell[] { xrTableCell157, tcOperationProfit });
+            xrTableRow24.Cells.AddRange(new XRTableCell[] { xrTableCell149, tcTotalHire });
+            xrTableRow29.Cells.AddRange(new XRTableCell[] { xrTableCell159, tcTotalExpense });
+            xrTableRow30.Cells.AddRange(new XRTableCell[] { xrTableCell161, xrTableCell162 });
+            xrTableRow59.Cells.AddRange(new XRTableCell[] { xrTableCell164, xrTableCell185 });
+            xrTableRow60.Cells.AddRange(new XRTableCell[] { xrTableCell186, xrTableCell187 });
+            xrTableRow61.Cells.AddRange(new XRTableCell[] { xrTableCell188, xrTableCell189 });
+            xrTableRow62.Cells.AddRange(new XRTableCell[] { xrTableCell190, xrTableCell191 });
+            xrTableRow63.Cells.AddRange(new XRTableCell[] { xrTableCell192, xrTableCell193 });
+            xrTableRow64.Cells.AddRange(new XRTableCell[] { xrTableCell194, xrTableCell195 });
+            xrTableRow65.Cells.AddRange(new XRTableCell[] { xrTableCell196, xrTableCell197 });
+            xrTableRow66.Cells.AddRange(new XRTableCell[] { xrTableCell198, xrTableCell199 });
+            xrTableRow67.Cells.AddRange(new XRTableCell[] { xrTableCell200, xrTableCell201 });
+            xrTableRow68.Cells.AddRange(new XRTableCell[] { xrTableCell202, xrTableCell203 });
+            xrTableRow21.Cells.AddRange(new XRTableCell[] { xrTableCell87, xrTableCell88 });
+            xrTableRow31.Cells.AddRange(new XRTableCell[] { xrTableCell97, xrTableCell98 });
+            xrTableRow45.Cells.AddRange(new XRTableCell[] { xrTableCell99, xrTableCell100 });
+            xrTableRow46.Cells.AddRange(new XRTableCell[] { xrTableCell101, xrTableCell102 });
+            xrTableRow47.Cells.AddRange(new XRTableCell[] { xrTableCell103, xrTableCell106 });
+            xrTableRow48.Cells.AddRange(new XRTableCell[] { xrTableCell107, xrTableCell108 });
+            xrTableRow49.Cells.AddRange(new XRTableCell[] { xrTableCell118, xrTableCell137 });
+            xrTableRow50.Cells.AddRange(new XRTableCell[] { xrTableCell138, xrTableCell139 });
+            xrTableRow51.Cells.AddRange(new XRTableCell[] { xrTableCell140, xrTableCell143 });
+            xrTableRow52.Cells.AddRange(new XRTableCell[] { xrTableCell144, xrTableCell163 });
+            xrTableRow77.Cells.AddRange(new XRTableCell[] { xrTableCell252, xrTableCell254 });
+            xrTableRow76.Cells.AddRange(new XRTableCell[] { xrTableCell250, xrTableCell251 });
+            xrTableRow75.Cells.AddRange(new XRTableCell[] { xrTableCell228, xrTableCell249 });
+            pDecimalPlace.Name = "pDecimalPlace";
+            pDecimalPercent.Name = "pDecimalPercent";
+            pApproval0.Name = "pApproval0";
+            pApproval2.Name = "pApproval2";
+            pApproval1.Name = "pApproval1";
+            pApproval3.Name = "pApproval3";
+            pTimeType.Name = "pTimeType";
+            pLastUpdatedPortItemId.Name = "pLastUpdatedPortItemId";
+            pIsHeadCpDateTimeFix.Name = "pIsHeadCpDateTimeFix";
+            pDepartment.Name = "pDepartment";
+            pName.Name = "pName";
+            pSpace1.Name = "pSpace1";
+            pIsSubCpDateTimeFix.Name = "pIsSubCpDateTimeFix";
+            pHeadCpTimeZoneString.Name = "pHeadCpTimeZoneString";
+            pSubCpTimeZoneString.Name = "pSubCpTimeZoneString";
+            pTimeZone.Name = "pTimeZone";
+            pLastUpdatedOutPortItemId.Name = "pLastUpdatedOutPortItemId";
+            pSpace2.Name = "pSpace2";
+            pShowOutPortRotation.Name = "pShowOutPortRotation";
+            Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { pDecimalPlace, pDecimalPercent, pApproval0, pApproval2, pApproval1, pApproval3, pTimeType, pLastUpdatedPortItemId, pIsHeadCpDateTimeFix, pDepartment, pName, pSpace1, pIsSubCpDateTimeFix, pHeadCpTimeZoneString, pSubCpTimeZoneString, pTimeZone, pLastUpdatedOutPortItemId, pSpace2, pShowOutPortRotation });
+            srEcaSub.Name = "srEcaSub";
+            srEcaMain.Name = "srEcaMain";
+            srNormalSub.Name = "srNormalSub";
+            srNormalMain.Name = "srNormalMain";
+            srBunkerExpense.Name = "srBunkerExpense";
+            srTotalConsumption.Name = "srTotalConsumption";
+            Bands.AddRange(new Band[] { TopMargin, VesselReportInfoSection, VesselParticularSection, CharterPartySection, CharterPartyMultiDurationSection, PortRotationSection1, OutTotalSection, OutPortRotation, ResultSection1, ResultSection2, BottomMargin });
+            VesselParticularSection.Bands.AddRange(new Band[] { VesselParticularDetail });
+            CharterPartySection.Bands.AddRange(new Band[] { CargoSectionItems });
+            CharterPartyMultiDurationSection.Bands.AddRange(new Band[] { CharterPartyMultiDurationDetail, CharterPartyMultiDurationHeader, CharterPartyMultiDurationFooter });
+            PortRotationSection1.Bands.AddRange(new Band[] { PortRoattion1KeepTogether, PortRotation1Report });
+            PortRotation1Report.Bands.AddRange(new Band[] { PortRotation1Detail, PortRotation1Header, PortRotation1Footer });
+            OutTotalSection.Bands.AddRange(new Band[] { OutTotalDetail });
+            OutPortRotation.Bands.AddRange(new Band[] { OutPortRotationDetail, OutPortRotationReport });
+            OutPortRotationReport.Bands.AddRange(new Band[] { OutPortRotationDetail2, OutPortRotationHeader, OutPortRotationFooter });
+            ResultSection1.Bands.AddRange(new Band[] { Result1Detail });
+            ResultSection2.Bands.AddRange(new Band[] { Result2KeepTogetherDetail, Result2Report });
+            Result2Report.Bands.AddRange(new Band[] { Result2Detail, Result2Footer });
+            BeforePrint += TimeCharterSheetPortraitReport_BeforePrint;
+            tcPortName1.BeforePrint += TcPortName_BeforePrint;
+            tcWeatherFactor.BeforePrint += TcWeatherFactor_BeforePrint;
+            tcTCOutWeatherFactor.BeforePrint += TcWeatherFactor_BeforePrint;
+            PortSummary.BeforePrint += PortSummary_BeforePrint;
         }
     }
 }
