@@ -16,5 +16,11 @@ namespace Jaldevo.Tramper.Types
         MainEca = EcaMain,
         SubNormal = NormalSub,
         SubEca = EcaSub,
+        MainEngine = NormalMain,
+        AuxiliaryEngine = NormalSub,
+        EcaMainEngine = EcaMain,
+        EcaAuxiliaryEngine = EcaSub,
+        VoyageCharter,
+        TimeCharter,
     }
 }

@@ -18,15 +18,23 @@ public static class PortExtensions
 	public static System.TimeSpan DateTimeOffset(this Port port) => port.UtcOffset;
 
 	/// <summary>
-	/// The port's name with its country (full or short) and, when asked, its offset from UTC.
+	/// The port's name as the printed sheets show it: full or short, with the port's UTC offset when
+	/// <paramref name="showTimeZone" /> is set and the port keeps one.
 	/// </summary>
-	public static string ToDisplayName(this Port port, bool showFullCountryName, bool showTimeZone)
+	public static string ToDisplayName(this IPort port, bool showFullCountryName, bool showTimeZone)
 	{
 		if (port == null)
 			return null;
 		var name = port.GetDisplayPortName(showFullCountryName, false);
-		return showTimeZone ? name + " " + ((double?)port.UtcOffset.TotalHours).ToTimeZoneString() : name;
+		if (showTimeZone && port is Port withOffset)
+		{
+			var offset = withOffset.UtcOffset;
+			name += " (UTC" + (offset < System.TimeSpan.Zero ? "-" : "+") + offset.Duration().ToString(@"hh\:mm") + ")";
+		}
+		return name;
 	}
+
+	public static string GetFullName(this IPort port, bool showFullCountryName, bool showTimeZone) => port.ToDisplayName(showFullCountryName, showTimeZone);
 
 	/// <summary>
 	/// The port's full name.

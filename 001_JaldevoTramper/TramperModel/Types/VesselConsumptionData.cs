@@ -49,5 +49,16 @@ namespace Jaldevo.Tramper.Types
         public List<VesselSpeedConsumptionItem> GetSubNormalConsumption() => NormalSub;
 
         public List<VesselSpeedConsumptionItem> GetSubEcaConsumption() => EcaSub;
+
+        /// <summary>
+        /// The same entries by engine: the main engine's and the auxiliary (sub) engines'.
+        /// </summary>
+        public List<VesselSpeedConsumptionItem> NormalMainEngine => NormalMain;
+
+        public List<VesselSpeedConsumptionItem> NormalAuxiliaryEngine => NormalSub;
+
+        public List<VesselSpeedConsumptionItem> EcaMainEngine => EcaMain;
+
+        public List<VesselSpeedConsumptionItem> EcaAuxiliaryEngine => EcaSub;
     }
 }

@@ -38,6 +38,13 @@ namespace Jaldevo.Tramper.Types.Currency
         public string CurrencyCode => Currency;
 
         /// <summary>
+        /// The base currency, as the sheet reports name it.
+        /// </summary>
+        public string CurrencyUnit => Currency;
+
+        public string GetCurrencyCode() => Currency;
+
+        /// <summary>
         /// The name of the sheet's local (base) currency.
         /// </summary>
         public string LocalCurrencyName => Currency;
