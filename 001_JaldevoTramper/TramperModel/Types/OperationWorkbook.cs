@@ -101,5 +101,12 @@ namespace Jaldevo.Tramper.Types
         public string GetCompanyDepartment() => Operator.Department;
 
         public string GetCompanyPhoneNumber() => Operator.PhoneNumber;
+
+        /// <summary>
+        /// The file the workbook was opened from or saved to.
+        /// </summary>
+        public string FileName { get; set; }
+
+        public string Title { get; set; }
     }
 }

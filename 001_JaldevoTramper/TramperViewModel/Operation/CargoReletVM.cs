@@ -231,6 +231,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public CargoReletVM CpVM => this;
 
         /// <summary>
+        /// The sheet's total expense.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Currency.CurrencyData TotalExpense => Sheet.Result.TotalExpense;
+
+        /// <summary>
         /// The workbook the sheet belongs to.
         /// </summary>
         public new WorkbookVM Workbook { get => base.Workbook as WorkbookVM; set => base.Workbook = value; }

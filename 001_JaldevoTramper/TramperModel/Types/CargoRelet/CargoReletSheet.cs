@@ -121,6 +121,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData { get; set; } = new Jaldevo.Tramper.Types.Currency.CurrencyRateData();
 
         /// <summary>
+        /// The sheet's result: total revenue, total expense and profit.
+        /// </summary>
+        public CargoReletResult Result { get; set; } = new CargoReletResult();
+
+        /// <summary>
         /// The port rows of the sheet.
         /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> Ports => PortSection.Ports;

@@ -170,5 +170,13 @@ namespace Jaldevo.Tramper.Types.Option
         public bool ShowFullCountryName() => Jaldevo.Types.PortSettings.DefaultShowFullCountryName;
 
         public bool ShowTimeZone() => Jaldevo.Types.PortSettings.DefaultShowTimeZone;
+
+        public string CO_APPROVAL1_USER => Approval0;
+
+        public string CO_APPROVAL2_USER => Approval1;
+
+        public string CO_APPROVAL3_USER => Approval2;
+
+        public string CO_APPROVAL4_USER => Approval3;
     }
 }
