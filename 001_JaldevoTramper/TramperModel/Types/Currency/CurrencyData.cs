@@ -205,6 +205,11 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The name the amount is shown under: its currency code.
+        /// </summary>
+        public string Name => CurrencyCode;
+
+        /// <summary>
         /// The amount as a decimal, zero when there is none.
         /// </summary>
         public decimal TotDBAmt => Amount ?? 0;
@@ -270,6 +275,8 @@ namespace Jaldevo.Tramper.Types.Currency
         /// The currency the amount is in: its own, or <paramref name="localCurrency" /> when it has none.
         /// </summary>
         public string GetCurrencyCode(string localCurrency) => string.IsNullOrEmpty(CurrencyCode) ? localCurrency : CurrencyCode;
+
+        public double ValueOrDefault => value ?? 0;
 
         public CurrencyData(double? value, string currencyCode) : this(value)
         {

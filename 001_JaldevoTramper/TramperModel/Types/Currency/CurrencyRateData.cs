@@ -35,14 +35,14 @@ namespace Jaldevo.Tramper.Types.Currency
             return copy;
         }
 
+        public string CurrencyCode => Currency;
+
         /// <summary>
         /// The base currency, as the sheet reports name it.
         /// </summary>
         public string CurrencyUnit => Currency;
 
         public string GetCurrencyCode() => Currency;
-
-        public string CurrencyCode => Currency;
 
         public string LocalCurrency => Currency;
 
