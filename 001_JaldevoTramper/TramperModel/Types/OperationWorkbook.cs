@@ -87,6 +87,22 @@ namespace Jaldevo.Tramper.Types
         public PrintInfo ApprovalNameOption => PrintInfo;
 
         /// <summary>
+        /// The operator of the workbook, whose department, name, position and phone number the reports print.
+        /// </summary>
+        public Option.PersonalUser Operator { get; set; } = new Option.PersonalUser();
+
+        /// <summary>
+        /// The company, and the department, name and phone number of the operator, the sheet reports print.
+        /// </summary>
+        public string GetCompany() => PrintInfo.Company;
+
+        public string GetCompanyName() => Operator.Name;
+
+        public string GetCompanyDepartment() => Operator.Department;
+
+        public string GetCompanyPhoneNumber() => Operator.PhoneNumber;
+
+        /// <summary>
         /// The file the workbook was opened from or saved to.
         /// </summary>
         public string FileName { get; set; }

@@ -21,7 +21,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public TimeCharterPortSection PortSection { get; } = new TimeCharterPortSection();
 
-        public ObservableCollection<TimeCharterPortItem> Port => PortSection.Ports;
+        public TimeCharterPortCollection Port => PortSection.Ports;
 
         /// <summary>
         /// The ports the vessel calls at, with their arrivals and departures.
@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public TimeCharterSheet TimeCharter => this;
 
-        public ObservableCollection<TimeCharterPortItem> Ports => PortSection.Ports;
+        public TimeCharterPortCollection Ports => PortSection.Ports;
 
         public TimeCharterPortSection Itinerary => PortSection;
 
@@ -201,6 +201,119 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The port calls of the sheet: its port section.
         /// </summary>
         public TimeCharterPortSection PortCalls => PortSection;
+
+        /// <summary>
+        /// The currency rates the sheet's amounts are converted with (as <see cref="CurrencyRateData" />).
+        /// </summary>
+        public Currency.CurrencyRateData CurrencyRate { get => CurrencyRateData; set => CurrencyRateData = value; }
+
+        public Currency.CurrencyRateData GetCurrencyRates() => CurrencyRate;
+
+        public TimeZoneData GetTimeZoneData() => TimeZone;
+
+        /// <summary>
+        /// The charter parties of the sheet (head and sub) as the sheet reports read them.
+        /// </summary>
+        public TimeCharterSheet CharterParties => this;
+
+        public TimeCharterSheet GetCpSection() => this;
+
+        public TimeCharterCp GetHeadCp() => HeadCp;
+
+        public TimeCharterCp GetSubCp() => SubCp;
+
+        /// <summary>
+        /// The voyage part of the sheet (port rotation, out port section) as the sheet reports read it.
+        /// </summary>
+        public TimeCharterSheet Voyage => this;
+
+        public TimeCharterPortSection PortRotation => PortSection;
+
+        public TimeCharterOutPortSection OutPortSectionItem => OutPortSection;
+
+        public TimeCharterOutPortSection Revenue => OutPortSection;
+
+        public TimeCharterOutPortSection GetOutPortSection() => OutPortSection;
+
+        /// <summary>
+        /// The result part of the sheet (other incomes and expenses) as the sheet reports read it.
+        /// </summary>
+        public TimeCharterSheet Result => this;
+
+        public TimeCharterSheet Others => this;
+
+        public Other OtherIncome => (OtherData ?? (OtherData = new OtherData())).Income;
+
+        public Other OtherExpense => (OtherData ?? (OtherData = new OtherData())).Expense;
+
+        public Other GetOtherIncomes() => OtherIncome;
+
+        public Other GetOtherExpenses() => OtherExpense;
+
+        /// <summary>
+        /// The id of the port item edited last, or null.
+        /// </summary>
+        public int? LastUpdatedPortItemId => PortSection.LastEdittedItem?.IDPortInfo;
+
+        /// <summary>
+        /// The date-time fix status of the head charter party: whether a period of it is fixed by date.
+        /// </summary>
+        public TimeCharterCpDateTimeFixStatus GetHeadCpDateTimeFixStatus() => HeadCp.GetDateTimeFixStatus();
+
+        public TimeCharterCpDateTimeFixStatus GetSubCpDateTimeFixStatus() => SubCp.GetDateTimeFixStatus();
+
+        /// <summary>
+        /// The port whose time zone the head charter party's fixed dates are given in, or null.
+        /// </summary>
+        public Port GetHeadCpDateTimeFixedPort() => HeadCp.GetDateTimeFixStatus() == TimeCharterCpDateTimeFixStatus.Exists ? HeadCp.Port : null;
+
+        public Port GetSubCPDateTimeFixedPort() => SubCp.GetDateTimeFixStatus() == TimeCharterCpDateTimeFixStatus.Exists ? SubCp.Port : null;
+
+        /// <summary>
+        /// The bunker expenses of the sheet as the sheet reports read them.
+        /// </summary>
+        public TimeCharterBunkerExpenses Bunker => new TimeCharterBunkerExpenses(this);
+
+        public TimeCharterBunkerExpenses BunkerExpenses => Bunker;
+
+        public TimeCharterBunkerExpenses GetBunkerExpenses() => Bunker;
+
+        public IEnumerable<BunkerType> GetFuelTypes(bool withPlan) => GetActualUsedBunkerTypes(withPlan);
+
+        public IEnumerable<string> GetBunkerNames(bool withPlan) => GetActualUsedBunkerTypes(withPlan).Select(bunkerType => bunkerType.ToString());
+
+        /// <summary>
+        /// The time zone the sheet's times are shown in.
+        /// </summary>
+        public TimeZoneData TimeZoneOption => TimeZone;
+
+        /// <summary>
+        /// The offset of that time zone in hours; zero where each port keeps its own.
+        /// </summary>
+        public double GetTimeZoneId() => TimeZone.UtcOffset() ?? 0;
+
+        public TimeCharterPortSummary PortSummary => PortSection.Summary;
+
+        /// <summary>
+        /// The days before the first port as first entered.
+        /// </summary>
+        public double? PreDays { get; set; }
+
+        public System.TimeSpan PreDaysOriginal() => System.TimeSpan.FromDays(PreDays ?? 0);
+
+        /// <summary>
+        /// The share of the main engine's power fixed for idle days, in percent.
+        /// </summary>
+        public double FixIdlePowerPercentage() => IdlePowerPercentage ?? 0;
+
+        public double? IdlePowerPercentage { get; set; }
+
+        /// <summary>
+        /// The vessel of the sheet as its reports read it.
+        /// </summary>
+        public TimeCharterVesselDetail VesselDetail => new TimeCharterVesselDetail(this);
+
+        public TimeCharterVesselDetail GetWorks() => VesselDetail;
 
         /// <summary>
         /// The currencies the sheet's revenue and expense are given in.

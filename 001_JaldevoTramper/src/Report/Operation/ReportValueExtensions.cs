@@ -1,11 +1,15 @@
 using System;
 using System.Globalization;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Currency;
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Report.Operation
 {
     /// <summary>
-    /// How the cargo relet sheet reports read the values their controls hold and turn them into text.
+    /// How the sheet reports read the values their controls hold and turn values, durations and vessel
+    /// types into text.
     /// </summary>
     public static class ReportValueExtensions
     {
@@ -82,5 +86,16 @@ namespace Jaldevo.Tramper.Report.Operation
         /// </summary>
         public static string ToDisplayText(this CurrencyData value, CurrencyRateData rates, DateTimeKind kind, bool showNullAsZero, bool showCurrency) =>
             value.GetCurrencyDataText(rates, null, showNullAsZero, showCurrency, false, false);
+
+        public static string GetValueAsString(this double? value, string format) => value?.ToString(format) ?? string.Empty;
+
+        public static string ToFriendlyString(this CiiVesselType vesselType) => vesselType.ToString();
+
+        /// <summary>
+        /// The unit and the currency a running cost is given in.
+        /// </summary>
+        public static string GetDurationString(this TimeUnitType unit, string baseCurrency, bool fixedIdlePower) => string.IsNullOrEmpty(baseCurrency) ? unit.ToString() : unit + " / " + baseCurrency;
+
+        public static string GetDurationString(this TimeUnitType unit, TimeZoneData timeZone, TimeCharterOutPortTotal total) => StringsTimeCharterSheet.StringTimeCharterRunningCost(unit, timeZone, total);
     }
 }
