@@ -31,6 +31,13 @@ namespace Jaldevo.Tramper.Types
         public string Currency { get; set; }
 
         /// <summary>
+        /// True for a line with neither a name nor an amount.
+        /// </summary>
+        public bool IsEmpty => string.IsNullOrEmpty(Name) && !Amount.HasValue;
+
+        public double? Value => Amount;
+
+        /// <summary>
         /// The amount in US dollars: the amount, which no rate converts here.
         /// </summary>
         public double? AmountUsd => Amount;
