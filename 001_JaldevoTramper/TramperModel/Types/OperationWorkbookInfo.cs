@@ -66,5 +66,10 @@ namespace Jaldevo.Tramper.Types
         public int? GetOperationId() => OperationWorkbookId;
 
         public int? OperationId => OperationID;
+
+        /// <summary>
+        /// The workbook's number and description as the workbook edit shows and takes it.
+        /// </summary>
+        public string WorkbookNumberDescr { get => workbook_name; set => workbook_name = value; }
     }
 }

@@ -9,7 +9,7 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public static bool? IsExistPortCharge(this PortDaType type)
         {
-            if (!type.HasFlag(PortDaType.HasPortCharge))
+            if (!type.HasFlag(PortDaType.PortCharge))
                 return null;
 
 
@@ -18,7 +18,7 @@ namespace Jaldevo.Tramper.Types
 
         public static bool? IsExistPortSof(this PortDaType type)
         {
-            if (!type.HasFlag(PortDaType.HasPortSof))
+            if (!type.HasFlag(PortDaType.PortSof))
                 return null;
 
             return true;
@@ -29,17 +29,17 @@ namespace Jaldevo.Tramper.Types
 
         /// <summary>
         /// Only true counts as present; null and false are treated alike. Returns null rather than
-        /// an empty value when neither flag is set, e.g. (true, null) gives HasPortCharge.
+        /// an empty value when neither flag is set, e.g. (true, null) gives PortCharge.
         /// </summary>
         public static PortDaType? GetPortDaType(bool? isExistPortCharge, bool? isExistPortSof)
         {
             PortDaType type = 0;
 
             if (isExistPortCharge == true)
-                type |= PortDaType.HasPortCharge;
+                type |= PortDaType.PortCharge;
 
             if (isExistPortSof == true)
-                type |= PortDaType.HasPortSof;
+                type |= PortDaType.PortSof;
 
             if (type == 0)
                 return null;
@@ -54,9 +54,9 @@ namespace Jaldevo.Tramper.Types
         {
             switch (type)
             {
-                case PortDaType.HasPortCharge: return "Has Port Charge Accounts";
-                case PortDaType.HasPortSof: return "Has Statement of Facts";
-                case PortDaType.HasPortCharge | PortDaType.HasPortSof: return "Has Port Charge Accounts and Statement of Facts.";
+                case PortDaType.PortCharge: return "Has Port Charge Accounts";
+                case PortDaType.PortSof: return "Has Statement of Facts";
+                case PortDaType.PortCharge | PortDaType.PortSof: return "Has Port Charge Accounts and Statement of Facts.";
                 default: return null;
             }
         }
