@@ -2,7 +2,8 @@ namespace Jaldevo.Tramper.Report.Operation
 {
     /// <summary>
     /// The controls, bands, parameters and data sources of the report, and the InitializeComponent
-    /// that creates them; no designer part of the report lays them out.
+    /// that creates them and hooks the handlers of the pieces; no designer part of the report lays
+    /// them out.
     /// </summary>
     public partial class VoyageComparisonReport
     {
@@ -130,6 +131,20 @@ namespace Jaldevo.Tramper.Report.Operation
             CharterBaseRow = new DevExpress.XtraReports.UI.XRTableRow();
             CharterBase = new DevExpress.XtraReports.UI.DetailReportBand();
             VesselType = new DevExpress.XtraReports.UI.XRLabel();
+
+            // The handlers the report's pieces hold, on the controls they are written for.
+            BeforePrint += VoyageComparisonReport_BeforePrint;
+            ParametersRequestSubmit += VoyageComparisonReport_ParametersRequestSubmit;
+            VesselType.BeforePrint += VesselType_BeforePrint;
+            totalDurationBar.BeforePrint += TotalDurationBar_BeforePrint;
+            totalRevenueBar.BeforePrint += TotalRevenueBar_BeforePrint;
+            totalExpenseBar.BeforePrint += TotalExpenseBar_BeforePrint;
+            charterBaseBar.BeforePrint += CharterBaseBar_BeforePrint;
+            profitBar.BeforePrint += ProfitBar_BeforePrint;
+            labelTotalRevenue.BeforePrint += ChartCurrencyData_BeforePrint;
+            labelTotalExpense.BeforePrint += ChartCurrencyData_BeforePrint;
+            labelTotalCharterBase.BeforePrint += ChartCurrencyData_BeforePrint;
+            labelTotalProfit.BeforePrint += ChartCurrencyData_BeforePrint;
         }
     }
 }
