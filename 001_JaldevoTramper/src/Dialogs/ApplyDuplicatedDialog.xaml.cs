@@ -80,11 +80,11 @@ namespace Jaldevo.Tramper.Dialogs {
 
         #region Commands
         private void SbApply_Click(object sender, RoutedEventArgs e) {
-            ApplyType = ApplyDuplicatedType.Apply;
+            ApplyType = ApplyDuplicatedType.This;
             DialogResult = true;
         }
         private void SbApplyAll_Click(object sender, RoutedEventArgs e) {
-            ApplyType = ApplyDuplicatedType.ApplyAll;
+            ApplyType = ApplyDuplicatedType.All;
             DialogResult = true;
         }
         private void SbNew_Click(object sender, RoutedEventArgs e) {

@@ -19,5 +19,21 @@ namespace Jaldevo.Tramper.Types.Account
         public string countryCode { get; set; }
 
         public double? gmtOffset { get; set; }
+
+        public string BusinessType { get; set; }
+
+        public string Country { get; set; }
+
+        /// <summary>
+        /// The account's telephone and fax numbers, the main one first.
+        /// </summary>
+        public List<AccountNumber> Numbers { get; set; } = new List<AccountNumber>();
+
+        public List<string> Websites { get; set; } = new List<string>();
+
+        /// <summary>
+        /// The persons in charge at the account.
+        /// </summary>
+        public List<AccountPic> Pics { get; set; } = new List<AccountPic>();
     }
 }

@@ -8,5 +8,7 @@ namespace Jaldevo.Tramper.Types.Cargo
         public int? Id { get; set; }
 
         public string Name { get; set; }
+
+        public string Remark { get; set; }
     }
 }
