@@ -36,7 +36,7 @@ namespace Jaldevo.Tramper.TemplateSelector {
             // The template follows the row's CommissionRateType. A non-brokerage row or an
             // unlisted rate type falls through to the default template.
             if (item is EditGridCellData cellFocuseCell && cellFocuseCell.GetCurrentRow() is ContractBrokerage currentItem) {
-                var type = currentItem.CommissionRateType;
+                var type = currentItem.CommissionType;
                 switch (type) {
                     case CommissionRateType.UnitRate:
                         return UnitRate;

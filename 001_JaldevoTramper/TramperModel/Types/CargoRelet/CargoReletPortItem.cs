@@ -410,5 +410,15 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public string CargoReletPortItemId => SyncId;
 
         public string Id() => SyncId;
+
+        /// <summary>
+        /// Whether the port is removed from the sheet.
+        /// </summary>
+        public bool IsDeleted { get; set; }
+
+        /// <summary>
+        /// The port's rotation type; null while no port is chosen.
+        /// </summary>
+        public PortRotationType? PortType => Port == null ? (PortRotationType?)null : RotationType;
     }
 }
