@@ -22,5 +22,7 @@ namespace Jaldevo.Tramper.Types
         EcaAuxiliaryEngine = EcaSub,
         VoyageCharter,
         TimeCharter,
+        MGO,
+        ECA = Eca,
     }
 }

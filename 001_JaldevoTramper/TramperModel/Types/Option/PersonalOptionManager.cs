@@ -26,5 +26,10 @@ namespace Jaldevo.Tramper.Types.Option
         public DisplayOptions Setting => DisplayOptions;
 
         public PersonalOptions PersonalOptions => CurrentOption;
+
+        /// <summary>
+        /// The personal options in force, as the comparison reports read their settings.
+        /// </summary>
+        public PersonalOptions CurrentSetting => CurrentOption;
     }
 }
