@@ -13,6 +13,11 @@ public static class PortExtensions
 	}
 
 	/// <summary>
+	/// The port's offset from UTC.
+	/// </summary>
+	public static System.TimeSpan DateTimeOffset(this Port port) => port.UtcOffset;
+
+	/// <summary>
 	/// The port's name as the printed sheets show it: full or short, with the port's UTC offset when
 	/// <paramref name="showTimeZone" /> is set and the port keeps one.
 	/// </summary>
@@ -30,4 +35,9 @@ public static class PortExtensions
 	}
 
 	public static string GetFullName(this IPort port, bool showFullCountryName, bool showTimeZone) => port.ToDisplayName(showFullCountryName, showTimeZone);
+
+	/// <summary>
+	/// The port's full name.
+	/// </summary>
+	public static string FullName(this Port port) => port.GetDisplayPortName(true, false);
 }

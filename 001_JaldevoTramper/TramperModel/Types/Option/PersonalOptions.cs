@@ -128,6 +128,49 @@ namespace Jaldevo.Tramper.Types.Option
 
         public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
 
+        /// <summary>
+        /// Whether the reports print the approval boxes: each one that has a name.
+        /// </summary>
+        public bool IsShowApprovalPlace => !string.IsNullOrEmpty(Approval0);
+
+        public bool IsShowApproval1 => !string.IsNullOrEmpty(Approval1);
+
+        public bool IsShowApproval2 => !string.IsNullOrEmpty(Approval2);
+
+        public bool IsShowApproval3 => !string.IsNullOrEmpty(Approval3);
+
+        public string GetApprovalUser0() => Approval0;
+
+        public string GetApprovalUser1() => Approval1;
+
+        public string GetApprovalUser2() => Approval2;
+
+        public string GetApprovalUser3() => Approval3;
+
+        /// <summary>
+        /// The user whose department, name and position the reports print where the workbook names no operator.
+        /// </summary>
+        public PersonalUser DefaultApprovalManager => User;
+
+        public string GetCompanyDepartment() => User.Department;
+
+        public string GetCompanyName() => User.Name;
+
+        public string GetCompanyPhoneNumber() => User.PhoneNumber;
+
+        /// <summary>
+        /// The options the reports are printed with.
+        /// </summary>
+        public ReportOptions ReportOptions { get; set; } = new ReportOptions();
+
+        public ReportOptions GetReportOptions() => ReportOptions;
+
+        public Jaldevo.Types.TimeUnitType GetReportTimeType() => ReportOptions.TimeType;
+
+        public bool ShowFullCountryName() => Jaldevo.Types.PortSettings.DefaultShowFullCountryName;
+
+        public bool ShowTimeZone() => Jaldevo.Types.PortSettings.DefaultShowTimeZone;
+
         public string CO_APPROVAL1_USER => Approval0;
 
         public string CO_APPROVAL2_USER => Approval1;
