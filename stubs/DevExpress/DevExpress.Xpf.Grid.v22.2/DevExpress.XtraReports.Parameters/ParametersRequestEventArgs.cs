@@ -8,7 +8,8 @@ namespace DevExpress.XtraReports.Parameters
 
         public ParameterInfo[] ParametersInformation { get; }
 
-        public ParameterInfo[] Info => ParametersInformation;
         public System.Collections.Generic.IEnumerable<Parameter> Parameters => System.Linq.Enumerable.Select(ParametersInformation, i => i.Parameter);
+
+        public ParameterInfo[] Info => ParametersInformation;
     }
 }
