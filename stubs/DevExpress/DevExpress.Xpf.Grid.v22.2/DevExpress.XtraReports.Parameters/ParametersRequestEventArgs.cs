@@ -8,8 +8,7 @@ namespace DevExpress.XtraReports.Parameters
 
         public ParameterInfo[] ParametersInformation { get; }
 
-        public System.Collections.Generic.IEnumerable<Parameter> Parameters => System.Linq.Enumerable.Select(ParametersInformation, i => i.Parameter);
-
         public ParameterInfo[] Info => ParametersInformation;
+        public System.Collections.Generic.IEnumerable<Parameter> Parameters => System.Linq.Enumerable.Select(ParametersInformation, i => i.Parameter);
     }
 }
