@@ -24,5 +24,9 @@ namespace Jaldevo.Tramper.Types
         TimeCharter,
         MGO,
         ECA = Eca,
+        NormalBunker = NormalMain,
+        NormalDiesel = NormalSub,
+        EcaBunker = EcaMain,
+        EcaDiesel = EcaSub,
     }
 }

@@ -57,5 +57,10 @@ namespace Jaldevo.Tramper.Types
         /// entries, so the time the data was taken at does not change them.
         /// </summary>
         public VesselConsumptionData GetConsumption(System.DateTime? dataTime) => Consumptions.GetConsumptionData(SelectedIndex);
+
+        /// <summary>
+        /// The date from which the vessel's EEOI is figured, or null.
+        /// </summary>
+        public System.DateTime? EeoiBaseDate { get; set; }
     }
 }

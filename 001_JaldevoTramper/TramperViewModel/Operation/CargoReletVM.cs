@@ -253,5 +253,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public string GetLastIsAfterPort() => System.Linq.Enumerable.LastOrDefault(Sheet.PortSection.Ports, port => port.IsArrived)?.SyncId;
 
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> PortItems => Sheet.PortSection.Ports;
+
+        /// <summary>
+        /// The sheet the view model edits.
+        /// </summary>
+        public CargoReletSheet Model => Sheet;
     }
 }

@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet;
 /// <summary>
 /// The result of a cargo relet sheet: its total revenue and expense and the profit.
 /// </summary>
-public class CargoReletResult
+public class CargoReletResult : CargoReletResultSection
 {
 	public CurrencyData TotalRevenue { get; set; } = new CurrencyData();
 

@@ -144,5 +144,17 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The sheet's route: the names of its ports in order.
         /// </summary>
         public string GetTransportPlanName() => string.Join(" - ", PortSection.Ports.Where(p => p.Port != null).Select(p => p.Port.Name));
+
+        public string SheetName { get; set; }
+
+        /// <summary>
+        /// The sheet's vessel, as the comparison report reads it.
+        /// </summary>
+        public VesselSection VesselInfo => Vessel;
+
+        /// <summary>
+        /// The result section: the totals with each side's commissions and charges.
+        /// </summary>
+        public CargoReletResultSection ResultSection => Result;
     }
 }

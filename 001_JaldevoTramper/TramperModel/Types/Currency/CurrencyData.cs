@@ -353,5 +353,17 @@ namespace Jaldevo.Tramper.Types.Currency
             var text = amount.ToString("N" + Math.Max(0, dataDecimalPlace), System.Globalization.CultureInfo.CurrentCulture) + suffix;
             return showCurrencyUnit ? text + " " + GetCurrencyCode(currencyRateData?.Currency) : text;
         }
+
+        /// <summary>
+        /// The currency a total is given in after exchange: its own, or <paramref name="currencyCode" />
+        /// when it has none (as <see cref="GetBaseCurrencyCode" />).
+        /// </summary>
+        public string ExchangeToCurrency(string currencyCode) => GetBaseCurrencyCode(currencyCode);
+
+        /// <summary>
+        /// The amount as the comparison reports print it (as <see cref="ToCurrencyString(CurrencyRateData, int, bool, bool)" />).
+        /// </summary>
+        public string ToDisplayDataString(CurrencyRateData currencyRateData, int dataDecimalPlace, bool useCompactFormat, bool showCurrencyUnit) =>
+            ToCurrencyString(currencyRateData, dataDecimalPlace, useCompactFormat, showCurrencyUnit);
     }
 }

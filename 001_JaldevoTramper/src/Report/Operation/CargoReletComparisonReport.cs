@@ -166,7 +166,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			var xrControlCell = sender as XRControl;
 			if (xrControlCell is XRControl xrControl)
 			{
-				if (xrControl.Value() is CiiVesselType ciiVesselType)
+				if (xrControl.Value is CiiVesselType ciiVesselType)
 				{
 					xrControl.Text = ciiVesselType.DisplayName();
 				}

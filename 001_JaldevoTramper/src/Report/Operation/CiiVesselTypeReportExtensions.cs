@@ -13,5 +13,7 @@ namespace Jaldevo.Tramper.Report.Operation
         public static string ToCiiString(this CiiVesselType type) => type.ToString().Replace('_', ' ');
 
         public static string ToDescription(this CiiVesselType type) => type.ToCiiString();
+
+        public static string DisplayName(this CiiVesselType type) => type.ToCiiString();
     }
 }

@@ -91,5 +91,10 @@ namespace Jaldevo.Tramper.Report.Operation
 
             cell.Text = unit == Unit.Day ? (value.Value / 24).ToString("#,0.##") : value.Value.ToString("#,0.##");
         }
+
+        /// <summary>
+        /// The colour the cell prints its text in: its own fore colour.
+        /// </summary>
+        public static System.Drawing.Color ProcessColor(this XRTableCell cell) => cell.ForeColor;
     }
 }

@@ -19,5 +19,10 @@ namespace Jaldevo.Tramper.Report.Operation
 
         public static XtraReport CreateBunkerExpenseReport(this IEnumerable<BunkerExpense> bunkerExpenses, BunkerPrice priceBasis, CurrencyRateData currencyRateData, XtraReport reportSource) =>
             BunkerExpenseMainReport.Create(bunkerExpenses, priceBasis, currencyRateData, reportSource);
+
+        /// <summary>
+        /// The page the subreport shows from, as the bunker summary reports take it.
+        /// </summary>
+        public static int CreatePageInfoRequestParameter(this XRSubreport subreport) => subreport.ShowingPage;
     }
 }

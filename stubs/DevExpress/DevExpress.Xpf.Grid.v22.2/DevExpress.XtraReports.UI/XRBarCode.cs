@@ -8,5 +8,6 @@ namespace DevExpress.XtraReports.UI
         public bool AutoModule { get; set; }
         public float Module { get; set; } = 2F;
         public bool ShowText { get; set; } = true;
+        public float TargetDeviceDpi { get; set; }
     }
 }
