@@ -28,5 +28,10 @@ namespace Jaldevo.Tramper.ViewModel
         /// The personal settings of the options (as <see cref="Types.OptionSettings.PersonalOptions" />).
         /// </summary>
         public Jaldevo.Tramper.Types.Option.PersonalOptions Setting => Jaldevo.Tramper.Types.OptionSettings.Current.PersonalOptions;
+
+        /// <summary>
+        /// The program's base currency; null until the user sets it.
+        /// </summary>
+        public string MainCurrency { get; set; }
     }
 }

@@ -25,4 +25,11 @@ public partial class App
 	/// The program's log.
 	/// </summary>
 	public static Jaldevo.Tramper.Windows.Logger Logger => Jaldevo.Tramper.Windows.Logger.Current;
+
+	public static string ProductName => ProductNameProvider.Get();
+
+	/// <summary>
+	/// The user's options.
+	/// </summary>
+	public static ViewModel.OptionManager OptionManager => ViewModel.OptionManager.Current;
 }

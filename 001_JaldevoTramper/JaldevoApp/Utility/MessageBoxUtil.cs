@@ -23,5 +23,14 @@ namespace Jaldevo.App.Utility
         /// </summary>
         public static void FindLogCategoryAndShow(object log, System.Exception exception) =>
             System.Windows.MessageBox.Show(exception.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+
+        public static void Alert(Window owner, string message) =>
+            System.Windows.MessageBox.Show(owner, message, owner.Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+
+        /// <summary>
+        /// Asks <paramref name="message" /> under <paramref name="title" />; true for Yes.
+        /// </summary>
+        public static bool Confirm(Window owner, string title, string message) =>
+            System.Windows.MessageBox.Show(owner, message, title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
     }
 }

@@ -11,5 +11,7 @@ namespace Jaldevo.Tramper.Types
         Voyage,
         Dual,
         Estimation,
+        TM,
+        UAF,
     }
 }

@@ -135,5 +135,10 @@ namespace Jaldevo.Tramper.Dialogs
             add => Closed += value;
             remove => Closed -= value;
         }
+
+        public BrowserDialog(string url)
+            : this(url, null)
+        {
+        }
     }
 }

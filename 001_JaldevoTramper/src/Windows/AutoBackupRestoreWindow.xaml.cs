@@ -4,11 +4,10 @@ using System.Windows;
 using System.ComponentModel;
 using System.Windows.Input;
 using DevExpress.Xpf.Grid;
-using Jaldevo.Uaf.Window;
-using Jaldevo.Uaf.Api;
+using Jaldevo.Tramper.Controls.Portal;
 
 using Jaldevo.App.Windows;
-using Jaldevo.App.Message;
+using Jaldevo.App.Utility;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.Types;
 

@@ -23,5 +23,8 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             ((e.KeyboardDevice.Modifiers & ModifierKeys.Shift) != 0 ? previous : next)?.Invoke();
             e.Handled = true;
         }
+
+        public static void MoveFocus(this UIElement element, KeyEventArgs e, UIElement previous, UIElement next) =>
+            element.HandleTabNavigation(e, previous, next);
     }
 }

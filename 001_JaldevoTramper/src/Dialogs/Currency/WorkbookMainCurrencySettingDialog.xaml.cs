@@ -5,7 +5,7 @@ using System.Windows.Input;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Controls.Currency;
-using Jaldevo.Tramper.OptionManager;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.GetCurrencyRateService;
 
 namespace Jaldevo.Tramper.Dialogs.Currency
