@@ -48,6 +48,8 @@ namespace Jaldevo.App.Controls
 
         public void FilterKeyDown(KeyEventArgs e) => OpenDropdown(e);
 
+        public void ProcessKeyDown(KeyEventArgs e) => OpenDropdown(e);
+
         /// <summary>
         /// The change of IsKeyboardFocusWithin as a routed event, so that a handler can be set on
         /// the combo box where only routed events may be, as in a style's setter value.

@@ -264,6 +264,11 @@ namespace Jaldevo.App.Windows
         public double Left => ScreenPoint?.X ?? Owner?.Left ?? 0;
 
         /// <summary>
+        /// Places the window where the position says, as it opens.
+        /// </summary>
+        public void InitStartPosition(Window window) => SetWindow(window);
+
+        /// <summary>
         /// Places the window as the position says; a null position leaves it as it is.
         /// </summary>
         public static void SetLocation(WindowPosition windowPosition, Window window) => windowPosition?.SetWindow(window);
