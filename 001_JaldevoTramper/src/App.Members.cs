@@ -32,4 +32,6 @@ public partial class App
 	/// The user's options.
 	/// </summary>
 	public static ViewModel.OptionManager OptionManager => ViewModel.OptionManager.Current;
+
+	public static void CloseDialog(System.Windows.Window dialog) => dialog.Close();
 }

@@ -6,4 +6,5 @@ public enum MessageDialogType
 	Question,
 	Warning,
 	Error,
+	OK,
 }

@@ -9,7 +9,7 @@ using DevExpress.Xpf.WindowsUI;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
 using Jaldevo.Utils;
-using Jaldevo.UserSettings.TramperUser;
+using Jaldevo.Tramper.Controls.Operation;
 
 using Jaldevo.Tramper.Controls;
 using Jaldevo.Tramper.ViewModel;

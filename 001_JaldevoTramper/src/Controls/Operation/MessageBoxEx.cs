@@ -17,5 +17,11 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// Asks <paramref name="message" /> over the window that holds <paramref name="element" />; true for yes.
         /// </summary>
         public static bool Confirm(DependencyObject element, string message) => Jaldevo.Tramper.Extension.ControlExtension.Confirm(element, message);
+
+        /// <summary>
+        /// Shows the text of <paramref name="messageKey" /> over <paramref name="owner" />.
+        /// </summary>
+        public static MessageBoxResult Show(string messageKey, Window owner, Jaldevo.App.Dialogs.MessageDialogType type) =>
+            Jaldevo.App.Dialogs.MessageDialog.Show(Jaldevo.Types.Helpers.Localize.Get(messageKey), owner, type);
     }
 }

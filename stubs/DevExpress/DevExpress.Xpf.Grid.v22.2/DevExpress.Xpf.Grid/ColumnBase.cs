@@ -85,5 +85,7 @@ namespace DevExpress.Xpf.Grid
         public bool IsFirst { get; set; }
         public static readonly DependencyProperty GlyphSourceProperty = DependencyProperty.Register(nameof(GlyphSource), typeof(System.Windows.Media.ImageSource), typeof(ColumnBase), new PropertyMetadata(null));
         public System.Windows.Media.ImageSource GlyphSource { get => (System.Windows.Media.ImageSource)GetValue(GlyphSourceProperty); set => SetValue(GlyphSourceProperty, value); }
+        public static readonly DependencyProperty CellTemplateSelectorProperty = DependencyProperty.Register(nameof(CellTemplateSelector), typeof(DataTemplateSelector), typeof(ColumnBase), new PropertyMetadata(null));
+        public DataTemplateSelector CellTemplateSelector { get => (DataTemplateSelector)GetValue(CellTemplateSelectorProperty); set => SetValue(CellTemplateSelectorProperty, value); }
     }
 }
