@@ -67,5 +67,17 @@ public partial class ItemEventArgs
     public double? CommissionRate { get; set; }
 
     public double? AddressCommissionRate { get; set; }
+    /// <summary>
+    /// The account chosen: its id.
+    /// </summary>
+    public int? SelectedAccount => this.Id;
+    /// <summary>
+    /// The text the editor shows for the item: its name.
+    /// </summary>
+    public string NewText => this.Name;
+    /// <summary>
+    /// Whether the user typed the item rather than picked it.
+    /// </summary>
+    public bool IsByUserInput { get; set; }
 }
 
