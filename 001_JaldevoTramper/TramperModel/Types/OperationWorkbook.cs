@@ -44,5 +44,28 @@ namespace Jaldevo.Tramper.Types
         public TimeCharter.TimeCharterOutPortSection PortSection { get; set; } = new TimeCharter.TimeCharterOutPortSection();
 
         public TimeCharter.TimeCharterOutPortSection GetPortSection() => PortSection;
+
+        /// <summary>
+        /// The voyage number of the operation.
+        /// </summary>
+        public string VoyageNo { get; set; }
+
+        /// <summary>
+        /// The company the operation is run for.
+        /// </summary>
+        public Company Company { get; set; } = new Company();
+
+        /// <summary>
+        /// The header its printed reports show.
+        /// </summary>
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
+
+        public PrintInfo PrintOption => PrintInfo;
+
+        public PrintInfo Operator => PrintInfo;
+
+        public PrintInfo Line => PrintInfo;
+
+        public PrintInfo ApprovalNameOption => PrintInfo;
     }
 }
