@@ -70,12 +70,27 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public PrintInfo PrintInfo { get; set; } = new PrintInfo();
 
-        public PrintInfo PrintOption => PrintInfo;
+        /// <summary>
+        /// The workbook's status, as the printed sheets show it.
+        /// </summary>
+        public string Status { get; set; }
 
-        public PrintInfo Operator => PrintInfo;
+        /// <summary>
+        /// The name the workbook is saved under.
+        /// </summary>
+        public string WorkbookName { get; set; }
+
+        public PrintInfo PrintOption => PrintInfo;
 
         public PrintInfo Line => PrintInfo;
 
         public PrintInfo ApprovalNameOption => PrintInfo;
+
+        /// <summary>
+        /// The file the workbook was opened from or saved to.
+        /// </summary>
+        public string FileName { get; set; }
+
+        public string Title { get; set; }
     }
 }

@@ -36,8 +36,22 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The base currency, as the sheet reports name it.
+        /// </summary>
+        public string CurrencyUnit => Currency;
+
+        public string GetCurrencyCode() => Currency;
+
+        public string CurrencyCode => Currency;
+
+        /// <summary>
         /// The name of the sheet's local (base) currency.
         /// </summary>
         public string LocalCurrencyName => Currency;
+
+        /// <summary>
+        /// The base currency the rates are given against.
+        /// </summary>
+        public string BaseCurrency => Currency;
     }
 }

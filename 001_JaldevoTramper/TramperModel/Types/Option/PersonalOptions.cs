@@ -98,12 +98,42 @@ namespace Jaldevo.Tramper.Types.Option
         /// </summary>
         public Jaldevo.Tramper.Types.PrintInfo PrintInfo { get; set; } = new Jaldevo.Tramper.Types.PrintInfo();
 
+        /// <summary>
+        /// The names of the approval boxes, first to fourth, as the sheet reports read them.
+        /// </summary>
+        public string UserSign => Approval0;
+
+        public string UserSign2 => Approval1;
+
+        public string UserSign3 => Approval2;
+
+        public string UserSign4 => Approval3;
+
+        public string CalculateApprovalCode() => Approval0;
+
+        public string GetApprovalName1() => Approval1;
+
+        public string GetApprovalName2() => Approval2;
+
+        public string GetApprovalName3() => Approval3;
+
+        /// <summary>
+        /// The number of decimal places the sheet reports print amounts with.
+        /// </summary>
+        public int Decimal { get; set; }
+
         public Jaldevo.Tramper.Types.PrintInfo PrintOption => PrintInfo;
 
         public Jaldevo.Tramper.Types.PrintInfo Line => PrintInfo;
 
         public Jaldevo.Tramper.Types.PrintInfo ApprovalNameOption => PrintInfo;
 
-        public Jaldevo.Tramper.Types.PrintInfo DefaultApprovalManager => PrintInfo;
+        public string CO_APPROVAL1_USER => Approval0;
+
+        public string CO_APPROVAL2_USER => Approval1;
+
+        public string CO_APPROVAL3_USER => Approval2;
+
+        public string CO_APPROVAL4_USER => Approval3;
     }
 }
