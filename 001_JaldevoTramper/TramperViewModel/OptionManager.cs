@@ -33,5 +33,11 @@ namespace Jaldevo.Tramper.ViewModel
         /// The program's base currency; null until the user sets it.
         /// </summary>
         public string MainCurrency { get; set; }
+
+        public Jaldevo.Tramper.Types.Option.PersonalOptions PersonalOptions => Setting;
+
+        public Jaldevo.Tramper.Types.Option.DisplayOptions DisplayOptions => Jaldevo.Tramper.Types.OptionSettings.Current.DisplayOption;
+
+        public Jaldevo.Tramper.Types.Option.CommonOptions CommonOptions { get; } = new Jaldevo.Tramper.Types.Option.CommonOptions();
     }
 }

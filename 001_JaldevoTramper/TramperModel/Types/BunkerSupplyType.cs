@@ -12,11 +12,17 @@ namespace Jaldevo.Tramper.Types
         EcaMain,
         NormalSub,
         EcaSub,
+        MainNormal = NormalMain,
+        MainEca = EcaMain,
+        SubNormal = NormalSub,
+        SubEca = EcaSub,
         MainEngine = NormalMain,
         AuxiliaryEngine = NormalSub,
         EcaMainEngine = EcaMain,
         EcaAuxiliaryEngine = EcaSub,
         VoyageCharter,
         TimeCharter,
+        MGO,
+        ECA = Eca,
     }
 }

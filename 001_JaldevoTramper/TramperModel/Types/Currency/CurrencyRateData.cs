@@ -35,6 +35,8 @@ namespace Jaldevo.Tramper.Types.Currency
             return copy;
         }
 
+        public string CurrencyCode => Currency;
+
         /// <summary>
         /// The base currency, as the sheet reports name it.
         /// </summary>
@@ -42,7 +44,7 @@ namespace Jaldevo.Tramper.Types.Currency
 
         public string GetCurrencyCode() => Currency;
 
-        public string CurrencyCode => Currency;
+        public string LocalCurrency => Currency;
 
         /// <summary>
         /// The name of the sheet's local (base) currency.

@@ -32,6 +32,13 @@ namespace Jaldevo.Tramper.Types.Option
         public void SetDefaultDisplayScale() => DisplayScale = DefaultDisplayScale;
 
         /// <summary>
+        /// Whether ports are shown with their full country name and with their time zone.
+        /// </summary>
+        public bool ShowFullCountryName { get; set; } = Jaldevo.Types.PortSettings.DefaultShowFullCountryName;
+
+        public bool ShowTimeZone { get; set; } = Jaldevo.Types.PortSettings.DefaultShowTimeZone;
+
+        /// <summary>
         /// The decimal places numbers are shown with (the reports take the fourth), the decimal
         /// places of percentages and the unit times are shown in.
         /// </summary>

@@ -2,7 +2,8 @@ namespace Jaldevo.Tramper.Report.Operation
 {
     /// <summary>
     /// The controls, bands, parameters and data sources of the report, and the InitializeComponent
-    /// that creates them; no designer part of the report lays them out.
+    /// that creates them and hooks the handlers of the pieces; no designer part of the report lays
+    /// them out.
     /// </summary>
     public partial class VoyageComparisonReport
     {
@@ -66,6 +67,7 @@ namespace Jaldevo.Tramper.Report.Operation
         private DevExpress.XtraReports.UI.XRTableRow DurationBallastRow;
         private DevExpress.XtraReports.UI.XRTableRow CharterBaseRow;
         private DevExpress.XtraReports.UI.DetailReportBand CharterBase;
+        private DevExpress.XtraReports.UI.XRLabel VesselType;
 
         private void InitializeComponent()
         {
@@ -128,6 +130,21 @@ namespace Jaldevo.Tramper.Report.Operation
             DurationBallastRow = new DevExpress.XtraReports.UI.XRTableRow();
             CharterBaseRow = new DevExpress.XtraReports.UI.XRTableRow();
             CharterBase = new DevExpress.XtraReports.UI.DetailReportBand();
+            VesselType = new DevExpress.XtraReports.UI.XRLabel();
+
+            // The handlers the report's pieces hold, on the controls they are written for.
+            BeforePrint += VoyageComparisonReport_BeforePrint;
+            ParametersRequestSubmit += VoyageComparisonReport_ParametersRequestSubmit;
+            VesselType.BeforePrint += VesselType_BeforePrint;
+            totalDurationBar.BeforePrint += TotalDurationBar_BeforePrint;
+            totalRevenueBar.BeforePrint += TotalRevenueBar_BeforePrint;
+            totalExpenseBar.BeforePrint += TotalExpenseBar_BeforePrint;
+            charterBaseBar.BeforePrint += CharterBaseBar_BeforePrint;
+            profitBar.BeforePrint += ProfitBar_BeforePrint;
+            labelTotalRevenue.BeforePrint += ChartCurrencyData_BeforePrint;
+            labelTotalExpense.BeforePrint += ChartCurrencyData_BeforePrint;
+            labelTotalCharterBase.BeforePrint += ChartCurrencyData_BeforePrint;
+            labelTotalProfit.BeforePrint += ChartCurrencyData_BeforePrint;
         }
     }
 }

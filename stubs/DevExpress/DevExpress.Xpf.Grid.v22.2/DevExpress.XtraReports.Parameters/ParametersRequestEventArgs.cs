@@ -7,5 +7,8 @@ namespace DevExpress.XtraReports.Parameters
         public ParametersRequestEventArgs(ParameterInfo[] parametersInformation) { ParametersInformation = parametersInformation; }
 
         public ParameterInfo[] ParametersInformation { get; }
+
+        public ParameterInfo[] Info => ParametersInformation;
+        public System.Collections.Generic.IEnumerable<Parameter> Parameters => System.Linq.Enumerable.Select(ParametersInformation, i => i.Parameter);
     }
 }
