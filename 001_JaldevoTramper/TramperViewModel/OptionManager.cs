@@ -29,6 +29,11 @@ namespace Jaldevo.Tramper.ViewModel
         /// </summary>
         public Jaldevo.Tramper.Types.Option.PersonalOptions Setting => Jaldevo.Tramper.Types.OptionSettings.Current.PersonalOptions;
 
+        /// <summary>
+        /// The program's base currency; null until the user sets it.
+        /// </summary>
+        public string MainCurrency { get; set; }
+
         public Jaldevo.Tramper.Types.Option.PersonalOptions PersonalOptions => Setting;
 
         public Jaldevo.Tramper.Types.Option.DisplayOptions DisplayOptions => Jaldevo.Tramper.Types.OptionSettings.Current.DisplayOption;
