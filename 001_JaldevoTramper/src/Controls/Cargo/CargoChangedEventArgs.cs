@@ -1,20 +1,17 @@
-using System;
-
 namespace Jaldevo.Tramper.Controls.Cargo
 {
     /// <summary>
-    /// The cargo a cargo editor now holds.
+    /// The cargo a cargo editor now holds, as the item of the cargo list it was chosen from.
     /// </summary>
-    public class CargoChangedEventArgs : EventArgs
+    public class CargoChangedEventArgs : FolderItemEventArgs
     {
         public CargoChangedEventArgs(int? cargoId, string cargoName)
+            : base(cargoId, cargoName, false)
         {
-            CargoId = cargoId;
-            CargoName = cargoName;
         }
 
-        public int? CargoId { get; }
+        public int? CargoId => Id;
 
-        public string CargoName { get; }
+        public string CargoName => Name;
     }
 }
