@@ -19,5 +19,9 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         /// True when the owner pays the supply.
         /// </summary>
         public bool IsOwnerAccount { get; set; }
+
+        public bool Sold { get; set; }
+
+        public bool Free { get; set; }
     }
 }

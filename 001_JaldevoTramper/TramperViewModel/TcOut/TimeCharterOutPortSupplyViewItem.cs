@@ -25,5 +25,12 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         /// The port the supply is taken at.
         /// </summary>
         public Port Port { get; set; }
+
+        /// <summary>
+        /// The kind of the supply (sold, free or neither) and its account.
+        /// </summary>
+        public TimeCharterOutPortSupply SupplyType => Supply;
+
+        public string BunkerName { get; set; }
     }
 }

@@ -6,5 +6,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     public class TimeCharterOutPortBunkerItem
     {
         public double? TotalConsumption { get; set; }
+
+        public string BunkerName { get; set; }
+
+        public bool IsEmpty => string.IsNullOrEmpty(BunkerName);
     }
 }

@@ -8,5 +8,13 @@ namespace Jaldevo.Tramper.Controls.Bunker
         /// Hands the chosen bunker to the grid cell the editor is shown in.
         /// </summary>
         public void PostEditor() => (DataContext as EditGridCellData)?.View?.PostEditor();
+
+        public bool EditorIsTextEditable() => IsTextEditable != false && !IsReadOnly;
+
+        public object EditorItemsSource
+        {
+            get => ItemsSource;
+            set => ItemsSource = value;
+        }
     }
 }

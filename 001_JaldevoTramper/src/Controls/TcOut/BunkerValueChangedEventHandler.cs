@@ -1,0 +1,4 @@
+namespace Jaldevo.Tramper.Controls.TcOut
+{
+    public delegate void BunkerValueChangedEventHandler(object sender, BunkerValueChangedEventArgs e);
+}
