@@ -247,6 +247,8 @@ namespace Jaldevo.Tramper.Types.Currency
         }
 
         /// <summary>
+        /// The sum of two amounts, in the left amount's currency.
+        /// </summary>
         public static CurrencyData operator +(CurrencyData left, CurrencyData right)
         {
             var sum = left.Copy();
