@@ -1,3 +1,5 @@
+using Jaldevo.Tramper.Types;
+
 namespace Jaldevo.Tramper.ViewModel.Monitor
 {
     public class MonitorVM
@@ -5,5 +7,7 @@ namespace Jaldevo.Tramper.ViewModel.Monitor
         private readonly MonitorVesselHandler vesselHandler = new MonitorVesselHandler();
 
         public MonitorVesselHandler GetVesselHandler() => vesselHandler;
+
+        public SheetType? SheetType { get; set; }
     }
 }

@@ -84,5 +84,6 @@ namespace DevExpress.Xpf.Grid
         public int[] GetSelectedRowHandles() => new int[0];
         public bool IsEditorActive { get; set; }
         public void SetFocusedRowCellValue(string fieldName, object value) { }
+        public DataControlBase Grid { get; set; }
     }
 }
