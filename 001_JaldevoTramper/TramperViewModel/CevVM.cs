@@ -22,5 +22,13 @@ namespace Jaldevo.Tramper.ViewModel
         {
             CharterPartyType = charterPartyType;
         }
+
+        /// <summary>
+        /// Edits the CEV given, with no sheet behind it.
+        /// </summary>
+        public void Initialize(Cev cev)
+        {
+            Data = cev;
+        }
     }
 }

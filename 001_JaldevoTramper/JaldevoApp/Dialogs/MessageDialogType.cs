@@ -7,4 +7,5 @@ public enum MessageDialogType
 	Warning,
 	Error,
 	OK,
+	Confirm = Question,
 }

@@ -42,5 +42,10 @@ namespace Jaldevo.Tramper.Types
         public double? CalculatedTotalAmount { get; set; }
 
         public bool IsIncludeTotalAmount { get; set; }
+
+        /// <summary>
+        /// True when the bonus is a value typed in directly, false when its detail dialog set it.
+        /// </summary>
+        public bool IsSimple { get; set; } = true;
     }
 }

@@ -41,5 +41,14 @@ namespace Jaldevo.Tramper.Types
         public bool IsEnableCevRateType { get => isEnableCevRateType; set => SetField(ref isEnableCevRateType, value); }
 
         public void SetCRT(CevRateType rateType) => RateType = rateType;
+
+        /// <summary>
+        /// True when the CEV is a value typed in directly, false when its detail dialog set it.
+        /// </summary>
+        public bool IsSimple { get; set; } = true;
+
+        public CevRateType RateUnit => RateType;
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -32,5 +32,9 @@ namespace Jaldevo.Tramper.Types
         public double? DailyHire { get => Rate; set => Rate = value; }
 
         public double? HireAddCommRate { get => AdditionalRate; set => AdditionalRate = value; }
+
+        public void SetDailyHire(double dailyHire) => DailyHire = dailyHire;
+
+        public void SetAddCommRate(double? addCommRate) => HireAddCommRate = addCommRate;
     }
 }

@@ -483,5 +483,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// The id of the port item last brought up to date; an estimation workbook keeps none.
         /// </summary>
         public string LastUpdatedPortItemId => null;
+
+        public List<string> SheetNames => Sheets.Select(s => s.Name).ToList();
+
+        /// <summary>
+        /// The position of the selected sheet; a position outside the sheets selects none.
+        /// </summary>
+        public int SelectedSheetIndex
+        {
+            get => Sheets.IndexOf(SelectedSheet);
+            set => SelectedSheet = value >= 0 && value < Sheets.Count ? Sheets[value] : null;
+        }
     }
 }

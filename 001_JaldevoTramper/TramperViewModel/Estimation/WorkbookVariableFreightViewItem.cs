@@ -7,5 +7,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     public class WorkbookVariableFreightViewItem
     {
         public bool IsTabled { get; set; }
+
+        public string Label { get; set; }
+
+        public double? Amount { get; set; }
     }
 }

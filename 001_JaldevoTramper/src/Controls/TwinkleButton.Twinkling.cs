@@ -25,5 +25,11 @@ namespace Jaldevo.Tramper.Controls
             get => IsTwinkling;
             set => IsTwinkling = value;
         }
+
+        public bool IsTwinkled
+        {
+            get => IsTwinkling;
+            set => IsTwinkling = value;
+        }
     }
 }

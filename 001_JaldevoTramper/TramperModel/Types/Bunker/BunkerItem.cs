@@ -26,5 +26,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         public int BunkerId { get => Id; set => Id = value; }
 
         public string BunkerNo { get; set; }
+
+        /// <summary>
+        /// Whether the bunker row is missing or names no bunker.
+        /// </summary>
+        public static bool IsNullOrEmpty<T>(BunkerParcelItem<T> item) => item == null || string.IsNullOrEmpty(item.BunkerName);
     }
 }

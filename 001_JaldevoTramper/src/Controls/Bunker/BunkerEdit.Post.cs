@@ -16,5 +16,14 @@ namespace Jaldevo.Tramper.Controls.Bunker
             get => ItemsSource;
             set => ItemsSource = value;
         }
+
+        /// <summary>
+        /// Hands the chosen bunker to the cell unless the popup was cancelled.
+        /// </summary>
+        public void DecodeValue(DevExpress.Xpf.Editors.PopupCloseMode closeMode)
+        {
+            if (closeMode != DevExpress.Xpf.Editors.PopupCloseMode.Cancel)
+                PostEditor();
+        }
     }
 }

@@ -14,6 +14,8 @@ using Jaldevo.Tramper.Dialogs;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.Model.Managers;
+using Jaldevo.Tramper.Report.Operation;
 using Jaldevo.Tramper.Windows;
 
 namespace Jaldevo.Tramper.Controls.Estimation
@@ -149,7 +151,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// <summary>
         /// Returns null for a simple CEV or one with no rate. The cell then shows its normal value.
         /// </summary>
-        private string GetCevDisplayText(Cev2 cev)
+        private string GetCevDisplayText(Cev cev)
         {
             if (cev.IsSimple || !cev.Rate.HasValue)
             {
@@ -384,11 +386,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
             CloseHireEditor(sender);
             var dialog = new CevWindow(
                 new DialogOwner(Window.GetWindow(this), WindowStartupLocation.CenterOwner),
-                (Cev2)ViewModel.Variables.Value.Hire.Cev.Clone());
+                (Cev)ViewModel.Variables.Value.Hire.Cev.Clone());
             dialog.ShowDialog(() => { ChangeCevData( dialog.GetCev());});
         }
 
-        private void ChangeCevData(Cev2 cev )
+        private void ChangeCevData(Cev cev )
         {            
             this.ViewModel.ChangeCevData(cev);
             this.StartApplyTwinkle();

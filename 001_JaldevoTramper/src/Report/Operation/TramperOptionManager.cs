@@ -21,5 +21,18 @@ namespace Jaldevo.Tramper.Report.Operation
         public int DecimalPlace { get; set; }
 
         public int DecimalPercent { get; set; }
+
+        public static TramperOptionManager Instance => Current;
+
+        /// <summary>
+        /// The options the estimation workbook reads.
+        /// </summary>
+        public TramperOptionManager Settings => this;
+
+        public int DecimalDigits => DecimalPlace;
+
+        public bool ConfirmApplyToAllSheets { get; private set; } = true;
+
+        public void SetConfirmApplyToAllSheets(bool confirm) => ConfirmApplyToAllSheets = confirm;
     }
 }
