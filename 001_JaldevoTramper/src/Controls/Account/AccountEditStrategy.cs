@@ -1,6 +1,5 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Grid.LookUp;
-using DevExpress.Xpf.Grid.Native;
 using System;
 using System.Collections.Generic;
 

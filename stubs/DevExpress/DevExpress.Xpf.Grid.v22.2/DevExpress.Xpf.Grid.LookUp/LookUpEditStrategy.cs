@@ -19,5 +19,9 @@ namespace DevExpress.Xpf.Grid.LookUp
         }
 
         protected string SearchText { get; set; }
+
+        protected DataViewBase View { get; set; }
+
+        protected string FilterString { get; set; }
     }
 }
