@@ -4,7 +4,6 @@ using DevExpress.XtraReports;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Linq;
 using Jaldevo.App.Report;
 
 public partial class BalancingDailyStatisticsReport : DevExpress.XtraReports.UI.XtraReport, IReport

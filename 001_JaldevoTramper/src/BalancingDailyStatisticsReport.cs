@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Option;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.ViewModel.Balancing;
@@ -14,7 +15,7 @@ public partial class BalancingDailyStatisticsReport : DevExpress.XtraReports.UI.
     private DevExpress.XtraReports.UI.TopMarginBand topMarginBand;
     private DevExpress.XtraReports.UI.BottomMarginBand bottomMarginBand;
     private DevExpress.XtraReports.UI.DetailBand detailBand;
-    private System.Windows.Forms.BindingSource statisticsBindingSource;
+    private DevExpress.DataAccess.ObjectBinding.ObjectDataSource statisticsBindingSource;
     private DevExpress.XtraReports.UI.DetailReportBand overviewDetailReport;
     private DevExpress.XtraReports.UI.DetailBand overviewDetailBand;
     private DevExpress.XtraReports.UI.DetailReportBand statisticsDetailReport;

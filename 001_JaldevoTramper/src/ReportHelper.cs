@@ -4,6 +4,7 @@ using System.Windows;
 using DevExpress.XtraReports.UI;
 using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing;
 using Jaldevo.Types;
 
 /// <summary>
@@ -32,4 +33,15 @@ public static class ReportHelper
             data.ReadXml(reader);
         ReportPrintHelper.ShowPrintPreview(owner, new XtraReport { DataSource = data }, zoom * 100);
     }
+
+    /// <summary>
+    /// Gives the cell the balancing its link opens: the balancing, its type, its workbook or its due date.
+    /// </summary>
+    public static void NewByHyperlinkParameters(XtraReport report, XRTableCell cell, BalancingItem item) => cell.Tag = item;
+
+    public static void NewTypeByHyperlinkParameters(XtraReport report, XRTableCell cell, BalancingItem item) => cell.Tag = item;
+
+    public static void NewWorkbookByHyperlinkParameters(XtraReport report, XRTableCell cell, BalancingItem item) => cell.Tag = item;
+
+    public static void NewDueDateByHyperlinkParameters(XtraReport report, XRTableCell cell, BalancingItem item) => cell.Tag = item;
 }

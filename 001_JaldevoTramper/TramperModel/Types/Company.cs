@@ -8,5 +8,12 @@ namespace Jaldevo.Tramper.Types
         public CurrencyItem BaseCurrency { get; set; }
 
         public string Name { get; set; }
+
+        public string Address { get; set; }
+
+        /// <summary>
+        /// The company logo image, as stored.
+        /// </summary>
+        public byte[] Logo { get; set; }
     }
 }

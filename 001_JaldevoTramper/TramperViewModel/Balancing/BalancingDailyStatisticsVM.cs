@@ -78,5 +78,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         /// Set while the daily statistics are printed.
         /// </summary>
         public bool IsStatisticsPrint { get; set; }
+
+        /// <summary>
+        /// The day the statistics are searched for, as a period of that day.
+        /// </summary>
+        public BalancingCalendarSearchData GetCurrentSearchData() => new BalancingCalendarSearchData
+        {
+            Period = new BalancingCalendarPeriod { Start = Date, End = Date },
+        };
     }
 }

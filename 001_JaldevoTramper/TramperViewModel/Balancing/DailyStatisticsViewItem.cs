@@ -21,5 +21,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         {
             return InvoiceStatuses;
         }
+
+        /// <summary>
+        /// The accounts of the balancing, as <see cref="AccountNames" />.
+        /// </summary>
+        public List<string> Accounts => AccountNames;
+
+        public List<string> Workbooks { get; } = new List<string>();
+
+        public List<string> Datafiles { get; } = new List<string>();
     }
 }

@@ -56,7 +56,7 @@ namespace Jaldevo.Tramper.Types.Option
         /// <summary>
         /// The user's company, by its name.
         /// </summary>
-        public Company Company => new Company { Name = CompanyName };
+        public Company Company => new Company { Name = CompanyName, Address = PersonalInfo.CompanyAddress, Logo = CompanyLogo };
 
         /// <summary>
         /// The formats the reports print dates, times, numbers and amounts in.
@@ -186,5 +186,16 @@ namespace Jaldevo.Tramper.Types.Option
         public Jaldevo.Types.TimeUnitType TimeType { get; set; }
 
         public int DecimalPlace { get => Decimal; set => Decimal = value; }
+
+        /// <summary>
+        /// The user's particulars the reports print, as <see cref="User" /> holds them.
+        /// </summary>
+        public string UserName => User.Name;
+
+        public string Position => User.Position;
+
+        public string Telephone => User.PhoneNumber;
+
+        public string Email { get; set; }
     }
 }

@@ -16,10 +16,9 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             new BalancingWeeklyStatisticsReport(viewModel.WeeklyStatisticsViewModel, scheduler, chart, true, folderName);
 
         /// <summary>
-        /// The daily statistics under the folders' names. The daily statistics report (BalancingDailyStatisticsReport)
-        /// is not in the build, so the report holds the statistics as its data with no layout of its own.
+        /// The daily statistics of the day, headed by the folders' names.
         /// </summary>
         public static XtraReport GetPrintReport(this BalancingListVM viewModel, BalancingDailyStatisticsVM dailyStatistics, BalancePrintType printType, string folderName) =>
-            new XtraReport { DataSource = dailyStatistics, DisplayName = folderName };
+            new BalancingDailyStatisticsReport(dailyStatistics, false, folderName);
     }
 }

@@ -1,0 +1,6 @@
+using System;
+
+public static class NullableDateChecker
+{
+    public static bool HasValue(ref DateTime? date) => date.HasValue;
+}
