@@ -77,5 +77,11 @@ namespace Jaldevo.Tramper.Types.Account
         public double? CommissionRate { get; set; }
 
         public double? AddressCommissionRate { get; set; }
+
+        public string Code { get; set; }
+
+        public bool IsGroup { get; set; }
+
+        public string ToCode() => Code;
     }
 }

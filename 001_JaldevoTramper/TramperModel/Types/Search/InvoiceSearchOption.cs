@@ -8,5 +8,9 @@ namespace Jaldevo.Tramper.Types.Search
         public InvoiceType? InvoiceType { get; set; }
 
         public Jaldevo.Types.IPort Port { get; set; }
+
+        public string VoyageNo { get; set; }
+
+        public string AccountCode { get; set; }
     }
 }

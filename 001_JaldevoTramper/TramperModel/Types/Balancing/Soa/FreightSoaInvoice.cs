@@ -34,5 +34,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// The invoice's base currency; the invoice holds no total amount.
         /// </summary>
         public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency };
+
+        public int? Id => no;
     }
 }

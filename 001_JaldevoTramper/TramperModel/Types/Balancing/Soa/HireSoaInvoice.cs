@@ -38,5 +38,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// Whether the invoice is receivable or payable.
         /// </summary>
         public ArApType ArApType { get; set; }
+
+        public int? Id => InvoiceId;
     }
 }

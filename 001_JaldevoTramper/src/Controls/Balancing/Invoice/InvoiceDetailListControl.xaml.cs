@@ -5,8 +5,6 @@ using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.App.Extensions;
 using Jaldevo.App.Windows;
-using Jaldevo.Data.Extensions;
-using Jaldevo.OwnerlessWindows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.Balancing.Invoice;

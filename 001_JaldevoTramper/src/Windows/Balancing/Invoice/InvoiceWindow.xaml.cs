@@ -311,6 +311,8 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
             // pending value is committed before the view model saves. ChangeFocusToCloseEditor
             // runs before save, reload, status, step and output actions for the same reason.
             ChangeFocusToCloseEditor();
+            if (!RaiseSaving())
+                return false;
 
             bool result;
             int? invoiceId = Invoice.InvoiceId;
