@@ -1,0 +1,7 @@
+namespace Jaldevo.Tramper.Types
+{
+    public enum MonitorEtaOption
+    {
+        UserSpeed,
+    }
+}

@@ -1,0 +1,6 @@
+namespace Jaldevo.Tramper.ViewModel.Monitor
+{
+    public enum MonitorBunkerGridViewOption
+    {
+    }
+}
