@@ -24,5 +24,15 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The position, in the voyage's ports, of the port the laytime is of.
         /// </summary>
         int SelectedPortKey { get; }
+
+        /// <summary>
+        /// The actual laytime lines counted; null while there are none.
+        /// </summary>
+        System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.LaytimeOperationActualItem> Items { get; }
+
+        /// <summary>
+        /// Whether the laytime may be applied to its ports.
+        /// </summary>
+        bool CanApply { get; }
     }
 }

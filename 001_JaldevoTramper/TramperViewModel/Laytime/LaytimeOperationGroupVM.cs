@@ -40,5 +40,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// The code of the group's operation.
         /// </summary>
         public string Operation { get; set; }
+
+        public bool CanApply { get; set; }
     }
 }

@@ -290,5 +290,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             LaytimeOperation.ExcludingRule = rule;
             CalculateLaytime();
         }
+
+        public VoyagePortItem PortItem => Port;
     }
 }

@@ -566,5 +566,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The hours the vessel works at the port: its duration; null when it has none.
         /// </summary>
         public double? OnPortOperationHour() => Duration;
+
+        public bool IsReadOnly { get; set; }
     }
 }
