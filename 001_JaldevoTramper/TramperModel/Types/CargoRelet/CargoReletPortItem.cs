@@ -420,5 +420,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The port's rotation type; null while no port is chosen.
         /// </summary>
         public PortRotationType? PortType => Port == null ? (PortRotationType?)null : RotationType;
+
+        public bool IsDraft { get; set; }
     }
 }

@@ -337,5 +337,9 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// The distance sailed to the port and the speed it is sailed at.
         /// </summary>
         public PortSeaDistance SeaDistance => new PortSeaDistance(TotalDistance, Speed);
+
+        public bool IsDraft { get; set; }
+
+        public bool IsDelete { get; set; }
     }
 }
