@@ -404,5 +404,7 @@ namespace Jaldevo.App.Windows
         /// Shows the window and runs <paramref name="onOk" /> when it closes with OK.
         /// </summary>
         public void Show(Action onOk) => ShowDialog(onOk);
+
+        public void InitWindow(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
     }
 }

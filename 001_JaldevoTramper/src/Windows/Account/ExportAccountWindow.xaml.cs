@@ -1,5 +1,3 @@
-using Jaldevo.App.Common;
-using Jaldevo.App.CommonData;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Common;
 using Jaldevo.Tramper.Services.MessageBox;
