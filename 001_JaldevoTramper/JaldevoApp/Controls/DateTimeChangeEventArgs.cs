@@ -36,5 +36,7 @@ namespace Jaldevo.App.Controls
         /// Puts <paramref name="value" /> into the editor in place of the time entered.
         /// </summary>
         public void UpdateEditorValue(DateTime? value) => NewValue = value;
+
+        public DateTime? Date => NewValue;
     }
 }

@@ -94,4 +94,20 @@ public static partial class DialogExtension
     /// Runs the action with the waiting indicator of the window that holds the element.
     /// </summary>
     public static void ShowWaiting(this FrameworkElement element, Action action) => ShowWaiting(Window.GetWindow(element), action);
+
+    /// <summary>
+    /// Awaits the action under the wait cursor.
+    /// </summary>
+    public static async System.Threading.Tasks.Task<T> ShowWaitingAsync<T>(this Window window, Func<System.Threading.Tasks.Task<T>> action)
+    {
+        System.Windows.Input.Mouse.OverrideCursor = System.Windows.Input.Cursors.Wait;
+        try
+        {
+            return await action();
+        }
+        finally
+        {
+            System.Windows.Input.Mouse.OverrideCursor = null;
+        }
+    }
 }

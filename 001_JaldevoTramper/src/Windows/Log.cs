@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Windows
         public static string Target([System.Runtime.CompilerServices.CallerMemberName] string caller = null) => caller;
 
         public static void Error(string target, Exception exception) => System.Diagnostics.Trace.TraceError("{0}: {1}", target, exception);
+
+        public static Logger Instance => Logger.Instance;
     }
 }

@@ -1,6 +1,5 @@
 using DevExpress.Data.Extensions;
 using DevExpress.Xpf.Editors;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Jaldevo.App.Controls;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
@@ -11,7 +10,6 @@ using Jaldevo.Tramper.ViewModel.Analyze;
 using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
-using System.Web.UI;
 using System.Windows;
 using System.Windows.Input;
 
@@ -44,7 +42,7 @@ public partial class ScanPortSofWindow : BaseWindow
     /// </summary>
     public static ScanPortSofWindow? Open(WindowPosition windowPosition, IPortItem? portItem, ObservableCollection<Attachment>? attachments = null)
     {
-        var scanFileSource = ScanFileSource.Create(windowPosition, attachments, Resource.PortSof);
+        var scanFileSource = ScanFileSourceWindow.SelectFileSource(windowPosition, attachments, Resource.PortSof);
         if (scanFileSource is null)
             return null;
 
