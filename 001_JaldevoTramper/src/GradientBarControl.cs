@@ -136,7 +136,7 @@ public class GradientBarControl : XRControl
 		InstanceHolder1333.bpaz(InstanceHolder1323.bpax(panel), second);
 	}
 
-	private void ApplyColorScheme(int index)
+	internal void ApplyColorScheme(int index)
 	{
 		// Indexes outside the listed cases leave the current colours unchanged.
 		switch (index)
@@ -161,7 +161,7 @@ public class GradientBarControl : XRControl
 	/// range or a zero largest magnitude returns factor unscaled, so the division below never
 	/// divides by zero.
 	/// </summary>
-	private float ScaleValue(double minimum, double maximum, double value, float factor = 1f)
+	internal float ScaleValue(double minimum, double maximum, double value, float factor = 1f)
 	{
 		double range = InstanceHolder4572.boje(maximum - minimum);
 		double magnitude = InstanceHolder4572.boje(minimum) > InstanceHolder4572.boje(maximum)
@@ -183,7 +183,7 @@ public class GradientBarControl : XRControl
 		return InstanceHolder1173.bozt((value - minimum) / range * (ConstantProvider.ckzr(21) - band) + band) * factor;
 	}
 
-	private double ComputeShare(double split, double value)
+	internal double ComputeShare(double split, double value)
 	{
 		// When both split and value equal the zero check, the ratio below would be zero over zero,
 		// so a fixed share is returned instead.

@@ -1,0 +1,7 @@
+using System.Drawing;
+using DevExpress.XtraPrinting;
+
+public static class InstanceHolder1293
+{
+    public static void bpar(Brick brick, RectangleF bounds) => brick.Rect = bounds;
+}

@@ -1,0 +1,4 @@
+public static class InstanceHolder4572
+{
+    public static double boje(double value) => System.Math.Abs(value);
+}

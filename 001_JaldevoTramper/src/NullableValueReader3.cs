@@ -1,0 +1,4 @@
+public static class NullableValueReader3
+{
+    public static double bcbg(ref double? value) => value.Value;
+}
