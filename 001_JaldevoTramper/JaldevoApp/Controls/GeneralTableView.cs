@@ -448,5 +448,11 @@ namespace Jaldevo.App.Controls
         }
 
         public void HandleEdgeNavigation(KeyEventArgs e, Action previous, Action next) => ProcessTabKey(e, previous, next);
-}
+
+        public GridColumn FirstColumn => VisibleColumns.FirstOrDefault();
+
+        public GridColumn LastColumn => VisibleColumns.LastOrDefault();
+
+        public bool IsFirstColumnFocused => Grid?.CurrentColumn != null && Grid.CurrentColumn == FirstColumn;
+    }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jaldevo.Tramper.Types.Monitor;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
 
@@ -29,5 +30,12 @@ namespace Jaldevo.Tramper.Types
 
             return index == 0 && isCircular && items.Count > 1 ? items[items.Count - 1] : null;
         }
+
+        /// <summary>
+        /// The monitored port before <paramref name="portItem" />; null for the first port or one
+        /// the list does not hold.
+        /// </summary>
+        public static MonitorPortItem GetPreviousItem(this IList<MonitorPortItem> portItems, MonitorPortItem portItem) =>
+            GetPrevious(portItems, portItem, false);
     }
 }

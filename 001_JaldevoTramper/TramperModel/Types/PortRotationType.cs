@@ -33,5 +33,7 @@ namespace Jaldevo.Tramper.Types
         Ballast,
         Terminal,
         Port,
+        TcOut,
+        Start,
     }
 }

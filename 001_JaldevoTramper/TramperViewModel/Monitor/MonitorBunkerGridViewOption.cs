@@ -2,5 +2,8 @@ namespace Jaldevo.Tramper.ViewModel.Monitor
 {
     public enum MonitorBunkerGridViewOption
     {
+        AddReportOnly,
+        AddConsumptionInReport,
+        AddTotalConsumption,
     }
 }

@@ -4,7 +4,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.DataModel;
-using Jaldevo.DataViewerModel;
 using Jaldevo.Tramper.Converters.Monitor;
 using Jaldevo.Tramper.Environments;
 using Jaldevo.Tramper.Types;
@@ -788,7 +787,7 @@ namespace Jaldevo.Tramper.Controls.Monitor
                 if (focusedItem == null)
                     return;
 
-                if (tvPortSection.IsLastColumnFocused == false)
+                if (tvPortSection.IsLastColumnFocused() == false)
                     return;
 
                 // Tab or Right on the last column wraps past the charter-out rows to the first

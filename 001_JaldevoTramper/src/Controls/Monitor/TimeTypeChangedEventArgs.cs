@@ -1,0 +1,15 @@
+using System;
+using Jaldevo.Types;
+
+namespace Jaldevo.Tramper.Controls.Monitor
+{
+    public class TimeTypeChangedEventArgs : EventArgs
+    {
+        public TimeTypeChangedEventArgs(TimeUnitType timeType)
+        {
+            TimeType = timeType;
+        }
+
+        public TimeUnitType TimeType { get; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Jaldevo.Tramper.Controls.Monitor
+{
+    public class TimeZoneChangedEventArgs : EventArgs
+    {
+        public TimeZoneChangedEventArgs(TimeSpan timeZone)
+        {
+            TimeZone = timeZone;
+        }
+
+        public TimeSpan TimeZone { get; }
+    }
+}
