@@ -3,5 +3,6 @@ namespace Jaldevo.Tramper.Types
     public enum MonitorEtaOption
     {
         UserSpeed,
+        Custom,
     }
 }

@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.ViewModel.Monitor
         AddReportOnly,
         AddConsumptionInReport,
         AddTotalConsumption,
+        Rob,
+        ConsumptionForecast,
+        ConsumptionCalculate,
     }
 }

@@ -26,5 +26,10 @@ namespace Jaldevo.Tramper.Controls.Monitor
             if (e.NewValue is TimeSpan timeZone)
                 ChangeTimeZone?.Invoke(this, new TimeZoneChangedEventArgs(timeZone));
         }
+
+        public void RefreshViewModel()
+        {
+            Refresh();
+        }
     }
 }

@@ -1,0 +1,8 @@
+using System;
+
+namespace Jaldevo.Tramper.Controls.Monitor
+{
+    public class MonitorTimeTypeChangeArgs : EventArgs
+    {
+    }
+}
