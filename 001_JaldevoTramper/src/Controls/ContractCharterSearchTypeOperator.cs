@@ -1,7 +1,6 @@
 #nullable disable
 using DevExpress.Data.Filtering;
 using Jaldevo.Tramper.Dialogs.Balancing;
-using Jaldevo.Tramper.Types.QueryType;
 using System;
 
 namespace Jaldevo.Tramper.Controls;

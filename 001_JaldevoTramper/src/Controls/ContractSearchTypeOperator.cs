@@ -2,7 +2,6 @@
 using System;
 using DevExpress.Data.Filtering;
 using Jaldevo.Tramper.Dialogs.Balancing;
-using Jaldevo.Tramper.Types.QueryType;
 
 namespace Jaldevo.Tramper.Controls
 {
