@@ -32,5 +32,7 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public TimeCharterOutPortSupply SupplyType => Supply;
 
         public string BunkerName { get; set; }
+
+        public TcOutCostingType TcOutCostingType { get; set; }
     }
 }
