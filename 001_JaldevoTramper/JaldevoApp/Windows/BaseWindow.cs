@@ -406,5 +406,15 @@ namespace Jaldevo.App.Windows
         public void Show(Action onOk) => ShowDialog(onOk);
 
         public void InitWindow(WindowPosition windowPosition, Window window) => InitializeWindow(windowPosition, window);
+
+        /// <summary>
+        /// A position for a window that this one places but does not own.
+        /// </summary>
+        public OwnerlessWindowPosition OwnerlessWindowPosition => new OwnerlessWindowPosition(this);
+
+        /// <summary>
+        /// Shows <paramref name="message" /> as a yes/no question; true for yes.
+        /// </summary>
+        public bool ShowMessageBox(string message) => ShowQuestion(this, message);
     }
 }

@@ -279,5 +279,7 @@ namespace Jaldevo.App.Windows
         /// The position of a window opened over <paramref name="owner" />, centred on it.
         /// </summary>
         public static WindowPosition GetPosition(Window owner) => new WindowPosition(owner, WindowStartupLocation.CenterOwner);
+
+        public void SetDialog(Window window) => SetWindow(window);
     }
 }

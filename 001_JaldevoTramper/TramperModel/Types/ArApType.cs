@@ -15,5 +15,6 @@ namespace Jaldevo.Tramper.Types
         Receivable,
         Ap,
         Recievable,
+        Expense,
     }
 }

@@ -31,5 +31,7 @@ namespace Jaldevo.Tramper.Types
         LinerTerm,
         HireSoa,
         FreightSoa,
+        CpHire,
+        OffHire,
     }
 }

@@ -71,5 +71,14 @@ namespace Jaldevo.Tramper.Types
         /// The workbook's number and description as the workbook edit shows and takes it.
         /// </summary>
         public string WorkbookNumberDescr { get => workbook_name; set => workbook_name = value; }
+
+        /// <summary>
+        /// The external document filed for the workbook's expense item; null when none.
+        /// </summary>
+        public int? ExternalDocumentId { get; set; }
+
+        public int? ExpenseId { get; set; }
+
+        public int? ExpenseItemId { get; set; }
     }
 }

@@ -343,5 +343,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public TimeCharterPortSummary Operation_DelqPerformanceVoyageDetail => PortSection.Summary;
 
         public VesselSection Operation_VesselInformation => VesselSection;
+
+        public string TcContractNo { get; set; }
+
+        /// <summary>
+        /// The operation expense of the time charter's case.
+        /// </summary>
+        public int? CaseExpenseId { get; set; }
     }
 }

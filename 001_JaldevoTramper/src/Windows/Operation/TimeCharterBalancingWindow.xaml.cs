@@ -49,7 +49,7 @@ public partial class TimeCharterBalancingWindow : BaseWindow
 
         Title = $"TC Balancing - {viewModel.TimeCharterVM.TimeCharter.TcContractNo}";
 
-        idlcInvoice.ViewModel = viewModel.InvoiceDetailListVM;
+        idlcInvoice.InitializeViewModel(viewModel.InvoiceDetailListVM);
 
         // The window opens on the first operation expense summary, or on null when there are no
         // expenses.

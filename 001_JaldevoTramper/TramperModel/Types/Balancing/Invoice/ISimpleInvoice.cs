@@ -18,5 +18,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         string Currency { get; }
 
         ArApType ArApType { get; }
+
+        OperationInvoice OperationInvoice { get; }
     }
 }

@@ -83,5 +83,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         /// The invoice's currency; the heading holds no amount.
         /// </summary>
         public CurrencyItem GetTotal() => new CurrencyItem { Currency = Currency };
+
+        /// <summary>
+        /// The invoice as its operation's expense sees it.
+        /// </summary>
+        public OperationInvoice OperationInvoice => new OperationInvoice { ExpenseId = Workbook?.ExpenseId, InvoiceType = InvoiceType };
     }
 }

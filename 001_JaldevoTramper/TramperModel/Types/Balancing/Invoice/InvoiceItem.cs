@@ -41,5 +41,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         public string InvoicedCurrency { get; set; }
 
         public Voyage.VoyageItem Voyage { get; set; }
+
+        public int? AutoCpHireId { get; set; }
     }
 }

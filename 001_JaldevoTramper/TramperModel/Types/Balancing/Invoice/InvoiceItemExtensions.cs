@@ -44,5 +44,18 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
         /// </summary>
         public static string ToInvoiceNumberOrSoaNo(this InvoiceItem invoice) =>
             string.IsNullOrEmpty(invoice.InvoiceNumber) && invoice.SoaId.HasValue ? invoice.SoaId.Value.ToString() : invoice.InvoiceNumber;
+
+        public static InvoiceItem ToInvoiceItem(this HireSoaInvoice invoice, ISoa soa)
+        {
+            var invoiceItem = invoice.ToInvoiceItem(default(VoyageItem));
+            invoiceItem.SoaId = soa?.SoaId;
+            invoiceItem.AutoCpHireId = invoice.AutoCpHireId;
+            return invoiceItem;
+        }
+
+        /// <summary>
+        /// Only an invoice not saved yet can still change its type.
+        /// </summary>
+        public static bool IsCanChangeType(this InvoiceItem invoice) => invoice.Id == 0;
     }
 }

@@ -40,5 +40,12 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public ArApType ArApType { get; set; }
 
         public int? Id => InvoiceId;
+
+        /// <summary>
+        /// The automatically made CP hire the invoice comes from; null for an invoice made by hand.
+        /// </summary>
+        public int? AutoCpHireId { get; set; }
+
+        public Invoice.InvoiceExpenseDetail InvoiceExpenseDetail { get; set; }
     }
 }

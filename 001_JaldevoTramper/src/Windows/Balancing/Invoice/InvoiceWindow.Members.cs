@@ -99,5 +99,26 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
             viewModel.LoadInvoice(invoiceId, openType);
             return viewModel;
         }
+
+        /// <summary>
+        /// The workbooks whose expense items the invoice is checked against.
+        /// </summary>
+        public System.Collections.Generic.List<OperationWorkbookInfo> OperationWorkbookInfoList { get; set; } = new System.Collections.Generic.List<OperationWorkbookInfo>();
+
+        /// <summary>
+        /// A new invoice of <paramref name="workbook" />.
+        /// </summary>
+        public static InvoiceWindow Load(Types.Balancing.Invoice.ISimpleInvoice invoice, WindowPosition position, OperationWorkbookInfo workbook)
+        {
+            var window = Create(invoice, position);
+            if (workbook is not null)
+            {
+                window.SetWorkbook(workbook);
+            }
+
+            return window;
+        }
+
+        public Types.Balancing.Invoice.InvoiceItem GetInvoiceItem() => Types.Balancing.Invoice.InvoiceItemExtensions.ToInvoiceItem(Invoice);
     }
 }

@@ -80,5 +80,26 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                 return result;
             }
         }
+
+        /// <summary>
+        /// The workbooks whose expense items the statement's invoices are checked against.
+        /// </summary>
+        public System.Collections.Generic.List<OperationWorkbookInfo> OperationWorkbookInfoList { get; set; } = new System.Collections.Generic.List<OperationWorkbookInfo>();
+
+        /// <summary>
+        /// A new statement of <paramref name="workbook" />'s time charter.
+        /// </summary>
+        public static HireSoaWindow Load(Types.Balancing.Soa.HireSoa soa, System.Collections.Generic.List<Types.Balancing.Soa.HireSoaInvoice> invoices, WindowPosition windowPosition, OperationWorkbookInfo workbook)
+        {
+            var window = CreateNew(soa, invoices, windowPosition);
+            if (workbook is not null)
+            {
+                window.OperationWorkbookInfoList.Add(workbook);
+            }
+
+            return window;
+        }
+
+        public System.Collections.Generic.List<Types.Balancing.Soa.HireSoaInvoice> GetInvoiceItemList() => GetLoadedInvoices();
     }
 }
