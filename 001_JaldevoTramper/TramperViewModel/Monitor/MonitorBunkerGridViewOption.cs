@@ -2,5 +2,11 @@ namespace Jaldevo.Tramper.ViewModel.Monitor
 {
     public enum MonitorBunkerGridViewOption
     {
+        AddReportOnly,
+        AddConsumptionInReport,
+        AddTotalConsumption,
+        Rob,
+        ConsumptionForecast,
+        ConsumptionCalculate,
     }
 }
