@@ -2,7 +2,7 @@ using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Controls.Estimation;
-using Jaldevo.Tramper.Controls.Prepayment;
+using Jaldevo.Tramper.Types;
 
 /// <summary>
 /// Cargo Relet Letter Report.

@@ -109,5 +109,11 @@ namespace Jaldevo.Tramper.Types
         /// The number display options (as <see cref="General" />).
         /// </summary>
         public Option.GeneralOption Display => General;
+
+        public static OptionSettings Manager => Current;
+
+        public Option.ReportOptions Report => PersonalOptions.ReportOptions;
+
+        public Option.PersonalOptions Global => PersonalOptions;
     }
 }

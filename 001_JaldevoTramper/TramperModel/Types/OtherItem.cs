@@ -66,5 +66,12 @@ namespace Jaldevo.Tramper.Types
         /// Whether the line is used: it holds an amount.
         /// </summary>
         public bool Usage => Amount.HasValue;
+
+        /// <summary>
+        /// True for a line left out of the printed other items.
+        /// </summary>
+        public bool NDV { get; set; }
+
+        public double? AmountOnSale => Amount;
     }
 }

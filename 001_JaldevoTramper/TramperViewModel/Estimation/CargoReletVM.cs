@@ -486,5 +486,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (SheetId.HasValue)
                 EstimationSheetIds.Add(SheetId.Value);
         }
+
+        public CargoReletSheet Estimation => Sheet;
     }
 }

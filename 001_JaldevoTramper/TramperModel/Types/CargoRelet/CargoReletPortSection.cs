@@ -54,5 +54,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// demurrage is due, so no despatch can be earned.
         /// </summary>
         public bool IsCpExceedMin(CargoReletPortItem item, CharterPartyType cpType) => item.Cp(cpType).Demurrage > 0;
+
+        public CargoReletPortTotal Total { get; set; } = new CargoReletPortTotal();
     }
 }

@@ -156,5 +156,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// The result section: the totals with each side's commissions and charges.
         /// </summary>
         public CargoReletResultSection ResultSection => Result;
+
+        /// <summary>
+        /// The company that operates the estimate.
+        /// </summary>
+        public Company OperatingCompany { get; set; } = new Company();
+
+        public TimeZoneData TimeZone { get; set; } = new TimeZoneData();
     }
 }

@@ -32,5 +32,10 @@ namespace Jaldevo.Tramper.Types.Option
         /// Whether durations are shown in days or hours.
         /// </summary>
         public Jaldevo.Types.TimeUnitType TimeType { get; set; }
+
+        /// <summary>
+        /// How unit costs are shown in the currency's amounts.
+        /// </summary>
+        public int CurrencyUnitCostViewType { get; set; }
     }
 }

@@ -197,5 +197,7 @@ namespace Jaldevo.Tramper.Types.Option
         public string Telephone => User.PhoneNumber;
 
         public string Email { get; set; }
+
+        public Company OperatingCompany => Company;
     }
 }

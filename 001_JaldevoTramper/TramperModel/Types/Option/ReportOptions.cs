@@ -12,5 +12,15 @@ namespace Jaldevo.Tramper.Types.Option
         public Jaldevo.Types.TimeUnitType TimeType { get; set; }
 
         public Report.PortConditionReportFormat PortConditionReportFormat { get; set; }
+
+        /// <summary>
+        /// Whether a printed port name carries the port's address.
+        /// </summary>
+        public bool IncludeAddresses { get; set; }
+
+        /// <summary>
+        /// Whether a printed port name carries the port's contacts.
+        /// </summary>
+        public bool IncludeContacts { get; set; }
     }
 }

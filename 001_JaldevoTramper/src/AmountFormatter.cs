@@ -1,0 +1,4 @@
+public static class AmountFormatter
+{
+    public static object bhmg(object total) => total;
+}

@@ -1,0 +1,6 @@
+using DevExpress.XtraReports.UI;
+
+public static class InstanceHolder4843
+{
+    public static int bqcp(PrintOnPageEventArgs e) => e.PageIndex;
+}
