@@ -5,26 +5,14 @@ using Jaldevo.Tramper.Types;
 namespace Jaldevo.Tramper.Report.Operation
 {
     /// <summary>
-    /// The subreport of the time charter comparison report that lists a sub engine (generator) consumption table.
+    /// The subreport of the time charter comparison report that lists a sub engine (generator) consumption
+    /// table: the main engine table's subreport over the sub engine items.
     /// </summary>
-    public class VesselSubConsumptionTimeCharterSubreport : XtraReport
+    public class VesselSubConsumptionTimeCharterSubreport : VesselConsumptionTimeCharterSubreport
     {
-        private readonly StyleUsing parentStyleUsing;
-
-        /// <summary>
-        /// Bound to <paramref name="items" /> and shown only when they are some; it takes the style use of the
-        /// subreport control that holds it.
-        /// </summary>
         public VesselSubConsumptionTimeCharterSubreport(IList<VesselSpeedConsumptionItem> items, BunkerSupplyType supplyType, StyleUsing parentStyleUsing)
+            : base(items, supplyType, parentStyleUsing)
         {
-            this.parentStyleUsing = parentStyleUsing;
-            SupplyType = supplyType;
-            DataSource = items;
-            Visible = items != null && items.Count > 0;
         }
-
-        public BunkerSupplyType SupplyType { get; }
-
-        public override StyleUsing ParentStyleUsing => parentStyleUsing ?? base.ParentStyleUsing;
     }
 }
