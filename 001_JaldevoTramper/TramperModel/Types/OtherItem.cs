@@ -73,5 +73,15 @@ namespace Jaldevo.Tramper.Types
         public bool NDV { get; set; }
 
         public double? AmountOnSale => Amount;
+
+        /// <summary>
+        /// True for a line charged by a unit.
+        /// </summary>
+        public bool IsChargeUnitApplied { get; set; }
+
+        /// <summary>
+        /// The unit the line is charged by.
+        /// </summary>
+        public string ChargeUnitValue { get; set; }
     }
 }
