@@ -83,5 +83,12 @@ namespace Jaldevo.Tramper.Types
         /// The unit the line is charged by.
         /// </summary>
         public string ChargeUnitValue { get; set; }
+
+        /// <summary>
+        /// True for a line whose subject names something known not to be supported.
+        /// </summary>
+        public bool KnownIdentityError { get; set; }
+
+        public string ItemSubject { get; set; }
     }
 }
