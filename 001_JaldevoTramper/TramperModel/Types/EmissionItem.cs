@@ -36,5 +36,12 @@ namespace Jaldevo.Tramper.Types
         /// Whether the line is used: it holds a value.
         /// </summary>
         public bool Usage => Value.HasValue;
+
+        /// <summary>
+        /// True for a line converted to standard-state gas.
+        /// </summary>
+        public bool IsSaiCO2 { get; set; }
+
+        public string Content => Item;
     }
 }

@@ -30,7 +30,7 @@ namespace Jaldevo.Tramper.Controls
             string contentText = emissionItem.Content;
             // Only the row whose content equals the shared standard gas text gets the extra
             // resource note, on a new line.
-            if (contentText == ViewModel.Types.EmissionItems.Instance.StandardGasText) //"標準状態ガス量-基準ガス量-行き"
+            if (contentText == Types.EmissionItems.Instance.StandardGasText) //"標準状態ガス量-基準ガス量-行き"
             {
                 contentText = string.Concat(contentText, Environment.NewLine, Properties.Resources.ResourceManager.GetString("EmissionItemCellTooltip"));
             };
