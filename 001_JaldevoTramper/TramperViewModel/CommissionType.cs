@@ -13,5 +13,6 @@ namespace Jaldevo.Tramper.ViewModel
         LinerTerm,
         Freight,
         Hire,
+        Account,
     }
 }

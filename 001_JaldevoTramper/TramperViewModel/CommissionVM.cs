@@ -113,5 +113,7 @@ namespace Jaldevo.Tramper.ViewModel
 
         private static CommissionViewItem GetItem(ObservableCollection<CommissionViewItem> items, int listIndex) =>
             listIndex >= 0 && listIndex < items.Count ? items[listIndex] : null;
+
+        public CommissionType Type => CommissionType;
     }
 }

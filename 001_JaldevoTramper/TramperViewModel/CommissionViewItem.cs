@@ -77,5 +77,10 @@ namespace Jaldevo.Tramper.ViewModel
         }
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
+        /// The row's account.
+        /// </summary>
+        public int? Value => Account;
     }
 }

@@ -14,5 +14,7 @@ namespace DevExpress.Xpf.Grid
         public RowData RowData { get => (RowData)GetValue(RowDataProperty); set => SetValue(RowDataProperty, value); }
         public object Row => RowData?.Row;
         public object GetCellValue() => Value;
+        public static readonly DependencyProperty DataProperty = DependencyProperty.Register(nameof(Data), typeof(object), typeof(GridColumnData), new PropertyMetadata(default(object)));
+        public object Data { get => (object)GetValue(DataProperty); set => SetValue(DataProperty, value); }
     }
 }
