@@ -38,5 +38,10 @@ namespace Jaldevo.Tramper.Types
         public static string GetNameAndCountryStringText(this IPort port, bool showFullCountryName, bool showTimeZone) => (port as Port)?.ToDisplayName(showFullCountryName, showTimeZone) ?? port?.GetDisplayPortName(showFullCountryName, false);
 
         public static string GetShowPortFullName(this IPort port, bool showFullCountryName, bool showTimeZone) => port.GetNameAndCountryStringText(showFullCountryName, showTimeZone);
+
+        /// <summary>
+        /// The offset from UTC as it is shown under a time zone of type <paramref name="type" />.
+        /// </summary>
+        public static string GetUtcOffsetString(this TimeSpan offset, TimeZoneType type) => Jaldevo.Tramper.Extensions.TimeSpanExtensions.ToDisplayOffsetText(offset, new TimeZoneData { Type = type });
     }
 }
