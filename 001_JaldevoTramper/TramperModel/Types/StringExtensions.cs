@@ -19,10 +19,5 @@ namespace Jaldevo.Tramper.Types
         /// The text, or null when it is empty.
         /// </summary>
         public static string NullIfEmpty(this string text) => string.IsNullOrEmpty(text) ? null : text;
-
-        /// <summary>
-        /// Whether the text holds anything.
-        /// </summary>
-        public static bool HasValue(this string text) => !string.IsNullOrEmpty(text);
     }
 }

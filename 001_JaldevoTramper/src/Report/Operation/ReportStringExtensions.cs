@@ -9,8 +9,6 @@ namespace Jaldevo.Tramper.Report.Operation
     {
         public static bool IsNullOrWhiteSpace(this string text) => string.IsNullOrWhiteSpace(text);
 
-        public static bool IsNotNullOrEmpty(this string text) => !string.IsNullOrEmpty(text);
-
         /// <summary>
         /// Whether the two texts are the same, character by character (ordinal).
         /// </summary>
