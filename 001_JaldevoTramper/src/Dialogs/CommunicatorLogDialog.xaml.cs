@@ -5,14 +5,11 @@ using System.Windows;
 using System.Windows.Input;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
-using Jaldevo.Tramper.Util;
 using System.Text;
 using System.Diagnostics;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Core;
 using System.Windows.Controls;
-using DevExpress.Data.Linq;
-using TramperFileHub;
 
 namespace Jaldevo.Tramper.Dialogs
 {
