@@ -5,5 +5,8 @@ namespace Jaldevo.Tramper.Legacy
         None,
         Percent,
         Amount,
+        UnitRate,
+        Percentage,
+        Lumpsum,
     }
 }
