@@ -34,5 +34,10 @@ namespace Jaldevo
         /// Whether the text is set: not null and not empty.
         /// </summary>
         public static bool HasValue(this string value) => !string.IsNullOrEmpty(value);
+
+        /// <summary>
+        /// Whether the two texts are equal when case is ignored.
+        /// </summary>
+        public static bool EqualsIgnoreCase(this string value, string other) => string.Equals(value, other, System.StringComparison.OrdinalIgnoreCase);
     }
 }

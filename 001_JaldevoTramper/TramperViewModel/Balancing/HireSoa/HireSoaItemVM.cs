@@ -16,5 +16,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.HireSoa
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
 
         public string Remark { get; set; }
+
+        /// <summary>
+        /// The hire statement the item belongs to.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Balancing.Soa.HireSoa HireSoaObj { get; set; } = new Jaldevo.Tramper.Types.Balancing.Soa.HireSoa();
     }
 }

@@ -19,5 +19,10 @@ namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
         public double? Quantity { get => quantity; set => SetField(ref quantity, value); }
 
         public SoaAddCommission AddCommission { get; set; } = new SoaAddCommission();
+
+        /// <summary>
+        /// The reservation the freight belongs to; the freight takes its rate type.
+        /// </summary>
+        public FreightSoaReservation Owner { get; set; }
     }
 }

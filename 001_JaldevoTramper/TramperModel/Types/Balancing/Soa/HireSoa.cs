@@ -19,5 +19,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// True when the statement is made out to a management company, which gets no address commission.
         /// </summary>
         public bool IsManagementCompany { get; set; }
+
+        /// <summary>
+        /// The hire of the statement: the hire of its invoice.
+        /// </summary>
+        public HireSoaHire Hire => Invoice.Hire;
     }
 }

@@ -8,5 +8,10 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     public class HireSoaHire
     {
         public ObservableCollection<HireSoaHireItem> Items { get; } = new ObservableCollection<HireSoaHireItem>();
+
+        /// <summary>
+        /// The unit of time the hire is charged by.
+        /// </summary>
+        public TimeCharterTimeUnitType TimeUnitType { get; set; }
     }
 }
