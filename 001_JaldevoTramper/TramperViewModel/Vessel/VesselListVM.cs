@@ -27,7 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// </summary>
         public IEnumerable<VesselData> GetSelectedVesselDataSource() => SelectedVesselDataSource;
 
-        public ObservableCollection<VesselItem> Vessels { get; } = new ObservableCollection<VesselItem>();
+        public ObservableCollection<VesselItem> Items { get; } = new ObservableCollection<VesselItem>();
 
         /// <summary>
         /// The vessel folders; null until the list is first refreshed.
@@ -132,9 +132,9 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             };
             items = OrderDirection == OrderDirection.Descending ? items.OrderByDescending(key) : items.OrderBy(key);
 
-            Vessels.Clear();
+            Items.Clear();
             foreach (var item in items.Skip((pageNumber - 1) * fetchCount).Take(fetchCount))
-                Vessels.Add(item);
+                Items.Add(item);
         }
 
         /// <summary>

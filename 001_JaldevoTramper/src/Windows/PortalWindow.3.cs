@@ -179,7 +179,7 @@ namespace Jaldevo.Tramper.Windows
             {
                 this.vlcVesselList = new VesselListControl();
                 this.vlcVesselList.Margin = new Thickness(12);
-                this.vlcVesselList.Height = 20;
+                this.vlcVesselList.FontSize = 20;
                 this.vlcVesselList.InitializeViewModel(this.vesselListViewModel);
             }
 

@@ -105,6 +105,7 @@ namespace Jaldevo.Tramper.Windows
                 PortalViewModel = AppViewModel.Current.Portal
             };
 
+            this.olcOperationList.InitializeViewModel(operationListViewModel);
             olcOperationList.ChangeRootFolderClick += this.OlcOperationList_ChangeRootFolderClick;
 
             this.tiOperation.Content = olcOperationList;
@@ -282,6 +283,7 @@ namespace Jaldevo.Tramper.Windows
                 DataContext = statisticsViewModel
             };
 
+            this.scStatisticsControl.InitializeViewModel(statisticsViewModel);
             this.tiStatistics.Content = scStatisticsControl;
 
             return this.scStatisticsControl;

@@ -237,6 +237,25 @@ namespace Jaldevo.Tramper.Windows
 
         private CargoListControl GetCargoControl() => GetCargoListControl();
 
+        /// <summary>
+        /// Builds the list of the selected main tab on its first selection, then refreshes the tab.
+        /// </summary>
+        private void BvMain_TabSelected(object sender, RibbonPropertyChangedEventArgs e)
+        {
+            var tab = e.NewValue as BackstageTabItem;
+            if (tab == tiEstimation) GetEstimationListControl();
+            else if (tab == tiOperation) GetOperationListControl();
+            else if (tab == tiOperationPromotion) GetOperationPromotionControl();
+            else if (tab == tiContract) GetContractListControl();
+            else if (tab == tiCargoList) GetCargoListControl();
+            else if (tab == tiAccountList) GetAccountListControl();
+            else if (tab == tiBalance) GetBalancingListControl();
+            else if (tab == tiStatistics) GetStatisticsControl();
+            else if (tab == tiVesselList || tab == mtiVessel) GetVesselListControl();
+            else if (tab == tiPortDaList || tab == mtiPortDa) GetPortDaListControl();
+            BvMain_SelectedTabChanged(sender, e);
+        }
+
         private void Window_Loaded(object sender, RoutedEventArgs e) => previousTab = bvMain.SelectedTab;
 
         private void PortalWindow_Activated(object sender, EventArgs e) => ActivateNoticeAlarm();

@@ -69,7 +69,7 @@ namespace Jaldevo.Tramper.Windows
         AccountListControl control = new() { Margin = new Thickness(12) };
         control.FontSize = 20;
 
-        control.DataContext = accountListViewModel;
+        control.InitializeViewModel(accountListViewModel);
 
         // The chained assignment stores the control in the field and in the tab at once. A second
         // call therefore never replaces the tab content.
@@ -103,7 +103,7 @@ namespace Jaldevo.Tramper.Windows
         BalancingListControl control = new() { Margin = new Thickness(12) };
         control.FontSize = 20;
 
-        control.DataContext = balancingListViewModel;
+        control.InitializeViewModel(balancingListViewModel);
 
         tiBalance.Content = blcBalanceList = control;
       }
@@ -146,7 +146,7 @@ namespace Jaldevo.Tramper.Windows
         CargoListControl control = new() { Margin = new Thickness(12) };
         control.FontSize = 20;
 
-        control.DataContext = cargoListViewModel;
+        control.InitializeViewModel(cargoListViewModel);
 
         // ReSharper disable once PossibleNullReferenceException
         tiCargoList.Content = clcCargoList = control;
@@ -165,7 +165,7 @@ namespace Jaldevo.Tramper.Windows
         ContractListControl control = new() { Margin = new Thickness(12) };
         control.FontSize = 20;
 
-        control.DataContext = contractListViewModel;
+        control.InitializeViewModel(contractListViewModel);
 
         tiContract.Content = clcContractList = control;
       }
