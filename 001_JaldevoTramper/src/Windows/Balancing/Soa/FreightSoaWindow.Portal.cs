@@ -5,8 +5,20 @@ using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Soa
 {
-    public partial class FreightSoaWindow
+    public partial class FreightSoaWindow : IBalancingWindow
     {
+        /// <summary>
+        /// The portal's balancing lists find an open statement by this id.
+        /// </summary>
+        public int? BalancingId => SoaId;
+
+        /// <summary>
+        /// A statement has no item to go to (the other copy of this window does nothing here either).
+        /// </summary>
+        public void ShowItem(string itemId)
+        {
+        }
+
         /// <summary>
         /// The statement the portal opens: <paramref name="balancingId" /> for a saved one, null for a new one.
         /// </summary>
