@@ -8,6 +8,9 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
     /// </summary>
     public class VesselDetailReport : XtraReport
     {
-        public static VesselDetailReport Create(VesselData vessel) => new VesselDetailReport { DataSource = vessel };
+        /// <summary>
+        /// The vessel particulars report (<see cref="ReportDocument" />, which the portal's vessel list prints too).
+        /// </summary>
+        public static XtraReport Create(VesselData vessel) => new ReportDocument(vessel);
     }
 }

@@ -88,13 +88,16 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
 
         /// <summary>
         /// A dialog of the vessel that tells <paramref name="saved" /> of each save, with the id the
-        /// vessel had when the dialog opened (null for a new vessel) and the vessel as saved.
+        /// vessel had when the dialog opened (null for a new vessel) and the vessel as saved; a stored
+        /// vessel gets its performance and CII, as <see cref="CreateVesselDialog(WindowPosition, Types.VesselData, bool)" /> gives them.
         /// </summary>
         public VesselDialog(WindowPosition windowPosition, Types.VesselData vessel, Action<int?, Types.VesselData> saved, bool isReadOnly)
             : this(windowPosition, vessel, isReadOnly)
         {
             var openedVesselId = VesselId;
             VesselSaved += (sender, savedVessel) => saved?.Invoke(openedVesselId, savedVessel);
+            if (VesselId != null)
+                LoadVesselPerformanceAndCii();
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -8,13 +7,9 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
     public static class VesselUtility
     {
         /// <summary>
-        /// Exports the report under <paramref name="title" /> to <paramref name="folder" /> (the temporary folder when null), for sending.
+        /// Exports the report and opens a new message with it under <paramref name="title" /> (the vessel dialog's e-mail button).
         /// </summary>
-        public static string CreateExportReport(Window owner, XtraReport report, string title, string folder, ExportFormat format, bool openAfterExport)
-        {
-            var path = Path.Combine(folder ?? Path.GetTempPath(), title + "." + format.ToString().ToLowerInvariant());
-            report.ExportToPdf(path);
-            return path;
-        }
+        public static void CreateExportReport(Window owner, XtraReport report, string title, string body, ExportFormat format, bool attach) =>
+            Controls.Portal.EmailHelper.ExportAndSendEmail(owner, report, title, body, format, attach);
     }
 }
