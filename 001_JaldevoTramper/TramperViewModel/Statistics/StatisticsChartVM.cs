@@ -14,6 +14,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public StatisticsChartPurposeType PurposeType { get; private set; }
         public StatisticsChartOption Option { get; } = new StatisticsChartOption();
         public ObservableCollection<StatisticsChartSeriesViewItem> Folders { get; } = new ObservableCollection<StatisticsChartSeriesViewItem>();
+        public ObservableCollection<StatisticsChartSeriesViewItem> Series { get; } = new ObservableCollection<StatisticsChartSeriesViewItem>();
         public StatisticsPeriodType StatisticsPeriod { get; set; }
         public StatisticsChartStyleType StyleType { get; private set; }
         public StatisticsChartPaletteType PaletteType { get; private set; }
