@@ -539,7 +539,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             if (viewModel.AccountFolders == null) viewModel.RefreshAccounts();
             var position = Window.GetWindow(this).GetWindowPosition(WindowStartupLocation.CenterOwner);
             Folder folder = viewModel.AccountFolders[viewModel.SelectedFolder.FolderId.Value];
-            bool? succeeded = new TranslationWindow(position, translationType, folder).ShowDialog();
+            bool? succeeded = new ImportAccountWindow(position, translationType, folder).ShowDialog();
             // Any result other than an explicit false, including null, refreshes the list.
             if (succeeded != false) viewModel.RefreshAccounts();
         }
@@ -550,7 +550,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         // Handle when Export event raised
         private void HandleExportEvent(AccountTranslationType translationType)
         {
-            new TranslationWindow(Window.GetWindow(this).GetWindowPosition(WindowStartupLocation.CenterOwner), translationType)?.ShowDialog();
+            new ExportAccountWindow(Window.GetWindow(this).GetWindowPosition(WindowStartupLocation.CenterOwner), translationType)?.ShowDialog();
         }
 
         #endregion
