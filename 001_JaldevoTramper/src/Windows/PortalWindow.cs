@@ -217,6 +217,7 @@ namespace Jaldevo.Tramper.Windows
       try
       {
         InitializeComponent();
+        RunStartupChecks();
       }
       finally
       {
