@@ -15,7 +15,7 @@ namespace Jaldevo.Tramper.Types
         Master,
         CommercialContract,
         HireContract,
-        VC,
-        TC,
+        VC = VoyageCharter,
+        TC = TimeCharter,
     }
 }

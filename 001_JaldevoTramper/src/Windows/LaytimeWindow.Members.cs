@@ -28,7 +28,7 @@ namespace Jaldevo.Tramper.Windows
 
         public static LaytimeWindow Load(int? workbookId, VoyageSheet voyageSheet, int focusedPortIndex, PersonalInfo personalInfo, WindowPosition position,
                                          string voyageNumber, OperationWorkbook operationWorkbook, bool removeEmptyOrComplete, bool startChangeValue) =>
-            new LaytimeWindow(voyageNumber, voyageSheet, focusedPortIndex, position, personalInfo, operationWorkbook, true);
+            new LaytimeWindow(voyageNumber, voyageSheet, focusedPortIndex, position, personalInfo, operationWorkbook, isFreightSoaMode: operationWorkbook != null);
 
         public static LaytimeWindow Load(int? workbookId, CargoReletSheet cargoReletSheet, CharterPartyType initialCharterPartyType, int focusedPortIndex, PersonalInfo personalInfo,
                                          WindowPosition position, string voyageNumber, OperationWorkbook operationWorkbook, bool startChangeValue) =>

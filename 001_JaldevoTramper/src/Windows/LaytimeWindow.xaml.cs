@@ -402,8 +402,8 @@ namespace Jaldevo.Tramper.Windows
         /// </summary>
         private void WLaytime_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            Height = e.NewSize.Height > SystemParameters.PrimaryScreenHeight - 16 ? SystemParameters.PrimaryScreenHeight - 18 : 17;
-            Width = e.NewSize.Width > SystemParameters.PrimaryScreenWidth - 16 ? SystemParameters.PrimaryScreenWidth - 18 : 17;
+            Height = e.NewSize.Height > SystemParameters.PrimaryScreenHeight - 16 ? SystemParameters.PrimaryScreenHeight - 18 : e.NewSize.Height;
+            Width = e.NewSize.Width > SystemParameters.PrimaryScreenWidth - 16 ? SystemParameters.PrimaryScreenWidth - 18 : e.NewSize.Width;
         }
 
         /// <summary>
