@@ -298,11 +298,12 @@ namespace Jaldevo.App.Windows
         private bool? isModal;
 
         /// <summary>
-        /// Shows the print preview of a report at a zoom, in percent. No report engine is rebuilt
-        /// here, so there is no preview to show.
+        /// Shows the print preview of a report at a zoom, in percent.
         /// </summary>
         public void ShowPrintPreview(object report, double zoom)
         {
+            if (report is DevExpress.XtraReports.UI.XtraReport xtraReport)
+                PrintService.PreviewAndPrint(this, xtraReport, zoom);
         }
 
 
