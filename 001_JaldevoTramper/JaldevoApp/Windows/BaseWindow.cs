@@ -416,5 +416,10 @@ namespace Jaldevo.App.Windows
         /// Shows <paramref name="message" /> as a yes/no question; true for yes.
         /// </summary>
         public bool ShowMessageBox(string message) => ShowQuestion(this, message);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the style the application's resources define for windows.
+        /// </summary>
+        public void SetStyle(Window window) => window.SetResourceReference(StyleProperty, typeof(Window));
     }
 }

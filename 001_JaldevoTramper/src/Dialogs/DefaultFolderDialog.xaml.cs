@@ -1,6 +1,5 @@
 namespace Jaldevo.Tramper.Dialogs
 {
-    using Data;
     using Microsoft.Win32;
     using Microsoft.WindowsAPICodePack.Dialogs;
     using Jaldevo.App.Windows;
