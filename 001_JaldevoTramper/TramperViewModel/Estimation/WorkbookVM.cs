@@ -76,7 +76,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         private ISheetVM activeSheet;
         private ISheetVM getDistanceSheet;
-        private int tabIndex;
         private double printScale = 1;
 
         public event EventHandler<GetDistanceEndEventArgs> GetDistanceEnd;
@@ -133,7 +132,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public ISheetVM GetDistanceSheet { get => getDistanceSheet; set => Set(ref getDistanceSheet, value); }
 
-        public int TabIndex { get => tabIndex; set => Set(ref tabIndex, value); }
+        public int TabIndex { get => SelectedSheetIndex; set => SelectedSheetIndex = value; }
 
         public double PrintScale { get => printScale; set => Set(ref printScale, value); }
 

@@ -19,7 +19,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         public bool ShowOperationFromEstimation(Window owner, int vesselCode, CargoReletSheet sheet, int? operationYear, List<int> estimationSheetIds)
         {
-            var vm = new ToOperationVM { WorkbookId = (owner as IWorkbookWindow)?.WorkbookId ?? 0, Vessel = sheet.Vessel };
+            var vm = new ToOperationVM { WorkbookId = (owner as IWorkbookWindow)?.WorkbookId ?? 0, Workbook = (owner as WorkbookWindow)?.ViewModel.ActiveSheet, Vessel = sheet.Vessel };
             return new StartOperationWindow(vm, new WindowPosition(owner, WindowStartupLocation.CenterOwner)).ShowDialog() == true;
         }
     }

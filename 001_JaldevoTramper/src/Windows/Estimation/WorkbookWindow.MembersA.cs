@@ -111,6 +111,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         internal WorkbookWindow(WorkbookWindowOption option)
             : this(new WorkbookVM { WorkbookId = option.workbookId }, option.windowPosition)
         {
+            OpenOperation += (sender, operationId) => viewModel.RequestOpenNewWindow(operationId);
             viewModel.Load(option.workbookOpenType, option.sheetId);
             if (option.sheetId != null)
                 ActivateSheet(option.sheetId.Value);

@@ -105,10 +105,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private bool ShowOperationWindow(string voyageNumber, TimeCharterSheet sheet, Types.Contract.IContract contract, VesselData vessel)
         {
-            var vm = new ToOperationVM { WorkbookId = viewModel.WorkbookId ?? 0, Vessel = vessel ?? sheet.VesselData, VoyageNumber = voyageNumber };
+            var vm = new ToOperationVM { WorkbookId = viewModel.WorkbookId ?? 0, Workbook = viewModel.ActiveSheet, Vessel = vessel ?? sheet.VesselData, VoyageNumber = voyageNumber };
             if (contract != null)
                 vm.AddContractItem(ContractType.TimeCharter);
-            return new StartOperationWindow(vm, GetWindowPosition(WindowStartupLocation.CenterOwner)).ShowDialog() == true;
+            return StartOperation(vm);
         }
 
         /// <summary>

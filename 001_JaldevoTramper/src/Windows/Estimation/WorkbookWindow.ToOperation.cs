@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 using Jaldevo.Tramper.Types.Voyage;
@@ -18,8 +19,39 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private bool ShowOperationWindow(string scheduleTemplateName, VoyageSheet sheet, double? weather, IList<VoyageCargoItem> cargoes)
         {
-            var vm = new ToOperationVM { WorkbookId = viewModel.WorkbookId ?? 0, Vessel = sheet.VesselData, VoyageNumber = scheduleTemplateName };
-            return new StartOperationWindow(vm, GetWindowPosition(WindowStartupLocation.CenterOwner)).ShowDialog() == true;
+            var vm = new ToOperationVM { WorkbookId = viewModel.WorkbookId ?? 0, Workbook = viewModel.ActiveSheet, Vessel = sheet.VesselData, VoyageNumber = scheduleTemplateName };
+            return StartOperation(vm);
+        }
+
+        /// <summary>
+        /// Shows the start-operation window; once the operation is started, its window is asked
+        /// for as the first-commit start path does.
+        /// </summary>
+        private bool StartOperation(ToOperationVM vm)
+        {
+            var window = new StartOperationWindow(vm, GetWindowPosition(WindowStartupLocation.CenterOwner));
+            if (window.ShowDialog() != true)
+                return false;
+            openOperationHandler?.Invoke(this, window.OperationId);
+            return true;
+        }
+
+        private void UcVoyage_ToOperationClick(object sender, EventArgs e)
+        {
+            if (viewModel.ActiveSheet is VoyageVM voyageVM)
+                ToOperation(voyageVM);
+        }
+
+        private void UcCargoRelet_ToOperationClick(object sender, EventArgs e)
+        {
+            if (viewModel.ActiveSheet is CargoReletVM cargoReletVM)
+                ToOperation(cargoReletVM);
+        }
+
+        private void UcTimeCharter_ToOperationClick(object sender, EventArgs e)
+        {
+            if (viewModel.ActiveSheet is TimeCharterVM timeCharterVM)
+                ToOperation(timeCharterVM);
         }
     }
 }
