@@ -12,20 +12,23 @@ namespace Jaldevo.Tramper.Controls.Estimation
 {
     public partial class CargoReletPortControl
     {
-        public event EventHandler GetDistance;
+        /// <summary>
+        /// The handlers of the control's events under the names its pieces raise them by.
+        /// </summary>
+        private EventHandler GetDistance => GetDistanceClick;
 
-        public event EventHandler GetToDistance;
+        private EventHandler GetToDistance => ToDistanceClick;
 
-        public event EditValueChangedEventHandler EditValueChanged;
+        private EditValueChangedEventHandler EditValueChanged => TimeTypeChanged;
 
-        public event FocusedRowMoveHandler FocusedRowMoved;
+        private FocusedRowMoveHandler FocusedRowMoved => FocusedRowMove;
 
-        private EventHandler ShowRoutingPointDialog;
-        private EventHandler ShowPortConsumptionOptionDialog;
-        private EventHandler ShowIdleMarginDialog;
-        private EventHandler ShowWorkMarginDialog;
-        private EventHandler ShowSubFreightRateDialog;
-        private EventHandler headCpLdRateClickHandler;
+        private EventHandler ShowRoutingPointDialog => PortRoutingPointClick;
+        private EventHandler ShowPortConsumptionOptionDialog => PortConsumptionOptionClick;
+        private EventHandler ShowIdleMarginDialog => auar;
+        private EventHandler ShowWorkMarginDialog => auas;
+        private EventHandler ShowSubFreightRateDialog => auai;
+        private EventHandler headCpLdRateClickHandler => HeadCpLdRateClick;
 
         private CargoReletPortItem FocusedPortItem => gcGridControl.CurrentItem as CargoReletPortItem;
 

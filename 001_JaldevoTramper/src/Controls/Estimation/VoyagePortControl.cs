@@ -106,7 +106,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnSpeedConsumptionOption_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(this.spareHandlerAh, e);
+            RaiseEditButtonEventAndKeepFocus(this.SpeedConsumptionOptionClick, e);
         }
 
         private void BtnCanalPort_Click(object sender, RoutedEventArgs e)
