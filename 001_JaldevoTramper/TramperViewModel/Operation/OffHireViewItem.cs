@@ -30,6 +30,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public bool IsChecked { get; set; }
 
+        public System.DateTime? StartTime => OffHireItem?.StartTime;
+
+        public System.DateTime? EndTime => OffHireItem?.EndTime;
+
         public bool IsCopied() => OffHireItem?.IsCopied == true;
 
         public bool IsValueReferenced() => OffHireItem?.IsValueReferenced == true;

@@ -118,7 +118,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The answer of the closing question: "DONTCLOSE" keeps the window open.
         /// </summary>
-        public string QueryClose() => string.Empty;
+        public string QueryClose() => ResolveCloseResult();
 
         public void OpenFirefox(string url)
         {
