@@ -10,13 +10,28 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// <summary>
     /// View model of an operation workbook window: the workbook and its current sheet.
     /// </summary>
-    public class WorkbookVM : IWorkbookVM, IEditableWorkbookVM
+    public class WorkbookVM : IWorkbookVM, IEditableWorkbookVM, System.ComponentModel.INotifyPropertyChanged
     {
+        private ISheetVM selectedSheet;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
         public OperationWorkbook Workbook { get; set; }
 
         public ISheetVM Sheet => SelectedSheet;
 
-        public ISheetVM SelectedSheet { get; set; }
+        /// <summary>
+        /// The sheet on display; the sheet tabs follow it.
+        /// </summary>
+        public ISheetVM SelectedSheet
+        {
+            get => selectedSheet;
+            set
+            {
+                selectedSheet = value;
+                PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(SelectedSheet)));
+            }
+        }
 
         public int? WorkbookId { get; set; }
 

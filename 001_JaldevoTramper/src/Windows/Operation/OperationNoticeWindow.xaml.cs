@@ -53,6 +53,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             {
                 ViewModel.SetOption(dialog.MonitorOption!, dialog.NoticeOption!);
             };
+            dialog.ShowDialog();
         }
 
         private void BtnRefresh_Click(object sender, RoutedEventArgs e)
