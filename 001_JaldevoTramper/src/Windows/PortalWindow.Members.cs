@@ -229,6 +229,8 @@ namespace Jaldevo.Tramper.Windows
             fpmcMain ??= new FileBasePortalMainControl();
         }
 
+        internal Controls.Portal.Statistics.StatisticsControl StatisticsTabControl => GetStatisticsControl();
+
         private VesselListControl GetVesselControl() => GetVesselListControl();
 
         private AccountListControl GetAddressBookControl() => GetAccountListControl();

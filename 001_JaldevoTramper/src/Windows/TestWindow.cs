@@ -6,10 +6,8 @@ namespace Jaldevo.Tramper.Windows
     public static class TestWindow
     {
         /// <summary>
-        /// No test chart data is kept here; the portal then shows its statistics tab as it is.
+        /// Runs the chart test of the portal's statistics.
         /// </summary>
-        public static void TestStatisticsChart(PortalWindow portal)
-        {
-        }
+        public static void TestStatisticsChart(PortalWindow portal) => portal.StatisticsTabControl.TestChart();
     }
 }
