@@ -207,7 +207,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
 
         public void SaveLayout()
         {
-            var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(LayoutPath.PortalBalancingList);
+            var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LayoutPath.PortalBalancingList);
             try
             {
                 LayoutControlHelper.Set(key, nameof(PreviewWidth), PreviewWidth);
