@@ -5,7 +5,6 @@ namespace Jaldevo.Tramper.Types
         FullLoadOperationExpense,
         HireSoa,
         FreightSoa,
-        OperationExpense,
         TimeCharterOwner,
         Owner,
         Hire,
@@ -19,5 +18,6 @@ namespace Jaldevo.Tramper.Types
         Balancing,
         HireSoaFleetPayable,
         HireSoaFreightPayable,
+        OperationExpense = FullLoadOperationExpense,
     }
 }

@@ -71,6 +71,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
 
         public BalancingWeeklyStatisticsVM WeeklyStatisticsViewModel { get; } = new BalancingWeeklyStatisticsVM();
 
+        public BalancingAccountStatisticsVM AccountStatisticsViewModel { get; } = new BalancingAccountStatisticsVM();
+
+        public BalancingOutstandingVM OutstandingViewModel { get; } = new BalancingOutstandingVM();
+
         /// <summary>
         /// The conditions the list was opened with from a balancing window.
         /// </summary>

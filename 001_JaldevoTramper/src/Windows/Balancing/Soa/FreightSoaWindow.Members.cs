@@ -4,7 +4,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
-using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Soa
 {
@@ -51,7 +50,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         /// </summary>
         private bool ShowSaveNewWindow(Action<int> save)
         {
-            var window = new SaveNewWindow(BalancingType.FreightSoa, new WindowPosition(this, WindowStartupLocation.CenterOwner));
+            var window = SaveNewWindow.Load(FolderIdForSaveNew, new WindowPosition(this, WindowStartupLocation.CenterOwner));
             if (window.ShowDialog() != true || !window.SelectedFolderId.HasValue)
             {
                 return false;

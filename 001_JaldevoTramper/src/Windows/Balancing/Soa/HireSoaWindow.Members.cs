@@ -27,7 +27,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         /// </summary>
         private bool SaveNew(Action<int> save)
         {
-            var window = new SaveNewWindow(BalancingType.HireSoa, new WindowPosition(this, WindowStartupLocation.CenterOwner));
+            var window = SaveNewWindow.Load(FolderIdForSaveNew, new WindowPosition(this, WindowStartupLocation.CenterOwner));
             if (window.ShowDialog() != true || !window.SelectedFolderId.HasValue)
             {
                 return false;
