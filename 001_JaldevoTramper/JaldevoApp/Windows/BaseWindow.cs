@@ -298,11 +298,12 @@ namespace Jaldevo.App.Windows
         private bool? isModal;
 
         /// <summary>
-        /// Shows the print preview of a report at a zoom, in percent. No report engine is rebuilt
-        /// here, so there is no preview to show.
+        /// Shows the print preview of a report at a zoom, in percent.
         /// </summary>
         public void ShowPrintPreview(object report, double zoom)
         {
+            if (report is DevExpress.XtraReports.UI.XtraReport xtraReport)
+                PrintService.PreviewAndPrint(this, xtraReport, zoom);
         }
 
 
@@ -416,5 +417,10 @@ namespace Jaldevo.App.Windows
         /// Shows <paramref name="message" /> as a yes/no question; true for yes.
         /// </summary>
         public bool ShowMessageBox(string message) => ShowQuestion(this, message);
+
+        /// <summary>
+        /// Gives <paramref name="window" /> the style the application's resources define for windows.
+        /// </summary>
+        public void SetStyle(Window window) => window.SetResourceReference(StyleProperty, typeof(Window));
     }
 }
