@@ -38,6 +38,28 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// chosen.
         /// </summary>
         public bool? ShowDialogIfReady(Action onSelected) => ShowDialog(onSelected);
+
+        /// <summary>
+        /// Runs <paramref name="apply" /> when the list closes with a contract chosen; an exception
+        /// from it keeps the list open. The caller shows the list.
+        /// </summary>
+        public void SetAction(Action apply)
+        {
+            Closing += (sender, e) =>
+            {
+                if (DialogResult != true)
+                    return;
+
+                try
+                {
+                    apply();
+                }
+                catch (Exception)
+                {
+                    e.Cancel = true;
+                }
+            };
+        }
     
 
         /// <summary>
