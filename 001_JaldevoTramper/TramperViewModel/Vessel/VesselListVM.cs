@@ -117,6 +117,14 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
                 items = items.Where(v => v.Dwt >= searchMinDwt.Value);
             if (searchMaxDwt.HasValue)
                 items = items.Where(v => v.Dwt <= searchMaxDwt.Value);
+            if (!string.IsNullOrEmpty(searchFlag))
+                items = items.Where(v => (v.Flag ?? string.Empty).IndexOf(searchFlag, StringComparison.OrdinalIgnoreCase) >= 0);
+            if (searchMinBuilt.HasValue)
+                items = items.Where(v => v.Built >= searchMinBuilt.Value);
+            if (searchMaxBuilt.HasValue)
+                items = items.Where(v => v.Built <= searchMaxBuilt.Value);
+            if (searchVesselPerformance == true)
+                items = items.Where(v => v.IsExistVesselPerformance);
 
             Func<VesselItem, object> key = OrderField switch
             {

@@ -27,9 +27,9 @@ namespace Jaldevo.Tramper.Windows.Vessel
         public static VesselListWindow CreateForSelectBrows(WindowPosition windowPosition, bool isSelectMode) => Load(windowPosition, isSelectMode);
 
         /// <summary>
-        /// The vessel picked in the list, or null when none was picked.
+        /// The data the list holds of the vessel picked, or null when none was picked.
         /// </summary>
-        public Jaldevo.Tramper.Types.VesselData SelectedVessel => SelectedVesselId == 0 ? null : new Jaldevo.Tramper.Types.VesselData { Id = SelectedVesselId, VesselId = SelectedVesselId };
+        public Jaldevo.Tramper.Types.VesselData SelectedVessel => SelectedVesselId == 0 ? null : ((VesselListVM)vlcVesselList.DataContext).ReadVesselData(SelectedVesselId);
 
         /// <summary>
         /// Raised after a vessel opened from the list has been saved.
