@@ -150,11 +150,15 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saveVessel, isReadOnly);
 
         /// <summary>
-        /// The dialog of the vessel with the id, over <paramref name="owner" />.
+        /// Opens the dialog of the vessel with the id over <paramref name="owner" />, with its
+        /// performance and CII, as <see cref="Open" /> does; its openers only subscribe to its saves.
         /// </summary>
         public VesselDialog(Window owner, int? vesselId)
             : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), new Types.VesselData { VesselId = vesselId })
         {
+            if (VesselId != null)
+                LoadVesselPerformanceAndCii();
+            Show();
         }
 
         public int? Id => VesselId;

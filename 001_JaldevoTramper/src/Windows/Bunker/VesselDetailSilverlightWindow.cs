@@ -4,10 +4,11 @@ using Jaldevo.Tramper.Dialogs.Vessel;
 namespace Jaldevo.Tramper.Windows.Bunker
 {
     /// <summary>
-    /// The window that shows the details of a vessel: the vessel dialog.
+    /// The window that shows the details of a vessel: the vessel dialog, not yet shown (its opener shows it).
     /// </summary>
     internal static class VesselDetailSilverlightWindow
     {
-        public static Window CreateWindow(Window owner, int vesselKey) => new VesselDialog(owner, (int?)vesselKey);
+        public static Window CreateWindow(Window owner, int vesselKey) =>
+            VesselDialog.CreateVesselDialog(new Jaldevo.App.Windows.WindowPosition(owner, WindowStartupLocation.CenterOwner), new Types.VesselData { VesselId = vesselKey });
     }
 }
