@@ -58,6 +58,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyVoyageAnalysisSheet(voyageVM, analyzer);
             };
+            analyzer.ShowDialog();
         }
         #endregion
 
@@ -117,6 +118,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyFreightSimulatorCargo(voyageVM, freightSimulator);
             };
+            freightSimulator.ShowDialog();
         }
         #endregion
 
