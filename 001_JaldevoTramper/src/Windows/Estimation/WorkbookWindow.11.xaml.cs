@@ -99,7 +99,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenBallastBonus(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var voyageVoyageBallastBonus = (Types.BallastBonus)voyageVM.VoyageSheet.BallastBonus.Clone();
+            var voyageVoyageBallastBonus = (Types.BallastBonus)voyageVM.VoyageSheet.BallastBonus;
             // A vessel without ballast speed passes null rather than zero.
             double? ballastSpeed = voyageVM.VoyageSheet.VesselSection?.VesselSpeeds.Count > 0 ? voyageVM.VoyageSheet.VesselSection.VesselSpeeds[0].BallastSpeed : (double?)null;
             
