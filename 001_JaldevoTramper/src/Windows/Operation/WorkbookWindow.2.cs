@@ -205,7 +205,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             } //if
 
             // Off-hire entries can be edited only when the voyage is not a portal provider.
-            OffHireListDialog offHireList = new OffHireListDialog(windowPosition,voyageVM,viewModel.Workbook,viewModel.VesselData,!voyageVM.IsPortalProvider);
+            OffHireListDialog offHireList = new OffHireListDialog(windowPosition,voyageVM,viewModel.Workbook,viewModel.VesselData,voyageVM.IsPortalProvider);
 
             offHireList.ShowWaiting();
 

@@ -143,7 +143,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // The window edits a clone of the sheet, so changes reach the live sheet only through
             // the apply callback.
             seaMargin.window = new SeaMarginWindow(windowPosition,
-                (TimeCharterSheet)seaMargin.timeCharterVM.Sheet.Clone(), seaMargin.timeCharterVM.IsEditable);
+                (TimeCharterSheet)seaMargin.timeCharterVM.Sheet.Clone(), !seaMargin.timeCharterVM.IsEditable);
 
             seaMargin.window.ShowDialog(seaMargin.ApplySeaMargin);
         }
@@ -163,7 +163,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // Same as the sea margin: the idle margin window works on a clone and writes back only
             // through the apply callback.
             idleMargin.window = new IdleMarginWindow(windowPosition,
-                (TimeCharterSheet)idleMargin.timeCharterVM.Sheet.Clone(), idleMargin.timeCharterVM.IsEditable);
+                (TimeCharterSheet)idleMargin.timeCharterVM.Sheet.Clone(), !idleMargin.timeCharterVM.IsEditable);
 
             idleMargin.window.ShowDialog(idleMargin.ApplyIdleMargin);
         }

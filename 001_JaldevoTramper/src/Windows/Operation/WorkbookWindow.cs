@@ -356,7 +356,7 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ShowSeaMargin(CargoReletVM cargoReletVM, WindowPosition windowPosition)
         {
-            var window = new SeaMarginWindow(windowPosition, cargoReletVM.Sheet, cargoReletVM.IsEdit);
+            var window = new SeaMarginWindow(windowPosition, cargoReletVM.Sheet, cargoReletVM.IsEdit == false);
 
             // The clone is made inside the load callback, so it copies the state as it is when the
             // dialog loads, not when this method was called.
