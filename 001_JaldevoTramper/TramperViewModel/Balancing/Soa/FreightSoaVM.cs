@@ -56,6 +56,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public bool HasInvalidInvoice => Invoices.Any(invoice => invoice.Invoice.Status == InvoiceStatus.NotReleased);
 
+        public bool HasDifferentCurrency => Invoices.Select(invoice => invoice.Invoice.CurrencyRateData?.Currency).Distinct().Count() > 1;
+
         public double BalanceAmount { get; private set; }
 
         public int DecimalPlaces { get; private set; } = 2;
