@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.Contract;
@@ -12,12 +13,14 @@ namespace Jaldevo.Tramper.Windows.Balancing
     public partial class BalancingListWindow
     {
         /// <summary>
-        /// A list in select mode with the folder tab, placed by the WindowPosition its caller sets;
+        /// A list in select mode with the folder tab, placed by the WindowPosition its caller sets
+        /// (applied as the window opens, before Loaded reads its owner);
         /// <see cref="Confirmed" /> runs when a balancing is chosen or created.
         /// </summary>
         public BalancingListWindow()
             : this(new BalancingListVM(), null, true, true)
         {
+            SourceInitialized += (sender, e) => WindowPosition.SetLocation(WindowPosition, this);
             Loaded += (sender, e) => ApplySearchOption();
             Closing += (sender, e) =>
             {
