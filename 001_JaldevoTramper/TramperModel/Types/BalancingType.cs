@@ -9,7 +9,6 @@ namespace Jaldevo.Tramper.Types
         Owner,
         Hire,
         Voyage,
-        Freight,
         Regular,
         CeaseOfHire,
         DemurrageNotes,
@@ -19,5 +18,6 @@ namespace Jaldevo.Tramper.Types
         HireSoaFleetPayable,
         HireSoaFreightPayable,
         OperationExpense = FullLoadOperationExpense,
+        Freight = FreightSoa,
     }
 }
