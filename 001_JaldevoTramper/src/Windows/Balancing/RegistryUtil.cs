@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
         /// </summary>
         public static double ReadRegistry(RegistryKey key, string name, double defaultValue, double min, double max)
         {
-            if (!double.TryParse(key?.GetValue(name)?.ToString(), out var value))
+            if (!double.TryParse(key?.GetValue(name)?.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var value))
                 return defaultValue;
             return Math.Min(max, Math.Max(min, value));
         }
