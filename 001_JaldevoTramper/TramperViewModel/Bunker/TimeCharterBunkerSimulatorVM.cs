@@ -45,9 +45,13 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// </summary>
         public HashSet<BunkerType> HiddenBunkerTypes { get; } = new HashSet<BunkerType>();
 
-        public TimeCharterOutBunkerSimulation TcOutBunkerSimulation { get; private set; }
+        /// <summary>
+        /// The time charter out side's bunker simulation: the sheet's own, which the TC out
+        /// simulators hand back and the sheet's exclude flags are read from.
+        /// </summary>
+        public TimeCharterOutBunkerSimulation TcOutBunkerSimulation { get => Data.BunkerSimulation; private set => Data.BunkerSimulation = value; }
 
-        public TimeCharterOutBunkerSimulation TcOutLumpsumBunkerSimulation { get; private set; }
+        public TimeCharterOutBunkerSimulation TcOutLumpsumBunkerSimulation { get => Data.BunkerSimulation; private set => Data.BunkerSimulation = value; }
 
         public Dictionary<BunkerType, double?> PriceQuantities { get; } = new Dictionary<BunkerType, double?>();
 
@@ -133,13 +137,32 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
         public int SheetKey { get; set; }
 
-        public bool IsEmissionExcludingTcOutData { get; set; }
+        /// <summary>
+        /// The exclude flags of the sheet's bunker simulation (the window's check boxes show them from there).
+        /// </summary>
+        public bool IsEmissionExcludingTcOutData
+        {
+            get => Data.BunkerSimulation.IsEmissionExcludingTcOutData;
+            set { Data.BunkerSimulation.IsEmissionExcludingTcOutData = value; OnPropertyChanged(nameof(Data)); }
+        }
 
-        public bool IsCiiExcludingTcOutData { get; set; }
+        public bool IsCiiExcludingTcOutData
+        {
+            get => Data.BunkerSimulation.IsCiiExcludingTcOutData;
+            set { Data.BunkerSimulation.IsCiiExcludingTcOutData = value; OnPropertyChanged(nameof(Data)); }
+        }
 
-        public bool IsEuEtsExcludingTcOutData { get; set; }
+        public bool IsEuEtsExcludingTcOutData
+        {
+            get => Data.BunkerSimulation.IsEuEtsExcludingTcOutData;
+            set { Data.BunkerSimulation.IsEuEtsExcludingTcOutData = value; OnPropertyChanged(nameof(Data)); }
+        }
 
-        public bool IsConsumptionReportExcludingTcOutData { get; set; }
+        public bool IsConsumptionReportExcludingTcOutData
+        {
+            get => Data.BunkerSimulation.IsConsumptionReportExcludingTcOutData;
+            set { Data.BunkerSimulation.IsConsumptionReportExcludingTcOutData = value; OnPropertyChanged(nameof(Data)); }
+        }
 
         /// <summary>
         /// Quantities and unit prices entered for each supply of a port.
