@@ -14,7 +14,10 @@ namespace Jaldevo.Tramper.Types.Bunker
 
         public int Id { get; set; }
 
-        public BunkerBlendType Type { get; set; }
+        /// <summary>
+        /// The bunker's blend type, as <see cref="BlendType" />.
+        /// </summary>
+        public BunkerBlendType Type { get => BlendType; set => BlendType = value; }
 
         /// <summary>
         /// The bunker of <paramref name="sheet" /> named <paramref name="bunkerName" />; a sheet keeps no bunker list here, so there is none.

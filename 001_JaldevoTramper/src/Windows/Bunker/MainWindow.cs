@@ -12,13 +12,18 @@ namespace Jaldevo.Tramper.Windows.Bunker
         public static MainWindow Instance { get; } = new MainWindow();
 
         /// <summary>
-        /// Opens the window of a bunker of one fuel. A blended bunker's window is not in the build, so nothing opens for one.
+        /// Opens the window of the bunker: a single bunker's or a blended bunker's.
         /// </summary>
         public void OpenBunkerWindow(int? bunkerId, BunkerBlendType blendType)
         {
+            var windowPosition = new WindowPosition(Application.Current?.MainWindow, WindowStartupLocation.CenterScreen);
             if (blendType == BunkerBlendType.SingleBunker)
             {
-                SingleBunkerWindow.Create(bunkerId, new WindowPosition(Application.Current?.MainWindow, WindowStartupLocation.CenterScreen)).Show();
+                SingleBunkerWindow.Create(bunkerId, windowPosition).Show();
+            }
+            else if (blendType == BunkerBlendType.BlendedBunker || blendType == BunkerBlendType.Blended)
+            {
+                BlendedBunkerWindow.Create(bunkerId, windowPosition).Show();
             }
         }
     }
