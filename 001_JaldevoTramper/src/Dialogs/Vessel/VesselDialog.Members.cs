@@ -306,6 +306,19 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
 
         public VesselDialogSetter VesselDialogSetter => new VesselDialogSetter(this);
 
+        /// <summary>
+        /// Hands the tabs' events to the dialog's handlers of them, once the tabs are built.
+        /// </summary>
+        protected override void OnInitialized(EventArgs e)
+        {
+            base.OnInitialized(e);
+            ucVesselDetail.CiiEditValueChanged += UcVessel_CiiEditValueChanged;
+            ucVesselDetail.HyperLinkClick += UcVesselDetail_HyperLinkClick;
+            ucVesselPerformance.ReloadClick += BtnLoadVesselPerformance_Click;
+            ucVesselPerformance.CiiEditValueChanged += UcVessel_CiiEditValueChanged;
+            ucVesselCii.ModifyVesselDetailClick += UcVesselCii_ModifyVesselDetailClick;
+        }
+
         internal void ShowVessel(Types.VesselData vessel)
         {
             Item = (Types.VesselData)vessel?.Clone() ?? new Types.VesselData();
