@@ -5,12 +5,10 @@ namespace Jaldevo.Tramper.Types
         FullLoadOperationExpense,
         HireSoa,
         FreightSoa,
-        OperationExpense,
         TimeCharterOwner,
         Owner,
         Hire,
         Voyage,
-        Freight,
         Regular,
         CeaseOfHire,
         DemurrageNotes,
@@ -19,5 +17,7 @@ namespace Jaldevo.Tramper.Types
         Balancing,
         HireSoaFleetPayable,
         HireSoaFreightPayable,
+        OperationExpense = FullLoadOperationExpense,
+        Freight = FreightSoa,
     }
 }

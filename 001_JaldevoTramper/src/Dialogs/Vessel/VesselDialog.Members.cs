@@ -150,11 +150,15 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), response, saveVessel, isReadOnly);
 
         /// <summary>
-        /// The dialog of the vessel with the id, over <paramref name="owner" />.
+        /// Opens the dialog of the vessel with the id over <paramref name="owner" />, with its
+        /// performance and CII, as <see cref="Open" /> does; its openers only subscribe to its saves.
         /// </summary>
         public VesselDialog(Window owner, int? vesselId)
             : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), new Types.VesselData { VesselId = vesselId })
         {
+            if (VesselId != null)
+                LoadVesselPerformanceAndCii();
+            Show();
         }
 
         public int? Id => VesselId;
@@ -301,6 +305,19 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         }
 
         public VesselDialogSetter VesselDialogSetter => new VesselDialogSetter(this);
+
+        /// <summary>
+        /// Hands the tabs' events to the dialog's handlers of them, once the tabs are built.
+        /// </summary>
+        protected override void OnInitialized(EventArgs e)
+        {
+            base.OnInitialized(e);
+            ucVesselDetail.CiiEditValueChanged += UcVessel_CiiEditValueChanged;
+            ucVesselDetail.HyperLinkClick += UcVesselDetail_HyperLinkClick;
+            ucVesselPerformance.ReloadClick += BtnLoadVesselPerformance_Click;
+            ucVesselPerformance.CiiEditValueChanged += UcVessel_CiiEditValueChanged;
+            ucVesselCii.ModifyVesselDetailClick += UcVesselCii_ModifyVesselDetailClick;
+        }
 
         internal void ShowVessel(Types.VesselData vessel)
         {
