@@ -95,9 +95,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The vessel the time charter is estimated for; null until one is chosen.
+        /// The vessel the time charter is estimated for: the sheet's; null until one is chosen.
         /// </summary>
-        public VesselData VesselData { get; set; }
+        public VesselData VesselData { get => Estimation.VesselData; set => Estimation.VesselData = value; }
         public int? SheetId { get; set; }
 
         public VesselData Vessel => VesselData;
@@ -542,14 +542,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public System.Collections.Generic.IList<TimeCharterPortItem> GetDistanceList() => Estimation.Legs;
 
         /// <summary>
-        /// The sheet as it is saved: with the view model's vessel when the sheet has none.
+        /// The sheet as it is saved, with its vessel.
         /// </summary>
-        public TimeCharterSheet GetSaveData()
-        {
-            if (Estimation.VesselData == null)
-                Estimation.VesselData = VesselData;
-            return Estimation;
-        }
+        public TimeCharterSheet GetSaveData() => Estimation;
 
         /// <summary>
         /// The contract (charter party) loaded into the sheet; null when none is.
