@@ -185,6 +185,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 			// Chart data is loaded only after the analyzer window has loaded.
 			analyzer.Loaded += (sender, e) => timeCharterVM.LoadChartData();
+			analyzer.ShowDialog();
 		}
 
 		private void UcTimeCharter_VesselListClick(object sender, EventArgs e)

@@ -278,6 +278,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                     timeCharterVM.UpdateBunkerSimulation(bunkerSimulator.Sheet.VesselSection, bunkerSimulator.Sheet.PortSection, bunkerSimulator.Sheet.OutPortSection, bunkerSimulator.Sheet.BunkerSimulatorData, bunkerSimulator.Sheet.OutBunkerSimulation, bunkerSimulator.Sheet.ConsumptionSection);
                 }
             };
+            bunkerSimulator.ShowDialog();
 
             #endregion
         }
