@@ -23,9 +23,17 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 return;
 
             IEnumerable<ISheetVM> sheets = currentSheetOnly ? new[] { viewModel.CurrentSheet } : viewModel.SheetVMs.AsEnumerable();
+            WriteWorkbookFile(dialog.FileName, sheets);
+        }
+
+        /// <summary>
+        /// Writes the sheets to the workbook file at the path.
+        /// </summary>
+        private static void WriteWorkbookFile(string path, IEnumerable<ISheetVM> sheets)
+        {
             var contents = new Esd5Contents();
             contents.Items.AddRange(sheets.Where(sheet => sheet?.Sheet != null).Select(sheet => (object)sheet.Sheet));
-            Esd5ArchiveWriter.SaveContents(dialog.FileName, contents);
+            Esd5ArchiveWriter.SaveContents(path, contents);
         }
     }
 }

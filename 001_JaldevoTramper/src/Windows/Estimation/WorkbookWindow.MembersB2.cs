@@ -147,11 +147,14 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void UpdateSheetViews() => viewModel.Refresh();
 
         /// <summary>
-        /// Saves the workbook where it was opened from; tells that it was saved when asked to.
+        /// Saves the workbook where it was opened from (a workbook opened from a file is written
+        /// back to it); tells that it was saved when asked to.
         /// </summary>
         private void Save(bool showStatus)
         {
             viewModel.SaveAs(viewModel.FileName, true, false);
+            if (viewModel.FileName != null)
+                WriteWorkbookFile(viewModel.FileName, viewModel.SheetVMs);
             viewModel.IsModified = false;
             if (showStatus)
                 ShowSaveStatus();
