@@ -75,7 +75,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public SheetType SelectedSheetType => SelectedSheet?.Type ?? default;
 
-        public double WindowScale { get; set; } = 1.0;
+        private double windowScale = 1.0;
+
+        /// <summary>
+        /// The zoom factor of the sheet on display; the sheet and the zoom track bar follow it.
+        /// </summary>
+        public double WindowScale
+        {
+            get => windowScale;
+            set
+            {
+                windowScale = value;
+                PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(WindowScale)));
+            }
+        }
 
         public double ScaleFactor => WindowScale;
 
