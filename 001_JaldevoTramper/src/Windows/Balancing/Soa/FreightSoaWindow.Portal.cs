@@ -33,6 +33,8 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             var viewModel = new FreightSoaVM();
             if (balancingId is int soaId)
                 viewModel.LoadFreightSoaRequested(soaId, null, WorkbookOpenType.Edit);
+            else
+                viewModel.CreateFreightSoaRequested(new Types.Balancing.Soa.FreightSoa(), new System.Collections.Generic.List<Types.Balancing.Soa.FreightSoaInvoice>());
             return viewModel;
         }
     }

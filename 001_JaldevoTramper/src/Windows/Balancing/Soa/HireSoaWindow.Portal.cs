@@ -33,6 +33,8 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             var viewModel = new HireSoaVM();
             if (balancingId is int soaId)
                 viewModel.SetId(soaId, null, WorkbookOpenType.Edit);
+            else
+                viewModel.SetId(new Types.Balancing.Soa.HireSoa(), new System.Collections.Generic.List<Types.Balancing.Soa.HireSoaInvoice>());
             return viewModel;
         }
     }
