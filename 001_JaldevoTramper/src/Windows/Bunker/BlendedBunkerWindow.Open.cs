@@ -30,5 +30,14 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 throw;
             }
         }
+
+        /// <summary>
+        /// The refresh button reloads the bunker list.
+        /// </summary>
+        protected override void OnInitialized(System.EventArgs e)
+        {
+            base.OnInitialized(e);
+            btnRefresh.ItemClick += BtnRefresh_ItemClick;
+        }
     }
 }

@@ -25,5 +25,15 @@ namespace Jaldevo.Tramper.Windows.Bunker
             viewModel.InitializeForScreen(bunkerId);
             return viewModel;
         }
+
+        /// <summary>
+        /// The category and consumer unit editors hand the user's choice to the view model.
+        /// </summary>
+        protected override void OnInitialized(System.EventArgs e)
+        {
+            base.OnInitialized(e);
+            cbCategoryType.EditValueChanged += CbCategoryType_EditValueChanged;
+            cbConsumerUnitType.EditValueChanged += CbConsumerUnitType_EditValueChanged;
+        }
     }
 }
