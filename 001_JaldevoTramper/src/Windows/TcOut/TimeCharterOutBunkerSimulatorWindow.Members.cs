@@ -31,6 +31,30 @@ public partial class TimeCharterOutBunkerSimulatorWindow
     public TimeCharterSheet Sheet => Data;
 
     /// <summary>
+    /// The sections' events reach the window's handlers of them.
+    /// </summary>
+    protected override void OnInitialized(System.EventArgs e)
+    {
+        base.OnInitialized(e);
+        ucPortSection.PortConsumptionOptionClick += UcPortSection_PortConsumptionOptionClick;
+        ucPortSection.SpeedConsumptionOptionClick += UcPortSection_SpeedConsumptionOptionClick;
+        ucPortSection.ArrivalSupplyQuantityChanged += UcPortSection_ArrivalSupplyQuantityChanged;
+        ucPortSection.DepartureSupplyQuantityChanged += UcPortSection_DepartureSupplyQuantityChanged;
+        ucPortSection.FocusChanged += Section_FocusChanged;
+        ucPriceSection.PriceQuantityChanged += UcPriceSection_PriceQuantityChanged;
+        ucPriceSection.FocusChanged += Section_FocusChanged;
+        ucEmissionSection.FocusChanged += Section_FocusChanged;
+        ucCiiSection.OpenVesselManagerDetailClick += UcCiiSection_OpenVesselManagerDetailClick;
+        ucEuEtsSection.EuroAllowancePriceChanged += UcEuEts_EuroAllowancePriceChanged;
+        ucEuEtsSection.ExchangeRateChanged += UcEuEts_ExchangeRateChanged;
+        ucEuEtsSection.ActualAllowancePriceChanged += UcEuEts_ActualAllowancePriceChanged;
+        ucEuEtsSection.ExtraDiscountChanged += UcEuEtsSection_ExtraDiscountChanged;
+        ucEuEtsSection.UnitPriceRecentClick += UcEuEts_UnitPriceRecentClick;
+        ucEuEtsSection.AllowanceOptionClick += UcEuEts_AllowanceOptionClick;
+        ucEuEtsSection.FocusChanged += Section_FocusChanged;
+    }
+
+    /// <summary>
     /// The simulator of the sheet for the vessel, opened from the time charter bunker simulator.
     /// </summary>
     public TimeCharterOutBunkerSimulatorWindow(TimeCharterSheet data, int vesselKey, int sheetKey, VesselData vessel, bool isEditable, WindowPosition windowPosition)

@@ -1,0 +1,13 @@
+namespace Jaldevo.Tramper.Controls.Ets {
+    public partial class EuEtsControl {
+        /// <summary>
+        /// The year editor reports the user's year, opens on Enter and hands focus on when it closes.
+        /// </summary>
+        protected override void OnInitialized(System.EventArgs e) {
+            base.OnInitialized(e);
+            cbeYear.EditValueChanged += CbeYear_EditValueChanged;
+            cbeYear.KeyDown += CbeYear_KeyDown;
+            cbeYear.PopupClosed += CbeYear_PopupClosed;
+        }
+    }
+}
