@@ -1,0 +1,12 @@
+using Jaldevo.Tramper.Controls;
+
+namespace Jaldevo.Tramper.Windows.Estimation
+{
+    public partial class WorkbookWindow
+    {
+        /// <summary>
+        /// A sheet tab dragged to another place moves its sheet there.
+        /// </summary>
+        private void StcSheetTab_SelectedSheetMove(object sender, EventArgs<int> e) => viewModel.MoveSheet((e.From, e.To));
+    }
+}
