@@ -252,6 +252,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyHireData(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
 
@@ -271,6 +272,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyEmissions(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
     }

@@ -46,6 +46,7 @@ public partial class WorkbookWindow {
         // The chosen option is written back only in the close action, so the sheet keeps its
         // current options while the dialog is open.
         dialog.AddCloseAction(() => timeCharter.UpdateSpeedConsumption(portItem, dialog.SpeedConsumptionOption));
+        dialog.ShowDialog();
     }
 
     /// <summary>
@@ -137,6 +138,7 @@ public partial class WorkbookWindow {
         // copies the edited sheet back through ApplySeaMargin.
         var window = new SeaMarginWindow(windowPosition, (TimeCharterSheet)timeCharterVM.TimeCharterSheet.Clone(), timeCharterVM.NoTimeCharter);
         window.AddCloseAction(() => timeCharterVM.ApplySeaMargin(window.TimeCharterSheet));
+        window.ShowDialog();
     }
 
     /// <summary>
@@ -160,6 +162,7 @@ public partial class WorkbookWindow {
         // ApplyIdleMargin on close moves its changes into the view model.
         var window = new IdleMarginWindow(windowPosition, (TimeCharterSheet)timeCharterVM.TimeCharterSheet.Clone(), timeCharterVM.NoTimeCharter);
         window.AddCloseAction(() => timeCharterVM.ApplyIdleMargin(window.TimeCharterSheet));
+        window.ShowDialog();
     }
 
     /// <summary>
@@ -180,6 +183,7 @@ public partial class WorkbookWindow {
         // The lump sum reaches the view model only when the window closes, through
         // ApplyOutPortLumpsum.
         window.AddCloseAction(() => timeCharterVM.ApplyOutPortLumpsum(window.Sheet));
+        window.ShowDialog();
     }
 
     /// <summary>
