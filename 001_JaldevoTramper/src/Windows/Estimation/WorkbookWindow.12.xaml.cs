@@ -191,6 +191,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             bunkerSimulator.Closed += delegate
             {
             };
+            bunkerSimulator.ShowDialog();
         }
         #endregion
 

@@ -76,6 +76,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyLoadableQuantity(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
 
