@@ -76,6 +76,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyLoadableQuantity(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
 
@@ -252,6 +253,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyHireData(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
 
@@ -271,6 +273,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyEmissions(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
     }
