@@ -266,9 +266,11 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             ViewModel.ChangeOwnerExpenseWorkbook(index, workbookId, workbookName);
         }
 
-        private void OpenOwnerExpenseWorkbook(HireSoaOwnerExpenseViewItem item)
-        {
-        }
+        /// <summary>
+        /// The window opens the operation of the owner expense row.
+        /// </summary>
+        private void OpenOwnerExpenseWorkbook(HireSoaOwnerExpenseViewItem item) =>
+            OpenOperationClick?.Invoke(this, new HireSoaOperationSelctedEventArgs(item));
 
         private void OnPortChanged(PortEdit editor, Jaldevo.Types.IPort port) => ChangePort(editor, port);
 
