@@ -4,6 +4,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
+using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Soa
 {
@@ -78,5 +79,19 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         /// The window a dialog of this window is owned by, placed at <paramref name="startupLocation" />.
         /// </summary>
         private WindowPosition GetForegroundWindow(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
+
+        /// <summary>
+        /// The invoice controls work on the statement's selected invoice.
+        /// </summary>
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property != DataContextProperty)
+                return;
+
+            ucSoaInvoiceDetail.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(FreightSoaVM.SelectedInvoice)));
+            ucFreightSoaInvoiceOutput.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(FreightSoaVM.SelectedInvoice)));
+            ucThirdParty.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(FreightSoaVM.SelectedInvoice) + "." + nameof(FreightSoaInvoiceVM.ThirdParty)));
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Soa
 {
@@ -101,5 +102,19 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         }
 
         public System.Collections.Generic.List<Types.Balancing.Soa.HireSoaInvoice> GetInvoiceItemList() => GetLoadedInvoices();
+
+        /// <summary>
+        /// The invoice controls work on the statement's selected invoice.
+        /// </summary>
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property != DataContextProperty)
+                return;
+
+            ucSoaInvoiceDetail.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(HireSoaVM.SelectedInvoiceVM)));
+            ucHireSoaInvoiceOutput.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(HireSoaVM.SelectedInvoiceVM)));
+            ucThirdParty.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(HireSoaVM.SelectedInvoiceVM) + "." + nameof(HireSoaInvoiceVM.ThirdParty)));
+        }
     }
 }
