@@ -228,11 +228,14 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public Types.LaycanItem LaycanItem => Item?.Laycan;
 
         /// <summary>
-        /// A dialog of the vessel read (see the constructor taking the vessel itself).
+        /// A dialog of the vessel read (see the constructor taking the vessel itself), with the
+        /// performance and CII read with it.
         /// </summary>
         public VesselDialog(WindowPosition windowPosition, ReadVesselResponse response, Action<int?, Types.VesselData> saved, bool isReadOnly)
             : this(windowPosition, response?.Vessel, saved, isReadOnly)
         {
+            if (VesselId != null && response != null)
+                LoadVesselPerformanceAndCii(response.CreateVesselPerformance(), response.CreateVesselPerformedOperationInfos(), response.CreateVesselCii(), response.CreateCiiPeriodItems());
         }
 
         /// <summary>
