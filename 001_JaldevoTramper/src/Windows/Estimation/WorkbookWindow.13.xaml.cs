@@ -58,6 +58,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyVoyageAnalysisSheet(voyageVM, analyzer);
             };
+            analyzer.ShowDialog();
         }
         #endregion
 
@@ -75,6 +76,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyLoadableQuantity(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
 
@@ -117,6 +119,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyFreightSimulatorCargo(voyageVM, freightSimulator);
             };
+            freightSimulator.ShowDialog();
         }
         #endregion
 
@@ -250,6 +253,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyHireData(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
 
@@ -269,6 +273,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             {
                 ApplyEmissions(voyageVM, dialog);
             };
+            dialog.ShowDialog();
         }
         #endregion
     }
