@@ -177,6 +177,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> CargoReletPorts => Sheet.PortSection.Ports;
 
+        /// <summary>
+        /// The cargo rows the cargo section shows.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<CargoReletCargoItem> CargoItems => Sheet.CargoSection.Cargos;
+
         public CargoReletCargoSection CargoSection => Sheet.CargoSection;
 
         public CargoReletPortSection PortSection => Sheet.PortSection;

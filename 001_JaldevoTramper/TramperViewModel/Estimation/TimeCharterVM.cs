@@ -27,6 +27,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public TimeCharterSheet TimeCharterSheet => Estimation;
 
         /// <summary>
+        /// The port rows the port section shows.
+        /// </summary>
+        public TimeCharterPortCollection PortItems => Estimation.PortSection.Ports;
+
+        /// <summary>
         /// True when the sheet has no time charter to edit.
         /// </summary>
         public bool NoTimeCharter { get; set; }

@@ -216,6 +216,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public System.Collections.ObjectModel.ObservableCollection<VoyageCargoItem> Cargoes => VoyageSheet.CargoSection.Cargos;
 
         /// <summary>
+        /// The cargo rows the cargo section shows.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<VoyageCargoItem> VoyageCargoItems => Cargoes;
+
+        /// <summary>
+        /// The bunker expense rows the result section shows: the sheet's, one a bunker type.
+        /// </summary>
+        public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> BunkerExpenses => VoyageSheet.Items;
+
+        /// <summary>
         /// Takes the ports of the edited port section into the sheet.
         /// </summary>
         public void SetSelectedValuesVoyagePortSection(VoyagePortSection portSection)

@@ -30,12 +30,17 @@ namespace Jaldevo.Tramper.Controls.Estimation
         public int ActivePortRoutingPointRowIndex => SheetVM?.SelectedPortIndex ?? 0;
 
         /// <summary>
-        /// Moves the focus to the sheet shown.
+        /// Shows the sheet and moves the focus to it: the sections take the sheet (the vessel
+        /// section its vessel) as their data context.
         /// </summary>
         public void Focus(Jaldevo.Tramper.ViewModel.Estimation.CargoReletVM cargoReletVM)
         {
             if (cargoReletVM != null)
+            {
                 SheetVM = cargoReletVM;
+                ucVesselSection.DataContext = cargoReletVM.Sheet.Vessel;
+                ucCargoSection.DataContext = ucPortSection.DataContext = ucResultSection.DataContext = cargoReletVM;
+            }
             Focus();
         }
 

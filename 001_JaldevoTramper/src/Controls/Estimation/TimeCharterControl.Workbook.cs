@@ -15,12 +15,19 @@ namespace Jaldevo.Tramper.Controls.Estimation
         public FrameworkElement CharterBaseButton => ucResultSection.gOperationSection;
 
         /// <summary>
-        /// Moves the focus to the sheet shown.
+        /// Shows the sheet and moves the focus to it: the sections take the sheet (the vessel
+        /// section its vessel, each charter party section its charter party) as their data context.
         /// </summary>
         public void Focus(Jaldevo.Tramper.ViewModel.Estimation.TimeCharterVM timeCharterVM)
         {
             if (timeCharterVM != null)
+            {
                 SheetVM = timeCharterVM;
+                ucVesselSection.DataContext = timeCharterVM.Estimation.VesselSection;
+                ucHeadCp.DataContext = timeCharterVM.Estimation.HeadCp;
+                ucSubCp.DataContext = timeCharterVM.Estimation.SubCp;
+                ucPortSection.DataContext = ucResultSection.DataContext = timeCharterVM;
+            }
             Focus();
         }
     }

@@ -53,12 +53,17 @@ namespace Jaldevo.Tramper.Controls.Estimation
         public void BunkerUnfilled(bool isUnfilled) => ucResultSection.bdConsumption.Visibility = isUnfilled ? Visibility.Visible : Visibility.Collapsed;
 
         /// <summary>
-        /// Moves the focus to the sheet shown.
+        /// Shows the sheet and moves the focus to it: the sections take the sheet (the vessel
+        /// section its vessel) as their data context.
         /// </summary>
         public void Focus(Jaldevo.Tramper.ViewModel.Estimation.VoyageVM voyageVM)
         {
             if (voyageVM != null)
+            {
                 SheetVM = voyageVM;
+                ucVesselSection.DataContext = voyageVM.VoyageSheet.VesselSection;
+                ucCargoSection.DataContext = ucPortSection.DataContext = ucResultSection.DataContext = voyageVM;
+            }
             Focus();
         }
     }
