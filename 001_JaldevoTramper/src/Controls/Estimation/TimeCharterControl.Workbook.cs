@@ -26,6 +26,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 ucVesselSection.DataContext = timeCharterVM.Estimation.VesselSection;
                 ucHeadCp.DataContext = timeCharterVM.Estimation.HeadCp;
                 ucSubCp.DataContext = timeCharterVM.Estimation.SubCp;
+                ucHeadCp.SheetVM = ucSubCp.SheetVM = timeCharterVM;
+                ucHeadCp.CpType = Types.CharterPartyType.HeadCp;
+                ucSubCp.CpType = Types.CharterPartyType.SubCp;
                 ucPortSection.DataContext = ucResultSection.DataContext = timeCharterVM;
             }
             Focus();
