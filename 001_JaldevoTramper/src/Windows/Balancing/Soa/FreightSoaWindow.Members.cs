@@ -81,7 +81,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         private WindowPosition GetForegroundWindow(WindowStartupLocation startupLocation) => new WindowPosition(this, startupLocation);
 
         /// <summary>
-        /// The invoice controls work on the statement's selected invoice.
+        /// The invoice controls work on the statement's selected invoice; the invoice list follows the statement's invoices.
         /// </summary>
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -92,6 +92,26 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             ucSoaInvoiceDetail.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(FreightSoaVM.SelectedInvoice)));
             ucFreightSoaInvoiceOutput.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(FreightSoaVM.SelectedInvoice)));
             ucThirdParty.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(FreightSoaVM.SelectedInvoice) + "." + nameof(FreightSoaInvoiceVM.ThirdParty)));
+
+            if (e.OldValue is FreightSoaVM oldViewModel)
+                oldViewModel.PropertyChanged -= ViewModel_InvoicesChanged;
+            if (e.NewValue is FreightSoaVM newViewModel)
+            {
+                newViewModel.PropertyChanged += ViewModel_InvoicesChanged;
+                ViewModel_InvoicesChanged(newViewModel, new System.ComponentModel.PropertyChangedEventArgs(string.Empty));
+            }
+        }
+
+        /// <summary>
+        /// The invoice list shows the statement's invoices, on the selected one.
+        /// </summary>
+        private void ViewModel_InvoicesChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            var viewModel = (FreightSoaVM)sender;
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == nameof(FreightSoaVM.Invoices))
+                ucSoaInvoiceList.SoaInvoices = new System.Collections.ObjectModel.ObservableCollection<ISoaInvoiceVM>(viewModel.Invoices);
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == nameof(FreightSoaVM.SelectedInvoice))
+                ucSoaInvoiceList.CurrentInvoice = viewModel.SelectedInvoice;
         }
     }
 }

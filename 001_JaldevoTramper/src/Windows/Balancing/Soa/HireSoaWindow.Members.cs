@@ -104,7 +104,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         public System.Collections.Generic.List<Types.Balancing.Soa.HireSoaInvoice> GetInvoiceItemList() => GetLoadedInvoices();
 
         /// <summary>
-        /// The invoice controls work on the statement's selected invoice.
+        /// The invoice controls work on the statement's selected invoice; the invoice list follows the statement's invoices.
         /// </summary>
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -115,6 +115,26 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             ucSoaInvoiceDetail.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(HireSoaVM.SelectedInvoiceVM)));
             ucHireSoaInvoiceOutput.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(HireSoaVM.SelectedInvoiceVM)));
             ucThirdParty.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(HireSoaVM.SelectedInvoiceVM) + "." + nameof(HireSoaInvoiceVM.ThirdParty)));
+
+            if (e.OldValue is HireSoaVM oldViewModel)
+                oldViewModel.PropertyChanged -= ViewModel_InvoicesChanged;
+            if (e.NewValue is HireSoaVM newViewModel)
+            {
+                newViewModel.PropertyChanged += ViewModel_InvoicesChanged;
+                ViewModel_InvoicesChanged(newViewModel, new System.ComponentModel.PropertyChangedEventArgs(string.Empty));
+            }
+        }
+
+        /// <summary>
+        /// The invoice list shows the statement's invoices, on the selected one.
+        /// </summary>
+        private void ViewModel_InvoicesChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            var viewModel = (HireSoaVM)sender;
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == nameof(HireSoaVM.InvoiceList))
+                ucSoaInvoiceList.SoaInvoices = new System.Collections.ObjectModel.ObservableCollection<ISoaInvoiceVM>(viewModel.InvoiceList);
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == nameof(HireSoaVM.SelectedInvoiceVM))
+                ucSoaInvoiceList.CurrentInvoice = viewModel.SelectedInvoiceVM;
         }
     }
 }
