@@ -15,12 +15,18 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         /// <summary>
         /// Starts an operation from a cargo relet sheet through the start-operation window, with
-        /// the sheet's vessel; true when the operation was started.
+        /// the sheet's vessel; true when the operation was started, whose window the workbook is
+        /// then asked to open.
         /// </summary>
         public bool ShowOperationFromEstimation(Window owner, int vesselCode, CargoReletSheet sheet, int? operationYear, List<int> estimationSheetIds)
         {
-            var vm = new ToOperationVM { WorkbookId = (owner as IWorkbookWindow)?.WorkbookId ?? 0, Workbook = (owner as WorkbookWindow)?.ViewModel.ActiveSheet, Vessel = sheet.Vessel };
-            return new StartOperationWindow(vm, new WindowPosition(owner, WindowStartupLocation.CenterOwner)).ShowDialog() == true;
+            var workbook = (owner as WorkbookWindow)?.ViewModel;
+            var vm = new ToOperationVM { WorkbookId = (owner as IWorkbookWindow)?.WorkbookId ?? 0, Workbook = workbook?.ActiveSheet, Vessel = sheet.Vessel };
+            var window = new StartOperationWindow(vm, new WindowPosition(owner, WindowStartupLocation.CenterOwner));
+            if (window.ShowDialog() != true)
+                return false;
+            workbook?.RequestOpenNewWindow(window.OperationId);
+            return true;
         }
     }
 }
