@@ -25,7 +25,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         /// <summary>
         /// Shows the start-operation window; once the operation is started, its window is asked
-        /// for as the first-commit start path does.
+        /// for through OpenOperation, as the start from the sheet information does.
         /// </summary>
         private bool StartOperation(ToOperationVM vm)
         {
