@@ -471,11 +471,22 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
                 IsModified = true;
         }
 
-        public ObservableCollection<ThirdPartyDetailViewItem> ThirdPartyItems { get; } = new ObservableCollection<ThirdPartyDetailViewItem>();
+        /// <summary>
+        /// What the third-party control shows: the expense amount and the third-party lines.
+        /// </summary>
+        public InvoiceThirdPartyViewData ThirdParty { get; } = new InvoiceThirdPartyViewData();
 
-        private double? expenseAmount;
+        public ObservableCollection<ThirdPartyDetailViewItem> ThirdPartyItems => ThirdParty.ThirdPartyDetails;
 
-        public double? ExpenseAmount { get => expenseAmount; private set => Set(ref expenseAmount, value); }
+        public double? ExpenseAmount
+        {
+            get => ThirdParty.ThirdPartyExpenseAmount;
+            private set
+            {
+                ThirdParty.ThirdPartyExpenseAmount = value;
+                OnPropertyChanged();
+            }
+        }
 
         /// <summary>
         /// Adds a third-party line directly below <paramref name="item" />.

@@ -120,5 +120,15 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
         }
 
         public Types.Balancing.Invoice.InvoiceItem GetInvoiceItem() => Types.Balancing.Invoice.InvoiceItemExtensions.ToInvoiceItem(Invoice);
+
+        /// <summary>
+        /// The third-party control works on the invoice's third-party data.
+        /// </summary>
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property == DataContextProperty)
+                ucThirdParty.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(InvoiceVM.ThirdParty)));
+        }
     }
 }
