@@ -41,7 +41,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void ucHireSoaDetail_Loaded(object sender, RoutedEventArgs e)
         {
-            window = (Jaldevo.App.Windows.BaseWindow)this.Parent;
+            window = (Jaldevo.App.Windows.BaseWindow)Window.GetWindow(this);
         }
 
         private void TvBorBunker_CellValueChanged(object sender, CellValueChangedEventArgs e)
