@@ -7,11 +7,22 @@ namespace Jaldevo.Tramper.Windows.Balancing
     public partial class SaveNewWindow
     {
         /// <summary>
-        /// The window that asks where a new balancing of the kind is saved.
+        /// The window that asks where a new balancing of the kind is saved; it starts on the folder the
+        /// balancing window it opens over was given to save into.
         /// </summary>
         public SaveNewWindow(BalancingType balancingType, WindowPosition windowPosition)
-            : this(new SaveNewVM(), null, windowPosition)
+            : this(LoadViewModel(FolderIdForSaveNewOf(windowPosition)), FolderIdForSaveNewOf(windowPosition), windowPosition)
         {
+        }
+
+        private static int? FolderIdForSaveNewOf(WindowPosition windowPosition) => (windowPosition?.Owner as IBalancingWindow)?.FolderIdForSaveNew;
+
+        private static SaveNewVM LoadViewModel(int? folderId)
+        {
+            var viewModel = new SaveNewVM();
+            viewModel.LoadFoldersCommand(folderId);
+            viewModel.LoadPermittedOrganizationalUnitsCommand();
+            return viewModel;
         }
 
         /// <summary>
