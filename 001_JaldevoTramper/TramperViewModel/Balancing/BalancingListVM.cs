@@ -75,9 +75,22 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
 
         public BalancingOutstandingVM OutstandingViewModel { get; } = new BalancingOutstandingVM();
 
+        private Jaldevo.Tramper.Types.Search.BalancingSearchOption searchOption;
+
         /// <summary>
-        /// The conditions the list was opened with from a balancing window.
+        /// The conditions the list was opened with from a balancing window; the search tab takes them over.
         /// </summary>
-        public Jaldevo.Tramper.Types.Search.BalancingSearchOption SearchOption { get; set; }
+        public Jaldevo.Tramper.Types.Search.BalancingSearchOption SearchOption
+        {
+            get => searchOption;
+            set
+            {
+                searchOption = value;
+                SearchViewModel.BalancingType = value?.BalancingType;
+                SearchViewModel.VesselName = value?.VesselName;
+                SearchViewModel.AccountName = value?.AccountName;
+                SearchViewModel.RelatedContractId = value?.RelatedContract?.ContractId;
+            }
+        }
     }
 }
