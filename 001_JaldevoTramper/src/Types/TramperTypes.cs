@@ -6,7 +6,8 @@ namespace Jaldevo.Tramper.Types
     {
         Folder,
         File,
-        Workbook,
+        Workbook = File,
+        Files = File,
         ByFiles = File,
         ByFolder = Folder,
         WorkbookFolder = Folder,

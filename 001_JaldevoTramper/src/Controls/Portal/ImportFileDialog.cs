@@ -1,23 +1,18 @@
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Windows.Estimation;
 
 namespace Jaldevo.Tramper.Controls.Portal
 {
     /// <summary>
     /// The window that imports estimation workbooks, from files or a folder as the mode says, into
-    /// a folder.
+    /// a folder: the estimation import window.
     /// </summary>
-    public class ImportFileDialog : BaseWindow
+    public class ImportFileDialog : ImportEstimationWindow
     {
-        public ImportFileDialog(WindowPosition windowPosition, Folder folder, ImportMode importMode) : base(windowPosition)
+        public ImportFileDialog(WindowPosition windowPosition, Folder folder, ImportMode importMode) : base(windowPosition, folder, importMode)
         {
-            Folder = folder;
-            ImportMode = importMode;
         }
-
-        public Folder Folder { get; }
-
-        public ImportMode ImportMode { get; }
     }
 }

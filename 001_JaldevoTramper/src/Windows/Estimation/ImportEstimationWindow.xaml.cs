@@ -1,4 +1,3 @@
-using DevExpress.DataAccess.Native;
 using DevExpress.Mvvm;
 using Microsoft.Win32;
 using Jaldevo.App.Data;
@@ -208,7 +207,7 @@ public partial class ImportEstimationWindow : BaseWindow
         }
 
         ViewModel.UseDuplicatedSetting = dialog.DuplicatedSetting();
-        ViewModel.DuplicationHandlingType = dialog.DuplicationHandlingType();
+        ViewModel.DuplicationHandlingType = dialog.DuplicationHandling;
     }
 
     private void BtnCancel_Click(object sender, RoutedEventArgs e)
