@@ -165,7 +165,7 @@ namespace Jaldevo.Tramper.Windows
         [Conditional("DEBUG")]
         private void BuildTestData()
         {
-            WinPexio.Show(new TestDataBuildWindow(), WindowStartupLocation.CenterOwner);
+            WinPexio.Show(new TestDataWindow(new WindowPosition(this, WindowStartupLocation.CenterOwner)), WindowStartupLocation.CenterOwner);
         }
 
         private void BtnStatisticsChartTest_Click(object sender, RoutedEventArgs e)

@@ -339,7 +339,7 @@ namespace Jaldevo.Tramper.Windows
             e.Handled = true;
         }
 
-        private void HlRootFolder_Click( object sender, RoutedEventArgs e ) => new RootFolderDialog( new OwnerInfo( this, WindowStartupLocation.CenterScreen ) ).ShowDialog();
+        private void HlRootFolder_Click( object sender, RoutedEventArgs e ) => new Dialogs.DefaultFolderDialog( new OwnerInfo( this, WindowStartupLocation.CenterScreen ) ).ShowDialog();
 
         private async void HlUpdate_Click( object sender, RoutedEventArgs e )
         {
