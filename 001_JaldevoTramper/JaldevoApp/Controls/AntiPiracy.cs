@@ -1,5 +1,8 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using Jaldevo.Types;
 
 namespace Jaldevo.App.Controls
@@ -9,6 +12,13 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class AntiPiracy : UserControl
     {
+        public AntiPiracy()
+        {
+            var options = new ComboBox { ItemsSource = Enum.GetValues(typeof(AntiPiracyTypes)) };
+            options.SetBinding(Selector.SelectedItemProperty, new Binding(nameof(AntiPiracyType)) { Source = this, Mode = BindingMode.TwoWay });
+            Content = options;
+        }
+
         public static readonly DependencyProperty AntiPiracyTypeProperty = DependencyProperty.Register(
             nameof(AntiPiracyType), typeof(AntiPiracyTypes?), typeof(AntiPiracy), new PropertyMetadata(null));
 
