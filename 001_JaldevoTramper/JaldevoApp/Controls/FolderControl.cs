@@ -4,10 +4,42 @@ using System.Windows.Controls;
 namespace Jaldevo.App.Controls
 {
     /// <summary>
-    /// A folder tree whose commands (add, rename, delete, move, copy, select) are raised as events.
+    /// A folder tree whose commands (add, rename, delete, move, copy, select) are raised as events:
+    /// it lists <see cref="CurrentFoldertPool" />, a choice sets <see cref="SelectedFolder" />, and
+    /// its menu adds, renames and deletes.
     /// </summary>
     public class FolderControl : UserControl
     {
+        private readonly ListBox lbFolders = new ListBox { DisplayMemberPath = nameof(Jaldevo.App.Data.Folder.Name) };
+        private System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder> currentFoldertPool;
+
+        public FolderControl()
+        {
+            CurrentFoldertPool = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder>();
+            lbFolders.SelectionChanged += (sender, e) =>
+            {
+                SelectedFolder = (lbFolders.SelectedItem as Jaldevo.App.Data.Folder)?.Id;
+                OnSelect();
+            };
+            lbFolders.ContextMenu = new ContextMenu
+            {
+                Items =
+                {
+                    CreateMenuItem(nameof(Add), OnAdd),
+                    CreateMenuItem(nameof(Rename), OnRename),
+                    CreateMenuItem("Delete", OnDelete),
+                },
+            };
+            Content = lbFolders;
+        }
+
+        private static MenuItem CreateMenuItem(string header, Action action)
+        {
+            var item = new MenuItem { Header = header };
+            item.Click += (sender, e) => action();
+            return item;
+        }
+
         public event EventHandler Add;
 
         public event EventHandler AddEvent;
@@ -67,7 +99,15 @@ namespace Jaldevo.App.Controls
         /// <summary>
         /// The folders the tree shows.
         /// </summary>
-        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder> CurrentFoldertPool { get; set; } = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder>();
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.App.Data.Folder> CurrentFoldertPool
+        {
+            get => currentFoldertPool;
+            set
+            {
+                currentFoldertPool = value;
+                lbFolders.ItemsSource = value;
+            }
+        }
 
         /// <summary>
         /// The items the folder menu adds to its own.
