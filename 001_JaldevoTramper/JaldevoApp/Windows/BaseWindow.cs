@@ -54,7 +54,16 @@ namespace Jaldevo.App.Windows
             set => SetValue(WindowResizeModeProperty, value);
         }
 
-        public WindowPosition WindowPosition { get; set; }
+        /// <summary>
+        /// Where the window opens; setting it places the window there.
+        /// </summary>
+        public WindowPosition WindowPosition
+        {
+            get => windowPosition;
+            set => InitializeWindow(value, this);
+        }
+
+        private WindowPosition windowPosition;
 
         /// <summary>
         /// Where the window opens; setting it gives the window that owner and location.
@@ -143,7 +152,7 @@ namespace Jaldevo.App.Windows
 
         protected void InitializeWindow(WindowPosition windowPosition, Window window)
         {
-            WindowPosition = windowPosition;
+            this.windowPosition = windowPosition;
             windowPosition?.SetWindow(window);
         }
 
