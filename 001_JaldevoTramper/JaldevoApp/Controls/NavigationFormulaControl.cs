@@ -8,6 +8,25 @@ namespace Jaldevo.App.Controls
     /// </summary>
     public class NavigationFormulaControl : UserControl
     {
+        private readonly CheckBox cbNavigationFormula = new CheckBox { VerticalAlignment = System.Windows.VerticalAlignment.Center };
+
+        public NavigationFormulaControl()
+        {
+            var ok = new Button { Content = nameof(System.Windows.MessageBoxResult.OK), MinWidth = 80, Margin = new System.Windows.Thickness(4, 0, 0, 0) };
+            ok.Click += (sender, e) => CloseWith(true);
+            var cancel = new Button { Content = nameof(System.Windows.MessageBoxResult.Cancel), MinWidth = 80, Margin = new System.Windows.Thickness(4, 0, 0, 0) };
+            cancel.Click += (sender, e) => CloseWith(false);
+            Content = new StackPanel { Orientation = Orientation.Horizontal, Margin = new System.Windows.Thickness(4), Children = { cbNavigationFormula, ok, cancel } };
+        }
+
+        private void CloseWith(bool isApplied)
+        {
+            if (isApplied)
+                NavigationFormula = cbNavigationFormula.IsChecked;
+            IsApplied = isApplied;
+            Close();
+        }
+
         public event EventHandler Closed;
 
         public void Close()
@@ -68,6 +87,7 @@ namespace Jaldevo.App.Controls
         {
             NavigationFormulaType = navigationFormulaType;
             NavigationFormulaField = navigationFormulaField;
+            cbNavigationFormula.IsChecked = NavigationFormula;
             IsApplied = null;
             Visibility = System.Windows.Visibility.Visible;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -13,6 +14,32 @@ namespace Jaldevo.Tramper.Controls.TcOut
     /// </summary>
     public class EcaOptionControl : UserControl
     {
+        private readonly CheckBox cbEcaApplied = new CheckBox();
+        private readonly TextBox tbCO2 = new TextBox { MinWidth = 80, Margin = new Thickness(4, 0, 0, 0) };
+        private readonly TextBox tbSO2 = new TextBox { MinWidth = 80, Margin = new Thickness(4, 0, 0, 0) };
+
+        public EcaOptionControl()
+        {
+            var info = new Button { Content = "ECA", Margin = new Thickness(4, 0, 0, 0) };
+            info.Click += (sender, e) => ShowEcaListInfo();
+            var apply = new Button { Content = nameof(MessageBoxResult.OK), MinWidth = 80, Margin = new Thickness(4, 0, 0, 0) };
+            apply.Click += (sender, e) => Apply();
+            var cancel = new Button { Content = nameof(MessageBoxResult.Cancel), MinWidth = 80, Margin = new Thickness(4, 0, 0, 0) };
+            cancel.Click += (sender, e) => Close(false);
+            Content = new StackPanel { Orientation = Orientation.Horizontal, Margin = new Thickness(4), Children = { cbEcaApplied, tbCO2, tbSO2, info, apply, cancel } };
+        }
+
+        private void Apply()
+        {
+            IsEcaApplied = cbEcaApplied.IsChecked == true;
+            EcaWaterConsumptionCO2 = ParseOrNull(tbCO2.Text);
+            EcaWaterConsumptionSO2 = ParseOrNull(tbSO2.Text);
+            Close(true);
+        }
+
+        private static double? ParseOrNull(string text) =>
+            double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : (double?)null;
+
         public event EventHandler Closed;
 
         public event EventHandler EcaListInfoClick;
@@ -33,6 +60,9 @@ namespace Jaldevo.Tramper.Controls.TcOut
             IsEcaApplied = isEcaApplied;
             EcaWaterConsumptionCO2 = ecaWaterConsumptionCO2;
             EcaWaterConsumptionSO2 = ecaWaterConsumptionSO2;
+            cbEcaApplied.IsChecked = isEcaApplied;
+            tbCO2.Text = ecaWaterConsumptionCO2?.ToString(CultureInfo.InvariantCulture);
+            tbSO2.Text = ecaWaterConsumptionSO2?.ToString(CultureInfo.InvariantCulture);
             IsApplied = null;
             Visibility = Visibility.Visible;
         }
