@@ -19,9 +19,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public TimeCharterSheet GetSheet() => Sheet;
 
         /// <summary>
-        /// The index of the port row the sheet's port buttons act on.
+        /// The index of the port row the sheet's port buttons act on: the focused one.
         /// </summary>
-        public int PortIndex { get; set; }
+        public int PortIndex { get => FocusedPortIndex; set => FocusedPortIndex = value; }
 
         public override SheetType Type => SheetType.TimeCharter;
 
@@ -280,9 +280,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public VesselFormula VesselFormula { get; set; } = new VesselFormula();
 
         /// <summary>
-        /// The index of the port call the routing point list opens on.
+        /// The index of the port call the routing point list opens on: the focused one.
         /// </summary>
-        public int SelectedPortIndex { get; set; }
+        public int SelectedPortIndex { get => FocusedPortIndex; set => FocusedPortIndex = value; }
 
         /// <summary>
         /// Claims the item on the charter party side given.

@@ -235,6 +235,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public System.Collections.Generic.IEnumerable<Jaldevo.Tramper.Types.Bunker.BunkerExpense> VoyageBunkerSection => Sheet.Items;
 
         /// <summary>
+        /// The bunker expense rows the result section shows.
+        /// </summary>
+        public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> BunkerExpenses => Sheet.Items;
+
+        /// <summary>
+        /// The cargo rows the cargo section shows.
+        /// </summary>
+        public ObservableCollection<VoyageCargoItem> Data => Sheet.CargoSection.Cargos;
+
+        /// <summary>
         /// The vessel of the voyage sheet.
         /// </summary>
         public VesselData VesselData => Sheet.VesselData;

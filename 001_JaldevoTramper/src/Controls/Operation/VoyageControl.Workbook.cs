@@ -1,10 +1,33 @@
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.ViewModel.Operation;
 using System.Windows;
 
 namespace Jaldevo.Tramper.Controls.Operation
 {
     public partial class VoyageControl
     {
+        public static readonly DependencyProperty SheetProperty =
+            DependencyProperty.Register(nameof(Sheet), typeof(ISheetVM), typeof(VoyageControl), new PropertyMetadata(null, OnSheetChanged));
+
+        /// <summary>
+        /// The workbook's selected sheet: a voyage sheet is handed to the sections (the vessel
+        /// section its vessel); for another sheet the sections get none.
+        /// </summary>
+        public ISheetVM Sheet
+        {
+            get => (ISheetVM)GetValue(SheetProperty);
+            set => SetValue(SheetProperty, value);
+        }
+
+        private static void OnSheetChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var control = (VoyageControl)d;
+            var voyageVM = e.NewValue as VoyageVM;
+            control.ucVesselSection.DataContext = voyageVM?.Sheet.VesselSection;
+            control.ucCargoSection.DataContext = control.ucPortSection.DataContext = control.ucResultSection.DataContext = voyageVM;
+        }
+
         /// <summary>
         /// The result section's tables, next to which the workbook window places its dialogs.
         /// </summary>
