@@ -70,6 +70,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public TimeCharterSheet TimeCharter => Sheet;
 
+        /// <summary>
+        /// The bunker expense rows the result section shows.
+        /// </summary>
+        public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> BunkerExpenses => Sheet.Items;
+
         public TimeCharterRotation GetRotation() => Sheet.Route;
 
         /// <summary>
