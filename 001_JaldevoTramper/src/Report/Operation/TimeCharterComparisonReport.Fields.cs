@@ -504,6 +504,11 @@ namespace Jaldevo.Tramper.Report.Operation
             totalDurationBar = new ProgressRatioBar();
             charterBaseBar = new ProgressRatioBar();
             profitBar = new ProgressRatioBar();
+            totalDurationBar.BeforePrint += TotalDurationBar_BeforePrint;
+            totalRevenueBar.BeforePrint += TotalRevenueBar_BeforePrint;
+            totalExpenseBar.BeforePrint += TotalExpenseBar_BeforePrint;
+            charterBaseBar.BeforePrint += CharterBaseBar_BeforePrint;
+            profitBar.BeforePrint += ProfitBar_BeforePrint;
             InitializeComponentPart3();
             InitializeComponentPart4();
         }
