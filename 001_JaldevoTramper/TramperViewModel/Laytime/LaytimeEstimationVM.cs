@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
     /// <summary>
     /// View model of the laytime estimation of one port call.
     /// </summary>
-    public class LaytimeEstimationVM : ObservableData
+    public class LaytimeEstimationVM : ObservableData, ILaytimeVM
     {
         private VoyagePortItem port;
         private bool? isCalculatingFwdHire;
@@ -57,5 +57,20 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
                 estimation.EstimationCargoQuantity = cargoQuantity.Value;
             Recalculate();
         }
+
+        public bool IsStaggering => false;
+
+        public bool IsLoading => Port?.RotationType == Jaldevo.Tramper.Types.PortRotationType.Load || Port?.RotationType == Jaldevo.Tramper.Types.PortRotationType.LoadingOnly;
+
+        public bool IsGroup => false;
+
+        public int SelectedPortKey => ViewDatas?.PortItems.IndexOf(Port) ?? -1;
+
+        /// <summary>
+        /// An estimation counts no actual laytime lines.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.LaytimeOperationActualItem> Items => null;
+
+        public bool CanApply { get; set; }
     }
 }

@@ -38,7 +38,28 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             OnPropertyChanged(nameof(VoyageSheet));
         }
 
-        public void SelectPort(Port port) => SelectedPort = VoyageSheet?.PortSection.Ports.GetByPort(port);
+        /// <summary>
+        /// Selects the port and makes its estimation and operation laytimes; the one of the port's
+        /// laytime mode becomes the current one.
+        /// </summary>
+        public void SelectPort(Port port)
+        {
+            SelectedPort = VoyageSheet?.PortSection.Ports.GetByPort(port);
+            SelectedPortKey = VoyageSheet?.PortItems.IndexOf(SelectedPort) ?? -1;
+            estimation = new LaytimeEstimationVM { Port = SelectedPort, ViewDatas = VoyageSheet };
+            operation = new LaytimeOperationVM { Port = SelectedPort, SelectedPortKey = SelectedPortKey };
+            SelectMode(SelectedPort?.Laytime?.Mode ?? LaytimeMode.Estimation);
+        }
+
+        /// <summary>
+        /// The page shown: the estimation laytime for <see cref="LaytimeMode.Estimation" />, else the
+        /// operation laytime, becomes the current and selected laytime.
+        /// </summary>
+        public void SelectMode(LaytimeMode mode)
+        {
+            CurrentLaytime = mode == LaytimeMode.Estimation ? estimation : (ILaytimeVM)operation;
+            SelectedLaytime = CurrentLaytime;
+        }
 
         public void SetPersonalInfo(PersonalInfo personalInfo) => PersonalInfo = personalInfo;
 
@@ -48,6 +69,8 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
 
         private ILaytimeVM selectedLaytime;
         private ILaytimeVM currentLaytime;
+        private LaytimeEstimationVM estimation;
+        private LaytimeOperationVM operation;
         private int selectedPortKey;
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
     /// <summary>
     /// View model of the laytime of one port call in operation: the times as they happened.
     /// </summary>
-    public class LaytimeOperationVM : ObservableData
+    public class LaytimeOperationVM : ObservableData, ILaytimeVM
     {
         private VoyagePortItem port;
         private bool canEdit = true;
@@ -292,5 +292,17 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         }
 
         public VoyagePortItem PortItem => Port;
+
+        public bool IsStaggering => false;
+
+        public bool IsLoading => Port?.RotationType == PortRotationType.Load || Port?.RotationType == PortRotationType.LoadingOnly;
+
+        public bool IsGroup => false;
+
+        public int SelectedPortKey { get; set; }
+
+        System.Collections.ObjectModel.ObservableCollection<LaytimeOperationActualItem> ILaytimeVM.Items => Items;
+
+        public bool CanApply { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public VoyageSheet Sheet => Voyage;
 
-        public System.Collections.Generic.List<VoyagePortItem> PortItems => Voyage.PortItems;
+        public System.Collections.Generic.IList<VoyagePortItem> PortItems => Voyage.PortItems;
 
         public VoyagePortSection PortSection => Voyage.PortSection;
 

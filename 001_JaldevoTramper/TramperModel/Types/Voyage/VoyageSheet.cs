@@ -27,7 +27,7 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public HireData HireData { get; } = new HireData();
 
-        public List<VoyagePortItem> PortItems { get; } = new List<VoyagePortItem>();
+        public IList<VoyagePortItem> PortItems => PortSection.Ports;
 
         public BunkerSetting BunkerSetting { get; set; } = new BunkerSetting();
 

@@ -23,16 +23,33 @@ namespace Jaldevo.Tramper.Controls.Laytime
         {
             if (e.OriginalSource == tcMain)
             {
+                ViewModel.SelectMode(tcMain.SelectedIndex == 0 ? Jaldevo.Tramper.Types.LaytimeMode.Estimation : Jaldevo.Tramper.Types.LaytimeMode.Operation);
                 PortList_Loaded(sender, e);
             }
         }
 
         /// <summary>
         /// Opens the control on the page of the laytime mode given (estimation first, then
-        /// operation).
+        /// operation); the port lists hand the current laytime to their page once loaded, and the
+        /// laytime picked in a port list to its editors.
         /// </summary>
-        public void Set(Jaldevo.Tramper.Types.OperationWorkbook operationWorkbook, Jaldevo.Tramper.Types.LaytimeMode mode, bool isFreightSoaMode) =>
+        public void Set(Jaldevo.Tramper.Types.OperationWorkbook operationWorkbook, Jaldevo.Tramper.Types.LaytimeMode mode, bool isFreightSoaMode)
+        {
             Initialize(operationWorkbook, mode == Jaldevo.Tramper.Types.LaytimeMode.Estimation ? 0 : 1, isFreightSoaMode);
+            ucEstimationPortList.Loaded += PortList_Loaded;
+            ucOperationPortList.Loaded += PortList_Loaded;
+            ucEstimationPortList.tlcPorts.CurrentItemChanged += (sender, e) => SelectLaytime(ucEstimationPortList, UcEstimationPortList_TreeItemChanging);
+            ucOperationPortList.tlcPorts.CurrentItemChanged += (sender, e) => SelectLaytime(ucOperationPortList, UcOperationPortList_TreeItemChanging);
+        }
+
+        private void SelectLaytime(LaytimeTreeControl portList, System.EventHandler treeItemChanging)
+        {
+            if (portList.Model is Jaldevo.Tramper.ViewModel.Laytime.ILaytimeVM laytime)
+            {
+                ViewModel.SelectedLaytime = laytime;
+                treeItemChanging(portList, System.EventArgs.Empty);
+            }
+        }
 
         /// <summary>
         /// Whether the laytime shown may be kept.
