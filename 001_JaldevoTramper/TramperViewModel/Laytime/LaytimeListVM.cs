@@ -47,7 +47,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             SelectedPort = VoyageSheet?.PortSection.Ports.GetByPort(port);
             SelectedPortKey = VoyageSheet?.PortItems.IndexOf(SelectedPort) ?? -1;
             estimation = new LaytimeEstimationVM { Port = SelectedPort, ViewDatas = VoyageSheet };
-            operation = new LaytimeOperationVM { Port = SelectedPort, SelectedPortKey = SelectedPortKey };
+            operation = new LaytimeOperationVM { Port = SelectedPort, SelectedPortKey = SelectedPortKey, Operation = new VoyageItem { Voyage = VoyageSheet } };
             SelectMode(SelectedPort?.Laytime?.Mode ?? LaytimeMode.Estimation);
         }
 
