@@ -215,18 +215,33 @@ namespace Jaldevo.Tramper.Windows
         }
 
         /// <summary>
-        /// The main page: the server-based page when the portal shows server data, else the
-        /// file-based one.
+        /// The main page of the home tab: the page whose view model BeginLoad loads (the file-based
+        /// one when both options are set).
         /// </summary>
         private void LoadMainPage()
         {
-            if (AppDomain.CurrentDomain.GetData("ShowFullScreen_Portal") is bool isServer && isServer)
+            if (!(AppDomain.CurrentDomain.GetData("Visible_PortalSplashScreen") is true) && AppDomain.CurrentDomain.GetData("ShowFullScreen_Portal") is true)
             {
                 spmcMain ??= new ServerBasePortalMainControl();
                 spmcMain.InitializeViewModel(serverBaseMainViewModel);
+                spmcMain.OperationLinkClick += SpmcMain_OperationLinkClick;
+                spmcMain.EstimationLinkClick += SpmcMain_EstimationLinkClick;
+                spmcMain.MonitorLinkClick += SpmcMain_MonitorLinkClick;
+                spmcMain.StatisticsLinkClick += SpmcMain_StatisticsLinkClick;
+                spmcMain.OpenEstimation = SpmcMain_OpenEstimation;
+                spmcMain.OpenOperation = SpmcMain_OpenOperation;
+                tiHome.Content = spmcMain;
                 return;
             }
             fpmcMain ??= new FileBasePortalMainControl();
+            fpmcMain.InitializeViewModel(fileBaseMainViewModel);
+            fpmcMain.NewBasicWorkbookClick += FpmcMain_NewBasicWorkbookClick;
+            fpmcMain.NewVoyageWorkbookClick += FpmcMain_NewVoyageWorkbookClick;
+            fpmcMain.NewCargoReletWorkbookClick += FpmcMain_NewCargoReletWorkbookClick;
+            fpmcMain.NewTimeCharterWorkbookClick += FpmcMain_NewTimeCharterWorkbookClick;
+            fpmcMain.OpenEstimation = FpmcMain_OpenEstimation;
+            fpmcMain.OpenOperation = FpmcMain_OpenOperation;
+            tiHome.Content = fpmcMain;
         }
 
         internal Controls.Portal.Statistics.StatisticsControl StatisticsTabControl => GetStatisticsControl();
@@ -245,7 +260,8 @@ namespace Jaldevo.Tramper.Windows
         private void BvMain_TabSelected(object sender, RibbonPropertyChangedEventArgs e)
         {
             var tab = e.NewValue as BackstageTabItem;
-            if (tab == tiEstimation) GetEstimationListControl();
+            if (tab == tiHome) LoadMain();
+            else if (tab == tiEstimation) GetEstimationListControl();
             else if (tab == tiOperation) GetOperationListControl();
             else if (tab == tiOperationPromotion) GetOperationPromotionControl();
             else if (tab == tiContract) GetContractListControl();

@@ -7,6 +7,12 @@ namespace Jaldevo.Tramper.Controls.Portal
 {
     public partial class FileBasePortalMainControl
     {
+        public void InitializeViewModel(FileBasePortalMainVM vm)
+        {
+            viewModel = vm;
+            DataContext = vm;
+        }
+
         private IEnumerable<NoticeMemo> notice;
 
         /// <summary>
