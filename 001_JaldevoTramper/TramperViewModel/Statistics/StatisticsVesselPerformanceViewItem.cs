@@ -24,6 +24,18 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
 
         public double? EuEtsAmount { get; set; }
 
+        public string VesselName => Vessel?.Name;
+
+        public double? Dwt => Vessel?.DeadWeightTon;
+
+        public int? SheetCount => Vessel?.SpreadSheet.Count;
+
+        public double? SeaDay => SeaDuration;
+
+        public double? PortDay => PortDuration;
+
+        public double? EuEtsQuantity => EuEtsActualQuantity;
+
         public StatisticsBunkerQuantityCollection SeaConsumptions { get; } = new StatisticsBunkerQuantityCollection();
 
         public StatisticsBunkerQuantityCollection PortConsumptions { get; } = new StatisticsBunkerQuantityCollection();

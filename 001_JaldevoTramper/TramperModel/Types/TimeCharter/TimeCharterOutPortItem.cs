@@ -35,6 +35,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public bool IsShoreCrane { get; set; }
 
+        public bool ShoreCrane { get => IsShoreCrane; set => IsShoreCrane = value; }
+
         public void RaisePropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         public bool IsEditable { get; set; } = true;
