@@ -149,9 +149,19 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             CalculateLaytime();
         }
 
-        public void NotifyLaytimePhrase() => OnPropertyChanged(nameof(LaytimeOperation));
+        public string LaytimePhrase => LaytimeOperation.LaytimePhrase;
 
-        public void SaveLaytimePhrase(string laytimePhrase) => LaytimeOperation.LaytimePhrase = laytimePhrase;
+        public void NotifyLaytimePhrase()
+        {
+            OnPropertyChanged(nameof(LaytimeOperation));
+            OnPropertyChanged(nameof(LaytimePhrase));
+        }
+
+        public void SaveLaytimePhrase(string laytimePhrase)
+        {
+            LaytimeOperation.LaytimePhrase = laytimePhrase;
+            OnPropertyChanged(nameof(LaytimePhrase));
+        }
 
         /// <summary>
         /// The port arrived at; its offset from UTC becomes the statement's.

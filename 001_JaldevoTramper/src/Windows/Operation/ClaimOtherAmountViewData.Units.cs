@@ -15,5 +15,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         public double? ChartererIncomeRateUnit { get { return chartererIncomeRateUnit; } set { SetField(ref chartererIncomeRateUnit, value); } }
         public double? HeadCpOwnerExpenseRateUnit { get { return headCpOwnerExpenseRateUnit; } set { SetField(ref headCpOwnerExpenseRateUnit, value); } }
         public double? SubCpOwnerExpenseRateUnit { get { return subCpOwnerExpenseRateUnit; } set { SetField(ref subCpOwnerExpenseRateUnit, value); } }
+
+        public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRate => CurrencyRateData;
     }
 }
