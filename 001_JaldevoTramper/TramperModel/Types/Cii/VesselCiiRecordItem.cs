@@ -13,6 +13,12 @@ namespace Jaldevo.Tramper.Types.Cii
 
         public CiiDuration Duration { get; set; } = new CiiDuration();
 
+        public double? SeaDuration { get => Duration.Sea; set => Duration.Sea = value; }
+
+        public double? PortDuration { get => Duration.Port; set => Duration.Port = value; }
+
+        public double? TotalDuration { get => Duration.Total; set => Duration.Total = value; }
+
         public double? Distance { get; set; }
 
         public double? Speed { get; set; }

@@ -112,6 +112,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
             set => Option = value;
         }
 
+        public Jaldevo.Types.SpeedType? SpeedConsumptionOption { get => Option; set => Option = value; }
+
         /// <summary>
         /// What the vessel does at the port (works, idles, sails); null when it is not set.
         /// </summary>
@@ -133,6 +135,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// When the vessel arrived at the port; null until it is recorded.
         /// </summary>
         public DateTime? ArrivalTime { get; set; }
+
+        public DateTime? Arrival { get => ArrivalTime; set => ArrivalTime = value; }
+
+        public DateTime? Departure { get => DepartureTime; set => DepartureTime = value; }
 
         /// <summary>
         /// True when the record is of the arrival at the port; false when of the anchoring off it.
