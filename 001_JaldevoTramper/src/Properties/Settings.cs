@@ -23,6 +23,17 @@ namespace Jaldevo.Tramper.Properties
         }
 
         /// <summary>
+        /// The setting ContractEdit reads to hide its detail button; false until set.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool UseAccCharter
+        {
+            get => (bool)this[nameof(UseAccCharter)];
+            set => this[nameof(UseAccCharter)] = value;
+        }
+
+        /// <summary>
         /// The registry key, under the current user, where the workbook windows keep their places.
         /// </summary>
         public static string WindowsRegistryKey => RegistryPath;
