@@ -89,4 +89,8 @@ public class VoyageCargoItem : RouteCargoItem
 	public string LoadingPortKey { get; set; }
 
 	public string DischargingPortKey { get; set; }
+
+	public string LoadingPortSyncId { get => LoadingPortKey; set => LoadingPortKey = value; }
+
+	public string DischargingPortSyncId { get => DischargingPortKey; set => DischargingPortKey = value; }
 }

@@ -11,6 +11,6 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
 
         public double? UnitPrice { get; set; }
 
-        public double? Amount => Quantity * UnitPrice;
+        public double? Price => Quantity * UnitPrice;
     }
 }
