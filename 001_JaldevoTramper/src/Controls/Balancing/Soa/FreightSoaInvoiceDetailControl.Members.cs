@@ -1,3 +1,6 @@
+using System;
+using System.Windows;
+using System.Windows.Data;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
@@ -10,6 +13,56 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
     /// </summary>
     public partial class FreightSoaInvoiceDetailControl
     {
+        /// <summary>
+        /// The shipment, laytime and detention card views show each item in its card control.
+        /// </summary>
+        protected override void OnInitialized(EventArgs e)
+        {
+            base.OnInitialized(e);
+            cvShipment.CardTemplate = CreateCardTemplate(typeof(FreightSoaShipmentCardControl));
+            cvLaytime.CardTemplate = CreateCardTemplate(typeof(FreightSoaLaytimeCardControl));
+            cvDetention.CardTemplate = CreateCardTemplate(typeof(FreightSoaDetentionCardControl));
+        }
+
+        /// <summary>
+        /// A card of the given control over the card's data item (its Row).
+        /// </summary>
+        private DataTemplate CreateCardTemplate(Type cardControlType)
+        {
+            var card = new FrameworkElementFactory(cardControlType);
+            card.SetBinding(DataContextProperty, new Binding("Row"));
+            card.AddHandler(LoadedEvent, new RoutedEventHandler(Card_Loaded));
+            return new DataTemplate { VisualTree = card };
+        }
+
+        /// <summary>
+        /// Subscribes the card's events once, though a card is loaded again each time it is shown.
+        /// </summary>
+        private void Card_Loaded(object sender, RoutedEventArgs e)
+        {
+            switch (sender)
+            {
+                case FreightSoaShipmentCardControl ccShipment:
+                    ccShipment.ValueChanged -= CcShipment_ValueChanged;
+                    ccShipment.ValueChanged += CcShipment_ValueChanged;
+                    ccShipment.ShipmentFreightVatRateChanged -= CcShipment_ShipmentFreightVatRateChanged;
+                    ccShipment.ShipmentFreightVatRateChanged += CcShipment_ShipmentFreightVatRateChanged;
+                    ccShipment.ShipmentAddCommRateChanged -= CcShipment_ShipmentAddCommRateChanged;
+                    ccShipment.ShipmentAddCommRateChanged += CcShipment_ShipmentAddCommRateChanged;
+                    break;
+                case FreightSoaLaytimeCardControl ccLaytime:
+                    ccLaytime.ValueChanged -= CcLaytime_ValueChanged;
+                    ccLaytime.ValueChanged += CcLaytime_ValueChanged;
+                    ccLaytime.LaytimeButtonClick -= CcLaytime_LaytimeButtonClick;
+                    ccLaytime.LaytimeButtonClick += CcLaytime_LaytimeButtonClick;
+                    break;
+                case FreightSoaDetentionCardControl ccDetention:
+                    ccDetention.ValueChanged -= CcDetention_ValueChanged;
+                    ccDetention.ValueChanged += CcDetention_ValueChanged;
+                    break;
+            }
+        }
+
         /// <summary>
         /// Takes an edited rate cell into the other item: the amount itself in Amount mode, the rate otherwise.
         /// </summary>
