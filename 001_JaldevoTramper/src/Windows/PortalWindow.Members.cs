@@ -274,7 +274,13 @@ namespace Jaldevo.Tramper.Windows
             BvMain_SelectedTabChanged(sender, e);
         }
 
-        private void Window_Loaded(object sender, RoutedEventArgs e) => previousTab = bvMain.SelectedTab;
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            previousTab = bvMain.SelectedTab;
+            InitializeTrayIcon();
+            InitializeNoticeManager();
+            TryInitializeStartArgs();
+        }
 
         private void PortalWindow_Activated(object sender, EventArgs e) => ActivateNoticeAlarm();
 

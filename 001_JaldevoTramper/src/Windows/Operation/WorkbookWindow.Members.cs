@@ -29,6 +29,8 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void BaseWindow_Loaded(object sender, RoutedEventArgs e)
         {
+            InitializeNoticeAlarm();
+            StartAutoBackup();
         }
 
         private void InitializeRibbon()
