@@ -277,6 +277,11 @@ namespace Jaldevo.Tramper.Windows
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             previousTab = bvMain.SelectedTab;
+            // Loaded comes again after Hide and Show; the tray icon marks that the start has run.
+            if (trayIcon != null)
+            {
+                return;
+            }
             InitializeTrayIcon();
             InitializeNoticeManager();
             TryInitializeStartArgs();
