@@ -108,6 +108,22 @@ namespace Jaldevo.Tramper.Types
         public string FileName { get; set; }
 
         public string Title { get; set; }
+
+        /// <summary>
+        /// The workbook's sheets, in the order of their tabs.
+        /// </summary>
+        public System.Collections.Generic.List<OperationWorkbookSheet> Sheets { get; set; } = new System.Collections.Generic.List<OperationWorkbookSheet>();
+
+        /// <summary>
+        /// The contracts the operation was started with: the contract's id by its type.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<ContractType, int?> ContractIds { get; set; } = new System.Collections.Generic.Dictionary<ContractType, int?>();
+
+        /// <summary>
+        /// The estimation workbook the operation was started from; null when it was not.
+        /// </summary>
+        public int? EstimationWorkbookId { get; set; }
+
         public string Remark { get => PrintInfo.Remark; set => PrintInfo.Remark = value; }
     }
 }

@@ -101,9 +101,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public ToOperationContractTab MainTabItem => new ToOperationContractTab(Contracts);
 
         /// <summary>
-        /// The id of the operation started, as the operation service gives it; 0 until it does (the
-        /// service is not rebuilt).
+        /// The id of the operation started; 0 until <see cref="StartOperation" /> has made it.
         /// </summary>
         public int OperationId { get; set; }
+
+        /// <summary>
+        /// Makes the operation workbook of the sheet, with the vessel, voyage number, remark and
+        /// contracts chosen, in the folder, and keeps its id in <see cref="OperationId" />.
+        /// </summary>
+        public int StartOperation(int? folderId)
+        {
+            OperationId = Operation.WorkbookVM.Create(Workbook?.Sheet, Workbook?.Name, Vessel, VoyageNumber, VoyageNumber, Remark,
+                Contracts, WorkbookId > 0 ? WorkbookId : (int?)null, folderId);
+            return OperationId;
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
@@ -153,10 +154,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 RemoveSheet(sheet);
         }
 
+        /// <summary>
+        /// Reads the workbook again from the store, opened the given way.
+        /// </summary>
         public void ReopenWorkbook(WorkbookOpenType openType)
         {
             OpenType = openType;
             OpenResult = new WorkbookOpenResult { WorkbookOpenType = openType };
+            Load();
             SheetUpdated?.Invoke(this, EventArgs.Empty);
         }
 
@@ -177,12 +182,34 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             SelectedSheet = null;
         }
 
+        /// <summary>
+        /// Stores the workbook as a new one under the name, in the folder <paramref name="fileId" />;
+        /// the window goes on with the new workbook.
+        /// </summary>
         public void SaveAs(string fileName, int fileId)
         {
+            Workbook = (OperationWorkbook)(Workbook ?? new OperationWorkbook()).Clone();
+            Workbook.Id = null;
+            Workbook.WorkbookName = fileName;
+            WorkbookId = null;
+            Save(fileId > 0 ? fileId : (int?)null);
         }
 
+        /// <summary>
+        /// The sheet at the index becomes a voyage sheet (the form the distance import fills): a
+        /// cargo relet or time charter sheet is replaced by a voyage sheet of the same name.
+        /// </summary>
         public void ChangeToRdmlVoyage(int index)
         {
+            if (index < 0 || index >= Sheets.Count || Sheets[index] is VoyageVM)
+                return;
+
+            var old = Sheets[index];
+            var voyage = new VoyageVM { Name = old.Name, SheetId = old.SheetId };
+            voyage.LoadSheet(new Jaldevo.Tramper.Types.Voyage.VoyageSheet { Note = old.Sheet?.Note });
+            Sheets[index] = voyage;
+            if (SelectedSheet == old)
+                ChangeSheet(index);
         }
 
         public void CheckPortTariffUpdateDate()
@@ -201,14 +228,144 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public Task RefreshValidationClally() => Task.CompletedTask;
 
+        /// <summary>
+        /// The store kind operation workbooks are kept under.
+        /// </summary>
+        public const string StoreKind = "OperationWorkbook";
+
+        private static RecordStore<OperationWorkbook> WorkbookStore => ServerStore.Records<OperationWorkbook>(StoreKind);
+
+        /// <summary>
+        /// The workbook of the id with its sheets, read from the store.
+        /// </summary>
         public static WorkbookVM Open(int workbookId, WorkbookOpenType openType)
         {
-            return new WorkbookVM
+            var vm = new WorkbookVM
             {
                 WorkbookId = workbookId,
                 OpenType = openType,
                 OpenResult = new WorkbookOpenResult { WorkbookOpenType = openType },
+                IsEditable = openType != WorkbookOpenType.ReadOnly && openType != WorkbookOpenType.ReadOnlyFromAnother,
             };
+            vm.Load();
+            return vm;
+        }
+
+        /// <summary>
+        /// Reads the workbook of <see cref="WorkbookId" /> and its sheets from the store; the sheet on
+        /// display keeps its place. A workbook the store does not hold leaves no workbook and no sheets.
+        /// </summary>
+        public void Load()
+        {
+            int index = SelectedSheet == null ? 0 : Math.Max(0, Sheets.IndexOf(SelectedSheet));
+            var stored = WorkbookId is int id ? WorkbookStore.Find(id) : null;
+            Workbook = stored?.Value;
+            if (Workbook != null)
+            {
+                Workbook.Id = stored.Id;
+                CreatedDate = CreatedDate == default ? stored.Saved : CreatedDate;
+            }
+
+            SelectedSheet = null;
+            Sheets.Clear();
+            foreach (var item in Workbook?.Sheets ?? new List<OperationWorkbookSheet>())
+            {
+                var sheet = CreateSheetVM(item.Sheet);
+                if (sheet == null)
+                    continue;
+                sheet.Name = item.Name;
+                sheet.SheetId = Sheets.Count;
+                Sheets.Add((ISheetVM)sheet);
+            }
+            ChangeSheet(Math.Min(index, Sheets.Count - 1));
+            IsModified = false;
+            isDirty = false;
+        }
+
+        /// <summary>
+        /// The view model of a stored sheet, by its kind; null for a kind an operation workbook does not hold.
+        /// </summary>
+        private static OperationSheetVM CreateSheetVM(ISheet sheet)
+        {
+            OperationSheetVM vm;
+            switch (sheet)
+            {
+                case Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet _:
+                    vm = new CargoReletVM();
+                    break;
+                case Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet _:
+                    vm = new TimeCharterVM();
+                    break;
+                case Jaldevo.Tramper.Types.Voyage.VoyageSheet _:
+                    vm = new VoyageVM();
+                    break;
+                default:
+                    return null;
+            }
+            vm.LoadSheet(sheet);
+            return vm;
+        }
+
+        /// <summary>
+        /// Writes the workbook with the sheets as they are now to the store, in the folder when one
+        /// is given; a new workbook gets its id here. Where the workbook came from a file, the file
+        /// is written too.
+        /// </summary>
+        public int Save(int? folderId = null)
+        {
+            if (Workbook == null)
+                Workbook = new OperationWorkbook();
+            Workbook.Sheets = Sheets.Select(sheet => new OperationWorkbookSheet { Name = sheet.Name, Sheet = sheet.Sheet }).ToList();
+            int id = Store(Workbook, WorkbookId, folderId);
+            WorkbookId = id;
+            if (!string.IsNullOrEmpty(Workbook.FileName))
+                OperationWorkbookFile.Write(Workbook, Workbook.FileName);
+            IsModified = false;
+            isDirty = false;
+            return id;
+        }
+
+        /// <summary>
+        /// Stores the workbook under the id (a new id when it has none) and gives it that id.
+        /// </summary>
+        public static int Store(OperationWorkbook workbook, int? workbookId = null, int? folderId = null)
+        {
+            int id = WorkbookStore.Save(workbook, workbookId ?? workbook.Id, folderId);
+            if (workbook.Id != id)
+            {
+                workbook.Id = id;
+                WorkbookStore.Save(workbook, id);
+            }
+            return id;
+        }
+
+        /// <summary>
+        /// The id of the stored workbook that was read from the file; null when none was.
+        /// </summary>
+        public static int? FindByFile(string filePath) =>
+            WorkbookStore.List(where: workbook => string.Equals(workbook.FileName, filePath, StringComparison.OrdinalIgnoreCase)).FirstOrDefault()?.Id;
+
+        /// <summary>
+        /// Makes the operation workbook of an estimation sheet: a copy of the sheet under the voyage
+        /// number, with the vessel and the contracts chosen, stored in the folder. Returns its id.
+        /// </summary>
+        public static int Create(ISheet sheet, string sheetName, VesselData vessel, string voyageNumber, string workbookName, string remark,
+            IDictionary<ContractType, int?> contractIds, int? estimationWorkbookId, int? folderId)
+        {
+            var workbook = new OperationWorkbook
+            {
+                Vessel = vessel ?? new VesselData(),
+                VesselName = vessel?.Name,
+                VoyageNo = voyageNumber,
+                WorkbookName = workbookName ?? voyageNumber,
+                EstimationWorkbookId = estimationWorkbookId,
+                Remark = remark,
+            };
+            if (sheet != null)
+                workbook.Sheets.Add(new OperationWorkbookSheet { Name = sheetName ?? voyageNumber, Sheet = (ISheet)sheet.Clone() });
+            foreach (var contract in contractIds ?? new Dictionary<ContractType, int?>())
+                workbook.ContractIds[contract.Key] = contract.Value;
+            return Store(workbook, null, folderId);
         }
 
         public IEnumerable<ISheetVM> SheetGroups => Sheets;
@@ -224,7 +381,26 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// The contract of the given balancing, or null when the workbook has none.
         /// </summary>
-        public Jaldevo.Tramper.Types.Contract.IContract GetContract(BalancingType balancingType, CharterPartyType? charterPartyType) => null;
+        public Jaldevo.Tramper.Types.Contract.IContract GetContract(BalancingType balancingType, CharterPartyType? charterPartyType)
+        {
+            // A freight statement goes with the voyage charter, a hire statement with the time charter.
+            bool isFreight = balancingType == BalancingType.FreightSoa;
+            var types = isFreight
+                ? new[] { ContractType.VoyageCharter, ContractType.Voyage }
+                : new[] { ContractType.TimeCharter, ContractType.Charter };
+            var contracts = ServerStore.Records<Jaldevo.Tramper.Types.Contract.IContract>("Contract");
+            foreach (var type in types)
+            {
+                if (Workbook != null && Workbook.ContractIds.TryGetValue(type, out int? contractId) && contractId is int id)
+                {
+                    var contract = contracts.Get(id);
+                    if (contract != null && (!isFreight || contract is Jaldevo.Tramper.Types.Contract.VoyageCharterContract))
+                        return contract;
+                }
+            }
+            var sheetContract = SelectedSheet?.Sheet?.Contract;
+            return isFreight ? sheetContract as Jaldevo.Tramper.Types.Contract.VoyageCharterContract : sheetContract;
+        }
 
         /// <summary>
         /// True while a sheet is being printed or compared.

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Controls.Portal;
+using Jaldevo.Tramper.Stubs.TramperServer;
 
 namespace Jaldevo.Tramper.Windows
 {
@@ -14,13 +15,28 @@ namespace Jaldevo.Tramper.Windows
             ShowQuestion(string.Join(Environment.NewLine, new[] { LanguageResources.GetString(messageKey) }.Concat(args.Select(arg => arg?.ToString()))));
 
         /// <summary>
+        /// The operation workbook folders of the store, which the operation is started in.
+        /// </summary>
+        private static FolderStore OperationFolders => ServerStore.Folders(Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.StoreKind);
+
+        /// <summary>
+        /// The folder control lists the operation workbook folders of the store.
+        /// </summary>
+        private void LoadFolders()
+        {
+            fcFolders.CurrentFoldertPool.Clear();
+            foreach (var folder in OperationFolders.List())
+                fcFolders.CurrentFoldertPool.Add(new Folder { Id = folder.Id, Name = folder.Name });
+        }
+
+        /// <summary>
         /// Adds a folder of the name the user gives.
         /// </summary>
         private void FcFolders_Add(object sender, EventArgs e)
         {
             string name = EditorDialog.Show(Title, LanguageResources.GetString("FolderName"), string.Empty, this, null);
             if (!string.IsNullOrEmpty(name))
-                fcFolders.CurrentFoldertPool.Add(new Folder { Name = name });
+                fcFolders.CurrentFoldertPool.Add(new Folder { Id = OperationFolders.Create(name, null).Id, Name = name });
         }
 
         /// <summary>
@@ -32,7 +48,7 @@ namespace Jaldevo.Tramper.Windows
             if (folder == null)
                 return;
             string name = EditorDialog.Show(Title, LanguageResources.GetString("FolderName"), folder.Name, this, null);
-            if (!string.IsNullOrEmpty(name))
+            if (!string.IsNullOrEmpty(name) && OperationFolders.Rename(folder.Id, name))
                 folder.Name = name;
         }
     }

@@ -35,6 +35,7 @@ namespace Jaldevo.Tramper.Windows
         public StartOperationWindow(ToOperationVM vm, WindowPosition windowPosition)
         {
             InitializeComponent();
+            LoadFolders();
 
             DataContext = vm;
             windowPosition.Apply(this);

@@ -1,15 +1,17 @@
 using System.Windows;
+using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.Services.Operation
 {
     /// <summary>
-    /// Saves an open operation workbook to the workbook server. That server is not rebuilt, so
-    /// nothing is sent and the workbook stays as it is.
+    /// Saves the operation workbook open in a workbook window: its sheets are written to the
+    /// workbook store (and to its file, when it was opened from one).
     /// </summary>
     public static class WorkbookSaveService
     {
         public static void Save(Window workbookWindow)
         {
+            (workbookWindow?.DataContext as WorkbookVM)?.Save();
         }
     }
 }
