@@ -9,6 +9,7 @@ namespace Jaldevo.Tramper.Types
     /// <summary>
     /// Other incomes or other expenses of a sheet: the lines and their total.
     /// </summary>
+    [Newtonsoft.Json.JsonObject]
     public class Other : ObservableData, IEnumerable<OtherItem>
     {
         private double totalAmount;

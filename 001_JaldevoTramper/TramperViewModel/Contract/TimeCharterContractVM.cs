@@ -12,8 +12,7 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.Contract
 {
     /// <summary>
-    /// A time charter contract as its window edits it. The contract server is not rebuilt: a load
-    /// finds only the id it is given, a save keeps the contract as it is.
+    /// A time charter contract as its window edits it, read from and written to the contract store.
     /// </summary>
     public class TimeCharterContractVM : INotifyPropertyChanged, IDisposable
     {
@@ -105,35 +104,49 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         private void MarkChanged() => IsChanged = true;
 
         /// <summary>
-        /// Loads the contract of the id. The contract store is not rebuilt, so the contract holds
-        /// only its id.
+        /// Loads the stored contract of the id.
         /// </summary>
         public void Load(int contractId) => ResultWork(Work.Load, contractId);
 
         /// <summary>
-        /// Loads the contract of the id (a new one without an id), or saves the contract.
+        /// Loads the stored contract of the id (a new one without an id), or stores the contract.
         /// </summary>
         public void ResultWork(Work work, int? contractId)
         {
             if (work == Work.Load)
             {
-                Contract = new TimeCharterContract { ContractId = contractId };
+                var stored = contractId is int id ? ContractRecords.Store.Find(id) : null;
+                Contract = stored?.Value as TimeCharterContract ?? new TimeCharterContract();
+                Contract.ContractId = stored == null ? null : contractId;
+                saveNewFolderId = stored?.FolderId ?? saveNewFolderId;
                 Bunkers.Clear();
                 OnPropertyChanged(nameof(Contract));
+            }
+            else
+            {
+                ContractRecords.Save(Contract, false, null, id => Contract.ContractId = id);
             }
 
             IsChanged = false;
         }
 
         /// <summary>
-        /// Takes the terms of another contract. The contract store is not rebuilt, so there is nothing to take.
+        /// Takes the terms of the stored contract of the id; this contract keeps its own id and title.
         /// </summary>
         public void ImportContract(int? contractId)
         {
+            if (!(contractId is int id) || !(ContractRecords.Store.Get(id) is TimeCharterContract source))
+                return;
+
+            source.ContractId = Contract.ContractId;
+            source.Title = Contract.Title;
+            Contract = source;
+            OnPropertyChanged(nameof(Contract));
+            MarkChanged();
         }
 
         /// <summary>
-        /// The folder the last contract was saved in; no folder store is rebuilt, so the one of the last save new.
+        /// The folder the contract is kept in, else the one of the last save new.
         /// </summary>
         public int? GetFolderIdFromLastUsedFolder(object owner) => saveNewFolderId;
 
@@ -143,6 +156,9 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             saveNewFolderId = folderId;
         }
 
+        /// <summary>
+        /// Stores the contract as a new one, under the name and in the folder chosen; it gets its new id.
+        /// </summary>
         public bool ProceedToSaveAfterPrepared()
         {
             if (saveNewFileName != null)
@@ -150,11 +166,12 @@ namespace Jaldevo.Tramper.ViewModel.Contract
                 Contract.Title = saveNewFileName;
             }
 
+            ContractRecords.Save(Contract, true, saveNewFolderId, id => Contract.ContractId = id);
             IsChanged = false;
             return true;
         }
 
-        public void SaveContract() => IsChanged = false;
+        public void SaveContract() => ResultWork(Work.Save, Contract.ContractId);
 
         public void SetIsShowLayCanDateOnly(bool value) => IsShowLayCanDateOnly = value;
 

@@ -10,8 +10,7 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.Contract
 {
     /// <summary>
-    /// A voyage charter contract as its window edits it. The contract server is not rebuilt: a
-    /// load finds only the id it is given, a save keeps the contract as it is.
+    /// A voyage charter contract as its window edits it, read from and written to the contract store.
     /// </summary>
     public class VoyageContractVM : INotifyPropertyChanged, IDisposable
     {
@@ -83,35 +82,57 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         private void MarkChanged() => IsChanged = true;
 
         /// <summary>
-        /// Loads the contract of the id. The contract store is not rebuilt, so the contract holds
-        /// only its id.
+        /// Loads the stored contract of the id.
         /// </summary>
         public void Load(int contractId) => Setup(contractId);
 
         /// <summary>
-        /// Sets up the contract of the id, or a new contract when there is none.
+        /// Sets up the stored contract of the id, or a new contract when there is none.
         /// </summary>
         public void Setup(int? contractId)
         {
-            SetContract(new VoyageContract { ContractId = contractId });
+            var stored = contractId is int id ? ContractRecords.Store.Find(id) : null;
+            var contract = stored?.Value as VoyageContract ?? new VoyageContract();
+            contract.ContractId = stored == null ? null : contractId;
+            SetContract(contract);
+            FolderId = stored?.FolderId;
             RelatedEstimations.Clear();
             RelatedOperations.Clear();
             IsChanged = false;
         }
 
         /// <summary>
-        /// Takes the terms of another contract. The contract store is not rebuilt, so there is nothing to take.
+        /// Takes the terms of the stored contract of the id; this contract keeps its own id and title.
         /// </summary>
         public void ImportContract(int contractId)
         {
+            if (!(ContractRecords.Store.Get(contractId) is VoyageContract source))
+                return;
+
+            source.ContractId = Contract.ContractId;
+            source.Title = Contract.Title;
+            source.SourceContractId = contractId;
+            SetContract(source);
+            MarkChanged();
         }
 
-        public void Save() => IsChanged = false;
+        /// <summary>
+        /// Stores the contract under its id.
+        /// </summary>
+        public void Save()
+        {
+            ContractRecords.Save(Contract, false, FolderId, id => Contract.ContractId = id);
+            IsChanged = false;
+        }
 
+        /// <summary>
+        /// Stores the contract as a new one in the folder; it gets its new id.
+        /// </summary>
         public void SaveNew(string folderPath, int folderId)
         {
             FolderPath = folderPath;
             FolderId = folderId;
+            ContractRecords.Save(Contract, true, folderId, id => Contract.ContractId = id);
             IsChanged = false;
         }
 

@@ -16,7 +16,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public ContractType Type { get; }
 
-        public ContractType ContractType => Type;
+        /// <summary>
+        /// The kind of the contract chosen, as its window is opened by: a time charter contract of
+        /// the store is a time charter, any other a voyage charter.
+        /// </summary>
+        public ContractType ContractType =>
+            ContractWorkbookId is int id && Contract.ContractRecords.Store.Get(id) is Types.Contract.TimeCharterContract
+                ? ContractType.TimeCharter
+                : ContractType.VoyageCharter;
 
         public int? ContractWorkbookId { get; }
 

@@ -1,20 +1,33 @@
 using System;
 using Jaldevo.App.Data;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Controls.Portal;
 using Jaldevo.Tramper.ViewModel.Contract;
 
 namespace Jaldevo.Tramper.Windows.Contract
 {
     public partial class SaveNewWindow
     {
+        /// <summary>
+        /// Adds a folder of the name the user gives inside the selected one.
+        /// </summary>
         private void FcTree_AddEvent(object sender, EventArgs e)
         {
-            ViewModel.AddFolder();
+            string name = EditorDialog.Show(Title, LanguageResources.GetString("FolderName"), string.Empty, this, null);
+            if (!string.IsNullOrEmpty(name))
+                ViewModel.AddFolder(name, fcTree.SelectedFolder);
         }
 
+        /// <summary>
+        /// Gives the selected folder the name the user gives.
+        /// </summary>
         private void FcTree_RenameEvent(object sender, EventArgs e)
         {
-            ViewModel.RenameFolder();
+            if (!(fcTree.SelectedFolder is int folderId))
+                return;
+            string name = EditorDialog.Show(Title, LanguageResources.GetString("FolderName"), fcTree.CurrentFoldertPool.ById(folderId)?.Name, this, null);
+            if (!string.IsNullOrEmpty(name))
+                ViewModel.RenameFolder(folderId, name);
         }
 
         /// <summary>

@@ -46,6 +46,7 @@ namespace Jaldevo.Tramper.Windows.Contract
             InitializeComponent();
 
             DataContext = vm;
+            fcTree.CurrentFoldertPool = vm.Folders;
             ContractName = contractName;
             FolderId = folderId;
         }
@@ -68,7 +69,7 @@ namespace Jaldevo.Tramper.Windows.Contract
 
         private void FcTree_DeleteEvent(object? sender, EventArgs e)
         {
-            ViewModel.DeleteFolder();
+            ViewModel.DeleteFolder(fcTree.SelectedFolder);
         }
 
         /// <summary>
