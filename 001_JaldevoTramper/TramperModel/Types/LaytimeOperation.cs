@@ -38,6 +38,43 @@ namespace Jaldevo.Tramper.Types
 
         public string LaytimePhrase { get => laytimePhrase; set => SetField(ref laytimePhrase, value); }
 
+        private double? despatchRate;
+        private double? despatchAmount;
+        private LaytimeTermType? cpTerm;
+        private int? vizDays;
+        private int? vizHours;
+        private int? vizMinutes;
+        private string remark;
+        private bool isNotApplicable;
+
+        /// <summary>
+        /// Despatch per day.
+        /// </summary>
+        public double? DespatchRate { get => despatchRate; set => SetField(ref despatchRate, value); }
+
+        public double? DespatchAmount { get => despatchAmount; set => SetField(ref despatchAmount, value); }
+
+        /// <summary>
+        /// The charter party term the laytime is counted under.
+        /// </summary>
+        public LaytimeTermType? CpTerm { get => cpTerm; set => SetField(ref cpTerm, value); }
+
+        /// <summary>
+        /// The laytime allowed as days, hours and minutes ("viz.").
+        /// </summary>
+        public int? VizDays { get => vizDays; set => SetField(ref vizDays, value); }
+
+        public int? VizHours { get => vizHours; set => SetField(ref vizHours, value); }
+
+        public int? VizMinutes { get => vizMinutes; set => SetField(ref vizMinutes, value); }
+
+        public string Remark { get => remark; set => SetField(ref remark, value); }
+
+        /// <summary>
+        /// Whether neither demurrage nor despatch applies to the port call.
+        /// </summary>
+        public bool IsNotApplicable { get => isNotApplicable; set => SetField(ref isNotApplicable, value); }
+
         private LaytimeExcludingRule excludingRule;
 
         /// <summary>

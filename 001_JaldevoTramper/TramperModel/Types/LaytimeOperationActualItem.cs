@@ -58,5 +58,65 @@ namespace Jaldevo.Tramper.Types
         /// The port the line belongs to.
         /// </summary>
         public IPort Port { get; set; }
+
+        private string count;
+
+        /// <summary>
+        /// How the line counts: "-" when it does not count; otherwise it counts at its rate.
+        /// </summary>
+        public string Count { get => count; set => SetField(ref count, value); }
+
+        private DateTime? LocalFromTime => FromTime + TimeZone;
+
+        /// <summary>
+        /// The month, day of the week and time of the line's start at the port, as the time table shows them.
+        /// </summary>
+        public string CalculatedMonth => LocalFromTime?.ToString("MMM yyyy");
+
+        public string CalcDateTimeOfWeek => LocalFromTime?.ToString("ddd");
+
+        public DateTime? CalcFromDays => LocalFromTime;
+
+        /// <summary>
+        /// Of the time the line counts: the part within the laytime allowed, all of it, and the
+        /// laytime still allowed after it, as days, hours and minutes.
+        /// </summary>
+        public int? AllowedDays { get; private set; }
+
+        public int? AllowedHours { get; private set; }
+
+        public int? AllowedMinutes { get; private set; }
+
+        public int? UsedDays { get; private set; }
+
+        public int? UsedHours { get; private set; }
+
+        public int? UsedMinutes { get; private set; }
+
+        public int? SavedDays { get; private set; }
+
+        public int? SavedHours { get; private set; }
+
+        public int? SavedMinutes { get; private set; }
+
+        /// <summary>
+        /// Keeps the line's worked-out times, given in days.
+        /// </summary>
+        public void SetCalculated(double allowedDays, double usedDays, double savedDays)
+        {
+            (AllowedDays, AllowedHours, AllowedMinutes) = ToDaysHoursMinutes(allowedDays);
+            (UsedDays, UsedHours, UsedMinutes) = ToDaysHoursMinutes(usedDays);
+            (SavedDays, SavedHours, SavedMinutes) = ToDaysHoursMinutes(savedDays);
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// A time in days as whole days, hours and minutes.
+        /// </summary>
+        public static (int? Days, int? Hours, int? Minutes) ToDaysHoursMinutes(double days)
+        {
+            long minutes = (long)Math.Round(days * 24 * 60);
+            return ((int)(minutes / 1440), (int)(minutes % 1440 / 60), (int)(minutes % 60));
+        }
     }
 }

@@ -7,6 +7,7 @@ namespace Jaldevo.Tramper.Types
     {
         public string Name { get; set; }
 
+        [Newtonsoft.Json.JsonConverter(typeof(SheetJsonConverter))]
         public ISheet Sheet { get; set; }
     }
 }

@@ -26,6 +26,7 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// All the items: the fixed ones, then the flexible ones.
         /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
         public IEnumerable<OtherItem> Items => FixedItems.Concat(FlexibleItems);
 
         public IEnumerator<OtherItem> GetEnumerator() => Items.GetEnumerator();

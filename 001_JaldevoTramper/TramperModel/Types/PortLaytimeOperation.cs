@@ -6,4 +6,10 @@ namespace Jaldevo.Tramper.Types;
 public class PortLaytimeOperation
 {
 	public PortLaytimeOperationCargo Cargo { get; set; } = new PortLaytimeOperationCargo();
+
+	/// <summary>
+	/// The laytime as it happened at the port: terms, statement of facts and results; null until
+	/// it is first worked out.
+	/// </summary>
+	public LaytimeOperation Laytime { get; set; }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
@@ -46,9 +49,52 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         {
             SelectedPort = VoyageSheet?.PortSection.Ports.GetByPort(port);
             SelectedPortKey = VoyageSheet?.PortItems.IndexOf(SelectedPort) ?? -1;
-            estimation = new LaytimeEstimationVM { Port = SelectedPort, ViewDatas = VoyageSheet };
-            operation = new LaytimeOperationVM { Port = SelectedPort, SelectedPortKey = SelectedPortKey, Operation = new VoyageItem { Voyage = VoyageSheet } };
+            if (builtFor != VoyageSheet)
+                BuildLaytimes();
+            estimation = estimations.ElementAtOrDefault(SelectedPortKey) ?? new LaytimeEstimationVM { Port = SelectedPort, ViewDatas = VoyageSheet };
+            operation = operations.ElementAtOrDefault(SelectedPortKey) ?? CreateOperation(SelectedPort, SelectedPortKey);
             SelectMode(SelectedPort?.Laytime?.Mode ?? LaytimeMode.Estimation);
+        }
+
+        private VoyageSheet builtFor;
+        private readonly List<LaytimeEstimationVM> estimations = new List<LaytimeEstimationVM>();
+        private readonly List<LaytimeOperationVM> operations = new List<LaytimeOperationVM>();
+        private readonly List<LaytimeOperationGroupVM> groups = new List<LaytimeOperationGroupVM>();
+
+        /// <summary>
+        /// The laytimes of the page shown, as the port tree lists them: a laytime a port, and on the
+        /// operation page a laytime a group of ports.
+        /// </summary>
+        public List<ILaytimeVM> Laytimes { get; private set; } = new List<ILaytimeVM>();
+
+        /// <summary>
+        /// Makes the estimation and operation laytimes of each port of the voyage, and the group
+        /// laytimes of the ports counted together.
+        /// </summary>
+        private void BuildLaytimes()
+        {
+            builtFor = VoyageSheet;
+            estimations.Clear();
+            operations.Clear();
+            groups.Clear();
+            if (VoyageSheet == null)
+                return;
+
+            for (int index = 0; index < VoyageSheet.PortItems.Count; index++)
+            {
+                var port = VoyageSheet.PortItems[index];
+                estimations.Add(new LaytimeEstimationVM { Port = port, ViewDatas = VoyageSheet });
+                operations.Add(CreateOperation(port, index));
+            }
+            foreach (var group in operations.Where(item => item.Port?.Laytime?.Group?.Name != null).GroupBy(item => item.Port.Laytime.Group.Name))
+                groups.Add(new LaytimeOperationGroupVM(group.First().Port.Laytime.Group, group));
+        }
+
+        private LaytimeOperationVM CreateOperation(VoyagePortItem port, int portKey)
+        {
+            var vm = new LaytimeOperationVM { Port = port, SelectedPortKey = portKey, Operation = new VoyageItem { Voyage = VoyageSheet }, LaytimeOperation = GetOperationLaytime(port) };
+            vm.CalculateLaytime();
+            return vm;
         }
 
         /// <summary>
@@ -59,6 +105,10 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         {
             CurrentLaytime = mode == LaytimeMode.Estimation ? estimation : (ILaytimeVM)operation;
             SelectedLaytime = CurrentLaytime;
+            Laytimes = mode == LaytimeMode.Estimation
+                ? estimations.Cast<ILaytimeVM>().ToList()
+                : operations.Cast<ILaytimeVM>().Concat(groups).ToList();
+            OnPropertyChanged(nameof(Laytimes));
         }
 
         public void SetPersonalInfo(PersonalInfo personalInfo) => PersonalInfo = personalInfo;
@@ -110,15 +160,92 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         }
 
         /// <summary>
-        /// Whether the laytime view <paramref name="view" /> may be left; nothing here marks a
-        /// laytime invalid, so it always may.
+        /// Whether the laytime view <paramref name="view" /> may be left: each line of the operation
+        /// laytimes' time tables has its start, and no end before it, and the statement of facts'
+        /// times follow one another (arrived, tendered, accepted, commenced, completed). With
+        /// <paramref name="showMessage" />, the first fault is shown.
         /// </summary>
-        public static bool Validate(object view, bool showMessage) => true;
+        public static bool Validate(object view, bool showMessage)
+        {
+            if (!((view as System.Windows.FrameworkElement)?.DataContext is LaytimeListVM list))
+                return true;
+
+            foreach (var laytime in list.operations.Concat(list.operation == null ? Enumerable.Empty<LaytimeOperationVM>() : new[] { list.operation }))
+            {
+                string fault = GetFault(laytime.LaytimeOperation);
+                if (fault == null)
+                    continue;
+                if (showMessage)
+                    System.Windows.MessageBox.Show(string.Format("{0}: {1}", laytime.ReportName, fault));
+                return false;
+            }
+            return true;
+        }
+
+        private static string GetFault(LaytimeOperation laytime)
+        {
+            var sof = laytime.LaytimeOpSof;
+            var times = new[] { sof.ArrivedDateTimeAtPort, sof.TenderedDateTimeAtPort, sof.AcceptedDateTimeAtPort, sof.CommencedDateTimeAtPort, sof.CompletedDateTimeAtPort };
+            DateTime? previous = null;
+            foreach (var time in times.Where(time => time.HasValue))
+            {
+                if (previous > time)
+                    return nameof(LaytimeOpSof);
+                previous = time;
+            }
+            int line = sof.TimeTableItems.ToList().FindIndex(item => item.FromTime == null || item.ToTime < item.FromTime);
+            return line < 0 ? null : string.Format("{0} {1}", nameof(LaytimeOpSof.TimeTableItems), line + 1);
+        }
 
         /// <summary>
-        /// The edits are made on the voyage sheet itself; saving marks them kept.
+        /// The operation laytime kept in the port's laytime in the voyage sheet; a port without one
+        /// gets a new one, with the port's daily demurrage and despatch and the cargo quantity.
         /// </summary>
-        public void SaveToVoyageSheet() => IsModified = false;
+        private static LaytimeOperation GetOperationLaytime(VoyagePortItem port)
+        {
+            if (port == null)
+                return new LaytimeOperation();
+
+            port.Laytime = port.Laytime ?? new PortLaytime();
+            var cargo = port.Laytime.Operation.Cargo;
+            return port.Laytime.Operation.Laytime = port.Laytime.Operation.Laytime ?? new LaytimeOperation
+            {
+                Port = port.Port,
+                DemurrageRate = port.DailyDemurrageAmount,
+                DespatchRate = port.DailyDespatchAmount,
+                CargoQuantity = cargo.IsLumpsumOrderQuantity ? cargo.LumpsumOrderQuantity : cargo.EstimationOrder > 0 ? cargo.EstimationOrder : (double?)null,
+            };
+        }
+
+        /// <summary>
+        /// Keeps the selected port's laytime in the voyage sheet: the page shown becomes its mode,
+        /// and the operation laytime with its demurrage and despatch its own.
+        /// </summary>
+        public void SaveToVoyageSheet()
+        {
+            if (SelectedPort?.Laytime != null)
+                SelectedPort.Laytime.Mode = CurrentLaytime is LaytimeEstimationVM ? LaytimeMode.Estimation : LaytimeMode.Operation;
+
+            foreach (var item in operations.Concat(operation == null ? Enumerable.Empty<LaytimeOperationVM>() : new[] { operation }).Distinct())
+            {
+                var port = item.Port;
+                if (port == null)
+                    continue;
+
+                port.Laytime = port.Laytime ?? new PortLaytime();
+                port.Laytime.Operation.Laytime = item.LaytimeOperation;
+                if (port.Laytime.Mode == LaytimeMode.Operation)
+                {
+                    item.CalculateLaytime();
+                    port.Demurrage = item.LaytimeOperation.DemurrageAmount;
+                    port.Despatch = item.LaytimeOperation.DespatchAmount;
+                    port.Laytime.OperationCreatedDate = port.Laytime.OperationCreatedDate ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                }
+            }
+            foreach (var group in groups)
+                group.Calculate();
+            IsModified = false;
+        }
 
         /// <summary>
         /// Gives each port of this sheet the laytime of the same port in the source's sheet; unless

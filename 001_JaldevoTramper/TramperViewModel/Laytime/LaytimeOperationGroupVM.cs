@@ -42,5 +42,79 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         public string Operation { get; set; }
 
         public bool CanApply { get; set; }
+
+        public LaytimeOperationGroupVM()
+        {
+        }
+
+        /// <summary>
+        /// The group of the name over the laytimes of its ports.
+        /// </summary>
+        public LaytimeOperationGroupVM(Jaldevo.Tramper.Types.LaytimeGroup group, System.Collections.Generic.IEnumerable<LaytimeOperationVM> members)
+        {
+            Group = group;
+            Members.AddRange(members);
+            SelectedPortKey = Members.Count > 0 ? Members[0].SelectedPortKey : -1;
+            IsLoading = Members.Count > 0 && Members[0].IsLoading;
+            Calculate();
+        }
+
+        /// <summary>
+        /// The group as the ports' laytimes name it.
+        /// </summary>
+        public Jaldevo.Tramper.Types.LaytimeGroup Group { get; }
+
+        public string Name => Group?.Name;
+
+        /// <summary>
+        /// The laytimes of the group's ports.
+        /// </summary>
+        public System.Collections.Generic.List<LaytimeOperationVM> Members { get; } = new System.Collections.Generic.List<LaytimeOperationVM>();
+
+        public double LaytimeAllowedDays { get; private set; }
+
+        public double LaytimeUsed { get; private set; }
+
+        public double LaytimeSaved => System.Math.Max(0, LaytimeAllowedDays - LaytimeUsed);
+
+        public double TimeLost => System.Math.Max(0, LaytimeUsed - LaytimeAllowedDays);
+
+        public double? DemurrageAmount { get; private set; }
+
+        public double? DespatchAmount { get; private set; }
+
+        public double TotalLaytimeUsedDay => LaytimeUsed;
+
+        public double? TotalLaytimeUsedDemurrage => DemurrageAmount;
+
+        public System.Collections.Generic.List<LaytimeTotalItem> TotalItems { get; private set; } = new System.Collections.Generic.List<LaytimeTotalItem>();
+
+        /// <summary>
+        /// The ports' laytimes are counted together: the laytime allowed and used are their sums;
+        /// demurrage is the group's day rate (else the first port's) times the time lost, despatch
+        /// the first port's despatch rate times the time saved.
+        /// </summary>
+        public void Calculate()
+        {
+            foreach (var member in Members)
+                member.CalculateLaytime();
+
+            LaytimeAllowedDays = System.Linq.Enumerable.Sum(Members, member => member.LaytimeAllowedDays);
+            LaytimeUsed = System.Linq.Enumerable.Sum(Members, member => member.LaytimeUsed);
+            var first = System.Linq.Enumerable.FirstOrDefault(Members)?.LaytimeOperation;
+            double? demurrageRate = Group != null && Group.HasAmount ? Group.Amount : first?.DemurrageRate;
+            DemurrageAmount = demurrageRate * TimeLost;
+            DespatchAmount = first?.DespatchRate * LaytimeSaved;
+            Items = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.LaytimeOperationActualItem>(
+                System.Linq.Enumerable.SelectMany(Members, member => member.LaytimeOperation.LaytimeOpSof.TimeTableItems));
+            TotalItems = new System.Collections.Generic.List<LaytimeTotalItem>
+            {
+                new LaytimeTotalItem("Laytime allowed", LaytimeAllowedDays),
+                new LaytimeTotalItem("Laytime used", LaytimeUsed),
+                new LaytimeTotalItem("Time saved", LaytimeSaved, DespatchAmount),
+                new LaytimeTotalItem("Time lost", TimeLost, DemurrageAmount),
+            };
+            OnPropertyChanged(string.Empty);
+        }
     }
 }

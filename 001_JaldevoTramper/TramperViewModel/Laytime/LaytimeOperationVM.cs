@@ -26,7 +26,12 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
 
         public void SetCanEdit(bool value) => canEdit = value;
 
-        public LaytimeOperation LaytimeOperation { get; private set; } = new LaytimeOperation();
+        private LaytimeOperation laytimeOperation = new LaytimeOperation();
+
+        /// <summary>
+        /// The laytime worked on: the one kept in the port's laytime in the voyage sheet.
+        /// </summary>
+        public LaytimeOperation LaytimeOperation { get => laytimeOperation; set => SetField(ref laytimeOperation, value ?? new LaytimeOperation()); }
 
         private System.Collections.ObjectModel.ObservableCollection<LaytimeOperationActualItem> Items => LaytimeOperation.LaytimeOpSof.TimeTableItems;
 
@@ -105,24 +110,37 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         public void CalculateTableItemRate(int listIndex) => CalculateLaytime();
 
         /// <summary>
-        /// Adds up the time that counts (each line's span at its rate), marks the line from which
-        /// the allowed laytime is used up, and works out demurrage.
+        /// The laytime allowed, in days.
+        /// </summary>
+        public double LaytimeAllowedDays => LaytimeOperation.LaytimeAllowedTimeUnit == TimeUnitType.Hour ? (LaytimeOperation.LaytimeAllowed ?? 0) / 24 : LaytimeOperation.LaytimeAllowed ?? 0;
+
+        /// <summary>
+        /// The laytime left unused (time saved) and the time beyond the laytime allowed (time lost), in days.
+        /// </summary>
+        public double LaytimeSaved => Math.Max(0, LaytimeAllowedDays - LaytimeUsed);
+
+        public double TimeLost => LaytimeOperation.LaytimeAllowed.HasValue ? Math.Max(0, LaytimeUsed - LaytimeAllowedDays) : 0;
+
+        /// <summary>
+        /// Adds up the time that counts (each line's span less the time the excluding rule takes
+        /// out, at the line's rate), marks the line from which the allowed laytime is used up, and
+        /// works out demurrage and despatch.
         /// </summary>
         public void CalculateLaytime()
         {
-            double allowed = LaytimeOperation.LaytimeAllowedTimeUnit == TimeUnitType.Hour ? (LaytimeOperation.LaytimeAllowed ?? 0) / 24 : LaytimeOperation.LaytimeAllowed ?? 0;
+            double allowed = LaytimeAllowedDays;
             double used = 0;
             LaytimeOperationActualItem onDemurrage = null;
 
             foreach (var item in Items)
             {
-                item.CalculatedIsInHour = item.FromTime.HasValue && item.ToTime.HasValue && item.State != false;
-                if (item.CalculatedIsInHour == true)
-                {
-                    used += (item.ToTime.Value - item.FromTime.Value).TotalDays * (item.Rate ?? 100) / 100;
-                    if (onDemurrage == null && LaytimeOperation.LaytimeAllowed.HasValue && used > allowed)
-                        onDemurrage = item;
-                }
+                item.CalculatedIsInHour = item.FromTime.HasValue && item.ToTime.HasValue && item.State != false && item.Count != "-";
+                double line = item.CalculatedIsInHour == true ? GetCountedDays(item) * (item.Rate ?? 100) / 100 : 0;
+                double before = used;
+                used += line;
+                if (onDemurrage == null && LaytimeOperation.LaytimeAllowed.HasValue && used > allowed)
+                    onDemurrage = item;
+                item.SetCalculated(Math.Max(0, Math.Min(used, allowed) - Math.Min(before, allowed)), line, Math.Max(0, allowed - used));
             }
 
             LaytimeUsed = used;
@@ -130,22 +148,192 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             CalculateDemurrageAmount();
         }
 
-        public void CalculateDemurrageAmount()
+        /// <summary>
+        /// The line's span in days, less the time of it that falls in the excluding rule's weekend
+        /// or holidays (which still counts at the rule's work rate).
+        /// </summary>
+        private double GetCountedDays(LaytimeOperationActualItem item)
         {
-            double allowed = LaytimeOperation.LaytimeAllowedTimeUnit == TimeUnitType.Hour ? (LaytimeOperation.LaytimeAllowed ?? 0) / 24 : LaytimeOperation.LaytimeAllowed ?? 0;
-            LaytimeOperation.DemurrageAmount = LaytimeOperation.DemurrageRate * Math.Max(0, LaytimeUsed - allowed);
+            DateTime from = item.FromTime.Value + UtcOffset;
+            DateTime to = item.ToTime.Value + UtcOffset;
+            double days = (to - from).TotalDays;
+            var rule = LaytimeOperation.ExcludingRule;
+            if (rule == null || days <= 0)
+                return Math.Max(0, days);
+
+            double excluded = 0;
+            foreach (var holiday in rule.Holidays.Where(holiday => holiday.StartDate.HasValue))
+            {
+                DateTime end = holiday.EndDate ?? holiday.StartDate.Value;
+                excluded += Overlap(from, to, holiday.StartDate.Value, end.TimeOfDay == TimeSpan.Zero ? end.AddDays(1) : end);
+            }
+
+            var start = rule.StartDayOfWeek;
+            var finish = rule.EndDayOfWeek;
+            if (start.DayOfWeek.HasValue && finish.DayOfWeek.HasValue)
+            {
+                TimeSpan startOffset = TimeSpan.FromDays((int)start.DayOfWeek.Value) + TimeSpan.FromHours(start.StartHour ?? 0);
+                TimeSpan endOffset = TimeSpan.FromDays((int)finish.DayOfWeek.Value) + TimeSpan.FromHours(finish.EndHour ?? 24);
+                TimeSpan length = endOffset - startOffset;
+                if (length <= TimeSpan.Zero)
+                    length += TimeSpan.FromDays(7);
+
+                // Each week's excluded period, from the week before the line up to its end.
+                DateTime week = from.Date.AddDays(-(int)from.DayOfWeek - 7);
+                for (; week < to; week = week.AddDays(7))
+                {
+                    DateTime periodStart = week + startOffset;
+                    excluded += Overlap(from, to, periodStart, periodStart + length);
+                }
+            }
+
+            double workRate = (rule.WorkRate ?? 0) / 100;
+            return Math.Max(0, days - Math.Min(days, excluded) * (1 - workRate));
+        }
+
+        private static double Overlap(DateTime from, DateTime to, DateTime start, DateTime end)
+        {
+            DateTime overlapStart = from > start ? from : start;
+            DateTime overlapEnd = to < end ? to : end;
+            return overlapEnd > overlapStart ? (overlapEnd - overlapStart).TotalDays : 0;
         }
 
         /// <summary>
-        /// The laytime allowed or its days, hours and minutes were edited; the result follows.
+        /// Demurrage is the daily rate times the time lost, despatch the daily rate times the time
+        /// saved; neither applies when the port call is marked not applicable. The totals follow.
         /// </summary>
-        public void CalculateVizCharterParty() => CalculateLaytime();
+        public void CalculateDemurrageAmount()
+        {
+            var laytime = LaytimeOperation;
+            double? demurrageRate = laytime.DemurrageRate ?? Port?.DailyDemurrageAmount;
+            double? despatchRate = laytime.DespatchRate ?? Port?.DailyDespatchAmount;
+            laytime.DemurrageAmount = laytime.IsNotApplicable ? null : demurrageRate * TimeLost;
+            laytime.DespatchAmount = laytime.IsNotApplicable ? null : despatchRate * LaytimeSaved;
 
-        public void CalculateLaytimeAllowed() => CalculateLaytime();
+            TotalItems = new System.Collections.Generic.List<LaytimeTotalItem>
+            {
+                new LaytimeTotalItem("Laytime allowed", LaytimeAllowedDays),
+                new LaytimeTotalItem("Laytime used", LaytimeUsed),
+                new LaytimeTotalItem("Time saved", LaytimeSaved, laytime.DespatchAmount),
+                new LaytimeTotalItem("Time lost", TimeLost, laytime.DemurrageAmount),
+            };
+            OnPropertyChanged(nameof(LaytimeSaved));
+            OnPropertyChanged(nameof(TimeLost));
+            OnPropertyChanged(nameof(DemurrageText));
+        }
 
+        private System.Collections.Generic.List<LaytimeTotalItem> totalItems = new System.Collections.Generic.List<LaytimeTotalItem>();
+
+        /// <summary>
+        /// The totals under the time table: laytime allowed, used, saved and lost.
+        /// </summary>
+        public System.Collections.Generic.List<LaytimeTotalItem> TotalItems { get => totalItems; private set => SetField(ref totalItems, value); }
+
+        /// <summary>
+        /// The demurrage (or despatch) line: the time, the daily rate and the amount.
+        /// </summary>
+        public string DemurrageText
+        {
+            get
+            {
+                var laytime = LaytimeOperation;
+                if (laytime.IsNotApplicable)
+                    return "N/A";
+
+                bool isDemurrage = TimeLost > 0;
+                double days = isDemurrage ? TimeLost : LaytimeSaved;
+                double? rate = isDemurrage ? laytime.DemurrageRate ?? Port?.DailyDemurrageAmount : laytime.DespatchRate ?? Port?.DailyDespatchAmount;
+                double? amount = isDemurrage ? laytime.DemurrageAmount : laytime.DespatchAmount;
+                var (d, h, m) = LaytimeOperationActualItem.ToDaysHoursMinutes(days);
+                return string.Format("{0} {1}D {2}H {3}M x {4:N2} = {5:N2}", isDemurrage ? "Demurrage" : "Despatch", d, h, m, rate ?? 0, amount ?? 0);
+            }
+        }
+
+        /// <summary>
+        /// The remark on the laytime.
+        /// </summary>
+        public string Remark
+        {
+            get => LaytimeOperation.Remark;
+            set
+            {
+                LaytimeOperation.Remark = value;
+                OnPropertyChanged(nameof(Remark));
+            }
+        }
+
+        /// <summary>
+        /// Whether neither demurrage nor despatch applies; the amounts follow.
+        /// </summary>
+        public bool IsNotApplicable
+        {
+            get => LaytimeOperation.IsNotApplicable;
+            set
+            {
+                LaytimeOperation.IsNotApplicable = value;
+                OnPropertyChanged(nameof(IsNotApplicable));
+                CalculateDemurrageAmount();
+            }
+        }
+
+        private double? vizAllowedDays;
+
+        /// <summary>
+        /// The laytime allowed or its days, hours and minutes were edited: the one edited gives the
+        /// other, and the result follows.
+        /// </summary>
+        public void CalculateVizCharterParty()
+        {
+            var laytime = LaytimeOperation;
+            double? allowedDays = laytime.LaytimeAllowed.HasValue ? LaytimeAllowedDays : (double?)null;
+            if (allowedDays != vizAllowedDays)
+            {
+                SetViz(allowedDays);
+            }
+            else if (laytime.VizDays.HasValue || laytime.VizHours.HasValue || laytime.VizMinutes.HasValue)
+            {
+                double days = (laytime.VizDays ?? 0) + (laytime.VizHours ?? 0) / 24.0 + (laytime.VizMinutes ?? 0) / 1440.0;
+                laytime.LaytimeAllowed = laytime.LaytimeAllowedTimeUnit == TimeUnitType.Hour ? days * 24 : days;
+                vizAllowedDays = days;
+            }
+            CalculateLaytime();
+        }
+
+        private void SetViz(double? allowedDays)
+        {
+            var laytime = LaytimeOperation;
+            var (d, h, m) = allowedDays.HasValue ? LaytimeOperationActualItem.ToDaysHoursMinutes(allowedDays.Value) : (null, null, null);
+            laytime.VizDays = d;
+            laytime.VizHours = h;
+            laytime.VizMinutes = m;
+            vizAllowedDays = allowedDays;
+        }
+
+        /// <summary>
+        /// The laytime allowed is the cargo quantity over the load rate a day in the charter party;
+        /// without both it stays as entered.
+        /// </summary>
+        public void CalculateLaytimeAllowed()
+        {
+            var laytime = LaytimeOperation;
+            if (laytime.CargoQuantity > 0 && laytime.LoadRateInCp > 0)
+            {
+                double days = laytime.CargoQuantity.Value / laytime.LoadRateInCp.Value;
+                laytime.LaytimeAllowed = laytime.LaytimeAllowedTimeUnit == TimeUnitType.Hour ? days * 24 : days;
+                SetViz(days);
+            }
+            CalculateLaytime();
+        }
+
+        /// <summary>
+        /// The laytime allowed is shown in the unit chosen: the figure is converted.
+        /// </summary>
         public void CalculateLaytimeAllowedTimeUnit(TimeUnitType timeUnit)
         {
-            LaytimeOperation.LaytimeAllowedTimeUnit = timeUnit;
+            var laytime = LaytimeOperation;
+            if (laytime.LaytimeAllowed.HasValue && laytime.LaytimeAllowedTimeUnit != timeUnit)
+                laytime.LaytimeAllowed = timeUnit == TimeUnitType.Hour ? laytime.LaytimeAllowed * 24 : laytime.LaytimeAllowed / 24;
+            laytime.LaytimeAllowedTimeUnit = timeUnit;
             CalculateLaytime();
         }
 
@@ -239,7 +427,8 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
                 cargo.LumpsumOrderQuantity = lumpsumQuantity.Value;
             else if (orderQuantity.HasValue)
                 cargo.EstimationOrder = orderQuantity.Value;
-            CalculateLaytime();
+            LaytimeOperation.CargoQuantity = lumpsumQuantity ?? orderQuantity ?? LaytimeOperation.CargoQuantity;
+            CalculateLaytimeAllowed();
         }
 
         /// <summary>

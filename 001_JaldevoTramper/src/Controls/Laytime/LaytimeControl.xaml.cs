@@ -169,14 +169,14 @@ namespace Jaldevo.Tramper.Controls.Laytime
                 ucEstimation.DataContext = ViewModel.CurrentLaytime;
                 ucOperation.DataContext = null;
 
-                ucEstimationPortList.tlcPorts.ItemsSource = ViewModel.CurrentLaytime;
+                ucEstimationPortList.tlcPorts.ItemsSource = ViewModel.Laytimes;
             }
             else
             {
                 ucEstimation.DataContext = null;
                 ucOperation.DataContext = ViewModel.CurrentLaytime;
                 
-                ucOperationPortList.tlcPorts.ItemsSource = ViewModel.CurrentLaytime;
+                ucOperationPortList.tlcPorts.ItemsSource = ViewModel.Laytimes;
             }
             ucEstimationGroup.DataContext = null;
             ucOperationGroup.DataContext = null;          
