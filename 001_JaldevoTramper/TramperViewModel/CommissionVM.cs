@@ -39,6 +39,7 @@ namespace Jaldevo.Tramper.ViewModel
             VoyageCargoSection = cargoSection;
             VoyagePortSection = portSection;
             CargoIndex = cargoIndex;
+            LoadVoyageRows();
         }
 
         public void Initialize(CommissionType commissionType, CargoReletCargoSection cargoSection, CargoReletPortSection portSection, CharterPartyType charterPartyType, int? cargoIndex)
@@ -48,6 +49,123 @@ namespace Jaldevo.Tramper.ViewModel
             CargoReletPortSection = portSection;
             CharterPartyType = charterPartyType;
             CargoIndex = cargoIndex;
+            LoadCargoReletRows();
+        }
+
+        private bool IsAddress => CommissionType == CommissionType.Address || CommissionType == CommissionType.Addcomm || CommissionType == CommissionType.AddComm;
+
+        /// <summary>
+        /// The cargoes the window is for: the one of <see cref="CargoIndex" />, else all.
+        /// </summary>
+        private System.Collections.Generic.IEnumerable<T> Chosen<T>(System.Collections.Generic.IList<T> cargoes) =>
+            CargoIndex is int index ? cargoes.Skip(index).Take(1) : cargoes;
+
+        /// <summary>
+        /// A row a cargo of the voyage: its address commission, or its brokerage, in percent of the
+        /// freight; and for brokerage a row a cargo at each of its loading and discharging ports,
+        /// with the brokerage paid to the account there.
+        /// </summary>
+        private void LoadVoyageRows()
+        {
+            CargoCommissionItems.Clear();
+            PortCommissionItems.Clear();
+            if (VoyageCargoSection == null)
+                return;
+
+            foreach (var cargo in Chosen(VoyageCargoSection.Cargos))
+            {
+                var row = NewRow(cargo.CargoName, cargo.Quantity, cargo.Revenue, IsAddress ? cargo.AComm : cargo.Brokerage);
+                row.WriteBack = () =>
+                {
+                    if (IsAddress)
+                        cargo.AComm = row.Rate;
+                    else
+                        cargo.Brokerage = row.Rate;
+                };
+                CargoCommissionItems.Add(row);
+
+                if (IsAddress)
+                    continue;
+                AddPortRow(cargo, cargo.LoadingPortKey, cargo.LoadingPort, PortRotationType.Load);
+                AddPortRow(cargo, cargo.DischargingPortKey, cargo.DischargingPort, PortRotationType.Discharge);
+            }
+        }
+
+        private void AddPortRow(VoyageCargoItem cargo, string portKey, Jaldevo.Types.IPort port, PortRotationType rotationType)
+        {
+            var brokerage = cargo.PortBrokerages.FirstOrDefault(item => item.PortSyncId == portKey);
+            var row = NewRow(cargo.CargoName, cargo.Quantity, cargo.Revenue, brokerage?.Rate);
+            row.Port = port?.Name;
+            row.RotationType = rotationType.ToString();
+            row.Account = brokerage?.Account;
+            row.AccountType = brokerage?.AccountName;
+            row.CommissionRateType = brokerage?.RateType ?? CommissionRateType.ByPercentage;
+            row.Amount = brokerage?.Amount ?? row.Amount;
+            row.WriteBack = () =>
+            {
+                // A row left without account, rate and amount holds no brokerage: it is deleted;
+                // a filled row adds or changes the cargo's brokerage at the port.
+                cargo.PortBrokerages.RemoveAll(item => item.PortSyncId == portKey);
+                if (row.Account == null && row.Rate == null && row.Amount == null)
+                    return;
+                cargo.PortBrokerages.Add(new Commission
+                {
+                    PortSyncId = portKey,
+                    Account = row.Account,
+                    AccountName = row.AccountType,
+                    RateType = row.CommissionRateType ?? CommissionRateType.ByPercentage,
+                    Rate = row.Rate,
+                    Amount = row.Amount,
+                });
+            };
+            PortCommissionItems.Add(row);
+        }
+
+        /// <summary>
+        /// A row a cargo of the relet: the charter party side's address commission or brokerage rate.
+        /// </summary>
+        private void LoadCargoReletRows()
+        {
+            CargoCommissionItems.Clear();
+            PortCommissionItems.Clear();
+            if (CargoReletCargoSection == null)
+                return;
+
+            foreach (var cargo in Chosen(CargoReletCargoSection.Cargos))
+            {
+                var cp = cargo.GetCp(CharterPartyType ?? Types.CharterPartyType.Head);
+                var commission = IsAddress ? cp.AddComm : cp.Brokerage;
+                var row = NewRow(cargo.CargoName, cargo.Quantity, cp.NetFreight, commission.Rate);
+                row.WriteBack = () =>
+                {
+                    commission.Rate = row.Rate;
+                    commission.IsAuto = false;
+                };
+                (IsAddress ? CargoCommissionItems : PortCommissionItems).Add(row);
+            }
+        }
+
+        private static CommissionViewItem NewRow(string cargoName, double? quantity, double? revenue, double? rate)
+        {
+            var row = new CommissionViewItem
+            {
+                CargoName = cargoName,
+                Quantity = quantity,
+                Revenue = revenue,
+                CommissionRateType = CommissionRateType.ByPercentage,
+                Rate = rate,
+            };
+            row.Calculate();
+            return row;
+        }
+
+        /// <summary>
+        /// Writes every row back to the sections' commissions and brokerages (the window's OK).
+        /// </summary>
+        public void Apply()
+        {
+            foreach (var row in CargoCommissionItems.Concat(PortCommissionItems))
+                row.WriteBack?.Invoke();
         }
 
         public void UpdateRateType(int listIndex, CommissionRateType? rateType)
@@ -107,9 +225,10 @@ namespace Jaldevo.Tramper.ViewModel
         }
 
         /// <summary>
-        /// The rows name accounts by id only, so no name is known to be held twice.
+        /// Whether more than one port row names the account.
         /// </summary>
-        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            accountName != null && PortCommissionItems.Count(item => item.AccountType == accountName) > 1;
 
         private static CommissionViewItem GetItem(ObservableCollection<CommissionViewItem> items, int listIndex) =>
             listIndex >= 0 && listIndex < items.Count ? items[listIndex] : null;

@@ -82,5 +82,10 @@ namespace Jaldevo.Tramper.ViewModel
         /// The row's account.
         /// </summary>
         public int? Value => Account;
+
+        /// <summary>
+        /// Writes the row back to the commission it was read from (adding or removing it there).
+        /// </summary>
+        internal System.Action WriteBack { get; set; }
     }
 }

@@ -42,5 +42,10 @@ namespace Jaldevo.Tramper.Types
         public bool IsIncludeLumpsum { get => IsLumpSum; set => IsLumpSum = value; }
 
         public double? LumpSum { get => Lumpsum; set => Lumpsum = value; }
+
+        /// <summary>
+        /// The sync id of the port call the commission is paid at; null for one of the whole cargo.
+        /// </summary>
+        public string PortSyncId { get; set; }
     }
 }

@@ -9,8 +9,13 @@ namespace Jaldevo.Tramper.Windows
         /// </summary>
         public Action ApplyAction { get; set; }
 
+        /// <summary>
+        /// With OK, the rows are written back to the window's sections before those are taken.
+        /// </summary>
         protected override void OnClosed(EventArgs e)
         {
+            if (DialogResult == true)
+                ViewModel.Apply();
             base.OnClosed(e);
             if (DialogResult == true)
                 ApplyAction?.Invoke();

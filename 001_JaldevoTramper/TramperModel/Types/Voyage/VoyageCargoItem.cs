@@ -23,6 +23,11 @@ public class VoyageCargoItem : RouteCargoItem
 
 	public double? Brokerage { get; set; }
 
+	/// <summary>
+	/// The brokerages of the cargo at its loading and discharging port calls, by account.
+	/// </summary>
+	public System.Collections.Generic.List<Commission> PortBrokerages { get; set; } = new System.Collections.Generic.List<Commission>();
+
 	public double? FrtTax { get; set; }
 
 	public double? FrtTax2 { get; set; }
