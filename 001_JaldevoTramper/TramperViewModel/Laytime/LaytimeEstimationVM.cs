@@ -1,3 +1,4 @@
+using System;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
 
@@ -19,21 +20,75 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         public bool? IsCalculatingFwdHire { get => isCalculatingFwdHire; set => SetField(ref isCalculatingFwdHire, value); }
 
         /// <summary>
-        /// The edited field is bound to the port's laytime, so it needs no copying; the results are
-        /// worked out again by <see cref="Recalculate" />.
+        /// The port's estimated laytime: terms and results.
         /// </summary>
-        public void UpdateActualLDDay() => OnPropertyChanged(nameof(Port));
-
-        public void UpdateCPLDDay() => OnPropertyChanged(nameof(Port));
-
-        public void UpdateDespatchRate() => OnPropertyChanged(nameof(Port));
-
-        public void UpdateCPAmount() => OnPropertyChanged(nameof(Port));
+        public Jaldevo.Tramper.Types.PortLaytimeEstimation Estimation => Port?.Laytime?.Estimation;
 
         /// <summary>
-        /// Tells the bindings that the laytime results of the port may have changed.
+        /// The actual loading or discharging days were edited; the results follow in <see cref="Recalculate" />.
         /// </summary>
-        public void Recalculate() => OnPropertyChanged(nameof(Port));
+        public void UpdateActualLDDay()
+        {
+            if (Estimation is { } estimation && estimation.ActualLDDay < 0)
+                estimation.ActualLDDay = 0;
+        }
+
+        /// <summary>
+        /// The charter party days were edited: each term's quantity a day becomes the quantity over its days.
+        /// </summary>
+        public void UpdateCPLDDay()
+        {
+            if (!(Estimation is { } estimation) || estimation.Quantity <= 0)
+                return;
+            if (estimation.CPLDDay1 > 0)
+                estimation.CPAmount1 = estimation.Quantity / estimation.CPLDDay1;
+            if (estimation.CPLDDay2 > 0)
+                estimation.CPAmount2 = estimation.Quantity / estimation.CPLDDay2;
+        }
+
+        /// <summary>
+        /// The despatch rate was edited; a rate below zero counts as none.
+        /// </summary>
+        public void UpdateDespatchRate()
+        {
+            if (Estimation is { } estimation && estimation.DespatchRate < 0)
+                estimation.DespatchRate = null;
+        }
+
+        /// <summary>
+        /// The charter party quantity a day was edited: each term's days become the quantity over it.
+        /// </summary>
+        public void UpdateCPAmount()
+        {
+            if (!(Estimation is { } estimation))
+                return;
+            estimation.CPLDDay1 = estimation.CPAmount1 > 0 ? estimation.Quantity / estimation.CPAmount1 : estimation.CPLDDay1;
+            estimation.CPLDDay2 = estimation.CPAmount2 > 0 ? estimation.Quantity / estimation.CPAmount2 : estimation.CPLDDay2;
+        }
+
+        /// <summary>
+        /// Works the estimated laytime out: allowed is the charter party days of both terms; used is
+        /// the estimated loading or discharging days, less the holidays during the stay that are
+        /// not worked, plus the additional idle margin when port idle counts; demurrage is the
+        /// port's daily demurrage times the time lost, despatch the despatch rate times the time saved.
+        /// </summary>
+        public void Recalculate()
+        {
+            if (Estimation is { } estimation)
+            {
+                double allowed = (estimation.CPLDDay1 ?? 0) + (estimation.CPLDDay2 ?? 0);
+                double holidays = Math.Max(0, (estimation.HolidayDuringPortStay ?? 0) - (estimation.HolidayToBeWorked ?? 0));
+                double used = Math.Max(0, (estimation.ActualLDDay ?? 0) - holidays + (estimation.IsApplyPortIdle ? estimation.AdditionalPortIdleMargin ?? 0 : 0));
+                double? demurrageRate = Port.Laytime.Calculation.DailyDemurrageAmount ?? Port.DailyDemurrageAmount;
+                double? despatchRate = estimation.DespatchRate ?? Port.Laytime.Calculation.DailyDespatchAmount ?? Port.DailyDespatchAmount;
+                estimation.LaytimeAllowed = allowed;
+                estimation.LaytimeUsed = used;
+                estimation.DemurrageAmount = demurrageRate * Math.Max(0, used - allowed);
+                estimation.DespatchAmount = despatchRate * Math.Max(0, allowed - used);
+            }
+            OnPropertyChanged(nameof(Port));
+            OnPropertyChanged(nameof(Estimation));
+        }
 
         /// <summary>
         /// The sheet the laytime is estimated on, with its laytime groups.

@@ -242,6 +242,13 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
                     port.Laytime.OperationCreatedDate = port.Laytime.OperationCreatedDate ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                 }
             }
+            foreach (var item in estimations.Where(item => item.Port?.Laytime?.Mode == LaytimeMode.Estimation))
+            {
+                item.Recalculate();
+                item.Port.Demurrage = item.Estimation.DemurrageAmount;
+                item.Port.Despatch = item.Estimation.DespatchAmount;
+                item.Port.Laytime.EstimationCreatedDate = item.Port.Laytime.EstimationCreatedDate ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+            }
             foreach (var group in groups)
                 group.Calculate();
             IsModified = false;
