@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
@@ -39,14 +40,38 @@ namespace Jaldevo.Tramper.Windows.Operation
             gBalancingSharing.Visibility = show ? Visibility.Visible : Visibility.Collapsed;
         }
 
+        private bool IsHead => cpType == CharterPartyType.Head || cpType == CharterPartyType.Own || cpType == CharterPartyType.HeadCp;
+
+        private System.Collections.Generic.List<CargoReletLaytimeRow> rows = new System.Collections.Generic.List<CargoReletLaytimeRow>();
+
+        /// <summary>
+        /// A row a port, against the charter party side of the window, with the quantity of the
+        /// cargo worked there; each row's laytime is worked out.
+        /// </summary>
         private void LoadPorts()
         {
-            gPort.ItemsSource = CargoReletVM.Sheet.Descriptive.PortItemList;
+            var sheet = CargoReletVM.Sheet;
+            rows = sheet.Descriptive.PortItemList
+                .Select(port => new CargoReletLaytimeRow(port, IsHead ? port.HeadCpItem : port.SubCpItem, sheet.CargoSection.FindCargoItem(port.CargoSerial)?.Quantity))
+                .ToList();
+            Calculate();
             gPort.SelectedIndex = PortIndex;
         }
 
+        private void Calculate()
+        {
+            foreach (var row in rows)
+                row.Calculate(IsHead);
+            gPort.ItemsSource = null;
+            gPort.ItemsSource = rows;
+        }
+
+        /// <summary>
+        /// The laytime is worked out again with the times as they stand, and the window closes.
+        /// </summary>
         private void BtnOk_Click(object sender, RoutedEventArgs e)
         {
+            Calculate();
             DialogResult = true;
         }
     }
