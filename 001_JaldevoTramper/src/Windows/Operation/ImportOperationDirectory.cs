@@ -7,11 +7,12 @@ namespace Jaldevo.Tramper.Windows.Operation
     public static class ImportOperationDirectory
     {
         /// <summary>
-        /// The folder at <paramref name="path" />, as the import takes it: named after the directory.
+        /// The folder at <paramref name="path" />, as the import takes it: named after the directory,
+        /// with the directory's path, whose files are imported.
         /// </summary>
         public static Folder Create(ImportOperationVM viewModel, string path)
         {
-            return new Folder { Name = Path.GetFileName(path.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)) };
+            return new Folder { Name = Path.GetFileName(path.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)), Desc = path };
         }
     }
 }
