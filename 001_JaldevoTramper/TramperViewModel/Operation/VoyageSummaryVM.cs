@@ -27,7 +27,71 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             : this(workbookVM.VesselData, null)
         {
             WorkbookVM = workbookVM;
+            Calculate(workbookVM.SelectedOperation?.Sheet);
         }
+
+        /// <summary>
+        /// The voyage's figures, worked out from its sheet: ports, distance, days at sea (each leg's
+        /// distance at its speed) and in port (work and idle), cargo, freight, commissions (address
+        /// commission and brokerage in percent of each cargo's freight), demurrage, despatch, port
+        /// charges, and the result they come to.
+        /// </summary>
+        private void Calculate(Jaldevo.Tramper.Types.Voyage.VoyageSheet sheet)
+        {
+            if (sheet == null)
+                return;
+
+            var ports = sheet.PortSection.Ports;
+            var cargoes = sheet.CargoSection.Cargos;
+            PortCount = ports.Count;
+            FirstPort = ports.FirstOrDefault()?.Port?.Name;
+            LastPort = ports.LastOrDefault()?.Port?.Name;
+            Distance = ports.Sum(port => port.Distance ?? 0);
+            SeaDays = ports.Where(port => port.Speed > 0).Sum(port => (port.Distance ?? 0) / (port.Speed.Value * 24));
+            PortDays = ports.Sum(port => (port.WorkDuration ?? 0) + (port.IdleDuration ?? 0));
+            CargoQuantity = cargoes.Sum(cargo => cargo.Quantity ?? 0);
+            Freight = cargoes.Sum(cargo => cargo.Revenue);
+            Commission = cargoes.Sum(cargo => cargo.Revenue * ((cargo.AComm ?? 0) + (cargo.Brokerage ?? 0)) / 100);
+            Demurrage = ports.Sum(port => port.Demurrage ?? 0);
+            Despatch = ports.Sum(port => port.Despatch ?? 0);
+            PortCharge = ports.Sum(port => port.TotalPortChargeAmount);
+        }
+
+        public int PortCount { get; private set; }
+
+        public string FirstPort { get; private set; }
+
+        public string LastPort { get; private set; }
+
+        public double Distance { get; private set; }
+
+        public double SeaDays { get; private set; }
+
+        public double PortDays { get; private set; }
+
+        public double TotalDays => SeaDays + PortDays;
+
+        public double CargoQuantity { get; private set; }
+
+        public double Freight { get; private set; }
+
+        public double Commission { get; private set; }
+
+        public double Demurrage { get; private set; }
+
+        public double Despatch { get; private set; }
+
+        public double PortCharge { get; private set; }
+
+        /// <summary>
+        /// Freight less commissions, plus demurrage, less despatch and port charges.
+        /// </summary>
+        public double Result => Freight - Commission + Demurrage - Despatch - PortCharge;
+
+        /// <summary>
+        /// The result a day of the voyage; 0 for a voyage of no days.
+        /// </summary>
+        public double DailyResult => TotalDays > 0 ? Result / TotalDays : 0;
 
         public WorkbookVM WorkbookVM { get; }
 
