@@ -36,7 +36,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public ISheetVM SheetContext => this as ISheetVM;
 
-        public SheetValidator Validator { get; } = new SheetValidator();
+        /// <summary>
+        /// The validator of the sheet the view model holds.
+        /// </summary>
+        public SheetValidator Validator => new SheetValidator { Sheet = CurrentSheet };
 
         public string Remark { get; private set; }
 

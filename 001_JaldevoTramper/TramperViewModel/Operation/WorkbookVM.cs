@@ -107,9 +107,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public bool IsWorkbookStatusExpire { get; set; }
 
-        public bool IsVisibleCpHireSoa { get; set; }
+        /// <summary>
+        /// Hire statements go with a time charter sheet, freight statements with a voyage or cargo
+        /// relet sheet of the workbook.
+        /// </summary>
+        public bool IsVisibleCpHireSoa => Sheets.Any(sheet => sheet is TimeCharterVM);
 
-        public bool IsVisibleCpFreightSoa { get; set; }
+        public bool IsVisibleCpFreightSoa => Sheets.Any(sheet => sheet is VoyageVM || sheet is CargoReletVM);
 
         public bool isDirty { get; set; }
 

@@ -35,10 +35,19 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Checks the sheet and keeps what it lacks in <see cref="SheetStatus" />: a route of at
+        /// least two ports, and cargo lines with quantity.
         /// </summary>
         public void Validate()
         {
+            var status = SheetStatus.NONE;
+            if (PortSection.Ports.Count < 2)
+                status |= SheetStatus.ROUTE;
+            if (CargoSection.Cargos.Count == 0)
+                status |= SheetStatus.CARGO_LINE_MISSING;
+            if (System.Linq.Enumerable.Any(CargoSection.Cargos, cargo => !(cargo.Quantity > 0)))
+                status |= SheetStatus.CARGO_QUANTITY_MISSING;
+            SheetStatus = status;
         }
 
         public SheetType SheetType => SheetType.CargoRelet;

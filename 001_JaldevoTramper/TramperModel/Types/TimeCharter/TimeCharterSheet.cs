@@ -37,10 +37,20 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Checks the sheet and keeps what it lacks in <see cref="SheetStatus" />: ports, and a
+        /// duration for each charter party that has an account.
         /// </summary>
         public void Validate()
         {
+            var status = SheetStatus.NONE;
+            if (!System.Linq.Enumerable.Any(Port))
+                status |= SheetStatus.ROUTE;
+            foreach (var cp in new[] { HeadCp, SubCp })
+            {
+                if (cp.Account != null && cp.Duration == null && !cp.UseMultiDuration)
+                    status |= SheetStatus.CHARTERAGECOST;
+            }
+            SheetStatus = status;
         }
 
         public SheetType SheetType => SheetType.TimeCharter;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using Jaldevo.Types;
 
@@ -46,10 +47,34 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Checks the sheet and keeps what it lacks in <see cref="SheetStatus" />: a route of at
+        /// least two named ports, cargo lines with quantity and freight, and for each port whose
+        /// operation laytime has lines, the commencement time and a demurrage rate.
         /// </summary>
         public void Validate()
         {
+            var status = SheetStatus.NONE;
+            var ports = PortSection.Ports;
+            var cargoes = CargoSection.Cargos;
+            if (ports.Count < 2 || ports.Any(port => port.Port == null))
+                status |= SheetStatus.ROUTE;
+            if (cargoes.Count == 0)
+                status |= SheetStatus.CARGO_LINE_MISSING;
+            if (cargoes.Any(cargo => !(cargo.Quantity > 0)))
+                status |= SheetStatus.CARGO_QUANTITY_MISSING;
+            if (cargoes.Any(cargo => cargo.Freight == null))
+                status |= SheetStatus.FREIGHTINFO;
+            foreach (var port in ports)
+            {
+                var laytime = port.Laytime?.Operation?.Laytime;
+                if (laytime == null || laytime.LaytimeOpSof.TimeTableItems.Count == 0)
+                    continue;
+                if (laytime.LaytimeOpSof.CommencedDateTimeAtPort == null)
+                    status |= SheetStatus.STATEMENT_TIME_MISSING;
+                if (laytime.DemurrageRate == null && port.DailyDemurrageAmount == null)
+                    status |= SheetStatus.DEMURRAGE_RATE_MISSING;
+            }
+            SheetStatus = status;
         }
 
         /// <summary>

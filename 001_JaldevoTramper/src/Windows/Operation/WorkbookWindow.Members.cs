@@ -33,8 +33,13 @@ namespace Jaldevo.Tramper.Windows.Operation
             StartAutoBackup();
         }
 
+        /// <summary>
+        /// A workbook opened read-only shows its sheets read-only.
+        /// </summary>
         private void InitializeRibbon()
         {
+            if (!viewModel.IsEditable)
+                SetAllSheetReadOnly(true);
         }
 
         private void InitializeSheetControls()
@@ -122,8 +127,14 @@ namespace Jaldevo.Tramper.Windows.Operation
             Jaldevo.Tramper.Services.Operation.WorkbookSaveService.Save(this);
         }
 
+        /// <summary>
+        /// What the last check of the selected sheet found; cleared before each check.
+        /// </summary>
+        private Jaldevo.Tramper.Types.SheetStatus validationStatus;
+
         private void ClearValidation()
         {
+            validationStatus = Jaldevo.Tramper.Types.SheetStatus.NONE;
         }
 
         private void UpdateValidationMarks()
@@ -131,8 +142,19 @@ namespace Jaldevo.Tramper.Windows.Operation
             Refresh();
         }
 
+        /// <summary>
+        /// Tells what the check of the selected sheet found missing, if anything.
+        /// </summary>
         private void UpdateValidationDialog()
         {
+            validationStatus = viewModel.SelectedSheet?.Sheet?.SheetStatus ?? Jaldevo.Tramper.Types.SheetStatus.NONE;
+            if (validationStatus == Jaldevo.Tramper.Types.SheetStatus.NONE)
+                return;
+
+            var missing = Enum.GetValues(typeof(Jaldevo.Tramper.Types.SheetStatus)).Cast<Jaldevo.Tramper.Types.SheetStatus>()
+                .Where(flag => (long)flag >= 1L << 8 && (validationStatus & flag) == flag)
+                .Select(flag => flag.ToString());
+            ShowInformation(string.Join(Environment.NewLine, missing));
         }
 
         private void ShowAllSheetReadOnly() => SetAllSheetReadOnly(true);
