@@ -22,11 +22,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The folder list is kept by whoever fills <see cref="Folders" />; no folder server is
-        /// reached from here.
+        /// The known folders: each directory that stored operation workbooks were read from or
+        /// written to, with the list folder those workbooks are filed in.
         /// </summary>
         public void Load()
         {
+            Folders.Clear();
+            var records = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.OperationWorkbook>(WorkbookVM.StoreKind)
+                .List(where: workbook => !string.IsNullOrEmpty(workbook.FileName));
+            foreach (var record in records)
+            {
+                if (record.FolderId is int folderId)
+                    Folders[Path.GetFullPath(Path.GetDirectoryName(record.Value.FileName))] = folderId;
+            }
         }
 
         /// <summary>

@@ -17,7 +17,57 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public OperationWorkbook WorkbookInfo { get; set; } = new OperationWorkbook();
+        private OperationWorkbook workbookInfo = new OperationWorkbook();
+
+        /// <summary>
+        /// The workbook; set, the contracts of the store and the workbook's own are listed.
+        /// </summary>
+        public OperationWorkbook WorkbookInfo
+        {
+            get => workbookInfo;
+            set
+            {
+                workbookInfo = value ?? new OperationWorkbook();
+                LoadContracts();
+            }
+        }
+
+        /// <summary>
+        /// Lists the contracts of the store, and among them those the workbook was started with.
+        /// </summary>
+        private void LoadContracts()
+        {
+            AllContracts.Clear();
+            Contracts.Clear();
+            foreach (var record in Contract.ContractRecords.Store.List())
+            {
+                var contract = record.Value;
+                AllContracts.Add(new ContractItem
+                {
+                    Id = record.Id,
+                    ContractId = record.Id,
+                    ContractName = contract.Title,
+                    CharterType = contract.CharterType,
+                    ContractType = contract is TimeCharterContract ? ContractType.TimeCharter : ContractType.VoyageCharter,
+                });
+            }
+            foreach (var id in workbookInfo.ContractIds.Values.Where(id => id != null).Distinct())
+            {
+                var contract = AllContracts.FirstOrDefault(c => c.Id == id);
+                if (contract != null)
+                    Contracts.Add(contract);
+            }
+        }
+
+        /// <summary>
+        /// The related contracts become the workbook's, one a contract type.
+        /// </summary>
+        private void KeepContracts()
+        {
+            workbookInfo.ContractIds.Clear();
+            foreach (var contract in Contracts)
+                workbookInfo.ContractIds[contract.ContractType] = contract.Id;
+        }
 
         /// <summary>
         /// The contracts related to the workbook.
@@ -55,6 +105,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 Contracts.Add(contract);
             else
                 Contracts[Contracts.IndexOf(old)] = contract;
+            KeepContracts();
         }
 
         public void DeleteContractDetail(int? contractId) => RemoveContract(contractId);
@@ -79,6 +130,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             var contract = Contracts.FirstOrDefault(c => c.Id == contractId);
             if (contract != null)
                 Contracts.Remove(contract);
+            KeepContracts();
         }
     }
 }
