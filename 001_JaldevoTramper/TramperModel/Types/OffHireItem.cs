@@ -72,5 +72,12 @@ namespace Jaldevo.Tramper.Types
         public double? Rate { get; set; }
 
         public OffHireSailingType Type { get => SailingType; set => SailingType = value; }
+
+        /// <summary>
+        /// The off-hire period in days, and the days off hire (the period at the rate).
+        /// </summary>
+        public double? Duration { get; set; }
+
+        public double? OffHireDays { get; set; }
     }
 }

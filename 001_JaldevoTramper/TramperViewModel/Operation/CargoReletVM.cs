@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 
@@ -107,28 +108,42 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The accounts are not merged here: the rows keep the ids they were given.
+        /// The account named <paramref name="sameMasterName" /> (or holding <paramref name="existId" />)
+        /// on either charter party of the cargo rows takes the id <paramref name="newId" />.
         /// </summary>
         public void ApplyDuplicatedAccountsId(int? existId, string sameMasterName, int? newId)
         {
+            foreach (var cp in Sheet.CargoSection.Cargos.SelectMany(cargo => new[] { cargo.HeadCp, cargo.SubCp }))
+            {
+                if ((sameMasterName != null && cp.Account == sameMasterName) || (existId != null && cp.AccountId == existId))
+                    cp.AccountId = newId;
+            }
         }
 
         /// <summary>
-        /// The cargoes are not merged here: the rows keep the ids they were given.
+        /// The cargo rows named <paramref name="sameMasterName" /> (or holding <paramref name="existId" />)
+        /// take the cargo id <paramref name="newId" />.
         /// </summary>
         public void ApplyDuplicatedCargoesId(int? existId, int? newId, string sameMasterName)
         {
+            foreach (var cargo in Sheet.CargoSection.Cargos)
+            {
+                if ((sameMasterName != null && (cargo.CargoName == sameMasterName || cargo.Cargo == sameMasterName)) || (existId != null && cargo.CargoId == existId.ToString()))
+                    cargo.CargoId = newId?.ToString();
+            }
         }
 
         /// <summary>
-        /// No account list is loaded here, so no name is known as a duplicate.
+        /// Whether a charter party of the cargo rows already names the account.
         /// </summary>
-        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            accountName != null && Sheet.CargoSection.Cargos.Any(cargo => cargo.HeadCp.Account == accountName || cargo.SubCp.Account == accountName);
 
         /// <summary>
-        /// No cargo list is loaded here, so no name is known as a duplicate.
+        /// Whether a cargo row already names the cargo.
         /// </summary>
-        public bool IsExistDuplicatedCargoNames(string cargoName) => false;
+        public bool IsExistDuplicatedCargoNames(string cargoName) =>
+            cargoName != null && Sheet.CargoSection.Cargos.Any(cargo => cargo.CargoName == cargoName || cargo.Cargo == cargoName);
 
         /// <summary>
         /// No pricing is held beside the cargo rows, so there is nothing to apply.

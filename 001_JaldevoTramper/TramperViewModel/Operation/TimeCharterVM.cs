@@ -170,13 +170,23 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The accounts are not merged here: the charter parties keep the ids they were given.
+        /// The charter parties whose account bears the name take the first of the ids given.
         /// </summary>
         public void ApplyDuplicatedAccountsId(int[] accountIds, bool saveStatus, string name)
         {
+            int? id = accountIds != null && accountIds.Length > 0 ? accountIds[0] : (int?)null;
+            foreach (var cp in new[] { Sheet.HeadCp, Sheet.SubCp })
+            {
+                if (name != null && cp.Account == name)
+                    cp.AccountInfo.ChangeId(id);
+            }
         }
 
-        public bool IsExistDuplicatedAccountName(string accountName) => false;
+        /// <summary>
+        /// Whether a charter party of the sheet already names the account.
+        /// </summary>
+        public bool IsExistDuplicatedAccountName(string accountName) =>
+            accountName != null && (Sheet.HeadCp.Account == accountName || Sheet.SubCp.Account == accountName);
 
         public int GetPortIndex(TimeCharterPortItem item) => Sheet.Port.IndexOf(item);
 

@@ -54,11 +54,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public ObservableCollection<OtherItem> Others { get; } = new ObservableCollection<OtherItem>();
 
         /// <summary>
-        /// Tells the bindings that the off-hire's period has changed.
+        /// The off-hire's period was edited: its days, and the days off hire at its rate (all of
+        /// the period when no rate is set), are worked out.
         /// </summary>
-        public void ApplyOffHirePeriod() => OnPropertyChanged(nameof(EditTarget));
+        public void ApplyOffHirePeriod()
+        {
+            var item = EditTarget;
+            item.Duration = item.StartTime.HasValue && item.EndTime.HasValue && item.EndTime >= item.StartTime
+                ? (item.EndTime.Value - item.StartTime.Value).TotalDays
+                : (double?)null;
+            item.OffHireDays = item.Duration * (item.Rate ?? 1);
+            OnPropertyChanged(nameof(EditTarget));
+        }
 
-        public void ChangeOffHireRate() => OnPropertyChanged(nameof(EditTarget));
+        public void ChangeOffHireRate() => ApplyOffHirePeriod();
 
         /// <summary>
         /// A port off-hire has no sea leg, so its sea ports are cleared.

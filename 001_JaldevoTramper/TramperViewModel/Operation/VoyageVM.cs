@@ -154,28 +154,44 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The accounts are not merged here: the rows keep the ids they were given.
+        /// The account of the row <paramref name="index" /> is one already named: the row, and every
+        /// row holding the account id <paramref name="baseId" />, get the id <paramref name="id" />.
         /// </summary>
         public void ApplyDuplicatedAccountsId(int? baseId, int? id, int index)
         {
+            var cargos = Sheet.CargoSection.Cargos;
+            for (int i = 0; i < cargos.Count; i++)
+            {
+                if (i == index || (baseId != null && cargos[i].AccountInfo.AccountId == baseId))
+                    cargos[i].AccountInfo.ChangeId(id);
+            }
         }
 
         /// <summary>
-        /// The cargoes are not merged here: the rows keep the ids they were given.
+        /// The cargo of the row <paramref name="index" /> is one already named: the row, and every
+        /// row holding the cargo id <paramref name="baseId" />, get the id <paramref name="id" />.
         /// </summary>
         public void ApplyDuplicatedCargoesId(int? baseId, int index, int? id)
         {
+            var cargos = Sheet.CargoSection.Cargos;
+            for (int i = 0; i < cargos.Count; i++)
+            {
+                if (i == index || (baseId != null && cargos[i].CargoId == baseId.ToString()))
+                    cargos[i].CargoId = id?.ToString();
+            }
         }
 
         /// <summary>
-        /// No account list is loaded here, so no name is known as a duplicate.
+        /// Whether a cargo row of the sheet already names the account.
         /// </summary>
-        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            accountName != null && System.Linq.Enumerable.Any(Sheet.CargoSection.Cargos, cargo => cargo.AccountName == accountName);
 
         /// <summary>
-        /// No cargo list is loaded here, so no name is known as a duplicate.
+        /// Whether a cargo row of the sheet already names the cargo.
         /// </summary>
-        public bool IsExistDuplicatedCargoName(string cargoName) => false;
+        public bool IsExistDuplicatedCargoName(string cargoName) =>
+            cargoName != null && System.Linq.Enumerable.Any(Sheet.CargoSection.Cargos, cargo => cargo.CargoName == cargoName || cargo.Cargo == cargoName);
 
         /// <summary>
         /// The leg condition the sheet's consumption and routing buttons act on: laden (true) or ballast (false).
