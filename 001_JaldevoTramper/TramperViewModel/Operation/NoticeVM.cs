@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.ObjectModel;
 using Jaldevo.Tramper.Types;
 
@@ -20,23 +21,32 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public ObservableCollection<NoticeViewItem> List { get; } = new ObservableCollection<NoticeViewItem>();
 
+        private WorkbookVM workbookVM;
+
         public void Initialize(WorkbookVM workbookVM, bool isReadOnly)
         {
+            this.workbookVM = workbookVM;
             Workbook = workbookVM.Workbook;
             Sheet = workbookVM.Sheet?.Sheet;
             IsReadOnly = isReadOnly;
         }
 
         /// <summary>
-        /// Notices come from the monitoring service, which is not rebuilt here; the list keeps the
-        /// notices it holds.
+        /// Lists the notices raised on the workbook, newest first.
         /// </summary>
         public void Refresh()
         {
+            List.Clear();
+            foreach (var notice in (workbookVM?.NoticeAlarms ?? new ObservableCollection<NoticeViewItem>()).OrderByDescending(notice => notice.Date))
+                List.Add(notice);
         }
 
+        /// <summary>
+        /// Raises a test notice on the workbook, with its monitor, and lists it.
+        /// </summary>
         public void TestNotice()
         {
+            workbookVM?.NoticeAlarms.Add(new NoticeViewItem { Date = System.DateTime.Now, Message = nameof(TestNotice), MonitorId = workbookVM.MonitorId });
             Refresh();
         }
 
