@@ -8,8 +8,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 {
     /// <summary>
     /// View model of the window that exports the AR/AP of operations in a period and folders to
-    /// an Excel file. The AR/AP data comes from the program's server, which is not rebuilt here:
-    /// an export finds nothing to write.
+    /// an Excel file: the amounts each voyage sheet of the stored operation workbooks comes to.
     /// </summary>
     public class ExportOperationArApVM
     {
@@ -71,8 +70,48 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             IsExportComplete = false;
         }
 
+        /// <summary>
+        /// Writes a row an amount of each voyage sheet of the operation workbooks in the folders
+        /// (all when none is chosen) whose base date (the first port call's time, else the date the
+        /// workbook was saved) lies in the period: receivable freight of each cargo and demurrage
+        /// of each port, payable commission of each cargo, despatch and port charges of each port.
+        /// </summary>
         public Task Export(string path)
         {
+            var rows = new List<IList<object>> { new object[] { "Workbook", "Sheet", "AR/AP", "Item", "Account", "Amount" } };
+            var records = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<OperationWorkbook>(WorkbookVM.StoreKind)
+                .List(where: null)
+                .Where(record => FolderIds.Count == 0 || (record.FolderId is int folderId && FolderIds.Contains(folderId)));
+            foreach (var record in records)
+            {
+                foreach (var item in record.Value.Sheets.Where(item => item.Sheet is Jaldevo.Tramper.Types.Voyage.VoyageSheet))
+                {
+                    var sheet = (Jaldevo.Tramper.Types.Voyage.VoyageSheet)item.Sheet;
+                    DateTime baseDate = sheet.PortSection.Ports.Select(port => port.PortTime).FirstOrDefault(time => time.HasValue) ?? record.Saved;
+                    if (baseDate < BaseDateFrom || baseDate > BaseDateTo)
+                        continue;
+
+                    string name = record.Value.WorkbookName ?? record.Value.Name;
+                    void Add(ArApType type, string line, string account, double? amount)
+                    {
+                        if (amount is double value && value != 0)
+                            rows.Add(new object[] { name, item.Name, type.ToString(), line, account, value });
+                    }
+                    foreach (var cargo in sheet.CargoSection.Cargos)
+                    {
+                        Add(ArApType.AR, "Freight " + cargo.CargoName, cargo.AccountName, cargo.Revenue);
+                        Add(ArApType.AP, "Commission " + cargo.CargoName, cargo.AccountName, cargo.Revenue * ((cargo.AComm ?? 0) + (cargo.Brokerage ?? 0)) / 100);
+                    }
+                    foreach (var port in sheet.PortSection.Ports)
+                    {
+                        Add(ArApType.AR, "Demurrage " + port.Port?.Name, null, port.Demurrage);
+                        Add(ArApType.AP, "Despatch " + port.Port?.Name, null, port.Despatch);
+                        Add(ArApType.AP, "Port charges " + port.Port?.Name, null, port.TotalPortChargeAmount);
+                    }
+                }
+            }
+
+            XlsxSheetWriter.Write(path, "AR AP", rows);
             IsExportWorking = false;
             IsExportComplete = true;
             return Task.CompletedTask;
