@@ -316,8 +316,16 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         /// <summary>
         /// The contract keeps its accounts by name, so no id changes.
         /// </summary>
+        /// <summary>
+        /// A brokerage account named as another one takes the counterparty id given: the brokerages
+        /// whose account has no id yet and shares its name with another brokerage.
+        /// </summary>
         public void SetDuplicatedAccountIds(int? counterpartyId, int? branchId, int? contactId)
         {
+            var accounts = Contract.Brokeries.Select(item => item.Account).Where(account => account != null).ToList();
+            foreach (var account in accounts.Where(account => account.AccountId == null && accounts.Count(other => other.Name == account.Name) > 1))
+                account.ChangeId(counterpartyId);
+            MarkChanged();
         }
 
         public bool IsExistDuplicatedAccountNames(string accountName) =>

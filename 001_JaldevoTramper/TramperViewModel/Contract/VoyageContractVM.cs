@@ -374,8 +374,19 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         /// <summary>
         /// The shipments hold their cargoes by name, so no id changes.
         /// </summary>
+        /// <summary>
+        /// The shipments naming the cargo <paramref name="sourceName" />, or holding one of the
+        /// duplicated ids, take the cargo id <paramref name="sourceId" />.
+        /// </summary>
         public void ApplyDuplicatedCargoesId(IEnumerable<int> duplicatedIds, int? sourceId, string sourceName)
         {
+            var ids = duplicatedIds?.ToList() ?? new List<int>();
+            foreach (var shipment in Contract.Shipments.Concat(Contract.TotalShipments))
+            {
+                if (shipment.Cargo == sourceName || (shipment.CargoId is int id && ids.Contains(id)))
+                    shipment.CargoId = sourceId;
+            }
+            MarkChanged();
         }
 
         public bool IsExistDuplicatedCargoNames(string cargoName) =>

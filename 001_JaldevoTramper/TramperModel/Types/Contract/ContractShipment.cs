@@ -14,6 +14,11 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public string Cargo { get => cargo; set => SetField(ref cargo, value); }
 
+        /// <summary>
+        /// The id of the cargo the shipment names; null while it is not known.
+        /// </summary>
+        public int? CargoId { get; set; }
+
         public double? Quantity { get => quantity; set => SetField(ref quantity, value); }
 
         public double? Margin { get => margin; set => SetField(ref margin, value); }
