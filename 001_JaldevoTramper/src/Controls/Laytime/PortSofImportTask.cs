@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
@@ -5,8 +6,8 @@ using Jaldevo.Tramper.Types;
 namespace Jaldevo.Tramper.Controls.Laytime
 {
     /// <summary>
-    /// Imports the port's statement of facts into a laytime. The port service that holds the
-    /// statements is not rebuilt here, so there is nothing to import: the task ends at once.
+    /// Imports the port's statement of facts into a laytime: the times the workbook's voyage sheets
+    /// keep for the laytime's port call (notice tendered, commenced, completed).
     /// </summary>
     public class PortSofImportTask
     {
@@ -32,6 +33,25 @@ namespace Jaldevo.Tramper.Controls.Laytime
         /// <summary>
         /// Runs the import; <paramref name="imported" /> runs when it has ended.
         /// </summary>
-        public void Start(Action imported) => imported?.Invoke();
+        public void Start(Action imported)
+        {
+            var portItem = OperationWorkbook?.Sheets
+                .Select(item => item.Sheet)
+                .OfType<Jaldevo.Tramper.Types.Voyage.VoyageSheet>()
+                .SelectMany(sheet => sheet.PortSection.Ports)
+                .FirstOrDefault(port => port.Port != null && Equals(port.Port, LaytimeOperation.Port) && (port.NoticeTendered ?? port.Commenced ?? port.Completed) != null);
+            if (portItem != null)
+            {
+                var sof = LaytimeOperation.LaytimeOpSof;
+                sof.TenderedDateTimeAtPort = portItem.NoticeTendered ?? sof.TenderedDateTimeAtPort;
+                sof.CommencedDateTimeAtPort = portItem.Commenced ?? sof.CommencedDateTimeAtPort;
+                sof.CompletedDateTimeAtPort = portItem.Completed ?? sof.CompletedDateTimeAtPort;
+
+                // A time table without lines gets the line from commencement to completion.
+                if (!HasItems && sof.CommencedDateTimeAtPort.HasValue && sof.CompletedDateTimeAtPort > sof.CommencedDateTimeAtPort)
+                    sof.TimeTableItems.Add(new LaytimeOperationActualItem { FromTime = sof.CommencedDateTimeAtPort, ToTime = sof.CompletedDateTimeAtPort, TimeZone = sof.UtcOffset ?? TimeSpan.Zero, Rate = 100 });
+            }
+            imported?.Invoke();
+        }
     }
 }
