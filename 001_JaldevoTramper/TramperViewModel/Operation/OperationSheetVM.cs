@@ -27,9 +27,30 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public void SetSheetEdit(bool isEdit)
         {
+            if (isEdit && !IsEdit)
+                Checkpoint();
             IsEdit = isEdit;
             if (isEdit)
                 IsReadOnly = false;
+        }
+
+        private readonly System.Collections.Generic.Stack<string> undoStates = new System.Collections.Generic.Stack<string>();
+        private readonly System.Collections.Generic.Stack<string> redoStates = new System.Collections.Generic.Stack<string>();
+
+        private string Snapshot() => Newtonsoft.Json.JsonConvert.SerializeObject(CurrentSheet, typeof(ISheet), SheetContractResolver.Settings);
+
+        private void Restore(string state) => LoadSheet(Newtonsoft.Json.JsonConvert.DeserializeObject<ISheet>(state, SheetContractResolver.Settings));
+
+        /// <summary>
+        /// Keeps the sheet as it is now, as the state an undo goes back to (each time editing
+        /// starts and each time the workbook is saved); a new checkpoint clears what could be redone.
+        /// </summary>
+        public void Checkpoint()
+        {
+            if (CurrentSheet == null)
+                return;
+            undoStates.Push(Snapshot());
+            redoStates.Clear();
         }
 
                 public int? SheetId { get; set; }
@@ -50,17 +71,25 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         private ISheet CurrentSheet => (this as ISheetVM)?.Sheet;
 
         /// <summary>
-        /// No edit history is kept, so there is nothing to undo.
+        /// Takes the sheet back to the last checkpoint; the state left can be redone.
         /// </summary>
         public void Undo()
         {
+            if (undoStates.Count == 0 || CurrentSheet == null)
+                return;
+            redoStates.Push(Snapshot());
+            Restore(undoStates.Pop());
         }
 
         /// <summary>
-        /// No edit history is kept, so there is nothing to redo.
+        /// Takes the sheet forward to the state the last undo left.
         /// </summary>
         public void Redo()
         {
+            if (redoStates.Count == 0 || CurrentSheet == null)
+                return;
+            undoStates.Push(Snapshot());
+            Restore(redoStates.Pop());
         }
 
         public Jaldevo.Types.AntiPiracyTypes? GetAntiPiracyType() => AntiPiracyType;

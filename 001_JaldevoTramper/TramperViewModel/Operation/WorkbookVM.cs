@@ -320,6 +320,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             if (Workbook == null)
                 Workbook = new OperationWorkbook();
             Workbook.Sheets = Sheets.Select(sheet => new OperationWorkbookSheet { Name = sheet.Name, Sheet = sheet.Sheet }).ToList();
+            foreach (var sheet in Sheets.OfType<OperationSheetVM>())
+                sheet.Checkpoint();
             int id = Store(Workbook, WorkbookId, folderId);
             WorkbookId = id;
             if (!string.IsNullOrEmpty(Workbook.FileName))
