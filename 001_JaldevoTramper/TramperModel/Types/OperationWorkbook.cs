@@ -29,6 +29,11 @@ namespace Jaldevo.Tramper.Types
         public string Name => GetDisplayName();
 
         /// <summary>
+        /// The workbook as its window's title shows it: its saved name, else its vessel's.
+        /// </summary>
+        public override string ToString() => string.IsNullOrEmpty(WorkbookName) ? GetDisplayName() : WorkbookName;
+
+        /// <summary>
         /// Whether the consumption information of the workbook's sheets may not be modified.
         /// </summary>
         public bool ISDISABLEMODIFYCONSUMPTIONINFORMATION { get; set; }

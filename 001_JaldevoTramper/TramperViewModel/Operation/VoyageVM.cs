@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.ObjectModel;
 using Jaldevo.Tramper.Types;
@@ -94,24 +95,41 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void RefreshResultTimeType(Jaldevo.Types.TimeUnitType timeType) => ResultTimeType = timeType;
 
         /// <summary>
-        /// The bunker expense is not worked out here, so there is nothing to refresh.
+        /// Each bunker line's amount is its quantity at its unit price; the sheet's bunker
+        /// expense counts as its own (edited) from then on.
         /// </summary>
         public void RefreshBunkerExpense()
         {
+            foreach (var item in Sheet.Items)
+                item.CalculatedAmountWithoutAdditionalCost = item.Quantity * item.GetUnitPrice();
+            Sheet.BunkerExpense.HasSheetExpense = true;
+            RaiseSheetUpdated();
         }
 
         /// <summary>
-        /// The ballast bonus is not worked out here, so there is nothing to refresh.
+        /// Works the ballast bonus of each cargo out again: the gross (the lumpsum when used), less
+        /// the address commission and brokerage at their rates, is the net bonus.
         /// </summary>
         public void RefreshAutoBallastBonus()
         {
+            foreach (var bonus in Sheet.CargoSection.Cargos.Select(cargo => cargo.BallastBonus).Where(bonus => bonus != null))
+            {
+                double? gross = bonus.UseLumpsum ? bonus.Lumpsum : bonus.Gross;
+                bonus.Gross = gross;
+                bonus.AddCommission = gross * (bonus.AddressCommissionRate ?? 0) / 100;
+                bonus.NetBB = gross - bonus.AddCommission - gross * (bonus.BrokerageRate ?? 0) / 100;
+            }
+            RaiseSheetUpdated();
         }
 
         /// <summary>
-        /// The lump-sum consumption is not worked out here, so there is nothing to refresh.
+        /// The consumption was switched to or from a lump sum (the editor set the flag): the
+        /// consumption counts as edited.
         /// </summary>
         public void RefreshIsLumpsumConsumption()
         {
+            Sheet.BunkerExpense.IsConsumptionModified = true;
+            RaiseSheetUpdated();
         }
 
         /// <summary>
