@@ -29,7 +29,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public bool DraughtsWFIsEmpty { get; set; }
 
-        public override void LoadSheet(ISheet sheet) => Sheet = (TimeCharterSheet)sheet;
+        public override void LoadSheet(ISheet sheet)
+        {
+            Sheet = (TimeCharterSheet)sheet;
+            KeepBunkerExpense();
+        }
+
+        /// <summary>
+        /// The bunker lines' quantities and unit prices as last accepted, which a refused edit goes back to.
+        /// </summary>
+        private System.Collections.Generic.List<(double? Quantity, double? UnitPrice)> keptBunkerExpense = new System.Collections.Generic.List<(double? Quantity, double? UnitPrice)>();
+
+        private void KeepBunkerExpense() =>
+            keptBunkerExpense = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(Sheet.Items, item => (item.Quantity, item.UnitPrice?.Value)));
 
         /// <summary>
         /// The emissions applied to the time charter.
@@ -87,17 +99,32 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public bool IsBunkerPriceLocked { get; set; }
 
-        public void OnBunkerExpenseUnitPriceChanged() => Sheet.BunkerExpense.IsUnitPriceModified = true;
+        public void OnBunkerExpenseUnitPriceChanged()
+        {
+            Sheet.BunkerExpense.IsUnitPriceModified = true;
+            KeepBunkerExpense();
+        }
 
-        public void OnBunkerExpenseQuantityChanged() => Sheet.BunkerExpense.IsConsumptionModified = true;
+        public void OnBunkerExpenseQuantityChanged()
+        {
+            Sheet.BunkerExpense.IsConsumptionModified = true;
+            KeepBunkerExpense();
+        }
 
         public void OnBunkerExpenseIsLumpsumConsumptionChanged() => Sheet.BunkerExpense.IsConsumptionModified = true;
 
         /// <summary>
-        /// The edited bunker values are not kept beside the sheet, so there is nothing to put back.
+        /// A refused edit of the bunker lines: their quantities and unit prices go back to the
+        /// values last accepted.
         /// </summary>
         public void CancelBunkerExpenseChange()
         {
+            for (int index = 0; index < Sheet.Items.Count && index < keptBunkerExpense.Count; index++)
+            {
+                Sheet.Items[index].Quantity = keptBunkerExpense[index].Quantity;
+                if (Sheet.Items[index].UnitPrice != null)
+                    Sheet.Items[index].UnitPrice.Value = keptBunkerExpense[index].UnitPrice;
+            }
         }
 
         /// <summary>
