@@ -31,7 +31,15 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// <summary>
         /// The laytime worked on: the one kept in the port's laytime in the voyage sheet.
         /// </summary>
-        public LaytimeOperation LaytimeOperation { get => laytimeOperation; set => SetField(ref laytimeOperation, value ?? new LaytimeOperation()); }
+        public LaytimeOperation LaytimeOperation
+        {
+            get => laytimeOperation;
+            set
+            {
+                SetField(ref laytimeOperation, value ?? new LaytimeOperation());
+                vizAllowedDays = laytimeOperation.LaytimeAllowed.HasValue ? LaytimeAllowedDays : (double?)null;
+            }
+        }
 
         private System.Collections.ObjectModel.ObservableCollection<LaytimeOperationActualItem> Items => LaytimeOperation.LaytimeOpSof.TimeTableItems;
 
