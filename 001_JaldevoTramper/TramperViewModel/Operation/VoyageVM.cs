@@ -140,9 +140,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so no error is kept.
+        /// Checks the cargo rows again: a row without quantity or freight keeps its error.
         /// </summary>
-        public void RefreshValidationError() => CargoCheckResult.Clear();
+        public void RefreshValidationError()
+        {
+            CargoCheckResult.Clear();
+            foreach (var cargo in Sheet.CargoSection.Cargos)
+            {
+                if (!(cargo.Quantity > 0))
+                    CargoCheckResult.SetError(cargo, nameof(cargo.Quantity), nameof(Jaldevo.Tramper.Types.SheetStatus.CARGO_QUANTITY_MISSING));
+                if (cargo.Freight == null)
+                    CargoCheckResult.SetError(cargo, nameof(cargo.Freight), nameof(Jaldevo.Tramper.Types.SheetStatus.FREIGHTINFO));
+            }
+        }
 
         /// <summary>
         /// The grid edits go straight into the cargo rows, so there is nothing left to apply.

@@ -100,9 +100,13 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object CloneProperties() => MemberwiseClone();
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so it is always valid.
+        /// Whether the sheet's check finds nothing missing.
         /// </summary>
-        public bool IsValid() => true;
+        public bool IsValid()
+        {
+            Validate();
+            return SheetStatus == SheetStatus.NONE;
+        }
 
         /// <summary>
         /// Whether emissions are applied to the sheet.
