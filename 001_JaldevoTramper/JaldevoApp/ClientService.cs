@@ -1,4 +1,5 @@
 using System;
+using Jaldevo.Tramper.Stubs.TramperServer;
 
 namespace Jaldevo.App
 {
@@ -10,10 +11,17 @@ namespace Jaldevo.App
         public event EventHandler NoticeReceived;
 
         /// <summary>
-        /// Prepares notice delivery. No notice server is reached here, so no notice arrives.
+        /// The kind under which the server keeps the notices.
+        /// </summary>
+        public const string NoticeKind = "Notice";
+
+        /// <summary>
+        /// Prepares notice delivery: the notices the server holds arrive at once.
         /// </summary>
         public void InitializeNoticeParameter()
         {
+            if (ServerStore.Records<object>(NoticeKind).List().Count > 0)
+                OnNoticeReceived();
         }
 
         protected void OnNoticeReceived() => NoticeReceived?.Invoke(this, EventArgs.Empty);

@@ -1,11 +1,11 @@
 using System;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Cargo;
 
 namespace Jaldevo.Tramper.ViewModel.Cargo
 {
     /// <summary>
-    /// View model of the cargo window. The cargo database is not rebuilt: the cargo is taken from
-    /// what the window was opened with, and saving only tells that it was saved.
+    /// View model of the cargo window: the cargo is read from and saved to the server's cargo records.
     /// </summary>
     public class CargoVM
     {
@@ -28,13 +28,20 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
 
         public bool IsReadOnly { get; }
 
+        /// <summary>
+        /// The server's cargo records.
+        /// </summary>
+        public static RecordStore<CargoData> Store => ServerStore.Records<CargoData>("Cargo");
+
         public void Load()
         {
-            Cargo = new CargoData { Id = cargoInfo?.Id, Name = cargoInfo?.Name };
+            Cargo = (cargoInfo?.Id is int id ? Store.Get(id) : null) ?? new CargoData { Id = cargoInfo?.Id, Name = cargoInfo?.Name };
         }
 
         public void Save()
         {
+            Cargo.Id = Cargo.Id > 0 ? Cargo.Id : Store.NextId;
+            Store.Save(Cargo, Cargo.Id, FolderId);
             Saved?.Invoke(this, EventArgs.Empty);
         }
     }

@@ -6,9 +6,10 @@ namespace Jaldevo.Tramper.ViewModel.Margin
     {
         public abstract void SynchronizeMargin();
 
-        public void SynchronizeUseMargin()
-        {
-        }
+        /// <summary>
+        /// After a port's use of the margin changes, the ports that use it get the margin of the window.
+        /// </summary>
+        public void SynchronizeUseMargin() => SynchronizeMargin();
 
         public bool IsReadOnlyRow(int index) => !canModify;
     }

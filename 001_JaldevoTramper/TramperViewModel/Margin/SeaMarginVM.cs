@@ -14,9 +14,10 @@ namespace Jaldevo.Tramper.ViewModel.Margin
             SetMargin(port => port.SeaMargin = Margin);
         }
 
-        public void ReCalculateGridValue()
-        {
-        }
+        /// <summary>
+        /// After a row is edited, the ports that use the margin get the margin of the window again.
+        /// </summary>
+        public void ReCalculateGridValue() => ReSetCellValue();
 
         public bool CellUseMarginReadOnly(int index) => !canModify;
     }

@@ -9,9 +9,10 @@ namespace Jaldevo.Tramper.ViewModel.Margin
             SetMargin(port => port.WorkMargin = Margin);
         }
 
-        public void ValidateForUseMargin()
-        {
-        }
+        /// <summary>
+        /// After a row is edited, the ports that use the margin get the margin of the window again.
+        /// </summary>
+        public void ValidateForUseMargin() => ApplyMargin();
 
         public bool ValidateForUseMargin(int index) => !canModify;
     }

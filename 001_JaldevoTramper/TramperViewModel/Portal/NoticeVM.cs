@@ -1,14 +1,30 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using Jaldevo.App;
+using Jaldevo.Tramper.Stubs.TramperServer;
 
 namespace Jaldevo.Tramper.ViewModel.Portal
 {
     /// <summary>
-    /// The notices (memos) shown in the portal. The notice server is not rebuilt, so there are none.
+    /// The notices (memos) shown in the portal, as the server keeps them.
     /// </summary>
     public class NoticeVM
     {
+        private static RecordStore<NoticeMemo> Store => ServerStore.Records<NoticeMemo>(ClientService.NoticeKind);
+
+        private readonly List<int> memoIds = new List<int>();
+
+        public NoticeVM()
+        {
+            foreach (var record in Store.List())
+            {
+                memoIds.Add(record.Id);
+                Memos.Add(record.Value);
+            }
+        }
+
         public ObservableCollection<NoticeMemo> Memos { get; } = new ObservableCollection<NoticeMemo>();
 
         public bool HasNewMemos => Memos.Any(memo => memo.IsNew);
@@ -27,9 +43,10 @@ namespace Jaldevo.Tramper.ViewModel.Portal
             {
                 System.Windows.MessageBox.Show(text);
             }
-            foreach (var memo in Memos)
+            for (var i = 0; i < Memos.Count; i++)
             {
-                memo.IsNew = false;
+                Memos[i].IsNew = false;
+                Store.Save(Memos[i], memoIds[i]);
             }
         }
     }

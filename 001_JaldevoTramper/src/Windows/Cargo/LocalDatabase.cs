@@ -1,16 +1,16 @@
 using System.Collections.Generic;
-using System.Linq;
 using Jaldevo.Tramper.Types.Cargo;
+using Jaldevo.Tramper.ViewModel.Cargo;
 
 namespace Jaldevo.Tramper.Windows.Cargo;
 
 public static class LocalDatabase
 {
     /// <summary>
-    /// The names of the saved cargoes. The cargo database is not rebuilt, so there are none.
+    /// The saved cargoes (their ids and names), as the server keeps them.
     /// </summary>
     public static IEnumerable<CargoData> GetCargoSimpleListOptionWithCache(bool refresh)
     {
-        return Enumerable.Empty<CargoData>();
+        return CargoVM.Store.All();
     }
 }
