@@ -1,6 +1,13 @@
-// Stand-in for DevExpress DataControlBase: holds values and raises events only.
+// Stand-in for DevExpress DataControlBase: nothing is drawn. The rows are the items of ItemsSource
+// in their order (under a tree list view, its nodes, parents before children); a row handle is the
+// row's index. The row, cell, focus and selection members answer from those rows.
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Editors.Settings;
@@ -9,13 +16,63 @@ namespace DevExpress.Xpf.Grid
 {
     public class DataControlBase : Control
     {
-        public IList VisibleItems { get; } = new List<object>();
-        public object GetRowByListIndex(int listSourceRowIndex) => null;
-        public int FindRowByValue(string fieldName, object value) => InvalidRowHandle;
-        public int FindRow(object value) => InvalidRowHandle;
+        private bool syncing;
+        private int raisedHandle = InvalidRowHandle;
+        private object raisedItem;
+        private object raisedSelectedItem;
+
+        public DataControlBase()
+        {
+            SetCurrentValue(SelectedItemsProperty, new ObservableCollection<object>());
+            DataController = new DevExpress.Data.DataController(FindRow);
+        }
+
+        /// <summary>The view that shows the rows (GridControl.View, TreeListControl.View).</summary>
+        internal virtual DataViewBase ActiveView => null;
+
+        /// <summary>The items of ItemsSource, read anew on each call (a DataTable gives its rows).</summary>
+        internal IList GetItems()
+        {
+            object source = ItemsSource;
+            if (source is IListSource listSource)
+            {
+                source = listSource.GetList();
+            }
+            if (source is IList list && !(source is Array))
+            {
+                return list;
+            }
+            return source is IEnumerable items && !(source is string) ? new ArrayList(items.Cast<object>().ToList()) : new ArrayList();
+        }
+
+        /// <summary>All rows by row handle: the items, or under a tree list view the contents of all its nodes.</summary>
+        internal IList GetRows() => ActiveView is TreeListView tree ? tree.GetAllNodes().Select(node => node.Content).ToList() : GetItems();
+
+        /// <summary>The rows shown, by visible index: the items, or the nodes whose parents are all expanded.</summary>
+        internal IList GetVisibleRows() => ActiveView is TreeListView tree ? tree.GetVisibleNodes().Select(node => node.Content).ToList() : GetItems();
+
+        public IList VisibleItems => new ArrayList(GetVisibleRows());
+        public object GetRowByListIndex(int listSourceRowIndex) => GetRow(GetRowHandleByListIndex(listSourceRowIndex));
+        public int FindRowByValue(string fieldName, object value)
+        {
+            var rows = GetRows();
+            for (int i = 0; i < rows.Count; i++)
+            {
+                if (TryGetFieldValue(rows[i], fieldName, out object cell) && Equals(cell, value))
+                {
+                    return i;
+                }
+            }
+            return InvalidRowHandle;
+        }
+        public int FindRow(object value)
+        {
+            int index = value == null ? -1 : GetRows().IndexOf(value);
+            return index < 0 ? InvalidRowHandle : index;
+        }
         public void RefreshRow(int rowHandle) { }
-        public object GetFocusedRowCellValue(string fieldName) => null;
-        public object GetFocusedRowCellValue(ColumnBase column) => null;
+        public object GetFocusedRowCellValue(string fieldName) => GetCellValue(FocusedRowHandleCore, fieldName);
+        public object GetFocusedRowCellValue(ColumnBase column) => GetCellValue(FocusedRowHandleCore, column);
         public void UpdateTotalSummary() { }
         public void SaveLayoutToXml(string path) { }
         public void SaveLayoutToXml(System.IO.Stream stream) { }
@@ -26,13 +83,13 @@ namespace DevExpress.Xpf.Grid
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = -2147483647;
         public const int AutoFilterRowHandle = -2147483646;
-        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object)));
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object), (d, e) => ((DataControlBase)d).OnItemsSourceChanged(e.OldValue, e.NewValue)));
         public object ItemsSource { get => (object)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
-        public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object)));
+        public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object), (d, e) => ((DataControlBase)d).OnSelectedItemChanged(e.NewValue)));
         public object SelectedItem { get => (object)GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
-        public static readonly DependencyProperty CurrentItemProperty = DependencyProperty.Register(nameof(CurrentItem), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object)));
+        public static readonly DependencyProperty CurrentItemProperty = DependencyProperty.Register(nameof(CurrentItem), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object), (d, e) => ((DataControlBase)d).OnCurrentItemChanged(e.NewValue)));
         public object CurrentItem { get => (object)GetValue(CurrentItemProperty); set => SetValue(CurrentItemProperty, value); }
-        public static readonly DependencyProperty CurrentColumnProperty = DependencyProperty.Register(nameof(CurrentColumn), typeof(ColumnBase), typeof(DataControlBase), new PropertyMetadata(default(ColumnBase)));
+        public static readonly DependencyProperty CurrentColumnProperty = DependencyProperty.Register(nameof(CurrentColumn), typeof(ColumnBase), typeof(DataControlBase), new PropertyMetadata(default(ColumnBase), (d, e) => ((DataControlBase)d).RaiseEvent(new CurrentColumnChangedEventArgs { RoutedEvent = CurrentColumnChangedEvent })));
         public ColumnBase CurrentColumn { get => (ColumnBase)GetValue(CurrentColumnProperty); set => SetValue(CurrentColumnProperty, value); }
         public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register(nameof(SelectionMode), typeof(MultiSelectMode), typeof(DataControlBase), new PropertyMetadata(default(MultiSelectMode)));
         public MultiSelectMode SelectionMode { get => (MultiSelectMode)GetValue(SelectionModeProperty); set => SetValue(SelectionModeProperty, value); }
@@ -58,36 +115,415 @@ namespace DevExpress.Xpf.Grid
         public event SelectedItemChangedEventHandler SelectedItemChanged { add => AddHandler(SelectedItemChangedEvent, value); remove => RemoveHandler(SelectedItemChangedEvent, value); }
         public static readonly RoutedEvent ItemsSourceChangedEvent = EventManager.RegisterRoutedEvent(nameof(ItemsSourceChanged), RoutingStrategy.Bubble, typeof(ItemsSourceChangedEventHandler), typeof(DataControlBase));
         public event ItemsSourceChangedEventHandler ItemsSourceChanged { add => AddHandler(ItemsSourceChangedEvent, value); remove => RemoveHandler(ItemsSourceChangedEvent, value); }
-        public int VisibleRowCount { get; set; }
+        public int VisibleRowCount => GetVisibleRows().Count;
         public void RefreshData() { }
-        public object GetRow(int rowHandle) => null;
+        public object GetRow(int rowHandle)
+        {
+            var rows = GetRows();
+            return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
+        }
         public object GetFocusedRow() => CurrentItem;
-        public object GetCellValue(int rowHandle, string fieldName) => null;
-        public object GetCellValue(int rowHandle, ColumnBase column) => null;
-        public void SetCellValue(int rowHandle, string fieldName, object value) { }
-        public void SetCellValue(int rowHandle, ColumnBase column, object value) { }
-        public int[] GetSelectedRowHandles() => new int[0];
-        public void SelectItem(int rowHandle) { }
-        public void SelectAll() { }
-        public void UnselectAll() { }
+        public object GetCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null)
+            {
+                return null;
+            }
+            return TryGetFieldValue(row, fieldName, out object value) ? value : GetUnboundValue(rowHandle, fieldName);
+        }
+        public object GetCellValue(int rowHandle, ColumnBase column) => GetCellValue(rowHandle, column?.FieldName);
+        public void SetCellValue(int rowHandle, string fieldName, object value)
+        {
+            var row = GetRow(rowHandle);
+            if (row != null && !TrySetFieldValue(row, fieldName, value))
+            {
+                SetUnboundValue(rowHandle, fieldName, value);
+            }
+        }
+        public void SetCellValue(int rowHandle, ColumnBase column, object value) => SetCellValue(rowHandle, column?.FieldName, value);
+
+        /// <summary>
+        /// The handles of the selected rows by visible order; without multiple selection, the focused row.
+        /// </summary>
+        public int[] GetSelectedRowHandles()
+        {
+            if (!IsMultiSelect)
+            {
+                int focused = FocusedRowHandleCore;
+                return GetRow(focused) != null ? new[] { focused } : new int[0];
+            }
+            return Selection.Cast<object>().Select(FindRow).Where(handle => handle != InvalidRowHandle).Distinct()
+                .OrderBy(GetRowVisibleIndexByHandle).ToArray();
+        }
+        public void SelectItem(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null)
+            {
+                return;
+            }
+            if (!IsMultiSelect)
+            {
+                MoveFocus(rowHandle, row);
+                return;
+            }
+            if (!Selection.Contains(row))
+            {
+                Selection.Add(row);
+            }
+            SelectionChangedCore();
+        }
+        public void SelectAll()
+        {
+            if (!IsMultiSelect)
+            {
+                return;
+            }
+            foreach (var row in GetRows())
+            {
+                if (!Selection.Contains(row))
+                {
+                    Selection.Add(row);
+                }
+            }
+            SelectionChangedCore();
+        }
+        public void UnselectAll()
+        {
+            (ActiveView as TableView)?.UnselectCells();
+            if (!IsMultiSelect)
+            {
+                return;
+            }
+            Selection.Clear();
+            SelectionChangedCore();
+        }
         public void BeginDataUpdate() { }
         public void EndDataUpdate() { }
-        public int GetRowHandleByListIndex(int listIndex) => listIndex;
-        public int GetListIndexByRowHandle(int rowHandle) => rowHandle;
-        public int GetRowListIndex(int rowHandle) => rowHandle;
-        public void SetFocusedRowCellValue(ColumnBase column, object value) { }
-        public int GetRowVisibleIndexByHandle(int rowHandle) => rowHandle;
-        public int GetRowHandleByVisibleIndex(int visibleIndex) => visibleIndex;
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < VisibleRowCount;
+        public int GetRowHandleByListIndex(int listIndex) => listIndex >= 0 && listIndex < GetRows().Count ? listIndex : InvalidRowHandle;
+        public int GetListIndexByRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < GetRows().Count ? rowHandle : -1;
+        public int GetRowListIndex(int rowHandle) => GetListIndexByRowHandle(rowHandle);
+        public void SetFocusedRowCellValue(ColumnBase column, object value) => SetCellValue(FocusedRowHandleCore, column, value);
+        public int GetRowVisibleIndexByHandle(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? -1 : GetVisibleRows().IndexOf(row);
+        }
+        public int GetRowHandleByVisibleIndex(int visibleIndex)
+        {
+            var visible = GetVisibleRows();
+            return visibleIndex >= 0 && visibleIndex < visible.Count ? FindRow(visible[visibleIndex]) : InvalidRowHandle;
+        }
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < GetRows().Count;
 
         public static DataViewBase FindCurrentView(DependencyObject d) => null;
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
-        public int GetRowIndexByRowHandle(int rowHandle) => rowHandle;
+        public int GetRowIndexByRowHandle(int rowHandle) => GetListIndexByRowHandle(rowHandle);
         public void UnlockUpdateDataSource() { }
-        public int GetListSourceRowIndexByRowHandle(int rowHandle) => rowHandle;
+        public int GetListSourceRowIndexByRowHandle(int rowHandle) => GetListIndexByRowHandle(rowHandle);
         public void LockUpdateDataSource() { }
-        public int FindRowByValue(ColumnBase column, object value) => InvalidRowHandle;
-        public object GetFocusedValue() => null;
-        public DevExpress.Data.DataController DataController { get; } = new DevExpress.Data.DataController();
+        public int FindRowByValue(ColumnBase column, object value) => FindRowByValue(column?.FieldName, value);
+        public object GetFocusedValue() => GetCellValue(FocusedRowHandleCore, CurrentColumn);
+        public DevExpress.Data.DataController DataController { get; }
+
+        /// <summary>The value of a field of a row that ItemsSource does not hold (an unbound column); none here.</summary>
+        internal virtual object GetUnboundValue(int rowHandle, string fieldName) => null;
+
+        internal virtual void SetUnboundValue(int rowHandle, string fieldName, object value) { }
+
+        /// <summary>Reads a field of a row by name ("A.B" walks into A); false when the row has no such field.</summary>
+        internal static bool TryGetFieldValue(object row, string fieldName, out object value)
+        {
+            value = null;
+            if (row == null || string.IsNullOrEmpty(fieldName))
+            {
+                return false;
+            }
+            object current = row;
+            foreach (var part in fieldName.Split('.'))
+            {
+                if (current == null)
+                {
+                    return true;
+                }
+                var property = TypeDescriptor.GetProperties(current).Find(part, false);
+                if (property == null)
+                {
+                    return false;
+                }
+                current = property.GetValue(current);
+            }
+            value = current;
+            return true;
+        }
+
+        /// <summary>Sets a field of a row by name, converting the value to the field's type; false when the row has no such field.</summary>
+        internal static bool TrySetFieldValue(object row, string fieldName, object value)
+        {
+            if (row == null || string.IsNullOrEmpty(fieldName))
+            {
+                return false;
+            }
+            int dot = fieldName.LastIndexOf('.');
+            if (dot > 0 && (!TryGetFieldValue(row, fieldName.Substring(0, dot), out row) || row == null))
+            {
+                return false;
+            }
+            var property = TypeDescriptor.GetProperties(row).Find(fieldName.Substring(dot + 1), false);
+            if (property == null)
+            {
+                return false;
+            }
+            if (!property.IsReadOnly)
+            {
+                property.SetValue(row, ConvertTo(value, property.PropertyType));
+            }
+            return true;
+        }
+
+        private static object ConvertTo(object value, Type type)
+        {
+            if (value == null || type.IsInstanceOfType(value))
+            {
+                return value;
+            }
+            var target = Nullable.GetUnderlyingType(type) ?? type;
+            if (value is string text && text.Length == 0 && target != typeof(string) && (!target.IsValueType || target != type))
+            {
+                return null;
+            }
+            if (target.IsEnum)
+            {
+                return value is string name ? Enum.Parse(target, name) : Enum.ToObject(target, value);
+            }
+            if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(target))
+            {
+                return Convert.ChangeType(value, target, System.Globalization.CultureInfo.CurrentCulture);
+            }
+            var converter = TypeDescriptor.GetConverter(target);
+            return converter.CanConvertFrom(value.GetType()) ? converter.ConvertFrom(value) : value;
+        }
+
+        #region Focus and selection
+
+        private bool IsMultiSelect => SelectionMode != MultiSelectMode.None;
+
+        private IList Selection
+        {
+            get
+            {
+                var list = SelectedItems;
+                if (list == null || list.IsReadOnly || list.IsFixedSize)
+                {
+                    list = new ObservableCollection<object>(list?.Cast<object>() ?? Enumerable.Empty<object>());
+                    SetCurrentValue(SelectedItemsProperty, list);
+                }
+                return list;
+            }
+        }
+
+        /// <summary>The focused row's handle: the view's, or without a view the current item's.</summary>
+        internal int FocusedRowHandleCore => ActiveView?.FocusedRowHandle ?? FindRow(CurrentItem);
+
+        /// <summary>
+        /// Focuses a row: the view's FocusedRowHandle and FocusedRow, CurrentItem and the selection follow
+        /// (without multiple selection the focused row is the selection; with it, a row outside the
+        /// selection becomes the only selected one, as a click on it does); then the events of what changed are raised.
+        /// </summary>
+        internal void MoveFocus(int rowHandle, object row)
+        {
+            if (syncing)
+            {
+                return;
+            }
+            var view = ActiveView;
+            syncing = true;
+            try
+            {
+                view?.SetCurrentValue(DataViewBase.FocusedRowHandleProperty, rowHandle);
+                view?.SetCurrentValue(DataViewBase.FocusedRowProperty, row);
+                SetCurrentValue(CurrentItemProperty, row);
+                var selection = Selection;
+                if (!IsMultiSelect)
+                {
+                    if (!(selection.Count == 1 && Equals(selection[0], row)))
+                    {
+                        selection.Clear();
+                        if (row != null)
+                        {
+                            selection.Add(row);
+                        }
+                    }
+                }
+                else if (row != null && !selection.Contains(row))
+                {
+                    selection.Clear();
+                    selection.Add(row);
+                }
+                SetCurrentValue(SelectedItemProperty, selection.Count > 0 ? selection[0] : null);
+            }
+            finally
+            {
+                syncing = false;
+            }
+            RaiseFocusEvents();
+        }
+
+        private void SelectionChangedCore()
+        {
+            syncing = true;
+            try
+            {
+                SetCurrentValue(SelectedItemProperty, Selection.Count > 0 ? Selection[0] : null);
+            }
+            finally
+            {
+                syncing = false;
+            }
+            RaiseFocusEvents();
+        }
+
+        private void RaiseFocusEvents()
+        {
+            var view = ActiveView;
+            int handle = FocusedRowHandleCore;
+            object item = CurrentItem;
+            object selectedItem = SelectedItem;
+            int oldHandle = raisedHandle;
+            object oldItem = raisedItem;
+            object oldSelectedItem = raisedSelectedItem;
+            raisedHandle = handle;
+            raisedItem = item;
+            raisedSelectedItem = selectedItem;
+            if (view != null && oldHandle != handle)
+            {
+                view.RaiseFocusedRowHandleChanged(handle, item);
+            }
+            if (!ReferenceEquals(oldItem, item))
+            {
+                RaiseEvent(new CurrentItemChangedEventArgs { RoutedEvent = CurrentItemChangedEvent, OldItem = oldItem, NewItem = item });
+                view?.RaiseFocusedRowChanged(oldItem, item);
+            }
+            if (!ReferenceEquals(oldSelectedItem, selectedItem))
+            {
+                RaiseEvent(new SelectedItemChangedEventArgs { RoutedEvent = SelectedItemChangedEvent, OldItem = oldSelectedItem, NewItem = selectedItem });
+            }
+        }
+
+        /// <summary>The view's FocusedRowHandle was set.</summary>
+        internal void OnViewFocusedRowHandleChanged(int rowHandle)
+        {
+            if (!syncing)
+            {
+                MoveFocus(rowHandle, GetRow(rowHandle));
+            }
+        }
+
+        /// <summary>The view's FocusedRow was set.</summary>
+        internal void OnViewFocusedRowChanged(object row)
+        {
+            if (!syncing)
+            {
+                MoveFocus(FindRow(row), row);
+            }
+        }
+
+        private void OnCurrentItemChanged(object item)
+        {
+            if (!syncing)
+            {
+                MoveFocus(FindRow(item), item);
+            }
+        }
+
+        private void OnSelectedItemChanged(object item)
+        {
+            if (syncing)
+            {
+                return;
+            }
+            if (IsMultiSelect)
+            {
+                syncing = true;
+                try
+                {
+                    Selection.Clear();
+                    if (item != null)
+                    {
+                        Selection.Add(item);
+                    }
+                }
+                finally
+                {
+                    syncing = false;
+                }
+            }
+            MoveFocus(FindRow(item), item);
+        }
+
+        /// <summary>A view was set: it takes the grid's focused row.</summary>
+        internal void OnViewChanged(DataViewBase oldView, DataViewBase newView)
+        {
+            if (oldView != null)
+            {
+                oldView.DataControl = null;
+            }
+            if (newView != null)
+            {
+                newView.DataControl = this;
+                raisedHandle = InvalidRowHandle;
+                SyncRows(false);
+            }
+        }
+
+        private void OnItemsSourceChanged(object oldValue, object newValue)
+        {
+            if (oldValue is INotifyCollectionChanged oldItems)
+            {
+                CollectionChangedEventManager.RemoveHandler(oldItems, OnItemsCollectionChanged);
+            }
+            if (newValue is INotifyCollectionChanged newItems)
+            {
+                CollectionChangedEventManager.AddHandler(newItems, OnItemsCollectionChanged);
+            }
+            RaiseEvent(new ItemsSourceChangedEventArgs { RoutedEvent = ItemsSourceChangedEvent, OldItemsSource = oldValue, NewItemsSource = newValue });
+            SyncRows(true);
+        }
+
+        private void OnItemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => SyncRows(false);
+
+        /// <summary>
+        /// After the rows changed: rows no longer held leave the selection; the focused item keeps the
+        /// focus if it is still a row, else the focus goes to the first row (new source) or to the row
+        /// now at the focused position (a row removed).
+        /// </summary>
+        internal void SyncRows(bool newSource)
+        {
+            var rows = GetRows();
+            var selection = Selection;
+            for (int i = selection.Count - 1; i >= 0; i--)
+            {
+                if (!rows.Contains(selection[i]))
+                {
+                    selection.RemoveAt(i);
+                }
+            }
+            object item = CurrentItem;
+            int handle = item == null ? -1 : rows.IndexOf(item);
+            if (handle < 0)
+            {
+                if (rows.Count == 0)
+                {
+                    MoveFocus(InvalidRowHandle, null);
+                    return;
+                }
+                int old = ActiveView?.FocusedRowHandle ?? -1;
+                handle = newSource || old < 0 ? 0 : Math.Min(old, rows.Count - 1);
+            }
+            MoveFocus(handle, rows[handle]);
+        }
+
+        #endregion
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress DataViewBase: holds values and raises events only.
+// Stand-in for DevExpress DataViewBase: nothing is drawn; the focused row, its moves and the row
+// members answer from the rows of the grid that shows this view (DataControl).
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -35,9 +36,9 @@ namespace DevExpress.Xpf.Grid
         public EditorButtonShowMode EditorButtonShowMode { get => (EditorButtonShowMode)GetValue(EditorButtonShowModeProperty); set => SetValue(EditorButtonShowModeProperty, value); }
         public static readonly DependencyProperty ShowSearchPanelModeProperty = DependencyProperty.Register(nameof(ShowSearchPanelMode), typeof(ShowSearchPanelMode), typeof(DataViewBase), new PropertyMetadata(default(ShowSearchPanelMode)));
         public ShowSearchPanelMode ShowSearchPanelMode { get => (ShowSearchPanelMode)GetValue(ShowSearchPanelModeProperty); set => SetValue(ShowSearchPanelModeProperty, value); }
-        public static readonly DependencyProperty FocusedRowHandleProperty = DependencyProperty.Register(nameof(FocusedRowHandle), typeof(int), typeof(DataViewBase), new PropertyMetadata(default(int)));
+        public static readonly DependencyProperty FocusedRowHandleProperty = DependencyProperty.Register(nameof(FocusedRowHandle), typeof(int), typeof(DataViewBase), new PropertyMetadata(DataControlBase.InvalidRowHandle, (d, e) => ((DataViewBase)d).DataControl?.OnViewFocusedRowHandleChanged((int)e.NewValue)));
         public int FocusedRowHandle { get => (int)GetValue(FocusedRowHandleProperty); set => SetValue(FocusedRowHandleProperty, value); }
-        public static readonly DependencyProperty FocusedRowProperty = DependencyProperty.Register(nameof(FocusedRow), typeof(object), typeof(DataViewBase), new PropertyMetadata(default(object)));
+        public static readonly DependencyProperty FocusedRowProperty = DependencyProperty.Register(nameof(FocusedRow), typeof(object), typeof(DataViewBase), new PropertyMetadata(default(object), (d, e) => ((DataViewBase)d).DataControl?.OnViewFocusedRowChanged(e.NewValue)));
         public object FocusedRow { get => (object)GetValue(FocusedRowProperty); set => SetValue(FocusedRowProperty, value); }
         public static readonly DependencyProperty FocusedColumnProperty = DependencyProperty.Register(nameof(FocusedColumn), typeof(ColumnBase), typeof(DataViewBase), new PropertyMetadata(default(ColumnBase)));
         public ColumnBase FocusedColumn { get => (ColumnBase)GetValue(FocusedColumnProperty); set => SetValue(FocusedColumnProperty, value); }
@@ -55,8 +56,8 @@ namespace DevExpress.Xpf.Grid
         public event ColumnHeaderClickEventHandler ColumnHeaderClick { add => AddHandler(ColumnHeaderClickEvent, value); remove => RemoveHandler(ColumnHeaderClickEvent, value); }
         public BaseEdit ActiveEditor { get; set; }
         public bool IsEditing { get; set; }
-        public DataControlBase DataControl { get; set; }
-        public RowData FocusedRowData { get; set; }
+        public DataControlBase DataControl { get; internal set; }
+        public RowData FocusedRowData => new RowData { Row = DataControl?.GetRow(FocusedRowHandle), RowHandle = new RowHandle { Value = FocusedRowHandle }, IsFocused = true, View = this };
         public void ShowEditor() { }
         public void ShowEditor(bool selectAll) { }
         public void HideEditor() { }
@@ -64,16 +65,16 @@ namespace DevExpress.Xpf.Grid
         public void CloseEditor() { }
         public bool CommitEditing() => true;
         public void CancelRowEdit() { }
-        public void MoveNextRow() { }
-        public void MovePrevRow() { }
-        public void MoveFirstRow() { }
-        public void MoveLastRow() { }
+        public void MoveNextRow() => MoveFocusToVisibleIndex(FocusedVisibleIndex + 1);
+        public void MovePrevRow() => MoveFocusToVisibleIndex(FocusedVisibleIndex - 1);
+        public void MoveFirstRow() => MoveFocusToVisibleIndex(0);
+        public void MoveLastRow() => MoveFocusToVisibleIndex((DataControl?.VisibleRowCount ?? 0) - 1);
         public void MoveNextCell() { }
         public void MovePrevCell() { }
         public void ScrollIntoView(int rowHandle) { }
         public void ScrollIntoView(object row) { }
         public FrameworkElement GetLoadedRowHandleElement(int rowHandle) => null;
-        public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => DataControlBase.InvalidRowHandle;
+        public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => FindRowHandle(e?.OriginalSource as DependencyObject);
         public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
         public bool HasValidationError { get; set; }
         public bool CommitEditing(bool force) => true;
@@ -81,9 +82,59 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty TopRowIndexProperty = DependencyProperty.Register(nameof(TopRowIndex), typeof(int), typeof(DataViewBase), new PropertyMetadata(default(int)));
         public int TopRowIndex { get => (int)GetValue(TopRowIndexProperty); set => SetValue(TopRowIndexProperty, value); }
 
-        public int[] GetSelectedRowHandles() => new int[0];
+        public int[] GetSelectedRowHandles() => DataControl?.GetSelectedRowHandles() ?? new int[0];
         public bool IsEditorActive { get; set; }
-        public void SetFocusedRowCellValue(string fieldName, object value) { }
-        public DataControlBase Grid { get; set; }
+        public void SetFocusedRowCellValue(string fieldName, object value) => DataControl?.SetCellValue(FocusedRowHandle, fieldName, value);
+        public DataControlBase Grid => DataControl;
+
+        private int FocusedVisibleIndex => DataControl?.GetRowVisibleIndexByHandle(FocusedRowHandle) ?? -1;
+
+        /// <summary>Focuses the row at a visible index; past the first or last row the focus stays.</summary>
+        private void MoveFocusToVisibleIndex(int visibleIndex)
+        {
+            int handle = DataControl?.GetRowHandleByVisibleIndex(visibleIndex) ?? DataControlBase.InvalidRowHandle;
+            if (handle != DataControlBase.InvalidRowHandle)
+            {
+                FocusedRowHandle = handle;
+            }
+        }
+
+        /// <summary>
+        /// The handle of the row that an element of the view belongs to: the first element from it up
+        /// whose data context is a row of the grid, or a row's or cell's data (which also gives the column).
+        /// </summary>
+        internal int FindRowHandle(DependencyObject element) => FindRowHandle(element, out _);
+
+        internal int FindRowHandle(DependencyObject element, out ColumnBase column)
+        {
+            column = null;
+            for (var current = element; current != null && DataControl != null; current = GetParent(current))
+            {
+                object context = (current as FrameworkElement)?.DataContext ?? (current as FrameworkContentElement)?.DataContext;
+                column = column ?? (context as GridColumnData)?.Column;
+                object row = context is RowData rowData ? rowData.Row : context is GridColumnData cellData ? cellData.Row : context;
+                int handle = DataControl.FindRow(row);
+                if (handle != DataControlBase.InvalidRowHandle)
+                {
+                    return handle;
+                }
+                if (ReferenceEquals(current, this) || ReferenceEquals(current, DataControl))
+                {
+                    break;
+                }
+            }
+            return DataControlBase.InvalidRowHandle;
+        }
+
+        private static DependencyObject GetParent(DependencyObject element) =>
+            element is System.Windows.Media.Visual || element is System.Windows.Media.Media3D.Visual3D
+                ? System.Windows.Media.VisualTreeHelper.GetParent(element) ?? LogicalTreeHelper.GetParent(element)
+                : LogicalTreeHelper.GetParent(element);
+
+        internal void RaiseFocusedRowHandleChanged(int rowHandle, object row) =>
+            RaiseEvent(new FocusedRowHandleChangedEventArgs { RoutedEvent = FocusedRowHandleChangedEvent, RowData = new RowData { Row = row, RowHandle = new RowHandle { Value = rowHandle }, IsFocused = true, View = this } });
+
+        internal void RaiseFocusedRowChanged(object oldRow, object newRow) =>
+            RaiseEvent(new FocusedRowChangedEventArgs { RoutedEvent = FocusedRowChangedEvent, OldRow = oldRow, NewRow = newRow });
     }
 }

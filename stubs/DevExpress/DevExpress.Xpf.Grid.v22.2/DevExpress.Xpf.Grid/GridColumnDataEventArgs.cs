@@ -1,4 +1,4 @@
-// Stand-in for DevExpress GridColumnDataEventArgs: holds values and raises events only.
+// Stand-in for DevExpress GridColumnDataEventArgs: the unbound cell asked for; GetListSourceFieldValue reads a field of its row.
 using System;
 
 namespace DevExpress.Xpf.Grid
@@ -11,6 +11,7 @@ namespace DevExpress.Xpf.Grid
         public bool IsSetData { get; set; }
         public object Value { get; set; }
         public GridControl Source { get; set; }
-        public object GetListSourceFieldValue(string fieldName) => null;
+        public object GetListSourceFieldValue(string fieldName) =>
+            DataControlBase.TryGetFieldValue(Source?.GetRowByListIndex(ListSourceRowIndex), fieldName, out object value) ? value : null;
     }
 }

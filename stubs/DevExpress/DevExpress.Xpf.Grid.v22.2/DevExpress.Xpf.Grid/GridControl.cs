@@ -1,6 +1,8 @@
-// Stand-in for DevExpress GridControl: holds values and raises events only.
+// Stand-in for DevExpress GridControl: nothing is drawn; its view (a table view unless one is set,
+// or a tree list view) is linked to it, and the row members of DataControlBase answer from ItemsSource.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Markup;
 using DevExpress.Xpf.Editors.Settings;
@@ -17,8 +19,14 @@ namespace DevExpress.Xpf.Grid
         public GridSummaryItemCollection TotalSummary { get; } = new GridSummaryItemCollection();
         public GridSummaryItemCollection GroupSummary { get; } = new GridSummaryItemCollection();
         public GridSortInfoCollection SortInfo { get; } = new GridSortInfoCollection();
-        public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(GridViewBase), typeof(GridControl), new PropertyMetadata(default(GridViewBase)));
-        public GridViewBase View { get => (GridViewBase)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
+        public GridControl()
+        {
+            SetCurrentValue(ViewProperty, new TableView());
+        }
+        // The view may also be a tree list view (rows are then its nodes), so the property holds any view.
+        public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(DataViewBase), typeof(GridControl), new PropertyMetadata(default(DataViewBase), (d, e) => ((GridControl)d).OnViewChanged(e.OldValue as DataViewBase, e.NewValue as DataViewBase)));
+        public GridViewBase View { get => GetValue(ViewProperty) as GridViewBase; set => SetValue(ViewProperty, value); }
+        internal override DataViewBase ActiveView => GetValue(ViewProperty) as DataViewBase;
         public static readonly DependencyProperty DetailDescriptorProperty = DependencyProperty.Register(nameof(DetailDescriptor), typeof(DetailDescriptorBase), typeof(GridControl), new PropertyMetadata(default(DetailDescriptorBase)));
         public DetailDescriptorBase DetailDescriptor { get => (DetailDescriptorBase)GetValue(DetailDescriptorProperty); set => SetValue(DetailDescriptorProperty, value); }
         public static readonly DependencyProperty AutoExpandAllGroupsProperty = DependencyProperty.Register(nameof(AutoExpandAllGroups), typeof(bool), typeof(GridControl), new PropertyMetadata(default(bool)));
@@ -36,8 +44,11 @@ namespace DevExpress.Xpf.Grid
         public void UngroupBy(string fieldName) { }
         public void UngroupBy(ColumnBase column) { }
         public void GroupBy(ColumnBase column, bool ascending) { }
-        public int GetRowLevelByRowHandle(int rowHandle) => 0;
-        public int GetParentRowHandle(int rowHandle) => DataControlBase.InvalidRowHandle;
+        /// <summary>A node's depth under a tree list view; a data row stands below the GroupCount group levels.</summary>
+        public int GetRowLevelByRowHandle(int rowHandle) =>
+            ActiveView is TreeListView tree ? tree.GetNodeByRowHandle(rowHandle)?.Level ?? 0 : IsValidRowHandle(rowHandle) ? GroupCount : 0;
+        public int GetParentRowHandle(int rowHandle) =>
+            (ActiveView as TreeListView)?.GetNodeByRowHandle(rowHandle)?.ParentNode?.RowHandle ?? DataControlBase.InvalidRowHandle;
         public void ExpandGroupRow(int rowHandle) { }
         public void CollapseGroupRow(int rowHandle) { }
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
@@ -46,5 +57,26 @@ namespace DevExpress.Xpf.Grid
         public object CurrentCellValue { get; set; }
         public bool IsEditing { get; set; }
         public void RefreshCell(string fieldName, int rowHandle) { }
+
+        /// <summary>An unbound column's value comes from CustomUnboundColumnData, as the grid asks it for a shown cell.</summary>
+        internal override object GetUnboundValue(int rowHandle, string fieldName)
+        {
+            var e = RaiseUnboundColumnData(rowHandle, fieldName, true, null);
+            return e?.Value;
+        }
+
+        internal override void SetUnboundValue(int rowHandle, string fieldName, object value) => RaiseUnboundColumnData(rowHandle, fieldName, false, value);
+
+        private GridColumnDataEventArgs RaiseUnboundColumnData(int rowHandle, string fieldName, bool isGetData, object value)
+        {
+            var column = Columns.FirstOrDefault(c => c.FieldName == fieldName);
+            if (column == null || CustomUnboundColumnData == null)
+            {
+                return null;
+            }
+            var e = new GridColumnDataEventArgs { Column = column, ListSourceRowIndex = GetListIndexByRowHandle(rowHandle), IsGetData = isGetData, IsSetData = !isGetData, Value = value, Source = this };
+            CustomUnboundColumnData(this, e);
+            return e;
+        }
     }
 }

@@ -1,5 +1,10 @@
-// Stand-in for DevExpress GridViewBase: holds values and raises events only.
+// Stand-in for DevExpress GridViewBase: nothing is drawn; AddNewRow and DeleteRow add to and remove
+// from the grid's ItemsSource.
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 
 namespace DevExpress.Xpf.Grid
@@ -16,9 +21,76 @@ namespace DevExpress.Xpf.Grid
         public event CellValueChangedEventHandler CellValueChanging { add => AddHandler(CellValueChangingEvent, value); remove => RemoveHandler(CellValueChangingEvent, value); }
         public GridControl Grid => DataControl as GridControl;
         public GridControl GridControl => Grid;
-        public void AddNewRow() { }
+        /// <summary>Adds a new item to ItemsSource (made by the list, or by its item type's constructor) and focuses it.</summary>
+        public void AddNewRow()
+        {
+            var grid = DataControl;
+            object item = grid == null ? null : AddNewItem(grid.ItemsSource);
+            if (item != null)
+            {
+                grid.SyncRows(false);
+                FocusedRowHandle = grid.FindRow(item);
+            }
+        }
         public void BestFitColumns() { }
-        public void DeleteRow(int rowHandle) { }
+        /// <summary>Removes the row's item from ItemsSource.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            var grid = DataControl;
+            object row = grid?.GetRow(rowHandle);
+            if (row == null)
+            {
+                return;
+            }
+            object source = grid.ItemsSource is IListSource listSource ? listSource.GetList() : grid.ItemsSource;
+            if (source is IEditableCollectionView editable && editable.CanRemove)
+            {
+                editable.Remove(row);
+            }
+            else if ((source is ICollectionView view ? view.SourceCollection : source) is IList list && !list.IsFixedSize && !list.IsReadOnly)
+            {
+                list.Remove(row);
+            }
+            grid.SyncRows(false);
+        }
+
+        private static object AddNewItem(object source)
+        {
+            if (source is IListSource listSource)
+            {
+                source = listSource.GetList();
+            }
+            if (source is IEditableCollectionView editable && editable.CanAddNew)
+            {
+                object added = editable.AddNew();
+                editable.CommitNew();
+                return added;
+            }
+            if (source is ICollectionView view)
+            {
+                source = view.SourceCollection;
+            }
+            if (source is IBindingList bindingList && bindingList.AllowNew)
+            {
+                object added = bindingList.AddNew();
+                (bindingList as ICancelAddNew)?.EndNew(bindingList.IndexOf(added));
+                return added;
+            }
+            if (!(source is IList list) || list.IsFixedSize || list.IsReadOnly)
+            {
+                return null;
+            }
+            var itemType = source.GetType().GetInterfaces()
+                .FirstOrDefault(type => type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0]
+                ?? (list.Count > 0 ? list[list.Count - 1]?.GetType() : null);
+            if (itemType == null || itemType.IsAbstract || itemType.IsInterface || (!itemType.IsValueType && itemType.GetConstructor(Type.EmptyTypes) == null))
+            {
+                return null;
+            }
+            object item = Activator.CreateInstance(itemType);
+            list.Add(item);
+            return item;
+        }
         public IList<GridColumn> VisibleColumns { get; } = new List<GridColumn>();
     }
 }

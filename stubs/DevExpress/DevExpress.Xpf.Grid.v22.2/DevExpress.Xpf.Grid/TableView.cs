@@ -1,4 +1,6 @@
-// Stand-in for DevExpress TableView: holds values and raises events only.
+// Stand-in for DevExpress TableView: nothing is drawn; the hit row of an element, the selected cells
+// and the focused row answer from the grid's rows.
+using System.Linq;
 using System.Windows;
 using DevExpress.Xpf.Editors;
 
@@ -37,15 +39,40 @@ namespace DevExpress.Xpf.Grid
         public static readonly RoutedEvent RowUpdatedEvent = EventManager.RegisterRoutedEvent(nameof(RowUpdated), RoutingStrategy.Bubble, typeof(RowEventHandler), typeof(TableView));
         public event RowEventHandler RowUpdated { add => AddHandler(RowUpdatedEvent, value); remove => RemoveHandler(RowUpdatedEvent, value); }
         public event CellMergeEventHandler CellMerge;
-        public TableViewHitInfo CalcHitInfo(DependencyObject d) => new TableViewHitInfo();
-        public TableViewHitInfo CalcHitInfo(Point hitTestPoint) => new TableViewHitInfo();
+        /// <summary>The row (and the cell's column) that an element of the view belongs to.</summary>
+        public TableViewHitInfo CalcHitInfo(DependencyObject d)
+        {
+            int rowHandle = FindRowHandle(d, out ColumnBase column);
+            bool inRow = rowHandle != DataControlBase.InvalidRowHandle;
+            return new TableViewHitInfo { RowHandle = rowHandle, Column = column, InRow = inRow, InDataRow = inRow, InRowCell = inRow && column != null, InCell = inRow && column != null };
+        }
+        public TableViewHitInfo CalcHitInfo(Point hitTestPoint) => CalcHitInfo(InputHitTest(hitTestPoint) as DependencyObject);
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => this;
 
-        public System.Collections.Generic.IList<GridCell> GetSelectedCells() => new System.Collections.Generic.List<GridCell>();
+        private readonly System.Collections.Generic.List<GridCell> selectedCells = new System.Collections.Generic.List<GridCell>();
+
+        /// <summary>The cells selected by SelectCell whose rows are still there; with none, the focused cell.</summary>
+        public System.Collections.Generic.IList<GridCell> GetSelectedCells()
+        {
+            selectedCells.RemoveAll(cell => DataControl?.IsValidRowHandle(cell.RowHandle) != true);
+            if (selectedCells.Count == 0 && DataControl?.IsValidRowHandle(FocusedRowHandle) == true && DataControl.CurrentColumn is GridColumn column)
+            {
+                return new System.Collections.Generic.List<GridCell> { new GridCell(FocusedRowHandle, column) };
+            }
+            return new System.Collections.Generic.List<GridCell>(selectedCells);
+        }
         public static readonly DependencyProperty AlternateRowBackgroundProperty = DependencyProperty.Register(nameof(AlternateRowBackground), typeof(System.Windows.Media.Brush), typeof(TableView), new PropertyMetadata(default(System.Windows.Media.Brush)));
         public System.Windows.Media.Brush AlternateRowBackground { get => (System.Windows.Media.Brush)GetValue(AlternateRowBackgroundProperty); set => SetValue(AlternateRowBackgroundProperty, value); }
 
-        public void SelectCell(int rowHandle, GridColumn column) { }
+        public void SelectCell(int rowHandle, GridColumn column)
+        {
+            if (column != null && DataControl?.IsValidRowHandle(rowHandle) == true && !selectedCells.Any(cell => cell.RowHandle == rowHandle && cell.Column == column))
+            {
+                selectedCells.Add(new GridCell(rowHandle, column));
+            }
+        }
+
+        internal void UnselectCells() => selectedCells.Clear();
 
         public void RefreshData() { }
     }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress TreeListNode: holds values and raises events only.
+// Stand-in for DevExpress TreeListNode: a node that a tree list view builds for an item (Content), with its child nodes.
 using System.Collections.ObjectModel;
 
 namespace DevExpress.Xpf.Grid

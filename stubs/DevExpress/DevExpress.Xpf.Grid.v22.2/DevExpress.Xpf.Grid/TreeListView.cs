@@ -1,5 +1,11 @@
-// Stand-in for DevExpress TreeListView: holds values and raises events only.
+// Stand-in for DevExpress TreeListView: nothing is drawn. Its nodes are built from the grid's
+// ItemsSource: the items are the root nodes and the collection that ChildNodesPath names on an item
+// holds its child nodes. A node's row handle is its place in the tree read parents first; a node
+// is visible when all its parents are expanded.
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using DevExpress.Xpf.Grid.TreeList;
 
@@ -26,7 +32,83 @@ namespace DevExpress.Xpf.Grid
         public bool ShowIndicator { get => (bool)GetValue(ShowIndicatorProperty); set => SetValue(ShowIndicatorProperty, value); }
         public static readonly DependencyProperty RowStyleProperty = DependencyProperty.Register(nameof(RowStyle), typeof(Style), typeof(TreeListView), new PropertyMetadata(default(Style)));
         public Style RowStyle { get => (Style)GetValue(RowStyleProperty); set => SetValue(RowStyleProperty, value); }
-        public ObservableCollection<TreeListNode> Nodes { get; } = new ObservableCollection<TreeListNode>();
+        private readonly ObservableCollection<TreeListNode> nodes = new ObservableCollection<TreeListNode>();
+        private Dictionary<object, TreeListNode> nodeByContent = new Dictionary<object, TreeListNode>();
+        private List<TreeListNode> allNodes = new List<TreeListNode>();
+
+        /// <summary>The root nodes, built anew from ItemsSource on each call (a node keeps its state while its item stays).</summary>
+        public ObservableCollection<TreeListNode> Nodes
+        {
+            get
+            {
+                SyncNodes();
+                return nodes;
+            }
+        }
+
+        /// <summary>All nodes by row handle.</summary>
+        internal List<TreeListNode> GetAllNodes()
+        {
+            SyncNodes();
+            return allNodes;
+        }
+
+        /// <summary>The nodes whose parents are all expanded, by visible index.</summary>
+        internal List<TreeListNode> GetVisibleNodes() => GetAllNodes().Where(IsShown).ToList();
+
+        private static bool IsShown(TreeListNode node)
+        {
+            for (var parent = node.ParentNode; parent != null; parent = parent.ParentNode)
+            {
+                if (!parent.IsExpanded)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private void SyncNodes()
+        {
+            var known = nodeByContent;
+            nodeByContent = new Dictionary<object, TreeListNode>();
+            allNodes = new List<TreeListNode>();
+            FillLevel(nodes, (DataControl?.GetItems() ?? new ArrayList()).Cast<object>(), null, 0, known);
+        }
+
+        private void FillLevel(ObservableCollection<TreeListNode> target, IEnumerable<object> items, TreeListNode parent, int level, Dictionary<object, TreeListNode> known)
+        {
+            var levelNodes = new List<TreeListNode>();
+            foreach (var item in items)
+            {
+                // An item met a second time (a cycle through the child path) is shown once.
+                if (item == null || nodeByContent.ContainsKey(item))
+                {
+                    continue;
+                }
+                if (!known.TryGetValue(item, out var node))
+                {
+                    node = new TreeListNode { Content = item, IsExpanded = AutoExpandAllNodes };
+                }
+                node.ParentNode = parent;
+                node.Level = level;
+                node.RowHandle = allNodes.Count;
+                nodeByContent[item] = node;
+                allNodes.Add(node);
+                levelNodes.Add(node);
+                FillLevel(node.Nodes, GetChildItems(item), node, level + 1, known);
+            }
+            if (!target.SequenceEqual(levelNodes))
+            {
+                target.Clear();
+                levelNodes.ForEach(target.Add);
+            }
+        }
+
+        private IEnumerable<object> GetChildItems(object item) =>
+            !string.IsNullOrEmpty(ChildNodesPath) && DataControlBase.TryGetFieldValue(item, ChildNodesPath, out object children) && children is IEnumerable list && !(children is string)
+                ? list.Cast<object>()
+                : Enumerable.Empty<object>();
         public static readonly RoutedEvent NodeExpandedEvent = EventManager.RegisterRoutedEvent(nameof(NodeExpanded), RoutingStrategy.Bubble, typeof(TreeListNodeEventHandler), typeof(TreeListView));
         public event TreeListNodeEventHandler NodeExpanded { add => AddHandler(NodeExpandedEvent, value); remove => RemoveHandler(NodeExpandedEvent, value); }
         public static readonly RoutedEvent NodeCollapsedEvent = EventManager.RegisterRoutedEvent(nameof(NodeCollapsed), RoutingStrategy.Bubble, typeof(TreeListNodeEventHandler), typeof(TreeListView));
@@ -46,23 +128,43 @@ namespace DevExpress.Xpf.Grid
         public event CustomCellAppearanceEventHandler CustomCellAppearance { add => AddHandler(CustomCellAppearanceEvent, value); remove => RemoveHandler(CustomCellAppearanceEvent, value); }
         public static readonly RoutedEvent CustomRowAppearanceEvent = EventManager.RegisterRoutedEvent(nameof(CustomRowAppearance), RoutingStrategy.Bubble, typeof(CustomRowAppearanceEventHandler), typeof(TreeListView));
         public event CustomRowAppearanceEventHandler CustomRowAppearance { add => AddHandler(CustomRowAppearanceEvent, value); remove => RemoveHandler(CustomRowAppearanceEvent, value); }
-        public TreeListNode FocusedNode { get; set; }
-        public TreeListNode GetNodeByRowHandle(int rowHandle) => null;
-        public TreeListNode GetNodeByContent(object content) => null;
-        public void ExpandAllNodes() { }
-        public void CollapseAllNodes() { }
-        public void ExpandNode(int rowHandle) { }
+        public TreeListNode FocusedNode { get => GetNodeByRowHandle(FocusedRowHandle); set => FocusedRowHandle = value?.RowHandle ?? DataControlBase.InvalidRowHandle; }
+        public TreeListNode GetNodeByRowHandle(int rowHandle)
+        {
+            var all = GetAllNodes();
+            return rowHandle >= 0 && rowHandle < all.Count ? all[rowHandle] : null;
+        }
+        public TreeListNode GetNodeByContent(object content)
+        {
+            SyncNodes();
+            return content != null && nodeByContent.TryGetValue(content, out var node) ? node : null;
+        }
+        public void ExpandAllNodes() => Nodes.ToList().ForEach(node => node.ExpandAll());
+        public void CollapseAllNodes() => Nodes.ToList().ForEach(node => node.CollapseAll());
+        public void ExpandNode(int rowHandle) => ChangeNodeExpanded(rowHandle, true);
         public void BestFitColumns() { }
 
         public object GetRow(int rowHandle) => DataControl?.GetRow(rowHandle);
         public void SetCellValue(int rowHandle, ColumnBase column, object value) => DataControl?.SetCellValue(rowHandle, column, value);
 
-        public void MakeRowVisible(TreeListNode node) { }
+        /// <summary>Expands the node's parents, so that the node is visible.</summary>
+        public void MakeRowVisible(TreeListNode node)
+        {
+            for (var parent = node?.ParentNode; parent != null; parent = parent.ParentNode)
+            {
+                parent.IsExpanded = true;
+            }
+        }
 
-        public TreeListNode GetNodeByCellValue(string fieldName, object value) => null;
+        public TreeListNode GetNodeByCellValue(string fieldName, object value) =>
+            GetAllNodes().FirstOrDefault(node => DataControlBase.TryGetFieldValue(node.Content, fieldName, out object cell) && Equals(cell, value));
         public void RefreshData() { }
         public void FocusCurrentCell() { }
-        public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => null;
+        public TreeListNode GetNodeByVisibleIndex(int visibleIndex)
+        {
+            var visible = GetVisibleNodes();
+            return visibleIndex >= 0 && visibleIndex < visible.Count ? visible[visibleIndex] : null;
+        }
         public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => false;
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => null;
         public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
