@@ -1,4 +1,5 @@
-// Stand-in for DevExpress LookUpEdit: holds values and raises events only.
+// Stand-in for DevExpress LookUpEdit: the popup is not drawn; its grid is a GridControl over the
+// editor's ItemsSource.
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 
@@ -6,6 +7,17 @@ namespace DevExpress.Xpf.Grid.LookUp
 {
     public class LookUpEdit : LookUpEditBase
     {
-        public GridControl GetGridControl() => null;
+        private GridControl gridControl;
+
+        /// <summary>The grid of the popup, showing the editor's items.</summary>
+        public GridControl GetGridControl()
+        {
+            gridControl = gridControl ?? new GridControl();
+            if (!ReferenceEquals(gridControl.ItemsSource, ItemsSource))
+            {
+                gridControl.ItemsSource = ItemsSource;
+            }
+            return gridControl;
+        }
     }
 }

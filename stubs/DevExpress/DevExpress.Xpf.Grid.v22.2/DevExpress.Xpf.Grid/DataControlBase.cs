@@ -30,6 +30,14 @@ namespace DevExpress.Xpf.Grid
         /// <summary>The view that shows the rows (GridControl.View, TreeListControl.View).</summary>
         internal virtual DataViewBase ActiveView => null;
 
+        /// <summary>The columns shown, in their visible order.</summary>
+        internal virtual IEnumerable<ColumnBase> ColumnsCore => Enumerable.Empty<ColumnBase>();
+
+        internal IList<ColumnBase> VisibleColumnsCore =>
+            ColumnsCore.Where(column => column.Visible).Select((column, index) => (column, index))
+                .OrderBy(pair => pair.column.VisibleIndex < 0 ? int.MaxValue : pair.column.VisibleIndex).ThenBy(pair => pair.index)
+                .Select(pair => pair.column).ToList();
+
         /// <summary>The items of ItemsSource, read anew on each call (a DataTable gives its rows).</summary>
         internal IList GetItems()
         {
@@ -217,7 +225,22 @@ namespace DevExpress.Xpf.Grid
         }
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < GetRows().Count;
 
-        public static DataViewBase FindCurrentView(DependencyObject d) => null;
+        /// <summary>The view that an element stands in: the first view, or the view of the first grid, from it up.</summary>
+        public static DataViewBase FindCurrentView(DependencyObject d)
+        {
+            for (var current = d; current != null; current = DataViewBase.GetParent(current))
+            {
+                if (current is DataViewBase view)
+                {
+                    return view;
+                }
+                if (current is DataControlBase control)
+                {
+                    return control.ActiveView;
+                }
+            }
+            return null;
+        }
         public ColumnBase FocusedColumn { get => CurrentColumn; set => CurrentColumn = value; }
         public int GetRowIndexByRowHandle(int rowHandle) => GetListIndexByRowHandle(rowHandle);
         public void UnlockUpdateDataSource() { }

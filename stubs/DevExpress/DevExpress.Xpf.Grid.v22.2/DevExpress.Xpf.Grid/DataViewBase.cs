@@ -69,13 +69,17 @@ namespace DevExpress.Xpf.Grid
         public void MovePrevRow() => MoveFocusToVisibleIndex(FocusedVisibleIndex - 1);
         public void MoveFirstRow() => MoveFocusToVisibleIndex(0);
         public void MoveLastRow() => MoveFocusToVisibleIndex((DataControl?.VisibleRowCount ?? 0) - 1);
-        public void MoveNextCell() { }
-        public void MovePrevCell() { }
+        public void MoveNextCell() => MoveFocusedCell(1);
+        public void MovePrevCell() => MoveFocusedCell(-1);
         public void ScrollIntoView(int rowHandle) { }
         public void ScrollIntoView(object row) { }
         public FrameworkElement GetLoadedRowHandleElement(int rowHandle) => null;
         public int GetRowHandleByMouseEventArgs(MouseEventArgs e) => FindRowHandle(e?.OriginalSource as DependencyObject);
-        public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e) => null;
+        public ColumnBase GetColumnByMouseEventArgs(MouseEventArgs e)
+        {
+            FindRowHandle(e?.OriginalSource as DependencyObject, out ColumnBase column);
+            return column;
+        }
         public bool HasValidationError { get; set; }
         public bool CommitEditing(bool force) => true;
         public FrameworkElement GetRowElementByRowHandle(int rowHandle) => null;
@@ -126,7 +130,30 @@ namespace DevExpress.Xpf.Grid
             return DataControlBase.InvalidRowHandle;
         }
 
-        private static DependencyObject GetParent(DependencyObject element) =>
+        /// <summary>Focuses the next (step 1) or previous (step -1) visible column's cell; past the row's last or first one, the next or previous row's first or last.</summary>
+        private void MoveFocusedCell(int step)
+        {
+            var grid = DataControl;
+            var columns = grid?.VisibleColumnsCore;
+            if (columns == null || columns.Count == 0)
+            {
+                return;
+            }
+            int index = columns.IndexOf(grid.CurrentColumn) + step;
+            if (index >= 0 && index < columns.Count)
+            {
+                grid.CurrentColumn = columns[index];
+                return;
+            }
+            int handle = grid.GetRowHandleByVisibleIndex(FocusedVisibleIndex + step);
+            if (handle != DataControlBase.InvalidRowHandle)
+            {
+                FocusedRowHandle = handle;
+                grid.CurrentColumn = columns[step > 0 ? 0 : columns.Count - 1];
+            }
+        }
+
+        internal static DependencyObject GetParent(DependencyObject element) =>
             element is System.Windows.Media.Visual || element is System.Windows.Media.Media3D.Visual3D
                 ? System.Windows.Media.VisualTreeHelper.GetParent(element) ?? LogicalTreeHelper.GetParent(element)
                 : LogicalTreeHelper.GetParent(element);

@@ -27,6 +27,7 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(DataViewBase), typeof(GridControl), new PropertyMetadata(default(DataViewBase), (d, e) => ((GridControl)d).OnViewChanged(e.OldValue as DataViewBase, e.NewValue as DataViewBase)));
         public GridViewBase View { get => GetValue(ViewProperty) as GridViewBase; set => SetValue(ViewProperty, value); }
         internal override DataViewBase ActiveView => GetValue(ViewProperty) as DataViewBase;
+        internal override System.Collections.Generic.IEnumerable<ColumnBase> ColumnsCore => Columns;
         public static readonly DependencyProperty DetailDescriptorProperty = DependencyProperty.Register(nameof(DetailDescriptor), typeof(DetailDescriptorBase), typeof(GridControl), new PropertyMetadata(default(DetailDescriptorBase)));
         public DetailDescriptorBase DetailDescriptor { get => (DetailDescriptorBase)GetValue(DetailDescriptorProperty); set => SetValue(DetailDescriptorProperty, value); }
         public static readonly DependencyProperty AutoExpandAllGroupsProperty = DependencyProperty.Register(nameof(AutoExpandAllGroups), typeof(bool), typeof(GridControl), new PropertyMetadata(default(bool)));

@@ -25,5 +25,6 @@ namespace DevExpress.Xpf.Grid
         }
 
         internal override DataViewBase ActiveView => View;
+        internal override System.Collections.Generic.IEnumerable<ColumnBase> ColumnsCore => Columns;
     }
 }

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using System.Windows.Input;
 using DevExpress.Xpf.Grid.TreeList;
 
 namespace DevExpress.Xpf.Grid
@@ -165,7 +166,9 @@ namespace DevExpress.Xpf.Grid
             var visible = GetVisibleNodes();
             return visibleIndex >= 0 && visibleIndex < visible.Count ? visible[visibleIndex] : null;
         }
-        public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => false;
+        /// <summary>Whether the key moves the focused cell: an arrow, Tab, Enter, Home, End or a page key, while no cell editor is open.</summary>
+        public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => ActiveEditor == null && e != null &&
+            new[] { Key.Left, Key.Right, Key.Up, Key.Down, Key.Tab, Key.Enter, Key.Home, Key.End, Key.PageUp, Key.PageDown }.Contains(e.Key);
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => null;
         public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
     }
