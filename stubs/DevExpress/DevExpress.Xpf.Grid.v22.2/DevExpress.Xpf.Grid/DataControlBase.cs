@@ -1,6 +1,7 @@
 // Stand-in for DevExpress DataControlBase: nothing is drawn. The rows are the items of ItemsSource
-// in their order (under a tree list view, its nodes, parents before children); a row handle is the
-// row's index. The row, cell, focus and selection members answer from those rows.
+// in their order, less those that GridControl.CustomRowFilter hides (under a tree list view, its
+// nodes, parents before children); a row handle is the row's index, a list index the item's index
+// in ItemsSource. The row, cell, focus and selection members answer from those rows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,6 +21,7 @@ namespace DevExpress.Xpf.Grid
         private int raisedHandle = InvalidRowHandle;
         private object raisedItem;
         private object raisedSelectedItem;
+        private int dataUpdateLocks;
 
         public DataControlBase()
         {
@@ -46,21 +48,42 @@ namespace DevExpress.Xpf.Grid
             {
                 source = listSource.GetList();
             }
-            if (source is IList list && !(source is Array))
+            if (source is IList list)
             {
                 return list;
             }
             return source is IEnumerable items && !(source is string) ? new ArrayList(items.Cast<object>().ToList()) : new ArrayList();
         }
 
-        /// <summary>All rows by row handle: the items, or under a tree list view the contents of all its nodes.</summary>
-        internal IList GetRows() => ActiveView is TreeListView tree ? tree.GetAllNodes().Select(node => node.Content).ToList() : GetItems();
+        /// <summary>All rows by row handle: the items that the row filter shows, or under a tree list view the contents of all its nodes.</summary>
+        internal IList GetRows()
+        {
+            if (ActiveView is TreeListView tree)
+            {
+                return tree.GetAllNodes().Select(node => node.Content).ToList();
+            }
+            var items = GetItems();
+            return RowsFiltered ? items.Cast<object>().Where((item, listIndex) => IsRowShown(listIndex)).ToList() : items;
+        }
+
+        /// <summary>Whether a handler hides rows (GridControl.CustomRowFilter); a row handle then counts the rows shown only.</summary>
+        internal virtual bool FiltersRows => false;
+
+        /// <summary>Whether the row filter shows the item at a list index.</summary>
+        internal virtual bool IsRowShown(int listIndex) => true;
+
+        private bool RowsFiltered => FiltersRows && !(ActiveView is TreeListView);
 
         /// <summary>The rows shown, by visible index: the items, or the nodes whose parents are all expanded.</summary>
-        internal IList GetVisibleRows() => ActiveView is TreeListView tree ? tree.GetVisibleNodes().Select(node => node.Content).ToList() : GetItems();
+        internal IList GetVisibleRows() => ActiveView is TreeListView tree ? tree.GetVisibleNodes().Select(node => node.Content).ToList() : GetRows();
 
         public IList VisibleItems => new ArrayList(GetVisibleRows());
-        public object GetRowByListIndex(int listSourceRowIndex) => GetRow(GetRowHandleByListIndex(listSourceRowIndex));
+        /// <summary>The item at a list index of ItemsSource, shown or not (under a tree list view, the node's content).</summary>
+        public object GetRowByListIndex(int listSourceRowIndex)
+        {
+            var items = ActiveView is TreeListView ? GetRows() : GetItems();
+            return listSourceRowIndex >= 0 && listSourceRowIndex < items.Count ? items[listSourceRowIndex] : null;
+        }
         public int FindRowByValue(string fieldName, object value)
         {
             var rows = GetRows();
@@ -207,10 +230,39 @@ namespace DevExpress.Xpf.Grid
             Selection.Clear();
             SelectionChangedCore();
         }
-        public void BeginDataUpdate() { }
-        public void EndDataUpdate() { }
-        public int GetRowHandleByListIndex(int listIndex) => listIndex >= 0 && listIndex < GetRows().Count ? listIndex : InvalidRowHandle;
-        public int GetListIndexByRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < GetRows().Count ? rowHandle : -1;
+        /// <summary>Until the matching EndDataUpdate, changes of the rows do not move the focus or the selection.</summary>
+        public void BeginDataUpdate() => dataUpdateLocks++;
+        public void EndDataUpdate()
+        {
+            if (dataUpdateLocks > 0 && --dataUpdateLocks == 0)
+            {
+                SyncRows(false);
+            }
+        }
+        public int GetRowHandleByListIndex(int listIndex)
+        {
+            if (!RowsFiltered)
+            {
+                return listIndex >= 0 && listIndex < GetRows().Count ? listIndex : InvalidRowHandle;
+            }
+            return listIndex >= 0 && listIndex < GetItems().Count && IsRowShown(listIndex) ? Enumerable.Range(0, listIndex).Count(IsRowShown) : InvalidRowHandle;
+        }
+        public int GetListIndexByRowHandle(int rowHandle)
+        {
+            if (!RowsFiltered)
+            {
+                return rowHandle >= 0 && rowHandle < GetRows().Count ? rowHandle : -1;
+            }
+            int count = GetItems().Count;
+            for (int listIndex = 0, shown = -1; listIndex < count && rowHandle >= 0; listIndex++)
+            {
+                if (IsRowShown(listIndex) && ++shown == rowHandle)
+                {
+                    return listIndex;
+                }
+            }
+            return -1;
+        }
         public int GetRowListIndex(int rowHandle) => GetListIndexByRowHandle(rowHandle);
         public void SetFocusedRowCellValue(ColumnBase column, object value) => SetCellValue(FocusedRowHandleCore, column, value);
         public int GetRowVisibleIndexByHandle(int rowHandle)
@@ -496,7 +548,7 @@ namespace DevExpress.Xpf.Grid
             {
                 newView.DataControl = this;
                 raisedHandle = InvalidRowHandle;
-                SyncRows(false);
+                SyncRows(false, true);
             }
         }
 
@@ -519,10 +571,14 @@ namespace DevExpress.Xpf.Grid
         /// <summary>
         /// After the rows changed: rows no longer held leave the selection; the focused item keeps the
         /// focus if it is still a row, else the focus goes to the first row (new source) or to the row
-        /// now at the focused position (a row removed).
+        /// now at the focused position (a row removed). A new view without rows leaves the current item.
         /// </summary>
-        internal void SyncRows(bool newSource)
+        internal void SyncRows(bool newSource, bool newView = false)
         {
+            if (dataUpdateLocks > 0)
+            {
+                return;
+            }
             var rows = GetRows();
             var selection = Selection;
             for (int i = selection.Count - 1; i >= 0; i--)
@@ -538,7 +594,7 @@ namespace DevExpress.Xpf.Grid
             {
                 if (rows.Count == 0)
                 {
-                    MoveFocus(InvalidRowHandle, null);
+                    MoveFocus(InvalidRowHandle, newView ? item : null);
                     return;
                 }
                 int old = ActiveView?.FocusedRowHandle ?? -1;

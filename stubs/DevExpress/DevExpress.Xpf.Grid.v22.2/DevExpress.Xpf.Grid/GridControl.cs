@@ -59,6 +59,16 @@ namespace DevExpress.Xpf.Grid
         public bool IsEditing { get; set; }
         public void RefreshCell(string fieldName, int rowHandle) { }
 
+        internal override bool FiltersRows => CustomRowFilter != null;
+
+        /// <summary>CustomRowFilter decides a row it handles; a row it leaves unhandled is shown.</summary>
+        internal override bool IsRowShown(int listIndex)
+        {
+            var e = new RowFilterEventArgs { ListSourceRowIndex = listIndex, Source = this };
+            CustomRowFilter?.Invoke(this, e);
+            return !e.Handled || e.Visible;
+        }
+
         /// <summary>An unbound column's value comes from CustomUnboundColumnData, as the grid asks it for a shown cell.</summary>
         internal override object GetUnboundValue(int rowHandle, string fieldName)
         {

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress TreeListView: nothing is drawn. Its nodes are built from the grid's
 // ItemsSource: the items are the root nodes and the collection that ChildNodesPath names on an item
-// holds its child nodes. A node's row handle is its place in the tree read parents first; a node
+// holds its child nodes. Without ItemsSource (unbound), the nodes are those the code adds to Nodes. A node's row handle is its place in the tree read parents first; a node
 // is visible when all its parents are expanded.
 using System.Collections;
 using System.Collections.Generic;
@@ -37,7 +37,18 @@ namespace DevExpress.Xpf.Grid
         private Dictionary<object, TreeListNode> nodeByContent = new Dictionary<object, TreeListNode>();
         private List<TreeListNode> allNodes = new List<TreeListNode>();
 
-        /// <summary>The root nodes, built anew from ItemsSource on each call (a node keeps its state while its item stays).</summary>
+        public TreeListView()
+        {
+            nodes.CollectionChanged += (sender, e) =>
+            {
+                if (DataControl != null && DataControl.ItemsSource == null)
+                {
+                    DataControl.SyncRows(false);
+                }
+            };
+        }
+
+        /// <summary>The root nodes, built anew from ItemsSource on each call (a node keeps its state while its item stays); unbound, those the code added.</summary>
         public ObservableCollection<TreeListNode> Nodes
         {
             get
@@ -74,7 +85,29 @@ namespace DevExpress.Xpf.Grid
             var known = nodeByContent;
             nodeByContent = new Dictionary<object, TreeListNode>();
             allNodes = new List<TreeListNode>();
-            FillLevel(nodes, (DataControl?.GetItems() ?? new ArrayList()).Cast<object>(), null, 0, known);
+            if (DataControl?.ItemsSource == null)
+            {
+                IndexLevel(nodes, null, 0);
+                return;
+            }
+            FillLevel(nodes, DataControl.GetItems().Cast<object>(), null, 0, known);
+        }
+
+        /// <summary>Unbound: numbers the nodes the code added, parents first.</summary>
+        private void IndexLevel(IEnumerable<TreeListNode> levelNodes, TreeListNode parent, int level)
+        {
+            foreach (var node in levelNodes)
+            {
+                node.ParentNode = parent;
+                node.Level = level;
+                node.RowHandle = allNodes.Count;
+                allNodes.Add(node);
+                if (node.Content != null && !nodeByContent.ContainsKey(node.Content))
+                {
+                    nodeByContent[node.Content] = node;
+                }
+                IndexLevel(node.Nodes, node, level + 1);
+            }
         }
 
         private void FillLevel(ObservableCollection<TreeListNode> target, IEnumerable<object> items, TreeListNode parent, int level, Dictionary<object, TreeListNode> known)
