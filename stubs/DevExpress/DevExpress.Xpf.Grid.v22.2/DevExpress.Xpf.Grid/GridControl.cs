@@ -55,7 +55,8 @@ namespace DevExpress.Xpf.Grid
         public bool IsGroupRowHandle(int rowHandle) => rowHandle < 0 && rowHandle != InvalidRowHandle;
         public event RowEventHandler MasterRowExpanded;
         public event RowEventHandler MasterRowCollapsed;
-        public object CurrentCellValue { get; set; }
+        /// <summary>The value of the focused cell (focused row, current column).</summary>
+        public object CurrentCellValue { get => GetFocusedValue(); set => SetCellValue(FocusedRowHandleCore, CurrentColumn, value); }
         public bool IsEditing { get; set; }
         public void RefreshCell(string fieldName, int rowHandle) { }
 
