@@ -6,17 +6,26 @@ using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.Types.Vessel;
+using Jaldevo.Tramper.Stubs.TramperServer;
 
 namespace Jaldevo.Tramper.ViewModel.Vessel
 {
     /// <summary>
-    /// The portal's list of vessels. The vessel database is not rebuilt: the list starts empty and
-    /// nothing is read or saved on a server.
+    /// The portal's list of vessels: the vessels (kind "VesselData") and their folders (kind
+    /// "Vessel") kept in the server store.
     /// </summary>
     public class VesselListVM : PortalListVM
     {
+        /// <summary>
+        /// The store kind of the vessels (the model class's name) and of their folders.
+        /// </summary>
+        public const string VesselKind = nameof(VesselData), FolderKind = "Vessel";
+
+        private static RecordStore<VesselData> Store => ServerStore.Records<VesselData>(VesselKind);
+
+        private static FolderStore FolderStore => ServerStore.Folders(FolderKind);
+
         private readonly List<VesselItem> allVessels = new List<VesselItem>();
-        private readonly Dictionary<int, VesselData> vesselData = new Dictionary<int, VesselData>();
         private int pageNumber = 1;
         private int fetchCount = 100;
 
@@ -40,6 +49,11 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// The folder whose vessels the list shows; null is the root, where no vessel is made.
         /// </summary>
         public Folder SelectedFolder { get; private set; }
+
+        /// <summary>
+        /// All folders, each after its parent, as the folder tree lists them.
+        /// </summary>
+        public ObservableCollection<Folder> FolderPool { get; } = new ObservableCollection<Folder>();
 
         public int? SelectedFolderId => SelectedFolder?.Id;
 
@@ -101,9 +115,62 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// </summary>
         public void Refresh()
         {
-            Folders = Folders ?? new List<Folder>();
+            var selectedId = SelectedFolder?.Id;
+            var stored = FolderStore.List();
+            // A user's vessel database always has a folder to make vessels in.
+            if (stored.Count == 0)
+                stored.Add(FolderStore.Create("Vessels"));
+
+            var folders = stored.ToDictionary(f => f.Id, f => new Folder { Id = f.Id, Name = f.Name });
+            foreach (var f in stored.Where(f => f.ParentId != null && folders.ContainsKey(f.ParentId.Value)))
+                folders[f.ParentId.Value].SubFolders.Add(folders[f.Id]);
+            Folders = stored.Where(f => f.ParentId == null || !folders.ContainsKey(f.ParentId.Value)).Select(f => folders[f.Id]).ToList();
+
+            FolderPool.Clear();
+            void AddToPool(Folder folder)
+            {
+                FolderPool.Add(folder);
+                folder.SubFolders.ForEach(AddToPool);
+            }
+            Folders.ForEach(AddToPool);
+
+            SelectedFolder = selectedId != null && folders.TryGetValue(selectedId.Value, out var selected) ? selected : FolderPool.FirstOrDefault();
+            OnPropertyChanged(nameof(Folders));
+            OnPropertyChanged(nameof(SelectedFolder));
+            LoadVessels();
+        }
+
+        /// <summary>
+        /// Shows the vessels of the folder chosen in the folder tree.
+        /// </summary>
+        public void SelectFolder(int? folderId)
+        {
+            SelectedFolder = FolderPool.FirstOrDefault(f => f.Id == folderId);
+            OnPropertyChanged(nameof(SelectedFolder));
+            LoadVessels();
+        }
+
+        /// <summary>
+        /// Reads the selected folder's vessels from the store and shows them.
+        /// </summary>
+        private void LoadVessels()
+        {
+            allVessels.Clear();
+            foreach (var record in Store.List(SelectedFolderId))
+                allVessels.Add(ToItem(record.Id, record.Value));
             SearchList();
         }
+
+        private static VesselItem ToItem(int id, VesselData vessel) => new VesselItem
+        {
+            Id = id,
+            Name = vessel.Name,
+            VesselName = vessel.Name,
+            Dwt = vessel.Dwt,
+            Grt = vessel.Grt,
+            Owner = vessel.VesselOwner?.Company?.Name,
+            RightType = VesselRightType.Owner,
+        };
 
         /// <summary>
         /// Shows the page of the vessels that match the search, in the order that is set.
@@ -123,6 +190,8 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
                 items = items.Where(v => v.Built >= searchMinBuilt.Value);
             if (searchMaxBuilt.HasValue)
                 items = items.Where(v => v.Built <= searchMaxBuilt.Value);
+            if (!string.IsNullOrEmpty(searchAccountName))
+                items = items.Where(v => (v.Owner ?? string.Empty).IndexOf(searchAccountName, StringComparison.OrdinalIgnoreCase) >= 0);
             if (searchVesselPerformance == true)
                 items = items.Where(v => v.IsExistVesselPerformance);
 
@@ -178,30 +247,56 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             SearchList();
         }
 
-        public void AddVesselFolder(Folder parent) => OnPropertyChanged(nameof(Folders));
-
-        public void RenameVesselFolder(Folder folder) => OnPropertyChanged(nameof(Folders));
-
-        public void RemoveVesselFolder(Folder folder)
+        /// <summary>
+        /// Makes a new folder in <paramref name="parent" /> (at the top for none) and selects it.
+        /// </summary>
+        public void AddVesselFolder(Folder parent)
         {
-            Folders?.Remove(folder);
-            if (SelectedFolder == folder)
-                SelectedFolder = null;
-            OnPropertyChanged(nameof(Folders));
+            SelectedFolder = new Folder { Id = FolderStore.Create("New Folder", parent?.Id).Id };
+            Refresh();
         }
 
         /// <summary>
-        /// Moves the selected folder where the folder tree dropped it.
+        /// Keeps the folder's name, as edited in the tree, in the store.
         /// </summary>
-        public void MoveVessel() => OnPropertyChanged(nameof(Folders));
+        public void RenameVesselFolder(Folder folder)
+        {
+            if (folder != null)
+                FolderStore.Rename(folder.Id, folder.Name);
+            Refresh();
+        }
+
+        /// <summary>
+        /// Deletes the folder, the folders in it and their vessels.
+        /// </summary>
+        public void RemoveVesselFolder(Folder folder)
+        {
+            if (folder != null)
+                foreach (var id in FolderStore.Delete(folder.Id))
+                    Store.List(id).ForEach(r => Store.Delete(r.Id));
+            if (SelectedFolder?.Id == folder?.Id)
+                SelectedFolder = null;
+            Refresh();
+        }
+
+        /// <summary>
+        /// Moves the selected folder into the folder the tree dropped it on (to the top for none).
+        /// </summary>
+        public void MoveVessel(int? parentFolderId = null)
+        {
+            if (SelectedFolder != null && SelectedFolder.Id != parentFolderId)
+                FolderStore.Move(SelectedFolder.Id, parentFolderId);
+            Refresh();
+        }
 
         /// <summary>
         /// Moves the vessels into the selected folder; one result per id.
         /// </summary>
         public List<(int, Result<int>)> MoveVessels(List<int> vesselIds)
         {
-            SearchList();
-            return vesselIds.Select(id => (id, new Result<int>(id))).ToList();
+            var results = vesselIds.Select(id => (id, Store.Move(id, SelectedFolderId) ? new Result<int>(id) : new Result<int>(string.Format("Vessel {0} is not in the vessel database.", id)))).ToList();
+            LoadVessels();
+            return results;
         }
 
         /// <summary>
@@ -209,9 +304,9 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// </summary>
         public List<(int, Result<int>)> RemoveVessels(List<int> vesselIds)
         {
-            allVessels.RemoveAll(v => vesselIds.Contains(v.Id));
-            SearchList();
-            return vesselIds.Select(id => (id, new Result<int>(id))).ToList();
+            var results = vesselIds.Select(id => (id, Store.Delete(id) ? new Result<int>(id) : new Result<int>(string.Format("Vessel {0} is not in the vessel database.", id)))).ToList();
+            LoadVessels();
+            return results;
         }
 
         /// <summary>
@@ -224,15 +319,34 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         }
 
         /// <summary>
-        /// The vessel's data; a vessel never read has only its id and name.
+        /// The vessel's data as stored; a vessel the store does not hold has only its id.
         /// </summary>
-        public VesselData ReadVesselData(int vesselId)
-        {
-            if (vesselData.TryGetValue(vesselId, out var data))
-                return data;
+        public VesselData ReadVesselData(int vesselId) => ReadStoredVessel(vesselId) ?? new VesselData { VesselId = vesselId };
 
-            var item = allVessels.FirstOrDefault(v => v.Id == vesselId);
-            return new VesselData { VesselId = vesselId, Name = item?.VesselName ?? item?.Name };
+        /// <summary>
+        /// The vessel of the id from the store, or null.
+        /// </summary>
+        public static VesselData ReadStoredVessel(int vesselId)
+        {
+            var vessel = Store.Get(vesselId);
+            if (vessel != null)
+                vessel.VesselId = vessel.Id = vesselId;
+            return vessel;
+        }
+
+        /// <summary>
+        /// All stored vessels, each with its id.
+        /// </summary>
+        public static List<VesselData> ReadStoredVessels() => Store.List().Select(r => ReadStoredVessel(r.Id)).ToList();
+
+        /// <summary>
+        /// Stores the vessel in the folder (its own folder for a stored one); a new vessel gets its id.
+        /// </summary>
+        public static int StoreVessel(VesselData vessel, int? folderId = null)
+        {
+            var id = vessel.VesselId is int known && Store.Contains(known) ? known : Store.NextId;
+            vessel.VesselId = vessel.Id = id;
+            return Store.Save(vessel, id, folderId);
         }
 
         /// <summary>
@@ -240,25 +354,18 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// </summary>
         public void ExistsSavedVesselIdInOldVessel(VesselData vessel)
         {
-            if (vessel?.VesselId is int id)
-                vesselData[id] = vessel;
-            SearchList();
+            StoreVessel(vessel);
+            LoadVessels();
             VesselSaved?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
-        /// Adds a newly saved vessel to the list.
+        /// Stores a newly saved vessel in the selected folder, which gives it its id, and lists it.
         /// </summary>
         public void ExistsSavedVesselIdInNewVessel(VesselData vessel)
         {
-            if (vessel?.VesselId is int id)
-            {
-                vesselData[id] = vessel;
-                if (allVessels.All(v => v.Id != id))
-                    allVessels.Add(new VesselItem { Id = id, Name = vessel.Name, VesselName = vessel.Name, RightType = VesselRightType.Owner });
-            }
-
-            SearchList();
+            StoreVessel(vessel, vessel.VesselId != null && Store.Contains(vessel.VesselId.Value) ? null : SelectedFolderId);
+            LoadVessels();
             VesselSaved?.Invoke(this, EventArgs.Empty);
         }
 

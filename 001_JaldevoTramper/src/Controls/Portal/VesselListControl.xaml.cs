@@ -65,6 +65,8 @@ namespace Jaldevo.Tramper.Controls.Portal
             viewModel   = vm ?? new VesselListVM();
 
             DataContext = viewModel;
+            fcTree.CurrentFoldertPool = viewModel.FolderPool;
+            viewModel.Refresh();
         }
 
         public void Refresh()
@@ -429,6 +431,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             // folder.
             this.SetWaitingCursor(() =>
             {
+                viewModel.SelectFolder(fcTree.SelectedFolder);
                 viewModel.ResetQuery(null);
             });
         }
@@ -437,7 +440,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             this.SetWaitingCursor(() =>
             {
-                viewModel.MoveVessel();
+                viewModel.MoveVessel(fcTree.SelectedFolder);
             });
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.ViewModel.Vessel;
 
 namespace Jaldevo.Tramper.Dialogs.Vessel
 {
@@ -12,15 +13,22 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public int? NullableVesselId => VesselId;
 
         /// <summary>
-        /// Opens the dialog of the vessel with this id over <paramref name="owner" />.
+        /// Opens the dialog of the vessel with this id, as the vessel database holds it, over
+        /// <paramref name="owner" />; its saves are kept in the vessel database.
         /// </summary>
         public static VesselDialog Open(Window owner, int? vesselId)
         {
-            var vessel = new Types.VesselData { VesselId = vesselId };
-            var dialog = CreateVesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), vessel);
+            var dialog = new VesselDialog(new WindowPosition(owner, WindowStartupLocation.CenterOwner), ReadStoredVessel(vesselId), (id, vessel) => VesselListVM.StoreVessel(vessel), false);
             dialog.Show();
             return dialog;
         }
+
+        /// <summary>
+        /// The vessel of the id from the vessel database; only the id where the database has none,
+        /// and null (a new vessel) for no id.
+        /// </summary>
+        private static Types.VesselData ReadStoredVessel(int? vesselId) =>
+            vesselId is int id ? VesselListVM.ReadStoredVessel(id) ?? new Types.VesselData { VesselId = id } : null;
 
         public static VesselDialog OpenWithPerformance(Window owner, int? vesselId)
         {
@@ -154,7 +162,7 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         /// performance and CII, as <see cref="Open" /> does; its openers only subscribe to its saves.
         /// </summary>
         public VesselDialog(Window owner, int? vesselId)
-            : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), new Types.VesselData { VesselId = vesselId })
+            : this(new WindowPosition(owner, WindowStartupLocation.CenterOwner), ReadStoredVessel(vesselId))
         {
             if (VesselId != null)
                 LoadVesselPerformanceAndCii();
