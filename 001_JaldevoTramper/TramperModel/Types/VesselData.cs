@@ -9,6 +9,7 @@ namespace Jaldevo.Tramper.Types
     /// </summary>
     public class VesselData : ICloneable
     {
+        [Newtonsoft.Json.JsonProperty]
         private readonly Dictionary<SpeedType, VesselDataBunkerConsumption> consumptions = new Dictionary<SpeedType, VesselDataBunkerConsumption>();
 
         public string GearDesc { get; set; }
@@ -54,6 +55,7 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// The sheets that the vessel is used in.
         /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
         public List<ISheet> SpreadSheet { get; set; } = new List<ISheet>();
 
         public VesselWorkStatus WorkStatus { get; set; }

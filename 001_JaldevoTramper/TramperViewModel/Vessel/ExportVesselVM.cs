@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Jaldevo.App.Data;
@@ -9,8 +10,8 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.Vessel
 {
     /// <summary>
-    /// Exports vessels to files. The vessels are read from the vessel service, which is not part of this
-    /// repository, so none can be read: every vessel asked for is counted as skipped.
+    /// Exports vessels of the vessel database to files, one vessel file (its JSON) each, in the
+    /// export folder; a vessel the database does not hold is skipped.
     /// </summary>
     public class ExportVesselVM : ObservableData
     {
@@ -37,13 +38,13 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         public DuplicationHandlingType DuplicationHandling { get; set; }
 
         /// <summary>
-        /// The vessels of <paramref name="folder" />; the vessel service that lists them is not available, so there are none.
+        /// The ids of the vessels of <paramref name="folder" /> in the vessel database.
         /// </summary>
-        public List<int> ExportFolder(Folder folder) => new List<int>();
+        public List<int> ExportFolder(Folder folder) => folder == null ? new List<int>() : VesselListVM.ReadStoredVesselIds(folder.Id);
 
-        public Task ExportFromFolder(List<int> vesselIds, string fileExtension) => Export(vesselIds);
+        public Task ExportFromFolder(List<int> vesselIds, string fileExtension) => Export(vesselIds, fileExtension);
 
-        public Task ExportFromAllVesselId(IEnumerable<int> vesselIds, string fileExtension) => Export(vesselIds);
+        public Task ExportFromAllVesselId(IEnumerable<int> vesselIds, string fileExtension) => Export(vesselIds, fileExtension);
 
         public int GetTotalVesselCount() => totalVesselCount;
 
@@ -59,12 +60,57 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
 
         public void CancelExport() => isExportCanceled = true;
 
-        private Task Export(IEnumerable<int> vesselIds)
+        /// <summary>
+        /// Writes each vessel to "name (id)" with the extension in the export folder; a file that is
+        /// there already is a duplicate, handled as the user chooses (skip, keep both, or overwrite).
+        /// </summary>
+        private Task Export(IEnumerable<int> vesselIds, string fileExtension)
         {
-            totalVesselCount = vesselIds.Count();
-            exportedVesselCount = 0;
-            duplicatedVesselCount = 0;
-            skippedVesselCount = totalVesselCount;
+            var ids = vesselIds.ToList();
+            totalVesselCount = ids.Count;
+            exportedVesselCount = skippedVesselCount = duplicatedVesselCount = 0;
+            Directory.CreateDirectory(exportDirectoryPath);
+
+            foreach (var id in ids)
+            {
+                if (isExportCanceled)
+                    break;
+
+                var vessel = VesselListVM.ReadStoredVessel(id);
+                if (vessel == null)
+                {
+                    skippedVesselCount++;
+                    continue;
+                }
+
+                var name = string.Concat((vessel.Name ?? string.Empty).Split(Path.GetInvalidFileNameChars()));
+                var path = Path.Combine(exportDirectoryPath, $"{name} ({id}){fileExtension}");
+                if (File.Exists(path))
+                {
+                    duplicatedVesselCount++;
+                    if (!DuplicateVessel)
+                    {
+                        DuplicatedVesselMSId = id.ToString();
+                        DuplicatedVesselName = vessel.Name;
+                        VesselDuplicated?.Invoke(this, EventArgs.Empty);
+                    }
+
+                    if (DuplicationHandling == DuplicationHandlingType.Skip)
+                    {
+                        skippedVesselCount++;
+                        continue;
+                    }
+
+                    for (var n = 2; (DuplicationHandling == DuplicationHandlingType.Rename || DuplicationHandling == DuplicationHandlingType.Revenue) && File.Exists(path); n++)
+                        path = Path.Combine(exportDirectoryPath, $"{name} ({id}) {n}{fileExtension}");
+                }
+
+                File.WriteAllText(path, Newtonsoft.Json.JsonConvert.SerializeObject(vessel, VesselListVM.VesselFileSettings));
+                exportedVesselCount++;
+            }
+
+            // The cancel has been seen: the window may close now.
+            isExportCanceled = false;
             return Task.CompletedTask;
         }
     }

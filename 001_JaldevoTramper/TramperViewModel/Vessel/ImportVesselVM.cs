@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Jaldevo.App.Data;
@@ -9,9 +10,10 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.Vessel
 {
     /// <summary>
-    /// Imports vessels from files, a folder or a list. The vessels are stored by the vessel service,
-    /// which is not part of this repository, so none can be stored: every vessel asked for is counted
-    /// as failed.
+    /// Imports vessels from vessel files (as the vessel export writes them), a folder of them or a
+    /// list into the chosen folder of the vessel database. A file that cannot be read is copied to
+    /// the failed folder; a vessel with the IMO number (or name) of a stored one is a duplicate,
+    /// handled as the user chooses.
     /// </summary>
     public class ImportVesselVM : ObservableData
     {
@@ -53,11 +55,42 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
 
         public ImportVesselDirectory CreateImportDirectory(string folderPath) => new ImportVesselDirectory(folderPath);
 
-        public Task ClickStartAppVersionCommandAsync(ImportVesselDirectory directory) => Import(directory.FilePaths.Count());
+        public Task ClickStartAppVersionCommandAsync(ImportVesselDirectory directory) => ClickStartAppVersionCommandAsync(directory.FilePaths);
 
-        public Task ClickStartAppVersionCommandAsync(IEnumerable<string> filePaths) => Import(filePaths.Count());
+        public Task ClickStartAppVersionCommandAsync(IEnumerable<string> filePaths)
+        {
+            var vessels = new List<VesselData>();
+            var failedFiles = 0;
+            foreach (var filePath in filePaths)
+            {
+                try
+                {
+                    var text = File.ReadAllText(filePath).TrimStart();
+                    vessels.AddRange(text.StartsWith("[")
+                        ? Newtonsoft.Json.JsonConvert.DeserializeObject<List<VesselData>>(text, VesselListVM.VesselFileSettings)
+                        : new List<VesselData> { Newtonsoft.Json.JsonConvert.DeserializeObject<VesselData>(text, VesselListVM.VesselFileSettings) });
+                }
+                catch (Exception)
+                {
+                    failedFiles++;
+                    if (!string.IsNullOrEmpty(FailedFolderPath))
+                    {
+                        Directory.CreateDirectory(FailedFolderPath);
+                        File.Copy(filePath, Path.Combine(FailedFolderPath, Path.GetFileName(filePath)), true);
+                    }
+                }
+            }
 
-        public Task ClickStartAppVersionCommandAsync(IEnumerable<VesselData> vessels) => Import(vessels.Count());
+            Import(vessels.Where(v => v != null).ToList());
+            FailededFileCount = failedFiles;
+            return Task.CompletedTask;
+        }
+
+        public Task ClickStartAppVersionCommandAsync(IEnumerable<VesselData> vessels)
+        {
+            Import(vessels.ToList());
+            return Task.CompletedTask;
+        }
 
         public void ClickAbortStartCommand()
         {
@@ -66,13 +99,48 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             IsAbortCancel = false;
         }
 
-        private Task Import(int count)
+        private void Import(List<VesselData> vessels)
         {
-            TotalCount = count;
-            ImportedCount = 0;
-            FailededFileCount = 0;
-            FailedVesselCount = count;
-            return Task.CompletedTask;
+            TotalCount = vessels.Count;
+            ImportedCount = FailededFileCount = FailedVesselCount = 0;
+            IsCanceled = false;
+            IsAbortDone = true;
+            var stored = VesselListVM.ReadStoredVessels();
+
+            foreach (var vessel in vessels)
+            {
+                if (IsCanceled)
+                    break;
+
+                var duplicate = stored.FirstOrDefault(v => string.IsNullOrEmpty(vessel.ImoNo) ? v.Name == vessel.Name : v.ImoNo == vessel.ImoNo);
+                int? id = null;
+                if (duplicate != null)
+                {
+                    if (!DoDuplicatedVesselWindowSelected)
+                    {
+                        DuplicatedVessel = duplicate.Name;
+                        DuplicatedVesselId = duplicate.VesselId?.ToString();
+                        VesselDuplicated?.Invoke(this, EventArgs.Empty);
+                    }
+
+                    if (DuplicationHandlingType == DuplicationHandlingType.Skip || DuplicationHandlingType == DuplicationHandlingType.None)
+                    {
+                        FailedVesselCount++;
+                        continue;
+                    }
+
+                    if (DuplicationHandlingType != DuplicationHandlingType.Rename && DuplicationHandlingType != DuplicationHandlingType.Revenue)
+                        id = duplicate.VesselId;
+                }
+
+                // A vessel from a file is new to this database unless it replaces the duplicate.
+                vessel.VesselId = id;
+                VesselListVM.StoreVessel(vessel, id == null ? Folder?.Id : null);
+                stored.Add(vessel);
+                ImportedCount++;
+            }
+
+            IsAbortDone = false;
         }
     }
 }

@@ -335,9 +335,23 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         }
 
         /// <summary>
+        /// The ids of the stored vessels of the folder.
+        /// </summary>
+        public static List<int> ReadStoredVesselIds(int folderId) => Store.List(folderId).Select(r => r.Id).ToList();
+
+        /// <summary>
         /// All stored vessels, each with its id.
         /// </summary>
         public static List<VesselData> ReadStoredVessels() => Store.List().Select(r => ReadStoredVessel(r.Id)).ToList();
+
+        /// <summary>
+        /// How a vessel file (export and import) writes the vessel: its JSON.
+        /// </summary>
+        public static Newtonsoft.Json.JsonSerializerSettings VesselFileSettings { get; } = new Newtonsoft.Json.JsonSerializerSettings
+        {
+            TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto,
+            Formatting = Newtonsoft.Json.Formatting.Indented,
+        };
 
         /// <summary>
         /// Stores the vessel in the folder (its own folder for a stored one); a new vessel gets its id.

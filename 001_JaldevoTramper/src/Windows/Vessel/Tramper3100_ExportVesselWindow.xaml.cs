@@ -68,6 +68,7 @@ namespace Jaldevo.Tramper.Windows.Vessel
             string sDesktop = Environment.GetFolderPath(Environment
                 .SpecialFolder.Desktop);
             string sExportPath = System.IO.Path.Combine(sDesktop, "Tramper3100_Export");
+            Directory.CreateDirectory(sExportPath);
             return sExportPath;
         }
 
