@@ -34,10 +34,12 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         public DateTime SplitTime { get => splitTime; set => SetField(ref splitTime, value); }
 
         /// <summary>
-        /// Works the record's values out again. The CII calculation rules are not in the repository, so the values stay as they are.
+        /// Works the record's values out again (CO2, attained and required CII, rating) from its
+        /// consumption and distance, for the stored vessel.
         /// </summary>
         public void CalculateValue()
         {
+            CiiCalculator.Calculate(Item, VesselListVM.ReadStoredVessel(VesselId));
             OnPropertyChanged(nameof(Item));
         }
     }

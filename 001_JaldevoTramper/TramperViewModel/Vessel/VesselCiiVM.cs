@@ -3,14 +3,26 @@ using System.Linq;
 using Jaldevo.Tramper.Types.Cii;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Types;
+using Jaldevo.Tramper.Stubs.TramperServer;
 
 namespace Jaldevo.Tramper.ViewModel.Vessel
 {
     /// <summary>
     /// The CII records of a vessel, as the vessel's CII tab shows them: the records, and the two years that are compared.
+    /// The records are kept in the server store (kind "VesselCii", under the vessel's id); each year
+    /// from 2023 (the first year rated) to this one has a record, so that it can be entered.
     /// </summary>
     public class VesselCiiVM : ObservableData
     {
+        /// <summary>
+        /// The store kind of the CII records.
+        /// </summary>
+        public const string Kind = "VesselCii";
+
+        private const int FirstCiiYear = 2023;
+
+        private static RecordStore<VesselCiiData> Store => ServerStore.Records<VesselCiiData>(Kind);
+
         private readonly int?[] evaluationYears = new int?[2];
 
         public int VesselId { get; set; }
@@ -33,29 +45,76 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             OnPropertyChanged(nameof(EvaluationItems));
         }
 
+        /// <summary>
+        /// Puts the edited record in place of the record of its year and works the records out again.
+        /// </summary>
         public void EditItem(VesselCiiRecordItem item)
         {
-            var index = Items.FindIndex(i => i.GetYear() == item.GetYear());
+            VesselCii = VesselCii ?? new VesselCiiData();
+            var index = VesselCii.Items.FindIndex(i => i.GetYear() == item.GetYear());
             if (index < 0)
             {
-                Items.Add(item);
+                VesselCii.Items.Add(item);
             }
             else
             {
-                Items[index] = item;
+                VesselCii.Items[index] = item;
             }
-            ReloadItems();
+            UpdateValue();
         }
 
+        /// <summary>
+        /// Reads the vessel's records again from the store (the ones saved last) and works them out.
+        /// </summary>
         public void ReloadItems()
         {
-            OnPropertyChanged(nameof(Items));
-            OnPropertyChanged(nameof(EvaluationItems));
+            VesselCii = (VesselId > 0 ? Store.Get(VesselId) : null) ?? VesselCii;
+            HasChangedValue = false;
+            Calculate();
         }
 
-        public void RefreshEstimatedCiiRating()
+        /// <summary>
+        /// Works the records out again and shows them: the rows of the grid and the compared years.
+        /// </summary>
+        public void RefreshEstimatedCiiRating() => Calculate();
+
+        private void Calculate()
         {
+            VesselCii = VesselCii ?? new VesselCiiData();
+            for (var year = FirstCiiYear; year <= System.DateTime.Now.Year; year++)
+            {
+                if (VesselCii.Items.All(i => i.GetYear() != year))
+                    VesselCii.Items.Add(new VesselCiiRecordItem { Year = year });
+            }
+
+            new CiiCalculator().CalculateAll(VesselCii, Vessel, null, CiiPeriodItems, null);
+
+            Items.Clear();
+            Items.AddRange(VesselCii.Items.OrderByDescending(i => i.GetYear()));
+            CiiPeriodItems.Clear();
+            CiiPeriodItems.AddRange(Items.Select(i => new OperationCiiPeriodItem { Year = i.GetYear() }));
+            for (var i = 0; i < evaluationYears.Length; i++)
+                evaluationYears[i] = evaluationYears[i] ?? Items.ElementAtOrDefault(i)?.GetYear();
+
+            EmptyCiiFields = Vessel == null ? null : GetEmptyCiiFields();
+            OnPropertyChanged(nameof(Items));
+            OnPropertyChanged(nameof(CiiPeriodItems));
             OnPropertyChanged(nameof(EvaluationItems));
+            OnPropertyChanged(nameof(EmptyCiiFields));
+        }
+
+        /// <summary>
+        /// The vessel type, and the capacity that the type takes, where they are not entered.
+        /// </summary>
+        private List<string> GetEmptyCiiFields()
+        {
+            var fields = new List<string>();
+            if (Vessel.CiiVesselType == null)
+                fields.Add(nameof(VesselData.CiiVesselType));
+            var capacity = CiiCapacityFactor.CreateFromVessel(Vessel);
+            if (capacity.Capacity == 0)
+                fields.Add(capacity.CapacityName);
+            return fields.Count > 0 ? fields : null;
         }
     
         public VesselData Vessel { get; private set; }
@@ -72,16 +131,17 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         public bool HasChangedValue { get; private set; }
 
         /// <summary>
-        /// Takes the vessel and the CII data read with it; what is not given stays as it is.
+        /// Takes the vessel and the CII data read with it; without CII data, the vessel's records are
+        /// read from the store.
         /// </summary>
         public void Load(VesselData vessel, VesselCiiData vesselCii, List<CiiPeriodItem> ciiPeriodItems)
         {
             Vessel = vessel;
             VesselId = vessel?.VesselId ?? 0;
-            VesselCii = vesselCii ?? VesselCii;
+            VesselCii = vesselCii ?? (VesselId > 0 ? Store.Get(VesselId) : null) ?? VesselCii;
             PeriodItems = ciiPeriodItems ?? PeriodItems;
             HasChangedValue = false;
-            ReloadItems();
+            Calculate();
         }
 
         /// <summary>
@@ -90,11 +150,17 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         public void UpdateValue()
         {
             HasChangedValue = true;
-            ReloadItems();
+            Calculate();
         }
 
+        /// <summary>
+        /// Keeps the records in the store under the vessel's id.
+        /// </summary>
         public void Save()
         {
+            VesselId = Vessel?.VesselId ?? VesselId;
+            if (VesselId > 0 && VesselCii != null)
+                Store.Save(VesselCii, VesselId);
             HasChangedValue = false;
         }
 }

@@ -8,6 +8,7 @@ namespace Jaldevo.Tramper.Types.Cii
     /// </summary>
     public class CiiBunkerItems
     {
+        [Newtonsoft.Json.JsonProperty]
         private readonly Dictionary<string, CiiBunkerItem> items = new Dictionary<string, CiiBunkerItem>();
 
         public CiiBunkerItem this[string bunkerName]

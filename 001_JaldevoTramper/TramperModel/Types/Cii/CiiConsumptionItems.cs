@@ -8,6 +8,7 @@ namespace Jaldevo.Tramper.Types.Cii
     /// </summary>
     public class CiiConsumptionItems
     {
+        [Newtonsoft.Json.JsonProperty]
         private readonly Dictionary<BunkerType, CiiBunkerItem> items = new Dictionary<BunkerType, CiiBunkerItem>();
 
         public CiiBunkerItem GetItem(BunkerType bunkerType) => items.TryGetValue(bunkerType, out var item) ? item : null;

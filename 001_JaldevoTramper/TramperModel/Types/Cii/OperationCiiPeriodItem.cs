@@ -5,5 +5,9 @@ namespace Jaldevo.Tramper.Types.Cii
     /// </summary>
     public class OperationCiiPeriodItem
     {
+        /// <summary>
+        /// The year of the period.
+        /// </summary>
+        public int Year { get; set; }
     }
 }

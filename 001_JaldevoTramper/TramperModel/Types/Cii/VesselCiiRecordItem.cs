@@ -27,6 +27,11 @@ namespace Jaldevo.Tramper.Types.Cii
 
         public double? AttainedCii { get; set; }
 
+        /// <summary>
+        /// The CII the vessel must attain in the record's year.
+        /// </summary>
+        public double? RequiredCii { get; set; }
+
         public CiiBunkerItems Bunker { get; set; } = new CiiBunkerItems();
 
         public CiiRecordValues ManualItem { get; set; } = new CiiRecordValues();

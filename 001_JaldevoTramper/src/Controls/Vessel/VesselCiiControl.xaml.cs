@@ -45,6 +45,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
         public VesselCiiControl()
         {
             InitializeComponent();
+            // A value entered in the records grid (days, distance) works the records out again.
+            tvItems.CellValueChanged += (sender, e) => ViewModel?.UpdateValue();
         }
 
         #region 상세내역
@@ -370,8 +372,25 @@ namespace Jaldevo.Tramper.Controls.Vessel
         }
         #endregion
 
+        /// <summary>
+        /// The VLSFO column shows and takes the record's VLSFO consumption; a value entered works the
+        /// records out again.
+        /// </summary>
         private void GItems_CustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
         {
+            if (e.Column != gcVlsfo || ViewModel?.Items.ElementAtOrDefault(e.ListSourceRowIndex) is not VesselCiiRecordItem item)
+                return;
+
+            var bunkerName = BunkerType.VLSFO.ToString();
+            if (e.IsGetData)
+            {
+                e.Value = item.Bunker[bunkerName]?.Consumption;
+            }
+            else if (e.IsSetData)
+            {
+                item.Bunker[bunkerName] = e.Value == null ? null : new CiiBunkerItem { BunkerName = bunkerName, Consumption = Convert.ToDouble(e.Value) };
+                ViewModel.UpdateValue();
+            }
         }
     }
 }
