@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Cii;
-using Jaldevo.Tramper.ViewModel.Vessel;
 
 namespace Jaldevo.Tramper.Web.Apps.Vessel
 {
@@ -14,7 +13,7 @@ namespace Jaldevo.Tramper.Web.Apps.Vessel
     /// </summary>
     internal static class TisVesselManager
     {
-        private static RecordStore<VesselCiiData> Store => ServerStore.Records<VesselCiiData>(VesselCiiVM.Kind);
+        private static RecordStore<VesselCiiData> Store => ServerStore.Records<VesselCiiData>(Jaldevo.Tramper.ViewModel.Vessel.VesselCiiVM.Kind);
 
         public static Task<(VesselCiiData vesselCii, List<IBunker> ciiBunkers, List<OperationCiiPeriodItem> ciiPeriodItems, List<OperationSheetBunker> ciiSheetBunkers)> ReadVesselCii(int vesselId, bool useSpecFromUserBunker)
         {
