@@ -28,6 +28,12 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
         public VesselData VesselData { get; private set; }
 
+        /// <summary>
+        /// The EU ETS section of the sheet's ports, for the vessel the simulator holds.
+        /// </summary>
+        public EuEtsViewSection EuEtsSection => euEtsSection ??= new EuEtsViewSection(() => Sheet.PortItems, () => VesselData).Calculate();
+        private EuEtsViewSection euEtsSection;
+
         public VesselData Vessel => VesselData;
 
         /// <summary>

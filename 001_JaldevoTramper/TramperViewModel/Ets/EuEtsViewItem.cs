@@ -13,7 +13,49 @@ namespace Jaldevo.Tramper.ViewModel.Ets
 
         public Port Port { get; set; }
 
-        public bool CapNameNeeded() => true;
+        /// <summary>
+        /// Whether the row names its port: only the first row of a port does, the rows after it are
+        /// merged with it.
+        /// </summary>
+        public bool CapNameNeeded() => IsPortFirstRow;
+
+        public bool IsPortFirstRow { get; set; } = true;
+
+        #region amounts (the EU ETS section's amount grid)
+
+        public string PortName => Port?.Name;
+
+        public Jaldevo.Tramper.Types.Ets.PortAllowanceOption PortEuAllowanceOption { get; set; }
+
+        /// <summary>
+        /// What the row counts: the passage to the port or the stay at it.
+        /// </summary>
+        public string TypeName { get; set; }
+
+        /// <summary>
+        /// The CO2 emitted, in tonnes.
+        /// </summary>
+        public double Emission { get; set; }
+
+        /// <summary>
+        /// The share of the emission that the EU ETS covers (1 within the EU and at berth, 0.5 into or out of it).
+        /// </summary>
+        public double EtsRate { get; set; }
+
+        public double EtsTonnes => Emission * EtsRate;
+
+        /// <summary>
+        /// The year whose phase-in share applies.
+        /// </summary>
+        public int AppliedYear { get; set; }
+
+        public double AppliedRate { get; set; }
+
+        public double AppliedTonnes => EtsTonnes * AppliedRate;
+
+        public double AllowanceAmount { get; set; }
+
+        #endregion
 
         /// <summary>
         /// The port of the rotation the row is for.

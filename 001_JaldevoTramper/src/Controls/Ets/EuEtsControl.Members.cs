@@ -8,6 +8,11 @@ namespace Jaldevo.Tramper.Controls.Ets {
             cbeYear.EditValueChanged += CbeYear_EditValueChanged;
             cbeYear.KeyDown += CbeYear_KeyDown;
             cbeYear.PopupClosed += CbeYear_PopupClosed;
+            // The year chosen sets whose phase-in share the section applies.
+            cbeYear.EditValueChanged += (sender, args) => {
+                if (DataContext is Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection section && args.NewValue is Jaldevo.Tramper.ViewModel.Ets.EuEtsYearViewType yearViewType)
+                    section.YearViewType = yearViewType;
+            };
         }
     }
 }

@@ -82,6 +82,7 @@ namespace Jaldevo.Tramper.Controls.Ets {
         /// Refresh grid information
         /// </summary>
         public void Refresh() {
+            (DataContext as EuEtsViewSection)?.Calculate();
             gUnitPrice.RefreshData();
             gAmount.RefreshData();
             gTotal.RefreshData();
@@ -599,7 +600,22 @@ namespace Jaldevo.Tramper.Controls.Ets {
         private void QuickHelpImage_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) =>
             Common.StartProcess(Common.GetHelpURL("ViewETSCalculation"));
 
+        /// <summary>
+        /// Rows without content show nothing; the rate shows as a percentage and the applied year
+        /// with its phase-in factors.
+        /// </summary>
         private void GAmount_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e) {
+            if (!(e.Row is EuEtsViewItem item))
+                return;
+
+            if (!item.IsVisibleContent)
+                e.DisplayText = string.Empty;
+            else if (e.Column == gcPort && !item.CapNameNeeded())
+                e.DisplayText = string.Empty;
+            else if (e.Column == gcEtsRate)
+                e.DisplayText = $"{item.EtsRate:P0}";
+            else if (e.Column == gcAppliedYear)
+                e.DisplayText = $"{item.AppliedYear}{Jaldevo.Tramper.Dialogs.EuEtsPortViewItem.GetEacByYear(item.AppliedYear)}";
         }
     }
 }
