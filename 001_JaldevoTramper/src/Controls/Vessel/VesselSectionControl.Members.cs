@@ -1,8 +1,11 @@
+using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 using System;
+using System.Linq;
+using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
@@ -133,5 +136,58 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// Shows or hides the carbon intensity rating (CII type) column.
         /// </summary>
         public void SetIsCarbonIntensityRatingVisible(bool isVisible) => gcCiiType.Visible = isVisible;
+    
+        /// <summary>
+        /// A speed tab chosen: the section takes its speed type and the host works its simulation out again.
+        /// </summary>
+        private void TcSpeedConsumption_SelectionChanging(object sender, TabControlSelectionChangingEventArgs e)
+        {
+            if (Data != null && e.NewSelectedIndex >= 0)
+                Data.SpeedType = (Jaldevo.Types.SpeedType)e.NewSelectedIndex;
+            SpeedTypeChanged?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// A speed entered: the host hears which speed changed, and that a value changed.
+        /// </summary>
+        private void TvVesselSpeed_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            if (e.Column == gcSpeedBallast)
+                BallastSpeedChanged?.Invoke(this, e);
+            else if (e.Column == gcSpeedLaden)
+                LadenSpeedChanged?.Invoke(this, e);
+            arli?.Invoke(this, e);
+        }
+
+        private void TvVesselMain_CustomCellAppearance(object sender, CustomCellAppearanceEventArgs e) =>
+            SetConsumptionCellAppearance(e, Data?.SpeedItems.ElementAtOrDefault(Data.SelectedIndex)?.IsMainSynced == true);
+
+        private void TvVesselSub_CustomCellAppearance(object sender, CustomCellAppearanceEventArgs e) =>
+            SetConsumptionCellAppearance(e, Data?.SpeedItems.ElementAtOrDefault(Data.SelectedIndex)?.IsSubSynced == true);
+
+        /// <summary>
+        /// Colours a consumption cell: blocked where the table is synced, flagged where a consumption is
+        /// missing for a speed that is set, and orange-red where it differs from the original vessel's.
+        /// </summary>
+        private void SetConsumptionCellAppearance(CustomCellAppearanceEventArgs e, bool isSynced)
+        {
+            if (!(e.Row is VesselBunkerConsumptionItem item) || Data == null)
+                return;
+
+            if (e.Property == TextBlock.BackgroundProperty || e.Property == Control.BackgroundProperty)
+            {
+                if (isSynced)
+                    SetSyncedBackground(e);
+                else
+                    SetVesselBunkerConsumptionCellBackground(e, item);
+            }
+            else if (IsForegroundProperty(e) && originalVessel != null)
+            {
+                var items = Data.VesselConsumption.GetBunkerConsumptions(Data.SpeedType).ToList();
+                var originItem = originalVessel.VesselConsumption.GetBunkerConsumptions(Data.SpeedType).ElementAtOrDefault(items.IndexOf(item));
+                if (originItem != null)
+                    SetVesselBunkerConsumptionCellForeground(e, item, originItem);
+            }
+        }
     }
 }

@@ -34,7 +34,10 @@ namespace Jaldevo.Tramper.Controls.Vessel {
         /// </summary>
         private VesselSection Data { get { return (VesselSection)DataContext; } }
 
-        public event EventHandler ValueChanged;
+        public event EventHandler ValueChanged {
+            add { arli += value; }
+            remove { arli -= value; }
+        }
 
         /// <summary>
         /// The event stores its handlers in ConsumptionChanged2, so raising it has to go through

@@ -248,7 +248,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
             try
             {
-                this.viewModel.ChangeSpeedType((Jaldevo.Types.SpeedType)args.NewSelectedItem);
+                this.viewModel.ChangeSpeedType((Jaldevo.Types.SpeedType)args.NewSelectedIndex);
                 this.Refresh();
             }
             finally
