@@ -1,12 +1,19 @@
+using System;
 using System.ComponentModel;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
+using Newtonsoft.Json;
 
 namespace Jaldevo.Tramper.ViewModel
 {
     /// <summary>
-    /// What the portal's lists share: the change notice and clearing the search conditions.
+    /// What the portal's lists share: the change notice, clearing the search conditions and the
+    /// search of the records the store keeps.
     /// </summary>
     public class PortalListVM : INotifyPropertyChanged
     {
+        private static readonly JsonSerializerSettings searchSettings = new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore };
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
@@ -18,5 +25,16 @@ namespace Jaldevo.Tramper.ViewModel
         {
             OnPropertyChanged(string.Empty);
         }
+
+        /// <summary>
+        /// True when the text is empty or one of the record's values holds it.
+        /// </summary>
+        protected static bool Holds(object record, string text) =>
+            string.IsNullOrEmpty(text) || JsonConvert.SerializeObject(record, searchSettings).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+
+        /// <summary>
+        /// The folder of the list as the portal shows it.
+        /// </summary>
+        protected static Folder ToFolder(StoredFolder folder) => new Folder { Id = folder.Id, Name = folder.Name };
     }
 }

@@ -85,10 +85,18 @@ namespace Jaldevo.Tramper.ViewModel
 
         /// <summary>
         /// Signs in with the token, or with the ID and password when there is none. The sign-in
-        /// server is not rebuilt, so its stand-in refuses every sign-in. On success the data is the
-        /// id of the two-factor verification to run, or null when none is needed.
+        /// server is not rebuilt: its stand-in lets a non-empty ID and password through with no
+        /// two-factor verification, and refuses an empty ID or password and every token. On
+        /// success the data is the id of the two-factor verification to run, or null when none is
+        /// needed.
         /// </summary>
-        public Result<string> SignIn(string tokenInfo) => new Result<string>(SignInRefusedMessage);
+        public Result<string> SignIn(string tokenInfo)
+        {
+            if (tokenInfo != null || string.IsNullOrEmpty(ID) || string.IsNullOrEmpty(Password))
+                return new Result<string>(SignInRefusedMessage);
+
+            return new Result<string>(null, null);
+        }
 
         /// <summary>
         /// The licence server is not rebuilt; its stand-in grants no licence time.

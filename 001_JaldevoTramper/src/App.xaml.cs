@@ -60,6 +60,10 @@ public partial class App
 	{
 		InitializeLog();
 		InitializeLib();
+		// The portal reads these under its own names (PortalWindow.BeginLoad, TryInitializeStartArgs):
+		// its main page is the server-based one, whose data the store serves.
+		AppDomain.CurrentDomain.SetData("StartArgs", e.Args);
+		AppDomain.CurrentDomain.SetData("ShowFullScreen_Portal", true);
 		ShowAttributes(e.Args);
 		StartSignInWindow();
 		StartOther();

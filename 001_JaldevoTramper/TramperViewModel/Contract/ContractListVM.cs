@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Controls.Search;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Search;
@@ -13,18 +14,20 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.Contract
 {
     /// <summary>
-    /// The portal's list of contracts.
+    /// The portal's list of contracts (the store's "Contract" records, kept as IContract) and
+    /// their folders.
     /// </summary>
-    public class ContractListVM : INotifyPropertyChanged, IDisposable
+    public class ContractListVM : PortalListVM, IDisposable
     {
         private const int PageSize = 100;
 
+        /// <summary>
+        /// The kind under which the store keeps the contracts and their folders.
+        /// </summary>
+        public const string Kind = "Contract";
+
         private readonly List<ContractItem> allContracts = new List<ContractItem>();
         private int loadedCount;
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         public ObservableCollection<ContractItem> Contracts { get; } = new ObservableCollection<ContractItem>();
 
@@ -71,7 +74,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         /// <summary>
         /// Clears the search conditions of the list.
         /// </summary>
-        public void ClearSearchOption()
+        public override void ClearSearchOption()
         {
             ContractType = null;
             ContractCharterType = null;
@@ -106,10 +109,73 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         /// </summary>
         public void Refresh()
         {
+            Load();
             loadedCount = 0;
             Contracts.Clear();
             LoadMore();
         }
+
+        /// <summary>
+        /// The row of a stored contract.
+        /// </summary>
+        public static ContractItem ToItem(StoredRecord<IContract> record)
+        {
+            var contract = record.Value;
+            return new ContractItem
+            {
+                ContractId = record.Id,
+                Id = record.Id,
+                ContractName = contract.Title,
+                CharterType = contract.CharterType,
+                ContractType = contract is VoyageContract voyage ? voyage.ContractType : contract is TimeCharterContract ? Types.ContractType.TC : Types.ContractType.VC
+            };
+        }
+
+        /// <summary>
+        /// Reads the folders and the contracts of the selected folder (all, where none is
+        /// selected) that meet the search conditions, in the order set.
+        /// </summary>
+        private void Load()
+        {
+            Folders.Clear();
+            foreach (var folder in ServerStore.Folders(Kind).List())
+                Folders.Add(ToFolder(folder));
+
+            Func<StoredRecord<IContract>, object> order = OrderField == ContractOrderField.ContractName ? r => r.Value.Title
+                : OrderField == ContractOrderField.ContractType ? r => r.Value.GetType().Name : (Func<StoredRecord<IContract>, object>)(r => r.Saved);
+            var records = ServerStore.Records<IContract>(Kind).List(TreeFolder.FolderId, where: Matches, orderBy: order, descending: OrderDirection == OrderDirection.Desc);
+            allContracts.Clear();
+            allContracts.AddRange(records.Select(ToItem).Where(item => ContractType == null || item.ContractType == ContractType));
+        }
+
+        /// <summary>
+        /// Whether the contract meets every search condition: its kind, name and status, the
+        /// account, vessel, cargo and ports among its values, and the dates in their ranges.
+        /// </summary>
+        private bool Matches(IContract contract)
+        {
+            if (ContractCharterType.HasValue && contract.CharterType != ContractCharterType)
+                return false;
+
+            if (!string.IsNullOrEmpty(ContractName) && (contract.Title ?? string.Empty).IndexOf(ContractName, StringComparison.OrdinalIgnoreCase) < 0)
+                return false;
+
+            if (Status.HasValue && !Holds(contract, Status.Value.ToString()))
+                return false;
+
+            var voyage = contract as VoyageContract;
+            var timeCharter = contract as TimeCharterContract;
+            var cpDate = voyage?.PeriodFrom ?? timeCharter?.BaseDate;
+            var layDate = voyage?.LayDate ?? timeCharter?.DeliveryCommenceDate;
+            var cancelDate = voyage?.CancelDate ?? timeCharter?.RedeliveryCommenceDate;
+
+            return Holds(contract, Account) && Holds(contract, VesselName) && Holds(contract, Cargo)
+                && Holds(contract, LoadingOrDeliveryPort?.Name) && Holds(contract, DischargingOrRedeliveryPort?.Name)
+                && InRange(cpDate, CpDateStart, CpDateEnd) && InRange(layDate, LayDateStart, LayDateEnd) && InRange(cancelDate, CancelDateStart, CancelDateEnd);
+        }
+
+        private static bool InRange(DateTime? date, DateTime? start, DateTime? end) =>
+            (start == null && end == null) || (date.HasValue && (start == null || date >= start) && (end == null || date <= end));
 
         /// <summary>
         /// Adds the next page to the list, keeping the order and the criteria.
@@ -124,19 +190,61 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             loadedCount = Contracts.Count;
         }
 
+        /// <summary>
+        /// Leaves the selected folder: the list shows every contract again.
+        /// </summary>
         public void CloseFolder()
         {
             TreeFolder.FolderId = null;
             OnPropertyChanged(nameof(TreeFolder));
+            Refresh();
         }
 
-        public void AddFolder() => OnPropertyChanged(nameof(Folders));
+        /// <summary>
+        /// Makes a folder in the store, inside the selected one.
+        /// </summary>
+        public void AddFolder()
+        {
+            ServerStore.Folders(Kind).Create(nameof(Folder), TreeFolder.FolderId);
+            RefreshFolders();
+        }
 
-        public void UpdateFolder() => OnPropertyChanged(nameof(Folders));
+        /// <summary>
+        /// Keeps the name the selected folder was given in the tree.
+        /// </summary>
+        public void UpdateFolder()
+        {
+            if (TreeFolder.FolderId is int folderId && Folders.FirstOrDefault(f => f.Id == folderId) is Folder folder)
+                ServerStore.Folders(Kind).Rename(folderId, folder.Name);
+            RefreshFolders();
+        }
 
-        public void MoveFolder() => OnPropertyChanged(nameof(Folders));
+        /// <summary>
+        /// Moves the selected folder to the top level.
+        /// </summary>
+        public void MoveFolder()
+        {
+            if (TreeFolder.FolderId is int folderId)
+                ServerStore.Folders(Kind).Move(folderId, null);
+            RefreshFolders();
+        }
 
-        public void DeleteFolder() => OnPropertyChanged(nameof(Folders));
+        /// <summary>
+        /// Deletes the selected folder, with the folders under it, from the store.
+        /// </summary>
+        public void DeleteFolder()
+        {
+            if (TreeFolder.FolderId is int folderId)
+                ServerStore.Folders(Kind).Delete(folderId);
+            TreeFolder.FolderId = null;
+            RefreshFolders();
+        }
+
+        private void RefreshFolders()
+        {
+            Refresh();
+            OnPropertyChanged(nameof(Folders));
+        }
 
         public void ContractTypeChanged(ContractType? value) => SetAndRefresh(() => ContractType = value);
 
@@ -180,25 +288,30 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         /// <summary>
         /// The users who may see the folder.
         /// </summary>
-        public List<UserInfo> GetUsersForFilter(int folderId) => new List<UserInfo>();
+        public List<UserInfo> GetUsersForFilter(int folderId) =>
+            (ServerStore.Folders(Kind).Get(folderId)?.SharedWith ?? new List<string>()).Select(user => new UserInfo { Id = user, Name = user }).ToList();
 
         /// <summary>
         /// Deletes the contracts; one result per id.
         /// </summary>
-        public List<(int contractId, Result<int> result)> DeleteContract(List<int> contractIds)
-        {
-            allContracts.RemoveAll(c => contractIds.Contains(c.ContractId));
-            var results = contractIds.Select(id => (id, new Result<int>(id))).ToList();
-            Refresh();
-            return results;
-        }
+        public List<(int contractId, Result<int> result)> DeleteContract(List<int> contractIds) =>
+            Results(contractIds, id => ServerStore.Records<IContract>(Kind).Delete(id));
 
         /// <summary>
         /// Moves the contracts into the folder selected in the tree; one result per id.
         /// </summary>
-        public List<(int contractId, Result<int> result)> MoveContract(List<int> contractIds)
+        public List<(int contractId, Result<int> result)> MoveContract(List<int> contractIds) =>
+            Results(contractIds, id => ServerStore.Records<IContract>(Kind).Move(id, TreeFolder.FolderId));
+
+        /// <summary>
+        /// Runs the change on each contract and lists the contracts again; a contract the store
+        /// does not hold gets an error.
+        /// </summary>
+        private List<(int contractId, Result<int> result)> Results(List<int> contractIds, Func<int, bool> change)
         {
-            var results = contractIds.Select(id => (id, new Result<int>(id))).ToList();
+            var results = contractIds.Distinct()
+                .Select(id => (id, change(id) ? new Result<int>(id) : new Result<int>(string.Format("Contract {0} was not found.", id))))
+                .ToList();
             Refresh();
             return results;
         }

@@ -4,17 +4,22 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
-    /// The portal's list of estimation workbooks and the index of their files. The workbook store
-    /// is not rebuilt: the list starts empty and nothing is read or saved on a server.
+    /// The portal's list of estimation workbooks (the store's "Workbook" records) and their folders.
     /// </summary>
     public class EstimationListVM : PortalListVM, IDisposable
     {
+        /// <summary>
+        /// The kind under which the store keeps the estimation workbooks and their folders.
+        /// </summary>
+        public const string Kind = nameof(Workbook);
+
         private readonly List<EstimationSheetItem> allSheets = new List<EstimationSheetItem>();
         private int pageNumber = 1;
         private int fetchCount = 100;
@@ -50,16 +55,68 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void ResetEstimationList()
         {
-            OnPropertyChanged(string.Empty);
+            allSheets.Clear();
+            Fill();
         }
 
         /// <summary>
-        /// Builds the index of the estimation workbook files. The file store is not rebuilt, so the
-        /// index stays empty.
+        /// Builds the index of the estimation workbooks again from the store.
         /// </summary>
         public void CreateEstimationIndex()
         {
-            OnPropertyChanged(string.Empty);
+            Load();
+            Fill();
+        }
+
+        /// <summary>
+        /// The row of a stored workbook: the whole workbook, by its id and title.
+        /// </summary>
+        public static EstimationSheetItem ToSheetItem(StoredRecord<Workbook> record)
+        {
+            var item = new EstimationSheetItem { WorkbookName = record.Value.Title };
+            item.Estimation.Id = record.Id;
+            item.Workbook.Id = record.Id;
+            return item;
+        }
+
+        /// <summary>
+        /// Reads the folders and the workbooks of the selected folder (all, where none is
+        /// selected) that meet the search conditions.
+        /// </summary>
+        private void Load()
+        {
+            LoadFolders();
+            var folderId = FolderTabData.SelectedFolderId ?? SearchFolderId;
+            var records = ServerStore.Records<Workbook>(Kind).List(folderId, where: Matches);
+            allSheets.Clear();
+            allSheets.AddRange(records.Select(ToSheetItem));
+        }
+
+        private void LoadFolders()
+        {
+            var folders = ServerStore.Folders(Kind).List().Select(ToFolder).ToList();
+            Folders = folders;
+            FolderTabData.Folders.Clear();
+            foreach (var folder in folders)
+                FolderTabData.Folders.Add(folder);
+            FolderTabData.OnPropertyChanged(nameof(FolderTabData.Folders));
+        }
+
+        /// <summary>
+        /// Whether the workbook meets every search condition: its title and vessel, and the
+        /// voyage, account, cargo and ports among its values.
+        /// </summary>
+        private bool Matches(Workbook workbook)
+        {
+            if (!string.IsNullOrEmpty(SearchTabData.WorkbookName) && (workbook.Title ?? string.Empty).IndexOf(SearchTabData.WorkbookName, StringComparison.OrdinalIgnoreCase) < 0)
+                return false;
+
+            if (SearchSheetType.HasValue && !Holds(workbook, SearchSheetType.Value.ToString()) && !Holds(workbook, ((int)SearchSheetType.Value).ToString()))
+                return false;
+
+            return Holds(workbook.Vessel, SearchVessel) && Holds(workbook, SearchVoyage) && Holds(workbook, SearchAccount)
+                && Holds(workbook, SearchCargo) && Holds(workbook, SearchLoadingPort?.Name) && Holds(workbook, SearchDeliveryPort?.Name)
+                && Holds(workbook, SearchOption?.RelatedContract?.ContractNo);
         }
 
         /// <summary>
@@ -70,6 +127,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (searchTabData != null)
                 SearchTabData = searchTabData;
 
+            Load();
             Fill();
         }
 
@@ -78,7 +136,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void RefreshRelatedWorkbook()
         {
-            Folders = Folders ?? new List<Folder>();
+            Load();
             Fill();
         }
 
@@ -115,44 +173,49 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void CloseDetailPage() => OnPropertyChanged(string.Empty);
 
+        /// <summary>
+        /// Makes the folder in the store, inside the selected one.
+        /// </summary>
         public void AddNewFolder(Folder folder)
         {
-            FolderTabData.Folders.Add(folder);
-            FolderTabData.OnPropertyChanged(nameof(FolderTabData.Folders));
+            folder.Id = ServerStore.Folders(Kind).Create(folder.Name, FolderTabData.SelectedFolderId).Id;
+            LoadFolders();
         }
 
+        /// <summary>
+        /// Deletes the selected folder, with the folders under it, from the store.
+        /// </summary>
         public void DeleteFolder()
         {
-            var folder = FolderTabData.GetSelectedFolder();
-            if (folder != null)
-                FolderTabData.Folders.Remove(folder);
+            if (FolderTabData.SelectedFolderId is int folderId)
+                ServerStore.Folders(Kind).Delete(folderId);
             FolderTabData.SelectedFolderId = null;
-            FolderTabData.OnPropertyChanged(nameof(FolderTabData.Folders));
+            LoadFolders();
         }
 
         /// <summary>
         /// The name of the folder that holds the workbook.
         /// </summary>
-        public string GetFolderName(int workbookId) => FolderTabData.GetSelectedFolder()?.Name ?? string.Empty;
+        public string GetFolderName(int workbookId) =>
+            ServerStore.Records<Workbook>(Kind).Find(workbookId)?.FolderId is int folderId ? ServerStore.Folders(Kind).Get(folderId)?.Name ?? string.Empty : string.Empty;
 
         /// <summary>
-        /// Copies the workbooks into the selected folder; one result per id.
+        /// Copies the workbooks into the selected folder; one result per id, with the copy's id.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> CopyWorkbook(List<int> workbookIds) => Results(workbookIds);
+        public IEnumerable<(int, Result<int>)> CopyWorkbook(List<int> workbookIds) =>
+            Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Copy(id, FolderTabData.SelectedFolderId));
 
         /// <summary>
         /// Moves the workbooks into the selected folder; one result per id.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> MoveWorkbook(List<int> workbookIds) => Results(workbookIds);
+        public IEnumerable<(int, Result<int>)> MoveWorkbook(List<int> workbookIds) =>
+            Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Move(id, FolderTabData.SelectedFolderId) ? id : (int?)null);
 
         /// <summary>
         /// Deletes the workbooks; one result per id.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> DeleteWorkbook(List<int> workbookIds)
-        {
-            allSheets.RemoveAll(s => workbookIds.Contains(s.GetEstimationId()));
-            return Results(workbookIds);
-        }
+        public IEnumerable<(int, Result<int>)> DeleteWorkbook(List<int> workbookIds) =>
+            Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Delete(id) ? id : (int?)null);
 
         /// <summary>
         /// The path of a copy of the workbook's file in the temporary folder, to attach to a mail.
@@ -169,10 +232,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Sheets.Clear();
         }
 
-        private IEnumerable<(int, Result<int>)> Results(List<int> workbookIds)
+        /// <summary>
+        /// Runs the change on each workbook and lists the workbooks again; a workbook the store
+        /// does not hold gets an error.
+        /// </summary>
+        private IEnumerable<(int, Result<int>)> Results(List<int> workbookIds, Func<int, int?> change)
         {
+            var results = workbookIds.Distinct()
+                .Select(id => (id, change(id) is int result ? new Result<int>(result) : new Result<int>(string.Format("Workbook {0} was not found.", id))))
+                .ToList();
+            Load();
             Fill();
-            return workbookIds.Select(id => (id, new Result<int>(id))).ToList();
+            return results;
         }
 
         private void Fill()
@@ -226,6 +297,13 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public void RenameWorkbook(int workbookId, string name)
         {
+            var store = ServerStore.Records<Workbook>(Kind);
+            var workbook = store.Get(workbookId);
+            if (workbook != null)
+            {
+                workbook.Title = name;
+                store.Save(workbook, workbookId);
+            }
             foreach (var sheet in allSheets.Where(s => s.GetEstimationId() == workbookId))
                 sheet.WorkbookName = name;
             Fill();
@@ -238,6 +316,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (propertyName == nameof(SearchWorkbook))
                 SearchTabData.WorkbookName = searchWorkbook;
             pageNumber = 1;
+            Load();
             Fill();
         }
     

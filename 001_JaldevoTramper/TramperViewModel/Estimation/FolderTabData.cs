@@ -43,7 +43,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public void C_S_CopyFolder() => OnPropertyChanged(nameof(Folders));
 
-        public void RenameFolder() => OnPropertyChanged(nameof(Folders));
+        /// <summary>
+        /// Keeps the name the selected folder was given in the store.
+        /// </summary>
+        public void RenameFolder()
+        {
+            if (GetSelectedFolder() is Folder folder)
+                Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Folders(EstimationListVM.Kind).Rename(folder.Id, folder.Name);
+            OnPropertyChanged(nameof(Folders));
+        }
 
         public void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Types;
@@ -11,12 +12,17 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.Operation
 {
     /// <summary>
-    /// The portal's list of operation workbooks and the index of their files. The workbook store
-    /// is not rebuilt: the list starts empty and nothing is read or saved on a server.
+    /// The portal's list of operation workbooks (the store's "OperationWorkbook" records) and
+    /// their folders.
     /// </summary>
     public class OperationListVM : PortalListVM, IDisposable
     {
         private const int PageSize = 100;
+
+        /// <summary>
+        /// The kind under which the store keeps the operation workbooks and their folders.
+        /// </summary>
+        public const string Kind = nameof(OperationWorkbook);
 
         private readonly List<OperationWorkbookItem> allWorkbooks = new List<OperationWorkbookItem>();
         private int shownCount = PageSize;
@@ -48,6 +54,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public List<OperationFolderValues> RootFolderList { get; private set; }
 
         public OperationFolderValues SelectedFolder { get; private set; } = new OperationFolderValues();
+
+        /// <summary>
+        /// The folders the folder tree shows.
+        /// </summary>
+        public ObservableCollection<Folder> Folders { get; } = new ObservableCollection<Folder>();
 
         public OperationSearchOption SearchOption { get; set; }
 
@@ -90,17 +101,66 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         private DateTime? completedDateRangeFilter2;
 
         /// <summary>
-        /// Builds the index of the operation workbook files. The file store is not rebuilt, so the
-        /// index stays empty.
+        /// Builds the index of the operation workbooks again from the store.
         /// </summary>
         public void CreateWorkbookIndex()
         {
-            OnPropertyChanged(string.Empty);
+            Load();
+            Fill();
         }
 
-        public void UpdateWorkbookIndex()
+        public void UpdateWorkbookIndex() => CreateWorkbookIndex();
+
+        /// <summary>
+        /// The row of a stored operation workbook.
+        /// </summary>
+        public static OperationWorkbookItem ToItem(StoredRecord<OperationWorkbook> record)
         {
-            OnPropertyChanged(string.Empty);
+            var item = new OperationWorkbookItem
+            {
+                WorkbookName = record.Value.WorkbookName ?? record.Value.Title ?? record.Value.GetDisplayName(),
+                Task = record.Value.Status
+            };
+            item.Workbook.ID = record.Id;
+            return item;
+        }
+
+        /// <summary>
+        /// Reads the folders and the workbooks of the selected folder (all, where none is
+        /// selected) that meet the search conditions.
+        /// </summary>
+        private void Load()
+        {
+            var folders = ServerStore.Folders(Kind).List();
+            RootFolderList = folders.Where(f => f.ParentId == null).Select(f => new OperationFolderValues { FolderId = f.Id, Name = f.Name }).ToList();
+            Folders.Clear();
+            foreach (var folder in folders)
+                Folders.Add(ToFolder(folder));
+
+            var records = ServerStore.Records<OperationWorkbook>(Kind).List(SelectedFolder.FolderId, where: Matches);
+            allWorkbooks.Clear();
+            allWorkbooks.AddRange(records.Select(ToItem));
+        }
+
+        /// <summary>
+        /// Whether the workbook meets every search condition: voyage, vessel, step, and the
+        /// account, cargo, ports and related contract among its values.
+        /// </summary>
+        private bool Matches(OperationWorkbook workbook)
+        {
+            if (!string.IsNullOrEmpty(voyageNo) && (workbook.VoyageNo ?? string.Empty).IndexOf(voyageNo, StringComparison.OrdinalIgnoreCase) < 0)
+                return false;
+
+            var vessel = vesselName ?? SearchOption?.VesselName;
+            if (!string.IsNullOrEmpty(vessel) && workbook.GetDisplayName().IndexOf(vessel, StringComparison.OrdinalIgnoreCase) < 0)
+                return false;
+
+            if (StepType.HasValue && !string.Equals(workbook.Status, StepType.ToString(), StringComparison.OrdinalIgnoreCase))
+                return false;
+
+            return Holds(workbook, accountName ?? SearchOption?.AccountName) && Holds(workbook, cargoName)
+                && Holds(workbook, loadingOrDeliveryPortName?.Name) && Holds(workbook, dischargingOrRedeliveryPortName?.Name)
+                && Holds(workbook, SearchOption?.RelatedContract?.ContractNo);
         }
 
         /// <summary>
@@ -114,19 +174,23 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 StepType = option.Step;
             }
 
-            RootFolderList = RootFolderList ?? new List<OperationFolderValues>();
+            Load();
             Fill();
         }
 
         public void RefreshWithDefaultOption()
         {
             SearchOption = null;
-            RootFolderList = RootFolderList ?? new List<OperationFolderValues>();
             shownCount = PageSize;
+            Load();
             Fill();
         }
 
-        public void RefreshStep() => Fill();
+        public void RefreshStep()
+        {
+            Load();
+            Fill();
+        }
 
         public void OperationOrder(OperationOrderField orderField, OrderDirection orderDirection)
         {
@@ -138,6 +202,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void ChangedScheduleStepType(StepType? stepType)
         {
             StepType = stepType;
+            Load();
             Fill();
         }
 
@@ -172,13 +237,52 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             Fill();
         }
 
-        public void AddFolder() => OnPropertyChanged(nameof(RootFolderList));
+        /// <summary>
+        /// Makes a folder in the store, inside the selected one.
+        /// </summary>
+        public void AddFolder()
+        {
+            ServerStore.Folders(Kind).Create(nameof(Folder), SelectedFolder.FolderId);
+            RefreshFolders();
+        }
 
-        public void RemoveFolder() => OnPropertyChanged(nameof(RootFolderList));
+        /// <summary>
+        /// Deletes the selected folder, with the folders under it, from the store.
+        /// </summary>
+        public void RemoveFolder()
+        {
+            if (SelectedFolder.FolderId is int folderId)
+                ServerStore.Folders(Kind).Delete(folderId);
+            SelectedFolder.FolderId = null;
+            RefreshFolders();
+        }
 
-        public void RenameFolder() => OnPropertyChanged(nameof(RootFolderList));
+        /// <summary>
+        /// Keeps the name the selected folder was given in the tree.
+        /// </summary>
+        public void RenameFolder()
+        {
+            if (SelectedFolder.FolderId is int folderId && Folders.FirstOrDefault(f => f.Id == folderId) is Folder folder)
+                ServerStore.Folders(Kind).Rename(folderId, folder.Name);
+            RefreshFolders();
+        }
 
-        public void MoveFolder() => OnPropertyChanged(nameof(RootFolderList));
+        /// <summary>
+        /// Moves the selected folder to the top level.
+        /// </summary>
+        public void MoveFolder()
+        {
+            if (SelectedFolder.FolderId is int folderId)
+                ServerStore.Folders(Kind).Move(folderId, null);
+            RefreshFolders();
+        }
+
+        private void RefreshFolders()
+        {
+            Load();
+            Fill();
+            OnPropertyChanged(nameof(RootFolderList));
+        }
 
         /// <summary>
         /// The path of the workbook's file; the file store is not rebuilt, so it lies in the
@@ -186,15 +290,23 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public string GetWorkbookPath(int workbookId)
         {
+            var stored = ServerStore.Records<OperationWorkbook>(Kind).Get(workbookId);
+            if (!string.IsNullOrEmpty(stored?.FileName))
+                return stored.FileName;
             var workbook = allWorkbooks.FirstOrDefault(w => w.Id() == workbookId);
             return Path.Combine(Path.GetTempPath(), workbook?.WorkbookName ?? workbookId.ToString());
         }
 
         public void ReNameWorkbook(int workbookId, string name)
         {
-            var workbook = allWorkbooks.FirstOrDefault(w => w.Id() == workbookId);
-            if (workbook != null)
-                workbook.WorkbookName = name;
+            var store = ServerStore.Records<OperationWorkbook>(Kind);
+            var stored = store.Get(workbookId);
+            if (stored != null)
+            {
+                stored.WorkbookName = name;
+                store.Save(stored, workbookId);
+            }
+            Load();
             Fill();
         }
 
@@ -206,20 +318,27 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// Deletes the workbooks; one result per id.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> DeleteWorkbooks(List<int> workbookIds)
-        {
-            allWorkbooks.RemoveAll(w => w.Id().HasValue && workbookIds.Contains(w.Id().Value));
-            Fill();
-            return workbookIds.Select(id => (id, new Result<int>(id))).ToList();
-        }
+        public IEnumerable<(int, Result<int>)> DeleteWorkbooks(List<int> workbookIds) =>
+            Results(workbookIds, id => ServerStore.Records<OperationWorkbook>(Kind).Delete(id));
 
         /// <summary>
         /// Moves the workbooks into the selected folder; one result per id.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> MoveWorkbooks(List<int> workbookIds)
+        public IEnumerable<(int, Result<int>)> MoveWorkbooks(List<int> workbookIds) =>
+            Results(workbookIds, id => ServerStore.Records<OperationWorkbook>(Kind).Move(id, SelectedFolder.FolderId));
+
+        /// <summary>
+        /// Runs the change on each workbook and lists the workbooks again; a workbook the store
+        /// does not hold gets an error.
+        /// </summary>
+        private IEnumerable<(int, Result<int>)> Results(List<int> workbookIds, Func<int, bool> change)
         {
+            var results = workbookIds.Distinct()
+                .Select(id => (id, change(id) ? new Result<int>(id) : new Result<int>(string.Format("Operation {0} was not found.", id))))
+                .ToList();
+            Load();
             Fill();
-            return workbookIds.Select(id => (id, new Result<int>(id))).ToList();
+            return results;
         }
 
         /// <summary>
@@ -238,14 +357,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             field = value;
             OnPropertyChanged(propertyName);
+            Load();
             Fill();
         }
 
         private void Fill()
         {
             IEnumerable<OperationWorkbookItem> items = allWorkbooks.Where(w => !SheetType.HasValue || w.SheetType == SheetType);
-            if (!string.IsNullOrEmpty(voyageNo))
-                items = items.Where(w => (w.WorkbookName ?? string.Empty).IndexOf(voyageNo, StringComparison.OrdinalIgnoreCase) >= 0);
 
             if (OrderField == OperationOrderField.WorkbookName)
                 items = OrderDirection == OrderDirection.Ascending ? items.OrderBy(w => w.WorkbookName) : items.OrderByDescending(w => w.WorkbookName);

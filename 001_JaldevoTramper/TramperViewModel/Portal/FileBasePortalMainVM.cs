@@ -1,4 +1,10 @@
+using System;
 using System.ComponentModel;
+using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.ViewModel.Operation;
 
 namespace Jaldevo.Tramper.ViewModel.Portal
 {
@@ -8,6 +14,11 @@ namespace Jaldevo.Tramper.ViewModel.Portal
     public class FileBasePortalMainVM : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised once the page's data has loaded.
+        /// </summary>
+        public event EventHandler LoadCompleted;
 
         public bool IsLoaded { get; private set; }
 
@@ -25,18 +36,27 @@ namespace Jaldevo.Tramper.ViewModel.Portal
         {
             IsLoaded = true;
             Refresh();
+            LoadCompleted?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
-        /// The workbook index of the estimation file. The file index is not rebuilt, so every file
-        /// is a new workbook (0).
+        /// The id of the stored estimation workbook that holds the file's path; 0 (a new workbook)
+        /// when the store holds none.
         /// </summary>
-        public int GetEstimationWorkbookId(string path) => 0;
+        public int GetEstimationWorkbookId(string path) =>
+            ServerStore.Records<Workbook>(EstimationListVM.Kind).List(searchText: JsonText(path)).Select(r => r.Id).FirstOrDefault();
 
         /// <summary>
-        /// The workbook id of the operation file, from its lock information; null when there is
-        /// none, as here, where the file index is not rebuilt.
+        /// The id of the stored operation workbook saved from the file; null when the store holds
+        /// none.
         /// </summary>
-        public int? GetOperationWorkbookId(string path) => null;
+        public int? GetOperationWorkbookId(string path) =>
+            ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).List(where: w => string.Equals(w.FileName, path, StringComparison.OrdinalIgnoreCase))
+                .Select(r => (int?)r.Id).FirstOrDefault();
+
+        /// <summary>
+        /// The path as the stored JSON writes it.
+        /// </summary>
+        private static string JsonText(string path) => Newtonsoft.Json.JsonConvert.ToString(path ?? string.Empty).Trim('"');
     }
 }

@@ -1,16 +1,30 @@
+using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.ViewModel.Statistics;
 
 namespace Jaldevo.Tramper.ViewModel.Portal
 {
     /// <summary>
-    /// The portal's main page when the data is kept on the server.
+    /// The portal's main page when the data is kept on the server: the workbooks saved last.
     /// </summary>
     public class ServerBasePortalMainVM : INotifyPropertyChanged
     {
+        /// <summary>
+        /// How many of the workbooks saved last the page lists.
+        /// </summary>
+        private const int RecentCount = 20;
+
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised once the page's data has loaded.
+        /// </summary>
+        public event EventHandler LoadCompleted;
 
         protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
@@ -18,12 +32,24 @@ namespace Jaldevo.Tramper.ViewModel.Portal
 
         public void BeginLoad(bool showSplash)
         {
-            IsLoaded = true;
             RefreshData();
+            IsLoaded = true;
+            LoadCompleted?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Reads the estimation and operation workbooks saved last from the store.
+        /// </summary>
         public void RefreshData()
         {
+            EstimationList.Clear();
+            foreach (var record in ServerStore.Records<Workbook>(EstimationListVM.Kind).List(orderBy: r => r.Saved, descending: true, pageSize: RecentCount))
+                EstimationList.Add(EstimationListVM.ToSheetItem(record));
+
+            OperationList.Clear();
+            foreach (var record in ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).List(orderBy: r => r.Saved, descending: true, pageSize: RecentCount))
+                OperationList.Add(OperationListVM.ToItem(record));
+
             OnPropertyChanged(string.Empty);
         }
 

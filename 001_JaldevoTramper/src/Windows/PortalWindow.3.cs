@@ -257,6 +257,8 @@ namespace Jaldevo.Tramper.Windows
             this.Activated += PortalWindow_Activated; 
             this.Closing += PortalWindow_Closing; 
             this.Closed += PortalWindow_Closed; 
+            this.serverBaseMainViewModel.LoadCompleted += MainViewModel_LoadCompleted;
+            this.fileBaseMainViewModel.LoadCompleted += MainViewModel_LoadCompleted;
         }
     }
 }

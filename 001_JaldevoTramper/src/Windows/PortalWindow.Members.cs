@@ -287,6 +287,62 @@ namespace Jaldevo.Tramper.Windows
             TryInitializeStartArgs();
         }
 
+        /// <summary>
+        /// Refreshes the list or page a main tab hosts; the estimation and operation lists run the
+        /// search a home page link asked for.
+        /// </summary>
+        private async Task RefreshPortalTab(object content, bool byTabChanging)
+        {
+            switch (content)
+            {
+                case ServerBasePortalMainControl serverMain: serverMain.Refresh(); break;
+                case FileBasePortalMainControl fileMain: fileMain.Refresh(); break;
+                case EstimationListControl estimationList: estimationList.Refresh(isSearchLinking); break;
+                case OperationListControl operationList: operationList.Refresh(isSearchLinking, searchLinkStep); break;
+                case ContractListControl contractList: contractList.Refresh(); break;
+                case CargoListControl cargoList: cargoList.Refresh(); break;
+                case AccountListControl accountList: accountList.Refresh(); break;
+                case VesselListControl vesselList: vesselList.Refresh(); break;
+                case PortDaListControl portDaList: portDaList.Refresh(); break;
+                case Controls.Portal.Balancing.BalancingListControl balancingList: balancingList.Refresh(); break;
+                case Controls.Portal.Statistics.StatisticsControl statistics: statistics.Refresh(); break;
+                case TramperSinglePromotionControl promotion: await promotion.Refresh(); break;
+            }
+        }
+
+        /// <summary>
+        /// Runs once the main page's data has loaded: the portal shows itself, hides its splash,
+        /// runs the start steps that follow the load and refreshes the selected tab.
+        /// </summary>
+        private void MainViewModel_LoadCompleted(object sender, EventArgs e)
+        {
+            // On idle, so that the Loaded handler that started the load has finished first.
+            InvokeOnIdle(async (s, args) =>
+            {
+                SetLoadingDecoratorVisible(false, true);
+                ShowAndActivatePortalWindow();
+                try
+                {
+                    ReloadTis();
+                    LoginTis();
+                    ClearSearchOption();
+                    TryCreateWorkbookIndexForNewUser();
+                    CheckNewAntiPiracyOption();
+                    TryUploadVesselForNewUser();
+                    await RefreshTab(bvMain.SelectedTab as BackstageTabItem);
+                }
+                catch (Exception ex)
+                {
+                    ShowUnhandledExceptionMessage(ex, new TramperDialogTheme());
+                }
+            });
+        }
+
+        /// <summary>
+        /// The information tab's file indexing button builds the workbook index.
+        /// </summary>
+        private void IcInformationControl_FileIndexingClick(object sender, EventArgs e) => CreateWorkbookIndex();
+
         private void PortalWindow_Activated(object sender, EventArgs e) => ActivateNoticeAlarm();
 
         private void PortalWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e) => SaveGridControlLayout();

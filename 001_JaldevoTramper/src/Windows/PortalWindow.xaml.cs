@@ -458,6 +458,19 @@ namespace Jaldevo.Tramper.Windows
                     }
                 }
             }
+            else
+            {
+                // The lists and pages the portal hosts; a search link applies to one tab load only.
+                try
+                {
+                    await this.RefreshPortalTab(selectedRibbonContentTabViewModel, byTabChaning);
+                }
+                finally
+                {
+                    this.isSearchLinking = false;
+                    this.searchLinkStep = null;
+                }
+            }
         }
 
         /// <summary>

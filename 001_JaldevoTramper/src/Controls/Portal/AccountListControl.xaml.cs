@@ -132,6 +132,8 @@ namespace Jaldevo.Tramper.Controls.Portal
         public void Refresh()
         { viewModel.RefreshAccounts(); }
 
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh();
+
         private void LoadLayout()
         {
             gcControl.RestoreGridLayoutFromXml("AccountList");

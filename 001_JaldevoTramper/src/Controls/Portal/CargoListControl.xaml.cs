@@ -167,6 +167,8 @@ namespace Jaldevo.Tramper.Controls.Portal
             viewModel.Refresh();
         }
 
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh();
+
         #region Layout
 
         private void LoadLayout()

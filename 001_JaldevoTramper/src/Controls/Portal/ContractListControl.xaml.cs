@@ -163,10 +163,13 @@ namespace Jaldevo.Tramper.Controls.Portal
         public void InitializeViewModel(ViewModel.ContractListVM vm = null)
         {
             this.viewModel = vm ?? new ViewModel.ContractListVM();
+            this.fcTree.CurrentFoldertPool = this.viewModel.Folders;
             this.DataContext = viewModel;
         }
 
         public void Refresh() => this.viewModel.Refresh();
+
+        private void BtnRefresh_ItemClick(object sender, DevExpress.Xpf.Bars.ItemClickEventArgs e) => Refresh();
 
         private void LoadLayout()
         {
@@ -239,7 +242,11 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// Selecting a folder passes null to ClearSearch, so the list shows the folder's contents
         /// rather than the search criteria.
         /// </summary>
-        private void FcTree_SelectEvent(object sender, System.EventArgs e) => this.BeginInvokeControl(() => this.viewModel.ClearSearch(null));
+        private void FcTree_SelectEvent(object sender, System.EventArgs e) => this.BeginInvokeControl(() =>
+        {
+            this.viewModel.TreeFolder.FolderId = this.fcTree.SelectedFolder;
+            this.viewModel.ClearSearch(null);
+        });
 
         /// <summary>
         /// Enter inside the search panel acts like Tab, moving to the next editor and wrapping at

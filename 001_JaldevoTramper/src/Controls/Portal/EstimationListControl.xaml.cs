@@ -222,6 +222,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             viewModel = vm ?? new EstimationListVM();
 
             viewModel.FolderTabData.PropertyChanged += FolderTabData_PropertyChanged;
+            fcTree.CurrentFoldertPool = viewModel.FolderTabData.Folders;
             DataContext = viewModel;
 
             RefreshFolderView();
@@ -445,6 +446,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             this.TryExecute(() =>
             {
+                viewModel.FolderTabData.SelectedFolderId = fcTree.SelectedFolder;
                 viewModel.RefreshWorkbook();
             });
         }
@@ -856,6 +858,8 @@ namespace Jaldevo.Tramper.Controls.Portal
 
             viewModel.RefreshRelatedWorkbook();
         }
+
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh(false);
 
         public void SaveLayout()
         {

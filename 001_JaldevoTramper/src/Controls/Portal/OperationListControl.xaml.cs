@@ -188,6 +188,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         public void InitializeViewModel(OperationListVM vm = null)
         {
             this.viewModel = vm ?? new OperationListVM();
+            this.fcTree.CurrentFoldertPool = this.viewModel.Folders;
             this.DataContext = this.viewModel;
         }
 
@@ -451,8 +452,11 @@ namespace Jaldevo.Tramper.Controls.Portal
             }
         }
 
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh(false);
+
         private void FcTree_SelectEvent(object sender, EventArgs e)
         {
+            this.viewModel.SelectedFolder.FolderId = this.fcTree.SelectedFolder;
             this.Dispatcher.Invoke(() => this.viewModel.RefreshWithSearchOption(null));
         }
 

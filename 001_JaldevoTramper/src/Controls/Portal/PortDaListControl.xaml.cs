@@ -149,6 +149,8 @@ namespace Jaldevo.Tramper.Controls.Portal
             viewModel?.RefreshList(resetPage: false, reinitFilter: false);
         }
 
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh();
+
         #region Layout
 
         private void LoadLayout()

@@ -72,6 +72,8 @@ namespace Jaldevo.Tramper.Controls.Portal
             viewModel.Refresh();
         }
 
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh();
+
         private void LoadLayout()
         {
             using(var ucKey = Registry.CurrentUser.GetSubKey())
