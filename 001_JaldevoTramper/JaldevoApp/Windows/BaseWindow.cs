@@ -133,7 +133,21 @@ namespace Jaldevo.App.Windows
 
         public static WindowPosition GetStartupLocation(Window owner, WindowStartupLocation startupLocation) => new WindowPosition(owner, startupLocation);
 
-        public void SetDialogResult(bool? dialogResult) => DialogResult = dialogResult;
+        /// <summary>
+        /// Ends the window with the result: a window opened with ShowDialog returns it, and one
+        /// opened with Show, where WPF refuses a dialog result, is closed.
+        /// </summary>
+        public void SetDialogResult(bool? dialogResult)
+        {
+            try
+            {
+                DialogResult = dialogResult;
+            }
+            catch (InvalidOperationException)
+            {
+                Close();
+            }
+        }
 
         /// <summary>
         /// Places <paramref name="window" /> as <paramref name="windowPosition" /> says.

@@ -1,17 +1,24 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.Search;
 
 namespace Jaldevo.Tramper.ViewModel.Account
 {
     /// <summary>
-    /// The portal's list of business partners.
+    /// The portal's list of business partners (the store's "Account" records) and their folders.
     /// </summary>
     public class AccountListVM : PortalListVM
     {
+        /// <summary>
+        /// The kind under which the store keeps the accounts and their folders.
+        /// </summary>
+        public const string Kind = "Account";
+
         private readonly List<AccountItem> allAccounts = new List<AccountItem>();
         private int fetchCount = 100;
         private int pageNumber = 1;
@@ -22,6 +29,11 @@ namespace Jaldevo.Tramper.ViewModel.Account
         /// The account folders by their id; null until the accounts are first refreshed.
         /// </summary>
         public Dictionary<int, Folder> AccountFolders { get; private set; }
+
+        /// <summary>
+        /// The folders the folder tree shows.
+        /// </summary>
+        public ObservableCollection<Folder> Folders { get; } = new ObservableCollection<Folder>();
 
         public AccountFolderValues SelectedFolder { get; private set; } = new AccountFolderValues();
 
@@ -53,12 +65,21 @@ namespace Jaldevo.Tramper.ViewModel.Account
         /// </summary>
         public void RefreshAccounts()
         {
-            AccountFolders = AccountFolders ?? new Dictionary<int, Folder>();
+            LoadFolders();
             Refresh_();
         }
 
+        /// <summary>
+        /// Reads the accounts of the selected folder that meet the search conditions, in the order
+        /// set, and shows the first page.
+        /// </summary>
         public void Refresh_()
         {
+            Func<StoredRecord<AccountData>, object> order = OrderField == AccountOrderField.Pic ? r => r.Value.Pics.FirstOrDefault()?.Person
+                : OrderField == AccountOrderField.Email ? r => r.Saved : (Func<StoredRecord<AccountData>, object>)(r => r.Value.name ?? r.Value.Name);
+            var records = ServerStore.Records<AccountData>(Kind).List(SelectedFolder.FolderId, where: Matches, orderBy: order, descending: OrderDirection == OrderDirection.Desc);
+            allAccounts.Clear();
+            allAccounts.AddRange(records.Select(ToItem));
             pageNumber = 1;
             Accounts.Clear();
             GetMore_();
@@ -95,13 +116,79 @@ namespace Jaldevo.Tramper.ViewModel.Account
         {
         }
 
-        public void AddFolder_() => OnPropertyChanged(nameof(AccountFolders));
+        /// <summary>
+        /// The row of a stored account.
+        /// </summary>
+        public static AccountItem ToItem(StoredRecord<AccountData> record) => new AccountItem
+        {
+            Id = record.Id,
+            Name = record.Value.name ?? record.Value.Name,
+            Aliases = record.Value.Aliases ?? new List<string>()
+        };
 
-        public void DeleteFolder_() => OnPropertyChanged(nameof(AccountFolders));
+        /// <summary>
+        /// Whether the account meets every search condition: its name, and the person in charge
+        /// and e-mail among its values.
+        /// </summary>
+        private bool Matches(AccountData account)
+        {
+            if (!string.IsNullOrEmpty(AccountName) && (account.name ?? account.Name ?? string.Empty).IndexOf(AccountName, StringComparison.OrdinalIgnoreCase) < 0
+                && !(account.Aliases ?? new List<string>()).Any(alias => alias != null && alias.IndexOf(AccountName, StringComparison.OrdinalIgnoreCase) >= 0))
+                return false;
 
-        public void MoveFolder_() => OnPropertyChanged(nameof(AccountFolders));
+            return Holds(account.Pics, Pic) && Holds(account, Email);
+        }
 
-        public void RenameFolder_() => OnPropertyChanged(nameof(AccountFolders));
+        private void LoadFolders()
+        {
+            var folders = ServerStore.Folders(Kind).List().Select(ToFolder).ToList();
+            AccountFolders = folders.ToDictionary(f => f.Id);
+            Folders.Clear();
+            foreach (var folder in folders)
+                Folders.Add(folder);
+            OnPropertyChanged(nameof(AccountFolders));
+        }
+
+        /// <summary>
+        /// Makes a folder in the store, inside the selected one.
+        /// </summary>
+        public void AddFolder_()
+        {
+            ServerStore.Folders(Kind).Create(nameof(Folder), SelectedFolder.FolderId);
+            LoadFolders();
+        }
+
+        /// <summary>
+        /// Deletes the selected folder, with the folders under it, from the store.
+        /// </summary>
+        public void DeleteFolder_()
+        {
+            if (SelectedFolder.FolderId is int folderId)
+                ServerStore.Folders(Kind).Delete(folderId);
+            SelectedFolder = new AccountFolderValues();
+            LoadFolders();
+            Refresh_();
+        }
+
+        /// <summary>
+        /// Moves the selected folder to the top level.
+        /// </summary>
+        public void MoveFolder_()
+        {
+            if (SelectedFolder.FolderId is int folderId)
+                ServerStore.Folders(Kind).Move(folderId, null);
+            LoadFolders();
+        }
+
+        /// <summary>
+        /// Keeps the name the selected folder was given in the tree.
+        /// </summary>
+        public void RenameFolder_()
+        {
+            if (SelectedFolder.FolderId is int folderId && Folders.FirstOrDefault(f => f.Id == folderId) is Folder folder)
+                ServerStore.Folders(Kind).Rename(folderId, folder.Name);
+            LoadFolders();
+        }
 
         /// <summary>
         /// Shows the folder; null keeps the folder that is selected and clears the search.
@@ -145,29 +232,37 @@ namespace Jaldevo.Tramper.ViewModel.Account
         /// <summary>
         /// Deletes the accounts; one result per id.
         /// </summary>
-        public List<(int, Result<int>)> DeleteAccounts_(List<int> accountIds)
-        {
-            allAccounts.RemoveAll(a => accountIds.Contains(a.AccountId));
-            Refresh_();
-            return accountIds.Select(id => (id, new Result<int>(id))).ToList();
-        }
+        public List<(int, Result<int>)> DeleteAccounts_(List<int> accountIds) =>
+            Results(accountIds, id => ServerStore.Records<AccountData>(Kind).Delete(id));
 
         /// <summary>
         /// Moves the accounts into the selected folder; one result per id.
         /// </summary>
-        public List<(int, Result<int>)> MoveAccounts_(List<int> accountIds)
+        public List<(int, Result<int>)> MoveAccounts_(List<int> accountIds) =>
+            Results(accountIds, id => ServerStore.Records<AccountData>(Kind).Move(id, SelectedFolder.FolderId));
+
+        /// <summary>
+        /// Runs the change on each account and lists the accounts again; an account the store does
+        /// not hold gets an error.
+        /// </summary>
+        private List<(int, Result<int>)> Results(List<int> accountIds, Func<int, bool> change)
         {
+            var results = accountIds.Distinct()
+                .Select(id => (id, change(id) ? new Result<int>(id) : new Result<int>(string.Format("Account {0} was not found.", id))))
+                .ToList();
             Refresh_();
-            return accountIds.Select(id => (id, new Result<int>(id))).ToList();
+            return results;
         }
 
         /// <summary>
-        /// The account that the account report prints.
+        /// The account that the account report prints, as the store keeps it.
         /// </summary>
         public AccountData CreateAccountReport(int accountId)
         {
-            var account = allAccounts.FirstOrDefault(a => a.AccountId == accountId);
-            return new AccountData { Id = accountId, Name = account?.Name, Aliases = account?.Aliases ?? new List<string>() };
+            var account = ServerStore.Records<AccountData>(Kind).Get(accountId) ?? new AccountData();
+            account.Id = accountId;
+            account.Name = account.Name ?? account.name;
+            return account;
         }
 
         /// <summary>

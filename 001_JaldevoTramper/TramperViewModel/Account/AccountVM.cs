@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Account;
 
 namespace Jaldevo.Tramper.ViewModel.Account
@@ -33,23 +34,55 @@ namespace Jaldevo.Tramper.ViewModel.Account
 
         public void SetSaveNewFolderId(int? saveNewFolderId) => SaveNewFolderId = saveNewFolderId;
 
+        /// <summary>
+        /// Loads the account from the store; a new account (no id, or one the store does not hold)
+        /// starts with the name given.
+        /// </summary>
         public void Load(int? accountId, string accountName)
         {
-            Account = TramperAccountList.FirstOrDefault(a => accountId != null && a.accountId == accountId)
+            Account = (accountId is int id ? ServerStore.Records<AccountData>(AccountListVM.Kind).Get(id) : null)
                 ?? new AccountData { accountId = accountId, name = accountName };
+            Account.accountId = Account.accountId ?? Account.Id;
+            Account.Id = Account.accountId;
+            Account.name = Account.name ?? Account.Name;
+            TramperAccountList.Clear();
+            TramperAccountList.Add(Account);
             OnPropertyChanged(nameof(Account));
         }
 
+        /// <summary>
+        /// Saves the account in the store, a new one into the folder it is made in, and keeps the
+        /// id the store gives it.
+        /// </summary>
         public void Save()
         {
-            if (Account != null && !TramperAccountList.Contains(Account))
-                TramperAccountList.Add(Account);
+            if (Account == null)
+                return;
+
+            Account.Name = Account.name;
+            var id = ServerStore.Records<AccountData>(AccountListVM.Kind).Save(Account, Account.accountId, IsExistAccountId ? null : SaveNewFolderId);
+            Account.accountId = id;
+            Account.Id = id;
+            OnPropertyChanged(nameof(Account));
+            OnPropertyChanged(nameof(IsExistAccountId));
         }
 
         public void DeleteRelation(RelationInfo relationInfo) => Relations.Remove(relationInfo);
 
+        /// <summary>
+        /// Moves the account's persons in charge to the account given, in the store.
+        /// </summary>
         public void MovePic(int accountId)
         {
+            var store = ServerStore.Records<AccountData>(AccountListVM.Kind);
+            var target = store.Get(accountId);
+            if (Account == null || target == null)
+                return;
+
+            target.Pics.AddRange(Account.Pics);
+            store.Save(target, accountId);
+            Account.Pics.Clear();
+            Save();
         }
 
         public void UpdateGmtOffset(double? gmtOffset)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.Search;
@@ -10,12 +11,22 @@ using Jaldevo.Tramper.Types.Search;
 namespace Jaldevo.Tramper.ViewModel.Bunker
 {
     /// <summary>
-    /// The portal's list of single and blended bunkers. The bunker database is not rebuilt: the
-    /// lists start empty and nothing is read or deleted on a server.
+    /// The portal's list of single and blended bunkers: the store's "Bunker" records, each a
+    /// SingleBunker or a BlendedBunker kept with its type.
     /// </summary>
     public class BunkerListVM : PortalListVM
     {
         private const int PageSize = 100;
+
+        /// <summary>
+        /// The kind under which the store keeps the bunkers.
+        /// </summary>
+        public const string Kind = nameof(Bunker);
+
+        /// <summary>
+        /// The bunkers of the store; their values are SingleBunker or BlendedBunker.
+        /// </summary>
+        public static RecordStore<object> Store => ServerStore.Records<object>(Kind);
 
         private readonly List<BunkerItem> allBunkers = new List<BunkerItem>();
 
@@ -42,6 +53,15 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// </summary>
         public void Refresh()
         {
+            allBunkers.Clear();
+            foreach (var record in Store.List())
+            {
+                if (record.Value is SingleBunker single)
+                    allBunkers.Add(new BunkerItem { Id = record.Id, Name = single.Name, BunkerName = single.Name, ReferenceBunkerRevisionId = single.ReferenceBunkerRevisionId, BlendType = BunkerBlendType.SingleBunker });
+                else if (record.Value is BlendedBunker blended)
+                    allBunkers.Add(new BunkerItem { Id = record.Id, Name = blended.Name, BunkerName = blended.Name, BlendType = BunkerBlendType.BlendedBunker });
+            }
+
             Fill(SingleBunkers, BunkerBlendType.SingleBunker, SingleOrderField, SingleOrderDirection, SingleBunkerCount);
             Fill(BlendedBunkers, BunkerBlendType.BlendedBunker, BlendedOrderField, BlendedOrderDirection, BlendedBunkerCount);
         }
@@ -109,8 +129,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             var results = new List<Tuple<int, Result<int>>>();
             foreach (var id in bunkerIds)
             {
-                allBunkers.RemoveAll(b => b.BunkerId == id);
-                results.Add(Tuple.Create(id, new Result<int>(id)));
+                results.Add(Tuple.Create(id, Store.Delete(id) ? new Result<int>(id) : new Result<int>(string.Format("Bunker {0} was not found.", id))));
             }
 
             Refresh();
@@ -118,10 +137,26 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         }
 
         /// <summary>
-        /// Keeps the list's settings when its window closes; the lists keep no settings of their own.
+        /// Keeps the list's settings (search and order of each list) when its window closes, for
+        /// the next list the program opens.
         /// </summary>
         public void ApplySettings()
         {
+            lastSettings = (SearchValue, SingleOrderField, SingleOrderDirection, BlendedOrderField, BlendedOrderDirection);
+        }
+
+        private static (string, BunkerOrderField, OrderDirection, BunkerOrderField, OrderDirection)? lastSettings;
+
+        public BunkerListVM()
+        {
+            if (lastSettings is var (searchValue, singleField, singleDirection, blendedField, blendedDirection))
+            {
+                SearchValue = searchValue;
+                SingleOrderField = singleField;
+                SingleOrderDirection = singleDirection;
+                BlendedOrderField = blendedField;
+                BlendedOrderDirection = blendedDirection;
+            }
         }
 
         private void Fill(ObservableCollection<BunkerItem> list, BunkerBlendType blendType, BunkerOrderField orderField, OrderDirection direction, int count)

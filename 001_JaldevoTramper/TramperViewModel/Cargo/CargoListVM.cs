@@ -3,17 +3,22 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Cargo;
 using Jaldevo.Tramper.Types.Search;
 
 namespace Jaldevo.Tramper.ViewModel.Cargo
 {
     /// <summary>
-    /// The portal's list of cargoes. The cargo database is not rebuilt: the list starts empty and
-    /// nothing is read or saved on a server.
+    /// The portal's list of cargoes (the store's "Cargo" records) and their folders.
     /// </summary>
     public class CargoListVM : PortalListVM, IDisposable
     {
+        /// <summary>
+        /// The kind under which the store keeps the cargoes and their folders.
+        /// </summary>
+        public const string Kind = "Cargo";
+
         private readonly List<CargoItem> allCargoes = new List<CargoItem>();
         private int pageNumber = 1;
         private int fetchCount = 100;
@@ -60,6 +65,11 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
         /// </summary>
         public void Refresh()
         {
+            LoadFolders();
+            allCargoes.Clear();
+            allCargoes.AddRange(ServerStore.Records<CargoData>(Kind).List(SelectedFolder?.Id)
+                .Select(r => new CargoItem { Id = r.Id, Name = r.Value.Name }));
+
             IEnumerable<CargoItem> items = allCargoes.Where(c => string.IsNullOrEmpty(CargoName)
                 || (c.Name ?? string.Empty).IndexOf(CargoName, StringComparison.OrdinalIgnoreCase) >= 0);
 
@@ -99,23 +109,48 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
             Refresh();
         }
 
+        /// <summary>
+        /// Makes the folder in the store and shows it.
+        /// </summary>
         public void AddFolder(string name)
         {
-            var folder = new Folder { Id = Folders.Count == 0 ? 1 : Folders.Max(f => f.Id) + 1, Name = name };
-            Folders.Add(folder);
+            var folder = ToFolder(ServerStore.Folders(Kind).Create(name));
+            LoadFolders();
             SelectFolder(folder);
         }
 
+        /// <summary>
+        /// Deletes the folder, with the folders under it, from the store.
+        /// </summary>
         public void DeleteFolder(Folder folder)
         {
-            Folders.Remove(folder);
-            if (SelectedFolder == folder)
+            ServerStore.Folders(Kind).Delete(folder.Id);
+            if (SelectedFolder?.Id == folder.Id)
                 SelectedFolder = null;
             OnPropertyChanged(nameof(Folders));
             Refresh();
         }
 
-        public void RenameFolder() => OnPropertyChanged(nameof(Folders));
+        /// <summary>
+        /// Keeps the name the selected folder was given in the tree.
+        /// </summary>
+        public void RenameFolder()
+        {
+            if (SelectedFolder != null)
+                ServerStore.Folders(Kind).Rename(SelectedFolder.Id, SelectedFolder.Name);
+            OnPropertyChanged(nameof(Folders));
+            Refresh();
+        }
+
+        private void LoadFolders()
+        {
+            var folders = ServerStore.Folders(Kind).List().Select(ToFolder).ToList();
+            Folders.Clear();
+            foreach (var folder in folders)
+                Folders.Add(folder);
+            if (SelectedFolder != null)
+                SelectedFolder = folders.FirstOrDefault(f => f.Id == SelectedFolder.Id) ?? SelectedFolder;
+        }
 
         public void SortBy(CargoOrderField orderField, OrderDirection orderDirection)
         {
@@ -137,20 +172,26 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
         /// <summary>
         /// Deletes the cargoes; one result per id.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> Delete(List<int> cargoIds)
-        {
-            allCargoes.RemoveAll(c => cargoIds.Contains(c.Id));
-            Refresh();
-            return cargoIds.Select(id => (id, new Result<int>(id))).ToList();
-        }
+        public IEnumerable<(int, Result<int>)> Delete(List<int> cargoIds) =>
+            Results(cargoIds, id => ServerStore.Records<CargoData>(Kind).Delete(id));
 
         /// <summary>
         /// Moves the cargoes into the selected folder; one result per id.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> Move(List<int> cargoIds)
+        public IEnumerable<(int, Result<int>)> Move(List<int> cargoIds) =>
+            Results(cargoIds, id => ServerStore.Records<CargoData>(Kind).Move(id, SelectedFolder?.Id));
+
+        /// <summary>
+        /// Runs the change on each cargo and lists the cargoes again; a cargo the store does not
+        /// hold gets an error.
+        /// </summary>
+        private IEnumerable<(int, Result<int>)> Results(List<int> cargoIds, Func<int, bool> change)
         {
+            var results = cargoIds.Distinct()
+                .Select(id => (id, change(id) ? new Result<int>(id) : new Result<int>(string.Format("Cargo {0} was not found.", id))))
+                .ToList();
             Refresh();
-            return cargoIds.Select(id => (id, new Result<int>(id))).ToList();
+            return results;
         }
 
         public void Dispose()

@@ -1,11 +1,11 @@
 using System;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Cargo;
 
 namespace Jaldevo.Tramper.ViewModel.Cargo
 {
     /// <summary>
-    /// View model of the cargo window. The cargo database is not rebuilt: the cargo is taken from
-    /// what the window was opened with, and saving only tells that it was saved.
+    /// View model of the cargo window: the cargo as the store keeps it (kind "Cargo").
     /// </summary>
     public class CargoVM
     {
@@ -28,13 +28,23 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
 
         public bool IsReadOnly { get; }
 
+        /// <summary>
+        /// Loads the cargo from the store; a new cargo (no id, or one the store does not hold)
+        /// starts with the name it was opened with.
+        /// </summary>
         public void Load()
         {
-            Cargo = new CargoData { Id = cargoInfo?.Id, Name = cargoInfo?.Name };
+            Cargo = (cargoInfo?.Id is int id ? ServerStore.Records<CargoData>(CargoListVM.Kind).Get(id) : null)
+                ?? new CargoData { Id = cargoInfo?.Id, Name = cargoInfo?.Name };
         }
 
+        /// <summary>
+        /// Saves the cargo in the store, a new one into its folder, keeps the id the store gives
+        /// it and tells that it was saved.
+        /// </summary>
         public void Save()
         {
+            Cargo.Id = ServerStore.Records<CargoData>(CargoListVM.Kind).Save(Cargo, Cargo.Id, FolderId);
             Saved?.Invoke(this, EventArgs.Empty);
         }
     }

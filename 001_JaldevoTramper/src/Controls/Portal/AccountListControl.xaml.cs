@@ -126,6 +126,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         public void InitializeViewModel(AccountListVM vm = null)
         {
             this.viewModel = vm ?? new AccountListVM();
+            folderControl.CurrentFoldertPool = viewModel.Folders;
             DataContext = viewModel;
         }
 
@@ -184,7 +185,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void FolderControl_MoveFolderEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.MoveFolder_());
         private void FolderControl_RenameEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.RenameFolder_());
 
-        private void FolderControl_SelectEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.SetSelectedFolder_(null));
+        private void FolderControl_SelectEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.SetSelectedFolder_(new AccountFolderValues { FolderId = folderControl.SelectedFolder }));
 
         #endregion
 

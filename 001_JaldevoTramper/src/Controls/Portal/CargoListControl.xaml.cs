@@ -155,6 +155,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             // With no view model passed in, the control creates its own.
             viewModel = vm ?? new();
+            folderControl.CurrentFoldertPool = viewModel.Folders;
 
             ucCargoList.DataContext = viewModel;
         }
@@ -264,8 +265,8 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             Interaction.Invoke(() =>
             {
-                // Passing null reloads using the folder currently selected in the folder tree.
-                viewModel.SelectFolder(null);
+                // The folder selected in the folder tree; none reloads the folder shown.
+                viewModel.SelectFolder(viewModel.Folders.FirstOrDefault(folder => folder.Id == folderControl.SelectedFolder));
             });
         }
 

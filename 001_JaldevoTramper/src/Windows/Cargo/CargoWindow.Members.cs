@@ -11,15 +11,18 @@ public partial class CargoWindow
     /// Opens a cargo of the portal's cargo list; a null id opens a new cargo.
     /// </summary>
     public CargoWindow(Window owner, int? cargoId, CargoListVM cargoListVM)
-        : this(CreateViewModel(cargoId), new WindowPosition(owner, WindowStartupLocation.CenterOwner), null, true)
+        : this(CreateViewModel(cargoId, cargoListVM?.SelectedFolder?.Id), new WindowPosition(owner, WindowStartupLocation.CenterOwner), null, true)
     {
+        // The list shows the cargo once it is saved.
+        if (cargoListVM != null)
+            viewModel.Saved += (sender, e) => cargoListVM.Refresh();
     }
 
     public CargoVM ViewModel => viewModel;
 
-    private static CargoVM CreateViewModel(int? cargoId)
+    private static CargoVM CreateViewModel(int? cargoId, int? folderId)
     {
-        var vm = new CargoVM(new CargoInfo(cargoId, null), null, false);
+        var vm = new CargoVM(new CargoInfo(cargoId, null), folderId, false);
         vm.Load();
         return vm;
     }
