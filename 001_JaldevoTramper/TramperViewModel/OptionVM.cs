@@ -11,7 +11,17 @@ namespace Jaldevo.Tramper.ViewModel
         public event PropertyChangedEventHandler PropertyChanged;
 
         public OptionDialogType OptionDialogType { get; private set; }
-        public UserOptionData UserOptionData { get; private set; } = new UserOptionData();
+        /// <summary>
+        /// The running options are read first, so that they hold what the program started with;
+        /// the dialog edits the user's saved options.
+        /// </summary>
+        public OptionVM()
+        {
+            _ = UserOptionData.Current;
+            UserOptionData = UserOptionData.Read();
+        }
+
+        public UserOptionData UserOptionData { get; private set; }
         public NetworkOptionSetting NetworkOptionSetting { get; } = new NetworkOptionSetting();
 
         /// <summary>
@@ -24,10 +34,16 @@ namespace Jaldevo.Tramper.ViewModel
         }
 
         /// <summary>
-        /// No option store is rebuilt, so the options stay as the dialog holds them.
+        /// Keeps the edited options in the local settings and gives them to the running program;
+        /// the view model then holds the running options, whose restart items keep their values
+        /// until the next start.
         /// </summary>
         public void SaveUserOption()
         {
+            UserOptionData.Save();
+            UserOptionData.ApplyTo(UserOptionData.Current);
+            UserOptionData = UserOptionData.Current;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(UserOptionData)));
         }
     }
 }

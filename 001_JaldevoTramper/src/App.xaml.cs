@@ -64,6 +64,8 @@ public partial class App
 		// its main page is the server-based one, whose data the store serves.
 		AppDomain.CurrentDomain.SetData("StartArgs", e.Args);
 		AppDomain.CurrentDomain.SetData("ShowFullScreen_Portal", true);
+		// The user's options are read from the local settings before any window uses them.
+		_ = Jaldevo.Tramper.ViewModel.UserOptionData.Current;
 		ShowAttributes(e.Args);
 		StartSignInWindow();
 		StartOther();
