@@ -150,7 +150,15 @@ namespace Jaldevo.Tramper.Windows
             Mouse.OverrideCursor = isSearching ? Cursors.Wait : null;
         }
 
-        private (string, int) FindServer() => FindNisServer();
+        /// <summary>
+        /// The address and port of the NIS server, as its answer to NisFinder's discovery request
+        /// gives them: the first address it lists.
+        /// </summary>
+        private (string, int) FindServer()
+        {
+            NisFinder.FindServerResponse response = NisFinder.FindServerIp.Send();
+            return (response.ipList.First(), response.port);
+        }
 
         private bool IsOpenedWorkbookWindow() => GetWorkbookWindows(true).Any();
 
