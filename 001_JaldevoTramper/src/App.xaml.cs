@@ -369,6 +369,7 @@ public partial class App
 			: StringTable2.StringResolver(62669);
 
 		CrashReportContentSetter.Set(dialog, ex, userName, (string)FormatLookup.Get(ExceptionFormatProvider.Get(ex), StringTable2.StringResolver(63237)));
+		dialog.ShowDialog();
 	}
 
 	private void SaveCrashLogs(Exception ex, int saveLimit = 30)

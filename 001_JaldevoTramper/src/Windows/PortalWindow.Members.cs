@@ -254,13 +254,25 @@ namespace Jaldevo.Tramper.Windows
 
         internal Controls.Portal.Statistics.StatisticsControl StatisticsTabControl => GetStatisticsControl();
 
-        private VesselListControl GetVesselControl() => GetVesselListControl();
+        private VesselListControl GetVesselControl() => ShowListTab(GetVesselListControl());
 
-        private AccountListControl GetAddressBookControl() => GetAccountListControl();
+        private AccountListControl GetAddressBookControl() => ShowListTab(GetAccountListControl());
 
-        private PortDaListControl GetPortDaControl() => GetPortDaListControl();
+        private PortDaListControl GetPortDaControl() => ShowListTab(GetPortDaListControl());
 
-        private CargoListControl GetCargoControl() => GetCargoListControl();
+        private CargoListControl GetCargoControl() => ShowListTab(GetCargoListControl());
+
+        /// <summary>
+        /// A list the tools menu opens lives in its main tab: that tab is shown.
+        /// </summary>
+        private T ShowListTab<T>(T list) where T : FrameworkElement
+        {
+            if (list.Parent is BackstageTabItem tab)
+            {
+                bvMain.SelectedTab = tab;
+            }
+            return list;
+        }
 
         /// <summary>
         /// Builds the list of the selected main tab on its first selection, then refreshes the tab.
@@ -279,7 +291,8 @@ namespace Jaldevo.Tramper.Windows
             else if (tab == tiStatistics) GetStatisticsControl();
             else if (tab == tiVesselList || tab == mtiVessel) GetVesselListControl();
             else if (tab == tiPortDaList || tab == mtiPortDa) GetPortDaListControl();
-            BvMain_SelectedTabChanged(sender, e);
+            // On idle, so that the tab and the list just built are loaded when RefreshTab checks them.
+            InvokeOnIdle((s, args) => BvMain_SelectedTabChanged(sender, e));
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -337,7 +350,11 @@ namespace Jaldevo.Tramper.Windows
                     TryCreateWorkbookIndexForNewUser();
                     CheckNewAntiPiracyOption();
                     TryUploadVesselForNewUser();
-                    await RefreshTab(bvMain.SelectedTab as BackstageTabItem);
+                    // The portal opens on its home page; a tab already chosen is refreshed.
+                    if (bvMain.SelectedTab == null)
+                        bvMain.SelectedTab = tiHome;
+                    else
+                        await RefreshTab(bvMain.SelectedTab as BackstageTabItem);
                 }
                 catch (Exception ex)
                 {

@@ -10,7 +10,13 @@ namespace DevExpress.Xpf.Ribbon
     public class BackstageViewControl : Control
     {
         public ObservableCollection<BackstageItemBase> Items { get; } = new ObservableCollection<BackstageItemBase>();
-        public static readonly DependencyProperty SelectedTabProperty = DependencyProperty.Register(nameof(SelectedTab), typeof(BackstageTabItem), typeof(BackstageViewControl), new PropertyMetadata(default(BackstageTabItem), (d, e) => ((BackstageViewControl)d).SelectedTabChanged?.Invoke(d, new RibbonPropertyChangedEventArgs { OldValue = e.OldValue, NewValue = e.NewValue })));
+        public static readonly DependencyProperty SelectedTabProperty = DependencyProperty.Register(nameof(SelectedTab), typeof(BackstageTabItem), typeof(BackstageViewControl), new PropertyMetadata(default(BackstageTabItem), (d, e) =>
+        {
+            // The selected tab knows it is selected, as the tabs of the control it stands in for do.
+            if (e.OldValue is BackstageTabItem oldTab) oldTab.IsSelected = false;
+            if (e.NewValue is BackstageTabItem newTab) newTab.IsSelected = true;
+            ((BackstageViewControl)d).SelectedTabChanged?.Invoke(d, new RibbonPropertyChangedEventArgs { OldValue = e.OldValue, NewValue = e.NewValue });
+        }));
         public BackstageTabItem SelectedTab { get => (BackstageTabItem)GetValue(SelectedTabProperty); set => SetValue(SelectedTabProperty, value); }
         public static readonly DependencyProperty SelectedTabIndexProperty = DependencyProperty.Register(nameof(SelectedTabIndex), typeof(int), typeof(BackstageViewControl), new PropertyMetadata(default(int)));
         public int SelectedTabIndex { get => (int)GetValue(SelectedTabIndexProperty); set => SetValue(SelectedTabIndexProperty, value); }
