@@ -60,6 +60,12 @@ public partial class App
 	{
 		InitializeLog();
 		InitializeLib();
+		// The portal reads these under its own names (PortalWindow.BeginLoad, TryInitializeStartArgs):
+		// its main page is the server-based one, whose data the store serves.
+		AppDomain.CurrentDomain.SetData("StartArgs", e.Args);
+		AppDomain.CurrentDomain.SetData("ShowFullScreen_Portal", true);
+		// The user's options are read from the local settings before any window uses them.
+		_ = Jaldevo.Tramper.ViewModel.UserOptionData.Current;
 		ShowAttributes(e.Args);
 		StartSignInWindow();
 		StartOther();
@@ -363,6 +369,7 @@ public partial class App
 			: StringTable2.StringResolver(62669);
 
 		CrashReportContentSetter.Set(dialog, ex, userName, (string)FormatLookup.Get(ExceptionFormatProvider.Get(ex), StringTable2.StringResolver(63237)));
+		dialog.ShowDialog();
 	}
 
 	private void SaveCrashLogs(Exception ex, int saveLimit = 30)

@@ -5,7 +5,7 @@ using Jaldevo.Tramper.Types.Cargo;
 namespace Jaldevo.Tramper.ViewModel.Cargo
 {
     /// <summary>
-    /// View model of the cargo window: the cargo is read from and saved to the server's cargo records.
+    /// View model of the cargo window: the cargo as the store keeps it (kind "Cargo").
     /// </summary>
     public class CargoVM
     {
@@ -29,19 +29,24 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
         public bool IsReadOnly { get; }
 
         /// <summary>
-        /// The server's cargo records.
+        /// Loads the cargo from the store; a new cargo (no id, or one the store does not hold)
+        /// starts with the name it was opened with.
         /// </summary>
-        public static RecordStore<CargoData> Store => ServerStore.Records<CargoData>("Cargo");
-
         public void Load()
         {
-            Cargo = (cargoInfo?.Id is int id ? Store.Get(id) : null) ?? new CargoData { Id = cargoInfo?.Id, Name = cargoInfo?.Name };
+            Cargo = (cargoInfo?.Id is int id ? ServerStore.Records<CargoData>(CargoListVM.Kind).Get(id) : null)
+                ?? new CargoData { Id = cargoInfo?.Id, Name = cargoInfo?.Name };
         }
 
+        /// <summary>
+        /// Saves the cargo in the store, a new one into its folder, keeps the id the store gives
+        /// it and tells that it was saved.
+        /// </summary>
         public void Save()
         {
-            Cargo.Id = Cargo.Id > 0 ? Cargo.Id : Store.NextId;
-            Store.Save(Cargo, Cargo.Id, FolderId);
+            var store = ServerStore.Records<CargoData>(CargoListVM.Kind);
+            Cargo.Id = Cargo.Id > 0 ? Cargo.Id : store.NextId;
+            store.Save(Cargo, Cargo.Id, FolderId);
             Saved?.Invoke(this, EventArgs.Empty);
         }
     }

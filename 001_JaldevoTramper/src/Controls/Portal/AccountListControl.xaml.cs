@@ -126,11 +126,14 @@ namespace Jaldevo.Tramper.Controls.Portal
         public void InitializeViewModel(AccountListVM vm = null)
         {
             this.viewModel = vm ?? new AccountListVM();
+            folderControl.CurrentFoldertPool = viewModel.Folders;
             DataContext = viewModel;
         }
 
         public void Refresh()
         { viewModel.RefreshAccounts(); }
+
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh();
 
         private void LoadLayout()
         {
@@ -182,7 +185,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void FolderControl_MoveFolderEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.MoveFolder_());
         private void FolderControl_RenameEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.RenameFolder_());
 
-        private void FolderControl_SelectEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.SetSelectedFolder_(null));
+        private void FolderControl_SelectEvent(object sender, EventArgs e) => this.DispatcherAction(() => viewModel.SetSelectedFolder_(new AccountFolderValues { FolderId = folderControl.SelectedFolder }));
 
         #endregion
 

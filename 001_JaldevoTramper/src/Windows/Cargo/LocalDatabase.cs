@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Cargo;
 using Jaldevo.Tramper.ViewModel.Cargo;
 
@@ -11,6 +12,6 @@ public static class LocalDatabase
     /// </summary>
     public static IEnumerable<CargoData> GetCargoSimpleListOptionWithCache(bool refresh)
     {
-        return CargoVM.Store.All();
+        return ServerStore.Records<CargoData>(CargoListVM.Kind).All();
     }
 }
