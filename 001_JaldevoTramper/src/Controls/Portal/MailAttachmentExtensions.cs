@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 
 namespace Jaldevo.Tramper.Controls.Portal
@@ -6,9 +5,9 @@ namespace Jaldevo.Tramper.Controls.Portal
     public static class MailAttachmentExtensions
     {
         /// <summary>
-        /// Opens a new message in the user's default mail program that names the files.
+        /// Opens a new message in the user's default mail program with the files attached.
         /// </summary>
         public static void SendMailDefault(this string[] paths) =>
-            Jaldevo.Tramper.Windows.Vessel.EmailHelper.SendEmail(string.Empty, string.Join(Environment.NewLine, paths.Where(p => !string.IsNullOrEmpty(p))));
+            Jaldevo.App.MailService.OpenDraft(string.Empty, null, null, paths.Where(p => !string.IsNullOrEmpty(p)).ToArray());
     }
 }

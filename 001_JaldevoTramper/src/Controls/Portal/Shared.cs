@@ -1,5 +1,3 @@
-using System;
-using System.Diagnostics;
 using System.IO;
 
 namespace Jaldevo.Tramper.Controls.Portal
@@ -9,19 +7,11 @@ namespace Jaldevo.Tramper.Controls.Portal
         public static class SendMail
         {
             /// <summary>
-            /// Opens a new message in the user's mail program that names the file to send.
+            /// Opens a new message in the user's mail program with the file to send attached, under
+            /// the file's name.
             /// </summary>
-            public static void Send(string path)
-            {
-                var mailto = "mailto:?subject=" + Uri.EscapeDataString(Path.GetFileName(path ?? string.Empty)) + "&body=" + Uri.EscapeDataString(path ?? string.Empty);
-                try
-                {
-                    Process.Start(mailto);
-                }
-                catch (Exception)
-                {
-                }
-            }
+            public static void Send(string path) =>
+                Jaldevo.App.MailService.OpenDraft(Path.GetFileName(path ?? string.Empty), null, null, path);
         }
     }
 }

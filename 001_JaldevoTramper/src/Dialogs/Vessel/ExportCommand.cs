@@ -1,22 +1,17 @@
 using System.Windows;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using Microsoft.Win32;
+using Jaldevo.App.Windows;
 
 namespace Jaldevo.Tramper.Dialogs.Vessel
 {
     public static class ExportCommand
     {
         /// <summary>
-        /// Asks where to save the report and exports it there in <paramref name="format" />.
+        /// Asks where to save the report and exports it there in <paramref name="format" />; opens the
+        /// file afterwards when <paramref name="openAfterExport" />.
         /// </summary>
-        public static void ShowExport(Window owner, XtraReport report, ExportFormat format, bool openAfterExport)
-        {
-            var dialog = new SaveFileDialog { FileName = report.DisplayName, DefaultExt = format.ToString().ToLowerInvariant() };
-            if (dialog.ShowDialog(owner) == true)
-            {
-                report.ExportToPdf(dialog.FileName);
-            }
-        }
+        public static void ShowExport(Window owner, XtraReport report, ExportFormat format, bool openAfterExport) =>
+            owner.ExportReport(report, report.DisplayName, null, format, openAfterExport);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress ReportPrintTool: holds values and raises events only.
+// Stand-in for DevExpress ReportPrintTool: prints the report's document (the stand-in's plain text).
 namespace DevExpress.XtraReports.UI
 {
     public class ReportPrintTool
@@ -10,6 +10,8 @@ namespace DevExpress.XtraReports.UI
 
         public XtraReport Report { get; }
 
-        public void Print() { }
+        public void Print() => Report.Document.Print(false);
+
+        public void PrintDialog() => Report.Document.Print(true);
     }
 }

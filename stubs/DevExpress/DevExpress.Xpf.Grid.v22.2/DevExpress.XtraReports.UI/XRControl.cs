@@ -1,4 +1,5 @@
-// Stand-in for DevExpress XRControl: holds values and raises events only.
+// Stand-in for DevExpress XRControl: holds its values; the stand-in engine (DocumentBuilder) applies
+// its bindings and raises its print events.
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Drawing;
@@ -8,7 +9,9 @@ namespace DevExpress.XtraReports.UI
 {
     public class XRControl : Component, IBrickOwner
     {
-        private readonly XRControlCollection controls = new XRControlCollection();
+        private readonly XRControlCollection controls;
+
+        public XRControl() { controls = new XRControlCollection(this); }
 
         public string Name { get; set; }
         public virtual string Text { get; set; }
@@ -79,12 +82,8 @@ namespace DevExpress.XtraReports.UI
         public XRControlCollection Controls => controls;
         public XRControl FindControl(string name, bool ignoreCase)
         {
-            var children = new System.Collections.Generic.List<XRControl>();
-            foreach (XRControl control in controls) children.Add(control);
-            if (this is XtraReportBase report)
-                foreach (Band band in report.Bands) children.Add(band);
             var comparison = ignoreCase ? System.StringComparison.OrdinalIgnoreCase : System.StringComparison.Ordinal;
-            foreach (XRControl child in children)
+            foreach (XRControl child in ChildControls)
             {
                 if (string.Equals(child.Name, name, comparison)) return child;
                 var found = child.FindControl(name, ignoreCase);
@@ -92,6 +91,13 @@ namespace DevExpress.XtraReports.UI
             }
             return null;
         }
+
+        /// <summary>
+        /// The controls this one holds, in their order: its controls, a table's rows, a row's cells,
+        /// a report's bands.
+        /// </summary>
+        internal virtual System.Collections.Generic.IEnumerable<XRControl> ChildControls => controls;
+
         public XRControl Parent { get; set; }
         public XtraReportBase Report
         {
@@ -106,6 +112,9 @@ namespace DevExpress.XtraReports.UI
 
         public event BeforePrintEventHandler BeforePrint;
         public event PrintOnPageEventHandler PrintOnPage;
+
+        internal void RaiseBeforePrint(CancelEventArgs e) => BeforePrint?.Invoke(this, e);
+        internal void RaisePrintOnPage(PrintOnPageEventArgs e) => PrintOnPage?.Invoke(this, e);
 
         protected virtual VisualBrick CreateBrick(VisualBrick[] childrenBricks) => new VisualBrick(this);
 

@@ -4,7 +4,11 @@ namespace DevExpress.XtraReports.UI
 {
     public class XRTable : XRControl, ISupportInitialize
     {
-        public XRTableRowCollection Rows { get; } = new XRTableRowCollection();
+        public XRTable() { Rows = new XRTableRowCollection(this); }
+
+        public XRTableRowCollection Rows { get; }
+
+        internal override System.Collections.Generic.IEnumerable<XRControl> ChildControls => System.Linq.Enumerable.Concat<XRControl>(Rows, Controls);
         public ProcessHiddenCellMode ProcessHiddenCellMode { get; set; }
         public ProcessHiddenCellMode ProcessHiddenCellContent
         {

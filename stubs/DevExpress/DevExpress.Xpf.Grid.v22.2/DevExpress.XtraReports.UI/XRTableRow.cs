@@ -4,7 +4,11 @@ namespace DevExpress.XtraReports.UI
     public class XRTableRow : XRControl
     {
         public double Weight { get; set; } = 1;
-        public XRTableCellCollection Cells { get; } = new XRTableCellCollection();
+        public XRTableRow() { Cells = new XRTableCellCollection(this); }
+
+        public XRTableCellCollection Cells { get; }
+
+        internal override System.Collections.Generic.IEnumerable<XRControl> ChildControls => System.Linq.Enumerable.Concat<XRControl>(Cells, Controls);
         public XRTable Table => Parent as XRTable;
     }
 }

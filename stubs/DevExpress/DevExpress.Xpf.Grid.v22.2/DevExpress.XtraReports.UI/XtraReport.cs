@@ -1,4 +1,8 @@
-// Stand-in for DevExpress XtraReport: holds values and raises events only.
+// Stand-in for DevExpress XtraReport. It does not lay out or draw pages: CreateDocument runs the report's
+// own code as the engine would (DocumentBuilder: data, print events, bindings) and keeps the texts its
+// controls got; the exports write those texts into the file named (PlainTextDocument, which says at
+// its top that it is the stand-in's plain text), the preview opens them as a text file, the print
+// prints them.
 using System;
 using System.Drawing.Printing;
 using DevExpress.Drawing;
@@ -30,14 +34,41 @@ namespace DevExpress.XtraReports.UI
 
         public XRWatermark Watermark { get; } = new XRWatermark();
 
-        public void CreateDocument() { }
+        private PlainTextDocument document;
 
-        public void ExportToPdf(string path) { }
-        public void ShowPreview() { }
+        /// <summary>
+        /// Runs the report: binds it to its data, raises its, its bands' and controls' print events and
+        /// applies the bindings; the document it makes is one page of plain text.
+        /// </summary>
+        public void CreateDocument()
+        {
+            document = new PlainTextDocument(DisplayName ?? Name ?? GetType().Name, DocumentBuilder.Build(this));
+            Pages.Clear();
+            Pages.Add(new Page());
+        }
+
+        /// <summary>The document made, made first when it is not yet (as the engine does on export and print).</summary>
+        internal PlainTextDocument Document
+        {
+            get
+            {
+                if (document == null)
+                    CreateDocument();
+                return document;
+            }
+        }
+
+        public void ExportToPdf(string path) => Document.Write(path, "PDF");
+        public void ExportToXls(string path) => Document.Write(path, "XLS");
+        public void ExportToXlsx(string path) => Document.Write(path, "XLSX");
+        public void ExportToCsv(string path) => Document.Write(path, "CSV", true);
+        public void ExportToText(string path) => Document.Write(path, "text");
+        public void ShowPreview() => Document.Show();
+        // The stand-in keeps no localized property values, so there is nothing to apply for a culture.
         public void ApplyLocalization(string cultureName) { }
 
         public PageList Pages { get; } = new PageList();
 
-        public void PrintDialog() { }
+        public void PrintDialog() => Document.Print(true);
     }
 }

@@ -1,9 +1,7 @@
-using System;
-using System.Diagnostics;
-using System.IO;
 using System.Windows;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 
 namespace Jaldevo.Tramper.Controls.Portal.Statistics
@@ -19,12 +17,11 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
             ExportCommand.ShowExport(owner, report, format, openAfterExport);
 
         /// <summary>
-        /// Exports the report to a file in the temporary folder and opens a new mail with the subject given.
+        /// Exports the report in the format to a file named after the report (or the subject) in the
+        /// temporary folder and opens a new mail to the recipient with the subject given and that file
+        /// attached; opens the file too when <paramref name="openAfterExport" />.
         /// </summary>
-        public static void SendEmail(Window owner, XtraReport report, string subject, string recipient, ExportFormat format, bool openAfterExport)
-        {
-            report.ExportToPdf(Path.Combine(Path.GetTempPath(), (report.DisplayName ?? subject) + ".pdf"));
-            Process.Start("mailto:" + recipient + "?subject=" + Uri.EscapeDataString(subject));
-        }
+        public static void SendEmail(Window owner, XtraReport report, string subject, string recipient, ExportFormat format, bool openAfterExport) =>
+            report.ExportAndMail(report.DisplayName ?? subject, subject, null, recipient, format, true, openAfterExport);
     }
 }

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Windows;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
+using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.Report.Statistics;
 using Jaldevo.Tramper.ViewModel.Statistics;
@@ -27,11 +26,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
         /// <summary>
         /// Exports under <paramref name="fileName" />; the folder, when given, is where the save dialog starts.
         /// </summary>
-        public static void ShowExport(this XtraReport report, Window owner, string fileName, string folder, ExportFormat format, bool openAfterExport)
-        {
-            report.DisplayName = Path.GetFileNameWithoutExtension(fileName);
-            ExportCommand.ShowExport(owner, report, format, openAfterExport);
-        }
+        public static void ShowExport(this XtraReport report, Window owner, string fileName, string folder, ExportFormat format, bool openAfterExport) =>
+            owner.ExportReport(report, fileName, folder, format, openAfterExport);
 
         public static void ShowPreviewDialog(this XtraReport report, Window owner) => report.ShowPreview();
 
@@ -39,12 +35,10 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
             ExportCommand.ShowExport(owner, report, ExportFormat.Pdf, true);
 
         /// <summary>
-        /// Exports the report to a PDF file in the temporary folder and opens a new mail with the subject given.
+        /// Exports the report to a PDF file named after the subject in the temporary folder and opens a
+        /// new mail with the subject given and that file attached.
         /// </summary>
-        public static void ExportToPdfAndRequestMail(this XtraReport report, Window owner, string subject)
-        {
-            report.ExportToPdf(Path.Combine(Path.GetTempPath(), subject + ".pdf"));
-            Process.Start("mailto:?subject=" + System.Uri.EscapeDataString(subject));
-        }
+        public static void ExportToPdfAndRequestMail(this XtraReport report, Window owner, string subject) =>
+            report.ExportAndMail(subject, subject, null, null, ExportFormat.Pdf, true, false);
     }
 }
