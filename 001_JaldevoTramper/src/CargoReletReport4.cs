@@ -36,6 +36,17 @@ public class CargoReletReport4 : DevExpress.XtraReports.UI.XtraReport, Jaldevo.A
     }
 
     /// <summary>
+    /// The analysis of the view model, which is the data source; the parameters and titles come from
+    /// its sheet and the user's options.
+    /// </summary>
+    public CargoReletReport4(Jaldevo.Tramper.ViewModel.Estimation.CargoReletAnalysisVM viewModel)
+    {
+        this.InitializeComponent();
+        this.objectDataSource1.DataSource = viewModel;
+        this.ApplyOptions(viewModel.SheetData, Jaldevo.Tramper.Types.OptionSettings.Instance.PersonalOptions);
+    }
+
+    /// <summary>
     /// Fills the report parameters and titles from the user's options and the analysed sheet. Run
     /// it before the document is created, because the bound labels read parameter values when they
     /// print.

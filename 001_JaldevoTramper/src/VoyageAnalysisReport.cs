@@ -169,6 +169,16 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
     public string Company { get; set; }
 
     /// <summary>
+    /// The analysis of the view model, which is the data source; the parameters and caption come
+    /// from its sheet and the user's options.
+    /// </summary>
+    public VoyageAnalysisReport(Jaldevo.Tramper.ViewModel.Estimation.VoyageAnalysisVM viewModel) {
+        this.InitializeComponent();
+        this.voyageDataSource.DataSource = viewModel;
+        this.InitBind(viewModel.SheetData, Jaldevo.Tramper.Types.OptionSettings.Instance.PersonalOptions);
+    }
+
+    /// <summary>
     /// Fills the report parameters and caption before printing. parameter1 to parameter4 come only
     /// from the options. parameter6, parameter7 and Company come from the sheet first and fall back
     /// to the options. parameter5 and parameter8 are not set here.

@@ -61,10 +61,5 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public CargoReletSheet QuantityApply(int rowHandle) => Items.Count > rowHandle && rowHandle >= 0 ? SheetData : null;
 
         public CargoReletSheet InteractiveApply() => SheetData;
-
-        /// <summary>
-        /// The rows, as the source of the printed analysis.
-        /// </summary>
-        public object GetCargoReletReportSource() => Items;
     }
 }

@@ -74,10 +74,5 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public VoyageSheet SaveBunkerCalculatedColumn(int rowHandle) => rowHandle >= 0 ? SheetData : null;
 
         public VoyageSheet SaveInteractiveData() => SheetData;
-
-        /// <summary>
-        /// The rows, as the source of the printed analysis.
-        /// </summary>
-        public object GetPrintReport() => Items;
     }
 }

@@ -1,3 +1,6 @@
+using System.Drawing;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
 using Jaldevo.Tramper.ViewModel.Vessel;
@@ -5,11 +8,45 @@ using Jaldevo.Tramper.ViewModel.Vessel;
 namespace Jaldevo.Tramper.Dialogs.Vessel
 {
     /// <summary>
-    /// The printed CII of a vessel: a picture of its CII tab.
+    /// The printed CII of a vessel: the vessel's name, a picture of its CII tab and, below it, the
+    /// yearly CII records of the view model (year, rating, distance, CO2 emission, attained CII).
     /// </summary>
     public class VesselCiiReport : XtraReport
     {
-        public ImageSource Image { get; private set; }
+        private readonly XRPictureBox picture = new XRPictureBox
+        {
+            Name = "picture",
+            LocationFloat = new PointFloat(0F, 30F),
+            SizeF = new SizeF(650F, 900F),
+            Sizing = ImageSizeMode.ZoomImage,
+        };
+
+        public VesselCiiReport()
+        {
+            var title = new XRLabel { Name = "title", LocationFloat = new PointFloat(0F, 0F), SizeF = new SizeF(650F, 25F) };
+            title.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "'CII ' + [Vessel.Name]"));
+            var reportHeader = new ReportHeaderBand { Name = "reportHeader", HeightF = 940F };
+            reportHeader.Controls.AddRange(new XRControl[] { title, picture });
+
+            var recordHeader = new ReportHeaderBand { Name = "recordHeader", HeightF = 25F };
+            recordHeader.Controls.Add(ReportRows.Create(null, 2, "Year", "Rating", "Distance", "CO2 emission", "Attained CII"));
+            var recordDetail = new DetailBand { Name = "recordDetail", HeightF = 25F };
+            recordDetail.Controls.Add(ReportRows.Create("{0:N2}", 2, "[Year]", "[CiiRatingType]", "[Distance]", "[Co2Emission]", "[AttainedCii]"));
+            var records = new DetailReportBand { Name = "records", DataMember = nameof(VesselCiiVM.Items), Level = 0 };
+            records.Bands.AddRange(new Band[] { recordHeader, recordDetail });
+
+            Bands.AddRange(new Band[] { new TopMarginBand(), reportHeader, new DetailBand { HeightF = 0F }, records, new BottomMarginBand() });
+            DisplayName = "VesselCii";
+        }
+
+        /// <summary>
+        /// The picture of the vessel's CII tab that the report shows.
+        /// </summary>
+        public ImageSource Image
+        {
+            get => picture.ImageSource;
+            private set => picture.ImageSource = value;
+        }
 
         public static VesselCiiReport Create(VesselCiiVM viewModel, ImageSource image) => new VesselCiiReport { DataSource = viewModel, Image = image };
 

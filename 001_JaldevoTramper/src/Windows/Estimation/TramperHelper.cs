@@ -1,15 +1,18 @@
 using System.Windows;
+using DevExpress.XtraReports.UI;
+using Jaldevo.App;
 
 namespace Jaldevo.Tramper.Helpers
 {
     public static class TramperHelper
     {
         /// <summary>
-        /// Shows a report of the source. No report engine is rebuilt here, so there is no document to
-        /// show.
+        /// Shows the print preview of the report that <paramref name="reportSource" /> is.
         /// </summary>
         public static void DocumentShow(Window owner, object reportSource)
         {
+            if (reportSource is XtraReport report)
+                PrintService.PreviewAndPrint(owner, report, 100);
         }
     }
 }

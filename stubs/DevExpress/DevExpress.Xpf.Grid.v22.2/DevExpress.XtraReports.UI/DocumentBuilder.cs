@@ -50,23 +50,27 @@ namespace DevExpress.XtraReports.UI
                 int count = report is DetailReportBand detail ? detail.ReportPrintOptions.DetailCountOnEmptyDataSource : 1;
                 rows = Enumerable.Repeat(master?.GetCurrentRow(), Math.Max(count, 0)).ToList();
                 report.ResolvedDataSource = master?.ResolvedDataSource;
+                report.ResolvedDataMember = master?.ResolvedDataMember;
             }
-            else if (master != null && (source == null || ReferenceEquals(source, master.DataSource)))
+            else if (master != null && (source == null || ReferenceEquals(source, master.DataSource) || ReferenceEquals(source, master.ResolvedDataSource)))
             {
-                // The master's data: the member is read from the master's current row.
-                string relative = StripPrefix(member, master.DataMember);
+                // The master's data: the member (a full path, or one under the master's) is read from the master's current row.
+                string relative = StripPrefix(member, master.ResolvedDataMember);
                 if (string.IsNullOrEmpty(relative))
-                    rows = DataPath.GetRows(master.DataSource, master.DataMember);
+                    rows = master.Rows.ToList();
                 else if (DataPath.TryGetValue(master.GetCurrentRow(), relative, out object value))
                     rows = DataPath.ToRows(value);
                 else
-                    rows = DataPath.GetRows(master.DataSource, member);
+                    rows = DataPath.GetRows(master.ResolvedDataSource, member);
                 report.ResolvedDataSource = master.ResolvedDataSource;
+                report.ResolvedDataMember = string.IsNullOrEmpty(relative) ? master.ResolvedDataMember
+                    : string.IsNullOrEmpty(master.ResolvedDataMember) ? relative : master.ResolvedDataMember + "." + relative;
             }
             else
             {
                 rows = DataPath.GetRows(source, member);
                 report.ResolvedDataSource = source;
+                report.ResolvedDataMember = member;
             }
 
             if (!string.IsNullOrWhiteSpace(report.FilterString))
@@ -242,7 +246,7 @@ namespace DevExpress.XtraReports.UI
                         Parameter target = subreport.ReportSource.Parameters[binding.ParameterName];
                         if (target != null)
                             target.Value = binding.DataSource is Parameter parameter ? parameter.Value
-                                : MemberValue(subreport.Report, subreport, StripPrefix(binding.DataMember, subreport.Report?.DataMember));
+                                : MemberValue(subreport.Report, subreport, StripPrefix(binding.DataMember, subreport.Report?.ResolvedDataMember));
                     }
                     items.Add(new PrintedItem(top, left, Build(subreport.ReportSource)));
                     return;
@@ -330,9 +334,9 @@ namespace DevExpress.XtraReports.UI
                 object value;
                 if (binding.DataSource is Parameter parameter)
                     value = parameter.Value;
-                else if (binding.DataSource == null || report == null || ReferenceEquals(binding.DataSource, report.DataSource))
+                else if (binding.DataSource == null || report == null || ReferenceEquals(binding.DataSource, report.DataSource) || ReferenceEquals(binding.DataSource, report.ResolvedDataSource))
                 {
-                    string member = StripPrefix(binding.DataMember, report?.DataMember);
+                    string member = StripPrefix(binding.DataMember, report?.ResolvedDataMember);
                     if (!DataPath.TryGetValue(report?.GetCurrentRow(), member, out value))
                         value = MemberValue(report, control, member.Substring(member.IndexOf('.') + 1));
                 }

@@ -23,6 +23,9 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The data source the rows came from, after the engine resolved it.</summary>
         internal object ResolvedDataSource { get; set; }
 
+        /// <summary>The full data member of the rows, from the resolved data source.</summary>
+        internal string ResolvedDataMember { get; set; }
+
         public int CurrentRowIndex { get; set; }
         public int RowCount => Rows.Count;
 

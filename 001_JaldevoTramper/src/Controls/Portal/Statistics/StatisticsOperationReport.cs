@@ -2,40 +2,34 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpf.Grid;
 using DevExpress.XtraPrinting.Drawing;
-using DevExpress.XtraReports.UI;
+using Jaldevo.Tramper.Report.Statistics;
+using Jaldevo.Tramper.Types.Search.Statistics;
 using Jaldevo.Tramper.ViewModel.Statistics;
 
 namespace Jaldevo.Tramper.Controls.Portal.Statistics
 {
     /// <summary>
-    /// The printed operation statistics: the table's rows in the columns given, the search conditions and the charts.
+    /// The printed operation statistics: the <see cref="StatisticsReport" /> of the table's rows in the
+    /// columns given, with the charts, titled after the search's period and dates.
     /// </summary>
-    public class StatisticsOperationReport : XtraReport
+    public class StatisticsOperationReport : StatisticsReport
     {
         public StatisticsOperationReport(StatisticsTableViewData viewData, StatisticsOperationSearchModel searchModel, List<GridColumn> columns, IEnumerable<ImageSource> charts, int maxTableColumnCount, bool isExport)
+            : base(viewData, ToSearchOption(searchModel), columns, charts.ToList(), maxTableColumnCount, isExport)
         {
-            ViewData = viewData;
             SearchModel = searchModel;
-            Columns = columns;
-            Charts = charts.ToList();
-            MaxTableColumnCount = maxTableColumnCount;
-            IsExport = isExport;
-            DataSource = viewData.Items;
         }
-
-        public StatisticsTableViewData ViewData { get; }
 
         public StatisticsOperationSearchModel SearchModel { get; }
 
-        public List<GridColumn> Columns { get; }
-
-        public List<ImageSource> Charts { get; }
-
-        public int MaxTableColumnCount { get; }
-
         /// <summary>
-        /// Set when the report is made for a file rather than for print.
+        /// The search's period and dates, which the report's title is made of.
         /// </summary>
-        public bool IsExport { get; }
+        private static StatisticsSearchOption ToSearchOption(StatisticsOperationSearchModel searchModel) => new StatisticsSearchOption
+        {
+            SearchTime = searchModel.PeriodType,
+            FromDate = searchModel.StartDateTime,
+            ToDate = searchModel.EndDateTime,
+        };
     }
 }
