@@ -47,12 +47,12 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             ExportCommand.ShowExport(this, report, exportFormat, false);
 
         /// <summary>
-        /// Exports the report under <paramref name="fileName" /> for a mail to attach.
+        /// Exports the report under <paramref name="fileName" /> and opens a new mail to <paramref name="mailTo" /> with it attached.
         /// </summary>
         private void SendDocumentToOsrs(DevExpress.XtraReports.UI.XtraReport report, string fileName, string mailTo, DevExpress.XtraPrinting.ExportFormat exportFormat, bool showExportLogo)
         {
             report.DisplayName = fileName;
-            ExportCommand.ShowExport(this, report, exportFormat, false);
+            report.ExportAndMail(fileName, fileName, null, mailTo, exportFormat, true, false);
         }
 
         /// <summary>
