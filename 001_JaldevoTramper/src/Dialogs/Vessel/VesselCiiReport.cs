@@ -3,6 +3,7 @@ using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
+using Jaldevo.Tramper.Report;
 using Jaldevo.Tramper.ViewModel.Vessel;
 
 namespace Jaldevo.Tramper.Dialogs.Vessel
@@ -23,17 +24,12 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
 
         public VesselCiiReport()
         {
-            var title = new XRLabel { Name = "title", LocationFloat = new PointFloat(0F, 0F), SizeF = new SizeF(650F, 25F) };
-            title.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "'CII ' + [Vessel.Name]"));
+            var title = ReportRows.Label(0F, 0F, "'CII ' + [Vessel.Name]");
             var reportHeader = new ReportHeaderBand { Name = "reportHeader", HeightF = 940F };
             reportHeader.Controls.AddRange(new XRControl[] { title, picture });
 
-            var recordHeader = new ReportHeaderBand { Name = "recordHeader", HeightF = 25F };
-            recordHeader.Controls.Add(ReportRows.Create(null, 2, "Year", "Rating", "Distance", "CO2 emission", "Attained CII"));
-            var recordDetail = new DetailBand { Name = "recordDetail", HeightF = 25F };
-            recordDetail.Controls.Add(ReportRows.Create("{0:N2}", 2, "[Year]", "[CiiRatingType]", "[Distance]", "[Co2Emission]", "[AttainedCii]"));
-            var records = new DetailReportBand { Name = "records", DataMember = nameof(VesselCiiVM.Items), Level = 0 };
-            records.Bands.AddRange(new Band[] { recordHeader, recordDetail });
+            var records = ReportRows.List(0, null, nameof(VesselCiiVM.Items), null, null, new[] { "Year", "Rating", "Distance", "CO2 emission", "Attained CII" },
+                "{0:N2}", 2, "[Year]", "[CiiRatingType]", "[Distance]", "[Co2Emission]", "[AttainedCii]");
 
             Bands.AddRange(new Band[] { new TopMarginBand(), reportHeader, new DetailBand { HeightF = 0F }, records, new BottomMarginBand() });
             DisplayName = "VesselCii";

@@ -11,6 +11,12 @@ namespace Jaldevo.Tramper.Report.Operation
     /// </summary>
     public class BunkerExpenseMainReport : XtraReport
     {
+        public BunkerExpenseMainReport()
+        {
+            ReportRows.AddList(this, "Bunker expenses", new[] { "Bunker", "Quantity", "Price", "Amount" }, "{0:N2}", 1,
+                "[BunkerType]", "[Quantity]", "[Price]", "[CalculatedAmountWithoutAdditionalCost]");
+        }
+
         public BunkerPrice PriceBasis { get; set; }
 
         public CurrencyRateData CurrencyRateData { get; set; }

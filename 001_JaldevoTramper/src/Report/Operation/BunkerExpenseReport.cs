@@ -10,6 +10,8 @@ namespace Jaldevo.Tramper.Report.Operation
     {
         public BunkerExpenseReport(TimeCharterVM timeCharterVM, bool showTitle)
         {
+            ReportRows.AddList(this, showTitle ? "Bunker expenses" : null, new[] { "Bunker", "Quantity", "Price", "Amount" }, "{0:N2}", 1,
+                "[BunkerType]", "[Quantity]", "[Price]", "[CalculatedAmountWithoutAdditionalCost]");
             ShowTitle = showTitle;
             DataSource = timeCharterVM?.OTSBunker;
         }

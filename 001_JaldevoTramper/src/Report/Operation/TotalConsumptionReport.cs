@@ -11,6 +11,7 @@ namespace Jaldevo.Tramper.Report.Operation
     {
         public TotalConsumptionReport(TimeCharterVM timeCharterVM)
         {
+            ReportRows.AddList(this, "Total consumption", new[] { "Consumption", "Total" }, "{0:N2}", 1, "[Name]", "[Value]");
             Parameters.Add(new Parameter { Name = "pDecimalPlace", Type = typeof(string), Value = string.Empty });
             DataSource = timeCharterVM?.ConsumptionSummaryVMList;
         }

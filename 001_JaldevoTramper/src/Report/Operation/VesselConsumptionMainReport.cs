@@ -9,6 +9,11 @@ namespace Jaldevo.Tramper.Report.Operation
     /// </summary>
     public class VesselConsumptionMainReport : XtraReport
     {
+        public VesselConsumptionMainReport()
+        {
+            ReportRows.AddList(this, "Main engine consumption", new[] { "Consumption" }, null, 1, "[Name]");
+        }
+
         public BunkerSupplyType SupplyType { get; set; }
 
         /// <summary>

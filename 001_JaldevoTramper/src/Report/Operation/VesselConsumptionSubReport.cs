@@ -9,6 +9,11 @@ namespace Jaldevo.Tramper.Report.Operation
     /// </summary>
     public class VesselConsumptionSubReport : XtraReport
     {
+        public VesselConsumptionSubReport()
+        {
+            ReportRows.AddList(this, "Sub engine consumption", new[] { "Consumption" }, null, 1, "[Name]");
+        }
+
         public BunkerSupplyType SupplyType { get; set; }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace Jaldevo.Tramper.Report.Operation
         /// </summary>
         public VesselConsumptionTimeCharterSubreport(IList<VesselSpeedConsumptionItem> items, BunkerSupplyType supplyType, StyleUsing parentStyleUsing)
         {
+            ReportRows.AddList(this, "Main engine consumption", new[] { "Consumption" }, null, 1, "[Name]");
             this.parentStyleUsing = parentStyleUsing;
             SupplyType = supplyType;
             DataSource = items;

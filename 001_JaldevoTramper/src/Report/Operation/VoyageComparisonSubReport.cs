@@ -16,6 +16,7 @@ namespace Jaldevo.Tramper.Report.Operation
         /// </summary>
         public VoyageComparisonSubReport(IList<VesselSpeedConsumptionItem> items, BunkerSupplyType supplyType, bool visible)
         {
+            ReportRows.AddList(this, "Consumption", new[] { "Consumption" }, null, 1, "[Name]");
             SupplyType = supplyType;
             DataSource = items;
             Visible = visible && items != null && items.Count > 0;
