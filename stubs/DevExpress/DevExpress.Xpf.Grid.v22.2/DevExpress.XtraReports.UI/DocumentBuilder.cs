@@ -405,6 +405,8 @@ namespace DevExpress.XtraReports.UI
         {
             if (propertyName == "Text")
             {
+                // The control keeps the bound value itself too, which the report's handlers read back.
+                control.Value = value;
                 string format = string.IsNullOrEmpty(formatString) ? control.TextFormatString : formatString;
                 if (value == null)
                     control.Text = (control as XRLabel)?.NullValueText ?? string.Empty;
