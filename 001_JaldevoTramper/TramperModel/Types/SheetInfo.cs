@@ -21,5 +21,10 @@ namespace Jaldevo.Tramper.Types
         public string Folder { get; set; }
 
         public string GetFolder() => Folder;
+
+        /// <summary>
+        /// The sheet itself, where the sheet information is kept with its workbook.
+        /// </summary>
+        public ISheet Sheet { get; set; }
     }
 }

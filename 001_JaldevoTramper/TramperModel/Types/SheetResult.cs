@@ -118,15 +118,17 @@ namespace Jaldevo.Tramper.Types
         }
 
         /// <summary>
-        /// The profit the sheet's figures give: for a time charter the sub hire less the head hire
-        /// over the head charter party's duration, less the cost of the priced bunkers; for a cargo
-        /// relet the sub net freights less the head net freights. A voyage sheet holds no freight,
-        /// so its profit is not known (null), nor is that of a time charter without a duration.
+        /// The profit the sheet's figures give: for a voyage its worked-out result; for a time
+        /// charter the sub hire less the head hire over the head charter party's duration, less the
+        /// cost of the priced bunkers; for a cargo relet the head charterer's net freights less the
+        /// sub owner's. A time charter without a duration has no known profit (null).
         /// </summary>
         public static decimal? GetProfit(ISheet sheet)
         {
             switch (sheet)
             {
+                case VoyageSheet voyage:
+                    return (decimal)voyage.VoyageResultSection.ResultPlus.Profit;
                 case TimeCharterSheet timeCharter:
                     var duration = timeCharter.HeadCp.Duration;
                     if (duration == null)
@@ -135,10 +137,81 @@ namespace Jaldevo.Tramper.Types
                     double bunker = timeCharter.BunkerExpense.BunkerPrices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
                     return (decimal)(hire - bunker);
                 case CargoReletSheet cargoRelet:
-                    return (decimal)cargoRelet.CargoSection.Cargos.Sum(cargo => cargo.SubCp.NetFreight - cargo.HeadCp.NetFreight);
+                    return (decimal)cargoRelet.CargoSection.Cargos.Sum(cargo => cargo.HeadCp.NetFreight - cargo.SubCp.NetFreight);
                 default:
                     return null;
             }
+        }
+
+        /// <summary>
+        /// Works out the sheet's results from what is entered in it: a voyage's result figures and
+        /// bunker rows; a cargo relet's net freights (quantity times freight less the commission
+        /// and brokerage rates), commissions and profit; a time charter's bunker quantities and
+        /// prices, revenue, expense and profit.
+        /// </summary>
+        public static void Calculate(ISheet sheet)
+        {
+            switch (sheet)
+            {
+                case VoyageSheet voyage:
+                    voyage.VoyageResultSection.ResultPlus.Calculate(voyage);
+                    break;
+                case CargoReletSheet cargoRelet:
+                    CalculateCargoRelet(cargoRelet);
+                    break;
+                case TimeCharterSheet timeCharter:
+                    CalculateTimeCharter(timeCharter);
+                    break;
+            }
+        }
+
+        private static void CalculateCargoRelet(CargoReletSheet sheet)
+        {
+            double headFreight = 0, subFreight = 0, headComm = 0, subComm = 0, headBrokerage = 0, subBrokerage = 0;
+            foreach (var cargo in sheet.CargoSection.Cargos.Where(cargo => cargo != null))
+            {
+                foreach (var cp in new[] { cargo.HeadCp, cargo.SubCp })
+                {
+                    var freight = cargo.Quantity.GetValueOrDefault() * cp.Freight.GetValueOrDefault();
+                    var comm = freight * cp.AddComm.Rate.GetValueOrDefault() / 100;
+                    var brokerage = freight * cp.Brokerage.Rate.GetValueOrDefault() / 100;
+                    cp.NetFreight = freight - comm - brokerage;
+                    if (cp == cargo.HeadCp) { headFreight += freight; headComm += comm; headBrokerage += brokerage; }
+                    else { subFreight += freight; subComm += comm; subBrokerage += brokerage; }
+                }
+            }
+            var result = sheet.Result;
+            result.HeadResult.Commission.Value = headComm;
+            result.HeadResult.Brokerage.Value = headBrokerage;
+            result.SubResult.Commission.Value = subComm;
+            result.SubResult.Brokerage.Value = subBrokerage;
+            var otherIncome = sheet.OtherData?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
+            var otherExpense = sheet.OtherData?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
+            result.TotalRevenue.Value = headFreight - headComm - headBrokerage + otherIncome;
+            result.TotalExpense.Value = subFreight - subComm - subBrokerage + otherExpense;
+            result.Profit.Value = result.TotalRevenue.Value - result.TotalExpense.Value;
+        }
+
+        private static void CalculateTimeCharter(TimeCharterSheet sheet)
+        {
+            var prices = sheet.BunkerExpense.BunkerPrices;
+            foreach (var row in sheet.Items)
+            {
+                var price = prices.Items.FirstOrDefault(item => item.BunkerType == row.BunkerType);
+                if (price == null)
+                    prices.Items.Add(price = new BunkerPriceItem { BunkerType = row.BunkerType, UnitPrice = new Currency.CurrencyData(row.UnitPrice) });
+                if (row.UnitPrice?.Value == null)
+                    row.UnitPrice = new Currency.CurrencyData(price.UnitPrice);
+                row.Price = row.Quantity.GetValueOrDefault() * row.UnitPrice.Value.GetValueOrDefault();
+                price.Quantity = sheet.Items.Where(item => item.BunkerType == row.BunkerType).Sum(item => item.Quantity.GetValueOrDefault());
+                price.Price = price.Quantity * price.UnitPrice.Value.GetValueOrDefault();
+            }
+            var duration = sheet.HeadCp.Duration.GetValueOrDefault();
+            var bunker = prices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
+            sheet.Summary.Revenue.Value = sheet.SubCp.Hire.Rate.GetValueOrDefault() * duration;
+            sheet.Summary.Expense.Value = sheet.HeadCp.Hire.Rate.GetValueOrDefault() * duration + bunker;
+            sheet.Summary.Profit.Value = (double?)GetProfit(sheet);
+            sheet.Summary.CharterBase.Value = duration > 0 ? (sheet.Summary.Revenue.Value - bunker) / duration : null;
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace Jaldevo.Tramper.Types
 {
     /// <summary>
-    /// An estimation workbook: its id, title, the company it is made for and its vessel.
+    /// An estimation workbook: its id, title, the company it is made for, its vessel and its sheets.
     /// </summary>
     public class Workbook
     {
@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Types
         public string CompanyCode { get; set; }
 
         public VesselData Vessel { get; set; }
+
+        /// <summary>
+        /// The sheets in tab order: each sheet with its id and name.
+        /// </summary>
+        public System.Collections.Generic.List<SheetInfo> Sheets { get; set; } = new System.Collections.Generic.List<SheetInfo>();
     }
 }

@@ -26,17 +26,42 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public void SetExtraCosts(double? extraCosts)
         {
-            VoyageExpenseVM.ExtraCosts = extraCosts;
+            VoyageSheet.VoyageResultSection.ExtraCosts = extraCosts;
+            Calculate();
         }
 
         public void SetAddComm(double? addComm)
         {
-            VoyageExpenseVM.AddComm = addComm;
+            VoyageSheet.VoyageResultSection.AddCommRate = addComm;
+            Calculate();
         }
 
         public void SetBrokerageRate(double? brokerageRate)
         {
-            VoyageExpenseVM.BrokerageRate = brokerageRate;
+            VoyageSheet.VoyageResultSection.BrokerageRate = brokerageRate;
+            Calculate();
+        }
+
+        /// <summary>
+        /// Works out the sheet's result and puts its figures in the expense and result columns.
+        /// </summary>
+        public void Calculate()
+        {
+            var result = VoyageSheet.VoyageResultSection.ResultPlus;
+            result.Calculate(VoyageSheet);
+            var expense = VoyageExpenseVM;
+            var section = VoyageSheet.VoyageResultSection;
+            expense.ExtraCosts = section.ExtraCosts;
+            expense.AddComm = section.AddCommRate;
+            expense.BrokerageRate = section.BrokerageRate;
+            expense.C_Comm = result.Commission;
+            expense.Brokerage = result.Brokerage;
+            expense.FreightTax = result.FreightTax;
+            expense.BunkerExpense = result.BunkerCost;
+            expense.PortCharge = result.PortCharge;
+            expense.UnitHire = VoyageSheet.Hire.Rate;
+            expense.CharterBase = result.Tce;
+            OnPropertyChanged(nameof(VoyageExpenseVM));
         }
     
         public bool IsEdit { get; set; }
@@ -330,9 +355,24 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The sheet is shown again with the unit price of the bunker type changed.
+        /// The sheet's price of the bunker type takes the unit price entered in its expense row,
+        /// and the result is worked out again.
         /// </summary>
-        public void UpdateBunkerExpenseUnitPrice(Jaldevo.Types.BunkerType bunkerType) => OnPropertyChanged(nameof(VoyageSheet));
+        public void UpdateBunkerExpenseUnitPrice(Jaldevo.Types.BunkerType bunkerType)
+        {
+            var row = VoyageSheet.Items.FirstOrDefault(item => item.BunkerType == bunkerType);
+            if (row != null)
+            {
+                var prices = VoyageSheet.BunkerExpense.BunkerPrices.Items;
+                var price = prices.Find(item => item.BunkerType == bunkerType);
+                if (price == null)
+                    prices.Add(price = new Jaldevo.Tramper.Types.Bunker.BunkerPriceItem { BunkerType = bunkerType });
+                price.UnitPrice.Value = row.UnitPrice?.Value;
+                VoyageSheet.BunkerExpense.IsUnitPriceModified = true;
+            }
+            Calculate();
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
 
         public void UpdateRecentBunkerPrice() => OnPropertyChanged(nameof(VoyageSheet));
 

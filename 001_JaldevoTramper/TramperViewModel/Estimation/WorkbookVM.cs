@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
@@ -147,29 +148,178 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Loads the workbook of <see cref="WorkbookId" /> to be opened as the open type says. The
-        /// workbook store is not rebuilt, so no sheet is read.
+        /// The estimation workbooks of the store (kind "Workbook"; its folders are of that kind too).
+        /// </summary>
+        public static RecordStore<Workbook> Store => ServerStore.Records<Workbook>(nameof(Types.Workbook));
+
+        /// <summary>
+        /// Loads the workbook to be opened as the open type says: the one of <see cref="WorkbookId" />
+        /// from the store, else the one of <see cref="FileName" /> from its file. The load argument
+        /// is the type of the first sheet of a workbook that has none (a new one), or the id of the
+        /// sheet to select.
         /// </summary>
         public void Load(WorkbookOpenType openType, object loadArgument)
         {
             OpenType = openType;
+            IsReadOnly = openType == WorkbookOpenType.ReadOnly || openType == WorkbookOpenType.ReadOnlyFromAnother;
+            IsEditable = !IsReadOnly;
+            SheetVMs.Clear();
+            if (WorkbookId is int id)
+            {
+                var stored = Store.Find(id) ?? throw new InvalidOperationException("Workbook " + id + " is not in the store.");
+                Workbook = stored.Value;
+                Workbook.Id = id;
+                FolderId = stored.FolderId;
+                WorkbookName = Workbook.Title;
+                foreach (var sheetInfo in Workbook.Sheets)
+                    AddSheetVM(sheetInfo.Sheet, sheetInfo);
+            }
+            else if (FileName != null)
+            {
+                foreach (var sheet in Esd5Contents.Load(FileName).Sheets)
+                    AddSheetVM(sheet, null);
+            }
+            if (SheetVMs.Count == 0 && (loadArgument is SheetType || WorkbookId == null && FileName == null))
+                InsertSheet(0, loadArgument as SheetType? ?? SheetType.Voyage);
+            ActiveSheet = (loadArgument is int sheetId ? SheetVMs.FirstOrDefault(sheetVM => sheetVM.SheetId == sheetId) : null) ?? SheetVMs.FirstOrDefault();
+            Calculate();
+            IsModified = false;
+        }
+
+        private void AddSheetVM(ISheet sheet, SheetInfo sheetInfo)
+        {
+            var sheetVM = CreateSheetVM(sheet);
+            if (sheetVM == null)
+                return;
+            SetSheetIdentity(sheetVM, sheetInfo?.Id ?? sheet.ItemId, sheetInfo?.Name);
+            SheetVMs.Add(sheetVM);
+        }
+
+        private static void SetSheetIdentity(ISheetVM sheetVM, int? sheetId, string name)
+        {
+            switch (sheetVM)
+            {
+                case VoyageVM voyageVM:
+                    voyageVM.SheetId = sheetId;
+                    voyageVM.Name = name ?? voyageVM.Name;
+                    break;
+                case CargoReletVM cargoReletVM:
+                    cargoReletVM.SheetId = sheetId;
+                    cargoReletVM.Name = name ?? cargoReletVM.Name;
+                    break;
+                case TimeCharterVM timeCharterVM:
+                    timeCharterVM.SheetId = sheetId;
+                    timeCharterVM.Name = name ?? timeCharterVM.Name;
+                    break;
+            }
+            if (sheetVM.Sheet != null)
+                sheetVM.Sheet.ItemId = sheetId;
         }
 
         /// <summary>
-        /// Recalculates the sheets; tells the views that they changed.
+        /// Works out the results of every sheet from what is entered in it; tells the views that
+        /// they changed.
         /// </summary>
         public void Calculate()
         {
+            foreach (var sheetVM in SheetVMs)
+                CalculateSheet(sheetVM);
             SheetUpdated?.Invoke(this, EventArgs.Empty);
         }
 
+        private static void CalculateSheet(ISheetVM sheetVM)
+        {
+            if (sheetVM is VoyageVM voyageVM)
+                voyageVM.Calculate();
+            else if (sheetVM.Sheet != null)
+                SheetResult.Calculate(sheetVM.Sheet);
+        }
+
+        public WorkbookVM()
+        {
+            SheetVMs.CollectionChanged += (sender, e) =>
+            {
+                foreach (var sheetVM in e.OldItems?.OfType<INotifyPropertyChanged>() ?? Enumerable.Empty<INotifyPropertyChanged>())
+                    sheetVM.PropertyChanged -= SheetVM_PropertyChanged;
+                foreach (var sheetVM in e.NewItems?.OfType<INotifyPropertyChanged>() ?? Enumerable.Empty<INotifyPropertyChanged>())
+                    sheetVM.PropertyChanged += SheetVM_PropertyChanged;
+            };
+        }
+
         /// <summary>
-        /// Saves the workbook under the path; the workbook store is not rebuilt, so the path is
-        /// only kept as the workbook's file name.
+        /// The properties a sheet view model tells of when its sheet's data was edited.
+        /// </summary>
+        private static readonly HashSet<string> SheetDataProperties = new HashSet<string>
+        {
+            nameof(VoyageVM.VoyageSheet), nameof(CargoReletVM.Sheet), nameof(TimeCharterVM.Estimation),
+            "Laytime", "LoadableQuantity", nameof(TimeCharterVM.BunkerSection),
+        };
+
+        /// <summary>
+        /// An edit of a sheet: its result is worked out again, and the workbook has changes to save.
+        /// </summary>
+        private void SheetVM_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (!SheetDataProperties.Contains(e.PropertyName) || !(sender is ISheetVM sheetVM))
+                return;
+            CalculateSheet(sheetVM);
+            IsModified = true;
+            SheetUpdated?.Invoke(sheetVM, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Saves the workbook in the store under its id (a workbook without one gets the next id)
+        /// and in its folder; each sheet without an id gets the next one of the workbook.
+        /// </summary>
+        public void Save()
+        {
+            var nextSheetId = SheetVMs.Select(sheetVM => sheetVM.SheetId ?? 0).DefaultIfEmpty(0).Max() + 1;
+            foreach (var sheetVM in SheetVMs.Where(sheetVM => sheetVM.SheetId == null))
+                SetSheetIdentity(sheetVM, nextSheetId++, sheetVM.Name);
+            Workbook.Sheets = SheetVMs.Where(sheetVM => sheetVM.Sheet != null)
+                .Select(sheetVM => new SheetInfo { Id = sheetVM.SheetId, Name = sheetVM.Name, Sheet = sheetVM.Sheet }).ToList();
+            WorkbookId = Store.Save(Workbook, WorkbookId, FolderId);
+            OnSaved();
+        }
+
+        /// <summary>
+        /// Writes the workbook's sheets to the workbook file at the path, which becomes its file.
         /// </summary>
         public void SaveAs(string path, bool overwrite, bool openAfterSave)
         {
+            if (!overwrite && System.IO.File.Exists(path))
+                return;
+            var contents = new Esd5Contents();
+            contents.Items.AddRange(SheetVMs.Where(sheetVM => sheetVM.Sheet != null).Select(sheetVM => (object)sheetVM.Sheet));
+            contents.Save(path);
             FileName = path;
+            OnSaved();
+        }
+
+        /// <summary>
+        /// After a save: nothing is left unsaved, and the time charter sheets count as unchanged.
+        /// </summary>
+        private void OnSaved()
+        {
+            foreach (var timeCharterVM in SheetVMs.OfType<TimeCharterVM>())
+                timeCharterVM.HasChanged = false;
+            IsModified = false;
+        }
+
+        /// <summary>
+        /// Makes a workbook in the store in the folder, with a first sheet of the type when one is
+        /// given (or with copies of the sheets), and gives its id.
+        /// </summary>
+        public static int CreateNew(int? folderId, SheetType? sheetType, string title = null, IEnumerable<ISheet> sheets = null)
+        {
+            var workbookVM = new WorkbookVM { FolderId = folderId, WorkbookName = title };
+            workbookVM.Workbook.Title = title;
+            if (sheetType != null)
+                workbookVM.InsertSheet(0, sheetType.Value);
+            foreach (var sheet in sheets ?? Enumerable.Empty<ISheet>())
+                workbookVM.AddSheetVM(sheet, null);
+            workbookVM.Save();
+            return workbookVM.WorkbookId.Value;
         }
 
         /// <summary>
@@ -253,8 +403,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public int? SheetId => ActiveSheet?.SheetId;
 
         /// <summary>
-        /// The contract last loaded into the workbook, and the kind of sheet it was loaded as. The
-        /// sheet store is not rebuilt, so no sheet is built from it.
+        /// The contract last loaded into the workbook, and the kind of sheet it was loaded as.
         /// </summary>
         public Types.Contract.IContract LoadedContract { get; private set; }
 
@@ -298,7 +447,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// <summary>
         /// The workbook the view model edits.
         /// </summary>
-        public Workbook Workbook { get; } = new Workbook();
+        public Workbook Workbook { get; private set; } = new Workbook();
 
         public void OpenWorkbook(WorkbookOpenType openType, object loadArgument) => Load(openType, loadArgument);
 
@@ -372,14 +521,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public int? FolderId { get; private set; }
 
         /// <summary>
-        /// Saves the workbook as a new one under the name in the folder; the workbook store is not
-        /// rebuilt, so only the name and folder are kept.
+        /// Saves the workbook in the store as a new one (a new id) under the name in the folder.
         /// </summary>
         public void SaveNew(string workbookName, int folderId)
         {
             WorkbookName = workbookName;
             FolderId = folderId;
-            IsModified = false;
+            Workbook.Title = workbookName;
+            WorkbookId = null;
+            Save();
         }
         public bool CanEdit() => IsEditable;
 

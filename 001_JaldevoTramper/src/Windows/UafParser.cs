@@ -10,12 +10,13 @@ namespace Jaldevo.Tramper.Windows
     public class UafParser
     {
         /// <summary>
-        /// Opens a new workbook window and loads the file into it; <paramref name="isRecovery" />
+        /// Makes a new workbook of the file's sheets in the store, opens it and restores the file into it; <paramref name="isRecovery" />
         /// opens it as a recovered workbook.
         /// </summary>
         public IWorkbookWindow CreateWorkbook(Window owner, string filePath, bool isRecovery)
         {
-            var window = WorkbookWindow.OpenWorkbook(null, null, owner, isRecovery ? WorkbookOpenType.Recovery : WorkbookOpenType.ReadWrite);
+            var sheets = TramperFileHub.Esd5.Archive.Esd5ArchiveWriter.LoadContents(filePath).Sheets;
+            var window = WorkbookWindow.OpenWorkbook(Jaldevo.Tramper.ViewModel.Estimation.WorkbookVM.CreateNew(null, null, null, sheets), null, owner, isRecovery ? WorkbookOpenType.Recovery : WorkbookOpenType.ReadWrite);
             window.RestoreWorkbook(filePath);
             return window;
         }

@@ -14,6 +14,11 @@ public class CargoReletCargoCp
 
 	public CargoReletTerm DischargingTerm { get; set; } = new CargoReletTerm();
 
+	/// <summary>
+	/// The freight rate a unit of cargo; the net freight is worked out from it.
+	/// </summary>
+	public double? Freight { get; set; }
+
 	public double NetFreight { get; set; }
 
 	public string Account { get; set; }

@@ -1,9 +1,111 @@
+using System.Linq;
+using Jaldevo.Tramper.Types.Bunker;
+
 namespace Jaldevo.Tramper.Types.Voyage
 {
     /// <summary>
-    /// The result figures of a voyage sheet.
+    /// The result figures of a voyage sheet, worked out from what is entered in it.
     /// </summary>
     public class VoyageResult
     {
+        /// <summary>
+        /// The freight of the cargoes: quantity times freight rate.
+        /// </summary>
+        public double Revenue { get; set; }
+
+        public double Commission { get; set; }
+
+        public double Brokerage { get; set; }
+
+        public double FreightTax { get; set; }
+
+        public double BunkerCost { get; set; }
+
+        public double PortCharge { get; set; }
+
+        public double OtherExpense { get; set; }
+
+        public double OtherIncome { get; set; }
+
+        public double HireExpense { get; set; }
+
+        public double TotalExpense { get; set; }
+
+        public double Profit { get; set; }
+
+        public double SeaDays { get; set; }
+
+        public double PortDays { get; set; }
+
+        public double TotalDays { get; set; }
+
+        /// <summary>
+        /// The time charter equivalent: the voyage result before hire, a day; null without days.
+        /// </summary>
+        public double? Tce { get; set; }
+
+        /// <summary>
+        /// Works the figures out from the sheet: the cargoes' freight and commissions, the days at
+        /// sea (distance over speed) and in port (idle and work), the bunker rows (consumption a
+        /// day times days, times unit price), port charges, other costs and incomes and hire.
+        /// </summary>
+        public void Calculate(VoyageSheet sheet)
+        {
+            var section = sheet.VoyageResultSection;
+            var cargos = sheet.CargoSection.Cargos.Where(cargo => cargo != null).ToList();
+            Revenue = cargos.Sum(cargo => cargo.Revenue);
+            Commission = cargos.Sum(cargo => cargo.Revenue * cargo.AComm.GetValueOrDefault() / 100)
+                + Revenue * section.AddCommRate.GetValueOrDefault() / 100;
+            Brokerage = cargos.Sum(cargo => cargo.Revenue * cargo.Brokerage.GetValueOrDefault() / 100)
+                + Revenue * section.BrokerageRate.GetValueOrDefault() / 100;
+            FreightTax = cargos.Sum(cargo => cargo.Revenue * cargo.FrtTax.GetValueOrDefault() / 100);
+
+            var vessel = sheet.VesselSection;
+            var speeds = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
+            var consumptions = vessel.VesselConsumption.GetBunkerConsumptions(vessel.SpeedType).Where(item => item.BunkerType != null).ToList();
+            var quantities = consumptions.Select(item => item.BunkerType.Value).Distinct().ToDictionary(type => type, type => 0.0);
+            SeaDays = 0;
+            PortDays = 0;
+            foreach (var port in sheet.PortSection.Ports.Where(port => port != null && !port.IsDeleted))
+            {
+                var distance = port.Distance ?? port.SailDistance ?? 0;
+                var speed = port.Speed ?? (port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed);
+                var seaDays = speed > 0 ? distance / (speed * 24) : 0;
+                var idleDays = port.IdleDuration.GetValueOrDefault();
+                var workDays = port.WorkDuration.GetValueOrDefault();
+                SeaDays += seaDays;
+                PortDays += idleDays + workDays;
+                foreach (var item in consumptions)
+                    quantities[item.BunkerType.Value] += seaDays * (port.Laden ? item.Laden : item.Ballast).GetValueOrDefault()
+                        + idleDays * item.Idle.GetValueOrDefault() + workDays * item.Work.GetValueOrDefault();
+            }
+            TotalDays = SeaDays + PortDays;
+
+            foreach (var bunkerType in quantities.Keys.Where(type => sheet.Items.All(row => row.BunkerType != type)))
+                sheet.Items.Add(new BunkerExpense { BunkerType = bunkerType });
+            foreach (var row in sheet.Items)
+            {
+                if (!row.IsFixed && quantities.TryGetValue(row.BunkerType, out var quantity))
+                    row.Quantity = quantity;
+                if (row.UnitPrice?.Value == null && sheet.BunkerExpense.BunkerPrices.GetPrice(row.BunkerType) is BunkerPriceItem price)
+                    row.UnitPrice = new Currency.CurrencyData(price.UnitPrice);
+                row.Duration = TotalDays;
+                row.Price = row.Quantity.GetValueOrDefault() * row.UnitPrice?.Value.GetValueOrDefault() ?? 0;
+            }
+            sheet.UsedBunkerTypes.Clear();
+            sheet.UsedBunkerTypes.AddRange(sheet.Items.Where(row => !row.IsDummy).Select(row => row.BunkerType).Distinct());
+            BunkerCost = sheet.Items.Where(row => !row.IsDummy).Sum(row => row.Price.GetValueOrDefault());
+
+            PortCharge = sheet.PortSection.Ports.Where(port => port != null && !port.IsDeleted).Sum(port =>
+                port.PortChargeLumpSum ?? (port.PortCharge?.PortChargeItems.Count > 0 ? port.PortCharge.PortChargeItems.Sum(item => item.Amount.GetValueOrDefault()) : port.TotalPortChargeAmount));
+            OtherExpense = (sheet.Others?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0) + section.ExtraCosts.GetValueOrDefault();
+            OtherIncome = sheet.Others?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
+            HireExpense = sheet.Hire.Rate.GetValueOrDefault() * TotalDays;
+
+            var voyageExpense = Commission + Brokerage + FreightTax + BunkerCost + PortCharge + OtherExpense;
+            TotalExpense = voyageExpense + HireExpense;
+            Profit = Revenue + OtherIncome - TotalExpense;
+            Tce = TotalDays > 0 ? (Revenue + OtherIncome - voyageExpense) / TotalDays : (double?)null;
+        }
     }
 }

@@ -6,10 +6,20 @@ namespace Jaldevo.Tramper.Types.Voyage
     public class VoyageResultSection
     {
         /// <summary>
-        /// The summary the result plus dialog shows.
+        /// The result figures, as the result plus dialog shows them.
         /// </summary>
         public VoyageResult ResultPlus { get; set; } = new VoyageResult();
 
         public double? VesselSpeed { get; set; }
+
+        /// <summary>
+        /// The extra costs, the additional commission rate and the brokerage rate entered in the
+        /// result section (rates in percent of the freight).
+        /// </summary>
+        public double? ExtraCosts { get; set; }
+
+        public double? AddCommRate { get; set; }
+
+        public double? BrokerageRate { get; set; }
     }
 }

@@ -78,7 +78,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 			var workbook = e.Window;
 			if (workbook == null)
 			{
-				workbook = CreateWorkbook(null, null, pivotWindow, WorkbookOpenType.Editor);
+				workbook = CreateWorkbook(WorkbookVM.CreateNew(null, null), null, pivotWindow, WorkbookOpenType.Editor);
 			}
 
 			// The second argument is true only when a new window was just created to host the

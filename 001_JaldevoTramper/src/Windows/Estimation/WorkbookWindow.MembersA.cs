@@ -102,8 +102,12 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private T FindForm<T>() where T : Window => OwnedWindows.OfType<T>().FirstOrDefault();
 
+        /// <summary>
+        /// Opens the workbook; with neither a workbook nor a sheet id, a new workbook with a voyage
+        /// sheet is made in the store first and opened.
+        /// </summary>
         private static WorkbookWindow OpenWorkbookCore(int? workbookId, int? sheetId, Window pivotWindow, Types.WorkbookOpenType? openType) =>
-            CreateWorkbook(workbookId, sheetId, pivotWindow, openType);
+            CreateWorkbook(workbookId ?? (sheetId == null ? WorkbookVM.CreateNew(null, SheetType.Voyage) : (int?)null), sheetId, pivotWindow, openType);
 
         /// <summary>
         /// A window on the workbook of the option, opened as the option says and showing its sheet.
@@ -112,7 +116,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             : this(new WorkbookVM { WorkbookId = option.workbookId }, option.windowPosition)
         {
             OpenOperation += (sender, operationId) => viewModel.RequestOpenNewWindow(operationId);
-            viewModel.Load(option.workbookOpenType, option.sheetId);
+            viewModel.Load(option.workbookOpenType, option.createType ?? (object)option.sheetId);
             if (option.sheetId != null)
                 ActivateSheet(option.sheetId.Value);
         }

@@ -148,14 +148,14 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         /// <summary>
         /// Saves the workbook where it was opened from (a workbook opened from a file is written
-        /// back to it); tells that it was saved when asked to.
+        /// back to it, any other is kept in the store); tells that it was saved when asked to.
         /// </summary>
         private void Save(bool showStatus)
         {
-            viewModel.SaveAs(viewModel.FileName, true, false);
             if (viewModel.FileName != null)
-                WriteWorkbookFile(viewModel.FileName, viewModel.SheetVMs);
-            viewModel.IsModified = false;
+                viewModel.SaveAs(viewModel.FileName, true, false);
+            else
+                viewModel.Save();
             if (showStatus)
                 ShowSaveStatus();
         }

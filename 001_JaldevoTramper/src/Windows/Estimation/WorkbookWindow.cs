@@ -116,6 +116,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 			// The data context and viewModel must be set first, because the handlers attach to
 			// viewModel.
 			SetEventHandlers(attach: true);
+			NewWorkbookClick += new CreateWorkbookContext { estimation = this }.OnOpenWorkbookRequested;
 			windowPosition.Apply(this);
 			// Runs after windowPosition.Apply, so the values saved in the registry override the
 			// passed position.
