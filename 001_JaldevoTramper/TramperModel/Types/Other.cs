@@ -9,6 +9,7 @@ namespace Jaldevo.Tramper.Types
     /// <summary>
     /// Other incomes or other expenses of a sheet: the lines and their total.
     /// </summary>
+    [Newtonsoft.Json.JsonObject]
     public class Other : ObservableData, IEnumerable<OtherItem>
     {
         private double totalAmount;
@@ -25,6 +26,7 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// All the items: the fixed ones, then the flexible ones.
         /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
         public IEnumerable<OtherItem> Items => FixedItems.Concat(FlexibleItems);
 
         public IEnumerator<OtherItem> GetEnumerator() => Items.GetEnumerator();

@@ -25,6 +25,7 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// The sheet itself, where the sheet information is kept with its workbook.
         /// </summary>
+        [Newtonsoft.Json.JsonConverter(typeof(SheetJsonConverter))]
         public ISheet Sheet { get; set; }
     }
 }

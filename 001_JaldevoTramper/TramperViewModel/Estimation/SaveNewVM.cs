@@ -17,12 +17,27 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public Dictionary<string, int> Folders { get; } = new Dictionary<string, int>();
 
         /// <summary>
-        /// The folder list is kept by whoever fills <see cref="Folders" />; no folder server is
-        /// reached from here.
+        /// Reads the workbook folders of the store, each by its path (the names from the top
+        /// folder down, joined by a backslash).
         /// </summary>
         public void LoadFoldersNew()
         {
+            RefreshFolders();
+            Folders.Clear();
+            foreach (var folder in AllFolders.Values)
+                Folders[GetFolderPath(folder.Id)] = folder.Id;
         }
+
+        private string GetFolderPath(int folderId)
+        {
+            var names = new List<string>();
+            for (var folder = FolderStore.Get(folderId); folder != null && names.Count < 100; folder = folder.ParentId is int parentId ? FolderStore.Get(parentId) : null)
+                names.Insert(0, folder.Name);
+            return string.Join("\\", names);
+        }
+
+        private static Jaldevo.Tramper.Stubs.TramperServer.FolderStore FolderStore =>
+            Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Folders(nameof(Types.Workbook));
 
         public int? GetFolderId(string path)
         {
@@ -40,11 +55,13 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public Dictionary<int, Folder> AllFolders { get; } = new Dictionary<int, Folder>();
 
         /// <summary>
-        /// The folders are kept by whoever fills <see cref="AllFolders" />; no folder server is
-        /// reached from here.
+        /// Reads the workbook folders of the store again; the user may save in each of them.
         /// </summary>
         public void RefreshFolders()
         {
+            AllFolders.Clear();
+            foreach (var folder in FolderStore.List())
+                AllFolders[folder.Id] = new Folder { Id = folder.Id, Name = folder.Name, Permission = FolderPermission.CreateInsideFolder | FolderPermission.Edit, Flags = (int)(FolderPermission.CreateInsideFolder | FolderPermission.Edit) };
         }
     }
 }
