@@ -24,5 +24,21 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// The kind of row, as <see cref="ViewType" />.
         /// </summary>
         public BunkerSimulatorEmissionViewType ConsumptionType => ViewType;
+
+        /// <summary>
+        /// The bunker burnt, its carbon factor and the CO2 emitted (consumption times factor).
+        /// </summary>
+        private double? consumption;
+
+        public double? Consumption { get => consumption; set => SetField(ref consumption, value); }
+
+        private double? factor;
+
+        public double? Factor { get => factor; set => SetField(ref factor, value); }
+
+        private double? emission;
+
+        public double? Emission { get => emission; set => SetField(ref emission, value); }
+
     }
 }

@@ -31,5 +31,26 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// The price the row shows.
         /// </summary>
         public BunkerPriceItem Item { get; set; }
+
+        /// <summary>
+        /// The quantity to buy (the consumption until one is entered), its unit price, their product,
+        /// and on the total row the sum of the prices.
+        /// </summary>
+        private double? quantity;
+
+        public double? Quantity { get => quantity; set => SetField(ref quantity, value); }
+
+        private double? unitPrice;
+
+        public double? UnitPrice { get => unitPrice; set => SetField(ref unitPrice, value); }
+
+        private double? price;
+
+        public double? Price { get => price; set => SetField(ref price, value); }
+
+        private double? totalPrice;
+
+        public double? TotalPrice { get => totalPrice; set => SetField(ref totalPrice, value); }
+
     }
 }

@@ -3,5 +3,6 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
     public enum ConsumptionType
     {
         ROB,
+        Consumption,
     }
 }

@@ -8,5 +8,20 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
     public class TimeCharterBunkerSimulationViewItem : ObservableData
     {
         public BunkerSimulatorBunkerViewSection BunkerSection { get; } = new BunkerSimulatorBunkerViewSection();
+
+        /// <summary>
+        /// The sections of the simulator window, each its own.
+        /// </summary>
+        public TimeCharterBunkerSimulatorPortViewSection PortLines { get; } = new TimeCharterBunkerSimulatorPortViewSection();
+
+        public BunkerSimulatorPriceViewSection PriceLines { get; } = new BunkerSimulatorPriceViewSection();
+
+        public BunkerSimulatorConsumptionViewSection ConsumptionLines { get; } = new BunkerSimulatorConsumptionViewSection();
+
+        public BunkerSimulatorEmissionViewSection EmissionLines { get; } = new BunkerSimulatorEmissionViewSection();
+
+        public BunkerSimulatorComparisonViewSection ComparisonLines { get; } = new BunkerSimulatorComparisonViewSection();
+
+        public Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection EuEtsLines { get; } = new Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection();
     }
 }

@@ -1,5 +1,6 @@
 using Jaldevo.Tramper.Types.Bunker;
 using System.Collections.Generic;
+using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
@@ -23,6 +24,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             VesselData = vesselData;
             IsTimeCharter = isTimeCharter;
             IsEditable = isEditable;
+            speedType = data.VesselSection.SpeedType;
         }
 
         public TimeCharterSheet Data { get; }
@@ -83,6 +85,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             {
                 HiddenBunkerTypes.Add(bunkerType);
             }
+            RefreshSimulation();
             OnPropertyChanged(nameof(HiddenBunkerTypes));
         }
 
@@ -98,7 +101,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             Update();
         }
 
-        public void UpdateVesselSpeedType(SpeedType speedType) => SpeedType = speedType;
+        public void UpdateVesselSpeedType(SpeedType speedType)
+        {
+            SpeedType = speedType;
+            Update();
+        }
 
         public void UpdateVesselConsumption() => Update();
 
@@ -176,6 +183,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             if (supply == null)
                 return;
             SupplyQuantities[supply] = quantity;
+            supply.Quantity = quantity;
             Update();
         }
 
@@ -184,6 +192,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             if (supply == null)
                 return;
             SupplyUnitPrices[supply] = unitPrice;
+            supply.UnitPrice = unitPrice;
             Update();
         }
 
@@ -203,16 +212,77 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public TimeCharterBunkerSimulationViewItem Simulation { get; } = new TimeCharterBunkerSimulationViewItem();
 
         /// <summary>
-        /// Rebuilds the simulation's bunker rows from the bunker types the sheet uses.
+        /// Rebuilds the simulation's bunker rows from the bunker types the sheet uses and the vessel
+        /// burns, and works the simulation out: for each port and shown type the days and the
+        /// consumption at sea (distance over speed, times the laden or ballast consumption a day)
+        /// and in port (idle and working days times their consumption a day; the port's own
+        /// consumption a day where entered), the bunker on board on arrival and departure with the
+        /// supplies entered; for each type the price, consumption, ROB and emission lines.
         /// </summary>
         public void RefreshSimulation()
         {
+            var consumptionTable = Data.VesselSection.VesselConsumption.GetBunkerConsumptions(SpeedType).Where(item => item.BunkerType != null).ToList();
+            var allTypes = consumptionTable.Select(item => item.BunkerType.Value).Concat(Data.GetActualUsedBunkerTypes()).Distinct().ToList();
             var items = Simulation.BunkerSection.BunkerItems;
             items.Clear();
-
-            foreach (BunkerType type in Data.GetActualUsedBunkerTypes())
+            foreach (BunkerType type in allTypes)
                 items.Add(new BunkerSimulatorBunkerViewItem { Type = type, IsVisible = !HiddenBunkerTypes.Contains(type) });
+
+            var types = allTypes.Where(type => !HiddenBunkerTypes.Contains(type)).ToList();
+            var ports = Data.Ports.Where(port => port != null).ToList();
+            var portLines = Simulation.PortLines;
+            if (!portLines.Items.Select(item => (item.Port, item.BunkerType)).SequenceEqual(ports.SelectMany(port => types.Select(type => (port, (BunkerType?)type)))))
+            {
+                portLines.Items.Clear();
+                for (int index = 0; index < ports.Count; index++)
+                {
+                    foreach (var type in types)
+                    {
+                        var portBunker = ports[index].PortBunker[type];
+                        portLines.Items.Add(new TimeCharterBunkerSimulatorPortViewItem
+                        {
+                            Port = ports[index],
+                            BunkerType = type,
+                            IsFirstPort = index == 0,
+                            ArrivalSupply = VoyageBunkerSimulatorVM.GetSupplyItem(portBunker.Supply, type, index, GetUnitPrice(type)),
+                            DepartureSupply = VoyageBunkerSimulatorVM.GetSupplyItem(portBunker.Delivery, type, index, GetUnitPrice(type)),
+                        });
+                    }
+                }
+            }
+
+            var consumption = types.ToDictionary(type => type, type => 0.0);
+            var rob = types.ToDictionary(type => type, type => 0.0);
+            double days = 0;
+            foreach (var line in portLines.Items)
+            {
+                var type = line.BunkerType.Value;
+                var port = line.Port;
+                var rates = consumptionTable.Where(item => item.BunkerType == type).ToList();
+                line.SeaDays = port.SeaDistance.SeaTime().TotalDays;
+                line.PortDays = port.PortDays.GetValueOrDefault() + port.IdleDays.GetValueOrDefault();
+                line.SeaConsumption = line.SeaDays * rates.Sum(item => (port.IsLaden ? item.Laden : item.Ballast).GetValueOrDefault());
+                line.PortConsumption = port.IdleDays.GetValueOrDefault() * (port.IdleConsumption ?? rates.Sum(item => item.Idle.GetValueOrDefault()))
+                    + port.PortDays.GetValueOrDefault() * (port.WorkingConsumption ?? rates.Sum(item => item.Work.GetValueOrDefault()));
+                line.ArrivalRob = rob[type] - line.SeaConsumption + line.ArrivalSupply.Quantity.GetValueOrDefault();
+                line.DepartureRob = line.ArrivalRob - line.PortConsumption + line.DepartureSupply.Quantity.GetValueOrDefault();
+                rob[type] = line.DepartureRob.Value;
+                port.PortBunker[type].Rob = line.DepartureRob;
+                consumption[type] += line.SeaConsumption.Value + line.PortConsumption.Value;
+                if (type == types[0])
+                    days += line.SeaDays.Value + line.PortDays.Value;
+            }
+
+            BunkerSimulatorLines.Fill(Simulation.PriceLines, Simulation.ConsumptionLines, Simulation.EmissionLines,
+                types, consumption, rob, days, PriceQuantities, GetUnitPrice);
         }
+
+        /// <summary>
+        /// The unit price of the bunker type: that of the sheet's expense row, else the sheet's price.
+        /// </summary>
+        private double? GetUnitPrice(BunkerType type) =>
+            Data.Items.FirstOrDefault(row => row.BunkerType == type && row.UnitPrice?.Value != null)?.UnitPrice.Value
+            ?? Data.BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == type)?.UnitPrice?.Value;
 
         /// <summary>
         /// The idle and working consumptions the port consumption dialog hands back.

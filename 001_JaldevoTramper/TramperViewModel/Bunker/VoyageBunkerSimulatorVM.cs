@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
@@ -22,6 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             Sheet = sheet;
             VesselData = vesselData;
             IsBunkerSimulation = isBunkerSimulation;
+            speedType = sheet.VesselSection.SpeedType;
         }
 
         public VoyageSheet Sheet { get; }
@@ -59,14 +61,24 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public void Load()
         {
             RefreshBunkerQuantity();
+            RefreshSimulation();
             OnPropertyChanged(nameof(Sheet));
         }
 
         public Result CanOk() => Result.Valid;
 
-        public void ChangeSpeedType(SpeedType speedType) => SpeedType = speedType;
+        public void ChangeSpeedType(SpeedType speedType)
+        {
+            SpeedType = speedType;
+            RefreshSimulation();
+        }
 
-        public void ChangeVesselSectionConsumption() => OnPropertyChanged(nameof(Sheet));
+        public void ChangeVesselSectionConsumption()
+        {
+            RefreshBunkerQuantity();
+            RefreshSimulation();
+            OnPropertyChanged(nameof(Sheet));
+        }
 
         public void Reset(BunkerType type, bool isVisible)
         {
@@ -78,6 +90,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             {
                 HiddenBunkerTypes.Add(type);
             }
+            RefreshSimulation();
             OnPropertyChanged(nameof(HiddenBunkerTypes));
         }
 
@@ -112,18 +125,22 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             if (supply == null)
                 return;
             SupplyQuantities[supply] = quantity;
+            supply.Quantity = quantity;
+            RefreshSimulation();
             OnPropertyChanged(nameof(Sheet));
         }
 
         public void ChangePortConsumptionOption(VoyagePortItem portItem, PortConsumptionOption? option)
         {
             portItem.ConsumptionOption = option;
+            RefreshSimulation();
             OnPropertyChanged(nameof(Sheet));
         }
 
         public void ChangeSpeedConsumptionOption(VoyagePortItem portItem, SpeedType? option)
         {
             portItem.SpeedConsumptionOption = option;
+            RefreshSimulation();
             OnPropertyChanged(nameof(Sheet));
         }
 
@@ -131,15 +148,88 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public VoyageBunkerViewItem VoyageBunkerViewItem { get; } = new VoyageBunkerViewItem();
 
         /// <summary>
-        /// Rebuilds the bunker quantity rows from the bunker types the sheet uses.
+        /// Rebuilds the bunker quantity rows from the bunker types the sheet uses and the vessel
+        /// burns.
         /// </summary>
         public void RefreshBunkerQuantity()
         {
             var items = VoyageBunkerViewItem.BunkerQuantity.Items;
             items.Clear();
 
-            foreach (BunkerType type in Sheet.GetActualUsedBunkerTypes())
-                items.Add(new BunkerSimulatorConsumptionViewItem { BunkerType = type });
+            foreach (BunkerType type in GetBunkerTypes())
+                items.Add(new BunkerSimulatorConsumptionViewItem { BunkerType = type, ConsumptionType = ConsumptionType.Consumption });
+        }
+
+        private List<BunkerType> GetBunkerTypes() =>
+            Sheet.GetConsumedBunkerTypes(SpeedType).Concat(Sheet.GetActualUsedBunkerTypes()).Distinct().ToList();
+
+        /// <summary>
+        /// Works the simulation out from the sheet and what is entered: for each port and shown
+        /// bunker type the days and consumption at sea and in port and the bunker on board on
+        /// arrival and departure (the supplies entered added); for each type the consumption, the
+        /// quantity to buy times the unit price, the quantity left at the end and the CO2 emitted.
+        /// </summary>
+        public void RefreshSimulation()
+        {
+            var types = GetBunkerTypes().Where(type => !HiddenBunkerTypes.Contains(type)).ToList();
+            var ports = Sheet.GetActivePorts().ToList();
+
+            var portLines = BunkerSimulator.PortLines;
+            if (!portLines.Items.Select(item => (item.Port, item.BunkerType)).SequenceEqual(ports.SelectMany(port => types.Select(type => (port, (BunkerType?)type)))))
+            {
+                portLines.Items.Clear();
+                for (int index = 0; index < ports.Count; index++)
+                {
+                    foreach (var type in types)
+                    {
+                        var portBunker = ports[index].PortBunker[type];
+                        portLines.Items.Add(new VoyageBunkerSimulatorPortViewItem
+                        {
+                            Port = ports[index],
+                            BunkerType = type,
+                            IsFirstItem = type == types[0],
+                            ArrivalSupply = GetSupplyItem(portBunker.Supply, type, index, Sheet.GetBunkerUnitPrice(type)),
+                            DepartureSupply = GetSupplyItem(portBunker.Delivery, type, index, Sheet.GetBunkerUnitPrice(type)),
+                        });
+                    }
+                }
+            }
+
+            var consumption = types.ToDictionary(type => type, type => 0.0);
+            var rob = types.ToDictionary(type => type, type => 0.0);
+            double days = 0;
+            foreach (var line in portLines.Items)
+            {
+                var type = line.BunkerType.Value;
+                var port = line.Port;
+                line.SeaDays = Sheet.GetSeaDays(port, SpeedType);
+                line.PortDays = Sheet.GetPortDays(port);
+                line.SeaConsumption = Sheet.GetSeaConsumption(port, type, SpeedType);
+                line.PortConsumption = Sheet.GetPortConsumption(port, type, SpeedType);
+                line.ArrivalRob = rob[type] - line.SeaConsumption + line.ArrivalSupply.Quantity.GetValueOrDefault();
+                line.DepartureRob = line.ArrivalRob - line.PortConsumption + line.DepartureSupply.Quantity.GetValueOrDefault();
+                rob[type] = line.DepartureRob.Value;
+                port.PortBunker[type].Rob = line.DepartureRob;
+                consumption[type] += line.SeaConsumption.Value + line.PortConsumption.Value;
+                if (line.IsFirstItem)
+                    days += line.SeaDays.Value + line.PortDays.Value;
+            }
+
+            BunkerSimulatorLines.Fill(BunkerSimulator.PriceLines, BunkerSimulator.ConsumptionLines, BunkerSimulator.EmissionLines,
+                types, consumption, rob, days, PurchaseQuantities, Sheet.GetBunkerUnitPrice);
+
+            OnPropertyChanged(nameof(BunkerSimulator));
+        }
+
+        /// <summary>
+        /// The supply of the type at the port; one is added when the port has none yet.
+        /// </summary>
+        internal static PortSupplyItem GetSupplyItem(PortSupply supply, BunkerType type, int portIndex, double? unitPrice)
+        {
+            var item = supply.Items.FirstOrDefault(entry => entry.BunkerType == type);
+            if (item == null)
+                supply.Items.Add(item = new PortSupplyItem { BunkerType = type, PortIndex = portIndex, UnitPrice = unitPrice });
+            return item;
         }
 
         public void ChangePortEuEtsOption(VoyagePortItem portItem, Jaldevo.Tramper.Types.Ets.PortAllowanceOption option, Jaldevo.Tramper.Types.Ets.PortAllowanceOption dischargingOption, EuEtsPeriodType euEtsType)
@@ -158,6 +248,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             if (type == null)
                 return;
             PurchaseQuantities[type.Value] = quantity;
+            RefreshSimulation();
             OnPropertyChanged(nameof(Sheet));
         }
 
@@ -167,6 +258,14 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public VoyageSheet VoyageInformation => Sheet;
 
         public VoyageBunkerSimulation BunkerSimulator { get; } = new VoyageBunkerSimulation();
+
+        /// <summary>
+        /// The sections of the simulator window that are not worked out here: its comparison and
+        /// its EU ETS section.
+        /// </summary>
+        public BunkerSimulatorComparisonViewSection ComparisonLines { get; } = new BunkerSimulatorComparisonViewSection();
+
+        public EuEtsViewSection EuEtsLines { get; } = new EuEtsViewSection();
 
         /// <summary>
         /// The saved simulation shown; null for a live one.

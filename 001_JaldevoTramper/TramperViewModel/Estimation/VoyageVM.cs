@@ -47,6 +47,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void Calculate()
         {
+            VoyageSheet.ApplyVesselFuelData();
             var result = VoyageSheet.VoyageResultSection.ResultPlus;
             result.Calculate(VoyageSheet);
             var expense = VoyageExpenseVM;

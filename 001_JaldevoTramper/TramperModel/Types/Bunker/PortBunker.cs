@@ -5,6 +5,7 @@ namespace Jaldevo.Tramper.Types.Bunker
 {
     public class PortBunker
     {
+        [Newtonsoft.Json.JsonProperty("Bunkers")]
         private readonly Dictionary<BunkerType, PortBunkerItem> items = new Dictionary<BunkerType, PortBunkerItem>();
 
         public PortBunkerItem this[BunkerType bunkerType]

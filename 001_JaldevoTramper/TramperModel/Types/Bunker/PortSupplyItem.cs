@@ -15,5 +15,10 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double? Quantity { get; set; }
 
         public double? UnitPrice { get; set; }
+
+        /// <summary>
+        /// The price of the supply: quantity times unit price.
+        /// </summary>
+        public double? Price => Quantity * UnitPrice;
     }
 }

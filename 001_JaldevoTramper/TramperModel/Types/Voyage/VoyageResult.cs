@@ -60,24 +60,16 @@ namespace Jaldevo.Tramper.Types.Voyage
                 + Revenue * section.BrokerageRate.GetValueOrDefault() / 100;
             FreightTax = cargos.Sum(cargo => cargo.Revenue * cargo.FrtTax.GetValueOrDefault() / 100);
 
-            var vessel = sheet.VesselSection;
-            var speeds = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
-            var consumptions = vessel.VesselConsumption.GetBunkerConsumptions(vessel.SpeedType).Where(item => item.BunkerType != null).ToList();
-            var quantities = consumptions.Select(item => item.BunkerType.Value).Distinct().ToDictionary(type => type, type => 0.0);
+            var speedType = sheet.VesselSection.SpeedType;
+            var quantities = sheet.GetConsumedBunkerTypes(speedType).ToDictionary(type => type, type => 0.0);
             SeaDays = 0;
             PortDays = 0;
-            foreach (var port in sheet.PortSection.Ports.Where(port => port != null && !port.IsDeleted))
+            foreach (var port in sheet.GetActivePorts())
             {
-                var distance = port.Distance ?? port.SailDistance ?? 0;
-                var speed = port.Speed ?? (port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed);
-                var seaDays = speed > 0 ? distance / (speed * 24) : 0;
-                var idleDays = port.IdleDuration.GetValueOrDefault();
-                var workDays = port.WorkDuration.GetValueOrDefault();
-                SeaDays += seaDays;
-                PortDays += idleDays + workDays;
-                foreach (var item in consumptions)
-                    quantities[item.BunkerType.Value] += seaDays * (port.Laden ? item.Laden : item.Ballast).GetValueOrDefault()
-                        + idleDays * item.Idle.GetValueOrDefault() + workDays * item.Work.GetValueOrDefault();
+                SeaDays += sheet.GetSeaDays(port, speedType);
+                PortDays += sheet.GetPortDays(port);
+                foreach (var bunkerType in quantities.Keys.ToList())
+                    quantities[bunkerType] += sheet.GetSeaConsumption(port, bunkerType, speedType) + sheet.GetPortConsumption(port, bunkerType, speedType);
             }
             TotalDays = SeaDays + PortDays;
 
@@ -87,8 +79,8 @@ namespace Jaldevo.Tramper.Types.Voyage
             {
                 if (!row.IsFixed && quantities.TryGetValue(row.BunkerType, out var quantity))
                     row.Quantity = quantity;
-                if (row.UnitPrice?.Value == null && sheet.BunkerExpense.BunkerPrices.GetPrice(row.BunkerType) is BunkerPriceItem price)
-                    row.UnitPrice = new Currency.CurrencyData(price.UnitPrice);
+                if (row.UnitPrice?.Value == null)
+                    row.UnitPrice = new Currency.CurrencyData { Value = sheet.GetBunkerUnitPrice(row.BunkerType) };
                 row.Duration = TotalDays;
                 row.Price = row.Quantity.GetValueOrDefault() * row.UnitPrice?.Value.GetValueOrDefault() ?? 0;
             }
@@ -96,7 +88,7 @@ namespace Jaldevo.Tramper.Types.Voyage
             sheet.UsedBunkerTypes.AddRange(sheet.Items.Where(row => !row.IsDummy).Select(row => row.BunkerType).Distinct());
             BunkerCost = sheet.Items.Where(row => !row.IsDummy).Sum(row => row.Price.GetValueOrDefault());
 
-            PortCharge = sheet.PortSection.Ports.Where(port => port != null && !port.IsDeleted).Sum(port =>
+            PortCharge = sheet.GetActivePorts().Sum(port =>
                 port.PortChargeLumpSum ?? (port.PortCharge?.PortChargeItems.Count > 0 ? port.PortCharge.PortChargeItems.Sum(item => item.Amount.GetValueOrDefault()) : port.TotalPortChargeAmount));
             OtherExpense = (sheet.Others?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0) + section.ExtraCosts.GetValueOrDefault();
             OtherIncome = sheet.Others?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;

@@ -304,5 +304,76 @@ namespace Jaldevo.Tramper.Types.Voyage
         public string SheetName { get; set; }
 
         public string DisplayString => SheetName;
+
+        /// <summary>
+        /// The ports of the rotation that are not deleted, in order.
+        /// </summary>
+        public IEnumerable<VoyagePortItem> GetActivePorts() =>
+            System.Linq.Enumerable.Where(PortSection.Ports, port => port != null && !port.IsDeleted);
+
+        /// <summary>
+        /// The days at sea to the port: its distance over its speed (or the vessel's laden or
+        /// ballast speed of the speed type), a day being 24 hours.
+        /// </summary>
+        public double GetSeaDays(VoyagePortItem port, SpeedType speedType)
+        {
+            var speeds = VesselSection.VesselSpeeds.GetSpeedData(speedType);
+            var speed = port.Speed ?? (port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed);
+            return speed > 0 ? (port.Distance ?? port.SailDistance ?? 0) / (speed * 24) : 0;
+        }
+
+        /// <summary>
+        /// The days in the port: idle and working.
+        /// </summary>
+        public double GetPortDays(VoyagePortItem port) => port.IdleDuration.GetValueOrDefault() + port.WorkDuration.GetValueOrDefault();
+
+        /// <summary>
+        /// The bunker types the vessel's consumption table burns at the speed type.
+        /// </summary>
+        public IEnumerable<BunkerType> GetConsumedBunkerTypes(SpeedType speedType) =>
+            System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(
+                System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType != null), item => item.BunkerType.Value));
+
+        /// <summary>
+        /// The bunker of the type burnt on the way to the port: the days at sea times the laden or
+        /// ballast consumption a day.
+        /// </summary>
+        public double GetSeaConsumption(VoyagePortItem port, BunkerType bunkerType, SpeedType speedType) =>
+            GetSeaDays(port, speedType) * System.Linq.Enumerable.Sum(
+                System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType == bunkerType),
+                item => (port.Laden ? item.Laden : item.Ballast).GetValueOrDefault());
+
+        /// <summary>
+        /// The bunker of the type burnt in the port: idle days times the idle consumption a day,
+        /// and working days times the working consumption a day.
+        /// </summary>
+        public double GetPortConsumption(VoyagePortItem port, BunkerType bunkerType, SpeedType speedType) =>
+            System.Linq.Enumerable.Sum(
+                System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType == bunkerType),
+                item => port.IdleDuration.GetValueOrDefault() * item.Idle.GetValueOrDefault() + port.WorkDuration.GetValueOrDefault() * item.Work.GetValueOrDefault());
+
+        /// <summary>
+        /// The unit price of the bunker type: that of its expense row, else the sheet's price.
+        /// </summary>
+        public double? GetBunkerUnitPrice(BunkerType bunkerType) =>
+            System.Linq.Enumerable.FirstOrDefault(Items, row => row.BunkerType == bunkerType && row.UnitPrice?.Value != null)?.UnitPrice.Value
+            ?? BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == bunkerType)?.UnitPrice?.Value;
+
+        /// <summary>
+        /// Takes the fuel and the speed/consumption data of the vessel section into the sheet: the
+        /// fuel is the first bunker type the vessel's consumption table burns, and each port gets
+        /// the vessel's speed/consumption items, as the bunker simulator reads them.
+        /// </summary>
+        public void ApplyVesselFuelData()
+        {
+            var fuel = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Select(
+                System.Linq.Enumerable.SelectMany(VesselSection.VesselConsumption.BunkerConsumptions.Values, items => items), item => item.BunkerType), type => type != null);
+            if (fuel != null)
+                FuelType = fuel.Value.ToString();
+            if (VesselSection.Consumptions.Count == 0)
+                return;
+            foreach (var port in PortSection.Ports)
+                port.SpeedDataFOCList = VesselSection.Consumptions;
+        }
     }
 }

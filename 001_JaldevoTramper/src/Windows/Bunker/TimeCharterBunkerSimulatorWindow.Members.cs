@@ -54,5 +54,19 @@ namespace Jaldevo.Tramper.Windows.Bunker
         {
             Jaldevo.App.Windows.WindowUtil.VesselViewWindowFactory ??= VesselDetailSilverlightWindow.CreateWindow;
         }
+
+        /// <summary>
+        /// Gives each section of the window its own part of the simulation to show.
+        /// </summary>
+        private void SetSectionDataContexts(Jaldevo.Tramper.ViewModel.Bunker.TimeCharterBunkerSimulatorVM vm)
+        {
+            ucVesselSection.DataContext = vm.Data.VesselSection;
+            ucPortSection.DataContext = vm.Simulation.PortLines;
+            ucPriceSection.DataContext = vm.Simulation.PriceLines;
+            ucComparisonSection.DataContext = vm.Simulation.ComparisonLines;
+            ucConsumptionSection.DataContext = vm.Simulation.ConsumptionLines;
+            ucEuEtsSection.DataContext = vm.Simulation.EuEtsLines;
+            ucEmissionSection.DataContext = vm.Simulation.EmissionLines;
+        }
     }
 }

@@ -54,6 +54,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             DataContext = vm;
 
             InitializeComponent();
+            SetSectionDataContexts(vm);
 
             // The maximum size is applied before the stored position, so the position is laid out
             // against the final size limits.

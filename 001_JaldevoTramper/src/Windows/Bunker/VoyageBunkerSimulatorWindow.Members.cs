@@ -42,5 +42,19 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
 
         private void ShowPreview(object report, double zoom) => ShowPrintPreview(report, zoom);
+
+        /// <summary>
+        /// Gives each section of the window its own part of the simulation to show.
+        /// </summary>
+        private void SetSectionDataContexts(Jaldevo.Tramper.ViewModel.Bunker.VoyageBunkerSimulatorVM vm)
+        {
+            ucVesselSection.DataContext = vm.Sheet.VesselSection;
+            ucPortSection.DataContext = vm.BunkerSimulator.PortLines;
+            ucPriceSection.DataContext = vm.BunkerSimulator.PriceLines;
+            ucComparisonSection.DataContext = vm.ComparisonLines;
+            ucConsumptionSection.DataContext = vm.BunkerSimulator.ConsumptionLines;
+            ucEuEtsSection.DataContext = vm.EuEtsLines;
+            ucEmissionSection.DataContext = vm.BunkerSimulator.EmissionLines;
+        }
     }
 }

@@ -49,6 +49,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             this.showBunkerCheckBoxList = new List<CheckBox> { this.cbHsfo, this.cbVlsfo, this.cbUlsfo, this.cbMgo, this.cbLng };
 
             this.DataContext = vm;
+            this.SetSectionDataContexts(vm);
             // The apply flags are captured as they were when the window opened, before any edit in
             // this window.
             this.initialIsApply = this.Sheet.PriceSheet.IsApply;

@@ -74,7 +74,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             window.Closed += delegate
             {
-
+                viewModel.Calculate();
             };
             window.ShowDialog();
         }
@@ -96,7 +96,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             window.Closed += delegate
             {
-
+                viewModel.Calculate();
             };
             window.ShowDialog();
         }
@@ -118,7 +118,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             window.Closed += delegate
             {
-
+                viewModel.Calculate();
             };
             window.ShowDialog();
         }
@@ -190,6 +190,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             bunkerSimulator.Closed += delegate
             {
+                if (bunkerSimulator.DialogResult == true)
+                    new BunkerSimulatorBinding { voyageVM = voyageVM, bunkerSimulator = bunkerSimulator }.ApplyBunkerSimulatorData();
             };
             bunkerSimulator.ShowDialog();
         }
@@ -213,6 +215,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
             OthersDialog dialog = new OthersDialog((OtherData)voyageVM.VoyageData.Others.Clone(), windowPosition, true);
             dialog.Closed += delegate
             {
+                if (dialog.DialogResult == true)
+                    new OtherDataBinding { voyageVM = voyageVM, dialog = dialog }.ApplyOtherData();
             };
             return dialog.ShowDialog() == true;
         }
@@ -237,6 +241,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             VesselDialog dialog = CreateVesselDialog(voyageVM.VesselData);
             dialog.Closed += delegate
             {
+                ApplyAddVessel(voyageVM, dialog);
             };
             return dialog.ShowDialog() == true;
         }
