@@ -1,4 +1,6 @@
+using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Types;
@@ -37,11 +39,50 @@ namespace Jaldevo.Tramper.ViewModel
 
         public bool IsChanged { get => isChanged; private set => SetField(ref isChanged, value); }
 
+        /// <summary>
+        /// Starts from copies of the sheet's consumptions, bunker rows, supplies and bunker
+        /// simulations, so that the sheet changes only when the calculator's result is taken.
+        /// </summary>
         public void Init(TimeCharterSheet sheet, bool isUseOffHire)
         {
             Sheet = sheet;
             IsUseOffHire = isUseOffHire;
+            var section = new TimeCharterConsumptionSection();
+            foreach (var consumption in sheet.ConsumptionSection?.Consumptions ?? Enumerable.Empty<BunkerConsumption>())
+                section.Consumptions.Add((BunkerConsumption)consumption.Clone());
+            foreach (var row in sheet.Items)
+                section.Items.Add(new BunkerExpense { BunkerType = row.BunkerType, Quantity = row.Quantity, UnitPrice = new CurrencyData(row.UnitPrice), Price = row.Price, IsFixed = row.IsFixed });
+            foreach (var price in sheet.BunkerExpense.BunkerPrices.Items)
+            {
+                section.Supplies.Add(new BunkerPriceItem { BunkerType = price.BunkerType, Quantity = price.Quantity, UnitPrice = new CurrencyData(price.UnitPrice), Price = price.Price });
+                if (section.Items.All(row => row.BunkerType != price.BunkerType))
+                    section.Items.Add(new BunkerExpense { BunkerType = price.BunkerType, UnitPrice = new CurrencyData(price.UnitPrice) });
+            }
+            TimeCharterConsumptionSection = section;
+            BunkerSimulation = (BunkerSimulatorData)sheet.BunkerSimulatorData?.Clone() ?? new BunkerSimulatorData();
+            OutBunkerSimulation = (TimeCharterOutBunkerSimulation)sheet.OutBunkerSimulation?.Clone() ?? new TimeCharterOutBunkerSimulation();
+            Calculate();
             TimeCharterConsumptionSection.PropertyChanged += (sender, e) => IsChanged = true;
+        }
+
+        /// <summary>
+        /// The price of each consumed and supplied bunker (quantity times unit price) and their
+        /// totals.
+        /// </summary>
+        public double ConsumptionTotalPrice { get; private set; }
+
+        public double SupplyTotalPrice { get; private set; }
+
+        private void Calculate()
+        {
+            foreach (var row in TimeCharterConsumptionSection.Items)
+                row.Price = row.Quantity.GetValueOrDefault() * row.UnitPrice?.Value.GetValueOrDefault() ?? 0;
+            foreach (var supply in TimeCharterConsumptionSection.Supplies)
+                supply.Price = supply.Quantity.GetValueOrDefault() * supply.UnitPrice?.Value.GetValueOrDefault() ?? 0;
+            ConsumptionTotalPrice = TimeCharterConsumptionSection.Items.Sum(row => row.Price.GetValueOrDefault());
+            SupplyTotalPrice = TimeCharterConsumptionSection.Supplies.Sum(supply => supply.Price.GetValueOrDefault());
+            OnPropertyChanged(nameof(ConsumptionTotalPrice));
+            OnPropertyChanged(nameof(SupplyTotalPrice));
         }
 
         public void ResetChanged() => IsChanged = false;
@@ -52,12 +93,14 @@ namespace Jaldevo.Tramper.ViewModel
         public Result ConfirmChange() => Result.Valid;
 
         /// <summary>
-        /// A price was edited: the calculation counts as changed.
+        /// A quantity or price was edited: the prices and totals are worked out again, and the
+        /// calculation counts as changed.
         /// </summary>
         public void ChangePrice()
         {
+            Calculate();
             IsChanged = true;
-            OnPropertyChanged(nameof(Sheet));
+            OnPropertyChanged(nameof(TimeCharterConsumptionSection));
         }
     }
 }

@@ -165,6 +165,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Estimation.ConsumptionSection = consumptionSection;
             Estimation.BunkerSimulatorData = bunkerSimulatorData;
             Estimation.OutBunkerSimulation = outBunkerSimulation;
+            if (consumptionSection != null)
+            {
+                Estimation.Items.Clear();
+                Estimation.Items.AddRange(consumptionSection.Items);
+                Estimation.BunkerExpense.BunkerPrices.Items = consumptionSection.Supplies.ToList();
+            }
             OnSheetChanged();
         }
 

@@ -136,7 +136,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
             }
 
             var bunkerCalculatorWindow = new TimeCharterBunkerCalculatorWindow(windowPosition, timeCharterVM.ChangeData, false);
-            bunkerCalculatorWindow.Closed += (sender, e) => timeCharterVM.UpdateBunker(bunkerCalculatorWindow.Data, bunkerCalculatorWindow.BunkerSimulation, bunkerCalculatorWindow.OutBunkerSimulation);
+            bunkerCalculatorWindow.Closed += (sender, e) =>
+            {
+                if (bunkerCalculatorWindow.DialogResult == true)
+                    new BunkerCalculatorHandler { timeCharterVM = timeCharterVM, bunker = bunkerCalculatorWindow }.ApplyBunkerCalculator();
+            };
             return bunkerCalculatorWindow.ShowDialog() == true;
         }
 
