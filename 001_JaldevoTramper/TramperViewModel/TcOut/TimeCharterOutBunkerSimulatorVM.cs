@@ -62,17 +62,99 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public double? ExtraDiscount { get => extraDiscount; private set => SetField(ref extraDiscount, value); }
 
         /// <summary>
-        /// Lists the bunkers the sheet uses in the current scenario.
+        /// Lists the bunkers the sheet uses and the vessel burns in the current scenario, and works
+        /// the simulation out.
         /// </summary>
         public void Initialize()
         {
             var bunkerList = CurrentScenario.BunkerSection.BunkerList;
             bunkerList.Clear();
-            foreach (var bunkerType in Data.UsedBunkerTypes)
+            foreach (var bunkerType in ConsumptionTable.Select(item => item.BunkerType.Value).Concat(Data.UsedBunkerTypes).Distinct())
             {
                 bunkerList.Add(new BunkerSimulatorBunkerViewItem { Type = bunkerType, IsVisible = true });
             }
+            RefreshSimulation();
         }
+
+        /// <summary>
+        /// The sections of the simulator window besides the price section of the current scenario.
+        /// </summary>
+        public TimeCharterOutBunkerSimulatorPortViewSection PortLines { get; } = new TimeCharterOutBunkerSimulatorPortViewSection();
+
+        public BunkerSimulatorConsumptionViewSection ConsumptionLines { get; } = new BunkerSimulatorConsumptionViewSection();
+
+        public BunkerSimulatorEmissionViewSection EmissionLines { get; } = new BunkerSimulatorEmissionViewSection();
+
+        public Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection EuEtsLines { get; } = new Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection();
+
+        private System.Collections.Generic.List<VesselBunkerConsumptionItem> ConsumptionTable =>
+            Data.VesselSection.VesselConsumption.GetBunkerConsumptions(Data.VesselSection.SpeedType).Where(item => item.BunkerType != null).ToList();
+
+        /// <summary>
+        /// Works the simulation out over the time charter out ports: for each port and shown type
+        /// the days at sea (from the previous departure to the arrival, else the distance over the
+        /// vessel's sea speed) and in port (arrival to departure), the consumption a day times
+        /// those days, the supplies entered and the bunker on board on arrival and departure; for
+        /// each type the price, consumption, ROB and emission lines.
+        /// </summary>
+        public void RefreshSimulation()
+        {
+            var table = ConsumptionTable;
+            var types = CurrentScenario.BunkerSection.BunkerList.Where(item => item.IsVisible && item.BunkerType != null).Select(item => item.BunkerType.Value).ToList();
+            var ports = Data.OutPortSection.Items.Where(port => port != null).ToList();
+            if (!PortLines.Items.Select(item => (item.Port, item.BunkerType)).SequenceEqual(ports.SelectMany(port => types.Select(type => (port, (BunkerType?)type)))))
+            {
+                PortLines.Items.Clear();
+                foreach (var port in ports)
+                {
+                    foreach (var type in types)
+                    {
+                        var item = new TimeCharterOutBunkerSimulatorPortViewItem { Port = port, BunkerType = type };
+                        var arrival = port.PortBunker[type].Supply.Items.FirstOrDefault();
+                        var departure = port.PortBunker[type].Delivery.Items.FirstOrDefault();
+                        item.ArrivalSupplyQuantity = arrival?.Quantity;
+                        item.ArrivalSupplyUnitPrice = arrival?.UnitPrice ?? GetUnitPrice(type);
+                        item.DepartureSupplyQuantity = departure?.Quantity;
+                        item.DepartureSupplyUnitPrice = departure?.UnitPrice ?? GetUnitPrice(type);
+                        PortLines.Items.Add(item);
+                    }
+                }
+            }
+
+            var seaSpeed = Data.VesselSection.VesselSpeeds.GetSpeedData(Data.VesselSection.SpeedType).SeaSpeed;
+            var consumption = types.ToDictionary(type => type, type => 0.0);
+            var rob = types.ToDictionary(type => type, type => 0.0);
+            double days = 0;
+            foreach (var line in PortLines.Items)
+            {
+                var type = line.BunkerType.Value;
+                var port = line.Port;
+                var index = ports.IndexOf(port);
+                var previous = index > 0 ? ports[index - 1] : null;
+                var rates = table.Where(item => item.BunkerType == type).ToList();
+                line.SeaDay = previous?.DepartureTime != null && port.ArrivalTime != null
+                    ? (port.ArrivalTime.Value - previous.DepartureTime.Value).TotalDays
+                    : seaSpeed > 0 ? port.TotalDistance.GetValueOrDefault() / (seaSpeed * 24) : 0;
+                line.PortDay = port.GetTimeSummaryChartTime().TotalDays;
+                line.Speed = line.SeaDay > 0 ? port.TotalDistance / (line.SeaDay * 24) : null;
+                line.ConsumptionSea = line.SeaDay * rates.Sum(item => (item.Sea ?? item.Laden).GetValueOrDefault());
+                line.ConsumptionPort = line.PortDay * rates.Sum(item => (IsVesselIdle ? item.Idle : item.Work).GetValueOrDefault());
+                line.ArrivalRob = rob[type] - line.ConsumptionSea + line.ArrivalSupplyQuantity.GetValueOrDefault();
+                line.DepartureRob = line.ArrivalRob - line.ConsumptionPort + line.DepartureSupplyQuantity.GetValueOrDefault();
+                rob[type] = line.DepartureRob.Value;
+                port.PortBunker[type].Rob = line.DepartureRob;
+                consumption[type] += line.ConsumptionSea.Value + line.ConsumptionPort.Value;
+                if (type == types[0])
+                    days += line.SeaDay.Value + line.PortDay.Value;
+            }
+
+            BunkerSimulatorLines.Fill(CurrentScenario.BunkerSection, ConsumptionLines, EmissionLines, types, consumption, rob, days, PriceQuantities, GetUnitPrice);
+            OnPropertyChanged(nameof(PortLines));
+        }
+
+        private double? GetUnitPrice(BunkerType type) =>
+            Data.Items.FirstOrDefault(row => row.BunkerType == type && row.UnitPrice?.Value != null)?.UnitPrice.Value
+            ?? Data.BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == type)?.UnitPrice?.Value;
 
         /// <summary>
         /// Shows or hides the bunker in the simulation.
@@ -84,6 +166,7 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             {
                 item.IsVisible = isShown;
             }
+            RefreshSimulation();
         }
 
         public void UpdateVesselData(VesselData vesselData) => VesselData = vesselData;
@@ -108,6 +191,17 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public void ChangePortTabValueAndRefresh(TimeCharterOutPortItem portItem, TimeCharterOutSupplyQuantity supply, double? quantity)
         {
             supply.Quantity = quantity;
+            var line = PortLines.Items.FirstOrDefault(item => item.ArrivalSupplyQuantities == supply || item.DepartureSupplyQuantities == supply);
+            if (line?.BunkerType is BunkerType type)
+            {
+                var supplies = line.ArrivalSupplyQuantities == supply ? portItem.PortBunker[type].Supply : portItem.PortBunker[type].Delivery;
+                var stored = supplies.Items.FirstOrDefault();
+                if (stored == null)
+                    supplies.Items.Add(stored = new Jaldevo.Tramper.Types.Bunker.PortSupplyItem { BunkerType = type });
+                stored.Quantity = quantity;
+                stored.UnitPrice = supply.UnitPrice;
+            }
+            RefreshSimulation();
             OnPropertyChanged(nameof(Data));
         }
 
@@ -120,6 +214,7 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         {
             if (priceItem.BunkerType is BunkerType type)
                 PriceQuantities[type] = quantity;
+            RefreshSimulation();
             OnPropertyChanged(nameof(Data));
         }
 

@@ -6,5 +6,12 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
     public class TimeCharterOutSupplyQuantity
     {
         public double? Quantity { get; set; }
+
+        /// <summary>
+        /// The unit price of the supply, and its price (quantity times unit price).
+        /// </summary>
+        public double? UnitPrice { get; set; }
+
+        public double? Price => Quantity * UnitPrice;
     }
 }

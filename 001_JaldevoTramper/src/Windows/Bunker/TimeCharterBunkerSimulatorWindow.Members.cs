@@ -67,6 +67,11 @@ namespace Jaldevo.Tramper.Windows.Bunker
             ucConsumptionSection.DataContext = vm.Simulation.ConsumptionLines;
             ucEuEtsSection.DataContext = vm.Simulation.EuEtsLines;
             ucEmissionSection.DataContext = vm.Simulation.EmissionLines;
+            vm.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(vm.Data) && IsLoaded)
+                    Refresh();
+            };
         }
     }
 }

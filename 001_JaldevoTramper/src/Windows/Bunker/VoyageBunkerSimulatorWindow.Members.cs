@@ -55,6 +55,11 @@ namespace Jaldevo.Tramper.Windows.Bunker
             ucConsumptionSection.DataContext = vm.BunkerSimulator.ConsumptionLines;
             ucEuEtsSection.DataContext = vm.EuEtsLines;
             ucEmissionSection.DataContext = vm.BunkerSimulator.EmissionLines;
+            vm.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(vm.BunkerSimulator) && IsLoaded)
+                    Refresh();
+            };
         }
     }
 }

@@ -63,4 +63,22 @@ public partial class TimeCharterOutBunkerSimulatorWindow
     }
 
     private void CloseEx() => Close();
+
+    /// <summary>
+    /// Gives each section of the window its own part of the simulation to show, and shows the
+    /// simulation again each time it is worked out.
+    /// </summary>
+    private void SetSectionDataContexts(TimeCharterOutBunkerSimulatorVM vm)
+    {
+        ucPortSection.DataContext = vm.PortLines;
+        ucPriceSection.DataContext = vm.CurrentScenario.BunkerSection;
+        ucConsumptionSection.DataContext = vm.ConsumptionLines;
+        ucEuEtsSection.DataContext = vm.EuEtsLines;
+        ucEmissionSection.DataContext = vm.EmissionLines;
+        vm.PropertyChanged += (sender, e) =>
+        {
+            if (e.PropertyName == nameof(vm.PortLines) && IsLoaded)
+                Refresh();
+        };
+    }
 }

@@ -46,6 +46,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
             LoadResources();
 
             InitializeComponent();
+            SetSectionDataContexts(vm);
 
             LoadWindowPosition();
             // The saved size and state are read first, and the caller's position is applied
