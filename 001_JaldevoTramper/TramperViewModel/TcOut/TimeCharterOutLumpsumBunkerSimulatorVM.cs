@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Types;
@@ -17,6 +18,32 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             Data = data;
             VesselData = vesselData;
             IsEditable = isEditable;
+            RefreshEmission();
+        }
+
+        /// <summary>
+        /// The emission of the lump-sum stay: the bunker used at sea (main and auxiliary, or the
+        /// total entered) of its records, burnt as the vessel's fuel, times the fuel's carbon factor.
+        /// </summary>
+        public Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection EmissionLines { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection();
+
+        public void RefreshEmission()
+        {
+            EmissionLines.Items.Clear();
+            var fuel = Data.VesselSection.VesselConsumption.BunkerConsumptions.Values.SelectMany(items => items).Select(item => item.BunkerType).FirstOrDefault(type => type != null)
+                ?? Data.UsedBunkerTypes.Cast<BunkerType?>().FirstOrDefault();
+            if (fuel == null)
+                return;
+            var consumption = Data.TimeCharterOutPortLumpsumBunker.Items.Select(item => item.TimeCharterOutPortLumpsumBunkerConsumption)
+                .Sum(used => used.TotalMtsUsedAtSes ?? used.MainConsumptionMtsUsedAtSea.GetValueOrDefault() + used.AuxConsumptionMtsUsedAtSea.GetValueOrDefault());
+            EmissionLines.Items.Add(new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem
+            {
+                BunkerType = fuel,
+                ViewType = Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewType.Plan,
+                Consumption = consumption,
+                Factor = fuel.Value.GetCf(),
+                Emission = consumption * fuel.Value.GetCf(),
+            });
         }
 
         public TimeCharterSheet Data { get; }

@@ -31,6 +31,7 @@ public partial class TimeCharterOutLumpsumBunkerSimulatorWindow : BaseWindow
         LoadResourceDictionary();
         DataContext = vm;
         InitializeComponent();
+        ucEmissionSection.DataContext = vm.EmissionLines;
         windowPosition.Apply(this);
 
         void LoadResourceDictionary()
