@@ -26,6 +26,20 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public IReadOnlyList<object> HighlightSource { get; private set; } = new List<object>();
 
+        public InvoiceStatus InvoiceStatus => Invoice.Status;
+
+        public string InvoiceNumber => Invoice.InvoiceNumber;
+
+        public string InvoiceName => Invoice.InvoiceName;
+
+        public double? Amount => Invoice.Amount;
+
+        public double? Vat => Invoice.VatAmount;
+
+        public DateTime? DueDate => Invoice.DueDate;
+
+        public DateTime? Updated => Invoice.Updated;
+
         public string Remark { get; set; }
 
         public void ShowRecentRemarkPopup()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
@@ -12,9 +13,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// <summary>
     /// View model of an invoice of a hire statement: its output lines and the lines to highlight.
     /// </summary>
-    public class HireSoaInvoiceVM : ISoaInvoiceVM
+    public class HireSoaInvoiceVM : ISoaInvoiceVM, System.ComponentModel.INotifyPropertyChanged
     {
         public event Action HighlightSourceChanged;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised when a change of the invoice is to be saved.
+        /// </summary>
+        public event Action Modified;
 
         public ObservableCollection<HireSoaOutputItem> OutputItems { get; } = new ObservableCollection<HireSoaOutputItem>();
 
@@ -28,29 +36,67 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public List<HireSoaInvoiceViewType> InvoiceList { get; } = new List<HireSoaInvoiceViewType>();
 
-        public string Remark { get; set; }
+        public string Remark
+        {
+            get => Invoice.Remark;
+            set => Change(() => Invoice.Remark = value);
+        }
 
+        /// <summary>
+        /// Puts the remark of the statement's last invoice that has one into this invoice.
+        /// </summary>
         public void RemarkRecent()
         {
+            var recent = RecentRemarks?.Invoke();
+            if (!string.IsNullOrEmpty(recent))
+                Remark = recent;
         }
+
+        /// <summary>
+        /// The most recent remark of the statement's other invoices, as the statement gives it.
+        /// </summary>
+        public Func<string> RecentRemarks { get; set; }
 
         public RowHighlightAnchorType HighlightAnchor { get; private set; }
 
         public IReadOnlyList<object> HighlightSources { get; private set; } = new List<object>();
 
         public HireSoaInvoiceVM()
+            : this(null)
         {
         }
 
         public HireSoaInvoiceVM(HireSoaInvoice invoice)
         {
-            Invoice = invoice;
             Data.Invoice = invoice ?? Data.Invoice;
+            Fill();
+            Recalculate();
         }
 
-        public HireSoaInvoice Invoice { get; }
+        public HireSoaInvoice Invoice => Data.Invoice;
 
-        public string InvoiceNumber => Invoice?.InvoiceId?.ToString();
+        public string InvoiceNumber => Invoice.InvoiceNumber;
+
+        public string InvoiceName => Invoice.InvoiceName;
+
+        public InvoiceStatus InvoiceStatus => Invoice.Status;
+
+        public double? Amount => Invoice.Amount;
+
+        public double? Vat => Invoice.VatAmount;
+
+        public double? Balance => Invoice.Balance;
+
+        public DateTime? DueDate => Invoice.DueDate;
+
+        public DateTime? Updated => Invoice.Updated;
+
+        /// <summary>
+        /// The sums of the invoice's debit and credit lines, as the output shows them.
+        /// </summary>
+        public double TotalDebit { get; private set; }
+
+        public double TotalCredit { get; private set; }
 
         public bool IsEditable { get; set; } = true;
 
@@ -62,17 +108,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public bool IsNewInvoice { get; set; }
 
-        public ArApType Kind { get; set; }
+        public ArApType Kind { get => Invoice.ArApType; set => Invoice.ArApType = value; }
 
-        public HireSoaBunkerType HireSoaBunkerType { get; set; }
+        public HireSoaBunkerType HireSoaBunkerType { get => Invoice.BunkerType; set => Invoice.BunkerType = value; }
 
         public HireSoaBunkerType BunkerType { get => HireSoaBunkerType; set => HireSoaBunkerType = value; }
 
         public HireSoaBunkerBorType BunkerBorType { get; set; }
 
-        public bool IsBunkerConsumableLumpsum { get; set; }
+        public bool IsBunkerConsumableLumpsum { get => Invoice.IsBunkerConsumableLumpsum; set => Invoice.IsBunkerConsumableLumpsum = value; }
 
-        public DateTime? CpDate { get; set; }
+        public DateTime? CpDate { get => Invoice.CpDate; set => Invoice.CpDate = value; }
 
         public int? PeriodBasis { get; set; }
 
@@ -82,37 +128,47 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public ContractInfo SelectedContractInfo { get; set; }
 
-        public double? HireVatRate { get; set; }
+        public double? HireRate { get => Invoice.HireRate; set => Change(() => Invoice.HireRate = value); }
 
-        public double? BallastBonusPrice { get; set; }
+        public double? AddressCommissionRate { get => Invoice.AddressCommissionRate; set => Change(() => Invoice.AddressCommissionRate = value); }
 
-        public double? BallastBonusVatRate { get; set; }
+        public double? HireVatRate { get => Invoice.HireVatRate; set => Change(() => Invoice.HireVatRate = value); }
 
-        public double? BallastBonusBrokerageRate { get; set; }
+        public double? BallastBonusPrice { get => Invoice.BallastBonusPrice; set => Change(() => Invoice.BallastBonusPrice = value); }
 
-        public double? CevAmount { get; set; }
+        public double? BallastBonusVatRate { get => Invoice.BallastBonusVatRate; set => Change(() => Invoice.BallastBonusVatRate = value); }
 
-        public double? CevVatRate { get; set; }
+        public double? BallastBonusBrokerageRate { get => Invoice.BallastBonusBrokerageRate; set => Change(() => Invoice.BallastBonusBrokerageRate = value); }
 
-        public double? Ilohc { get; set; }
+        public double? CevAmount { get => Invoice.CevAmount; set => Change(() => Invoice.CevAmount = value); }
 
-        public double? IlohcImhcVatRate { get; set; }
+        public double? CevVatRate { get => Invoice.CevVatRate; set => Change(() => Invoice.CevVatRate = value); }
 
-        public double? OwnerExpenseOutlayCommissionRate { get; set; }
+        public double? Ilohc { get => Invoice.Ilohc; set => Change(() => Invoice.Ilohc = value); }
 
-        public double? OwnerExpenseOutlayCommissionVatRate { get; set; }
+        public double? IlohcImhcVatRate { get => Invoice.IlohcImhcVatRate; set => Change(() => Invoice.IlohcImhcVatRate = value); }
 
-        public double? BodVatRate { get; set; }
+        public double? OwnerExpenseOutlayCommissionRate { get => Invoice.OwnerExpenseOutlayCommissionRate; set => Change(() => Invoice.OwnerExpenseOutlayCommissionRate = value); }
 
-        public double? BorVatRate { get; set; }
+        public double? OwnerExpenseOutlayCommissionVatRate { get => Invoice.OwnerExpenseOutlayCommissionVatRate; set => Change(() => Invoice.OwnerExpenseOutlayCommissionVatRate = value); }
 
-        public double? BunkerConsumableVatRate { get; set; }
+        public double? BodVatRate { get => Invoice.BodVatRate; set => Change(() => Invoice.BodVatRate = value); }
 
-        public double? BunkerConsumableLumpsum { get; set; }
+        public double? BorVatRate { get => Invoice.BorVatRate; set => Change(() => Invoice.BorVatRate = value); }
+
+        public double? BunkerConsumableVatRate { get => Invoice.BunkerConsumableVatRate; set => Change(() => Invoice.BunkerConsumableVatRate = value); }
+
+        public double? BunkerConsumableLumpsum { get => Invoice.BunkerConsumableLumpsum; set => Change(() => Invoice.BunkerConsumableLumpsum = value); }
+
+        public double? TripCount { get => Invoice.TripCount; set => Change(() => Invoice.TripCount = value); }
+
+        public DateTime? PeriodFrom { get => Invoice.PeriodFrom; set => Bld_PeriodFromChange(value); }
+
+        public DateTime? PeriodTo { get => Invoice.PeriodTo; set => Bld_PeriodToChange(value, null, HireSoaPeriodToEditMode.Date); }
 
         public bool IsConsumableTablesVisible { get; set; }
 
-        public void UpdateBunker(HireSoaBunkerType bunkerType) => HireSoaBunkerType = bunkerType;
+        public void UpdateBunker(HireSoaBunkerType bunkerType) => Change(() => HireSoaBunkerType = bunkerType);
 
         public void UpdateBodVatRate(double? vatRate, bool isBod)
         {
@@ -124,29 +180,276 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void UpdateBunkerConsumableVatRate(double? vatRate) => BunkerConsumableVatRate = vatRate;
 
-        public void OnBunkerConsumableLumpsumChanged(double? lumpsum) => BunkerConsumableLumpsum = lumpsum;
+        public void OnBunkerConsumableLumpsumChanged(double? lumpsum) => Change(() =>
+        {
+            Invoice.BunkerConsumableLumpsum = lumpsum;
+            Invoice.IsBunkerConsumableLumpsum = lumpsum.HasValue;
+        });
 
         public void ChangeConsumableTablesVisible(bool isVisible) => IsConsumableTablesVisible = isVisible;
 
         public void ModifyOwnerExpenseOutlayCommissionVatRate(double? vatRate) => OwnerExpenseOutlayCommissionVatRate = vatRate;
 
-        public void SetBodHireRateUpdating()
-        {
-        }
+        /// <summary>
+        /// The hire of the delivery (redelivery) bunkers follows the base day time just entered.
+        /// </summary>
+        public void SetBodHireRateUpdating() => Recalculate();
 
-        public void SetBorHireRateUpdating()
-        {
-        }
+        public void SetBorHireRateUpdating() => Recalculate();
 
+        /// <summary>
+        /// Works out the invoice's lines and totals from what is entered: hire (daily hire x days),
+        /// address commission and brokerage (% of hire less off-hire), off-hire (days x rate) and its
+        /// claims, bunkers on delivery and redelivery (quantity x price), C/E/V, ILOHC, IMHC, other
+        /// and owner expenses, VAT, and the payments received; the balance is what is left to pay.
+        /// </summary>
         public void Recalculate()
         {
+            WriteBack();
+            var invoice = Invoice;
+            var lines = new List<(HireSoaInvoiceViewType Type, string Description, double Debit, double Credit, object Source)>();
+            double vat = 0;
+
+            double hire = 0;
+            foreach (var item in invoice.Hire.Items)
+            {
+                var rate = item.Rate ?? invoice.HireRate;
+                if (item.Duration is double days && rate is double dailyHire)
+                {
+                    hire += days * dailyHire;
+                    lines.Add((HireSoaInvoiceViewType.Hire, $"Hire {item.StartTime:yyyy-MM-dd HH:mm} - {item.EndTime:yyyy-MM-dd HH:mm} ({days:0.#####} days x {dailyHire:#,##0.00})", days * dailyHire, 0, item));
+                }
+            }
+            if (invoice.Hire.Items.Count == 0 && invoice.PeriodFrom.HasValue && invoice.PeriodTo.HasValue && invoice.HireRate is double periodRate)
+            {
+                var days = (invoice.PeriodTo.Value - invoice.PeriodFrom.Value).TotalDays;
+                hire = days * periodRate;
+                lines.Add((HireSoaInvoiceViewType.Hire, $"Hire {invoice.PeriodFrom:yyyy-MM-dd HH:mm} - {invoice.PeriodTo:yyyy-MM-dd HH:mm} ({days:0.#####} days x {periodRate:#,##0.00})", hire, 0, invoice));
+            }
+
+            double offHire = 0;
+            foreach (var offHireItem in invoice.OffHires.Where(item => item.SoaInfo.IsApply))
+            {
+                var rate = offHireItem.LumpSumHireRate ?? invoice.HireRate;
+                if (offHireItem.PortStartTime.HasValue && offHireItem.PortEndTime.HasValue && rate is double dailyHire)
+                {
+                    var days = (offHireItem.PortEndTime.Value - offHireItem.PortStartTime.Value).TotalDays;
+                    offHire += days * dailyHire;
+                    lines.Add((HireSoaInvoiceViewType.OffHire, $"Off-hire {offHireItem.DueTo} ({days:0.#####} days x {dailyHire:#,##0.00})", 0, days * dailyHire, offHireItem));
+                }
+                foreach (var bunker in offHireItem.Bunker.Where(bunker => bunker.IsApply && bunker.Price.HasValue))
+                    lines.Add((HireSoaInvoiceViewType.OffHire, $"Off-hire bunker {bunker.BunkerType} ({bunker.Quantity:#,##0.###} x {bunker.UnitPrice:#,##0.00})", 0, bunker.Price.Value, bunker));
+                foreach (var other in offHireItem.Others.Where(other => other.IsApply && other.Amount.HasValue))
+                    lines.Add((HireSoaInvoiceViewType.OffHire, $"Off-hire claim {other.Item}", 0, other.Amount.Value, other));
+            }
+            vat += (hire - offHire) * Percent(invoice.HireVatRate);
+
+            var commissionBase = hire - offHire;
+            if (invoice.AddressCommissionRate is double addressCommission && !Data.IsManagementCompany)
+                lines.Add((HireSoaInvoiceViewType.Hire, $"Address commission {addressCommission:0.###}%", 0, commissionBase * addressCommission / 100, invoice));
+            foreach (var brokerage in invoice.Brokerages.Where(brokerage => brokerage.IsApply))
+            {
+                var amount = brokerage.RateType == CommissionRateType.Lumpsum || brokerage.RateType == CommissionRateType.Amount
+                    ? brokerage.Rate ?? 0
+                    : commissionBase * Percent(brokerage.Rate);
+                brokerage.CommissionAmount = amount;
+                lines.Add((HireSoaInvoiceViewType.Hire, $"Brokerage {brokerage.AccountName} {brokerage.Rate:0.###}{(amount == brokerage.Rate ? string.Empty : "%")}", 0, amount, brokerage));
+            }
+
+            if (invoice.BallastBonusPrice is double ballastBonus)
+            {
+                lines.Add((HireSoaInvoiceViewType.Hire, "Ballast bonus", ballastBonus, 0, invoice));
+                vat += ballastBonus * Percent(invoice.BallastBonusVatRate);
+                if (invoice.BallastBonusBrokerageRate is double bonusBrokerage)
+                    lines.Add((HireSoaInvoiceViewType.Hire, $"Ballast bonus brokerage {bonusBrokerage:0.###}%", 0, ballastBonus * bonusBrokerage / 100, invoice));
+            }
+
+            foreach (var bunker in invoice.BodBunkers.Where(bunker => bunker.IsApply && bunker.Price.HasValue))
+            {
+                lines.Add((HireSoaInvoiceViewType.Bunker, $"Bunkers on delivery {bunker.BunkerName} ({bunker.Quantity:#,##0.###} x {bunker.UnitPrice:#,##0.00})", bunker.Price.Value, 0, bunker));
+                vat += bunker.Price.Value * Percent(invoice.BodVatRate);
+            }
+            foreach (var bunker in invoice.BorBunkers.Where(bunker => bunker.IsApply && bunker.Price.HasValue))
+            {
+                lines.Add((HireSoaInvoiceViewType.Bunker, $"Bunkers on redelivery {bunker.BunkerName} ({bunker.Quantity:#,##0.###} x {bunker.UnitPrice:#,##0.00})", 0, bunker.Price.Value, bunker));
+                vat -= bunker.Price.Value * Percent(invoice.BorVatRate);
+            }
+            if (invoice.IsBunkerConsumableLumpsum && invoice.BunkerConsumableLumpsum is double lumpsum)
+            {
+                lines.Add((HireSoaInvoiceViewType.Bunker, "Bunkers on hand (lump sum)", lumpsum, 0, invoice));
+                vat += lumpsum * Percent(invoice.BunkerConsumableVatRate);
+            }
+            else
+            {
+                foreach (var bunker in invoice.OnHandBunkers.Where(bunker => bunker.IsApply && bunker.Price.HasValue))
+                {
+                    lines.Add((HireSoaInvoiceViewType.Bunker, $"Bunkers on hand {bunker.BunkerName} ({bunker.Quantity:#,##0.###} x {bunker.UnitPrice:#,##0.00})", bunker.Price.Value, 0, bunker));
+                    vat += bunker.Price.Value * Percent(invoice.BunkerConsumableVatRate);
+                }
+            }
+
+            if (invoice.CevAmount is double cev)
+            {
+                lines.Add((HireSoaInvoiceViewType.Other, "C/E/V", cev, 0, invoice));
+                vat += cev * Percent(invoice.CevVatRate);
+            }
+            if (invoice.Ilohc is double ilohc)
+            {
+                lines.Add((HireSoaInvoiceViewType.Other, "ILOHC", ilohc, 0, invoice));
+                vat += ilohc * Percent(invoice.IlohcImhcVatRate);
+            }
+            foreach (var imhc in invoice.ImhcItems.Where(item => item.IsApply && OtherAmount(item).HasValue))
+            {
+                lines.Add((HireSoaInvoiceViewType.Other, $"IMHC {imhc.Item}", OtherAmount(imhc).Value, 0, imhc));
+                vat += OtherAmount(imhc).Value * Percent(invoice.IlohcImhcVatRate);
+            }
+            foreach (var other in invoice.OtherExpenses.Where(item => item.IsApply && OtherAmount(item).HasValue))
+            {
+                var amount = OtherAmount(other).Value;
+                lines.Add((HireSoaInvoiceViewType.Other, other.Item ?? "Other", Math.Max(amount, 0), Math.Max(-amount, 0), other));
+                vat += amount * Percent(other.Rate);
+            }
+            foreach (var other in invoice.OwnerAdditionalExpenses.Where(item => item.IsApply && OtherAmount(item).HasValue))
+                lines.Add((HireSoaInvoiceViewType.OwnerExpense, other.Item ?? "Owner's expense", 0, OtherAmount(other).Value, other));
+
+            double ownerExpense = 0;
+            foreach (var expense in invoice.OwnerExpenses.Where(expense => expense.Amount.HasValue))
+            {
+                ownerExpense += expense.Amount.Value;
+                lines.Add((HireSoaInvoiceViewType.OwnerExpense, $"Owner's expense {expense.Item}", 0, expense.Amount.Value, expense));
+            }
+            if (ownerExpense != 0 && invoice.OwnerExpenseOutlayCommissionRate is double outlayRate)
+            {
+                lines.Add((HireSoaInvoiceViewType.OwnerExpense, $"Outlay commission {outlayRate:0.###}%", 0, ownerExpense * outlayRate / 100, invoice));
+                vat -= ownerExpense * outlayRate / 100 * Percent(invoice.OwnerExpenseOutlayCommissionVatRate);
+            }
+
+            var net = lines.Sum(line => line.Debit - line.Credit);
+            if (vat != 0)
+                lines.Add((HireSoaInvoiceViewType.Summary, "VAT", Math.Max(vat, 0), Math.Max(-vat, 0), invoice));
+
+            double paid = 0;
+            foreach (var payment in invoice.Payments.Where(payment => payment.Amount.HasValue))
+            {
+                paid += payment.Amount.Value;
+                lines.Add((HireSoaInvoiceViewType.Payment, $"Payment received {payment.Date:yyyy-MM-dd}", 0, payment.Amount.Value, payment));
+            }
+
+            invoice.Amount = net;
+            invoice.VatAmount = vat;
+            invoice.Balance = net + vat - paid;
+            TotalDebit = lines.Sum(line => line.Debit);
+            TotalCredit = lines.Sum(line => line.Credit);
+
+            Items.Clear();
+            OutputItems.Clear();
+            foreach (var line in lines)
+            {
+                Items.Add(new HireSoaInvoiceViewItem { InvoiceViewType = line.Type, Description = line.Description, Debit = NullIfZero(line.Debit), Credit = NullIfZero(line.Credit) });
+                OutputItems.Add(new HireSoaOutputItem { OutputType = HireSoaOutputType.HireInvoice, Description = line.Description, Debit = NullIfZero(line.Debit), Credit = NullIfZero(line.Credit), Source = line.Source });
+            }
+            var balanceLine = $"Balance in {(invoice.Balance >= 0 ? "owners'" : "charterers'")} favour";
+            Items.Add(new HireSoaInvoiceViewItem { InvoiceViewType = HireSoaInvoiceViewType.Summary, Description = balanceLine, Debit = invoice.Balance < 0 ? -invoice.Balance : null, Credit = invoice.Balance >= 0 ? invoice.Balance : null });
+            OutputItems.Add(new HireSoaOutputItem { OutputType = HireSoaOutputType.HireInvoice, Description = balanceLine, Debit = invoice.Balance < 0 ? -invoice.Balance : null, Credit = invoice.Balance >= 0 ? invoice.Balance : null, Source = invoice });
+
+            InvoiceList.Clear();
+            InvoiceList.AddRange(Items.Select(item => item.InvoiceViewType).Distinct());
+            OnPropertyChanged(string.Empty);
         }
+
+        private static double Percent(double? rate) => (rate ?? 0) / 100;
+
+        private static double? NullIfZero(double value) => value == 0 ? (double?)null : value;
+
+        /// <summary>
+        /// The amount of an other line: as entered, else quantity or days times the unit price.
+        /// </summary>
+        private static double? OtherAmount(SoaOtherItem item) => item.Amount ?? (item.Quantity ?? item.Days) * item.UnitPrice;
 
         public void RecalculationOnBodCalcTrigger() => Recalculate();
 
         public void UpdateTotal() => Recalculate();
 
         public void OnSoaDataChanged() => Recalculate();
+
+        /// <summary>
+        /// Fills the grid lists from the invoice.
+        /// </summary>
+        private void Fill()
+        {
+            Refill(HireItems, Invoice.Hire.Items);
+            Refill(BrokerageItems, Invoice.Brokerages);
+            Refill(BunkerBodDetail, Invoice.BodBunkers);
+            Refill(BunkerBorDetail, Invoice.BorBunkers);
+            Refill(OnHandBunkerItems, Invoice.OnHandBunkers);
+            Refill(ImhcItems, Invoice.ImhcItems);
+            Refill(OtherExpenseItems, Invoice.OtherExpenses);
+            Refill(OwnerAdditionalExpenseItems, Invoice.OwnerAdditionalExpenses);
+            Refill(OffHireItems, Invoice.OffHires.Select(offHire => new HireSoaOffHireViewItem { OffHire = offHire }));
+            Refill(OwnerExpenseItems, Invoice.OwnerExpenses.Select(expense => new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = expense }));
+            Refill(PaymentItems, Invoice.Payments);
+        }
+
+        /// <summary>
+        /// Puts the rows of the grid lists back into the invoice.
+        /// </summary>
+        private void WriteBack()
+        {
+            Reset(Invoice.Hire.Items, HireItems.OfType<HireSoaHireItem>());
+            Reset(Invoice.Brokerages, BrokerageItems.OfType<SoaBrokerage>());
+            Reset(Invoice.BodBunkers, BunkerBodDetail.OfType<HireSoaBunkerPriceItem>());
+            Reset(Invoice.BorBunkers, BunkerBorDetail.OfType<HireSoaBunkerPriceItem>());
+            Reset(Invoice.OnHandBunkers, OnHandBunkerItems.OfType<HireSoaBunkerPriceItem>());
+            Reset(Invoice.ImhcItems, ImhcItems.OfType<SoaOtherItem>());
+            Reset(Invoice.OtherExpenses, OtherExpenseItems.OfType<SoaOtherItem>());
+            Reset(Invoice.OwnerAdditionalExpenses, OwnerAdditionalExpenseItems.OfType<SoaOtherItem>());
+            Reset(Invoice.OffHires, OffHireItems.OfType<HireSoaOffHireViewItem>().Select(item => item.OffHire));
+            Reset(Invoice.OwnerExpenses, OwnerExpenseItems.OfType<HireSoaOwnerExpenseViewItem>().Where(item => item.Expense != null).Select(item => item.Expense));
+            Reset(Invoice.Payments, PaymentItems.OfType<SoaPayment>());
+        }
+
+        private static void Reset<T>(ICollection<T> target, IEnumerable<T> source)
+        {
+            var items = source.ToList();
+            if (target.SequenceEqual(items))
+                return;
+            target.Clear();
+            foreach (var item in items)
+                target.Add(item);
+        }
+
+        private static void Refill(HireSoaItemCollection target, System.Collections.IEnumerable source)
+        {
+            target.Clear();
+            foreach (var item in source)
+                target.Add(item);
+        }
+
+        /// <summary>
+        /// Makes a change of the invoice, works the amounts out again and marks the statement modified.
+        /// </summary>
+        private void Change(Action change)
+        {
+            change();
+            Invoice.Updated = DateTime.Now;
+            Recalculate();
+            Modified?.Invoke();
+        }
+
+        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
+        /// Inserts <paramref name="item" /> at <paramref name="rowIndex" /> (after the last row when out of range).
+        /// </summary>
+        private void InsertRow(HireSoaItemCollection rows, int rowIndex, object item) => Change(() => rows.Insert(rowIndex < 0 || rowIndex > rows.Count ? rows.Count : rowIndex, item));
+
+        private void RemoveRow(HireSoaItemCollection rows, int rowIndex) => Change(() =>
+        {
+            if (rowIndex >= 0 && rowIndex < rows.Count)
+                rows.RemoveAt(rowIndex);
+        });
+
+        private T Row<T>(HireSoaItemCollection rows, int rowIndex) where T : class => rowIndex >= 0 && rowIndex < rows.Count ? rows[rowIndex] as T : null;
 
         public void ChangeCurrentGridControl()
         {
@@ -156,348 +459,488 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
         }
 
-        public void RebindOwnerExpense()
-        {
-        }
-
-        public void ImportBodBunker()
-        {
-        }
-
-        public void ImportBorBunker()
-        {
-        }
-
-        public void LoadOperation()
-        {
-        }
-
-        public void LoadContracts()
-        {
-        }
-
-        public void AddBodBunkerItem(int rowIndex)
-        {
-        }
-
-        public void DeleteBodBunkerItem(int rowIndex)
-        {
-        }
-
-        public void AddBrokerageItem(int rowIndex)
-        {
-        }
-
-        public void DeleteBrokerageItem(int rowIndex)
-        {
-        }
-
-        public void AddImhcItem(int rowIndex)
-        {
-        }
-
-        public void DeleteImhcItem(int rowIndex)
-        {
-        }
-
-        public void AddOnHandBunkerItem(int rowIndex)
-        {
-        }
-
-        public void DeleteOnHandBunkerItem(int rowIndex)
-        {
-        }
-
-        public void AddOtherExpenseItem(int rowIndex)
-        {
-        }
-
-        public void DeleteOtherExpenseItem(int rowIndex)
-        {
-        }
-
-        public void AddClaimOffHireItem(HireSoaOffHireViewItem offHire, int rowIndex)
-        {
-        }
-
-        public void DeleteClaimOffHireItem(HireSoaOffHireViewItem offHire, int rowIndex)
-        {
-        }
-
-        public void ChangeBrokerageIsApply(int rowIndex, bool isApply)
-        {
-        }
-
-        public void ChangeBunkerIsApply(int rowIndex, bool isApply, bool isBor)
-        {
-        }
-
-        public void ChangeOnHandBunkerIsApply(int rowIndex, bool isApply)
-        {
-        }
-
-        public void ChangeImhcIsApply(int rowIndex, bool isApply)
-        {
-        }
-
-        public void ChangeOtherExpenseIsApply(int rowIndex, bool isApply)
-        {
-        }
-
-        public void ChangeOffHireIsApply(int rowIndex, bool isApply)
-        {
-        }
-
-        public void ChangeClaimOffHireBunkerItemIsApply(HireSoaOffHireViewItem offHire, int rowIndex, bool isApply)
-        {
-        }
-
-        public void ChangeClaimOffHireOtherItemIsApply(HireSoaOffHireViewItem offHire, int rowIndex, bool isApply)
-        {
-        }
-
-        public void ChangeAccountPayableBankAccountInformation(object account, object bankAccount)
-        {
-        }
-
-        public void ChangeAccountBeneficiaryBankAccountInformation(object account, object bankAccount)
-        {
-        }
-
-        public void ChargeOwnerInformation(object account, object bankAccount)
-        {
-        }
-
-        public void ChargeChartererInformation(object account, object bankAccount)
-        {
-        }
-
-        public void ChangeBrokerageAccountInformation(int rowIndex, object account, object bankAccount)
-        {
-        }
-
-        public void ChangeClaimOffHireAccountInformation(HireSoaOffHireViewItem offHire, int rowIndex, object account, object bankAccount)
-        {
-        }
-
-        public void ChangeBrokerageAccount(int rowIndex, int? accountId, string accountName)
-        {
-        }
-
-        public void ApplyDuplicatedAccountId(int[] duplicatedAccountIds, object account, object bankAccount)
-        {
-        }
-
-        public bool IsExistDuplicatedAccountNames(string accountName) => false;
-
-        public void ChangeArApType(ArApType arApType) => Kind = arApType;
-
-        public void ChangeInvoiceName(string invoiceName)
-        {
-        }
-
-        public void ChangeInvoiceNumber(string invoiceNumber)
-        {
-        }
-
-        public void ChangeReferenceNumber(string referenceNumber)
-        {
-        }
-
-        public void ChangeInvoiceDate(DateTime? date)
-        {
-        }
-
-        public void ChangeDueDate(DateTime? date)
-        {
-        }
-
-        public void ChangeCpDate(DateTime? date) => CpDate = date;
-
-        public void ChangeDelivery(string delivery)
-        {
-        }
-
-        public void ChangeRedelivery(string redelivery)
-        {
-        }
-
-        public void ChangeVessel(int? vesselId)
-        {
-        }
-
-        public void VesselTextChanged(string text)
-        {
-        }
-
-        public void DeliveredDraftCargoQtyChanged(object[] items)
-        {
-        }
-
-        public void AddWorkbookInfo(OperationWorkbookInfo workbookInfo)
-        {
-        }
-
-        public void DeleteWorkbookInfo(OperationWorkbookInfo workbookInfo)
-        {
-        }
-
-        public void AddContractInfo(ContractInfo contractInfo)
-        {
-        }
-
-        public void DeleteContractInfo(ContractInfo contractInfo)
-        {
-        }
-
-        public void InsertHire(int index)
-        {
-        }
-
-        public void RemoveHire(int index)
-        {
-        }
-
-        public void ItemVatRateChanged(int rowIndex, double? vatRate)
-        {
-        }
-
-        public void OnHireVoyageCountEditValueChanged(double? voyageCount)
-        {
-        }
-
-        public void BodOnExecutionBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod)
-        {
-        }
-
-        public void BodOnExecutionUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod)
-        {
-        }
-
-        public void BodUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod)
-        {
-        }
-
-        public void OnBorBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod)
-        {
-        }
-
-        public void OnBorBunkerUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod)
-        {
-        }
-
-        public void OnBorBunkerUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod)
-        {
-        }
-
-        public void OnConsumableBunkerTypeChanged(int rowHandle, BunkerType? bunkerType)
-        {
-        }
-
-        public void OnConsumableBunkerUnitTypeChanged(int rowHandle, UnitType? unitType)
-        {
-        }
-
-        public void OnConsumableBunkerUnitPriceChanged(int rowHandle, double? unitPrice)
-        {
-        }
-
-        public void SetOthersValidationMaxValue(int rowIndex)
-        {
-        }
-
-        public void Broker(HireSoaOffHireViewItem offHire, int rowIndex)
-        {
-        }
-
-        public void RemoveOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire)
-        {
-        }
-
-        public void AddOwnerExpenseGroup(int index)
-        {
-        }
-
-        public void RemoveOwnerExpenseGroup(int index)
-        {
-        }
-
-        public void AddOwnerExpense(HireSoaOwnerExpenseViewItem group, int index)
-        {
-        }
-
-        public void RemoveOwnerExpense(HireSoaOwnerExpenseViewItem group, int index)
-        {
-        }
-
-        public void ChangeOwnerExpensePort(int index, IPort port)
-        {
-        }
-
-        public void ChangeOwnerExpenseWorkbook(int index, int? workbookId, string workbookName)
-        {
-        }
-
-        public void ChangeOwnerExpenseAccount(HireSoaOwnerExpenseViewItem group, int index, int? accountId, string accountName)
-        {
-        }
-
-        public void ChangeOwnerExpenseIsApply(HireSoaOwnerExpenseViewItem group, int index, bool isApply)
-        {
-        }
-
-        public void EditPort(int index, IPort port)
-        {
-        }
-
-        public void EditWorkbook(int index, int? workbookId, string workbookName)
-        {
-        }
-
-        public void EditOwnerExpenseAccount(HireSoaOwnerExpenseViewItem item, int index, int? accountId, string accountName)
-        {
-        }
-
-        public void EditOwnerExpenseAmount(HireSoaOwnerExpenseViewItem item, int index, double? amount)
-        {
-        }
-
-        public void EditOwnerExpenseVatRate(HireSoaOwnerExpenseViewItem item, int index, double? vatRate)
-        {
-        }
-
-        public List<HireSoaOwnerExpenseViewItem> ReadOwnerExpenses() => new List<HireSoaOwnerExpenseViewItem>();
-
-        public Result Bld_DeliveryDateChange(DateTime? dateTime) => Result.Valid;
-
-        public Result Bld_RedeliveryDateChange(DateTime? dateTime) => Result.Valid;
-
-        public Result Bld_HireDateChange(int listIndex, DateTime? dateTime) => Result.Valid;
-
-        public Result Bld_PeriodFromChange(DateTime? dateTime) => Result.Valid;
+        /// <summary>
+        /// Shows the owner expenses of the invoice again from the invoice.
+        /// </summary>
+        public void RebindOwnerExpense() => Refill(OwnerExpenseItems, Invoice.OwnerExpenses.Select(expense => new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = expense }));
 
         /// <summary>
-        /// Moves the end of the invoice's period to <paramref name="dateTime" />.
+        /// Takes the bunkers on delivery (redelivery) from the delivery (redelivery) bunkers the statement's
+        /// operation workbooks hold in the store.
         /// </summary>
-        public Result Bld_PeriodToChange(DateTime? dateTime, double? days, HireSoaPeriodToEditMode editMode)
+        public void ImportBodBunker() => ImportBunker(BunkerBodDetail, true);
+
+        public void ImportBorBunker() => ImportBunker(BunkerBorDetail, false);
+
+        private void ImportBunker(HireSoaItemCollection rows, bool isDelivery)
         {
-            HireSoaInvoice.PeriodTo = dateTime;
+            var bunkers = ReadStoredBunkers(isDelivery);
+            if (bunkers.Count == 0)
+                return;
+            Change(() =>
+            {
+                rows.Clear();
+                foreach (var bunker in bunkers)
+                    rows.Add(bunker);
+            });
+        }
+
+        /// <summary>
+        /// The bunker lines the store keeps for the statement's workbooks, on delivery or redelivery.
+        /// </summary>
+        private List<HireSoaBunkerPriceItem> ReadStoredBunkers(bool isDelivery)
+        {
+            var workbookIds = Invoice.Workbooks.Select(workbook => workbook.OperationWorkbookId).Where(id => id.HasValue).ToList();
+            return Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Types.Balancing.Soa.HireSoa>("HireSoa")
+                .All(soa => soa.SoaId != Data.SoaId && workbookIds.Contains(soa.OperationWorkbookId))
+                .SelectMany(soa => soa.Invoices)
+                .SelectMany(invoice => isDelivery ? invoice.BorBunkers : invoice.BodBunkers)
+                .Select(bunker => new HireSoaBunkerPriceItem { BunkerName = bunker.BunkerName, Quantity = bunker.Quantity, UnitPrice = bunker.UnitPrice })
+                .ToList();
+        }
+
+        /// <summary>
+        /// Reads the operation workbooks of the invoice from the store: the vessel and the workbook names.
+        /// </summary>
+        public void LoadOperation()
+        {
+            var workbooks = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<OperationWorkbook>("OperationWorkbook");
+            foreach (var info in Invoice.Workbooks.Where(info => info.OperationWorkbookId.HasValue))
+            {
+                var workbook = workbooks.Get(info.OperationWorkbookId.Value);
+                if (workbook == null)
+                    continue;
+                info.WorkbookName = workbook.WorkbookName ?? workbook.GetDisplayName();
+                if (workbook.Vessel != null && Invoice.VesselId == null)
+                {
+                    Invoice.Vessel = workbook.Vessel;
+                    Invoice.VesselId = workbook.Vessel.Id;
+                }
+            }
+            Change(() => { });
+        }
+
+        /// <summary>
+        /// Reads the contracts of the invoice from the store and applies the first.
+        /// </summary>
+        public void LoadContracts()
+        {
+            var contract = Invoice.Contracts.Select(info => ReadContract(info.ContractId)).FirstOrDefault(found => found != null);
+            if (contract != null)
+                ApplyContract(contract);
+        }
+
+        public void AddBodBunkerItem(int rowIndex) => InsertRow(BunkerBodDetail, rowIndex + 1, new HireSoaBunkerPriceItem());
+
+        public void DeleteBodBunkerItem(int rowIndex) => RemoveRow(BunkerBodDetail, rowIndex);
+
+        public void AddBrokerageItem(int rowIndex) => InsertRow(BrokerageItems, rowIndex + 1, new SoaBrokerage { IsApply = true, RateType = CommissionRateType.Percent });
+
+        public void DeleteBrokerageItem(int rowIndex) => RemoveRow(BrokerageItems, rowIndex);
+
+        public void AddImhcItem(int rowIndex) => InsertRow(ImhcItems, rowIndex + 1, new SoaOtherItem { IsApply = true });
+
+        public void DeleteImhcItem(int rowIndex) => RemoveRow(ImhcItems, rowIndex);
+
+        public void AddOnHandBunkerItem(int rowIndex) => InsertRow(OnHandBunkerItems, rowIndex + 1, new HireSoaBunkerPriceItem());
+
+        public void DeleteOnHandBunkerItem(int rowIndex) => RemoveRow(OnHandBunkerItems, rowIndex);
+
+        public void AddOtherExpenseItem(int rowIndex) => InsertRow(OtherExpenseItems, rowIndex + 1, new SoaOtherItem { IsApply = true });
+
+        public void DeleteOtherExpenseItem(int rowIndex) => RemoveRow(OtherExpenseItems, rowIndex);
+
+        /// <summary>
+        /// Adds a claim (an other amount) to the off-hire after <paramref name="rowIndex" />.
+        /// </summary>
+        public void AddClaimOffHireItem(HireSoaOffHireViewItem offHire, int rowIndex) => Change(() =>
+        {
+            var others = offHire.OffHire.Others;
+            others.Insert(rowIndex < 0 || rowIndex >= others.Count ? others.Count : rowIndex + 1, new Types.Balancing.HireSoa.HireSoaOffHireOther());
+        });
+
+        public void DeleteClaimOffHireItem(HireSoaOffHireViewItem offHire, int rowIndex) => Change(() =>
+        {
+            if (rowIndex >= 0 && rowIndex < offHire.OffHire.Others.Count)
+                offHire.OffHire.Others.RemoveAt(rowIndex);
+        });
+
+        public void ChangeBrokerageIsApply(int rowIndex, bool isApply) => Change(() => { if (Row<SoaBrokerage>(BrokerageItems, rowIndex) is SoaBrokerage item) item.IsApply = isApply; });
+
+        public void ChangeBunkerIsApply(int rowIndex, bool isApply, bool isBor) => Change(() =>
+        {
+            if (Row<HireSoaBunkerPriceItem>(isBor ? BunkerBorDetail : BunkerBodDetail, rowIndex) is HireSoaBunkerPriceItem bunker)
+                bunker.IsApply = isApply;
+        });
+
+        public void ChangeOnHandBunkerIsApply(int rowIndex, bool isApply) => Change(() =>
+        {
+            if (Row<HireSoaBunkerPriceItem>(OnHandBunkerItems, rowIndex) is HireSoaBunkerPriceItem bunker)
+                bunker.IsApply = isApply;
+        });
+
+        public void ChangeImhcIsApply(int rowIndex, bool isApply) => Change(() => { if (Row<SoaOtherItem>(ImhcItems, rowIndex) is SoaOtherItem item) item.IsApply = isApply; });
+
+        public void ChangeOtherExpenseIsApply(int rowIndex, bool isApply) => Change(() => { if (Row<SoaOtherItem>(OtherExpenseItems, rowIndex) is SoaOtherItem item) item.IsApply = isApply; });
+
+        public void ChangeOffHireIsApply(int rowIndex, bool isApply) => Change(() =>
+        {
+            if (Row<HireSoaOffHireViewItem>(OffHireItems, rowIndex) is HireSoaOffHireViewItem offHire)
+                offHire.OffHire.SoaInfo.IsApply = isApply;
+        });
+
+        public void ChangeClaimOffHireBunkerItemIsApply(HireSoaOffHireViewItem offHire, int rowIndex, bool isApply) => Change(() =>
+        {
+            if (rowIndex >= 0 && rowIndex < offHire.OffHire.Bunker.Count)
+                offHire.OffHire.Bunker[rowIndex].IsApply = isApply;
+        });
+
+        public void ChangeClaimOffHireOtherItemIsApply(HireSoaOffHireViewItem offHire, int rowIndex, bool isApply) => Change(() =>
+        {
+            if (rowIndex >= 0 && rowIndex < offHire.OffHire.Others.Count)
+                offHire.OffHire.Others[rowIndex].IsApply = isApply;
+        });
+
+        public void ChangeAccountPayableBankAccountInformation(object account, object bankAccount) => Change(() => Invoice.PayableAccount = account);
+
+        public void ChangeAccountBeneficiaryBankAccountInformation(object account, object bankAccount) => Change(() => Invoice.BeneficiaryAccount = account);
+
+        public void ChargeOwnerInformation(object account, object bankAccount) => Change(() => Invoice.OwnerAccount = account);
+
+        public void ChargeChartererInformation(object account, object bankAccount) => Change(() => Invoice.ChartererAccount = account);
+
+        public void ChangeBrokerageAccountInformation(int rowIndex, object account, object bankAccount) => Change(() =>
+        {
+            if (Row<SoaBrokerage>(BrokerageItems, rowIndex) is SoaBrokerage brokerage)
+                brokerage.Account = ToSoaAccount(account);
+        });
+
+        public void ChangeClaimOffHireAccountInformation(HireSoaOffHireViewItem offHire, int rowIndex, object account, object bankAccount) => Change(() =>
+        {
+            if (rowIndex >= 0 && rowIndex < offHire.OffHire.Others.Count)
+                offHire.OffHire.Others[rowIndex].Account = account;
+        });
+
+        public void ChangeBrokerageAccount(int rowIndex, int? accountId, string accountName) => Change(() =>
+        {
+            if (Row<SoaBrokerage>(BrokerageItems, rowIndex) is SoaBrokerage brokerage)
+                brokerage.Account = new SoaAccount { AccountId = accountId, Id = accountId, AccountName = accountName, Name = accountName };
+        });
+
+        /// <summary>
+        /// The account an editor gave, as a statement line keeps it.
+        /// </summary>
+        private static SoaAccount ToSoaAccount(object account) => account switch
+        {
+            SoaAccount soaAccount => soaAccount,
+            Types.Account.AccountInfo info => new SoaAccount { AccountId = info.AccountId, Id = info.AccountId, AccountName = info.Name, Name = info.Name },
+            Types.Account.AccountData data => new SoaAccount { AccountId = data.Id, Id = data.Id, AccountName = data.Name, Name = data.Name },
+            _ => new SoaAccount { AccountName = account?.ToString(), Name = account?.ToString() },
+        };
+
+        /// <summary>
+        /// Gives the brokerage lines whose account is among <paramref name="duplicatedAccountIds" /> the chosen account.
+        /// </summary>
+        public void ApplyDuplicatedAccountId(int[] duplicatedAccountIds, object account, object bankAccount) => Change(() =>
+        {
+            foreach (var brokerage in BrokerageItems.OfType<SoaBrokerage>().Where(brokerage => brokerage.Account?.AccountId is int id && duplicatedAccountIds.Contains(id)))
+                brokerage.Account = ToSoaAccount(account);
+        });
+
+        /// <summary>
+        /// Whether another brokerage line of the invoice has an account of that name.
+        /// </summary>
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            BrokerageItems.OfType<SoaBrokerage>().Count(brokerage => string.Equals(brokerage.AccountName, accountName, StringComparison.OrdinalIgnoreCase)) > 1;
+
+        public void ChangeArApType(ArApType arApType) => Change(() => Kind = arApType);
+
+        public void ChangeInvoiceName(string invoiceName) => Change(() => Invoice.InvoiceName = invoiceName);
+
+        public void ChangeInvoiceNumber(string invoiceNumber) => Change(() => Invoice.InvoiceNumber = invoiceNumber);
+
+        public void ChangeReferenceNumber(string referenceNumber) => Change(() => Invoice.RefNumber = referenceNumber);
+
+        public void ChangeInvoiceDate(DateTime? date) => Change(() => Invoice.InvoiceDate = date);
+
+        public void ChangeDueDate(DateTime? date) => Change(() => Invoice.DueDate = date);
+
+        public void ChangeCpDate(DateTime? date) => Change(() => CpDate = date);
+
+        public void ChangeDelivery(string delivery) => Change(() => Invoice.Delivery = delivery);
+
+        public void ChangeRedelivery(string redelivery) => Change(() => Invoice.Redelivery = redelivery);
+
+        /// <summary>
+        /// Gives the invoice the vessel of the id, as the store keeps it.
+        /// </summary>
+        public void ChangeVessel(int? vesselId) => Change(() =>
+        {
+            Invoice.VesselId = vesselId;
+            Invoice.Vessel = (vesselId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("Vessel").Get(vesselId.Value) : null)
+                ?? new VesselData { Id = vesselId ?? 0 };
+        });
+
+        public void VesselTextChanged(string text) => Change(() =>
+        {
+            Invoice.VesselId = null;
+            Invoice.Vessel = new VesselData { Name = text };
+        });
+
+        public void DeliveredDraftCargoQtyChanged(object[] items) => Recalculate();
+
+        public void AddWorkbookInfo(OperationWorkbookInfo workbookInfo) => Change(() =>
+        {
+            if (workbookInfo != null && !Invoice.Workbooks.Any(info => info.OperationWorkbookId == workbookInfo.OperationWorkbookId))
+                Invoice.Workbooks.Add(workbookInfo);
+        });
+
+        public void DeleteWorkbookInfo(OperationWorkbookInfo workbookInfo) => Change(() => Invoice.Workbooks.Remove(workbookInfo));
+
+        public void AddContractInfo(ContractInfo contractInfo) => Change(() =>
+        {
+            if (contractInfo != null && !Invoice.Contracts.Any(info => info.ContractId == contractInfo.ContractId))
+                Invoice.Contracts.Add(contractInfo);
+        });
+
+        public void DeleteContractInfo(ContractInfo contractInfo) => Change(() => Invoice.Contracts.Remove(contractInfo));
+
+        /// <summary>
+        /// Inserts a hire line at <paramref name="index" />: it starts where the line before it ends
+        /// (the period's start for the first) and runs to the start of the next (the period's end).
+        /// </summary>
+        public void InsertHire(int index) => Change(() =>
+        {
+            var items = HireItems.OfType<HireSoaHireItem>().ToList();
+            index = index < 0 || index > items.Count ? items.Count : index;
+            var start = index > 0 ? items[index - 1].EndTime : Invoice.PeriodFrom;
+            var end = index < items.Count ? items[index].StartTime : Invoice.PeriodTo;
+            HireItems.Insert(index, new HireSoaHireItem { StartTime = start, EndTime = end ?? start, Rate = Invoice.HireRate });
+        });
+
+        public void RemoveHire(int index) => RemoveRow(HireItems, index);
+
+        /// <summary>
+        /// Gives the brokerage line of <paramref name="rowIndex" /> the VAT rate; VAT is worked out again.
+        /// </summary>
+        public void ItemVatRateChanged(int rowIndex, double? vatRate) => Change(() =>
+        {
+            if (Row<SoaBrokerage>(BrokerageItems, rowIndex) is SoaBrokerage brokerage)
+                brokerage.CommissionRate = vatRate;
+        });
+
+        public void OnHireVoyageCountEditValueChanged(double? voyageCount) => TripCount = voyageCount;
+
+        public void BodOnExecutionBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
+
+        public void BodOnExecutionUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => Recalculate();
+
+        public void BodUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitPrice = unitPrice);
+
+        public void OnBorBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
+
+        public void OnBorBunkerUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => Recalculate();
+
+        public void OnBorBunkerUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitPrice = unitPrice);
+
+        public void OnConsumableBunkerTypeChanged(int rowHandle, BunkerType? bunkerType) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
+
+        public void OnConsumableBunkerUnitTypeChanged(int rowHandle, UnitType? unitType) => Recalculate();
+
+        public void OnConsumableBunkerUnitPriceChanged(int rowHandle, double? unitPrice) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.UnitPrice = unitPrice);
+
+        private void ChangeBunker(HireSoaItemCollection rows, int rowIndex, Action<HireSoaBunkerPriceItem> change) => Change(() =>
+        {
+            if (Row<HireSoaBunkerPriceItem>(rows, rowIndex) is HireSoaBunkerPriceItem bunker)
+                change(bunker);
+        });
+
+        /// <summary>
+        /// An other line's percentage may not pass 100.
+        /// </summary>
+        public void SetOthersValidationMaxValue(int rowIndex)
+        {
+            if (Row<SoaOtherItem>(OtherExpenseItems, rowIndex) is SoaOtherItem other && other.RatePercent > 100)
+                other.RatePercent = 100;
+        }
+
+        /// <summary>
+        /// Adds a bunker claim to the off-hire after <paramref name="rowIndex" />.
+        /// </summary>
+        public void Broker(HireSoaOffHireViewItem offHire, int rowIndex) => Change(() =>
+        {
+            var bunkers = offHire.OffHire.Bunker;
+            bunkers.Insert(rowIndex < 0 || rowIndex >= bunkers.Count ? bunkers.Count : rowIndex + 1, new Types.Balancing.HireSoa.HireSoaOffHireBunker());
+        });
+
+        public void RemoveOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire) => Change(() =>
+        {
+            var row = OffHireItems.OfType<HireSoaOffHireViewItem>().FirstOrDefault(item => item.OffHire == offHire);
+            if (row != null)
+                OffHireItems.Remove(row);
+            offHire.SoaInfo.IsAdded = false;
+        });
+
+        public void AddOwnerExpenseGroup(int index) => InsertRow(OwnerExpenseItems, index + 1, new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = new HireSoaOwnerExpense() });
+
+        public void RemoveOwnerExpenseGroup(int index) => RemoveRow(OwnerExpenseItems, index);
+
+        public void AddOwnerExpense(HireSoaOwnerExpenseViewItem group, int index) => InsertRow(OwnerExpenseItems, OwnerExpenseItems.IndexOf(group) + index + 2,
+            new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = new HireSoaOwnerExpense { Operation = group?.Expense?.Operation ?? OperationWorkbookInfo.Empty } });
+
+        public void RemoveOwnerExpense(HireSoaOwnerExpenseViewItem group, int index) => RemoveRow(OwnerExpenseItems, OwnerExpenseItems.IndexOf(group) + index + 1);
+
+        public void ChangeOwnerExpensePort(int index, IPort port) => EditPort(index, port);
+
+        public void ChangeOwnerExpenseWorkbook(int index, int? workbookId, string workbookName) => EditWorkbook(index, workbookId, workbookName);
+
+        public void ChangeOwnerExpenseAccount(HireSoaOwnerExpenseViewItem group, int index, int? accountId, string accountName) => EditOwnerExpenseAccount(group, index, accountId, accountName);
+
+        /// <summary>
+        /// An owner expense left out counts no more: it is taken off the invoice's expenses.
+        /// </summary>
+        public void ChangeOwnerExpenseIsApply(HireSoaOwnerExpenseViewItem group, int index, bool isApply) => Change(() =>
+        {
+            var expense = (group ?? Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index))?.Expense;
+            if (expense != null)
+                expense.WorkingStatus = isApply ? (int?)null : 0;
+        });
+
+        public void EditPort(int index, IPort port) => Change(() =>
+        {
+            if (Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index)?.Expense is HireSoaOwnerExpense expense)
+                expense.Port = port;
+        });
+
+        public void EditWorkbook(int index, int? workbookId, string workbookName) => Change(() =>
+        {
+            if (Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index)?.Expense is HireSoaOwnerExpense expense)
+                expense.Operation = new OperationWorkbookInfo(workbookId, workbookName);
+        });
+
+        public void EditOwnerExpenseAccount(HireSoaOwnerExpenseViewItem item, int index, int? accountId, string accountName) => Change(() =>
+        {
+            if ((item ?? Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index))?.Expense is HireSoaOwnerExpense expense)
+                expense.Account = accountName;
+        });
+
+        public void EditOwnerExpenseAmount(HireSoaOwnerExpenseViewItem item, int index, double? amount) => Change(() =>
+        {
+            if ((item ?? Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index))?.Expense is HireSoaOwnerExpense expense)
+                expense.Amount = amount;
+        });
+
+        public void EditOwnerExpenseVatRate(HireSoaOwnerExpenseViewItem item, int index, double? vatRate) => Change(() =>
+        {
+            if ((item ?? Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index))?.Expense is HireSoaOwnerExpense expense)
+                expense.VatRate = vatRate;
+        });
+
+        public List<HireSoaOwnerExpenseViewItem> ReadOwnerExpenses() => OwnerExpenseItems.OfType<HireSoaOwnerExpenseViewItem>().Where(item => item.Expense != null).ToList();
+
+        /// <summary>
+        /// Delivery and redelivery set the invoice's period when it has none.
+        /// </summary>
+        public Result Bld_DeliveryDateChange(DateTime? dateTime)
+        {
+            if (dateTime.HasValue && Invoice.PeriodTo.HasValue && dateTime > Invoice.PeriodTo)
+                return Result.Error("The date is outside the invoice's period.");
+            Change(() =>
+            {
+                Contract.DeliveryDate = dateTime ?? default;
+                Invoice.PeriodFrom ??= dateTime;
+            });
             return Result.Valid;
         }
 
-        public void Bld_DeliveryPortChange(IPort port)
+        public Result Bld_RedeliveryDateChange(DateTime? dateTime)
         {
+            if (dateTime.HasValue && Invoice.PeriodFrom.HasValue && dateTime < Invoice.PeriodFrom)
+                return Result.Error("The date is outside the invoice's period.");
+            Change(() =>
+            {
+                Contract.RedeliveryDate = dateTime ?? default;
+                Invoice.PeriodTo ??= dateTime;
+            });
+            return Result.Valid;
         }
 
-        public void Bld_RedeliveryPortChange(IPort port)
+        /// <summary>
+        /// Moves the end of hire line <paramref name="listIndex" />; the next line starts there.
+        /// </summary>
+        public Result Bld_HireDateChange(int listIndex, DateTime? dateTime)
         {
+            var items = HireItems.OfType<HireSoaHireItem>().ToList();
+            if (listIndex < 0 || listIndex >= items.Count || (dateTime.HasValue && items[listIndex].StartTime > dateTime))
+                return Result.Error("The date is outside the invoice's period.");
+            Change(() =>
+            {
+                items[listIndex].EndTime = dateTime;
+                if (listIndex + 1 < items.Count)
+                    items[listIndex + 1].StartTime = dateTime;
+            });
+            return Result.Valid;
         }
 
+        /// <summary>
+        /// Moves the start of the invoice's period; the first hire line starts there.
+        /// </summary>
+        public Result Bld_PeriodFromChange(DateTime? dateTime)
+        {
+            if (dateTime.HasValue && Invoice.PeriodTo.HasValue && dateTime > Invoice.PeriodTo)
+                return Result.Error("The date is outside the invoice's period.");
+            Change(() =>
+            {
+                Invoice.PeriodFrom = dateTime;
+                if (HireItems.OfType<HireSoaHireItem>().FirstOrDefault() is HireSoaHireItem first)
+                    first.StartTime = dateTime;
+            });
+            return Result.Valid;
+        }
+
+        /// <summary>
+        /// Moves the end of the invoice's period to <paramref name="dateTime" />, or to
+        /// <paramref name="days" /> days after its start; the last hire line ends there.
+        /// </summary>
+        public Result Bld_PeriodToChange(DateTime? dateTime, double? days, HireSoaPeriodToEditMode editMode)
+        {
+            if (days.HasValue && Invoice.PeriodFrom.HasValue && editMode != HireSoaPeriodToEditMode.Date)
+                dateTime = Invoice.PeriodFrom.Value.AddDays(days.Value);
+            if (dateTime.HasValue && Invoice.PeriodFrom.HasValue && dateTime < Invoice.PeriodFrom)
+                return Result.Error("The date is outside the invoice's period.");
+            Change(() =>
+            {
+                Invoice.PeriodTo = dateTime;
+                if (HireItems.OfType<HireSoaHireItem>().LastOrDefault() is HireSoaHireItem last)
+                    last.EndTime = dateTime;
+            });
+            return Result.Valid;
+        }
+
+        public void Bld_DeliveryPortChange(IPort port) => Change(() => Invoice.DeliveryPort = port);
+
+        public void Bld_RedeliveryPortChange(IPort port) => Change(() => Invoice.RedeliveryPort = port);
+
+        /// <summary>
+        /// The owner expenses of workbooks no longer checked in the contract are taken off the invoice.
+        /// </summary>
         public void Bld_SwitchOwnerExpenseAttachmentIfNecessary(IContract workbookContract)
         {
+            var workbookIds = Contract.Workbooks.Where(workbook => workbook.IsChecked).Select(workbook => workbook.Workbook?.OperationWorkbookId).ToList();
+            if (workbookIds.Count == 0)
+                return;
+            Change(() =>
+            {
+                foreach (var row in ReadOwnerExpenses().Where(row => row.Expense.Operation?.OperationWorkbookId is int id && !workbookIds.Contains(id)))
+                    OwnerExpenseItems.Remove(row);
+            });
         }
 
-        public bool Bld_ValidOwnerExpenseWorkbookForCurrentInvoice(IContract workbookContract) => true;
+        /// <summary>
+        /// An owner expense workbook is valid for the invoice when the invoice's contract is the workbook's.
+        /// </summary>
+        public bool Bld_ValidOwnerExpenseWorkbookForCurrentInvoice(IContract workbookContract) =>
+            workbookContract?.ContractId == null || Invoice.Contracts.Count == 0 || Invoice.Contracts.Any(info => info.ContractId == workbookContract.ContractId);
 
         /// <summary>
         /// The statement the invoice belongs to.
@@ -530,6 +973,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public HireSoaItemCollection BunkerBorDetail { get; } = new HireSoaItemCollection();
 
+        public HireSoaItemCollection BrokerageItems { get; } = new HireSoaItemCollection();
+
+        public HireSoaItemCollection PaymentItems { get; } = new HireSoaItemCollection();
+
+        /// <summary>
+        /// Adds a payment received after <paramref name="rowIndex" />.
+        /// </summary>
+        public void AddPaymentItem(int rowIndex) => InsertRow(PaymentItems, rowIndex + 1, new SoaPayment { Date = DateTime.Today });
+
+        public void DeletePaymentItem(int rowIndex) => RemoveRow(PaymentItems, rowIndex);
+
         public void UpdateHireSoaCevOnHireCex(Cev cev) => HireSoaCevOnHire.Cev = cev;
 
         /// <summary>
@@ -537,22 +991,73 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public void MoveItem(int oldIndex, int newIndex)
         {
-            if (oldIndex >= 0 && oldIndex < Data.OffHireList.Count && newIndex >= 0 && newIndex < Data.OffHireList.Count)
-                Data.OffHireList.Move(oldIndex, newIndex);
+            if (oldIndex >= 0 && oldIndex < OffHireItems.Count && newIndex >= 0 && newIndex < OffHireItems.Count)
+                Change(() => OffHireItems.Move(oldIndex, newIndex));
         }
 
         public void WindowIsActivated()
         {
         }
 
-        public void OnWorkbookInfoEditValueChanged(OperationWorkbookInfo oldWorkbookInfo, OperationWorkbookInfo newWorkbookInfo, object option)
+        public void OnWorkbookInfoEditValueChanged(OperationWorkbookInfo oldWorkbookInfo, OperationWorkbookInfo newWorkbookInfo, object option) => Change(() =>
         {
-        }
+            var index = oldWorkbookInfo == null ? -1 : Invoice.Workbooks.IndexOf(oldWorkbookInfo);
+            if (index >= 0 && newWorkbookInfo != null)
+                Invoice.Workbooks[index] = newWorkbookInfo;
+            else if (index >= 0)
+                Invoice.Workbooks.RemoveAt(index);
+            else if (newWorkbookInfo != null)
+                Invoice.Workbooks.Add(newWorkbookInfo);
+        });
 
-        public IContract ReadContract(int? contractId) => null;
+        /// <summary>
+        /// The contract of the id, as the store keeps it.
+        /// </summary>
+        public IContract ReadContract(int? contractId) =>
+            contractId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<IContract>("Contract").Get(contractId.Value) : null;
 
+        /// <summary>
+        /// Takes the contract's terms into the invoice: daily hire and address commission, delivery and
+        /// redelivery, ballast bonus, brokers and vessel.
+        /// </summary>
         public void ApplyContract(IContract contract)
         {
+            if (contract == null)
+                return;
+            Change(() =>
+            {
+                if (contract.ContractId.HasValue && !Invoice.Contracts.Any(info => info.ContractId == contract.ContractId))
+                    Invoice.Contracts.Add(new ContractInfo { ContractId = contract.ContractId, ContractName = contract.Title });
+                if (contract.VesselInfo != null && Invoice.VesselId == null)
+                {
+                    Invoice.Vessel = contract.VesselInfo;
+                    Invoice.VesselId = contract.VesselInfo.Id;
+                }
+                if (contract is not TimeCharterContract timeCharter)
+                    return;
+                Invoice.HireRate = timeCharter.Hire.DailyHire ?? Invoice.HireRate;
+                Invoice.AddressCommissionRate = timeCharter.Hire.HireAddCommRate ?? Invoice.AddressCommissionRate;
+                Invoice.DeliveryPort = timeCharter.DeliveryPort ?? Invoice.DeliveryPort;
+                Invoice.RedeliveryPort = timeCharter.RedeliveryPort ?? Invoice.RedeliveryPort;
+                Invoice.PeriodFrom ??= timeCharter.DeliveryCommenceDate;
+                Invoice.PeriodTo ??= timeCharter.RedeliveryCommenceDate;
+                if (timeCharter.BallastBonus?.Lumpsum is double ballastBonus)
+                {
+                    Invoice.BallastBonusPrice = ballastBonus;
+                    Invoice.BallastBonusBrokerageRate = timeCharter.BallastBonus.BrokerageRate;
+                }
+                if (BrokerageItems.Count == 0)
+                {
+                    foreach (var brokerage in timeCharter.Brokeries)
+                        BrokerageItems.Add(new SoaBrokerage
+                        {
+                            IsApply = true,
+                            Rate = brokerage.Rate ?? brokerage.Price,
+                            RateType = brokerage.Rate.HasValue ? CommissionRateType.Percent : CommissionRateType.Lumpsum,
+                            Account = ToSoaAccount(brokerage.Account),
+                        });
+                }
+            });
         }
 
         public HireSoaMaster Master { get; } = new HireSoaMaster();
@@ -640,6 +1145,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 offHire.SoaInfo.IsAdded = true;
                 OffHireItems.Add(new HireSoaOffHireViewItem { OffHire = offHire });
             }
+            Change(() => { });
         }
 
         /// <summary>
@@ -654,6 +1160,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                     OwnerExpenseItems.Add(new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = expense });
                 }
             }
+            Change(() => { });
         }
     }
 }

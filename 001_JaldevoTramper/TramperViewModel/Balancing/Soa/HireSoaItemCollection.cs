@@ -9,10 +9,37 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     public class HireSoaItemCollection : ObservableCollection<object>
     {
         /// <summary>
-        /// Takes the date a cell editor changed; the rows keep their own dates.
+        /// Takes the date a cell editor changed: the row dates that held the old value get the new
+        /// one, and a hire line that started at it starts at the new one too.
         /// </summary>
         public void ChangeTime(DateTimeChangeEventArgs e)
         {
+            if (e.OldValue == e.NewValue)
+                return;
+            foreach (var row in this)
+            {
+                switch (row)
+                {
+                    case Types.Balancing.Soa.HireSoaHireItem hire:
+                        if (hire.EndTime == e.OldValue)
+                            hire.EndTime = e.NewValue;
+                        else if (hire.StartTime == e.OldValue)
+                            hire.StartTime = e.NewValue;
+                        break;
+                    case Types.Balancing.Soa.SoaOtherItem other when other.Date == e.OldValue:
+                        other.Date = e.NewValue;
+                        break;
+                    case Types.Balancing.Soa.SoaPayment payment when payment.Date == e.OldValue:
+                        payment.Date = e.NewValue;
+                        break;
+                    case HireSoaOffHireViewItem offHire:
+                        if (offHire.OffHire.PortStartTime == e.OldValue)
+                            offHire.OffHire.PortStartTime = e.NewValue;
+                        else if (offHire.OffHire.PortEndTime == e.OldValue)
+                            offHire.OffHire.PortEndTime = e.NewValue;
+                        break;
+                }
+            }
         }
 
         public void ChangeTime(DateTimeChangeEventArgs e, bool isBalancing) => ChangeTime(e);

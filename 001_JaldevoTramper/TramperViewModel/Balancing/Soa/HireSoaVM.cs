@@ -3,14 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 {
     /// <summary>
-    /// A hire statement of account and its invoices, as HireSoaWindow edits them. The statement
-    /// server is not rebuilt here: saving and deleting change the statement held here only.
+    /// A hire statement of account and its invoices, as HireSoaWindow edits them. It is loaded,
+    /// saved and deleted through the store (kind "HireSoa").
     /// </summary>
     public class HireSoaVM : INotifyPropertyChanged, IDisposable
     {
@@ -22,6 +23,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public event EventHandler EditableChanged;
 
         public event Action<string> SoaClosingRequestReceived;
+
+        /// <summary>
+        /// The store of hire statements.
+        /// </summary>
+        public static RecordStore<Types.Balancing.Soa.HireSoa> Store => ServerStore.Records<Types.Balancing.Soa.HireSoa>("HireSoa");
 
         public Types.Balancing.Soa.HireSoa Soa { get; private set; } = new Types.Balancing.Soa.HireSoa();
 
@@ -53,7 +59,21 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public bool CanModifyMainCurrency => InvoiceList.All(invoice => invoice.Invoice?.Status != InvoiceStatus.Issued);
 
-        public string CustomerReferenceNumber { get; set; }
+        public string CustomerReferenceNumber { get => Soa.CustomerReferenceNumber; set => Soa.CustomerReferenceNumber = value; }
+
+        /// <summary>
+        /// The amounts received against the statement, as the settlement tab shows them.
+        /// </summary>
+        public Types.Balancing.Settlement.SettlementInfo Settlement => Soa.Settlement;
+
+        /// <summary>
+        /// The statement's balance: the totals of its invoices less the settled amounts.
+        /// </summary>
+        public double SettlementBalance { get; private set; }
+
+        public bool IsLoading { get; private set; }
+
+        public bool IsSaving { get; private set; }
 
         public string Remark
         {
@@ -67,58 +87,114 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             }
         }
 
-        public string MainCurrency { get; private set; }
+        public string MainCurrency => Soa.MainCurrency;
 
-        public string SubCurrency { get; private set; }
+        public string SubCurrency => Soa.SubCurrency;
 
         public int RequestedDecimalPlaces { get; private set; } = 2;
 
-        public BalancingStep Step { get; private set; }
+        public BalancingStep Step => Soa.Step;
 
         /// <summary>
-        /// Opens the statement with the id, on the invoice with the id when one is given.
+        /// Opens the statement with the id from the store, on the invoice with the id when one is given.
         /// </summary>
         public void SetId(int soaId, int? invoiceId, WorkbookOpenType openType)
         {
-            if (Soa.SoaId != soaId)
-            {
-                Soa = new Types.Balancing.Soa.HireSoa { SoaId = soaId };
-                InvoiceList.Clear();
-            }
+            IsLoading = true;
+            Soa = Store.Get(soaId) ?? new Types.Balancing.Soa.HireSoa { SoaId = soaId };
+            Soa.SoaId = soaId;
+            if (Soa.Invoices.Count == 0 && Soa.Invoice != null)
+                Soa.Invoices.Add(Soa.Invoice);
+            SetInvoices(Soa.Invoices);
             EditState = new EditState { OpenType = openType };
             SelectedInvoiceVM = InvoiceList.FirstOrDefault(invoice => invoice.Invoice?.InvoiceId == invoiceId) ?? InvoiceList.LastOrDefault();
+            RecalculateSettlement();
             isModified = false;
+            IsLoading = false;
             EditableChanged?.Invoke(this, EventArgs.Empty);
             OnPropertyChanged(string.Empty);
         }
 
         /// <summary>
-        /// A new statement with its invoices.
+        /// A new statement with its invoices; one draft invoice when none is given.
         /// </summary>
         public void SetId(Types.Balancing.Soa.HireSoa soa, List<HireSoaInvoice> invoices)
         {
-            Soa = soa;
-            InvoiceList.Clear();
-            InvoiceList.AddRange(invoices.Select(invoice => new HireSoaInvoiceVM(invoice)));
+            Soa = soa ?? new Types.Balancing.Soa.HireSoa();
+            if (invoices == null || invoices.Count == 0)
+                invoices = new List<HireSoaInvoice> { Soa.Invoice ?? new HireSoaInvoice() };
+            foreach (var invoice in invoices.Where(invoice => invoice.Status == default))
+                invoice.Status = InvoiceStatus.Draft;
+            SetInvoices(invoices);
             SelectedInvoiceVM = InvoiceList.LastOrDefault();
             EditState = new EditState { OpenType = WorkbookOpenType.New };
+            RecalculateSettlement();
             isModified = true;
             OnPropertyChanged(string.Empty);
         }
 
-        public void Save(int? folderIdForSaveNew) => isModified = false;
+        private void SetInvoices(IEnumerable<HireSoaInvoice> invoices)
+        {
+            foreach (var invoiceVM in InvoiceList)
+                invoiceVM.Modified -= InvoiceVM_Modified;
+            InvoiceList.Clear();
+            InvoiceList.AddRange(invoices.ToList().Select(CreateInvoiceVM));
+        }
+
+        private HireSoaInvoiceVM CreateInvoiceVM(HireSoaInvoice invoice)
+        {
+            var invoiceVM = new HireSoaInvoiceVM(invoice);
+            invoiceVM.Data.IsManagementCompany = Soa.IsManagementCompany;
+            invoiceVM.Modified += InvoiceVM_Modified;
+            invoiceVM.RecentRemarks = () => InvoiceList.Where(other => other != invoiceVM).Select(other => other.Remark).LastOrDefault(remark => !string.IsNullOrEmpty(remark));
+            return invoiceVM;
+        }
+
+        private void InvoiceVM_Modified()
+        {
+            RecalculateSettlement();
+            Modified(nameof(SelectedInvoiceVM));
+        }
+
+        /// <summary>
+        /// Saves the statement and its invoices into the store (into the folder for a new one); the
+        /// statement takes the id the store gives it.
+        /// </summary>
+        public void Save(int? folderIdForSaveNew)
+        {
+            IsSaving = true;
+            var nextInvoiceId = InvoiceList.Max(invoice => invoice.Invoice.InvoiceId) ?? 0;
+            foreach (var invoiceVM in InvoiceList)
+            {
+                invoiceVM.Recalculate();
+                invoiceVM.Invoice.InvoiceId ??= ++nextInvoiceId;
+            }
+            Soa.Invoices.Clear();
+            Soa.Invoices.AddRange(InvoiceList.Select(invoice => invoice.Invoice));
+            Soa.Invoice = Soa.Invoices.LastOrDefault() ?? new HireSoaInvoice();
+            Soa.SoaId = Store.Save(Soa, Soa.SoaId, folderIdForSaveNew);
+            Store.Save(Soa, Soa.SoaId);
+            isModified = false;
+            IsSaving = false;
+            OnPropertyChanged(string.Empty);
+        }
 
         public void EndEdit() => OnPropertyChanged(string.Empty);
 
         /// <summary>
-        /// Deletes the statement's invoices; one result per invoice id.
+        /// Deletes the statement from the store; one result per invoice id.
         /// </summary>
         public List<(int, Result<int>)> Delete()
         {
+            var deleted = Soa.SoaId is int soaId && Store.Delete(soaId);
             var results = InvoiceList.Where(invoice => invoice.Invoice?.InvoiceId != null)
-                .Select(invoice => (invoice.Invoice.InvoiceId.Value, new Result<int>(invoice.Invoice.InvoiceId.Value))).ToList();
-            InvoiceList.Clear();
-            SelectedInvoiceVM = null;
+                .Select(invoice => (invoice.Invoice.InvoiceId.Value, deleted ? new Result<int>(invoice.Invoice.InvoiceId.Value) : new Result<int>("The statement is not stored."))).ToList();
+            if (deleted)
+            {
+                InvoiceList.Clear();
+                SelectedInvoiceVM = null;
+                isModified = false;
+            }
             return results;
         }
 
@@ -126,29 +202,61 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             if (SelectedInvoiceVM == null)
                 return false;
+            SelectedInvoiceVM.Modified -= InvoiceVM_Modified;
             InvoiceList.Remove(SelectedInvoiceVM);
             SelectedInvoiceVM = InvoiceList.LastOrDefault();
+            RecalculateSettlement();
             Modified(nameof(InvoiceList));
             return true;
         }
 
+        /// <summary>
+        /// A new draft invoice that goes on from the last: same header, accounts and terms, its period
+        /// starting where the last one ended.
+        /// </summary>
         public void CreateInvoice()
         {
-            var invoice = new HireSoaInvoiceVM(new HireSoaInvoice { Status = InvoiceStatus.Draft });
-            InvoiceList.Add(invoice);
-            SelectedInvoiceVM = invoice;
+            var last = FinalInvoiceVM?.Invoice;
+            var invoice = new HireSoaInvoice { Status = InvoiceStatus.Draft, InvoiceDate = DateTime.Today };
+            if (last != null)
+            {
+                invoice.InvoiceName = last.InvoiceName;
+                invoice.Vessel = last.Vessel;
+                invoice.VesselId = last.VesselId;
+                invoice.ArApType = last.ArApType;
+                invoice.CpDate = last.CpDate;
+                invoice.Delivery = last.Delivery;
+                invoice.DeliveryPort = last.DeliveryPort;
+                invoice.PayableAccount = last.PayableAccount;
+                invoice.BeneficiaryAccount = last.BeneficiaryAccount;
+                invoice.OwnerAccount = last.OwnerAccount;
+                invoice.ChartererAccount = last.ChartererAccount;
+                invoice.HireRate = last.HireRate;
+                invoice.AddressCommissionRate = last.AddressCommissionRate;
+                invoice.HireVatRate = last.HireVatRate;
+                invoice.PeriodFrom = last.PeriodTo;
+                foreach (var workbook in last.Workbooks)
+                    invoice.Workbooks.Add(workbook);
+                foreach (var contract in last.Contracts)
+                    invoice.Contracts.Add(contract);
+                foreach (var brokerage in last.Brokerages)
+                    invoice.Brokerages.Add(new SoaBrokerage { Account = brokerage.Account, Rate = brokerage.Rate, RateType = brokerage.RateType, IsApply = brokerage.IsApply });
+            }
+            var invoiceVM = CreateInvoiceVM(invoice);
+            InvoiceList.Add(invoiceVM);
+            SelectedInvoiceVM = invoiceVM;
             Modified(nameof(InvoiceList));
         }
 
         public void SetMainCurrency(string currency)
         {
-            MainCurrency = currency;
+            Soa.MainCurrency = currency;
             Modified(nameof(MainCurrency));
         }
 
         public void SetSubCurrency(string currency)
         {
-            SubCurrency = currency;
+            Soa.SubCurrency = currency;
             Modified(nameof(SubCurrency));
         }
 
@@ -166,14 +274,24 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         /// <summary>
-        /// The balance of the final invoice at its fixed date; none is worked out here.
+        /// The balance left when the statement is fixed: the totals of its invoices less the settled amounts.
         /// </summary>
-        public double GetFinalAmountFromFixedDate() => 0;
+        public double GetFinalAmountFromFixedDate()
+        {
+            RecalculateSettlement();
+            return Math.Round(SettlementBalance, RequestedDecimalPlaces);
+        }
 
+        /// <summary>
+        /// Gives the statement the step and saves it, when it is stored already.
+        /// </summary>
         public void ChangeStep(BalancingStep step)
         {
-            Step = step;
-            Modified(nameof(Step));
+            Soa.Step = step;
+            if (Soa.SoaId.HasValue)
+                Save(null);
+            else
+                Modified(nameof(Step));
         }
 
         /// <summary>
@@ -189,8 +307,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             return true;
         }
 
+        /// <summary>
+        /// Asks for the right to edit: the statement is opened again for editing, as no other user holds it here.
+        /// </summary>
         public void RequestEditRight()
         {
+            EditState = new EditState { OpenType = WorkbookOpenType.Editable };
+            EditableChanged?.Invoke(this, EventArgs.Empty);
+            OnPropertyChanged(string.Empty);
         }
 
         public void EditInvalidInvoice()
@@ -200,15 +324,62 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 SelectedInvoiceVM = invalid;
         }
 
-        public void RefreshInvalidData() => OnPropertyChanged(nameof(HasInvalidInvoice));
+        /// <summary>
+        /// Marks invalid the invoices without a name or with an unset period end before its start.
+        /// </summary>
+        public void RefreshInvalidData()
+        {
+            foreach (var invoiceVM in InvoiceList)
+            {
+                var invoice = invoiceVM.Invoice;
+                invoiceVM.IsInvalid = string.IsNullOrEmpty(invoice.InvoiceName) || (invoice.PeriodFrom > invoice.PeriodTo);
+                if (invoiceVM.IsInvalid && invoice.Status == InvoiceStatus.Draft)
+                    invoice.Status = InvoiceStatus.NotReleased;
+                else if (!invoiceVM.IsInvalid && invoice.Status == InvoiceStatus.NotReleased)
+                    invoice.Status = InvoiceStatus.Draft;
+            }
+            OnPropertyChanged(nameof(HasInvalidInvoice));
+        }
 
-        public void RefreshSettlement() => OnPropertyChanged(nameof(SelectedInvoiceVM));
+        public void RefreshSettlement()
+        {
+            RecalculateSettlement();
+            OnPropertyChanged(nameof(Settlement));
+        }
 
-        public void RecalculateSettlement() => Modified(nameof(SelectedInvoiceVM));
+        /// <summary>
+        /// Works out the balance of the statement: its invoices' totals less the settled amounts.
+        /// </summary>
+        public void RecalculateSettlement()
+        {
+            var total = InvoiceList.Sum(invoice => (invoice.Invoice.Amount ?? 0) + (invoice.Invoice.VatAmount ?? 0) - invoice.Invoice.Payments.Sum(payment => payment.Amount ?? 0));
+            SettlementBalance = total - Settlement.Items.Sum(item => item.Amount ?? 0);
+            OnPropertyChanged(nameof(SettlementBalance));
+        }
 
-        public void AddSoaSettlement(object viewItems) => Modified(nameof(SelectedInvoiceVM));
+        /// <summary>
+        /// Adds a settled amount (the balance left, dated today) to the settlement list the grid shows.
+        /// </summary>
+        public void AddSoaSettlement(object viewItems)
+        {
+            var items = viewItems as ICollection<Types.Balancing.Settlement.SettlementItem> ?? Settlement.Items;
+            RecalculateSettlement();
+            items.Add(new Types.Balancing.Settlement.SettlementItem { ActionDate = DateTime.Today, Amount = SettlementBalance });
+            RecalculateSettlement();
+            Modified(nameof(Settlement));
+        }
 
-        public void DeleteSoaSettlement(object viewItems) => Modified(nameof(SelectedInvoiceVM));
+        /// <summary>
+        /// Removes the last settled amount from the settlement list the grid shows.
+        /// </summary>
+        public void DeleteSoaSettlement(object viewItems)
+        {
+            var items = viewItems as IList<Types.Balancing.Settlement.SettlementItem> ?? Settlement.Items;
+            if (items.Count > 0)
+                items.RemoveAt(items.Count - 1);
+            RecalculateSettlement();
+            Modified(nameof(Settlement));
+        }
 
         public void Dispose()
         {

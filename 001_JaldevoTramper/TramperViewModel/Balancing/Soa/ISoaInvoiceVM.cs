@@ -5,5 +5,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// </summary>
     public interface ISoaInvoiceVM
     {
+        Types.InvoiceStatus InvoiceStatus { get; }
+
+        string InvoiceNumber { get; }
+
+        string InvoiceName { get; }
+
+        double? Amount { get; }
+
+        double? Vat { get; }
+
+        System.DateTime? DueDate { get; }
+
+        System.DateTime? Updated { get; }
     }
 }

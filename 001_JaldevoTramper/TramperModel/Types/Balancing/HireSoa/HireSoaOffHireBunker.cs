@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
         public double? UnitPrice { get; set; }
 
         public double? Price => Quantity * UnitPrice;
+
+        /// <summary>
+        /// Whether the claim counts in the hire statement.
+        /// </summary>
+        public bool IsApply { get; set; } = true;
     }
 }

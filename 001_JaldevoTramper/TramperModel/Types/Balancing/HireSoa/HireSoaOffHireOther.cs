@@ -12,5 +12,10 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
         public object Branch { get; set; }
 
         public double? Amount { get; set; }
+
+        /// <summary>
+        /// Whether the claim counts in the hire statement.
+        /// </summary>
+        public bool IsApply { get; set; } = true;
     }
 }

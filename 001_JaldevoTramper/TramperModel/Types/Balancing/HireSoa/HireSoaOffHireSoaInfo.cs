@@ -9,5 +9,10 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
         /// Whether the entry is already in a hire statement.
         /// </summary>
         public bool IsAdded { get; set; }
+
+        /// <summary>
+        /// Whether the off-hire is deducted in the statement.
+        /// </summary>
+        public bool IsApply { get; set; } = true;
     }
 }

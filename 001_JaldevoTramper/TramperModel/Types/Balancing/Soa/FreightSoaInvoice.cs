@@ -31,9 +31,20 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public Invoice.InvoiceInfo Info => new Invoice.InvoiceInfo { InvoiceId = no, InvoiceNumber = InvoiceNumber, Name = InvoiceName };
 
         /// <summary>
-        /// The invoice's base currency; the invoice holds no total amount.
+        /// The invoice's total (net and VAT) in its base currency, as its view model last worked it out.
         /// </summary>
-        public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency };
+        public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency, Amount = (decimal)((Amount ?? 0) + (VatAmount ?? 0)) };
+
+        /// <summary>
+        /// The net amount, its VAT and what is left after the payments, as last worked out.
+        /// </summary>
+        public double? Amount { get; set; }
+
+        public double? VatAmount { get; set; }
+
+        public double? Balance { get; set; }
+
+        public System.DateTime? Updated { get; set; }
 
         public int? Id => no;
     }

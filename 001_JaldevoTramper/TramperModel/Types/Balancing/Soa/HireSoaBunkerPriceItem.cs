@@ -10,6 +10,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         private string bunkerName;
         private double? quantity;
         private double? unitPrice;
+        private bool isApply = true;
 
         public string BunkerName { get => bunkerName; set => SetField(ref bunkerName, value); }
 
@@ -18,6 +19,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public double? UnitPrice { get => unitPrice; set => SetField(ref unitPrice, value); }
 
         public double? Price => Quantity * UnitPrice;
+
+        /// <summary>
+        /// Whether the line counts in the invoice.
+        /// </summary>
+        public bool IsApply { get => isApply; set => SetField(ref isApply, value); }
 
         /// <summary>
         /// The bunker name as read from the statement or as entered.

@@ -9,11 +9,17 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public System.DateTime? StartTime { get; set; }
 
+        [Newtonsoft.Json.JsonIgnore]
         public System.DateTime? EndTime { get => DateTime; set => DateTime = value; }
 
         /// <summary>
         /// The days from the start to the end of the line; null while either is unset.
         /// </summary>
+        /// <summary>
+        /// The daily hire of the line; the invoice's daily hire when none is given.
+        /// </summary>
+        public double? Rate { get; set; }
+
         public double? Duration => EndTime.HasValue && StartTime.HasValue ? (EndTime.Value - StartTime.Value).TotalDays : (double?)null;
     }
 }

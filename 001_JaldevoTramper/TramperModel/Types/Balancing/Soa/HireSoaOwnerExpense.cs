@@ -31,5 +31,12 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public string Account { get; set; }
 
         public double? Amount { get; set; }
+
+        public double? VatRate { get; set; }
+
+        /// <summary>
+        /// The port the expense was made in.
+        /// </summary>
+        public Jaldevo.Types.IPort Port { get; set; }
     }
 }
