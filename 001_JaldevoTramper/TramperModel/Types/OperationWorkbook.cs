@@ -12,6 +12,12 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public string LaytimeSheet { get; set; }
 
+        /// <summary>
+        /// The ids of the workbook's balancings (hire and freight statements, operation expense), by
+        /// balancing type and charter party ("HireSoa", "HireSoa/Head" ...).
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, int> BalancingIds { get; set; } = new System.Collections.Generic.Dictionary<string, int>();
+
         public VesselData Vessel { get; set; } = new VesselData();
 
         /// <summary>

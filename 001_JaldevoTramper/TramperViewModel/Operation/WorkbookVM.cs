@@ -124,12 +124,32 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public bool CanBackup { get; set; }
 
-        private readonly Dictionary<(BalancingType, CharterPartyType?), int> balancingIds = new Dictionary<(BalancingType, CharterPartyType?), int>();
-
+        /// <summary>
+        /// The id of the workbook's balancing of the type and charter party, as the workbook keeps it.
+        /// </summary>
         public int? GetBalancingId(BalancingType balancingType, CharterPartyType? charterPartyType = null)
         {
-            return balancingIds.TryGetValue((balancingType, charterPartyType), out int id) ? id : (int?)null;
+            return Workbook?.BalancingIds.TryGetValue(BalancingKey(balancingType, charterPartyType), out int id) == true ? id : (int?)null;
         }
+
+        /// <summary>
+        /// The workbook keeps the id of its balancing, here and in its stored copy.
+        /// </summary>
+        public void SetBalancingId(BalancingType balancingType, CharterPartyType? charterPartyType, int? balancingId)
+        {
+            if (Workbook == null || balancingId == null)
+                return;
+            Workbook.BalancingIds[BalancingKey(balancingType, charterPartyType)] = balancingId.Value;
+            var store = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<OperationWorkbook>("OperationWorkbook");
+            if (WorkbookId is int workbookId && store.Get(workbookId) is OperationWorkbook stored)
+            {
+                stored.BalancingIds[BalancingKey(balancingType, charterPartyType)] = balancingId.Value;
+                store.Save(stored, workbookId);
+            }
+        }
+
+        private static string BalancingKey(BalancingType balancingType, CharterPartyType? charterPartyType) =>
+            charterPartyType == null ? balancingType.ToString() : balancingType + "/" + charterPartyType;
 
         public void ChangeSheet(int index)
         {

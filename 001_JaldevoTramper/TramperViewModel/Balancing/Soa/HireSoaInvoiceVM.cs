@@ -160,6 +160,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public double? BunkerConsumableLumpsum { get => Invoice.BunkerConsumableLumpsum; set => Change(() => Invoice.BunkerConsumableLumpsum = value); }
 
+        public bool UseMultiRate { get => Invoice.UseMultiRate; set => Change(() => Invoice.UseMultiRate = value); }
+
         public double? TripCount { get => Invoice.TripCount; set => Change(() => Invoice.TripCount = value); }
 
         public DateTime? PeriodFrom { get => Invoice.PeriodFrom; set => Bld_PeriodFromChange(value); }
@@ -213,7 +215,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             double hire = 0;
             foreach (var item in invoice.Hire.Items)
             {
-                var rate = item.Rate ?? invoice.HireRate;
+                var rate = invoice.UseMultiRate ? item.Rate ?? invoice.HireRate : invoice.HireRate;
                 if (item.Duration is double days && rate is double dailyHire)
                 {
                     hire += days * dailyHire;
@@ -253,6 +255,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                     ? brokerage.Rate ?? 0
                     : commissionBase * Percent(brokerage.Rate);
                 brokerage.CommissionAmount = amount;
+                vat -= amount * Percent(brokerage.VatRate);
                 lines.Add((HireSoaInvoiceViewType.Hire, $"Brokerage {brokerage.AccountName} {brokerage.Rate:0.###}{(amount == brokerage.Rate ? string.Empty : "%")}", 0, amount, brokerage));
             }
 
@@ -303,11 +306,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 lines.Add((HireSoaInvoiceViewType.Other, $"IMHC {imhc.Item}", OtherAmount(imhc).Value, 0, imhc));
                 vat += OtherAmount(imhc).Value * Percent(invoice.IlohcImhcVatRate);
             }
-            foreach (var other in invoice.OtherExpenses.Where(item => item.IsApply && OtherAmount(item).HasValue))
+            var hireDays = invoice.Hire.Items.Sum(item => item.Duration ?? 0);
+            if (hireDays == 0 && invoice.PeriodFrom.HasValue && invoice.PeriodTo.HasValue)
+                hireDays = (invoice.PeriodTo.Value - invoice.PeriodFrom.Value).TotalDays;
+            foreach (var other in invoice.OtherExpenses.Where(item => item.IsApply))
             {
-                var amount = OtherAmount(other).Value;
+                var amount = OtherAmount(other, hire - offHire, hireDays);
+                if (amount == 0)
+                    continue;
                 lines.Add((HireSoaInvoiceViewType.Other, other.Item ?? "Other", Math.Max(amount, 0), Math.Max(-amount, 0), other));
-                vat += amount * Percent(other.Rate);
+                vat += amount * Percent(other.Vat);
             }
             foreach (var other in invoice.OwnerAdditionalExpenses.Where(item => item.IsApply && OtherAmount(item).HasValue))
                 lines.Add((HireSoaInvoiceViewType.OwnerExpense, other.Item ?? "Owner's expense", 0, OtherAmount(other).Value, other));
@@ -366,6 +374,29 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         private static double? OtherAmount(SoaOtherItem item) => item.Amount ?? (item.Quantity ?? item.Days) * item.UnitPrice;
 
+        /// <summary>
+        /// The amount of an other expense by its input mode: the amount, the amount per day of hire,
+        /// the rate (%) of the hire, the rate per day, the amount divided by the rate, or the "if took" rate.
+        /// </summary>
+        private static double OtherAmount(SoaOther other, double hire, double hireDays)
+        {
+            switch (other.RateInputMode)
+            {
+                case SoaOtherRateInputMode.AmountPerDay:
+                    return (other.Amount ?? 0) * hireDays;
+                case SoaOtherRateInputMode.Percent:
+                    return hire * Percent(other.Rate);
+                case SoaOtherRateInputMode.Rate:
+                    return (other.Rate ?? 0) * hireDays;
+                case SoaOtherRateInputMode.Division:
+                    return other.Rate is double divisor && divisor != 0 ? (other.Amount ?? 0) / divisor : 0;
+                case SoaOtherRateInputMode.IfTook:
+                    return other.IfTookRate ?? other.Amount ?? 0;
+                default:
+                    return other.Amount ?? 0;
+            }
+        }
+
         public void RecalculationOnBodCalcTrigger() => Recalculate();
 
         public void UpdateTotal() => Recalculate();
@@ -401,7 +432,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Reset(Invoice.BorBunkers, BunkerBorDetail.OfType<HireSoaBunkerPriceItem>());
             Reset(Invoice.OnHandBunkers, OnHandBunkerItems.OfType<HireSoaBunkerPriceItem>());
             Reset(Invoice.ImhcItems, ImhcItems.OfType<SoaOtherItem>());
-            Reset(Invoice.OtherExpenses, OtherExpenseItems.OfType<SoaOtherItem>());
+            Reset(Invoice.OtherExpenses, OtherExpenseItems.OfType<SoaOther>());
             Reset(Invoice.OwnerAdditionalExpenses, OwnerAdditionalExpenseItems.OfType<SoaOtherItem>());
             Reset(Invoice.OffHires, OffHireItems.OfType<HireSoaOffHireViewItem>().Select(item => item.OffHire));
             Reset(Invoice.OwnerExpenses, OwnerExpenseItems.OfType<HireSoaOwnerExpenseViewItem>().Where(item => item.Expense != null).Select(item => item.Expense));
@@ -546,7 +577,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void DeleteOnHandBunkerItem(int rowIndex) => RemoveRow(OnHandBunkerItems, rowIndex);
 
-        public void AddOtherExpenseItem(int rowIndex) => InsertRow(OtherExpenseItems, rowIndex + 1, new SoaOtherItem { IsApply = true });
+        public void AddOtherExpenseItem(int rowIndex) => InsertRow(OtherExpenseItems, rowIndex + 1, new SoaOther());
 
         public void DeleteOtherExpenseItem(int rowIndex) => RemoveRow(OtherExpenseItems, rowIndex);
 
@@ -581,7 +612,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void ChangeImhcIsApply(int rowIndex, bool isApply) => Change(() => { if (Row<SoaOtherItem>(ImhcItems, rowIndex) is SoaOtherItem item) item.IsApply = isApply; });
 
-        public void ChangeOtherExpenseIsApply(int rowIndex, bool isApply) => Change(() => { if (Row<SoaOtherItem>(OtherExpenseItems, rowIndex) is SoaOtherItem item) item.IsApply = isApply; });
+        public void ChangeOtherExpenseIsApply(int rowIndex, bool isApply) => Change(() => { if (Row<SoaOther>(OtherExpenseItems, rowIndex) is SoaOther item) item.IsApply = isApply; });
 
         public void ChangeOffHireIsApply(int rowIndex, bool isApply) => Change(() =>
         {
@@ -726,7 +757,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ItemVatRateChanged(int rowIndex, double? vatRate) => Change(() =>
         {
             if (Row<SoaBrokerage>(BrokerageItems, rowIndex) is SoaBrokerage brokerage)
-                brokerage.CommissionRate = vatRate;
+                brokerage.VatRate = vatRate;
         });
 
         public void OnHireVoyageCountEditValueChanged(double? voyageCount) => TripCount = voyageCount;
@@ -760,8 +791,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public void SetOthersValidationMaxValue(int rowIndex)
         {
-            if (Row<SoaOtherItem>(OtherExpenseItems, rowIndex) is SoaOtherItem other && other.RatePercent > 100)
-                other.RatePercent = 100;
+            if (Row<SoaOther>(OtherExpenseItems, rowIndex) is SoaOther other && other.RateInputMode == SoaOtherRateInputMode.Percent && other.Rate > 100)
+                other.Rate = 100;
         }
 
         /// <summary>

@@ -403,5 +403,35 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         public static HireSoaVM Create() => new HireSoaVM();
+
+        /// <summary>
+        /// A new statement of an operation workbook: the workbook's id, name and vessel, the charter
+        /// party, and the terms of the contract (daily hire, commission, delivery, brokers) in its first invoice.
+        /// </summary>
+        public static Types.Balancing.Soa.HireSoa NewFromWorkbook(int? workbookId, OperationWorkbook workbook, Types.Contract.IContract contract, CharterPartyType? charterPartyType)
+        {
+            var workbookName = workbook?.WorkbookName ?? workbook?.GetDisplayName();
+            var soa = new Types.Balancing.Soa.HireSoa
+            {
+                OperationWorkbookId = workbookId,
+                WorkbookName = workbookName,
+                CharterPartyType = charterPartyType,
+                ContractId = contract?.ContractId,
+            };
+            var invoice = soa.Invoice;
+            invoice.Status = InvoiceStatus.Draft;
+            invoice.InvoiceDate = DateTime.Today;
+            invoice.InvoiceName = workbookName;
+            if (workbook?.Vessel != null)
+            {
+                invoice.Vessel = workbook.Vessel;
+                invoice.VesselId = workbook.Vessel.Id;
+            }
+            if (workbookId.HasValue)
+                invoice.Workbooks.Add(new OperationWorkbookInfo(workbookId, workbookName));
+            new HireSoaInvoiceVM(invoice).ApplyContract(contract);
+            soa.Invoices.Add(invoice);
+            return soa;
+        }
     }
 }

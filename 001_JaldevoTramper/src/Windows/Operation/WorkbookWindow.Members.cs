@@ -395,9 +395,17 @@ namespace Jaldevo.Tramper.Windows.Operation
         private BaseWindow CreateHireSoaWindow(Jaldevo.Tramper.Windows.Balancing.BalancingListWindow listWindow, CharterPartyType? charterPartyType)
         {
             if (listWindow.IsCreatedBalaincing)
-                return new Jaldevo.Tramper.Windows.Balancing.Soa.HireSoaWindow(Window.GetWindow(this), this.GetWindowPosition(WindowStartupLocation.CenterOwner), null);
+            {
+                var soa = Jaldevo.Tramper.ViewModel.Balancing.Soa.HireSoaVM.NewFromWorkbook(viewModel.WorkbookId, viewModel.Workbook, viewModel.GetContract(BalancingType.HireSoa, charterPartyType), charterPartyType);
+                var soaWindow = Jaldevo.Tramper.Windows.Balancing.Soa.HireSoaWindow.Load(soa, soa.Invoices.ToList(), this.GetWindowPosition(WindowStartupLocation.CenterOwner), soa.Invoice.Workbooks.FirstOrDefault());
+                soaWindow.Owner = Window.GetWindow(this);
+                // Once saved, the workbook keeps the statement's id, so the next click opens it.
+                soaWindow.SoaChanged += (sender, e) => viewModel.SetBalancingId(BalancingType.HireSoa, charterPartyType, soaWindow.SoaId);
+                return soaWindow;
+            }
 
             var balancingId = listWindow.SelectedBalancingId;
+            viewModel.SetBalancingId(listWindow.SelectedBalancingType, charterPartyType, balancingId);
             return DialogExtension.FindBalancingWindow(balancingId, false)
                 ?? DialogExtension.CreateBalancingWindow(PortalWindow.GetWindow(), Window.GetWindow(this), listWindow.SelectedBalancingType, balancingId);
         }

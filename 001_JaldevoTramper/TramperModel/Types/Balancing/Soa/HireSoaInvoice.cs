@@ -89,6 +89,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         /// </summary>
         public double? HireRate { get; set; }
 
+        /// <summary>
+        /// Whether each hire line has its own daily hire; otherwise all take the invoice's.
+        /// </summary>
+        public bool UseMultiRate { get; set; }
+
         public double? AddressCommissionRate { get; set; }
 
         public double? HireVatRate { get; set; }
@@ -139,7 +144,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public System.Collections.ObjectModel.ObservableCollection<SoaOtherItem> ImhcItems { get; } = new System.Collections.ObjectModel.ObservableCollection<SoaOtherItem>();
 
-        public System.Collections.ObjectModel.ObservableCollection<SoaOtherItem> OtherExpenses { get; } = new System.Collections.ObjectModel.ObservableCollection<SoaOtherItem>();
+        public System.Collections.ObjectModel.ObservableCollection<SoaOther> OtherExpenses { get; } = new System.Collections.ObjectModel.ObservableCollection<SoaOther>();
 
         public System.Collections.ObjectModel.ObservableCollection<SoaOtherItem> OwnerAdditionalExpenses { get; } = new System.Collections.ObjectModel.ObservableCollection<SoaOtherItem>();
 

@@ -26,6 +26,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public SoaAccount Account { get; set; } = new SoaAccount();
 
+        /// <summary>
+        /// The VAT rate (%) on the brokerage.
+        /// </summary>
+        public double? VatRate { get; set; }
+
         public string AccountName => Account?.AccountName;
 
         public double? Rate { get => rate; set => SetField(ref rate, value); }

@@ -15,6 +15,13 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public double? Rate { get; set; }
 
+        /// <summary>
+        /// What the line is for, and whether it counts in the statement.
+        /// </summary>
+        public string Item { get; set; }
+
+        public bool IsApply { get; set; } = true;
+
         public double? Vat { get; set; }
 
         public double? Amount { get; set; }

@@ -32,6 +32,8 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void CeHireUseMultiRate_EditValueChanged(object sender, EditValueChangedEventArgs e)
         {
+            if (ViewModel != null && e.NewValue is bool useMultiRate && useMultiRate != ViewModel.UseMultiRate)
+                ViewModel.UseMultiRate = useMultiRate;
         }
 
         private void ShowErrorMessage(Result result) => this.ShowMessageBox(result);
@@ -127,11 +129,16 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void ChangeOwnerExpenseAccountInformation(TreeListNode node, TreeListNode parentNode, int index, object account, object bankAccount)
         {
+            var accountInfo = account as Jaldevo.Tramper.Types.Account.AccountInfo;
+            ViewModel.EditOwnerExpenseAccount(node?.Content as HireSoaOwnerExpenseViewItem, index, accountInfo?.AccountId, accountInfo?.Name ?? account?.ToString());
         }
 
-        private void UpdateInvoiceExpenseForWorkbook(TreeListNode node, TreeListNode parentNode, int index, Guid? workbookId, string workbookName)
-        {
-        }
+        /// <summary>
+        /// The expense row takes the workbook; the workbook list gives a Guid, which no stored workbook
+        /// id is, so the row keeps the workbook's name.
+        /// </summary>
+        private void UpdateInvoiceExpenseForWorkbook(TreeListNode node, TreeListNode parentNode, int index, Guid? workbookId, string workbookName) =>
+            ViewModel.EditWorkbook(index, null, workbookName);
 
         private void UpdateBunkerRateOfOwnerExpenseDetailRow(TreeListNode node, TreeListNode parentNode, int index, Jaldevo.Types.IPort port) => ViewModel.ChangeOwnerExpensePort(index, port);
 
@@ -278,12 +285,39 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         {
         }
 
+        /// <summary>
+        /// An owner addition's time stays within the invoice's period: a later (earlier) one is moved to its end (start).
+        /// </summary>
         private void RecalcGreaterThanEtdOrEtd(BaseEdit editor, Jaldevo.App.Controls.DateTimeChangeEventArgs e, DataViewBase view)
         {
+            var invoice = ViewModel.Invoice;
+            if (e.NewValue > invoice.PeriodTo)
+                e.UpdateEditorValue(invoice.PeriodTo);
+            else if (e.NewValue < invoice.PeriodFrom)
+                e.UpdateEditorValue(invoice.PeriodFrom);
         }
 
+        /// <summary>
+        /// Stores the rate typed into an other line's rate cell: a number, or with the "if took" mode a
+        /// number followed by its unit ("2.5%"); the totals are worked out again.
+        /// </summary>
         private void SetOtherRate(GridColumnDataEventArgs e, object row)
         {
+            if (row is not Jaldevo.Tramper.Types.Balancing.Soa.SoaOther other)
+                return;
+            var text = Convert.ToString(e.Value, System.Globalization.CultureInfo.CurrentCulture)?.Trim() ?? string.Empty;
+            var numberLength = text.TakeWhile(c => char.IsDigit(c) || c == '.' || c == ',' || c == '-').Count();
+            double? rate = numberLength == 0 ? (double?)null : double.Parse(text.Substring(0, numberLength), System.Globalization.CultureInfo.CurrentCulture);
+            if (other.RateInputMode == Jaldevo.Tramper.Types.SoaOtherRateInputMode.IfTook)
+            {
+                other.IfTookRate = rate;
+                other.IfTookRateUnit = text.Substring(numberLength).Trim();
+            }
+            else
+            {
+                other.Rate = rate;
+            }
+            ViewModel.UpdateTotal();
         }
 
         private bool CanApplyContract(Jaldevo.Tramper.Types.Contract.IContract contract) => contract != null;
