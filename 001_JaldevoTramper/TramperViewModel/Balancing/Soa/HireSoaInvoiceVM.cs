@@ -1008,12 +1008,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public HireSoaItemCollection PaymentItems { get; } = new HireSoaItemCollection();
 
-        /// <summary>
-        /// Adds a payment received after <paramref name="rowIndex" />.
-        /// </summary>
-        public void AddPaymentItem(int rowIndex) => InsertRow(PaymentItems, rowIndex + 1, new SoaPayment { Date = DateTime.Today });
-
-        public void DeletePaymentItem(int rowIndex) => RemoveRow(PaymentItems, rowIndex);
 
         public void UpdateHireSoaCevOnHireCex(Cev cev) => HireSoaCevOnHire.Cev = cev;
 
@@ -1149,10 +1143,36 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         /// <summary>
-        /// The printed invoice: its output lines.
+        /// The printed invoice: its particulars, its output lines and its totals, as worked out now.
         /// </summary>
-        public DevExpress.XtraReports.UI.XtraReport CreateInvoiceDocument() =>
-            new DevExpress.XtraReports.UI.XtraReport { DataSource = OutputItems, DisplayName = InvoiceNumber };
+        public DevExpress.XtraReports.UI.XtraReport CreateInvoiceDocument()
+        {
+            Recalculate();
+            var invoice = Invoice;
+            var header = new Dictionary<string, string>
+            {
+                ["Invoice"] = invoice.InvoiceName,
+                ["Invoice No."] = invoice.InvoiceNumber,
+                ["Reference No."] = invoice.RefNumber,
+                ["Invoice date"] = $"{invoice.InvoiceDate:yyyy-MM-dd}",
+                ["Due date"] = $"{invoice.DueDate:yyyy-MM-dd}",
+                ["Vessel"] = invoice.Vessel?.Name,
+                ["C/P date"] = $"{invoice.CpDate:yyyy-MM-dd}",
+                ["Delivery"] = invoice.Delivery ?? invoice.DeliveryPort?.ToString(),
+                ["Redelivery"] = invoice.Redelivery ?? invoice.RedeliveryPort?.ToString(),
+                ["Period"] = $"{invoice.PeriodFrom:yyyy-MM-dd HH:mm} - {invoice.PeriodTo:yyyy-MM-dd HH:mm}",
+            };
+            var footer = new Dictionary<string, string>
+            {
+                ["Total debit"] = $"{TotalDebit:#,##0.00}",
+                ["Total credit"] = $"{TotalCredit:#,##0.00}",
+                ["Net amount"] = $"{invoice.Amount:#,##0.00}",
+                ["VAT"] = $"{invoice.VatAmount:#,##0.00}",
+                ["Balance"] = $"{invoice.Balance:#,##0.00} {invoice.CurrencyRateData?.Currency}",
+                ["Remark"] = invoice.Remark,
+            };
+            return new SoaStatementReport($"Summary of Account {invoice.InvoiceNumber}", header, OutputItems.ToList(), footer);
+        }
 
         /// <summary>
         /// The kind of detail the invoice refers to.

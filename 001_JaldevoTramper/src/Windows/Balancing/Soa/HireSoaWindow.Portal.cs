@@ -13,10 +13,12 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
         public int? BalancingId => SoaId;
 
         /// <summary>
-        /// A statement has no item to go to (the other copy of this window does nothing here either).
+        /// Goes to the item of the statement the portal names: the invoice of that id.
         /// </summary>
         public void ShowItem(string itemId)
         {
+            if (int.TryParse(itemId, out int invoiceId))
+                ChangeSelectedInvoice(invoiceId);
         }
 
         /// <summary>

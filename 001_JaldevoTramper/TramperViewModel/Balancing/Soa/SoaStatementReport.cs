@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using DevExpress.XtraReports.UI;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
+{
+    /// <summary>
+    /// The printed statement of account: a header of the statement's particulars, one line per row of
+    /// the statement (its description, debit and credit) and the totals under them.
+    /// </summary>
+    public class SoaStatementReport : XtraReport
+    {
+        /// <param name="title">The heading, also the report's name.</param>
+        /// <param name="header">The particulars printed under the heading, as label and value.</param>
+        /// <param name="rows">The lines: objects with Description, Debit and Credit.</param>
+        /// <param name="footer">The totals printed under the lines, as label and value.</param>
+        public SoaStatementReport(string title, IEnumerable<KeyValuePair<string, string>> header, object rows, IEnumerable<KeyValuePair<string, string>> footer)
+        {
+            DisplayName = title;
+            DataSource = rows;
+
+            var reportHeader = new ReportHeaderBand();
+            reportHeader.Controls.Add(new XRLabel { Text = title });
+            foreach (var item in header)
+                reportHeader.Controls.Add(Row(item.Key, item.Value));
+            reportHeader.Controls.Add(Row("Description", "Debit", "Credit"));
+            Bands.Add(reportHeader);
+
+            var line = new XRTableRow();
+            foreach (var field in new[] { "Description", "Debit", "Credit" })
+            {
+                var cell = new XRTableCell { TextFormatString = field == "Description" ? null : "{0:#,##0.00}" };
+                cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "[" + field + "]"));
+                line.Cells.Add(cell);
+            }
+            var table = new XRTable();
+            table.Rows.Add(line);
+            var detail = new DetailBand();
+            detail.Controls.Add(table);
+            Bands.Add(detail);
+
+            var reportFooter = new ReportFooterBand();
+            foreach (var item in footer)
+                reportFooter.Controls.Add(Row(item.Key, item.Value));
+            Bands.Add(reportFooter);
+        }
+
+        /// <summary>
+        /// A table of one row holding the texts side by side.
+        /// </summary>
+        private static XRTable Row(params string[] texts)
+        {
+            var row = new XRTableRow();
+            foreach (var text in texts)
+                row.Cells.Add(new XRTableCell { Text = text });
+            var table = new XRTable();
+            table.Rows.Add(row);
+            return table;
+        }
+    }
+}
