@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -64,6 +65,26 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
             CpType = cpType;
             Notices = notices ?? new List<INotice>();
             SetContract(contract);
+            LoadBalancingItems();
+        }
+
+        /// <summary>
+        /// The stored freight statements of the workbook and charter party, or of the contract.
+        /// </summary>
+        private void LoadBalancingItems()
+        {
+            BalancingItems.Clear();
+            var workbookId = Workbook?.Id;
+            var contractId = Contract?.ContractId;
+            var statements = Soa.FreightSoaVM.Store.List(where: soa =>
+                (workbookId.HasValue && soa.OperationWorkbookId == workbookId && soa.CharterPartyType == CpType)
+                || (contractId.HasValue && soa.ContractInfos.Any(info => info.ContractId == contractId)));
+            foreach (var statement in statements)
+            {
+                var item = new RelatedFreightSoaBalancingViewItem { Id = statement.Id, Name = statement.Value.name ?? statement.Value.Invoice?.InvoiceName };
+                item.Tips.AddRange(statement.Value.Invoices.Select(invoice => $"{invoice.InvoiceNumber} {invoice.InvoiceName} {invoice.Status}"));
+                BalancingItems.Add(item);
+            }
         }
 
         public void SetCommissionParam(double? commissionRate, double? addressCommissionRate)
@@ -75,23 +96,69 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
         }
 
         /// <summary>
-        /// The contract server is not rebuilt, so only the contract held is known by its id; another
-        /// id, or none, leaves the statement without a contract.
+        /// The statement's contract becomes the stored voyage charter contract of the id; none when
+        /// there is no id or the store holds no such contract.
         /// </summary>
         public void ChangeContract(int? contractId, bool isUserSelected)
         {
-            SetContract(contractId != null && contractId == Contract?.ContractId ? Contract : null);
+            var contract = contractId == null ? null
+                : contractId == Contract?.ContractId ? Contract
+                : Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<IContract>("Contract").Get(contractId.Value) as VoyageCharterContract;
+            SetContract(contract);
         }
 
         /// <summary>
-        /// A new freight statement.
+        /// A new freight statement of the workbook's sheet: the workbook, charter party, vessel and
+        /// contract, and a first invoice with one shipment per checked cargo carrying the
+        /// commission rates chosen.
         /// </summary>
-        public Soa.FreightSoaVM CreateFreightSoaVM() => new Soa.FreightSoaVM();
+        public Soa.FreightSoaVM CreateFreightSoaVM()
+        {
+            var soa = new Types.Balancing.Soa.FreightSoa
+            {
+                OperationWorkbookId = Workbook?.Id,
+                CharterPartyType = CpType,
+                name = Workbook?.WorkbookName ?? Workbook?.GetDisplayName(),
+            };
+            if (Workbook != null)
+            {
+                soa.WorkbookInfos.Add(new OperationWorkbookInfo(Workbook.Id, soa.name));
+                soa.VesselId = Workbook.Vessel?.Id;
+                soa.Vessel = new VesselItem { Id = Workbook.Vessel?.Id ?? 0, Name = Workbook.Vessel?.Name ?? Workbook.VesselName };
+            }
+            if (Contract != null)
+            {
+                soa.ContractInfos.Add(new ContractInfo(Contract));
+                if (Contract.OwnerAccount != null)
+                    soa.Owner = new Types.Balancing.Soa.SoaAccount { AccountId = Contract.OwnerAccount.AccountId, Id = Contract.OwnerAccount.AccountId, AccountName = Contract.OwnerAccount.Name, Name = Contract.OwnerAccount.Name };
+            }
+            var invoice = soa.Invoice;
+            invoice.Status = InvoiceStatus.Draft;
+            invoice.InvoiceName = soa.name;
+            invoice.InvoiceDate = System.DateTime.Today;
+            foreach (var cargo in CargoItems.Where(cargo => cargo.IsChecked))
+            {
+                var shipment = new Types.Balancing.FreightSoa.FreightSoaShipment();
+                shipment.Freight.AddCommission.Rate = AddressCommissionRate;
+                shipment.Freight.AddCommission.RateType = CommissionRateType.Percent;
+                if (CommissionRate.HasValue)
+                    shipment.ShipmentBrokeragesSource.Add(new Types.Balancing.Soa.SoaBrokerage { Rate = CommissionRate, RateType = CommissionRateType.Percent, IsApply = true });
+                invoice.Shipments.Add(shipment);
+            }
+            soa.Invoices.Add(invoice);
+            var viewModel = new Soa.FreightSoaVM();
+            viewModel.CreateFreightSoaRequested(soa, soa.Invoices.ToList());
+            return viewModel;
+        }
 
         private void SetContract(VoyageCharterContract contract)
         {
             Contract = contract;
             ContractInfo = contract != null ? new ContractInfo(contract) : new ContractInfo();
+            // The statement's cargo is the contract's: one row, checked, for the shipment a new statement starts with.
+            CargoItems.Clear();
+            if (contract != null)
+                CargoItems.Add(new RelatedFreightSoaCargoViewItem { IsChecked = true, CurrentLaycanRelatedContract = contract });
             OnPropertyChanged(nameof(Contract));
         }
 

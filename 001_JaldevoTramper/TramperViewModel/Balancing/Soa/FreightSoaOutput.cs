@@ -7,6 +7,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     {
         public FreightSoaInvoiceViewType Type { get; set; }
 
+        public string Description { get; set; }
+
         public double? Debit { get; set; }
 
         public double? Credit { get; set; }

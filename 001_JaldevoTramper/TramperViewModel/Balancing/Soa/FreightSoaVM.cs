@@ -3,14 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 {
     /// <summary>
-    /// A freight statement of account and its invoices, as FreightSoaWindow edits them. The
-    /// statement server is not rebuilt here: saving and deleting change the statement held here only.
+    /// A freight statement of account and its invoices, as FreightSoaWindow edits them. It is
+    /// loaded, saved and deleted through the store (kind "FreightSoa").
     /// </summary>
     public class FreightSoaVM : INotifyPropertyChanged, IDisposable
     {
@@ -26,6 +27,20 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public Types.Balancing.Soa.FreightSoa FreightSoa { get; private set; } = new Types.Balancing.Soa.FreightSoa();
 
+        /// <summary>
+        /// The store of freight statements.
+        /// </summary>
+        public static RecordStore<Types.Balancing.Soa.FreightSoa> Store => ServerStore.Records<Types.Balancing.Soa.FreightSoa>("FreightSoa");
+
+        /// <summary>
+        /// The amounts received against the statement, as the settlement tab shows them.
+        /// </summary>
+        public Types.Balancing.Settlement.SettlementInfo Settlement => FreightSoa.Settlement;
+
+        public bool IsLoading { get; private set; }
+
+        public bool IsSaving { get; private set; }
+
         public List<FreightSoaInvoiceVM> Invoices { get; } = new List<FreightSoaInvoiceVM>();
 
         public FreightSoaInvoiceVM SelectedInvoice
@@ -34,6 +49,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             private set
             {
                 selectedInvoice = value;
+                // The statement's invoice is the one on display, so the detail control edits that one.
+                if (value != null)
+                    FreightSoa.Invoice = value.Invoice;
                 OnPropertyChanged(nameof(SelectedInvoice));
             }
         }
@@ -62,49 +80,113 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public int DecimalPlaces { get; private set; } = 2;
 
-        public BalancingStep Step { get; private set; }
+        public BalancingStep Step => FreightSoa.Step;
 
+        /// <summary>
+        /// Opens the statement with the id from the store, on the invoice with the id when one is given.
+        /// </summary>
         public void LoadFreightSoaRequested(int soaId, int? invoiceId, WorkbookOpenType openType)
         {
-            if (FreightSoa.no != soaId)
-            {
-                FreightSoa = new Types.Balancing.Soa.FreightSoa { no = soaId };
-                Invoices.Clear();
-            }
+            IsLoading = true;
+            var soa = Store.Get(soaId);
+            LoadResult = new SoaLoadResult();
+            FreightSoa = soa ?? new Types.Balancing.Soa.FreightSoa();
+            FreightSoa.no = soaId;
+            if (FreightSoa.Invoices.Count == 0 && FreightSoa.Invoice != null)
+                FreightSoa.Invoices.Add(FreightSoa.Invoice);
+            SetInvoices(FreightSoa.Invoices);
             WorkbookLockResult = new WorkbookLockResult { OpenType = openType };
             SelectedInvoice = Invoices.FirstOrDefault(invoice => invoice.Invoice.no == invoiceId) ?? LastInvoice;
+            DoCalculatePayableBalance();
             SoaDataChanged = false;
+            IsLoading = false;
             OnPropertyChanged(string.Empty);
         }
 
+        /// <summary>
+        /// A new statement with its invoices; one draft invoice when none is given.
+        /// </summary>
         public void CreateFreightSoaRequested(Types.Balancing.Soa.FreightSoa soa, List<FreightSoaInvoice> invoices)
         {
-            FreightSoa = soa;
-            Invoices.Clear();
-            Invoices.AddRange(invoices.Select(invoice => new FreightSoaInvoiceVM { Invoice = invoice, Soa = soa }));
+            FreightSoa = soa ?? new Types.Balancing.Soa.FreightSoa();
+            if (invoices == null || invoices.Count == 0)
+                invoices = new List<FreightSoaInvoice> { FreightSoa.Invoice ?? new FreightSoaInvoice() };
+            foreach (var invoice in invoices.Where(invoice => invoice.Status == default))
+                invoice.Status = InvoiceStatus.Draft;
+            SetInvoices(invoices);
             SelectedInvoice = LastInvoice;
             WorkbookLockResult = new WorkbookLockResult { OpenType = WorkbookOpenType.New };
+            DoCalculatePayableBalance();
             SoaDataChanged = true;
             OnPropertyChanged(string.Empty);
         }
 
+        private void SetInvoices(IEnumerable<FreightSoaInvoice> invoices)
+        {
+            foreach (var invoiceVM in Invoices)
+                invoiceVM.Modified -= InvoiceVM_Modified;
+            Invoices.Clear();
+            Invoices.AddRange(invoices.ToList().Select(CreateInvoiceVM));
+        }
+
+        private FreightSoaInvoiceVM CreateInvoiceVM(FreightSoaInvoice invoice)
+        {
+            var invoiceVM = new FreightSoaInvoiceVM { Soa = FreightSoa, Invoice = invoice };
+            invoiceVM.Modified += InvoiceVM_Modified;
+            invoiceVM.RecentRemarks = () => Invoices.Where(other => other != invoiceVM).Select(other => other.Remark).LastOrDefault(remark => !string.IsNullOrEmpty(remark));
+            return invoiceVM;
+        }
+
+        private void InvoiceVM_Modified()
+        {
+            DoCalculatePayableBalance();
+            Changed(nameof(SelectedInvoice));
+        }
+
         public void ChangeSelectedInvoice(FreightSoaInvoiceVM invoice) => SelectedInvoice = invoice;
 
-        public void RequestSaveData(int? folderIdForSaveNew) => SoaDataChanged = false;
+        /// <summary>
+        /// Saves the statement and its invoices into the store (into the folder for a new one); the
+        /// statement takes the id the store gives it.
+        /// </summary>
+        public void RequestSaveData(int? folderIdForSaveNew)
+        {
+            IsSaving = true;
+            var nextInvoiceId = Invoices.Max(invoice => invoice.Invoice.no) ?? 0;
+            foreach (var invoiceVM in Invoices)
+            {
+                invoiceVM.Recalculate();
+                invoiceVM.Invoice.no ??= ++nextInvoiceId;
+            }
+            FreightSoa.Invoices.Clear();
+            FreightSoa.Invoices.AddRange(Invoices.Select(invoice => invoice.Invoice));
+            FreightSoa.Invoice = SelectedInvoice?.Invoice ?? FreightSoa.Invoices.LastOrDefault() ?? new FreightSoaInvoice();
+            FreightSoa.name ??= FreightSoa.Invoice.InvoiceName;
+            FreightSoa.no = Store.Save(FreightSoa, FreightSoa.no, folderIdForSaveNew);
+            Store.Save(FreightSoa, FreightSoa.no);
+            SoaDataChanged = false;
+            IsSaving = false;
+            OnPropertyChanged(string.Empty);
+        }
 
         public void InvoiceSaveRequested() => RequestSaveData(null);
 
         public void EndEdit() => FocusToCloseEditorRequestReceived?.Invoke();
 
         /// <summary>
-        /// Deletes the statement's invoices; one result per invoice id.
+        /// Deletes the statement from the store; one result per invoice id.
         /// </summary>
         public List<(int, Result<int>)> RequestDelete()
         {
+            var deleted = FreightSoa.no is int soaId && Store.Delete(soaId);
             var results = Invoices.Where(invoice => invoice.Invoice.no != null)
-                .Select(invoice => (invoice.Invoice.no.Value, new Result<int>(invoice.Invoice.no.Value))).ToList();
-            Invoices.Clear();
-            SelectedInvoice = null;
+                .Select(invoice => (invoice.Invoice.no.Value, deleted ? new Result<int>(invoice.Invoice.no.Value) : new Result<int>("The statement is not stored."))).ToList();
+            if (deleted)
+            {
+                Invoices.Clear();
+                SelectedInvoice = null;
+                SoaDataChanged = false;
+            }
             return results;
         }
 
@@ -112,14 +194,27 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             if (SelectedInvoice == null)
                 return;
+            SelectedInvoice.Modified -= InvoiceVM_Modified;
             Invoices.Remove(SelectedInvoice);
             SelectedInvoice = LastInvoice;
+            DoCalculatePayableBalance();
             Changed(nameof(Invoices));
         }
 
+        /// <summary>
+        /// A new draft invoice that goes on from the last: its name and currency.
+        /// </summary>
         public void RequestCreateInvoice()
         {
-            var invoice = new FreightSoaInvoiceVM { Invoice = new FreightSoaInvoice { Status = InvoiceStatus.Draft }, Soa = FreightSoa };
+            var last = LastInvoice?.Invoice;
+            var invoice = CreateInvoiceVM(new FreightSoaInvoice
+            {
+                Status = InvoiceStatus.Draft,
+                InvoiceName = last?.InvoiceName,
+                ArApType = last?.ArApType ?? FreightSoa.ArApType,
+                InvoiceDate = DateTime.Today,
+                CurrencyRateData = last?.CurrencyRateData ?? new Types.Currency.CurrencyRateData(),
+            });
             Invoices.Add(invoice);
             SelectedInvoice = invoice;
             Changed(nameof(Invoices));
@@ -150,10 +245,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             OnPropertyChanged(nameof(DecimalPlaces));
         }
 
+        /// <summary>
+        /// Gives the statement the step and saves it, when it is stored already.
+        /// </summary>
         public void RequestChangeStep(BalancingStep step)
         {
-            Step = step;
-            Changed(nameof(Step));
+            FreightSoa.Step = step;
+            if (FreightSoa.no.HasValue)
+                RequestSaveData(null);
+            else
+                Changed(nameof(Step));
         }
 
         /// <summary>
@@ -169,8 +270,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             return true;
         }
 
+        /// <summary>
+        /// Asks for the statement's lock: no other user holds it here, so the statement opens for editing.
+        /// </summary>
         public void RequestCloseWorkbookLock()
         {
+            WorkbookLockResult = new WorkbookLockResult { OpenType = WorkbookOpenType.Editable };
+            RefreshRequestReceived?.Invoke(this, EventArgs.Empty);
+            OnPropertyChanged(string.Empty);
         }
 
         public void RequestInvalidInvoice()
@@ -190,14 +297,35 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Changed(nameof(SelectedInvoice));
         }
 
-        public void AddSettlementDetailNewRow(int rowHandle) => Changed(nameof(SelectedInvoice));
+        /// <summary>
+        /// Adds a settled amount (the balance left, dated today) after the row <paramref name="rowHandle" />.
+        /// </summary>
+        public void AddSettlementDetailNewRow(int rowHandle)
+        {
+            DoCalculatePayableBalance();
+            var items = Settlement.Items;
+            items.Insert(rowHandle < 0 || rowHandle >= items.Count ? items.Count : rowHandle + 1,
+                new Types.Balancing.Settlement.SettlementItem { ActionDate = DateTime.Today, Amount = BalanceAmount });
+            DoCalculatePayableBalance();
+            Changed(nameof(Settlement));
+        }
 
-        public void DeleteSettlement(int rowHandle) => Changed(nameof(SelectedInvoice));
+        public void DeleteSettlement(int rowHandle)
+        {
+            if (rowHandle >= 0 && rowHandle < Settlement.Items.Count)
+                Settlement.Items.RemoveAt(rowHandle);
+            Changed(nameof(Settlement));
+        }
 
         /// <summary>
-        /// The payable balance of the statement; none is worked out here.
+        /// Works out the statement's balance: its invoices' totals less the settled amounts.
         /// </summary>
-        public void DoCalculatePayableBalance() => OnPropertyChanged(nameof(BalanceAmount));
+        public void DoCalculatePayableBalance()
+        {
+            var invoiced = Invoices.Sum(invoice => invoice.Invoice.Balance ?? 0);
+            BalanceAmount = Math.Round(invoiced - Settlement.Items.Sum(item => item.Amount ?? 0), DecimalPlaces);
+            OnPropertyChanged(nameof(BalanceAmount));
+        }
 
         public void Dispose()
         {

@@ -378,7 +378,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The amount of an other expense by its input mode: the amount, the amount per day of hire,
         /// the rate (%) of the hire, the rate per day, the amount divided by the rate, or the "if took" rate.
         /// </summary>
-        private static double OtherAmount(SoaOther other, double hire, double hireDays)
+        internal static double OtherAmount(SoaOther other, double hire, double hireDays)
         {
             switch (other.RateInputMode)
             {

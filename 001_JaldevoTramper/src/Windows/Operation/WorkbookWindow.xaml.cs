@@ -231,6 +231,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             // After a true result, the dialog exposes the freight SoA window it chose or created,
             // and that window is shown or brought to the front.
             var freightSoaWindow = balancingWindow.FreightSoaWindow;
+            freightSoaWindow.SoaChanged += (sender, e) => viewModel.SetBalancingId(BalancingType.FreightSoa, cpType, freightSoaWindow.SoaId);
 
             if (freightSoaWindow.IsLoaded)
             {

@@ -15,8 +15,10 @@ namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
 
         public FreightSoaShipmentCargo Cargo { get; set; } = new FreightSoaShipmentCargo();
 
+        [Newtonsoft.Json.JsonProperty]
         public IPort LoadingPort { get => loadingPort; private set => SetField(ref loadingPort, value); }
 
+        [Newtonsoft.Json.JsonProperty]
         public IPort DischargingPort { get => dischargingPort; private set => SetField(ref dischargingPort, value); }
 
         public FreightSoaFreight Freight { get; set; } = new FreightSoaFreight();
@@ -36,6 +38,11 @@ namespace Jaldevo.Tramper.Types.Balancing.FreightSoa
         /// True when the shipment carries the entire cargo.
         /// </summary>
         public bool IsEntireCargo { get; set; }
+
+        /// <summary>
+        /// The VAT rate (%) on the shipment's freight.
+        /// </summary>
+        public double? FreightVatRate { get; set; }
 
         public void SetLoadingPort(IPort port) => LoadingPort = port;
 

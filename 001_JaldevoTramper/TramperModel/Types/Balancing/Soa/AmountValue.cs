@@ -5,6 +5,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     /// </summary>
     public readonly struct AmountValue
     {
+        [Newtonsoft.Json.JsonConstructor]
         private AmountValue(double? value)
         {
             Value = value;

@@ -9,6 +9,25 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public int? SoaId => no;
 
+        /// <summary>
+        /// The invoices of the statement, in order; <see cref="Invoice" /> is the one on display.
+        /// </summary>
+        public System.Collections.Generic.List<FreightSoaInvoice> Invoices { get; } = new System.Collections.Generic.List<FreightSoaInvoice>();
+
+        /// <summary>
+        /// The amounts received or paid against the statement.
+        /// </summary>
+        public Settlement.SettlementInfo Settlement { get; } = new Settlement.SettlementInfo();
+
+        public BalancingStep Step { get; set; }
+
+        /// <summary>
+        /// The operation workbook and charter party the statement is made for.
+        /// </summary>
+        public int? OperationWorkbookId { get; set; }
+
+        public CharterPartyType? CharterPartyType { get; set; }
+
         public FreightSoaInvoice Invoice { get; set; } = new FreightSoaInvoice();
 
         public ArApType ArApType { get; set; }

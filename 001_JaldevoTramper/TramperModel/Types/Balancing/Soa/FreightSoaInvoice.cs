@@ -46,6 +46,21 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public System.DateTime? Updated { get; set; }
 
+        public string Note { get; set; }
+
+        /// <summary>
+        /// The lines of the invoice: shipments, laytimes, detentions, other amounts and the payment terms.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaShipment> Shipments { get; } = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaShipment>();
+
+        public System.Collections.ObjectModel.ObservableCollection<FreightSoaLaytime> Laytimes { get; } = new System.Collections.ObjectModel.ObservableCollection<FreightSoaLaytime>();
+
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaDetention> Detentions { get; } = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaDetention>();
+
+        public System.Collections.ObjectModel.ObservableCollection<SoaOther> Others { get; } = new System.Collections.ObjectModel.ObservableCollection<SoaOther>();
+
+        public SoaPayment Payment { get; set; } = new SoaPayment();
+
         public int? Id => no;
     }
 }
