@@ -126,10 +126,39 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
             RefreshList(resetPage: true, reinitFilter: false);
         }
 
+        /// <summary>
+        /// Fills the list with the stored port DAs that pass the filters, in the order chosen.
+        /// </summary>
         public void RefreshList(bool resetPage, bool reinitFilter)
         {
+            var records = PortDaVM.Store.List(where: Matches);
+            var items = records.Select(record => PortDaItem.From(record.Value, record.Saved));
+            var key = typeof(PortDaItem).GetProperty(OrderField.ToString());
+            items = key == null ? items
+                : OrderDirection == OrderDirection.Desc ? items.OrderByDescending(item => key.GetValue(item)) : items.OrderBy(item => key.GetValue(item));
+
+            PortDaList.Clear();
+            foreach (var item in items)
+                PortDaList.Add(item);
             OnPropertyChanged(nameof(PortDaList));
         }
+
+        private bool Matches(PortDaData data)
+        {
+            var port = Port ?? SearchOption.SearchPort as Port;
+            return (Status == null || data.Status == (int)Status.Value)
+                && (PortRotationType == null || data.PortRotationType == PortRotationType)
+                && Contains(data.Anchorage, Anchorage)
+                && Contains(data.VesselName, Vessel)
+                && (string.IsNullOrEmpty(Account) || data.PortChargeOwners.Any(owner => Contains(owner.Account, Account)))
+                && (DepartureAfterTime == null || data.DepartureTime >= DepartureAfterTime)
+                && (DepartureBeforeTime == null || data.DepartureTime <= DepartureBeforeTime)
+                && (port == null || data.PortCode == port.Id)
+                && (PortSof == null || (data.PortSof != null) == PortSof.Value);
+        }
+
+        private static bool Contains(string value, string part) =>
+            string.IsNullOrEmpty(part) || (value ?? string.Empty).IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
 
         /// <summary>
         /// Keeps the changes made in the list when its window closes.
@@ -141,12 +170,13 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
         /// </summary>
         public List<(int, Result<int>)> Delete(List<int> portDaIds)
         {
+            var results = portDaIds.Select(id => (id, PortDaVM.Store.Delete(id) ? new Result<int>(id) : new Result<int>($"Port DA {id} is not stored."))).ToList();
             foreach (var item in PortDaList.Where(p => p.Id.HasValue && portDaIds.Contains(p.Id.Value)).ToList())
             {
                 PortDaList.Remove(item);
             }
 
-            return portDaIds.Select(id => (id, new Result<int>(id))).ToList();
+            return results;
         }
 
         private void Update(Action set)
@@ -160,8 +190,7 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
         /// </summary>
         public PortDaData GetReport(int portDaId)
         {
-            var item = PortDaList.FirstOrDefault(p => p.GetPortDaId() == portDaId);
-            return new PortDaData { PortDaId = portDaId, OperationWorkbookId = item?.WorkbookId, PortName = item?.Port?.GetPortName() };
+            return PortDaVM.Store.Get(portDaId) ?? new PortDaData { PortDaId = portDaId };
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.PortDa;
 using Jaldevo.Tramper.ViewModel.PortCharge;
@@ -9,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
 {
     /// <summary>
     /// A port disbursement account as PortDaWindow edits it: its data, its port charges and its
-    /// statement of facts. The server is not rebuilt here.
+    /// statement of facts, kept in the store under the kind "PortDa".
     /// </summary>
     public class PortDaVM : INotifyPropertyChanged
     {
@@ -21,7 +23,34 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
             PortCharge = portCharge;
             PortSof = portSof;
             IsView = isView;
+            foreach (var item in Data.PortCharges)
+                PortCharge?.Items.Add(item);
+            foreach (var owner in Data.PortChargeOwners)
+                PortCharge?.Owners.Add(owner);
+            if (Data.PortSof != null)
+                PortSof?.Read(Data.PortSof);
         }
+
+        /// <summary>
+        /// The port DA of the id read from the store; a new one for none or an unknown id.
+        /// </summary>
+        public static PortDaVM Load(int? portDaId, bool isView)
+        {
+            var data = portDaId.HasValue ? Store.Get(portDaId.Value) : null;
+            return new PortDaVM(data ?? new PortDaData(), new PortChargeVM(), new PortSofVM(), isView);
+        }
+
+        internal static RecordStore<PortDaData> Store => ServerStore.Records<PortDaData>("PortDa");
+
+        /// <summary>
+        /// The port of the DA, as the port editor shows it.
+        /// </summary>
+        public Port Port => Data.AsPort();
+
+        /// <summary>
+        /// The port types a DA can be for.
+        /// </summary>
+        public System.Array PortRotationTypes { get; } = System.Enum.GetValues(typeof(PortRotationType));
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -33,13 +62,26 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
 
         public bool IsView { get; }
 
+        /// <summary>
+        /// Takes the charges and the statement of facts into the DA and stores it; a new DA takes the id the store gives.
+        /// </summary>
         public void SaveData()
         {
+            if (PortCharge != null)
+            {
+                Data.PortCharges = PortCharge.Items.ToList();
+                Data.PortChargeOwners = PortCharge.Owners.ToList();
+            }
+            if (PortSof != null && (Data.PortSof != null || PortSof.events.Count > 0))
+                Data.PortSof = PortSof.Write();
+            Data.PortDaId = Store.Save(Data, Data.PortDaId);
+            OnPropertyChanged(nameof(Data));
         }
 
         public void ChangedPort(IPort port)
         {
-            Data.PortName = port?.PortName;
+            Data.PortCode = port?.Id;
+            Data.PortName = port?.PortName ?? port?.Name;
             OnPropertyChanged(nameof(Data));
         }
 
@@ -70,7 +112,12 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
         /// <summary>
         /// Without a unit of its own, the cargo quantity follows the tonnage entered.
         /// </summary>
-        public void UpdateQuantityUnitTypeByTonnageUnitType() => OnPropertyChanged(nameof(Data));
+        public void UpdateQuantityUnitTypeByTonnageUnitType()
+        {
+            if (Data.CargoQuantity.UnitType == null)
+                Data.CargoQuantity.UnitType = UnitType.WeightTon;
+            OnPropertyChanged(nameof(Data));
+        }
 
         private void SetVesselData(VesselData vesselData)
         {

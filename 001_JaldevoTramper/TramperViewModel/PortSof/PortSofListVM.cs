@@ -70,8 +70,25 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         /// <param name="keepOpen">Whether the window stays open after saving.</param>
         public void Save(bool keepOpen)
         {
-            if (CanModify)
-                IsSaved = true;
+            if (!CanModify)
+                return;
+
+            foreach (var item in Items)
+                item.PortItem.PortSof = item.Write();
+            IsSaved = true;
+        }
+
+        /// <summary>
+        /// Each port of <paramref name="target" /> takes the statement of facts of its port (the same index) in <paramref name="source" />.
+        /// </summary>
+        public static void CopySof(VoyagePortSection source, VoyagePortSection target)
+        {
+            foreach (var portItem in target?.Ports ?? Enumerable.Empty<VoyagePortItem>())
+            {
+                var sourceItem = source?.Ports.FirstOrDefault(p => p.Index == portItem.Index);
+                if (sourceItem != null)
+                    portItem.PortSof = sourceItem.PortSof;
+            }
         }
 
         /// <summary>

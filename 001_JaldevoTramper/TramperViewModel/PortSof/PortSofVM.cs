@@ -17,6 +17,9 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
     {
         public PortSofVM()
         {
+            events.CollectionChanged += (s, e) => Calculate();
+            Weathers.CollectionChanged += (s, e) => Calculate();
+            Holidays.CollectionChanged += (s, e) => Calculate();
         }
 
         /// <param name="syncronizeTimeRange">Whether the event times follow the port call's time range.</param>
@@ -27,6 +30,89 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
             PortItem = portItem;
             SyncCargoItem = syncCargoItem;
             SyncronizeTimeRange = syncronizeTimeRange;
+            events.CollectionChanged += (s, e) => Calculate();
+            Weathers.CollectionChanged += (s, e) => Calculate();
+            Holidays.CollectionChanged += (s, e) => Calculate();
+            Read(portItem?.PortSof ?? new PortSofData { Date = new PortSofDate { arrivalTime = portItem?.Arrival, departureTime = portItem?.Departure } });
+        }
+
+        /// <summary>
+        /// Shows the statement of facts given: its events, weather, holidays, agents and dates.
+        /// </summary>
+        public void Read(PortSofData data)
+        {
+            IsInitialization = true;
+            Data = data;
+            Language = data.Language;
+            SurveyMode = data.SurveyMode;
+            SofDate = data.Date ?? new PortSofDate();
+            initialArrivalTime = SofDate.arrivalTime;
+            HolidayWeekends = data.HolidayWeekends.ToArray();
+            Reset(events, data.Events);
+            Reset(Weathers, data.Weathers);
+            Reset(Holidays, data.Holidays);
+            Reset(Agents, data.Agents);
+            IsInitialization = false;
+            Calculate();
+        }
+
+        /// <summary>
+        /// The statement of facts as edited.
+        /// </summary>
+        public PortSofData Write()
+        {
+            Data.Events = events.ToList();
+            Data.Weathers = Weathers.ToList();
+            Data.Holidays = Holidays.ToList();
+            Data.HolidayWeekends = HolidayWeekends.ToList();
+            Data.Agents = Agents.ToList();
+            Data.Date = SofDate;
+            Data.Language = Language;
+            Data.SurveyMode = SurveyMode;
+            return Data;
+        }
+
+        /// <summary>
+        /// Works out the summary rows, one an event in time order, and the days of the time line.
+        /// </summary>
+        public void Calculate()
+        {
+            if (IsInitialization)
+                return;
+
+            Items.Clear();
+            foreach (var portSofEvent in events.Where(e => e.StartTime.HasValue).OrderBy(e => e.StartTime))
+            {
+                var day = portSofEvent.StartTime.Value.Date;
+                Items.Add(new PortSofViewItem
+                {
+                    RowSource = portSofEvent,
+                    StartTime = portSofEvent.StartTime,
+                    EndTime = portSofEvent.isPeriod ? portSofEvent.EndTime : portSofEvent.StartTime,
+                    PortActivity = new PortActivity
+                    {
+                        HasHolidayWork = Holidays.Any(h => h.Date == day) || HolidayWeekends.Contains(day.DayOfWeek),
+                        WeatherCondition = Weathers.Where(w => w.Date?.Date == day).Select(w => w.Weather).FirstOrDefault(),
+                        CargoMovement = portSofEvent.name,
+                        Remark = portSofEvent.Remark,
+                    },
+                });
+            }
+
+            Output.Timeline.Columns.Clear();
+            var times = Items.SelectMany(i => new[] { i.StartTime, i.EndTime }).Concat(new[] { SofDate?.arrivalTime, SofDate?.departureTime })
+                .Where(t => t.HasValue).Select(t => t.Value).ToList();
+            if (times.Count == 0)
+                return;
+            for (var day = times.Min().Date; day <= times.Max().Date; day = day.AddDays(1))
+                Output.Timeline.Columns.Add(day);
+        }
+
+        private static void Reset<T>(ObservableCollection<T> list, IEnumerable<T> items)
+        {
+            list.Clear();
+            foreach (var item in items ?? Enumerable.Empty<T>())
+                list.Add(item);
         }
 
         public VoyagePortData PortData { get; }

@@ -12,5 +12,7 @@ namespace Jaldevo.Tramper.Types.PortDa
         public double? MinQuantity { get; set; }
 
         public double? MaxQuantity { get; set; }
+
+        public UnitType? UnitType { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace Jaldevo.Tramper.Types.PortDa
 {
     /// <summary>
@@ -29,6 +31,32 @@ namespace Jaldevo.Tramper.Types.PortDa
 
         public PortDaCargoQuantity CargoQuantity { get; set; } = new PortDaCargoQuantity();
 
+        public string Anchorage { get; set; }
+
+        public System.DateTime? ArrivalTime { get; set; }
+
+        public System.DateTime? DepartureTime { get; set; }
+
+        /// <summary>
+        /// The charge lines of the port DA.
+        /// </summary>
+        public System.Collections.Generic.List<PortCharge.PortChargeItem> PortCharges { get; set; } = new System.Collections.Generic.List<PortCharge.PortChargeItem>();
+
+        /// <summary>
+        /// The owners' shares of the charges.
+        /// </summary>
+        public System.Collections.Generic.List<PortCharge.PortChargeOwner> PortChargeOwners { get; set; } = new System.Collections.Generic.List<PortCharge.PortChargeOwner>();
+
+        /// <summary>
+        /// The statement of facts of the port call, when the DA has one.
+        /// </summary>
+        public PortSof.PortSofData PortSof { get; set; }
+
+        /// <summary>
+        /// The sum of the charge lines.
+        /// </summary>
+        public double TotalPortCharge => PortCharges.Sum(item => item.Amount ?? 0);
+
         /// <summary>
         /// The status of the disbursement account, when one is set.
         /// </summary>
@@ -51,6 +79,6 @@ namespace Jaldevo.Tramper.Types.PortDa
         /// <summary>
         /// The port of the port DA; null when it names none.
         /// </summary>
-        public Jaldevo.Types.Port AsPort() => PortCode == null && string.IsNullOrEmpty(PortName) ? null : new Jaldevo.Types.Port { Id = PortCode ?? 0, Name = PortName };
+        public Jaldevo.Types.Port AsPort() => PortCode == null && string.IsNullOrEmpty(PortName) ? null : new Jaldevo.Types.Port { Id = PortCode ?? 0, PortId = PortCode ?? 0, Name = PortName, PortName = PortName };
     }
 }

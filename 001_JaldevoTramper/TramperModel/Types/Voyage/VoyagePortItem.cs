@@ -261,6 +261,11 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public VoyagePortCharge PortChargeItem => PortCharge;
 
+        /// <summary>
+        /// The statement of facts of the port call.
+        /// </summary>
+        public PortSof.PortSofData PortSof { get; set; }
+
         public bool IsInactive { get; set; }
 
         public bool IsActualDeparture { get; set; }

@@ -200,7 +200,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             var portSofWindow = new PortSofWindow(windowPosition, (VoyageSheet)voyageVM.Voyage.Sheet.Clone(), (OperationWorkbook)viewModel.Workbook.Clone(), portItemId,
                 voyageVM.IsN2ExceptionMessage());
-            portSofWindow.DelayAction(()=> { portSofWindow.ClosedNormal(); });
+            portSofWindow.DelayAction(()=> { portSofWindow.ClosedNormal(); if (portSofWindow.IsSaved || portSofWindow.DialogResult == true) Jaldevo.Tramper.ViewModel.PortSof.PortSofListVM.CopySof(portSofWindow.PortSection, voyageVM.Voyage.Sheet.PortSection); });
 
             bool? isSave = portSofWindow.IsSaved();
 

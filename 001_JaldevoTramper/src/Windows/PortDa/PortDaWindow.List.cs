@@ -1,8 +1,5 @@
 using System.Windows;
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.Types.PortDa;
-using Jaldevo.Tramper.ViewModel.PortCharge;
-using Jaldevo.Tramper.ViewModel.PortSof;
 using Jaldevo.Tramper.ViewModel.PortDa;
 
 namespace Jaldevo.Tramper.Windows.PortDa
@@ -14,7 +11,7 @@ namespace Jaldevo.Tramper.Windows.PortDa
         /// it over <paramref name="owner" />.
         /// </summary>
         public PortDaWindow(int? portDaId, Window owner)
-            : this(new PortDaVM(new PortDaData { PortDaId = portDaId }, new PortChargeVM(), new PortSofVM(), false), new WindowPosition(owner, WindowStartupLocation.CenterOwner))
+            : this(PortDaVM.Load(portDaId, false), new WindowPosition(owner, WindowStartupLocation.CenterOwner))
         {
         }
     }

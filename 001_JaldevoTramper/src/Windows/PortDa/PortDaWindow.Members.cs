@@ -9,6 +9,7 @@ namespace Jaldevo.Tramper.Windows.PortDa
         /// </summary>
         private void DteArrival_EditValueChanging(object sender, EditValueChangingEventArgs e)
         {
+            Data.ArrivalTime = e.NewValue as System.DateTime?;
         }
 
         /// <summary>
@@ -16,6 +17,7 @@ namespace Jaldevo.Tramper.Windows.PortDa
         /// </summary>
         private void DteDeparture_EditValueChanging(object sender, EditValueChangingEventArgs e)
         {
+            Data.DepartureTime = e.NewValue as System.DateTime?;
         }
     }
 }

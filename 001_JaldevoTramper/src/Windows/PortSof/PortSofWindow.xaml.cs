@@ -92,6 +92,8 @@ namespace Jaldevo.Tramper.Windows.PortSof
 
     private void BtnOk_Click(Object sender, RoutedEventArgs e)
     {
+      finalizeDialog?.Invoke();
+      ViewModel.Save(false);
       DialogResult = true;
     }
 
@@ -105,6 +107,7 @@ namespace Jaldevo.Tramper.Windows.PortSof
       // Push pending edits to the view model before saving.
       finalizeDialog?.Invoke();
       ViewModel.Save(true);
+      IsSaved = true;
     }
 
     private void TcItems_SelectionChanged(Object sender, TabControlSelectionChangedEventArgs e)
