@@ -2,6 +2,8 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing;
 using Jaldevo.Tramper.Types.Search;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
@@ -62,8 +64,29 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             OnPropertyChanged(nameof(FilterSettlementType));
         }
 
-        public void Refresh()
+        /// <summary>
+        /// The balancings the statistics are worked out from; the stored ones unless the list gives them.
+        /// </summary>
+        public Func<IEnumerable<BalancingItem>> Source { get; set; } = () => BalancingRecords.List();
+
+        public void Refresh() => Refresh(Source());
+
+        /// <summary>
+        /// The receivable and payable balancings of the account, type and accounting period of the filter.
+        /// </summary>
+        public void Refresh(IEnumerable<BalancingItem> rows)
         {
+            var found = rows.Where(item => (FilterAccountId == null || item.AccountId == FilterAccountId)
+                && (FilterBalancingType == null || item.BalancingType == FilterBalancingType)
+                && (FilterAccountingPeriodStart == null || item.DueDate >= FilterAccountingPeriodStart)
+                && (FilterAccountingPeriodEnd == null || item.DueDate <= FilterAccountingPeriodEnd)
+                && (FilterSettlementType != BalancingSettlementSearchType.ForOwnExpenses || item.BalancingType == BalancingType.OperationExpense)).ToList();
+            ReceivableItems.Clear();
+            foreach (var row in found.Where(item => item.ReceivableAmount != 0))
+                ReceivableItems.Add(row);
+            PayableItems.Clear();
+            foreach (var row in found.Where(item => item.PayableAmount != 0))
+                PayableItems.Add(row);
             OnPropertyChanged(nameof(ReceivableItems));
             OnPropertyChanged(nameof(PayableItems));
         }

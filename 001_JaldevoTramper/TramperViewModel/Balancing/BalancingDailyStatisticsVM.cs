@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Types.Balancing;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
@@ -56,12 +59,43 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             Refresh();
         }
 
-        public void Refresh()
+        /// <summary>
+        /// The balancings the statistics are worked out from; the stored ones unless the list gives them.
+        /// </summary>
+        public Func<IEnumerable<BalancingItem>> Source { get; set; } = () => BalancingRecords.List();
+
+        public void Refresh() => Refresh(Source());
+
+        /// <summary>
+        /// The balancings due on the day shown: receivable and payable with a balance left, received and paid with a settled amount.
+        /// </summary>
+        public void Refresh(IEnumerable<BalancingItem> rows)
         {
+            var day = Date?.Date;
+            var dayRows = day == null ? new List<BalancingItem>() : rows.Where(item => item.DueDate?.Date == day).ToList();
+            Fill(ReceivableItems, dayRows.Where(item => item.ReceivableBalance != 0));
+            Fill(PayableItems, dayRows.Where(item => item.PayableBalance != 0));
+            Fill(ReceivedItems, dayRows.Where(item => item.ReceivedAmount != 0));
+            Fill(PaidItems, dayRows.Where(item => item.PaidAmount != 0));
             OnPropertyChanged(nameof(ReceivableItems));
             OnPropertyChanged(nameof(PayableItems));
             OnPropertyChanged(nameof(ReceivedItems));
             OnPropertyChanged(nameof(PaidItems));
+        }
+
+        private static void Fill(ObservableCollection<DailyStatisticsViewItem> list, IEnumerable<BalancingItem> rows)
+        {
+            list.Clear();
+            foreach (var row in rows)
+            {
+                var item = row.CopyTo(new DailyStatisticsViewItem());
+                if (!string.IsNullOrEmpty(row.Account))
+                    item.AccountNames.Add(row.Account);
+                if (!string.IsNullOrEmpty(row.Workbook))
+                    item.Workbooks.Add(row.Workbook);
+                item.InvoicedStatusText = row.Status?.ToString();
+                list.Add(item);
+            }
         }
 
         public void Clear()

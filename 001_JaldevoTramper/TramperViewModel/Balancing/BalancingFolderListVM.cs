@@ -24,28 +24,76 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         public BalancingStatus? BalancingStatus { get; private set; }
 
         /// <summary>
-        /// Moves the balances to the selected folder; gives each balance's id with the result of its move.
-        /// The folder server is not rebuilt, so every move is answered as done.
+        /// The balancing folders the folder tree shows.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> EditBalanceFolderParent(IEnumerable<int?> balancingIds) =>
-            balancingIds.Where(id => id.HasValue).Select(id => (id.Value, new Result<int>(id.Value))).ToList();
+        public ObservableCollection<Folder> Folders { get; } = new ObservableCollection<Folder>();
 
         /// <summary>
-        /// The users the folder is shared with. The folder server is not rebuilt, so there are none.
+        /// How many rows a page of the list shows; More adds a page.
         /// </summary>
-        public IEnumerable<UserInfo> GetShareFolderUserList(int balancingFolderId) => Enumerable.Empty<UserInfo>();
+        public int PageSize { get; } = 100;
 
+        private int pageCount = 1;
+
+        /// <summary>
+        /// Moves the balances to the selected folder; gives each balance's id with the result of its move.
+        /// </summary>
+        public IEnumerable<(int, Result<int>)> EditBalanceFolderParent(IEnumerable<int?> balancingIds)
+        {
+            var folderId = FolderControl.SelectedReferenceId;
+            var results = balancingIds.Where(id => id.HasValue).Select(id =>
+            {
+                var row = Balances.FirstOrDefault(item => item.Id == id);
+                return (id.Value, row != null && BalancingRecords.Move(row.BalanceType, id.Value, folderId) ? new Result<int>(id.Value) : new Result<int>($"Balancing {id} is not stored.", id.Value));
+            }).ToList();
+            GetBalanceFolders();
+            return results;
+        }
+
+        /// <summary>
+        /// The users the folder is shared with.
+        /// </summary>
+        public IEnumerable<UserInfo> GetShareFolderUserList(int balancingFolderId) =>
+            (BalancingRecords.Folders.Get(balancingFolderId)?.SharedWith ?? new List<string>()).Select(name => new UserInfo { Id = name, Name = name }).ToList();
+
+        /// <summary>
+        /// Deletes the selected folder with its sub-folders; their balancings go back to no folder.
+        /// </summary>
         public void DeleteBalancingFolders()
         {
+            if (FolderControl.SelectedReferenceId is int folderId)
+            {
+                foreach (var id in BalancingRecords.Folders.Delete(folderId))
+                {
+                    foreach (var row in BalancingRecords.List(id))
+                        BalancingRecords.Move(row.BalanceType, row.BalancingId, null);
+                }
+            }
             FolderControl.SelectedReferenceId = null;
             GetBalanceFolders();
         }
 
         /// <summary>
-        /// Reloads the balances of the selected folder.
+        /// Reloads the folders and the balances of the selected folder, of the status chosen, in the order chosen.
         /// </summary>
         public void GetBalanceFolders()
         {
+            pageCount = 1;
+            Load();
+        }
+
+        private void Load()
+        {
+            Folders.Clear();
+            foreach (var folder in BalancingRecords.Folders.List())
+                Folders.Add(new Folder { Id = folder.Id, Name = folder.Name });
+
+            var rows = BalancingRecords.List(FolderControl.SelectedReferenceId)
+                .Where(item => BalancingStatus == null || item.Status == BalancingStatus)
+                .OrderByDescending(item => item.Updated);
+            Balances.Clear();
+            foreach (var item in rows.Take(PageSize * pageCount))
+                Balances.Add(item);
             OnPropertyChanged(nameof(Balances));
         }
 
@@ -67,15 +115,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         /// </summary>
         public void LoadMoreSmartList()
         {
-            OnPropertyChanged(nameof(Balances));
+            pageCount++;
+            Load();
         }
 
         /// <summary>
-        /// Deletes the balances; gives each id with the result of its deletion. The balancing server is
-        /// not rebuilt, so every deletion is answered as done.
+        /// Deletes the balances; gives each id with the result of its deletion.
         /// </summary>
-        public IEnumerable<(int id, Result<int> result)> DeleteBalances(List<int> balancingIds) =>
-            balancingIds.Select(id => (id, new Result<int>(id))).ToList();
+        public IEnumerable<(int id, Result<int> result)> DeleteBalances(List<int> balancingIds)
+        {
+            var results = BalancingRecords.Delete(Balances.ToList(), balancingIds);
+            Load();
+            return results;
+        }
 
         /// <summary>
         /// What a new balancing opened from the list takes over: the folder it is saved in.

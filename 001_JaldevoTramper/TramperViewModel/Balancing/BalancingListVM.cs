@@ -50,23 +50,43 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             OnPropertyChanged(string.Empty);
         }
 
+        /// <summary>
+        /// Reads the balancing folders again, by name.
+        /// </summary>
         public void RefreshFolders()
         {
+            SortedPortalFolders.Clear();
+            SortedPortalFolders.AddRange(BalancingRecords.Folders.List().OrderBy(f => f.Name).Select(f => new Folder { Id = f.Id, Name = f.Name }));
             OnPropertyChanged(nameof(SortedPortalFolders));
         }
+
+        /// <summary>
+        /// The stored balancings of the folders chosen for the statistics (all where none is chosen).
+        /// </summary>
+        public List<Types.Balancing.BalancingItem> GetStatisticsRows() =>
+            BalancingRecords.List().Where(item => !FolderIds.Any() || (item.FolderId is int id && FolderIds.Contains(id))).ToList();
 
         public void Search()
         {
             FolderViewModel.GetBalanceFolders();
+            SearchViewModel.Search();
+            var rows = GetStatisticsRows();
+            DailyStatisticsViewModel.Refresh(rows);
+            WeeklyStatisticsViewModel.Refresh(rows);
+            AccountStatisticsViewModel.Refresh(rows);
+            OutstandingViewModel.RefreshItems(rows);
             OnPropertyChanged(string.Empty);
         }
 
         /// <summary>
-        /// Shows the balances of one account up to <paramref name="to" />.
+        /// Shows the balances of one account from <paramref name="from" /> up to <paramref name="to" />.
         /// </summary>
         public void RefreshBalanceByAccountDate(int? accountNo, int? accountCode, DateTime? from, DateTime? to)
         {
-            Search();
+            AccountStatisticsViewModel.SetFilterAccount(accountNo, accountCode?.ToString());
+            AccountStatisticsViewModel.FilterAccountingPeriodStart = from;
+            AccountStatisticsViewModel.FilterAccountingPeriodEnd = to;
+            AccountStatisticsViewModel.Refresh(GetStatisticsRows());
         }
 
         public BalancingWeeklyStatisticsVM WeeklyStatisticsViewModel { get; } = new BalancingWeeklyStatisticsVM();

@@ -1,7 +1,10 @@
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.Search;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
+using Jaldevo.Tramper.Types.Balancing;
 using System.ComponentModel;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing
@@ -11,6 +14,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
     /// </summary>
     public class BalancingOutstandingVM : INotifyPropertyChanged
     {
+        private static OutstandingStatisticsViewItem ToItem(BalancingItem row, double balance)
+        {
+            var item = row.CopyTo(new OutstandingStatisticsViewItem());
+            item.Balance = balance;
+            if (!string.IsNullOrEmpty(row.Account))
+                item.AccountNames.Add(row.Account);
+            return item;
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
@@ -48,8 +60,26 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             OnPropertyChanged(string.Empty);
         }
 
-        public void RefreshItems()
+        /// <summary>
+        /// The balancings the statistics are worked out from; the stored ones unless the list gives them.
+        /// </summary>
+        public System.Func<IEnumerable<BalancingItem>> Source { get; set; } = () => BalancingRecords.List();
+
+        public void RefreshItems() => RefreshItems(Source());
+
+        /// <summary>
+        /// The balancings with a receivable or payable balance left, of the account and workbook searched for.
+        /// </summary>
+        public void RefreshItems(IEnumerable<BalancingItem> rows)
         {
+            var found = rows.Where(item => (SearchAccount?.AccountId == null || item.AccountId == SearchAccount.AccountId)
+                && (string.IsNullOrEmpty(SearchWorkbook?.Name) || item.Workbook == SearchWorkbook.Name)).ToList();
+            ReceivableItems.Clear();
+            foreach (var row in found.Where(item => item.ReceivableBalance != 0))
+                ReceivableItems.Add(ToItem(row, row.ReceivableBalance));
+            PayableItems.Clear();
+            foreach (var row in found.Where(item => item.PayableBalance != 0))
+                PayableItems.Add(ToItem(row, row.PayableBalance));
             OnPropertyChanged(nameof(ReceivableItems));
             OnPropertyChanged(nameof(PayableItems));
         }

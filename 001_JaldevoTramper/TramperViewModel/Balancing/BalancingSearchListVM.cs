@@ -36,7 +36,62 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        private bool isClearing;
+
+        /// <summary>
+        /// A changed condition searches again.
+        /// </summary>
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            if (!isClearing && propertyName != nameof(Balances))
+                Search();
+        }
+
+        /// <summary>
+        /// The stored balancings that meet every condition given.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Types.Balancing.BalancingItem> Balances { get; } = new System.Collections.ObjectModel.ObservableCollection<Types.Balancing.BalancingItem>();
+
+        /// <summary>
+        /// Fills <see cref="Balances" /> with the stored balancings that meet the conditions.
+        /// </summary>
+        public void Search()
+        {
+            var rows = BalancingRecords.List().Where(Matches);
+            rows = OrderDirection == OrderDirection.Desc ? rows.OrderByDescending(item => item.Updated) : rows.OrderBy(item => item.Updated);
+            Balances.Clear();
+            foreach (var item in rows)
+                Balances.Add(item);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Balances)));
+        }
+
+        private bool Matches(Types.Balancing.BalancingItem item)
+        {
+            double balance = item.PayableBalance + item.ReceivableBalance;
+            return (BalancingStatus == null || item.Status == BalancingStatus)
+                && (BalancingType == null || item.BalancingType == BalancingType)
+                && Contains(item.ReferenceNumber, ReferenceNumber)
+                && Within(item.CpDate, CpDateStart, CpDateEnd)
+                && Contains(item.Workbook, WorkbookName)
+                && Contains(item.Vessel, VesselName)
+                && Contains(item.Account, AccountName)
+                && Contains(item.Cargo, Cargo)
+                && (Port == null || Contains(item.Port, Port.Name))
+                && Within(item.Commenced, CommencedTimeStart, CommencedTimeEnd)
+                && Within(item.Completed, CompletedTimeStart, CompletedTimeEnd)
+                && Within(item.DueDate, DueDateStart, DueDateEnd)
+                && (BalanceAmountType != Types.BalancingAmountType.Payable || item.PayableAmount != 0)
+                && (BalanceAmountType != Types.BalancingAmountType.Receivable || item.ReceivableAmount != 0)
+                && (BalanceMin == null || balance >= BalanceMin)
+                && (BalanceMax == null || balance <= BalanceMax);
+        }
+
+        private static bool Contains(string value, string part) =>
+            string.IsNullOrEmpty(part) || (value ?? string.Empty).IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+
+        private static bool Within(DateTime? value, DateTime? start, DateTime? end) =>
+            (start == null || value >= start) && (end == null || value <= end);
 
         public BalancingStatus? BalancingStatus
         {
@@ -175,6 +230,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         /// </summary>
         public void Clear()
         {
+            isClearing = true;
             BalancingStatus = default;
             BalancingType = default;
             ReferenceNumber = default;
@@ -195,13 +251,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             BalanceMin = default;
             BalanceMax = default;
             RelatedContractId = default;
+            isClearing = false;
+            Search();
         }
 
         /// <summary>
-        /// Deletes the balances; gives each id with the result of its deletion. The balancing server is
-        /// not rebuilt, so every deletion is answered as done.
+        /// Deletes the balances; gives each id with the result of its deletion.
         /// </summary>
-        public IEnumerable<(int id, Jaldevo.App.Data.Result<int> result)> DeleteBalances(List<int> balancingIds) =>
-            balancingIds.Select(id => (id, new Jaldevo.App.Data.Result<int>(id))).ToList();
+        public IEnumerable<(int id, Jaldevo.App.Data.Result<int> result)> DeleteBalances(List<int> balancingIds)
+        {
+            var results = BalancingRecords.Delete(Balances.ToList(), balancingIds);
+            Search();
+            return results;
+        }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Types.Balancing;
 using System.ComponentModel;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing
@@ -56,10 +59,37 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             ChangeSearchParams(DateTime.Today, 1);
         }
 
-        public void Refresh()
+        /// <summary>
+        /// The balancings the statistics are worked out from; the stored ones unless the list gives them.
+        /// </summary>
+        public Func<IEnumerable<BalancingItem>> Source { get; set; } = () => BalancingRecords.List();
+
+        public void Refresh() => Refresh(Source());
+
+        /// <summary>
+        /// Puts each balancing due in the weeks shown on its day: receivables on the payment calendar,
+        /// payables on the payable calendar; the chart starts from the balance of what fell due before.
+        /// </summary>
+        public void Refresh(IEnumerable<BalancingItem> rows)
         {
+            var start = SelectedWeek.StartDate.Date;
+            var list = rows.Where(item => item.DueDate.HasValue).ToList();
+            InitialChartBalance = list.Where(item => item.DueDate.Value.Date < start).Sum(item => item.ReceivableBalance - item.PayableBalance);
+            Fill(PaymentCalendar, list.Where(item => item.ReceivableBalance != 0), start);
+            Fill(PayableCalendar, list.Where(item => item.PayableBalance != 0), start);
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(PaymentCalendar)));
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(PayableCalendar)));
+        }
+
+        private void Fill(BalancingCalendar calendar, IEnumerable<BalancingItem> rows, DateTime start)
+        {
+            calendar.Items.Clear();
+            foreach (var day in rows.Where(item => item.DueDate.Value.Date >= start && item.DueDate.Value.Date <= EndDate).GroupBy(item => item.DueDate.Value.Date).OrderBy(g => g.Key))
+            {
+                calendar.Items.Add(new CalendarItem { Date = day.Key, IsHeadline = true, IsVisible = true });
+                foreach (var row in day)
+                    calendar.Items.Add(new CalendarItem { Date = day.Key, IsVisible = true, Balancing = row, Amount = row.ReceivableBalance - row.PayableBalance });
+            }
         }
 
         /// <summary>

@@ -26,5 +26,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         public bool IsVisible { get; set; }
 
         public bool IsExpanded { get; set; }
+
+        /// <summary>
+        /// The balancing of the item; none for the headline of a day.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Balancing.BalancingItem Balancing { get; set; }
+
+        /// <summary>
+        /// The balance left of the balancing: receivable positive, payable negative.
+        /// </summary>
+        public double Amount { get; set; }
     }
 }

@@ -27,5 +27,86 @@ namespace Jaldevo.Tramper.Types.Balancing
         /// The line of the balancing to show when it opens.
         /// </summary>
         public string ItemId { get; set; }
+
+        /// <summary>
+        /// The type as the list's Type column shows it.
+        /// </summary>
+        public BalancingType? Type => BalancingType;
+
+        public int? FolderId { get; set; }
+
+        public string ReferenceNumber { get; set; }
+
+        public string Workbook { get => WorkbookName; set => WorkbookName = value; }
+
+        public System.DateTime? CpDate { get; set; }
+
+        public string Vessel { get; set; }
+
+        /// <summary>
+        /// Whether the balancing is receivable or payable.
+        /// </summary>
+        public ArApType? RelationType { get; set; }
+
+        public BalancingStatus? Status { get; set; }
+
+        public int? AccountId { get; set; }
+
+        public string Account { get; set; }
+
+        public string Cargo { get; set; }
+
+        public string Port { get; set; }
+
+        public System.DateTime? Commenced { get; set; }
+
+        public System.DateTime? Completed { get; set; }
+
+        public System.DateTime? DueDate { get; set; }
+
+        public double PayableAmount { get; set; }
+
+        public double PaidAmount { get; set; }
+
+        public double ReceivableAmount { get; set; }
+
+        public double ReceivedAmount { get; set; }
+
+        public double PayableBalance => PayableAmount - PaidAmount;
+
+        public double ReceivableBalance => ReceivableAmount - ReceivedAmount;
+
+        public System.DateTime? Updated { get; set; }
+
+        /// <summary>
+        /// Sets the amount on the payable or the receivable side, as the relation type says.
+        /// </summary>
+        public void SetAmounts(ArApType? relationType, double amount, double settled)
+        {
+            RelationType = relationType;
+            if (relationType == ArApType.AP || relationType == ArApType.Ap || relationType == ArApType.Creditor || relationType == ArApType.AccountsPayable || relationType == ArApType.Expense)
+            {
+                PayableAmount = amount;
+                PaidAmount = settled;
+            }
+            else
+            {
+                ReceivableAmount = amount;
+                ReceivedAmount = settled;
+            }
+        }
+
+        /// <summary>
+        /// Copies the list columns of this item into <paramref name="item" />.
+        /// </summary>
+        public T CopyTo<T>(T item) where T : BalancingItem
+        {
+            foreach (var property in typeof(BalancingItem).GetProperties())
+            {
+                if (property.CanWrite)
+                    property.SetValue(item, property.GetValue(this));
+            }
+            return item;
+        }
     }
 }

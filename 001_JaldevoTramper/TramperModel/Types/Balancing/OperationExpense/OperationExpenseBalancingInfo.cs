@@ -8,5 +8,9 @@ namespace Jaldevo.Tramper.Types.Balancing.OperationExpense
         public double PayableTotal { get; set; }
 
         public double ReceivableTotal { get; set; }
+
+        public double PaidTotal { get; set; }
+
+        public double ReceivedTotal { get; set; }
     }
 }

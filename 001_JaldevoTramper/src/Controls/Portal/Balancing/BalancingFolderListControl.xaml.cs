@@ -156,6 +156,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
 
         private void FcTree_SelectEvent(object sender, EventArgs e)
         {
+            ViewModel.FolderControl.SelectedReferenceId = fcTree.SelectedFolder;
             this.LayoutEditable(() => { ViewModel.GetBalanceFolders(); });
         }
 

@@ -171,6 +171,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         {
             this.viewModel = viewModel ?? new BalancingListVM();
             DataContext = this.viewModel;
+            ucFolderListControl.fcTree.CurrentFoldertPool = this.viewModel.FolderViewModel.Folders;
         }
 
         public void Refresh()

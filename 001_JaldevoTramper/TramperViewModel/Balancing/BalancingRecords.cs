@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing;
+using Jaldevo.Tramper.Types.Balancing.OperationExpense;
+
+namespace Jaldevo.Tramper.ViewModel.Balancing
+{
+    /// <summary>
+    /// The stored balancings of every kind (hire and freight statements, operation expenses) as the
+    /// balancing lists and statistics read them, and their folders (kind "Balancing").
+    /// </summary>
+    public static class BalancingRecords
+    {
+        public const string FolderKind = "Balancing";
+
+        public static RecordStore<Types.Balancing.Soa.HireSoa> HireSoas => ServerStore.Records<Types.Balancing.Soa.HireSoa>("HireSoa");
+
+        public static RecordStore<Types.Balancing.Soa.FreightSoa> FreightSoas => ServerStore.Records<Types.Balancing.Soa.FreightSoa>("FreightSoa");
+
+        public static RecordStore<OperationExpenseData> OperationExpenses => ServerStore.Records<OperationExpenseData>("OperationExpense");
+
+        public static FolderStore Folders => ServerStore.Folders(FolderKind);
+
+        /// <summary>
+        /// An id that no balancing of any kind holds yet: the windows find a balancing by its id alone.
+        /// </summary>
+        public static int NewId() => Math.Max(Math.Max(HireSoas.NextId, FreightSoas.NextId), OperationExpenses.NextId);
+
+        /// <summary>
+        /// The balancings of the folder (all for none), one row each.
+        /// </summary>
+        public static List<BalancingItem> List(int? folderId = null)
+        {
+            var items = new List<BalancingItem>();
+            items.AddRange(HireSoas.List(folderId).Select(r => FromHireSoa(r)));
+            items.AddRange(FreightSoas.List(folderId).Select(r => FromFreightSoa(r)));
+            items.AddRange(OperationExpenses.List(folderId).Select(r => FromOperationExpense(r)));
+            return items;
+        }
+
+        public static bool Delete(BalancingType type, int id)
+        {
+            switch (type)
+            {
+                case BalancingType.HireSoa: return HireSoas.Delete(id);
+                case BalancingType.FreightSoa: return FreightSoas.Delete(id);
+                default: return OperationExpenses.Delete(id);
+            }
+        }
+
+        public static bool Move(BalancingType type, int id, int? folderId)
+        {
+            switch (type)
+            {
+                case BalancingType.HireSoa: return HireSoas.Move(id, folderId);
+                case BalancingType.FreightSoa: return FreightSoas.Move(id, folderId);
+                default: return OperationExpenses.Move(id, folderId);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the balancings of the ids, each by the kind its row in <paramref name="rows" /> names.
+        /// </summary>
+        public static List<(int id, App.Data.Result<int> result)> Delete(IEnumerable<BalancingItem> rows, IEnumerable<int> ids) =>
+            ids.Select(id =>
+            {
+                var row = rows.FirstOrDefault(item => item.Id == id);
+                return (id, row != null && Delete(row.BalanceType, id) ? new App.Data.Result<int>(id) : new App.Data.Result<int>($"Balancing {id} is not stored.", id));
+            }).ToList();
+
+        private static BalancingItem FromHireSoa(StoredRecord<Types.Balancing.Soa.HireSoa> record)
+        {
+            var soa = record.Value;
+            var invoice = soa.Invoice ?? new Types.Balancing.Soa.HireSoaInvoice();
+            var item = Row(record.Id, record.FolderId, record.Saved, BalancingType.HireSoa);
+            item.ReferenceNumber = invoice.RefNumber ?? invoice.InvoiceNumber;
+            item.Vessel = invoice.Vessel?.Name;
+            item.Commenced = invoice.PeriodFrom;
+            item.Completed = invoice.PeriodTo;
+            item.DueDate = invoice.PeriodTo;
+            item.Status = invoice.Status == InvoiceStatus.Paid ? BalancingStatus.Done : BalancingStatus.Open;
+            var total = (double)(invoice.GetTotal()?.Amount ?? 0);
+            item.SetAmounts(invoice.ArApType, total, invoice.Status == InvoiceStatus.Paid ? total : 0);
+            return item;
+        }
+
+        private static BalancingItem FromFreightSoa(StoredRecord<Types.Balancing.Soa.FreightSoa> record)
+        {
+            var soa = record.Value;
+            var invoice = soa.Invoice ?? new Types.Balancing.Soa.FreightSoaInvoice();
+            var item = Row(record.Id, record.FolderId, record.Saved, BalancingType.FreightSoa);
+            item.ReferenceNumber = invoice.ReferenceNumber ?? soa.BlNumber;
+            item.CpDate = soa.CpDate;
+            item.Vessel = soa.Vessel?.Name;
+            item.Workbook = string.Join(", ", soa.WorkbookInfos.Select(w => w.OperationName).Where(n => !string.IsNullOrEmpty(n)));
+            var account = soa.ArApType == ArApType.AR ? soa.Payer : soa.Payee;
+            item.AccountId = account?.AccountId ?? account?.Id;
+            item.Account = account?.AccountName ?? account?.Name;
+            item.DueDate = invoice.DueDate;
+            item.Status = invoice.Status == InvoiceStatus.Paid ? BalancingStatus.Done : BalancingStatus.Open;
+            var total = (double)(invoice.GetTotal()?.Amount ?? 0);
+            item.SetAmounts(soa.ArApType, total, invoice.Status == InvoiceStatus.Paid ? total : 0);
+            return item;
+        }
+
+        private static BalancingItem FromOperationExpense(StoredRecord<OperationExpenseData> record)
+        {
+            var expense = record.Value;
+            var item = Row(record.Id, record.FolderId, record.Saved, BalancingType.OperationExpense);
+            item.Status = expense.Status;
+            item.Vessel = expense.Vessel?.Name;
+            item.Workbook = expense.OperationWorkbookInfo?.OperationName;
+            item.Commenced = expense.Commenced;
+            item.Completed = expense.Completed;
+            item.DueDate = expense.Completed;
+            item.RelationType = expense.BalancingInfo.PayableTotal >= expense.BalancingInfo.ReceivableTotal ? ArApType.AP : ArApType.AR;
+            item.PayableAmount = expense.BalancingInfo.PayableTotal;
+            item.PaidAmount = expense.BalancingInfo.PaidTotal;
+            item.ReceivableAmount = expense.BalancingInfo.ReceivableTotal;
+            item.ReceivedAmount = expense.BalancingInfo.ReceivedTotal;
+            return item;
+        }
+
+        private static BalancingItem Row(int id, int? folderId, DateTime saved, BalancingType type) =>
+            new BalancingItem { Id = id, FolderId = folderId, Updated = saved, BalancingType = type };
+    }
+}
