@@ -85,8 +85,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         private void Load()
         {
             Folders.Clear();
-            foreach (var folder in BalancingRecords.Folders.List())
-                Folders.Add(new Folder { Id = folder.Id, Name = folder.Name });
+            foreach (var folder in BalancingRecords.FolderList())
+                Folders.Add(folder);
 
             var rows = BalancingRecords.List(FolderControl.SelectedReferenceId)
                 .Where(item => BalancingStatus == null || item.Status == BalancingStatus)

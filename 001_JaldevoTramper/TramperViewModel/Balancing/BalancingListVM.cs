@@ -56,7 +56,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         public void RefreshFolders()
         {
             SortedPortalFolders.Clear();
-            SortedPortalFolders.AddRange(BalancingRecords.Folders.List().OrderBy(f => f.Name).Select(f => new Folder { Id = f.Id, Name = f.Name }));
+            SortedPortalFolders.AddRange(BalancingRecords.FolderList());
             OnPropertyChanged(nameof(SortedPortalFolders));
         }
 

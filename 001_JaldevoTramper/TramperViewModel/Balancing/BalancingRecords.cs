@@ -25,6 +25,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         public static FolderStore Folders => ServerStore.Folders(FolderKind);
 
         /// <summary>
+        /// The balancing folders as the folder trees show them, each with full rights. The server
+        /// gives every user a folder of their own, so the first read makes one where there is none
+        /// (the program has no command that adds a balancing folder).
+        /// </summary>
+        public static List<App.Data.Folder> FolderList()
+        {
+            if (Folders.List().Count == 0)
+                Folders.Create(Environment.UserName, null);
+            return Folders.List().OrderBy(f => f.Name)
+                .Select(f => new App.Data.Folder { Id = f.Id, Name = f.Name, Flags = (int)FolderPermission.All }).ToList();
+        }
+
+        /// <summary>
         /// An id that no balancing of any kind holds yet: the windows find a balancing by its id alone.
         /// </summary>
         public static int NewId() => Math.Max(Math.Max(HireSoas.NextId, FreightSoas.NextId), OperationExpenses.NextId);

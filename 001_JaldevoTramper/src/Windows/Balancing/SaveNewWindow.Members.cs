@@ -26,6 +26,14 @@ namespace Jaldevo.Tramper.Windows.Balancing
         }
 
         /// <summary>
+        /// The folder picked in the tree is the one saved into.
+        /// </summary>
+        private void FcTree_SelectEvent(object sender, System.EventArgs e)
+        {
+            ViewModel.FolderId = fcTree.SelectedFolder;
+        }
+
+        /// <summary>
         /// The folder chosen, or the one the window opened with.
         /// </summary>
         public int? SelectedFolderId => ViewModel.FolderId ?? FolderId;

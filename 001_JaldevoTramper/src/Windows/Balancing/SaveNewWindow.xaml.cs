@@ -40,6 +40,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
             // against this view model as they load.
             this.DataContext = vm;
             this.InitializeComponent();
+            this.fcTree.CurrentFoldertPool = vm.PermittedFolders;
             this.FolderId = folderId;
         }
 
@@ -66,7 +67,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
                 if (!(folderId.HasValue)) throw new Exception("Folder id not found.");
                 ObservableCollection<Folder> folders = this.ViewModel.GetPermittedFolders();
                 folderId = this.FolderId;
-                if (!(folders[folderId.Value].FolderPermission.HasFlag(Types.FolderPermission.All)))
+                if (!(folders.First(folder => folder.Id == folderId.Value).FolderPermission.HasFlag(Types.FolderPermission.All)))
                     throw new Exception("You doesn't have a right to configure access to the selected folder.");
                 // The window closes with a true result only after both checks pass. A thrown check
                 // leaves it open.

@@ -637,9 +637,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 }
             }
 
-            // The Where is lazy, so DeleteBalances runs once inside Any and again inside ToList,
-            // which deletes twice when the failure branch is reached.
-            var results = DeleteBalances(balancingIds).Where(item => !item.result.Successful);
+            // The failures are taken once, so DeleteBalances runs once.
+            var results = DeleteBalances(balancingIds).Where(item => !item.result.Successful).ToList();
 
             if (results.Any())
             {
