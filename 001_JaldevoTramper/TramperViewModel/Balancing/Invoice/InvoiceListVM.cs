@@ -217,16 +217,92 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
             if (option != null)
                 SetSearchOptionToForm(option);
 
-            OnPropertyChanged(nameof(Invoices));
+            pageCount = 1;
+            Load();
         }
+
+        /// <summary>
+        /// How many rows a page of the list shows.
+        /// </summary>
+        public int PageSize { get; } = 100;
+
+        private int pageCount = 1;
 
         /// <summary>
         /// Loads the next page of the list.
         /// </summary>
         public void InvoiceMonitor()
         {
+            pageCount++;
+            Load();
+        }
+
+        /// <summary>
+        /// Fills the list with the stored invoices of the folder chosen, or those that meet the search
+        /// conditions in search mode, in the order chosen.
+        /// </summary>
+        private void Load()
+        {
+            var records = InvoiceModel.Store.List(folderId: IsSearchMode ? null : SelectedFolder.Id)
+                .Where(record => IsSearchMode ? Matches(record) : (InvoiceStatus == null || record.Value.Invoice.Status == InvoiceStatus))
+                .Select(record => ToItem(record.Id, record.Value));
+            var key = typeof(InvoiceItem).GetProperty(OrderField.ToString());
+            if (key != null)
+                records = OrderDirection == OrderDirection.Desc ? records.OrderByDescending(item => key.GetValue(item)) : records.OrderBy(item => key.GetValue(item));
+
+            Invoices.Clear();
+            foreach (var item in records.Take(PageSize * pageCount))
+                Invoices.Add(item);
             OnPropertyChanged(nameof(Invoices));
         }
+
+        private bool Matches(Stubs.TramperServer.StoredRecord<InvoiceModel> record)
+        {
+            var invoice = record.Value.Invoice;
+            var balance = record.Value.Total - record.Value.Settled;
+            return (ArApType == null || invoice.ArApType == ArApType)
+                && (InvoiceType == null || invoice.InvoiceType == InvoiceType)
+                && (InvoiceStatus == null || invoice.Status == InvoiceStatus)
+                && Within(invoice.InvoiceDate, InvoiceDateStart, InvoiceDateEnd)
+                && Within(invoice.DueDate, DueDateStart, DueDateEnd)
+                && Within(record.Saved, UpdatedDateStart, UpdatedDateEnd)
+                && Contains(invoice.Workbook?.OperationName, WorkbookName)
+                && Contains(invoice.Vessel?.Name, VesselName)
+                && (string.IsNullOrEmpty(AccountName) || Contains(record.Value.OwnerName, AccountName) || Contains(record.Value.CharterName, AccountName))
+                && Contains(invoice.InvoiceName, InvoiceName)
+                && Contains(invoice.InvoiceNumber, InvoiceNumber)
+                && Contains(invoice.ReferenceNumber, ReferenceNumber)
+                && (BalanceMin == null || balance >= BalanceMin)
+                && (BalanceMax == null || balance <= BalanceMax)
+                && (Port == null || invoice.Port?.Id == Port.Id)
+                && (Contract?.ContractId == null || record.Value.ContractInfos.Any(c => c.ContractId == Contract.ContractId));
+        }
+
+        private static bool Contains(string value, string part) =>
+            string.IsNullOrEmpty(part) || (value ?? string.Empty).IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+
+        private static bool Within(DateTime? value, DateTime? start, DateTime? end) =>
+            (start == null || value >= start) && (end == null || value <= end);
+
+        /// <summary>
+        /// The list row of a stored invoice.
+        /// </summary>
+        public static InvoiceItem ToItem(int id, InvoiceModel model) => new InvoiceItem
+        {
+            Id = id,
+            InvoiceType = model.Invoice.InvoiceType,
+            InvoiceNumber = model.Invoice.InvoiceNumber,
+            InvoiceName = model.Invoice.InvoiceName,
+            PortName = model.Invoice.Port?.PortName ?? model.Invoice.Port?.Name,
+            ArApType = model.Invoice.ArApType,
+            Status = model.Invoice.Status,
+            DueDate = model.Invoice.DueDate,
+            InvoicedAmount = model.UseActualAmount ? model.ActualNetAmount : model.InvoicedNetAmount,
+            InvoicedVat = model.UseActualAmount ? model.ActualVatAmount : model.InvoicedVatAmount,
+            SettledAmount = model.Settled,
+            InvoicedCurrency = model.Invoice.Currency,
+            Account = new Types.Account.AccountInfo(model.Invoice.ArApType == Types.ArApType.AR ? model.Invoice.PayerAccountId : model.Invoice.PayeeAccountId, null),
+        };
 
         public void StartSearch(InvoiceOrderField orderField, OrderDirection direction)
         {
@@ -327,33 +403,60 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         }
 
         /// <summary>
-        /// Moves the invoices to the selected folder; gives each invoice's id with the result of its
-        /// move. The folder server is not rebuilt, so every move is answered as done.
+        /// The balancing folders the folder tree shows; invoices are saved into them.
         /// </summary>
-        public IEnumerable<(int, Result<int>)> SetFolderId(List<int> invoiceIds) =>
-            invoiceIds.Select(id => (id, new Result<int>(id))).ToList();
+        public ObservableCollection<Folder> Folders { get; } = new ObservableCollection<Folder>();
 
         /// <summary>
-        /// The users the folder is shared with. The folder server is not rebuilt, so there are none.
+        /// Reads the folders again and makes the one of the id the selected folder.
         /// </summary>
-        public IEnumerable<UserInfo> GetRelateUsers(int folderId) => Enumerable.Empty<UserInfo>();
+        public void SelectFolder(int? folderId)
+        {
+            Folders.Clear();
+            foreach (var folder in BalancingRecords.FolderList())
+                Folders.Add(folder);
+            SelectedFolder = new InvoiceFolder { Id = folderId };
+        }
 
+        /// <summary>
+        /// Moves the invoices to the selected folder; gives each invoice's id with the result of its move.
+        /// </summary>
+        public IEnumerable<(int, Result<int>)> SetFolderId(List<int> invoiceIds)
+        {
+            var results = invoiceIds.Select(id => (id, InvoiceModel.Store.Move(id, SelectedFolder.Id) ? new Result<int>(id) : new Result<int>($"Invoice {id} is not stored.", id))).ToList();
+            Load();
+            return results;
+        }
+
+        /// <summary>
+        /// The users the folder is shared with.
+        /// </summary>
+        public IEnumerable<UserInfo> GetRelateUsers(int folderId) =>
+            (BalancingRecords.Folders.Get(folderId)?.SharedWith ?? new List<string>()).Select(name => new UserInfo { Id = name, Name = name }).ToList();
+
+        /// <summary>
+        /// Deletes the selected folder with its sub-folders; their invoices go back to no folder.
+        /// </summary>
         public void DeleteSelectedFolder()
         {
-            SelectedFolder = new InvoiceFolder();
+            if (SelectedFolder.Id is int folderId)
+            {
+                foreach (var id in BalancingRecords.Folders.Delete(folderId))
+                    foreach (var record in InvoiceModel.Store.List(id))
+                        InvoiceModel.Store.Move(record.Id, null);
+            }
+            SelectFolder(null);
             Search(null);
         }
 
         /// <summary>
-        /// Deletes the invoices from the list; gives each id with the result of its deletion. The
-        /// invoice server is not rebuilt, so every deletion is answered as done.
+        /// Deletes the invoices; gives each id with the result of its deletion.
         /// </summary>
         public IEnumerable<(int, Result<int>)> DeleteFolderInvoice(List<int> invoiceIds)
         {
-            foreach (var item in Invoices.Where(item => invoiceIds.Contains(item.Id)).ToList())
-                Invoices.Remove(item);
-
-            return invoiceIds.Select(id => (id, new Result<int>(id))).ToList();
+            var results = invoiceIds.Select(id => (id, InvoiceModel.Store.Delete(id) ? new Result<int>(id) : new Result<int>($"Invoice {id} is not stored.", id))).ToList();
+            Load();
+            return results;
         }
 
         /// <summary>

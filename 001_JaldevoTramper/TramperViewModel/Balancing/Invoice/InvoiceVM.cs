@@ -14,8 +14,8 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 {
     /// <summary>
-    /// View model of an invoice window. The invoice server is not rebuilt here: edits change the
-    /// invoice held in <see cref="Model" /> and its detail lines only.
+    /// View model of an invoice window: the invoice held in <see cref="Model" />, loaded from and
+    /// saved to the store (kind "Invoice"), its detail lines, settlements and amounts.
     /// </summary>
     public class InvoiceVM : INotifyPropertyChanged
     {
@@ -27,7 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public InvoiceModel Model { get; } = new InvoiceModel();
+        public InvoiceModel Model { get; private set; } = new InvoiceModel();
 
         #region Heading
 
@@ -58,9 +58,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         }
 
         /// <summary>
-        /// No account list is kept here, so no name is known to be duplicated.
+        /// Whether the third-party lines name more than one account under the name.
         /// </summary>
-        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            ThirdPartyItems.Where(item => item.Account?.Name == accountName).Select(item => item.Account.Id).Distinct().Count() > 1;
 
         #endregion
 
@@ -70,7 +71,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public double? InvoicedVatAmount { get => invoicedVatAmount; set => Set(ref invoicedVatAmount, value); }
 
-        public bool UseActualAmount { get => useActualAmount; set => Set(ref useActualAmount, value); }
+        public bool UseActualAmount { get => useActualAmount; set { Set(ref useActualAmount, value); UpdateSettlementClaim(); } }
 
         public double? ActualNetAmount { get => actualNetAmount; set => Set(ref actualNetAmount, value); }
 
@@ -95,9 +96,54 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public AmountDetailViewItem GetOriginalRow(AmountDetailViewItem item) => originalRows.TryGetValue(item, out var original) ? original : item;
 
-        public void CalculateActualVat(double? actualNetAmount) => ActualNetAmount = actualNetAmount;
+        /// <summary>
+        /// A new actual net amount: its VAT follows at the VAT rate of the invoiced lines.
+        /// </summary>
+        public void CalculateActualVat(double? actualNetAmount)
+        {
+            ActualNetAmount = actualNetAmount;
+            var net = InvoicedNetAmount ?? 0;
+            ActualVatAmount = actualNetAmount.HasValue && net != 0 ? Math.Round(actualNetAmount.Value * (InvoicedVatAmount ?? 0) / net, 2) : (double?)null;
+            UpdateSettlementClaim();
+            IsModified = true;
+        }
 
-        public void CalculateActualVatAmount(double? actualVatAmount) => ActualVatAmount = actualVatAmount;
+        public void CalculateActualVatAmount(double? actualVatAmount)
+        {
+            ActualVatAmount = actualVatAmount;
+            UpdateSettlementClaim();
+            IsModified = true;
+        }
+
+        /// <summary>
+        /// Works out the net amount (debits less credits) and the VAT (of the lines that use it, at their
+        /// rate in percent) from the detail lines.
+        /// </summary>
+        public void Recalculate()
+        {
+            double net = 0, vat = 0;
+            foreach (var item in DetailItems)
+            {
+                var amount = (item.Movement?.Debit ?? 0) - (item.Movement?.Credit ?? 0);
+                net += amount;
+                if (item.Movement?.UseVat == true)
+                    vat += amount * (item.Movement.VatRate ?? 0) / 100;
+            }
+            InvoicedNetAmount = Math.Round(net, 2);
+            InvoicedVatAmount = Math.Round(vat, 2);
+            UpdateSettlementClaim();
+        }
+
+        /// <summary>
+        /// The settlement control works out its balance from the invoice total.
+        /// </summary>
+        private void UpdateSettlementClaim()
+        {
+            SettlementData.ClaimConvertedAmount = UseActualAmount ? (ActualNetAmount ?? 0) + (ActualVatAmount ?? 0) : (InvoicedNetAmount ?? 0) + (InvoicedVatAmount ?? 0);
+            SettlementData.SettlementAmount = Settlements.Sum(item => item.Amount ?? 0);
+            SettlementData.Balance = SettlementData.ClaimConvertedAmount - SettlementData.SettlementAmount;
+            OnPropertyChanged(nameof(Balance));
+        }
 
         /// <summary>
         /// Adds a general line directly below <paramref name="item" />.
@@ -106,21 +152,32 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         {
             var newItem = new AmountDetailViewItem { ItemType = AmountDetailItemType.General, MainItem = item.MainItem };
             DetailItems.Insert(DetailItems.IndexOf(item) + 1, newItem);
+            Recalculate();
+            IsModified = true;
         }
 
         public void DeleteDetailItem(AmountDetailViewItem item)
         {
             DetailItems.Remove(item);
             originalRows.Remove(item);
+            Recalculate();
+            IsModified = true;
         }
 
-        public void UpdateMovementUseVat(AmountDetailViewItem item, bool useVat) => item.Movement.UseVat = useVat;
+        public void UpdateMovementUseVat(AmountDetailViewItem item, bool useVat) => UpdateMovement(() => item.Movement.UseVat = useVat);
 
-        public void UpdateMovementVatRate(AmountDetailViewItem item, double? vatRate) => item.Movement.VatRate = vatRate;
+        public void UpdateMovementVatRate(AmountDetailViewItem item, double? vatRate) => UpdateMovement(() => item.Movement.VatRate = vatRate);
 
-        public void UpdateMovementDebitAmount(AmountDetailViewItem item, double? debit) => item.Movement.Debit = debit;
+        public void UpdateMovementDebitAmount(AmountDetailViewItem item, double? debit) => UpdateMovement(() => item.Movement.Debit = debit);
 
-        public void UpdateMovementCreditAmount(AmountDetailViewItem item, double? credit) => item.Movement.Credit = credit;
+        public void UpdateMovementCreditAmount(AmountDetailViewItem item, double? credit) => UpdateMovement(() => item.Movement.Credit = credit);
+
+        private void UpdateMovement(Action change)
+        {
+            change();
+            Recalculate();
+            IsModified = true;
+        }
 
         #endregion
 
@@ -169,7 +226,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// <summary>
         /// What is left to settle: the amounts invoiced less the amounts settled.
         /// </summary>
-        public double Balance => (UseActualAmount ? (ActualNetAmount ?? 0) + (ActualVatAmount ?? 0) : (InvoicedNetAmount ?? 0) + (InvoicedVatAmount ?? 0)) - Settlements.Sum(item => item.Amount ?? 0);
+        public double Balance => SettlementData.ClaimConvertedAmount - Settlements.Sum(item => item.Amount ?? 0);
 
         /// <summary>
         /// What the invoice report prints: the invoice and its detail lines.
@@ -181,9 +238,29 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// </summary>
         public string AlertText { get; private set; }
 
+        /// <summary>
+        /// Reads the invoice of the id from the store with its lines, settlements and amounts.
+        /// </summary>
         public void LoadInvoice(int invoiceId, WorkbookOpenType openType)
         {
+            Model = InvoiceModel.Store.Get(invoiceId) ?? new InvoiceModel();
+            Reset(DetailItems, Model.DetailItems);
+            Reset(Settlements, Model.Settlements);
+            SettlementData.Settlement.IsSettled = Model.IsSettled;
+            Reset(ThirdPartyItems, Model.ThirdPartyItems);
+            Reset(ContractInfos, Model.ContractInfos);
+            ThirdParty.ThirdPartyExpenseAmount = Model.ExpenseAmount;
+            useActualAmount = Model.UseActualAmount;
+            actualNetAmount = Model.ActualNetAmount;
+            actualVatAmount = Model.ActualVatAmount;
+            redeliveryPort = Model.RedeliveryPort;
+            OwnerId = Model.OwnerId;
+            OwnerName = Model.OwnerName;
+            CharterId = Model.CharterId;
+            CharterName = Model.CharterName;
             Invoice.InvoiceId = invoiceId;
+            Recalculate();
+            OnPropertyChanged(string.Empty);
             LockInfo.OpenType = openType;
             IsLoaded = true;
             IsModified = false;
@@ -192,6 +269,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public void CreateInvoice(ISimpleInvoice invoice)
         {
+            if (DetailItems.Count == 0)
+                DetailItems.Add(new AmountDetailViewItem { ItemType = AmountDetailItemType.General, MainItem = new AmountViewItem() });
             Invoice.InvoiceType = invoice.InvoiceType;
             Invoice.InvoiceNumber = invoice.InvoiceNumber;
             Invoice.Step = invoice.Step;
@@ -216,8 +295,31 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public void ValidateData() => HasInvalidData = string.IsNullOrEmpty(Invoice.Currency);
 
+        /// <summary>
+        /// Stores the invoice with its lines, settlements and amounts; a new one goes into the folder
+        /// given and takes the id the store gives.
+        /// </summary>
         public bool Save(int? folderIdForSaveNew)
         {
+            Recalculate();
+            Model.DetailItems = DetailItems.ToList();
+            Model.Settlements = Settlements.ToList();
+            Model.IsSettled = SettlementData.Settlement.IsSettled;
+            Model.ThirdPartyItems = ThirdPartyItems.ToList();
+            Model.ContractInfos = ContractInfos.ToList();
+            Model.ExpenseAmount = ExpenseAmount;
+            Model.InvoicedNetAmount = InvoicedNetAmount;
+            Model.InvoicedVatAmount = InvoicedVatAmount;
+            Model.UseActualAmount = UseActualAmount;
+            Model.ActualNetAmount = ActualNetAmount;
+            Model.ActualVatAmount = ActualVatAmount;
+            Model.RedeliveryPort = RedeliveryPort;
+            Model.OwnerId = OwnerId;
+            Model.OwnerName = OwnerName;
+            Model.CharterId = CharterId;
+            Model.CharterName = CharterName;
+            Invoice.InvoiceId = InvoiceModel.Store.Save(Model, Invoice.InvoiceId, folderIdForSaveNew);
+            LockInfo.OpenType = WorkbookOpenType.Edit;
             IsModified = false;
             LoadInvoiceItems();
             return true;
@@ -252,11 +354,27 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public void AlertMessage(string message) => AlertText = message;
 
         /// <summary>
-        /// Reads the operation and the contract again; they are held here only, so nothing changes.
+        /// Reads the operation workbook of the invoice again from the store: its name may have changed.
         /// </summary>
-        public void RefreshOperation() => OnPropertyChanged(nameof(OperationWorkbook));
+        public void RefreshOperation()
+        {
+            if (OperationWorkbook?.OperationWorkbookId is int workbookId
+                && Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<OperationWorkbook>("OperationWorkbook").Get(workbookId) is OperationWorkbook workbook)
+                OperationWorkbook.OperationName = workbook.WorkbookName;
+            OnPropertyChanged(nameof(OperationWorkbook));
+        }
 
-        public void RefreshContract() => OnPropertyChanged(nameof(ContractInfos));
+        /// <summary>
+        /// Drops the contracts of the invoice that the store no longer holds.
+        /// </summary>
+        public void RefreshContract()
+        {
+            var contracts = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<IContract>("Contract");
+            foreach (var contractInfo in ContractInfos.Where(c => c.ContractId is int id && !contracts.Contains(id)).ToList())
+                ContractInfos.Remove(contractInfo);
+            OnPropertyChanged(nameof(ContractInfos));
+        }
+
 
         #endregion
 
@@ -451,9 +569,33 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         #region Settlements and third parties
 
-        public ObservableCollection<SettlementItem> Settlements { get; } = new ObservableCollection<SettlementItem>();
+        /// <summary>
+        /// What the settlement control shows: the settlements and the invoice total they settle.
+        /// </summary>
+        public Jaldevo.Tramper.ViewModel.Balancing.Settlement.SettlementViewData SettlementData { get; } = new Jaldevo.Tramper.ViewModel.Balancing.Settlement.SettlementViewData();
 
-        public void LoadSettlements() => OnPropertyChanged(nameof(Settlements));
+        public ObservableCollection<SettlementItem> Settlements => SettlementData.Settlement.Items;
+
+        /// <summary>
+        /// Reads the stored settlements of the invoice again.
+        /// </summary>
+        public void LoadSettlements()
+        {
+            if (Invoice.InvoiceId is int invoiceId && InvoiceModel.Store.Get(invoiceId) is InvoiceModel stored)
+            {
+                Reset(Settlements, stored.Settlements);
+                SettlementData.Settlement.IsSettled = stored.IsSettled;
+            }
+            UpdateSettlementClaim();
+            OnPropertyChanged(nameof(Settlements));
+        }
+
+        private static void Reset<T>(ICollection<T> list, IEnumerable<T> items)
+        {
+            list.Clear();
+            foreach (var item in items ?? Enumerable.Empty<T>())
+                list.Add(item);
+        }
 
         /// <summary>
         /// Adds a settlement line directly below <paramref name="selectedItem" />.
@@ -461,14 +603,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public void AddSettlement(object selectedItem)
         {
             int index = selectedItem is SettlementItem item ? Settlements.IndexOf(item) + 1 : Settlements.Count;
-            Settlements.Insert(index, new SettlementItem());
+            Settlements.Insert(index, new SettlementItem { ActionDate = DateTime.Now.Date });
+            UpdateSettlementClaim();
             IsModified = true;
         }
 
         public void DeleteSettlement(object selectedItem)
         {
             if (selectedItem is SettlementItem item && Settlements.Remove(item))
+            {
+                UpdateSettlementClaim();
                 IsModified = true;
+            }
         }
 
         /// <summary>

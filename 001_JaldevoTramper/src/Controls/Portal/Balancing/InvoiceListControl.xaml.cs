@@ -165,6 +165,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         public void InitializeViewModel(InvoiceListVM viewModel = null)
         {
             DataContext = viewModel ?? new InvoiceListVM();
+            ViewModel.SelectFolder(null);
+            fcTree.CurrentFoldertPool = ViewModel.Folders;
         }
 
         private InvoiceListVM ViewModel => DataContext as InvoiceListVM;
@@ -304,6 +306,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
 
         private void FcTree_SelectEvent(object sender, EventArgs e)
         {
+            ViewModel.SelectedFolder = new InvoiceFolder { Id = fcTree.SelectedFolder };
             this.ShowWaiting(() => ViewModel.Search(null));
         }
 
