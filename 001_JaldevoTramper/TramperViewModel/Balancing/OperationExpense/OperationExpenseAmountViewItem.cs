@@ -47,5 +47,36 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         public double? TotalAmount { get; set; }
 
         public System.DateTime? DueDate { get; set; }
+
+        public string Detail { get; set; }
+
+        public string LocalCurrency { get; set; }
+
+        /// <summary>
+        /// The line as the store keeps it, with its details.
+        /// </summary>
+        public OperationExpenseAmountLine ToLine()
+        {
+            var line = new OperationExpenseAmountLine { Detail = Detail, LocalCurrency = LocalCurrency, ForeignCurrency = ForeignCurrency, LocalAmount = LocalAmount, Vat = Vat, DueDate = DueDate };
+            foreach (var detail in Details)
+                line.Details.Add(detail.ToLine());
+            return line;
+        }
+
+        /// <summary>
+        /// The account line (or, with a parent, the detail line) of a stored line.
+        /// </summary>
+        public static OperationExpenseAmountViewItem FromLine(OperationExpenseAmountLine line, OperationExpenseAmountViewItem parent = null)
+        {
+            var item = new OperationExpenseAmountViewItem
+            {
+                IsAmount = parent == null, IsSummaryLineItem = parent == null, IsDetail = parent != null, IsDetailItem = parent != null, IsItemEditable = true, ParentItem = parent,
+                Detail = line.Detail, LocalCurrency = line.LocalCurrency, ForeignCurrency = line.ForeignCurrency ?? new OperationExpenseCurrency(),
+                LocalAmount = line.LocalAmount, Vat = line.Vat, DueDate = line.DueDate,
+            };
+            foreach (var detail in line.Details)
+                item.Details.Add(FromLine(detail, item));
+            return item;
+        }
     }
 }

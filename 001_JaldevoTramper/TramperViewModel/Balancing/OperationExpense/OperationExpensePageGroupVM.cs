@@ -14,20 +14,39 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         public ObservableCollection<OperationExpensePageVM> Pages { get; } = new ObservableCollection<OperationExpensePageVM>();
 
         /// <summary>
-        /// The port of a page; the expense server is not rebuilt here, so the page keeps its lines.
+        /// Raised when a page of the group is added, removed or changed.
+        /// </summary>
+        public event System.Action Changed;
+
+        /// <summary>
+        /// The page is for the port given; the page keeps its lines.
         /// </summary>
         public void PortChanged(OperationExpensePageVM page, IPort port)
         {
+            if (page == null)
+                return;
+            page.Port = port;
+            Changed?.Invoke();
         }
 
-        public OperationExpensePageVM AddTabPageContent()
+        public OperationExpensePageVM AddTabPageContent() => AddPage(new OperationExpensePageVM { AmountType = AmountType });
+
+        /// <summary>
+        /// Adds the page to the group; its changes are the group's changes.
+        /// </summary>
+        public OperationExpensePageVM AddPage(OperationExpensePageVM page)
         {
-            var page = new OperationExpensePageVM();
+            page.Updated += () => Changed?.Invoke();
             Pages.Add(page);
+            Changed?.Invoke();
             return page;
         }
 
-        public void RemoveTabPageContent(OperationExpensePageVM page) => Pages.Remove(page);
+        public void RemoveTabPageContent(OperationExpensePageVM page)
+        {
+            Pages.Remove(page);
+            Changed?.Invoke();
+        }
 
         public void TabPageContentMoving(int oldIndex, int newIndex)
         {

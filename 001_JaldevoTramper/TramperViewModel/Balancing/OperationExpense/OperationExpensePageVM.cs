@@ -8,8 +8,8 @@ using Jaldevo.Tramper.Types.Balancing.OperationExpense;
 namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
 {
     /// <summary>
-    /// One page of an operation expense: its charged amounts by account and its payments. The
-    /// expense server is not rebuilt here: edits change these lines only.
+    /// One page of an operation expense: its port, charged amounts by account and its payments, kept
+    /// in <see cref="Data" /> for the store.
     /// </summary>
     public class OperationExpensePageVM
     {
@@ -69,8 +69,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         /// </summary>
         public void CalculatedLineAmount()
         {
+            foreach (var account in ChargingAmounts.Accounts.Where(a => a.Details.Count > 0))
+            {
+                account.LocalAmount = account.Details.Sum(d => d.LocalAmount ?? 0);
+                account.Vat = account.Details.Sum(d => d.Vat ?? 0);
+            }
             foreach (var line in ChargingAmounts.Accounts.SelectMany(a => a.Details).Concat(ChargingAmounts.Accounts))
+            {
                 line.LocalTotalAmount = line.LocalAmount + (line.Vat ?? 0);
+                var rate = line.ForeignCurrency?.CurrencyInfo?.ExchangeRate ?? 1;
+                line.Amount = line.LocalAmount * rate;
+                line.TotalAmount = line.LocalTotalAmount * rate;
+            }
 
             var total = Summary.TotalItem;
             total.LocalAmount = ChargingAmounts.Accounts.Sum(a => a.LocalAmount ?? 0);
@@ -121,19 +131,42 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         }
 
         /// <summary>
-        /// No settlement is kept here, so no line is left out of one.
+        /// Whether the line is left out of the settlement: a line with no amount settles nothing.
         /// </summary>
-        public bool IsExceptSettlementItem(OperationExpenseAmountViewItem item) => false;
+        public bool IsExceptSettlementItem(OperationExpenseAmountViewItem item) => item.LocalAmount.GetValueOrDefault() == 0 && item.Details.All(d => d.LocalAmount.GetValueOrDefault() == 0);
 
         #endregion
 
         #region Payments
 
-        public void CellValueUpdated(OperationExpensePaymentViewItem item, double? amount) => NotifyUpdateViewData();
+        public void CellValueUpdated(OperationExpensePaymentViewItem item, double? amount) => UpdatePayment(item, () => item.Amount = amount);
 
-        public void PaidAmountUpdated(OperationExpensePaymentViewItem item, double? paidAmount) => NotifyUpdateViewData();
+        public void PaidAmountUpdated(OperationExpensePaymentViewItem item, double? paidAmount) => UpdatePayment(item, () => item.PaidAmount = paidAmount);
 
-        public void PaidDateUpdated(OperationExpensePaymentViewItem item, DateTime? paidDate) => NotifyUpdateViewData();
+        public void PaidDateUpdated(OperationExpensePaymentViewItem item, DateTime? paidDate) => UpdatePayment(item, () => item.PaidDate = paidDate);
+
+        /// <summary>
+        /// Changes a payment line; a line paid in parts sums its detail lines.
+        /// </summary>
+        private void UpdatePayment(OperationExpensePaymentViewItem item, Action change)
+        {
+            change();
+            item.Updated = DateTime.Now;
+            var original = item.OriginalPaymentItem;
+            if (original != null && original.DetailItems.Count > 0)
+            {
+                original.Amount = original.DetailItems.Sum(d => d.Amount ?? 0);
+                original.PaidAmount = original.DetailItems.Sum(d => d.PaidAmount ?? 0);
+                original.PaidDate = original.DetailItems.Max(d => d.PaidDate);
+                original.Updated = item.Updated;
+            }
+            NotifyUpdateViewData();
+        }
+
+        /// <summary>
+        /// The payments of the page, their details left out.
+        /// </summary>
+        public IEnumerable<OperationExpensePaymentViewItem> Payments => PaymentItems;
 
         public OperationExpensePaymentViewItem AddNewPayment()
         {
@@ -146,7 +179,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
 
         public void AddNewDetail(OperationExpensePaymentViewItem payment, int index)
         {
-            var detail = new OperationExpensePaymentViewItem { CanEditDetail = true, OriginalPaymentItem = payment, Item = payment.Item };
+            var detail = new OperationExpensePaymentViewItem { CanEditDetail = true, OriginalPaymentItem = payment, Item = payment.Item, IsOriginalItem = false };
             payment.DetailItems.Insert(Math.Max(0, Math.Min(index, payment.DetailItems.Count)), detail);
             NotifyUpdateViewData();
         }
@@ -182,7 +215,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
                 NotifyUpdateViewData();
         }
 
-        public void FillInPaidAmount(OperationExpensePaymentViewItem payment) => NotifyUpdateViewData();
+        /// <summary>
+        /// Marks the line as paid in full today: what is left of the amount is paid.
+        /// </summary>
+        public void FillInPaidAmount(OperationExpensePaymentViewItem payment) =>
+            UpdatePayment(payment, () => { payment.PaidAmount = (payment.Amount ?? 0) - (payment.Misc ?? 0); payment.PaidDate = DateTime.Now.Date; });
 
         public void UpdatePaidPartAll(OperationExpensePaymentViewItem payment, bool isPaidPartAll)
         {
@@ -194,6 +231,46 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
 
         #endregion
 
-        public OperationExpensePageData Data { get; } = new OperationExpensePageData();
+        public OperationExpensePageData Data { get; private set; } = new OperationExpensePageData();
+
+        /// <summary>
+        /// The port the page is for.
+        /// </summary>
+        public Jaldevo.Types.IPort Port { get; set; }
+
+        /// <summary>
+        /// The page's total charged (in the main currency, VAT included) and what was paid or settled of it.
+        /// </summary>
+        public double TotalAmount => ChargingAmounts.Accounts.Sum(a => a.TotalAmount ?? 0);
+
+        public double PaidAmount => PaymentItems.Sum(p => (p.PaidAmount ?? 0) + (p.Misc ?? 0));
+
+        /// <summary>
+        /// Writes the page's port, lines and payments into <see cref="Data" /> and gives it.
+        /// </summary>
+        public OperationExpensePageData ToData()
+        {
+            Data = new OperationExpensePageData { AmountType = AmountType, Port = Port, UseVat = UseVat, Accounts = ChargingAmounts.Accounts.Select(a => a.ToLine()).ToList() };
+            Data.PaymentItems.AddRange(PaymentItems.Select(p => p.ToPayment()));
+            return Data;
+        }
+
+        /// <summary>
+        /// The page of stored data.
+        /// </summary>
+        public static OperationExpensePageVM FromData(OperationExpensePageData data)
+        {
+            var page = new OperationExpensePageVM { Data = data, AmountType = data.AmountType, Port = data.Port, UseVat = data.UseVat };
+            foreach (var line in data.Accounts)
+                page.ChargingAmounts.Accounts.Add(OperationExpenseAmountViewItem.FromLine(line));
+            foreach (var payment in data.PaymentItems)
+            {
+                var item = OperationExpensePaymentViewItem.FromPayment(payment);
+                page.OperationExpense.Items.Add(item.Item);
+                page.PaymentItems.Add(item);
+            }
+            page.CalculatedLineAmount();
+            return page;
+        }
     }
 }

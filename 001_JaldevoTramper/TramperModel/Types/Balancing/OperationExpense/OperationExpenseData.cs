@@ -32,5 +32,10 @@ namespace Jaldevo.Tramper.Types.Balancing.OperationExpense
         public OperationExpenseBalancingInfo BalancingInfo { get; } = new OperationExpenseBalancingInfo();
 
         public OperationWorkbookInfo OperationWorkbookInfo { get; set; }
+
+        /// <summary>
+        /// The payable and receivable pages of the expense.
+        /// </summary>
+        public List<OperationExpensePageData> Pages { get; set; } = new List<OperationExpensePageData>();
     }
 }
