@@ -18,6 +18,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public VesselData Vessel => workbook.VesselData;
 
+        /// <summary>
+        /// The workbook the balancings are made for.
+        /// </summary>
+        public OperationWorkbookInfo WorkbookInfo => new OperationWorkbookInfo(workbook.WorkbookId, workbook.Workbook?.WorkbookName);
+
         public ContractInfo Contract
         {
             get

@@ -36,7 +36,7 @@ public static partial class DialogExtension
     public static Jaldevo.Tramper.Windows.Balancing.OperationExpenseWindow CreateOperationExpenseWindow(Jaldevo.Tramper.ViewModel.Operation.ProfitCalculator profitCalculator, Window owner)
     {
         var vessel = profitCalculator.Vessel;
-        var data = new Jaldevo.Tramper.Types.Balancing.OperationExpense.OperationExpenseData { Vessel = vessel, VesselId = vessel?.Id };
+        var data = new Jaldevo.Tramper.Types.Balancing.OperationExpense.OperationExpenseData { Vessel = vessel, VesselId = vessel?.Id, OperationWorkbookInfo = profitCalculator.WorkbookInfo };
         var window = Jaldevo.Tramper.Windows.Balancing.OperationExpenseWindow.Create(data, new WindowPosition(owner, WindowStartupLocation.CenterOwner));
         window.Owner = owner;
         return window;

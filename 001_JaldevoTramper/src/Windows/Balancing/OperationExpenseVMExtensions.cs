@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Tramper.Dialogs.Vessel;
 using Jaldevo.Tramper.ViewModel.Balancing.OperationExpense;
 
@@ -6,13 +7,15 @@ namespace Jaldevo.Tramper.Windows.Balancing
     public static class OperationExpenseVMExtensions
     {
         /// <summary>
-        /// The stored particulars of the expense's vessel. The vessel server is not rebuilt here:
-        /// they are the particulars the expense holds when its code matches.
+        /// The stored particulars of the vessel of the code (kind "VesselData"); else those the expense
+        /// holds when its code matches.
         /// </summary>
         public static ReadVesselResponse ReadVessel(this OperationExpenseVM viewModel, string vesselCode)
         {
+            var stored = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.VesselData>(nameof(Jaldevo.Tramper.Types.VesselData))
+                .All(v => v.VesselCode == vesselCode).FirstOrDefault();
             var vessel = viewModel.GetBalancingData().Vessel;
-            return new ReadVesselResponse { Vessel = vessel != null && vessel.VesselCode == vesselCode ? vessel : null };
+            return new ReadVesselResponse { Vessel = stored ?? (vessel != null && vessel.VesselCode == vesselCode ? vessel : null) };
         }
     }
 }

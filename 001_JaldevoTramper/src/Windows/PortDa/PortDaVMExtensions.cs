@@ -7,12 +7,13 @@ namespace Jaldevo.Tramper.Windows.PortDa
     public static class PortDaVMExtensions
     {
         /// <summary>
-        /// The stored particulars of the vessel. The vessel server is not rebuilt here: they are the
-        /// particulars the view model holds, or an empty vessel with the id.
+        /// The stored particulars of the vessel (kind "VesselData"); else the particulars the view model
+        /// holds, or an empty vessel with the id.
         /// </summary>
         public static ReadVesselResponse RequestReadVessel(this PortDaVM viewModel, int vesselId)
         {
-            return new ReadVesselResponse { Vessel = viewModel.GetVesselData() ?? new VesselData { VesselId = vesselId } };
+            var stored = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(nameof(VesselData)).Get(vesselId);
+            return new ReadVesselResponse { Vessel = stored ?? viewModel.GetVesselData() ?? new VesselData { VesselId = vesselId } };
         }
     }
 }
