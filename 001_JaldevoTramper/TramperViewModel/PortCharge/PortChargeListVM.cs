@@ -35,13 +35,34 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
 
         public void Load(VoyagePortSection portSection, int? portIndex, bool firstShowCanalToll, VesselData vessel, bool canModify)
         {
-            PortSection = portSection;
+            // The window works on a copy of the section, so the live section changes only on OK.
+            PortSection = (VoyagePortSection)portSection?.Clone();
             PortIndex = portIndex;
-            if (portSection != null)
-                portSection.Port = portIndex is int index && index >= 0 && index < portSection.Ports.Count ? portSection.Ports[index].Port : null;
+            if (PortSection != null)
+                PortSection.Port = portIndex is int index && index >= 0 && index < PortSection.Ports.Count ? PortSection.Ports[index].Port : null;
             FirstShowCanalToll = firstShowCanalToll;
             Voyage = vessel;
             CanModify = canModify;
+
+            Items.Clear();
+            foreach (var portItem in PortSection?.Ports ?? Enumerable.Empty<VoyagePortItem>())
+            {
+                var item = new PortChargeVM();
+                item.Read(portItem);
+                Items.Add(item);
+            }
+            CurrentItem = portIndex is int selected && selected >= 0 && selected < Items.Count ? Items[selected] : Items.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// On OK: the charges edited are written into the section's port calls.
+        /// </summary>
+        public void Apply()
+        {
+            if (!CanModify)
+                return;
+            foreach (var item in Items)
+                item.Write();
         }
 
         /// <summary>
@@ -126,6 +147,9 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         public void ApplyFirstClearance(int portDaId)
         {
             FirstClearancePortDaId = portDaId;
+            var portDa = Stubs.TramperServer.ServerStore.Records<Types.PortDa.PortDaData>("PortDa").Get(portDaId);
+            if (portDa != null)
+                CurrentItem?.ReplaceCharges(portDa.PortCharges, portDa.PortChargeOwners);
             OnPropertyChanged(nameof(FirstClearancePortDaId));
         }
     }

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.PortCharge;
+using Jaldevo.Tramper.Types.Voyage;
 
 namespace Jaldevo.Tramper.ViewModel.PortCharge
 {
@@ -48,6 +49,63 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         }
 
         public double? TotalAmount => Items.Sum(item => item.Amount);
+
+        /// <summary>
+        /// The port call whose charges these are; none for a port DA's charges.
+        /// </summary>
+        public VoyagePortItem PortItem { get; private set; }
+
+        public override string ToString() => PortItem?.Port?.ToString() ?? base.ToString();
+
+        /// <summary>
+        /// Shows the charges kept in the port call: its lines, owners' shares, local currency and lump sum.
+        /// </summary>
+        public void Read(VoyagePortItem portItem)
+        {
+            PortItem = portItem;
+            var charge = portItem.PortCharge ?? new VoyagePortCharge();
+            LocalCurrencyName = charge.LocalCurrencyName;
+            LocalCurrencyExchangeRate = charge.LocalCurrencyExchangeRate;
+            IsLumpsum = portItem.PortChargeLumpSum.HasValue;
+            Items.Clear();
+            foreach (var item in charge.PortChargeItems)
+                Items.Add(new PortChargeItem { Name = item.Name, Amount = item.Amount, LocalAmount = item.LocalAmount, AccountId = item.Account?.AccountId, Account = item.Account?.Name });
+            Owners.Clear();
+            foreach (var owner in charge.Owners)
+                Owners.Add(new PortChargeOwner { AccountId = owner.AccountId, Account = owner.Account, Amount = owner.Amount, LocalAmount = owner.LocalAmount });
+        }
+
+        /// <summary>
+        /// Writes the charges back into the port call, with its total (and lump sum, where the charges are one).
+        /// </summary>
+        public void Write()
+        {
+            if (PortItem == null)
+                return;
+            var charge = PortItem.PortCharge ?? (PortItem.PortCharge = new VoyagePortCharge());
+            charge.LocalCurrencyName = LocalCurrencyName;
+            charge.LocalCurrencyExchangeRate = LocalCurrencyExchangeRate;
+            charge.PortChargeItems.Clear();
+            charge.PortChargeItems.AddRange(Items.Select(item => new VoyagePortChargeItem { Name = item.Name, Amount = item.Amount, LocalAmount = item.LocalAmount, Currency = LocalCurrencyName, Account = new AccountInfo(item.AccountId, null) { Name = item.Account } }));
+            charge.Owners.Clear();
+            charge.Owners.AddRange(Owners);
+            PortItem.TotalPortChargeAmount = TotalAmount ?? 0;
+            PortItem.PortChargeLumpSum = IsLumpsum ? TotalAmount : null;
+        }
+
+        /// <summary>
+        /// Takes the charge lines and owners' shares given in place of the present ones.
+        /// </summary>
+        public void ReplaceCharges(IEnumerable<PortChargeItem> items, IEnumerable<PortChargeOwner> owners)
+        {
+            Items.Clear();
+            foreach (var item in items)
+                Items.Add(new PortChargeItem { Name = item.Name, Amount = item.Amount, LocalAmount = item.LocalAmount, AccountId = item.AccountId, Account = item.Account });
+            Owners.Clear();
+            foreach (var owner in owners)
+                Owners.Add(new PortChargeOwner { AccountId = owner.AccountId, Account = owner.Account, Amount = owner.Amount, LocalAmount = owner.LocalAmount });
+            OnPropertyChanged(nameof(TotalAmount));
+        }
 
         public void ToggleSelectivePortChargeType(bool isLumpsum) => IsLumpsum = isLumpsum;
 

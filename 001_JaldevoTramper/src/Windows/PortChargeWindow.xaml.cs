@@ -89,6 +89,7 @@ namespace Jaldevo.Tramper.Windows
 
 		private void BtnOk_Click(object sender, RoutedEventArgs e)
 		{
+			ViewModel.Apply();
 			DialogResult = true;
 		}
 

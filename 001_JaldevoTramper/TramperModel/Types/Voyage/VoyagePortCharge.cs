@@ -15,5 +15,14 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// The charges of the port, one a row.
         /// </summary>
         public System.Collections.Generic.List<VoyagePortChargeItem> PortChargeItems { get; } = new System.Collections.Generic.List<VoyagePortChargeItem>();
+
+        /// <summary>
+        /// The owners' shares of the port's charges.
+        /// </summary>
+        public System.Collections.Generic.List<PortCharge.PortChargeOwner> Owners { get; } = new System.Collections.Generic.List<PortCharge.PortChargeOwner>();
+
+        public string LocalCurrencyName { get; set; }
+
+        public double? LocalCurrencyExchangeRate { get; set; }
     }
 }

@@ -10,5 +10,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Account.AccountInfo Account { get; set; }
 
         public double? Amount { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// The amount in the port's local currency.
+        /// </summary>
+        public double? LocalAmount { get; set; }
     }
 }

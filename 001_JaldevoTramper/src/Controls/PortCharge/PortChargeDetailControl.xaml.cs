@@ -270,13 +270,11 @@ namespace Jaldevo.Tramper.Controls.PortCharge
         {
             ResetItemsColumnImage();
 
-            // Only the name column looks up the row's list index; the amount and local amount
-            // branches pass index 0 as it stands.
-            var index = 0;
+            // Every branch works on the list index of the edited row.
+            var index = gcItems.GetListIndexByRowHandle(e.RowHandle);
 
             if (e.Column == gcItemName)
             {
-                index = gcItems.GetListIndexByRowHandle(e.RowHandle);
                 ViewModel.RaiseItemChanged(index);
 
                 return;
