@@ -130,7 +130,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public int? GetBalancingId(BalancingType balancingType, CharterPartyType? charterPartyType = null)
         {
-            return Workbook?.BalancingIds.TryGetValue(BalancingKey(balancingType, charterPartyType), out int id) == true ? id : (int?)null;
+            if (Workbook?.BalancingIds.TryGetValue(BalancingKey(balancingType, charterPartyType), out int id) == true)
+                return id;
+            // The operation expense of the workbook is the stored one that names it.
+            return balancingType == BalancingType.OperationExpense && WorkbookId is int workbookId
+                ? Balancing.BalancingRecords.OperationExpenses.List(where: e => e.OperationWorkbookInfo?.OperationWorkbookId == workbookId).Select(r => (int?)r.Id).FirstOrDefault()
+                : null;
         }
 
         /// <summary>
