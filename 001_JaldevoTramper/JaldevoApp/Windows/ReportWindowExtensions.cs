@@ -26,7 +26,7 @@ namespace Jaldevo.App.Windows
             var extension = format.FileExtension();
             var dialog = new SaveFileDialog
             {
-                FileName = Path.GetFileNameWithoutExtension(fileName ?? string.Empty),
+                FileName = FileTitle(fileName),
                 DefaultExt = extension,
                 Filter = format.ToString().ToUpperInvariant() + " (*" + extension + ")|*" + extension,
             };
@@ -55,8 +55,8 @@ namespace Jaldevo.App.Windows
         /// </summary>
         public static string ExportAndMail(this XtraReport report, string fileName, string subject, string body, string recipient, ExportFormat format, bool attach, bool openAfterExport)
         {
-            var name = string.Concat((string.IsNullOrEmpty(fileName) ? report.DisplayName ?? "Report" : Path.GetFileNameWithoutExtension(fileName)).Split(Path.GetInvalidFileNameChars()));
-            var path = Path.Combine(Path.GetTempPath(), name + format.FileExtension());
+            var name = FileTitle(string.IsNullOrEmpty(fileName) ? report.DisplayName : fileName);
+            var path = Path.Combine(Path.GetTempPath(), (name.Length == 0 ? "Report" : name) + format.FileExtension());
             report.ExportTo(path, format);
             MailService.OpenDraft(subject, body, recipient, attach ? new[] { path } : new string[0]);
             if (openAfterExport)
@@ -82,6 +82,12 @@ namespace Jaldevo.App.Windows
         /// The file extension of the format, with its dot.
         /// </summary>
         public static string FileExtension(this ExportFormat format) => "." + format.ToString().ToLowerInvariant();
+
+        /// <summary>
+        /// The name as a file name: without the characters a file name cannot hold and without its extension.
+        /// </summary>
+        private static string FileTitle(string name) =>
+            Path.GetFileNameWithoutExtension(string.Concat((name ?? string.Empty).Split(Path.GetInvalidFileNameChars())));
 
         private static void Open(string path)
         {

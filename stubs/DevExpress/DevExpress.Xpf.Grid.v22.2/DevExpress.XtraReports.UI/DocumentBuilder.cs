@@ -18,6 +18,12 @@ namespace DevExpress.XtraReports.UI
         private const string BeforePrintEvent = "BeforePrint";
         private const string PrintOnPageEvent = "PrintOnPage";
 
+        // Group values in order: values of one comparable type by their order, others by their text.
+        private static readonly IComparer<object> KeyOrder = Comparer<object>.Create((a, b) =>
+            a == null || b == null ? (a == null ? (b == null ? 0 : -1) : 1)
+            : a is IComparable comparable && a.GetType() == b.GetType() ? comparable.CompareTo(b)
+            : string.CompareOrdinal(Convert.ToString(a, CultureInfo.CurrentCulture), Convert.ToString(b, CultureInfo.CurrentCulture)));
+
         private readonly List<string[]> lines = new List<string[]>();
         private readonly Dictionary<XtraReportBase, Tuple<int, int>> groups = new Dictionary<XtraReportBase, Tuple<int, int>>();
 
@@ -84,8 +90,8 @@ namespace DevExpress.XtraReports.UI
                 Func<object, object> key = row => DataPath.GetValue(row, field.FieldName);
                 bool descending = field.SortOrder == XRColumnSortOrder.Descending;
                 sorted = sorted == null
-                    ? (descending ? rows.OrderByDescending(key, Comparer<object>.Default) : rows.OrderBy(key, Comparer<object>.Default))
-                    : (descending ? sorted.ThenByDescending(key, Comparer<object>.Default) : sorted.ThenBy(key, Comparer<object>.Default));
+                    ? (descending ? rows.OrderByDescending(key, KeyOrder) : rows.OrderBy(key, KeyOrder))
+                    : (descending ? sorted.ThenByDescending(key, KeyOrder) : sorted.ThenBy(key, KeyOrder));
             }
             report.Rows = sorted?.ToList() ?? rows;
             report.CurrentRowIndex = 0;
