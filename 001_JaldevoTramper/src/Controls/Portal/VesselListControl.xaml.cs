@@ -65,12 +65,16 @@ namespace Jaldevo.Tramper.Controls.Portal
             viewModel   = vm ?? new VesselListVM();
 
             DataContext = viewModel;
+            fcTree.CurrentFoldertPool = viewModel.FolderPool;
+            viewModel.Refresh();
         }
 
         public void Refresh()
         {
             viewModel.Refresh();
         }
+
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh();
 
         private void LoadLayout()
         {
@@ -429,6 +433,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             // folder.
             this.SetWaitingCursor(() =>
             {
+                viewModel.SelectFolder(fcTree.SelectedFolder);
                 viewModel.ResetQuery(null);
             });
         }
@@ -437,7 +442,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             this.SetWaitingCursor(() =>
             {
-                viewModel.MoveVessel();
+                viewModel.MoveVessel(fcTree.SelectedFolder);
             });
         }
 
