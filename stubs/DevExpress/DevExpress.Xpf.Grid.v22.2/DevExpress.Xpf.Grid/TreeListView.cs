@@ -1,7 +1,8 @@
 // Stand-in for DevExpress TreeListView: nothing is drawn. Its nodes are built from the grid's
 // ItemsSource: the items are the root nodes and the collection that ChildNodesPath names on an item
-// holds its child nodes. Without ItemsSource (unbound), the nodes are those the code adds to Nodes. A node's row handle is its place in the tree read parents first; a node
-// is visible when all its parents are expanded.
+// holds its child nodes (without ChildNodesPath, those the code adds to a node's Nodes). Without
+// ItemsSource (unbound), the nodes are those the code adds to Nodes. A node's row handle is its
+// place in the tree read parents first; a node is visible when all its parents are expanded.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -130,7 +131,15 @@ namespace DevExpress.Xpf.Grid
                 nodeByContent[item] = node;
                 allNodes.Add(node);
                 levelNodes.Add(node);
-                FillLevel(node.Nodes, GetChildItems(item), node, level + 1, known);
+                // Without ChildNodesPath, a node's children are those the code adds to its Nodes.
+                if (string.IsNullOrEmpty(ChildNodesPath))
+                {
+                    IndexLevel(node.Nodes, node, level + 1);
+                }
+                else
+                {
+                    FillLevel(node.Nodes, GetChildItems(item), node, level + 1, known);
+                }
             }
             if (!target.SequenceEqual(levelNodes))
             {
@@ -140,7 +149,7 @@ namespace DevExpress.Xpf.Grid
         }
 
         private IEnumerable<object> GetChildItems(object item) =>
-            !string.IsNullOrEmpty(ChildNodesPath) && DataControlBase.TryGetFieldValue(item, ChildNodesPath, out object children) && children is IEnumerable list && !(children is string)
+            DataControlBase.TryGetFieldValue(item, ChildNodesPath, out object children) && children is IEnumerable list && !(children is string)
                 ? list.Cast<object>()
                 : Enumerable.Empty<object>();
         public static readonly RoutedEvent NodeExpandedEvent = EventManager.RegisterRoutedEvent(nameof(NodeExpanded), RoutingStrategy.Bubble, typeof(TreeListNodeEventHandler), typeof(TreeListView));
@@ -203,6 +212,25 @@ namespace DevExpress.Xpf.Grid
         public bool IsCellNavigationKey(System.Windows.Input.KeyEventArgs e) => ActiveEditor == null && e != null &&
             new[] { Key.Left, Key.Right, Key.Up, Key.Down, Key.Tab, Key.Enter, Key.Home, Key.End, Key.PageUp, Key.PageDown }.Contains(e.Key);
         public FrameworkElement GetCellElementByRowHandleAndColumn(int rowHandle, ColumnBase column) => null;
-        public void ChangeNodeExpanded(int rowHandle, bool isExpanded) { var node = GetNodeByRowHandle(rowHandle); if (node != null) node.IsExpanded = isExpanded; }
+        /// <summary>Expands (after NodeExpanding allows it) or collapses a node, then raises NodeExpanded or NodeCollapsed.</summary>
+        public void ChangeNodeExpanded(int rowHandle, bool isExpanded)
+        {
+            var node = GetNodeByRowHandle(rowHandle);
+            if (node == null || node.IsExpanded == isExpanded)
+            {
+                return;
+            }
+            if (isExpanded)
+            {
+                var expanding = new TreeListNodeAllowEventArgs { RoutedEvent = NodeExpandingEvent, Node = node, Row = node.Content };
+                RaiseEvent(expanding);
+                if (!expanding.Allow)
+                {
+                    return;
+                }
+            }
+            node.IsExpanded = isExpanded;
+            RaiseEvent(new TreeListNodeEventArgs { RoutedEvent = isExpanded ? NodeExpandedEvent : NodeCollapsedEvent, Node = node, Row = node.Content });
+        }
     }
 }
