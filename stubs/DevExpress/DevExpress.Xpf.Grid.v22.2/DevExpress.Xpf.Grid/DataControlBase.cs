@@ -163,7 +163,7 @@ namespace DevExpress.Xpf.Grid
             }
             return TryGetFieldValue(row, fieldName, out object value) ? value : GetUnboundValue(rowHandle, fieldName);
         }
-        public object GetCellValue(int rowHandle, ColumnBase column) => GetCellValue(rowHandle, column?.FieldName);
+        public object GetCellValue(int rowHandle, ColumnBase column) => GetCellValue(rowHandle, FieldOf(column));
         public void SetCellValue(int rowHandle, string fieldName, object value)
         {
             var row = GetRow(rowHandle);
@@ -172,7 +172,18 @@ namespace DevExpress.Xpf.Grid
                 SetUnboundValue(rowHandle, fieldName, value);
             }
         }
-        public void SetCellValue(int rowHandle, ColumnBase column, object value) => SetCellValue(rowHandle, column?.FieldName, value);
+        public void SetCellValue(int rowHandle, ColumnBase column, object value) => SetCellValue(rowHandle, FieldOf(column), value);
+
+        /// <summary>A column's field: its FieldName, or the path of its Binding (relative to the row).</summary>
+        private static string FieldOf(ColumnBase column)
+        {
+            if (!string.IsNullOrEmpty(column?.FieldName))
+            {
+                return column.FieldName;
+            }
+            string path = (column?.Binding as System.Windows.Data.Binding)?.Path?.Path;
+            return path == null ? null : path.Length == 0 ? "." : path.StartsWith("RowData.Row.") ? path.Substring("RowData.Row.".Length) : path;
+        }
 
         /// <summary>
         /// The handles of the selected rows by visible order; without multiple selection, the focused row.
@@ -298,7 +309,7 @@ namespace DevExpress.Xpf.Grid
         public void UnlockUpdateDataSource() { }
         public int GetListSourceRowIndexByRowHandle(int rowHandle) => GetListIndexByRowHandle(rowHandle);
         public void LockUpdateDataSource() { }
-        public int FindRowByValue(ColumnBase column, object value) => FindRowByValue(column?.FieldName, value);
+        public int FindRowByValue(ColumnBase column, object value) => FindRowByValue(FieldOf(column), value);
         public object GetFocusedValue() => GetCellValue(FocusedRowHandleCore, CurrentColumn);
         public DevExpress.Data.DataController DataController { get; }
 
@@ -307,13 +318,18 @@ namespace DevExpress.Xpf.Grid
 
         internal virtual void SetUnboundValue(int rowHandle, string fieldName, object value) { }
 
-        /// <summary>Reads a field of a row by name ("A.B" walks into A); false when the row has no such field.</summary>
+        /// <summary>Reads a field of a row by name ("A.B" walks into A, "." is the row); false when the row has no such field.</summary>
         internal static bool TryGetFieldValue(object row, string fieldName, out object value)
         {
             value = null;
             if (row == null || string.IsNullOrEmpty(fieldName))
             {
                 return false;
+            }
+            if (fieldName == ".")
+            {
+                value = row;
+                return true;
             }
             object current = row;
             foreach (var part in fieldName.Split('.'))
