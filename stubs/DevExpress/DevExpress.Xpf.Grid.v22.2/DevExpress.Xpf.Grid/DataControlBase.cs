@@ -278,13 +278,19 @@ namespace DevExpress.Xpf.Grid
         public void SetFocusedRowCellValue(ColumnBase column, object value) => SetCellValue(FocusedRowHandleCore, column, value);
         public int GetRowVisibleIndexByHandle(int rowHandle)
         {
-            var row = GetRow(rowHandle);
-            return row == null ? -1 : GetVisibleRows().IndexOf(row);
+            if (ActiveView is TreeListView tree)
+            {
+                return tree.GetVisibleNodes().IndexOf(tree.GetNodeByRowHandle(rowHandle));
+            }
+            return IsValidRowHandle(rowHandle) ? rowHandle : -1;
         }
         public int GetRowHandleByVisibleIndex(int visibleIndex)
         {
-            var visible = GetVisibleRows();
-            return visibleIndex >= 0 && visibleIndex < visible.Count ? FindRow(visible[visibleIndex]) : InvalidRowHandle;
+            if (ActiveView is TreeListView tree)
+            {
+                return tree.GetNodeByVisibleIndex(visibleIndex)?.RowHandle ?? InvalidRowHandle;
+            }
+            return IsValidRowHandle(visibleIndex) ? visibleIndex : InvalidRowHandle;
         }
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < GetRows().Count;
 
