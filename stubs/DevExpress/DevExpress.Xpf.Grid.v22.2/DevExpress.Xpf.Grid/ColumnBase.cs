@@ -1,4 +1,5 @@
-// Stand-in for DevExpress ColumnBase: holds values and raises events only.
+// Stand-in for DevExpress ColumnBase: holds values and raises events; its view and field type come
+// from the grid that holds it.
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -15,7 +16,31 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty HeaderImageProperty = DependencyProperty.Register(nameof(HeaderImage), typeof(System.Windows.Media.ImageSource), typeof(ColumnBase), new PropertyMetadata(null));
         public System.Windows.Media.ImageSource HeaderImage { get => (System.Windows.Media.ImageSource)GetValue(HeaderImageProperty); set => SetValue(HeaderImageProperty, value); }
 
-        public Type FieldType { get; protected set; }
+        private Type fieldType;
+        private DataViewBase view;
+
+        /// <summary>The grid whose Columns hold this column.</summary>
+        internal DataControlBase OwnerControl { get; set; }
+
+        /// <summary>The type of the column's values: the unbound type, or the type of the field on the rows.</summary>
+        public Type FieldType
+        {
+            get
+            {
+                if (fieldType != null)
+                {
+                    return fieldType;
+                }
+                if (UnboundType != UnboundColumnType.Bound)
+                {
+                    return UnboundDataType ?? typeof(object);
+                }
+                var row = OwnerControl?.GetRow(0);
+                var property = row == null || string.IsNullOrEmpty(FieldName) || FieldName.Contains(".") ? null : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(FieldName, false);
+                return property?.PropertyType ?? typeof(object);
+            }
+            protected set => fieldType = value;
+        }
         public static readonly DependencyProperty FieldNameProperty = DependencyProperty.Register(nameof(FieldName), typeof(string), typeof(ColumnBase), new PropertyMetadata(default(string)));
         public string FieldName { get => (string)GetValue(FieldNameProperty); set => SetValue(FieldNameProperty, value); }
         public static readonly DependencyProperty AllowEditingProperty = DependencyProperty.Register(nameof(AllowEditing), typeof(DefaultBoolean), typeof(ColumnBase), new PropertyMetadata(DefaultBoolean.Default));
@@ -74,7 +99,7 @@ namespace DevExpress.Xpf.Grid
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event EventHandler RightButtonClicked;
-        public DataViewBase View { get; set; }
+        public DataViewBase View { get => view ?? OwnerControl?.ActiveView; set => view = value; }
         public bool IsGrouped { get; set; }
 
         public static readonly DependencyProperty TabStopProperty = DependencyProperty.Register(nameof(TabStop), typeof(bool), typeof(ColumnBase), new PropertyMetadata(true));

@@ -32,6 +32,19 @@ namespace DevExpress.Xpf.Grid
         /// <summary>The view that shows the rows (GridControl.View, TreeListControl.View).</summary>
         internal virtual DataViewBase ActiveView => null;
 
+        /// <summary>Columns added to the grid know it (for their View and FieldType).</summary>
+        internal void OnColumnsChanged(NotifyCollectionChangedEventArgs e)
+        {
+            foreach (ColumnBase column in e.OldItems ?? new ArrayList())
+            {
+                column.OwnerControl = null;
+            }
+            foreach (ColumnBase column in e.NewItems ?? ColumnsCore.ToList())
+            {
+                column.OwnerControl = this;
+            }
+        }
+
         /// <summary>The columns shown, in their visible order.</summary>
         internal virtual IEnumerable<ColumnBase> ColumnsCore => Enumerable.Empty<ColumnBase>();
 

@@ -22,6 +22,7 @@ namespace DevExpress.Xpf.Grid
         public GridControl()
         {
             SetCurrentValue(ViewProperty, new TableView());
+            Columns.CollectionChanged += (sender, e) => OnColumnsChanged(e);
         }
         // The view may also be a tree list view (rows are then its nodes), so the property holds any view.
         public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(DataViewBase), typeof(GridControl), new PropertyMetadata(default(DataViewBase), (d, e) => ((GridControl)d).OnViewChanged(e.OldValue as DataViewBase, e.NewValue as DataViewBase)));

@@ -22,6 +22,7 @@ namespace DevExpress.Xpf.Grid
         public TreeListControl()
         {
             SetCurrentValue(ViewProperty, new TreeListView());
+            Columns.CollectionChanged += (sender, e) => OnColumnsChanged(e);
         }
 
         internal override DataViewBase ActiveView => View;

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress TreeListNode: a node that a tree list view builds for an item (Content), with its child nodes.
+// Stand-in for DevExpress TreeListNode: a node that a tree list view builds for an item (Content), with
+// its child nodes.
 using System.Collections.ObjectModel;
 
 namespace DevExpress.Xpf.Grid
@@ -9,7 +10,24 @@ namespace DevExpress.Xpf.Grid
         public void CollapseAll() { IsExpanded = false; foreach (var node in Nodes) node.CollapseAll(); }
         public object Content { get; set; }
         public bool IsExpanded { get; set; }
-        public bool? IsChecked { get; set; }
+        private bool? isChecked = false;
+
+        /// <summary>The view that lists the node.</summary>
+        internal TreeListView Owner { get; set; }
+
+        /// <summary>The node's check: the field that the view's CheckBoxFieldName names on the content, else the node's own.</summary>
+        public bool? IsChecked
+        {
+            get => !string.IsNullOrEmpty(Owner?.CheckBoxFieldName) && DataControlBase.TryGetFieldValue(Content, Owner.CheckBoxFieldName, out object value) ? value as bool? : isChecked;
+            set
+            {
+                isChecked = value;
+                if (!string.IsNullOrEmpty(Owner?.CheckBoxFieldName))
+                {
+                    DataControlBase.TrySetFieldValue(Content, Owner.CheckBoxFieldName, value);
+                }
+            }
+        }
         public TreeListNode ParentNode { get; set; }
         public int RowHandle { get; set; }
         public int Level { get; set; }

@@ -102,6 +102,7 @@ namespace DevExpress.Xpf.Grid
                 node.ParentNode = parent;
                 node.Level = level;
                 node.RowHandle = allNodes.Count;
+                node.Owner = this;
                 allNodes.Add(node);
                 if (node.Content != null && !nodeByContent.ContainsKey(node.Content))
                 {
@@ -128,6 +129,7 @@ namespace DevExpress.Xpf.Grid
                 node.ParentNode = parent;
                 node.Level = level;
                 node.RowHandle = allNodes.Count;
+                node.Owner = this;
                 nodeByContent[item] = node;
                 allNodes.Add(node);
                 levelNodes.Add(node);
