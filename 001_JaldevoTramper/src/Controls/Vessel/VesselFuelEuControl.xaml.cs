@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -6,6 +7,7 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Controls;
 using Jaldevo.Tramper.Controls.Fuel;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Fuel;
 using Jaldevo.Tramper.ViewModel.Vessel;
 
@@ -157,12 +159,28 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         #endregion Event Handler
 
+        /// <summary>
+        /// A voyage's column named after a bunker type shows the tonnes of it the voyage burnt.
+        /// </summary>
         private void GWorkbookItems_CustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
         {
+            if (e.IsGetData && ViewModel?.WorkbookItems.ElementAtOrDefault(e.ListSourceRowIndex) is VesselFuelEuWorkbookItem item)
+                e.Value = item.FuelEuBunkers.ParseTo(e.Column.FieldName)?.Consumption;
         }
 
+        /// <summary>
+        /// A fuel's energy (MJ) and well-to-wake GHG intensity (gCO2e/MJ) columns.
+        /// </summary>
         private void GConsumption_CustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
         {
+            if (!e.IsGetData || ViewModel?.Consumptions.ElementAtOrDefault(e.ListSourceRowIndex) is not WorkbookBunkerConsumption bunker)
+                return;
+
+            var (energy, ghg) = VesselFuelEuVM.Sum(new[] { bunker }, ViewModel.IpccReportType.ToGwpFactor());
+            if (e.Column.FieldName == "Energy")
+                e.Value = energy;
+            else if (e.Column.FieldName == "GhgIntensity")
+                e.Value = energy > 0 ? ghg / energy : (double?)null;
         }
     }
 }
