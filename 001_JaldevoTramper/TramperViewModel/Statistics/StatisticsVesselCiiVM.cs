@@ -32,16 +32,14 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public void ClearVessel() => SetVessel(new VesselData());
 
         /// <summary>
-        /// Loads the CII records of the chosen vessel. The CII server is not rebuilt, so the records stay
-        /// as they are.
+        /// Loads the CII records of the chosen vessel from the store and works them out for the vessel.
         /// </summary>
         public void GetData()
         {
             IsBusy = true;
             try
             {
-                ReportData.VesselId = Vessel.VesselId ?? 0;
-                ReportData.ReloadItems();
+                ReportData.Load(Vessel.VesselId is int id ? VesselListVM.ReadStoredVessel(id) ?? Vessel : Vessel, null, null);
             }
             finally
             {
