@@ -30,6 +30,12 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public VesselData VesselData { get; private set; }
 
         /// <summary>
+        /// The EU ETS section of the sheet's ports, for the vessel the simulator holds.
+        /// </summary>
+        public Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection EuEtsSection => euEtsSection ??= new Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection(() => Data.PortItems, () => VesselData).Calculate();
+        private Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection euEtsSection;
+
+        /// <summary>
         /// True for a time charter sheet; false for the charter-out side alone.
         /// </summary>
         public bool IsTimeCharter { get; }

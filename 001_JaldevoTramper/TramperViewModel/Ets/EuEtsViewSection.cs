@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Ets;
+using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Ets
 {
     /// <summary>
-    /// The EU ETS section of a voyage: for each port, the CO2 of the passage to it and of the stay at
+    /// The EU ETS section of a voyage or time charter sheet: for each port, the CO2 of the passage to it and of the stay at
     /// it (the fuel the vessel burns at the sheet's distances, speeds and port days, at its daily
     /// consumption, x the fuel's Cf), the share the EU ETS covers (100% within the EU and at berth in
     /// an EU port, 50% into or out of the EU), the year's phase-in share and the allowances' cost;
@@ -17,16 +18,17 @@ namespace Jaldevo.Tramper.ViewModel.Ets
     /// </summary>
     public class EuEtsViewSection : ObservableData
     {
-        private readonly Func<IList<VoyagePortItem>> getPorts;
+        private readonly Func<IEnumerable<HirePortItem>> getPorts;
         private readonly Func<VesselData> getVessel;
         private EuEtsYearViewType yearViewType;
 
         public EuEtsViewSection()
-            : this(() => new List<VoyagePortItem>(), () => null)
+            : this(() => new List<HirePortItem>(), () => null)
         {
         }
 
-        public EuEtsViewSection(Func<IList<VoyagePortItem>> getPorts, Func<VesselData> getVessel)
+        /// <param name="getPorts">The sheet's ports: voyage or time charter port items.</param>
+        public EuEtsViewSection(Func<IEnumerable<HirePortItem>> getPorts, Func<VesselData> getVessel)
         {
             this.getPorts = getPorts;
             this.getVessel = getVessel;
@@ -47,7 +49,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         /// </summary>
         public List<EuEtsUnitPriceViewItem> UnitPriceItems => new List<EuEtsUnitPriceViewItem> { UnitPrice };
 
-        public List<VoyageEuEtsViewItem> Items { get; } = new List<VoyageEuEtsViewItem>();
+        public List<EuEtsViewItem> Items { get; } = new List<EuEtsViewItem>();
 
         public List<EuEtsTotalViewItem> TotalItems { get; }
 
@@ -74,7 +76,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         /// </summary>
         public EuEtsViewSection Calculate()
         {
-            var ports = getPorts() ?? new List<VoyagePortItem>();
+            var ports = (getPorts() ?? new List<HirePortItem>()).Select(port => new Leg(port)).Where(leg => leg.Port != null).ToList();
             var vessel = getVessel();
             var unitPrice = UnitPrice.UnitPrice ?? 0;
             Items.Clear();
@@ -90,7 +92,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
                 if (i > 0)
                 {
                     var seaRate = isEu && previousIsEu ? 1.0 : isEu || previousIsEu ? 0.5 : 0.0;
-                    AddRow(port, "Sea", GetSeaEmission(port, vessel), seaRate, seaRate > 0 ? EuEtsPeriodType.Period : EuEtsPeriodType.OutsideEu, year, phaseIn, unitPrice, i, ports.Count, true);
+                    AddRow(port, "Sea", GetSeaEmission(port, ports[i - 1], vessel), seaRate, seaRate > 0 ? EuEtsPeriodType.Period : EuEtsPeriodType.OutsideEu, year, phaseIn, unitPrice, i, ports.Count, true);
                 }
 
                 AddRow(port, "Port", GetPortEmission(port, vessel), isEu ? 1.0 : 0.0, isEu ? EuEtsPeriodType.Period : EuEtsPeriodType.OutsideEuPort, year, phaseIn, unitPrice, i, ports.Count, i == 0);
@@ -121,33 +123,41 @@ namespace Jaldevo.Tramper.ViewModel.Ets
             return this;
         }
 
-        private void AddRow(VoyagePortItem port, string typeName, double emission, double etsRate, EuEtsPeriodType periodType, int year, double phaseIn, double unitPrice, int index, int count, bool isPortFirstRow)
+        private void AddRow(Leg port, string typeName, double emission, double etsRate, EuEtsPeriodType periodType, int year, double phaseIn, double unitPrice, int index, int count, bool isPortFirstRow)
         {
-            var item = new VoyageEuEtsViewItem
+            EuEtsViewItem item;
+            if (port.Item is VoyagePortItem voyagePort)
             {
-                PortItem = port,
-                Port = port.Port,
-                PortEuAllowanceOption = port.EuAllowanceOption,
-                TypeName = typeName,
-                Emission = emission,
-                EtsRate = etsRate,
-                AppliedYear = year,
-                AppliedRate = phaseIn,
-                IsVisibleContent = true,
-                IsPortFirstRow = isPortFirstRow,
-                IsFirstPort = index == 0,
-                IsLastPort = index == count - 1,
-                CalPeriod = new EuEtsCalPeriod { PeriodType = periodType },
-            };
-            item.Key.PortAllowanceOption = port.EuAllowanceOption;
-            item.Key.IsEu = item.Key.IsAllowanceCalculationTarget = port.EuAllowanceOption == PortAllowanceOption.EU_PORT;
+                var voyageItem = new VoyageEuEtsViewItem { PortItem = voyagePort, IsFirstPort = index == 0, IsLastPort = index == count - 1 };
+                voyageItem.Key.PortAllowanceOption = port.Option;
+                voyageItem.Key.IsEu = voyageItem.Key.IsAllowanceCalculationTarget = port.IsEu;
+                item = voyageItem;
+            }
+            else
+            {
+                var timeCharterItem = new TimeCharterEuEtsViewItem { PortItem = port.Item as TimeCharterPortItem, IsFirstPort = index == 0, IsLastPort = index == count - 1 };
+                timeCharterItem.EtsItem.PortAllowanceOption = port.Option;
+                timeCharterItem.EtsItem.IsEu = timeCharterItem.EtsItem.IsAllowanceCalculationTarget = port.IsEu;
+                item = timeCharterItem;
+            }
+
+            item.Port = port.Item.Port;
+            item.PortEuAllowanceOption = port.Option;
+            item.TypeName = typeName;
+            item.Emission = emission;
+            item.EtsRate = etsRate;
+            item.AppliedYear = year;
+            item.AppliedRate = phaseIn;
+            item.IsVisibleContent = true;
+            item.IsPortFirstRow = isPortFirstRow;
+            item.CalPeriod = new EuEtsCalPeriod { PeriodType = periodType };
             item.AllowanceAmount = item.AppliedTonnes * unitPrice;
             Items.Add(item);
         }
 
-        private static bool IsEuPort(VoyagePortItem port) => port.EuAllowanceOption == PortAllowanceOption.EU_PORT;
+        private static bool IsEuPort(Leg port) => port.IsEu;
 
-        private int GetAppliedYear(VoyagePortItem port)
+        private int GetAppliedYear(Leg port)
         {
             var thisYear = DateTime.Now.Year;
             switch (yearViewType)
@@ -164,16 +174,18 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         }
 
         /// <summary>
-        /// CO2 of the passage to the port: the sea days (distance / speed) x the main engines' laden or
-        /// ballast and the auxiliaries' sea consumption, x each fuel's Cf.
+        /// CO2 of the passage to the port: the sea days (distance / speed, or the days from the last
+        /// port's departure) x the main engines' laden or ballast and the auxiliaries' sea
+        /// consumption, x each fuel's Cf.
         /// </summary>
-        private static double GetSeaEmission(VoyagePortItem port, VesselData vessel)
+        private static double GetSeaEmission(Leg port, Leg previous, VesselData vessel)
         {
-            var distance = port.SailDistance ?? port.Distance;
-            if (vessel == null || !(distance > 0) || !(port.Speed > 0))
+            var seaDays = port.SeaDays
+                ?? (port.Distance > 0 && port.Speed > 0 ? port.Distance / (port.Speed * 24) : null)
+                ?? (port.Arrival - previous.Departure)?.TotalDays;
+            if (vessel == null || !(seaDays > 0))
                 return 0;
 
-            var seaDays = distance.Value / (port.Speed.Value * 24);
             var consumption = vessel.GetConsumption(port.SpeedType ?? default);
             return new[] { consumption.VesselMainConsumption1, consumption.VesselMainConsumption2 }
                        .Sum(main => Co2(main.BunkerType, (port.Laden ? main.Laden : main.Ballast) * seaDays))
@@ -184,13 +196,13 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         /// <summary>
         /// CO2 of the stay at the port: the idle and working days x the idle and working consumption.
         /// </summary>
-        private static double GetPortEmission(VoyagePortItem port, VesselData vessel)
+        private static double GetPortEmission(Leg port, VesselData vessel)
         {
             if (vessel == null)
                 return 0;
 
-            var idle = port.IdleDuration ?? 0;
-            var work = port.WorkDuration ?? 0;
+            var idle = port.IdleDays ?? 0;
+            var work = port.WorkDays ?? 0;
             var consumption = vessel.GetConsumption(port.SpeedType ?? default);
             return new[] { consumption.VesselMainConsumption1, consumption.VesselMainConsumption2 }
                        .Sum(main => Co2(main.BunkerType, main.Idle * idle + main.Work * work))
@@ -200,5 +212,58 @@ namespace Jaldevo.Tramper.ViewModel.Ets
 
         private static double Co2(BunkerType? bunkerType, double? fuel) =>
             bunkerType != null && fuel > 0 ? fuel.Value * bunkerType.Value.GetCf() : 0;
+    
+        /// <summary>
+        /// A port of the sheet, with the passage to it, as a voyage or a time charter port item gives them.
+        /// </summary>
+        private class Leg
+        {
+            public Leg(HirePortItem item)
+            {
+                Item = item;
+                switch (item)
+                {
+                    case VoyagePortItem voyage:
+                        Port = voyage.Port;
+                        Option = voyage.EuAllowanceOption;
+                        Distance = voyage.SailDistance ?? voyage.Distance;
+                        Speed = voyage.Speed;
+                        Laden = voyage.Laden;
+                        IdleDays = voyage.IdleDuration;
+                        WorkDays = voyage.WorkDuration;
+                        Arrival = voyage.Arrival;
+                        Departure = voyage.Departure;
+                        SpeedType = voyage.SpeedConsumptionOption ?? voyage.SpeedType;
+                        break;
+                    case TimeCharterPortItem timeCharter:
+                        Port = timeCharter.Port;
+                        Option = timeCharter.EuEtsOption;
+                        Distance = timeCharter.TotalDistance;
+                        Speed = timeCharter.TimeSpeed?.Speed;
+                        SeaDays = timeCharter.TimeSpeed?.SeaDays;
+                        Laden = timeCharter.IsLaden;
+                        IdleDays = timeCharter.IdleDays;
+                        WorkDays = timeCharter.PortDays - (timeCharter.IdleDays ?? 0);
+                        Arrival = timeCharter.ArrivalDate;
+                        Departure = timeCharter.DepartureDate;
+                        SpeedType = timeCharter.SpeedConsumption;
+                        break;
+                }
+            }
+
+            public HirePortItem Item { get; }
+            public Port Port { get; }
+            public PortAllowanceOption Option { get; }
+            public bool IsEu => Option == PortAllowanceOption.EU_PORT;
+            public double? Distance { get; }
+            public double? Speed { get; }
+            public double? SeaDays { get; }
+            public bool Laden { get; }
+            public double? IdleDays { get; }
+            public double? WorkDays { get; }
+            public DateTime? Arrival { get; }
+            public DateTime? Departure { get; }
+            public SpeedType? SpeedType { get; }
+        }
     }
 }
