@@ -142,8 +142,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// </summary>
         private void TcSpeedConsumption_SelectionChanging(object sender, TabControlSelectionChangingEventArgs e)
         {
-            if (Data != null && e.NewSelectedIndex >= 0)
-                Data.SpeedType = (Jaldevo.Types.SpeedType)e.NewSelectedIndex;
+            if (DataContext is VesselSection section && e.NewSelectedIndex >= 0)
+                section.SpeedType = (Jaldevo.Types.SpeedType)e.NewSelectedIndex;
             SpeedTypeChanged?.Invoke(this, e);
         }
 
@@ -160,10 +160,10 @@ namespace Jaldevo.Tramper.Controls.Vessel
         }
 
         private void TvVesselMain_CustomCellAppearance(object sender, CustomCellAppearanceEventArgs e) =>
-            SetConsumptionCellAppearance(e, Data?.SpeedItems.ElementAtOrDefault(Data.SelectedIndex)?.IsMainSynced == true);
+            SetConsumptionCellAppearance(e, (DataContext as VesselSection)?.SpeedItems.ElementAtOrDefault(((VesselSection)DataContext).SelectedIndex)?.IsMainSynced == true);
 
         private void TvVesselSub_CustomCellAppearance(object sender, CustomCellAppearanceEventArgs e) =>
-            SetConsumptionCellAppearance(e, Data?.SpeedItems.ElementAtOrDefault(Data.SelectedIndex)?.IsSubSynced == true);
+            SetConsumptionCellAppearance(e, (DataContext as VesselSection)?.SpeedItems.ElementAtOrDefault(((VesselSection)DataContext).SelectedIndex)?.IsSubSynced == true);
 
         /// <summary>
         /// Colours a consumption cell: blocked where the table is synced, flagged where a consumption is
@@ -171,7 +171,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// </summary>
         private void SetConsumptionCellAppearance(CustomCellAppearanceEventArgs e, bool isSynced)
         {
-            if (!(e.Row is VesselBunkerConsumptionItem item) || Data == null)
+            if (!(e.Row is VesselBunkerConsumptionItem item) || !(DataContext is VesselSection section))
                 return;
 
             if (e.Property == TextBlock.BackgroundProperty || e.Property == Control.BackgroundProperty)
@@ -183,8 +183,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
             }
             else if (IsForegroundProperty(e) && originalVessel != null)
             {
-                var items = Data.VesselConsumption.GetBunkerConsumptions(Data.SpeedType).ToList();
-                var originItem = originalVessel.VesselConsumption.GetBunkerConsumptions(Data.SpeedType).ElementAtOrDefault(items.IndexOf(item));
+                var items = section.VesselConsumption.GetBunkerConsumptions(section.SpeedType).ToList();
+                var originItem = originalVessel.VesselConsumption.GetBunkerConsumptions(section.SpeedType).ElementAtOrDefault(items.IndexOf(item));
                 if (originItem != null)
                     SetVesselBunkerConsumptionCellForeground(e, item, originItem);
             }
