@@ -285,11 +285,19 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         public bool IsEtaChanged() => SofDate?.arrivalTime != initialArrivalTime;
 
         /// <summary>
-        /// The port calls the statement of facts prints.
+        /// The port calls the statement of facts prints, each holding the statement as edited.
         /// </summary>
         public IEnumerable<VoyagePortItem> getPrintPorts()
         {
-            return PortItem == null ? new VoyagePortItem[0] : new[] { PortItem };
+            if (PortItem == null)
+                return new VoyagePortItem[0];
+            var port = (VoyagePortItem)PortItem.Clone();
+            port.PortSof = new PortSofData
+            {
+                Events = events.ToList(), Weathers = Weathers.ToList(), Holidays = Holidays.ToList(), HolidayWeekends = HolidayWeekends.ToList(),
+                Agents = Agents.ToList(), Date = SofDate, Language = Language, SurveyMode = SurveyMode,
+            };
+            return new[] { port };
         }
     }
 }
