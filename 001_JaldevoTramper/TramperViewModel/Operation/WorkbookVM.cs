@@ -128,12 +128,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public int? GetBalancingId(BalancingType balancingType, CharterPartyType? charterPartyType = null)
         {
-            if (balancingIds.TryGetValue((balancingType, charterPartyType), out int id))
-                return id;
-            // The operation expense of the workbook is the stored one that names it.
-            return balancingType == BalancingType.OperationExpense && WorkbookId is int workbookId
-                ? Balancing.BalancingRecords.OperationExpenses.List(where: e => e.OperationWorkbookInfo?.OperationWorkbookId == workbookId).Select(r => (int?)r.Id).FirstOrDefault()
-                : null;
+            return balancingIds.TryGetValue((balancingType, charterPartyType), out int id) ? id : (int?)null;
         }
 
         public void ChangeSheet(int index)

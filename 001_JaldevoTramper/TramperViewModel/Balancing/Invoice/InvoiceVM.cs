@@ -229,9 +229,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public double Balance => SettlementData.ClaimConvertedAmount - Settlements.Sum(item => item.Amount ?? 0);
 
         /// <summary>
-        /// What the invoice report prints: the invoice and its detail lines.
+        /// What the invoice report prints: the invoice with its detail lines, settlements and amounts as shown.
         /// </summary>
-        public object ReportData => new { Invoice, DetailItems, ThirdPartyItems };
+        public object ReportData
+        {
+            get
+            {
+                WriteModel();
+                return Model;
+            }
+        }
 
         /// <summary>
         /// The last message the view model raised for the user.
@@ -301,6 +308,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// </summary>
         public bool Save(int? folderIdForSaveNew)
         {
+            WriteModel();
+            Invoice.InvoiceId = InvoiceModel.Store.Save(Model, Invoice.InvoiceId, folderIdForSaveNew);
+            LockInfo.OpenType = WorkbookOpenType.Edit;
+            IsModified = false;
+            LoadInvoiceItems();
+            return true;
+        }
+
+        /// <summary>
+        /// Puts the lines, settlements and amounts shown into the model.
+        /// </summary>
+        private void WriteModel()
+        {
             Recalculate();
             Model.DetailItems = DetailItems.ToList();
             Model.Settlements = Settlements.ToList();
@@ -318,11 +338,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
             Model.OwnerName = OwnerName;
             Model.CharterId = CharterId;
             Model.CharterName = CharterName;
-            Invoice.InvoiceId = InvoiceModel.Store.Save(Model, Invoice.InvoiceId, folderIdForSaveNew);
-            LockInfo.OpenType = WorkbookOpenType.Edit;
-            IsModified = false;
-            LoadInvoiceItems();
-            return true;
         }
 
         public bool ChangeStatus(InvoiceStatus status, int? folderIdForSaveNew)
