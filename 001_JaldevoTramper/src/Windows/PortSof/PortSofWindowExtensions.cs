@@ -1,6 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
-using Jaldevo.Tramper.Model.VoyageData;
+using Jaldevo.App;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.PortSof;
 
@@ -9,14 +10,20 @@ namespace Jaldevo.Tramper.Windows.PortSof
     public static class PortSofWindowExtensions
     {
         /// <summary>
-        /// Prints the statement of facts of each of <paramref name="ports" /> as its report.
+        /// Prints the statement of facts of each of <paramref name="ports" />: the window's port SOF of
+        /// that port, as a <see cref="PortSofReport" />, through its print preview.
         /// </summary>
         public static void showPrintWindow(this Window window, IEnumerable<VoyagePortItem> ports)
         {
+            var portSofs = (window.DataContext as PortSofListVM)?.Items;
+            if (portSofs == null)
+                return;
+
             foreach (var port in ports)
             {
-                var viewModel = new PortSofVM(new VoyagePortData(port), null, port, null, syncronizeTimeRange: false);
-                Tramper.PrintPreview.PrintExtension.PrintReport(window, new PortSofReport(viewModel), copies: null);
+                var portSof = portSofs.FirstOrDefault(item => item.PortItem == port);
+                if (portSof != null)
+                    PrintService.PreviewAndPrint(window, new PortSofReport(portSof), 100);
             }
         }
     }
