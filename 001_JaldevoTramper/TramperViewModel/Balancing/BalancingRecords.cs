@@ -87,37 +87,46 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         private static BalancingItem FromHireSoa(StoredRecord<Types.Balancing.Soa.HireSoa> record)
         {
             var soa = record.Value;
-            var invoice = soa.Invoice ?? new Types.Balancing.Soa.HireSoaInvoice();
+            var invoices = soa.Invoices.Count > 0 ? soa.Invoices : new List<Types.Balancing.Soa.HireSoaInvoice> { soa.Invoice ?? new Types.Balancing.Soa.HireSoaInvoice() };
+            var last = invoices.Last();
             var item = Row(record.Id, record.FolderId, record.Saved, BalancingType.HireSoa);
-            item.ReferenceNumber = invoice.RefNumber ?? invoice.InvoiceNumber;
-            item.Vessel = invoice.Vessel?.Name;
-            item.Commenced = invoice.PeriodFrom;
-            item.Completed = invoice.PeriodTo;
-            item.DueDate = invoice.PeriodTo;
-            item.Status = invoice.Status == InvoiceStatus.Paid ? BalancingStatus.Done : BalancingStatus.Open;
-            var total = (double)(invoice.GetTotal()?.Amount ?? 0);
-            item.SetAmounts(invoice.ArApType, total, invoice.Status == InvoiceStatus.Paid ? total : 0);
+            item.ReferenceNumber = soa.CustomerReferenceNumber ?? last.RefNumber ?? last.InvoiceNumber;
+            item.Workbook = soa.WorkbookName;
+            item.Vessel = last.Vessel?.Name;
+            item.Commenced = invoices.Min(i => i.PeriodFrom);
+            item.Completed = invoices.Max(i => i.PeriodTo);
+            item.DueDate = last.DueDate ?? last.PeriodTo;
+            var total = invoices.Sum(i => (double)(i.GetTotal()?.Amount ?? 0));
+            item.SetAmounts(last.ArApType, total, Settled(soa.Settlement, total));
+            item.Status = item.PayableBalance == 0 && item.ReceivableBalance == 0 && total != 0 ? BalancingStatus.Done : BalancingStatus.Open;
             return item;
         }
 
         private static BalancingItem FromFreightSoa(StoredRecord<Types.Balancing.Soa.FreightSoa> record)
         {
             var soa = record.Value;
-            var invoice = soa.Invoice ?? new Types.Balancing.Soa.FreightSoaInvoice();
+            var invoices = soa.Invoices.Count > 0 ? soa.Invoices : new List<Types.Balancing.Soa.FreightSoaInvoice> { soa.Invoice ?? new Types.Balancing.Soa.FreightSoaInvoice() };
+            var last = invoices.Last();
             var item = Row(record.Id, record.FolderId, record.Saved, BalancingType.FreightSoa);
-            item.ReferenceNumber = invoice.ReferenceNumber ?? soa.BlNumber;
+            item.ReferenceNumber = last.ReferenceNumber ?? soa.BlNumber;
             item.CpDate = soa.CpDate;
             item.Vessel = soa.Vessel?.Name;
             item.Workbook = string.Join(", ", soa.WorkbookInfos.Select(w => w.OperationName).Where(n => !string.IsNullOrEmpty(n)));
             var account = soa.ArApType == ArApType.AR ? soa.Payer : soa.Payee;
             item.AccountId = account?.AccountId ?? account?.Id;
             item.Account = account?.AccountName ?? account?.Name;
-            item.DueDate = invoice.DueDate;
-            item.Status = invoice.Status == InvoiceStatus.Paid ? BalancingStatus.Done : BalancingStatus.Open;
-            var total = (double)(invoice.GetTotal()?.Amount ?? 0);
-            item.SetAmounts(soa.ArApType, total, invoice.Status == InvoiceStatus.Paid ? total : 0);
+            item.DueDate = last.DueDate;
+            var total = invoices.Sum(i => (double)(i.GetTotal()?.Amount ?? 0));
+            item.SetAmounts(soa.ArApType, total, Settled(soa.Settlement, total));
+            item.Status = item.PayableBalance == 0 && item.ReceivableBalance == 0 && total != 0 ? BalancingStatus.Done : BalancingStatus.Open;
             return item;
         }
+
+        /// <summary>
+        /// What the settlement of a statement settled: all of the total once it is marked settled, else the sum of its lines.
+        /// </summary>
+        private static double Settled(Types.Balancing.Settlement.SettlementInfo settlement, double total) =>
+            settlement == null ? 0 : settlement.IsSettled ? total : settlement.Items.Sum(i => i.Amount ?? 0);
 
         private static BalancingItem FromOperationExpense(StoredRecord<OperationExpenseData> record)
         {

@@ -162,7 +162,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             FreightSoa.Invoices.AddRange(Invoices.Select(invoice => invoice.Invoice));
             FreightSoa.Invoice = SelectedInvoice?.Invoice ?? FreightSoa.Invoices.LastOrDefault() ?? new FreightSoaInvoice();
             FreightSoa.name ??= FreightSoa.Invoice.InvoiceName;
-            FreightSoa.no = Store.Save(FreightSoa, FreightSoa.no, folderIdForSaveNew);
+            FreightSoa.no = Store.Save(FreightSoa, FreightSoa.no ?? BalancingRecords.NewId(), folderIdForSaveNew);
             Store.Save(FreightSoa, FreightSoa.no);
             SoaDataChanged = false;
             IsSaving = false;

@@ -172,7 +172,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Soa.Invoices.Clear();
             Soa.Invoices.AddRange(InvoiceList.Select(invoice => invoice.Invoice));
             Soa.Invoice = Soa.Invoices.LastOrDefault() ?? new HireSoaInvoice();
-            Soa.SoaId = Store.Save(Soa, Soa.SoaId, folderIdForSaveNew);
+            Soa.SoaId = Store.Save(Soa, Soa.SoaId ?? BalancingRecords.NewId(), folderIdForSaveNew);
             Store.Save(Soa, Soa.SoaId);
             isModified = false;
             IsSaving = false;
