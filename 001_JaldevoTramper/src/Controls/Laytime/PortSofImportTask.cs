@@ -1,12 +1,14 @@
 using System;
+using System.Linq;
+using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Laytime
 {
     /// <summary>
-    /// Imports the port's statement of facts into a laytime. The port service that holds the
-    /// statements is not rebuilt here, so there is nothing to import: the task ends at once.
+    /// Imports the port's statement of facts, kept on the port call of the operation workbook's voyage
+    /// sheets, into a laytime's time table.
     /// </summary>
     public class PortSofImportTask
     {
@@ -32,6 +34,34 @@ namespace Jaldevo.Tramper.Controls.Laytime
         /// <summary>
         /// Runs the import; <paramref name="imported" /> runs when it has ended.
         /// </summary>
-        public void Start(Action imported) => imported?.Invoke();
+        public void Start(Action imported)
+        {
+            var port = LaytimeOperation.Port;
+            var portItem = (OperationWorkbook?.Sheets ?? new System.Collections.Generic.List<OperationWorkbookSheet>())
+                .Select(sheet => sheet.Sheet).OfType<VoyageSheet>()
+                .SelectMany(sheet => sheet.PortSection?.Ports ?? Enumerable.Empty<VoyagePortItem>())
+                .FirstOrDefault(item => item.PortSof != null && (port == null || item.Port?.Id == port.Id));
+            if (portItem != null)
+            {
+                // The statement's events, in time order, become the time table lines.
+                var sof = LaytimeOperation.LaytimeOpSof;
+                sof.TimeTableItems.Clear();
+                foreach (var portSofEvent in portItem.PortSof.Events.Where(e => e.StartTime.HasValue).OrderBy(e => e.StartTime))
+                {
+                    sof.TimeTableItems.Add(new LaytimeOperationActualItem
+                    {
+                        Date = portSofEvent.StartTime.Value.Date,
+                        FromTime = portSofEvent.StartTime,
+                        ToTime = portSofEvent.isPeriod ? portSofEvent.EndTime : portSofEvent.StartTime,
+                        Remark = portSofEvent.name,
+                        Rate = portSofEvent.StoppageRate,
+                        Port = port,
+                    });
+                }
+                sof.ArrivedDateTimeAtPort = portItem.PortSof.Date?.arrivalTime ?? sof.ArrivedDateTimeAtPort;
+            }
+
+            imported?.Invoke();
+        }
     }
 }
