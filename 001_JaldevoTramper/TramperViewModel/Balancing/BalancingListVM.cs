@@ -12,6 +12,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
     {
         private IEnumerable<int> folderIds = Enumerable.Empty<int>();
 
+        public BalancingListVM()
+        {
+            // The statistics tabs read the balancings of the folders chosen.
+            DailyStatisticsViewModel.Source = GetStatisticsRows;
+            WeeklyStatisticsViewModel.Source = GetStatisticsRows;
+            AccountStatisticsViewModel.Source = GetStatisticsRows;
+            OutstandingViewModel.Source = GetStatisticsRows;
+        }
+
         public BalancingFolderListVM FolderViewModel { get; } = new BalancingFolderListVM();
 
         public BalancingSearchListVM SearchViewModel { get; } = new BalancingSearchListVM();
