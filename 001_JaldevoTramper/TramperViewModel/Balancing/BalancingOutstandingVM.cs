@@ -14,10 +14,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
     /// </summary>
     public class BalancingOutstandingVM : INotifyPropertyChanged
     {
-        private static OutstandingStatisticsViewItem ToItem(BalancingItem row, double balance)
+        private static OutstandingStatisticsViewItem ToItem(BalancingItem row)
         {
             var item = row.CopyTo(new OutstandingStatisticsViewItem());
-            item.Balance = balance;
             if (!string.IsNullOrEmpty(row.Account))
                 item.AccountNames.Add(row.Account);
             return item;
@@ -76,10 +75,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
                 && (string.IsNullOrEmpty(SearchWorkbook?.Name) || item.Workbook == SearchWorkbook.Name)).ToList();
             ReceivableItems.Clear();
             foreach (var row in found.Where(item => item.ReceivableBalance != 0))
-                ReceivableItems.Add(ToItem(row, row.ReceivableBalance));
+                ReceivableItems.Add(ToItem(row));
             PayableItems.Clear();
             foreach (var row in found.Where(item => item.PayableBalance != 0))
-                PayableItems.Add(ToItem(row, row.PayableBalance));
+                PayableItems.Add(ToItem(row));
             OnPropertyChanged(nameof(ReceivableItems));
             OnPropertyChanged(nameof(PayableItems));
         }

@@ -15,8 +15,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
 
         public string GroupCompanyID { get; set; }
 
-        public double Balance { get; set; }
-
         public List<string> AccountNames { get; } = new List<string>();
     }
 }

@@ -79,6 +79,23 @@ namespace Jaldevo.Tramper.Types.Balancing
         public System.DateTime? Updated { get; set; }
 
         /// <summary>
+        /// The columns of the statistics lists, under the names they bind.
+        /// </summary>
+        public double Amount => PayableAmount + ReceivableAmount;
+
+        public double SettledAmount => PaidAmount + ReceivedAmount;
+
+        public double Balance => PayableBalance + ReceivableBalance;
+
+        public string VesselName => Vessel;
+
+        public string AccountShortName => Account;
+
+        public System.DateTime? Date => DueDate;
+
+        public string TypeText => BalancingType?.ToString();
+
+        /// <summary>
         /// Sets the amount on the payable or the receivable side, as the relation type says.
         /// </summary>
         public void SetAmounts(ArApType? relationType, double amount, double settled)
