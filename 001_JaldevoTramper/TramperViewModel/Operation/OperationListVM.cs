@@ -342,10 +342,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The users of the signed-in user's department who use the folder; the user directory is
-        /// not rebuilt, so there are none.
+        /// The users the folder is shared with.
         /// </summary>
-        public List<UserInfo> GetUsersInSameDepartment(int folderId) => new List<UserInfo>();
+        public List<UserInfo> GetUsersInSameDepartment(int folderId) =>
+            (ServerStore.Folders(Kind).Get(folderId)?.SharedWith ?? new List<string>()).Select(user => new UserInfo { Id = user, Name = user }).ToList();
 
         public void Dispose()
         {

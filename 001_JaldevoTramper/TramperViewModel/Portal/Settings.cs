@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DevExpress.Xpf.Grid;
+using Jaldevo.App.Controls;
 
 namespace Jaldevo.Tramper.ViewModel.Portal
 {
@@ -15,18 +16,14 @@ namespace Jaldevo.Tramper.ViewModel.Portal
         public object GetValue(string name) => values.TryGetValue(name, out var value) ? value : null;
 
         /// <summary>
-        /// The stand-in grid keeps no layout, so there is nothing to save.
+        /// Keeps the grid's layout under the name in the local settings.
         /// </summary>
-        public void SaveGridControlLayout(GridControl grid, string name)
-        {
-        }
+        public void SaveGridControlLayout(GridControl grid, string name) => grid.SaveGridLayoutToXml(name);
 
         /// <summary>
-        /// The stand-in grid keeps no layout, so there is nothing to load.
+        /// Restores the grid's layout kept under the name; with none kept, the grid keeps its own.
         /// </summary>
-        public void LoadGridControlLayout(GridControl grid, string name)
-        {
-        }
+        public void LoadGridControlLayout(GridControl grid, string name) => grid.RestoreGridLayoutFromXml(name);
 
         /// <summary>
         /// When a new user is asked to choose vessels; by default only while the list is empty.
