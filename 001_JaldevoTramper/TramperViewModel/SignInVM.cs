@@ -1,8 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows;
 using Jaldevo.App.Data;
+using Microsoft.Win32;
 
 namespace Jaldevo.Tramper.ViewModel
 {
@@ -74,8 +77,50 @@ namespace Jaldevo.Tramper.ViewModel
             IsReSignInMode = isReSignInMode;
         }
 
+        /// <summary>
+        /// Takes the ID, the password and the choices the user kept at the last sign-in.
+        /// </summary>
         public void WindowLoaded()
         {
+            using (var key = Registry.CurrentUser.OpenSubKey(SignInKey))
+            {
+                if (key == null)
+                    return;
+
+                IsSaveId = key.GetValue(nameof(IsSaveId)) is int saveId && saveId != 0;
+                IsSavePassword = key.GetValue(nameof(IsSavePassword)) is int savePassword && savePassword != 0;
+                IsAutoSignIn = key.GetValue(nameof(IsAutoSignIn)) is int autoSignIn && autoSignIn != 0;
+                IsSingleSignOnAutoSignIn = key.GetValue(nameof(IsSingleSignOnAutoSignIn)) is int ssoAutoSignIn && ssoAutoSignIn != 0;
+                if (IsSaveId)
+                    ID = key.GetValue(nameof(ID)) as string;
+                if (IsSavePassword && key.GetValue(nameof(Password)) is byte[] protectedPassword)
+                    Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(protectedPassword, null, DataProtectionScope.CurrentUser));
+            }
+        }
+
+        /// <summary>
+        /// The user's registry key of the sign-in choices.
+        /// </summary>
+        private static string SignInKey => System.IO.Path.Combine(Jaldevo.App.Global.Constants.Registry, "SignIn");
+
+        /// <summary>
+        /// Keeps the choices, and the ID and password where the user asked for them (the password
+        /// protected for the Windows user).
+        /// </summary>
+        private void SaveSignInChoices()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(SignInKey))
+            {
+                key.SetValue(nameof(IsSaveId), IsSaveId ? 1 : 0);
+                key.SetValue(nameof(IsSavePassword), IsSavePassword ? 1 : 0);
+                key.SetValue(nameof(IsAutoSignIn), IsAutoSignIn ? 1 : 0);
+                key.SetValue(nameof(IsSingleSignOnAutoSignIn), IsSingleSignOnAutoSignIn ? 1 : 0);
+                key.SetValue(nameof(ID), IsSaveId ? ID ?? string.Empty : string.Empty);
+                if (IsSavePassword)
+                    key.SetValue(nameof(Password), ProtectedData.Protect(Encoding.UTF8.GetBytes(Password ?? string.Empty), null, DataProtectionScope.CurrentUser), RegistryValueKind.Binary);
+                else
+                    key.DeleteValue(nameof(Password), false);
+            }
         }
 
         /// <summary>
@@ -95,6 +140,7 @@ namespace Jaldevo.Tramper.ViewModel
             if (tokenInfo != null || string.IsNullOrEmpty(ID) || string.IsNullOrEmpty(Password))
                 return new Result<string>(SignInRefusedMessage);
 
+            SaveSignInChoices();
             return new Result<string>(null, null);
         }
 
