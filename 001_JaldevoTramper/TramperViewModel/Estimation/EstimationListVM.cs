@@ -218,12 +218,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Delete(id) ? id : (int?)null);
 
         /// <summary>
-        /// The path of a copy of the workbook's file in the temporary folder, to attach to a mail.
+        /// Saves a copy of the stored workbook in the temporary folder, to attach to a mail, and
+        /// gives its path.
         /// </summary>
         public string CopyWorkbookToTempFolder(int? workbookId)
         {
             var sheet = allSheets.FirstOrDefault(s => s.GetEstimationId() == workbookId);
-            return Path.Combine(Path.GetTempPath(), sheet?.GetExportFileName() ?? (workbookId + ".xlsx"));
+            var path = Path.Combine(Path.GetTempPath(), sheet?.GetExportFileName() ?? (workbookId + ".xlsx"));
+            var workbook = new WorkbookVM { WorkbookId = workbookId };
+            workbook.Load(default(WorkbookOpenType), null);
+            workbook.Calculate();
+            workbook.SaveAs(path, true, false);
+            return path;
         }
 
         public void Dispose()
