@@ -44,7 +44,9 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
         /// </summary>
         public void Save()
         {
-            Cargo.Id = ServerStore.Records<CargoData>(CargoListVM.Kind).Save(Cargo, Cargo.Id, FolderId);
+            var store = ServerStore.Records<CargoData>(CargoListVM.Kind);
+            Cargo.Id = Cargo.Id > 0 ? Cargo.Id : store.NextId;
+            store.Save(Cargo, Cargo.Id, FolderId);
             Saved?.Invoke(this, EventArgs.Empty);
         }
     }
