@@ -59,10 +59,12 @@ namespace Jaldevo.Tramper.ViewModel.Account
             if (Account == null)
                 return;
 
+            // The record keeps its own id, so that it loads again as the same account.
+            var store = ServerStore.Records<AccountData>(AccountListVM.Kind);
+            var isNew = !IsExistAccountId;
             Account.Name = Account.name;
-            var id = ServerStore.Records<AccountData>(AccountListVM.Kind).Save(Account, Account.accountId, IsExistAccountId ? null : SaveNewFolderId);
-            Account.accountId = id;
-            Account.Id = id;
+            Account.accountId = Account.Id = isNew ? store.NextId : Account.accountId;
+            store.Save(Account, Account.accountId, isNew ? SaveNewFolderId : null);
             OnPropertyChanged(nameof(Account));
             OnPropertyChanged(nameof(IsExistAccountId));
         }

@@ -55,9 +55,8 @@ namespace Jaldevo.Tramper.ViewModel.Account
                     var account = existing?.Value ?? new AccountData { name = name, Name = name };
                     account.Country = Value(contact, "Country") ?? account.Country;
                     account.BusinessType = Value(contact, "BusinessType") ?? account.BusinessType;
-                    var id = store.Save(account, existing?.Id, folderId);
-                    account.accountId = account.Id = id;
-                    store.Save(account, id);
+                    account.accountId = account.Id = existing?.Id ?? store.NextId;
+                    store.Save(account, account.Id, folderId);
                     if (existing == null)
                         SuccessCount++;
                     else
