@@ -80,6 +80,24 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// The rows of a stored workbook: one a sheet, or the workbook's own row when it has none.
+        /// </summary>
+        public static IEnumerable<EstimationSheetItem> ToSheetItems(StoredRecord<Workbook> record)
+        {
+            if (record.Value.Sheets == null || record.Value.Sheets.Count == 0)
+                return new[] { ToSheetItem(record) };
+
+            return record.Value.Sheets.Select(sheet =>
+            {
+                var item = ToSheetItem(record);
+                item.SheetId = sheet.Id;
+                item.SheetName = sheet.Name;
+                item.SheetType = sheet.Sheet?.SheetType;
+                return item;
+            });
+        }
+
+        /// <summary>
         /// Reads the folders and the workbooks of the selected folder (all, where none is
         /// selected) that meet the search conditions.
         /// </summary>
@@ -89,7 +107,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var folderId = FolderTabData.SelectedFolderId ?? SearchFolderId;
             var records = ServerStore.Records<Workbook>(Kind).List(folderId, where: Matches);
             allSheets.Clear();
-            allSheets.AddRange(records.Select(ToSheetItem));
+            allSheets.AddRange(records.SelectMany(ToSheetItems).Where(item => !SearchSheetType.HasValue || item.SheetType == SearchSheetType));
         }
 
         private void LoadFolders()
@@ -103,15 +121,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Whether the workbook meets every search condition: its title and vessel, and the
-        /// voyage, account, cargo and ports among its values.
+        /// Whether the workbook meets the search conditions: its title and vessel, and the voyage,
+        /// account, cargo, ports and contract among its values (the sheet type is met by its rows).
         /// </summary>
         private bool Matches(Workbook workbook)
         {
             if (!string.IsNullOrEmpty(SearchTabData.WorkbookName) && (workbook.Title ?? string.Empty).IndexOf(SearchTabData.WorkbookName, StringComparison.OrdinalIgnoreCase) < 0)
-                return false;
-
-            if (SearchSheetType.HasValue && !Holds(workbook, SearchSheetType.Value.ToString()) && !Holds(workbook, ((int)SearchSheetType.Value).ToString()))
                 return false;
 
             return Holds(workbook.Vessel, SearchVessel) && Holds(workbook, SearchVoyage) && Holds(workbook, SearchAccount)
