@@ -6,5 +6,10 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
     public class StatisticsChartDataPointViewItem
     {
         public StatisticsChartDataPoint DataPoint { get; set; } = new StatisticsChartDataPoint();
+
+        /// <summary>
+        /// The period the point stands for.
+        /// </summary>
+        public string Argument { get; set; }
     }
 }

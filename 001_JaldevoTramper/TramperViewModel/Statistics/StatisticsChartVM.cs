@@ -145,5 +145,29 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         private void OnPropertyChanged(string name) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
 
         public StatisticsChartOption ChartOption => Option;
+
+        /// <summary>
+        /// Draws the table's rows: a series for each folder, with a point for each period, the
+        /// period's revenue on the primary axis and its profit on the secondary one.
+        /// </summary>
+        public void Load(System.Collections.Generic.IEnumerable<StatisticsTableViewItem> rows)
+        {
+            Folders.Clear();
+            Series.Clear();
+            foreach (var folder in System.Linq.Enumerable.GroupBy(rows, row => row.FolderStatisticsItem.Id))
+            {
+                var series = new StatisticsChartSeriesViewItem { ViewItem = new StatisticsChartViewGroup { ID = folder.Key, GroupType = StatisticsChartViewGroup.LeftGroupTag } };
+                foreach (var row in folder)
+                {
+                    if (row.FiscalPeriod == null)
+                        continue;
+                    series.DataPoints.Add(new StatisticsChartDataPointViewItem { Argument = row.PeriodStatisticsItem.Name, DataPoint = new StatisticsChartDataPoint { DataType = StatisticsChartDataType.Primary, Value = row.FiscalPeriod.TotalRevenue } });
+                    series.DataPoints.Add(new StatisticsChartDataPointViewItem { Argument = row.PeriodStatisticsItem.Name, DataPoint = new StatisticsChartDataPoint { DataType = StatisticsChartDataType.Secondary1, Value = row.FiscalPeriod.TotalProfit } });
+                }
+                Folders.Add(series);
+                Series.Add(series);
+            }
+            OnPropertyChanged(nameof(Series));
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Jaldevo.Tramper.Types;
 
@@ -28,5 +30,35 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
             treeItem is System.Collections.IList rows ? rows.IndexOf(viewItem) : -1;
 
         public StatisticsTableViewData ViewData { get; } = new StatisticsTableViewData();
+
+        /// <summary>
+        /// The rows the table's grid shows; a new collection each search, so the grid regroups.
+        /// </summary>
+        public ObservableCollection<StatisticsTableViewItem> Rows { get; private set; } = new ObservableCollection<StatisticsTableViewItem>();
+
+        /// <summary>
+        /// Shows the rows of a search over the period type given, in the grid and for the report.
+        /// </summary>
+        public void Show(IEnumerable<StatisticsTableViewItem> rows, StatisticsPeriodType periodType)
+        {
+            StatisticsPeriodType = periodType;
+            ViewData.Items.Clear();
+            ViewData.Items.AddRange(rows);
+            Rows = new ObservableCollection<StatisticsTableViewItem>(ViewData.Items);
+            SelectedTreeItem = Rows;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Rows)));
+        }
+
+        /// <summary>
+        /// Puts the rows of a new read in place of the rows shown, in the same collection (the grid
+        /// keeps its groups).
+        /// </summary>
+        public void Update(IEnumerable<StatisticsTableViewItem> rows)
+        {
+            ViewData.Items.Clear();
+            ViewData.Items.AddRange(rows);
+            Rows.Clear();
+            ViewData.Items.ForEach(Rows.Add);
+        }
     }
 }

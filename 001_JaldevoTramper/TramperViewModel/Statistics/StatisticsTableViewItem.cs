@@ -15,6 +15,11 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public StatisticsSummary Item { get; set; }
 
         public StatisticsGroupItem FolderStatisticsItem { get; set; } = new StatisticsGroupItem();
+
+        /// <summary>
+        /// The sums of the row's folder (its name and count), which the report's folder line prints.
+        /// </summary>
+        public StatisticsSummary Folder { get; set; }
         /// <summary>
         /// The totals of the row; null on rows that print no totals.
         /// </summary>

@@ -9,6 +9,10 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
     {
         public StatisticsOperationVM dcOperation { get; } = new StatisticsOperationVM();
 
+        public StatisticsVesselCiiVM dcVesselCii { get; } = new StatisticsVesselCiiVM();
+
+        public StatisticsVesselPerformanceVM dcVesselPerformance { get; } = new StatisticsVesselPerformanceVM();
+
         /// <summary>
         /// Refreshes every part of the statistics.
         /// </summary>
@@ -23,7 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         /// </summary>
         public void RefreshFolderOption()
         {
-            OnPropertyChanged(string.Empty);
+            dcOperation.RefreshFolders();
         }
 
         /// <summary>

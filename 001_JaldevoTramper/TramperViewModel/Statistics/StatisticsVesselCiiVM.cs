@@ -32,16 +32,18 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public void ClearVessel() => SetVessel(new VesselData());
 
         /// <summary>
-        /// Loads the CII records of the chosen vessel. The CII server is not rebuilt, so the records stay
-        /// as they are.
+        /// Loads the chosen vessel as stored and its CII records (the store's "VesselCii" records under
+        /// its id) and works them out.
         /// </summary>
         public void GetData()
         {
             IsBusy = true;
             try
             {
-                ReportData.VesselId = Vessel.VesselId ?? 0;
-                ReportData.ReloadItems();
+                var vesselId = Vessel.VesselId ?? 0;
+                var vessel = vesselId > 0 ? VesselListVM.ReadStoredVessel(vesselId) ?? Vessel : Vessel;
+                ReportData.Load(vessel, null, null);
+                OnPropertyChanged(nameof(ReportData));
             }
             finally
             {
