@@ -2,7 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.ViewModel.Vessel;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Statistics
 {
@@ -101,12 +106,78 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         }
 
         /// <summary>
-        /// Runs the search with the period set. The statistics server is not rebuilt, so the lines
-        /// stay as they are.
+        /// Runs the search with the period set: a line for each stored vessel that the voyage sheets
+        /// of the stored operation workbooks call at ports in the period, with the distance, days at
+        /// sea and in port, the laden and ballast speeds (distance over days at sea) and the bunkers
+        /// burnt at sea and in port by grade, worked out as the voyage sheet works them out.
         /// </summary>
         public void Search()
         {
+            SearchResult = new StatisticsVesselPerformanceSearchResult();
+            var workbooks = ServerStore.Records<OperationWorkbook>(WorkbookVM.StoreKind).All();
+            foreach (var vessel in VesselListVM.ReadStoredVessels())
+            {
+                var item = new StatisticsVesselPerformanceViewItem { Vessel = vessel };
+                double ladenDistance = 0, ladenDays = 0, ballastDistance = 0, ballastDays = 0, portDays = 0;
+                var found = false;
+                var sheets = workbooks.Where(workbook => IsVessel(workbook, vessel))
+                    .SelectMany(workbook => workbook.Sheets).Select(sheet => sheet?.Sheet).OfType<VoyageSheet>();
+                foreach (var sheet in sheets)
+                {
+                    var speedType = sheet.VesselSection.SpeedType;
+                    var bunkerTypes = sheet.GetConsumedBunkerTypes(speedType).ToList();
+                    foreach (var port in sheet.GetActivePorts().Where(port => InPeriod(port.PortTime)))
+                    {
+                        found = true;
+                        var distance = port.Distance ?? port.SailDistance ?? 0;
+                        var seaDays = sheet.GetSeaDays(port, speedType);
+                        if (port.Laden) { ladenDistance += distance; ladenDays += seaDays; }
+                        else { ballastDistance += distance; ballastDays += seaDays; }
+                        portDays += sheet.GetPortDays(port);
+                        foreach (var bunkerType in bunkerTypes)
+                        {
+                            AddQuantity(item.SeaConsumptions, bunkerType, sheet.GetSeaConsumption(port, bunkerType, speedType));
+                            AddQuantity(item.PortConsumptions, bunkerType, sheet.GetPortConsumption(port, bunkerType, speedType));
+                        }
+                    }
+                }
+                if (!found)
+                    continue;
+
+                item.Distance = ladenDistance + ballastDistance;
+                item.SeaDuration = ladenDays + ballastDays;
+                item.PortDuration = portDays;
+                item.LadenSpeed = ladenDays > 0 ? ladenDistance / (ladenDays * 24) : (double?)null;
+                item.BallastSpeed = ballastDays > 0 ? ballastDistance / (ballastDays * 24) : (double?)null;
+                SearchResult.ViewItems.Add(item);
+            }
+
+            VisibleBunkers.Clear();
+            foreach (var name in ViewItems.SelectMany(item => item.SeaConsumptions.Concat(item.PortConsumptions)).Select(q => q.BunkerName).Distinct())
+                VisibleBunkers.Add(name);
             OnPropertyChanged(string.Empty);
+        }
+
+        private static bool IsVessel(OperationWorkbook workbook, VesselData vessel) =>
+            workbook.Vessel?.VesselId is int id ? id == vessel.VesselId : string.Equals(workbook.GetDisplayName(), vessel.Name, StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Whether a port call falls in the period; without dates set, every call does.
+        /// </summary>
+        private bool InPeriod(DateTime? date) =>
+            (DateFrom == null || date >= DateFrom.Value.Date) && (DateTo == null || date < DateTo.Value.Date.AddDays(1));
+
+        /// <summary>
+        /// Adds the quantity to the grade's line, under the grade's name in capitals ("HSFO").
+        /// </summary>
+        private static void AddQuantity(StatisticsBunkerQuantityCollection quantities, BunkerType bunkerType, double quantity)
+        {
+            var name = bunkerType.ToString().ToUpperInvariant();
+            var item = quantities.GetBunkerQuantity(name);
+            if (item == null)
+                quantities.Add(item = new StatisticsBunkerQuantityItem { BunkerName = name });
+            item.BunkerQuantity = item.BunkerQuantity.GetValueOrDefault() + quantity;
+            item.SumTotalQuantity = item.BunkerQuantity;
         }
 
         public IEnumerable<StatisticsVesselPerformanceViewItem> GetCheckedViewItems() => ViewItems.Where(item => item.IsChecked);

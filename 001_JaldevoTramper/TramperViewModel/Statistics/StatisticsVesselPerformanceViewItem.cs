@@ -38,6 +38,18 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
 
         public StatisticsBunkerQuantityCollection SeaConsumptions { get; } = new StatisticsBunkerQuantityCollection();
 
+        // The consumption columns of the grid, by grade.
+        public double? SeaConsumptionHsfo => SeaConsumptions.GetBunkerQuantity("HSFO")?.BunkerQuantity;
+        public double? SeaConsumptionVlsfo => SeaConsumptions.GetBunkerQuantity("VLSFO")?.BunkerQuantity;
+        public double? SeaConsumptionUlsfo => SeaConsumptions.GetBunkerQuantity("ULSFO")?.BunkerQuantity;
+        public double? SeaConsumptionMgo => SeaConsumptions.GetBunkerQuantity("MGO")?.BunkerQuantity;
+        public double? SeaConsumptionLng => SeaConsumptions.GetBunkerQuantity("LNG")?.BunkerQuantity;
+        public double? PortConsumptionHsfo => PortConsumptions.GetBunkerQuantity("HSFO")?.BunkerQuantity;
+        public double? PortConsumptionVlsfo => PortConsumptions.GetBunkerQuantity("VLSFO")?.BunkerQuantity;
+        public double? PortConsumptionUlsfo => PortConsumptions.GetBunkerQuantity("ULSFO")?.BunkerQuantity;
+        public double? PortConsumptionMgo => PortConsumptions.GetBunkerQuantity("MGO")?.BunkerQuantity;
+        public double? PortConsumptionLng => PortConsumptions.GetBunkerQuantity("LNG")?.BunkerQuantity;
+
         public StatisticsBunkerQuantityCollection PortConsumptions { get; } = new StatisticsBunkerQuantityCollection();
 
         public StatisticsBunkerQuantityCollection BunkersConsumptionSosp { get; } = new StatisticsBunkerQuantityCollection();
