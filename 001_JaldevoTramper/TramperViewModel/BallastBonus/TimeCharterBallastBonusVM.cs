@@ -73,11 +73,35 @@ namespace Jaldevo.Tramper.ViewModel.BallastBonus
         }
 
         /// <summary>
-        /// Takes the brokerage rows of the charter party: none are known here, so there is nothing
-        /// to take.
+        /// Takes the brokerage rows of the charter party: the commissions its hire carries (the
+        /// contract's brokerages) become the rows, each charged on the gross ballast bonus (a lump
+        /// sum as an amount, any other as a rate), and the amounts are worked out again.
         /// </summary>
         public void ImportBrokerage()
         {
+            if (DefaultHire == null)
+                return;
+
+            BrokerageViewItems.Clear();
+            foreach (var commission in DefaultHire.Commissions)
+            {
+                var copy = new Commission
+                {
+                    Account = commission.Account,
+                    AccountId = commission.AccountId,
+                    AccountName = commission.AccountName,
+                    RateType = commission.RateType,
+                    Rate = commission.Rate,
+                    Amount = commission.IsLumpSum ? commission.Lumpsum ?? commission.Amount : commission.Amount,
+                };
+                BrokerageViewItems.Add(new TimeCharterBallastBonusBrokerageViewItem(copy)
+                {
+                    RevenueType = BallastBonusBrokerageRevenueType.Revenue,
+                    RateType = commission.IsLumpSum ? BallastBonusBrokerageRateType.Amount : BallastBonusBrokerageRateType.Rate,
+                });
+            }
+            Data.Brokerage.UseMulti = BrokerageViewItems.Count > 1;
+            ChangeBallastBonus();
         }
 
         public void ChangeUseMulti(TimeCharterBallastBonusBrokerageViewItem item)

@@ -23,6 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
             {
                 Items.Add(new TimeCharterBrokerageViewItem(commission) { Index = Items.Count });
             }
+            DoAfterCellValueChanged();
         }
 
         /// <summary>
@@ -55,10 +56,21 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         }
 
         /// <summary>
-        /// The rows hold what was typed; no total is kept beside them.
+        /// Works out each row's amount after an edit: a row given as a rate pays that share of the
+        /// gross hire (the daily hire times the charter party's duration); a row given as a total
+        /// keeps what was typed.
         /// </summary>
         public void DoAfterCellValueChanged()
         {
+            var duration = Type?.Duration;
+            var grossHire = Type?.Hire.Rate * duration;
+            foreach (var item in Items)
+            {
+                item.Duration = duration;
+                item.GrossHire = grossHire;
+                if (item.ManualRateType == TimeCharterBrokerageRateType.Rate)
+                    item.ManualAmount = grossHire * item.Rate / 100;
+            }
         }
 
         public void ChangeUseMultiData(int rowHandle, bool useMulti)
@@ -77,6 +89,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
             var newItem = new TimeCharterBrokerageViewItem(new Commission()) { IsChildRow = item.IsMultiRow || item.IsChildRow };
             Items.Insert(Items.IndexOf(item) + 1, newItem);
             Renumber();
+            DoAfterCellValueChanged();
         }
 
         public void RemoveItem(TimeCharterBrokerageViewItem item)

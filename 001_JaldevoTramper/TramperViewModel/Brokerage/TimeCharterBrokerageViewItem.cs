@@ -28,7 +28,24 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
 
         public bool IsMultiRow { get; set; }
 
-        public TimeCharterBrokerageRateType ManualRateType { get; set; }
+        /// <summary>
+        /// A total typed in is kept as the commission's lump sum mark, so the charter party keeps it.
+        /// </summary>
+        public TimeCharterBrokerageRateType ManualRateType
+        {
+            get => commission.IsLumpSum ? TimeCharterBrokerageRateType.ManualTotal : TimeCharterBrokerageRateType.Rate;
+            set => commission.IsLumpSum = value == TimeCharterBrokerageRateType.ManualTotal;
+        }
+
+        /// <summary>
+        /// The days of the charter party the brokerage is paid over.
+        /// </summary>
+        public double? Duration { get; set; }
+
+        /// <summary>
+        /// The hire the brokerage rate applies to: the daily hire times the duration.
+        /// </summary>
+        public double? GrossHire { get; set; }
 
         public string Account { get => commission.AccountName; set => commission.AccountName = value; }
 

@@ -16,16 +16,33 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         {
             VoyageCargoSection = cargoSection;
             VoyagePortSection = portSection;
-            AddItems(Items, cargoSection.Cargos.Select(cargo => cargo.CargoName));
-            AddItems(PortItems, portSection.Ports.Select(port => port.Port?.Name));
+            foreach (var cargo in cargoSection.Cargos.Where(cargo => cargo != null))
+            {
+                Items.Add(NewItem(cargo, cargo.CargoName, cargo.Revenue, new Commission { Rate = cargo.Brokerage, RateType = CommissionRateType.Percent }));
+                foreach (var portKey in new[] { cargo.LoadingPortKey, cargo.DischargingPortKey }.Concat(cargo.PortBrokerages.Select(item => item.PortSyncId)).Where(key => key != null).Distinct())
+                {
+                    var stored = cargo.PortBrokerages.Where(item => item.PortSyncId == portKey).ToList();
+                    // A copy of each stored brokerage, so that a cancelled window leaves the cargo as it was.
+                    foreach (var commission in stored.DefaultIfEmpty(new Commission { PortSyncId = portKey, RateType = CommissionRateType.Percent }))
+                    {
+                        var item = NewItem(cargo, cargo.CargoName, cargo.Revenue, Copy(commission));
+                        item.UseMultiple = item.MultiCommission.IsUsingMultiCommission = stored.Count > 1;
+                        item.MultiCommission.IsTopCommission = stored.Count > 1 && commission == stored[0];
+                        PortItems.Add(item);
+                    }
+                }
+            }
         }
 
         public VoyageCargoReletBrokerageVM(CargoReletCargoSection cargoSection, CargoReletPortSection portSection)
         {
             CargoReletCargoSection = cargoSection;
             CargoReletPortSection = portSection;
-            AddItems(Items, cargoSection.Cargos.Select(cargo => cargo.CargoName));
-            AddItems(PortItems, portSection.Ports.Select(port => port.Port?.Name));
+            foreach (var cargo in cargoSection.Cargos.Where(cargo => cargo != null))
+            {
+                var freight = cargo.Quantity.GetValueOrDefault() * cargo.HeadCp.Freight.GetValueOrDefault();
+                Items.Add(NewItem(cargo, cargo.CargoName, freight, new Commission { Rate = cargo.HeadCp.Brokerage.Rate, RateType = CommissionRateType.Percent }));
+            }
         }
 
         public VoyageCargoSection VoyageCargoSection { get; }
@@ -46,11 +63,34 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         /// </summary>
         public ObservableCollection<VoyageCargoReletBrokerageViewItem> PortItems { get; } = new ObservableCollection<VoyageCargoReletBrokerageViewItem>();
 
-        public VoyageCargoSection ToVoyageCargoSection() => VoyageCargoSection;
+        /// <summary>
+        /// The cargo section with the rows applied: each cargo's brokerage rate is the sum of its
+        /// cargo rows' rates, and its port brokerages are its filled port rows.
+        /// </summary>
+        public VoyageCargoSection ToVoyageCargoSection()
+        {
+            RateOrAmountChanged(false);
+            foreach (var cargo in VoyageCargoSection.Cargos.Where(cargo => cargo != null))
+            {
+                cargo.Brokerage = SumRate(Items.Where(item => item.Cargo == cargo));
+                cargo.PortBrokerages = PortItems.Where(item => item.Cargo == cargo && (item.Account != null || item.Rate != null || item.Amount != null))
+                    .Select(item => item.ToCommission()).ToList();
+            }
+            return VoyageCargoSection;
+        }
 
         public VoyagePortSection ToVoyagePortSection() => VoyagePortSection;
 
-        public CargoReletCargoSection ToCargoReletCargoSection() => CargoReletCargoSection;
+        /// <summary>
+        /// The cargo section with each cargo's head charter party brokerage rate the sum of its rows' rates.
+        /// </summary>
+        public CargoReletCargoSection ToCargoReletCargoSection()
+        {
+            RateOrAmountChanged(false);
+            foreach (var cargo in CargoReletCargoSection.Cargos.Where(cargo => cargo != null))
+                cargo.HeadCp.Brokerage.Rate = SumRate(Items.Where(item => item.Cargo == cargo));
+            return CargoReletCargoSection;
+        }
 
         public CargoReletPortSection ToCargoReletPortSection() => CargoReletPortSection;
 
@@ -82,7 +122,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         public void AddMultiItems(VoyageCargoReletBrokerageViewItem item)
         {
             var items = Items.Contains(item) ? Items : PortItems;
-            var newItem = new VoyageCargoReletBrokerageViewItem(item.Name, new Commission());
+            var newItem = NewItem(item.Cargo, item.Name, item.Base, new Commission { PortSyncId = item.PortSyncId, RateType = CommissionRateType.Percent });
             newItem.MultiCommission.IsUsingMultiCommission = true;
             items.Insert(items.IndexOf(item) + 1, newItem);
         }
@@ -119,6 +159,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
             {
                 item.Amount = null;
             }
+            RateOrAmountChanged(false);
         }
 
         public void CargoRateChanged(VoyageCargoReletBrokerageViewItem item)
@@ -127,20 +168,47 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         }
 
         /// <summary>
-        /// The rows hold what was typed; no total is kept beside them.
+        /// Works out the rows after a rate or amount is typed: a row given as an amount gets the
+        /// rate that amount is of its cargo's freight; any other row gets the amount its rate gives
+        /// of the freight.
         /// </summary>
         public void RateOrAmountChanged(bool isPort)
         {
+            foreach (var item in AllItems())
+            {
+                if (item.RateType == CommissionRateType.Amount)
+                    item.Rate = item.Amount == null || !(item.Base > 0) ? (double?)null : item.Amount / item.Base * 100;
+                else
+                    item.Amount = item.Rate == null ? (double?)null : item.Base.GetValueOrDefault() * item.Rate / 100;
+            }
         }
 
         private System.Collections.Generic.IEnumerable<VoyageCargoReletBrokerageViewItem> AllItems() => Items.Concat(PortItems);
 
-        private static void AddItems(ObservableCollection<VoyageCargoReletBrokerageViewItem> items, System.Collections.Generic.IEnumerable<string> names)
+        private static VoyageCargoReletBrokerageViewItem NewItem(object cargo, string name, double? freight, Commission commission)
         {
-            foreach (string name in names)
-            {
-                items.Add(new VoyageCargoReletBrokerageViewItem(name, new Commission()));
-            }
+            var item = new VoyageCargoReletBrokerageViewItem(name, commission) { Cargo = cargo, Base = freight };
+            item.Amount = item.Amount ?? (item.Rate == null ? (double?)null : freight.GetValueOrDefault() * item.Rate / 100);
+            return item;
         }
+
+        private static Commission Copy(Commission commission) => new Commission
+        {
+            PortSyncId = commission.PortSyncId,
+            Account = commission.Account,
+            AccountId = commission.AccountId,
+            AccountName = commission.AccountName,
+            RateType = commission.RateType,
+            Rate = commission.Rate,
+            Amount = commission.Amount,
+            IsLumpSum = commission.IsLumpSum,
+            Lumpsum = commission.Lumpsum,
+        };
+
+        /// <summary>
+        /// The sum of the rows' rates; null when none has a rate.
+        /// </summary>
+        private static double? SumRate(System.Collections.Generic.IEnumerable<VoyageCargoReletBrokerageViewItem> items) =>
+            items.Any(item => item.Rate != null) ? items.Sum(item => item.Rate.GetValueOrDefault()) : (double?)null;
     }
 }

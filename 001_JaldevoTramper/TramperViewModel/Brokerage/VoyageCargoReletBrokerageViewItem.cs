@@ -33,6 +33,21 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
 
         public MultiCommission MultiCommission { get; } = new MultiCommission();
 
+        /// <summary>
+        /// The cargo the row's brokerage is paid on.
+        /// </summary>
+        public object Cargo { get; set; }
+
+        /// <summary>
+        /// The port of the cargo the row's brokerage is paid at; null on a cargo row.
+        /// </summary>
+        public string PortSyncId { get => commission.PortSyncId; set => commission.PortSyncId = value; }
+
+        /// <summary>
+        /// The freight the brokerage rate applies to: the cargo's quantity times its freight rate.
+        /// </summary>
+        public double? Base { get; set; }
+
         public Commission ToCommission() => commission;
     }
 }
