@@ -18,6 +18,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         /// </summary>
         public void InitializeAll()
         {
+            RefreshFolderOption();
             dcOperation.Refresh();
             OnPropertyChanged(string.Empty);
         }
