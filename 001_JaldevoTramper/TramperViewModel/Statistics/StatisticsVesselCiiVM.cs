@@ -32,18 +32,14 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         public void ClearVessel() => SetVessel(new VesselData());
 
         /// <summary>
-        /// Loads the chosen vessel as stored and its CII records (the store's "VesselCii" records under
-        /// its id) and works them out.
+        /// Loads the CII records of the chosen vessel from the store and works them out for the vessel.
         /// </summary>
         public void GetData()
         {
             IsBusy = true;
             try
             {
-                var vesselId = Vessel.VesselId ?? 0;
-                var vessel = vesselId > 0 ? VesselListVM.ReadStoredVessel(vesselId) ?? Vessel : Vessel;
-                ReportData.Load(vessel, null, null);
-                OnPropertyChanged(nameof(ReportData));
+                ReportData.Load(Vessel.VesselId is int id ? VesselListVM.ReadStoredVessel(id) ?? Vessel : Vessel, null, null);
             }
             finally
             {
