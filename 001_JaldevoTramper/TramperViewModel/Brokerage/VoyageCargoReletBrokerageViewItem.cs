@@ -49,5 +49,10 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         public double? Base { get; set; }
 
         public Commission ToCommission() => commission;
+
+        /// <summary>
+        /// The row's commission, by which the window finds the row's node.
+        /// </summary>
+        public Commission Commission => commission;
     }
 }

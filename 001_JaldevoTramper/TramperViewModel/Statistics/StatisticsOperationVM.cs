@@ -107,7 +107,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
             var model = SearchModel;
             var folderIds = model.FolderIds.Where(id => id != DefaultFolder.Id).ToList();
             var folderNames = ServerStore.Folders(WorkbookVM.StoreKind).List().ToDictionary(f => f.Id, f => f.Name);
-            var total = new StatisticsSummary { Description = nameof(StatisticsSummary.TotalSummary) };
+            var total = new StatisticsSummary { Description = "Total" };
             var folderSums = new Dictionary<int, StatisticsSummary>();
             var periodSums = new Dictionary<(int, int), StatisticsFiscalPeriod>();
             var rows = new List<StatisticsTableViewItem>();
@@ -152,12 +152,15 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         }
 
         /// <summary>
-        /// Whether the workbook meets the conditions: its date in the dates set, its vessel, one of
+        /// Whether the workbook meets the conditions: its step, its date in the dates set, its vessel, one of
         /// its cargoes and one of its charterers the ones chosen.
         /// </summary>
         private bool Matches(OperationWorkbook workbook, StatisticsSummary item, List<int?> accountIds)
         {
             var model = SearchModel;
+            // The step is the workbook's status, as the operation list reads it.
+            if (model.StepTypes.Count > 0 && !model.StepTypes.Any(step => string.Equals(workbook.Status, step.ToString(), StringComparison.OrdinalIgnoreCase)))
+                return false;
             if (model.StartDateTime.HasValue && !(item.StatisticsDate >= model.StartDateTime.Value.Date))
                 return false;
             if (model.EndDateTime.HasValue && !(item.StatisticsDate < model.EndDateTime.Value.Date.AddDays(1)))
