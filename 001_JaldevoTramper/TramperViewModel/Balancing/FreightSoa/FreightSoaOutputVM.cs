@@ -43,7 +43,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
             }
         }
 
-        public bool DateHighlight() => false;
+        /// <summary>
+        /// Whether the due date is past: the list shows it in red.
+        /// </summary>
+        public bool DateHighlight() => Date.HasValue && Date.Value.Date < DateTime.Today;
 
         /// <summary>
         /// Tells the bindings that every line may have changed.

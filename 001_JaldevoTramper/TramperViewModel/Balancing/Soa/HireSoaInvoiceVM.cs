@@ -764,19 +764,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void BodOnExecutionBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
 
-        public void BodOnExecutionUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => Recalculate();
+        public void BodOnExecutionUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitType = unitType);
 
         public void BodUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitPrice = unitPrice);
 
         public void OnBorBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
 
-        public void OnBorBunkerUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => Recalculate();
+        public void OnBorBunkerUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitType = unitType);
 
         public void OnBorBunkerUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitPrice = unitPrice);
 
         public void OnConsumableBunkerTypeChanged(int rowHandle, BunkerType? bunkerType) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
 
-        public void OnConsumableBunkerUnitTypeChanged(int rowHandle, UnitType? unitType) => Recalculate();
+        public void OnConsumableBunkerUnitTypeChanged(int rowHandle, UnitType? unitType) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.UnitType = unitType);
 
         public void OnConsumableBunkerUnitPriceChanged(int rowHandle, double? unitPrice) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.UnitPrice = unitPrice);
 

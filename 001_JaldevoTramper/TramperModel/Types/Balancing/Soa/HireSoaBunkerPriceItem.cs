@@ -21,6 +21,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public double? Price => Quantity * UnitPrice;
 
         /// <summary>
+        /// The unit the price is given in.
+        /// </summary>
+        public Jaldevo.Tramper.Types.UnitType? UnitType { get; set; }
+
+        /// <summary>
         /// Whether the line counts in the invoice.
         /// </summary>
         public bool IsApply { get => isApply; set => SetField(ref isApply, value); }
