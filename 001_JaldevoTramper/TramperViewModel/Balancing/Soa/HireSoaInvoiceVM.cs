@@ -804,6 +804,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             bunkers.Insert(rowIndex < 0 || rowIndex >= bunkers.Count ? bunkers.Count : rowIndex + 1, new Types.Balancing.HireSoa.HireSoaOffHireBunker());
         });
 
+        /// <summary>
+        /// Puts the off-hire entry confirmed in its window into the invoice, in place of the entry of the same id.
+        /// </summary>
+        public void ApplyOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire) => Change(() =>
+        {
+            var row = OffHireItems.OfType<HireSoaOffHireViewItem>().FirstOrDefault(item => item.OffHire.Id == offHire.Id);
+            if (row != null)
+                OffHireItems[OffHireItems.IndexOf(row)] = new HireSoaOffHireViewItem { OffHire = offHire };
+            else
+                OffHireItems.Add(new HireSoaOffHireViewItem { OffHire = offHire });
+            offHire.SoaInfo.IsAdded = true;
+        });
+
         public void RemoveOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire) => Change(() =>
         {
             var row = OffHireItems.OfType<HireSoaOffHireViewItem>().FirstOrDefault(item => item.OffHire == offHire);

@@ -325,14 +325,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         /// <summary>
-        /// Marks invalid the invoices without a name or with an unset period end before its start.
+        /// Marks invalid the invoices whose period, or one of whose hire lines, ends before it starts.
         /// </summary>
         public void RefreshInvalidData()
         {
             foreach (var invoiceVM in InvoiceList)
             {
                 var invoice = invoiceVM.Invoice;
-                invoiceVM.IsInvalid = string.IsNullOrEmpty(invoice.InvoiceName) || (invoice.PeriodFrom > invoice.PeriodTo);
+                invoiceVM.IsInvalid = invoice.PeriodFrom > invoice.PeriodTo || invoice.Hire.Items.Any(item => item.Duration < 0);
                 if (invoiceVM.IsInvalid && invoice.Status == InvoiceStatus.Draft)
                     invoice.Status = InvoiceStatus.NotReleased;
                 else if (!invoiceVM.IsInvalid && invoice.Status == InvoiceStatus.NotReleased)

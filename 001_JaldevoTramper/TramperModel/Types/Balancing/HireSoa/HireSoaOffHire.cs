@@ -7,6 +7,11 @@ namespace Jaldevo.Tramper.Types.Balancing.HireSoa
     /// </summary>
     public class HireSoaOffHire
     {
+        /// <summary>
+        /// The entry's id, which its copies keep, so an edited copy replaces the entry.
+        /// </summary>
+        public string Id { get; set; } = System.Guid.NewGuid().ToString();
+
         public OffHireSailingType SailingType { get; set; }
 
         public IPort StartPort { get; set; }

@@ -47,9 +47,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             var offHireWindow = new HireSoaOffHireWindow(window.CenterWindow(WindowStartupLocation.CenterOwner), ViewModel.Data, ViewModel.HireSoaInvoice, offHire, isReadOnly);
             offHireWindow.ShowDialog(() =>
             {
-                // The totals are recalculated after the dialog closes, because the off-hire entry
-                // may have been changed there.
-                ViewModel.UpdateTotal();
+                // The entry the dialog confirmed goes into the invoice (in place of the one it was
+                // copied from) and the totals are recalculated.
+                ViewModel.ApplyOffHire(offHireWindow.OffHire);
             });
         }
 

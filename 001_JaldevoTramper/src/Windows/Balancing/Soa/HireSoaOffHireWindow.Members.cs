@@ -10,6 +10,11 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 	public partial class HireSoaOffHireWindow
 	{
 		/// <summary>
+		/// The off-hire entry as the window edited it.
+		/// </summary>
+		public HireSoaOffHire OffHire => ViewModel.Data;
+
+		/// <summary>
 		/// Offers the bunker types no other bunker row of the off-hire holds, and the row's own.
 		/// </summary>
 		private void CbeBunkerTypeSelect_PopupOpened(object sender, RoutedEventArgs e)
