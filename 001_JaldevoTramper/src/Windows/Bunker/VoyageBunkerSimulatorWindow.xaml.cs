@@ -49,6 +49,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             this.showBunkerCheckBoxList = new List<CheckBox> { this.cbHsfo, this.cbVlsfo, this.cbUlsfo, this.cbMgo, this.cbLng };
 
             this.DataContext = vm;
+            this.SetSectionDataContexts(vm);
             // The apply flags are captured as they were when the window opened, before any edit in
             // this window.
             this.initialIsApply = this.Sheet.PriceSheet.IsApply;
@@ -248,7 +249,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
             try
             {
-                this.viewModel.ChangeSpeedType((Jaldevo.Types.SpeedType)args.NewSelectedItem);
+                this.viewModel.ChangeSpeedType((Jaldevo.Types.SpeedType)args.NewSelectedIndex);
                 this.Refresh();
             }
             finally
