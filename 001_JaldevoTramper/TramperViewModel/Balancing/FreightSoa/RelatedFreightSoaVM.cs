@@ -76,7 +76,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
             BalancingItems.Clear();
             var workbookId = Workbook?.Id;
             var contractId = Contract?.ContractId;
-            var statements = Soa.FreightSoaVM.Store.List(where: soa =>
+            var statements = BalancingRecords.FreightSoas.List(where: soa =>
                 (workbookId.HasValue && soa.OperationWorkbookId == workbookId && soa.CharterPartyType == CpType)
                 || (contractId.HasValue && soa.ContractInfos.Any(info => info.ContractId == contractId)));
             foreach (var statement in statements)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
-using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 
@@ -26,11 +25,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public event Action<string> SoaClosingRequestReceived;
 
         public Types.Balancing.Soa.FreightSoa FreightSoa { get; private set; } = new Types.Balancing.Soa.FreightSoa();
-
-        /// <summary>
-        /// The store of freight statements.
-        /// </summary>
-        public static RecordStore<Types.Balancing.Soa.FreightSoa> Store => ServerStore.Records<Types.Balancing.Soa.FreightSoa>("FreightSoa");
 
         /// <summary>
         /// The amounts received against the statement, as the settlement tab shows them.
@@ -88,7 +82,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void LoadFreightSoaRequested(int soaId, int? invoiceId, WorkbookOpenType openType)
         {
             IsLoading = true;
-            var soa = Store.Get(soaId);
+            var soa = BalancingRecords.FreightSoas.Get(soaId);
             LoadResult = new SoaLoadResult();
             FreightSoa = soa ?? new Types.Balancing.Soa.FreightSoa();
             FreightSoa.no = soaId;
@@ -162,8 +156,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             FreightSoa.Invoices.AddRange(Invoices.Select(invoice => invoice.Invoice));
             FreightSoa.Invoice = SelectedInvoice?.Invoice ?? FreightSoa.Invoices.LastOrDefault() ?? new FreightSoaInvoice();
             FreightSoa.name ??= FreightSoa.Invoice.InvoiceName;
-            FreightSoa.no = Store.Save(FreightSoa, FreightSoa.no, folderIdForSaveNew);
-            Store.Save(FreightSoa, FreightSoa.no);
+            // A new statement takes an id no balancing of any kind holds, as the windows find balancings by id.
+            FreightSoa.no ??= BalancingRecords.NewId();
+            FreightSoa.no = BalancingRecords.FreightSoas.Save(FreightSoa, FreightSoa.no, folderIdForSaveNew);
             SoaDataChanged = false;
             IsSaving = false;
             OnPropertyChanged(string.Empty);
@@ -178,7 +173,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public List<(int, Result<int>)> RequestDelete()
         {
-            var deleted = FreightSoa.no is int soaId && Store.Delete(soaId);
+            var deleted = FreightSoa.no is int soaId && BalancingRecords.FreightSoas.Delete(soaId);
             var results = Invoices.Where(invoice => invoice.Invoice.no != null)
                 .Select(invoice => (invoice.Invoice.no.Value, deleted ? new Result<int>(invoice.Invoice.no.Value) : new Result<int>("The statement is not stored."))).ToList();
             if (deleted)

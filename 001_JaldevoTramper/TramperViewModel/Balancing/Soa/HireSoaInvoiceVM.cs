@@ -522,7 +522,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         private List<HireSoaBunkerPriceItem> ReadStoredBunkers(bool isDelivery)
         {
             var workbookIds = Invoice.Workbooks.Select(workbook => workbook.OperationWorkbookId).Where(id => id.HasValue).ToList();
-            return Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Types.Balancing.Soa.HireSoa>("HireSoa")
+            return BalancingRecords.HireSoas
                 .All(soa => soa.SoaId != Data.SoaId && workbookIds.Contains(soa.OperationWorkbookId))
                 .SelectMany(soa => soa.Invoices)
                 .SelectMany(invoice => isDelivery ? invoice.BorBunkers : invoice.BodBunkers)

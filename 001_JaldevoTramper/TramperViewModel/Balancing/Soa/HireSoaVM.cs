@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
-using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 
@@ -23,11 +22,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public event EventHandler EditableChanged;
 
         public event Action<string> SoaClosingRequestReceived;
-
-        /// <summary>
-        /// The store of hire statements.
-        /// </summary>
-        public static RecordStore<Types.Balancing.Soa.HireSoa> Store => ServerStore.Records<Types.Balancing.Soa.HireSoa>("HireSoa");
 
         public Types.Balancing.Soa.HireSoa Soa { get; private set; } = new Types.Balancing.Soa.HireSoa();
 
@@ -101,7 +95,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void SetId(int soaId, int? invoiceId, WorkbookOpenType openType)
         {
             IsLoading = true;
-            Soa = Store.Get(soaId) ?? new Types.Balancing.Soa.HireSoa { SoaId = soaId };
+            Soa = BalancingRecords.HireSoas.Get(soaId) ?? new Types.Balancing.Soa.HireSoa { SoaId = soaId };
             Soa.SoaId = soaId;
             if (Soa.Invoices.Count == 0 && Soa.Invoice != null)
                 Soa.Invoices.Add(Soa.Invoice);
@@ -172,8 +166,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Soa.Invoices.Clear();
             Soa.Invoices.AddRange(InvoiceList.Select(invoice => invoice.Invoice));
             Soa.Invoice = Soa.Invoices.LastOrDefault() ?? new HireSoaInvoice();
-            Soa.SoaId = Store.Save(Soa, Soa.SoaId, folderIdForSaveNew);
-            Store.Save(Soa, Soa.SoaId);
+            // A new statement takes an id no balancing of any kind holds, as the windows find balancings by id.
+            Soa.SoaId ??= BalancingRecords.NewId();
+            Soa.SoaId = BalancingRecords.HireSoas.Save(Soa, Soa.SoaId, folderIdForSaveNew);
             isModified = false;
             IsSaving = false;
             OnPropertyChanged(string.Empty);
@@ -186,7 +181,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public List<(int, Result<int>)> Delete()
         {
-            var deleted = Soa.SoaId is int soaId && Store.Delete(soaId);
+            var deleted = Soa.SoaId is int soaId && BalancingRecords.HireSoas.Delete(soaId);
             var results = InvoiceList.Where(invoice => invoice.Invoice?.InvoiceId != null)
                 .Select(invoice => (invoice.Invoice.InvoiceId.Value, deleted ? new Result<int>(invoice.Invoice.InvoiceId.Value) : new Result<int>("The statement is not stored."))).ToList();
             if (deleted)

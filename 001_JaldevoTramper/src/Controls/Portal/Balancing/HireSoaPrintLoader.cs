@@ -9,7 +9,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
     /// </summary>
     public static class HireSoaPrintLoader
     {
-        public static HireSoa LoadFleetPayable(int balancingId) => HireSoaVM.Store.Get(balancingId) ?? new HireSoa { SoaId = balancingId };
+        public static HireSoa LoadFleetPayable(int balancingId) => Jaldevo.Tramper.ViewModel.Balancing.BalancingRecords.HireSoas.Get(balancingId) ?? new HireSoa { SoaId = balancingId };
 
         public static HireSoa LoadFreightPayable(int balancingId) => LoadFleetPayable(balancingId);
     }
