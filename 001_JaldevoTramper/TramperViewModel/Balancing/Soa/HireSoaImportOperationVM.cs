@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.ViewModel.Operation;
@@ -50,11 +51,41 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// <summary>
         /// Takes the operation chosen in the list; the entries of the one chosen before are dropped.
         /// </summary>
+        /// <summary>
+        /// Lists what the chosen operation holds: the off-hires of its sheets, and the payable lines
+        /// of its stored operation expense, by port, as owner expenses.
+        /// </summary>
         public void OnWorkbookSelectedItemChanged(OperationWorkbookDetailViewItem item)
         {
             SelectedWorkbook = item?.Workbook;
             importListVM.OffHireItems.Clear();
             importListVM.OwnerExpenseItems.Clear();
+            if (SelectedWorkbook?.OperationWorkbookId is not int workbookId)
+                return;
+
+            var workbook = WorkbookVM.Open(workbookId, WorkbookOpenType.ReadOnly);
+            foreach (var offHire in workbook.Sheets.SelectMany(sheet => sheet.OffHireItems))
+            {
+                importListVM.OffHireItems.Add(new HireSoaImportOffHireViewItem(new Types.Balancing.HireSoa.HireSoaOffHire
+                {
+                    SailingType = offHire.SailingType,
+                    PortStart = offHire.Port ?? offHire.StartPort,
+                    PortEndSea = offHire.EndSea ?? offHire.EndPort,
+                    PortStartTime = offHire.StartTime,
+                    PortEndTime = offHire.EndTime,
+                    DueTo = offHire.DueTo,
+                    LumpSumHireRate = offHire.Rate,
+                }));
+            }
+
+            var expenses = BalancingRecords.OperationExpenses.All(expense => expense.OperationWorkbookInfo?.OperationWorkbookId == workbookId);
+            foreach (var page in expenses.SelectMany(expense => expense.Pages).Where(page => page.AmountType == BalancingAmountType.Payable))
+            {
+                var port = new HireSoaOwnerExpensePort { PortItem = new Types.Voyage.VoyagePortItem { Port = page.Port as Jaldevo.Types.Port } };
+                port.Expenses.AddRange(page.Accounts.Select(line => new HireSoaOwnerExpense { Item = line.Detail, Amount = line.LocalAmount, Port = page.Port, Operation = SelectedWorkbook }));
+                if (port.Expenses.Count > 0)
+                    importListVM.OwnerExpenseItems.Add(new HireSoaImportOwnerExpensePortViewItem(port));
+            }
         }
     }
 }

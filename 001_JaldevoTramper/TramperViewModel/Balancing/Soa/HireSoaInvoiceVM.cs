@@ -325,6 +325,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             {
                 ownerExpense += expense.Amount.Value;
                 lines.Add((HireSoaInvoiceViewType.OwnerExpense, $"Owner's expense {expense.Item}", 0, expense.Amount.Value, expense));
+                vat -= expense.Amount.Value * Percent(expense.VatRate);
             }
             if (ownerExpense != 0 && invoice.OwnerExpenseOutlayCommissionRate is double outlayRate)
             {
