@@ -321,7 +321,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 lines.Add((HireSoaInvoiceViewType.OwnerExpense, other.Item ?? "Owner's expense", 0, OtherAmount(other).Value, other));
 
             double ownerExpense = 0;
-            foreach (var expense in invoice.OwnerExpenses.Where(expense => expense.Amount.HasValue))
+            foreach (var expense in invoice.OwnerExpenses.Where(expense => expense.IsApply && expense.Amount.HasValue))
             {
                 ownerExpense += expense.Amount.Value;
                 lines.Add((HireSoaInvoiceViewType.OwnerExpense, $"Owner's expense {expense.Item}", 0, expense.Amount.Value, expense));
@@ -842,13 +842,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ChangeOwnerExpenseAccount(HireSoaOwnerExpenseViewItem group, int index, int? accountId, string accountName) => EditOwnerExpenseAccount(group, index, accountId, accountName);
 
         /// <summary>
-        /// An owner expense left out counts no more: it is taken off the invoice's expenses.
+        /// An owner expense left out counts no more in the invoice.
         /// </summary>
         public void ChangeOwnerExpenseIsApply(HireSoaOwnerExpenseViewItem group, int index, bool isApply) => Change(() =>
         {
             var expense = (group ?? Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index))?.Expense;
             if (expense != null)
-                expense.WorkingStatus = isApply ? (int?)null : 0;
+                expense.IsApply = isApply;
         });
 
         public void EditPort(int index, IPort port) => Change(() =>

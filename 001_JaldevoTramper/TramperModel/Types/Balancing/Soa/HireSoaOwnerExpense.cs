@@ -35,6 +35,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public double? VatRate { get; set; }
 
         /// <summary>
+        /// Whether the expense counts in the hire statement.
+        /// </summary>
+        public bool IsApply { get; set; } = true;
+
+        /// <summary>
         /// The port the expense was made in.
         /// </summary>
         public Jaldevo.Types.IPort Port { get; set; }
