@@ -11,14 +11,19 @@ namespace Jaldevo.Tramper.Windows.Balancing
 	{
 		/// <summary>
 		/// The window on the values its caller sets (sheet, workbook, contract, charter party,
-		/// notices, position); they reach the view model when the window is loaded.
+		/// notices, position); they reach the view model when the window is loaded, and the list of
+		/// the stored statements shows only when there are some.
 		/// </summary>
 		public RelatedFreightSoaWindow()
-			: this(new RelatedFreightSoaVM(), null)
 		{
+			InitializeComponent();
+			viewModel = new RelatedFreightSoaVM();
+			DataContext = viewModel;
 			Loaded += (sender, e) =>
 			{
 				viewModel.Init(Workbook, ActiveSheet, CpType, Contract, Notices);
+				if (!viewModel.BalancingItems.Any())
+					ShowCreateLayout();
 				WindowPosition.SetLocation(WindowPosition, this);
 			};
 		}
