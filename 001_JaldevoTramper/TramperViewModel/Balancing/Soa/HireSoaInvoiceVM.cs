@@ -497,8 +497,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void RebindOwnerExpense() => Refill(OwnerExpenseItems, Invoice.OwnerExpenses.Select(expense => new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = expense }));
 
         /// <summary>
-        /// Takes the bunkers on delivery (redelivery) from the delivery (redelivery) bunkers the statement's
-        /// operation workbooks hold in the store.
+        /// Takes the bunkers on delivery (redelivery) from the stored statements of the same operation
+        /// workbooks (the other charter party's statement of a relet): their quantities and prices.
         /// </summary>
         public void ImportBodBunker() => ImportBunker(BunkerBodDetail, true);
 
@@ -518,7 +518,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         /// <summary>
-        /// The bunker lines the store keeps for the statement's workbooks, on delivery or redelivery.
+        /// The delivery (redelivery) bunker lines of the other stored statements of the invoice's workbooks.
         /// </summary>
         private List<HireSoaBunkerPriceItem> ReadStoredBunkers(bool isDelivery)
         {
@@ -526,7 +526,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             return BalancingRecords.HireSoas
                 .All(soa => soa.SoaId != Data.SoaId && workbookIds.Contains(soa.OperationWorkbookId))
                 .SelectMany(soa => soa.Invoices)
-                .SelectMany(invoice => isDelivery ? invoice.BorBunkers : invoice.BodBunkers)
+                .SelectMany(invoice => isDelivery ? invoice.BodBunkers : invoice.BorBunkers)
                 .Select(bunker => new HireSoaBunkerPriceItem { BunkerName = bunker.BunkerName, Quantity = bunker.Quantity, UnitPrice = bunker.UnitPrice })
                 .ToList();
         }
