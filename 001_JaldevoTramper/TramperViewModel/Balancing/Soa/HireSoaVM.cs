@@ -139,6 +139,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             var invoiceVM = new HireSoaInvoiceVM(invoice);
             invoiceVM.Data.IsManagementCompany = Soa.IsManagementCompany;
+            invoiceVM.Data.SoaId = Soa.SoaId;
             invoiceVM.Modified += InvoiceVM_Modified;
             invoiceVM.RecentRemarks = () => InvoiceList.Where(other => other != invoiceVM).Select(other => other.Remark).LastOrDefault(remark => !string.IsNullOrEmpty(remark));
             return invoiceVM;
@@ -169,6 +170,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             // A new statement takes an id no balancing of any kind holds, as the windows find balancings by id.
             Soa.SoaId ??= BalancingRecords.NewId();
             Soa.SoaId = BalancingRecords.HireSoas.Save(Soa, Soa.SoaId, folderIdForSaveNew);
+            foreach (var invoiceVM in InvoiceList)
+                invoiceVM.Data.SoaId = Soa.SoaId;
             isModified = false;
             IsSaving = false;
             OnPropertyChanged(string.Empty);
