@@ -256,6 +256,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             foreach (var shipment in Shipments)
             {
                 var quantity = shipment.Freight.Quantity ?? shipment.Cargo.Quantity;
+                shipment.Quantity.Amount = quantity;
                 var freight = (shipment.Freight.UnitFreight ?? 0) * (quantity ?? 0);
                 var deadFreight = (shipment.DeadFreight.UnitFreight ?? shipment.Freight.UnitFreight ?? 0) * (shipment.DeadFreight.Quantity ?? 0);
                 if (freight != 0)
