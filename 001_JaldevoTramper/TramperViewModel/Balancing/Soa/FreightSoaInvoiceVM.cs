@@ -121,7 +121,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ApplyVesselId(int? vesselId) => Change(() =>
         {
             Soa.VesselId = vesselId;
-            var vessel = vesselId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("Vessel").Get(vesselId.Value) : null;
+            var vessel = vesselId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("VesselData").Get(vesselId.Value) : null;
             if (vessel != null)
                 Soa.Vessel = new VesselItem { Id = vesselId.Value, Name = vessel.Name };
         });
@@ -256,6 +256,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             foreach (var shipment in Shipments)
             {
                 var quantity = shipment.Freight.Quantity ?? shipment.Cargo.Quantity;
+                shipment.Quantity.Amount = quantity;
                 var freight = (shipment.Freight.UnitFreight ?? 0) * (quantity ?? 0);
                 var deadFreight = (shipment.DeadFreight.UnitFreight ?? shipment.Freight.UnitFreight ?? 0) * (shipment.DeadFreight.Quantity ?? 0);
                 if (freight != 0)

@@ -321,10 +321,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 lines.Add((HireSoaInvoiceViewType.OwnerExpense, other.Item ?? "Owner's expense", 0, OtherAmount(other).Value, other));
 
             double ownerExpense = 0;
-            foreach (var expense in invoice.OwnerExpenses.Where(expense => expense.Amount.HasValue))
+            foreach (var expense in invoice.OwnerExpenses.Where(expense => expense.IsApply && expense.Amount.HasValue))
             {
                 ownerExpense += expense.Amount.Value;
                 lines.Add((HireSoaInvoiceViewType.OwnerExpense, $"Owner's expense {expense.Item}", 0, expense.Amount.Value, expense));
+                vat -= expense.Amount.Value * Percent(expense.VatRate);
             }
             if (ownerExpense != 0 && invoice.OwnerExpenseOutlayCommissionRate is double outlayRate)
             {
@@ -496,8 +497,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void RebindOwnerExpense() => Refill(OwnerExpenseItems, Invoice.OwnerExpenses.Select(expense => new HireSoaOwnerExpenseViewItem { DbHireSoaOwnerExpense = expense }));
 
         /// <summary>
-        /// Takes the bunkers on delivery (redelivery) from the delivery (redelivery) bunkers the statement's
-        /// operation workbooks hold in the store.
+        /// Takes the bunkers on delivery (redelivery) from the stored statements of the same operation
+        /// workbooks (the other charter party's statement of a relet): their quantities and prices.
         /// </summary>
         public void ImportBodBunker() => ImportBunker(BunkerBodDetail, true);
 
@@ -517,15 +518,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         /// <summary>
-        /// The bunker lines the store keeps for the statement's workbooks, on delivery or redelivery.
+        /// The delivery (redelivery) bunker lines of the other stored statements of the invoice's workbooks.
         /// </summary>
         private List<HireSoaBunkerPriceItem> ReadStoredBunkers(bool isDelivery)
         {
             var workbookIds = Invoice.Workbooks.Select(workbook => workbook.OperationWorkbookId).Where(id => id.HasValue).ToList();
-            return Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Types.Balancing.Soa.HireSoa>("HireSoa")
+            return BalancingRecords.HireSoas
                 .All(soa => soa.SoaId != Data.SoaId && workbookIds.Contains(soa.OperationWorkbookId))
                 .SelectMany(soa => soa.Invoices)
-                .SelectMany(invoice => isDelivery ? invoice.BorBunkers : invoice.BodBunkers)
+                .SelectMany(invoice => isDelivery ? invoice.BodBunkers : invoice.BorBunkers)
                 .Select(bunker => new HireSoaBunkerPriceItem { BunkerName = bunker.BunkerName, Quantity = bunker.Quantity, UnitPrice = bunker.UnitPrice })
                 .ToList();
         }
@@ -708,7 +709,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ChangeVessel(int? vesselId) => Change(() =>
         {
             Invoice.VesselId = vesselId;
-            Invoice.Vessel = (vesselId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("Vessel").Get(vesselId.Value) : null)
+            Invoice.Vessel = (vesselId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("VesselData").Get(vesselId.Value) : null)
                 ?? new VesselData { Id = vesselId ?? 0 };
         });
 
@@ -764,19 +765,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void BodOnExecutionBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
 
-        public void BodOnExecutionUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => Recalculate();
+        public void BodOnExecutionUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitType = unitType);
 
         public void BodUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitPrice = unitPrice);
 
         public void OnBorBunkerTypeChanged(int rowHandle, BunkerType? bunkerType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
 
-        public void OnBorBunkerUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => Recalculate();
+        public void OnBorBunkerUnitTypeChanged(int rowHandle, UnitType? unitType, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitType = unitType);
 
         public void OnBorBunkerUnitPriceChanged(int rowHandle, double? unitPrice, bool isBod) => ChangeBunker(isBod ? BunkerBodDetail : BunkerBorDetail, rowHandle, bunker => bunker.UnitPrice = unitPrice);
 
         public void OnConsumableBunkerTypeChanged(int rowHandle, BunkerType? bunkerType) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.BunkerName = bunkerType?.ToString());
 
-        public void OnConsumableBunkerUnitTypeChanged(int rowHandle, UnitType? unitType) => Recalculate();
+        public void OnConsumableBunkerUnitTypeChanged(int rowHandle, UnitType? unitType) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.UnitType = unitType);
 
         public void OnConsumableBunkerUnitPriceChanged(int rowHandle, double? unitPrice) => ChangeBunker(OnHandBunkerItems, rowHandle, bunker => bunker.UnitPrice = unitPrice);
 
@@ -804,6 +805,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             bunkers.Insert(rowIndex < 0 || rowIndex >= bunkers.Count ? bunkers.Count : rowIndex + 1, new Types.Balancing.HireSoa.HireSoaOffHireBunker());
         });
 
+        /// <summary>
+        /// Puts the off-hire entry confirmed in its window into the invoice, in place of the entry of the same id.
+        /// </summary>
+        public void ApplyOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire) => Change(() =>
+        {
+            var row = OffHireItems.OfType<HireSoaOffHireViewItem>().FirstOrDefault(item => item.OffHire.Id == offHire.Id);
+            if (row != null)
+                OffHireItems[OffHireItems.IndexOf(row)] = new HireSoaOffHireViewItem { OffHire = offHire };
+            else
+                OffHireItems.Add(new HireSoaOffHireViewItem { OffHire = offHire });
+            offHire.SoaInfo.IsAdded = true;
+        });
+
         public void RemoveOffHire(Types.Balancing.HireSoa.HireSoaOffHire offHire) => Change(() =>
         {
             var row = OffHireItems.OfType<HireSoaOffHireViewItem>().FirstOrDefault(item => item.OffHire == offHire);
@@ -828,13 +842,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ChangeOwnerExpenseAccount(HireSoaOwnerExpenseViewItem group, int index, int? accountId, string accountName) => EditOwnerExpenseAccount(group, index, accountId, accountName);
 
         /// <summary>
-        /// An owner expense left out counts no more: it is taken off the invoice's expenses.
+        /// An owner expense left out counts no more in the invoice.
         /// </summary>
         public void ChangeOwnerExpenseIsApply(HireSoaOwnerExpenseViewItem group, int index, bool isApply) => Change(() =>
         {
             var expense = (group ?? Row<HireSoaOwnerExpenseViewItem>(OwnerExpenseItems, index))?.Expense;
             if (expense != null)
-                expense.WorkingStatus = isApply ? (int?)null : 0;
+                expense.IsApply = isApply;
         });
 
         public void EditPort(int index, IPort port) => Change(() =>

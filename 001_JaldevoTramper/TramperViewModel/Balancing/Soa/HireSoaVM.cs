@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.App.Data;
-using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 
@@ -23,11 +22,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public event EventHandler EditableChanged;
 
         public event Action<string> SoaClosingRequestReceived;
-
-        /// <summary>
-        /// The store of hire statements.
-        /// </summary>
-        public static RecordStore<Types.Balancing.Soa.HireSoa> Store => ServerStore.Records<Types.Balancing.Soa.HireSoa>("HireSoa");
 
         public Types.Balancing.Soa.HireSoa Soa { get; private set; } = new Types.Balancing.Soa.HireSoa();
 
@@ -101,7 +95,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void SetId(int soaId, int? invoiceId, WorkbookOpenType openType)
         {
             IsLoading = true;
-            Soa = Store.Get(soaId) ?? new Types.Balancing.Soa.HireSoa { SoaId = soaId };
+            Soa = BalancingRecords.HireSoas.Get(soaId) ?? new Types.Balancing.Soa.HireSoa { SoaId = soaId };
             Soa.SoaId = soaId;
             if (Soa.Invoices.Count == 0 && Soa.Invoice != null)
                 Soa.Invoices.Add(Soa.Invoice);
@@ -145,6 +139,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             var invoiceVM = new HireSoaInvoiceVM(invoice);
             invoiceVM.Data.IsManagementCompany = Soa.IsManagementCompany;
+            invoiceVM.Data.SoaId = Soa.SoaId;
             invoiceVM.Modified += InvoiceVM_Modified;
             invoiceVM.RecentRemarks = () => InvoiceList.Where(other => other != invoiceVM).Select(other => other.Remark).LastOrDefault(remark => !string.IsNullOrEmpty(remark));
             return invoiceVM;
@@ -172,8 +167,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Soa.Invoices.Clear();
             Soa.Invoices.AddRange(InvoiceList.Select(invoice => invoice.Invoice));
             Soa.Invoice = Soa.Invoices.LastOrDefault() ?? new HireSoaInvoice();
-            Soa.SoaId = Store.Save(Soa, Soa.SoaId ?? BalancingRecords.NewId(), folderIdForSaveNew);
-            Store.Save(Soa, Soa.SoaId);
+            // A new statement takes an id no balancing of any kind holds, as the windows find balancings by id.
+            Soa.SoaId ??= BalancingRecords.NewId();
+            Soa.SoaId = BalancingRecords.HireSoas.Save(Soa, Soa.SoaId, folderIdForSaveNew);
+            foreach (var invoiceVM in InvoiceList)
+                invoiceVM.Data.SoaId = Soa.SoaId;
             isModified = false;
             IsSaving = false;
             OnPropertyChanged(string.Empty);
@@ -186,7 +184,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public List<(int, Result<int>)> Delete()
         {
-            var deleted = Soa.SoaId is int soaId && Store.Delete(soaId);
+            var deleted = Soa.SoaId is int soaId && BalancingRecords.HireSoas.Delete(soaId);
             var results = InvoiceList.Where(invoice => invoice.Invoice?.InvoiceId != null)
                 .Select(invoice => (invoice.Invoice.InvoiceId.Value, deleted ? new Result<int>(invoice.Invoice.InvoiceId.Value) : new Result<int>("The statement is not stored."))).ToList();
             if (deleted)
@@ -325,14 +323,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         /// <summary>
-        /// Marks invalid the invoices without a name or with an unset period end before its start.
+        /// Marks invalid the invoices whose period, or one of whose hire lines, ends before it starts.
         /// </summary>
         public void RefreshInvalidData()
         {
             foreach (var invoiceVM in InvoiceList)
             {
                 var invoice = invoiceVM.Invoice;
-                invoiceVM.IsInvalid = string.IsNullOrEmpty(invoice.InvoiceName) || (invoice.PeriodFrom > invoice.PeriodTo);
+                invoiceVM.IsInvalid = invoice.PeriodFrom > invoice.PeriodTo || invoice.Hire.Items.Any(item => item.Duration < 0);
                 if (invoiceVM.IsInvalid && invoice.Status == InvoiceStatus.Draft)
                     invoice.Status = InvoiceStatus.NotReleased;
                 else if (!invoiceVM.IsInvalid && invoice.Status == InvoiceStatus.NotReleased)
