@@ -9,14 +9,14 @@ namespace Jaldevo.Tramper.Stubs.TramperServer
 {
     public class RecordStore<T> where T : class
     {
-        private readonly string path;
-        private readonly object gate = new object();
-        private RecordFile file;
+        private readonly KindFile kindFile;
 
-        internal RecordStore(string path)
+        internal RecordStore(KindFile kindFile)
         {
-            this.path = path;
+            this.kindFile = kindFile;
         }
+
+        private object gate => kindFile;
 
         /// <summary>
         /// Saves the record under its id; without an id (null or 0, or one the store does not hold
@@ -34,7 +34,7 @@ namespace Jaldevo.Tramper.Stubs.TramperServer
                 var entry = id > 0 ? entries.Records.FirstOrDefault(r => r.Id == id) : null;
                 if (entry == null)
                 {
-                    entry = new RecordEntry { Id = id > 0 ? id.Value : entries.NextId, FolderId = folderId };
+                    entry = new KindFile.Entry { Id = id > 0 ? id.Value : entries.NextId, FolderId = folderId };
                     entries.NextId = Math.Max(entries.NextId, entry.Id + 1);
                     entries.Records.Add(entry);
                 }
@@ -82,7 +82,7 @@ namespace Jaldevo.Tramper.Stubs.TramperServer
         public List<StoredRecord<T>> List(int? folderId = null, string searchText = null, Func<T, bool> where = null,
             Func<StoredRecord<T>, object> orderBy = null, bool descending = false, int page = 1, int pageSize = int.MaxValue)
         {
-            List<RecordEntry> entries;
+            List<KindFile.Entry> entries;
             lock (gate)
                 entries = Load().Records.ToList();
 
@@ -131,7 +131,7 @@ namespace Jaldevo.Tramper.Stubs.TramperServer
                 if (entry == null)
                     return null;
 
-                var copy = new RecordEntry { Id = entries.NextId++, FolderId = folderId, Saved = DateTime.Now, Json = entry.Json };
+                var copy = new KindFile.Entry { Id = entries.NextId++, FolderId = folderId, Saved = DateTime.Now, Json = entry.Json };
                 entries.Records.Add(copy);
                 Write();
                 return copy.Id;
@@ -149,34 +149,16 @@ namespace Jaldevo.Tramper.Stubs.TramperServer
             }
         }
 
-        private RecordFile Load() => file ?? (file = ServerStore.ReadFile<RecordFile>(path));
+        private KindFile.Content Load() => kindFile.Load();
 
-        private void Write() => ServerStore.WriteFile(path, file);
+        private void Write() => kindFile.Write();
 
-        private static StoredRecord<T> ToRecord(RecordEntry entry) => new StoredRecord<T>
+        private static StoredRecord<T> ToRecord(KindFile.Entry entry) => new StoredRecord<T>
         {
             Id = entry.Id,
             FolderId = entry.FolderId,
             Saved = entry.Saved,
             Value = JsonConvert.DeserializeObject<T>(entry.Json, ServerStore.JsonSettings)
         };
-
-        private class RecordFile
-        {
-            public int NextId { get; set; } = 1;
-
-            public List<RecordEntry> Records { get; set; } = new List<RecordEntry>();
-        }
-
-        private class RecordEntry
-        {
-            public int Id { get; set; }
-
-            public int? FolderId { get; set; }
-
-            public DateTime Saved { get; set; }
-
-            public string Json { get; set; }
-        }
     }
 }

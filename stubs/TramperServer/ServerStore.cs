@@ -48,7 +48,8 @@ namespace Jaldevo.Tramper.Stubs.TramperServer
         /// The records of one kind (an estimation workbook, a contract, a vessel ...).
         /// </summary>
         public static RecordStore<T> Records<T>(string kind) where T : class
-            => (RecordStore<T>)stores.GetOrAdd(kind + "|" + typeof(T).FullName, _ => new RecordStore<T>(FilePath(kind)));
+            => (RecordStore<T>)stores.GetOrAdd(kind + "|" + typeof(T).FullName,
+                _ => new RecordStore<T>((KindFile)stores.GetOrAdd(kind, __ => new KindFile(FilePath(kind)))));
 
         /// <summary>
         /// The folders of one kind's list.
