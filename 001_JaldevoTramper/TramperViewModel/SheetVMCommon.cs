@@ -51,6 +51,13 @@ namespace Jaldevo.Tramper.ViewModel
 
         public int? ItemId => (this as ISheetVM)?.SheetId;
 
+        /// <summary>
+        /// The sheet's name and the profit its figures give, as the workbook's profit list shows them.
+        /// </summary>
+        public string SheetName => (this as ISheetVM)?.Name;
+
+        public double? Profit => (double?)Jaldevo.Tramper.Types.SheetResult.GetProfit((this as ISheetVM)?.Sheet);
+
         public event System.EventHandler DistanceRequested;
 
         public void RequestDistanceUsingPort() => DistanceRequested?.Invoke(this, System.EventArgs.Empty);

@@ -393,9 +393,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Tells the bindings that every value of the workbook may have changed.
+        /// Works the sheets' results out again (values may have been put into them from outside,
+        /// as the workbook control's apply does) and tells the bindings that every value of the
+        /// workbook may have changed.
         /// </summary>
-        public void Refresh() => OnPropertyChanged(string.Empty);
+        public void Refresh()
+        {
+            foreach (var sheetVM in SheetVMs)
+                CalculateSheet(sheetVM);
+            OnPropertyChanged(string.Empty);
+        }
 
         /// <summary>
         /// The id of the active sheet.
@@ -409,11 +416,49 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public SheetType? LoadedContractSheetType { get; private set; }
 
+        /// <summary>
+        /// Loads the contract into the active sheet when it is of the sheet type, else into a new
+        /// sheet of that type: the sheet takes the contract, its index, its vessel and its title.
+        /// </summary>
         public void LoadContractBy(SheetType sheetType, Types.Contract.IContract contract)
         {
             LoadedContractSheetType = sheetType;
             LoadedContract = contract;
             IsLoadContract = true;
+            var type = sheetType switch
+            {
+                SheetType.VoyageSheet or SheetType.VoyageCharter => SheetType.Voyage,
+                SheetType.CargoReletSheet or SheetType.Relet => SheetType.CargoRelet,
+                SheetType.TimeChalter or SheetType.TcEstimate => SheetType.TimeCharter,
+                _ => sheetType,
+            };
+            if (ActiveSheet?.Type != type)
+                InsertSheet(SheetVMs.Count, type);
+            if (ActiveSheet?.Sheet is ISheet sheet && contract != null)
+            {
+                ActiveSheet.Contract = contract;
+                sheet.Contract = contract;
+                if (contract.ContractIndex is int index && !sheet.ContractIndices.Contains(index))
+                    sheet.ContractIndices.Add(index);
+                switch (ActiveSheet)
+                {
+                    case VoyageVM voyageVM:
+                        voyageVM.Name ??= contract.Title;
+                        if (contract.VesselInfo != null)
+                            voyageVM.UpdateVessel(contract.VesselInfo);
+                        break;
+                    case CargoReletVM cargoReletVM:
+                        cargoReletVM.Name ??= contract.Title;
+                        break;
+                    case TimeCharterVM timeCharterVM:
+                        timeCharterVM.Name ??= contract.Title;
+                        timeCharterVM.Estimation.VesselData ??= contract.VesselInfo;
+                        break;
+                }
+                Calculate();
+            }
+            IsModified = true;
+            IsLoadContract = false;
         }
 
         /// <summary>
