@@ -35,10 +35,15 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: a port rotation
+        /// (two ports at least), a cargo with quantity, a freight on both charter parties.
         /// </summary>
         public void Validate()
         {
+            var cargos = CargoSection.Cargos.Where(cargo => cargo != null).ToList();
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.VOYAGEUNIT, PortSection.Ports.Count(port => port != null) < 2),
+                (SheetStatus.FREIGHTINFO, !cargos.Any(cargo => cargo.Quantity > 0) || cargos.Any(cargo => cargo.HeadCp.Freight == null || cargo.SubCp.Freight == null)));
         }
 
         public SheetType SheetType => SheetType.CargoRelet;

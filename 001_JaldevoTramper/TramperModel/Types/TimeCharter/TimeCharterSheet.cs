@@ -37,10 +37,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: the head charter
+        /// party's duration, the daily hire of both charter parties, a unit price for each bunker row.
         /// </summary>
         public void Validate()
         {
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.CALCINFO, HeadCp.Duration == null),
+                (SheetStatus.CHARTERAGECOST, HeadCp.Hire.Rate == null || SubCp.Hire.Rate == null),
+                (SheetStatus.BUNKERITEM, Items.Any(row => !row.IsDummy && row.UnitPrice?.Value == null)));
         }
 
         public SheetType SheetType => SheetType.TimeCharter;

@@ -46,10 +46,19 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: a port rotation
+        /// (two ports at least), a cargo with quantity and freight, a speed for each sea passage,
+        /// a unit price for each bunker row.
         /// </summary>
         public void Validate()
         {
+            var ports = System.Linq.Enumerable.ToList(GetActivePorts());
+            var speeds = VesselSection.VesselSpeeds.GetSpeedData(VesselSection.SpeedType);
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.VOYAGEUNIT, ports.Count < 2),
+                (SheetStatus.FREIGHTINFO, !System.Linq.Enumerable.Any(CargoSection.Cargos, cargo => cargo?.Quantity > 0 && cargo.Freight != null)),
+                (SheetStatus.CALCINFO, System.Linq.Enumerable.Any(ports, port => (port.Distance ?? port.SailDistance) > 0 && !(port.Speed > 0) && !((port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed) > 0))),
+                (SheetStatus.BUNKERITEM, System.Linq.Enumerable.Any(Items, row => !row.IsDummy && row.UnitPrice?.Value == null)));
         }
 
         /// <summary>
@@ -75,9 +84,13 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object CloneProperties() => MemberwiseClone();
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so it is always valid.
+        /// Whether the sheet lacks nothing for its result (see <see cref="Validate" />).
         /// </summary>
-        public bool IsValid() => true;
+        public bool IsValid()
+        {
+            Validate();
+            return SheetStatusChecks.IsValid(SheetStatus);
+        }
 
         /// <summary>
         /// Whether emissions are applied to the sheet.
