@@ -37,7 +37,8 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
         public void ShowItem(int? bunkerId)
         {
-            Bunker = new BlendedBunker { Id = bunkerId };
+            Bunker = (bunkerId is int id ? BunkerStore.Records.Get(id) as BlendedBunker : null) ?? new BlendedBunker { Id = bunkerId };
+            Refresh();
         }
 
         public void ShowItem(BlendedBunker blendedBunker)
@@ -52,8 +53,14 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             Bunker = new BlendedBunker { Name = bunkerName };
         }
 
+        /// <summary>
+        /// Lists the single bunkers of the store to blend, those in the blend checked.
+        /// </summary>
         public void Refresh()
         {
+            BunkerList.Clear();
+            foreach (var item in BunkerStore.Items().Where(item => !item.IsBlended))
+                BunkerList.Add(new CheckableBunkerViewItem(item) { IsChecked = Bunker.Items.Any(blended => blended.BunkerId == item.Id) });
             OnPropertyChanged(nameof(BunkerList));
         }
 
@@ -99,14 +106,30 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         }
 
         /// <summary>
-        /// The formula calculation of the selected cells; its calculator is not in the repository, so nothing is computed.
+        /// The blend's formula over the selected cells: the rates of their rows, and their sum,
+        /// which a blend needs to make 100.
         /// </summary>
+        public string FormulaText { get; private set; }
+
         public void ShowFormulaCalculate(IEnumerable<object> selectedCells)
         {
+            var items = selectedCells.Select(cell => cell as BlendedBunkerItem
+                    ?? (cell is DevExpress.Xpf.Grid.GridCell gridCell && gridCell.RowHandle >= 0 && gridCell.RowHandle < Bunker.Items.Count ? Bunker.Items[gridCell.RowHandle] : null))
+                .Where(item => item != null).Distinct().ToList();
+            if (items.Count == 0)
+                items = Bunker.Items.ToList();
+            FormulaText = string.Join(" + ", items.Select(item => item.Rate.GetValueOrDefault().ToString(System.Globalization.CultureInfo.CurrentCulture)))
+                + " = " + items.Sum(item => item.Rate.GetValueOrDefault()).ToString(System.Globalization.CultureInfo.CurrentCulture);
+            OnPropertyChanged(nameof(FormulaText));
         }
 
+        /// <summary>
+        /// Saves the blended bunker in the bunker store; a new one gets its id.
+        /// </summary>
         public void Save()
         {
+            Bunker.Id = BunkerStore.Save(Bunker, Bunker.Id);
+            OnPropertyChanged(nameof(Bunker));
         }
 
         public void Dispose()

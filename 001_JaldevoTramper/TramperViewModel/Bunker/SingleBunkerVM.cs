@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 {
     /// <summary>
     /// A bunker of one fuel, as its window edits it: on its own, or as a bunker of a sheet.
-    /// The bunker master is kept by the server, which is not part of this repository: a bunker is not read from it and saving keeps it here.
+    /// The bunker is read from and saved to the bunker store.
     /// </summary>
     public class SingleBunkerVM : ObservableData
     {
@@ -53,7 +53,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
         public void InitializeForScreen(int? bunkerId)
         {
-            Bunker = new SingleBunker { Id = bunkerId };
+            Bunker = (bunkerId is int id ? BunkerStore.Records.Get(id) as SingleBunker : null) ?? new SingleBunker { Id = bunkerId };
         }
 
         public void InitializeForSheetWindow(string bunkerName)
@@ -68,10 +68,13 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             Bunker = bunker;
         }
 
+
         /// <summary>
-        /// Whether another bunker of the sheet already has the name; without a sheet there is none to compare with.
+        /// Whether another bunker already has the name: a bunker of the sheet (when the window is
+        /// on one), else a stored bunker.
         /// </summary>
-        public bool SheetBunkerIsAlreadyExist(string name, int? bunkerId) => false;
+        public bool SheetBunkerIsAlreadyExist(string name, int? bunkerId) =>
+            Sheet != null ? BunkerItem.GetFromSheet(Sheet, name) != null && name != Bunker.Name : BunkerStore.NameExists(name, bunkerId);
 
         /// <summary>
         /// Takes the name and revision of <paramref name="referenceBunker" /> for this bunker.
@@ -87,8 +90,13 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             OnPropertyChanged(nameof(Bunker));
         }
 
+        /// <summary>
+        /// Saves the bunker in the bunker store; a new one gets its id.
+        /// </summary>
         public void Save()
         {
+            Bunker.Id = BunkerStore.Save(Bunker, Bunker.Id);
+            OnPropertyChanged(nameof(Bunker));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.Bunker
@@ -20,9 +21,22 @@ namespace Jaldevo.Tramper.Types.Bunker
         public BunkerBlendType Type { get => BlendType; set => BlendType = value; }
 
         /// <summary>
-        /// The bunker of <paramref name="sheet" /> named <paramref name="bunkerName" />; a sheet keeps no bunker list here, so there is none.
+        /// The bunker of <paramref name="sheet" /> named <paramref name="bunkerName" /> (a bunker type
+        /// the sheet's bunker rows or prices use): the stored bunker of that name, else one for the
+        /// sheet's bunker; null when the sheet uses no bunker of the name.
         /// </summary>
-        public static BunkerItem GetFromSheet(object sheet, string bunkerName) => null;
+        public static BunkerItem GetFromSheet(object sheet, string bunkerName)
+        {
+            System.Collections.Generic.IEnumerable<Jaldevo.Types.BunkerType> types = sheet switch
+            {
+                Voyage.VoyageSheet voyage => voyage.Items.Select(row => row.BunkerType).Concat(voyage.UsedBunkerTypes).Concat(voyage.BunkerExpense.BunkerPrices.Items.Select(price => price.BunkerType)),
+                TimeCharter.TimeCharterSheet timeCharter => timeCharter.Items.Select(row => row.BunkerType).Concat(timeCharter.UsedBunkerTypes).Concat(timeCharter.BunkerExpense.BunkerPrices.Items.Select(price => price.BunkerType)),
+                _ => Enumerable.Empty<Jaldevo.Types.BunkerType>(),
+            };
+            if (bunkerName == null || !types.Any(type => type.ToString() == bunkerName))
+                return null;
+            return BunkerStore.Find(bunkerName) ?? new BunkerItem { Name = bunkerName, BunkerName = bunkerName, BlendType = BunkerBlendType.SingleBunker };
+        }
 
         public bool IsBlended => BlendType == BunkerBlendType.Blended || BlendType == BunkerBlendType.BlendedBunker;
 
