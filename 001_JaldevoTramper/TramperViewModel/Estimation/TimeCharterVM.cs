@@ -318,9 +318,20 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The editors show the bunker prices the sheet holds again.
+        /// The bunker rows take again the unit prices the sheet holds, and the result is worked
+        /// out with them.
         /// </summary>
-        public void RestoreBunkerPrices() => OnPropertyChanged(nameof(BunkerSection));
+        public void RestoreBunkerPrices()
+        {
+            foreach (var row in Estimation.Items)
+            {
+                var price = Estimation.BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == row.BunkerType);
+                if (price != null)
+                    row.UnitPrice = new Jaldevo.Tramper.Types.Currency.CurrencyData(price.UnitPrice);
+            }
+            SheetResult.Calculate(Estimation);
+            OnPropertyChanged(nameof(BunkerSection));
+        }
 
         public void ChangeBunkerUnitPrice(BunkerType bunkerType)
         {
@@ -540,7 +551,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// <summary>
         /// Tells the views bound to the sheet, such as the analyzer's charts, to read its data again.
         /// </summary>
-        public void LoadChartData() => OnPropertyChanged(nameof(Estimation));
+        public void LoadChartData()
+        {
+            SheetResult.Calculate(Estimation);
+            OnPropertyChanged(nameof(Estimation));
+        }
 
         /// <summary>
         /// The head charter party's duration, whose start is the time charter's commence date.

@@ -528,9 +528,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public VoyageLaytime Laytime => new VoyageLaytime(VoyageSheet);
 
         /// <summary>
-        /// Tells the views that the laytime is to be read again from the sheet.
+        /// Works the sheet's result out again and tells the views that the laytime (worked out
+        /// from the sheet when read) is to be read again.
         /// </summary>
-        public void UpdateLaytime() => OnPropertyChanged(nameof(Laytime));
+        public void UpdateLaytime()
+        {
+            Calculate();
+            OnPropertyChanged(nameof(Laytime));
+        }
 
         /// <summary>
         /// The name of the schedule template the operation is started from.

@@ -19,6 +19,10 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             Sheet = sheet;
             Workbook = workbook;
             IsReadOnly = isReadOnly;
+            Rotation.IsReadOnly = isReadOnly;
+            foreach (var item in sheet.OutPortSection.Rotation.Items)
+                Rotation.Items.Add(new TimeCharterOutPortRotationItemVM((TimeCharterOutPortRotationItem)item.Clone(), isReadOnly));
+            Rotation.SelectedItem = Rotation.Items.Count > 0 ? Rotation.Items[0] : null;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -75,8 +79,16 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             set => IsAllChecked = !value;
         }
 
+        /// <summary>
+        /// Takes the edited rotations into the sheet: its rotations, and its ports (those of each
+        /// rotation in turn).
+        /// </summary>
         public void Submit()
         {
+            var section = Sheet.OutPortSection;
+            section.Rotation.Items = new System.Collections.ObjectModel.ObservableCollection<TimeCharterOutPortRotationItem>(System.Linq.Enumerable.Select(Rotation.Items, item => item.Item));
+            section.Items = new System.Collections.ObjectModel.ObservableCollection<TimeCharterOutPortItem>(System.Linq.Enumerable.SelectMany(Rotation.Items, item => item.PortItems));
+            Updated?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
