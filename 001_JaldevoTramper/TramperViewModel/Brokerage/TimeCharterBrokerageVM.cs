@@ -23,6 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
             {
                 Items.Add(new TimeCharterBrokerageViewItem(commission) { Index = Items.Count });
             }
+            DoAfterCellValueChanged();
         }
 
         /// <summary>
@@ -55,10 +56,20 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         }
 
         /// <summary>
-        /// The rows hold what was typed; no total is kept beside them.
+        /// Works out the amount of each commission row given by rate (the charter party's hire over
+        /// its duration times the rate) and the total row (the sums of the rates and amounts).
         /// </summary>
         public void DoAfterCellValueChanged()
         {
+            var hire = Type.Hire.Rate.GetValueOrDefault() * Type.Duration.GetValueOrDefault();
+            var rows = Items.Where(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Normal).ToList();
+            foreach (var row in rows.Where(row => row.ManualRateType != TimeCharterBrokerageRateType.ManualTotal))
+                row.ManualAmount = row.Rate == null ? (double?)null : hire * row.Rate.Value / 100;
+            var total = Items.FirstOrDefault(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Total);
+            if (total == null)
+                Items.Add(total = new TimeCharterBrokerageViewItem(new Commission()) { ViewItemType = TimeCharterBrokerageViewItemType.Total, Index = Items.Count });
+            total.Rate = rows.Sum(row => row.Rate.GetValueOrDefault());
+            total.ManualAmount = rows.Sum(row => row.Amount.GetValueOrDefault());
         }
 
         public void ChangeUseMultiData(int rowHandle, bool useMulti)
