@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Jaldevo.Tramper.Types;
@@ -11,7 +12,20 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// </summary>
     public class TimeCharterAnalysisVM
     {
-        public TimeCharterSheet Sheet { get; set; }
+        private TimeCharterSheet sheet;
+
+        /// <summary>
+        /// The sheet analysed; setting it works the rows out.
+        /// </summary>
+        public TimeCharterSheet Sheet
+        {
+            get => sheet;
+            set
+            {
+                sheet = value;
+                Refresh();
+            }
+        }
 
         public VesselData VesselData { get; set; }
 
@@ -31,38 +45,129 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
 
+        public ObservableCollection<TimeCharterAnalysisViewItem> BunkerItems { get; } = new ObservableCollection<TimeCharterAnalysisViewItem>();
+
+        private const int Steps = 5;
+
         public Task ChangeDuration(double? duration)
         {
             SelectedDuration = duration;
+            Refresh();
             return Task.CompletedTask;
         }
 
-        public Task ChangeSubHireInterval(double interval) => SetInterval(SubHire, interval);
+        /// <summary>
+        /// Works the rows out from the sheet: each row steps the sub hire, the head hire and the
+        /// duration by their intervals; the hires over the duration, the bunker cost over the
+        /// duration at the sheet's cost a day, and the profit. The bunker rows step the bunker
+        /// cost of the duration by the bunker interval a day.
+        /// </summary>
+        public void Refresh()
+        {
+            Items.Clear();
+            BunkerItems.Clear();
+            if (Sheet == null)
+                return;
+            SheetResult.Calculate(Sheet);
+            var baseDuration = SelectedDuration ?? Sheet.HeadCp.Duration.GetValueOrDefault();
+            var bunkerCost = Sheet.BunkerExpense.BunkerPrices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
+            var bunkerPerDay = baseDuration > 0 ? bunkerCost / baseDuration : 0;
+            var otherIncome = Sheet.OtherData?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
+            var otherExpense = Sheet.OtherData?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
+            for (int step = -Steps; step <= Steps; step++)
+            {
+                var row = new TimeCharterAnalysisViewItem
+                {
+                    SubHire = Sheet.SubCp.Hire.Rate.GetValueOrDefault() + step * SubHire.Interval,
+                    HeadHire = Sheet.HeadCp.Hire.Rate.GetValueOrDefault() + step * HeadHire.Interval,
+                    Duration = System.Math.Max(0, baseDuration + step * Duration.Interval),
+                };
+                row.NetHireRevenue = row.SubHire * row.Duration;
+                row.NetHireExpense = row.HeadHire * row.Duration;
+                row.OperationRevenue = otherIncome;
+                row.OperationExpense = bunkerPerDay * row.Duration + otherExpense;
+                row.ProfitLoss = row.NetHireRevenue + row.OperationRevenue - row.NetHireExpense - row.OperationExpense;
+                Items.Add(row);
+            }
+            var profit = (double?)SheetResult.GetProfit(Sheet) ?? 0;
+            for (int step = -Steps; step <= Steps; step++)
+            {
+                var cost = System.Math.Max(0, (bunkerPerDay + step * Bunker.Interval) * baseDuration);
+                BunkerItems.Add(new TimeCharterAnalysisViewItem { BunkerDuration = baseDuration, BunkerTotalCost = cost, BunkerProfitLoss = profit + bunkerCost - cost });
+            }
+        }
 
-        public Task ChangeHeadHireInterval(double interval) => SetInterval(HeadHire, interval);
+        private TimeCharterAnalysisViewItem Row(int rowHandle) => rowHandle >= 0 && rowHandle < Items.Count ? Items[rowHandle] as TimeCharterAnalysisViewItem : null;
 
-        public Task ChangeDurationInterval(double interval) => SetInterval(Duration, interval);
+        public Task ChangeSubHireInterval(double interval)
+        {
+            SubHire.Interval = interval;
+            Refresh();
+            return Task.CompletedTask;
+        }
 
-        public Task ChangeBunkerInterval(double interval) => SetInterval(Bunker, interval);
+        public Task ChangeHeadHireInterval(double interval)
+        {
+            HeadHire.Interval = interval;
+            Refresh();
+            return Task.CompletedTask;
+        }
+
+        public Task ChangeDurationInterval(double interval)
+        {
+            Duration.Interval = interval;
+            Refresh();
+            return Task.CompletedTask;
+        }
+
+        public Task ChangeBunkerInterval(double interval)
+        {
+            Bunker.Interval = interval;
+            Refresh();
+            return Task.CompletedTask;
+        }
 
         /// <summary>
-        /// The sheet with the figures of the chosen row; the rows are worked out from the sheet, so
-        /// the sheet itself is handed back.
+        /// The sheet with the figure of the chosen row's column (sub hire, head hire, duration, or
+        /// the bunker quantities scaled to the row's cost); null without a row.
         /// </summary>
-        public TimeCharterSheet GetSubHireSheet(int rowHandle) => rowHandle >= 0 ? Sheet : null;
+        public TimeCharterSheet GetSubHireSheet(int rowHandle)
+        {
+            if (!(Row(rowHandle) is TimeCharterAnalysisViewItem row))
+                return null;
+            Sheet.SubCp.Hire.Rate = row.SubHire;
+            return Sheet;
+        }
 
-        public TimeCharterSheet GetHeadHireSheet(int rowHandle) => rowHandle >= 0 ? Sheet : null;
+        public TimeCharterSheet GetHeadHireSheet(int rowHandle)
+        {
+            if (!(Row(rowHandle) is TimeCharterAnalysisViewItem row))
+                return null;
+            Sheet.HeadCp.Hire.Rate = row.HeadHire;
+            return Sheet;
+        }
 
-        public TimeCharterSheet GetDurationSheet(int rowHandle) => rowHandle >= 0 ? Sheet : null;
+        public TimeCharterSheet GetDurationSheet(int rowHandle)
+        {
+            if (!(Row(rowHandle) is TimeCharterAnalysisViewItem row))
+                return null;
+            Sheet.HeadCp.Duration = row.Duration;
+            return Sheet;
+        }
 
-        public TimeCharterSheet GetBunkerSheet(int rowHandle) => rowHandle >= 0 ? Sheet : null;
+        public TimeCharterSheet GetBunkerSheet(int rowHandle)
+        {
+            if (rowHandle < 0 || rowHandle >= BunkerItems.Count)
+                return null;
+            var prices = Sheet.BunkerExpense.BunkerPrices.Items;
+            var cost = prices.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
+            var factor = cost > 0 ? BunkerItems[rowHandle].BunkerTotalCost / cost : 0;
+            foreach (var item in prices)
+                item.Quantity = item.Quantity * factor;
+            return Sheet;
+        }
 
         public TimeCharterSheet GetInteractiveSheet() => Sheet;
 
-        private static Task SetInterval(TimeCharterAnalysisSetting setting, double interval)
-        {
-            setting.Interval = interval;
-            return Task.CompletedTask;
-        }
     }
 }
