@@ -18,7 +18,7 @@ namespace Jaldevo.Tramper.ViewModel
             if (Sheet == null)
                 return true;
             Sheet.Validate();
-            return Sheet.SheetStatus == Jaldevo.Tramper.Types.SheetStatus.NONE;
+            return Jaldevo.Tramper.Types.SheetStatusChecks.IsValid(Sheet.SheetStatus);
         }
     }
 }

@@ -1,8 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows;
 using Jaldevo.App.Data;
+using Microsoft.Win32;
 
 namespace Jaldevo.Tramper.ViewModel
 {
@@ -74,8 +77,50 @@ namespace Jaldevo.Tramper.ViewModel
             IsReSignInMode = isReSignInMode;
         }
 
+        /// <summary>
+        /// Takes the ID, the password and the choices the user kept at the last sign-in.
+        /// </summary>
         public void WindowLoaded()
         {
+            using (var key = Registry.CurrentUser.OpenSubKey(SignInKey))
+            {
+                if (key == null)
+                    return;
+
+                IsSaveId = key.GetValue(nameof(IsSaveId)) is int saveId && saveId != 0;
+                IsSavePassword = key.GetValue(nameof(IsSavePassword)) is int savePassword && savePassword != 0;
+                IsAutoSignIn = key.GetValue(nameof(IsAutoSignIn)) is int autoSignIn && autoSignIn != 0;
+                IsSingleSignOnAutoSignIn = key.GetValue(nameof(IsSingleSignOnAutoSignIn)) is int ssoAutoSignIn && ssoAutoSignIn != 0;
+                if (IsSaveId)
+                    ID = key.GetValue(nameof(ID)) as string;
+                if (IsSavePassword && key.GetValue(nameof(Password)) is byte[] protectedPassword)
+                    Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(protectedPassword, null, DataProtectionScope.CurrentUser));
+            }
+        }
+
+        /// <summary>
+        /// The user's registry key of the sign-in choices.
+        /// </summary>
+        private static string SignInKey => System.IO.Path.Combine(Jaldevo.App.Global.Constants.Registry, "SignIn");
+
+        /// <summary>
+        /// Keeps the choices, and the ID and password where the user asked for them (the password
+        /// protected for the Windows user).
+        /// </summary>
+        private void SaveSignInChoices()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(SignInKey))
+            {
+                key.SetValue(nameof(IsSaveId), IsSaveId ? 1 : 0);
+                key.SetValue(nameof(IsSavePassword), IsSavePassword ? 1 : 0);
+                key.SetValue(nameof(IsAutoSignIn), IsAutoSignIn ? 1 : 0);
+                key.SetValue(nameof(IsSingleSignOnAutoSignIn), IsSingleSignOnAutoSignIn ? 1 : 0);
+                key.SetValue(nameof(ID), IsSaveId ? ID ?? string.Empty : string.Empty);
+                if (IsSavePassword)
+                    key.SetValue(nameof(Password), ProtectedData.Protect(Encoding.UTF8.GetBytes(Password ?? string.Empty), null, DataProtectionScope.CurrentUser), RegistryValueKind.Binary);
+                else
+                    key.DeleteValue(nameof(Password), false);
+            }
         }
 
         /// <summary>
@@ -85,10 +130,19 @@ namespace Jaldevo.Tramper.ViewModel
 
         /// <summary>
         /// Signs in with the token, or with the ID and password when there is none. The sign-in
-        /// server is not rebuilt, so its stand-in refuses every sign-in. On success the data is the
-        /// id of the two-factor verification to run, or null when none is needed.
+        /// server is not rebuilt: its stand-in lets a non-empty ID and password through with no
+        /// two-factor verification, and refuses an empty ID or password and every token. On
+        /// success the data is the id of the two-factor verification to run, or null when none is
+        /// needed.
         /// </summary>
-        public Result<string> SignIn(string tokenInfo) => new Result<string>(SignInRefusedMessage);
+        public Result<string> SignIn(string tokenInfo)
+        {
+            if (tokenInfo != null || string.IsNullOrEmpty(ID) || string.IsNullOrEmpty(Password))
+                return new Result<string>(SignInRefusedMessage);
+
+            SaveSignInChoices();
+            return new Result<string>(null, null);
+        }
 
         /// <summary>
         /// The licence server is not rebuilt; its stand-in grants no licence time.

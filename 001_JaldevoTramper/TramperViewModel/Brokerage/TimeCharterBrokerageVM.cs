@@ -23,6 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
             {
                 Items.Add(new TimeCharterBrokerageViewItem(commission) { Index = Items.Count });
             }
+            DoAfterCellValueChanged();
         }
 
         /// <summary>
@@ -55,10 +56,27 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         }
 
         /// <summary>
-        /// The rows hold what was typed; no total is kept beside them.
+        /// Works out the amount of each commission row given by rate (the gross hire, the charter
+        /// party's daily hire over its duration, times the rate; a row given as a total keeps what
+        /// was typed) and the total row (the sums of the rates and amounts).
         /// </summary>
         public void DoAfterCellValueChanged()
         {
+            var duration = Type?.Duration;
+            var grossHire = Type?.Hire.Rate * duration;
+            var rows = Items.Where(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Normal).ToList();
+            foreach (var row in rows)
+            {
+                row.Duration = duration;
+                row.GrossHire = grossHire;
+                if (row.ManualRateType != TimeCharterBrokerageRateType.ManualTotal)
+                    row.ManualAmount = row.Rate == null ? (double?)null : grossHire.GetValueOrDefault() * row.Rate.Value / 100;
+            }
+            var total = Items.FirstOrDefault(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Total);
+            if (total == null)
+                Items.Add(total = new TimeCharterBrokerageViewItem(new Commission()) { ViewItemType = TimeCharterBrokerageViewItemType.Total, Index = Items.Count });
+            total.Rate = rows.Sum(row => row.Rate.GetValueOrDefault());
+            total.ManualAmount = rows.Sum(row => row.Amount.GetValueOrDefault());
         }
 
         public void ChangeUseMultiData(int rowHandle, bool useMulti)
@@ -77,6 +95,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
             var newItem = new TimeCharterBrokerageViewItem(new Commission()) { IsChildRow = item.IsMultiRow || item.IsChildRow };
             Items.Insert(Items.IndexOf(item) + 1, newItem);
             Renumber();
+            DoAfterCellValueChanged();
         }
 
         public void RemoveItem(TimeCharterBrokerageViewItem item)

@@ -9,11 +9,16 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
     {
         public StatisticsOperationVM dcOperation { get; } = new StatisticsOperationVM();
 
+        public StatisticsVesselCiiVM dcVesselCii { get; } = new StatisticsVesselCiiVM();
+
+        public StatisticsVesselPerformanceVM dcVesselPerformance { get; } = new StatisticsVesselPerformanceVM();
+
         /// <summary>
         /// Refreshes every part of the statistics.
         /// </summary>
         public void InitializeAll()
         {
+            RefreshFolderOption();
             dcOperation.Refresh();
             OnPropertyChanged(string.Empty);
         }
@@ -23,7 +28,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         /// </summary>
         public void RefreshFolderOption()
         {
-            OnPropertyChanged(string.Empty);
+            dcOperation.RefreshFolders();
         }
 
         /// <summary>

@@ -150,7 +150,15 @@ namespace Jaldevo.Tramper.Windows
             Mouse.OverrideCursor = isSearching ? Cursors.Wait : null;
         }
 
-        private (string, int) FindServer() => FindNisServer();
+        /// <summary>
+        /// The address and port of the NIS server, as its answer to NisFinder's discovery request
+        /// gives them: the first address it lists.
+        /// </summary>
+        private (string, int) FindServer()
+        {
+            NisFinder.FindServerResponse response = NisFinder.FindServerIp.Send();
+            return (response.ipList.First(), response.port);
+        }
 
         private bool IsOpenedWorkbookWindow() => GetWorkbookWindows(true).Any();
 
@@ -246,13 +254,25 @@ namespace Jaldevo.Tramper.Windows
 
         internal Controls.Portal.Statistics.StatisticsControl StatisticsTabControl => GetStatisticsControl();
 
-        private VesselListControl GetVesselControl() => GetVesselListControl();
+        private VesselListControl GetVesselControl() => ShowListTab(GetVesselListControl());
 
-        private AccountListControl GetAddressBookControl() => GetAccountListControl();
+        private AccountListControl GetAddressBookControl() => ShowListTab(GetAccountListControl());
 
-        private PortDaListControl GetPortDaControl() => GetPortDaListControl();
+        private PortDaListControl GetPortDaControl() => ShowListTab(GetPortDaListControl());
 
-        private CargoListControl GetCargoControl() => GetCargoListControl();
+        private CargoListControl GetCargoControl() => ShowListTab(GetCargoListControl());
+
+        /// <summary>
+        /// A list the tools menu opens lives in its main tab: that tab is shown.
+        /// </summary>
+        private T ShowListTab<T>(T list) where T : FrameworkElement
+        {
+            if (list.Parent is BackstageTabItem tab)
+            {
+                bvMain.SelectedTab = tab;
+            }
+            return list;
+        }
 
         /// <summary>
         /// Builds the list of the selected main tab on its first selection, then refreshes the tab.
@@ -271,7 +291,8 @@ namespace Jaldevo.Tramper.Windows
             else if (tab == tiStatistics) GetStatisticsControl();
             else if (tab == tiVesselList || tab == mtiVessel) GetVesselListControl();
             else if (tab == tiPortDaList || tab == mtiPortDa) GetPortDaListControl();
-            BvMain_SelectedTabChanged(sender, e);
+            // On idle, so that the tab and the list just built are loaded when RefreshTab checks them.
+            InvokeOnIdle((s, args) => BvMain_SelectedTabChanged(sender, e));
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -286,6 +307,66 @@ namespace Jaldevo.Tramper.Windows
             InitializeNoticeManager();
             TryInitializeStartArgs();
         }
+
+        /// <summary>
+        /// Refreshes the list or page a main tab hosts; the estimation and operation lists run the
+        /// search a home page link asked for.
+        /// </summary>
+        private async Task RefreshPortalTab(object content, bool byTabChanging)
+        {
+            switch (content)
+            {
+                case ServerBasePortalMainControl serverMain: serverMain.Refresh(); break;
+                case FileBasePortalMainControl fileMain: fileMain.Refresh(); break;
+                case EstimationListControl estimationList: estimationList.Refresh(isSearchLinking); break;
+                case OperationListControl operationList: operationList.Refresh(isSearchLinking, searchLinkStep); break;
+                case ContractListControl contractList: contractList.Refresh(); break;
+                case CargoListControl cargoList: cargoList.Refresh(); break;
+                case AccountListControl accountList: accountList.Refresh(); break;
+                case VesselListControl vesselList: vesselList.Refresh(); break;
+                case PortDaListControl portDaList: portDaList.Refresh(); break;
+                case Controls.Portal.Balancing.BalancingListControl balancingList: balancingList.Refresh(); break;
+                case Controls.Portal.Statistics.StatisticsControl statistics: statistics.Refresh(); break;
+                case TramperSinglePromotionControl promotion: await promotion.Refresh(); break;
+            }
+        }
+
+        /// <summary>
+        /// Runs once the main page's data has loaded: the portal shows itself, hides its splash,
+        /// runs the start steps that follow the load and refreshes the selected tab.
+        /// </summary>
+        private void MainViewModel_LoadCompleted(object sender, EventArgs e)
+        {
+            // On idle, so that the Loaded handler that started the load has finished first.
+            InvokeOnIdle(async (s, args) =>
+            {
+                SetLoadingDecoratorVisible(false, true);
+                ShowAndActivatePortalWindow();
+                try
+                {
+                    ReloadTis();
+                    LoginTis();
+                    ClearSearchOption();
+                    TryCreateWorkbookIndexForNewUser();
+                    CheckNewAntiPiracyOption();
+                    TryUploadVesselForNewUser();
+                    // The portal opens on its home page; a tab already chosen is refreshed.
+                    if (bvMain.SelectedTab == null)
+                        bvMain.SelectedTab = tiHome;
+                    else
+                        await RefreshTab(bvMain.SelectedTab as BackstageTabItem);
+                }
+                catch (Exception ex)
+                {
+                    ShowUnhandledExceptionMessage(ex, new TramperDialogTheme());
+                }
+            });
+        }
+
+        /// <summary>
+        /// The information tab's file indexing button builds the workbook index.
+        /// </summary>
+        private void IcInformationControl_FileIndexingClick(object sender, EventArgs e) => CreateWorkbookIndex();
 
         private void PortalWindow_Activated(object sender, EventArgs e) => ActivateNoticeAlarm();
 

@@ -35,19 +35,15 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// Checks the sheet and keeps what it lacks in <see cref="SheetStatus" />: a route of at
-        /// least two ports, and cargo lines with quantity.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: a port rotation
+        /// (two ports at least), a cargo with quantity, a freight on both charter parties.
         /// </summary>
         public void Validate()
         {
-            var status = SheetStatus.NONE;
-            if (PortSection.Ports.Count < 2)
-                status |= SheetStatus.ROUTE;
-            if (CargoSection.Cargos.Count == 0)
-                status |= SheetStatus.CARGO_LINE_MISSING;
-            if (System.Linq.Enumerable.Any(CargoSection.Cargos, cargo => !(cargo.Quantity > 0)))
-                status |= SheetStatus.CARGO_QUANTITY_MISSING;
-            SheetStatus = status;
+            var cargos = CargoSection.Cargos.Where(cargo => cargo != null).ToList();
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.VOYAGEUNIT, PortSection.Ports.Count(port => port != null) < 2),
+                (SheetStatus.FREIGHTINFO, !cargos.Any(cargo => cargo.Quantity > 0) || cargos.Any(cargo => cargo.HeadCp.Freight == null || cargo.SubCp.Freight == null)));
         }
 
         public SheetType SheetType => SheetType.CargoRelet;

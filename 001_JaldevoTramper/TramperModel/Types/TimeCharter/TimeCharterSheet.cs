@@ -37,20 +37,15 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// Checks the sheet and keeps what it lacks in <see cref="SheetStatus" />: ports, and a
-        /// duration for each charter party that has an account.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: the head charter
+        /// party's duration, the daily hire of both charter parties, a unit price for each bunker row.
         /// </summary>
         public void Validate()
         {
-            var status = SheetStatus.NONE;
-            if (!System.Linq.Enumerable.Any(Port))
-                status |= SheetStatus.ROUTE;
-            foreach (var cp in new[] { HeadCp, SubCp })
-            {
-                if (cp.Account != null && cp.Duration == null && !cp.UseMultiDuration)
-                    status |= SheetStatus.CHARTERAGECOST;
-            }
-            SheetStatus = status;
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.CALCINFO, HeadCp.Duration == null),
+                (SheetStatus.CHARTERAGECOST, HeadCp.Hire.Rate == null || SubCp.Hire.Rate == null),
+                (SheetStatus.BUNKERITEM, Items.Any(row => !row.IsDummy && row.UnitPrice?.Value == null)));
         }
 
         public SheetType SheetType => SheetType.TimeCharter;

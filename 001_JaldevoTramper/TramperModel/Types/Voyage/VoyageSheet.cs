@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Collections.Generic;
 using Jaldevo.Types;
 
@@ -47,34 +46,19 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// Checks the sheet and keeps what it lacks in <see cref="SheetStatus" />: a route of at
-        /// least two named ports, cargo lines with quantity and freight, and for each port whose
-        /// operation laytime has lines, the commencement time and a demurrage rate.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: a port rotation
+        /// (two ports at least), a cargo with quantity and freight, a speed for each sea passage,
+        /// a unit price for each bunker row.
         /// </summary>
         public void Validate()
         {
-            var status = SheetStatus.NONE;
-            var ports = PortSection.Ports;
-            var cargoes = CargoSection.Cargos;
-            if (ports.Count < 2 || ports.Any(port => port.Port == null))
-                status |= SheetStatus.ROUTE;
-            if (cargoes.Count == 0)
-                status |= SheetStatus.CARGO_LINE_MISSING;
-            if (cargoes.Any(cargo => !(cargo.Quantity > 0)))
-                status |= SheetStatus.CARGO_QUANTITY_MISSING;
-            if (cargoes.Any(cargo => cargo.Freight == null))
-                status |= SheetStatus.FREIGHTINFO;
-            foreach (var port in ports)
-            {
-                var laytime = port.Laytime?.Operation?.Laytime;
-                if (laytime == null || laytime.LaytimeOpSof.TimeTableItems.Count == 0)
-                    continue;
-                if (laytime.LaytimeOpSof.CommencedDateTimeAtPort == null)
-                    status |= SheetStatus.STATEMENT_TIME_MISSING;
-                if (laytime.DemurrageRate == null && port.DailyDemurrageAmount == null)
-                    status |= SheetStatus.DEMURRAGE_RATE_MISSING;
-            }
-            SheetStatus = status;
+            var ports = System.Linq.Enumerable.ToList(GetActivePorts());
+            var speeds = VesselSection.VesselSpeeds.GetSpeedData(VesselSection.SpeedType);
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.VOYAGEUNIT, ports.Count < 2),
+                (SheetStatus.FREIGHTINFO, !System.Linq.Enumerable.Any(CargoSection.Cargos, cargo => cargo?.Quantity > 0 && cargo.Freight != null)),
+                (SheetStatus.CALCINFO, System.Linq.Enumerable.Any(ports, port => (port.Distance ?? port.SailDistance) > 0 && !(port.Speed > 0) && !((port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed) > 0))),
+                (SheetStatus.BUNKERITEM, System.Linq.Enumerable.Any(Items, row => !row.IsDummy && row.UnitPrice?.Value == null)));
         }
 
         /// <summary>
@@ -100,12 +84,12 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object CloneProperties() => MemberwiseClone();
 
         /// <summary>
-        /// Whether the sheet's check finds nothing missing.
+        /// Whether the sheet lacks nothing for its result (see <see cref="Validate" />).
         /// </summary>
         public bool IsValid()
         {
             Validate();
-            return SheetStatus == SheetStatus.NONE;
+            return SheetStatusChecks.IsValid(SheetStatus);
         }
 
         /// <summary>
@@ -333,5 +317,76 @@ namespace Jaldevo.Tramper.Types.Voyage
         public string SheetName { get; set; }
 
         public string DisplayString => SheetName;
+
+        /// <summary>
+        /// The ports of the rotation that are not deleted, in order.
+        /// </summary>
+        public IEnumerable<VoyagePortItem> GetActivePorts() =>
+            System.Linq.Enumerable.Where(PortSection.Ports, port => port != null && !port.IsDeleted);
+
+        /// <summary>
+        /// The days at sea to the port: its distance over its speed (or the vessel's laden or
+        /// ballast speed of the speed type), a day being 24 hours.
+        /// </summary>
+        public double GetSeaDays(VoyagePortItem port, SpeedType speedType)
+        {
+            var speeds = VesselSection.VesselSpeeds.GetSpeedData(speedType);
+            var speed = port.Speed ?? (port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed);
+            return speed > 0 ? (port.Distance ?? port.SailDistance ?? 0) / (speed * 24) : 0;
+        }
+
+        /// <summary>
+        /// The days in the port: idle and working.
+        /// </summary>
+        public double GetPortDays(VoyagePortItem port) => port.IdleDuration.GetValueOrDefault() + port.WorkDuration.GetValueOrDefault();
+
+        /// <summary>
+        /// The bunker types the vessel's consumption table burns at the speed type.
+        /// </summary>
+        public IEnumerable<BunkerType> GetConsumedBunkerTypes(SpeedType speedType) =>
+            System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(
+                System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType != null), item => item.BunkerType.Value));
+
+        /// <summary>
+        /// The bunker of the type burnt on the way to the port: the days at sea times the laden or
+        /// ballast consumption a day.
+        /// </summary>
+        public double GetSeaConsumption(VoyagePortItem port, BunkerType bunkerType, SpeedType speedType) =>
+            GetSeaDays(port, speedType) * System.Linq.Enumerable.Sum(
+                System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType == bunkerType),
+                item => (port.Laden ? item.Laden : item.Ballast).GetValueOrDefault());
+
+        /// <summary>
+        /// The bunker of the type burnt in the port: idle days times the idle consumption a day,
+        /// and working days times the working consumption a day.
+        /// </summary>
+        public double GetPortConsumption(VoyagePortItem port, BunkerType bunkerType, SpeedType speedType) =>
+            System.Linq.Enumerable.Sum(
+                System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType == bunkerType),
+                item => port.IdleDuration.GetValueOrDefault() * item.Idle.GetValueOrDefault() + port.WorkDuration.GetValueOrDefault() * item.Work.GetValueOrDefault());
+
+        /// <summary>
+        /// The unit price of the bunker type: that of its expense row, else the sheet's price.
+        /// </summary>
+        public double? GetBunkerUnitPrice(BunkerType bunkerType) =>
+            System.Linq.Enumerable.FirstOrDefault(Items, row => row.BunkerType == bunkerType && row.UnitPrice?.Value != null)?.UnitPrice.Value
+            ?? BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == bunkerType)?.UnitPrice?.Value;
+
+        /// <summary>
+        /// Takes the fuel and the speed/consumption data of the vessel section into the sheet: the
+        /// fuel is the first bunker type the vessel's consumption table burns, and each port gets
+        /// the vessel's speed/consumption items, as the bunker simulator reads them.
+        /// </summary>
+        public void ApplyVesselFuelData()
+        {
+            var fuel = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Select(
+                System.Linq.Enumerable.SelectMany(VesselSection.VesselConsumption.BunkerConsumptions.Values, items => items), item => item.BunkerType), type => type != null);
+            if (fuel != null)
+                FuelType = fuel.Value.ToString();
+            if (VesselSection.Consumptions.Count == 0)
+                return;
+            foreach (var port in PortSection.Ports)
+                port.SpeedDataFOCList = VesselSection.Consumptions;
+        }
     }
 }

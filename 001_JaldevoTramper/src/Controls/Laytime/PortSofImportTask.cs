@@ -1,13 +1,14 @@
-using System.Linq;
 using System;
+using System.Linq;
+using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.Controls.Laytime
 {
     /// <summary>
-    /// Imports the port's statement of facts into a laytime: the times the workbook's voyage sheets
-    /// keep for the laytime's port call (notice tendered, commenced, completed).
+    /// Imports the port's statement of facts, kept on the port call of the operation workbook's voyage
+    /// sheets, into a laytime's time table.
     /// </summary>
     public class PortSofImportTask
     {
@@ -35,22 +36,31 @@ namespace Jaldevo.Tramper.Controls.Laytime
         /// </summary>
         public void Start(Action imported)
         {
-            var portItem = OperationWorkbook?.Sheets
-                .Select(item => item.Sheet)
-                .OfType<Jaldevo.Tramper.Types.Voyage.VoyageSheet>()
-                .SelectMany(sheet => sheet.PortSection.Ports)
-                .FirstOrDefault(port => port.Port != null && Equals(port.Port, LaytimeOperation.Port) && (port.NoticeTendered ?? port.Commenced ?? port.Completed) != null);
+            var port = LaytimeOperation.Port;
+            var portItem = (OperationWorkbook?.Sheets ?? new System.Collections.Generic.List<OperationWorkbookSheet>())
+                .Select(sheet => sheet.Sheet).OfType<VoyageSheet>()
+                .SelectMany(sheet => sheet.PortSection?.Ports ?? Enumerable.Empty<VoyagePortItem>())
+                .FirstOrDefault(item => item.PortSof != null && (port == null || item.Port?.Id == port.Id));
             if (portItem != null)
             {
+                // The statement's events, in time order, become the time table lines.
                 var sof = LaytimeOperation.LaytimeOpSof;
-                sof.TenderedDateTimeAtPort = portItem.NoticeTendered ?? sof.TenderedDateTimeAtPort;
-                sof.CommencedDateTimeAtPort = portItem.Commenced ?? sof.CommencedDateTimeAtPort;
-                sof.CompletedDateTimeAtPort = portItem.Completed ?? sof.CompletedDateTimeAtPort;
-
-                // A time table without lines gets the line from commencement to completion.
-                if (!HasItems && sof.CommencedDateTimeAtPort.HasValue && sof.CompletedDateTimeAtPort > sof.CommencedDateTimeAtPort)
-                    sof.TimeTableItems.Add(new LaytimeOperationActualItem { FromTime = sof.CommencedDateTimeAtPort, ToTime = sof.CompletedDateTimeAtPort, TimeZone = sof.UtcOffset ?? TimeSpan.Zero, Rate = 100 });
+                sof.TimeTableItems.Clear();
+                foreach (var portSofEvent in portItem.PortSof.Events.Where(e => e.StartTime.HasValue).OrderBy(e => e.StartTime))
+                {
+                    sof.TimeTableItems.Add(new LaytimeOperationActualItem
+                    {
+                        Date = portSofEvent.StartTime.Value.Date,
+                        FromTime = portSofEvent.StartTime,
+                        ToTime = portSofEvent.isPeriod ? portSofEvent.EndTime : portSofEvent.StartTime,
+                        Remark = portSofEvent.name,
+                        Rate = portSofEvent.StoppageRate,
+                        Port = port,
+                    });
+                }
+                sof.ArrivedDateTimeAtPort = portItem.PortSof.Date?.arrivalTime ?? sof.ArrivedDateTimeAtPort;
             }
+
             imported?.Invoke();
         }
     }

@@ -31,9 +31,35 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public Invoice.InvoiceInfo Info => new Invoice.InvoiceInfo { InvoiceId = no, InvoiceNumber = InvoiceNumber, Name = InvoiceName };
 
         /// <summary>
-        /// The invoice's base currency; the invoice holds no total amount.
+        /// The invoice's total (net and VAT) in its base currency, as its view model last worked it out.
         /// </summary>
-        public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency };
+        public CurrencyItem GetTotal() => new CurrencyItem { Currency = CurrencyRateData.Currency, Amount = (decimal)((Amount ?? 0) + (VatAmount ?? 0)) };
+
+        /// <summary>
+        /// The net amount, its VAT and what is left after the payments, as last worked out.
+        /// </summary>
+        public double? Amount { get; set; }
+
+        public double? VatAmount { get; set; }
+
+        public double? Balance { get; set; }
+
+        public System.DateTime? Updated { get; set; }
+
+        public string Note { get; set; }
+
+        /// <summary>
+        /// The lines of the invoice: shipments, laytimes, detentions, other amounts and the payment terms.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaShipment> Shipments { get; } = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaShipment>();
+
+        public System.Collections.ObjectModel.ObservableCollection<FreightSoaLaytime> Laytimes { get; } = new System.Collections.ObjectModel.ObservableCollection<FreightSoaLaytime>();
+
+        public System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaDetention> Detentions { get; } = new System.Collections.ObjectModel.ObservableCollection<Jaldevo.Tramper.Types.Balancing.FreightSoa.FreightSoaDetention>();
+
+        public System.Collections.ObjectModel.ObservableCollection<SoaOther> Others { get; } = new System.Collections.ObjectModel.ObservableCollection<SoaOther>();
+
+        public SoaPayment Payment { get; set; } = new SoaPayment();
 
         public int? Id => no;
     }

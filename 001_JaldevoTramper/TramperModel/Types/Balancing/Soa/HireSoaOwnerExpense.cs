@@ -31,5 +31,17 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public string Account { get; set; }
 
         public double? Amount { get; set; }
+
+        public double? VatRate { get; set; }
+
+        /// <summary>
+        /// Whether the expense counts in the hire statement.
+        /// </summary>
+        public bool IsApply { get; set; } = true;
+
+        /// <summary>
+        /// The port the expense was made in.
+        /// </summary>
+        public Jaldevo.Types.IPort Port { get; set; }
     }
 }
