@@ -36,13 +36,16 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         /// <summary>
         /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: a port rotation
-        /// (two ports at least), a cargo with quantity, a freight on both charter parties.
+        /// (two ports at least), cargo lines with quantity, a freight on both charter parties.
         /// </summary>
         public void Validate()
         {
             var cargos = CargoSection.Cargos.Where(cargo => cargo != null).ToList();
             SheetStatus = SheetStatusChecks.Mark(SheetStatus,
                 (SheetStatus.VOYAGEUNIT, PortSection.Ports.Count(port => port != null) < 2),
+                (SheetStatus.ROUTE, PortSection.Ports.Count < 2),
+                (SheetStatus.CARGO_LINE_MISSING, CargoSection.Cargos.Count == 0),
+                (SheetStatus.CARGO_QUANTITY_MISSING, cargos.Any(cargo => !(cargo.Quantity > 0))),
                 (SheetStatus.FREIGHTINFO, !cargos.Any(cargo => cargo.Quantity > 0) || cargos.Any(cargo => cargo.HeadCp.Freight == null || cargo.SubCp.Freight == null)));
         }
 
