@@ -127,7 +127,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
                 Id = record.Id,
                 ContractName = contract.Title,
                 CharterType = contract.CharterType,
-                ContractType = contract is VoyageContract voyage ? voyage.ContractType : contract is TimeCharterContract ? Types.ContractType.TC : Types.ContractType.VC
+                ContractType = contract is TimeCharterContract ? Types.ContractType.TC : Types.ContractType.VC
             };
         }
 
