@@ -49,7 +49,10 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         /// </summary>
         public List<EuEtsUnitPriceViewItem> UnitPriceItems => new List<EuEtsUnitPriceViewItem> { UnitPrice };
 
-        public List<EuEtsViewItem> Items { get; } = new List<EuEtsViewItem>();
+        /// <summary>
+        /// The rows, a new list on each working out, so that the grid bound to it shows them.
+        /// </summary>
+        public List<EuEtsViewItem> Items { get; private set; } = new List<EuEtsViewItem>();
 
         public List<EuEtsTotalViewItem> TotalItems { get; }
 
@@ -79,7 +82,7 @@ namespace Jaldevo.Tramper.ViewModel.Ets
             var ports = (getPorts() ?? new List<HirePortItem>()).Select(port => new Leg(port)).Where(leg => leg.Port != null).ToList();
             var vessel = getVessel();
             var unitPrice = UnitPrice.UnitPrice ?? 0;
-            Items.Clear();
+            Items = new List<EuEtsViewItem>();
 
             for (var i = 0; i < ports.Count; i++)
             {

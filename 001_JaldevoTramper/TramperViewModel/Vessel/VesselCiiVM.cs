@@ -27,9 +27,12 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
 
         public int VesselId { get; set; }
 
-        public List<VesselCiiRecordItem> Items { get; } = new List<VesselCiiRecordItem>();
+        /// <summary>
+        /// The records, newest year first; a new list on each working out, so that the grid bound to it shows it.
+        /// </summary>
+        public List<VesselCiiRecordItem> Items { get; private set; } = new List<VesselCiiRecordItem>();
 
-        public List<OperationCiiPeriodItem> CiiPeriodItems { get; } = new List<OperationCiiPeriodItem>();
+        public List<OperationCiiPeriodItem> CiiPeriodItems { get; private set; } = new List<OperationCiiPeriodItem>();
 
         /// <summary>
         /// The records of the two compared years, in the order of the years.
@@ -89,10 +92,8 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
 
             new CiiCalculator().CalculateAll(VesselCii, Vessel, null, CiiPeriodItems, null);
 
-            Items.Clear();
-            Items.AddRange(VesselCii.Items.OrderByDescending(i => i.GetYear()));
-            CiiPeriodItems.Clear();
-            CiiPeriodItems.AddRange(Items.Select(i => new OperationCiiPeriodItem { Year = i.GetYear() }));
+            Items = VesselCii.Items.OrderByDescending(i => i.GetYear()).ToList();
+            CiiPeriodItems = Items.Select(i => new OperationCiiPeriodItem { Year = i.GetYear() }).ToList();
             for (var i = 0; i < evaluationYears.Length; i++)
                 evaluationYears[i] = evaluationYears[i] ?? Items.ElementAtOrDefault(i)?.GetYear();
 

@@ -11,8 +11,8 @@ namespace Jaldevo.Tramper.Report
     public static class ReportRows
     {
         /// <summary>
-        /// A one-row table, 650 wide: each cell a text, or a "[Member]" expression bound to the row's
-        /// data; the cells from <paramref name="firstNumberCell" /> on are numbers, right-aligned in
+        /// A one-row table, 650 wide: each cell a text, or an expression naming a "[Member]" of the row's
+        /// data, bound to it; the cells from <paramref name="firstNumberCell" /> on are numbers, right-aligned in
         /// <paramref name="numberFormat" />.
         /// </summary>
         public static XRTable Create(string numberFormat, int firstNumberCell, params string[] cells)
@@ -21,7 +21,7 @@ namespace Jaldevo.Tramper.Report
             for (int i = 0; i < cells.Length; i++)
             {
                 var cell = new XRTableCell { Borders = BorderSide.Bottom };
-                if (cells[i].StartsWith("[") || cells[i].Contains("(["))
+                if (cells[i].Contains("["))
                     cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", cells[i]));
                 else
                     cell.Text = cells[i];

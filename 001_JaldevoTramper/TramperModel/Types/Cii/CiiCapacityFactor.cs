@@ -69,7 +69,7 @@ namespace Jaldevo.Tramper.Types.Cii
                 case CiiVesselType.LPG:
                 case CiiVesselType.Ethylene:
                     return dwt >= 65000
-                        ? Dwt(dwt, 144050E7, 2.071, 0.81, 0.91, 1.12, 1.44)
+                        ? Dwt(dwt, 14405E7, 2.071, 0.81, 0.91, 1.12, 1.44)
                         : Dwt(dwt, 8104, 0.639, 0.85, 0.95, 1.06, 1.25);
                 case CiiVesselType.LNG:
                     return dwt >= 100000

@@ -594,7 +594,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcPreview_CloseButtonClick(object sender, EventArgs e)
         {
             HidePreview();
-            ucPreview.UpdateLayout();
+            ucPreview.ResetViewModel();
         }
 
         private void HidePreview()
@@ -611,7 +611,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             // The preview view model is reset before the column is reopened, so the preview opens
             // cleared.
-            ucPreview.UpdateLayout();
+            ucPreview.ResetViewModel();
             ShowPreview();
         }
 
