@@ -23,6 +23,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             foreach (var item in header)
                 reportHeader.Controls.Add(Row(item.Key, item.Value));
             reportHeader.Controls.Add(Row("Description", "Debit", "Credit"));
+            Stack(reportHeader);
             Bands.Add(reportHeader);
 
             var line = new XRTableRow();
@@ -41,7 +42,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             var reportFooter = new ReportFooterBand();
             foreach (var item in footer)
                 reportFooter.Controls.Add(Row(item.Key, item.Value));
+            Stack(reportFooter);
             Bands.Add(reportFooter);
+        }
+
+        /// <summary>
+        /// Puts the band's controls one under the other, in the order they were added.
+        /// </summary>
+        private static void Stack(Band band)
+        {
+            for (int i = 0; i < band.Controls.Count; i++)
+                band.Controls[i].TopF = i * 25F;
+            band.HeightF = band.Controls.Count * 25F;
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
             header.Controls.Add(Row("Due Date", $"{model?.Invoice.DueDate:d}"));
             header.Controls.Add(Row("Currency", invoice?.Currency));
             header.Controls.Add(Row("Description", "VAT %", "Debit", "Credit"));
+            Stack(header);
             Bands.Add(header);
 
             var line = new XRTableRow();
@@ -49,7 +50,18 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
                 footer.Controls.Add(Row("Settled", $"{model.Settled:#,##0.00}"));
                 footer.Controls.Add(Row("Balance", $"{model.Total - model.Settled:#,##0.00}"));
             }
+            Stack(footer);
             Bands.Add(footer);
+        }
+
+        /// <summary>
+        /// Puts the band's controls one under the other, in the order they were added.
+        /// </summary>
+        private static void Stack(Band band)
+        {
+            for (int i = 0; i < band.Controls.Count; i++)
+                band.Controls[i].TopF = i * 25F;
+            band.HeightF = band.Controls.Count * 25F;
         }
 
         public ISimpleInvoice Invoice { get; }
