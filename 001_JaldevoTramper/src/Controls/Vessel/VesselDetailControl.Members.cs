@@ -24,7 +24,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         public void FocusImoNo()
         {
-            gteMv.Focus();
+            teImoNo.Focus();
         }
     }
 }
