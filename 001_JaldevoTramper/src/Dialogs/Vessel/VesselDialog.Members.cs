@@ -318,6 +318,16 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         public VesselDialogSetter VesselDialogSetter => new VesselDialogSetter(this);
 
         /// <summary>
+        /// The dialog's result; setting it ends the dialog, also one shown modeless (as the vessel list
+        /// shows it), which WPF gives no result and which is closed instead.
+        /// </summary>
+        public new bool? DialogResult
+        {
+            get => base.DialogResult;
+            set => SetDialogResult(value);
+        }
+
+        /// <summary>
         /// Hands the tabs' events to the dialog's handlers of them, once the tabs are built.
         /// </summary>
         protected override void OnInitialized(EventArgs e)
