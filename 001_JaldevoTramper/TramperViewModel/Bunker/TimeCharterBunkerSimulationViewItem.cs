@@ -21,7 +21,5 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public BunkerSimulatorEmissionViewSection EmissionLines { get; } = new BunkerSimulatorEmissionViewSection();
 
         public BunkerSimulatorComparisonViewSection ComparisonLines { get; } = new BunkerSimulatorComparisonViewSection();
-
-        public Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection EuEtsLines { get; } = new Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection();
     }
 }

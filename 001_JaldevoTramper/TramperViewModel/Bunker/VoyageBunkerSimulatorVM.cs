@@ -266,12 +266,9 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public VoyageBunkerSimulation BunkerSimulator { get; } = new VoyageBunkerSimulation();
 
         /// <summary>
-        /// The sections of the simulator window that are not worked out here: its comparison and
-        /// its EU ETS section.
+        /// The comparison section of the simulator window, which is not worked out here.
         /// </summary>
         public BunkerSimulatorComparisonViewSection ComparisonLines { get; } = new BunkerSimulatorComparisonViewSection();
-
-        public EuEtsViewSection EuEtsLines { get; } = new EuEtsViewSection();
 
         /// <summary>
         /// The saved simulation shown; null for a live one.

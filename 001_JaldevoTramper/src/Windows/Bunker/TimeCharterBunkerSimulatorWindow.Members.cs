@@ -65,7 +65,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             ucPriceSection.DataContext = vm.Simulation.PriceLines;
             ucComparisonSection.DataContext = vm.Simulation.ComparisonLines;
             ucConsumptionSection.DataContext = vm.Simulation.ConsumptionLines;
-            ucEuEtsSection.DataContext = vm.Simulation.EuEtsLines;
+            ucEuEtsSection.DataContext = vm.EuEtsSection;
             ucEmissionSection.DataContext = vm.Simulation.EmissionLines;
             vm.PropertyChanged += (sender, e) =>
             {

@@ -53,7 +53,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             ucPriceSection.DataContext = vm.BunkerSimulator.PriceLines;
             ucComparisonSection.DataContext = vm.ComparisonLines;
             ucConsumptionSection.DataContext = vm.BunkerSimulator.ConsumptionLines;
-            ucEuEtsSection.DataContext = vm.EuEtsLines;
+            ucEuEtsSection.DataContext = vm.EuEtsSection;
             ucEmissionSection.DataContext = vm.BunkerSimulator.EmissionLines;
             vm.PropertyChanged += (sender, e) =>
             {
