@@ -46,6 +46,23 @@ namespace Jaldevo.Tramper.Types
 
         public List<IPortDescriptor> DeliveryPorts { get; set; } = new List<IPortDescriptor>();
 
+        // The list's columns, worked out from the stored workbook's sheet.
+        public string Mv { get; set; }
+
+        public string Account { get; set; }
+
+        public string Cargo { get; set; }
+
+        public double? QuantityOrDuration { get; set; }
+
+        public double? Cbase { get; set; }
+
+        public double? Hire { get; set; }
+
+        public double? Profit { get; set; }
+
+        public System.DateTime? Updated { get; set; }
+
         public int? EstimationID() => SheetId;
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Jaldevo.Tramper.Stubs.TramperServer;
@@ -27,10 +28,18 @@ namespace Jaldevo.Tramper.ViewModel.Portal
             Refresh();
         }
 
+        /// <summary>
+        /// Reads the workbooks saved last again for the page's recent lists.
+        /// </summary>
         public void Refresh()
         {
+            ServerBasePortalMainVM.ReadRecent(EstimationList, OperationList);
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
         }
+
+        public ObservableCollection<EstimationSheetItem> EstimationList { get; } = new ObservableCollection<EstimationSheetItem>();
+
+        public ObservableCollection<OperationWorkbookItem> OperationList { get; } = new ObservableCollection<OperationWorkbookItem>();
 
         public void BeginLoad(bool showSplash)
         {

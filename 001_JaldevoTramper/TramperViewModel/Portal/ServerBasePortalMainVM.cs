@@ -42,15 +42,22 @@ namespace Jaldevo.Tramper.ViewModel.Portal
         /// </summary>
         public void RefreshData()
         {
-            EstimationList.Clear();
-            foreach (var record in ServerStore.Records<Workbook>(EstimationListVM.Kind).List(orderBy: r => r.Saved, descending: true, pageSize: RecentCount))
-                EstimationList.Add(EstimationListVM.ToSheetItem(record));
-
-            OperationList.Clear();
-            foreach (var record in ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).List(orderBy: r => r.Saved, descending: true, pageSize: RecentCount))
-                OperationList.Add(OperationListVM.ToItem(record));
-
+            ReadRecent(EstimationList, OperationList);
             OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// Fills the lists with the estimation and operation workbooks saved last in the store.
+        /// </summary>
+        internal static void ReadRecent(ObservableCollection<EstimationSheetItem> estimationList, ObservableCollection<OperationWorkbookItem> operationList)
+        {
+            estimationList.Clear();
+            foreach (var record in ServerStore.Records<Workbook>(EstimationListVM.Kind).List(orderBy: r => r.Saved, descending: true, pageSize: RecentCount))
+                estimationList.Add(EstimationListVM.ToSheetItem(record).Describe(record));
+
+            operationList.Clear();
+            foreach (var record in ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).List(orderBy: r => r.Saved, descending: true, pageSize: RecentCount))
+                operationList.Add(OperationListVM.ToItem(record).Describe(record));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.Statistics;
@@ -17,16 +18,22 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
     /// </summary>
     public static class OperationStatisticsCalculator
     {
-        public static StatisticsSummary Calculate(OperationWorkbook workbook, StatisticsBaseDateType baseDateType, ICollection<int?> accountIds)
+        public static StatisticsSummary Calculate(OperationWorkbook workbook, StatisticsBaseDateType baseDateType, ICollection<int?> accountIds) =>
+            Calculate(workbook.Sheets.Select(s => s?.Sheet), workbook.WorkbookName ?? workbook.Title ?? workbook.GetDisplayName(), workbook.GetDisplayName(), baseDateType, accountIds);
+
+        /// <summary>
+        /// The figures of the given sheets of one workbook, added up.
+        /// </summary>
+        public static StatisticsSummary Calculate(IEnumerable<ISheet> sheets, string workbookName, string vessel, StatisticsBaseDateType baseDateType, ICollection<int?> accountIds)
         {
             var item = new StatisticsSummary
             {
-                WorkbookName = workbook.WorkbookName ?? workbook.Title ?? workbook.GetDisplayName(),
-                Vessel = workbook.GetDisplayName(),
+                WorkbookName = workbookName,
+                Vessel = vessel,
                 Count = 1,
             };
             var dates = new List<DateTime?>();
-            foreach (var sheet in workbook.Sheets.Select(s => s?.Sheet).Where(s => s != null))
+            foreach (var sheet in sheets.Where(s => s != null))
             {
                 SheetResult.Calculate(sheet);
                 switch (sheet)
@@ -123,6 +130,67 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
                 AddPort(item.DischargingOrRedeliveryPort, cargo.DischargingPort);
             }
             dates.AddRange(sheet.PortSection.Ports.SelectMany(port => new[] { port.Arrival, port.Departure }));
+        }
+
+        /// <summary>
+        /// Fills the portal list's row of a stored operation workbook with the workbook's figures;
+        /// a workbook whose figures cannot be worked out, or that has no dates, is marked as having
+        /// no valid statistics data.
+        /// </summary>
+        public static OperationWorkbookItem Describe(this OperationWorkbookItem item, StoredRecord<OperationWorkbook> record)
+        {
+            var workbook = record.Value;
+            item.Vessel = workbook.GetDisplayName();
+            item.Author = workbook.Operator?.Name;
+            item.Updated = record.Saved;
+            item.SheetType = item.SheetType ?? workbook.Sheets.Select(s => s?.Sheet?.SheetType).FirstOrDefault(t => t.HasValue);
+            try
+            {
+                var summary = Calculate(workbook, StatisticsBaseDateType.InOperation, new List<int?>());
+                item.Account = summary.Charterer;
+                item.Cargo = summary.Cargo;
+                item.QuantityOrDuration = summary.FreightQuantity ?? summary.TcOutHireDuration;
+                item.LoadingOrDeliveryPort = summary.LoadingOrDeliveryPort;
+                item.DischargingOrRedeliveryPort = summary.DischargingOrRedeliveryPort;
+                item.Profit = summary.TotalProfit;
+                item.CommencedDate = summary.CommencedDate;
+                item.CompletedDate = summary.CompletedDate;
+                item.InvalidStatisticsData = !summary.CommencedDate.HasValue;
+            }
+            catch (Exception)
+            {
+                item.InvalidStatisticsData = true;
+            }
+            return item;
+        }
+
+        /// <summary>
+        /// Fills the portal list's row of a sheet of a stored estimation workbook (the whole
+        /// workbook's sheets for a workbook row) with its vessel and figures.
+        /// </summary>
+        public static EstimationSheetItem Describe(this EstimationSheetItem item, StoredRecord<Workbook> record)
+        {
+            var workbook = record.Value;
+            var sheets = workbook.Sheets.Where(s => s != null && (item.IsWorkbook || s.Id == item.SheetId)).Select(s => s.Sheet);
+            item.Mv = workbook.Vessel?.Name;
+            item.Updated = record.Saved;
+            try
+            {
+                var summary = Calculate(sheets, item.WorkbookName, item.Mv, StatisticsBaseDateType.InOperation, new List<int?>());
+                item.Account = string.Join(", ", summary.Charterer.Distinct());
+                item.Cargo = string.Join(", ", summary.Cargo.Distinct());
+                item.QuantityOrDuration = summary.FreightQuantity ?? summary.TcOutHireDuration;
+                item.LoadingPorts = summary.LoadingOrDeliveryPort;
+                item.DeliveryPorts = summary.DischargingOrRedeliveryPort;
+                item.Cbase = summary.DailyCbase;
+                item.Hire = summary.TcInUnitHire;
+                item.Profit = summary.TotalProfit;
+            }
+            catch (Exception)
+            {
+                // A sheet whose figures cannot be worked out keeps its row without them.
+            }
+            return item;
         }
 
         private static double? Add(double? sum, double value) => sum.GetValueOrDefault() + value;
