@@ -123,7 +123,8 @@ namespace Jaldevo.Tramper.ViewModel.Account
         {
             Id = record.Id,
             Name = record.Value.name ?? record.Value.Name,
-            Aliases = record.Value.Aliases ?? new List<string>()
+            Aliases = record.Value.Aliases ?? new List<string>(),
+            Pics = (record.Value.Pics ?? new List<AccountPic>()).Select(pic => pic?.Person).ToList()
         };
 
         /// <summary>

@@ -18,5 +18,10 @@ namespace Jaldevo.Tramper.Types.Account
         public int AccountId { get => Id ?? 0; set => Id = value; }
 
         public string AccountNameText => Name;
+
+        /// <summary>
+        /// The persons in charge at the account.
+        /// </summary>
+        public List<string> Pics { get; set; } = new List<string>();
     }
 }
