@@ -56,21 +56,27 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         }
 
         /// <summary>
-        /// Works out each row's amount after an edit: a row given as a rate pays that share of the
-        /// gross hire (the daily hire times the charter party's duration); a row given as a total
-        /// keeps what was typed.
+        /// Works out the amount of each commission row given by rate (the gross hire, the charter
+        /// party's daily hire over its duration, times the rate; a row given as a total keeps what
+        /// was typed) and the total row (the sums of the rates and amounts).
         /// </summary>
         public void DoAfterCellValueChanged()
         {
             var duration = Type?.Duration;
             var grossHire = Type?.Hire.Rate * duration;
-            foreach (var item in Items)
+            var rows = Items.Where(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Normal).ToList();
+            foreach (var row in rows)
             {
-                item.Duration = duration;
-                item.GrossHire = grossHire;
-                if (item.ManualRateType == TimeCharterBrokerageRateType.Rate)
-                    item.ManualAmount = grossHire * item.Rate / 100;
+                row.Duration = duration;
+                row.GrossHire = grossHire;
+                if (row.ManualRateType != TimeCharterBrokerageRateType.ManualTotal)
+                    row.ManualAmount = row.Rate == null ? (double?)null : grossHire.GetValueOrDefault() * row.Rate.Value / 100;
             }
+            var total = Items.FirstOrDefault(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Total);
+            if (total == null)
+                Items.Add(total = new TimeCharterBrokerageViewItem(new Commission()) { ViewItemType = TimeCharterBrokerageViewItemType.Total, Index = Items.Count });
+            total.Rate = rows.Sum(row => row.Rate.GetValueOrDefault());
+            total.ManualAmount = rows.Sum(row => row.Amount.GetValueOrDefault());
         }
 
         public void ChangeUseMultiData(int rowHandle, bool useMulti)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.ObjectModel;
 using Jaldevo.Tramper.Types;
@@ -94,24 +95,41 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void RefreshResultTimeType(Jaldevo.Types.TimeUnitType timeType) => ResultTimeType = timeType;
 
         /// <summary>
-        /// The bunker expense is not worked out here, so there is nothing to refresh.
+        /// Each bunker line's amount is its quantity at its unit price; the sheet's bunker
+        /// expense counts as its own (edited) from then on.
         /// </summary>
         public void RefreshBunkerExpense()
         {
+            foreach (var item in Sheet.Items)
+                item.CalculatedAmountWithoutAdditionalCost = item.Quantity * item.GetUnitPrice();
+            Sheet.BunkerExpense.HasSheetExpense = true;
+            RaiseSheetUpdated();
         }
 
         /// <summary>
-        /// The ballast bonus is not worked out here, so there is nothing to refresh.
+        /// Works the ballast bonus of each cargo out again: the gross (the lumpsum when used), less
+        /// the address commission and brokerage at their rates, is the net bonus.
         /// </summary>
         public void RefreshAutoBallastBonus()
         {
+            foreach (var bonus in Sheet.CargoSection.Cargos.Select(cargo => cargo.BallastBonus).Where(bonus => bonus != null))
+            {
+                double? gross = bonus.UseLumpsum ? bonus.Lumpsum : bonus.Gross;
+                bonus.Gross = gross;
+                bonus.AddCommission = gross * (bonus.AddressCommissionRate ?? 0) / 100;
+                bonus.NetBB = gross - bonus.AddCommission - gross * (bonus.BrokerageRate ?? 0) / 100;
+            }
+            RaiseSheetUpdated();
         }
 
         /// <summary>
-        /// The lump-sum consumption is not worked out here, so there is nothing to refresh.
+        /// The consumption was switched to or from a lump sum (the editor set the flag): the
+        /// consumption counts as edited.
         /// </summary>
         public void RefreshIsLumpsumConsumption()
         {
+            Sheet.BunkerExpense.IsConsumptionModified = true;
+            RaiseSheetUpdated();
         }
 
         /// <summary>
@@ -122,9 +140,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so no error is kept.
+        /// Checks the cargo rows again: a row without quantity or freight keeps its error.
         /// </summary>
-        public void RefreshValidationError() => CargoCheckResult.Clear();
+        public void RefreshValidationError()
+        {
+            CargoCheckResult.Clear();
+            foreach (var cargo in Sheet.CargoSection.Cargos)
+            {
+                if (!(cargo.Quantity > 0))
+                    CargoCheckResult.SetError(cargo, nameof(cargo.Quantity), nameof(Jaldevo.Tramper.Types.SheetStatus.CARGO_QUANTITY_MISSING));
+                if (cargo.Freight == null)
+                    CargoCheckResult.SetError(cargo, nameof(cargo.Freight), nameof(Jaldevo.Tramper.Types.SheetStatus.FREIGHTINFO));
+            }
+        }
 
         /// <summary>
         /// The grid edits go straight into the cargo rows, so there is nothing left to apply.
@@ -154,28 +182,44 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The accounts are not merged here: the rows keep the ids they were given.
+        /// The account of the row <paramref name="index" /> is one already named: the row, and every
+        /// row holding the account id <paramref name="baseId" />, get the id <paramref name="id" />.
         /// </summary>
         public void ApplyDuplicatedAccountsId(int? baseId, int? id, int index)
         {
+            var cargos = Sheet.CargoSection.Cargos;
+            for (int i = 0; i < cargos.Count; i++)
+            {
+                if (i == index || (baseId != null && cargos[i].AccountInfo.AccountId == baseId))
+                    cargos[i].AccountInfo.ChangeId(id);
+            }
         }
 
         /// <summary>
-        /// The cargoes are not merged here: the rows keep the ids they were given.
+        /// The cargo of the row <paramref name="index" /> is one already named: the row, and every
+        /// row holding the cargo id <paramref name="baseId" />, get the id <paramref name="id" />.
         /// </summary>
         public void ApplyDuplicatedCargoesId(int? baseId, int index, int? id)
         {
+            var cargos = Sheet.CargoSection.Cargos;
+            for (int i = 0; i < cargos.Count; i++)
+            {
+                if (i == index || (baseId != null && cargos[i].CargoId == baseId.ToString()))
+                    cargos[i].CargoId = id?.ToString();
+            }
         }
 
         /// <summary>
-        /// No account list is loaded here, so no name is known as a duplicate.
+        /// Whether a cargo row of the sheet already names the account.
         /// </summary>
-        public bool IsExistDuplicatedAccountNames(string accountName) => false;
+        public bool IsExistDuplicatedAccountNames(string accountName) =>
+            accountName != null && System.Linq.Enumerable.Any(Sheet.CargoSection.Cargos, cargo => cargo.AccountName == accountName);
 
         /// <summary>
-        /// No cargo list is loaded here, so no name is known as a duplicate.
+        /// Whether a cargo row of the sheet already names the cargo.
         /// </summary>
-        public bool IsExistDuplicatedCargoName(string cargoName) => false;
+        public bool IsExistDuplicatedCargoName(string cargoName) =>
+            cargoName != null && System.Linq.Enumerable.Any(Sheet.CargoSection.Cargos, cargo => cargo.CargoName == cargoName || cargo.Cargo == cargoName);
 
         /// <summary>
         /// The leg condition the sheet's consumption and routing buttons act on: laden (true) or ballast (false).

@@ -107,9 +107,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public bool IsWorkbookStatusExpire { get; set; }
 
-        public bool IsVisibleCpHireSoa { get; set; }
+        /// <summary>
+        /// Hire statements go with a time charter sheet, freight statements with a voyage or cargo
+        /// relet sheet of the workbook.
+        /// </summary>
+        public bool IsVisibleCpHireSoa => Sheets.Any(sheet => sheet is TimeCharterVM);
 
-        public bool IsVisibleCpFreightSoa { get; set; }
+        public bool IsVisibleCpFreightSoa => Sheets.Any(sheet => sheet is VoyageVM || sheet is CargoReletVM);
 
         public bool isDirty { get; set; }
 
@@ -341,6 +345,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             if (Workbook == null)
                 Workbook = new OperationWorkbook();
             Workbook.Sheets = Sheets.Select(sheet => new OperationWorkbookSheet { Name = sheet.Name, Sheet = sheet.Sheet }).ToList();
+            foreach (var sheet in Sheets.OfType<OperationSheetVM>())
+                sheet.Checkpoint();
             int id = Store(Workbook, WorkbookId, folderId);
             WorkbookId = id;
             if (!string.IsNullOrEmpty(Workbook.FileName))

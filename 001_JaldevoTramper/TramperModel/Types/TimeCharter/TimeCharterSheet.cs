@@ -37,10 +37,18 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks for its result: ports, the head
+        /// charter party's duration, the daily hire of both charter parties, a duration for each
+        /// charter party that has an account, a unit price for each bunker row.
         /// </summary>
         public void Validate()
         {
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.ROUTE, !Port.Any()),
+                (SheetStatus.CALCINFO, HeadCp.Duration == null),
+                (SheetStatus.CHARTERAGECOST, HeadCp.Hire.Rate == null || SubCp.Hire.Rate == null
+                    || new[] { HeadCp, SubCp }.Any(cp => cp.Account != null && cp.Duration == null && !cp.UseMultiDuration)),
+                (SheetStatus.BUNKERITEM, Items.Any(row => !row.IsDummy && row.UnitPrice?.Value == null)));
         }
 
         public SheetType SheetType => SheetType.TimeCharter;
