@@ -18,6 +18,16 @@ namespace Jaldevo.Tramper.ViewModel.Portal
 
         public NoticeVM()
         {
+            Reload();
+        }
+
+        /// <summary>
+        /// Reads the stored notices again.
+        /// </summary>
+        public void Reload()
+        {
+            memoIds.Clear();
+            Memos.Clear();
             foreach (var record in Store.List())
             {
                 memoIds.Add(record.Id);

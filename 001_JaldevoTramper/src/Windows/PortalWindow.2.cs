@@ -604,6 +604,8 @@ namespace Jaldevo.Tramper.Windows
             // raised during setup are not missed.
             base.GetClientService().NoticeReceived += this.NoticeReceived;
             base.GetClientService().InitializeNoticeParameter();
+            // A page that refreshes asks for the notices again: they are read from the store and delivered the same way.
+            this.NoticeManager.NoticesInvalidated += (s, e) => { this.NoticeViewModel.Reload(); this.GetClientService().InitializeNoticeParameter(); };
         }
         #endregion
     }
