@@ -7,6 +7,7 @@ using Jaldevo.App.Data;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
+using Jaldevo.Tramper.ViewModel.Statistics;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
@@ -107,7 +108,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var folderId = FolderTabData.SelectedFolderId ?? SearchFolderId;
             var records = ServerStore.Records<Workbook>(Kind).List(folderId, where: Matches);
             allSheets.Clear();
-            allSheets.AddRange(records.SelectMany(ToSheetItems).Where(item => !SearchSheetType.HasValue || item.SheetType == SearchSheetType));
+            allSheets.AddRange(records.SelectMany(r => ToSheetItems(r).Select(i => i.Describe(r))).Where(item => !SearchSheetType.HasValue || item.SheetType == SearchSheetType));
         }
 
         private void LoadFolders()

@@ -8,6 +8,7 @@ using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Types;
+using Jaldevo.Tramper.ViewModel.Statistics;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
 {
@@ -139,7 +140,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
             var records = ServerStore.Records<OperationWorkbook>(Kind).List(SelectedFolder.FolderId, where: Matches);
             allWorkbooks.Clear();
-            allWorkbooks.AddRange(records.Select(ToItem));
+            allWorkbooks.AddRange(records.Select(r => ToItem(r).Describe(r)));
         }
 
         /// <summary>
