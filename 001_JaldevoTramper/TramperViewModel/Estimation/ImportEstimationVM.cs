@@ -10,8 +10,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
     /// View model of the window that imports estimation workbooks from files or a folder into a
-    /// folder. The workbooks are uploaded to the program's server, which is not rebuilt here: every
-    /// file chosen counts as failed.
+    /// folder: each workbook file the program writes becomes a workbook of the store in the folder;
+    /// a file it cannot read (such as a spreadsheet) counts as failed.
     /// </summary>
     public class ImportEstimationVM
     {
@@ -50,14 +50,30 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public Task UploadTask(DirectoryInfo directory, bool includeSubfolders)
         {
             var option = includeSubfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
-            return TimeoutAndReporting(directory.GetFiles("*.xlsx", option).Select(file => file.FullName));
+            return TimeoutAndReporting(directory.GetFiles("*.xlsx", option).Concat(directory.GetFiles("*.esd5", option)).Select(file => file.FullName));
         }
 
         public Task TimeoutAndReporting(IEnumerable<string> paths)
         {
-            var count = paths.Count();
-            AllFileCount += count;
-            FailedFileCount += count;
+            foreach (var path in paths.ToList())
+            {
+                AllFileCount++;
+                try
+                {
+                    var sheets = Jaldevo.Tramper.Types.Esd5Contents.Load(path).Sheets.ToList();
+                    if (sheets.Count == 0)
+                    {
+                        FailedFileCount++;
+                        continue;
+                    }
+                    successEstimationIds.Add(WorkbookVM.CreateNew(WorkbookFolder?.Id, null, Path.GetFileNameWithoutExtension(path), sheets));
+                    SuccessFileCount++;
+                }
+                catch (Exception exception) when (exception is IOException || exception is Newtonsoft.Json.JsonException || exception is UnauthorizedAccessException)
+                {
+                    FailedFileCount++;
+                }
+            }
             return Task.CompletedTask;
         }
 

@@ -9,12 +9,13 @@ namespace Jaldevo.Tramper.Windows.Estimation
     internal static class EstimationVesselReader
     {
         /// <summary>
-        /// Reads a vessel by its id. The vessel service is not rebuilt: the vessel of a sheet of
-        /// the workbook answers when it has that id, else an empty answer.
+        /// Reads a vessel by its id: from the vessels of the store, else the vessel of a sheet of
+        /// the workbook that has that id.
         /// </summary>
         public static ReadVesselResponse LoadVessel(this WorkbookVM viewModel, int vesselId)
         {
-            var vessel = viewModel.SheetVMs.Select(GetVessel).FirstOrDefault(item => item != null && item.Id == vesselId);
+            var vessel = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("Vessel").Get(vesselId)
+                ?? viewModel.SheetVMs.Select(GetVessel).FirstOrDefault(item => item != null && item.Id == vesselId);
             return new ReadVesselResponse { Vessel = vessel };
         }
 

@@ -5,11 +5,9 @@ namespace Jaldevo.Tramper.Helpers
     public static class TramperHelper
     {
         /// <summary>
-        /// Shows a report of the source. No report engine is rebuilt here, so there is no document to
-        /// show.
+        /// Shows the print preview of a report whose data is the source.
         /// </summary>
-        public static void DocumentShow(Window owner, object reportSource)
-        {
-        }
+        public static void DocumentShow(Window owner, object reportSource) =>
+            Jaldevo.Tramper.Controls.Portal.ReportPrintHelper.ShowPrintPreview(owner, new DevExpress.XtraReports.UI.XtraReport { DataSource = reportSource }, 100);
     }
 }
