@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Jaldevo.App.Data;
 
 namespace Jaldevo.Tramper.ViewModel.Estimation
@@ -24,7 +25,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         {
             RefreshFolders();
             Folders.Clear();
-            foreach (var folder in AllFolders.Values)
+            foreach (var folder in AllFolders.Values.Where(folder => folder.Id != RootFolderId))
                 Folders[GetFolderPath(folder.Id)] = folder.Id;
         }
 
@@ -35,6 +36,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 names.Insert(0, folder.Name);
             return string.Join("\\", names);
         }
+
+        /// <summary>
+        /// The id the top of the folder tree goes by: a workbook saved there is in no folder.
+        /// </summary>
+        public const int RootFolderId = 0;
 
         private static Jaldevo.Tramper.Stubs.TramperServer.FolderStore FolderStore =>
             Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Folders(nameof(Types.Workbook));
@@ -60,6 +66,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void RefreshFolders()
         {
             AllFolders.Clear();
+            AllFolders[RootFolderId] = new Folder { Id = RootFolderId, Permission = FolderPermission.CreateInsideFolder | FolderPermission.Edit, Flags = (int)(FolderPermission.CreateInsideFolder | FolderPermission.Edit) };
             foreach (var folder in FolderStore.List())
                 AllFolders[folder.Id] = new Folder { Id = folder.Id, Name = folder.Name, Permission = FolderPermission.CreateInsideFolder | FolderPermission.Edit, Flags = (int)(FolderPermission.CreateInsideFolder | FolderPermission.Edit) };
         }

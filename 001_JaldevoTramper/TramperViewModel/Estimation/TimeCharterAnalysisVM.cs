@@ -168,6 +168,5 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         public TimeCharterSheet GetInteractiveSheet() => Sheet;
-
     }
 }

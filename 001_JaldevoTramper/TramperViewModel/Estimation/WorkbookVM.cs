@@ -571,7 +571,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void SaveNew(string workbookName, int folderId)
         {
             WorkbookName = workbookName;
-            FolderId = folderId;
+            FolderId = folderId == SaveNewVM.RootFolderId ? (int?)null : folderId;
             Workbook.Title = workbookName;
             WorkbookId = null;
             Save();
