@@ -56,15 +56,22 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
         }
 
         /// <summary>
-        /// Works out the amount of each commission row given by rate (the charter party's hire over
-        /// its duration times the rate) and the total row (the sums of the rates and amounts).
+        /// Works out the amount of each commission row given by rate (the gross hire, the charter
+        /// party's daily hire over its duration, times the rate; a row given as a total keeps what
+        /// was typed) and the total row (the sums of the rates and amounts).
         /// </summary>
         public void DoAfterCellValueChanged()
         {
-            var hire = Type.Hire.Rate.GetValueOrDefault() * Type.Duration.GetValueOrDefault();
+            var duration = Type?.Duration;
+            var grossHire = Type?.Hire.Rate * duration;
             var rows = Items.Where(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Normal).ToList();
-            foreach (var row in rows.Where(row => row.ManualRateType != TimeCharterBrokerageRateType.ManualTotal))
-                row.ManualAmount = row.Rate == null ? (double?)null : hire * row.Rate.Value / 100;
+            foreach (var row in rows)
+            {
+                row.Duration = duration;
+                row.GrossHire = grossHire;
+                if (row.ManualRateType != TimeCharterBrokerageRateType.ManualTotal)
+                    row.ManualAmount = row.Rate == null ? (double?)null : grossHire.GetValueOrDefault() * row.Rate.Value / 100;
+            }
             var total = Items.FirstOrDefault(item => item.ViewItemType == TimeCharterBrokerageViewItemType.Total);
             if (total == null)
                 Items.Add(total = new TimeCharterBrokerageViewItem(new Commission()) { ViewItemType = TimeCharterBrokerageViewItemType.Total, Index = Items.Count });
@@ -88,6 +95,7 @@ namespace Jaldevo.Tramper.ViewModel.Brokerage
             var newItem = new TimeCharterBrokerageViewItem(new Commission()) { IsChildRow = item.IsMultiRow || item.IsChildRow };
             Items.Insert(Items.IndexOf(item) + 1, newItem);
             Renumber();
+            DoAfterCellValueChanged();
         }
 
         public void RemoveItem(TimeCharterBrokerageViewItem item)

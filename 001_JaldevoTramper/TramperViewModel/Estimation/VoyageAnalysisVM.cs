@@ -192,10 +192,5 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         public VoyageSheet SaveInteractiveData() => SheetData;
-
-        /// <summary>
-        /// The rows, as the source of the printed analysis.
-        /// </summary>
-        public object GetPrintReport() => Items;
     }
 }

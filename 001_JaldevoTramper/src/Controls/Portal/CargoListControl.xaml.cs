@@ -155,6 +155,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             // With no view model passed in, the control creates its own.
             viewModel = vm ?? new();
+            folderControl.CurrentFoldertPool = viewModel.Folders;
 
             ucCargoList.DataContext = viewModel;
         }
@@ -166,6 +167,8 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             viewModel.Refresh();
         }
+
+        private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e) => Refresh();
 
         #region Layout
 
@@ -262,8 +265,8 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             Interaction.Invoke(() =>
             {
-                // Passing null reloads using the folder currently selected in the folder tree.
-                viewModel.SelectFolder(null);
+                // The folder selected in the folder tree; none reloads the folder shown.
+                viewModel.SelectFolder(viewModel.Folders.FirstOrDefault(folder => folder.Id == folderControl.SelectedFolder));
             });
         }
 
