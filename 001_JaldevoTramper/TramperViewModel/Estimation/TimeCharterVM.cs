@@ -313,6 +313,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void ApplyRecentBunkerPrices()
         {
+            var types = Estimation.Items.Select(row => row.BunkerType).Concat(Estimation.UsedBunkerTypes).Distinct().ToList();
+            WorkbookVM.SetBunkerPrices(Estimation.BunkerExpense.BunkerPrices, Estimation.Items, WorkbookVM.GetRecentBunkerPrices(types));
             Estimation.BunkerExpense.IsUnitPriceModified = false;
             OnSheetChanged();
         }

@@ -375,7 +375,17 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(nameof(VoyageSheet));
         }
 
-        public void UpdateRecentBunkerPrice() => OnPropertyChanged(nameof(VoyageSheet));
+        /// <summary>
+        /// The sheet's bunkers take the most recent unit prices of the stored workbooks.
+        /// </summary>
+        public void UpdateRecentBunkerPrice()
+        {
+            var types = VoyageSheet.Items.Select(row => row.BunkerType).Concat(VoyageSheet.UsedBunkerTypes).Distinct().ToList();
+            WorkbookVM.SetBunkerPrices(VoyageSheet.BunkerExpense.BunkerPrices, VoyageSheet.Items, WorkbookVM.GetRecentBunkerPrices(types));
+            VoyageSheet.BunkerExpense.IsUnitPriceModified = false;
+            Calculate();
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
 
         public void UpdateHireFromSoa() => OnPropertyChanged(nameof(VoyageSheet));
 

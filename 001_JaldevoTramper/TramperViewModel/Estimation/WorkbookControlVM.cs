@@ -143,8 +143,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             }
         }
 
+        /// <summary>
+        /// The bunker rows take the most recent unit prices of the stored workbooks.
+        /// </summary>
         public void GetBunkerFromRecentPort()
         {
+            var bunkers = Variables.Value.Bunkers;
+            var prices = WorkbookVM.GetRecentBunkerPrices(bunkers.Select(bunker => bunker.BunkerType));
+            foreach (var bunker in bunkers)
+            {
+                if (prices.TryGetValue(bunker.BunkerType, out var price))
+                    bunker.Item = price;
+            }
         }
 
         /// <summary>

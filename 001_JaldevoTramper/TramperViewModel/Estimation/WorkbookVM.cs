@@ -307,6 +307,44 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// The most recent unit price of each bunker type: from the workbooks of the store, the
+        /// last saved first, the first sheet that prices the type.
+        /// </summary>
+        public static Dictionary<Jaldevo.Types.BunkerType, double> GetRecentBunkerPrices(IEnumerable<Jaldevo.Types.BunkerType> bunkerTypes)
+        {
+            var wanted = new HashSet<Jaldevo.Types.BunkerType>(bunkerTypes);
+            var prices = new Dictionary<Jaldevo.Types.BunkerType, double>();
+            foreach (var record in Store.List(orderBy: record => record.Saved, descending: true))
+            {
+                foreach (var sheet in record.Value.Sheets.Select(sheetInfo => sheetInfo.Sheet))
+                {
+                    var sheetPrices = SheetResult.GetBunkerPrices(sheet)?.Items ?? new List<Types.Bunker.BunkerPriceItem>();
+                    foreach (var price in sheetPrices.Where(price => wanted.Contains(price.BunkerType) && !prices.ContainsKey(price.BunkerType) && price.UnitPrice?.Value != null))
+                        prices[price.BunkerType] = price.UnitPrice.Value.Value;
+                }
+                if (prices.Count == wanted.Count)
+                    break;
+            }
+            return prices;
+        }
+
+        /// <summary>
+        /// Puts the prices into the sheet's bunker prices and into its bunker rows.
+        /// </summary>
+        public static void SetBunkerPrices(Types.Bunker.MultiBunkerPrice sheetPrices, IEnumerable<Types.Bunker.BunkerExpense> rows, Dictionary<Jaldevo.Types.BunkerType, double> prices)
+        {
+            foreach (var pair in prices)
+            {
+                var price = sheetPrices.Items.Find(item => item.BunkerType == pair.Key);
+                if (price == null)
+                    sheetPrices.Items.Add(price = new Types.Bunker.BunkerPriceItem { BunkerType = pair.Key });
+                price.UnitPrice.Value = pair.Value;
+                foreach (var row in rows.Where(row => row.BunkerType == pair.Key))
+                    row.UnitPrice = new Types.Currency.CurrencyData { Value = pair.Value };
+            }
+        }
+
+        /// <summary>
         /// Makes a workbook in the store in the folder, with a first sheet of the type when one is
         /// given (or with copies of the sheets), and gives its id.
         /// </summary>
