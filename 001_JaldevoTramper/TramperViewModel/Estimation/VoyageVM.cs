@@ -387,7 +387,21 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(nameof(VoyageSheet));
         }
 
-        public void UpdateHireFromSoa() => OnPropertyChanged(nameof(VoyageSheet));
+        /// <summary>
+        /// The sheet's daily hire takes the latest hire rate of the last saved hire statement of
+        /// the sheet's contract, and the result is worked out again.
+        /// </summary>
+        public void UpdateHireFromSoa()
+        {
+            var contractId = VoyageSheet.Contract?.ContractId ?? Contract?.ContractId;
+            var soa = contractId == null ? null : Jaldevo.Tramper.ViewModel.Balancing.BalancingRecords.HireSoas
+                .List(where: item => item.ContractId == contractId, orderBy: record => record.Saved, descending: true).FirstOrDefault()?.Value;
+            var rate = soa?.Hire.Items.Where(item => item.Rate != null).OrderByDescending(item => item.StartTime).FirstOrDefault()?.Rate;
+            if (rate != null)
+                VoyageSheet.Hire.Rate = rate;
+            Calculate();
+            OnPropertyChanged(nameof(VoyageSheet));
+        }
 
         /// <summary>
         /// Whether the cargo the sheet's cargo buttons act on is worked in an operation.
