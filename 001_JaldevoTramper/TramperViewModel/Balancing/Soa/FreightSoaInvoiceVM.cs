@@ -13,18 +13,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// <summary>
     /// View model of an invoice of a freight statement: its output lines, the lines to highlight and its remark.
     /// </summary>
-    public class FreightSoaInvoiceVM : ISoaInvoiceVM, System.ComponentModel.INotifyPropertyChanged
+    public class FreightSoaInvoiceVM : SoaInvoiceVM
     {
         private FreightSoaInvoice invoice = new FreightSoaInvoice();
-
-        public event Action HighlightSourceChanged;
-
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        /// <summary>
-        /// Raised when a change of the invoice is to be saved.
-        /// </summary>
-        public event Action Modified;
 
         public ObservableCollection<FreightSoaOutput> InvoiceItems { get; } = new ObservableCollection<FreightSoaOutput>();
 
@@ -35,45 +26,21 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public IReadOnlyList<object> HighlightSource { get; private set; } = new List<object>();
 
-        public InvoiceStatus InvoiceStatus => Invoice.Status;
+        internal override ISoaInvoice SoaInvoice => Invoice;
 
-        public string InvoiceNumber => Invoice.InvoiceNumber;
-
-        public string InvoiceName => Invoice.InvoiceName;
-
-        public double? Amount => Invoice.Amount;
-
-        public double? Vat => Invoice.VatAmount;
-
-        public DateTime? DueDate => Invoice.DueDate;
-
-        public DateTime? Updated => Invoice.Updated;
-
-        public string Remark { get => Invoice.Note; set => Invoice.Note = value; }
+        public override string Remark { get => Invoice.Note; set => Invoice.Note = value; }
 
         public string Note => Invoice.Note;
 
         /// <summary>
-        /// The most recent note of the statement's other invoices, as the statement gives it.
-        /// </summary>
-        public Func<string> RecentRemarks { get; set; }
-
-        /// <summary>
         /// Puts the note of the statement's last invoice that has one into this invoice.
         /// </summary>
-        public void ShowRecentRemarkPopup()
-        {
-            var recent = RecentRemarks?.Invoke();
-            if (!string.IsNullOrEmpty(recent))
-                Change(() => Remark = recent);
-        }
+        public void ShowRecentRemarkPopup() => TakeRecentRemark();
 
         /// <summary>
         /// The statement the invoice belongs to.
         /// </summary>
         public Types.Balancing.Soa.FreightSoa Soa { get; set; } = new Types.Balancing.Soa.FreightSoa();
-
-        public bool IsEditable { get; set; } = true;
 
         public VoyageSheet VoyageSheet { get; set; }
 
@@ -247,7 +214,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// demurrage (despatch) of the laytimes, detention (days x rate), other amounts, VAT, the
         /// reservation kept back and the payment received; the balance is what is left to pay.
         /// </summary>
-        public void Recalculate()
+        public override void Recalculate()
         {
             var lines = new List<(FreightSoaInvoiceViewType Type, string Description, double Debit, double Credit, object Source)>();
             double vat = 0;
@@ -296,7 +263,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
             foreach (var other in Others.Where(other => other.IsApply))
             {
-                var amount = HireSoaInvoiceVM.OtherAmount(other, freightTotal, 0);
+                var amount = OtherAmount(other, freightTotal, 0);
                 if (amount == 0)
                     continue;
                 lines.Add((FreightSoaInvoiceViewType.Other, other.Item ?? "Other", Math.Max(amount, 0), Math.Max(-amount, 0), other));
@@ -350,23 +317,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         private static string PortName(Jaldevo.Types.IPort port) => (port as Jaldevo.Types.Port)?.Name ?? port?.ToString();
-
-        private static double Percent(double? rate) => (rate ?? 0) / 100;
-
-        private static double? NullIfZero(double value) => value == 0 ? (double?)null : value;
-
-        /// <summary>
-        /// Makes a change of the invoice, works the amounts out again and marks the statement modified.
-        /// </summary>
-        private void Change(Action change)
-        {
-            change();
-            Invoice.Updated = DateTime.Now;
-            Recalculate();
-            Modified?.Invoke();
-        }
-
-        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
 
         public void ApplyToSoa(SoaApplyItem applyItem, bool isApply) => Change(() => applyItem.IsApply = isApply);
 
@@ -524,11 +474,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// Whether the invoice's data is there to be saved.
         /// </summary>
         public bool IsLoaded => Invoice != null;
-
-        /// <summary>
-        /// Whether the invoice's input is insufficient or invalid.
-        /// </summary>
-        public bool IsInvalid { get; set; }
 
         /// <summary>
         /// The invoice the view model edits, as it stands.

@@ -12,17 +12,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// A freight statement of account and its invoices, as FreightSoaWindow edits them. It is
     /// loaded, saved and deleted through the store (kind "FreightSoa").
     /// </summary>
-    public class FreightSoaVM : INotifyPropertyChanged, IDisposable
+    public class FreightSoaVM : SoaVM<FreightSoaInvoiceVM>
     {
         private FreightSoaInvoiceVM selectedInvoice;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public event EventHandler RefreshRequestReceived;
 
         public event Action FocusToCloseEditorRequestReceived;
-
-        public event Action<string> SoaClosingRequestReceived;
 
         public Types.Balancing.Soa.FreightSoa FreightSoa { get; private set; } = new Types.Balancing.Soa.FreightSoa();
 
@@ -31,11 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public Types.Balancing.Settlement.SettlementInfo Settlement => FreightSoa.Settlement;
 
-        public bool IsLoading { get; private set; }
-
-        public bool IsSaving { get; private set; }
-
-        public List<FreightSoaInvoiceVM> Invoices { get; } = new List<FreightSoaInvoiceVM>();
+        public List<FreightSoaInvoiceVM> Invoices => InvoiceVMs;
 
         public FreightSoaInvoiceVM SelectedInvoice
         {
@@ -58,15 +50,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public bool IsEditMode => WorkbookLockResult.OpenType != WorkbookOpenType.ReadOnly;
 
-        public bool SoaDataChanged { get; private set; }
+        public bool SoaDataChanged => isModified;
 
         public bool IsDialogShown { get; set; }
 
         public bool IsOnInvoiceTabPage { get; set; }
 
         public bool UseMultiCurrency { get; private set; }
-
-        public bool HasInvalidInvoice => Invoices.Any(invoice => invoice.Invoice.Status == InvoiceStatus.NotReleased);
 
         public bool HasDifferentCurrency => Invoices.Select(invoice => invoice.Invoice.CurrencyRateData?.Currency).Distinct().Count() > 1;
 
@@ -92,7 +82,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             WorkbookLockResult = new WorkbookLockResult { OpenType = openType };
             SelectedInvoice = Invoices.FirstOrDefault(invoice => invoice.Invoice.no == invoiceId) ?? LastInvoice;
             DoCalculatePayableBalance();
-            SoaDataChanged = false;
+            isModified = false;
             IsLoading = false;
             OnPropertyChanged(string.Empty);
         }
@@ -105,36 +95,23 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             FreightSoa = soa ?? new Types.Balancing.Soa.FreightSoa();
             if (invoices == null || invoices.Count == 0)
                 invoices = new List<FreightSoaInvoice> { FreightSoa.Invoice ?? new FreightSoaInvoice() };
-            foreach (var invoice in invoices.Where(invoice => invoice.Status == default))
-                invoice.Status = InvoiceStatus.Draft;
+            MarkDrafts(invoices);
             SetInvoices(invoices);
             SelectedInvoice = LastInvoice;
             WorkbookLockResult = new WorkbookLockResult { OpenType = WorkbookOpenType.New };
             DoCalculatePayableBalance();
-            SoaDataChanged = true;
+            isModified = true;
             OnPropertyChanged(string.Empty);
         }
 
-        private void SetInvoices(IEnumerable<FreightSoaInvoice> invoices)
-        {
-            foreach (var invoiceVM in Invoices)
-                invoiceVM.Modified -= InvoiceVM_Modified;
-            Invoices.Clear();
-            Invoices.AddRange(invoices.ToList().Select(CreateInvoiceVM));
-        }
+        private void SetInvoices(IEnumerable<FreightSoaInvoice> invoices) => SetInvoices(invoices, CreateInvoiceVM);
 
-        private FreightSoaInvoiceVM CreateInvoiceVM(FreightSoaInvoice invoice)
-        {
-            var invoiceVM = new FreightSoaInvoiceVM { Soa = FreightSoa, Invoice = invoice };
-            invoiceVM.Modified += InvoiceVM_Modified;
-            invoiceVM.RecentRemarks = () => Invoices.Where(other => other != invoiceVM).Select(other => other.Remark).LastOrDefault(remark => !string.IsNullOrEmpty(remark));
-            return invoiceVM;
-        }
+        private FreightSoaInvoiceVM CreateInvoiceVM(FreightSoaInvoice invoice) => Join(new FreightSoaInvoiceVM { Soa = FreightSoa, Invoice = invoice });
 
-        private void InvoiceVM_Modified()
+        protected override void OnInvoiceModified()
         {
             DoCalculatePayableBalance();
-            Changed(nameof(SelectedInvoice));
+            Modified(nameof(SelectedInvoice));
         }
 
         public void ChangeSelectedInvoice(FreightSoaInvoiceVM invoice) => SelectedInvoice = invoice;
@@ -146,12 +123,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void RequestSaveData(int? folderIdForSaveNew)
         {
             IsSaving = true;
-            var nextInvoiceId = Invoices.Max(invoice => invoice.Invoice.no) ?? 0;
-            foreach (var invoiceVM in Invoices)
-            {
-                invoiceVM.Recalculate();
-                invoiceVM.Invoice.no ??= ++nextInvoiceId;
-            }
+            NumberInvoices();
             FreightSoa.Invoices.Clear();
             FreightSoa.Invoices.AddRange(Invoices.Select(invoice => invoice.Invoice));
             FreightSoa.Invoice = SelectedInvoice?.Invoice ?? FreightSoa.Invoices.LastOrDefault() ?? new FreightSoaInvoice();
@@ -159,7 +131,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             // A new statement takes an id no balancing of any kind holds, as the windows find balancings by id.
             FreightSoa.no ??= BalancingRecords.NewId();
             FreightSoa.no = BalancingRecords.FreightSoas.Save(FreightSoa, FreightSoa.no, folderIdForSaveNew);
-            SoaDataChanged = false;
+            isModified = false;
             IsSaving = false;
             OnPropertyChanged(string.Empty);
         }
@@ -174,13 +146,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public List<(int, Result<int>)> RequestDelete()
         {
             var deleted = FreightSoa.no is int soaId && BalancingRecords.FreightSoas.Delete(soaId);
-            var results = Invoices.Where(invoice => invoice.Invoice.no != null)
-                .Select(invoice => (invoice.Invoice.no.Value, deleted ? new Result<int>(invoice.Invoice.no.Value) : new Result<int>("The statement is not stored."))).ToList();
+            var results = DeleteResults(deleted);
             if (deleted)
             {
-                Invoices.Clear();
                 SelectedInvoice = null;
-                SoaDataChanged = false;
+                isModified = false;
             }
             return results;
         }
@@ -189,11 +159,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             if (SelectedInvoice == null)
                 return;
-            SelectedInvoice.Modified -= InvoiceVM_Modified;
-            Invoices.Remove(SelectedInvoice);
+            RemoveInvoice(SelectedInvoice);
             SelectedInvoice = LastInvoice;
             DoCalculatePayableBalance();
-            Changed(nameof(Invoices));
+            Modified(nameof(Invoices));
         }
 
         /// <summary>
@@ -212,19 +181,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             });
             Invoices.Add(invoice);
             SelectedInvoice = invoice;
-            Changed(nameof(Invoices));
+            Modified(nameof(Invoices));
         }
 
         public void ChangeAllCurrencyByMain(string mainCurrency)
         {
             UseMultiCurrency = false;
-            Changed(nameof(UseMultiCurrency));
+            Modified(nameof(UseMultiCurrency));
         }
 
         public void ChangeCurrency(object currencyParameter)
         {
             UseMultiCurrency = true;
-            Changed(nameof(UseMultiCurrency));
+            Modified(nameof(UseMultiCurrency));
         }
 
         public void IncDecimal()
@@ -249,7 +218,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             if (FreightSoa.no.HasValue)
                 RequestSaveData(null);
             else
-                Changed(nameof(Step));
+                Modified(nameof(Step));
         }
 
         /// <summary>
@@ -277,7 +246,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void RequestInvalidInvoice()
         {
-            var invalid = Invoices.FirstOrDefault(invoice => invoice.Invoice.Status == InvoiceStatus.NotReleased);
+            var invalid = FirstInvalidInvoice;
             if (invalid != null)
                 SelectedInvoice = invalid;
         }
@@ -289,7 +258,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             if (SelectedInvoice == null)
                 return;
             SelectedInvoice.Remark = note;
-            Changed(nameof(SelectedInvoice));
+            Modified(nameof(SelectedInvoice));
         }
 
         /// <summary>
@@ -302,14 +271,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             items.Insert(rowHandle < 0 || rowHandle >= items.Count ? items.Count : rowHandle + 1,
                 new Types.Balancing.Settlement.SettlementItem { ActionDate = DateTime.Today, Amount = BalanceAmount });
             DoCalculatePayableBalance();
-            Changed(nameof(Settlement));
+            Modified(nameof(Settlement));
         }
 
         public void DeleteSettlement(int rowHandle)
         {
             if (rowHandle >= 0 && rowHandle < Settlement.Items.Count)
                 Settlement.Items.RemoveAt(rowHandle);
-            Changed(nameof(Settlement));
+            Modified(nameof(Settlement));
         }
 
         /// <summary>
@@ -321,18 +290,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             BalanceAmount = Math.Round(invoiced - Settlement.Items.Sum(item => item.Amount ?? 0), DecimalPlaces);
             OnPropertyChanged(nameof(BalanceAmount));
         }
-
-        public void Dispose()
-        {
-        }
-
-        private void Changed(string propertyName)
-        {
-            SoaDataChanged = true;
-            OnPropertyChanged(propertyName);
-        }
-
-        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         public static FreightSoaVM Create() => new FreightSoaVM();
     }

@@ -13,17 +13,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// <summary>
     /// View model of an invoice of a hire statement: its output lines and the lines to highlight.
     /// </summary>
-    public class HireSoaInvoiceVM : ISoaInvoiceVM, System.ComponentModel.INotifyPropertyChanged
+    public class HireSoaInvoiceVM : SoaInvoiceVM
     {
-        public event Action HighlightSourceChanged;
-
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        /// <summary>
-        /// Raised when a change of the invoice is to be saved.
-        /// </summary>
-        public event Action Modified;
-
         public ObservableCollection<HireSoaOutputItem> OutputItems { get; } = new ObservableCollection<HireSoaOutputItem>();
 
         /// <summary>
@@ -36,7 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public List<HireSoaInvoiceViewType> InvoiceList { get; } = new List<HireSoaInvoiceViewType>();
 
-        public string Remark
+        public override string Remark
         {
             get => Invoice.Remark;
             set => Change(() => Invoice.Remark = value);
@@ -45,17 +36,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// <summary>
         /// Puts the remark of the statement's last invoice that has one into this invoice.
         /// </summary>
-        public void RemarkRecent()
-        {
-            var recent = RecentRemarks?.Invoke();
-            if (!string.IsNullOrEmpty(recent))
-                Remark = recent;
-        }
-
-        /// <summary>
-        /// The most recent remark of the statement's other invoices, as the statement gives it.
-        /// </summary>
-        public Func<string> RecentRemarks { get; set; }
+        public void RemarkRecent() => TakeRecentRemark();
 
         public RowHighlightAnchorType HighlightAnchor { get; private set; }
 
@@ -75,21 +56,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public HireSoaInvoice Invoice => Data.Invoice;
 
-        public string InvoiceNumber => Invoice.InvoiceNumber;
-
-        public string InvoiceName => Invoice.InvoiceName;
-
-        public InvoiceStatus InvoiceStatus => Invoice.Status;
-
-        public double? Amount => Invoice.Amount;
-
-        public double? Vat => Invoice.VatAmount;
+        internal override ISoaInvoice SoaInvoice => Invoice;
 
         public double? Balance => Invoice.Balance;
-
-        public DateTime? DueDate => Invoice.DueDate;
-
-        public DateTime? Updated => Invoice.Updated;
 
         /// <summary>
         /// The sums of the invoice's debit and credit lines, as the output shows them.
@@ -97,8 +66,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public double TotalDebit { get; private set; }
 
         public double TotalCredit { get; private set; }
-
-        public bool IsEditable { get; set; } = true;
 
         public bool IsReadOnly => !IsEditable;
 
@@ -205,7 +172,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// claims, bunkers on delivery and redelivery (quantity x price), C/E/V, ILOHC, IMHC, other
         /// and owner expenses, VAT, and the payments received; the balance is what is left to pay.
         /// </summary>
-        public void Recalculate()
+        public override void Recalculate()
         {
             WriteBack();
             var invoice = Invoice;
@@ -366,37 +333,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             OnPropertyChanged(string.Empty);
         }
 
-        private static double Percent(double? rate) => (rate ?? 0) / 100;
-
-        private static double? NullIfZero(double value) => value == 0 ? (double?)null : value;
-
         /// <summary>
         /// The amount of an other line: as entered, else quantity or days times the unit price.
         /// </summary>
         private static double? OtherAmount(SoaOtherItem item) => item.Amount ?? (item.Quantity ?? item.Days) * item.UnitPrice;
-
-        /// <summary>
-        /// The amount of an other expense by its input mode: the amount, the amount per day of hire,
-        /// the rate (%) of the hire, the rate per day, the amount divided by the rate, or the "if took" rate.
-        /// </summary>
-        internal static double OtherAmount(SoaOther other, double hire, double hireDays)
-        {
-            switch (other.RateInputMode)
-            {
-                case SoaOtherRateInputMode.AmountPerDay:
-                    return (other.Amount ?? 0) * hireDays;
-                case SoaOtherRateInputMode.Percent:
-                    return hire * Percent(other.Rate);
-                case SoaOtherRateInputMode.Rate:
-                    return (other.Rate ?? 0) * hireDays;
-                case SoaOtherRateInputMode.Division:
-                    return other.Rate is double divisor && divisor != 0 ? (other.Amount ?? 0) / divisor : 0;
-                case SoaOtherRateInputMode.IfTook:
-                    return other.IfTookRate ?? other.Amount ?? 0;
-                default:
-                    return other.Amount ?? 0;
-            }
-        }
 
         public void RecalculationOnBodCalcTrigger() => Recalculate();
 
@@ -456,19 +396,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             foreach (var item in source)
                 target.Add(item);
         }
-
-        /// <summary>
-        /// Makes a change of the invoice, works the amounts out again and marks the statement modified.
-        /// </summary>
-        private void Change(Action change)
-        {
-            change();
-            Invoice.Updated = DateTime.Now;
-            Recalculate();
-            Modified?.Invoke();
-        }
-
-        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
 
         /// <summary>
         /// Inserts <paramref name="item" /> at <paramref name="rowIndex" /> (after the last row when out of range).
@@ -1112,11 +1039,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// Whether the invoice's data is there to be saved.
         /// </summary>
         public bool IsLoaded => HireSoaInvoice != null;
-
-        /// <summary>
-        /// Whether the invoice's input is insufficient or invalid.
-        /// </summary>
-        public bool IsInvalid { get; set; }
 
         public HireSoaInvoice GetHireSoaInvoice() => HireSoaInvoice;
 

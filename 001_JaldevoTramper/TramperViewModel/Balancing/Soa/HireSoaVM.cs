@@ -12,20 +12,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// A hire statement of account and its invoices, as HireSoaWindow edits them. It is loaded,
     /// saved and deleted through the store (kind "HireSoa").
     /// </summary>
-    public class HireSoaVM : INotifyPropertyChanged, IDisposable
+    public class HireSoaVM : SoaVM<HireSoaInvoiceVM>
     {
         private HireSoaInvoiceVM selectedInvoiceVM;
-        private bool isModified;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public event EventHandler EditableChanged;
 
-        public event Action<string> SoaClosingRequestReceived;
-
         public Types.Balancing.Soa.HireSoa Soa { get; private set; } = new Types.Balancing.Soa.HireSoa();
 
-        public List<HireSoaInvoiceVM> InvoiceList { get; } = new List<HireSoaInvoiceVM>();
+        public List<HireSoaInvoiceVM> InvoiceList => InvoiceVMs;
 
         public HireSoaInvoiceVM SelectedInvoiceVM
         {
@@ -49,8 +44,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public bool IsShowInputColumn { get; set; }
 
-        public bool HasInvalidInvoice => InvoiceList.Any(invoice => invoice.Invoice?.Status == InvoiceStatus.NotReleased);
-
         public bool CanModifyMainCurrency => InvoiceList.All(invoice => invoice.Invoice?.Status != InvoiceStatus.Issued);
 
         public string CustomerReferenceNumber { get => Soa.CustomerReferenceNumber; set => Soa.CustomerReferenceNumber = value; }
@@ -64,10 +57,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The statement's balance: the totals of its invoices less the settled amounts.
         /// </summary>
         public double SettlementBalance { get; private set; }
-
-        public bool IsLoading { get; private set; }
-
-        public bool IsSaving { get; private set; }
 
         public string Remark
         {
@@ -117,8 +106,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Soa = soa ?? new Types.Balancing.Soa.HireSoa();
             if (invoices == null || invoices.Count == 0)
                 invoices = new List<HireSoaInvoice> { Soa.Invoice ?? new HireSoaInvoice() };
-            foreach (var invoice in invoices.Where(invoice => invoice.Status == default))
-                invoice.Status = InvoiceStatus.Draft;
+            MarkDrafts(invoices);
             SetInvoices(invoices);
             SelectedInvoiceVM = InvoiceList.LastOrDefault();
             EditState = new EditState { OpenType = WorkbookOpenType.New };
@@ -127,25 +115,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             OnPropertyChanged(string.Empty);
         }
 
-        private void SetInvoices(IEnumerable<HireSoaInvoice> invoices)
-        {
-            foreach (var invoiceVM in InvoiceList)
-                invoiceVM.Modified -= InvoiceVM_Modified;
-            InvoiceList.Clear();
-            InvoiceList.AddRange(invoices.ToList().Select(CreateInvoiceVM));
-        }
+        private void SetInvoices(IEnumerable<HireSoaInvoice> invoices) => SetInvoices(invoices, CreateInvoiceVM);
 
         private HireSoaInvoiceVM CreateInvoiceVM(HireSoaInvoice invoice)
         {
             var invoiceVM = new HireSoaInvoiceVM(invoice);
             invoiceVM.Data.IsManagementCompany = Soa.IsManagementCompany;
             invoiceVM.Data.SoaId = Soa.SoaId;
-            invoiceVM.Modified += InvoiceVM_Modified;
-            invoiceVM.RecentRemarks = () => InvoiceList.Where(other => other != invoiceVM).Select(other => other.Remark).LastOrDefault(remark => !string.IsNullOrEmpty(remark));
-            return invoiceVM;
+            return Join(invoiceVM);
         }
 
-        private void InvoiceVM_Modified()
+        protected override void OnInvoiceModified()
         {
             RecalculateSettlement();
             Modified(nameof(SelectedInvoiceVM));
@@ -158,12 +138,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void Save(int? folderIdForSaveNew)
         {
             IsSaving = true;
-            var nextInvoiceId = InvoiceList.Max(invoice => invoice.Invoice.InvoiceId) ?? 0;
-            foreach (var invoiceVM in InvoiceList)
-            {
-                invoiceVM.Recalculate();
-                invoiceVM.Invoice.InvoiceId ??= ++nextInvoiceId;
-            }
+            NumberInvoices();
             Soa.Invoices.Clear();
             Soa.Invoices.AddRange(InvoiceList.Select(invoice => invoice.Invoice));
             Soa.Invoice = Soa.Invoices.LastOrDefault() ?? new HireSoaInvoice();
@@ -185,11 +160,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public List<(int, Result<int>)> Delete()
         {
             var deleted = Soa.SoaId is int soaId && BalancingRecords.HireSoas.Delete(soaId);
-            var results = InvoiceList.Where(invoice => invoice.Invoice?.InvoiceId != null)
-                .Select(invoice => (invoice.Invoice.InvoiceId.Value, deleted ? new Result<int>(invoice.Invoice.InvoiceId.Value) : new Result<int>("The statement is not stored."))).ToList();
+            var results = DeleteResults(deleted);
             if (deleted)
             {
-                InvoiceList.Clear();
                 SelectedInvoiceVM = null;
                 isModified = false;
             }
@@ -200,8 +173,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             if (SelectedInvoiceVM == null)
                 return false;
-            SelectedInvoiceVM.Modified -= InvoiceVM_Modified;
-            InvoiceList.Remove(SelectedInvoiceVM);
+            RemoveInvoice(SelectedInvoiceVM);
             SelectedInvoiceVM = InvoiceList.LastOrDefault();
             RecalculateSettlement();
             Modified(nameof(InvoiceList));
@@ -317,7 +289,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void EditInvalidInvoice()
         {
-            var invalid = InvoiceList.FirstOrDefault(invoice => invoice.Invoice?.Status == InvoiceStatus.NotReleased);
+            var invalid = FirstInvalidInvoice;
             if (invalid != null)
                 SelectedInvoiceVM = invalid;
         }
@@ -378,18 +350,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             RecalculateSettlement();
             Modified(nameof(Settlement));
         }
-
-        public void Dispose()
-        {
-        }
-
-        private void Modified(string propertyName)
-        {
-            isModified = true;
-            OnPropertyChanged(propertyName);
-        }
-
-        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         /// <summary>
         /// Opens the statement for editing or only for reading, without loading it again.

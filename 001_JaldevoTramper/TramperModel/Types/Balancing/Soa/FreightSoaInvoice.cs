@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     /// <summary>
     /// An invoice of a freight statement of account.
     /// </summary>
-    public class FreightSoaInvoice : Invoice.IInvoice
+    public class FreightSoaInvoice : ISoaInvoice
     {
         public int? no { get; set; }
 
@@ -62,5 +62,9 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public SoaPayment Payment { get; set; } = new SoaPayment();
 
         public int? Id => no;
+
+        int? ISoaInvoice.InvoiceId { get => no; set => no = value; }
+
+        string ISoaInvoice.Remark { get => Note; set => Note = value; }
     }
 }

@@ -3,7 +3,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     /// <summary>
     /// An invoice of a hire statement of account.
     /// </summary>
-    public class HireSoaInvoice : Invoice.IInvoice
+    public class HireSoaInvoice : ISoaInvoice
     {
         public int? InvoiceId { get; set; }
 

@@ -11,6 +11,9 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
 
         public void Refresh()
         {
+            // The month view shows the calendar of the side chosen: the receivables (payment) or the payables.
+            if (DataContext is Jaldevo.Tramper.ViewModel.Balancing.BalancingWeeklyStatisticsVM viewModel)
+                scheduler.DataSource = new DevExpress.Xpf.Scheduling.DataSource { AppointmentsSource = UsePaymentOnly ? viewModel.PaymentCalendar.Items : viewModel.PayableCalendar.Items };
             RefreshView();
         }
 

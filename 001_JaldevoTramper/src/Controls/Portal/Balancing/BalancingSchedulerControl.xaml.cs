@@ -68,7 +68,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             // ignored.
             if (e.NewValue is BalancingWeeklyStatisticsVM)
             {
-                RefreshView();
+                Refresh();
             }
         }
 
