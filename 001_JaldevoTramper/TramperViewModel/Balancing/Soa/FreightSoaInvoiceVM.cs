@@ -46,6 +46,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public SoaPayment Payment => Invoice.Payment;
 
+        /// <summary>
+        /// The invoice's payment, as the payment tab's grid lists it: one row.
+        /// </summary>
+        public IReadOnlyList<SoaPayment> Payments => new[] { Payment };
+
+        /// <summary>
+        /// The payment's date or amount was entered: the balance is worked out again.
+        /// </summary>
+        public void ApplyPayment() => Change(() => { });
+
         public ObservableCollection<FreightSoaLaytimeViewItem> LaytimeViewItems { get; } = new ObservableCollection<FreightSoaLaytimeViewItem>();
 
         public ObservableCollection<FreightSoaShipment> Shipments => Invoice.Shipments;

@@ -25,6 +25,11 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         }
 
         /// <summary>
+        /// A payment date or amount entered works the invoice's balance out again.
+        /// </summary>
+        private void TvPayment_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ApplyPayment();
+
+        /// <summary>
         /// A card of the given control over the card's data item (its Row).
         /// </summary>
         private DataTemplate CreateCardTemplate(Type cardControlType)
