@@ -257,7 +257,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 if (despatch != 0)
                     lines.Add((FreightSoaInvoiceViewType.Laytime, $"Despatch {PortName(laytime.LaytimePort)}", 0, despatch, laytime));
                 AddCommission(lines, FreightSoaInvoiceViewType.Laytime, "Address commission on demurrage", demurrage - despatch, laytime.AddCommission.CommissionRateType, laytime.AddCommission.CommissionRate, laytime.AddCommission);
-                AddBrokerages(lines, FreightSoaInvoiceViewType.Broker, demurrage - despatch, laytime.ListBrokerages);
+                AddBrokerages(lines, FreightSoaInvoiceViewType.Broker, demurrage - despatch, laytime.ListBrokerages, brokerage => (brokerage.CommissionRateType, brokerage.CommissionRate));
             }
 
             foreach (var detention in Detentions.Where(detention => detention.IsApply))
@@ -316,13 +316,20 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             lines.Add((type, $"{description} {value:0.###}{(commission == value ? string.Empty : "%")}", 0, commission, source));
         }
 
-        private static void AddBrokerages(List<(FreightSoaInvoiceViewType, string, double, double, object)> lines, FreightSoaInvoiceViewType type, double amount, IEnumerable<SoaBrokerage> brokerages)
+        /// <summary>
+        /// The applied brokers' commissions on the amount; a laytime's brokers keep their rate and
+        /// its type under the commission's names (as its card edits them), <paramref name="rateOf" /> reads them.
+        /// </summary>
+        private static void AddBrokerages(List<(FreightSoaInvoiceViewType, string, double, double, object)> lines, FreightSoaInvoiceViewType type, double amount, IEnumerable<SoaBrokerage> brokerages,
+            Func<SoaBrokerage, (CommissionRateType RateType, double? Rate)> rateOf = null)
         {
-            foreach (var brokerage in brokerages.Where(brokerage => brokerage.IsApply && brokerage.Rate.HasValue))
+            rateOf ??= brokerage => (brokerage.RateType, brokerage.Rate);
+            foreach (var brokerage in brokerages.Where(brokerage => brokerage.IsApply && rateOf(brokerage).Rate.HasValue))
             {
-                var commission = brokerage.RateType == CommissionRateType.Lumpsum || brokerage.RateType == CommissionRateType.Amount ? brokerage.Rate.Value : amount * brokerage.Rate.Value / 100;
+                var (rateType, rate) = rateOf(brokerage);
+                var commission = rateType == CommissionRateType.Lumpsum || rateType == CommissionRateType.Amount ? rate.Value : amount * rate.Value / 100;
                 brokerage.CommissionAmount = commission;
-                lines.Add((type, $"Brokerage {brokerage.AccountName} {brokerage.Rate:0.###}", 0, commission, brokerage));
+                lines.Add((type, $"Brokerage {brokerage.AccountName ?? brokerage.LaytimeForwarderName} {rate:0.###}", 0, commission, brokerage));
             }
         }
 

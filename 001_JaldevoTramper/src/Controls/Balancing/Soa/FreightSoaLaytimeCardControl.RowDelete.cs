@@ -19,5 +19,14 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             this.Data.Laytime.ListBrokerages.RemoveAt(brokerageIndex);
             this.ValueChanged?.Invoke(sender, false);
         }
+
+        /// <summary>
+        /// An address commission rate typed in works the invoice out again.
+        /// </summary>
+        private void SeLaytimeAddCommRate_EditValueChanged(object sender, DevExpress.Xpf.Editors.EditValueChangedEventArgs e)
+        {
+            if (sender is DevExpress.Xpf.Editors.SpinEdit edit && edit.IsKeyboardFocusWithin)
+                this.ValueChanged?.Invoke(sender, false);
+        }
     }
 }
