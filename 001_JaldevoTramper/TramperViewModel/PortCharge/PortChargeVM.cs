@@ -51,6 +51,11 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         public double? TotalAmount => Items.Sum(item => item.Amount);
 
         /// <summary>
+        /// The port charges as one amount, as the lump sum tab takes it.
+        /// </summary>
+        public double? Lumpsum { get; set; }
+
+        /// <summary>
         /// The port call whose charges these are; none for a port DA's charges.
         /// </summary>
         public VoyagePortItem PortItem { get; private set; }
@@ -67,6 +72,7 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
             LocalCurrencyName = charge.LocalCurrencyName;
             LocalCurrencyExchangeRate = charge.LocalCurrencyExchangeRate;
             IsLumpsum = portItem.PortChargeLumpSum.HasValue;
+            Lumpsum = portItem.PortChargeLumpSum;
             Items.Clear();
             foreach (var item in charge.PortChargeItems)
                 Items.Add(new PortChargeItem { Name = item.Name, Amount = item.Amount, LocalAmount = item.LocalAmount, AccountId = item.Account?.AccountId, Account = item.Account?.Name });
@@ -90,7 +96,7 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
             charge.Owners.Clear();
             charge.Owners.AddRange(Owners);
             PortItem.TotalPortChargeAmount = TotalAmount ?? 0;
-            PortItem.PortChargeLumpSum = IsLumpsum ? TotalAmount : null;
+            PortItem.PortChargeLumpSum = IsLumpsum ? Lumpsum ?? TotalAmount : null;
         }
 
         /// <summary>

@@ -30,6 +30,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         public OperationWorkbookInfo OperationWorkbookInfo => data.OperationWorkbookInfo;
 
         /// <summary>
+        /// The expense's vessel, as its editor shows it.
+        /// </summary>
+        public VesselData Vessel => data.Vessel;
+
+        /// <summary>
         /// The page groups the payable and receivable lists show.
         /// </summary>
         public List<OperationExpensePageGroupVM> PayablePageGroups => payablePageGroups;
