@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using Jaldevo.Types;
 
@@ -46,10 +47,30 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double? EcaWaterConsumptionSO2 { get; set; }
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so there is nothing to check.
+        /// Marks in <see cref="SheetStatus" /> what the sheet lacks: for its result a port rotation
+        /// (two named ports at least), cargo lines with quantity and freight, a speed for each sea
+        /// passage and a unit price for each bunker row; for each port whose operation laytime has
+        /// lines, the commencement time and a demurrage rate.
         /// </summary>
         public void Validate()
         {
+            var ports = GetActivePorts().ToList();
+            var speeds = VesselSection.VesselSpeeds.GetSpeedData(VesselSection.SpeedType);
+            var cargoes = CargoSection.Cargos;
+            var laytimes = PortSection.Ports
+                .Select(port => (Port: port, Laytime: port.Laytime?.Operation?.Laytime))
+                .Where(item => item.Laytime != null && item.Laytime.LaytimeOpSof.TimeTableItems.Count > 0)
+                .ToList();
+            SheetStatus = SheetStatusChecks.Mark(SheetStatus,
+                (SheetStatus.VOYAGEUNIT, ports.Count < 2),
+                (SheetStatus.ROUTE, PortSection.Ports.Count < 2 || PortSection.Ports.Any(port => port.Port == null)),
+                (SheetStatus.CARGO_LINE_MISSING, cargoes.Count == 0),
+                (SheetStatus.CARGO_QUANTITY_MISSING, cargoes.Any(cargo => !(cargo.Quantity > 0))),
+                (SheetStatus.FREIGHTINFO, !cargoes.Any(cargo => cargo?.Quantity > 0 && cargo.Freight != null) || cargoes.Any(cargo => cargo.Freight == null)),
+                (SheetStatus.CALCINFO, ports.Any(port => (port.Distance ?? port.SailDistance) > 0 && !(port.Speed > 0) && !((port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed) > 0))),
+                (SheetStatus.BUNKERITEM, Items.Any(row => !row.IsDummy && row.UnitPrice?.Value == null)),
+                (SheetStatus.STATEMENT_TIME_MISSING, laytimes.Any(item => item.Laytime.LaytimeOpSof.CommencedDateTimeAtPort == null)),
+                (SheetStatus.DEMURRAGE_RATE_MISSING, laytimes.Any(item => item.Laytime.DemurrageRate == null && item.Port.DailyDemurrageAmount == null)));
         }
 
         /// <summary>
@@ -75,9 +96,13 @@ namespace Jaldevo.Tramper.Types.Voyage
         public object CloneProperties() => MemberwiseClone();
 
         /// <summary>
-        /// The sheet holds no rule that can fail, so it is always valid.
+        /// Whether the sheet lacks nothing for its result (see <see cref="Validate" />).
         /// </summary>
-        public bool IsValid() => true;
+        public bool IsValid()
+        {
+            Validate();
+            return SheetStatusChecks.IsValid(SheetStatus);
+        }
 
         /// <summary>
         /// Whether emissions are applied to the sheet.

@@ -8,7 +8,8 @@ namespace Jaldevo.Tramper.Controls.Laytime
 {
     /// <summary>
     /// Imports the port's statement of facts, kept on the port call of the operation workbook's voyage
-    /// sheets, into a laytime's time table.
+    /// sheets, into a laytime: the port call's times (notice tendered, commenced, completed) and the
+    /// statement's events as the time table's lines.
     /// </summary>
     public class PortSofImportTask
     {
@@ -40,25 +41,35 @@ namespace Jaldevo.Tramper.Controls.Laytime
             var portItem = (OperationWorkbook?.Sheets ?? new System.Collections.Generic.List<OperationWorkbookSheet>())
                 .Select(sheet => sheet.Sheet).OfType<VoyageSheet>()
                 .SelectMany(sheet => sheet.PortSection?.Ports ?? Enumerable.Empty<VoyagePortItem>())
-                .FirstOrDefault(item => item.PortSof != null && (port == null || item.Port?.Id == port.Id));
+                .FirstOrDefault(item => (port == null || item.Port?.Id == port.Id)
+                    && (item.PortSof != null || (item.NoticeTendered ?? item.Commenced ?? item.Completed) != null));
             if (portItem != null)
             {
-                // The statement's events, in time order, become the time table lines.
                 var sof = LaytimeOperation.LaytimeOpSof;
-                sof.TimeTableItems.Clear();
-                foreach (var portSofEvent in portItem.PortSof.Events.Where(e => e.StartTime.HasValue).OrderBy(e => e.StartTime))
+                sof.TenderedDateTimeAtPort = portItem.NoticeTendered ?? sof.TenderedDateTimeAtPort;
+                sof.CommencedDateTimeAtPort = portItem.Commenced ?? sof.CommencedDateTimeAtPort;
+                sof.CompletedDateTimeAtPort = portItem.Completed ?? sof.CompletedDateTimeAtPort;
+                if (portItem.PortSof != null)
                 {
-                    sof.TimeTableItems.Add(new LaytimeOperationActualItem
+                    // The statement's events, in time order, become the time table lines.
+                    sof.TimeTableItems.Clear();
+                    foreach (var portSofEvent in portItem.PortSof.Events.Where(e => e.StartTime.HasValue).OrderBy(e => e.StartTime))
                     {
-                        Date = portSofEvent.StartTime.Value.Date,
-                        FromTime = portSofEvent.StartTime,
-                        ToTime = portSofEvent.isPeriod ? portSofEvent.EndTime : portSofEvent.StartTime,
-                        Remark = portSofEvent.name,
-                        Rate = portSofEvent.StoppageRate,
-                        Port = port,
-                    });
+                        sof.TimeTableItems.Add(new LaytimeOperationActualItem
+                        {
+                            Date = portSofEvent.StartTime.Value.Date,
+                            FromTime = portSofEvent.StartTime,
+                            ToTime = portSofEvent.isPeriod ? portSofEvent.EndTime : portSofEvent.StartTime,
+                            Remark = portSofEvent.name,
+                            Rate = portSofEvent.StoppageRate,
+                            Port = port,
+                        });
+                    }
+                    sof.ArrivedDateTimeAtPort = portItem.PortSof.Date?.arrivalTime ?? sof.ArrivedDateTimeAtPort;
                 }
-                sof.ArrivedDateTimeAtPort = portItem.PortSof.Date?.arrivalTime ?? sof.ArrivedDateTimeAtPort;
+                // A time table without lines gets the line from commencement to completion.
+                else if (!HasItems && sof.CommencedDateTimeAtPort.HasValue && sof.CompletedDateTimeAtPort > sof.CommencedDateTimeAtPort)
+                    sof.TimeTableItems.Add(new LaytimeOperationActualItem { FromTime = sof.CommencedDateTimeAtPort, ToTime = sof.CompletedDateTimeAtPort, TimeZone = sof.UtcOffset ?? TimeSpan.Zero, Rate = 100 });
             }
 
             imported?.Invoke();
