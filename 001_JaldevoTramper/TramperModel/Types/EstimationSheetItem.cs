@@ -77,6 +77,6 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// The file name the workbook is exported under.
         /// </summary>
-        public string GetExportFileName() => (WorkbookName ?? Estimation.Id.ToString()) + ".xlsx";
+        public string GetExportFileName() => (WorkbookName ?? Estimation.Id.ToString()) + ".esd5";
     }
 }

@@ -237,47 +237,19 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             var types = allTypes.Where(type => !HiddenBunkerTypes.Contains(type)).ToList();
             var ports = Data.Ports.Where(port => port != null).ToList();
             var portLines = Simulation.PortLines;
-            if (!portLines.Items.Select(item => (item.Port, item.BunkerType)).SequenceEqual(ports.SelectMany(port => types.Select(type => (port, (BunkerType?)type)))))
-            {
-                portLines.Items.Clear();
-                for (int index = 0; index < ports.Count; index++)
-                {
-                    foreach (var type in types)
-                    {
-                        var portBunker = ports[index].PortBunker[type];
-                        portLines.Items.Add(new TimeCharterBunkerSimulatorPortViewItem
-                        {
-                            Port = ports[index],
-                            BunkerType = type,
-                            IsFirstPort = index == 0,
-                            ArrivalSupply = VoyageBunkerSimulatorVM.GetSupplyItem(portBunker.Supply, type, index, GetUnitPrice(type)),
-                            DepartureSupply = VoyageBunkerSimulatorVM.GetSupplyItem(portBunker.Delivery, type, index, GetUnitPrice(type)),
-                        });
-                    }
-                }
-            }
+            BunkerSimulatorLines.RebuildPortLines(portLines.Items, ports, types, GetUnitPrice,
+                (port, index, type) => new TimeCharterBunkerSimulatorPortViewItem { Port = port, IsFirstPort = index == 0 });
 
-            var consumption = types.ToDictionary(type => type, type => 0.0);
-            var rob = types.ToDictionary(type => type, type => 0.0);
-            double days = 0;
-            foreach (var line in portLines.Items)
+            var days = BunkerSimulatorLines.CarryRob(portLines.Items, types, line =>
             {
-                var type = line.BunkerType.Value;
                 var port = line.Port;
-                var rates = consumptionTable.Where(item => item.BunkerType == type).ToList();
+                var rates = consumptionTable.Where(item => item.BunkerType == line.BunkerType.Value).ToList();
                 line.SeaDays = port.SeaDistance.SeaTime().TotalDays;
                 line.PortDays = port.PortDays.GetValueOrDefault() + port.IdleDays.GetValueOrDefault();
                 line.SeaConsumption = line.SeaDays * rates.Sum(item => (port.IsLaden ? item.Laden : item.Ballast).GetValueOrDefault());
                 line.PortConsumption = port.IdleDays.GetValueOrDefault() * (port.IdleConsumption ?? rates.Sum(item => item.Idle.GetValueOrDefault()))
                     + port.PortDays.GetValueOrDefault() * (port.WorkingConsumption ?? rates.Sum(item => item.Work.GetValueOrDefault()));
-                line.ArrivalRob = rob[type] - line.SeaConsumption + line.ArrivalSupply.Quantity.GetValueOrDefault();
-                line.DepartureRob = line.ArrivalRob - line.PortConsumption + line.DepartureSupply.Quantity.GetValueOrDefault();
-                rob[type] = line.DepartureRob.Value;
-                port.PortBunker[type].Rob = line.DepartureRob;
-                consumption[type] += line.SeaConsumption.Value + line.PortConsumption.Value;
-                if (type == types[0])
-                    days += line.SeaDays.Value + line.PortDays.Value;
-            }
+            }, out var consumption, out var rob);
 
             BunkerSimulatorLines.Fill(Simulation.PriceLines, Simulation.ConsumptionLines, Simulation.EmissionLines,
                 types, consumption, rob, days, PriceQuantities, GetUnitPrice);
@@ -286,9 +258,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// <summary>
         /// The unit price of the bunker type: that of the sheet's expense row, else the sheet's price.
         /// </summary>
-        private double? GetUnitPrice(BunkerType type) =>
-            Data.Items.FirstOrDefault(row => row.BunkerType == type && row.UnitPrice?.Value != null)?.UnitPrice.Value
-            ?? Data.BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == type)?.UnitPrice?.Value;
+        private double? GetUnitPrice(BunkerType type) => GetUnitPrice(Data, type);
+
+        internal static double? GetUnitPrice(TimeCharterSheet sheet, BunkerType type) =>
+            sheet.Items.FirstOrDefault(row => row.BunkerType == type && row.UnitPrice?.Value != null)?.UnitPrice.Value
+            ?? sheet.BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == type)?.UnitPrice?.Value;
 
         /// <summary>
         /// The idle and working consumptions the port consumption dialog hands back.

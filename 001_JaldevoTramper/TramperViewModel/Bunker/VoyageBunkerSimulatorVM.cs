@@ -181,61 +181,22 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             var ports = Sheet.GetActivePorts().ToList();
 
             var portLines = BunkerSimulator.PortLines;
-            if (!portLines.Items.Select(item => (item.Port, item.BunkerType)).SequenceEqual(ports.SelectMany(port => types.Select(type => (port, (BunkerType?)type)))))
-            {
-                portLines.Items.Clear();
-                for (int index = 0; index < ports.Count; index++)
-                {
-                    foreach (var type in types)
-                    {
-                        var portBunker = ports[index].PortBunker[type];
-                        portLines.Items.Add(new VoyageBunkerSimulatorPortViewItem
-                        {
-                            Port = ports[index],
-                            BunkerType = type,
-                            IsFirstItem = type == types[0],
-                            ArrivalSupply = GetSupplyItem(portBunker.Supply, type, index, Sheet.GetBunkerUnitPrice(type)),
-                            DepartureSupply = GetSupplyItem(portBunker.Delivery, type, index, Sheet.GetBunkerUnitPrice(type)),
-                        });
-                    }
-                }
-            }
+            BunkerSimulatorLines.RebuildPortLines(portLines.Items, ports, types, Sheet.GetBunkerUnitPrice,
+                (port, index, type) => new VoyageBunkerSimulatorPortViewItem { Port = port, IsFirstItem = type == types[0] });
 
-            var consumption = types.ToDictionary(type => type, type => 0.0);
-            var rob = types.ToDictionary(type => type, type => 0.0);
-            double days = 0;
-            foreach (var line in portLines.Items)
+            var days = BunkerSimulatorLines.CarryRob(portLines.Items, types, line =>
             {
                 var type = line.BunkerType.Value;
-                var port = line.Port;
-                line.SeaDays = Sheet.GetSeaDays(port, SpeedType);
-                line.PortDays = Sheet.GetPortDays(port);
-                line.SeaConsumption = Sheet.GetSeaConsumption(port, type, SpeedType);
-                line.PortConsumption = Sheet.GetPortConsumption(port, type, SpeedType);
-                line.ArrivalRob = rob[type] - line.SeaConsumption + line.ArrivalSupply.Quantity.GetValueOrDefault();
-                line.DepartureRob = line.ArrivalRob - line.PortConsumption + line.DepartureSupply.Quantity.GetValueOrDefault();
-                rob[type] = line.DepartureRob.Value;
-                port.PortBunker[type].Rob = line.DepartureRob;
-                consumption[type] += line.SeaConsumption.Value + line.PortConsumption.Value;
-                if (line.IsFirstItem)
-                    days += line.SeaDays.Value + line.PortDays.Value;
-            }
+                line.SeaDays = Sheet.GetSeaDays(line.Port, SpeedType);
+                line.PortDays = Sheet.GetPortDays(line.Port);
+                line.SeaConsumption = Sheet.GetSeaConsumption(line.Port, type, SpeedType);
+                line.PortConsumption = Sheet.GetPortConsumption(line.Port, type, SpeedType);
+            }, out var consumption, out var rob);
 
             BunkerSimulatorLines.Fill(BunkerSimulator.PriceLines, BunkerSimulator.ConsumptionLines, BunkerSimulator.EmissionLines,
                 types, consumption, rob, days, PurchaseQuantities, Sheet.GetBunkerUnitPrice);
 
             OnPropertyChanged(nameof(BunkerSimulator));
-        }
-
-        /// <summary>
-        /// The supply of the type at the port; one is added when the port has none yet.
-        /// </summary>
-        internal static PortSupplyItem GetSupplyItem(PortSupply supply, BunkerType type, int portIndex, double? unitPrice)
-        {
-            var item = supply.Items.FirstOrDefault(entry => entry.BunkerType == type);
-            if (item == null)
-                supply.Items.Add(item = new PortSupplyItem { BunkerType = type, PortIndex = portIndex, UnitPrice = unitPrice });
-            return item;
         }
 
         public void ChangePortEuEtsOption(VoyagePortItem portItem, Jaldevo.Tramper.Types.Ets.PortAllowanceOption option, Jaldevo.Tramper.Types.Ets.PortAllowanceOption dischargingOption, EuEtsPeriodType euEtsType)

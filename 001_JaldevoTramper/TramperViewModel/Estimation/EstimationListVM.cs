@@ -240,7 +240,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public string CopyWorkbookToTempFolder(int? workbookId)
         {
             var sheet = allSheets.FirstOrDefault(s => s.GetEstimationId() == workbookId);
-            var path = Path.Combine(Path.GetTempPath(), sheet?.GetExportFileName() ?? (workbookId + ".xlsx"));
+            var path = Path.Combine(Path.GetTempPath(), sheet?.GetExportFileName() ?? (workbookId + ".esd5"));
             var workbook = new WorkbookVM { WorkbookId = workbookId };
             workbook.Load(default(WorkbookOpenType), null);
             workbook.Calculate();

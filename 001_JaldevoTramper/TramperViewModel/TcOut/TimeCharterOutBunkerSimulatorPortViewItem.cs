@@ -1,9 +1,11 @@
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.TcOut
 {
-    public class TimeCharterOutBunkerSimulatorPortViewItem
+    public class TimeCharterOutBunkerSimulatorPortViewItem : IBunkerSimulatorPortLine
     {
         public TimeCharterOutPortItem Port { get; set; }
 
@@ -71,5 +73,15 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         public double? ArrivalRob { get; set; }
 
         public double? DepartureRob { get; set; }
+
+        HirePortItem IBunkerSimulatorPortLine.BunkerPort => Port;
+
+        double? IBunkerSimulatorPortLine.SeaDays => SeaDay;
+
+        double? IBunkerSimulatorPortLine.PortDays => PortDay;
+
+        double? IBunkerSimulatorPortLine.SeaConsumption => ConsumptionSea;
+
+        double? IBunkerSimulatorPortLine.PortConsumption => ConsumptionPort;
     }
 }

@@ -122,16 +122,12 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             }
 
             var seaSpeed = Data.VesselSection.VesselSpeeds.GetSpeedData(Data.VesselSection.SpeedType).SeaSpeed;
-            var consumption = types.ToDictionary(type => type, type => 0.0);
-            var rob = types.ToDictionary(type => type, type => 0.0);
-            double days = 0;
-            foreach (var line in PortLines.Items)
+            var days = BunkerSimulatorLines.CarryRob(PortLines.Items, types, line =>
             {
-                var type = line.BunkerType.Value;
                 var port = line.Port;
                 var index = ports.IndexOf(port);
                 var previous = index > 0 ? ports[index - 1] : null;
-                var rates = table.Where(item => item.BunkerType == type).ToList();
+                var rates = table.Where(item => item.BunkerType == line.BunkerType.Value).ToList();
                 line.SeaDay = previous?.DepartureTime != null && port.ArrivalTime != null
                     ? (port.ArrivalTime.Value - previous.DepartureTime.Value).TotalDays
                     : seaSpeed > 0 ? port.TotalDistance.GetValueOrDefault() / (seaSpeed * 24) : 0;
@@ -139,22 +135,13 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
                 line.Speed = line.SeaDay > 0 ? port.TotalDistance / (line.SeaDay * 24) : null;
                 line.ConsumptionSea = line.SeaDay * rates.Sum(item => (item.Sea ?? item.Laden).GetValueOrDefault());
                 line.ConsumptionPort = line.PortDay * rates.Sum(item => (IsVesselIdle ? item.Idle : item.Work).GetValueOrDefault());
-                line.ArrivalRob = rob[type] - line.ConsumptionSea + line.ArrivalSupplyQuantity.GetValueOrDefault();
-                line.DepartureRob = line.ArrivalRob - line.ConsumptionPort + line.DepartureSupplyQuantity.GetValueOrDefault();
-                rob[type] = line.DepartureRob.Value;
-                port.PortBunker[type].Rob = line.DepartureRob;
-                consumption[type] += line.ConsumptionSea.Value + line.ConsumptionPort.Value;
-                if (type == types[0])
-                    days += line.SeaDay.Value + line.PortDay.Value;
-            }
+            }, out var consumption, out var rob);
 
             BunkerSimulatorLines.Fill(CurrentScenario.BunkerSection, ConsumptionLines, EmissionLines, types, consumption, rob, days, PriceQuantities, GetUnitPrice);
             OnPropertyChanged(nameof(PortLines));
         }
 
-        private double? GetUnitPrice(BunkerType type) =>
-            Data.Items.FirstOrDefault(row => row.BunkerType == type && row.UnitPrice?.Value != null)?.UnitPrice.Value
-            ?? Data.BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == type)?.UnitPrice?.Value;
+        private double? GetUnitPrice(BunkerType type) => TimeCharterBunkerSimulatorVM.GetUnitPrice(Data, type);
 
         /// <summary>
         /// Shows or hides the bunker in the simulation.
