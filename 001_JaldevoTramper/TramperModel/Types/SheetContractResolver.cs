@@ -24,6 +24,12 @@ namespace Jaldevo.Tramper.Types
             ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
         };
 
+        /// <summary>
+        /// A copy of the sheet (or of a part of it) that shares nothing with it: written and read back.
+        /// </summary>
+        public static T Copy<T>(T value) where T : class =>
+            (T)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(value, typeof(T), Settings), typeof(T), Settings);
+
         protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
         {
             var property = base.CreateProperty(member, memberSerialization);

@@ -106,7 +106,10 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public VesselSection Vessel { get; set; }
 
-        public object Clone() => MemberwiseClone();
+        /// <summary>
+        /// A copy that shares nothing with the sheet: the windows that edit it apply it on OK only.
+        /// </summary>
+        public object Clone() => SheetContractResolver.Copy(this);
 
         public VesselSection VesselSection { get; set; } = new VesselSection();
 
