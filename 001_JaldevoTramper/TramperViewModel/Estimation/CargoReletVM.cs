@@ -87,10 +87,17 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Applies the account chosen for a cargo's charter party; the cargo rows hold no charter
         /// party accounts yet, so only the change is told.
         /// </summary>
+        /// <summary>
+        /// The account chosen (its id; none clears it) becomes the charterer of the cargo's head
+        /// charter party or the owner of its sub charter party, with its name from the store.
+        /// </summary>
         public void SyncAccounts(int listIndex, CharterPartyType cpType, object account, int? oldId)
         {
             if (listIndex < 0 || listIndex >= Sheet.CargoSection.Cargos.Count)
                 return;
+            var cp = Sheet.CargoSection.Cargos[listIndex].GetCp(cpType);
+            cp.AccountId = account as int?;
+            cp.Account = cp.AccountId is int id ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Get(id)?.Name : null;
             OnPropertyChanged(nameof(Sheet));
         }
 

@@ -26,6 +26,14 @@ public class CargoReletCargoCp
 	public int? AccountId { get; set; }
 
 	/// <summary>
+	/// The account under the name the cargo grid shows it: the charterer of a head charter party,
+	/// the owner of a sub charter party.
+	/// </summary>
+	public string Charterer => Account;
+
+	public string Owner => Account;
+
+	/// <summary>
 	/// The loading liner term as entered over the charter party's default.
 	/// </summary>
 	public CargoReletCpValue LoadingLinerTerm { get; } = new CargoReletCpValue();

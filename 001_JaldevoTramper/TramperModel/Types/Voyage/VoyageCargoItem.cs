@@ -89,6 +89,11 @@ public class VoyageCargoItem : RouteCargoItem
 	public double Revenue => (Quantity ?? 0) * (Freight ?? 0);
 
 	/// <summary>
+	/// The freight of the whole quantity, under the name the cargo grid shows it.
+	/// </summary>
+	public double TotalFreight => Revenue;
+
+	/// <summary>
 	/// The sync ids of the port items the cargo is loaded and discharged at.
 	/// </summary>
 	public string LoadingPortKey { get; set; }
