@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading.Tasks;
 using Jaldevo.Tramper.Types.CargoRelet;
 
@@ -10,7 +11,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
     /// </summary>
     public class CargoReletAnalysisVM
     {
-        public CargoReletSheet SheetData { get; set; }
+        /// <summary>
+        /// The sheet analysed; the rows are worked out again from it when it is set.
+        /// </summary>
+        public CargoReletSheet SheetData { get => sheetData; set { sheetData = value; Refresh(); } }
+        private CargoReletSheet sheetData;
 
         public string VoyageName { get; set; }
 
@@ -29,36 +34,110 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public Task ChangeHeadFreightInterval(double interval)
         {
             Headfreight.SelectedInterval = interval;
+            Refresh();
             return Task.CompletedTask;
         }
 
         public Task ChangeSubFreightInterval(double interval)
         {
             Subfreight.SelectedInterval = interval;
+            Refresh();
             return Task.CompletedTask;
         }
 
         public Task ChangeQuantityInterval(double interval)
         {
             QuantityInterval.SelectedInterval = interval;
+            Refresh();
             return Task.CompletedTask;
         }
 
         public Task ChangeSelectedQuantity(double? quantity)
         {
             SelectedQuantity = quantity;
+            Refresh();
             return Task.CompletedTask;
         }
 
         /// <summary>
-        /// The sheet with the figures of the chosen row; the rows are worked out from the sheet, so
-        /// the sheet itself is handed back.
+        /// The rows a step apart on each side of the sheet's figures.
         /// </summary>
-        public CargoReletSheet HeadFreightApply(int rowHandle) => Items.Count > rowHandle && rowHandle >= 0 ? SheetData : null;
+        private const int Steps = 5;
 
-        public CargoReletSheet SubFreightApply(int rowHandle) => Items.Count > rowHandle && rowHandle >= 0 ? SheetData : null;
+        /// <summary>
+        /// Works the rows out from the sheet: each row steps the quantity (the one selected, else
+        /// the cargoes' total) and the head and sub freights (the cargoes' average a unit) by their
+        /// intervals; each side's commissions and brokerage follow its freight at the sheet's rates,
+        /// and the other income and expenses of the sheet go with the head side.
+        /// </summary>
+        public void Refresh()
+        {
+            Items.Clear();
+            if (SheetData == null)
+                return;
+            var cargos = SheetData.CargoSection.Cargos.Where(cargo => cargo != null).ToList();
+            var totalQuantity = cargos.Sum(cargo => cargo.Quantity.GetValueOrDefault());
+            var baseQuantity = SelectedQuantity ?? totalQuantity;
+            double Freight(CargoReletCargoCp cp, CargoReletCargoItem cargo) => cargo.Quantity.GetValueOrDefault() * cp.Freight.GetValueOrDefault();
+            double Rate(System.Func<CargoReletCargoItem, CargoReletCargoCp> cpOf)
+            {
+                var freight = cargos.Sum(cargo => Freight(cpOf(cargo), cargo));
+                return freight > 0 ? cargos.Sum(cargo => Freight(cpOf(cargo), cargo) * (cpOf(cargo).AddComm.Rate.GetValueOrDefault() + cpOf(cargo).Brokerage.Rate.GetValueOrDefault()) / 100) / freight : 0;
+            }
+            var headFreight = totalQuantity > 0 ? cargos.Sum(cargo => Freight(cargo.HeadCp, cargo)) / totalQuantity : 0;
+            var subFreight = totalQuantity > 0 ? cargos.Sum(cargo => Freight(cargo.SubCp, cargo)) / totalQuantity : 0;
+            var headRate = Rate(cargo => cargo.HeadCp);
+            var subRate = Rate(cargo => cargo.SubCp);
+            var others = (SheetData.OtherData?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0)
+                - (SheetData.OtherData?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0);
+            for (int step = -Steps; step <= Steps; step++)
+            {
+                var row = new CargoReletAnalysisViewItem
+                {
+                    Quantity = baseQuantity + step * QuantityInterval.SelectedInterval,
+                    HeadFreightTce = headFreight + step * Headfreight.SelectedInterval,
+                    SubFreightTce = subFreight + step * Subfreight.SelectedInterval,
+                };
+                row.HeadTotalExpense = row.HeadTotalRevenue * headRate + others;
+                row.SubTotalExpense = row.SubTotalRevenue * subRate;
+                Items.Add(row);
+            }
+        }
 
-        public CargoReletSheet QuantityApply(int rowHandle) => Items.Count > rowHandle && rowHandle >= 0 ? SheetData : null;
+        private CargoReletAnalysisViewItem Row(int rowHandle) => rowHandle >= 0 && rowHandle < Items.Count ? Items[rowHandle] : null;
+
+        /// <summary>
+        /// The sheet with the figure of the chosen row's column: every cargo at the row's head or
+        /// sub freight, or the cargoes' quantities scaled to the row's quantity; null without a row.
+        /// </summary>
+        public CargoReletSheet HeadFreightApply(int rowHandle)
+        {
+            if (!(Row(rowHandle) is CargoReletAnalysisViewItem row))
+                return null;
+            foreach (var cargo in SheetData.CargoSection.Cargos.Where(cargo => cargo != null))
+                cargo.HeadCp.Freight = row.HeadFreightTce;
+            return SheetData;
+        }
+
+        public CargoReletSheet SubFreightApply(int rowHandle)
+        {
+            if (!(Row(rowHandle) is CargoReletAnalysisViewItem row))
+                return null;
+            foreach (var cargo in SheetData.CargoSection.Cargos.Where(cargo => cargo != null))
+                cargo.SubCp.Freight = row.SubFreightTce;
+            return SheetData;
+        }
+
+        public CargoReletSheet QuantityApply(int rowHandle)
+        {
+            if (!(Row(rowHandle) is CargoReletAnalysisViewItem row))
+                return null;
+            var cargos = SheetData.CargoSection.Cargos.Where(cargo => cargo != null).ToList();
+            var total = cargos.Sum(cargo => cargo.Quantity ?? 0);
+            foreach (var cargo in cargos)
+                cargo.Quantity = total > 0 ? cargo.Quantity * row.Quantity / total : row.Quantity / cargos.Count;
+            return SheetData;
+        }
 
         public CargoReletSheet InteractiveApply() => SheetData;
     }

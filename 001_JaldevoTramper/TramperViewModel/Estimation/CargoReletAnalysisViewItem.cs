@@ -19,6 +19,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public double SubTotalExpense { get; set; }
 
-        public double ProfitLoss => (SubTotalRevenue - SubTotalExpense) - (HeadTotalRevenue - HeadTotalExpense);
+        /// <summary>
+        /// What the head charter party (the charterer) pays net, less what is paid net to the
+        /// owner under the sub charter party: the sheet's profit for the row's figures.
+        /// </summary>
+        public double ProfitLoss => (HeadTotalRevenue - HeadTotalExpense) - (SubTotalRevenue - SubTotalExpense);
     }
 }
