@@ -191,7 +191,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
             bunkerSimulator.Closed += delegate
             {
                 if (bunkerSimulator.DialogResult == true)
+                {
                     new BunkerSimulatorBinding { voyageVM = voyageVM, bunkerSimulator = bunkerSimulator }.ApplyBunkerSimulatorData();
+                    // The simulator worked on a copy: the sections show the vessel section taken from it.
+                    ucVoyage.Focus(voyageVM);
+                }
             };
             bunkerSimulator.ShowDialog();
         }

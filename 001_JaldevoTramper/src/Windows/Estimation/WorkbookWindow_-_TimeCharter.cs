@@ -280,6 +280,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 if (bunkerSimulator.DialogResult == true)
                 {
                     timeCharterVM.UpdateBunkerSimulation(bunkerSimulator.Sheet.VesselSection, bunkerSimulator.Sheet.PortSection, bunkerSimulator.Sheet.OutPortSection, bunkerSimulator.Sheet.BunkerSimulatorData, bunkerSimulator.Sheet.OutBunkerSimulation, bunkerSimulator.Sheet.ConsumptionSection);
+                    // The simulator worked on a copy: the sections show the vessel section taken from it.
+                    ucTimeCharter.Focus(timeCharterVM);
                 }
             };
             bunkerSimulator.ShowDialog();
