@@ -68,8 +68,10 @@ namespace Jaldevo.Tramper.ViewModel
         public int SailingStatus { get; set; }
 
         /// <summary>
-        /// The off-hire items claimed on the sheet.
+        /// The off-hire items claimed on the sheet, as the sheet keeps them (so they are stored with it).
         /// </summary>
-        public System.Collections.Generic.List<OffHireItem> OffHireItems { get; } = new System.Collections.Generic.List<OffHireItem>();
+        public System.Collections.Generic.List<OffHireItem> OffHireItems => (this as ISheetVM)?.Sheet?.OffHireItems ?? offHireItems;
+
+        private readonly System.Collections.Generic.List<OffHireItem> offHireItems = new System.Collections.Generic.List<OffHireItem>();
     }
 }

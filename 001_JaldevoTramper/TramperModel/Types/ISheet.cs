@@ -50,5 +50,10 @@ namespace Jaldevo.Tramper.Types
         /// The id of the sheet's item in the workbook store; null for a sheet not stored yet.
         /// </summary>
         int? ItemId { get; set; }
+
+        /// <summary>
+        /// The off-hire items claimed on the sheet; they are stored with it.
+        /// </summary>
+        List<OffHireItem> OffHireItems { get; }
     }
 }

@@ -67,6 +67,8 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public OtherData OtherData { get; set; } = new OtherData();
 
+        public List<OffHireItem> OffHireItems { get; } = new List<OffHireItem>();
+
         public object Clone() => MemberwiseClone();
 
         public SheetStatus SheetStatus { get; set; }

@@ -106,6 +106,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public VesselSection Vessel { get; set; }
 
+        public List<OffHireItem> OffHireItems { get; } = new List<OffHireItem>();
+
         public object Clone() => MemberwiseClone();
 
         public VesselSection VesselSection { get; set; } = new VesselSection();

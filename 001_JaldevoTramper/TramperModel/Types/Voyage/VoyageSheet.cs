@@ -78,6 +78,8 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public int ActiveCargoIndex { get; set; }
 
+        public List<OffHireItem> OffHireItems { get; } = new List<OffHireItem>();
+
         public object Clone() => MemberwiseClone();
 
         public SheetType SheetType => SheetType.Voyage;
