@@ -26,13 +26,13 @@ namespace Jaldevo.Tramper.Types.Contract
 
         private VesselData vesselInfo;
 
-        public VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
+        public virtual VesselData VesselInfo { get => vesselInfo; set => SetField(ref vesselInfo, value); }
 
         public int? Id => ContractId;
 
         /// <summary>
         /// The account of the vessel's owner.
         /// </summary>
-        public Jaldevo.Tramper.Types.Account.AccountInfo OwnerAccount { get; set; }
+        public virtual Jaldevo.Tramper.Types.Account.AccountInfo OwnerAccount { get; set; }
     }
 }

@@ -5,13 +5,13 @@ using Jaldevo.Types;
 namespace Jaldevo.Tramper.Types.Contract
 {
     /// <summary>
-    /// A voyage charter contract.
+    /// A voyage charter contract, as the contract window edits it: the fullest form of
+    /// <see cref="VoyageCharterContract" />, so statements and sheets that take a voyage charter
+    /// contract take this one.
     /// </summary>
-    public class VoyageContract : ObservableData, IContract
+    public class VoyageContract : VoyageCharterContract
     {
-        private int? contractId;
         private int? sourceContractId;
-        private string title;
         private ContractType contractType = ContractType.Contract;
         private ContractDetailType detailType;
         private string remark;
@@ -26,14 +26,10 @@ namespace Jaldevo.Tramper.Types.Contract
         private int? chartererId;
         private string chartererName;
 
-        public int? ContractId { get => contractId; set => SetField(ref contractId, value); }
-
         /// <summary>
         /// The contract this one was read from; its own id when it has no other source.
         /// </summary>
         public int? SourceContractId { get => sourceContractId; set => SetField(ref sourceContractId, value); }
-
-        public string Title { get => title; set => SetField(ref title, value); }
 
         public ContractType ContractType { get => contractType; set => SetField(ref contractType, value); }
 
@@ -80,10 +76,24 @@ namespace Jaldevo.Tramper.Types.Contract
         /// <summary>
         /// A voyage contract is always a voyage charter.
         /// </summary>
-        public ContractCharterType CharterType => ContractCharterType.VoyageCharter;
+        public VoyageContract()
+        {
+            ContractCharterType = ContractCharterType.VoyageCharter;
+        }
 
-        public int? ContractIndex => ContractId;
+        public override VesselData VesselInfo { get => Vessel.Vessel; set => Vessel.Vessel = value; }
 
-        public VesselData VesselInfo => Vessel.Vessel;
+        /// <summary>
+        /// The owner's account, as the contract's owner id and name.
+        /// </summary>
+        public override Jaldevo.Tramper.Types.Account.AccountInfo OwnerAccount
+        {
+            get => OwnerId == null && OwnerName == null ? null : new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = OwnerId, Id = OwnerId, Name = OwnerName };
+            set
+            {
+                OwnerId = value?.AccountId;
+                OwnerName = value?.Name;
+            }
+        }
     }
 }

@@ -27,7 +27,8 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// <summary>
         /// The contract chosen; null while none is.
         /// </summary>
-        public ContractInfo SelectedContractInfo => SelectedContractId == 0 ? null : new ContractInfo { ContractId = SelectedContractId };
+        public ContractInfo SelectedContractInfo => SelectedContractId == 0 ? null
+            : ContractRecords.Store.Get(SelectedContractId) is IContract stored ? new ContractInfo(stored) : new ContractInfo { ContractId = SelectedContractId };
 
         public ContractInfo SelectedItem => SelectedContractInfo;
 
@@ -141,7 +142,8 @@ namespace Jaldevo.Tramper.Windows.Contract
         }
 
         /// <summary>
-        /// The contract chosen, as a contract of its type; null while none is.
+        /// The contract chosen, as the store keeps it (a contract of its type holding only the id
+        /// when the store has none); null while none is.
         /// </summary>
         public IContract SelectedContract
         {
@@ -149,6 +151,8 @@ namespace Jaldevo.Tramper.Windows.Contract
             {
                 if (SelectedContractId == 0)
                     return null;
+                if (ContractRecords.Store.Get(SelectedContractId) is IContract stored)
+                    return stored;
                 switch (SelectedContractType)
                 {
                     case ContractType.TimeCharter:
