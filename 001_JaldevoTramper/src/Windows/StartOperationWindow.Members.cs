@@ -51,5 +51,32 @@ namespace Jaldevo.Tramper.Windows
             if (!string.IsNullOrEmpty(name) && OperationFolders.Rename(folder.Id, name))
                 folder.Name = name;
         }
+
+        /// <summary>
+        /// The contract list shows a row for each contract entry of the operation (its type, and the
+        /// stored contract chosen for it), with the charter and voyage entries the window asks for
+        /// listed from the start; it follows the entries.
+        /// </summary>
+        private void ShowContracts()
+        {
+            var data = new Jaldevo.Tramper.ViewModel.Contract.ContractDetailViewData();
+            void Refill() => data.Refill(new[] { Types.ContractType.Charter, Types.ContractType.Voyage }.Where(type => !ViewModel.Contracts.ContainsKey(type))
+                .Select(type => new System.Collections.Generic.KeyValuePair<Types.ContractType, int?>(type, null))
+                .Concat(ViewModel.Contracts)
+                .Select(entry => new Types.Contract.ContractItem
+                {
+                    ContractType = entry.Key,
+                    ContractId = entry.Value ?? 0,
+                    Id = entry.Value,
+                    ContractName = entry.Value is int id ? Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(id)?.Title : null,
+                }));
+            Refill();
+            ViewModel.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(ViewModel.Contracts))
+                    Refill();
+            };
+            clcContract.DataContext = data;
+        }
     }
 }

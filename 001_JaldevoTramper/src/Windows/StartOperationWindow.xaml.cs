@@ -38,6 +38,7 @@ namespace Jaldevo.Tramper.Windows
             LoadFolders();
 
             DataContext = vm;
+            ShowContracts();
             windowPosition.Apply(this);
         }
         private void WStartOperation_KeyDown(object sender, KeyEventArgs e)

@@ -77,7 +77,7 @@ namespace Jaldevo.Tramper.Controls.Contract
                 // same contract or clearing an already empty row is ignored.
                 if (backContractId != editContractId)
                 {
-                    ContractItemChanged?.Invoke(this, new ContractDetailItemEventArgs(rowIndex, edit.ContractInfo?.ContractId));
+                    ContractItemChanged?.Invoke(this, CreateEventArgs(rowIndex, edit.ContractInfo?.ContractId));
                 }
 
                 // Re-read the row at the same list index after the host handled the event; if it
@@ -102,7 +102,7 @@ namespace Jaldevo.Tramper.Controls.Contract
             {
                 var rowHandle = tvContract.FocusedRowHandle;
                 var rowIndex = gContract.GetListIndexByRowHandle(rowHandle);
-                ContractItemClick?.Invoke(this, new ContractDetailItemEventArgs(rowIndex, item.ContractItem?.ContractId));
+                ContractItemClick?.Invoke(this, CreateEventArgs(rowIndex, item.ContractItem?.ContractId));
                 SetFocus(rowHandle);
             }
         }
@@ -113,7 +113,7 @@ namespace Jaldevo.Tramper.Controls.Contract
             {
                 var rowHandle = tvContract.FocusedRowHandle;
                 var rowIndex = gContract.GetListIndexByRowHandle(rowHandle);
-                ContractListClick?.Invoke(this, new ContractDetailItemEventArgs(rowIndex, item.ContractItem?.ContractId));
+                ContractListClick?.Invoke(this, CreateEventArgs(rowIndex, item.ContractItem?.ContractId));
                 SetFocus(rowHandle);
             }
         }
@@ -126,7 +126,7 @@ namespace Jaldevo.Tramper.Controls.Contract
         {
             var rowHandle = tvContract.FocusedRowHandle;
             var rowIndex = gContract.GetListIndexByRowHandle(rowHandle);
-            AddContractItemClick?.Invoke(this, new ContractDetailItemEventArgs(rowIndex, null));
+            AddContractItemClick?.Invoke(this, CreateEventArgs(rowIndex, null));
             SetFocus(rowHandle + 1);
         }
 
@@ -141,7 +141,7 @@ namespace Jaldevo.Tramper.Controls.Contract
             // that hold a saved contract.
             if (contractId == null || MessageHelper.ShowQuestion(this, "删除后无法恢复，确定要删除么？"))
             {
-                DeleteContractItemClick?.Invoke(this, new ContractDetailItemEventArgs(rowIndex, contractId));
+                DeleteContractItemClick?.Invoke(this, CreateEventArgs(rowIndex, contractId));
             }
 
             SetFocus(rowHandle);

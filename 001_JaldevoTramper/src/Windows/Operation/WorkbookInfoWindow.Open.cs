@@ -11,5 +11,16 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// </summary>
         public static WorkbookInfoWindow Create(OperationWorkbook workbook, WindowPosition windowPosition, StartupTab startupTab) =>
             new WorkbookInfoWindow(new WorkbookInfoVM { WorkbookInfo = workbook }, windowPosition, startupTab);
+
+        /// <summary>
+        /// The contract list shows the workbook's related contracts, in their order, and follows them.
+        /// </summary>
+        private void ShowContracts()
+        {
+            var data = new Jaldevo.Tramper.ViewModel.Contract.ContractDetailViewData();
+            data.Refill(ViewModel.Contracts);
+            ViewModel.Contracts.CollectionChanged += (sender, e) => data.Refill(ViewModel.Contracts);
+            clcContract.DataContext = data;
+        }
     }
 }

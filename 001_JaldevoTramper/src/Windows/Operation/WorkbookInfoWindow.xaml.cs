@@ -37,6 +37,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             InitializeComponent();
 
             DataContext = vm;
+            ShowContracts();
             SetWindowPosition(windowPosition);
 
             // A value outside the three named tabs leaves the tab control's default selection.
