@@ -45,7 +45,24 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             foreach (var offHireItem in offHireItems)
             {
                 if (CharterPartyType == null || offHireItem.CharterPartyType == CharterPartyType)
-                    OffHireViewItems.Add(new OffHireViewItem(offHireItem));
+                    OffHireViewItems.Add(new OffHireViewItem(offHireItem) { Hire = GetHire(offHireItem.CharterPartyType ?? CharterPartyType) });
+            }
+        }
+
+        /// <summary>
+        /// The hire the off-hire reduces: the voyage sheet's, or the time charter sheet's head
+        /// (hire-in) or sub (hire-out) charter party's; none when the sheet is not known.
+        /// </summary>
+        private Types.Hire GetHire(CharterPartyType? charterPartyType)
+        {
+            switch (Sheet)
+            {
+                case Types.Voyage.VoyageSheet voyage:
+                    return voyage.Hire;
+                case Types.TimeCharter.TimeCharterSheet timeCharter:
+                    return charterPartyType == Types.CharterPartyType.Sub || charterPartyType == Types.CharterPartyType.HireOut ? timeCharter.SubCp.Hire : timeCharter.HeadCp.Hire;
+                default:
+                    return new Types.Hire();
             }
         }
 

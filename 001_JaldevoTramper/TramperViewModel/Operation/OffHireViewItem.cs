@@ -34,6 +34,30 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public System.DateTime? EndTime => OffHireItem?.EndTime;
 
+        /// <summary>
+        /// Where the off-hire was: its port, or the start of its sea leg.
+        /// </summary>
+        public string Location => (OffHireItem?.Port ?? OffHireItem?.StartPort ?? OffHireItem?.StartSea)?.Name;
+
+        /// <summary>
+        /// What the off-hire was due to.
+        /// </summary>
+        public string Name => OffHireItem?.DueTo;
+
+        public double? Duration => OffHireItem?.Duration;
+
+        /// <summary>
+        /// The days off hire: the period at the off-hire rate.
+        /// </summary>
+        public double? DurationRate => OffHireItem?.OffHireDays;
+
+        /// <summary>
+        /// The hire lost: the daily hire times the days off hire; the row's total.
+        /// </summary>
+        public double? NetHire => Hire?.Rate * DurationRate;
+
+        public double? Total => NetHire;
+
         public bool IsCopied() => OffHireItem?.IsCopied == true;
 
         public bool IsValueReferenced() => OffHireItem?.IsValueReferenced == true;

@@ -30,6 +30,7 @@ namespace Jaldevo.Tramper.Dialogs.Operation
             InitializeComponent();
 
             this.sheetVM = sheetVM;
+            ViewModel.Sheet = sheetVM?.Sheet;
             DialogHelper.SetDialogSize(windowPosition, this);
         }
 
