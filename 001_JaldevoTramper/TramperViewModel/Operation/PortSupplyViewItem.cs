@@ -54,6 +54,31 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public PortSupplyViewItem ToVM() => this;
 
+        /// <summary>
+        /// The rows become the lines the port's bunkers keep under <paramref name="lines" /> (the
+        /// supplies on arrival, the deliveries on departure).
+        /// </summary>
+        public static void Load(System.Collections.Generic.ICollection<PortSupplyViewItem> rows, Jaldevo.Tramper.Types.Bunker.PortBunker bunker,
+            System.Func<Jaldevo.Tramper.Types.Bunker.PortBunkerItem, Jaldevo.Tramper.Types.Bunker.PortSupply> lines)
+        {
+            rows.Clear();
+            foreach (var item in System.Linq.Enumerable.ToList(bunker.Items))
+                foreach (var line in lines(item).Items)
+                    rows.Add(new PortSupplyViewItem { BunkerType = item.BunkerType, Quantity = line.Quantity, UnitPrice = line.UnitPrice, Account = line.Account, AccountCode = line.AccountCode, IsOwnerBunker = line.IsOwnerBunker });
+        }
+
+        /// <summary>
+        /// The port's bunkers keep the rows under <paramref name="lines" />, in place of what they held.
+        /// </summary>
+        public static void Store(System.Collections.Generic.IEnumerable<PortSupplyViewItem> rows, Jaldevo.Tramper.Types.Bunker.PortBunker bunker,
+            System.Func<Jaldevo.Tramper.Types.Bunker.PortBunkerItem, Jaldevo.Tramper.Types.Bunker.PortSupply> lines, int portIndex)
+        {
+            foreach (var item in System.Linq.Enumerable.ToList(bunker.Items))
+                lines(item).Items.Clear();
+            foreach (var row in rows)
+                lines(bunker[row.BunkerType]).Items.Add(new Jaldevo.Tramper.Types.Bunker.PortSupplyItem { BunkerType = row.BunkerType, PortIndex = portIndex, Quantity = row.Quantity, UnitPrice = row.UnitPrice, Account = row.Account, AccountCode = row.AccountCode, IsOwnerBunker = row.IsOwnerBunker });
+        }
+
         private bool isAutoCalculated;
         private bool isForEstimatePortTc;
         private PortSupplyMenuType menuType;

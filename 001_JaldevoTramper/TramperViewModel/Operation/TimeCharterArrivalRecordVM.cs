@@ -107,6 +107,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             {
                 DisplayBunkerTypes.Add(null);
             }
+            PortSupplyViewItem.Load(PortSupplies, PortItem.Bunker, bunker => bunker.Supply);
             OnPropertyChanged(string.Empty);
         }
 
@@ -117,6 +118,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             if (bunkerType.HasValue)
             {
                 robs[bunkerType.Value] = rob;
+                PortItem.Bunker.GetItem(bunkerType.Value).Rob = rob;
             }
         }
 
@@ -174,6 +176,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 return Result.Error(nameof(PortItem.ArrivalDate));
             }
             PortItem.IsArrivalFixed = true;
+            PortSupplyViewItem.Store(PortSupplies, PortItem.Bunker, bunker => bunker.Supply, PortIndex);
             return Result.Ok;
         }
 

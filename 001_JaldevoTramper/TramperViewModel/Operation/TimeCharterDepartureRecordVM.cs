@@ -107,6 +107,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             {
                 BunkerTypeKeyPair.Add(null);
             }
+            PortSupplyViewItem.Load(Supply, PortItem.Bunker, bunker => bunker.Delivery);
             OnPropertyChanged(string.Empty);
         }
 
@@ -180,6 +181,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 return Result.Error(nameof(PortItem.DepartureDate));
             }
             PortItem.IsDepartureFixed = true;
+            PortSupplyViewItem.Store(Supply, PortItem.Bunker, bunker => bunker.Delivery, PortIndex);
             return Result.Ok;
         }
 

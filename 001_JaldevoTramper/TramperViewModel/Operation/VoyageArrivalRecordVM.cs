@@ -117,6 +117,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             {
                 RemainingROB.Add(null);
             }
+            PortSupplyViewItem.Load(PortSupplies, PortItem.Bunker, bunker => bunker.Supply);
+            changedSupplies.Clear();
             OnPropertyChanged(string.Empty);
         }
 
@@ -140,6 +142,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             {
                 return Result.Error(nameof(PortItem.Arrival));
             }
+            PortSupplyViewItem.Store(PortSupplies, PortItem.Bunker, bunker => bunker.Supply, PortIndex);
             return Result.Ok;
         }
 
@@ -155,6 +158,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             if (bunkerType.HasValue)
             {
                 robs[bunkerType.Value] = rob;
+                PortItem.Bunker[bunkerType.Value].Rob = rob;
                 changedRobs.Add(bunkerType.Value);
             }
         }

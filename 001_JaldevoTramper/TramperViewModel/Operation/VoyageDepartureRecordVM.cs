@@ -117,6 +117,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             {
                 RobBunkers.Add(null);
             }
+            PortSupplyViewItem.Load(Supplies, PortItem.Bunker, bunker => bunker.Delivery);
             OnPropertyChanged(string.Empty);
         }
 
@@ -142,7 +143,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             return Result.Ok;
         }
 
-        public Result FixRecord(bool? isUpdated) => ValidateRecord();
+        /// <summary>
+        /// Records the departure: when it is valid, the port keeps the supplies as its deliveries.
+        /// </summary>
+        public Result FixRecord(bool? isUpdated)
+        {
+            var result = ValidateRecord();
+            if (result.IsValid)
+                PortSupplyViewItem.Store(Supplies, PortItem.Bunker, bunker => bunker.Delivery, PortIndex);
+            return result;
+        }
 
         /// <summary>
         /// Staying leaves the departure as sailed; an update keeps it open.
@@ -156,6 +166,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             if (bunkerType.HasValue)
             {
                 robs[bunkerType.Value] = rob;
+                PortItem.Bunker[bunkerType.Value].Rob = rob;
             }
         }
 
@@ -237,6 +248,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             foreach (var rob in report.Rob)
             {
                 robs[rob.Key] = rob.Value;
+                PortItem.Bunker[rob.Key].Rob = rob.Value;
             }
             OnPropertyChanged(string.Empty);
         }

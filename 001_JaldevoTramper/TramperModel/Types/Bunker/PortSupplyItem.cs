@@ -17,6 +17,15 @@ namespace Jaldevo.Tramper.Types.Bunker
         public double? UnitPrice { get; set; }
 
         /// <summary>
+        /// The account the bunker is bought on, and whether it is the owner's bunker.
+        /// </summary>
+        public int? Account { get; set; }
+
+        public string AccountCode { get; set; }
+
+        public bool IsOwnerBunker { get; set; }
+
+        /// <summary>
         /// The price of the supply: quantity times unit price.
         /// </summary>
         public double? Price => Quantity * UnitPrice;
