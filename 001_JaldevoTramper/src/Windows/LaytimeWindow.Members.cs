@@ -66,9 +66,22 @@ namespace Jaldevo.Tramper.Windows
         private bool ShowConfirmMessage(string format, params object[] args) => ShowQuestion(format, args);
 
         /// <summary>
-        /// The edited port section of the voyage, as the record windows take it back.
+        /// The edited port section of the voyage, as the record windows take it back on OK: with the
+        /// laytimes kept in it first.
         /// </summary>
-        public VoyagePortSection PortSection => VoyagePortSection;
+        public VoyagePortSection PortSection => KeepLaytimes();
+
+        /// <summary>
+        /// Keeps the laytimes in the voyage sheet as Save does (the page shown as the port's mode,
+        /// its demurrage and despatch) and gives the voyage's port section; the workbook takes it
+        /// back when the window is closed with OK.
+        /// </summary>
+        public VoyagePortSection KeepLaytimes()
+        {
+            MainViewModel.SaveToVoyageSheet();
+            SubViewModel.SaveToVoyageSheet();
+            return VoyagePortSection;
+        }
 
         public CargoReletPortSection DepartureSectionModel => CargoReletPortSection;
     }

@@ -354,7 +354,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The laytime calculator edits the voyage's port section; it becomes the sheet's.
         /// </summary>
-        private void ApplyLaytime(VoyageVM voyageVM, LaytimeWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        private void ApplyLaytime(VoyageVM voyageVM, LaytimeWindow window) => voyageVM.Sheet.PortSection = window.KeepLaytimes();
 
         /// <summary>
         /// The ILOHC amount entered in the dialog becomes the active cargo's.
