@@ -35,5 +35,12 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The number of the discharging port the freight is based on.
         /// </summary>
         public int? DischargingPortNo { get => dischargingPortNo; set => SetField(ref dischargingPortNo, value); }
+
+        private UnitType? unit;
+
+        /// <summary>
+        /// The unit the freight is per, as the shipments give their quantity.
+        /// </summary>
+        public UnitType? Unit { get => unit; set => SetField(ref unit, value); }
     }
 }
