@@ -89,6 +89,16 @@ public class VoyageCargoItem : RouteCargoItem
 	public double Revenue => (Quantity ?? 0) * (Freight ?? 0);
 
 	/// <summary>
+	/// The freight of the whole quantity, as the cargo grids show it.
+	/// </summary>
+	public double TotalFreight => Revenue;
+
+	/// <summary>
+	/// The unit the quantity is given in.
+	/// </summary>
+	public UnitType? QuantityUnit { get; set; }
+
+	/// <summary>
 	/// The sync ids of the port items the cargo is loaded and discharged at.
 	/// </summary>
 	public string LoadingPortKey { get; set; }
