@@ -19,7 +19,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             ViewData.ViewList.Clear();
             var records = ServerStore.Records<OperationWorkbook>(WorkbookVM.StoreKind).List(orderBy: record => record.Value.WorkbookName ?? string.Empty);
             foreach (var record in records)
-                ViewData.ViewList.Add(new OperationWorkbookDetailViewItem { Workbook = new OperationWorkbookInfo(record.Id, record.Value.WorkbookName ?? record.Value.Name) });
+                ViewData.ViewList.Add(OperationWorkbookDetailViewItem.Create(record.Id, record.Value));
         }
     }
 }
