@@ -312,7 +312,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The view model of a stored sheet, by its kind; null for a kind an operation workbook does not hold.
+        /// The view model of a stored sheet, by its kind, with the sheet's results worked out; null for
+        /// a kind an operation workbook does not hold.
         /// </summary>
         private static OperationSheetVM CreateSheetVM(ISheet sheet)
         {
@@ -331,6 +332,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 default:
                     return null;
             }
+            SheetResult.Calculate(sheet);
             vm.LoadSheet(sheet);
             return vm;
         }
@@ -344,6 +346,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             if (Workbook == null)
                 Workbook = new OperationWorkbook();
+            // Each sheet's results are worked out from what is entered in it before it is stored.
+            foreach (var sheet in Sheets.Where(sheet => sheet.Sheet != null))
+                SheetResult.Calculate(sheet.Sheet);
             Workbook.Sheets = Sheets.Select(sheet => new OperationWorkbookSheet { Name = sheet.Name, Sheet = sheet.Sheet }).ToList();
             foreach (var sheet in Sheets.OfType<OperationSheetVM>())
                 sheet.Checkpoint();
