@@ -12,8 +12,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
         /// </summary>
         public static ReadVesselResponse ReadVessel(this OperationExpenseVM viewModel, string vesselCode)
         {
-            var stored = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.VesselData>(nameof(Jaldevo.Tramper.Types.VesselData))
-                .All(v => v.VesselCode == vesselCode).FirstOrDefault();
+            var stored = Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.ReadStoredVessels().FirstOrDefault(v => v.VesselCode == vesselCode);
             var vessel = viewModel.GetBalancingData().Vessel;
             return new ReadVesselResponse { Vessel = stored ?? (vessel != null && vessel.VesselCode == vesselCode ? vessel : null) };
         }
