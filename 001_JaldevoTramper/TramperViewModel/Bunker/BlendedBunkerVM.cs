@@ -10,7 +10,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 {
     /// <summary>
     /// The blended bunker window's view model: the blended bunker, and the list of bunkers it can be made of.
-    /// The bunker database is not rebuilt: the list starts empty and nothing is read or saved.
+    /// The bunkers are read from and saved to the store's bunker records (BunkerStore).
     /// </summary>
     public class BlendedBunkerVM : ObservableData, IDisposable
     {
