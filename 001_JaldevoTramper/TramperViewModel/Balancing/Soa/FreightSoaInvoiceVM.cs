@@ -13,18 +13,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// <summary>
     /// View model of an invoice of a freight statement: its output lines, the lines to highlight and its remark.
     /// </summary>
-    public class FreightSoaInvoiceVM : ISoaInvoiceVM, System.ComponentModel.INotifyPropertyChanged
+    public class FreightSoaInvoiceVM : SoaInvoiceVM
     {
         private FreightSoaInvoice invoice = new FreightSoaInvoice();
-
-        public event Action HighlightSourceChanged;
-
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        /// <summary>
-        /// Raised when a change of the invoice is to be saved.
-        /// </summary>
-        public event Action Modified;
 
         public ObservableCollection<FreightSoaOutput> InvoiceItems { get; } = new ObservableCollection<FreightSoaOutput>();
 
@@ -35,49 +26,35 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public IReadOnlyList<object> HighlightSource { get; private set; } = new List<object>();
 
-        public InvoiceStatus InvoiceStatus => Invoice.Status;
+        internal override ISoaInvoice SoaInvoice => Invoice;
 
-        public string InvoiceNumber => Invoice.InvoiceNumber;
-
-        public string InvoiceName => Invoice.InvoiceName;
-
-        public double? Amount => Invoice.Amount;
-
-        public double? Vat => Invoice.VatAmount;
-
-        public DateTime? DueDate => Invoice.DueDate;
-
-        public DateTime? Updated => Invoice.Updated;
-
-        public string Remark { get => Invoice.Note; set => Invoice.Note = value; }
+        public override string Remark { get => Invoice.Note; set => Invoice.Note = value; }
 
         public string Note => Invoice.Note;
 
         /// <summary>
-        /// The most recent note of the statement's other invoices, as the statement gives it.
-        /// </summary>
-        public Func<string> RecentRemarks { get; set; }
-
-        /// <summary>
         /// Puts the note of the statement's last invoice that has one into this invoice.
         /// </summary>
-        public void ShowRecentRemarkPopup()
-        {
-            var recent = RecentRemarks?.Invoke();
-            if (!string.IsNullOrEmpty(recent))
-                Change(() => Remark = recent);
-        }
+        public void ShowRecentRemarkPopup() => TakeRecentRemark();
 
         /// <summary>
         /// The statement the invoice belongs to.
         /// </summary>
         public Types.Balancing.Soa.FreightSoa Soa { get; set; } = new Types.Balancing.Soa.FreightSoa();
 
-        public bool IsEditable { get; set; } = true;
-
         public VoyageSheet VoyageSheet { get; set; }
 
         public SoaPayment Payment => Invoice.Payment;
+
+        /// <summary>
+        /// The invoice's payment, as the payment tab's grid lists it: one row.
+        /// </summary>
+        public IReadOnlyList<SoaPayment> Payments => new[] { Payment };
+
+        /// <summary>
+        /// The payment's date or amount was entered: the balance is worked out again.
+        /// </summary>
+        public void ApplyPayment() => Change(() => { });
 
         public ObservableCollection<FreightSoaLaytimeViewItem> LaytimeViewItems { get; } = new ObservableCollection<FreightSoaLaytimeViewItem>();
 
@@ -247,7 +224,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// demurrage (despatch) of the laytimes, detention (days x rate), other amounts, VAT, the
         /// reservation kept back and the payment received; the balance is what is left to pay.
         /// </summary>
-        public void Recalculate()
+        public override void Recalculate()
         {
             var lines = new List<(FreightSoaInvoiceViewType Type, string Description, double Debit, double Credit, object Source)>();
             double vat = 0;
@@ -280,7 +257,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 if (despatch != 0)
                     lines.Add((FreightSoaInvoiceViewType.Laytime, $"Despatch {PortName(laytime.LaytimePort)}", 0, despatch, laytime));
                 AddCommission(lines, FreightSoaInvoiceViewType.Laytime, "Address commission on demurrage", demurrage - despatch, laytime.AddCommission.CommissionRateType, laytime.AddCommission.CommissionRate, laytime.AddCommission);
-                AddBrokerages(lines, FreightSoaInvoiceViewType.Broker, demurrage - despatch, laytime.ListBrokerages);
+                AddBrokerages(lines, FreightSoaInvoiceViewType.Broker, demurrage - despatch, laytime.ListBrokerages, brokerage => (brokerage.CommissionRateType, brokerage.CommissionRate));
             }
 
             foreach (var detention in Detentions.Where(detention => detention.IsApply))
@@ -296,7 +273,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
             foreach (var other in Others.Where(other => other.IsApply))
             {
-                var amount = HireSoaInvoiceVM.OtherAmount(other, freightTotal, 0);
+                var amount = OtherAmount(other, freightTotal, 0);
                 if (amount == 0)
                     continue;
                 lines.Add((FreightSoaInvoiceViewType.Other, other.Item ?? "Other", Math.Max(amount, 0), Math.Max(-amount, 0), other));
@@ -339,34 +316,24 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             lines.Add((type, $"{description} {value:0.###}{(commission == value ? string.Empty : "%")}", 0, commission, source));
         }
 
-        private static void AddBrokerages(List<(FreightSoaInvoiceViewType, string, double, double, object)> lines, FreightSoaInvoiceViewType type, double amount, IEnumerable<SoaBrokerage> brokerages)
+        /// <summary>
+        /// The applied brokers' commissions on the amount; a laytime's brokers keep their rate and
+        /// its type under the commission's names (as its card edits them), <paramref name="rateOf" /> reads them.
+        /// </summary>
+        private static void AddBrokerages(List<(FreightSoaInvoiceViewType, string, double, double, object)> lines, FreightSoaInvoiceViewType type, double amount, IEnumerable<SoaBrokerage> brokerages,
+            Func<SoaBrokerage, (CommissionRateType RateType, double? Rate)> rateOf = null)
         {
-            foreach (var brokerage in brokerages.Where(brokerage => brokerage.IsApply && brokerage.Rate.HasValue))
+            rateOf ??= brokerage => (brokerage.RateType, brokerage.Rate);
+            foreach (var brokerage in brokerages.Where(brokerage => brokerage.IsApply && rateOf(brokerage).Rate.HasValue))
             {
-                var commission = brokerage.RateType == CommissionRateType.Lumpsum || brokerage.RateType == CommissionRateType.Amount ? brokerage.Rate.Value : amount * brokerage.Rate.Value / 100;
+                var (rateType, rate) = rateOf(brokerage);
+                var commission = rateType == CommissionRateType.Lumpsum || rateType == CommissionRateType.Amount ? rate.Value : amount * rate.Value / 100;
                 brokerage.CommissionAmount = commission;
-                lines.Add((type, $"Brokerage {brokerage.AccountName} {brokerage.Rate:0.###}", 0, commission, brokerage));
+                lines.Add((type, $"Brokerage {brokerage.AccountName ?? brokerage.LaytimeForwarderName} {rate:0.###}", 0, commission, brokerage));
             }
         }
 
         private static string PortName(Jaldevo.Types.IPort port) => (port as Jaldevo.Types.Port)?.Name ?? port?.ToString();
-
-        private static double Percent(double? rate) => (rate ?? 0) / 100;
-
-        private static double? NullIfZero(double value) => value == 0 ? (double?)null : value;
-
-        /// <summary>
-        /// Makes a change of the invoice, works the amounts out again and marks the statement modified.
-        /// </summary>
-        private void Change(Action change)
-        {
-            change();
-            Invoice.Updated = DateTime.Now;
-            Recalculate();
-            Modified?.Invoke();
-        }
-
-        private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
 
         public void ApplyToSoa(SoaApplyItem applyItem, bool isApply) => Change(() => applyItem.IsApply = isApply);
 
@@ -524,11 +491,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// Whether the invoice's data is there to be saved.
         /// </summary>
         public bool IsLoaded => Invoice != null;
-
-        /// <summary>
-        /// Whether the invoice's input is insufficient or invalid.
-        /// </summary>
-        public bool IsInvalid { get; set; }
 
         /// <summary>
         /// The invoice the view model edits, as it stands.
