@@ -87,6 +87,25 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> BunkerExpenses => Sheet.Items;
 
+        /// <summary>
+        /// The result sections the result control shows: the hire and operation figures of the head
+        /// and sub charter parties (rows 0 and 1), and the other incomes and expenses.
+        /// </summary>
+        public System.Collections.Generic.List<TimeCharterResultRow> HireSection => new System.Collections.Generic.List<TimeCharterResultRow>
+        {
+            new TimeCharterResultRow(Sheet, CharterPartyType.Head),
+            new TimeCharterResultRow(Sheet, CharterPartyType.Sub),
+        };
+
+        public System.Collections.Generic.List<TimeCharterResultRow> OperationSection => HireSection;
+
+        public System.Collections.Generic.List<TimeCharterOthersRow> OthersSection => new System.Collections.Generic.List<TimeCharterOthersRow> { new TimeCharterOthersRow(OtherData) };
+
+        /// <summary>
+        /// The sheet's placeholder bunker rows (marked dummy).
+        /// </summary>
+        public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> DummyBunkerExpenses => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(Sheet.Items, row => row.IsDummy));
+
         public TimeCharterRotation GetRotation() => Sheet.Route;
 
         /// <summary>
@@ -280,9 +299,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The other incomes and expenses of the time charter.
+        /// The other incomes and expenses of the time charter, as the sheet keeps them.
         /// </summary>
-        public OtherData OtherData { get; set; } = new OtherData();
+        public OtherData OtherData { get => Sheet.OtherData ?? (Sheet.OtherData = new OtherData()); set => Sheet.OtherData = value; }
 
         /// <summary>
         /// The sheet view model the charter parties belong to: this one.

@@ -1,0 +1,64 @@
+using System.Linq;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.TimeCharter;
+
+namespace Jaldevo.Tramper.ViewModel.Operation
+{
+    /// <summary>
+    /// A row of a time charter sheet's result: the hire and operation figures of one charter party
+    /// (the head or the sub), worked out from what the sheet holds each time they are read.
+    /// </summary>
+    public class TimeCharterResultRow
+    {
+        private readonly TimeCharterSheet sheet;
+        private readonly CharterPartyType side;
+
+        public TimeCharterResultRow(TimeCharterSheet sheet, CharterPartyType side)
+        {
+            this.sheet = sheet;
+            this.side = side;
+        }
+
+        private TimeCharterCp Cp => side == CharterPartyType.Sub ? sheet.SubCp : sheet.HeadCp;
+
+        public double? DailyGrossHire => Cp.Hire.Rate;
+
+        /// <summary>
+        /// The address commission a day: the daily hire at the charter party's address commission rate.
+        /// </summary>
+        public double? AddressCommision => Cp.Hire.Rate * (Cp.Hire.AdditionalRate ?? 0) / 100;
+
+        /// <summary>
+        /// The brokerage a day: the daily hire at the brokers' rates (lumpsum brokerages are not daily).
+        /// </summary>
+        public double? Brokerage => Cp.Hire.Rate * Cp.Brokerages.Where(broker => !broker.IsLumpSum).Sum(broker => broker.Rate ?? 0) / 100;
+
+        public double? DailyNetHire => DailyGrossHire - AddressCommision - Brokerage;
+
+        /// <summary>
+        /// The days off hire claimed on the charter party side.
+        /// </summary>
+        public double OffHire => sheet.OffHireItems.Where(item => (item.CharterPartyType == CharterPartyType.Sub) == (side == CharterPartyType.Sub)).Sum(item => item.OffHireDays ?? 0);
+
+        /// <summary>
+        /// The net hire of the charter party's duration less the days off hire.
+        /// </summary>
+        public double? TotalNetHire => DailyNetHire * ((Cp.Duration ?? 0) - OffHire);
+
+        public double? BallastBonus => Cp.BallastBonus.NetBB ?? (Cp.BallastBonus.UseLumpsum ? Cp.BallastBonus.Lumpsum : Cp.BallastBonus.Gross);
+
+        public double? Ilohc => Cp.ILOHC;
+
+        public double? Cev => Cp.Cev.Amount;
+
+        /// <summary>
+        /// The bunkers of the sheet, on the head charter party's row.
+        /// </summary>
+        public double? Bunker => side == CharterPartyType.Sub ? (double?)null : sheet.Items.Where(row => !row.IsDummy).Sum(row => row.Price ?? 0);
+
+        /// <summary>
+        /// The operation figures of the row added up.
+        /// </summary>
+        public double Total => (BallastBonus ?? 0) + (Ilohc ?? 0) + (Cev ?? 0) + (Bunker ?? 0);
+    }
+}
