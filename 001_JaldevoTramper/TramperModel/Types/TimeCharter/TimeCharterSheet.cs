@@ -106,6 +106,8 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public VesselSection Vessel { get; set; }
 
+        public List<OffHireItem> OffHireItems { get; } = new List<OffHireItem>();
+
         /// <summary>
         /// A copy that shares nothing with the sheet: the windows that edit it apply it on OK only.
         /// </summary>
