@@ -168,7 +168,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public int GetPortIndex() => SelectedPortIndex;
         public ISheetVM SheetContext => this;
 
-        public SheetValidator Validator { get; } = new SheetValidator();
+        public SheetValidator Validator => new SheetValidator { Sheet = Sheet };
 
         /// <summary>
         /// The code of the relet's vessel; null until a vessel is chosen.

@@ -120,7 +120,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public int SelectedPortIndex { get; set; }
 
         public int SelectedItemIndex => SelectedPortIndex;
-        public SheetValidator Validator { get; } = new SheetValidator();
+        public SheetValidator Validator => new SheetValidator { Sheet = Sheet };
 
         /// <summary>
         /// True once the sheet was edited after it was loaded or saved.

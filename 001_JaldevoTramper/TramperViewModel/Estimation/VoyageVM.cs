@@ -229,7 +229,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// True while the cargo table and the port table agree.
         /// </summary>
         public bool IsCargoSynched { get; set; } = true;
-        public SheetValidator Validator { get; } = new SheetValidator();
+        public SheetValidator Validator => new SheetValidator { Sheet = Sheet };
 
         public VoyageSheet Voyage => VoyageSheet;
 
