@@ -121,13 +121,25 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         public static ContractItem ToItem(StoredRecord<IContract> record)
         {
             var contract = record.Value;
+            var voyage = contract as VoyageContract;
+            var timeCharter = contract as TimeCharterContract;
             return new ContractItem
             {
                 ContractId = record.Id,
                 Id = record.Id,
                 ContractName = contract.Title,
                 CharterType = contract.CharterType,
-                ContractType = contract is TimeCharterContract ? Types.ContractType.TC : Types.ContractType.VC
+                ContractType = timeCharter != null ? Types.ContractType.TC : Types.ContractType.VC,
+                CpDate = voyage?.PeriodFrom ?? timeCharter?.BaseDate,
+                Owner = voyage?.OwnerName,
+                Charterer = voyage?.ChartererName,
+                Vessel = (voyage?.VesselInfo ?? timeCharter?.VesselInfo)?.Name,
+                Cargo = voyage?.Shipments.Select(shipment => shipment.Cargo).FirstOrDefault(cargo => !string.IsNullOrEmpty(cargo)),
+                LoadingOrDeliveryPort = voyage != null ? voyage.LoadingPort.FirstOrDefault()?.Port?.Name : timeCharter?.DeliveryPort?.Name,
+                DischargingOrRedeliveryPort = voyage != null ? voyage.DischargingPort.FirstOrDefault()?.Port?.Name : timeCharter?.RedeliveryPort?.Name,
+                LayDate = voyage?.LayDate,
+                CancelDate = voyage?.CancelDate,
+                Updated = record.Saved
             };
         }
 

@@ -37,5 +37,30 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The code the contract editors know the contract by: its id.
         /// </summary>
         public int? Code => ContractId;
+
+        /// <summary>
+        /// What the portal's contract list shows of the contract, in its columns.
+        /// </summary>
+        public System.DateTime? CpDate { get; set; }
+
+        public string Owner { get; set; }
+
+        public string Charterer { get; set; }
+
+        public string Vessel { get; set; }
+
+        public string Cargo { get; set; }
+
+        public string LoadingOrDeliveryPort { get; set; }
+
+        public string DischargingOrRedeliveryPort { get; set; }
+
+        public System.DateTime? LayDate { get; set; }
+
+        public System.DateTime? CancelDate { get; set; }
+
+        public string UpdaterName { get; set; }
+
+        public System.DateTime? Updated { get; set; }
     }
 }
