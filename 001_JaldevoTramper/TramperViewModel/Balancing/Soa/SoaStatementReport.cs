@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DevExpress.XtraReports.UI;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
@@ -26,18 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Stack(reportHeader);
             Bands.Add(reportHeader);
 
-            var line = new XRTableRow();
-            foreach (var field in new[] { "Description", "Debit", "Credit" })
-            {
-                var cell = new XRTableCell { TextFormatString = field == "Description" ? null : "{0:#,##0.00}" };
-                cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "[" + field + "]"));
-                line.Cells.Add(cell);
-            }
-            var table = new XRTable();
-            table.Rows.Add(line);
-            var detail = new DetailBand();
-            detail.Controls.Add(table);
-            Bands.Add(detail);
+            Bands.Add(DetailLine("Description", "Debit", "Credit"));
 
             var reportFooter = new ReportFooterBand();
             foreach (var item in footer)
@@ -47,9 +37,29 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         }
 
         /// <summary>
+        /// The detail band: one line a row, the text of its description field and the amounts of
+        /// the other fields.
+        /// </summary>
+        public static DetailBand DetailLine(string descriptionField, params string[] amountFields)
+        {
+            var line = new XRTableRow();
+            foreach (var field in new[] { descriptionField }.Concat(amountFields))
+            {
+                var cell = new XRTableCell { TextFormatString = field == descriptionField ? null : "{0:#,##0.00}" };
+                cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "[" + field + "]"));
+                line.Cells.Add(cell);
+            }
+            var table = new XRTable();
+            table.Rows.Add(line);
+            var detail = new DetailBand();
+            detail.Controls.Add(table);
+            return detail;
+        }
+
+        /// <summary>
         /// Puts the band's controls one under the other, in the order they were added.
         /// </summary>
-        private static void Stack(Band band)
+        public static void Stack(Band band)
         {
             for (int i = 0; i < band.Controls.Count; i++)
                 band.Controls[i].TopF = i * 25F;
@@ -59,7 +69,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// <summary>
         /// A table of one row holding the texts side by side.
         /// </summary>
-        private static XRTable Row(params string[] texts)
+        public static XRTable Row(params string[] texts)
         {
             var row = new XRTableRow();
             foreach (var text in texts)

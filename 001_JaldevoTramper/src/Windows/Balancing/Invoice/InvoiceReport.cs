@@ -2,6 +2,7 @@ using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types.Balancing.Invoice;
 using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
+using static Jaldevo.Tramper.ViewModel.Balancing.Soa.SoaStatementReport;
 
 namespace Jaldevo.Tramper.Windows.Balancing.Invoice
 {
@@ -28,18 +29,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
             Stack(header);
             Bands.Add(header);
 
-            var line = new XRTableRow();
-            foreach (var field in new[] { "Movement.Description", "Movement.VatRate", "Movement.Debit", "Movement.Credit" })
-            {
-                var cell = new XRTableCell { TextFormatString = field == "Movement.Description" ? null : "{0:#,##0.00}" };
-                cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "[" + field + "]"));
-                line.Cells.Add(cell);
-            }
-            var table = new XRTable();
-            table.Rows.Add(line);
-            var detail = new DetailBand();
-            detail.Controls.Add(table);
-            Bands.Add(detail);
+            Bands.Add(DetailLine("Movement.Description", "Movement.VatRate", "Movement.Debit", "Movement.Credit"));
 
             var footer = new ReportFooterBand();
             if (model != null)
@@ -54,31 +44,8 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
             Bands.Add(footer);
         }
 
-        /// <summary>
-        /// Puts the band's controls one under the other, in the order they were added.
-        /// </summary>
-        private static void Stack(Band band)
-        {
-            for (int i = 0; i < band.Controls.Count; i++)
-                band.Controls[i].TopF = i * 25F;
-            band.HeightF = band.Controls.Count * 25F;
-        }
-
         public ISimpleInvoice Invoice { get; }
 
         public object ReportData { get; }
-
-        /// <summary>
-        /// A table of one row holding the texts side by side.
-        /// </summary>
-        private static XRTable Row(params string[] texts)
-        {
-            var row = new XRTableRow();
-            foreach (var text in texts)
-                row.Cells.Add(new XRTableCell { Text = text });
-            var table = new XRTable();
-            table.Rows.Add(row);
-            return table;
-        }
     }
 }
