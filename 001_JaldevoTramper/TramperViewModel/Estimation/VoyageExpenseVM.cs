@@ -38,6 +38,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public double? UnitHire { get; set; }
 
         /// <summary>
+        /// The freight of the cargoes.
+        /// </summary>
+        public double? Revenue { get; set; }
+
+        public double? TotalDays { get; set; }
+
+        public double? Profit { get; set; }
+
+        /// <summary>
         /// The column of the button that opens the other expenses.
         /// </summary>
         public object OthersButton { get; set; }

@@ -24,6 +24,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public VoyageExpenseVM VoyageExpenseVM { get; } = new VoyageExpenseVM();
 
+        /// <summary>
+        /// The rows of the result section's expense and result grids: the one expense view model,
+        /// in a new list at each read so that a binding re-reads the figures.
+        /// </summary>
+        public VoyageExpenseVM[] VoyageExpenseItems => new[] { VoyageExpenseVM };
+
         public void SetExtraCosts(double? extraCosts)
         {
             VoyageSheet.VoyageResultSection.ExtraCosts = extraCosts;
@@ -62,7 +68,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             expense.PortCharge = result.PortCharge;
             expense.UnitHire = VoyageSheet.Hire.Rate;
             expense.CharterBase = result.Tce;
-            OnPropertyChanged(nameof(VoyageExpenseVM));
+            expense.Revenue = result.Revenue;
+            expense.TotalDays = result.TotalDays;
+            expense.Profit = result.Profit;
+            OnPropertyChanged(nameof(VoyageExpenseItems));
         }
     
         public bool IsEdit { get; set; }

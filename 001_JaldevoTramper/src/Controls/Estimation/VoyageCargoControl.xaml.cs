@@ -1305,6 +1305,15 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // one more row. For example, a height of 400 with 9 rows gives 400 / 10 = 40.
             this.rowHeight = this.tvTableView.ActualHeight / (this.gcGridControl.VisibleRowCount + 1);
         }
+
+        /// <summary>
+        /// An edited cargo value (quantity, freight, commission ...) works the sheet's result out again.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            this.ViewModel?.Calculate();
+            ValueChanged?.Invoke(this, e);
+        }
         #endregion
         #endregion
     }
