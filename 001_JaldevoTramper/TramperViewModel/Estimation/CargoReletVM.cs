@@ -21,6 +21,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public CargoReletSheet Sheet { get; set; } = new CargoReletSheet();
 
+        /// <summary>
+        /// The row of the result section's result grid: the sheet's worked-out result.
+        /// </summary>
+        public CargoReletResult[] ResultItems => new[] { Sheet.Result };
+
         public bool IsReadOnly { get; set; }
 
         /// <summary>

@@ -22,6 +22,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public TimeCharterSheet Estimation { get; set; } = new TimeCharterSheet();
 
+        /// <summary>
+        /// The row of the result section's result grids: the sheet's worked-out totals.
+        /// </summary>
+        public TimeCharterSummary[] SummaryItems => new[] { Estimation.Summary };
+
         public TimeCharterSheet Sheet => Estimation;
 
         public TimeCharterSheet TimeCharterSheet => Estimation;
