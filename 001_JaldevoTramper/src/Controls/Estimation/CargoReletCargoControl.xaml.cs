@@ -1021,6 +1021,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
             #endregion
         }
 
+        /// <summary>
+        /// An edited cargo value tells the workbook that the sheet changed, which works its result out again.
+        /// </summary>
+        void TvTableView_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel?.ModifyCargoInfo();
+
         void CargoEdit_ApplyDuplicatedCargoesId(object sender, ItemRenamedEventArgs e)
         {
             #region Code

@@ -1307,11 +1307,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
         }
 
         /// <summary>
-        /// An edited cargo value (quantity, freight, commission ...) works the sheet's result out again.
+        /// An edited cargo value (quantity, freight, commission ...) tells the workbook that the
+        /// sheet changed, which works the sheet's result out again.
         /// </summary>
         private void TvTableView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            this.ViewModel?.Calculate();
+            this.ViewModel?.RecalcLoadDurationUnitTime();
             ValueChanged?.Invoke(this, e);
         }
         #endregion
