@@ -122,12 +122,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             Sheet.BunkerExpense.IsUnitPriceModified = true;
             KeepBunkerExpense();
+            RaiseSheetUpdated();
         }
 
         public void OnBunkerExpenseQuantityChanged()
         {
             Sheet.BunkerExpense.IsConsumptionModified = true;
             KeepBunkerExpense();
+            RaiseSheetUpdated();
         }
 
         public void OnBunkerExpenseIsLumpsumConsumptionChanged() => Sheet.BunkerExpense.IsConsumptionModified = true;
@@ -180,7 +182,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             return Jaldevo.App.Data.Result.Valid;
         }
 
-        public void ChangeDuration(CharterPartyType cpType, double? duration) => Sheet.GetCp(cpType).Duration = duration;
+        public void ChangeDuration(CharterPartyType cpType, double? duration)
+        {
+            Sheet.GetCp(cpType).Duration = duration;
+            RaiseSheetUpdated();
+        }
 
         public void ChangeUseMultiDuration(CharterPartyType cpType, bool useMultiDuration) => Sheet.GetCp(cpType).UseMultiDuration = useMultiDuration;
 
@@ -296,6 +302,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void IlohcChanged(double? ilohc, CharterPartyType charterPartyType)
         {
             Sheet.GetData().GetCp(charterPartyType).ILOHC = ilohc;
+            RaiseSheetUpdated();
         }
 
         /// <summary>

@@ -606,11 +606,28 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             Sheets.CollectionChanged += (sender, e) =>
             {
+                foreach (var sheet in e.OldItems?.OfType<ISheetVM>() ?? Enumerable.Empty<ISheetVM>())
+                    sheet.SheetUpdated -= Sheet_SheetUpdated;
                 if (e.NewItems == null)
                     return;
                 foreach (var sheet in e.NewItems.OfType<OperationSheetVM>())
                     sheet.Workbook = this;
+                foreach (var sheet in e.NewItems.OfType<ISheetVM>())
+                    sheet.SheetUpdated += Sheet_SheetUpdated;
             };
+        }
+
+        /// <summary>
+        /// An edit of a sheet: its results are worked out again, the workbook has changes to save,
+        /// and the window is told which sheet changed (it shows the sheet again).
+        /// </summary>
+        private void Sheet_SheetUpdated(object sender, EventArgs e)
+        {
+            if (sender is ISheetVM sheet && sheet.Sheet != null)
+                SheetResult.Calculate(sheet.Sheet);
+            IsModified = true;
+            isDirty = true;
+            SheetUpdated?.Invoke(sender, e);
         }
 
         /// <summary>

@@ -16,5 +16,10 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void DeletePortValue(object sender, EventArgs e) => PortEdit_PortDeleting(sender, e);
 
         private void RefreshFocusedSyncPortBorder(string syncId) => DrawFocusedSyncPortBorder(syncId);
+
+        /// <summary>
+        /// An edited cargo value tells the workbook that the sheet changed, which works its result out again.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, DevExpress.Xpf.Grid.CellValueChangedEventArgs e) => ViewModel?.RaiseSheetUpdated();
     }
 }

@@ -27,6 +27,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             control.ucVesselSection.DataContext = timeCharterVM?.Sheet.VesselSection;
             control.ucHeadCp.DataContext = timeCharterVM?.Sheet.HeadCp;
             control.ucSubCp.DataContext = timeCharterVM?.Sheet.SubCp;
+            control.ucHeadCp.SheetVM = control.ucSubCp.SheetVM = timeCharterVM;
             control.ucPortSection.DataContext = control.ucResultSection.DataContext = timeCharterVM;
         }
 

@@ -39,10 +39,19 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         /// <summary>
         /// A changed value can change which cells are calculated or blocked, so the cells are drawn again.
+        /// An edited value (hire, ports ...) also tells the workbook that the sheet changed, which works its result out again.
         /// </summary>
-        private void TvBaseView_CellValueChanged(object sender, CellValueChangedEventArgs e) => gcBaseGrid.RefreshData();
+        private void TvBaseView_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            gcBaseGrid.RefreshData();
+            SheetVM?.RaiseSheetUpdated();
+        }
 
-        private void TvMultiView_CellValueChanged(object sender, CellValueChangedEventArgs e) => gcMultiGrid.RefreshData();
+        private void TvMultiView_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            gcMultiGrid.RefreshData();
+            SheetVM?.RaiseSheetUpdated();
+        }
 
         /// <summary>
         /// The grid of the charter party's delivery and redelivery ports.

@@ -16,5 +16,10 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void RaisePortChanging(EventHandler handler, EditValueChangingEventArgs e) => handler?.Invoke(this, e);
 
         private void UpdateBorder(string focusedPortSyncId) => DrawFocusedSyncPortBorder(focusedPortSyncId);
+
+        /// <summary>
+        /// An edited cargo value (quantity, freight, commission ...) is told to the voyage control.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, DevExpress.Xpf.Grid.CellValueChangedEventArgs e) => ValueChanged?.Invoke(this, e);
     }
 }

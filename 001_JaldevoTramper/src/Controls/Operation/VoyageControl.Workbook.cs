@@ -29,6 +29,11 @@ namespace Jaldevo.Tramper.Controls.Operation
         }
 
         /// <summary>
+        /// An edited cargo or port value tells the workbook that the sheet changed, which works its result out again.
+        /// </summary>
+        private void Section_ValueChanged(object sender, System.EventArgs e) => (Sheet as VoyageVM)?.RaiseSheetUpdated();
+
+        /// <summary>
         /// The result section's tables, next to which the workbook window places its dialogs.
         /// </summary>
         public FrameworkElement ExpenseTable => ucResultSection.gVoyageExpense1;

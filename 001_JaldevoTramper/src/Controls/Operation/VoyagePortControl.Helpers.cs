@@ -47,6 +47,11 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void RaiseOnPortPropertyValueChanged() => ValueChanged?.Invoke(this, EventArgs.Empty);
 
+        /// <summary>
+        /// An edited port value (distance, speed, days ...) is told like a changed port.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, CellValueChangedEventArgs e) => RaiseOnPortPropertyValueChanged();
+
         private string GetPortDeletingMessage(VoyagePortItem item) => string.Format(PortControleResources.PortDeleteConfirm, item.Port?.PortName);
 
         private string PortInPortRemoveCustomQuestion(VoyagePortItem item) => string.Format(PortControleResources.StartPortRemoveConfirm, item.Port?.PortName);

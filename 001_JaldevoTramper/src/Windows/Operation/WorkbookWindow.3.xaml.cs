@@ -232,10 +232,11 @@ public partial class WorkbookWindow : BaseWindow, IWorkbookWindow, IPortalListIt
     private void WorkbookVM_SheetUpdated(object? sender, EventArgs e)
     {
         // Columns are fitted only when the updated sheet is the one on display, so updates to
-        // background sheets cause no layout work.
+        // background sheets cause no layout work. The sheet on display shows its worked-out results again.
         if (sender == viewModel.SelectedSheet)
         {
             this.BestFitColumns();
+            ScheduleRefresh();
         }
     }
 
