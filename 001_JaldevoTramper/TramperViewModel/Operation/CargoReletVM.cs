@@ -13,6 +13,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public CargoReletSheet Sheet { get; set; } = new CargoReletSheet();
 
+        /// <summary>
+        /// The row of the result section's result grid: the sheet's worked-out result.
+        /// </summary>
+        public CargoReletResult[] ResultItems => new[] { Sheet.Result };
+
         public CargoReletSheet CargoReletSheet => Sheet;
 
         public override SheetType Type => SheetType.CargoRelet;

@@ -14,6 +14,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public TimeCharterSheet Sheet { get; set; } = new TimeCharterSheet();
 
+        /// <summary>
+        /// The row of the result section's result grids: the sheet's worked-out totals.
+        /// </summary>
+        public TimeCharterSummary[] SummaryItems => new[] { Sheet.Summary };
+
         public TimeCharterSheet TimeCharterSheet => Sheet;
 
         public TimeCharterSheet GetSheet() => Sheet;

@@ -21,6 +21,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public VoyageSheet VoyageSheet => Sheet;
 
+        /// <summary>
+        /// The row of the result section's second result grid: the voyage's worked-out result.
+        /// </summary>
+        public VoyageResult[] ResultItems => new[] { Sheet.VoyageResultSection.ResultPlus };
+
         public override SheetType Type => SheetType.Voyage;
 
         ISheet ISheetVM.Sheet => Sheet;
