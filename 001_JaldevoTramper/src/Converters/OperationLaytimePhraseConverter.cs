@@ -3,6 +3,7 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
+using Jaldevo.Tramper.ViewModel.Laytime;
 
 namespace Jaldevo.Tramper.Converters
 {

@@ -10,11 +10,6 @@ namespace Jaldevo.Tramper.Controls.Cii
 {
     public partial class CiiRatingStatusToDescriptionConverter : MarkupExtension, IValueConverter
     {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            return value is CiiRatingStatus status ? GetRequiredString(status) : string.Empty;
-        }
-
         /// <summary>
         /// Each flag is tested separately, so a combined status yields one text per set flag, in
         /// this fixed order. With no flags set the result is an empty string. The texts are joined
@@ -67,14 +62,6 @@ namespace Jaldevo.Tramper.Controls.Cii
 
     public partial class CiiRatingStatusToVesselDetailVisibilityConverter : MarkupExtension, IValueConverter
     {
-        private const CiiRatingStatus VesselDetailStatus = CiiRatingStatus.VesselTypeMissing | CiiRatingStatus.DeadweightMissing | CiiRatingStatus.EngineConditionDataMissing;
-
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            var visible = value is CiiRatingStatus status && (status & VesselDetailStatus) != 0;
-            return visible != Invert ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
-        }
-
         public bool Invert { get; set; }
 
         /// <summary>
@@ -96,12 +83,6 @@ namespace Jaldevo.Tramper.Controls.Cii
 
     public partial class CiiRatingStatusToNetworkWarningVisibilityConverter : MarkupExtension, IValueConverter
     {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            var visible = value is CiiRatingStatus status && status.HasFlag(CiiRatingStatus.NetworkWarning);
-            return visible != Invert ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
-        }
-
         public bool Invert { get; set; }
 
         /// <summary>

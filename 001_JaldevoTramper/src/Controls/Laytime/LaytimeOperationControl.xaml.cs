@@ -10,6 +10,7 @@ using Jaldevo.App.Dialogs;
 using Jaldevo.Types;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.Dialogs.Laytime;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Laytime;
 

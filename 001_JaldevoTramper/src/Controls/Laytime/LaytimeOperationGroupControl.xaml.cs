@@ -2,6 +2,7 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using Jaldevo.App.Windows;
 using Jaldevo.Tramper.Dialogs;
+using Jaldevo.Tramper.Dialogs.Laytime;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Laytime;
 using System;

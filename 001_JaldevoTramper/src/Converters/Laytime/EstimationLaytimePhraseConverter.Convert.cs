@@ -1,8 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
-using System.Windows;
-using System.Windows.Data;
 
 namespace Jaldevo.Tramper.Converters.Laytime
 {
@@ -10,7 +7,7 @@ namespace Jaldevo.Tramper.Converters.Laytime
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value;
+            return value?.ToString();
         }
     }
 }
