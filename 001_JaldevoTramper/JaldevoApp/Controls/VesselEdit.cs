@@ -1,18 +1,27 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
 using DevExpress.Xpf.Editors;
+using Jaldevo.Tramper.Stubs.TramperServer;
+using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.App.Controls
 {
     /// <summary>
-    /// An editor that picks a vessel, with buttons to add, edit, clear and show the vessel.
+    /// An editor that picks a vessel, with buttons to add, edit, clear and show the vessel. Its
+    /// popup lists the stored vessels (store kind "VesselData", as the vessel list keeps them)
+    /// whose name holds the typed text; a vessel picked there becomes the editor's value (a
+    /// <see cref="VesselItem" />), its data the <see cref="Vessel" />, and is told by
+    /// <see cref="VesselChanged" />.
     /// </summary>
     public class VesselEdit : PopupBaseEdit
     {
         public static readonly DependencyProperty VesselProperty = DependencyProperty.Register(
             nameof(Vessel), typeof(object), typeof(VesselEdit),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                (d, e) => ((VesselEdit)d).VesselChanged?.Invoke(d, new EditValueChangedEventArgs(e.OldValue, e.NewValue))));
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
         public static readonly DependencyProperty VesselContainerWidthProperty = DependencyProperty.Register(
             nameof(VesselContainerWidth), typeof(double), typeof(VesselEdit), new PropertyMetadata(double.NaN));
@@ -36,6 +45,47 @@ namespace Jaldevo.App.Controls
         public event EventHandler DetailClick;
 
         public event EventHandler ViewDetailButtonClick;
+
+        /// <summary>
+        /// The vessels the popup lists.
+        /// </summary>
+        public ObservableCollection<VesselItem> VesselItems { get; } = new ObservableCollection<VesselItem>();
+
+        public VesselEdit()
+        {
+            var list = new FrameworkElementFactory(typeof(ListBox));
+            list.SetValue(ItemsControl.ItemsSourceProperty, VesselItems);
+            list.AddHandler(Selector.SelectionChangedEvent, new SelectionChangedEventHandler((sender, e) =>
+            {
+                if (((ListBox)sender).SelectedItem is VesselItem item)
+                    PickVessel(item);
+            }));
+            list.AddHandler(MouseLeftButtonUpEvent, new MouseButtonEventHandler((sender, e) => ClosePopup()));
+            PopupContentTemplate = new ControlTemplate { VisualTree = list };
+        }
+
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property != IsPopupOpenProperty || !IsPopupOpen)
+                return;
+
+            var typed = EditValue as string;
+            VesselItems.Clear();
+            foreach (var record in ServerStore.Records<VesselData>(nameof(VesselData)).List(where: v => string.IsNullOrEmpty(typed) || (v.Name ?? string.Empty).IndexOf(typed, StringComparison.OrdinalIgnoreCase) >= 0))
+                VesselItems.Add(VesselItem.FromStored(record.Id, record.Value));
+        }
+
+        /// <summary>
+        /// Takes the vessel picked in the popup, while the popup is still open.
+        /// </summary>
+        private void PickVessel(VesselItem item)
+        {
+            var oldValue = EditValue;
+            SetCurrentValue(EditValueProperty, item);
+            Vessel = item.ToVesselData();
+            VesselChanged?.Invoke(this, new EditValueChangedEventArgs(oldValue, item));
+        }
 
         public object Vessel
         {
@@ -71,7 +121,9 @@ namespace Jaldevo.App.Controls
 
         protected void OnClearButtonClick()
         {
+            var oldVessel = Vessel;
             Vessel = null;
+            VesselChanged?.Invoke(this, new EditValueChangedEventArgs(oldVessel, null));
             ClearButtonClick?.Invoke(this, EventArgs.Empty);
         }
 

@@ -50,6 +50,21 @@ namespace Jaldevo.Tramper.Types
 
         public string GetName() => Name;
 
+        /// <summary>
+        /// The row of a vessel that the store keeps under the id, as the vessel list and the vessel
+        /// editor's popup show it.
+        /// </summary>
+        public static VesselItem FromStored(int id, VesselData vessel) => new VesselItem
+        {
+            Id = id,
+            Name = vessel.Name,
+            VesselName = vessel.Name,
+            Dwt = vessel.Dwt,
+            Grt = vessel.Grt,
+            Owner = vessel.VesselOwner?.Company?.Name,
+            RightType = VesselRightType.Owner,
+        };
+
         public VesselData ToVesselData() => new VesselData { VesselId = Id, Name = Name, Dwt = Dwt, Grt = Grt };
 
         public Vessel.VesselInfo Info => new Vessel.VesselInfo { Name = Name };

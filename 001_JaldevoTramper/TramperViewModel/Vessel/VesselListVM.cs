@@ -157,20 +157,9 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         {
             allVessels.Clear();
             foreach (var record in Store.List(SelectedFolderId))
-                allVessels.Add(ToItem(record.Id, record.Value));
+                allVessels.Add(VesselItem.FromStored(record.Id, record.Value));
             SearchList();
         }
-
-        private static VesselItem ToItem(int id, VesselData vessel) => new VesselItem
-        {
-            Id = id,
-            Name = vessel.Name,
-            VesselName = vessel.Name,
-            Dwt = vessel.Dwt,
-            Grt = vessel.Grt,
-            Owner = vessel.VesselOwner?.Company?.Name,
-            RightType = VesselRightType.Owner,
-        };
 
         /// <summary>
         /// Shows the page of the vessels that match the search, in the order that is set.

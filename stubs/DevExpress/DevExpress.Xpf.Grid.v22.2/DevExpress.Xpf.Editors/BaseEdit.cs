@@ -9,7 +9,7 @@ namespace DevExpress.Xpf.Editors
     public class BaseEdit : Control
     {
         public static readonly System.Windows.Input.RoutedCommand FindCompletedCommand = new System.Windows.Input.RoutedCommand(nameof(FindCompletedCommand), typeof(BaseEdit));
-        public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BaseEdit), new PropertyMetadata(default(object)));
+        public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BaseEdit), new PropertyMetadata(default(object), (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue)));
         public object EditValue { get => (object)GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
@@ -55,7 +55,10 @@ namespace DevExpress.Xpf.Editors
 
         public bool IsEditorActive { get; set; }
 
-        protected virtual void OnEditValueChanged(object oldValue, object newValue) { }
+        /// <summary>
+        /// Raises <see cref="EditValueChanged" /> for each new value, as the editors do.
+        /// </summary>
+        protected virtual void OnEditValueChanged(object oldValue, object newValue) => RaiseEvent(new EditValueChangedEventArgs(oldValue, newValue) { RoutedEvent = EditValueChangedEvent });
 
         public static readonly DependencyProperty ToolTipTemplateProperty = DependencyProperty.Register(nameof(ToolTipTemplate), typeof(DataTemplate), typeof(BaseEdit), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate ToolTipTemplate { get => (DataTemplate)GetValue(ToolTipTemplateProperty); set => SetValue(ToolTipTemplateProperty, value); }
