@@ -48,8 +48,9 @@ namespace Jaldevo.Tramper.Types.Cii
         }
 
         /// <summary>
-        /// The capacity of the vessel as its CII vessel type takes it: gross tonnage for ro-ro ships,
-        /// vehicle carriers and cruise ships, deadweight for the others (and where no type is set).
+        /// The capacity of the vessel as its CII vessel type takes it: gross tonnage for vehicle
+        /// carriers and cruise ships, deadweight for the others (ro-ro cargo ships included, and where
+        /// no type is set).
         /// </summary>
         public static CiiCapacityFactor CreateFromVessel(VesselData vessel)
         {
@@ -62,7 +63,7 @@ namespace Jaldevo.Tramper.Types.Cii
                         ? Gt(Math.Min(gt, 57700), 3627, 0.590, 0.86, 0.94, 1.06, 1.16)
                         : Gt(gt, 330, 0.329, 0.86, 0.94, 1.06, 1.16);
                 case CiiVesselType.Ro_Ro:
-                    return Gt(gt, 1967, 0.485, 0.76, 0.89, 1.08, 1.27);
+                    return Dwt(dwt, 1967, 0.485, 0.76, 0.89, 1.08, 1.27);
                 case CiiVesselType.Cruise:
                     return Gt(gt, 930, 0.383, 0.87, 0.95, 1.06, 1.16);
                 case CiiVesselType.Gas_Carrier:

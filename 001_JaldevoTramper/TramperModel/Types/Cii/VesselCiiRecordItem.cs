@@ -1,4 +1,5 @@
 using System;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.Cii
 {
@@ -33,6 +34,17 @@ namespace Jaldevo.Tramper.Types.Cii
         public double? RequiredCii { get; set; }
 
         public CiiBunkerItems Bunker { get; set; } = new CiiBunkerItems();
+
+        /// <summary>
+        /// The VLSFO consumed in the year (t), as the records grid and the record window enter it:
+        /// the record's VLSFO bunker.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public double? Vlsfo
+        {
+            get => Bunker[nameof(BunkerType.VLSFO)]?.Consumption;
+            set => Bunker[nameof(BunkerType.VLSFO)] = value == null ? null : new CiiBunkerItem { BunkerName = nameof(BunkerType.VLSFO), Consumption = value };
+        }
 
         public CiiRecordValues ManualItem { get; set; } = new CiiRecordValues();
 

@@ -45,7 +45,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
         public VesselCiiControl()
         {
             InitializeComponent();
-            // A value entered in the records grid (days, distance) works the records out again.
+            // A value entered in the records grid (days, distance, VLSFO) works the records out again.
             tvItems.CellValueChanged += (sender, e) => ViewModel?.UpdateValue();
         }
 
@@ -373,24 +373,11 @@ namespace Jaldevo.Tramper.Controls.Vessel
         #endregion
 
         /// <summary>
-        /// The VLSFO column shows and takes the record's VLSFO consumption; a value entered works the
-        /// records out again.
+        /// The records grid has no unbound column: the VLSFO column is bound to the record's
+        /// <see cref="VesselCiiRecordItem.Vlsfo" />, which the grid reads and writes itself.
         /// </summary>
         private void GItems_CustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
         {
-            if (e.Column != gcVlsfo || ViewModel?.Items.ElementAtOrDefault(e.ListSourceRowIndex) is not VesselCiiRecordItem item)
-                return;
-
-            var bunkerName = BunkerType.VLSFO.ToString();
-            if (e.IsGetData)
-            {
-                e.Value = item.Bunker[bunkerName]?.Consumption;
-            }
-            else if (e.IsSetData)
-            {
-                item.Bunker[bunkerName] = e.Value == null ? null : new CiiBunkerItem { BunkerName = bunkerName, Consumption = Convert.ToDouble(e.Value) };
-                ViewModel.UpdateValue();
-            }
         }
     }
 }
