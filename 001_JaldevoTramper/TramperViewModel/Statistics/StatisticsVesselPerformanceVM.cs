@@ -5,6 +5,7 @@ using System.Linq;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using Jaldevo.Types;
@@ -109,7 +110,8 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
         /// Runs the search with the period set: a line for each stored vessel that the voyage sheets
         /// of the stored operation workbooks call at ports in the period, with the distance, days at
         /// sea and in port, the laden and ballast speeds (distance over days at sea) and the bunkers
-        /// burnt at sea and in port by grade, worked out as the voyage sheet works them out.
+        /// burnt at sea and in port by grade, worked out as the voyage sheet works them out, and the
+        /// EU ETS allowances and their cost, as the sheet's EU ETS section works them out.
         /// </summary>
         public void Search()
         {
@@ -118,7 +120,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
             foreach (var vessel in VesselListVM.ReadStoredVessels())
             {
                 var item = new StatisticsVesselPerformanceViewItem { Vessel = vessel };
-                double ladenDistance = 0, ladenDays = 0, ballastDistance = 0, ballastDays = 0, portDays = 0;
+                double ladenDistance = 0, ladenDays = 0, ballastDistance = 0, ballastDays = 0, portDays = 0, etsQuantity = 0, etsAmount = 0;
                 var found = false;
                 var sheets = workbooks.Where(workbook => IsVessel(workbook, vessel))
                     .SelectMany(workbook => workbook.Sheets).Select(sheet => sheet?.Sheet).OfType<VoyageSheet>();
@@ -126,6 +128,10 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
                 {
                     var speedType = sheet.VesselSection.SpeedType;
                     var bunkerTypes = sheet.GetConsumedBunkerTypes(speedType).ToList();
+                    // The allowances of the calls in the period and their net cost, as the sheet's EU ETS section works them out.
+                    var euEts = new EuEtsViewSection(() => sheet.GetActivePorts().Where(port => InPeriod(port.PortTime)), () => sheet.VesselData).Calculate();
+                    etsQuantity += euEts.TotalItems[2].AppliedQuantity ?? 0;
+                    etsAmount += euEts.TotalAmount ?? 0;
                     foreach (var port in sheet.GetActivePorts().Where(port => InPeriod(port.PortTime)))
                     {
                         found = true;
@@ -149,6 +155,8 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
                 item.PortDuration = portDays;
                 item.LadenSpeed = ladenDays > 0 ? ladenDistance / (ladenDays * 24) : (double?)null;
                 item.BallastSpeed = ballastDays > 0 ? ballastDistance / (ballastDays * 24) : (double?)null;
+                item.EuEtsActualQuantity = etsQuantity;
+                item.EuEtsAmount = etsAmount;
                 SearchResult.ViewItems.Add(item);
             }
 
