@@ -12,7 +12,7 @@ namespace Jaldevo.Tramper.Types.Contract
     public class VoyageContract : VoyageCharterContract
     {
         private int? sourceContractId;
-        private ContractType contractType = ContractType.Contract;
+        private ContractType contractType = ContractType.VoyageCharter;
         private ContractDetailType detailType;
         private string remark;
         private string recap;

@@ -50,6 +50,7 @@ namespace Jaldevo.Tramper.Windows.Contract
                 ContractType = searchContractType,
                 CharterType = searchCharterType
             };
+            vm.Refresh();
 
             return new ContractListWindow(vm, windowPosition, isSelectMode, allowFolderTab);
         }
@@ -63,6 +64,7 @@ namespace Jaldevo.Tramper.Windows.Contract
         public static ContractListWindow Load(WindowPosition windowPosition, bool isSelectMode = true)
         {
             var vm = new ContractListVM();
+            vm.Refresh();
 
             return new ContractListWindow(vm, windowPosition, isSelectMode, true);
         }

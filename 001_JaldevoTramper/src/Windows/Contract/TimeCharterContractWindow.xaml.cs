@@ -352,7 +352,7 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// <param name="e"></param>
         private void BtnImportContract_Click(object sender, ItemClickEventArgs e)
         {
-            var list = ldLoading.ShowWaiting(() => ContractListWindow.Load(this.GetWindowPosition(WindowStartupLocation.CenterOwner), ContractType.Charter, null, true, true));
+            var list = ldLoading.ShowWaiting(() => ContractListWindow.Load(this.GetWindowPosition(WindowStartupLocation.CenterOwner), ContractType.TimeCharter, null, true, true));
 
             // On a type mismatch, the warning is shown and then the exception stops the import
             // action.

@@ -248,12 +248,12 @@ namespace Jaldevo.Tramper.Windows.Contract
 		{
 			ContractListWindow list = null;
 
-			list = ldLoading.ShowWaiting(() => { return ContractListWindow.Create(this.ToOwner(WindowStartupLocation.CenterOwner), ContractType.Contract, null, true, true); });
+			list = ldLoading.ShowWaiting(() => { return ContractListWindow.Create(this.ToOwner(WindowStartupLocation.CenterOwner), ContractType.VoyageCharter, null, true, true); });
 			list.SetApplyAction(() =>
 			{
 				if (list.ContractType != ViewModel.Contract.ContractType)
 				{
-					MessageBox.Show(this, string.Format(Application.Current.FindResource("Msg_ImportContractTypeError").ToString(), ViewModel.Contract.ContractType == ContractType.Contract ? "Voyage Charter" : "Time Charter"), Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+					MessageBox.Show(this, string.Format(Application.Current.FindResource("Msg_ImportContractTypeError").ToString(), ViewModel.Contract.ContractType == ContractType.VoyageCharter ? "Voyage Charter" : "Time Charter"), Title, MessageBoxButton.OK, MessageBoxImage.Warning);
 					// Throwing from the apply action cancels the apply, so the list dialog stays
 					// open and DialogResult does not become true.
 					throw new OperationCanceledException("Contract type mismatch.");
