@@ -50,7 +50,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public ObservableCollection<OperationWorkbookItem> Workbooks { get; } = new ObservableCollection<OperationWorkbookItem>();
 
         /// <summary>
-        /// The root folders; null until the list is first refreshed.
+        /// The folders under the list's root, at every level (a folder may be made inside the one
+        /// selected, and workbooks are imported into the one selected); null until the list is
+        /// first refreshed.
         /// </summary>
         public List<OperationFolderValues> RootFolderList { get; private set; }
 
@@ -133,7 +135,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         private void Load()
         {
             var folders = ServerStore.Folders(Kind).List();
-            RootFolderList = folders.Where(f => f.ParentId == null).Select(f => new OperationFolderValues { FolderId = f.Id, Name = f.Name }).ToList();
+            RootFolderList = folders.Select(f => new OperationFolderValues { FolderId = f.Id, Name = f.Name }).ToList();
             Folders.Clear();
             foreach (var folder in folders)
                 Folders.Add(ToFolder(folder));
@@ -286,16 +288,19 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The path of the workbook's file; the file store is not rebuilt, so it lies in the
-        /// temporary folder under the workbook's name.
+        /// The path of the workbook's file, with the stored workbook written there in the form that
+        /// Load and Import read (<see cref="OperationWorkbookFile" />): the file it was read from, else
+        /// one in the temporary folder under the workbook's name.
         /// </summary>
         public string GetWorkbookPath(int workbookId)
         {
             var stored = ServerStore.Records<OperationWorkbook>(Kind).Get(workbookId);
-            if (!string.IsNullOrEmpty(stored?.FileName))
-                return stored.FileName;
             var workbook = allWorkbooks.FirstOrDefault(w => w.Id() == workbookId);
-            return Path.Combine(Path.GetTempPath(), workbook?.WorkbookName ?? workbookId.ToString());
+            var path = !string.IsNullOrEmpty(stored?.FileName) ? stored.FileName
+                : Path.Combine(Path.GetTempPath(), workbook?.WorkbookName ?? workbookId.ToString());
+            if (stored != null)
+                OperationWorkbookFile.Write(stored, path);
+            return path;
         }
 
         public void ReNameWorkbook(int workbookId, string name)

@@ -923,8 +923,8 @@ namespace Jaldevo.Tramper.Controls.Portal
 
             var selectedFolderId = this.viewModel.SelectedFolder.FolderId.GetValueOrDefault();
             var selectFolder = this.viewModel.RootFolderList.FirstOrDefault(x => x.FolderId == selectedFolderId);
-            // Import needs the selected folder to be found among the root folders. Otherwise it
-            // stops with an exception rather than importing into an unknown folder.
+            // Import needs the selected folder to be found among the list's folders (of every
+            // level). Otherwise it stops with an exception rather than importing into an unknown folder.
             if (this.ContainsFolder(selectFolder) == false)
             {
                 throw new InvalidOperationException("Cannot found the folder which has folderId, try to import.");
