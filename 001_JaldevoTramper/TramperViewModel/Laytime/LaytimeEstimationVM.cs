@@ -119,6 +119,11 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
 
         public bool IsGroup => false;
 
+        /// <summary>
+        /// The name the port tree shows the laytime under: its port's name.
+        /// </summary>
+        public string Name => Port?.Port?.Name;
+
         public int SelectedPortKey => ViewDatas?.PortItems.IndexOf(Port) ?? -1;
 
         /// <summary>

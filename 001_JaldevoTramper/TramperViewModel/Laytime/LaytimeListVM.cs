@@ -77,6 +77,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             estimations.Clear();
             operations.Clear();
             groups.Clear();
+            pageModes.Clear();
             if (VoyageSheet == null)
                 return;
 
@@ -134,9 +135,25 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         public int SelectedPortKey { get => selectedPortKey; set => SetField(ref selectedPortKey, value); }
 
         /// <summary>
-        /// The laytime chosen in the port tree.
+        /// The laytime chosen in the port tree; its port is worked on the page it was chosen on.
         /// </summary>
-        public ILaytimeVM SelectedLaytime { get => selectedLaytime; set => SetField(ref selectedLaytime, value); }
+        public ILaytimeVM SelectedLaytime
+        {
+            get => selectedLaytime;
+            set
+            {
+                SetField(ref selectedLaytime, value);
+                if ((value as LaytimeOperationVM)?.Port is VoyagePortItem operationPort)
+                    pageModes[operationPort] = LaytimeMode.Operation;
+                else if ((value as LaytimeEstimationVM)?.Port is VoyagePortItem estimationPort)
+                    pageModes[estimationPort] = LaytimeMode.Estimation;
+            }
+        }
+
+        /// <summary>
+        /// The page each port was last worked on, which becomes its laytime mode when kept.
+        /// </summary>
+        private readonly Dictionary<VoyagePortItem, LaytimeMode> pageModes = new Dictionary<VoyagePortItem, LaytimeMode>();
 
         /// <summary>
         /// The laytime the tab shows.
@@ -218,13 +235,17 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         }
 
         /// <summary>
-        /// Keeps the selected port's laytime in the voyage sheet: the page shown becomes its mode,
-        /// and the operation laytime with its demurrage and despatch its own.
+        /// Keeps the ports' laytimes in the voyage sheet: the page each port was worked on (the
+        /// selected port's the page shown) becomes its mode, and the laytime of that page gives
+        /// the port its demurrage and despatch.
         /// </summary>
         public void SaveToVoyageSheet()
         {
-            if (SelectedPort?.Laytime != null)
-                SelectedPort.Laytime.Mode = CurrentLaytime is LaytimeEstimationVM ? LaytimeMode.Estimation : LaytimeMode.Operation;
+            foreach (var page in pageModes)
+            {
+                page.Key.Laytime = page.Key.Laytime ?? new PortLaytime();
+                page.Key.Laytime.Mode = page.Value;
+            }
 
             foreach (var item in operations.Concat(operation == null ? Enumerable.Empty<LaytimeOperationVM>() : new[] { operation }).Distinct())
             {

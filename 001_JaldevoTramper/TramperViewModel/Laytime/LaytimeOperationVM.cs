@@ -454,6 +454,11 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         /// </summary>
         public string ReportName => Port?.Port?.Name;
 
+        /// <summary>
+        /// The name the port tree shows the laytime under: its port's name.
+        /// </summary>
+        public string Name => ReportName;
+
         public LaytimeOperationVM()
         {
         }

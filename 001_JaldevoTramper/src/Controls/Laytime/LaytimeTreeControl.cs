@@ -4,13 +4,15 @@ using DevExpress.Xpf.Grid;
 namespace Jaldevo.Tramper.Controls.Laytime
 {
     /// <summary>
-    /// The tree of a laytime's ports; the laytime control fills it with the current laytime.
+    /// The tree of a laytime's ports; the laytime control fills it with the current laytime. Each
+    /// row shows the name of its port or group.
     /// </summary>
     public class LaytimeTreeControl : UserControl
     {
         public LaytimeTreeControl()
         {
             tlcPorts = new TreeListControl();
+            tlcPorts.Columns.Add(new TreeListColumn { FieldName = "Name", Header = "Port" });
             Content = tlcPorts;
         }
 
