@@ -53,6 +53,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public ObservableCollection<BunkerType?> RemainingROB { get; } = new ObservableCollection<BunkerType?>();
 
+        /// <summary>
+        /// The one row of the ROB and consumption grids: the port, whose bunkers their columns show.
+        /// </summary>
+        public IEnumerable<VoyagePortItem> BunkerRows => PortItem == null ? Enumerable.Empty<VoyagePortItem>() : new[] { PortItem };
+
         public ObservableCollection<PortSupplyViewItem> PortSupplies { get; } = new ObservableCollection<PortSupplyViewItem>();
 
         /// <summary>
