@@ -1,5 +1,7 @@
 using System.Linq;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Cii;
+using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.Types.Vessel;
 using Jaldevo.Types;
 
@@ -34,7 +36,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The voyage's figures, worked out from its sheet: ports, distance, days at sea (each leg's
         /// distance at its speed) and in port (work and idle), cargo, freight, commissions (address
         /// commission and brokerage in percent of each cargo's freight), demurrage, despatch, port
-        /// charges, and the result they come to.
+        /// charges, the bunker cost and other expenses of the sheet's own result, the result they
+        /// come to, and the emission and CII of the sheet's bunkers.
         /// </summary>
         private void Calculate(Jaldevo.Tramper.Types.Voyage.VoyageSheet sheet)
         {
@@ -55,6 +58,35 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             Demurrage = ports.Sum(port => port.Demurrage ?? 0);
             Despatch = ports.Sum(port => port.Despatch ?? 0);
             PortCharge = ports.Sum(port => port.TotalPortChargeAmount);
+            SheetResult.Calculate(sheet);
+            BunkerCost = sheet.VoyageResultSection.ResultPlus.BunkerCost;
+            OtherExpense = sheet.VoyageResultSection.ResultPlus.OtherExpense;
+            CalculateEmission(sheet);
+        }
+
+        /// <summary>
+        /// The emission of each bunker type the sheet burns (its bunker rows' quantity times the
+        /// fuel's carbon factor), and the CII rating (<see cref="CiiCalculator" />) of the voyage's
+        /// distance, days and bunkers for the vessel, in the year the voyage commenced.
+        /// </summary>
+        private void CalculateEmission(Jaldevo.Tramper.Types.Voyage.VoyageSheet sheet)
+        {
+            var record = new VesselCiiRecordItem { SeaDuration = SeaDays, PortDuration = PortDays, Distance = Distance };
+            foreach (var bunker in sheet.Items.Where(row => !row.IsDummy).GroupBy(row => row.BunkerType))
+            {
+                var quantity = bunker.Sum(row => row.Quantity.GetValueOrDefault());
+                BunkerEmission.Items.Add(new BunkerSimulatorEmissionViewItem { BunkerType = bunker.Key, ViewType = BunkerSimulatorEmissionViewType.Plan, Consumption = quantity, Factor = bunker.Key.GetCf(), Emission = quantity * bunker.Key.GetCf() });
+                BunkerEmission.BunkerItems.Add(new BunkerSimulatorEmissionBunkerItem { BunkerType = bunker.Key, BunkerUsage = quantity > 0 });
+                record.Bunker[bunker.Key.ToString()] = new CiiBunkerItem { BunkerName = bunker.Key.ToString(), Consumption = quantity };
+            }
+
+            var commenced = sheet.PortSection.Ports.Select(port => port.Departure ?? port.Arrival).FirstOrDefault(date => date != null);
+            if (commenced == null)
+                return;
+            record.Year = commenced.Value.Year;
+            CiiCalculator.Calculate(record, Vessel?.Dwt > 0 || Vessel?.Grt > 0 ? Vessel : sheet.VesselSection);
+            if (record.CiiRatingType is CiiRatingType rating)
+                Cii.Items.Add(new CiiItem { Date = commenced.Value, Rating = rating });
         }
 
         public int PortCount { get; private set; }
@@ -83,10 +115,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public double PortCharge { get; private set; }
 
+        public double BunkerCost { get; private set; }
+
+        public double OtherExpense { get; private set; }
+
         /// <summary>
-        /// Freight less commissions, plus demurrage, less despatch and port charges.
+        /// Freight less commissions, plus demurrage, less despatch, port charges, bunker cost and
+        /// other expenses.
         /// </summary>
-        public double Result => Freight - Commission + Demurrage - Despatch - PortCharge;
+        public double Result => Freight - Commission + Demurrage - Despatch - PortCharge - BunkerCost - OtherExpense;
 
         /// <summary>
         /// The result a day of the voyage; 0 for a voyage of no days.
