@@ -1,0 +1,218 @@
+using System;
+using System.IO;
+using System.Linq;
+using Jaldevo.App.Data;
+using Jaldevo.Tramper.Stubs.TramperServer;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Contract;
+using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.ViewModel.Laytime;
+using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Types;
+using Xunit;
+using EstimationWorkbookVM = Jaldevo.Tramper.ViewModel.Estimation.WorkbookVM;
+using OperationWorkbookVM = Jaldevo.Tramper.ViewModel.Operation.WorkbookVM;
+
+namespace Jaldevo.Tramper.Tests
+{
+    public class OperationTests : TestStore
+    {
+        /// <summary>
+        /// An estimation workbook with a voyage from Newcastle to Qingdao (demurrage 18,000, despatch
+        /// 9,000 a day at both), started as an operation as StartOperationWindow's OK does.
+        /// </summary>
+        private static int StartOperation()
+        {
+            var sheet = new VoyageSheet();
+            foreach (var name in new[] { "Newcastle", "Qingdao" })
+                sheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = name }, DailyDemurrageAmount = 18000, DailyDespatchAmount = 9000 });
+            var estimation = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, null, "PMX Newcastle-Qingdao", new[] { sheet }) };
+            estimation.Load(WorkbookOpenType.Edit, null);
+
+            var toOperation = new ToOperationVM { WorkbookId = estimation.WorkbookId.Value, Workbook = estimation.SheetVMs.First(), Vessel = new VesselData { Name = "Harness Star" }, VoyageNumber = "HS-2406" };
+            return toOperation.StartOperation(null);
+        }
+
+        [Fact]
+        public void OperationStartedFromEstimationIsSavedAndReopened()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            Assert.Equal("HS-2406", operation.Workbook.VoyageNo);
+            Assert.Equal(new[] { "Newcastle", "Qingdao" }, operation.SelectedOperation.Sheet.PortSection.Ports.Select(port => port.Port.Name));
+
+            operation.SelectedOperation.Sheet.PortSection.Ports[0].Distance = 4600;
+            operation.Save();
+
+            var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit);
+            Assert.Equal("Harness Star", reopened.VesselData.Name);
+            Assert.Equal(4600, reopened.SelectedOperation.Sheet.PortSection.Ports[0].Distance);
+        }
+
+        [Fact]
+        public void LaytimeOfTwoPortsIsKeptToTheSheet()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var sheet = operation.SelectedOperation.Sheet;
+
+            // As the laytime window opens on the first port: its mode (none yet) shows the operation page.
+            var laytimes = new LaytimeListVM();
+            laytimes.SetVoyageSheet(sheet);
+            laytimes.SelectPort(sheet.PortSection.Ports[0].Port);
+
+            // Newcastle: 50,000 t / 12,500 t a day = 4 days allowed; 5 days used; 1 day lost x 18,000 = 18,000 demurrage.
+            Edit((LaytimeOperationVM)laytimes.CurrentLaytime, 12500, 5);
+            // Qingdao, picked in the port tree: 50,000 / 10,000 = 5 days allowed; 3 used; 2 days saved x 9,000 = 18,000 despatch.
+            laytimes.SelectedLaytime = laytimes.Laytimes[1];
+            Edit((LaytimeOperationVM)laytimes.SelectedLaytime, 10000, 3);
+
+            laytimes.SaveToVoyageSheet();
+            operation.Save();
+
+            var ports = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedOperation.Sheet.PortSection.Ports;
+            Assert.Equal(18000, ports[0].Demurrage);
+            Assert.Equal(18000, ports[1].Despatch);
+            Assert.Equal(0, ports[1].Demurrage);
+        }
+
+        private static void Edit(LaytimeOperationVM laytime, double loadRate, double daysUsed)
+        {
+            laytime.LaytimeOperation.CargoQuantity = 50000;
+            laytime.LaytimeOperation.LoadRateInCp = loadRate;
+            laytime.CalculateLaytimeAllowed();
+            laytime.AddItem();
+            var line = laytime.LaytimeOperation.LaytimeOpSof.TimeTableItems[0];
+            line.FromTime = new DateTime(2024, 1, 1);
+            line.ToTime = line.FromTime.Value.AddDays(daysUsed);
+            laytime.CalculateTableItemCount(0);
+        }
+
+        [Fact]
+        public void ContractIsSavedReopenedAndListedForImport()
+        {
+            int folderId = ServerStore.Folders(ContractRecords.Kind).Create("Contracts").Id;
+            var voyage = new VoyageContractVM();
+            voyage.Setup(null);
+            voyage.Contract.Title = "VC Coal Newcastle/Qingdao";
+            voyage.SaveNew("Contracts", folderId);
+            var timeCharter = new TimeCharterContractVM();
+            timeCharter.PrepareSaveNew("TC Harness Star", folderId);
+            timeCharter.ProceedToSaveAfterPrepared();
+
+            var reopened = new VoyageContractVM();
+            reopened.Setup(voyage.Contract.ContractId);
+            Assert.Equal("VC Coal Newcastle/Qingdao", reopened.Contract.Title);
+
+            // The voyage window's Import lists voyage charters only, and the row's type passes its check.
+            var list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = ContractType.VoyageCharter } };
+            list.Refresh();
+            var row = Assert.Single(list.Contracts);
+            Assert.Equal(voyage.Contract.ContractId, row.ContractId);
+            Assert.Equal(reopened.Contract.ContractType, row.ContractType);
+
+            var target = new VoyageContractVM();
+            target.Setup(null);
+            target.ImportContract(row.ContractId);
+            Assert.Equal(voyage.Contract.ContractId, target.Contract.SourceContractId);
+
+            // The time charter window's Import lists time charters only.
+            list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = ContractType.TimeCharter } };
+            list.Refresh();
+            Assert.Equal(timeCharter.Contract.Type, Assert.Single(list.Contracts).ContractType);
+        }
+
+        [Fact]
+        public void SentWorkbookFileIsReadByLoadAndImport()
+        {
+            int id = StartOperation();
+            var list = new OperationListVM();
+            list.RefreshWithDefaultOption();
+            string path = list.SendWorkbook(id);
+            try
+            {
+                // Load file, as WorkbookOpenService.Open: the file's workbook is stored and opened.
+                var loaded = OperationWorkbookFile.Read(path);
+                loaded.Id = OperationWorkbookVM.FindByFile(path);
+                var opened = OperationWorkbookVM.Open(OperationWorkbookVM.Store(loaded), WorkbookOpenType.FromPortal);
+                Assert.Equal("Qingdao", opened.SelectedOperation.Sheet.PortSection.Ports[1].Port.Name);
+
+                var import = new ImportOperationVM();
+                import.ImportOperation(new Folder());
+                import.ImportOperation(new[] { path });
+                Assert.Equal(1, import.SuccessCount);
+                var imported = ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).Get(import.SuccessOperationIds.Single());
+                Assert.Equal("HS-2406", imported.VoyageNo);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ImportIntoSubFolderFindsTheFolder()
+        {
+            var list = new OperationListVM();
+            list.AddFolder();
+            int root = list.Folders.Single().Id;
+            list.SelectedFolder.FolderId = root;
+            list.AddFolder();
+            int sub = list.Folders.Single(folder => folder.Id != root).Id;
+            list.SelectedFolder.FolderId = sub;
+            list.RefreshWithDefaultOption();
+
+            // As the list control's import: the selected folder is looked up in the list's folders.
+            var folder = list.RootFolderList.FirstOrDefault(item => item.FolderId == sub);
+            Assert.NotNull(folder);
+
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            OperationWorkbookFile.Write(new OperationWorkbook { WorkbookName = "HS-2407" }, path);
+            try
+            {
+                var import = new ImportOperationVM();
+                import.ImportOperation(new Folder { Id = folder.FolderId.Value, Name = folder.Name });
+                import.ImportOperation(new[] { path });
+                Assert.Single(ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).List(sub));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// 50,000 t at 10,000 t a day: 5 days allowed; one line Fri 2024-01-05 to Thu 2024-01-11 (6 days).
+        /// No rule: 6 used, 1 day lost x 20,000 = 20,000 demurrage. Saturday 00:00 to Sunday 24:00 excluded
+        /// (work rate 0): Jan 6-7 (2 days) out, 4 used, 1 day saved x 10,000 = 10,000 despatch.
+        /// </summary>
+        [Theory]
+        [InlineData(false, 6, 0, 20000, 0)]
+        [InlineData(true, 4, 1, 0, 10000)]
+        public void ExcludingRuleDecidesDemurrageOrDespatch(bool weekendExcluded, double used, double saved, double demurrage, double despatch)
+        {
+            var laytime = new LaytimeOperationVM();
+            laytime.LaytimeOperation.CargoQuantity = 50000;
+            laytime.LaytimeOperation.LoadRateInCp = 10000;
+            laytime.LaytimeOperation.DemurrageRate = 20000;
+            laytime.LaytimeOperation.DespatchRate = 10000;
+            laytime.CalculateLaytimeAllowed();
+            laytime.AddItem();
+            laytime.LaytimeOperation.LaytimeOpSof.TimeTableItems[0].FromTime = new DateTime(2024, 1, 5);
+            laytime.LaytimeOperation.LaytimeOpSof.TimeTableItems[0].ToTime = new DateTime(2024, 1, 11);
+
+            var rule = new LaytimeExcludingRule();
+            if (weekendExcluded)
+            {
+                rule.StartDayOfWeek.DayOfWeek = DayOfWeek.Saturday;
+                rule.EndDayOfWeek.DayOfWeek = DayOfWeek.Sunday;
+            }
+            laytime.CalculateLaytimeAllowed(rule);
+
+            Assert.Equal(5, laytime.LaytimeAllowedDays, 6);
+            Assert.Equal(used, laytime.LaytimeUsed, 6);
+            Assert.Equal(saved, laytime.LaytimeSaved, 6);
+            Assert.Equal(demurrage, laytime.LaytimeOperation.DemurrageAmount.Value, 6);
+            Assert.Equal(despatch, laytime.LaytimeOperation.DespatchAmount.Value, 6);
+        }
+    }
+}
