@@ -51,7 +51,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             Data.Invoice = invoice ?? Data.Invoice;
             Fill();
-            Recalculate();
+            Calculate();
         }
 
         public HireSoaInvoice Invoice => Data.Invoice;
@@ -167,12 +167,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void SetBorHireRateUpdating() => Recalculate();
 
         /// <summary>
+        /// An edit of the grids: the invoice is worked out again and the statement marked changed, its
+        /// settlement balance worked out again too.
+        /// </summary>
+        public override void Recalculate() => Change(() => { });
+
+        /// <summary>
         /// Works out the invoice's lines and totals from what is entered: hire (daily hire x days),
         /// address commission and brokerage (% of hire less off-hire), off-hire (days x rate) and its
         /// claims, bunkers on delivery and redelivery (quantity x price), C/E/V, ILOHC, IMHC, other
         /// and owner expenses, VAT, and the payments received; the balance is what is left to pay.
         /// </summary>
-        public override void Recalculate()
+        protected internal override void Calculate()
         {
             WriteBack();
             var invoice = Invoice;
@@ -489,23 +495,23 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 ApplyContract(contract);
         }
 
-        public void AddBodBunkerItem(int rowIndex) => InsertRow(BunkerBodDetail, rowIndex + 1, new HireSoaBunkerPriceItem());
+        public void AddBodBunkerItem(int rowIndex) => InsertRow(BunkerBodDetail, rowIndex + 1, BunkerBodDetail.NewRow());
 
         public void DeleteBodBunkerItem(int rowIndex) => RemoveRow(BunkerBodDetail, rowIndex);
 
-        public void AddBrokerageItem(int rowIndex) => InsertRow(BrokerageItems, rowIndex + 1, new SoaBrokerage { IsApply = true, RateType = CommissionRateType.Percent });
+        public void AddBrokerageItem(int rowIndex) => InsertRow(BrokerageItems, rowIndex + 1, BrokerageItems.NewRow());
 
         public void DeleteBrokerageItem(int rowIndex) => RemoveRow(BrokerageItems, rowIndex);
 
-        public void AddImhcItem(int rowIndex) => InsertRow(ImhcItems, rowIndex + 1, new SoaOtherItem { IsApply = true });
+        public void AddImhcItem(int rowIndex) => InsertRow(ImhcItems, rowIndex + 1, ImhcItems.NewRow());
 
         public void DeleteImhcItem(int rowIndex) => RemoveRow(ImhcItems, rowIndex);
 
-        public void AddOnHandBunkerItem(int rowIndex) => InsertRow(OnHandBunkerItems, rowIndex + 1, new HireSoaBunkerPriceItem());
+        public void AddOnHandBunkerItem(int rowIndex) => InsertRow(OnHandBunkerItems, rowIndex + 1, OnHandBunkerItems.NewRow());
 
         public void DeleteOnHandBunkerItem(int rowIndex) => RemoveRow(OnHandBunkerItems, rowIndex);
 
-        public void AddOtherExpenseItem(int rowIndex) => InsertRow(OtherExpenseItems, rowIndex + 1, new SoaOther());
+        public void AddOtherExpenseItem(int rowIndex) => InsertRow(OtherExpenseItems, rowIndex + 1, OtherExpenseItems.NewRow());
 
         public void DeleteOtherExpenseItem(int rowIndex) => RemoveRow(OtherExpenseItems, rowIndex);
 
@@ -560,13 +566,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 offHire.OffHire.Others[rowIndex].IsApply = isApply;
         });
 
-        public void ChangeAccountPayableBankAccountInformation(object account, object bankAccount) => Change(() => Invoice.PayableAccount = account);
+        public void ChangeAccountPayableBankAccountInformation(object account, object bankAccount) => Change(() => Invoice.PayableAccount = ToSoaAccount(account));
 
-        public void ChangeAccountBeneficiaryBankAccountInformation(object account, object bankAccount) => Change(() => Invoice.BeneficiaryAccount = account);
+        public void ChangeAccountBeneficiaryBankAccountInformation(object account, object bankAccount) => Change(() => Invoice.BeneficiaryAccount = ToSoaAccount(account));
 
-        public void ChargeOwnerInformation(object account, object bankAccount) => Change(() => Invoice.OwnerAccount = account);
+        public void ChargeOwnerInformation(object account, object bankAccount) => Change(() => Invoice.OwnerAccount = ToSoaAccount(account));
 
-        public void ChargeChartererInformation(object account, object bankAccount) => Change(() => Invoice.ChartererAccount = account);
+        public void ChargeChartererInformation(object account, object bankAccount) => Change(() => Invoice.ChartererAccount = ToSoaAccount(account));
 
         public void ChangeBrokerageAccountInformation(int rowIndex, object account, object bankAccount) => Change(() =>
         {
@@ -587,15 +593,21 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         });
 
         /// <summary>
-        /// The account an editor gave, as a statement line keeps it.
+        /// The account an editor gave, as a statement line keeps it; an editor that gives the chosen
+        /// account's id alone gets the stored account's name with it.
         /// </summary>
         private static SoaAccount ToSoaAccount(object account) => account switch
         {
+            null => null,
             SoaAccount soaAccount => soaAccount,
+            int id => new SoaAccount { AccountId = id, Id = id, AccountName = ReadAccountName(id), Name = ReadAccountName(id) },
             Types.Account.AccountInfo info => new SoaAccount { AccountId = info.AccountId, Id = info.AccountId, AccountName = info.Name, Name = info.Name },
             Types.Account.AccountData data => new SoaAccount { AccountId = data.Id, Id = data.Id, AccountName = data.Name, Name = data.Name },
             _ => new SoaAccount { AccountName = account?.ToString(), Name = account?.ToString() },
         };
+
+        private static string ReadAccountName(int accountId) =>
+            Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Get(accountId)?.Name;
 
         /// <summary>
         /// Gives the brokerage lines whose account is among <paramref name="duplicatedAccountIds" /> the chosen account.
@@ -927,27 +939,27 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public HireSoaCevOnHire HireSoaCevOnHire { get; set; } = new HireSoaCevOnHire();
 
-        public HireSoaItemCollection HireItems { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection HireItems { get; } = new HireSoaItemCollection(() => new HireSoaHireItem());
 
-        public HireSoaItemCollection OnHandBunkerItems { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection OnHandBunkerItems { get; } = new HireSoaItemCollection(() => new HireSoaBunkerPriceItem());
 
-        public HireSoaItemCollection ImhcItems { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection ImhcItems { get; } = new HireSoaItemCollection(() => new SoaOtherItem { IsApply = true });
 
-        public HireSoaItemCollection OtherExpenseItems { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection OtherExpenseItems { get; } = new HireSoaItemCollection(() => new SoaOther());
 
         public HireSoaItemCollection OffHireItems { get; } = new HireSoaItemCollection();
 
-        public HireSoaItemCollection OwnerAdditionalExpenseItems { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection OwnerAdditionalExpenseItems { get; } = new HireSoaItemCollection(() => new SoaOtherItem { IsApply = true });
 
         public HireSoaItemCollection ClaimOffHireItems { get; } = new HireSoaItemCollection();
 
-        public HireSoaItemCollection BunkerBodDetail { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection BunkerBodDetail { get; } = new HireSoaItemCollection(() => new HireSoaBunkerPriceItem());
 
-        public HireSoaItemCollection BunkerBorDetail { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection BunkerBorDetail { get; } = new HireSoaItemCollection(() => new HireSoaBunkerPriceItem());
 
-        public HireSoaItemCollection BrokerageItems { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection BrokerageItems { get; } = new HireSoaItemCollection(() => new SoaBrokerage { IsApply = true, RateType = CommissionRateType.Percent });
 
-        public HireSoaItemCollection PaymentItems { get; } = new HireSoaItemCollection();
+        public HireSoaItemCollection PaymentItems { get; } = new HireSoaItemCollection(() => new SoaPayment());
 
 
         public void UpdateHireSoaCevOnHireCex(Cev cev) => HireSoaCevOnHire.Cev = cev;
@@ -1083,7 +1095,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public DevExpress.XtraReports.UI.XtraReport CreateInvoiceDocument()
         {
-            Recalculate();
+            Calculate();
             var invoice = Invoice;
             var header = new Dictionary<string, string>
             {
@@ -1094,8 +1106,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 ["Due date"] = $"{invoice.DueDate:yyyy-MM-dd}",
                 ["Vessel"] = invoice.Vessel?.Name,
                 ["C/P date"] = $"{invoice.CpDate:yyyy-MM-dd}",
-                ["Delivery"] = invoice.Delivery ?? invoice.DeliveryPort?.ToString(),
-                ["Redelivery"] = invoice.Redelivery ?? invoice.RedeliveryPort?.ToString(),
+                ["Delivery"] = invoice.Delivery ?? invoice.DeliveryPort?.PortName ?? invoice.DeliveryPort?.Name,
+                ["Redelivery"] = invoice.Redelivery ?? invoice.RedeliveryPort?.PortName ?? invoice.RedeliveryPort?.Name,
                 ["Period"] = $"{invoice.PeriodFrom:yyyy-MM-dd HH:mm} - {invoice.PeriodTo:yyyy-MM-dd HH:mm}",
             };
             var footer = new Dictionary<string, string>

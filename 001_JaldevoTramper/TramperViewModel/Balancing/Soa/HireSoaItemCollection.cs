@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using Jaldevo.App.Controls;
 
@@ -8,6 +9,21 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
     /// </summary>
     public class HireSoaItemCollection : ObservableCollection<object>
     {
+        private readonly Func<object> newRow;
+
+        public HireSoaItemCollection()
+        {
+        }
+
+        /// <param name="newRow">Makes a new line of the list's type.</param>
+        public HireSoaItemCollection(Func<object> newRow) => this.newRow = newRow;
+
+        /// <summary>
+        /// A new line of the list's type, as a row added in its grid or by its add button is; null
+        /// for a list of no one line type.
+        /// </summary>
+        public object NewRow() => newRow?.Invoke();
+
         /// <summary>
         /// Takes the date a cell editor changed: the row dates that held the old value get the new
         /// one, and a hire line that started at it starts at the new one too.

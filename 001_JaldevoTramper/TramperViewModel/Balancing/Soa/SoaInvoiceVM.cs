@@ -59,6 +59,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public abstract void Recalculate();
 
         /// <summary>
+        /// Works out the invoice's lines and totals without marking a change (when it is read, saved or printed).
+        /// </summary>
+        protected internal virtual void Calculate() => Recalculate();
+
+        /// <summary>
         /// Puts the remark of the statement's last invoice that has one into this invoice.
         /// </summary>
         protected void TakeRecentRemark()
@@ -75,7 +80,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             change();
             SoaInvoice.Updated = DateTime.Now;
-            Recalculate();
+            Calculate();
             Modified?.Invoke();
         }
 

@@ -94,7 +94,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             var nextInvoiceId = InvoiceVMs.Max(invoice => invoice.SoaInvoice.InvoiceId) ?? 0;
             foreach (var invoiceVM in InvoiceVMs)
             {
-                invoiceVM.Recalculate();
+                invoiceVM.Calculate();
                 invoiceVM.SoaInvoice.InvoiceId ??= ++nextInvoiceId;
             }
         }

@@ -1,5 +1,5 @@
-// Stand-in for DevExpress GridViewBase: nothing is drawn; AddNewRow and DeleteRow add to and remove
-// from the grid's ItemsSource.
+// Stand-in for DevExpress GridViewBase: nothing is drawn; AddNewRow (with the row AddingNewRow gives)
+// and DeleteRow add to and remove from the grid's ItemsSource.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,11 +21,15 @@ namespace DevExpress.Xpf.Grid
         public event CellValueChangedEventHandler CellValueChanging { add => AddHandler(CellValueChangingEvent, value); remove => RemoveHandler(CellValueChangingEvent, value); }
         public GridControl Grid => DataControl as GridControl;
         public GridControl GridControl => Grid;
-        /// <summary>Adds a new item to ItemsSource (made by the list, or by its item type's constructor) and focuses it.</summary>
+        /// <summary>Raised before a row is added: a handler may give the new row (NewObject).</summary>
+        public event AddingNewEventHandler AddingNewRow;
+        /// <summary>Adds a new item to ItemsSource (the one AddingNewRow gives, else made by the list or by its item type's constructor) and focuses it.</summary>
         public void AddNewRow()
         {
             var grid = DataControl;
-            object item = grid == null ? null : AddNewItem(grid.ItemsSource);
+            var adding = new AddingNewEventArgs();
+            AddingNewRow?.Invoke(this, adding);
+            object item = grid == null ? null : AddNewItem(grid.ItemsSource, adding.NewObject);
             if (item != null)
             {
                 grid.SyncRows(false);
@@ -54,13 +58,13 @@ namespace DevExpress.Xpf.Grid
             grid.SyncRows(false);
         }
 
-        private static object AddNewItem(object source)
+        private static object AddNewItem(object source, object newObject)
         {
             if (source is IListSource listSource)
             {
                 source = listSource.GetList();
             }
-            if (source is IEditableCollectionView editable && editable.CanAddNew)
+            if (newObject == null && source is IEditableCollectionView editable && editable.CanAddNew)
             {
                 object added = editable.AddNew();
                 editable.CommitNew();
@@ -70,7 +74,7 @@ namespace DevExpress.Xpf.Grid
             {
                 source = view.SourceCollection;
             }
-            if (source is IBindingList bindingList && bindingList.AllowNew)
+            if (newObject == null && source is IBindingList bindingList && bindingList.AllowNew)
             {
                 object added = bindingList.AddNew();
                 (bindingList as ICancelAddNew)?.EndNew(bindingList.IndexOf(added));
@@ -79,6 +83,11 @@ namespace DevExpress.Xpf.Grid
             if (!(source is IList list) || list.IsFixedSize || list.IsReadOnly)
             {
                 return null;
+            }
+            if (newObject != null)
+            {
+                list.Add(newObject);
+                return newObject;
             }
             var itemType = source.GetType().GetInterfaces()
                 .FirstOrDefault(type => type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0]

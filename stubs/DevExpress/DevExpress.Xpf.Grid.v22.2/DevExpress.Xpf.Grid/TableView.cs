@@ -61,6 +61,8 @@ namespace DevExpress.Xpf.Grid
             }
             return new System.Collections.Generic.List<GridCell>(selectedCells);
         }
+        public static readonly DependencyProperty NewItemRowPositionProperty = DependencyProperty.Register(nameof(NewItemRowPosition), typeof(NewItemRowPosition), typeof(TableView), new PropertyMetadata(NewItemRowPosition.None));
+        public NewItemRowPosition NewItemRowPosition { get => (NewItemRowPosition)GetValue(NewItemRowPositionProperty); set => SetValue(NewItemRowPositionProperty, value); }
         public static readonly DependencyProperty AlternateRowBackgroundProperty = DependencyProperty.Register(nameof(AlternateRowBackground), typeof(System.Windows.Media.Brush), typeof(TableView), new PropertyMetadata(default(System.Windows.Media.Brush)));
         public System.Windows.Media.Brush AlternateRowBackground { get => (System.Windows.Media.Brush)GetValue(AlternateRowBackgroundProperty); set => SetValue(AlternateRowBackgroundProperty, value); }
 

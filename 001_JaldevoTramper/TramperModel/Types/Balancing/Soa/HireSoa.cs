@@ -11,7 +11,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
 
         public SoaFileInfo FileInfo { get; } = new SoaFileInfo();
 
-        public System.Collections.ObjectModel.ObservableCollection<Types.Balancing.HireSoa.HireSoaOffHire> OffHireList { get; } = new System.Collections.ObjectModel.ObservableCollection<Types.Balancing.HireSoa.HireSoaOffHire>();
+        /// <summary>
+        /// The off-hires of the statement: those of its invoice.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public System.Collections.ObjectModel.ObservableCollection<Types.Balancing.HireSoa.HireSoaOffHire> OffHireList => Invoice.OffHires;
 
         public System.Collections.ObjectModel.ObservableCollection<HireSoaHireItem> HireItemList { get; } = new System.Collections.ObjectModel.ObservableCollection<HireSoaHireItem>();
 

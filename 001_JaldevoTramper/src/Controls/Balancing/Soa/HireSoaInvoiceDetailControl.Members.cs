@@ -107,6 +107,18 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void RefreshSummary() => ViewModel?.UpdateTotal();
 
+        /// <summary>
+        /// A row added in a line grid (the Insert key, the new item row, the bunker wizard) is a line
+        /// of that grid's list, made by the list.
+        /// </summary>
+        private void LineView_AddingNewRow(object sender, System.ComponentModel.AddingNewEventArgs e) =>
+            e.NewObject = ((sender as GridViewBase)?.Grid?.ItemsSource as HireSoaItemCollection)?.NewRow();
+
+        /// <summary>
+        /// An edited payment is taken into the balance.
+        /// </summary>
+        private void TvPayment_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel?.OnSoaDataChanged();
+
         private void AddHireItem(int rowIndex) => ViewModel.InsertHire(rowIndex);
 
         private void DeleteHireItem(int rowIndex) => ViewModel.RemoveHire(rowIndex);
