@@ -88,9 +88,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             foreach (var folder in BalancingRecords.FolderList())
                 Folders.Add(folder);
 
+            // The column chosen (the row's member of that name), else the last updated first.
+            var key = typeof(BalancingItem).GetProperty(OrderField.ToString()) ?? typeof(BalancingItem).GetProperty(nameof(BalancingItem.Updated));
             var rows = BalancingRecords.List(FolderControl.SelectedReferenceId)
-                .Where(item => BalancingStatus == null || item.Status == BalancingStatus)
-                .OrderByDescending(item => item.Updated);
+                .Where(item => BalancingStatus == null || item.Status == BalancingStatus);
+            rows = OrderDirection == OrderDirection.Asc ? rows.OrderBy(item => key.GetValue(item)) : rows.OrderByDescending(item => key.GetValue(item));
             Balances.Clear();
             foreach (var item in rows.Take(PageSize * pageCount))
                 Balances.Add(item);

@@ -93,6 +93,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             item.ReferenceNumber = soa.CustomerReferenceNumber ?? last.RefNumber ?? last.InvoiceNumber;
             item.Workbook = soa.WorkbookName;
             item.Vessel = last.Vessel?.Name;
+            // The counterparty: the payer of a receivable statement, the beneficiary of a payable one
+            // (else the charterer or the owner).
+            var account = (last.ArApType == ArApType.AR ? last.PayableAccount ?? last.ChartererAccount : last.BeneficiaryAccount ?? last.OwnerAccount) as Types.Balancing.Soa.SoaAccount;
+            item.AccountId = account?.AccountId ?? account?.Id;
+            item.Account = account?.AccountName ?? account?.Name;
             item.Commenced = invoices.Min(i => i.PeriodFrom);
             item.Completed = invoices.Max(i => i.PeriodTo);
             item.DueDate = last.DueDate ?? last.PeriodTo;

@@ -1,10 +1,28 @@
 namespace Jaldevo.Tramper.Types.Search
 {
     /// <summary>
-    /// The field the balancing search list is ordered by; each column's tag names its field.
+    /// The field the balancing lists are ordered by: a column of the list, named as the row's member
+    /// (None: the default order, the last updated first). The folder list's columns are numbered by it.
     /// </summary>
     public enum BalancingOrderField
     {
         None,
+        Type,
+        ReferenceNumber,
+        Workbook,
+        CpDate,
+        Vessel,
+        RelationType,
+        Status,
+        Account,
+        Cargo,
+        Port,
+        PayableAmount,
+        PaidAmount,
+        ReceivableAmount,
+        ReceivedAmount,
+        PayableBalance,
+        ReceivableBalance,
+        Updated,
     }
 }
