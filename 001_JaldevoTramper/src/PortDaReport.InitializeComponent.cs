@@ -1,7 +1,10 @@
 // The designer part of PortDaReport that the first commit lacks: it creates the fields that
 // PortDaReport.cs declares and puts them together in their order (a detail report band holds the
 // bands declared after it, a band the tables and labels after it, a table the rows after it, a row
-// the cells after it).
+// the cells after it). Where PortDaReport's own code tells otherwise, that is followed: table19 (whose
+// row25 ArrangeBands takes out of band63) is in band63, which holds the particulars SetControlsBinding
+// gives it, so its band (reportBand62) prints first; the named PortCharge band holds the charge lines'
+// band132.
 using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
@@ -341,6 +344,7 @@ public partial class PortDaReport
         this.Parameters.Add(this.showCurrencyParameter);
         this.showStatusParameter.Name = nameof(this.showStatusParameter);
         this.Parameters.Add(this.showStatusParameter);
+        this.Bands.Add(this.reportBand62);
         this.Bands.Add(this.Information);
         this.Information.Name = nameof(this.Information);
         this.Information.Bands.Add(this.Status);
@@ -375,7 +379,7 @@ public partial class PortDaReport
         this.PortSof.Name = nameof(this.PortSof);
         this.PortSof.Bands.Add(this.band18);
         this.band18.Name = nameof(this.band18);
-        this.band18.Controls.Add(this.table19);
+        this.band63.Controls.Add(this.table19);
         this.table19.Name = nameof(this.table19);
         this.table19.Rows.Add(this.row20);
         this.row20.Name = nameof(this.row20);
@@ -461,7 +465,6 @@ public partial class PortDaReport
         this.cell60.Name = nameof(this.cell60);
         this.row54.Cells.Add(this.cell61);
         this.cell61.Name = nameof(this.cell61);
-        this.Bands.Add(this.reportBand62);
         this.reportBand62.Name = nameof(this.reportBand62);
         this.reportBand62.Bands.Add(this.band63);
         this.band63.Name = nameof(this.band63);
@@ -601,7 +604,7 @@ public partial class PortDaReport
         this.cell130.Name = nameof(this.cell130);
         this.Bands.Add(this.reportBand131);
         this.reportBand131.Name = nameof(this.reportBand131);
-        this.reportBand131.Bands.Add(this.band132);
+        this.PortCharge.Bands.Add(this.band132);
         this.band132.Name = nameof(this.band132);
         this.band132.Controls.Add(this.table133);
         this.table133.Name = nameof(this.table133);

@@ -384,9 +384,9 @@ public partial class PortDaReport : XtraReport, IReport
 
         var general = OptionManager.General;
         parameter124.Value = general.CompanyAddress;
-        // The decimal-place count is stored as text because it is later assigned as a cell format
-        // string. For example, 2 becomes "2".
-        parameter86.Value = string.Format("{0}", general.DecimalPlaces);
+        // The decimal-place count is stored as the cell format string of amounts. For example, 2
+        // becomes "{0:n2}".
+        parameter86.Value = string.Format("{{0:n{0}}}", general.DecimalPlaces);
 
         // Agency mode lists the agency bank accounts and voyage mode lists the voyage accounts.
         // The two sets are never merged.
