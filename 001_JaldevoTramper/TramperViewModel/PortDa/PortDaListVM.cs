@@ -154,7 +154,26 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
                 && (DepartureAfterTime == null || data.DepartureTime >= DepartureAfterTime)
                 && (DepartureBeforeTime == null || data.DepartureTime <= DepartureBeforeTime)
                 && (port == null || data.PortCode == port.Id)
-                && (PortSof == null || (data.PortSof != null) == PortSof.Value);
+                && (PortSof == null || (data.PortSof != null) == PortSof.Value)
+                && MatchesWorkbook(data);
+        }
+
+        /// <summary>
+        /// The workbook conditions, on the stored operation workbook of the DA: its type, its name, the
+        /// name of one of its sheets and the cargoes of its sheets. A DA of no workbook passes only when none is set.
+        /// </summary>
+        private bool MatchesWorkbook(PortDaData data)
+        {
+            if (WorkbookType == null && string.IsNullOrEmpty(WorkbookName) && string.IsNullOrEmpty(SheetName) && string.IsNullOrEmpty(CargoName))
+                return true;
+            var workbook = data.OperationWorkbookId is int id ? Stubs.TramperServer.ServerStore.Records<OperationWorkbook>(Operation.WorkbookVM.StoreKind).Get(id) : null;
+            if (workbook == null)
+                return false;
+            var row = Operation.OperationWorkbookDetailViewItem.Create(data.OperationWorkbookId.Value, workbook);
+            return (WorkbookType == null || WorkbookType == Types.WorkbookType.Operation)
+                && Contains(row.Workbook.WorkbookName, WorkbookName)
+                && (string.IsNullOrEmpty(SheetName) || workbook.Sheets.Any(sheet => Contains(sheet.Name, SheetName)))
+                && Contains(row.Cargo, CargoName);
         }
 
         private static bool Contains(string value, string part) =>

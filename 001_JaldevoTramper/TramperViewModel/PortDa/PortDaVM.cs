@@ -74,6 +74,8 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
             }
             if (PortSof != null && (Data.PortSof != null || PortSof.events.Count > 0))
                 Data.PortSof = PortSof.Write();
+            // A new DA takes its id before it is stored, so the stored DA (its list row, its report) holds it.
+            Data.PortDaId ??= Store.NextId;
             Data.PortDaId = Store.Save(Data, Data.PortDaId);
             OnPropertyChanged(nameof(Data));
         }

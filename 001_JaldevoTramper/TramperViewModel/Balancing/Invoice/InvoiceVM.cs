@@ -429,7 +429,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public void UpdateVesselText(string vesselName) => VesselName = vesselName;
 
-        public void UpdateVessel(string vesselCode) => VesselName = vesselCode;
+        /// <summary>
+        /// The vessel picked from the list by its code: the stored vessel of that code (or name) gives
+        /// its id with its name; a vessel the store does not hold keeps the name alone.
+        /// </summary>
+        public void UpdateVessel(string vesselCode)
+        {
+            var stored = string.IsNullOrEmpty(vesselCode) ? null : Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("VesselData")
+                .List(where: vessel => vessel.VesselCode == vesselCode || vessel.Name == vesselCode).FirstOrDefault();
+            if (stored == null)
+                VesselName = vesselCode;
+            else
+                Vessel = new VesselData { Id = stored.Id, VesselId = stored.Id, Name = stored.Value.Name };
+        }
 
         public OperationWorkbookInfo OperationWorkbook
         {

@@ -200,7 +200,8 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             var portSofWindow = new PortSofWindow(windowPosition, (VoyageSheet)voyageVM.Voyage.Sheet.Clone(), (OperationWorkbook)viewModel.Workbook.Clone(), portItemId,
                 voyageVM.IsN2ExceptionMessage());
-            portSofWindow.DelayAction(()=> { portSofWindow.ClosedNormal(); if (portSofWindow.IsSaved || portSofWindow.DialogResult == true) Jaldevo.Tramper.ViewModel.PortSof.PortSofListVM.CopySof(portSofWindow.PortSection, voyageVM.Voyage.Sheet.PortSection); });
+            // A saved SOF goes into the sheet, and the workbook is told the sheet changed (it has changes to save).
+            portSofWindow.DelayAction(()=> { portSofWindow.ClosedNormal(); if (portSofWindow.IsSaved || portSofWindow.DialogResult == true) { Jaldevo.Tramper.ViewModel.PortSof.PortSofListVM.CopySof(portSofWindow.PortSection, voyageVM.Voyage.Sheet.PortSection); voyageVM.RaiseSheetUpdated(); } });
 
             bool? isSave = portSofWindow.IsSaved();
 
