@@ -1,0 +1,146 @@
+using System;
+using System.Linq;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Balancing.HireSoa;
+using Jaldevo.Tramper.Types.Balancing.Soa;
+using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Tramper.Types.PortSof;
+using Jaldevo.Tramper.ViewModel.Balancing;
+using Jaldevo.Tramper.ViewModel.Balancing.Soa;
+using Jaldevo.Tramper.ViewModel.PortDa;
+using Jaldevo.Tramper.ViewModel.PortSof;
+using Jaldevo.Types;
+using Xunit;
+using OperationWorkbookVM = Jaldevo.Tramper.ViewModel.Operation.WorkbookVM;
+
+namespace Jaldevo.Tramper.Tests
+{
+    public class BalancingTests : TestStore
+    {
+        /// <summary>
+        /// A new hire statement of an operation workbook on a TC of 12,000 a day, 3.75 % address
+        /// commission and one broker at 1.25 %, delivered 1 Jan 2024 and redelivered 31 Jan 2024,
+        /// opened as the workbook window opens it (NewFromWorkbook, then the window's SetId).
+        /// </summary>
+        private static HireSoaVM NewStatement()
+        {
+            var workbookId = OperationWorkbookVM.Create(null, null, new VesselData { Name = "MV Harness Star" }, "HS-2406", "HS-2406", null, null, null, null);
+            var workbook = OperationWorkbookVM.Open(workbookId, WorkbookOpenType.Edit);
+            var contract = new TimeCharterContract
+            {
+                Title = "TC MV Harness Star",
+                DeliveryCommenceDate = new DateTime(2024, 1, 1),
+                RedeliveryCommenceDate = new DateTime(2024, 1, 31),
+            };
+            contract.Hire.DailyHire = 12000;
+            contract.Hire.HireAddCommRate = 3.75;
+            contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25 });
+            var soa = HireSoaVM.NewFromWorkbook(workbook.WorkbookId, workbook.Workbook, contract, null);
+            var statement = new HireSoaVM();
+            statement.SetId(soa, soa.Invoices.ToList());
+            return statement;
+        }
+
+        [Fact]
+        public void HireStatementIsWorkedOutSavedAndReopenedById()
+        {
+            var statement = NewStatement();
+            statement.Save(BalancingRecords.FolderList().First().Id);
+
+            var reopened = new HireSoaVM();
+            reopened.SetId(statement.Soa.SoaId.Value, null, WorkbookOpenType.Edit);
+
+            // Hire 30 d x 12,000 = 360,000; address commission 3.75 % = 13,500; brokerage 1.25 % = 4,500;
+            // balance in owners' favour 360,000 - 13,500 - 4,500 = 342,000.
+            Assert.Equal(342000, reopened.SelectedInvoiceVM.Balance.Value, 6);
+            Assert.Equal("HS-2406", reopened.SelectedInvoiceVM.Invoice.Workbooks.Single().WorkbookName);
+            Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
+        }
+
+        [Fact]
+        public void LinesAddedInTheBunkerGridsChangeTheBalanceAndTheSettlementBalance()
+        {
+            var statement = NewStatement();
+            statement.Save(BalancingRecords.FolderList().First().Id);
+            var invoice = statement.SelectedInvoiceVM;
+
+            // BOD: the row's add button (HireSoaInvoiceDetailControl.3.xaml.cs:88, the empty grid's list index -1),
+            // then its quantity cell (RecalculationOnBodCalcTrigger) and its price cell.
+            invoice.AddBodBunkerItem(-1);
+            ((HireSoaBunkerPriceItem)invoice.BunkerBodDetail[0]).Quantity = 500;
+            invoice.RecalculationOnBodCalcTrigger();
+            invoice.BodUnitPriceChanged(0, 600, true);
+            // BOR: the Insert key's new row (AddNewRow takes the row that AddingNewRow gets from the list),
+            // its price cell, then its quantity cell (Recalculate, HireSoaInvoiceDetailControl.2.xaml.cs:62).
+            invoice.BunkerBorDetail.Add(invoice.BunkerBorDetail.NewRow());
+            invoice.OnBorBunkerUnitPriceChanged(0, 620, false);
+            ((HireSoaBunkerPriceItem)invoice.BunkerBorDetail[0]).Quantity = 450;
+            invoice.Recalculate();
+
+            // 342,000 + BOD 500 x 600 (300,000) - BOR 450 x 620 (279,000) = 363,000; nothing settled yet.
+            Assert.Equal(363000, invoice.Balance.Value, 6);
+            Assert.Equal(363000, statement.SettlementBalance, 6);
+            Assert.True(statement.IsModified);
+        }
+
+        [Theory]
+        // 1.5 d x 10,000 = 15,000 off; commissions 5 % of 345,000 = 17,250; 360,000 - 15,000 - 17,250 = 327,750.
+        [InlineData(10000.0, true, 327750.0)]
+        // No rate of its own: the daily hire, 1.5 d x 12,000 = 18,000; 5 % of 342,000 = 17,100; 324,900.
+        [InlineData(null, true, 324900.0)]
+        // Not applied: no deduction; 360,000 - 5 % = 342,000.
+        [InlineData(12000.0, false, 342000.0)]
+        public void OffHireIsDeductedBeforeTheCommissions(double? lumpSumRate, bool isApply, double balance)
+        {
+            var invoice = NewStatement().SelectedInvoiceVM;
+            var offHire = new HireSoaOffHire { LumpSumHireRate = lumpSumRate, PortStartTime = new DateTime(2024, 1, 10), PortEndTime = new DateTime(2024, 1, 11, 12, 0, 0) };
+            offHire.SoaInfo.IsApply = isApply;
+
+            invoice.ApplyOffHire(offHire);
+
+            Assert.Equal(balance, invoice.Balance.Value, 6);
+        }
+
+        [Fact]
+        public void PortDaIsListedWithItsIdAndFoundByItsWorkbook()
+        {
+            var workbookId = OperationWorkbookVM.Create(null, null, null, "HS-2406", "HS-2406", null, null, null, null);
+            var newcastle = PortDaVM.Load(null, false);
+            newcastle.ChangedPort(new Port { Id = 7, Name = "Newcastle NSW", PortName = "Newcastle NSW" });
+            newcastle.Data.OperationWorkbookId = workbookId;
+            newcastle.SaveData();
+            var qingdao = PortDaVM.Load(null, false);
+            qingdao.ChangedPort(new Port { Id = 8, Name = "Qingdao", PortName = "Qingdao" });
+            qingdao.SaveData();
+
+            var list = new PortDaListVM();
+            list.RefreshList(resetPage: true, reinitFilter: false);
+            Assert.Equal(new int?[] { newcastle.Data.PortDaId, qingdao.Data.PortDaId }.OrderBy(id => id), list.PortDaList.Select(row => row.Id).OrderBy(id => id));
+
+            list.UpdateWorkbookName("HS-24");
+            var row = Assert.Single(list.PortDaList);
+            Assert.Equal("Newcastle NSW", list.GetReport(row.GetPortDaId()).PortName);
+        }
+
+        [Fact]
+        public void SofSummaryFollowsTheEditedEvents()
+        {
+            var sof = new PortSofVM();
+            sof.Read(new PortSofData());
+            var arrived = new PortSofEvent { name = "Arrived", StartTime = new DateTime(2024, 3, 1, 6, 0, 0) };
+            var commenced = new PortSofEvent { name = "Commenced", StartTime = new DateTime(2024, 3, 2, 8, 0, 0) };
+
+            sof.AddEvent(commenced);
+            sof.AddEvent(arrived);
+            Assert.Equal(new[] { "Arrived", "Commenced" }, sof.Items.Select(item => item.PortActivity.CargoMovement));
+            Assert.Equal(2, sof.Output.Timeline.Columns.Count);
+
+            sof.WriteValue(arrived, new PortSofEvent { name = "Arrived", StartTime = new DateTime(2024, 3, 3, 6, 0, 0) });
+            Assert.Equal(new[] { "Commenced", "Arrived" }, sof.Items.Select(item => item.PortActivity.CargoMovement));
+
+            sof.DeleteEvent(commenced);
+            Assert.Single(sof.Items);
+            Assert.Single(sof.Output.Timeline.Columns);
+        }
+    }
+}
