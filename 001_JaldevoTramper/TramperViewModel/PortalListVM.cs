@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Jaldevo.App.Controls;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Newtonsoft.Json;
@@ -10,7 +11,7 @@ namespace Jaldevo.Tramper.ViewModel
     /// What the portal's lists share: the change notice, clearing the search conditions and the
     /// search of the records the store keeps.
     /// </summary>
-    public class PortalListVM : INotifyPropertyChanged
+    public class PortalListVM : INotifyPropertyChanged, IFolderDropTarget
     {
         private static readonly JsonSerializerSettings searchSettings = new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore };
 
@@ -31,6 +32,12 @@ namespace Jaldevo.Tramper.ViewModel
         /// </summary>
         protected static bool Holds(object record, string text) =>
             string.IsNullOrEmpty(text) || JsonConvert.SerializeObject(record, searchSettings).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+
+        /// <summary>
+        /// The folder the list's folder tree last had rows or a folder dropped on: the list's
+        /// copy and move of rows and its folder move go there.
+        /// </summary>
+        public virtual int? DropFolderId { get; set; }
 
         /// <summary>
         /// The folder of the list as the portal shows it.

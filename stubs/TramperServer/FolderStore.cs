@@ -48,7 +48,24 @@ namespace Jaldevo.Tramper.Stubs.TramperServer
 
         public bool Rename(int id, string name) => Change(id, f => f.Name = name);
 
-        public bool Move(int id, int? parentId) => Change(id, f => f.ParentId = parentId);
+        /// <summary>
+        /// Moves the folder into another (to the top for none); a folder is not moved into itself
+        /// or into a folder under it.
+        /// </summary>
+        public bool Move(int id, int? parentId)
+        {
+            lock (gate)
+            {
+                var folders = Load().Folders;
+                for (var parent = parentId; parent != null; parent = folders.FirstOrDefault(f => f.Id == parent)?.ParentId)
+                {
+                    if (parent == id)
+                        return false;
+                }
+
+                return Change(id, f => f.ParentId = parentId);
+            }
+        }
 
         public bool Share(int id, IEnumerable<string> users) => Change(id, f => f.SharedWith = users?.ToList() ?? new List<string>());
 

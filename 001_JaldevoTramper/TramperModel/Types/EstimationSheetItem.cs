@@ -22,7 +22,7 @@ namespace Jaldevo.Tramper.Types
         }
 
         /// <summary>
-        /// The estimation of the sheet.
+        /// The estimation sheet of the row (0 for a workbook row), as the portal opens it.
         /// </summary>
         public int? Id { get => Estimation.Id; set => Estimation.Id = value ?? 0; }
 
@@ -68,7 +68,7 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// The estimation workbook the sheet belongs to.
         /// </summary>
-        public int GetEstimationId() => Estimation.Id;
+        public int GetEstimationId() => Workbook.Id;
 
         public string GetWorkbookName() => WorkbookName;
 
@@ -77,6 +77,6 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// The file name the workbook is exported under.
         /// </summary>
-        public string GetExportFileName() => (WorkbookName ?? Estimation.Id.ToString()) + ".esd5";
+        public string GetExportFileName() => (WorkbookName ?? Workbook.Id.ToString()) + ".esd5";
     }
 }

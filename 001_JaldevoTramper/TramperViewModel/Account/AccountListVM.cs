@@ -39,6 +39,14 @@ namespace Jaldevo.Tramper.ViewModel.Account
 
         public AccountFolderValues CurrentFolder => SelectedFolder;
 
+        /// <summary>
+        /// The list reads its accounts again each time an account window saves one.
+        /// </summary>
+        public AccountListVM()
+        {
+            AccountVM.AccountSaved += (sender, e) => Refresh_();
+        }
+
         public string AccountName { get; private set; }
 
         public string Pic { get; private set; }
@@ -172,12 +180,12 @@ namespace Jaldevo.Tramper.ViewModel.Account
         }
 
         /// <summary>
-        /// Moves the selected folder to the top level.
+        /// Moves the selected folder into the folder it was dropped on (to the top for none).
         /// </summary>
         public void MoveFolder_()
         {
             if (SelectedFolder.FolderId is int folderId)
-                ServerStore.Folders(Kind).Move(folderId, null);
+                ServerStore.Folders(Kind).Move(folderId, DropFolderId);
             LoadFolders();
         }
 
@@ -237,10 +245,11 @@ namespace Jaldevo.Tramper.ViewModel.Account
             Results(accountIds, id => ServerStore.Records<AccountData>(Kind).Delete(id));
 
         /// <summary>
-        /// Moves the accounts into the selected folder; one result per id.
+        /// Moves the accounts into the folder they were dropped on (the selected one where none
+        /// was); one result per id.
         /// </summary>
         public List<(int, Result<int>)> MoveAccounts_(List<int> accountIds) =>
-            Results(accountIds, id => ServerStore.Records<AccountData>(Kind).Move(id, SelectedFolder.FolderId));
+            Results(accountIds, id => ServerStore.Records<AccountData>(Kind).Move(id, DropFolderId ?? SelectedFolder.FolderId));
 
         /// <summary>
         /// Runs the change on each account and lists the accounts again; an account the store does

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -13,6 +14,11 @@ namespace Jaldevo.Tramper.ViewModel.Account
     public class AccountVM : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised after an account window saved its account, so that the account lists show it.
+        /// </summary>
+        public static event EventHandler AccountSaved;
 
         public AccountData Account { get; private set; }
 
@@ -67,6 +73,7 @@ namespace Jaldevo.Tramper.ViewModel.Account
             store.Save(Account, Account.accountId, isNew ? SaveNewFolderId : null);
             OnPropertyChanged(nameof(Account));
             OnPropertyChanged(nameof(IsExistAccountId));
+            AccountSaved?.Invoke(this, EventArgs.Empty);
         }
 
         public void DeleteRelation(RelationInfo relationInfo) => Relations.Remove(relationInfo);

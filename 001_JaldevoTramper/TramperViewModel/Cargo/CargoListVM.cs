@@ -176,10 +176,11 @@ namespace Jaldevo.Tramper.ViewModel.Cargo
             Results(cargoIds, id => ServerStore.Records<CargoData>(Kind).Delete(id));
 
         /// <summary>
-        /// Moves the cargoes into the selected folder; one result per id.
+        /// Moves the cargoes into the folder they were dropped on (the selected one where none
+        /// was); one result per id.
         /// </summary>
         public IEnumerable<(int, Result<int>)> Move(List<int> cargoIds) =>
-            Results(cargoIds, id => ServerStore.Records<CargoData>(Kind).Move(id, SelectedFolder?.Id));
+            Results(cargoIds, id => ServerStore.Records<CargoData>(Kind).Move(id, DropFolderId ?? SelectedFolder?.Id));
 
         /// <summary>
         /// Runs the change on each cargo and lists the cargoes again; a cargo the store does not

@@ -232,12 +232,12 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         }
 
         /// <summary>
-        /// Moves the selected folder to the top level.
+        /// Moves the selected folder into the folder it was dropped on (to the top for none).
         /// </summary>
         public void MoveFolder()
         {
             if (TreeFolder.FolderId is int folderId)
-                ServerStore.Folders(Kind).Move(folderId, null);
+                ServerStore.Folders(Kind).Move(folderId, DropFolderId);
             RefreshFolders();
         }
 
@@ -310,10 +310,11 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             Results(contractIds, id => ServerStore.Records<IContract>(Kind).Delete(id));
 
         /// <summary>
-        /// Moves the contracts into the folder selected in the tree; one result per id.
+        /// Moves the contracts into the folder they were dropped on in the tree (the selected one
+        /// where none was); one result per id.
         /// </summary>
         public List<(int contractId, Result<int> result)> MoveContract(List<int> contractIds) =>
-            Results(contractIds, id => ServerStore.Records<IContract>(Kind).Move(id, TreeFolder.FolderId));
+            Results(contractIds, id => ServerStore.Records<IContract>(Kind).Move(id, DropFolderId ?? TreeFolder.FolderId));
 
         /// <summary>
         /// Runs the change on each contract and lists the contracts again; a contract the store

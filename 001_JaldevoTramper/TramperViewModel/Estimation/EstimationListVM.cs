@@ -70,12 +70,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The row of a stored workbook: the whole workbook, by its id and title.
+        /// The row of a stored workbook: the whole workbook, by its id and title (its estimation
+        /// sheet is none).
         /// </summary>
         public static EstimationSheetItem ToSheetItem(StoredRecord<Workbook> record)
         {
             var item = new EstimationSheetItem { WorkbookName = record.Value.Title };
-            item.Estimation.Id = record.Id;
             item.Workbook.Id = record.Id;
             return item;
         }
@@ -92,6 +92,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             {
                 var item = ToSheetItem(record);
                 item.SheetId = sheet.Id;
+                item.Estimation.Id = sheet.Id ?? 0;
                 item.SheetName = sheet.Name;
                 item.SheetType = sheet.Sheet?.SheetType;
                 return item;
@@ -206,7 +207,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (FolderTabData.SelectedFolderId is int folderId)
                 ServerStore.Folders(Kind).Delete(folderId);
             FolderTabData.SelectedFolderId = null;
-            LoadFolders();
+            Load();
+            Fill();
         }
 
         /// <summary>
@@ -216,16 +218,23 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             ServerStore.Records<Workbook>(Kind).Find(workbookId)?.FolderId is int folderId ? ServerStore.Folders(Kind).Get(folderId)?.Name ?? string.Empty : string.Empty;
 
         /// <summary>
-        /// Copies the workbooks into the selected folder; one result per id, with the copy's id.
+        /// Copies the workbooks into the folder they were dropped on (the selected one where none
+        /// was); one result per id, with the copy's id.
         /// </summary>
         public IEnumerable<(int, Result<int>)> CopyWorkbook(List<int> workbookIds) =>
-            Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Copy(id, FolderTabData.SelectedFolderId));
+            Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Copy(id, DropFolderId ?? FolderTabData.SelectedFolderId));
 
         /// <summary>
-        /// Moves the workbooks into the selected folder; one result per id.
+        /// Moves the workbooks into the folder they were dropped on (the selected one where none
+        /// was); one result per id.
         /// </summary>
         public IEnumerable<(int, Result<int>)> MoveWorkbook(List<int> workbookIds) =>
-            Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Move(id, FolderTabData.SelectedFolderId) ? id : (int?)null);
+            Results(workbookIds, id => ServerStore.Records<Workbook>(Kind).Move(id, DropFolderId ?? FolderTabData.SelectedFolderId) ? id : (int?)null);
+
+        /// <summary>
+        /// The folder tab keeps the folder dropped on, as it keeps the selected one.
+        /// </summary>
+        public override int? DropFolderId { get => FolderTabData.DropFolderId; set => FolderTabData.DropFolderId = value; }
 
         /// <summary>
         /// Deletes the workbooks; one result per id.
@@ -316,6 +325,20 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public Jaldevo.Types.Port SearchDeliveryPort { get => searchDeliveryPort; set => SetCondition(ref searchDeliveryPort, value, nameof(SearchDeliveryPort)); }
         private Jaldevo.Types.Port searchDeliveryPort;
+
+        /// <summary>
+        /// Clears the search conditions of the list: the search tab's and those its editors set.
+        /// </summary>
+        public override void ClearSearchOption()
+        {
+            searchFolderId = null;
+            searchSheetType = null;
+            searchWorkbook = searchVoyage = searchVessel = searchAccount = searchCargo = null;
+            searchLoadingPort = searchDeliveryPort = null;
+            SearchTabData = SearchTabData.CreateDefault();
+            pageNumber = 1;
+            base.ClearSearchOption();
+        }
 
         public void RenameWorkbook(int workbookId, string name)
         {

@@ -19,6 +19,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public int? SelectedFolderId { get; set; }
 
+        /// <summary>
+        /// The folder the folder tree last had workbooks or a folder dropped on.
+        /// </summary>
+        public int? DropFolderId { get; set; }
+
         public ObservableCollection<EstimationSheetItem> SheetList { get; } = new ObservableCollection<EstimationSheetItem>();
 
         public Folder GetSelectedFolder()
@@ -39,7 +44,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void ChangeSheetListView(EstimationSheetItem item, int level) => sheetLevels[item] = level;
 
-        public void C_S_MoveFolder() => OnPropertyChanged(nameof(Folders));
+        /// <summary>
+        /// Moves the selected folder into the folder it was dropped on (to the top for none).
+        /// </summary>
+        public void C_S_MoveFolder()
+        {
+            if (SelectedFolderId is int folderId)
+                Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Folders(EstimationListVM.Kind).Move(folderId, DropFolderId);
+            OnPropertyChanged(nameof(Folders));
+        }
 
         public void C_S_CopyFolder() => OnPropertyChanged(nameof(Folders));
 

@@ -140,8 +140,25 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
             var records = ServerStore.Records<OperationWorkbook>(Kind).List(SelectedFolder.FolderId, where: Matches);
             allWorkbooks.Clear();
-            allWorkbooks.AddRange(records.Select(r => ToItem(r).Describe(r)));
+            allWorkbooks.AddRange(records.Select(r => ToItem(r).Describe(r)).Where(InDateRanges));
         }
+
+        /// <summary>
+        /// Whether the row's commenced and completed dates lie in the ranges set; a range with
+        /// an end set takes only the rows that have the date.
+        /// </summary>
+        private bool InDateRanges(OperationWorkbookItem item) =>
+            InRange(item.CommencedDate, commencedDateRangeFilter1, commencedDateRangeFilter2) && InRange(item.CompletedDate, completedDateRangeFilter1, completedDateRangeFilter2);
+
+        private static bool InRange(DateTime? date, DateTime? start, DateTime? end) =>
+            (start == null && end == null) || (date.HasValue && (start == null || date >= start) && (end == null || date <= end));
+
+        /// <summary>
+        /// The step the workbook is at: its status read as a step. One that no step was written for
+        /// is at the first, Searched, the step the home page's operation link lists.
+        /// </summary>
+        private static Types.StepType? GetStep(OperationWorkbook workbook) =>
+            string.IsNullOrEmpty(workbook.Status) ? default(Types.StepType) : Enum.TryParse(workbook.Status, true, out Types.StepType step) ? step : (Types.StepType?)null;
 
         /// <summary>
         /// Whether the workbook meets every search condition: voyage, vessel, step, and the
@@ -156,7 +173,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             if (!string.IsNullOrEmpty(vessel) && workbook.GetDisplayName().IndexOf(vessel, StringComparison.OrdinalIgnoreCase) < 0)
                 return false;
 
-            if (StepType.HasValue && !string.Equals(workbook.Status, StepType.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (StepType.HasValue && GetStep(workbook) != StepType)
                 return false;
 
             return Holds(workbook, accountName ?? SearchOption?.AccountName) && Holds(workbook, cargoName)
@@ -179,9 +196,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             Fill();
         }
 
+        /// <summary>
+        /// Shows the folder's workbooks without the option or the step a search link gave.
+        /// </summary>
         public void RefreshWithDefaultOption()
         {
             SearchOption = null;
+            StepType = null;
             shownCount = PageSize;
             Load();
             Fill();
@@ -269,12 +290,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// Moves the selected folder to the top level.
+        /// Moves the selected folder into the folder it was dropped on (to the top for none).
         /// </summary>
         public void MoveFolder()
         {
             if (SelectedFolder.FolderId is int folderId)
-                ServerStore.Folders(Kind).Move(folderId, null);
+                ServerStore.Folders(Kind).Move(folderId, DropFolderId);
             RefreshFolders();
         }
 
@@ -323,10 +344,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             Results(workbookIds, id => ServerStore.Records<OperationWorkbook>(Kind).Delete(id));
 
         /// <summary>
-        /// Moves the workbooks into the selected folder; one result per id.
+        /// Moves the workbooks into the folder they were dropped on (the selected one where none
+        /// was); one result per id.
         /// </summary>
         public IEnumerable<(int, Result<int>)> MoveWorkbooks(List<int> workbookIds) =>
-            Results(workbookIds, id => ServerStore.Records<OperationWorkbook>(Kind).Move(id, SelectedFolder.FolderId));
+            Results(workbookIds, id => ServerStore.Records<OperationWorkbook>(Kind).Move(id, DropFolderId ?? SelectedFolder.FolderId));
 
         /// <summary>
         /// Runs the change on each workbook and lists the workbooks again; a workbook the store

@@ -116,10 +116,7 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         public void Refresh()
         {
             var selectedId = SelectedFolder?.Id;
-            var stored = FolderStore.List();
-            // A user's vessel database always has a folder to make vessels in.
-            if (stored.Count == 0)
-                stored.Add(FolderStore.Create("Vessels"));
+            var stored = StoredFolders();
 
             var folders = stored.ToDictionary(f => f.Id, f => new Folder { Id = f.Id, Name = f.Name });
             foreach (var f in stored.Where(f => f.ParentId != null && folders.ContainsKey(f.ParentId.Value)))
@@ -138,6 +135,18 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
             OnPropertyChanged(nameof(Folders));
             OnPropertyChanged(nameof(SelectedFolder));
             LoadVessels();
+        }
+
+        /// <summary>
+        /// The folders of the vessel database, in the order they were made. A user's vessel
+        /// database always has a folder to make vessels in: the first is made where there is none.
+        /// </summary>
+        private static List<StoredFolder> StoredFolders()
+        {
+            var stored = FolderStore.List();
+            if (stored.Count == 0)
+                stored.Add(FolderStore.Create("Vessels"));
+            return stored;
         }
 
         /// <summary>
@@ -290,11 +299,12 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         }
 
         /// <summary>
-        /// Moves the vessels into the selected folder; one result per id.
+        /// Moves the vessels into the folder they were dropped on (the selected one where none
+        /// was); one result per id.
         /// </summary>
         public List<(int, Result<int>)> MoveVessels(List<int> vesselIds)
         {
-            var results = vesselIds.Select(id => (id, Store.Move(id, SelectedFolderId) ? new Result<int>(id) : new Result<int>(string.Format("Vessel {0} is not in the vessel database.", id)))).ToList();
+            var results = vesselIds.Select(id => (id, Store.Move(id, DropFolderId ?? SelectedFolderId) ? new Result<int>(id) : new Result<int>(string.Format("Vessel {0} is not in the vessel database.", id)))).ToList();
             LoadVessels();
             return results;
         }
@@ -354,13 +364,16 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         };
 
         /// <summary>
-        /// Stores the vessel in the folder (its own folder for a stored one); a new vessel gets its id.
+        /// Stores the vessel in the folder (its own folder for a stored one); a new vessel gets its
+        /// id, and one given no folder (as the vessel dialog opened outside the list saves it) goes
+        /// into the database's first folder, where the list shows it.
         /// </summary>
         public static int StoreVessel(VesselData vessel, int? folderId = null)
         {
-            var id = vessel.VesselId is int known && Store.Contains(known) ? known : Store.NextId;
+            var isNew = !(vessel.VesselId is int known && Store.Contains(known));
+            var id = isNew ? Store.NextId : vessel.VesselId.Value;
             vessel.VesselId = vessel.Id = id;
-            return Store.Save(vessel, id, folderId);
+            return Store.Save(vessel, id, folderId ?? (isNew ? StoredFolders()[0].Id : (int?)null));
         }
 
         /// <summary>

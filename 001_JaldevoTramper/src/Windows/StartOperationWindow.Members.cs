@@ -40,16 +40,13 @@ namespace Jaldevo.Tramper.Windows
         }
 
         /// <summary>
-        /// Gives the selected folder the name the user gives.
+        /// Keeps the name the user typed for the selected folder in the tree.
         /// </summary>
         private void FcFolders_Rename(object sender, EventArgs e)
         {
             Folder folder = fcFolders.CurrentFoldertPool.FirstOrDefault(item => item.Id == fcFolders.SelectedFolder);
-            if (folder == null)
-                return;
-            string name = EditorDialog.Show(Title, LanguageResources.GetString("FolderName"), folder.Name, this, null);
-            if (!string.IsNullOrEmpty(name) && OperationFolders.Rename(folder.Id, name))
-                folder.Name = name;
+            if (folder != null && !string.IsNullOrEmpty(folder.Name))
+                OperationFolders.Rename(folder.Id, folder.Name);
         }
 
         /// <summary>

@@ -19,13 +19,13 @@ namespace Jaldevo.Tramper.Windows.Contract
         }
 
         /// <summary>
-        /// Gives the selected folder the name the user gives.
+        /// Keeps the name the user typed for the selected folder in the tree.
         /// </summary>
         private void FcTree_RenameEvent(object sender, EventArgs e)
         {
             if (!(fcTree.SelectedFolder is int folderId))
                 return;
-            string name = EditorDialog.Show(Title, LanguageResources.GetString("FolderName"), fcTree.CurrentFoldertPool.ById(folderId)?.Name, this, null);
+            string name = fcTree.CurrentFoldertPool.ById(folderId)?.Name;
             if (!string.IsNullOrEmpty(name))
                 ViewModel.RenameFolder(folderId, name);
         }

@@ -1,7 +1,9 @@
-// Stand-in for DevExpress BackstageViewControl: holds values and raises events only.
+// Stand-in for DevExpress BackstageViewControl: holds values and raises events, and presents the
+// selected tab (so that the tab and what it holds are loaded, as under the control it stands in for).
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Markup;
 
 namespace DevExpress.Xpf.Ribbon
@@ -9,6 +11,13 @@ namespace DevExpress.Xpf.Ribbon
     [ContentProperty("Items")]
     public class BackstageViewControl : Control
     {
+        public BackstageViewControl()
+        {
+            var presenter = new FrameworkElementFactory(typeof(ContentPresenter));
+            presenter.SetBinding(ContentPresenter.ContentProperty, new Binding(nameof(SelectedTab)) { RelativeSource = RelativeSource.TemplatedParent });
+            Template = new ControlTemplate(typeof(BackstageViewControl)) { VisualTree = presenter };
+        }
+
         public ObservableCollection<BackstageItemBase> Items { get; } = new ObservableCollection<BackstageItemBase>();
         public static readonly DependencyProperty SelectedTabProperty = DependencyProperty.Register(nameof(SelectedTab), typeof(BackstageTabItem), typeof(BackstageViewControl), new PropertyMetadata(default(BackstageTabItem), (d, e) =>
         {

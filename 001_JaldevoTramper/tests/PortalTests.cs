@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Account;
+using Jaldevo.Tramper.Types.Cargo;
+using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Tramper.Types.Search;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Account;
+using Jaldevo.Tramper.ViewModel.Cargo;
+using Jaldevo.Tramper.ViewModel.Contract;
+using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.ViewModel.Vessel;
+using Xunit;
+using EstimationWorkbookVM = Jaldevo.Tramper.ViewModel.Estimation.WorkbookVM;
+using OperationWorkbookVM = Jaldevo.Tramper.ViewModel.Operation.WorkbookVM;
+
+namespace Jaldevo.Tramper.Tests
+{
+    /// <summary>
+    /// The portal lists, called as their controls' handlers call them. A drop on the folder tree
+    /// gives the list (the tree's DataContext) the folder dropped on, then the list's drop handler
+    /// moves or copies the rows the grid has selected.
+    /// </summary>
+    public class PortalTests : TestStore
+    {
+        [Fact]
+        public void WorkbooksDroppedOnAFolderAreCopiedAndMovedThere()
+        {
+            var folders = ServerStore.Folders(EstimationListVM.Kind);
+            int from = folders.Create("Open").Id, to = folders.Create("Fixed").Id;
+            var id = EstimationWorkbookVM.CreateNew(from, SheetType.Voyage, "PMX Newcastle-Qingdao");
+            var list = new EstimationListVM();
+            list.FolderTabData.SelectedFolderId = from;   // FcTree_SelectEvent
+            list.RefreshWorkbook();
+            var dragged = list.Sheets.Select(sheet => sheet.GetEstimationId()).Distinct().ToList();
+
+            list.DropFolderId = to;                       // FolderControl's drop
+            var copyId = list.CopyWorkbook(dragged).Single().Item2.Data;   // Ctrl held
+            list.MoveWorkbook(dragged);
+
+            var store = ServerStore.Records<Workbook>(EstimationListVM.Kind);
+            Assert.Equal(new[] { id }, dragged);
+            Assert.Equal(to, store.Find(id).FolderId);
+            Assert.Equal(to, store.Find(copyId).FolderId);
+            Assert.Equal("PMX Newcastle-Qingdao", store.Get(copyId).Title);
+            Assert.Empty(list.Sheets);                    // the list still shows the folder left
+        }
+
+        [Fact]
+        public void EachListMovesTheDroppedRowsIntoTheDropFolder()
+        {
+            int from, to;
+
+            (from, to) = Folders(OperationListVM.Kind);
+            var operationId = OperationWorkbookVM.Create(null, null, new VesselData { Name = "MV Harness Star" }, "V001", "V001", null, null, null, from);
+            var operations = new OperationListVM { DropFolderId = to };
+            operations.MoveWorkbooks(new List<int> { operationId });
+            Assert.Equal(to, ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).Find(operationId).FolderId);
+
+            (from, to) = Folders(ContractListVM.Kind);
+            var contractId = ServerStore.Records<IContract>(ContractListVM.Kind).Save(new VoyageContract { Title = "Coal 2024" }, null, from);
+            var contracts = new ContractListVM { DropFolderId = to };
+            contracts.TreeFolder.FolderId = from;
+            contracts.MoveContract(new List<int> { contractId });
+            Assert.Equal(to, ServerStore.Records<IContract>(ContractListVM.Kind).Find(contractId).FolderId);
+
+            (from, to) = Folders(AccountListVM.Kind);
+            var account = new AccountVM();
+            account.SetSaveNewFolderId(from);
+            account.Load(null, "Oldendorff");
+            account.Save();
+            var accounts = new AccountListVM { DropFolderId = to };
+            accounts.MoveAccounts_(new List<int> { account.Account.accountId.Value });
+            Assert.Equal(to, ServerStore.Records<AccountData>(AccountListVM.Kind).Find(account.Account.accountId.Value).FolderId);
+
+            (from, to) = Folders(CargoListVM.Kind);
+            var cargoId = ServerStore.Records<CargoData>(CargoListVM.Kind).Save(new CargoData { Name = "Coal" }, null, from);
+            var cargoes = new CargoListVM { DropFolderId = to };
+            cargoes.Move(new List<int> { cargoId });
+            Assert.Equal(to, ServerStore.Records<CargoData>(CargoListVM.Kind).Find(cargoId).FolderId);
+
+            (from, to) = Folders(VesselListVM.FolderKind);
+            var vesselId = VesselListVM.StoreVessel(new VesselData { Name = "MV Test Breeze" }, from);
+            var vessels = new VesselListVM();
+            vessels.Refresh();
+            vessels.SelectFolder(from);
+            vessels.DropFolderId = to;
+            vessels.MoveVessels(new List<int> { vesselId });
+            Assert.Equal(to, ServerStore.Records<VesselData>(VesselListVM.VesselKind).Find(vesselId).FolderId);
+        }
+
+        private static (int, int) Folders(string kind) =>
+            (ServerStore.Folders(kind).Create("From").Id, ServerStore.Folders(kind).Create("To").Id);
+
+        [Fact]
+        public void FolderTakesTheTypedNameAndMovesIntoTheFolderDroppedOn()
+        {
+            var folders = ServerStore.Folders(EstimationListVM.Kind);
+            int parent = folders.Create("Panamax").Id, folderId = folders.Create("Folder").Id;
+            var list = new EstimationListVM();
+            list.RefreshWorkbook();
+            list.FolderTabData.SelectedFolderId = folderId;
+
+            list.FolderTabData.GetSelectedFolder().Name = "Coal 2024";   // typed in the tree
+            list.FolderTabData.RenameFolder();                           // FcTree_RenameEvent
+            list.DropFolderId = parent;                                  // dropped on Panamax
+            list.FolderTabData.C_S_MoveFolder();                         // FcTree_MoveFolderEvent
+
+            Assert.Equal("Coal 2024", folders.Get(folderId).Name);
+            Assert.Equal(parent, folders.Get(folderId).ParentId);
+            // Panamax dropped on the folder now inside it stays where it is.
+            Assert.False(folders.Move(parent, folderId));
+            Assert.Null(folders.Get(parent).ParentId);
+        }
+
+        [Fact]
+        public void OperationStepAndDateRangesFilterTheList()
+        {
+            // Voyage 1 calls 10 Jan and 1 Feb 2024 (commenced 10 Jan, completed 1 Feb), no step
+            // written; voyage 2 calls 5 Mar and 20 Mar 2024, at step FIX.
+            var first = Operation("V001", new DateTime(2024, 1, 10), new DateTime(2024, 2, 1));
+            var second = Operation("V002", new DateTime(2024, 3, 5), new DateTime(2024, 3, 20));
+            var store = ServerStore.Records<OperationWorkbook>(OperationListVM.Kind);
+            var fixedWorkbook = store.Get(second);
+            fixedWorkbook.Status = nameof(StepType.FIX);
+            store.Save(fixedWorkbook, second);
+            var list = new OperationListVM();
+
+            // The home page's operation link (OperationListControl.Refresh(true, Searched)).
+            var link = OperationSearchOption.Create();
+            link.EditByStep(StepType.Searched);
+            list.RefreshWithSearchOption(link);
+            Assert.Equal(new[] { first }, Ids(list));
+            list.ChangedScheduleStepType(StepType.FIX);
+            Assert.Equal(new[] { second }, Ids(list));
+            list.RefreshWithDefaultOption();              // the Refresh button
+            Assert.Equal(new[] { first, second }, Ids(list.Workbooks.OrderBy(w => w.Id())));
+
+            list.CommencedDateRangeFilter1 = new DateTime(2024, 3, 1);
+            Assert.Equal(new[] { second }, Ids(list));
+            list.Reset();
+            list.CompletedDateRangeFilter2 = new DateTime(2024, 2, 1);
+            Assert.Equal(new[] { first }, Ids(list));
+            list.CompletedDateRangeFilter1 = new DateTime(2024, 2, 2);
+            Assert.Empty(list.Workbooks);
+        }
+
+        private static int Operation(string voyageNo, params DateTime[] portTimes)
+        {
+            var sheet = new VoyageSheet();
+            foreach (var time in portTimes)
+                sheet.PortSection.Ports.Add(new VoyagePortItem { PortTime = time });
+            return OperationWorkbookVM.Create(sheet, voyageNo, new VesselData { Name = "MV Harness Star" }, voyageNo, voyageNo, null, null, null, null);
+        }
+
+        private static IEnumerable<int> Ids(OperationListVM list) => Ids(list.Workbooks);
+
+        private static IEnumerable<int> Ids(IEnumerable<OperationWorkbookItem> items) => items.Select(w => w.Id().Value).ToList();
+
+        [Fact]
+        public void AccountSavedFromItsWindowShowsInTheAccountList()
+        {
+            var list = new AccountListVM();
+            list.RefreshAccounts();
+
+            var account = new AccountVM();               // AccountWindow's OK
+            account.Load(null, "Oldendorff");
+            account.Save();
+
+            Assert.Equal(new[] { "Oldendorff" }, list.Accounts.Select(a => a.Name));
+        }
+
+        [Fact]
+        public void VesselSavedFromTheVesselDialogShowsInTheVesselListFolder()
+        {
+            // VesselDialog.Open's save: StoreVessel(vessel), no folder given.
+            var id = VesselListVM.StoreVessel(new VesselData { Name = "MV Test Breeze", Dwt = 63500 });
+
+            var list = new VesselListVM();
+            list.Refresh();
+
+            Assert.Equal(new[] { id }, list.Items.Select(v => v.Id));
+            Assert.Equal(list.SelectedFolderId, ServerStore.Records<VesselData>(VesselListVM.VesselKind).Find(id).FolderId);
+        }
+    }
+}
