@@ -115,10 +115,15 @@ namespace Jaldevo.Tramper.Tests
             target.ImportContract(row.ContractId);
             Assert.Equal(voyage.Contract.ContractId, target.Contract.SourceContractId);
 
-            // The time charter window's Import lists time charters only.
-            list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = ContractType.TimeCharter } };
-            list.Refresh();
-            Assert.Equal(timeCharter.Contract.Type, Assert.Single(list.Contracts).ContractType);
+            // The time charter window's Import lists time charters only; so do the lists that
+            // pick a contract under the other names of the two kinds (estimation sheet, invoices).
+            foreach (var (type, kind) in new[] { (ContractType.TimeCharter, ContractType.TC), (ContractType.HirePurchase, ContractType.TC), (ContractType.Voyage, ContractType.VC), (ContractType.Freight, ContractType.VC) })
+            {
+                list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = type } };
+                list.Refresh();
+                Assert.Equal(kind, Assert.Single(list.Contracts).ContractType);
+            }
+            Assert.Equal(ContractType.TC, timeCharter.Contract.Type);
         }
 
         [Fact]

@@ -157,8 +157,20 @@ namespace Jaldevo.Tramper.ViewModel.Contract
                 : OrderField == ContractOrderField.ContractType ? r => r.Value.GetType().Name : (Func<StoredRecord<IContract>, object>)(r => r.Saved);
             var records = ServerStore.Records<IContract>(Kind).List(TreeFolder.FolderId, where: Matches, orderBy: order, descending: OrderDirection == OrderDirection.Desc);
             allContracts.Clear();
-            allContracts.AddRange(records.Select(ToItem).Where(item => ContractType == null || item.ContractType == ContractType));
+            allContracts.AddRange(records.Select(ToItem).Where(item => ContractType == null || item.ContractType == KindOf(ContractType.Value)));
         }
+
+        /// <summary>
+        /// The kind of contract (VC or TC) that a searched type stands for: the lists that pick a
+        /// contract name a voyage charter also Voyage, Contract or Freight, and a time charter
+        /// Charter, Hire or HirePurchase.
+        /// </summary>
+        private static ContractType KindOf(ContractType type) => type switch
+        {
+            Types.ContractType.Voyage or Types.ContractType.Contract or Types.ContractType.Freight => Types.ContractType.VC,
+            Types.ContractType.Charter or Types.ContractType.Hire or Types.ContractType.HirePurchase => Types.ContractType.TC,
+            _ => type
+        };
 
         /// <summary>
         /// Whether the contract meets every search condition: its kind, name and status, the

@@ -17,6 +17,7 @@ namespace Jaldevo.Tramper.Windows.Contract
         public ContractListWindow(WindowPosition windowPosition, ContractType contractType, ContractCharterType charterType, bool isSelectMode, bool allowFolderTab)
             : this(new ContractListVM { SearchCondition = new ContractSearchOption { ContractType = contractType, CharterType = charterType } }, windowPosition, isSelectMode, allowFolderTab)
         {
+            clcContractList.Refresh();
         }
 
         /// <summary>
