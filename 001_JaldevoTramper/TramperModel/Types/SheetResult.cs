@@ -120,8 +120,9 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// The profit the sheet's figures give: for a voyage its worked-out result; for a time
         /// charter the sub hire less the head hire over the head charter party's duration, less the
-        /// cost of the priced bunkers; for a cargo relet the head charterer's net freights less the
-        /// sub owner's. A time charter without a duration has no known profit (null).
+        /// cost of the priced bunkers; for a cargo relet the profit the sheet shows: the head
+        /// charterer's net freights less the sub owner's, plus other income, less other expense.
+        /// A time charter without a duration has no known profit (null).
         /// </summary>
         public static decimal? GetProfit(ISheet sheet)
         {
@@ -137,7 +138,8 @@ namespace Jaldevo.Tramper.Types
                     double bunker = timeCharter.BunkerExpense.BunkerPrices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
                     return (decimal)(hire - bunker);
                 case CargoReletSheet cargoRelet:
-                    return (decimal)cargoRelet.CargoSection.Cargos.Sum(cargo => cargo.HeadCp.NetFreight - cargo.SubCp.NetFreight);
+                    CalculateCargoRelet(cargoRelet);
+                    return (decimal?)cargoRelet.Result.Profit.Value;
                 default:
                     return null;
             }

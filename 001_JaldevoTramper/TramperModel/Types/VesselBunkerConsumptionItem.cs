@@ -14,5 +14,18 @@ namespace Jaldevo.Tramper.Types
         public double? Sea { get; set; }
         public double? Idle { get; set; }
         public double? Work { get; set; }
+
+        /// <summary>
+        /// True for a row of the sub (auxiliary) engines, whose consumption at sea is <see cref="Sea" />;
+        /// false for a row of the main engine, which burns <see cref="Laden" /> or <see cref="Ballast" />.
+        /// </summary>
+        public bool IsSub { get; set; }
+
+        /// <summary>
+        /// The consumption a day at sea, laden or in ballast.
+        /// </summary>
+        public double GetSeaConsumption(bool laden) => (IsSub ? Sea : laden ? Laden : Ballast).GetValueOrDefault();
+
+        public VesselBunkerConsumptionItem Copy() => (VesselBunkerConsumptionItem)MemberwiseClone();
     }
 }

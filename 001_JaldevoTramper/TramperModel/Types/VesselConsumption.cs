@@ -11,8 +11,16 @@ namespace Jaldevo.Tramper.Types
     {
         public Dictionary<SpeedType, List<VesselBunkerConsumptionItem>> BunkerConsumptions { get; } = new Dictionary<SpeedType, List<VesselBunkerConsumptionItem>>();
 
-        public IEnumerable<VesselBunkerConsumptionItem> GetBunkerConsumptions(SpeedType speedType) =>
-            BunkerConsumptions.TryGetValue(speedType, out var items) ? items : new List<VesselBunkerConsumptionItem>();
+        /// <summary>
+        /// The consumptions at the speed type; a new, empty list, kept in the table, the first time
+        /// it is asked for.
+        /// </summary>
+        public List<VesselBunkerConsumptionItem> GetBunkerConsumptions(SpeedType speedType)
+        {
+            if (!BunkerConsumptions.TryGetValue(speedType, out var items))
+                BunkerConsumptions[speedType] = items = new List<VesselBunkerConsumptionItem>();
+            return items;
+        }
 
         /// <summary>
         /// The consumptions of <paramref name="vessel" />, or none for no vessel.

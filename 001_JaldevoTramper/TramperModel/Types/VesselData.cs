@@ -27,6 +27,16 @@ namespace Jaldevo.Tramper.Types
             return consumption;
         }
 
+        /// <summary>
+        /// The speed types the vessel holds consumptions for.
+        /// </summary>
+        public IEnumerable<SpeedType> GetConsumptionSpeedTypes() => consumptions.Keys;
+
+        /// <summary>
+        /// The vessel's speeds, one item a speed type.
+        /// </summary>
+        public VesselSpeedCollection VesselSpeeds { get; } = new VesselSpeedCollection();
+
         public int Id { get; set; }
 
         public CiiVesselType? CiiVesselType { get; set; }

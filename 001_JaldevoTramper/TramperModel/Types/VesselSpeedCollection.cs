@@ -10,9 +10,15 @@ namespace Jaldevo.Tramper.Types
     public class VesselSpeedCollection : List<VesselSpeedItem>
     {
         /// <summary>
-        /// The speeds at the given speed type; an empty item when the vessel has none for it.
+        /// The speeds at the given speed type; a new, empty item, kept in the collection, when the
+        /// vessel has none for it yet.
         /// </summary>
-        public VesselSpeedItem GetSpeedData(SpeedType speedType) =>
-            this.FirstOrDefault(item => item.SpeedType == speedType) ?? new VesselSpeedItem { SpeedType = speedType };
+        public VesselSpeedItem GetSpeedData(SpeedType speedType)
+        {
+            var item = this.FirstOrDefault(speed => speed.SpeedType == speedType);
+            if (item == null)
+                Add(item = new VesselSpeedItem { SpeedType = speedType });
+            return item;
+        }
     }
 }

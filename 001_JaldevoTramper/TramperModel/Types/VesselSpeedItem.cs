@@ -22,5 +22,7 @@ namespace Jaldevo.Tramper.Types
         public double Ballast => BallastSpeed;
 
         public double Laden => LadenSpeed;
+
+        public VesselSpeedItem Copy() => (VesselSpeedItem)MemberwiseClone();
     }
 }

@@ -246,7 +246,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
                 var rates = consumptionTable.Where(item => item.BunkerType == line.BunkerType.Value).ToList();
                 line.SeaDays = port.SeaDistance.SeaTime().TotalDays;
                 line.PortDays = port.PortDays.GetValueOrDefault() + port.IdleDays.GetValueOrDefault();
-                line.SeaConsumption = line.SeaDays * rates.Sum(item => (port.IsLaden ? item.Laden : item.Ballast).GetValueOrDefault());
+                line.SeaConsumption = line.SeaDays * rates.Sum(item => item.GetSeaConsumption(port.IsLaden));
                 line.PortConsumption = port.IdleDays.GetValueOrDefault() * (port.IdleConsumption ?? rates.Sum(item => item.Idle.GetValueOrDefault()))
                     + port.PortDays.GetValueOrDefault() * (port.WorkingConsumption ?? rates.Sum(item => item.Work.GetValueOrDefault()));
             }, out var consumption, out var rob);

@@ -278,7 +278,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         {
             if (vessel == null)
                 return;
-            Sheet.Vessel = vessel as VesselSection ?? new VesselSection { Id = vessel.Id, VesselId = vessel.VesselId, Name = vessel.Name, VesselCode = vessel.VesselCode };
+            Sheet.Vessel = Sheet.Vessel ?? new VesselSection();
+            Sheet.Vessel.SetVessel(vessel);
             OnPropertyChanged(nameof(Sheet));
         }
 

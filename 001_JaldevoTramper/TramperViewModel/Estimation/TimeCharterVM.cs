@@ -37,6 +37,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public TimeCharterPortCollection PortItems => Estimation.PortSection.Ports;
 
         /// <summary>
+        /// The bunker rows the result section shows and edits: the sheet's, one a bunker type.
+        /// </summary>
+        public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> BunkerExpenses => Estimation.Items;
+
+        /// <summary>
         /// True when the sheet has no time charter to edit.
         /// </summary>
         public bool NoTimeCharter { get; set; }
@@ -340,8 +345,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(nameof(BunkerSection));
         }
 
+        /// <summary>
+        /// The sheet's price of the bunker type takes the unit price entered in its bunker row, and
+        /// the result is worked out again.
+        /// </summary>
         public void ChangeBunkerUnitPrice(BunkerType bunkerType)
         {
+            var row = Estimation.Items.FirstOrDefault(item => item.BunkerType == bunkerType);
+            var price = Estimation.BunkerExpense.BunkerPrices.Items.Find(item => item.BunkerType == bunkerType);
+            if (row != null && price != null)
+                price.UnitPrice.Value = row.UnitPrice?.Value;
             Estimation.BunkerExpense.IsUnitPriceModified = true;
             OnSheetChanged();
         }
@@ -508,13 +521,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Takes the chosen vessel; none changes nothing.
+        /// Takes the chosen vessel, with its speeds, consumptions and fuel, into the sheet's vessel
+        /// section; none changes nothing.
         /// </summary>
         public void UpdateVessel(VesselData vessel)
         {
             if (vessel == null)
                 return;
             VesselData = vessel;
+            Estimation.VesselSection.SetVessel(vessel);
             OnSheetChanged();
         }
 

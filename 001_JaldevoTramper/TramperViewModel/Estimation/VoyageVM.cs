@@ -66,6 +66,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             expense.FreightTax = result.FreightTax;
             expense.BunkerExpense = result.BunkerCost;
             expense.PortCharge = result.PortCharge;
+            expense.B_Hsd_s = result.Ilohc;
+            expense.BallastBonus = result.BallastBonus;
+            expense.Emission = result.EmissionCost;
             expense.UnitHire = VoyageSheet.Hire.Rate;
             expense.CharterBase = result.Tce;
             expense.Revenue = result.Revenue;
@@ -397,11 +400,13 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The sheet's daily hire takes the latest hire rate of the last saved hire statement of
-        /// the sheet's contract, and the result is worked out again.
+        /// The sheet's daily hire takes the hire entered in the result's hire cell, or the latest
+        /// hire rate of the last saved hire statement of the sheet's contract where there is one,
+        /// and the result is worked out again.
         /// </summary>
         public void UpdateHireFromSoa()
         {
+            VoyageSheet.Hire.Rate = VoyageExpenseVM.UnitHire;
             var contractId = VoyageSheet.Contract?.ContractId ?? Contract?.ContractId;
             var soa = contractId == null ? null : Jaldevo.Tramper.ViewModel.Balancing.BalancingRecords.HireSoas
                 .List(where: item => item.ContractId == contractId, orderBy: record => record.Saved, descending: true).FirstOrDefault()?.Value;
@@ -418,13 +423,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public bool IsActiveCargoOpe() => VoyageSheet.ActiveCargo?.IsActiveCargoOpe ?? false;
 
         /// <summary>
-        /// Takes the chosen vessel; none changes nothing.
+        /// Takes the chosen vessel, with its speeds, consumptions and fuel, into the sheet's vessel
+        /// section; none changes nothing.
         /// </summary>
         public void UpdateVessel(VesselData vessel)
         {
             if (vessel == null)
                 return;
             VesselData = vessel;
+            VoyageSheet.VesselSection.SetVessel(vessel);
             OnPropertyChanged(nameof(VoyageSheet));
         }
 
@@ -518,12 +525,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Takes the hire and the ports edited in the hire window.
+        /// Takes the hire (its periods and its daily rate) and the ports edited in the hire window.
         /// </summary>
-        public void SetSelectedValuesHireCommission(HireData hireData, VoyagePortSection portSection)
+        public void SetSelectedValuesHireCommission(HireData hireData, VoyagePortSection portSection, Jaldevo.Tramper.Types.Hire hire = null)
         {
             VoyageSheet.SetHireData(hireData);
+            SheetResult.SetHire(VoyageSheet, hire);
             SetSelectedValuesVoyagePortSection(portSection);
+            OnPropertyChanged(nameof(VoyageSheet));
         }
 
         /// <summary>

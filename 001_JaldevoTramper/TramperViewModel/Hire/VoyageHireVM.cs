@@ -8,8 +8,8 @@ using Jaldevo.Tramper.Types.Voyage;
 namespace Jaldevo.Tramper.ViewModel.Hire
 {
     /// <summary>
-    /// View model of the hire window of a voyage sheet: the rate row, then a row for each period of
-    /// a hire repeated over periods.
+    /// View model of the hire window of a voyage sheet: the rate row (the sheet's daily hire and
+    /// its address commission), then a row for each period of a hire repeated over periods.
     /// </summary>
     public class VoyageHireVM
     {
@@ -45,6 +45,8 @@ namespace Jaldevo.Tramper.ViewModel.Hire
             Voyage = sheet;
             WorkbookType = workbookType;
             Data = sheet.HireData;
+            Hire.UnitHire = sheet.Hire.Rate;
+            Hire.AddressCommissionRate = sheet.Hire.AdditionalRate;
             Items.Clear();
             Items.Add(rateItem);
             foreach (HireItem item in Data.Items)
@@ -96,9 +98,13 @@ namespace Jaldevo.Tramper.ViewModel.Hire
             }
         }
 
+        /// <summary>
+        /// The rate row's hire is the sheet's daily hire, which the result reads.
+        /// </summary>
         public void ChangeHireItemUnitHire(double? unitHire)
         {
             Hire.UnitHire = unitHire;
+            Voyage.Hire.Rate = unitHire;
             if (IsRepeated)
             {
                 Data.Items.ForEach(item => item.UnitHire = unitHire);
@@ -108,6 +114,7 @@ namespace Jaldevo.Tramper.ViewModel.Hire
         public void ChangeHireItemAddressCommissionRate(double? rate)
         {
             Hire.AddressCommissionRate = rate;
+            Voyage.Hire.AdditionalRate = rate;
             if (IsRepeated)
             {
                 Data.Items.ForEach(item => item.AddressCommissionRate = rate);

@@ -15,6 +15,11 @@ namespace Jaldevo.Tramper.Dialogs
         public BallastBonus Data { get; private set; }
         public bool IsShowAccount { get; private set; }
 
+        /// <summary>
+        /// The row of the detail grid: the bonus itself (gross, address commission, net).
+        /// </summary>
+        public BallastBonus[] DetailItems => new[] { Data };
+
         public BallastBonusDialog(BallastBonus data, double? addressCommissionRate, bool isShowAccount, WindowPosition windowPosition)
         {
             Data = data;
@@ -64,7 +69,14 @@ namespace Jaldevo.Tramper.Dialogs
                 Close();
         }
 
-        private void BtnOk_Click(object sender, RoutedEventArgs e) => DialogResult = true;
+        /// <summary>
+        /// The bonus is a lump sum when the lump sum tab is the one shown on OK, else its detail.
+        /// </summary>
+        private void BtnOk_Click(object sender, RoutedEventArgs e)
+        {
+            Data.UseLumpsum = tcTabControl.SelectedItem == tiLumpsum;
+            DialogResult = true;
+        }
         private void BtnCancel_Click(object sender, RoutedEventArgs e) => DialogResult = false;
 
         private void TvTableView_CustomCellAppearance(object sender, CustomCellAppearanceEventArgs e)

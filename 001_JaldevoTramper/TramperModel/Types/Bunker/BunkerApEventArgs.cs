@@ -1,17 +1,18 @@
 using System;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types.Bunker
 {
     /// <summary>
-    /// The amount payable of a bunker expense that changed.
+    /// The bunker type of a bunker expense row whose unit price changed.
     /// </summary>
     public class BunkerApEventArgs : EventArgs
     {
-        public BunkerApEventArgs(double? ap)
+        public BunkerApEventArgs(BunkerType bunkerType)
         {
-            Ap = ap;
+            BunkerType = bunkerType;
         }
 
-        public double? Ap { get; }
+        public BunkerType BunkerType { get; }
     }
 }

@@ -29,6 +29,16 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double HireExpense { get; set; }
 
+        /// <summary>
+        /// The ILOHC, the ballast bonus (its lump sum, or its net amount when given in detail) and
+        /// the emission cost entered for the voyage: expenses of the voyage.
+        /// </summary>
+        public double Ilohc { get; set; }
+
+        public double BallastBonus { get; set; }
+
+        public double EmissionCost { get; set; }
+
         public double TotalExpense { get; set; }
 
         public double Profit { get; set; }
@@ -47,7 +57,8 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// <summary>
         /// Works the figures out from the sheet: the cargoes' freight and commissions, the days at
         /// sea (distance over speed) and in port (idle and work), the bunker rows (consumption a
-        /// day times days, times unit price), port charges, other costs and incomes and hire.
+        /// day times days, times unit price), port charges, ILOHC, ballast bonus, emission cost,
+        /// other costs and incomes and hire.
         /// </summary>
         public void Calculate(VoyageSheet sheet)
         {
@@ -93,8 +104,11 @@ namespace Jaldevo.Tramper.Types.Voyage
             OtherExpense = (sheet.Others?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0) + section.ExtraCosts.GetValueOrDefault();
             OtherIncome = sheet.Others?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
             HireExpense = sheet.Hire.Rate.GetValueOrDefault() * TotalDays;
+            Ilohc = sheet.Ilohc.GetValueOrDefault();
+            BallastBonus = (sheet.BallastBonus?.UseLumpsum == true ? sheet.BallastBonus.Lumpsum : sheet.BallastBonus?.NetBB).GetValueOrDefault();
+            EmissionCost = sheet.GetOtherIncomeCarbonEmissionCost();
 
-            var voyageExpense = Commission + Brokerage + FreightTax + BunkerCost + PortCharge + OtherExpense;
+            var voyageExpense = Commission + Brokerage + FreightTax + BunkerCost + PortCharge + OtherExpense + Ilohc + BallastBonus + EmissionCost;
             TotalExpense = voyageExpense + HireExpense;
             Profit = Revenue + OtherIncome - TotalExpense;
             Tce = TotalDays > 0 ? (Revenue + OtherIncome - voyageExpense) / TotalDays : (double?)null;

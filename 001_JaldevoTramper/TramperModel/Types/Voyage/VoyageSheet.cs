@@ -363,12 +363,12 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         /// <summary>
         /// The bunker of the type burnt on the way to the port: the days at sea times the laden or
-        /// ballast consumption a day.
+        /// ballast consumption a day (a sub engine row's sea consumption).
         /// </summary>
         public double GetSeaConsumption(VoyagePortItem port, BunkerType bunkerType, SpeedType speedType) =>
             GetSeaDays(port, speedType) * System.Linq.Enumerable.Sum(
                 System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType == bunkerType),
-                item => (port.Laden ? item.Laden : item.Ballast).GetValueOrDefault());
+                item => item.GetSeaConsumption(port.Laden));
 
         /// <summary>
         /// The bunker of the type burnt in the port: idle days times the idle consumption a day,

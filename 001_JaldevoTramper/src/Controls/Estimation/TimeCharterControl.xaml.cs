@@ -456,7 +456,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 this.SheetVM.RestoreBunkerPrices();
         }
 
-        private void UcResultSection_BunkerExpenseUnitPriceChanged(object sender, BunkerTypeEventArgs e)
+        private void UcResultSection_BunkerExpenseUnitPriceChanged(object sender, Jaldevo.Tramper.Types.Bunker.BunkerApEventArgs e)
         {
             // Same confirm-or-restore rule as applying recent prices, but only the edited bunker
             // type is recalculated on accept. Declining restores the prices instead of leaving the

@@ -185,8 +185,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
             BunkerApEventHandler handler = this.BunkerExpenseUnitPriceChanged;
             if (handler == null) return;
-            // The event carries only the expense's Ap value, not the row itself.
-            handler(this, new BunkerApEventArgs(bunkerExpense.Ap));
+            // The event carries the row's bunker type, whose sheet price takes the row's unit price.
+            handler(this, new BunkerApEventArgs(bunkerExpense.BunkerType));
         }
 
         private void BtnOperation_Click(object sender, RoutedEventArgs e)

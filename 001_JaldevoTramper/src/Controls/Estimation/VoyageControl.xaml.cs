@@ -451,7 +451,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// Only the bunker type whose price changed is passed on, so the view model can update that
         /// type alone.
         /// </summary>
-        private void UcResultSection_BunkerExpenseUnitPriceChanged(object sender, BunkerTypeEventArgs e)
+        private void UcResultSection_BunkerExpenseUnitPriceChanged(object sender, Jaldevo.Tramper.Types.Bunker.UnitPriceChangedEventArgs e)
         {
             SheetVM.UpdateBunkerExpenseUnitPrice(e.BunkerType);
         }

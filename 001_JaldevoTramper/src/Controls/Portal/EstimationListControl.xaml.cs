@@ -1484,7 +1484,9 @@ namespace Jaldevo.Tramper.Controls.Portal
         {
             var estimationWizard = new EstimationWizardDialog(Window.GetWindow(this));
 
-            estimationWizard.ShowEstimationWizard(viewModel.FolderTabData.SelectedFolderId);
+            // The list shows the workbook the wizard made.
+            if (estimationWizard.ShowEstimationWizard(viewModel.FolderTabData.SelectedFolderId) == true)
+                viewModel.RefreshRelatedWorkbook();
         }
 
         /// <summary>

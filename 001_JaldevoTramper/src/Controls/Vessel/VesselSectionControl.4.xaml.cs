@@ -141,6 +141,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 			// Starts at the vessel info table so that SetFocus(false) has a table to return to
 			// before the user has clicked into any grid.
 			LastFocusedTable = tvVesselInfo;
+			DataContextChanged += (sender, e) => ShowSection();
 		}
 
 
@@ -170,6 +171,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
 		public void Refresh()
 		{
+			ShowSection();
 			gVesselInfo.RefreshData();
 			gVesselMain.RefreshData();
 			gVesselSub.RefreshData();

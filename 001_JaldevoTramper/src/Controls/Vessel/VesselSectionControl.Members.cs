@@ -144,7 +144,31 @@ namespace Jaldevo.Tramper.Controls.Vessel
         {
             if (DataContext is VesselSection section && e.NewSelectedIndex >= 0)
                 section.SpeedType = (Jaldevo.Types.SpeedType)e.NewSelectedIndex;
+            ShowSection();
             SpeedTypeChanged?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// Gives the grids their rows: the vessel's particulars, its speeds and the consumptions of
+        /// its main and sub engines at the section's speed type; without a section they are empty.
+        /// </summary>
+        private void ShowSection()
+        {
+            var section = DataContext as VesselSection;
+            SetRows(gVesselInfo, section == null ? null : new object[] { section.Spec });
+            SetRows(gVesselSpeed, section == null ? null : new object[] { section.VesselSpeeds.GetSpeedData(section.SpeedType) });
+            SetRows(gVesselMain, section?.GetConsumptionRows(section.SpeedType, false));
+            SetRows(gVesselSub, section?.GetConsumptionRows(section.SpeedType, true));
+        }
+
+        /// <summary>
+        /// A grid takes the rows only when they are other rows than it shows, so a refresh keeps its focus.
+        /// </summary>
+        private static void SetRows(GridControl grid, System.Collections.IEnumerable rows)
+        {
+            var shown = (grid.ItemsSource as System.Collections.IEnumerable)?.Cast<object>();
+            if (rows == null || shown == null || !shown.SequenceEqual(rows.Cast<object>()))
+                grid.ItemsSource = rows;
         }
 
         /// <summary>

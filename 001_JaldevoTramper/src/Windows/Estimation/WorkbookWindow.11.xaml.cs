@@ -99,7 +99,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenBallastBonus(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            var voyageVoyageBallastBonus = (Types.BallastBonus)voyageVM.VoyageSheet.BallastBonus;
+            // The dialog edits a copy; the bonus reaches the sheet on OK.
+            var voyageVoyageBallastBonus = (Types.BallastBonus)voyageVM.VoyageSheet.BallastBonus.Clone();
             // A vessel without ballast speed passes null rather than zero.
             double? ballastSpeed = voyageVM.VoyageSheet.VesselSection?.VesselSpeeds.Count > 0 ? voyageVM.VoyageSheet.VesselSection.VesselSpeeds[0].BallastSpeed : (double?)null;
             
@@ -107,6 +108,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
             dialog = new BallastBonusDialog(voyageVoyageBallastBonus, ballastSpeed, true, windowPosition);
             dialog.DisposeOnClosed(_ => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
+            if (dialog.DialogResult == true)
+                new BallastBonusBinding { voyageVM = voyageVM, dialog = dialog }.ApplyBallastBonus();
             return dialog.DialogResult == true;
         }
 

@@ -295,12 +295,14 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenVesselList(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            VesselListWindow vesselList = ldDecorator.ShowWaiting<VesselListWindow>(() =>
-            {
-                return new VesselListWindow(windowPosition, true);
-            });
+            var state = new VesselListState { voyageVM = voyageVM, windowPosition = windowPosition };
+            VesselListWindow vesselList = ldDecorator.ShowWaiting<VesselListWindow>(state.CreateVesselListWindow);
+            state.vesselList = vesselList;
+            // The vessel picked in the list goes into the sheet's vessel section.
             vesselList.Closed += delegate
             {
+                if (vesselList.DialogResult == true)
+                    state.ApplyVesselSelection();
             };
             return vesselList.ShowDialog() == true;
         }

@@ -247,7 +247,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void ShowHire(VoyageVM voyageVM, WindowPosition windowPosition)
         {
             // Hire works on a cloned sheet; the live sheet changes only through ApplyHireData when
-            // the window closes.
+            // the window closes with OK.
             var dialog = new Jaldevo.Tramper.Windows.Hire.VoyageHireWindow(windowPosition, (VoyageSheet)voyageVM.VoyageSheet.Clone(), WorkbookType.Unknown);
             dialog.Closed += (_sender, _e) =>
             {

@@ -507,7 +507,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyHireData()
             {
-                voyageVM.SetSelectedValuesHireCommission(window.Data, window.PortSection);
+                voyageVM.SetSelectedValuesHireCommission(window.Data, window.PortSection, window.Hire);
             }
         }
 

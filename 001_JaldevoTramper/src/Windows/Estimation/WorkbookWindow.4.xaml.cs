@@ -75,10 +75,14 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private void WorkbookVM_SheetUpdated(object sender, EventArgs e)
         {
-            // Sheet info is redrawn only for the sheet on screen; updates to background sheets
-            // still reload the control dialog because it lists all sheets.
+            // Sheet info is redrawn only for the sheet on screen, and its sections read their rows
+            // again (the vessel section and the bunker rows the recalculation made or changed);
+            // updates to background sheets still reload the control dialog because it lists all sheets.
             if (sender == viewModel.SelectedSheet)
+            {
                 UpdateSheetInfo();
+                Refresh();
+            }
 
             FindForm<WorkbookControlDialog>()?.Refresh();
         }

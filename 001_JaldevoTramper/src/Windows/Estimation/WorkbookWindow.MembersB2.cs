@@ -127,8 +127,14 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private void ApplySpeedConsumptionOptions(VoyageVM voyageVM, SpeedConsumptionOptionWindow dialog) =>
             new SpeedConsumptionBinding { voyageVM = voyageVM, dialog = dialog }.ApplySpeedConsumptionOptions();
 
-        private void ApplyHireData(VoyageVM voyageVM, Jaldevo.Tramper.Windows.Hire.VoyageHireWindow window) =>
-            new HireBinding { voyageVM = voyageVM, window = window }.ApplyHireData();
+        /// <summary>
+        /// Takes the hire edited in the hire window when it was closed with OK.
+        /// </summary>
+        private void ApplyHireData(VoyageVM voyageVM, Jaldevo.Tramper.Windows.Hire.VoyageHireWindow window)
+        {
+            if (window.DialogResult == true)
+                new HireBinding { voyageVM = voyageVM, window = window }.ApplyHireData();
+        }
 
         private void ApplyEmissions(VoyageVM voyageVM, Jaldevo.Tramper.Dialogs.EmissionsDialog dialog) =>
             new EmissionState { voyageVM = voyageVM, dialog = dialog }.ApplyEmissions();

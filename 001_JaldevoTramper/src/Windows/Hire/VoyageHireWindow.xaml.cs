@@ -35,6 +35,11 @@ namespace Jaldevo.Tramper.Windows.Hire
         private VoyageHireVM ViewModel => (VoyageHireVM)DataContext;
 
         public HireData Data => ViewModel.Data;
+
+        /// <summary>
+        /// The daily hire of the sheet the window edits: its rate row.
+        /// </summary>
+        public Jaldevo.Tramper.Types.Hire Hire => ViewModel.Voyage?.Hire;
         public VoyagePortSection PortSection => ViewModel.PortSection;
 
         /// <summary>
