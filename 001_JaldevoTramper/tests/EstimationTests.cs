@@ -1,22 +1,170 @@
+using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Bunker;
+using Jaldevo.Tramper.Types.CargoRelet;
+using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Estimation;
+using Jaldevo.Tramper.ViewModel.Hire;
+using Jaldevo.Tramper.ViewModel.Vessel;
+using Jaldevo.Types;
 using Xunit;
 
 namespace Jaldevo.Tramper.Tests
 {
     public class EstimationTests : TestStore
     {
-        [Fact]
-        public void NewWorkbookIsStoredAndLoadsByItsId()
+        /// <summary>
+        /// A vessel kept in the vessel list: 13 kn in ballast, 12 kn laden; main engine VLSFO
+        /// 24 t/day ballast, 28 laden, 3 idle, 5 working; sub engines MGO 1.5 t/day at sea, 1.5
+        /// idle, 2.5 working. Read back as the vessel list window hands the picked one over.
+        /// </summary>
+        private static VesselData StoredVessel()
         {
-            var id = WorkbookVM.CreateNew(null, SheetType.Voyage, "PMX Newcastle-Qingdao");
+            var vessel = new VesselData { Name = "Supra Ocean", Dwt = 58000 };
+            vessel.VesselSpeeds.Add(new VesselSpeedItem { BallastSpeed = 13, LadenSpeed = 12 });
+            var consumption = vessel.GetConsumption(default(SpeedType));
+            consumption.VesselMainConsumption1 = new VesselDataMainConsumption { BunkerType = BunkerType.VLSFO, Ballast = 24, Laden = 28, Idle = 3, Work = 5 };
+            consumption.VesselSubConsumption1 = new VesselDataSubConsumption { BunkerType = BunkerType.MGO, Sea = 1.5, Idle = 1.5, Work = 2.5 };
+            var id = ServerStore.Records<VesselData>(VesselListVM.VesselKind).Save(vessel);
+            return new VesselListVM().ReadVesselData(id);
+        }
 
-            var workbookVM = new WorkbookVM { WorkbookId = id };
+        private static WorkbookVM NewWorkbook(SheetType sheetType, string title)
+        {
+            var workbookVM = new WorkbookVM { WorkbookId = WorkbookVM.CreateNew(null, sheetType, title) };
             workbookVM.Load(WorkbookOpenType.Edit, null);
+            return workbookVM;
+        }
 
-            Assert.Equal("PMX Newcastle-Qingdao", workbookVM.WorkbookName);
-            Assert.Single(workbookVM.SheetVMs);
-            Assert.IsType<VoyageVM>(workbookVM.ActiveSheet);
+        [Fact]
+        public void VoyageEstimateWithPickedVesselAndHireGivesProfitAndTceAndIsStoredAndListed()
+        {
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Supra Santos-Qingdao");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
+
+            // Cargo and ports as their grids enter them.
+            voyageVM.Cargoes.Add(new VoyageCargoItem { Cargo = "Soybeans", Quantity = 55000, Freight = 35, AComm = 3.75 });
+            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 3120, Laden = false, IdleDuration = 1, WorkDuration = 3, PortChargeLumpSum = 60000 });
+            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 10368, Laden = true, IdleDuration = 1, WorkDuration = 4, PortChargeLumpSum = 80000 });
+            voyageVM.RecalcLoadDurationUnitTime();
+
+            // The vessel picked in the vessel list; the unit prices typed in the bunker rows; the
+            // daily hire typed in the result's hire cell.
+            voyageVM.UpdateVessel(StoredVessel());
+            foreach (var (type, price) in new[] { (BunkerType.VLSFO, 550.0), (BunkerType.MGO, 800.0) })
+            {
+                voyageVM.BunkerExpenses.Single(row => row.BunkerType == type).UnitPrice.Value = price;
+                voyageVM.UpdateBunkerExpenseUnitPrice(type);
+            }
+            voyageVM.VoyageExpenseVM.UnitHire = 11000;
+            voyageVM.UpdateHireFromSoa();
+
+            // By hand: sea days 3,120 / (13 x 24) = 10 ballast + 10,368 / (12 x 24) = 36 laden = 46;
+            // port days (1 + 3) + (1 + 4) = 9; total 55 days.
+            // VLSFO 10 x 24 + 36 x 28 + 2 idle x 3 + 7 working x 5 = 1,289 t x 550 = 708,950;
+            // MGO 46 x 1.5 + 2 x 1.5 + 7 x 2.5 = 89.5 t x 800 = 71,600; bunkers 780,550.
+            // Revenue 55,000 x 35 = 1,925,000; commission 3.75% = 72,187.5; port charges 140,000;
+            // hire 11,000 x 55 = 605,000.
+            // Profit 1,925,000 - 72,187.5 - 780,550 - 140,000 - 605,000 = 327,262.5;
+            // TCE (1,925,000 - 72,187.5 - 780,550 - 140,000) / 55 = 932,262.5 / 55 = 16,950.23.
+            Assert.Equal(780550, voyageVM.VoyageExpenseVM.BunkerExpense);
+            Assert.Equal(327262.5, voyageVM.VoyageExpenseVM.Profit);
+            Assert.Equal(16950.23, voyageVM.VoyageExpenseVM.CharterBase.Value, 2);
+            // The voyage bunker simulator's first checks: a fuel and the speed tables on the ports.
+            Assert.Equal("VLSFO", voyageVM.VoyageData.FuelType);
+            Assert.Equal(2, voyageVM.VoyageData.Itinerary.PortList.Count(port => port.SpeedDataFOCList != null));
+
+            workbookVM.Save();
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            var loadedVoyage = (VoyageVM)loaded.ActiveSheet;
+            Assert.Equal(327262.5, loadedVoyage.VoyageExpenseVM.Profit);
+            Assert.Equal(16950.23, loadedVoyage.VoyageExpenseVM.CharterBase.Value, 2);
+
+            var list = new EstimationListVM { SearchCargo = "Soybeans" };
+            Assert.Equal("Supra Santos-Qingdao", Assert.Single(list.Sheets).WorkbookName);
+        }
+
+        [Fact]
+        public void VoyageIlohcBallastBonusEmissionAndHireWindowRateReachTheProfit()
+        {
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Handy");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
+            voyageVM.Cargoes.Add(new VoyageCargoItem { Cargo = "Steel", Quantity = 10000, Freight = 20 });
+            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { WorkDuration = 10 });
+            voyageVM.RecalcLoadDurationUnitTime();
+
+            // Each as its window hands it over on OK.
+            voyageVM.SetBonus(null, 5000);
+            voyageVM.SetBallastBonus(new BallastBonus { UseLumpsum = true, Lumpsum = 20000 });
+            var emission = new Emission { Total = 7500 };
+            voyageVM.SetEmissions(emission);
+            var hireVM = new VoyageHireVM();
+            hireVM.Initialize((VoyageSheet)voyageVM.VoyageSheet.Clone(), WorkbookType.Unknown);
+            hireVM.ChangeHireItemUnitHire(9000);
+            voyageVM.SetSelectedValuesHireCommission(hireVM.Data, hireVM.PortSection, hireVM.Voyage.Hire);
+
+            // Revenue 10,000 x 20 = 200,000; 10 days; hire 9,000 x 10 = 90,000;
+            // profit 200,000 - 5,000 - 20,000 - 7,500 - 90,000 = 77,500.
+            var expense = voyageVM.VoyageExpenseVM;
+            Assert.Equal(new double?[] { 5000, 20000, 7500, 9000 }, new[] { expense.B_Hsd_s, expense.BallastBonus, expense.Emission, expense.UnitHire });
+            Assert.Equal(77500, expense.Profit);
+
+            // A bonus given in detail counts with its net amount: 20,000 less 2.5% = 19,500.
+            voyageVM.SetBallastBonus(new BallastBonus { Gross = 20000, AddressCommissionRate = 0.025, NetBB = 19500 });
+            Assert.Equal(78000, expense.Profit);
+        }
+
+        [Fact]
+        public void CargoReletProfitIsTheSheetsProfitWithOthers()
+        {
+            // Head 10,000 t x 12 less 2.5% and 1.25% = 115,500; sub 10,000 t x 11.5 less the same
+            // = 110,687.5; others: income 3,000, expense 1,000.
+            // Profit 115,500 - 110,687.5 + 3,000 - 1,000 = 6,812.5.
+            var sheet = new CargoReletSheet();
+            var cargo = new CargoReletCargoItem { Quantity = 10000 };
+            cargo.HeadCp.Freight = 12;
+            cargo.SubCp.Freight = 11.5;
+            foreach (var cp in new[] { cargo.HeadCp, cargo.SubCp })
+            {
+                cp.AddComm.Rate = 2.5;
+                cp.Brokerage.Rate = 1.25;
+            }
+            sheet.CargoSection.Cargos.Add(cargo);
+            sheet.OtherData.Income.FlexibleItems.Add(new OtherItem { Amount = 3000 });
+            sheet.OtherData.Expense.FlexibleItems.Add(new OtherItem { Amount = 1000 });
+            SheetResult.Calculate(sheet);
+
+            Assert.Equal(6812.5, sheet.Result.Profit.Value);
+            Assert.Equal(6812.5m, SheetResult.GetProfit(sheet));
+        }
+
+        [Fact]
+        public void TimeCharterTakesPickedVesselAndBunkerRowPrice()
+        {
+            var workbookVM = NewWorkbook(SheetType.TimeCharter, "TC Supra");
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            Assert.True(timeCharterVM.HasNoSpeedOnLadenOrBallast());
+            timeCharterVM.UpdateVessel(StoredVessel());
+            // The time charter bunker simulator's first check: the vessel has laden and ballast speeds.
+            Assert.False(timeCharterVM.HasNoSpeedOnLadenOrBallast());
+
+            var sheet = timeCharterVM.Estimation;
+            sheet.HeadCp.Duration = 30;
+            sheet.HeadCp.Hire.Rate = 10000;
+            sheet.SubCp.Hire.Rate = 12000;
+            // The bunker calculator's rows: 50 t VLSFO at 500; then 600 typed in the row.
+            var section = new TimeCharterConsumptionSection();
+            section.Items.Add(new BunkerExpense { BunkerType = BunkerType.VLSFO, Quantity = 50 });
+            section.Supplies.Add(new BunkerPriceItem { BunkerType = BunkerType.VLSFO, UnitPrice = { Value = 500 } });
+            timeCharterVM.UpdateBunker(section, null, null);
+            timeCharterVM.BunkerExpenses.Single().UnitPrice.Value = 600;
+            timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
+
+            // Profit (12,000 - 10,000) x 30 - 50 x 600 = 30,000.
+            Assert.Equal(30000, sheet.Summary.Profit.Value);
         }
     }
 }
