@@ -13,14 +13,19 @@ namespace Jaldevo.Tramper.ViewModel
 
         public CharterPartyType? CharterPartyType { get; private set; }
 
+        /// <summary>
+        /// Edits a copy of the sheet's CEV (of a time charter, that of the charter party given).
+        /// </summary>
         public void Initialize(VoyageSheet sheet, CharterPartyType? charterPartyType)
         {
             CharterPartyType = charterPartyType;
+            Data = (Cev)sheet.Cev?.Clone() ?? new Cev();
         }
 
         public void Initialize(TimeCharterSheet sheet, CharterPartyType? charterPartyType)
         {
             CharterPartyType = charterPartyType;
+            Data = (Cev)sheet.GetCp(charterPartyType.GetValueOrDefault()).Cev?.Clone() ?? new Cev();
         }
 
         /// <summary>

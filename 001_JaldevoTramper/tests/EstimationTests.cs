@@ -118,6 +118,40 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
+        public void WindowsAndDuplicatesWorkOnSheetCopiesThatShareNothingWithTheSheet()
+        {
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Copies");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
+            voyageVM.Cargoes.Add(new VoyageCargoItem { Cargo = "Steel", Quantity = 10000, Freight = 20 });
+            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { WorkDuration = 10 });
+            voyageVM.VoyageSheet.Cev.LumpSum = 1500;
+            voyageVM.Calculate();
+
+            // 9,000 a day typed in the hire window, then Cancel: the sheet keeps no hire, and the
+            // profit stays revenue 10,000 x 20 = 200,000.
+            var hireVM = new VoyageHireVM();
+            hireVM.Initialize((VoyageSheet)voyageVM.VoyageSheet.Clone(), WorkbookType.Unknown);
+            hireVM.ChangeHireItemUnitHire(9000);
+            voyageVM.Calculate();
+            Assert.Null(voyageVM.VoyageSheet.Hire.Rate);
+            Assert.Equal(200000, voyageVM.VoyageExpenseVM.Profit);
+
+            // The CEV window starts from the sheet's CEV and changes it only when OK hands it over.
+            var cevVM = new Jaldevo.Tramper.ViewModel.CevVM();
+            cevVM.Initialize((VoyageSheet)voyageVM.VoyageSheet.Clone(), null);
+            Assert.Equal(1500, cevVM.Data.LumpSum);
+            cevVM.Data.LumpSum = 2000;
+            Assert.Equal(1500, voyageVM.VoyageSheet.Cev.LumpSum);
+            voyageVM.SetCev(cevVM.Data);
+            Assert.Equal(2000, voyageVM.VoyageSheet.Cev.LumpSum);
+
+            // A duplicated sheet's cargo edited: the original keeps its quantity.
+            workbookVM.duplicateSheet(voyageVM.Sheet, false, false);
+            ((VoyageVM)workbookVM.SheetVMs[1]).Cargoes[0].Quantity = 5000;
+            Assert.Equal(10000, voyageVM.Cargoes[0].Quantity);
+        }
+
+        [Fact]
         public void CargoReletProfitIsTheSheetsProfitWithOthers()
         {
             // Head 10,000 t x 12 less 2.5% and 1.25% = 115,500; sub 10,000 t x 11.5 less the same

@@ -69,7 +69,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public List<OffHireItem> OffHireItems { get; } = new List<OffHireItem>();
 
-        public object Clone() => MemberwiseClone();
+        /// <summary>
+        /// A copy that shares nothing with the sheet: the windows that edit it apply it on OK only.
+        /// </summary>
+        public object Clone() => SheetContractResolver.Copy(this);
 
         public SheetStatus SheetStatus { get; set; }
 

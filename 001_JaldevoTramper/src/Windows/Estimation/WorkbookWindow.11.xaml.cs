@@ -22,8 +22,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
     {
         /// <summary>
         /// Opens the laytime demurrage/despatch dialog on clones of the voyage's cargo and port
-        /// sections, so edits made in the dialog do not touch the live sheet. Returns true only
-        /// when the dialog result is true; a null result counts as not confirmed.
+        /// sections, so edits made in the dialog reach the live sheet only when OK applies them.
+        /// Returns true only when the dialog result is true; a null result counts as not confirmed.
         /// </summary>
         private bool OpenDemDes(VoyageVM voyageVM, WindowPosition windowPosition)
         {
@@ -40,6 +40,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 // reference is not replaced by it.
                 DialogExtension.SubscribeDisposed(dialog, () => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
                 dialog.ShowTopMost();
+                if (dialog.DialogResult == true)
+                    new DemDesPortBinding { voyageVM = voyageVM, dialog = dialog }.ApplyDemDesPortSection();
                 return dialog.DialogResult == true;
             }
             return false;
@@ -76,7 +78,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         /// <summary>
         /// The emissions window works on a cloned voyage sheet, so the sheet held by voyageVM is
-        /// unchanged until something outside this method applies the result.
+        /// unchanged until OK applies the CEV to it.
         /// </summary>
         private bool OpenCev(VoyageVM voyageVM, WindowPosition windowPosition)
         {
@@ -86,6 +88,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // method.
             dialog.DisposeOnClosed(window => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
+            if (dialog.DialogResult == true)
+                new CevBinding { voyageVM = voyageVM, CevWindow = dialog }.ApplyCev();
             return dialog.DialogResult == true;
         }
 
@@ -164,6 +168,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 (VoyagePortSection)voyageVM.VoyageSheet.Ports.Clone(), null);
             dialog.DisposeOnClosed(_ => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
+            if (dialog.DialogResult == true)
+                new AddCommState2 { voyageVM = voyageVM, window = dialog }.ApplyCommissionSections();
             return dialog.DialogResult == true;
         }
 
@@ -185,6 +191,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 (VoyagePortSection)voyageVM.VoyageSheet.Ports.Clone()));
             dialog.DisposeOnClosed(_ => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
+            if (dialog.DialogResult == true)
+                new BrokerageState3 { voyageVM = voyageVM, window = dialog }.ApplyBrokerageSections();
             return dialog.DialogResult == true;
         }
 
@@ -208,6 +216,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 (VoyagePortSection)voyageVM.VoyageSheet.Ports.Clone(), cargoIndex);
             dialog.DisposeOnClosed(_ => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();            
+            if (dialog.DialogResult == true)
+                new CommissionCargoBinding { voyageVM = voyageVM, window = dialog }.ApplyCommissionCargoSection();
             return dialog.DialogResult == true;
         }
 
@@ -230,6 +240,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 null);
             dialog.DisposeOnClosed(_ => voyageVM = ((IWindowWithVoyage)this).ViewModel.Voyage);
             dialog.ShowTopMost();
+            if (dialog.DialogResult == true)
+                new CommissionCargoOnlyBinding { voyageVM = voyageVM, window = dialog }.ApplyCommissionCargoOnly();
             return dialog.DialogResult == true;
         }
 
