@@ -45,7 +45,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
             });
             portCharge.Closed += delegate
             {
-
+                if (portCharge.DialogResult == true)
+                    new PortChargeBinding { voyageVM = voyageVM, portCharge = portCharge }.ApplyPortChargeSection();
             };
             // The result is true only when the dialog returns true; a cancel or close without a
             // result gives false.

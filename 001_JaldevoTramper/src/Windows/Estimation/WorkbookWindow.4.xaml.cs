@@ -75,10 +75,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         private void WorkbookVM_SheetUpdated(object sender, EventArgs e)
         {
-            // Sheet info is redrawn only for the sheet on screen, and its sections read their rows
-            // again (the vessel section and the bunker rows the recalculation made or changed);
-            // updates to background sheets still reload the control dialog because it lists all sheets.
-            if (sender == viewModel.SelectedSheet)
+            // Sheet info is redrawn only for the sheet on screen (or for the whole workbook, which
+            // a margin window's recalculation updates), and its sections read their rows again (the
+            // vessel section and the bunker rows the recalculation made or changed); updates to
+            // background sheets still reload the control dialog because it lists all sheets.
+            if (sender == viewModel.SelectedSheet || sender == viewModel)
             {
                 UpdateSheetInfo();
                 Refresh();

@@ -53,15 +53,22 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private bool OpenVesselList(CargoReletVM cargoReletVM, WindowPosition windowPosition)
         {
-            var window = ldDecorator.ShowWaiting(() => new VesselListOpener
+            var opener = new VesselListOpener
             {
                 cargoReletVM = cargoReletVM,
                 windowPosition = windowPosition
-            }.CreateVesselListWindow());
-            // Subscribed before ShowDialog, which blocks until the window closes; the alarm button
-            // only refreshes if a vessel or laycan ended up selected.
+            };
+            var window = opener.window = ldDecorator.ShowWaiting(() => opener.CreateVesselListWindow());
+            // Subscribed before ShowDialog, which blocks until the window closes; the vessel picked
+            // goes into the sheet, whose vessel section the sheet's sections then show; the alarm
+            // button only refreshes if a vessel or laycan ended up selected.
             window.Closed += delegate
             {
+                if (window.DialogResult == true)
+                {
+                    opener.ApplyVesselList();
+                    ucCargoRelet.Focus(cargoReletVM);
+                }
                 if (cargoReletVM.VesselInfo?.VesselItem is not null || cargoReletVM.VesselInfo?.LaycanItem is not null)
                 {
                     UpdateAlarmButtonLabel();
