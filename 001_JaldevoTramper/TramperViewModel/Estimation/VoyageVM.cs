@@ -478,7 +478,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Takes the sheet edited in the analyzer; none changes nothing.
+        /// Takes the sheet edited in the analyzer (a copy of the sheet); none changes nothing. The
+        /// views read every member again, as each reads the new sheet's parts.
         /// </summary>
         public void ApplyVoyageSheetValue(VoyageSheet sheet)
         {
@@ -486,6 +487,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 return;
             VoyageSheet = sheet;
             OnPropertyChanged(nameof(VoyageSheet));
+            OnPropertyChanged(string.Empty);
         }
 
         /// <summary>

@@ -57,6 +57,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
             analyzer.Closed += (_sender, _e) =>
             {
                 ApplyVoyageAnalysisSheet(voyageVM, analyzer);
+                // The sections show the sheet taken from the analyzer (the vessel section its vessel).
+                ucVoyage.Focus(voyageVM);
             };
             analyzer.ShowDialog();
         }
