@@ -138,14 +138,18 @@ namespace Jaldevo.Tramper.Controls.Vessel
         public void SetIsCarbonIntensityRatingVisible(bool isVisible) => gcCiiType.Visible = isVisible;
     
         /// <summary>
-        /// A speed tab chosen: the section takes its speed type and the host works its simulation out again.
+        /// A tab chosen. A tab that is a speed type (the item the hosts read as the speed type): the
+        /// section takes it and the host works its simulation out again. The speed, main and sub
+        /// pages of the section are no speed types: they show the rows of the section's own speed type.
         /// </summary>
         private void TcSpeedConsumption_SelectionChanging(object sender, TabControlSelectionChangingEventArgs e)
         {
-            if (DataContext is VesselSection section && e.NewSelectedIndex >= 0)
-                section.SpeedType = (Jaldevo.Types.SpeedType)e.NewSelectedIndex;
+            if (e.NewSelectedItem is Jaldevo.Types.SpeedType speedType && DataContext is VesselSection section)
+            {
+                section.SpeedType = speedType;
+                SpeedTypeChanged?.Invoke(this, e);
+            }
             ShowSection();
-            SpeedTypeChanged?.Invoke(this, e);
         }
 
         /// <summary>

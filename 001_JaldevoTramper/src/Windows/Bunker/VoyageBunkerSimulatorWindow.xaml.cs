@@ -249,7 +249,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
             try
             {
-                this.viewModel.ChangeSpeedType((Jaldevo.Types.SpeedType)args.NewSelectedIndex);
+                this.viewModel.ChangeSpeedType((Jaldevo.Types.SpeedType)args.NewSelectedItem);
                 this.Refresh();
             }
             finally
