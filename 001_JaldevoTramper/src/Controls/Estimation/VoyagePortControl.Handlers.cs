@@ -19,5 +19,15 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private EventHandler aule => LdCargoClick;
         private EventHandler aulf => PortRoutingPointClick;
         private EventHandler aulg => PortConsumptionOptionClick;
+
+        /// <summary>
+        /// A port cell edited (or a port picked): as a cargo cell does, the sheet's result is worked
+        /// out again, and the section's listeners hear that a value changed.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, DevExpress.Xpf.Grid.CellValueChangedEventArgs e)
+        {
+            ViewModel?.RecalcLoadDurationUnitTime();
+            valueChangedHandler?.Invoke(this, e);
+        }
     }
 }
