@@ -5,6 +5,7 @@ using Jaldevo.Tramper.Types.Balancing.HireSoa;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.PortSof;
+using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.ViewModel.Balancing;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.ViewModel.PortDa;
@@ -120,6 +121,59 @@ namespace Jaldevo.Tramper.Tests
             list.UpdateWorkbookName("HS-24");
             var row = Assert.Single(list.PortDaList);
             Assert.Equal("Newcastle NSW", list.GetReport(row.GetPortDaId()).PortName);
+        }
+
+        [Fact]
+        public void FreightStatementEditMarksItChangedAndKeepsItsBalance()
+        {
+            var statement = FreightSoaVM.Create();
+            statement.CreateFreightSoaRequested(new FreightSoa(), new System.Collections.Generic.List<FreightSoaInvoice>());
+            var shipment = statement.SelectedInvoice.GetNewShipment();
+            statement.RequestSaveData(BalancingRecords.FolderList().First().Id);
+
+            // The shipment card's quantity and freight rate, then its ValueChanged (FreightSoaInvoiceDetailControl.xaml.cs:1557).
+            shipment.Freight.Quantity = 50000;
+            shipment.Freight.UnitFreight = 20;
+            statement.SelectedInvoice.Recalculate();
+
+            // 50,000 mt x 20.00 = 1,000,000 to pay, nothing settled; the window asks before closing.
+            Assert.Equal(1000000, statement.BalanceAmount, 6);
+            Assert.True(statement.SoaDataChanged);
+        }
+
+        [Fact]
+        public void SearchListFollowsTheColumnClicked()
+        {
+            foreach (var reference in new[] { "HS-B", "HS-A" })
+            {
+                var statement = NewStatement();
+                statement.SelectedInvoiceVM.ChangeReferenceNumber(reference);
+                statement.Save(BalancingRecords.FolderList().First().Id);
+            }
+            var search = new BalancingSearchListVM();
+
+            // The reference column's header (its tag, BalancingSearchListControl.xaml.cs:234): up, then down.
+            search.ApplyOrdering(BalancingOrderField.ReferenceNumber, OrderDirection.Ascending);
+            Assert.Equal(new[] { "HS-A", "HS-B" }, search.Balances.Select(row => row.ReferenceNumber));
+            search.ApplyOrdering(BalancingOrderField.ReferenceNumber, OrderDirection.Descending);
+            Assert.Equal(new[] { "HS-B", "HS-A" }, search.Balances.Select(row => row.ReferenceNumber));
+        }
+
+        [Fact]
+        public void PortDaReportsTheChargesEnteredBeforeItIsSaved()
+        {
+            var da = PortDaVM.Load(null, false);
+
+            // Two lines appended in the charge grid (PortChargeDetailControl's append button) and their amounts typed.
+            da.PortCharge.AppendItem();
+            da.PortCharge.AppendItem();
+            da.PortCharge.Items[0].Amount = 12500;
+            da.PortCharge.Items[1].Amount = 3750.5;
+
+            // What Send, Print and Export report (PortDaWindow.xaml.cs:373, the total cell's [TotalPortCharge]):
+            // 12,500 + 3,750.50 = 16,250.50.
+            Assert.Equal(2, da.Data.PortCharges.Count);
+            Assert.Equal(16250.5, da.Data.TotalPortCharge, 6);
         }
 
         [Fact]

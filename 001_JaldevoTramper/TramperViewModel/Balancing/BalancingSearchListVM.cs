@@ -58,8 +58,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         /// </summary>
         public void Search()
         {
+            // The column chosen (the row's member of that name), else the last updated.
+            var key = typeof(Types.Balancing.BalancingItem).GetProperty(OrderField.ToString()) ?? typeof(Types.Balancing.BalancingItem).GetProperty(nameof(Types.Balancing.BalancingItem.Updated));
             var rows = BalancingRecords.List().Where(Matches);
-            rows = OrderDirection == OrderDirection.Desc ? rows.OrderByDescending(item => item.Updated) : rows.OrderBy(item => item.Updated);
+            rows = OrderDirection == OrderDirection.Desc ? rows.OrderByDescending(item => key.GetValue(item)) : rows.OrderBy(item => key.GetValue(item));
             Balances.Clear();
             foreach (var item in rows)
                 Balances.Add(item);

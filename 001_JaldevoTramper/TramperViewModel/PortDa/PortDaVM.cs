@@ -27,6 +27,13 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
                 PortCharge?.Items.Add(item);
             foreach (var owner in Data.PortChargeOwners)
                 PortCharge?.Owners.Add(owner);
+            // The DA holds the charges and owners as they are entered, so its report (send, print,
+            // export) shows them before it is saved too.
+            if (PortCharge != null)
+            {
+                PortCharge.Items.CollectionChanged += (sender, e) => Data.PortCharges = PortCharge.Items.ToList();
+                PortCharge.Owners.CollectionChanged += (sender, e) => Data.PortChargeOwners = PortCharge.Owners.ToList();
+            }
             if (Data.PortSof != null)
                 PortSof?.Read(Data.PortSof);
         }

@@ -214,9 +214,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             UpdateContractInfo();
         }
 
-        public void UpdateCurrentGridControlItem() => Recalculate();
+        public void UpdateCurrentGridControlItem() => Calculate();
 
-        public void UpdateCurrentGridControlItem(object currentItem) => Recalculate();
+        public void UpdateCurrentGridControlItem(object currentItem) => Calculate();
+
+        /// <summary>
+        /// An edit of the cards and grids: the invoice is worked out again and the statement marked
+        /// changed, its payable balance worked out again too.
+        /// </summary>
+        public override void Recalculate() => Change(() => { });
 
         /// <summary>
         /// Works out the invoice's lines and totals from what is entered: freight (rate x quantity)
@@ -224,7 +230,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// demurrage (despatch) of the laytimes, detention (days x rate), other amounts, VAT, the
         /// reservation kept back and the payment received; the balance is what is left to pay.
         /// </summary>
-        public override void Recalculate()
+        protected internal override void Calculate()
         {
             var lines = new List<(FreightSoaInvoiceViewType Type, string Description, double Debit, double Credit, object Source)>();
             double vat = 0;
@@ -483,7 +489,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 LaytimeViewItems.Clear();
                 foreach (var laytime in invoice.Laytimes)
                     LaytimeViewItems.Add(new FreightSoaLaytimeViewItem { Laytime = laytime });
-                Recalculate();
+                Calculate();
             }
         }
 
@@ -525,7 +531,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// </summary>
         public DevExpress.XtraReports.UI.XtraReport CreateReport()
         {
-            Recalculate();
+            Calculate();
             var header = new Dictionary<string, string>
             {
                 ["Invoice"] = Invoice.InvoiceName,
