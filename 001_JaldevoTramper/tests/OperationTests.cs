@@ -64,6 +64,7 @@ namespace Jaldevo.Tramper.Tests
             Edit((LaytimeOperationVM)laytimes.CurrentLaytime, 12500, 5);
             // Qingdao, picked in the port tree: 50,000 / 10,000 = 5 days allowed; 3 used; 2 days saved x 9,000 = 18,000 despatch.
             laytimes.SelectedLaytime = laytimes.Laytimes[1];
+            Assert.Same(laytimes.Laytimes[1], laytimes.CurrentLaytime); // the laytime shown, which print reads
             Edit((LaytimeOperationVM)laytimes.SelectedLaytime, 10000, 3);
 
             laytimes.SaveToVoyageSheet();
@@ -116,14 +117,47 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(voyage.Contract.ContractId, target.Contract.SourceContractId);
 
             // The time charter window's Import lists time charters only; so do the lists that
-            // pick a contract under the other names of the two kinds (estimation sheet, invoices).
-            foreach (var (type, kind) in new[] { (ContractType.TimeCharter, ContractType.TC), (ContractType.HirePurchase, ContractType.TC), (ContractType.Voyage, ContractType.VC), (ContractType.Freight, ContractType.VC) })
+            // pick a contract under the other names of the two kinds, with the charter side they
+            // search (estimation sheet, invoices, freight statements); the hire statements name the
+            // kind by the charter type alone, and a side that no contract holds narrows nothing.
+            foreach (var (type, charter, kinds) in new (ContractType?, ContractCharterType?, ContractType[])[]
             {
-                list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = type } };
+                (ContractType.TimeCharter, null, new[] { ContractType.TC }), (ContractType.HirePurchase, ContractCharterType.Bareboat, new[] { ContractType.TC }),
+                (ContractType.Voyage, ContractCharterType.Voyage, new[] { ContractType.VC }), (ContractType.Freight, ContractCharterType.TimeCharter, new[] { ContractType.VC }),
+                (ContractType.PB, ContractCharterType.VoyageCharter, new[] { ContractType.VC }), (ContractType.Master, ContractCharterType.Owner, new[] { ContractType.VC }),
+                (null, ContractCharterType.TimeCharter, new[] { ContractType.TC }), (null, ContractCharterType.Pooling, new[] { ContractType.TC, ContractType.VC }),
+            })
+            {
+                list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = type, CharterType = charter } };
                 list.Refresh();
-                Assert.Equal(kind, Assert.Single(list.Contracts).ContractType);
+                Assert.Equal(kinds, list.Contracts.Select(row => row.ContractType).OrderBy(kind => kind == ContractType.VC));
             }
             Assert.Equal(ContractType.TC, timeCharter.Contract.Type);
+        }
+
+        [Fact]
+        public void DepartureRecordKeepsPortStayHoursAsDays()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var port = operation.SelectedOperation.Sheet.PortSection.Ports[0];
+            port.IdleDuration = 0.5;
+            port.Arrival = new DateTime(2024, 3, 1);
+
+            // As the departure window opens on Newcastle: one row for its port stay, ROB and consumption grids.
+            var departure = new VoyageDepartureRecordVM();
+            departure.Initialize(operation.SelectedOperation, 0, operation.Workbook);
+            Assert.Same(departure, Assert.Single(departure.Rows));
+            Assert.Equal(12, departure.IdleHour); // 0.5 day x 24
+
+            // Work 36 hours typed in the port stay grid, the departure set, OK: 36 / 24 = 1.5 days of work.
+            departure.WorkHour = 36;
+            port.Departure = new DateTime(2024, 3, 3);
+            Assert.True(departure.FixRecord(null).IsValid);
+            operation.Save();
+
+            var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedOperation.Sheet.PortSection.Ports[0];
+            Assert.Equal(1.5, reopened.WorkDuration.Value, 6);
+            Assert.Equal(0.5, reopened.IdleDuration.Value, 6);
         }
 
         [Fact]

@@ -92,6 +92,12 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(4.8034, rated.AttainedCii.Value, 4);
             Assert.Equal(7.2974, rated.RequiredCii.Value, 4);
             Assert.Equal(CiiRatingType.A, rated.CiiRatingType);
+
+            // Another stored vessel, with no records kept, picked and searched: its years are empty, not the first one's.
+            list.ExistsSavedVesselIdInNewVessel(new VesselData { Name = "Sea Breeze", ImoNo = "9123456", Dwt = 82000, CiiVesselType = CiiVesselType.Container });
+            tab.SetVessel(list.Items.Single(item => item.Name == "Sea Breeze").ToVesselData());
+            tab.GetData();
+            Assert.Null(tab.ReportData.Items.Single(i => i.Year == 2024).AttainedCii);
         }
 
         [Theory]

@@ -157,30 +157,41 @@ namespace Jaldevo.Tramper.ViewModel.Contract
                 : OrderField == ContractOrderField.ContractType ? r => r.Value.GetType().Name : (Func<StoredRecord<IContract>, object>)(r => r.Saved);
             var records = ServerStore.Records<IContract>(Kind).List(TreeFolder.FolderId, where: Matches, orderBy: order, descending: OrderDirection == OrderDirection.Desc);
             allContracts.Clear();
-            allContracts.AddRange(records.Select(ToItem).Where(item => ContractType == null || item.ContractType == KindOf(ContractType.Value)));
+            var kind = ContractType is ContractType type ? KindOf(type) : KindOf(ContractCharterType);
+            allContracts.AddRange(records.Select(ToItem).Where(item => kind == null || item.ContractType == kind));
         }
 
         /// <summary>
         /// The kind of contract (VC or TC) that a searched type stands for: the lists that pick a
-        /// contract name a voyage charter also Voyage, Contract or Freight, and a time charter
-        /// Charter, Hire or HirePurchase.
+        /// contract name a voyage charter also Voyage, Contract or Freight, and the freight
+        /// statements' lists PB (the related freight statement takes a voyage charter) or Master;
+        /// a time charter Charter, Hire or HirePurchase.
         /// </summary>
         private static ContractType KindOf(ContractType type) => type switch
         {
-            Types.ContractType.Voyage or Types.ContractType.Contract or Types.ContractType.Freight => Types.ContractType.VC,
+            Types.ContractType.Voyage or Types.ContractType.Contract or Types.ContractType.Freight or Types.ContractType.PB or Types.ContractType.Master => Types.ContractType.VC,
             Types.ContractType.Charter or Types.ContractType.Hire or Types.ContractType.HirePurchase => Types.ContractType.TC,
             _ => type
         };
 
         /// <summary>
-        /// Whether the contract meets every search condition: its kind, name and status, the
+        /// The kind that a searched charter type names where no contract type is searched (the hire
+        /// statements' lists: time charter for a receivable, else voyage charter); a side (owner,
+        /// charterer, pool, out), which no stored contract holds, narrows nothing.
+        /// </summary>
+        private static ContractType? KindOf(ContractCharterType? charterType) => charterType switch
+        {
+            Types.ContractCharterType.TimeCharter or Types.ContractCharterType.Time or Types.ContractCharterType.Demise or Types.ContractCharterType.Bareboat => Types.ContractType.TC,
+            Types.ContractCharterType.VoyageCharter or Types.ContractCharterType.Voyage => Types.ContractType.VC,
+            _ => null
+        };
+
+        /// <summary>
+        /// Whether the contract meets every search condition: its name and status, the
         /// account, vessel, cargo and ports among its values, and the dates in their ranges.
         /// </summary>
         private bool Matches(IContract contract)
         {
-            if (ContractCharterType.HasValue && contract.CharterType != ContractCharterType)
-                return false;
-
             if (!string.IsNullOrEmpty(ContractName) && (contract.Title ?? string.Empty).IndexOf(ContractName, StringComparison.OrdinalIgnoreCase) < 0)
                 return false;
 

@@ -135,7 +135,8 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
         public int SelectedPortKey { get => selectedPortKey; set => SetField(ref selectedPortKey, value); }
 
         /// <summary>
-        /// The laytime chosen in the port tree; its port is worked on the page it was chosen on.
+        /// The laytime chosen in the port tree, which the tab then shows (the current laytime, that
+        /// print reads); its port is worked on the page it was chosen on.
         /// </summary>
         public ILaytimeVM SelectedLaytime
         {
@@ -143,6 +144,7 @@ namespace Jaldevo.Tramper.ViewModel.Laytime
             set
             {
                 SetField(ref selectedLaytime, value);
+                CurrentLaytime = value;
                 if ((value as LaytimeOperationVM)?.Port is VoyagePortItem operationPort)
                     pageModes[operationPort] = LaytimeMode.Operation;
                 else if ((value as LaytimeEstimationVM)?.Port is VoyagePortItem estimationPort)

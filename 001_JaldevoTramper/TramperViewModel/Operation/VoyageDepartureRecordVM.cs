@@ -58,6 +58,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public ObservableCollection<PortSupplyViewItem> Supplies { get; } = new ObservableCollection<PortSupplyViewItem>();
 
         /// <summary>
+        /// The one row of the port stay, ROB and consumption grids: this record, whose idle and work
+        /// hours the port stay grid shows (the ROB and consumption columns read the port's bunkers).
+        /// </summary>
+        public IEnumerable<VoyageDepartureRecordVM> Rows => PortItem == null ? Enumerable.Empty<VoyageDepartureRecordVM>() : new[] { this };
+
+        /// <summary>
         /// The bunker types whose remaining quantity is recorded on departure.
         /// </summary>
         public IEnumerable<BunkerType> DepartureReportBunkerList => robs.Where(rob => rob.Value.HasValue).Select(rob => rob.Key).ToList();
@@ -118,6 +124,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 RobBunkers.Add(null);
             }
             PortSupplyViewItem.Load(Supplies, PortItem.Bunker, bunker => bunker.Delivery);
+            IdleHour = PortItem.IdleDuration * 24;
+            WorkHour = PortItem.WorkDuration * 24;
             OnPropertyChanged(string.Empty);
         }
 
@@ -144,13 +152,18 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// Records the departure: when it is valid, the port keeps the supplies as its deliveries.
+        /// Records the departure: when it is valid, the port keeps the supplies as its deliveries and
+        /// the idle and work hours as its idle and work days.
         /// </summary>
         public Result FixRecord(bool? isUpdated)
         {
             var result = ValidateRecord();
             if (result.IsValid)
+            {
                 PortSupplyViewItem.Store(Supplies, PortItem.Bunker, bunker => bunker.Delivery, PortIndex);
+                PortItem.IdleDuration = IdleHour / 24;
+                PortItem.WorkDuration = WorkHour / 24;
+            }
             return result;
         }
 

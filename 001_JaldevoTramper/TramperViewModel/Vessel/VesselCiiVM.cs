@@ -133,13 +133,13 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
 
         /// <summary>
         /// Takes the vessel and the CII data read with it; without CII data, the vessel's records are
-        /// read from the store.
+        /// read from the store (none kept: empty ones, not the records of a vessel loaded before).
         /// </summary>
         public void Load(VesselData vessel, VesselCiiData vesselCii, List<CiiPeriodItem> ciiPeriodItems)
         {
             Vessel = vessel;
             VesselId = vessel?.VesselId ?? 0;
-            VesselCii = vesselCii ?? (VesselId > 0 ? Store.Get(VesselId) : null) ?? VesselCii;
+            VesselCii = vesselCii ?? (VesselId > 0 ? Store.Get(VesselId) : null);
             PeriodItems = ciiPeriodItems ?? PeriodItems;
             HasChangedValue = false;
             Calculate();

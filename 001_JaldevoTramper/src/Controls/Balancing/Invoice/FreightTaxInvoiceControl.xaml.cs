@@ -92,7 +92,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
         private void VeVessel_EditValueChanged(object sender, EditValueChangedEventArgs e)
         {
             if (veVessel.IsPopupOpen)
-                veVessel.GetBindingExpression(BaseEdit.EditValueProperty).UpdateSource();
+                veVessel.GetBindingExpression(BaseEdit.EditValueProperty)?.UpdateSource();
         }
 
         private void VeVessel_VesselChanged(object sender, EditValueChangedEventArgs e)

@@ -134,7 +134,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
             if (veVessel.IsNullOrEmpty() == false)
             {
                 veVessel.GetBindingExpression(BaseEdit.EditValueProperty)
-                    .UpdateSource();
+                    ?.UpdateSource();
             }
         }
 

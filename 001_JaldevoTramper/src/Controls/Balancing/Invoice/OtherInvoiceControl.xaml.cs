@@ -69,7 +69,7 @@ public partial class OtherInvoiceControl : UserControl
             // Pushes the edit value to the bound source immediately instead of waiting for the
             // binding's normal update trigger; skipped until the editor is initialized so values
             // set while loading are not written back.
-            veVessel.GetBindingExpression(BaseEdit.EditValueProperty).UpdateSource();
+            veVessel.GetBindingExpression(BaseEdit.EditValueProperty)?.UpdateSource();
         }
     }
 

@@ -397,6 +397,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             }
 
             contractList.SearchCondition = new Jaldevo.Tramper.Types.Search.ContractSearchOption { CharterType = charterType };
+            contractList.Refresh();
             new Jaldevo.Tramper.Windows.Contract.ContractListWindow(contractList, windowPosition, false, true) { Owner = window }.Show();
         }
 
