@@ -30,6 +30,8 @@ namespace Jaldevo.Tramper.Controls.Operation
             AddLine(figures, "Demurrage", "Demurrage", "N2");
             AddLine(figures, "Despatch", "Despatch", "N2");
             AddLine(figures, "Port charges", "PortCharge", "N2");
+            AddLine(figures, "Bunker cost", "BunkerCost", "N2");
+            AddLine(figures, "Other expenses", "OtherExpense", "N2");
             AddLine(figures, "Result", "Result", "N2");
             AddLine(figures, "Result a day", "DailyResult", "N2");
             Content = new StackPanel { Children = { vesselName, figures } };
