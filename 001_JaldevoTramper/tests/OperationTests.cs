@@ -165,6 +165,7 @@ namespace Jaldevo.Tramper.Tests
         {
             int id = StartOperation();
             var list = new OperationListVM();
+            list.ReNameWorkbook(id, "HS-2406 Newcastle/Qingdao");
             list.RefreshWithDefaultOption();
             string path = list.SendWorkbook(id);
             try

@@ -318,7 +318,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             var stored = ServerStore.Records<OperationWorkbook>(Kind).Get(workbookId);
             var workbook = allWorkbooks.FirstOrDefault(w => w.Id() == workbookId);
             var path = !string.IsNullOrEmpty(stored?.FileName) ? stored.FileName
-                : Path.Combine(Path.GetTempPath(), workbook?.WorkbookName ?? workbookId.ToString());
+                : Path.Combine(Path.GetTempPath(), string.Join("_", (workbook?.WorkbookName ?? workbookId.ToString()).Split(Path.GetInvalidFileNameChars())));
             if (stored != null)
                 OperationWorkbookFile.Write(stored, path);
             return path;
