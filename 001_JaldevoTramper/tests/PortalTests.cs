@@ -13,10 +13,13 @@ using Jaldevo.Tramper.ViewModel.Cargo;
 using Jaldevo.Tramper.ViewModel.Contract;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.ViewModel.Operation;
+using Jaldevo.Tramper.ViewModel.PortDa;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using Xunit;
 using EstimationWorkbookVM = Jaldevo.Tramper.ViewModel.Estimation.WorkbookVM;
 using OperationWorkbookVM = Jaldevo.Tramper.ViewModel.Operation.WorkbookVM;
+using SaveNewVM = Jaldevo.Tramper.ViewModel.Estimation.SaveNewVM;
+using VoyageVM = Jaldevo.Tramper.ViewModel.Estimation.VoyageVM;
 
 namespace Jaldevo.Tramper.Tests
 {
@@ -172,6 +175,62 @@ namespace Jaldevo.Tramper.Tests
             account.Save();
 
             Assert.Equal(new[] { "Oldendorff" }, list.Accounts.Select(a => a.Name));
+
+            // The list's window closes: a later save no longer reaches the list.
+            list.StopFetchTimer();
+            var other = new AccountVM();
+            other.Load(null, "Pacific Basin");
+            other.Save();
+            Assert.Equal(new[] { "Oldendorff" }, list.Accounts.Select(a => a.Name));
+        }
+
+        [Fact]
+        public void WorkbookSavedAsNewIntoAFolderMadeThereIsListedAndFoundByItsVessel()
+        {
+            var workbook = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, SheetType.Voyage, "Draft") };
+            workbook.Load(WorkbookOpenType.Edit, null);
+            ((VoyageVM)workbook.ActiveSheet).UpdateVessel(new VesselData { Name = "Supra Ocean", Dwt = 58000 });
+
+            // The save-new window (SaveNewWindow.Load): a folder added, chosen, then renamed in the tree.
+            var saveNew = new SaveNewVM { FolderId = SaveNewVM.RootFolderId };
+            saveNew.LoadFoldersNew();
+            saveNew.AddFolder("Supramax");                            // FcTree_AddEvent, name typed
+            var folder = Assert.Single(saveNew.FolderPool);
+            saveNew.FolderId = folder.Id;                             // FcTree_SelectEvent
+            folder.Name = "Supramax 2024";                            // typed in the tree
+            saveNew.RenameFolder(folder.Id, folder.Name);             // FcTree_RenameEvent
+            workbook.SaveNew("Supra Santos-Qingdao", saveNew.FolderId.Value);
+
+            Assert.Equal("Supramax 2024", ServerStore.Folders(EstimationListVM.Kind).Get(folder.Id).Name);
+            var list = new EstimationListVM();
+            list.FolderTabData.SelectedFolderId = folder.Id;
+            list.RefreshWorkbook();
+            list.SearchVessel = "Supra Ocean";
+            var row = Assert.Single(list.Sheets);
+            Assert.Equal(("Supra Santos-Qingdao", "Supra Ocean"), (row.WorkbookName, row.Mv));
+            list.SearchVessel = "Ultra";
+            Assert.Empty(list.Sheets);
+
+            var reopened = new EstimationWorkbookVM { WorkbookId = workbook.WorkbookId };
+            reopened.Load(WorkbookOpenType.Edit, null);
+            Assert.Equal("Supra Ocean", ((VoyageVM)reopened.ActiveSheet).VoyageSheet.VesselSection.Name);
+        }
+
+        [Fact]
+        public void PortDaListFiltersByTheStatusSetInTheDaWindow()
+        {
+            var completed = PortDaVM.Load(null, false);
+            completed.Status = PortDaStatus.Completion;               // the DA window's status editor
+            completed.SaveData();
+            var open = PortDaVM.Load(null, false);
+            open.Status = PortDaStatus.Progress;
+            open.SaveData();
+
+            var list = new PortDaListVM();
+            list.UpdateStatus(PortDaStatus.Completion);               // the list's status choice
+            Assert.Equal(completed.Data.PortDaId, Assert.Single(list.PortDaList).Id);
+            list.UpdateStatus(PortDaStatus.Progress);
+            Assert.Equal(open.Data.PortDaId, Assert.Single(list.PortDaList).Id);
         }
 
         [Fact]

@@ -40,12 +40,15 @@ namespace Jaldevo.Tramper.ViewModel.Account
         public AccountFolderValues CurrentFolder => SelectedFolder;
 
         /// <summary>
-        /// The list reads its accounts again each time an account window saves one.
+        /// The list reads its accounts again each time an account window saves one, until its
+        /// window closes (<see cref="StopFetchTimer" />).
         /// </summary>
         public AccountListVM()
         {
-            AccountVM.AccountSaved += (sender, e) => Refresh_();
+            AccountVM.AccountSaved += AccountVM_AccountSaved;
         }
+
+        private void AccountVM_AccountSaved(object sender, EventArgs e) => Refresh_();
 
         public string AccountName { get; private set; }
 
@@ -120,9 +123,11 @@ namespace Jaldevo.Tramper.ViewModel.Account
             Refresh_();
         }
 
-        public void StopFetchTimer()
-        {
-        }
+        /// <summary>
+        /// The list's window has closed: the list no longer reads its accounts again when an
+        /// account is saved, so that nothing keeps it.
+        /// </summary>
+        public void StopFetchTimer() => AccountVM.AccountSaved -= AccountVM_AccountSaved;
 
         /// <summary>
         /// The row of a stored account.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.App.Data;
 
@@ -61,6 +62,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public Dictionary<int, Folder> AllFolders { get; } = new Dictionary<int, Folder>();
 
         /// <summary>
+        /// The folders the window's folder tree shows (all but the top).
+        /// </summary>
+        public ObservableCollection<Folder> FolderPool { get; } = new ObservableCollection<Folder>();
+
+        /// <summary>
         /// Reads the workbook folders of the store again; the user may save in each of them.
         /// </summary>
         public void RefreshFolders()
@@ -69,6 +75,27 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             AllFolders[RootFolderId] = new Folder { Id = RootFolderId, Permission = FolderPermission.CreateInsideFolder | FolderPermission.Edit, Flags = (int)(FolderPermission.CreateInsideFolder | FolderPermission.Edit) };
             foreach (var folder in FolderStore.List())
                 AllFolders[folder.Id] = new Folder { Id = folder.Id, Name = folder.Name, Permission = FolderPermission.CreateInsideFolder | FolderPermission.Edit, Flags = (int)(FolderPermission.CreateInsideFolder | FolderPermission.Edit) };
+            FolderPool.Clear();
+            foreach (var folder in AllFolders.Values.Where(folder => folder.Id != RootFolderId))
+                FolderPool.Add(folder);
+        }
+
+        /// <summary>
+        /// Makes a folder of the name in the store, inside the chosen folder (at the top for the top).
+        /// </summary>
+        public void AddFolder(string name)
+        {
+            FolderStore.Create(name, FolderId == RootFolderId ? null : FolderId);
+            RefreshFolders();
+        }
+
+        /// <summary>
+        /// Keeps the name the folder was given in the store.
+        /// </summary>
+        public void RenameFolder(int folderId, string name)
+        {
+            FolderStore.Rename(folderId, name);
+            RefreshFolders();
         }
     }
 }

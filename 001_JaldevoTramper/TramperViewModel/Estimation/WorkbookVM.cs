@@ -278,9 +278,23 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 SetSheetIdentity(sheetVM, nextSheetId++, sheetVM.Name);
             Workbook.Sheets = SheetVMs.Where(sheetVM => sheetVM.Sheet != null)
                 .Select(sheetVM => new SheetInfo { Id = sheetVM.SheetId, Name = sheetVM.Name, Sheet = sheetVM.Sheet }).ToList();
+            // The workbook's vessel, which the estimation list shows and searches: the vessel of
+            // its first sheet that has one.
+            Workbook.Vessel = Workbook.Sheets.Select(info => SheetVessel(info.Sheet)).FirstOrDefault(vessel => !string.IsNullOrEmpty(vessel?.Name));
             WorkbookId = Store.Save(Workbook, WorkbookId, FolderId);
             OnSaved();
         }
+
+        /// <summary>
+        /// The vessel section of an estimation sheet; null for a sheet of another kind.
+        /// </summary>
+        private static VesselData SheetVessel(ISheet sheet) => sheet switch
+        {
+            Types.Voyage.VoyageSheet voyage => voyage.VesselSection,
+            Types.TimeCharter.TimeCharterSheet timeCharter => timeCharter.VesselSection,
+            Types.CargoRelet.CargoReletSheet cargoRelet => cargoRelet.Vessel,
+            _ => null,
+        };
 
         /// <summary>
         /// Writes the workbook's sheets to the workbook file at the path, which becomes its file.

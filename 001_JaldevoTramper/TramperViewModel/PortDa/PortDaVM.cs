@@ -52,6 +52,13 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
         /// </summary>
         public System.Array PortRotationTypes { get; } = System.Enum.GetValues(typeof(PortRotationType));
 
+        /// <summary>
+        /// The statuses a DA can be at (its status editor's choices), and the DA's status.
+        /// </summary>
+        public System.Array PortDaStatuses { get; } = System.Enum.GetValues(typeof(PortDaStatus));
+
+        public PortDaStatus? Status { get => (PortDaStatus?)Data.Status; set => Data.Status = (int?)value; }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public PortDaData Data { get; }

@@ -1,11 +1,13 @@
 using Jaldevo.App.Windows;
-using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
     internal static class InstanceHolder040
     {
+        /// <summary>
+        /// The save-new window with the workbook folders read, as <see cref="SaveNewWindow.Load" /> builds it.
+        /// </summary>
         internal static SaveNewWindow Create(string workbookName, int? folderId, WindowPosition windowPosition) =>
-            new SaveNewWindow(new SaveNewVM(), workbookName, folderId, windowPosition);
+            SaveNewWindow.Load(workbookName, folderId, windowPosition);
     }
 }

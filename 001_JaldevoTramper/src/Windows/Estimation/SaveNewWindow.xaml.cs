@@ -65,6 +65,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // DataContext is assigned after InitializeComponent, so this view model replaces any
             // context the XAML may set.
             DataContext = vm;
+            fcTree.CurrentFoldertPool = vm.FolderPool;
             FolderId = folderId;
         }
 
