@@ -139,8 +139,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
         public void VesselIdChanged(int? vesselId)
         {
             data.VesselId = vesselId;
-            if (vesselId == null)
-                data.Vessel = null;
+            data.Vessel = vesselId is int id ? ViewModel.Vessel.VesselListVM.ReadStoredVessel(id) : null;
             Changed(nameof(OperationExpenseData.Vessel));
         }
 
