@@ -200,5 +200,23 @@ namespace Jaldevo.Tramper.Tests
             // Profit (12,000 - 10,000) x 30 - 50 x 600 = 30,000.
             Assert.Equal(30000, sheet.Summary.Profit.Value);
         }
+
+        [Fact]
+        public void TimeCharterCpGridDurationAndHireCellsWorkTheProfitOut()
+        {
+            var workbookVM = NewWorkbook(SheetType.TimeCharter, "TC grid");
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var sheet = timeCharterVM.Estimation;
+            // The head CP grid's duration editor (SeDuration_EditValueChanged): 45 days.
+            timeCharterVM.MakeSumItem(CharterPartyType.HeadCp, 45);
+            // Each CP grid's daily hire cell (field Hire.DailyHire), then its CellValueChanged.
+            sheet.HeadCp.Hire.DailyHire = 9500;
+            timeCharterVM.ModifyCpInfo();
+            sheet.SubCp.Hire.DailyHire = 11000;
+            timeCharterVM.ModifyCpInfo();
+
+            // Revenue 11,000 x 45 = 495,000; expense 9,500 x 45 = 427,500; profit 67,500.
+            Assert.Equal(67500, sheet.Summary.Profit.Value);
+        }
     }
 }

@@ -360,7 +360,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Gives the charter party the account chosen; the one it held before is kept by the editor.
+        /// Gives the charter party the account chosen, with its name from the store (which the
+        /// section's account cell shows); the one it held before is kept by the editor.
         /// </summary>
         public void SetAccount(CharterPartyType cpType, int? accountId, int? backupAccountId)
         {
@@ -368,8 +369,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (cp == null)
                 return;
             cp.AccountInfo.ChangeId(accountId);
-            if (accountId == null)
-                cp.AccountInfo.ChangeName(null);
+            cp.AccountInfo.ChangeName(accountId is int id ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Get(id)?.Name : null);
+            cp.Account = cp.AccountInfo.Name;
             OnSheetChanged();
         }
 
@@ -386,6 +387,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 {
                     cp.AccountInfo.ChangeId(accountId);
                     cp.AccountInfo.ChangeName(accountName);
+                    cp.Account = accountName;
                 }
             }
             OnSheetChanged();
@@ -396,6 +398,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public bool AccountDuplicated(string accountName) =>
             new[] { Estimation.HeadCp, Estimation.SubCp }.Any(cp => cp?.AccountInfo.Name == accountName);
+
+        /// <summary>
+        /// A value of the charter party edited in its section's grids (hire, address commission,
+        /// a period): the sheet's result is worked out again, as after any other edit of the sheet.
+        /// </summary>
+        public void ModifyCpInfo() => OnSheetChanged();
 
         /// <summary>
         /// The duration entered as the charter party's total.

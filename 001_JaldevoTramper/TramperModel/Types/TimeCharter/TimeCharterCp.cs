@@ -108,6 +108,11 @@ public class TimeCharterCp
 	public TimeCharterCp CharterPartyMultiDuration => this;
 
 	/// <summary>
+	/// The rows of the charter party section's base grid: the charter party itself, its one row.
+	/// </summary>
+	public TimeCharterCp[] BaseItems => new[] { this };
+
+	/// <summary>
 	/// Whether the periods are fixed by their dates or by their durations.
 	/// </summary>
 	public MultiDurationType DurationType => FixingInformation.FixType == TimeCharterCpFixType.ByDate ? MultiDurationType.DateTimeFix : MultiDurationType.Duration;

@@ -21,5 +21,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// True while the key last pressed asks the grid to search rather than move.
         /// </summary>
         private bool SearchEventArgs;
+
+        /// <summary>
+        /// A port cell edited (or a port picked): as a cargo cell does, the sheet's result is worked
+        /// out again and the workbook has changes to save.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, DevExpress.Xpf.Grid.CellValueChangedEventArgs e) => ViewModel?.ModifyCargoInfo();
     }
 }

@@ -25,6 +25,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
         }
 
         /// <summary>
+        /// A charter party cell edited (hire, address commission, a period): as a cargo cell does,
+        /// the sheet's result is worked out again.
+        /// </summary>
+        private void TableView_CellValueChanged(object sender, CellValueChangedEventArgs e) => SheetVM?.ModifyCpInfo();
+
+        /// <summary>
         /// A period that ends before the periods start is shown as a warning.
         /// </summary>
         private void ChangeMultiGridCellForeground(CustomCellAppearanceEventArgs e)
