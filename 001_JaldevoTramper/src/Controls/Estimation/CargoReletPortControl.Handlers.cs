@@ -27,5 +27,16 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// out again and the workbook has changes to save.
         /// </summary>
         private void TvTableView_CellValueChanged(object sender, DevExpress.Xpf.Grid.CellValueChangedEventArgs e) => ViewModel?.ModifyCargoInfo();
+
+        /// <summary>
+        /// The focused port row is the port that the port windows and options act on (the view
+        /// model's SelectedPortIndex).
+        /// </summary>
+        private void TvTableView_FocusedRowHandleChanged(object sender, DevExpress.Xpf.Grid.FocusedRowHandleChangedEventArgs e)
+        {
+            int index = gcGridControl.GetListIndexByRowHandle(tvTableView.FocusedRowHandle);
+            if (ViewModel != null && index >= 0)
+                ViewModel.SelectedPortIndex = index;
+        }
     }
 }

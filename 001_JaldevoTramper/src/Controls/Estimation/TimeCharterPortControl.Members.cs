@@ -115,10 +115,18 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 ViewModel.FocusedPort = gcGridControl.CurrentItem;
         }
 
+        /// <summary>
+        /// The focused row is also the port that the port windows and options act on (the view
+        /// model's SelectedPortIndex).
+        /// </summary>
         private void TableViewForPort_OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            if (ViewModel != null)
-                ViewModel.FocusedPort = gcGridControl.CurrentItem;
+            if (ViewModel == null)
+                return;
+            ViewModel.FocusedPort = gcGridControl.CurrentItem;
+            int index = gcGridControl.GetListIndexByRowHandle(gcGridControl.View.FocusedRowHandle);
+            if (index >= 0)
+                ViewModel.SelectedPortIndex = index;
         }
 
         /// <summary>
