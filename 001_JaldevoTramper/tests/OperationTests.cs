@@ -189,6 +189,32 @@ namespace Jaldevo.Tramper.Tests
             }
         }
 
+        /// <summary>
+        /// Port cells typed in the operation voyage sheet's port grid (its columns' fields): the
+        /// port control's cell edit tells the voyage control, which raises the sheet's update
+        /// (VoyageControl.Section_ValueChanged), and the workbook works the sheet's result out again.
+        /// </summary>
+        [Fact]
+        public void PortCellEditWorksTheOperationSheetResultOut()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+            Assert.True(voyage.PortalDisp); // the grid's cells take input in a sheet opened for editing
+            var ports = voyage.Sheet.PortSection.Ports;
+            (ports[0].Distance, ports[0].Speed, ports[0].IdleDuration, ports[0].WorkDuration, ports[0].PortChargeLumpSum) = (3120, 13, 1, 3, 60000);
+            (ports[1].Distance, ports[1].Speed, ports[1].WorkDuration) = (2880, 12, 4);
+
+            voyage.RaiseSheetUpdated();
+
+            // By hand: sea days 3,120 / (13 x 24) = 10 and 2,880 / (12 x 24) = 10, so 20; port days
+            // 1 + 3 + 4 = 8; 28 days in all; port charges 60,000.
+            var result = voyage.Sheet.VoyageResultSection.ResultPlus;
+            Assert.Equal(20, result.SeaDays, 6);
+            Assert.Equal(28, result.TotalDays, 6);
+            Assert.Equal(60000, result.PortCharge);
+            Assert.True(operation.IsModified);
+        }
+
         [Fact]
         public void ImportIntoSubFolderFindsTheFolder()
         {

@@ -244,9 +244,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public double? DefaultLinerTermRatio { get; set; }
 
         /// <summary>
-        /// Whether the sheet is shown for editing in the portal.
+        /// Whether the sheet is shown for editing: the port grid's cells take input only while the
+        /// sheet is not read-only (as the cargo relet port grid's IsEditable).
         /// </summary>
-        public bool PortalDisp { get; set; }
+        public bool PortalDisp => IsEditable;
 
         /// <summary>
         /// The speeds of the port rows as they were before the last change, by row.
