@@ -1,6 +1,8 @@
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Cii;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.ViewModel.Statistics;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using Jaldevo.Types;
@@ -98,6 +100,40 @@ namespace Jaldevo.Tramper.Tests
             tab.SetVessel(list.Items.Single(item => item.Name == "Sea Breeze").ToVesselData());
             tab.GetData();
             Assert.Null(tab.ReportData.Items.Single(i => i.Year == 2024).AttainedCii);
+        }
+
+        /// <summary>
+        /// Speeds and consumptions typed in the vessel dialog's grids (the rows the detail control
+        /// gives them: the speed row and the first main and sub engine rows of the first tab's
+        /// speed type, by the columns' fields), saved through the dialog's save callback, and the
+        /// vessel picked into an estimation voyage.
+        /// </summary>
+        [Fact]
+        public void SpeedsAndConsumptionsEnteredInTheDialogGiveTheEstimationItsBunkers()
+        {
+            var vessel = new VesselData { Name = "Ocean Pearl", ImoNo = "9876543", Dwt = 82000 };
+            var speed = vessel.VesselSpeeds.GetSpeedData(default(SpeedType));
+            (speed.Ballast, speed.Laden) = (13, 12);
+            var consumption = vessel.GetConsumption(default(SpeedType));
+            var main = consumption.VesselMainConsumption1;
+            (main.BunkerType, main.Ballast, main.Laden, main.Idle, main.Work) = (BunkerType.VLSFO, 24, 28, 3, 5);
+            var sub = consumption.VesselSubConsumption1;
+            (sub.BunkerType, sub.Sea, sub.Idle, sub.Work) = (BunkerType.MGO, 1.5, 1.5, 2.5);
+            var list = new VesselListVM();
+            list.Refresh();
+            list.ExistsSavedVesselIdInNewVessel(vessel);
+
+            var workbook = new WorkbookVM { WorkbookId = WorkbookVM.CreateNew(null, SheetType.Voyage, "Ocean Pearl") };
+            workbook.Load(WorkbookOpenType.Edit, null);
+            var voyage = (VoyageVM)workbook.ActiveSheet;
+            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 3120 });
+            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 2880, Laden = true, IdleDuration = 1, WorkDuration = 2 });
+            voyage.UpdateVessel(list.ReadVesselData(list.Items.Single().Id));
+
+            // By hand: 3,120 / (13 x 24) = 10 days in ballast, 2,880 / (12 x 24) = 10 days laden.
+            // VLSFO 10 x 24 + 10 x 28 + 1 x 3 + 2 x 5 = 533 t; MGO 20 x 1.5 + 1 x 1.5 + 2 x 2.5 = 36.5 t.
+            Assert.Equal(533, voyage.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).Quantity.Value, 6);
+            Assert.Equal(36.5, voyage.BunkerExpenses.Single(row => row.BunkerType == BunkerType.MGO).Quantity.Value, 6);
         }
 
         [Theory]

@@ -19,9 +19,12 @@ namespace Jaldevo.Tramper.Types
 
         public double WorkSpeed { get; set; }
 
-        public double Ballast => BallastSpeed;
+        /// <summary>
+        /// The ballast and laden speeds under the names the vessel dialog's speed grid edits them by.
+        /// </summary>
+        public double Ballast { get => BallastSpeed; set => BallastSpeed = value; }
 
-        public double Laden => LadenSpeed;
+        public double Laden { get => LadenSpeed; set => LadenSpeed = value; }
 
         public VesselSpeedItem Copy() => (VesselSpeedItem)MemberwiseClone();
     }

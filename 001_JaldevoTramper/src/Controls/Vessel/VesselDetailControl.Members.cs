@@ -26,5 +26,18 @@ namespace Jaldevo.Tramper.Controls.Vessel
         {
             teImoNo.Focus();
         }
+
+        /// <summary>
+        /// Gives the speed and consumption grids the rows of the vessel at the speed type of the
+        /// selected tab: its one speed row, and the two rows (the second takes the first's values)
+        /// of its main and of its sub engines, which the grids edit in place.
+        /// </summary>
+        private void ShowSpeedConsumption(Jaldevo.Types.SpeedType speedType)
+        {
+            var consumption = Vessel.GetConsumption(speedType);
+            gVesselSpeed.ItemsSource = new[] { Vessel.VesselSpeeds.GetSpeedData(speedType) };
+            gVesselMain.ItemsSource = new[] { consumption.VesselMainConsumption1, consumption.VesselMainConsumption2 };
+            gVesselSub.ItemsSource = new[] { consumption.VesselSubConsumption1, consumption.VesselSubConsumption2 };
+        }
     }
 }

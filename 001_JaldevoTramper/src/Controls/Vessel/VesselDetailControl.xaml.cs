@@ -118,6 +118,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
         private void UcControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             InitializeGearDesc();
+            ShowSpeedConsumption((SpeedType)tcSpeedConsumption.SelectedIndex);
         }
 
         private void InitializeGearDesc()
@@ -604,6 +605,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
         private void TcSpeedConsumption_SelectionChanged(object sender, TabControlSelectionChangedEventArgs e)
         {
             var speedType = (SpeedType)e.NewSelectedIndex;
+            ShowSpeedConsumption(speedType);
 
             // The base profile is the source of in-port defaults and is never filled from itself,
             // so selecting it copies nothing.
