@@ -56,6 +56,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         {
             VoyageItem.Voyage = (VoyageSheet)sheet;
             Status.Loaded = true;
+            OldSpeedTable.Clear();
+            KeepOldSpeeds();
         }
 
         public SheetStatus Status { get; } = new SheetStatus();
@@ -261,7 +263,26 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// Tells the listeners of <see cref="SheetUpdated" /> that the sheet's data has changed.
         /// </summary>
-        public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+        public void RaiseSheetUpdated()
+        {
+            KeepOldSpeeds();
+            SheetUpdated?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Gives <see cref="OldSpeedTable" /> a row for each port row: the speeds as the sheet was
+        /// opened, and a port added since then takes its speed as it is when added.
+        /// </summary>
+        private void KeepOldSpeeds()
+        {
+            var ports = Sheet?.PortSection.Ports;
+            if (ports == null)
+                return;
+            if (OldSpeedTable.Count > ports.Count)
+                OldSpeedTable.RemoveRange(ports.Count, OldSpeedTable.Count - ports.Count);
+            for (int i = OldSpeedTable.Count; i < ports.Count; i++)
+                OldSpeedTable.Add(ports[i].Speed);
+        }
 
         /// <summary>
         /// Whether a port call without a port stands before one that has a port.
