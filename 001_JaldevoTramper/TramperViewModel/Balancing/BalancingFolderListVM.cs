@@ -88,11 +88,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             foreach (var folder in BalancingRecords.FolderList())
                 Folders.Add(folder);
 
-            // The column chosen (the row's member of that name), else the last updated first.
-            var key = typeof(BalancingItem).GetProperty(OrderField.ToString()) ?? typeof(BalancingItem).GetProperty(nameof(BalancingItem.Updated));
-            var rows = BalancingRecords.List(FolderControl.SelectedReferenceId)
-                .Where(item => BalancingStatus == null || item.Status == BalancingStatus);
-            rows = OrderDirection == OrderDirection.Asc ? rows.OrderBy(item => key.GetValue(item)) : rows.OrderByDescending(item => key.GetValue(item));
+            // The column chosen, else the last updated first.
+            var rows = BalancingRecords.Order(BalancingRecords.List(FolderControl.SelectedReferenceId)
+                .Where(item => BalancingStatus == null || item.Status == BalancingStatus), OrderField, OrderDirection != OrderDirection.Asc);
             Balances.Clear();
             foreach (var item in rows.Take(PageSize * pageCount))
                 Balances.Add(item);

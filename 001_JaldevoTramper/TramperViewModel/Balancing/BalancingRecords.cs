@@ -54,6 +54,16 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
             return items;
         }
 
+        /// <summary>
+        /// The rows in the order of the column chosen (the row's member of that name), else by their
+        /// last update.
+        /// </summary>
+        public static IEnumerable<BalancingItem> Order(IEnumerable<BalancingItem> rows, Types.Search.BalancingOrderField field, bool descending)
+        {
+            var key = typeof(BalancingItem).GetProperty(field.ToString()) ?? typeof(BalancingItem).GetProperty(nameof(BalancingItem.Updated));
+            return descending ? rows.OrderByDescending(item => key.GetValue(item)) : rows.OrderBy(item => key.GetValue(item));
+        }
+
         public static bool Delete(BalancingType type, int id)
         {
             switch (type)

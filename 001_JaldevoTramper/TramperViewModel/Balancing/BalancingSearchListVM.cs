@@ -58,10 +58,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         /// </summary>
         public void Search()
         {
-            // The column chosen (the row's member of that name), else the last updated.
-            var key = typeof(Types.Balancing.BalancingItem).GetProperty(OrderField.ToString()) ?? typeof(Types.Balancing.BalancingItem).GetProperty(nameof(Types.Balancing.BalancingItem.Updated));
-            var rows = BalancingRecords.List().Where(Matches);
-            rows = OrderDirection == OrderDirection.Desc ? rows.OrderByDescending(item => key.GetValue(item)) : rows.OrderBy(item => key.GetValue(item));
+            var rows = BalancingRecords.Order(BalancingRecords.List().Where(Matches), OrderField, OrderDirection == OrderDirection.Desc);
             Balances.Clear();
             foreach (var item in rows)
                 Balances.Add(item);
