@@ -19,6 +19,12 @@ namespace Jaldevo.Tramper.ViewModel.Account
         /// </summary>
         public const string Kind = "Account";
 
+        /// <summary>
+        /// The name of the stored account of the id; null for none or an account the store does not hold.
+        /// </summary>
+        public static string ReadAccountName(int? accountId) =>
+            accountId is int id ? ServerStore.Records<AccountData>(Kind).Get(id)?.Name : null;
+
         private readonly List<AccountItem> allAccounts = new List<AccountItem>();
         private int fetchCount = 100;
         private int pageNumber = 1;

@@ -102,7 +102,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 return;
             var cp = Sheet.CargoSection.Cargos[listIndex].GetCp(cpType);
             cp.AccountId = account as int?;
-            cp.Account = cp.AccountId is int id ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Get(id)?.Name : null;
+            cp.Account = ViewModel.Account.AccountListVM.ReadAccountName(cp.AccountId);
             OnPropertyChanged(nameof(Sheet));
         }
 

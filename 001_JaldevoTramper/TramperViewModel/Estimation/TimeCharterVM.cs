@@ -369,7 +369,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (cp == null)
                 return;
             cp.AccountInfo.ChangeId(accountId);
-            cp.AccountInfo.ChangeName(accountId is int id ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Get(id)?.Name : null);
+            cp.AccountInfo.ChangeName(ViewModel.Account.AccountListVM.ReadAccountName(accountId));
             cp.Account = cp.AccountInfo.Name;
             OnSheetChanged();
         }

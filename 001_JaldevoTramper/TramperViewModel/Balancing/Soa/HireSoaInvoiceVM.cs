@@ -600,14 +600,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             null => null,
             SoaAccount soaAccount => soaAccount,
-            int id => new SoaAccount { AccountId = id, Id = id, AccountName = ReadAccountName(id), Name = ReadAccountName(id) },
-            Types.Account.AccountInfo info => new SoaAccount { AccountId = info.AccountId, Id = info.AccountId, AccountName = info.Name, Name = info.Name },
-            Types.Account.AccountData data => new SoaAccount { AccountId = data.Id, Id = data.Id, AccountName = data.Name, Name = data.Name },
-            _ => new SoaAccount { AccountName = account?.ToString(), Name = account?.ToString() },
+            int id => ToSoaAccount(id, ViewModel.Account.AccountListVM.ReadAccountName(id)),
+            Types.Account.AccountInfo info => ToSoaAccount(info.AccountId, info.Name),
+            Types.Account.AccountData data => ToSoaAccount(data.Id, data.Name),
+            _ => ToSoaAccount(null, account.ToString()),
         };
 
-        private static string ReadAccountName(int accountId) =>
-            Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Get(accountId)?.Name;
+        private static SoaAccount ToSoaAccount(int? id, string name) => new SoaAccount { AccountId = id, Id = id, AccountName = name, Name = name };
 
         /// <summary>
         /// Gives the brokerage lines whose account is among <paramref name="duplicatedAccountIds" /> the chosen account.
