@@ -325,9 +325,13 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// <summary>
         /// The vessel of the id from the store, or null.
         /// </summary>
-        public static VesselData ReadStoredVessel(int vesselId)
+        public static VesselData ReadStoredVessel(int vesselId) => WithId(Store.Get(vesselId), vesselId);
+
+        /// <summary>
+        /// The stored vessel with the id it is kept under.
+        /// </summary>
+        private static VesselData WithId(VesselData vessel, int vesselId)
         {
-            var vessel = Store.Get(vesselId);
             if (vessel != null)
                 vessel.VesselId = vessel.Id = vesselId;
             return vessel;
@@ -341,7 +345,7 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         /// <summary>
         /// All stored vessels, each with its id.
         /// </summary>
-        public static List<VesselData> ReadStoredVessels() => Store.List().Select(r => ReadStoredVessel(r.Id)).ToList();
+        public static List<VesselData> ReadStoredVessels() => Store.List().Select(r => WithId(r.Value, r.Id)).ToList();
 
         /// <summary>
         /// How a vessel file (export and import) writes the vessel: its JSON.

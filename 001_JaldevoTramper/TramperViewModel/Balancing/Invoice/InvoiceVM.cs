@@ -435,12 +435,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// </summary>
         public void UpdateVessel(string vesselCode)
         {
-            var stored = string.IsNullOrEmpty(vesselCode) ? null : Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("VesselData")
-                .List(where: vessel => vessel.VesselCode == vesselCode || vessel.Name == vesselCode).FirstOrDefault();
+            var stored = string.IsNullOrEmpty(vesselCode) ? null : ViewModel.Vessel.VesselListVM.ReadStoredVessels()
+                .FirstOrDefault(vessel => vessel.VesselCode == vesselCode || vessel.Name == vesselCode);
             if (stored == null)
                 VesselName = vesselCode;
             else
-                Vessel = new VesselData { Id = stored.Id, VesselId = stored.Id, Name = stored.Value.Name };
+                Vessel = new VesselData { Id = stored.Id, VesselId = stored.Id, Name = stored.Name };
         }
 
         public OperationWorkbookInfo OperationWorkbook

@@ -98,7 +98,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ApplyVesselId(int? vesselId) => Change(() =>
         {
             Soa.VesselId = vesselId;
-            var vessel = vesselId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("VesselData").Get(vesselId.Value) : null;
+            var vessel = vesselId.HasValue ? ViewModel.Vessel.VesselListVM.ReadStoredVessel(vesselId.Value) : null;
             if (vessel != null)
                 Soa.Vessel = new VesselItem { Id = vesselId.Value, Name = vessel.Name };
         });

@@ -647,7 +647,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void ChangeVessel(int? vesselId) => Change(() =>
         {
             Invoice.VesselId = vesselId;
-            Invoice.Vessel = (vesselId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>("VesselData").Get(vesselId.Value) : null)
+            Invoice.Vessel = (vesselId.HasValue ? ViewModel.Vessel.VesselListVM.ReadStoredVessel(vesselId.Value) : null)
                 ?? new VesselData { Id = vesselId ?? 0 };
         });
 

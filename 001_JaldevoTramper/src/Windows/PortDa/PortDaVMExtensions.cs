@@ -12,7 +12,7 @@ namespace Jaldevo.Tramper.Windows.PortDa
         /// </summary>
         public static ReadVesselResponse RequestReadVessel(this PortDaVM viewModel, int vesselId)
         {
-            var stored = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(nameof(VesselData)).Get(vesselId);
+            var stored = Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.ReadStoredVessel(vesselId);
             return new ReadVesselResponse { Vessel = stored ?? viewModel.GetVesselData() ?? new VesselData { VesselId = vesselId } };
         }
     }
