@@ -39,7 +39,7 @@ namespace Jaldevo.Tramper.Tests
             var list = new EstimationListVM();
             list.FolderTabData.SelectedFolderId = from;   // FcTree_SelectEvent
             list.RefreshWorkbook();
-            var dragged = list.Sheets.Select(sheet => sheet.GetEstimationId()).Distinct().ToList();
+            var dragged = list.FolderTabData.SheetList.Select(sheet => sheet.GetEstimationId()).Distinct().ToList();
 
             list.DropFolderId = to;                       // FolderControl's drop
             var copyId = list.CopyWorkbook(dragged).Single().Item2.Data;   // Ctrl held
@@ -50,7 +50,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(to, store.Find(id).FolderId);
             Assert.Equal(to, store.Find(copyId).FolderId);
             Assert.Equal("PMX Newcastle-Qingdao", store.Get(copyId).Title);
-            Assert.Empty(list.Sheets);                    // the list still shows the folder left
+            Assert.Empty(list.FolderTabData.SheetList);   // the list still shows the folder left
         }
 
         [Fact]
@@ -185,10 +185,11 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
-        public void WorkbookSavedAsNewIntoAFolderMadeThereIsListedAndFoundByItsVessel()
+        public void WorkbooksSavedIntoTwoFoldersAreListedByFolderAndFoundAcrossFoldersByTheSearch()
         {
             var workbook = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, SheetType.Voyage, "Draft") };
             workbook.Load(WorkbookOpenType.Edit, null);
+            ((VoyageVM)workbook.ActiveSheet).Cargoes.Add(new VoyageCargoItem { Cargo = "Soybeans" });
             ((VoyageVM)workbook.ActiveSheet).UpdateVessel(new VesselData { Name = "Supra Ocean", Dwt = 58000 });
 
             // The save-new window (SaveNewWindow.Load): a folder added, chosen, then renamed in the tree.
@@ -200,21 +201,40 @@ namespace Jaldevo.Tramper.Tests
             folder.Name = "Supramax 2024";                            // typed in the tree
             saveNew.RenameFolder(folder.Id, folder.Name);             // FcTree_RenameEvent
             workbook.SaveNew("Supra Santos-Qingdao", saveNew.FolderId.Value);
+            // Another folder's workbook, with another cargo and vessel.
+            var panamax = ServerStore.Folders(EstimationListVM.Kind).Create("Panamax").Id;
+            var other = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(panamax, SheetType.Voyage, "PMX Newcastle-Qingdao") };
+            other.Load(WorkbookOpenType.Edit, null);
+            ((VoyageVM)other.ActiveSheet).Cargoes.Add(new VoyageCargoItem { Cargo = "Coal" });
+            ((VoyageVM)other.ActiveSheet).UpdateVessel(new VesselData { Name = "Kamsar Star", Dwt = 82000 });
+            other.Save();
 
             Assert.Equal("Supramax 2024", ServerStore.Folders(EstimationListVM.Kind).Get(folder.Id).Name);
             var list = new EstimationListVM();
-            list.FolderTabData.SelectedFolderId = folder.Id;
+            list.FolderTabData.SelectedFolderId = folder.Id;          // FcTree_SelectEvent
             list.RefreshWorkbook();
-            list.SearchVessel = "Supra Ocean";
+            list.SearchCargo = "Coal";                                // the search tab's TeCargo_LostFocus
+            // The search looks in every folder; the folder tab keeps to its folder, unsearched.
+            Assert.Equal(new[] { "PMX Newcastle-Qingdao" }, Names(list.Sheets));
+            Assert.Equal(new[] { "Supra Santos-Qingdao" }, Names(list.FolderTabData.SheetList));
+            list.SearchFolderId = folder.Id;                          // CbeFolder_SelectedFolderIdChanged
+            Assert.Empty(list.Sheets);
+            list.SearchFolderId = panamax;
+            Assert.Equal(new[] { "PMX Newcastle-Qingdao" }, Names(list.Sheets));
+
+            // Clear: every workbook again, the draft CreateNew stored outside a folder among them.
+            list.RefreshWorkbook(SearchTabData.CreateDefault());      // BtnClear_Click
+            Assert.Equal(new[] { "Draft", "PMX Newcastle-Qingdao", "Supra Santos-Qingdao" }, Names(list.Sheets));
+            list.SearchVessel = "Supra Ocean";                        // TeVessel_LostFocus
             var row = Assert.Single(list.Sheets);
             Assert.Equal(("Supra Santos-Qingdao", "Supra Ocean"), (row.WorkbookName, row.Mv));
-            list.SearchVessel = "Ultra";
-            Assert.Empty(list.Sheets);
 
             var reopened = new EstimationWorkbookVM { WorkbookId = workbook.WorkbookId };
             reopened.Load(WorkbookOpenType.Edit, null);
             Assert.Equal("Supra Ocean", ((VoyageVM)reopened.ActiveSheet).VoyageSheet.VesselSection.Name);
         }
+
+        private static IEnumerable<string> Names(IEnumerable<EstimationSheetItem> rows) => rows.Select(row => row.WorkbookName).OrderBy(name => name).ToList();
 
         [Fact]
         public void PortDaListFiltersByTheStatusSetInTheDaWindow()

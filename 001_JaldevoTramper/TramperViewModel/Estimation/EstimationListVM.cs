@@ -22,6 +22,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public const string Kind = nameof(Workbook);
 
         private readonly List<EstimationSheetItem> allSheets = new List<EstimationSheetItem>();
+        private readonly List<EstimationSheetItem> folderSheets = new List<EstimationSheetItem>();
         private int pageNumber = 1;
         private int fetchCount = 100;
         private bool isBusy;
@@ -57,6 +58,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void ResetEstimationList()
         {
             allSheets.Clear();
+            folderSheets.Clear();
             Fill();
         }
 
@@ -100,17 +102,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Reads the folders and the workbooks of the selected folder (all, where none is
-        /// selected) that meet the search conditions.
+        /// Reads the folders, the workbooks of the folder tab's selected folder (all, where none
+        /// is selected) and, for the search tab, the workbooks of the search's folder (all, where
+        /// none is chosen) that meet the search conditions; both keep to the contract the list's
+        /// host relates it to.
         /// </summary>
         private void Load()
         {
             LoadFolders();
-            var folderId = FolderTabData.SelectedFolderId ?? SearchFolderId;
-            var records = ServerStore.Records<Workbook>(Kind).List(folderId, where: Matches);
             allSheets.Clear();
-            allSheets.AddRange(records.SelectMany(r => ToSheetItems(r).Select(i => i.Describe(r))).Where(item => !SearchSheetType.HasValue || item.SheetType == SearchSheetType));
+            allSheets.AddRange(Rows(SearchFolderId, Matches).Where(item => !SearchSheetType.HasValue || item.SheetType == SearchSheetType));
+            folderSheets.Clear();
+            folderSheets.AddRange(Rows(FolderTabData.SelectedFolderId, IsRelated));
         }
+
+        private static IEnumerable<EstimationSheetItem> Rows(int? folderId, Func<Workbook, bool> where) =>
+            ServerStore.Records<Workbook>(Kind).List(folderId, where: where).SelectMany(r => ToSheetItems(r).Select(i => i.Describe(r)));
 
         private void LoadFolders()
         {
@@ -133,16 +140,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
             return Holds(workbook.Vessel, SearchVessel) && Holds(workbook, SearchVoyage) && Holds(workbook, SearchAccount)
                 && Holds(workbook, SearchCargo) && Holds(workbook, SearchLoadingPort?.Name) && Holds(workbook, SearchDeliveryPort?.Name)
-                && Holds(workbook, SearchOption?.RelatedContract?.ContractNo);
+                && IsRelated(workbook);
         }
 
+        private bool IsRelated(Workbook workbook) => Holds(workbook, SearchOption?.RelatedContract?.ContractNo);
+
         /// <summary>
-        /// Shows the workbooks with the search conditions; none keeps the ones set.
+        /// Shows the workbooks with the search conditions: the search tab's given (its Clear)
+        /// starts from cleared conditions; none keeps the ones set.
         /// </summary>
         public void RefreshWorkbook(SearchTabData searchTabData = null)
         {
             if (searchTabData != null)
+            {
+                ClearSearchOption();
                 SearchTabData = searchTabData;
+            }
 
             Load();
             Fill();
@@ -248,7 +261,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public string CopyWorkbookToTempFolder(int? workbookId)
         {
-            var sheet = allSheets.FirstOrDefault(s => s.GetEstimationId() == workbookId);
+            var sheet = allSheets.Concat(folderSheets).FirstOrDefault(s => s.GetEstimationId() == workbookId);
             var path = Path.Combine(Path.GetTempPath(), sheet?.GetExportFileName() ?? (workbookId + ".esd5"));
             var workbook = new WorkbookVM { WorkbookId = workbookId };
             workbook.Load(default(WorkbookOpenType), null);
@@ -260,6 +273,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void Dispose()
         {
             allSheets.Clear();
+            folderSheets.Clear();
             Sheets.Clear();
         }
 
@@ -277,26 +291,30 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             return results;
         }
 
+        /// <summary>
+        /// Shows the search's workbooks in the search grid and the folder's in the folder grid.
+        /// </summary>
         private void Fill()
         {
             IEnumerable<EstimationSheetItem> items = allSheets;
             if (!string.IsNullOrEmpty(SearchTabData.WorkbookName))
                 items = items.Where(s => (s.WorkbookName ?? string.Empty).IndexOf(SearchTabData.WorkbookName, StringComparison.OrdinalIgnoreCase) >= 0);
 
+            Fill(Sheets, items);
+            Fill(FolderTabData.SheetList, folderSheets);
+            FolderTabData.OnPropertyChanged(nameof(FolderTabData.SheetList));
+        }
+
+        private void Fill(ObservableCollection<EstimationSheetItem> rows, IEnumerable<EstimationSheetItem> items)
+        {
             if (OrderField == EstimationOrderField.WorkbookName)
                 items = OrderDirection == OrderDirection.Ascending ? items.OrderBy(s => s.WorkbookName) : items.OrderByDescending(s => s.WorkbookName);
             else if (OrderField == EstimationOrderField.SheetName)
                 items = OrderDirection == OrderDirection.Ascending ? items.OrderBy(s => s.SheetName) : items.OrderByDescending(s => s.SheetName);
 
-            Sheets.Clear();
-            FolderTabData.SheetList.Clear();
+            rows.Clear();
             foreach (var item in items.Skip((pageNumber - 1) * fetchCount).Take(fetchCount))
-            {
-                Sheets.Add(item);
-                FolderTabData.SheetList.Add(item);
-            }
-
-            FolderTabData.OnPropertyChanged(nameof(FolderTabData.SheetList));
+                rows.Add(item);
         }
 
         public int? SearchFolderId { get => searchFolderId; set => SetCondition(ref searchFolderId, value, nameof(SearchFolderId)); }
@@ -349,7 +367,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 workbook.Title = name;
                 store.Save(workbook, workbookId);
             }
-            foreach (var sheet in allSheets.Where(s => s.GetEstimationId() == workbookId))
+            foreach (var sheet in allSheets.Concat(folderSheets).Where(s => s.GetEstimationId() == workbookId))
                 sheet.WorkbookName = name;
             Fill();
         }
