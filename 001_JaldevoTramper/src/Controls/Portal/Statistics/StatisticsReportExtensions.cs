@@ -24,10 +24,11 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
             ExportCommand.ShowExport(owner, report, format, openAfterExport);
 
         /// <summary>
-        /// Exports under <paramref name="fileName" />; the folder, when given, is where the save dialog starts.
+        /// Sends the report: writes it under <paramref name="fileName" /> into the temporary folder and
+        /// opens a new mail to <paramref name="mailTo" /> with that file attached when <paramref name="attach" />.
         /// </summary>
-        public static void ShowExport(this XtraReport report, Window owner, string fileName, string folder, ExportFormat format, bool openAfterExport) =>
-            owner.ExportReport(report, fileName, folder, format, openAfterExport);
+        public static void ShowExport(this XtraReport report, Window owner, string fileName, string mailTo, ExportFormat format, bool attach) =>
+            report.ExportAndMail(fileName, fileName, null, mailTo, format, attach, false);
 
         public static void ShowPreviewDialog(this XtraReport report, Window owner) => report.ShowPreview();
 
