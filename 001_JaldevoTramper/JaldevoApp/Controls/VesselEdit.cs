@@ -15,7 +15,7 @@ namespace Jaldevo.App.Controls
     /// popup lists the stored vessels (store kind "VesselData", as the vessel list keeps them)
     /// whose name holds the typed text; a vessel picked there becomes the editor's value (a
     /// <see cref="VesselItem" />), its data the <see cref="Vessel" />, and is told by
-    /// <see cref="VesselChanged" />.
+    /// <see cref="VesselChanged" />; a name typed and left (or entered) there is told by it as text.
     /// </summary>
     public class VesselEdit : PopupBaseEdit
     {
@@ -62,6 +62,55 @@ namespace Jaldevo.App.Controls
             }));
             list.AddHandler(MouseLeftButtonUpEvent, new MouseButtonEventHandler((sender, e) => ClosePopup()));
             PopupContentTemplate = new ControlTemplate { VisualTree = list };
+
+            // The editor's own buttons: add, edit, clear and show the vessel.
+            foreach (var (glyph, click) in new (GlyphKind, Action)[] { (GlyphKind.Plus, OnAddButtonClick), (GlyphKind.Edit, OnEditButtonClick), (GlyphKind.Clear, OnClearButtonClick), (GlyphKind.Regular, OnDetailButtonClick) })
+            {
+                var button = new ButtonInfo { GlyphKind = glyph, Owner = this };
+                button.Click += (sender, e) => click();
+                Buttons.Add(button);
+            }
+        }
+
+        /// <summary>
+        /// A name typed in the editor (a value set while it has the focus; a bound value comes
+        /// while it has none) and not yet sent; null when there is none.
+        /// </summary>
+        private string typedName;
+
+        protected override void OnEditValueChanged(object oldValue, object newValue)
+        {
+            base.OnEditValueChanged(oldValue, newValue);
+            typedName = IsKeyboardFocusWithin ? newValue as string : null;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Key == Key.Enter)
+                SendTypedName();
+        }
+
+        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        {
+            base.OnLostKeyboardFocus(e);
+            if (!IsKeyboardFocusWithin)
+                SendTypedName();
+        }
+
+        /// <summary>
+        /// Sends the typed name by <see cref="VesselChanged" /> (as text, which the windows take as
+        /// the name of a vessel not in the store); the editor then holds no picked vessel.
+        /// </summary>
+        private void SendTypedName()
+        {
+            if (typedName == null)
+                return;
+            var name = typedName;
+            typedName = null;
+            var oldVessel = Vessel;
+            Vessel = null;
+            VesselChanged?.Invoke(this, new EditValueChangedEventArgs(oldVessel, name));
         }
 
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
