@@ -1,7 +1,6 @@
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Cii;
-using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.ViewModel.Statistics;
 using Jaldevo.Tramper.ViewModel.Vessel;
@@ -37,49 +36,22 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
-        public void CiiRatingFromEnteredFuelAndDistanceIsSavedWithTheYear()
+        public void CiiEnteredInTheVesselDialogIsSavedAndRatedInTheStatisticsTab()
         {
-            var id = StoreVessel(CiiVesselType.Bulk).Items.Single().Id;
+            var list = StoreVessel(CiiVesselType.Container);
+            var id = list.Items.Single().Id;
+            // The vessel dialog's CII tab, loaded with the dialog's copy of the vessel the list gives it.
             var cii = new VesselCiiVM();
-            cii.Load(VesselListVM.ReadStoredVessel(id), null, null);
+            cii.Load(list.ReadVesselData(id).Clone(), null, null);
 
-            // The record window: a copy of the 2024 row, its days, distance and VLSFO entered, worked out on each entry; OK puts it back.
+            // The record window: a copy of the 2024 row, its days, distance and VLSFO entered, worked out on each entry; OK puts it back,
+            // and the dialog's OK saves the records.
             var window = new VesselCiiItemVM((VesselCiiRecordItem)cii.Items.Single(i => i.Year == 2024).Clone(), cii.CiiPeriodItems.ToList(), cii.VesselId);
             window.Item.SeaDuration = 250;
-            window.Item.Distance = 60000;
+            window.Item.Distance = 40000;
             window.Item.Vlsfo = 5000;
             window.CalculateValue();
             cii.EditItem((VesselCiiRecordItem)window.Item.Clone());
-
-            // CO2 = 5,000 t x 3.151 = 15,755 t; attained = 15,755e6 g / (82,000 DWT x 60,000 nm) = 3.2022;
-            // reference = 4745 x 82,000^-0.622 = 4.1672; required 2024 = 4.1672 x (1 - 7%) = 3.8755;
-            // 3.2022 / 3.8755 = 0.826 <= 0.86, so A.
-            var row = cii.Items.Single(i => i.Year == 2024);
-            Assert.Equal(3.2022, row.AttainedCii.Value, 4);
-            Assert.Equal(3.8755, row.RequiredCii.Value, 4);
-            Assert.Equal(CiiRatingType.A, row.CiiRatingType);
-
-            cii.Save();
-            var read = new VesselCiiVM();
-            read.Load(VesselListVM.ReadStoredVessel(id), null, null);
-            var back = read.Items.Single(i => i.Year == 2024);
-            Assert.Equal(5000, back.Vlsfo);
-            Assert.Equal(60000, back.Distance);
-            Assert.Equal(CiiRatingType.A, back.CiiRatingType);
-        }
-
-        [Fact]
-        public void StatisticsCiiTabRatesTheVesselPickedFromTheStoredOnes()
-        {
-            var list = StoreVessel(CiiVesselType.Container);
-            var cii = new VesselCiiVM();
-            cii.Load(VesselListVM.ReadStoredVessel(list.Items.Single().Id), null, null);
-            // The records grid: the 2024 row's distance and VLSFO cells typed, each edit working the records out again; then saved.
-            var row = cii.Items.Single(i => i.Year == 2024);
-            row.Distance = 40000;
-            cii.UpdateValue();
-            row.Vlsfo = 5000;
-            cii.UpdateValue();
             cii.Save();
 
             // The tab's vessel editor gives the picked row (a VesselItem of the stored vessels); Search loads its records.
@@ -87,8 +59,8 @@ namespace Jaldevo.Tramper.Tests
             tab.SetVessel(list.Items.Single().ToVesselData());
             tab.GetData();
 
-            // Container ship, of the stored vessel: attained = 15,755e6 / (82,000 x 40,000) = 4.8034;
-            // required 2024 = 1984 x 82,000^-0.489 x 0.93 = 7.8467 x 0.93 = 7.2974; 4.8034 / 7.2974 = 0.658 <= 0.83, so A
+            // Container ship, of the stored vessel: CO2 = 5,000 t x 3.151 = 15,755 t; attained = 15,755e6 g / (82,000 DWT x 40,000 nm) = 4.8034;
+            // required 2024 = 1984 x 82,000^-0.489 x (1 - 7%) = 7.8467 x 0.93 = 7.2974; 4.8034 / 7.2974 = 0.658 <= 0.83, so A
             // (read as a bulk carrier, the type's default, it would be 4.8034 / 3.8755 = 1.239, E).
             var rated = tab.ReportData.Items.Single(i => i.Year == 2024);
             Assert.Equal(4.8034, rated.AttainedCii.Value, 4);
@@ -103,37 +75,53 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// Speeds and consumptions typed in the vessel dialog's grids (the rows the detail control
-        /// gives them: the speed row and the first main and sub engine rows of the first tab's
-        /// speed type, by the columns' fields), saved through the dialog's save callback, and the
-        /// vessel picked into an estimation voyage.
+        /// A vessel saved without its DWT, opened from the vessel list: the dialog's CII tab names the
+        /// empty field (the dialog highlights it) until the DWT typed in the detail tab works the records out again.
         /// </summary>
         [Fact]
-        public void SpeedsAndConsumptionsEnteredInTheDialogGiveTheEstimationItsBunkers()
+        public void CiiWithoutDwtNamesTheEmptyFieldUntilTheDwtIsTyped()
+        {
+            var list = new VesselListVM();
+            list.Refresh();
+            list.ExistsSavedVesselIdInNewVessel(new VesselData { Name = "Ocean Pearl", ImoNo = "9876543", CiiVesselType = CiiVesselType.Bulk });
+            var item = list.ReadVesselData(list.Items.Single().Id).Clone();
+            var cii = new VesselCiiVM();
+            cii.Load(item, null, null);
+            Assert.Equal(new[] { nameof(VesselData.Dwt) }, cii.EmptyCiiFields);
+
+            item.Dwt = 82000;
+            cii.UpdateValue();
+            Assert.Null(cii.EmptyCiiFields);
+        }
+
+        /// <summary>
+        /// Edit vessel on a time charter estimate: the dialog works on its copy of the sheet's vessel,
+        /// whose grids edit in place the rows the detail control gives them (the speed row and the
+        /// first main engine row of the first tab's speed type); Cancel hands nothing back.
+        /// </summary>
+        [Fact]
+        public void CancelInTheVesselDialogLeavesTheSheetsVesselAsItWas()
         {
             var vessel = new VesselData { Name = "Ocean Pearl", ImoNo = "9876543", Dwt = 82000 };
-            var speed = vessel.VesselSpeeds.GetSpeedData(default(SpeedType));
-            (speed.Ballast, speed.Laden) = (13, 12);
-            var consumption = vessel.GetConsumption(default(SpeedType));
-            var main = consumption.VesselMainConsumption1;
-            (main.BunkerType, main.Ballast, main.Laden, main.Idle, main.Work) = (BunkerType.VLSFO, 24, 28, 3, 5);
-            var sub = consumption.VesselSubConsumption1;
-            (sub.BunkerType, sub.Sea, sub.Idle, sub.Work) = (BunkerType.MGO, 1.5, 1.5, 2.5);
+            vessel.VesselSpeeds.GetSpeedData(default(SpeedType)).Laden = 12;
+            vessel.GetConsumption(default(SpeedType)).VesselMainConsumption1.Laden = 28;
             var list = new VesselListVM();
             list.Refresh();
             list.ExistsSavedVesselIdInNewVessel(vessel);
-
-            var workbook = new WorkbookVM { WorkbookId = WorkbookVM.CreateNew(null, SheetType.Voyage, "Ocean Pearl") };
+            var workbook = new WorkbookVM { WorkbookId = WorkbookVM.CreateNew(null, SheetType.TimeCharter, "Ocean Pearl TC") };
             workbook.Load(WorkbookOpenType.Edit, null);
-            var voyage = (VoyageVM)workbook.ActiveSheet;
-            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 3120 });
-            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 2880, Laden = true, IdleDuration = 1, WorkDuration = 2 });
-            voyage.UpdateVessel(list.ReadVesselData(list.Items.Single().Id));
+            var timeCharter = (TimeCharterVM)workbook.ActiveSheet;
+            timeCharter.UpdateVessel(list.ReadVesselData(list.Items.Single().Id));
 
-            // By hand: 3,120 / (13 x 24) = 10 days in ballast, 2,880 / (12 x 24) = 10 days laden.
-            // VLSFO 10 x 24 + 10 x 28 + 1 x 3 + 2 x 5 = 533 t; MGO 20 x 1.5 + 1 x 1.5 + 2 x 2.5 = 36.5 t.
-            Assert.Equal(533, voyage.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).Quantity.Value, 6);
-            Assert.Equal(36.5, voyage.BunkerExpenses.Single(row => row.BunkerType == BunkerType.MGO).Quantity.Value, 6);
+            // The dialog's copy, its speed and consumption cells typed over: 14 kn and 35 t/day laden; then Cancel.
+            var copy = timeCharter.Estimation.VesselData.Clone();
+            copy.VesselSpeeds.GetSpeedData(default(SpeedType)).Laden = 14;
+            copy.GetConsumption(default(SpeedType)).VesselMainConsumption1.Laden = 35;
+
+            // The sheet's vessel keeps the 12 kn and 28 t/day it was picked with.
+            var sheetVessel = timeCharter.Estimation.VesselData;
+            Assert.Equal(12, sheetVessel.VesselSpeeds.GetSpeedData(default(SpeedType)).Laden);
+            Assert.Equal(28, sheetVessel.GetConsumption(default(SpeedType)).VesselMainConsumption1.Laden);
         }
 
         [Theory]

@@ -45,7 +45,10 @@ namespace Jaldevo.Tramper.Types
 
         public double Grt { get; set; }
 
-        public VesselData Clone() => (VesselData)MemberwiseClone();
+        /// <summary>
+        /// A copy of the vessel that shares nothing with it (its speeds and consumptions included), as the sheets are copied.
+        /// </summary>
+        public VesselData Clone() => SheetContractResolver.Copy(this);
 
         object ICloneable.Clone() => Clone();
 
