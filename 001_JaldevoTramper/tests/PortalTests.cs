@@ -4,11 +4,15 @@ using System.Linq;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
+using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Cargo;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Account;
+using Jaldevo.Tramper.ViewModel.Balancing;
+using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
+using Jaldevo.Tramper.ViewModel.Balancing.Soa;
 using Jaldevo.Tramper.ViewModel.Cargo;
 using Jaldevo.Tramper.ViewModel.Contract;
 using Jaldevo.Tramper.ViewModel.Estimation;
@@ -94,6 +98,24 @@ namespace Jaldevo.Tramper.Tests
             vessels.DropFolderId = to;
             vessels.MoveVessels(new List<int> { vesselId });
             Assert.Equal(to, ServerStore.Records<VesselData>(VesselListVM.VesselKind).Find(vesselId).FolderId);
+
+            // The portal's balancing list (BalancingFolderListControl.xaml.cs:113) showing folder From.
+            (from, to) = Folders(BalancingRecords.FolderKind);
+            var freight = FreightSoaVM.Create();
+            freight.CreateFreightSoaRequested(new FreightSoa(), new List<FreightSoaInvoice>());
+            freight.RequestSaveData(from);
+            var balances = new BalancingFolderListVM { DropFolderId = to };
+            balances.FolderControl.SelectedReferenceId = from;
+            balances.GetBalanceFolders();
+            balances.EditBalanceFolderParent(new int?[] { freight.FreightSoa.no });
+            Assert.Equal(to, BalancingRecords.FreightSoas.Find(freight.FreightSoa.no.Value).FolderId);
+
+            // The invoice list (InvoiceListControl.xaml.cs:258) showing folder From.
+            var invoice = new InvoiceVM();
+            invoice.Save(from);
+            var invoices = new InvoiceListVM { DropFolderId = to, SelectedFolder = new InvoiceFolder { Id = from } };
+            invoices.SetFolderId(new List<int> { invoice.Invoice.InvoiceId.Value });
+            Assert.Equal(to, InvoiceModel.Store.Find(invoice.Invoice.InvoiceId.Value).FolderId);
         }
 
         private static (int, int) Folders(string kind) =>

@@ -36,11 +36,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing
         private int pageCount = 1;
 
         /// <summary>
-        /// Moves the balances to the selected folder; gives each balance's id with the result of its move.
+        /// Moves the balances to the folder dropped on (else the selected one); gives each balance's id with the result of its move.
         /// </summary>
         public IEnumerable<(int, Result<int>)> EditBalanceFolderParent(IEnumerable<int?> balancingIds)
         {
-            var folderId = FolderControl.SelectedReferenceId;
+            var folderId = DropFolderId ?? FolderControl.SelectedReferenceId;
             var results = balancingIds.Where(id => id.HasValue).Select(id =>
             {
                 var row = Balances.FirstOrDefault(item => item.Id == id);

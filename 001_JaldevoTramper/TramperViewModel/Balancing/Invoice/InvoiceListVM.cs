@@ -419,11 +419,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         }
 
         /// <summary>
-        /// Moves the invoices to the selected folder; gives each invoice's id with the result of its move.
+        /// Moves the invoices to the folder dropped on (else the selected one); gives each invoice's id with the result of its move.
         /// </summary>
         public IEnumerable<(int, Result<int>)> SetFolderId(List<int> invoiceIds)
         {
-            var results = invoiceIds.Select(id => (id, InvoiceModel.Store.Move(id, SelectedFolder.Id) ? new Result<int>(id) : new Result<int>($"Invoice {id} is not stored.", id))).ToList();
+            var results = invoiceIds.Select(id => (id, InvoiceModel.Store.Move(id, DropFolderId ?? SelectedFolder.Id) ? new Result<int>(id) : new Result<int>($"Invoice {id} is not stored.", id))).ToList();
             Load();
             return results;
         }
