@@ -84,6 +84,27 @@ namespace Jaldevo.Tramper.Tests
             Assert.True(statement.IsModified);
         }
 
+        [Fact]
+        public void PeriodTypedInTheHireStatementChangesItsHireAndBalances()
+        {
+            var statement = NewStatement();
+            var invoice = statement.SelectedInvoiceVM;
+            // The period start typed is taken only on an invoice not saved yet (HireSoaInvoiceDetailControl.11.xaml.cs:161).
+            Assert.True(invoice.IsNewInvoice);
+            statement.Save(BalancingRecords.FolderList().First().Id);
+            Assert.False(invoice.IsNewInvoice);
+
+            // The period end typed in its editor (EditorDateTimeChange, HireSoaInvoiceDetailControl.11.xaml.cs:182).
+            invoice.Bld_PeriodToChange(new DateTime(2024, 2, 10), null, HireSoaPeriodToEditMode.Date);
+
+            // 1 Jan to 10 Feb: hire 40 d x 12,000 = 480,000; commissions 3.75 % + 1.25 % = 5 % = 24,000;
+            // balance 480,000 - 24,000 = 456,000; nothing settled.
+            Assert.Equal(480000, invoice.TotalDebit, 6);
+            Assert.Equal(456000, invoice.Balance.Value, 6);
+            Assert.Equal(456000, statement.SettlementBalance, 6);
+            Assert.True(statement.IsModified);
+        }
+
         [Theory]
         // 1.5 d x 10,000 = 15,000 off; commissions 5 % of 345,000 = 17,250; 360,000 - 15,000 - 17,250 = 327,750.
         [InlineData(10000.0, true, 327750.0)]

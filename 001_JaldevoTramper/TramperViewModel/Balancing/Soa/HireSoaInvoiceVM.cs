@@ -73,7 +73,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public bool EditRight { get; set; } = true;
 
-        public bool IsNewInvoice { get; set; }
+        /// <summary>
+        /// An invoice not saved yet (the save numbers it): the period start is taken only on such an invoice.
+        /// </summary>
+        public bool IsNewInvoice => Invoice.InvoiceId == null;
 
         public ArApType Kind { get => Invoice.ArApType; set => Invoice.ArApType = value; }
 

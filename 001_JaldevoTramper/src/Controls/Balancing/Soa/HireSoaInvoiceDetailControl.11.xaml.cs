@@ -121,7 +121,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             if (view == tvHire)
             {
                 result = ViewModel.Bld_HireDateChange(listIndex, e.DateTime);
-                if (!result.HasError())
+                if (result.HasError())
                 {
                     ShowErrorMessage(result);
                 }
@@ -138,7 +138,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             {
                 case UtcDateTimeEdit dp when dp == dteDelivery:
                     result = ViewModel.Bld_DeliveryDateChange(e.DateTime);
-                    if (!result.HasError())
+                    if (result.HasError())
                     {
                         ShowErrorMessage(result);
                     }
@@ -148,7 +148,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     break;
                 case UtcDateTimeEdit dp when dp == dteRedelivery:
                     result = ViewModel.Bld_RedeliveryDateChange(e.DateTime);
-                    if (!result.HasError())
+                    if (result.HasError())
                     {
                         ShowErrorMessage(result);
                     }
@@ -168,7 +168,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     else
                     {
                         result = ViewModel.Bld_PeriodFromChange(e.DateTime);
-                        if (!result.HasError())
+                        if (result.HasError())
                         {
                             ShowErrorMessage(result);
                         }
@@ -180,7 +180,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     break;
                 case UtcDateTimeEdit dp when dp == dtePeriodTo:
                     result = ViewModel.Bld_PeriodToChange(e.DateTime, null, HireSoaPeriodToEditMode.Date);
-                    if (!result.HasError())
+                    if (result.HasError())
                     {
                         ShowErrorMessage(result);
                     }

@@ -38,6 +38,26 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void ShowErrorMessage(Result result) => this.ShowMessageBox(result);
 
+        /// <summary>
+        /// A date the user enters in the delivery, redelivery or period editors goes to the invoice
+        /// (changes raised by the binding do not, as in TimeEdit_DateTimeChange).
+        /// </summary>
+        private void DateEditor_DateTimeChange(object sender, DateTimeChangeEventArgs e)
+        {
+            if (sender is UtcDateTimeEdit editor && editor.IsKeyboardFocusWithin)
+                EditorDateTimeChange(editor, e);
+        }
+
+        /// <summary>
+        /// An end time entered in a hire line moves the line's end and the next line's start; the
+        /// other hire cells go to TvHire_CellValueChanged. The new item row is not a line yet.
+        /// </summary>
+        private void TvHire_EndTimeChanged(object sender, CellValueChangedEventArgs e)
+        {
+            if (e.Column == gcHireEndTime && e.RowHandle >= 0)
+                HireGridDateTimeChange(tvHire, new DateTimeChangeEventArgs(e.OldValue as DateTime?, e.Value as DateTime?));
+        }
+
         private void MessageBox_ShowStop(string message) => this.ShowMessageBox(message);
 
         private bool Confirm(string message) => BaseWindow.ShowQuestion(Window.GetWindow(this), message);
