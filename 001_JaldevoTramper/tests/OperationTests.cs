@@ -151,6 +151,7 @@ namespace Jaldevo.Tramper.Tests
 
             // Work 36 hours typed in the port stay grid, the departure set, OK: 36 / 24 = 1.5 days of work.
             departure.WorkHour = 36;
+            departure.SetRobAmount(BunkerType.Vlsfo, (object)850d as double?); // 850 t typed in a VLSFO ROB column, as its handler passes the cell
             port.Departure = new DateTime(2024, 3, 3);
             Assert.True(departure.FixRecord(null).IsValid);
             operation.Save();
@@ -158,6 +159,32 @@ namespace Jaldevo.Tramper.Tests
             var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedOperation.Sheet.PortSection.Ports[0];
             Assert.Equal(1.5, reopened.WorkDuration.Value, 6);
             Assert.Equal(0.5, reopened.IdleDuration.Value, 6);
+            Assert.Equal(850, reopened.Bunker[BunkerType.Vlsfo].Rob);
+        }
+
+        /// <summary>
+        /// The arrival record of Newcastle (WorkbookWindow's port arrival, VoyageArrivalRecordWindow):
+        /// VLSFO picked in the first ROB column's header, 1,200 t typed in its cell, OK, Save.
+        /// </summary>
+        [Fact]
+        public void ArrivalRecordRobReachesThePortAndIsSaved()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+            var arrival = new VoyageArrivalRecordVM();
+            arrival.Initialize(voyage, 0, operation.Workbook);
+            arrival.PortItem.Arrival = new DateTime(2024, 3, 1);
+            arrival.UpdateRobBunkerType(BunkerType.Vlsfo, 0);
+
+            // GRob_CustomUnboundColumnData's set: the grid passes the cell in the column's type, double.
+            object typed = 1200d;
+            arrival.UpdateRobRob(arrival.RemainingROB[0], typed as double?);
+            Assert.True(arrival.FixRecord(null).IsValid);
+            voyage.LoadSheet(voyage.Sheet);
+            operation.Save();
+
+            var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedOperation.Sheet.PortSection.Ports[0];
+            Assert.Equal(1200, reopened.Bunker[BunkerType.Vlsfo].Rob);
         }
 
         [Fact]

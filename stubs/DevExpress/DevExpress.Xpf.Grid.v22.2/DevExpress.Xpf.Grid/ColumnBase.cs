@@ -22,7 +22,7 @@ namespace DevExpress.Xpf.Grid
         /// <summary>The grid whose Columns hold this column.</summary>
         internal DataControlBase OwnerControl { get; set; }
 
-        /// <summary>The type of the column's values: the unbound type, or the type of the field on the rows.</summary>
+        /// <summary>The type of the column's values: the unbound data type, the type its UnboundType names, or the type of the field on the rows.</summary>
         public Type FieldType
         {
             get
@@ -31,9 +31,18 @@ namespace DevExpress.Xpf.Grid
                 {
                     return fieldType;
                 }
-                if (UnboundType != UnboundColumnType.Bound)
+                if (UnboundDataType != null)
                 {
-                    return UnboundDataType ?? typeof(object);
+                    return UnboundDataType;
+                }
+                switch (UnboundType)
+                {
+                    case UnboundColumnType.Integer: return typeof(int);
+                    case UnboundColumnType.Decimal: return typeof(decimal);
+                    case UnboundColumnType.DateTime: return typeof(DateTime);
+                    case UnboundColumnType.String: return typeof(string);
+                    case UnboundColumnType.Boolean: return typeof(bool);
+                    case UnboundColumnType.Object: return typeof(object);
                 }
                 var row = OwnerControl?.GetRow(0);
                 var property = row == null || string.IsNullOrEmpty(FieldName) || FieldName.Contains(".") ? null : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(FieldName, false);

@@ -392,7 +392,7 @@ namespace DevExpress.Xpf.Grid
             return true;
         }
 
-        private static object ConvertTo(object value, Type type)
+        internal static object ConvertTo(object value, Type type)
         {
             if (value == null || type.IsInstanceOfType(value))
             {

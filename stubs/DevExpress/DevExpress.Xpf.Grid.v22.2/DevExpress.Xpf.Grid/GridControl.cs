@@ -78,6 +78,7 @@ namespace DevExpress.Xpf.Grid
             return e?.Value;
         }
 
+        /// <summary>A value set in an unbound column reaches CustomUnboundColumnData in the column's type, as the grid posts an edited cell.</summary>
         internal override void SetUnboundValue(int rowHandle, string fieldName, object value) => RaiseUnboundColumnData(rowHandle, fieldName, false, value);
 
         private GridColumnDataEventArgs RaiseUnboundColumnData(int rowHandle, string fieldName, bool isGetData, object value)
@@ -87,7 +88,7 @@ namespace DevExpress.Xpf.Grid
             {
                 return null;
             }
-            var e = new GridColumnDataEventArgs { Column = column, ListSourceRowIndex = GetListIndexByRowHandle(rowHandle), IsGetData = isGetData, IsSetData = !isGetData, Value = value, Source = this };
+            var e = new GridColumnDataEventArgs { Column = column, ListSourceRowIndex = GetListIndexByRowHandle(rowHandle), IsGetData = isGetData, IsSetData = !isGetData, Value = isGetData ? value : ConvertTo(value, column.FieldType), Source = this };
             CustomUnboundColumnData(this, e);
             return e;
         }
