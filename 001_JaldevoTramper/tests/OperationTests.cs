@@ -187,6 +187,32 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(1200, reopened.Bunker[BunkerType.Vlsfo].Rob);
         }
 
+        /// <summary>
+        /// The voyage summary (WorkbookWindow's Voyage Summary, VoyageSummaryWindow) of a sheet whose
+        /// Newcastle port charges are a lump sum typed in the port charge window.
+        /// </summary>
+        [Fact]
+        public void VoyageSummaryCountsALumpSumPortCharge()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+
+            // The port charge window on Newcastle: the lump sum tab, 60,000 typed, OK; the workbook takes its ports.
+            var charges = new ViewModel.PortCharge.PortChargeListVM();
+            charges.Load(voyage.Sheet.PortSection, 0, false, operation.VesselData, voyage.IsEditable);
+            charges.CurrentItem.ToggleSelectivePortChargeType(true);
+            charges.CurrentItem.Lumpsum = 60000;
+            charges.Apply();
+            voyage.Sheet.PortSection = charges.PortSection;
+
+            // By hand: no cargo, bunker price, other cost or hire; port charges 60,000 (the lump sum),
+            // so the result is 0 - 60,000 = -60,000, the sheet's own profit.
+            var summary = new VoyageSummaryVM(operation);
+            Assert.Equal(60000, summary.PortCharge);
+            Assert.Equal(-60000, summary.Result);
+            Assert.Equal(voyage.Sheet.VoyageResultSection.ResultPlus.Profit, summary.Result);
+        }
+
         [Fact]
         public void SentWorkbookFileIsReadByLoadAndImport()
         {

@@ -34,9 +34,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         /// <summary>
         /// The voyage's figures, worked out from its sheet: ports, distance, days at sea (each leg's
-        /// distance at its speed) and in port (work and idle), cargo, freight, commissions (address
-        /// commission and brokerage in percent of each cargo's freight), demurrage, despatch, port
-        /// charges, the bunker cost and other expenses of the sheet's own result, the result they
+        /// distance at its speed) and in port (work and idle), cargo, freight, demurrage, despatch,
+        /// the commissions (address commission and brokerage), port charges (a lump sum, else the
+        /// charge lines), bunker cost and other expenses of the sheet's own result, the result they
         /// come to, and the emission and CII of the sheet's bunkers.
         /// </summary>
         private void Calculate(Jaldevo.Tramper.Types.Voyage.VoyageSheet sheet)
@@ -54,13 +54,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             PortDays = ports.Sum(port => (port.WorkDuration ?? 0) + (port.IdleDuration ?? 0));
             CargoQuantity = cargoes.Sum(cargo => cargo.Quantity ?? 0);
             Freight = cargoes.Sum(cargo => cargo.Revenue);
-            Commission = cargoes.Sum(cargo => cargo.Revenue * ((cargo.AComm ?? 0) + (cargo.Brokerage ?? 0)) / 100);
+            SheetResult.Calculate(sheet);
+            var result = sheet.VoyageResultSection.ResultPlus;
+            Commission = result.Commission + result.Brokerage;
             Demurrage = ports.Sum(port => port.Demurrage ?? 0);
             Despatch = ports.Sum(port => port.Despatch ?? 0);
-            PortCharge = ports.Sum(port => port.TotalPortChargeAmount);
-            SheetResult.Calculate(sheet);
-            BunkerCost = sheet.VoyageResultSection.ResultPlus.BunkerCost;
-            OtherExpense = sheet.VoyageResultSection.ResultPlus.OtherExpense;
+            PortCharge = result.PortCharge;
+            BunkerCost = result.BunkerCost;
+            OtherExpense = result.OtherExpense;
             CalculateEmission(sheet);
         }
 
