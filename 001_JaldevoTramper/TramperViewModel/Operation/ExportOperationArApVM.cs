@@ -106,7 +106,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                     {
                         Add(ArApType.AR, "Demurrage " + port.Port?.Name, null, port.Demurrage);
                         Add(ArApType.AP, "Despatch " + port.Port?.Name, null, port.Despatch);
-                        Add(ArApType.AP, "Port charges " + port.Port?.Name, null, port.TotalPortChargeAmount);
+                        Add(ArApType.AP, "Port charges " + port.Port?.Name, null, port.PortChargeLumpSum ?? port.TotalPortChargeAmount);
                     }
                 }
             }
