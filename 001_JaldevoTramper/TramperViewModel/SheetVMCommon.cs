@@ -73,5 +73,23 @@ namespace Jaldevo.Tramper.ViewModel
         public System.Collections.Generic.List<OffHireItem> OffHireItems => (this as ISheetVM)?.Sheet?.OffHireItems ?? offHireItems;
 
         private readonly System.Collections.Generic.List<OffHireItem> offHireItems = new System.Collections.Generic.List<OffHireItem>();
+
+        /// <summary>
+        /// Puts a new row of a cargo or port grid before the row at the index (the focused row); an
+        /// index outside the rows puts it at the end.
+        /// </summary>
+        protected static void InsertRow<T>(System.Collections.Generic.IList<T> rows, int index, T row) =>
+            rows.Insert(index < 0 || index > rows.Count ? rows.Count : index, row);
+
+        /// <summary>
+        /// Takes the row at the index (the focused row) out; false, with no row taken, for an index outside the rows.
+        /// </summary>
+        protected static bool RemoveRow<T>(System.Collections.Generic.IList<T> rows, int index)
+        {
+            if (index < 0 || index >= rows.Count)
+                return false;
+            rows.RemoveAt(index);
+            return true;
+        }
     }
 }

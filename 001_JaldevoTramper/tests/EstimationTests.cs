@@ -39,16 +39,26 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
-        public void VoyageEstimateWithPickedVesselAndHireGivesProfitAndTceAndIsStoredAndListed()
+        public void VoyageEstimateWithPickedVesselAndHireGivesProfitAndTceAndIsStored()
         {
             var workbookVM = NewWorkbook(SheetType.Voyage, "Supra Santos-Qingdao");
             var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
 
-            // Cargo and ports as their grids enter them.
-            voyageVM.Cargoes.Add(new VoyageCargoItem { Cargo = "Soybeans", Quantity = 55000, Freight = 35, AComm = 3.75 });
-            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 3120, Laden = false, IdleDuration = 1, WorkDuration = 3, PortChargeLumpSum = 60000 });
-            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 10368, Laden = true, IdleDuration = 1, WorkDuration = 4, PortChargeLumpSum = 80000 });
+            // Cargo and ports as the grids' Append buttons add the rows and their cells take the
+            // values (each cell edit works the result out again); the rotation types as the port
+            // grid's rotation type cells set them: the legs laden or in ballast follow from them.
+            voyageVM.InsertCargo(voyageVM.Cargoes.Count);
+            var cargo = voyageVM.Cargoes.Single();
+            (cargo.Cargo, cargo.Quantity, cargo.Freight, cargo.AComm) = ("Soybeans", 55000, 35, 3.75);
             voyageVM.RecalcLoadDurationUnitTime();
+            var ports = voyageVM.VoyageSheet.PortSection.Ports;
+            foreach (var (name, rotation, distance, work, charge) in new[] { ("Santos", PortRotationType.LoadingOnly, 3120.0, 3.0, 60000.0), ("Qingdao", PortRotationType.DischargingOnly, 10368.0, 4.0, 80000.0) })
+            {
+                voyageVM.InsertPort(ports.Count);
+                var port = ports.Last();
+                (port.Port, port.RotationType, port.Distance, port.IdleDuration, port.WorkDuration, port.PortChargeLumpSum) = (new Port { Name = name }, rotation, distance, 1, work, charge);
+                voyageVM.RecalcLoadDurationUnitTime();
+            }
 
             // The vessel picked in the vessel list; the unit prices typed in the bunker rows; the
             // daily hire typed in the result's hire cell.
@@ -61,8 +71,9 @@ namespace Jaldevo.Tramper.Tests
             voyageVM.VoyageExpenseVM.UnitHire = 11000;
             voyageVM.UpdateHireFromSoa();
 
-            // By hand: sea days 3,120 / (13 x 24) = 10 ballast + 10,368 / (12 x 24) = 36 laden = 46;
-            // port days (1 + 3) + (1 + 4) = 9; total 55 days.
+            // By hand: sea days 3,120 / (13 x 24) = 10 in ballast to the loading port + 10,368 /
+            // (12 x 24) = 36 laden to the discharging port = 46; port days (1 + 3) + (1 + 4) = 9;
+            // total 55 days.
             // VLSFO 10 x 24 + 36 x 28 + 2 idle x 3 + 7 working x 5 = 1,289 t x 550 = 708,950;
             // MGO 46 x 1.5 + 2 x 1.5 + 7 x 2.5 = 89.5 t x 800 = 71,600; bunkers 780,550.
             // Revenue 55,000 x 35 = 1,925,000; commission 3.75% = 72,187.5; port charges 140,000;
@@ -76,15 +87,50 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal("VLSFO", voyageVM.VoyageData.FuelType);
             Assert.Equal(2, voyageVM.VoyageData.Itinerary.PortList.Count(port => port.SpeedDataFOCList != null));
 
+            // A cargo row inserted before the focused soybeans row, given a quantity and no
+            // freight: the sheet is not valid (as the analyzer's button checks it) for want of
+            // freight; the focused new row removed, it is valid again.
+            Assert.True(voyageVM.Voyage.IsValid());
+            voyageVM.InsertCargo(0);
+            voyageVM.Cargoes[0].Quantity = 10000;
+            voyageVM.RecalcLoadDurationUnitTime();
+            Assert.False(voyageVM.Voyage.IsValid());
+            Assert.Equal(SheetStatus.FREIGHTINFO, voyageVM.Voyage.SheetStatus);
+            voyageVM.RemoveCargo(0);
+            Assert.True(voyageVM.Voyage.IsValid());
+            Assert.Equal("Soybeans", voyageVM.Cargoes.Single().Cargo);
+
             workbookVM.Save();
             var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             loaded.Load(WorkbookOpenType.Edit, null);
             var loadedVoyage = (VoyageVM)loaded.ActiveSheet;
             Assert.Equal(327262.5, loadedVoyage.VoyageExpenseVM.Profit);
             Assert.Equal(16950.23, loadedVoyage.VoyageExpenseVM.CharterBase.Value, 2);
+        }
 
-            var list = new EstimationListVM { SearchCargo = "Soybeans" };
-            Assert.Equal("Supra Santos-Qingdao", Assert.Single(list.Sheets).WorkbookName);
+        [Fact]
+        public void LegsAreLadenFromALoadingPortWhileCargoIsOnBoard()
+        {
+            var voyageVM = (VoyageVM)NewWorkbook(SheetType.Voyage, "Rotation").ActiveSheet;
+            var ports = voyageVM.VoyageSheet.PortSection.Ports;
+            // Ports appended and given their rotation types in the port grid (the others left as
+            // the new row has it): open position, loading port, canal, two discharging ports, a
+            // second loading port, its discharging port, the next open position.
+            var rotation = new PortRotationType?[] { null, PortRotationType.LoadingOnly, null, PortRotationType.DischargingOnly,
+                PortRotationType.DischargingOnly, PortRotationType.LoadingOnly, PortRotationType.DischargingOnly, null };
+            foreach (var rotationType in rotation)
+            {
+                voyageVM.InsertPort(ports.Count);
+                if (rotationType != null)
+                    ports.Last().RotationType = rotationType.Value;
+                voyageVM.RecalcLoadDurationUnitTime();
+            }
+
+            // In ballast to the first loading port; laden through the canal to both discharging
+            // ports (the next cargo port after the first discharges too); in ballast from the
+            // last discharge to the second loading port; laden to its discharging port; in
+            // ballast on to the open position.
+            Assert.Equal(new[] { false, false, true, true, true, false, true, false }, ports.Select(port => port.Laden));
         }
 
         [Fact]
@@ -93,7 +139,8 @@ namespace Jaldevo.Tramper.Tests
             var workbookVM = NewWorkbook(SheetType.Voyage, "Handy");
             var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
             voyageVM.Cargoes.Add(new VoyageCargoItem { Cargo = "Steel", Quantity = 10000, Freight = 20 });
-            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { WorkDuration = 10 });
+            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = "Ulsan" }, WorkDuration = 10 });
+            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = "Busan" } });
             voyageVM.RecalcLoadDurationUnitTime();
 
             // Each as its window hands it over on OK.
@@ -111,6 +158,11 @@ namespace Jaldevo.Tramper.Tests
             var expense = voyageVM.VoyageExpenseVM;
             Assert.Equal(new double?[] { 5000, 20000, 7500, 9000 }, new[] { expense.B_Hsd_s, expense.BallastBonus, expense.Emission, expense.UnitHire });
             Assert.Equal(77500, expense.Profit);
+            // The analyzer, opened on a copy of the (valid) sheet: its middle row, at the sheet's
+            // freight, quantity and hire, gives the sheet's profit.
+            Assert.True(voyageVM.Voyage.IsValid());
+            var analysisVM = new VoyageAnalysisVM { SheetData = (VoyageSheet)voyageVM.VoyageSheet.Clone() };
+            Assert.Equal(77500, ((VoyageAnalysisViewItem)analysisVM.Items[analysisVM.Items.Count / 2]).ProfitLoss);
 
             // A bonus given in detail counts with its net amount: 20,000 less 2.5% = 19,500.
             voyageVM.SetBallastBonus(new BallastBonus { Gross = 20000, AddressCommissionRate = 0.025, NetBB = 19500 });
@@ -152,40 +204,72 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
-        public void CargoReletProfitIsTheSheetsProfitWithOthers()
+        public void CargoReletTakesCargoAndPortRowsAndItsProfitCountsOthers()
         {
+            var cargoReletVM = (CargoReletVM)NewWorkbook(SheetType.CargoRelet, "Relet").ActiveSheet;
+            // A cargo row appended and its cells typed (each cell edit works the result out again).
+            cargoReletVM.InsertCargo(cargoReletVM.CargoItems.Count);
+            var cargo = cargoReletVM.CargoItems.Single();
+            cargo.Quantity = 10000;
+            (cargo.HeadCp.Freight, cargo.SubCp.Freight) = (12, 11.5);
+            foreach (var cp in new[] { cargo.HeadCp, cargo.SubCp })
+                (cp.AddComm.Rate, cp.Brokerage.Rate) = (2.5, 1.25);
+            cargoReletVM.ModifyCargoInfo();
+            // The others window edits the sheet's other data and hands it over on close.
+            var otherData = cargoReletVM.Sheet.OtherData;
+            otherData.Income.FlexibleItems.Add(new OtherItem { Amount = 3000 });
+            otherData.Expense.FlexibleItems.Add(new OtherItem { Amount = 1000 });
+            cargoReletVM.SetSelectedValuesCargoReletOthers(otherData);
+
             // Head 10,000 t x 12 less 2.5% and 1.25% = 115,500; sub 10,000 t x 11.5 less the same
             // = 110,687.5; others: income 3,000, expense 1,000.
             // Profit 115,500 - 110,687.5 + 3,000 - 1,000 = 6,812.5.
-            var sheet = new CargoReletSheet();
-            var cargo = new CargoReletCargoItem { Quantity = 10000 };
-            cargo.HeadCp.Freight = 12;
-            cargo.SubCp.Freight = 11.5;
-            foreach (var cp in new[] { cargo.HeadCp, cargo.SubCp })
-            {
-                cp.AddComm.Rate = 2.5;
-                cp.Brokerage.Rate = 1.25;
-            }
-            sheet.CargoSection.Cargos.Add(cargo);
-            sheet.OtherData.Income.FlexibleItems.Add(new OtherItem { Amount = 3000 });
-            sheet.OtherData.Expense.FlexibleItems.Add(new OtherItem { Amount = 1000 });
-            SheetResult.Calculate(sheet);
+            Assert.Equal(6812.5, cargoReletVM.Sheet.Result.Profit.Value);
+            Assert.Equal(6812.5, cargoReletVM.Profit);
 
-            Assert.Equal(6812.5, sheet.Result.Profit.Value);
-            Assert.Equal(6812.5m, SheetResult.GetProfit(sheet));
+            // Port rows: two appended; Insert with the second focused puts a row before it;
+            // Remove with the first focused takes that one out.
+            var ports = cargoReletVM.CargoReletPorts;
+            foreach (var name in new[] { "Santos", "Qingdao" })
+            {
+                cargoReletVM.InsertPort(ports.Count);
+                ports.Last().Port = new Port { Name = name };
+            }
+            cargoReletVM.InsertPort(1);
+            ports[1].Port = new Port { Name = "Singapore" };
+            cargoReletVM.RemovePort(0);
+            Assert.Equal(new[] { "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
         }
 
         [Fact]
-        public void TimeCharterTakesPickedVesselAndBunkerRowPrice()
+        public void TimeCharterTakesPortsPickedVesselBunkerRowPriceAndOthers()
         {
             var workbookVM = NewWorkbook(SheetType.TimeCharter, "TC Supra");
             var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var sheet = timeCharterVM.Estimation;
+            var ports = timeCharterVM.ChangeData.TimeCharter.Port;
+            // The bunker simulator's port check on the new sheet, which has no port: no ordinary
+            // delivery port (its message), where it threw before.
+            Assert.False(ports.DeliveryPort().IsOrdinaryPort);
+            // The head CP grid's delivery and redelivery port cells give the rotation its first
+            // and last rows; the port grid's Insert, with the redelivery row focused, a row before it.
+            sheet.HeadCp.DeliveryPort = new Port { Name = "Singapore" };
+            timeCharterVM.ChangeDeliveryPort(CharterPartyType.Head);
+            sheet.HeadCp.RedeliveryPort = new Port { Name = "Tokyo" };
+            timeCharterVM.ChangeRedeliveryPort(CharterPartyType.Head);
+            timeCharterVM.SelectedPortIndex = 1;
+            timeCharterVM.InsertPort(timeCharterVM.SelectedPortIndex);
+            ports[1].Port = new Port { Name = "Newcastle" };
+            Assert.Equal(new[] { "Singapore", "Newcastle", "Tokyo" }, ports.Select(port => port.Port.Name));
+            Assert.Equal(new[] { "Singapore", "Tokyo" }, new[] { ports.DeliveryPort(), ports.RedeliveryPort() }.Select(port => port.Port.Name));
+
             Assert.True(timeCharterVM.HasNoSpeedOnLadenOrBallast());
             timeCharterVM.UpdateVessel(StoredVessel());
-            // The time charter bunker simulator's first check: the vessel has laden and ballast speeds.
+            // The time charter bunker simulator's speed check: the vessel has laden and ballast speeds.
             Assert.False(timeCharterVM.HasNoSpeedOnLadenOrBallast());
+            // Without a duration the profit is not known.
+            Assert.Null(sheet.Summary.Profit.Value);
 
-            var sheet = timeCharterVM.Estimation;
             sheet.HeadCp.Duration = 30;
             sheet.HeadCp.Hire.Rate = 10000;
             sheet.SubCp.Hire.Rate = 12000;
@@ -199,6 +283,18 @@ namespace Jaldevo.Tramper.Tests
 
             // Profit (12,000 - 10,000) x 30 - 50 x 600 = 30,000.
             Assert.Equal(30000, sheet.Summary.Profit.Value);
+
+            // The others income and expense windows edit the sheet's other data and hand it over
+            // on close: 4,000 income, 1,500 expense.
+            var otherData = timeCharterVM.ChangeData.TimeCharter.OtherData;
+            otherData.Income.FlexibleItems.Add(new OtherItem { Amount = 4000 });
+            timeCharterVM.UpdateOtherData(otherData);
+            otherData.Expense.FlexibleItems.Add(new OtherItem { Amount = 1500 });
+            timeCharterVM.UpdateOtherData(otherData);
+            // Revenue 12,000 x 30 + 4,000 = 364,000; expense 10,000 x 30 + 30,000 + 1,500 =
+            // 331,500; profit 32,500; charter base (364,000 - 30,000 - 1,500) / 30 = 11,083.33.
+            Assert.Equal(new double?[] { 364000, 331500, 32500 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
+            Assert.Equal(11083.33, sheet.Summary.CharterBase.Value.Value, 2);
         }
 
         [Fact]

@@ -126,8 +126,8 @@ namespace Jaldevo.Tramper.Tests
             var workbook = new WorkbookVM { WorkbookId = WorkbookVM.CreateNew(null, SheetType.Voyage, "Ocean Pearl") };
             workbook.Load(WorkbookOpenType.Edit, null);
             var voyage = (VoyageVM)workbook.ActiveSheet;
-            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 3120 });
-            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 2880, Laden = true, IdleDuration = 1, WorkDuration = 2 });
+            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 3120, RotationType = PortRotationType.LoadingOnly });
+            voyage.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Distance = 2880, RotationType = PortRotationType.DischargingOnly, IdleDuration = 1, WorkDuration = 2 });
             voyage.UpdateVessel(list.ReadVesselData(list.Items.Single().Id));
 
             // By hand: 3,120 / (13 x 24) = 10 days in ballast, 2,880 / (12 x 24) = 10 days laden.

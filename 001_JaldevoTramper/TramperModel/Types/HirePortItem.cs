@@ -47,6 +47,8 @@ namespace Jaldevo.Tramper.Types
 
         public PortBunker Bunker => PortBunker;
 
+        public bool IsLoad => RotationType == PortRotationType.Load || RotationType == PortRotationType.LoadingOnly;
+
         public bool IsDischarge => RotationType == PortRotationType.Discharge || RotationType == PortRotationType.DischargingOnly;
 
         public bool IsBoth => RotationType == PortRotationType.LoadingDischarging;

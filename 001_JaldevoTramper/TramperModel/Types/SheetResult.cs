@@ -120,8 +120,9 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// The profit the sheet's figures give: for a voyage its worked-out result; for a time
         /// charter the sub hire less the head hire over the head charter party's duration, less the
-        /// cost of the priced bunkers; for a cargo relet the profit the sheet shows: the head
-        /// charterer's net freights less the sub owner's, plus other income, less other expense.
+        /// cost of the priced bunkers, plus other income, less other expense; for a cargo relet
+        /// the profit the sheet shows: the head charterer's net freights less the sub owner's,
+        /// plus other income, less other expense.
         /// A time charter without a duration has no known profit (null).
         /// </summary>
         public static decimal? GetProfit(ISheet sheet)
@@ -136,7 +137,7 @@ namespace Jaldevo.Tramper.Types
                         return null;
                     double hire = (timeCharter.SubCp.Hire.Rate.GetValueOrDefault() - timeCharter.HeadCp.Hire.Rate.GetValueOrDefault()) * duration.Value;
                     double bunker = timeCharter.BunkerExpense.BunkerPrices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
-                    return (decimal)(hire - bunker);
+                    return (decimal)(hire - bunker + OtherTotal(timeCharter.OtherData?.Income) - OtherTotal(timeCharter.OtherData?.Expense));
                 case CargoReletSheet cargoRelet:
                     CalculateCargoRelet(cargoRelet);
                     return (decimal?)cargoRelet.Result.Profit.Value;
@@ -149,7 +150,7 @@ namespace Jaldevo.Tramper.Types
         /// Works out the sheet's results from what is entered in it: a voyage's result figures and
         /// bunker rows; a cargo relet's net freights (quantity times freight less the commission
         /// and brokerage rates), commissions and profit; a time charter's bunker quantities and
-        /// prices, revenue, expense and profit.
+        /// prices, revenue, expense (each with its others) and profit.
         /// </summary>
         public static void Calculate(ISheet sheet)
         {
@@ -187,8 +188,8 @@ namespace Jaldevo.Tramper.Types
             result.HeadResult.Brokerage.Value = headBrokerage;
             result.SubResult.Commission.Value = subComm;
             result.SubResult.Brokerage.Value = subBrokerage;
-            var otherIncome = sheet.OtherData?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
-            var otherExpense = sheet.OtherData?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
+            var otherIncome = OtherTotal(sheet.OtherData?.Income);
+            var otherExpense = OtherTotal(sheet.OtherData?.Expense);
             result.TotalRevenue.Value = headFreight - headComm - headBrokerage + otherIncome;
             result.TotalExpense.Value = subFreight - subComm - subBrokerage + otherExpense;
             result.Profit.Value = result.TotalRevenue.Value - result.TotalExpense.Value;
@@ -210,10 +211,16 @@ namespace Jaldevo.Tramper.Types
             }
             var duration = sheet.HeadCp.Duration.GetValueOrDefault();
             var bunker = prices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
-            sheet.Summary.Revenue.Value = sheet.SubCp.Hire.Rate.GetValueOrDefault() * duration;
-            sheet.Summary.Expense.Value = sheet.HeadCp.Hire.Rate.GetValueOrDefault() * duration + bunker;
+            var otherExpense = OtherTotal(sheet.OtherData?.Expense);
+            sheet.Summary.Revenue.Value = sheet.SubCp.Hire.Rate.GetValueOrDefault() * duration + OtherTotal(sheet.OtherData?.Income);
+            sheet.Summary.Expense.Value = sheet.HeadCp.Hire.Rate.GetValueOrDefault() * duration + bunker + otherExpense;
             sheet.Summary.Profit.Value = (double?)GetProfit(sheet);
-            sheet.Summary.CharterBase.Value = duration > 0 ? (sheet.Summary.Revenue.Value - bunker) / duration : null;
+            sheet.Summary.CharterBase.Value = duration > 0 ? (sheet.Summary.Revenue.Value - bunker - otherExpense) / duration : null;
         }
+
+        /// <summary>
+        /// The total of the other incomes or other expenses; 0 without any.
+        /// </summary>
+        private static double OtherTotal(Other other) => other?.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
     }
 }

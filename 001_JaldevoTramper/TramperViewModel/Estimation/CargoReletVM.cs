@@ -125,6 +125,43 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(nameof(Sheet));
         }
 
+        /// <summary>
+        /// The cargo grid's Append (an index past the rows) and Insert (the focused row's index):
+        /// a new cargo row, and the result worked out again, as after a cell edit.
+        /// </summary>
+        public void InsertCargo(int index)
+        {
+            InsertRow(Sheet.CargoSection.Cargos, index, new CargoReletCargoItem());
+            ModifyCargoInfo();
+        }
+
+        /// <summary>
+        /// The cargo grid's Remove: the cargo row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemoveCargo(int index)
+        {
+            if (RemoveRow(Sheet.CargoSection.Cargos, index))
+                ModifyCargoInfo();
+        }
+
+        /// <summary>
+        /// The port grid's Append (an index past the rows) and Insert (the focused row's index).
+        /// </summary>
+        public void InsertPort(int index)
+        {
+            InsertRow(Sheet.PortSection.Ports, index, new CargoReletPortItem());
+            ModifyCargoInfo();
+        }
+
+        /// <summary>
+        /// The port grid's Remove: the port row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemovePort(int index)
+        {
+            if (RemoveRow(Sheet.PortSection.Ports, index))
+                ModifyCargoInfo();
+        }
+
         public void SyncDuplicatedCargoes(int? oldCargoId, int? newCargoId, string name)
         {
             string oldId = oldCargoId?.ToString();

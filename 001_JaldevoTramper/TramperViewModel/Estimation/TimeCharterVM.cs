@@ -240,14 +240,65 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The delivery port of the charter party was changed in its section.
+        /// The delivery port of the charter party was changed in its section: it goes into the port
+        /// row of the charter party's delivery sync id, a new delivery row below the delivery rows
+        /// at the top when the charter party has none yet.
         /// </summary>
-        public void ChangeDeliveryPort(CharterPartyType cpType) => OnSheetChanged();
+        public void ChangeDeliveryPort(CharterPartyType cpType)
+        {
+            var cp = Estimation.GetCp(cpType);
+            cp.Port1SyncId = SetCpPort(cp.Port1SyncId, cp.DeliveryPort, true);
+            OnSheetChanged();
+        }
 
         /// <summary>
-        /// The redelivery port of the charter party was changed in its section.
+        /// The redelivery port of the charter party was changed in its section: it goes into the
+        /// port row of the charter party's redelivery sync id, a new redelivery row above the
+        /// redelivery rows at the bottom when the charter party has none yet.
         /// </summary>
-        public void ChangeRedeliveryPort(CharterPartyType cpType) => OnSheetChanged();
+        public void ChangeRedeliveryPort(CharterPartyType cpType)
+        {
+            var cp = Estimation.GetCp(cpType);
+            cp.Port2SyncId = SetCpPort(cp.Port2SyncId, cp.RedeliveryPort, false);
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// Puts the port into the port row of the sync id, or into a new delivery or redelivery
+        /// row; gives the row's sync id.
+        /// </summary>
+        private string SetCpPort(string syncId, IPort port, bool isDelivery)
+        {
+            var ports = Estimation.PortSection.Ports;
+            var row = syncId == null ? null : ports.FindBySyncId(syncId);
+            if (row == null)
+            {
+                row = new TimeCharterPortItem { IsDeliveryPort = isDelivery, IsRedeliveryPort = !isDelivery, SyncId = Guid.NewGuid().ToString("N") };
+                ports.Insert(isDelivery ? ports.TakeWhile(item => item.IsDeliveryPort).Count()
+                    : ports.Count - ports.Reverse().TakeWhile(item => item.IsRedeliveryPort).Count(), row);
+            }
+            row.Port = port as Port;
+            return row.SyncId;
+        }
+
+        /// <summary>
+        /// The port grid's Insert: a new port row before the row at the index (the focused row),
+        /// and the result worked out again, as after a cell edit.
+        /// </summary>
+        public void InsertPort(int index)
+        {
+            InsertRow(Estimation.PortSection.Ports, index, new TimeCharterPortItem());
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// The port grid's Remove: the port row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemovePort(int index)
+        {
+            if (RemoveRow(Estimation.PortSection.Ports, index))
+                OnSheetChanged();
+        }
 
         /// <summary>
         /// Takes the sections edited in the bunker simulator into the sheet.

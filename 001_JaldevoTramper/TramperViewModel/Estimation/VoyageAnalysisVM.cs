@@ -91,8 +91,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// <summary>
         /// Works the rows out from the sheet's result: each row steps the freight, the quantity and
         /// the daily hire by their intervals; the commissions follow the freight at the sheet's
-        /// rates, the other costs stay. The bunker rows step the daily consumption of the selected
-        /// bunker by its interval, at the sheet's unit price.
+        /// rates, the other costs of the voyage stay. The bunker rows step the daily consumption of
+        /// the selected bunker by its interval, at the sheet's unit price.
         /// </summary>
         public void Refresh()
         {
@@ -105,7 +105,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var baseQuantity = Quantity ?? SheetData.CargoSection.Cargos.Sum(cargo => cargo?.Quantity ?? 0);
             var baseFreight = baseQuantity > 0 ? result.Revenue / baseQuantity : 0;
             var commissionRate = result.Revenue > 0 ? (result.Commission + result.Brokerage + result.FreightTax) / result.Revenue : 0;
-            var fixedCosts = result.BunkerCost + result.PortCharge + result.OtherExpense;
+            var fixedCosts = result.VoyageExpense - (result.Commission + result.Brokerage + result.FreightTax);
             var days = result.TotalDays;
             var baseHire = SheetData.Hire.Rate.GetValueOrDefault();
             for (int step = -Steps; step <= Steps; step++)

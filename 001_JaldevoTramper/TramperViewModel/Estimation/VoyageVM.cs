@@ -195,6 +195,43 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(nameof(VoyageSheet));
         }
 
+        /// <summary>
+        /// The cargo grid's Append (an index past the rows) and Insert (the focused row's index):
+        /// a new cargo row, and the result worked out again, as after a cell edit.
+        /// </summary>
+        public void InsertCargo(int index)
+        {
+            InsertRow(Cargoes, index, new VoyageCargoItem());
+            RecalcLoadDurationUnitTime();
+        }
+
+        /// <summary>
+        /// The cargo grid's Remove: the cargo row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemoveCargo(int index)
+        {
+            if (RemoveRow(Cargoes, index))
+                RecalcLoadDurationUnitTime();
+        }
+
+        /// <summary>
+        /// The port grid's Append (an index past the rows) and Insert (the focused row's index).
+        /// </summary>
+        public void InsertPort(int index)
+        {
+            InsertRow(VoyageSheet.PortSection.Ports, index, new VoyagePortItem());
+            RecalcLoadDurationUnitTime();
+        }
+
+        /// <summary>
+        /// The port grid's Remove: the port row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemovePort(int index)
+        {
+            if (RemoveRow(VoyageSheet.PortSection.Ports, index))
+                RecalcLoadDurationUnitTime();
+        }
+
         public string Name { get; set; }
 
         public SheetType Type => SheetType.Voyage;

@@ -112,24 +112,27 @@ public static class TimeCharterPortItemCollectionExtensions
 	{
 		return port != null && ports.Contains(port) && port.IsLinked;
 	}
+	/// <summary>
+	/// The delivery port, or the first port when none is marked; an empty row (no port) without ports.
+	/// </summary>
 	public static TimeCharterPortItem DeliveryPort(this ObservableCollection<TimeCharterPortItem> ports) =>
-		ports.FirstOrDefault(port => port.IsDeliveryPort) ?? ports.FirstOrDefault();
+		ports.FirstOrDefault(port => port.IsDeliveryPort) ?? ports.FirstOrDefault() ?? new TimeCharterPortItem();
 
 	/// <summary>
-	/// The redelivery port, or the last port when none is marked.
+	/// The redelivery port, or the last port when none is marked; an empty row without ports.
 	/// </summary>
 	public static TimeCharterPortItem RedeliveryPort(this ObservableCollection<TimeCharterPortItem> ports) =>
-		ports.LastOrDefault(port => port.IsRedeliveryPort) ?? ports.LastOrDefault();
+		ports.LastOrDefault(port => port.IsRedeliveryPort) ?? ports.LastOrDefault() ?? new TimeCharterPortItem();
 
 	/// <summary>
-	/// The first port where cargo is loaded or discharged.
+	/// The first port where cargo is loaded or discharged; an empty row when there is none.
 	/// </summary>
-	public static TimeCharterPortItem FirstCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.FirstOrDefault(IsCargoPort);
+	public static TimeCharterPortItem FirstCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.FirstOrDefault(IsCargoPort) ?? new TimeCharterPortItem();
 
 	/// <summary>
-	/// The last port where cargo is loaded or discharged.
+	/// The last port where cargo is loaded or discharged; an empty row when there is none.
 	/// </summary>
-	public static TimeCharterPortItem LastCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.LastOrDefault(IsCargoPort);
+	public static TimeCharterPortItem LastCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.LastOrDefault(IsCargoPort) ?? new TimeCharterPortItem();
 
 	private static bool IsCargoPort(TimeCharterPortItem port) =>
 		port.RotationType == PortRotationType.Load || port.RotationType == PortRotationType.Discharge || port.RotationType == PortRotationType.LoadingDischarging

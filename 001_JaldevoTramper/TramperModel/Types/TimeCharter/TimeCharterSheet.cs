@@ -132,7 +132,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public TimeCharterOutBunkerSimulation OutBunkerSimulation { get => BunkerSimulation; set => BunkerSimulation = value; }
 
-        public OtherData OtherData { get; set; }
+        public OtherData OtherData { get; set; } = new OtherData();
 
         public TimeCharterConsumptionSection ConsumptionSection { get; set; }
 

@@ -39,6 +39,12 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double EmissionCost { get; set; }
 
+        /// <summary>
+        /// The expenses of the voyage before hire: commissions, brokerage, freight tax, bunkers,
+        /// port charges, other expenses, ILOHC, ballast bonus and emission cost.
+        /// </summary>
+        public double VoyageExpense { get; set; }
+
         public double TotalExpense { get; set; }
 
         public double Profit { get; set; }
@@ -56,12 +62,13 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         /// <summary>
         /// Works the figures out from the sheet: the cargoes' freight and commissions, the days at
-        /// sea (distance over speed) and in port (idle and work), the bunker rows (consumption a
-        /// day times days, times unit price), port charges, ILOHC, ballast bonus, emission cost,
-        /// other costs and incomes and hire.
+        /// sea (distance over speed, each leg laden or in ballast as the rotation gives) and in port
+        /// (idle and work), the bunker rows (consumption a day times days, times unit price), port
+        /// charges, ILOHC, ballast bonus, emission cost, other costs and incomes and hire.
         /// </summary>
         public void Calculate(VoyageSheet sheet)
         {
+            sheet.SetLadenLegs();
             var section = sheet.VoyageResultSection;
             var cargos = sheet.CargoSection.Cargos.Where(cargo => cargo != null).ToList();
             Revenue = cargos.Sum(cargo => cargo.Revenue);
@@ -108,10 +115,10 @@ namespace Jaldevo.Tramper.Types.Voyage
             BallastBonus = (sheet.BallastBonus?.UseLumpsum == true ? sheet.BallastBonus.Lumpsum : sheet.BallastBonus?.NetBB).GetValueOrDefault();
             EmissionCost = sheet.GetOtherIncomeCarbonEmissionCost();
 
-            var voyageExpense = Commission + Brokerage + FreightTax + BunkerCost + PortCharge + OtherExpense + Ilohc + BallastBonus + EmissionCost;
-            TotalExpense = voyageExpense + HireExpense;
+            VoyageExpense = Commission + Brokerage + FreightTax + BunkerCost + PortCharge + OtherExpense + Ilohc + BallastBonus + EmissionCost;
+            TotalExpense = VoyageExpense + HireExpense;
             Profit = Revenue + OtherIncome - TotalExpense;
-            Tce = TotalDays > 0 ? (Revenue + OtherIncome - voyageExpense) / TotalDays : (double?)null;
+            Tce = TotalDays > 0 ? (Revenue + OtherIncome - VoyageExpense) / TotalDays : (double?)null;
         }
     }
 }

@@ -342,6 +342,23 @@ namespace Jaldevo.Tramper.Types.Voyage
             System.Linq.Enumerable.Where(PortSection.Ports, port => port != null && !port.IsDeleted);
 
         /// <summary>
+        /// Works out from the ports' rotation types whether the vessel arrives at each port laden:
+        /// after a loading port, while cargo is on board, that is up to a discharging port whose
+        /// next loading or discharging port only loads.
+        /// </summary>
+        public void SetLadenLegs()
+        {
+            var ports = GetActivePorts().ToList();
+            var onBoard = false;
+            for (var i = 0; i < ports.Count; i++)
+            {
+                ports[i].Laden = onBoard;
+                var next = ports.Skip(i + 1).FirstOrDefault(port => port.IsLoad || port.IsDischarge || port.IsBoth);
+                onBoard = ports[i].IsLoad || ports[i].IsBoth || onBoard && next != null && !next.IsLoad;
+            }
+        }
+
+        /// <summary>
         /// The days at sea to the port: its distance over its speed (or the vessel's laden or
         /// ballast speed of the speed type), a day being 24 hours.
         /// </summary>

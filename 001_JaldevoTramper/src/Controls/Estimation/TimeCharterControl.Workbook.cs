@@ -33,5 +33,13 @@ namespace Jaldevo.Tramper.Controls.Estimation
             }
             Focus();
         }
+
+        /// <summary>
+        /// The port grid's Insert and Remove (buttons and keys): a row before the focused row, the
+        /// focused row taken out.
+        /// </summary>
+        private void UcPortSection_InsertClick(object sender, System.EventArgs e) => SheetVM.InsertPort(SheetVM.SelectedPortIndex);
+
+        private void UcPortSection_RemoveClick(object sender, System.EventArgs e) => SheetVM.RemovePort(SheetVM.SelectedPortIndex);
     }
 }

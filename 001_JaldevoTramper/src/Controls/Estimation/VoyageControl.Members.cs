@@ -7,5 +7,23 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// </summary>
         private bool ShowAskMessage(EstimationCtl.MessageId messageId, object[] args) =>
             ConfirmationDialog.Show(this, string.Format(Properties.Resources.ResourceManager.GetString(messageId.ToString()) ?? messageId.ToString(), args));
+
+        /// <summary>
+        /// The cargo and port grids' Append, Insert and Remove (buttons and keys): a row at the end,
+        /// a row before the focused row, the focused row taken out.
+        /// </summary>
+        private int FocusedCargoIndex => SheetVM.Cargoes.IndexOf(CargoGrid.CurrentItem as Jaldevo.Tramper.Types.Voyage.VoyageCargoItem);
+
+        private void UcCargoSection_AppendClick(object sender, System.EventArgs e) => SheetVM.InsertCargo(SheetVM.Cargoes.Count);
+
+        private void UcCargoSection_InsertClick(object sender, System.EventArgs e) => SheetVM.InsertCargo(FocusedCargoIndex);
+
+        private void UcCargoSection_RemoveClick(object sender, System.EventArgs e) => SheetVM.RemoveCargo(FocusedCargoIndex);
+
+        private void UcPortSection_AppendClick(object sender, System.EventArgs e) => SheetVM.InsertPort(PortRowCount);
+
+        private void UcPortSection_InsertClick(object sender, System.EventArgs e) => SheetVM.InsertPort(SheetVM.SelectedPortIndex);
+
+        private void UcPortSection_RemoveClick(object sender, System.EventArgs e) => SheetVM.RemovePort(SheetVM.SelectedPortIndex);
     }
 }
