@@ -4,10 +4,14 @@ using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.HireSoa;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Tramper.Types.Currency;
 using Jaldevo.Tramper.Types.PortSof;
 using Jaldevo.Tramper.Types.Search;
 using Jaldevo.Tramper.ViewModel.Balancing;
+using Jaldevo.Tramper.ViewModel.Balancing.Invoice;
+using Jaldevo.Tramper.ViewModel.Balancing.OperationExpense;
 using Jaldevo.Tramper.ViewModel.Balancing.Soa;
+using Jaldevo.Tramper.ViewModel.Operation;
 using Jaldevo.Tramper.ViewModel.PortDa;
 using Jaldevo.Tramper.ViewModel.PortSof;
 using Jaldevo.Types;
@@ -103,12 +107,10 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
-        public void PortDaIsListedWithItsIdAndFoundByItsWorkbook()
+        public void PortDaIsListedWithItsIdAndFoundByItsPort()
         {
-            var workbookId = OperationWorkbookVM.Create(null, null, null, "HS-2406", "HS-2406", null, null, null, null);
             var newcastle = PortDaVM.Load(null, false);
             newcastle.ChangedPort(new Port { Id = 7, Name = "Newcastle NSW", PortName = "Newcastle NSW" });
-            newcastle.Data.OperationWorkbookId = workbookId;
             newcastle.SaveData();
             var qingdao = PortDaVM.Load(null, false);
             qingdao.ChangedPort(new Port { Id = 8, Name = "Qingdao", PortName = "Qingdao" });
@@ -118,14 +120,19 @@ namespace Jaldevo.Tramper.Tests
             list.RefreshList(resetPage: true, reinitFilter: false);
             Assert.Equal(new int?[] { newcastle.Data.PortDaId, qingdao.Data.PortDaId }.OrderBy(id => id), list.PortDaList.Select(row => row.Id).OrderBy(id => id));
 
-            list.UpdateWorkbookName("HS-24");
+            // The port picked in the list's port editor (PortDaListControl.xaml.cs:580).
+            list.UpdatePort(new Port { Id = 7, Name = "Newcastle NSW" });
             var row = Assert.Single(list.PortDaList);
             Assert.Equal("Newcastle NSW", list.GetReport(row.GetPortDaId()).PortName);
+            // No window gives a DA a workbook: a workbook name typed leaves every DA out.
+            list.UpdateWorkbookName("HS-24");
+            Assert.Empty(list.PortDaList);
         }
 
         [Fact]
-        public void FreightStatementEditMarksItChangedAndKeepsItsBalance()
+        public void FreightStatementIsWorkedOutSavedAndReopened()
         {
+            // The portal's new statement (FreightSoaWindow.Portal.cs:39), a shipment card, then Save into a folder (.xaml.cs:335).
             var statement = FreightSoaVM.Create();
             statement.CreateFreightSoaRequested(new FreightSoa(), new System.Collections.Generic.List<FreightSoaInvoice>());
             var shipment = statement.SelectedInvoice.GetNewShipment();
@@ -139,6 +146,67 @@ namespace Jaldevo.Tramper.Tests
             // 50,000 mt x 20.00 = 1,000,000 to pay, nothing settled; the window asks before closing.
             Assert.Equal(1000000, statement.BalanceAmount, 6);
             Assert.True(statement.SoaDataChanged);
+
+            // Save in place (FreightSoaWindow.xaml.cs:330); the portal opens it again (FreightSoaWindow.Portal.cs:37).
+            statement.RequestSaveData(null);
+            var reopened = FreightSoaVM.Create();
+            reopened.LoadFreightSoaRequested(statement.FreightSoa.no.Value, null, WorkbookOpenType.Edit);
+            Assert.Equal(1000000, reopened.BalanceAmount, 6);
+            Assert.Equal(50000, reopened.SelectedInvoice.Shipments.Single().Freight.Quantity);
+        }
+
+        /// <summary>
+        /// A new invoice of the time charter balancing window (TimeCharterBalancingWindow.xaml.cs:250:
+        /// GetInvoice, then InvoiceWindow.Load, which creates it), its line typed in the detail grid
+        /// (InvoiceInfoControl.xaml.cs:346-391), then Save (InvoiceWindow.xaml.cs:655), which refuses
+        /// an invoice without a currency until the currency dialog gives one (:446).
+        /// </summary>
+        [Fact]
+        public void InvoiceIsSavedOnceItHasACurrencyAndReopened()
+        {
+            var invoice = new InvoiceVM();
+            invoice.CreateInvoice(new TimeCharterBalancingVM().GetInvoice(InvoiceType.PortCharge, null));
+            var line = invoice.DetailItems.Single();
+            invoice.UpdateMovementDebitAmount(line, 25000);
+            invoice.UpdateMovementUseVat(line, true);
+            invoice.UpdateMovementVatRate(line, 10);
+
+            invoice.ValidateData();
+            Assert.True(invoice.HasInvalidData);
+            invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
+            invoice.ValidateData();
+            Assert.False(invoice.HasInvalidData);
+            invoice.Save(null);
+
+            // 25,000 + VAT 10 % 2,500 = 27,500 to settle.
+            var reopened = new InvoiceVM();
+            reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
+            Assert.Equal(("USD", 27500d), (reopened.Invoice.Currency, reopened.Balance));
+        }
+
+        /// <summary>
+        /// A new operation expense (OperationExpenseWindow.Load(null)): a line added on the payable
+        /// page and on the receivable page (OperationExpenseAmountListControl.xaml.cs:148) with their
+        /// amount and VAT cells (:89-91), saved into a folder (SaveNewWorkbookId, :819) and opened again.
+        /// </summary>
+        [Fact]
+        public void OperationExpenseIsTotalledSavedAndReopened()
+        {
+            var expense = new OperationExpenseVM();
+            expense.Load(null, WorkbookOpenType.Update);
+            var payable = expense.PayablePageGroups[0].Pages[0];
+            var agency = payable.AddNewAccount();
+            payable.AmountChanged(agency, 12000);
+            payable.VatChanged(agency, 1200);
+            var receivable = expense.ReceivablePageGroups[0].Pages[0];
+            receivable.AmountChanged(receivable.AddNewAccount(), 5000);
+            expense.Save(BalancingRecords.FolderList().First().Id);
+
+            // Payable 12,000 + VAT 1,200 = 13,200; receivable 5,000; net 13,200 - 5,000 = 8,200.
+            var reopened = new OperationExpenseVM();
+            reopened.Load(expense.GetBalancingData().Id, WorkbookOpenType.Update);
+            var data = reopened.GetBalancingData();
+            Assert.Equal((13200d, 5000d, 8200d), (data.BalancingInfo.PayableTotal, data.BalancingInfo.ReceivableTotal, data.Summary.TotalAmountVm));
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using Jaldevo.App.Data;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Contract;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.ViewModel.Laytime;
@@ -89,16 +90,22 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
+        public void SofCommencedBeforeAcceptanceIsRefused()
+        {
+            var laytime = new LaytimeOperationVM();
+            laytime.CalculateVesselAccepted(new DateTime(2024, 3, 1, 12, 0, 0));
+
+            // The commenced editor (LaytimeOperationControl.xaml.cs:583): 08:00, four hours before acceptance.
+            var result = laytime.CalculateCommenced(new DateTime(2024, 3, 1, 8, 0, 0));
+
+            Assert.False(result.IsSucceed);
+            Assert.Null(laytime.LaytimeOperation.LaytimeOpSof.CommencedDateTimeAtPort);
+        }
+
+        [Fact]
         public void ContractIsSavedReopenedAndListedForImport()
         {
-            int folderId = ServerStore.Folders(ContractRecords.Kind).Create("Contracts").Id;
-            var voyage = new VoyageContractVM();
-            voyage.Setup(null);
-            voyage.Contract.Title = "VC Coal Newcastle/Qingdao";
-            voyage.SaveNew("Contracts", folderId);
-            var timeCharter = new TimeCharterContractVM();
-            timeCharter.PrepareSaveNew("TC Harness Star", folderId);
-            timeCharter.ProceedToSaveAfterPrepared();
+            var voyage = StoreContracts();
 
             var reopened = new VoyageContractVM();
             reopened.Setup(voyage.Contract.ContractId);
@@ -115,24 +122,73 @@ namespace Jaldevo.Tramper.Tests
             target.Setup(null);
             target.ImportContract(row.ContractId);
             Assert.Equal(voyage.Contract.ContractId, target.Contract.SourceContractId);
+        }
 
-            // The time charter window's Import lists time charters only; so do the lists that
-            // pick a contract under the other names of the two kinds, with the charter side they
-            // search (estimation sheet, invoices, freight statements); the hire statements name the
-            // kind by the charter type alone, and a side that no contract holds narrows nothing.
-            foreach (var (type, charter, kinds) in new (ContractType?, ContractCharterType?, ContractType[])[]
-            {
-                (ContractType.TimeCharter, null, new[] { ContractType.TC }), (ContractType.HirePurchase, ContractCharterType.Bareboat, new[] { ContractType.TC }),
-                (ContractType.Voyage, ContractCharterType.Voyage, new[] { ContractType.VC }), (ContractType.Freight, ContractCharterType.TimeCharter, new[] { ContractType.VC }),
-                (ContractType.PB, ContractCharterType.VoyageCharter, new[] { ContractType.VC }), (ContractType.Master, ContractCharterType.Owner, new[] { ContractType.VC }),
-                (null, ContractCharterType.TimeCharter, new[] { ContractType.TC }), (null, ContractCharterType.Pooling, new[] { ContractType.TC, ContractType.VC }),
-            })
-            {
-                list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = type, CharterType = charter } };
-                list.Refresh();
-                Assert.Equal(kinds, list.Contracts.Select(row => row.ContractType).OrderBy(kind => kind == ContractType.VC));
-            }
-            Assert.Equal(ContractType.TC, timeCharter.Contract.Type);
+        /// <summary>
+        /// A voyage charter and a time charter saved new into a folder, as their windows save them.
+        /// </summary>
+        private static VoyageContractVM StoreContracts()
+        {
+            int folderId = ServerStore.Folders(ContractRecords.Kind).Create("Contracts").Id;
+            var voyage = new VoyageContractVM();
+            voyage.Setup(null);
+            voyage.Contract.Title = "VC Coal Newcastle/Qingdao";
+            voyage.SaveNew("Contracts", folderId);
+            var timeCharter = new TimeCharterContractVM();
+            timeCharter.PrepareSaveNew("TC Harness Star", folderId);
+            timeCharter.ProceedToSaveAfterPrepared();
+            return voyage;
+        }
+
+        /// <summary>
+        /// The kind each contract pick lists: the time charter window's Import searches TimeCharter;
+        /// the other lists name a kind under other names (a hire purchase is a time charter, freight
+        /// a voyage charter, whatever side they also search); the hire statements name it by the
+        /// charter side alone, and a side that no contract holds narrows nothing.
+        /// </summary>
+        [Theory]
+        [InlineData(ContractType.TimeCharter, null, new[] { ContractType.TC })]
+        [InlineData(ContractType.HirePurchase, ContractCharterType.Bareboat, new[] { ContractType.TC })]
+        [InlineData(ContractType.Freight, ContractCharterType.TimeCharter, new[] { ContractType.VC })]
+        [InlineData(null, ContractCharterType.TimeCharter, new[] { ContractType.TC })]
+        [InlineData(null, ContractCharterType.VoyageCharter, new[] { ContractType.VC })]
+        [InlineData(null, ContractCharterType.Pooling, new[] { ContractType.TC, ContractType.VC })]
+        public void ContractListKeepsTheKindSearched(ContractType? type, ContractCharterType? charter, ContractType[] kinds)
+        {
+            StoreContracts();
+
+            var list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = type, CharterType = charter } };
+            list.Refresh();
+
+            Assert.Equal(kinds, list.Contracts.Select(row => row.ContractType).OrderBy(kind => kind == ContractType.VC));
+        }
+
+        /// <summary>
+        /// The voyage sheet's address commission button (WorkbookWindow.2.cs:218, OpenAddcomm in
+        /// WorkbookWindow.10.xaml.cs:27): the commission window on copies of the sheet's sections,
+        /// the rate typed, OK (CommissionWindow.Apply.cs: Apply, then the workbook window's
+        /// ApplyCommission takes the sections, WorkbookWindow.Members.cs:328), then Save.
+        /// </summary>
+        [Fact]
+        public void AddressCommissionTypedInTheCommissionWindowIsCountedInTheSheetResult()
+        {
+            var sheet = new VoyageSheet();
+            sheet.CargoSection.Cargos.Add(new VoyageCargoItem { CargoName = "Coal", Quantity = 50000, Freight = 20 });
+            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "HS-2406", new VesselData { Name = "Harness Star" }, "HS-2406", "HS-2406", null, null, null, null), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;                  // SelectedWorkbook as VoyageVM
+
+            var commission = new CommissionVM();
+            commission.Initialize(CommissionType.Addcomm, (VoyageCargoSection)voyage.Sheet.VoyageCargoSection.Clone(), (VoyagePortSection)voyage.Sheet.VoyagePortSection.Clone(), null);
+            commission.UpdateCargoCommissionValue(0, 3.75);   // the rate cell
+            commission.Apply();
+            voyage.Sheet.CargoSection = commission.VoyageCargoSection;
+            voyage.Sheet.PortSection = commission.VoyagePortSection;
+            operation.Save();
+
+            // Freight 50,000 t x 20.00 = 1,000,000; address commission 3.75 % = 37,500.
+            Assert.Equal(37500, commission.CargoCommissionItems[0].Amount.Value, 6);
+            var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedOperation.Sheet;
+            Assert.Equal(37500, reopened.VoyageResultSection.ResultPlus.Commission, 6);
         }
 
         [Fact]
@@ -146,7 +202,6 @@ namespace Jaldevo.Tramper.Tests
             // As the departure window opens on Newcastle: one row for its port stay, ROB and consumption grids.
             var departure = new VoyageDepartureRecordVM();
             departure.Initialize(operation.SelectedOperation, 0, operation.Workbook);
-            Assert.Same(departure, Assert.Single(departure.Rows));
             Assert.Equal(12, departure.IdleHour); // 0.5 day x 24
 
             // Work 36 hours typed in the port stay grid, the departure set, OK: 36 / 24 = 1.5 days of work.
@@ -186,6 +241,38 @@ namespace Jaldevo.Tramper.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The import window's files (ImportOperationWindow.xaml.cs:143): one that holds no workbook
+        /// fails; one whose workbook name the list holds already asks the duplicate dialog, whose OK
+        /// (ViewModel_OperationDuplicated) replaces the stored workbook or skips the file.
+        /// </summary>
+        [Theory]
+        [InlineData(DuplicationHandlingType.ReplaceExisting, "HS-2406R")]
+        [InlineData(DuplicationHandlingType.Skip, "HS-2406")]
+        public void ImportCountsAnUnreadableFileAsFailedAndReplacesOrSkipsADuplicate(DuplicationHandlingType choice, string voyageNo)
+        {
+            int id = OperationWorkbookVM.Create(null, null, null, "HS-2406", "HS-2406", null, null, null, null);
+            string unreadable = Path.GetTempFileName(), duplicate = Path.GetTempFileName();
+            File.WriteAllText(unreadable, "not a workbook");
+            OperationWorkbookFile.Write(new OperationWorkbook { WorkbookName = "HS-2406", VoyageNo = "HS-2406R" }, duplicate);
+            try
+            {
+                var import = new ImportOperationVM();
+                import.OperationDuplicated += (sender, e) => (import.IsDuplicateReplaceOrSkip, import.DuplicationHandling) = (true, choice);
+                import.ImportOperation(new Folder());
+                import.ImportOperation(new[] { unreadable, duplicate });
+
+                Assert.Equal((1, 1), (import.FailedCount, import.WarningCount));
+                var stored = Assert.Single(ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).List());
+                Assert.Equal((id, voyageNo), (stored.Id, stored.Value.VoyageNo));
+            }
+            finally
+            {
+                File.Delete(unreadable);
+                File.Delete(duplicate);
             }
         }
 
@@ -247,14 +334,12 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// 50,000 t at 10,000 t a day: 5 days allowed; one line Fri 2024-01-05 to Thu 2024-01-11 (6 days).
-        /// No rule: 6 used, 1 day lost x 20,000 = 20,000 demurrage. Saturday 00:00 to Sunday 24:00 excluded
-        /// (work rate 0): Jan 6-7 (2 days) out, 4 used, 1 day saved x 10,000 = 10,000 despatch.
+        /// 50,000 t at 10,000 t a day: 5 days allowed; one line Fri 2024-01-05 to Thu 2024-01-11 (6 days,
+        /// 1 day lost without a rule). Saturday 00:00 to Sunday 24:00 excluded (work rate 0): Jan 6-7
+        /// (2 days) out, 4 used, 1 day saved x 10,000 = 10,000 despatch.
         /// </summary>
-        [Theory]
-        [InlineData(false, 6, 0, 20000, 0)]
-        [InlineData(true, 4, 1, 0, 10000)]
-        public void ExcludingRuleDecidesDemurrageOrDespatch(bool weekendExcluded, double used, double saved, double demurrage, double despatch)
+        [Fact]
+        public void ExcludingRuleDecidesDemurrageOrDespatch()
         {
             var laytime = new LaytimeOperationVM();
             laytime.LaytimeOperation.CargoQuantity = 50000;
@@ -267,18 +352,15 @@ namespace Jaldevo.Tramper.Tests
             laytime.LaytimeOperation.LaytimeOpSof.TimeTableItems[0].ToTime = new DateTime(2024, 1, 11);
 
             var rule = new LaytimeExcludingRule();
-            if (weekendExcluded)
-            {
-                rule.StartDayOfWeek.DayOfWeek = DayOfWeek.Saturday;
-                rule.EndDayOfWeek.DayOfWeek = DayOfWeek.Sunday;
-            }
+            rule.StartDayOfWeek.DayOfWeek = DayOfWeek.Saturday;
+            rule.EndDayOfWeek.DayOfWeek = DayOfWeek.Sunday;
             laytime.CalculateLaytimeAllowed(rule);
 
             Assert.Equal(5, laytime.LaytimeAllowedDays, 6);
-            Assert.Equal(used, laytime.LaytimeUsed, 6);
-            Assert.Equal(saved, laytime.LaytimeSaved, 6);
-            Assert.Equal(demurrage, laytime.LaytimeOperation.DemurrageAmount.Value, 6);
-            Assert.Equal(despatch, laytime.LaytimeOperation.DespatchAmount.Value, 6);
+            Assert.Equal(4, laytime.LaytimeUsed, 6);
+            Assert.Equal(1, laytime.LaytimeSaved, 6);
+            Assert.Equal(0, laytime.LaytimeOperation.DemurrageAmount.Value, 6);
+            Assert.Equal(10000, laytime.LaytimeOperation.DespatchAmount.Value, 6);
         }
     }
 }

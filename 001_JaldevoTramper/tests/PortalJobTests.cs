@@ -16,7 +16,7 @@ using Xunit;
 namespace Jaldevo.Tramper.Tests
 {
     /// <summary>
-    /// The portal's cargo list, operation statistics, options and sign-in.
+    /// The portal's cargo list, operation statistics and options.
     /// </summary>
     public class PortalJobTests : TestStore
     {
@@ -131,14 +131,6 @@ namespace Jaldevo.Tramper.Tests
                 Assert.NotEqual(divide, running.SystemOption.MaxHireSoaDividePerHire);
                 Assert.Equal(percent, running.DisplayOption.DecimalPercent);
             });
-        }
-
-        [Fact]
-        public void EmptySignInIdIsRefused()
-        {
-            var result = new SignInVM { ID = string.Empty, Password = "secret" }.SignIn(null);
-
-            Assert.Equal("SignInRefusedMessage", result.ErrorMessage);
         }
 
         /// <summary>

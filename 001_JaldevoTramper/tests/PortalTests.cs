@@ -115,31 +115,29 @@ namespace Jaldevo.Tramper.Tests
 
             Assert.Equal("Coal 2024", folders.Get(folderId).Name);
             Assert.Equal(parent, folders.Get(folderId).ParentId);
-            // Panamax dropped on the folder now inside it stays where it is.
-            Assert.False(folders.Move(parent, folderId));
+            // Panamax dragged onto the folder now inside it stays where it is.
+            list.FolderTabData.SelectedFolderId = parent;
+            list.DropFolderId = folderId;
+            list.FolderTabData.C_S_MoveFolder();
             Assert.Null(folders.Get(parent).ParentId);
         }
 
         [Fact]
         public void OperationStepAndDateRangesFilterTheList()
         {
-            // Voyage 1 calls 10 Jan and 1 Feb 2024 (commenced 10 Jan, completed 1 Feb), no step
-            // written; voyage 2 calls 5 Mar and 20 Mar 2024, at step FIX.
+            // Voyage 1 calls 10 Jan and 1 Feb 2024 (commenced 10 Jan, completed 1 Feb); voyage 2
+            // calls 5 Mar and 20 Mar 2024. No code writes a step: both are at the first, Searched.
             var first = Operation("V001", new DateTime(2024, 1, 10), new DateTime(2024, 2, 1));
             var second = Operation("V002", new DateTime(2024, 3, 5), new DateTime(2024, 3, 20));
-            var store = ServerStore.Records<OperationWorkbook>(OperationListVM.Kind);
-            var fixedWorkbook = store.Get(second);
-            fixedWorkbook.Status = nameof(StepType.FIX);
-            store.Save(fixedWorkbook, second);
             var list = new OperationListVM();
 
             // The home page's operation link (OperationListControl.Refresh(true, Searched)).
             var link = OperationSearchOption.Create();
             link.EditByStep(StepType.Searched);
             list.RefreshWithSearchOption(link);
-            Assert.Equal(new[] { first }, Ids(list));
-            list.ChangedScheduleStepType(StepType.FIX);
-            Assert.Equal(new[] { second }, Ids(list));
+            Assert.Equal(new[] { first, second }, Ids(list.Workbooks.OrderBy(w => w.Id())));
+            list.ChangedScheduleStepType(StepType.FIX);   // the step editor (OperationListControl.xaml.cs:433)
+            Assert.Empty(list.Workbooks);
             list.RefreshWithDefaultOption();              // the Refresh button
             Assert.Equal(new[] { first, second }, Ids(list.Workbooks.OrderBy(w => w.Id())));
 
