@@ -261,7 +261,11 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.InsertPort(timeCharterVM.SelectedPortIndex);
             ports[1].Port = new Port { Name = "Newcastle" };
             Assert.Equal(new[] { "Singapore", "Newcastle", "Tokyo" }, ports.Select(port => port.Port.Name));
-            Assert.Equal(new[] { "Singapore", "Tokyo" }, new[] { ports.DeliveryPort(), ports.RedeliveryPort() }.Select(port => port.Port.Name));
+            // The simulator's port check: with no cargo port the delivery and redelivery stand for
+            // the first and last cargo ports, so they alone pass it.
+            var checkedPorts = new[] { ports.DeliveryPort(), ports.FirstCargoPort(), ports.LastCargoPort(), ports.RedeliveryPort() };
+            Assert.Equal(new[] { "Singapore", "Singapore", "Tokyo", "Tokyo" }, checkedPorts.Select(port => port.Port.Name));
+            Assert.All(checkedPorts, port => Assert.True(port.IsOrdinaryPort));
 
             Assert.True(timeCharterVM.HasNoSpeedOnLadenOrBallast());
             timeCharterVM.UpdateVessel(StoredVessel());

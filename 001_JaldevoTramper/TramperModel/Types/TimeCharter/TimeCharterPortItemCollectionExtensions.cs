@@ -125,14 +125,15 @@ public static class TimeCharterPortItemCollectionExtensions
 		ports.LastOrDefault(port => port.IsRedeliveryPort) ?? ports.LastOrDefault() ?? new TimeCharterPortItem();
 
 	/// <summary>
-	/// The first port where cargo is loaded or discharged; an empty row when there is none.
+	/// The first port where cargo is loaded or discharged; the delivery port when there is none
+	/// (the simulator's check lets delivery and redelivery alone pass).
 	/// </summary>
-	public static TimeCharterPortItem FirstCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.FirstOrDefault(IsCargoPort) ?? new TimeCharterPortItem();
+	public static TimeCharterPortItem FirstCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.FirstOrDefault(IsCargoPort) ?? ports.DeliveryPort();
 
 	/// <summary>
-	/// The last port where cargo is loaded or discharged; an empty row when there is none.
+	/// The last port where cargo is loaded or discharged; the redelivery port when there is none.
 	/// </summary>
-	public static TimeCharterPortItem LastCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.LastOrDefault(IsCargoPort) ?? new TimeCharterPortItem();
+	public static TimeCharterPortItem LastCargoPort(this ObservableCollection<TimeCharterPortItem> ports) => ports.LastOrDefault(IsCargoPort) ?? ports.RedeliveryPort();
 
 	private static bool IsCargoPort(TimeCharterPortItem port) =>
 		port.RotationType == PortRotationType.Load || port.RotationType == PortRotationType.Discharge || port.RotationType == PortRotationType.LoadingDischarging
