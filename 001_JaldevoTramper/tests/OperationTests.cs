@@ -21,15 +21,17 @@ namespace Jaldevo.Tramper.Tests
     {
         /// <summary>
         /// An estimation workbook with a voyage from Newcastle to Qingdao (demurrage 18,000, despatch
-        /// 9,000 a day at both), started as an operation as StartOperationWindow's OK does.
+        /// 9,000 a day at both), its vessel picked (if given), started as an operation as
+        /// StartOperationWindow's OK does.
         /// </summary>
-        private static int StartOperation()
+        private static int StartOperation(VesselData vessel = null)
         {
             var sheet = new VoyageSheet();
             foreach (var name in new[] { "Newcastle", "Qingdao" })
                 sheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = name }, DailyDemurrageAmount = 18000, DailyDespatchAmount = 9000 });
             var estimation = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, null, "PMX Newcastle-Qingdao", new[] { sheet }) };
             estimation.Load(WorkbookOpenType.Edit, null);
+            ((ViewModel.Estimation.VoyageVM)estimation.SheetVMs.First()).UpdateVessel(vessel);
 
             var toOperation = new ToOperationVM { WorkbookId = estimation.WorkbookId.Value, Workbook = estimation.SheetVMs.First(), Vessel = new VesselData { Name = "Harness Star" }, VoyageNumber = "HS-2406" };
             return toOperation.StartOperation(null);
@@ -206,7 +208,8 @@ namespace Jaldevo.Tramper.Tests
 
             // Work 36 hours typed in the port stay grid, the departure set, OK: 36 / 24 = 1.5 days of work.
             departure.WorkHour = 36;
-            departure.SetRobAmount(BunkerType.Vlsfo, (object)850d as double?); // 850 t typed in a VLSFO ROB column, as its handler passes the cell
+            departure.SetRobBunker(BunkerType.Vlsfo, 0); // VLSFO picked in the first ROB column's header
+            departure.SetRobAmount(departure.RobBunkers[0], 850); // 850 t typed in its cell, as GRob_CustomUnboundColumnData passes it
             port.Departure = new DateTime(2024, 3, 3);
             Assert.True(departure.FixRecord(null).IsValid);
             operation.Save();
@@ -244,13 +247,18 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The voyage summary (WorkbookWindow's Voyage Summary, VoyageSummaryWindow) of a sheet whose
-        /// Newcastle port charges are a lump sum typed in the port charge window.
+        /// Newcastle port charges are a lump sum typed in the port charge window, and whose leg to
+        /// Qingdao is sailed at the vessel's speed (none typed in the port grid).
         /// </summary>
         [Fact]
         public void VoyageSummaryCountsALumpSumPortCharge()
         {
-            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var vessel = new VesselData { Name = "Harness Star" };
+            vessel.VesselSpeeds.Add(new VesselSpeedItem { BallastSpeed = 13, LadenSpeed = 12 });
+            var operation = OperationWorkbookVM.Open(StartOperation(vessel), WorkbookOpenType.Edit);
             var voyage = operation.SelectedOperation;
+            voyage.Sheet.PortSection.Ports[1].Distance = 3120; // the port grid's distance cell
+            voyage.RaiseSheetUpdated();
 
             // The port charge window on Newcastle: the lump sum tab, 60,000 typed, OK; the workbook takes its ports.
             var charges = new ViewModel.PortCharge.PortChargeListVM();
@@ -261,11 +269,14 @@ namespace Jaldevo.Tramper.Tests
             voyage.Sheet.PortSection = charges.PortSection;
 
             // By hand: no cargo, bunker price, other cost or hire; port charges 60,000 (the lump sum),
-            // so the result is 0 - 60,000 = -60,000, the sheet's own profit.
+            // so the result is 0 - 60,000 = -60,000, the sheet's own profit. No rotation type, so the
+            // leg is in ballast: 3,120 nm / (13 kn x 24) = 10 days at sea, -60,000 / 10 = -6,000 a day.
             var summary = new VoyageSummaryVM(operation);
             Assert.Equal(60000, summary.PortCharge);
             Assert.Equal(-60000, summary.Result);
             Assert.Equal(voyage.Sheet.VoyageResultSection.ResultPlus.Profit, summary.Result);
+            Assert.Equal(10, summary.SeaDays, 6);
+            Assert.Equal(-6000, summary.DailyResult, 6);
         }
 
         [Fact]

@@ -33,11 +33,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The voyage's figures, worked out from its sheet: ports, distance, days at sea (each leg's
-        /// distance at its speed) and in port (work and idle), cargo, freight, demurrage, despatch,
-        /// the commissions (address commission and brokerage), port charges (a lump sum, else the
-        /// charge lines), bunker cost and other expenses of the sheet's own result, the result they
-        /// come to, and the emission and CII of the sheet's bunkers.
+        /// The voyage's figures, worked out from its sheet: ports, distance, cargo, freight, demurrage,
+        /// despatch, the days at sea (each leg's distance at its speed, else the vessel's) and in port
+        /// (work and idle), commissions (address commission and brokerage), port charges (a lump sum,
+        /// else the charge lines), bunker cost and other expenses of the sheet's own result, the
+        /// result they come to, and the emission and CII of the sheet's bunkers.
         /// </summary>
         private void Calculate(Jaldevo.Tramper.Types.Voyage.VoyageSheet sheet)
         {
@@ -50,12 +50,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             FirstPort = ports.FirstOrDefault()?.Port?.Name;
             LastPort = ports.LastOrDefault()?.Port?.Name;
             Distance = ports.Sum(port => port.Distance ?? 0);
-            SeaDays = ports.Where(port => port.Speed > 0).Sum(port => (port.Distance ?? 0) / (port.Speed.Value * 24));
-            PortDays = ports.Sum(port => (port.WorkDuration ?? 0) + (port.IdleDuration ?? 0));
             CargoQuantity = cargoes.Sum(cargo => cargo.Quantity ?? 0);
             Freight = cargoes.Sum(cargo => cargo.Revenue);
             SheetResult.Calculate(sheet);
             var result = sheet.VoyageResultSection.ResultPlus;
+            SeaDays = result.SeaDays;
+            PortDays = result.PortDays;
             Commission = result.Commission + result.Brokerage;
             Demurrage = ports.Sum(port => port.Demurrage ?? 0);
             Despatch = ports.Sum(port => port.Despatch ?? 0);
