@@ -50,12 +50,17 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         /// <summary>
         /// An end time entered in a hire line moves the line's end and the next line's start; the
-        /// other hire cells go to TvHire_CellValueChanged. The new item row is not a line yet.
+        /// other hire cells go to TvHire_CellValueChanged. The new item row is not a line yet. The
+        /// grid has already put the date into the line: the line keeps its old end until the
+        /// statement takes the new one, so a refused date is not kept.
         /// </summary>
         private void TvHire_EndTimeChanged(object sender, CellValueChangedEventArgs e)
         {
-            if (e.Column == gcHireEndTime && e.RowHandle >= 0)
-                HireGridDateTimeChange(tvHire, new DateTimeChangeEventArgs(e.OldValue as DateTime?, e.Value as DateTime?));
+            if (e.Column != gcHireEndTime || e.RowHandle < 0 || !(gcHire.GetRow(e.RowHandle) is Jaldevo.Tramper.Types.Balancing.Soa.HireSoaHireItem line))
+                return;
+            line.EndTime = e.OldValue as DateTime?;
+            HireGridDateTimeChange(tvHire, new DateTimeChangeEventArgs(line.EndTime, e.Value as DateTime?));
+            gcHire.RefreshData();
         }
 
         private void MessageBox_ShowStop(string message) => this.ShowMessageBox(message);
