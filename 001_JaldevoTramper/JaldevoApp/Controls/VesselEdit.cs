@@ -64,7 +64,7 @@ namespace Jaldevo.App.Controls
             PopupContentTemplate = new ControlTemplate { VisualTree = list };
 
             // The editor's own buttons: add, edit, clear and show the vessel.
-            foreach (var (glyph, click) in new (GlyphKind, Action)[] { (GlyphKind.Plus, OnAddButtonClick), (GlyphKind.Edit, OnEditButtonClick), (GlyphKind.Clear, OnClearButtonClick), (GlyphKind.Regular, OnDetailButtonClick) })
+            foreach (var (glyph, click) in new (GlyphKind, Action)[] { (GlyphKind.Plus, OnAddButtonClick), (GlyphKind.Edit, OnEditButtonClick), (GlyphKind.Cancel, OnClearButtonClick), (GlyphKind.Regular, OnDetailButtonClick) })
             {
                 var button = new ButtonInfo { GlyphKind = glyph, Owner = this };
                 button.Click += (sender, e) => click();
@@ -74,14 +74,15 @@ namespace Jaldevo.App.Controls
 
         /// <summary>
         /// A name typed in the editor (a value set while it has the focus; a bound value comes
-        /// while it has none) and not yet sent; null when there is none.
+        /// while it has none, or is the name of the vessel it holds, as a window shows a vessel
+        /// picked) and not yet sent; null when there is none.
         /// </summary>
         private string typedName;
 
         protected override void OnEditValueChanged(object oldValue, object newValue)
         {
             base.OnEditValueChanged(oldValue, newValue);
-            typedName = IsKeyboardFocusWithin ? newValue as string : null;
+            typedName = IsKeyboardFocusWithin && (newValue as string) != (Vessel as VesselData)?.Name ? newValue as string : null;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -164,7 +165,14 @@ namespace Jaldevo.App.Controls
 
         public bool IsAssigned() => IsNullOrEmpty() == false;
 
-        protected void OnAddButtonClick() => AddButtonClick?.Invoke(this, EventArgs.Empty);
+        /// <summary>
+        /// A name typed and not yet sent is sent first, so that the window adds the vessel under it.
+        /// </summary>
+        protected void OnAddButtonClick()
+        {
+            SendTypedName();
+            AddButtonClick?.Invoke(this, EventArgs.Empty);
+        }
 
         protected void OnEditButtonClick() => EditButtonClick?.Invoke(this, EventArgs.Empty);
 
@@ -172,6 +180,7 @@ namespace Jaldevo.App.Controls
         {
             var oldVessel = Vessel;
             Vessel = null;
+            SetCurrentValue(EditValueProperty, null);
             VesselChanged?.Invoke(this, new EditValueChangedEventArgs(oldVessel, null));
             ClearButtonClick?.Invoke(this, EventArgs.Empty);
         }
