@@ -99,6 +99,10 @@ namespace Jaldevo.Tramper.Tests
             voyageVM.RemoveCargo(0);
             Assert.True(voyageVM.Voyage.IsValid());
             Assert.Equal("Soybeans", voyageVM.Cargoes.Single().Cargo);
+            // Remove with no port row focused (the port grid clears its current row after each
+            // of its buttons, so the handler passes -1): no row is taken out.
+            voyageVM.RemovePort(-1);
+            Assert.Equal(new[] { "Santos", "Qingdao" }, ports.Select(port => port.Port.Name));
 
             workbookVM.Save();
             var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
@@ -138,9 +142,13 @@ namespace Jaldevo.Tramper.Tests
         {
             var workbookVM = NewWorkbook(SheetType.Voyage, "Handy");
             var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
-            voyageVM.Cargoes.Add(new VoyageCargoItem { Cargo = "Steel", Quantity = 10000, Freight = 20 });
-            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = "Ulsan" }, WorkDuration = 10 });
-            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = "Busan" } });
+            // The cargo and port rows as the grids' Append buttons add them, their cells typed.
+            voyageVM.InsertCargo(0);
+            (voyageVM.Cargoes[0].Cargo, voyageVM.Cargoes[0].Quantity, voyageVM.Cargoes[0].Freight) = ("Steel", 10000, 20);
+            var ports = voyageVM.VoyageSheet.PortSection.Ports;
+            voyageVM.InsertPort(0);
+            voyageVM.InsertPort(1);
+            (ports[0].Port, ports[0].WorkDuration, ports[1].Port) = (new Port { Name = "Ulsan" }, 10, new Port { Name = "Busan" });
             voyageVM.RecalcLoadDurationUnitTime();
 
             // Each as its window hands it over on OK.
@@ -174,8 +182,10 @@ namespace Jaldevo.Tramper.Tests
         {
             var workbookVM = NewWorkbook(SheetType.Voyage, "Copies");
             var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
-            voyageVM.Cargoes.Add(new VoyageCargoItem { Cargo = "Steel", Quantity = 10000, Freight = 20 });
-            voyageVM.VoyageSheet.PortSection.Ports.Add(new VoyagePortItem { WorkDuration = 10 });
+            voyageVM.InsertCargo(0);
+            (voyageVM.Cargoes[0].Cargo, voyageVM.Cargoes[0].Quantity, voyageVM.Cargoes[0].Freight) = ("Steel", 10000, 20);
+            voyageVM.InsertPort(0);
+            voyageVM.VoyageSheet.PortSection.Ports[0].WorkDuration = 10;
             voyageVM.VoyageSheet.Cev.LumpSum = 1500;
             voyageVM.Calculate();
 

@@ -209,7 +209,8 @@ namespace Jaldevo.Tramper.Tests
         {
             var workbook = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, SheetType.Voyage, "Draft") };
             workbook.Load(WorkbookOpenType.Edit, null);
-            ((VoyageVM)workbook.ActiveSheet).Cargoes.Add(new VoyageCargoItem { Cargo = "Soybeans" });
+            ((VoyageVM)workbook.ActiveSheet).InsertCargo(0);                        // the cargo grid's Append
+            ((VoyageVM)workbook.ActiveSheet).Cargoes[0].Cargo = "Soybeans";         // its cargo cell
             ((VoyageVM)workbook.ActiveSheet).UpdateVessel(new VesselData { Name = "Supra Ocean", Dwt = 58000 });
 
             // The save-new window (SaveNewWindow.Load): a folder added, chosen, then renamed in the tree.
@@ -225,7 +226,8 @@ namespace Jaldevo.Tramper.Tests
             var panamax = ServerStore.Folders(EstimationListVM.Kind).Create("Panamax").Id;
             var other = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(panamax, SheetType.Voyage, "PMX Newcastle-Qingdao") };
             other.Load(WorkbookOpenType.Edit, null);
-            ((VoyageVM)other.ActiveSheet).Cargoes.Add(new VoyageCargoItem { Cargo = "Coal" });
+            ((VoyageVM)other.ActiveSheet).InsertCargo(0);
+            ((VoyageVM)other.ActiveSheet).Cargoes[0].Cargo = "Coal";
             ((VoyageVM)other.ActiveSheet).UpdateVessel(new VesselData { Name = "Kamsar Star", Dwt = 82000 });
             other.Save();
 

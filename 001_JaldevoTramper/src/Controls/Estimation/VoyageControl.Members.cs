@@ -22,8 +22,14 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void UcPortSection_AppendClick(object sender, System.EventArgs e) => SheetVM.InsertPort(PortRowCount);
 
-        private void UcPortSection_InsertClick(object sender, System.EventArgs e) => SheetVM.InsertPort(SheetVM.SelectedPortIndex);
+        /// <summary>
+        /// The port row the port grid has focused, which its remove question names; none (-1) once
+        /// the grid has cleared its current row after a button, so Remove then takes nothing out.
+        /// </summary>
+        private int FocusedPortIndex => SheetVM.VoyageSheet.PortSection.Ports.IndexOf(PortGrid.CurrentItem as Jaldevo.Tramper.Types.Voyage.VoyagePortItem);
 
-        private void UcPortSection_RemoveClick(object sender, System.EventArgs e) => SheetVM.RemovePort(SheetVM.SelectedPortIndex);
+        private void UcPortSection_InsertClick(object sender, System.EventArgs e) => SheetVM.InsertPort(FocusedPortIndex);
+
+        private void UcPortSection_RemoveClick(object sender, System.EventArgs e) => SheetVM.RemovePort(FocusedPortIndex);
     }
 }
