@@ -191,6 +191,11 @@ namespace Jaldevo.Tramper.Tests
             invoice.UpdateMovementDebitAmount(line, 25000);
             invoice.UpdateMovementUseVat(line, true);
             invoice.UpdateMovementVatRate(line, 10);
+            // A name typed in the vessel editor, then a stored vessel picked there (as the invoice
+            // controls' VesselChanged handlers hand them on, HireInvoiceControl.xaml.cs:141-155).
+            var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "Supra Ocean" });
+            invoice.VesselName = "Supra";
+            invoice.VesselId = vesselId;
 
             invoice.ValidateData();
             Assert.True(invoice.HasInvalidData);
@@ -203,6 +208,7 @@ namespace Jaldevo.Tramper.Tests
             var reopened = new InvoiceVM();
             reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
             Assert.Equal(("USD", 27500d), (reopened.Invoice.Currency, reopened.Balance));
+            Assert.Equal((vesselId, "Supra Ocean"), (reopened.VesselId, reopened.Vessel.Name));
         }
 
         /// <summary>
@@ -221,6 +227,11 @@ namespace Jaldevo.Tramper.Tests
             payable.VatChanged(agency, 1200);
             var receivable = expense.ReceivablePageGroups[0].Pages[0];
             receivable.AmountChanged(receivable.AddNewAccount(), 5000);
+            // A stored vessel picked in the vessel editor; the window then refreshes the editor,
+            // which hands the vessel's name back while it has the focus (.xaml.cs:239-262).
+            var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "Supra Ocean" });
+            expense.VesselIdChanged(vesselId);
+            expense.VesselIdChanged("Supra Ocean");
             expense.Save(BalancingRecords.FolderList().First().Id);
 
             // Payable 12,000 + VAT 1,200 = 13,200; receivable 5,000; net 13,200 - 5,000 = 8,200.
@@ -228,6 +239,7 @@ namespace Jaldevo.Tramper.Tests
             reopened.Load(expense.GetBalancingData().Id, WorkbookOpenType.Update);
             var data = reopened.GetBalancingData();
             Assert.Equal((13200d, 5000d, 8200d), (data.BalancingInfo.PayableTotal, data.BalancingInfo.ReceivableTotal, data.Summary.TotalAmountVm));
+            Assert.Equal((vesselId, "Supra Ocean"), (data.VesselId, data.Vessel.Name));
         }
 
         [Fact]

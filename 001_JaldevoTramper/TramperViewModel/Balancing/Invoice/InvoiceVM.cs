@@ -400,7 +400,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public int? VesselId
         {
             get => Vessel?.VesselId;
-            set => Vessel = value.HasValue ? new VesselData { VesselId = value.Value, Name = Vessel?.Name } : null;
+            set => Vessel = value is int id ? new VesselData { Id = id, VesselId = id, Name = ViewModel.Vessel.VesselListVM.ReadStoredVessel(id)?.Name } : null;
         }
 
         public string VesselName

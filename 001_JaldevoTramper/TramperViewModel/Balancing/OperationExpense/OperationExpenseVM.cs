@@ -145,6 +145,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.OperationExpense
 
         public void VesselIdChanged(string vesselName)
         {
+            // The held vessel's name shown again after a pick is not a typed vessel.
+            if (vesselName == data.Vessel?.Name)
+                return;
             data.VesselId = null;
             data.Vessel = new VesselData { Name = vesselName };
             Changed(nameof(OperationExpenseData.Vessel));
