@@ -147,8 +147,8 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void OperationStepAndDateRangesFilterTheList()
         {
-            // Voyage 1 calls 10 Jan and 1 Feb 2024 (commenced 10 Jan, completed 1 Feb); voyage 2
-            // calls 5 Mar and 20 Mar 2024. No code writes a step: both are at the first, Searched.
+            // Voyage 1 arrives at its ports 10 Jan and 1 Feb 2024 (commenced 10 Jan, completed 1 Feb);
+            // voyage 2 on 5 Mar and 20 Mar 2024. No code writes a step: both are at the first, Searched.
             var first = Operation("V001", new DateTime(2024, 1, 10), new DateTime(2024, 2, 1));
             var second = Operation("V002", new DateTime(2024, 3, 5), new DateTime(2024, 3, 20));
             var list = new OperationListVM();
@@ -176,7 +176,7 @@ namespace Jaldevo.Tramper.Tests
         {
             var sheet = new VoyageSheet();
             foreach (var time in portTimes)
-                sheet.PortSection.Ports.Add(new VoyagePortItem { PortTime = time });
+                sheet.PortSection.Ports.Add(new VoyagePortItem { Arrival = time });   // the port grid's arrival cell
             return OperationWorkbookVM.Create(sheet, voyageNo, new VesselData { Name = "MV Harness Star" }, voyageNo, voyageNo, null, null, null, null);
         }
 

@@ -82,7 +82,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
                 AddPort(item.LoadingOrDeliveryPort, cargo.LoadingPort);
                 AddPort(item.DischargingOrRedeliveryPort, cargo.DischargingPort);
             }
-            dates.AddRange(sheet.PortSection.Ports.Select(port => port.PortTime));
+            dates.AddRange(sheet.PortSection.Ports.SelectMany(port => new[] { port.Arrival, port.Departure }));
         }
 
         private static void AddTimeCharter(StatisticsSummary item, TimeCharterSheet sheet, List<DateTime?> dates, ICollection<int?> accountIds)
