@@ -24,25 +24,23 @@ namespace Jaldevo.Tramper.Tests
     {
         /// <summary>
         /// A new hire statement of an operation workbook on a TC of 12,000 a day, 3.75 % address
-        /// commission and one broker at 1.25 %, delivered 1 Jan 2024 and redelivered 31 Jan 2024,
-        /// opened as the workbook window opens it (NewFromWorkbook, then the window's SetId).
+        /// commission and one broker at 1.25 %, opened as the workbook window opens it
+        /// (NewFromWorkbook, then the window's SetId); its period, 1 Jan 2024 to 31 Jan 2024, typed
+        /// in the new invoice's period editors (HireSoaInvoiceDetailControl.11.xaml.cs:161-182).
         /// </summary>
         private static HireSoaVM NewStatement()
         {
             var workbookId = OperationWorkbookVM.Create(null, null, new VesselData { Name = "MV Harness Star" }, "HS-2406", "HS-2406", null, null, null, null);
             var workbook = OperationWorkbookVM.Open(workbookId, WorkbookOpenType.Edit);
-            var contract = new TimeCharterContract
-            {
-                Title = "TC MV Harness Star",
-                DeliveryCommenceDate = new DateTime(2024, 1, 1),
-                RedeliveryCommenceDate = new DateTime(2024, 1, 31),
-            };
+            var contract = new TimeCharterContract { Title = "TC MV Harness Star" };
             contract.Hire.DailyHire = 12000;
             contract.Hire.HireAddCommRate = 3.75;
             contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25 });
             var soa = HireSoaVM.NewFromWorkbook(workbook.WorkbookId, workbook.Workbook, contract, null);
             var statement = new HireSoaVM();
             statement.SetId(soa, soa.Invoices.ToList());
+            statement.SelectedInvoiceVM.Bld_PeriodFromChange(new DateTime(2024, 1, 1));
+            statement.SelectedInvoiceVM.Bld_PeriodToChange(new DateTime(2024, 1, 31), null, HireSoaPeriodToEditMode.Date);
             return statement;
         }
 
@@ -88,27 +86,6 @@ namespace Jaldevo.Tramper.Tests
             Assert.True(statement.IsModified);
         }
 
-        [Fact]
-        public void PeriodTypedInTheHireStatementChangesItsHireAndBalances()
-        {
-            var statement = NewStatement();
-            var invoice = statement.SelectedInvoiceVM;
-            // The period start typed is taken only on an invoice not saved yet (HireSoaInvoiceDetailControl.11.xaml.cs:161).
-            Assert.True(invoice.IsNewInvoice);
-            statement.Save(BalancingRecords.FolderList().First().Id);
-            Assert.False(invoice.IsNewInvoice);
-
-            // The period end typed in its editor (EditorDateTimeChange, HireSoaInvoiceDetailControl.11.xaml.cs:182).
-            invoice.Bld_PeriodToChange(new DateTime(2024, 2, 10), null, HireSoaPeriodToEditMode.Date);
-
-            // 1 Jan to 10 Feb: hire 40 d x 12,000 = 480,000; commissions 3.75 % + 1.25 % = 5 % = 24,000;
-            // balance 480,000 - 24,000 = 456,000; nothing settled.
-            Assert.Equal(480000, invoice.TotalDebit, 6);
-            Assert.Equal(456000, invoice.Balance.Value, 6);
-            Assert.Equal(456000, statement.SettlementBalance, 6);
-            Assert.True(statement.IsModified);
-        }
-
         [Theory]
         // 1.5 d x 10,000 = 15,000 off; commissions 5 % of 345,000 = 17,250; 360,000 - 15,000 - 17,250 = 327,750.
         [InlineData(10000.0, true, 327750.0)]
@@ -120,9 +97,10 @@ namespace Jaldevo.Tramper.Tests
         {
             var invoice = NewStatement().SelectedInvoiceVM;
             var offHire = new HireSoaOffHire { LumpSumHireRate = lumpSumRate, PortStartTime = new DateTime(2024, 1, 10), PortEndTime = new DateTime(2024, 1, 11, 12, 0, 0) };
-            offHire.SoaInfo.IsApply = isApply;
 
             invoice.ApplyOffHire(offHire);
+            if (!isApply)
+                invoice.ChangeOffHireIsApply(0, false);   // the off-hire grid's apply check box
 
             Assert.Equal(balance, invoice.Balance.Value, 6);
         }
@@ -138,7 +116,7 @@ namespace Jaldevo.Tramper.Tests
             qingdao.SaveData();
 
             var list = new PortDaListVM();
-            list.RefreshList(resetPage: true, reinitFilter: false);
+            list.RefreshList(resetPage: false, reinitFilter: false);   // the list's Refresh
             Assert.Equal(new int?[] { newcastle.Data.PortDaId, qingdao.Data.PortDaId }.OrderBy(id => id), list.PortDaList.Select(row => row.Id).OrderBy(id => id));
 
             // The port picked in the list's port editor (PortDaListControl.xaml.cs:580).

@@ -1,5 +1,4 @@
 using System.Linq;
-using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.CargoRelet;
@@ -27,8 +26,7 @@ namespace Jaldevo.Tramper.Tests
             var consumption = vessel.GetConsumption(default(SpeedType));
             consumption.VesselMainConsumption1 = new VesselDataMainConsumption { BunkerType = BunkerType.VLSFO, Ballast = 24, Laden = 28, Idle = 3, Work = 5 };
             consumption.VesselSubConsumption1 = new VesselDataSubConsumption { BunkerType = BunkerType.MGO, Sea = 1.5, Idle = 1.5, Work = 2.5 };
-            var id = ServerStore.Records<VesselData>(VesselListVM.VesselKind).Save(vessel);
-            return new VesselListVM().ReadVesselData(id);
+            return new VesselListVM().ReadVesselData(VesselListVM.StoreVessel(vessel));
         }
 
         private static WorkbookVM NewWorkbook(SheetType sheetType, string title)
@@ -271,12 +269,17 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.UpdateVessel(StoredVessel());
             // The time charter bunker simulator's speed check: the vessel has laden and ballast speeds.
             Assert.False(timeCharterVM.HasNoSpeedOnLadenOrBallast());
-            // Without a duration the profit is not known.
+            // The head CP grid's daily hire cell (field Hire.DailyHire), then its CellValueChanged:
+            // without a duration the profit is not known.
+            sheet.HeadCp.Hire.DailyHire = 10000;
+            timeCharterVM.ModifyCpInfo();
             Assert.Null(sheet.Summary.Profit.Value);
-
-            sheet.HeadCp.Duration = 30;
-            sheet.HeadCp.Hire.Rate = 10000;
-            sheet.SubCp.Hire.Rate = 12000;
+            // The head CP's duration editor (SeDuration_EditValueChanged), 30 days; the sub CP's hire
+            // cell: profit (12,000 - 10,000) x 30 = 60,000.
+            timeCharterVM.MakeSumItem(CharterPartyType.HeadCp, 30);
+            sheet.SubCp.Hire.DailyHire = 12000;
+            timeCharterVM.ModifyCpInfo();
+            Assert.Equal(60000, sheet.Summary.Profit.Value);
             // The bunker calculator's rows: 50 t VLSFO at 500; then 600 typed in the row.
             var section = new TimeCharterConsumptionSection();
             section.Items.Add(new BunkerExpense { BunkerType = BunkerType.VLSFO, Quantity = 50 });
@@ -285,7 +288,7 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.BunkerExpenses.Single().UnitPrice.Value = 600;
             timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
 
-            // Profit (12,000 - 10,000) x 30 - 50 x 600 = 30,000.
+            // Profit 60,000 - 50 x 600 = 30,000.
             Assert.Equal(30000, sheet.Summary.Profit.Value);
 
             // The others income and expense windows edit the sheet's other data and hand it over
@@ -299,24 +302,6 @@ namespace Jaldevo.Tramper.Tests
             // 331,500; profit 32,500; charter base (364,000 - 30,000 - 1,500) / 30 = 11,083.33.
             Assert.Equal(new double?[] { 364000, 331500, 32500 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
             Assert.Equal(11083.33, sheet.Summary.CharterBase.Value.Value, 2);
-        }
-
-        [Fact]
-        public void TimeCharterCpGridDurationAndHireCellsWorkTheProfitOut()
-        {
-            var workbookVM = NewWorkbook(SheetType.TimeCharter, "TC grid");
-            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
-            var sheet = timeCharterVM.Estimation;
-            // The head CP grid's duration editor (SeDuration_EditValueChanged): 45 days.
-            timeCharterVM.MakeSumItem(CharterPartyType.HeadCp, 45);
-            // Each CP grid's daily hire cell (field Hire.DailyHire), then its CellValueChanged.
-            sheet.HeadCp.Hire.DailyHire = 9500;
-            timeCharterVM.ModifyCpInfo();
-            sheet.SubCp.Hire.DailyHire = 11000;
-            timeCharterVM.ModifyCpInfo();
-
-            // Revenue 11,000 x 45 = 495,000; expense 9,500 x 45 = 427,500; profit 67,500.
-            Assert.Equal(67500, sheet.Summary.Profit.Value);
         }
     }
 }

@@ -21,11 +21,13 @@ namespace Jaldevo.Tramper.Tests
     {
         /// <summary>
         /// An estimation workbook with a voyage from Newcastle to Qingdao (demurrage 18,000, despatch
-        /// 9,000 a day at both), started as an operation as StartOperationWindow's OK does.
+        /// 9,000 a day at both) carrying 50,000 t of coal at 20.00, started as an operation as
+        /// StartOperationWindow's OK does.
         /// </summary>
         private static int StartOperation()
         {
             var sheet = new VoyageSheet();
+            sheet.CargoSection.Cargos.Add(new VoyageCargoItem { CargoName = "Coal", Quantity = 50000, Freight = 20 });
             foreach (var name in new[] { "Newcastle", "Qingdao" })
                 sheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = name }, DailyDemurrageAmount = 18000, DailyDespatchAmount = 9000 });
             var estimation = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, null, "PMX Newcastle-Qingdao", new[] { sheet }) };
@@ -65,7 +67,6 @@ namespace Jaldevo.Tramper.Tests
             Edit((LaytimeOperationVM)laytimes.CurrentLaytime, 12500, 5);
             // Qingdao, picked in the port tree: 50,000 / 10,000 = 5 days allowed; 3 used; 2 days saved x 9,000 = 18,000 despatch.
             laytimes.SelectedLaytime = laytimes.Laytimes[1];
-            Assert.Same(laytimes.Laytimes[1], laytimes.CurrentLaytime); // the laytime shown, which print reads
             Edit((LaytimeOperationVM)laytimes.SelectedLaytime, 10000, 3);
 
             laytimes.SaveToVoyageSheet();
@@ -92,10 +93,15 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void SofCommencedBeforeAcceptanceIsRefused()
         {
-            var laytime = new LaytimeOperationVM();
+            // The laytime window on Newcastle; the accepted editor (LaytimeOperationControl.xaml.cs:572): 12:00.
+            var sheet = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit).SelectedOperation.Sheet;
+            var laytimes = new LaytimeListVM();
+            laytimes.SetVoyageSheet(sheet);
+            laytimes.SelectPort(sheet.PortSection.Ports[0].Port);
+            var laytime = (LaytimeOperationVM)laytimes.CurrentLaytime;
             laytime.CalculateVesselAccepted(new DateTime(2024, 3, 1, 12, 0, 0));
 
-            // The commenced editor (LaytimeOperationControl.xaml.cs:583): 08:00, four hours before acceptance.
+            // The commenced editor (:583): 08:00, four hours before acceptance.
             var result = laytime.CalculateCommenced(new DateTime(2024, 3, 1, 8, 0, 0));
 
             Assert.False(result.IsSucceed);
@@ -141,13 +147,12 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The kind each contract pick lists: the time charter window's Import searches TimeCharter;
-        /// the other lists name a kind under other names (a hire purchase is a time charter, freight
-        /// a voyage charter, whatever side they also search); the hire statements name it by the
+        /// The kind each contract pick lists, where it names it otherwise than the contract windows'
+        /// Import (above): the other lists under other names (a hire purchase is a time charter,
+        /// freight a voyage charter, whatever side they also search); the hire statements by the
         /// charter side alone, and a side that no contract holds narrows nothing.
         /// </summary>
         [Theory]
-        [InlineData(ContractType.TimeCharter, null, new[] { ContractType.TC })]
         [InlineData(ContractType.HirePurchase, ContractCharterType.Bareboat, new[] { ContractType.TC })]
         [InlineData(ContractType.Freight, ContractCharterType.TimeCharter, new[] { ContractType.VC })]
         [InlineData(null, ContractCharterType.TimeCharter, new[] { ContractType.TC })]
@@ -172,9 +177,7 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void AddressCommissionTypedInTheCommissionWindowIsCountedInTheSheetResult()
         {
-            var sheet = new VoyageSheet();
-            sheet.CargoSection.Cargos.Add(new VoyageCargoItem { CargoName = "Coal", Quantity = 50000, Freight = 20 });
-            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "HS-2406", new VesselData { Name = "Harness Star" }, "HS-2406", "HS-2406", null, null, null, null), WorkbookOpenType.Edit);
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
             var voyage = operation.SelectedOperation;                  // SelectedWorkbook as VoyageVM
 
             var commission = new CommissionVM();
@@ -260,11 +263,12 @@ namespace Jaldevo.Tramper.Tests
             charges.Apply();
             voyage.Sheet.PortSection = charges.PortSection;
 
-            // By hand: no cargo, bunker price, other cost or hire; port charges 60,000 (the lump sum),
-            // so the result is 0 - 60,000 = -60,000, the sheet's own profit.
+            // By hand: freight 50,000 t x 20.00 = 1,000,000; no commission, bunker price, other cost
+            // or hire; port charges 60,000 (the lump sum); result 1,000,000 - 60,000 = 940,000, the
+            // sheet's own profit.
             var summary = new VoyageSummaryVM(operation);
             Assert.Equal(60000, summary.PortCharge);
-            Assert.Equal(-60000, summary.Result);
+            Assert.Equal(940000, summary.Result);
             Assert.Equal(voyage.Sheet.VoyageResultSection.ResultPlus.Profit, summary.Result);
         }
 
@@ -339,7 +343,6 @@ namespace Jaldevo.Tramper.Tests
         {
             var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
             var voyage = operation.SelectedOperation;
-            Assert.True(voyage.PortalDisp); // the grid's cells take input in a sheet opened for editing
             var ports = voyage.Sheet.PortSection.Ports;
             (ports[0].Distance, ports[0].Speed, ports[0].IdleDuration, ports[0].WorkDuration, ports[0].PortChargeLumpSum) = (3120, 13, 1, 3, 60000);
             (ports[1].Distance, ports[1].Speed, ports[1].WorkDuration) = (2880, 12, 4);

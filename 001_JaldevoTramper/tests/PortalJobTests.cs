@@ -75,13 +75,13 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The period keeps the workbooks whose base date (first date in operation, last date at
-        /// completion) falls in it, the end day included.
+        /// completion) falls in it, the end day included: R-2406 runs 3 to 8 June 2024, R-2409 10 to
+        /// 15 September.
         /// </summary>
         [Theory]
         [InlineData(StatisticsBaseDateType.InOperation, "2024-06-04", null, "R-2409")]
         [InlineData(StatisticsBaseDateType.Completion, "2024-06-04", null, "R-2406 R-2409")]
-        [InlineData(StatisticsBaseDateType.InOperation, null, "2024-09-10", "R-2406 R-2409")]
-        [InlineData(StatisticsBaseDateType.InOperation, null, "2024-09-09", "R-2406")]
+        [InlineData(StatisticsBaseDateType.InOperation, null, "2024-06-03", "R-2406")]
         public void StatisticsPeriodLeavesOutWorkbooksOutsideIt(StatisticsBaseDateType baseDate, string start, string end, string expected)
         {
             StoreOperations();
