@@ -60,7 +60,10 @@ namespace Jaldevo.Tramper.Types.Voyage
             return HasLumpsumLaytime;
         }
 
-        public DateTime? PortTime { get; set; }
+        /// <summary>
+        /// The port's time: the vessel's arrival there (the first port's is the voyage's commencing date).
+        /// </summary>
+        public DateTime? PortTime { get => Arrival; set => Arrival = value; }
 
         public string PortName_DisplayText => Port?.Name;
 
