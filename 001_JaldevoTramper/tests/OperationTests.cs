@@ -171,6 +171,38 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// A time charter's hire period picked in its window's estimated start and end editors (bound
+        /// to the contract's delivery and redelivery, TimeCharterContractWindow.xaml:129-130; each
+        /// popup's close calls its Change method, .xaml.cs:1247/1251), saved new, then picked in a new
+        /// hire statement's contract list (HireSoaInvoiceDetailControl.5.xaml.cs:272-279).
+        /// </summary>
+        [Fact]
+        public void TimeCharterHirePeriodIsTakenByTheHireStatement()
+        {
+            var timeCharter = new TimeCharterContractVM();
+            timeCharter.ResultWork(TimeCharterContractVM.Work.Load, null);
+            timeCharter.Contract.DeliveryCommenceDate = new DateTime(2024, 3, 1);
+            Assert.True(timeCharter.ChangeHireStartDateForEstimated().IsSuccessful);
+            // An end of 29 Feb 2024 is before the 1 Mar start: refused; then 31 May is picked.
+            timeCharter.Contract.RedeliveryCommenceDate = new DateTime(2024, 2, 29);
+            Assert.False(timeCharter.ChangeHireEndDateForEstimated().IsSuccessful);
+            timeCharter.Contract.RedeliveryCommenceDate = new DateTime(2024, 5, 31);
+            Assert.True(timeCharter.ChangeHireEndDateForEstimated().IsSuccessful);
+            timeCharter.PrepareSaveNew("TC Harness Star", ServerStore.Folders(ContractRecords.Kind).Create("Contracts").Id);
+            timeCharter.ProceedToSaveAfterPrepared();
+
+            // A new statement as the portal makes it (HireSoaWindow.Portal.cs:33-40), the contract read from the store.
+            var statement = new ViewModel.Balancing.Soa.HireSoaVM();
+            statement.SetId(new Types.Balancing.Soa.HireSoa(), new());
+            var invoice = statement.SelectedInvoiceVM;
+            invoice.ApplyContract(invoice.ReadContract(timeCharter.Contract.ContractId));
+
+            // The statement's period is the contract's: 1 Mar to 31 May 2024.
+            Assert.Equal(new DateTime(2024, 3, 1), invoice.PeriodFrom);
+            Assert.Equal(new DateTime(2024, 5, 31), invoice.PeriodTo);
+        }
+
+        /// <summary>
         /// The voyage sheet's address commission button (WorkbookWindow.2.cs:218, OpenAddcomm in
         /// WorkbookWindow.10.xaml.cs:27): the commission window on copies of the sheet's sections,
         /// the rate typed, OK (CommissionWindow.Apply.cs: Apply, then the workbook window's

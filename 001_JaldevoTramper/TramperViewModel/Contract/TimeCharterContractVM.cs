@@ -215,9 +215,19 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public Result ChangeCancelDate() => Result.Valid;
 
-        public Result ChangeHireStartDateForEstimated() => Result.Valid;
+        public Result ChangeHireStartDateForEstimated() => CheckHirePeriod();
 
-        public Result ChangeHireEndDateForEstimated() => Result.Valid;
+        public Result ChangeHireEndDateForEstimated() => CheckHirePeriod();
+
+        /// <summary>
+        /// The estimated hire period that its editors bind, the contract's delivery to its redelivery,
+        /// has changed; it may not end before it starts.
+        /// </summary>
+        private Result CheckHirePeriod()
+        {
+            MarkChanged();
+            return Contract.DeliveryCommenceDate > Contract.RedeliveryCommenceDate ? Result.Error("The hire period ends before it starts.") : Result.Valid;
+        }
 
         public Result ChangeHireStartDateForActual() => Result.Valid;
 
