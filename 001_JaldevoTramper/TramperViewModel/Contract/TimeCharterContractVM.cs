@@ -226,7 +226,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         private Result CheckHirePeriod()
         {
             MarkChanged();
-            return Contract.DeliveryCommenceDate > Contract.RedeliveryCommenceDate ? Result.Error("The hire period ends before it starts.") : Result.Valid;
+            return Contract.DeliveryCommenceDate > Contract.RedeliveryCommenceDate ? Result.Error(nameof(CheckHirePeriod)) : Result.Valid;
         }
 
         public Result ChangeHireStartDateForActual() => Result.Valid;
