@@ -4,6 +4,7 @@ using System.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Contract;
@@ -278,6 +279,35 @@ namespace Jaldevo.Tramper.Tests
 
             var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedOperation.Sheet.PortSection.Ports[0];
             Assert.Equal(1200, reopened.Bunker[BunkerType.Vlsfo].Rob);
+        }
+
+        /// <summary>
+        /// The delivery record of a time charter operation's first port (WorkbookWindow's port arrival,
+        /// TimeCharterArrivalRecordWindow): its ROB grid's one row is the port; 950.5 t typed in the
+        /// VLSFO column, the arrival set, OK, Save.
+        /// </summary>
+        [Fact]
+        public void TimeCharterArrivalRecordRobReachesThePortAndIsSaved()
+        {
+            var sheet = new TimeCharterSheet();
+            sheet.UsedBunkerTypes.Add(BunkerType.Vlsfo);
+            foreach (var name in new[] { "Singapore", "Qingdao" })
+                sheet.Port.Add(new TimeCharterPortItem { Port = new Port { Name = name } });
+            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "TC", new VesselData { Name = "Harness Star" }, "HS-TC", null, null, null, null, null), WorkbookOpenType.Edit);
+            var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
+            var arrival = new TimeCharterArrivalRecordVM();
+            arrival.Initialize(timeCharter, 0, operation.Workbook);
+            Assert.Same(timeCharter.Sheet.Port[0], arrival.BunkerRows.Single());
+
+            // GRob_CustomUnboundColumnData's set: the grid passes the cell in the column's type, double.
+            object typed = 950.5;
+            arrival.ChangeRob(arrival.DisplayBunkerTypes[0], typed as double?);
+            arrival.PortItem.ArrivalDate = new DateTime(2024, 3, 1);
+            Assert.True(arrival.FixRecord(null).IsValid);
+            operation.Save();
+
+            var reopened = (ViewModel.Operation.TimeCharterVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet;
+            Assert.Equal(950.5, reopened.Sheet.Port[0].Bunker[BunkerType.Vlsfo].Rob);
         }
 
         /// <summary>

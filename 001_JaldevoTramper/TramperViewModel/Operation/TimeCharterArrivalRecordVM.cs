@@ -56,6 +56,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public ObservableCollection<BunkerType?> DisplayBunkerTypes { get; } = new ObservableCollection<BunkerType?>();
 
+        /// <summary>
+        /// The one row of the ROB grid: the port, whose bunkers its columns show.
+        /// </summary>
+        public IEnumerable<TimeCharterPortItem> BunkerRows => PortItem == null ? Enumerable.Empty<TimeCharterPortItem>() : new[] { PortItem };
+
         public ObservableCollection<PortSupplyViewItem> PortSupplies { get; } = new ObservableCollection<PortSupplyViewItem>();
 
         public CaptainReport CaptainReport { get; private set; }

@@ -66,6 +66,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public ObservableCollection<BunkerType?> BunkerTypeKeyPair { get; } = new ObservableCollection<BunkerType?>();
 
+        /// <summary>
+        /// The one row of the ROB grid: the port, whose bunkers its columns show.
+        /// </summary>
+        public IEnumerable<TimeCharterPortItem> BunkerRows => PortItem == null ? Enumerable.Empty<TimeCharterPortItem>() : new[] { PortItem };
+
         public ObservableCollection<PortSupplyViewItem> Supply { get; } = new ObservableCollection<PortSupplyViewItem>();
 
         /// <summary>
