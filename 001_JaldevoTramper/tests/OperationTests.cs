@@ -201,6 +201,16 @@ namespace Jaldevo.Tramper.Tests
             // The statement's period is the contract's: 1 Mar to 31 May 2024.
             Assert.Equal(new DateTime(2024, 3, 1), invoice.PeriodFrom);
             Assert.Equal(new DateTime(2024, 5, 31), invoice.PeriodTo);
+
+            // Its delivery and redelivery editors show the contract's, also once it is saved and reopened;
+            // a delivery cleared in its editor is empty.
+            statement.Save(ViewModel.Balancing.BalancingRecords.FolderList().First().Id);
+            var reopened = new ViewModel.Balancing.Soa.HireSoaVM();
+            reopened.SetId(statement.Soa.SoaId.Value, null, WorkbookOpenType.Edit);
+            Assert.Equal(new DateTime(2024, 3, 1), reopened.SelectedInvoiceVM.Contract.DeliveryDate?.DateTime);
+            Assert.Equal(new DateTime(2024, 5, 31), reopened.SelectedInvoiceVM.Contract.RedeliveryDate?.DateTime);
+            Assert.True(reopened.SelectedInvoiceVM.Bld_DeliveryDateChange(null).IsValid);
+            Assert.Null(reopened.SelectedInvoiceVM.Contract.DeliveryDate);
         }
 
         /// <summary>

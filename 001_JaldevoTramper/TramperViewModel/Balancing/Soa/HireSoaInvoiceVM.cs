@@ -833,7 +833,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 return Result.Error("The date is outside the invoice's period.");
             Change(() =>
             {
-                Contract.DeliveryDate = dateTime ?? default;
+                Contract.DeliveryDate = dateTime;
                 Invoice.PeriodFrom ??= dateTime;
             });
             return Result.Valid;
@@ -845,7 +845,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 return Result.Error("The date is outside the invoice's period.");
             Change(() =>
             {
-                Contract.RedeliveryDate = dateTime ?? default;
+                Contract.RedeliveryDate = dateTime;
                 Invoice.PeriodTo ??= dateTime;
             });
             return Result.Valid;
@@ -935,7 +935,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public HireSoaInvoice HireSoaInvoice => Data.Invoice;
 
-        public HireSoaContract Contract { get; set; } = new HireSoaContract();
+        public HireSoaContract Contract => Invoice.Contract;
 
         public Types.Balancing.Soa.HireSoa HireSoa => Data;
 
@@ -1019,6 +1019,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 Invoice.AddressCommissionRate = timeCharter.Hire.HireAddCommRate ?? Invoice.AddressCommissionRate;
                 Invoice.DeliveryPort = timeCharter.DeliveryPort ?? Invoice.DeliveryPort;
                 Invoice.RedeliveryPort = timeCharter.RedeliveryPort ?? Invoice.RedeliveryPort;
+                Contract.DeliveryDate = timeCharter.DeliveryCommenceDate ?? Contract.DeliveryDate;
+                Contract.RedeliveryDate = timeCharter.RedeliveryCommenceDate ?? Contract.RedeliveryDate;
                 Invoice.PeriodFrom ??= timeCharter.DeliveryCommenceDate;
                 Invoice.PeriodTo ??= timeCharter.RedeliveryCommenceDate;
                 if (timeCharter.BallastBonus?.Lumpsum is double ballastBonus)

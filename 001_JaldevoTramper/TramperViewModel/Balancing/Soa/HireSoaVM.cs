@@ -209,6 +209,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                     invoice.Workbooks.Add(workbook);
                 foreach (var contract in last.Contracts)
                     invoice.Contracts.Add(contract);
+                invoice.Contract.DeliveryDate = last.Contract.DeliveryDate;
+                invoice.Contract.RedeliveryDate = last.Contract.RedeliveryDate;
                 foreach (var brokerage in last.Brokerages)
                     invoice.Brokerages.Add(new SoaBrokerage { Account = brokerage.Account, Rate = brokerage.Rate, RateType = brokerage.RateType, IsApply = brokerage.IsApply });
             }

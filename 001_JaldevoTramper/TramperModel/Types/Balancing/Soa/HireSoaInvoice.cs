@@ -85,6 +85,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public System.Collections.ObjectModel.ObservableCollection<Contract.ContractInfo> Contracts { get; } = new System.Collections.ObjectModel.ObservableCollection<Contract.ContractInfo>();
 
         /// <summary>
+        /// The time charter contract the invoice is made for, kept with it: its delivery and redelivery.
+        /// </summary>
+        public HireSoaContract Contract { get; } = new HireSoaContract();
+
+        /// <summary>
         /// The daily hire and the percentages taken off it (address commission) or added to it (VAT).
         /// </summary>
         public double? HireRate { get; set; }

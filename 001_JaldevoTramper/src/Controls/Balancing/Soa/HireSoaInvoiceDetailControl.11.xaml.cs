@@ -144,7 +144,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     }
                     // As with the other date editors, the shown value is replaced by the
                     // contract's stored delivery date after the change attempt.
-                    e.DateTime = ViewModel.Contract.DeliveryDate.DateTime;
+                    e.DateTime = ViewModel.Contract.DeliveryDate?.DateTime;
                     break;
                 case UtcDateTimeEdit dp when dp == dteRedelivery:
                     result = ViewModel.Bld_RedeliveryDateChange(e.DateTime);
@@ -152,7 +152,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     {
                         ShowErrorMessage(result);
                     }
-                    e.DateTime = ViewModel.Contract.RedeliveryDate.DateTime;
+                    e.DateTime = ViewModel.Contract.RedeliveryDate?.DateTime;
                     break;
                 case UtcDateTimeEdit dp when dp == dtePeriodFrom:
                     // PeriodFrom can only be changed on a new invoice. If owner expenses already
