@@ -16,7 +16,9 @@ namespace Jaldevo.App.Controls
 
         static UtcDateTimeEdit()
         {
-            EditValueProperty.OverrideMetadata(typeof(UtcDateTimeEdit), new PropertyMetadata(null,
+            // Framework metadata: an override must be of the base metadata's type or derive from it,
+            // and an editor's EditValue may be registered with framework metadata (two-way by default).
+            EditValueProperty.OverrideMetadata(typeof(UtcDateTimeEdit), new FrameworkPropertyMetadata(null,
                 (d, e) => ((UtcDateTimeEdit)d).DateTimeChange?.Invoke(d, new DateTimeChangeEventArgs(e.OldValue as DateTime?, e.NewValue as DateTime?))));
         }
 
