@@ -279,9 +279,11 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.UpdateVessel(StoredVessel());
             // The time charter bunker simulator's speed check: the vessel has laden and ballast speeds.
             Assert.False(timeCharterVM.HasNoSpeedOnLadenOrBallast());
-            // The head CP grid's daily hire cell (field Hire.DailyHire), then its CellValueChanged:
-            // without a duration the profit is not known.
+            // The head CP grid's daily hire and address commission cells (fields Hire.DailyHire,
+            // Hire.HireAddCommRate), then their CellValueChanged: without a duration the profit is
+            // not known.
             sheet.HeadCp.Hire.DailyHire = 10000;
+            sheet.HeadCp.Hire.HireAddCommRate = 2.5;
             timeCharterVM.ModifyCpInfo();
             Assert.Null(sheet.Summary.Profit.Value);
             // The head CP's duration editor (SeDuration_EditValueChanged), 30 days; the sub CP's hire
@@ -312,6 +314,24 @@ namespace Jaldevo.Tramper.Tests
             // 331,500; profit 32,500; charter base (364,000 - 30,000 - 1,500) / 30 = 11,083.33.
             Assert.Equal(new double?[] { 364000, 331500, 32500 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
             Assert.Equal(11083.33, sheet.Summary.CharterBase.Value.Value, 2);
+
+            // The result control's hire and operation grids: the head CP (row 0) at 10,000 a day,
+            // 2.5% address commission 250, net 9,750; over 30 days 300,000 gross (the hire in the
+            // expense) and 292,500 net; the bunker rows' 30,000 in its bunker cell and total. The
+            // sub CP (row 1) at 12,000, without bunkers. The others grid: 4,000 and 1,500.
+            var head = timeCharterVM.HireSection[0];
+            Assert.Equal(new double?[] { 10000, 250, 9750, 300000, 292500 }, new[] { head.DailyGrossHire, head.AddressCommision, head.DailyNetHire, head.TotalGrossHire, head.TotalNetHire });
+            Assert.Equal((30000, 30000.0), (timeCharterVM.OperationSection[0].Bunker, timeCharterVM.OperationSection[0].Total));
+            Assert.Equal((12000, null), (timeCharterVM.HireSection[1].DailyGrossHire, timeCharterVM.OperationSection[1].Bunker));
+            var others = Assert.Single(timeCharterVM.OthersSection);
+            Assert.Equal((4000.0, 1500.0), (others.Income, others.Expense));
+            // The analyzer's Apply puts a copy in the sheet's place: the grids take their rows over it.
+            var shownHire = timeCharterVM.HireSection;
+            timeCharterVM.PropertyChanged += (sender, e) => shownHire = e.PropertyName == nameof(timeCharterVM.HireSection) ? timeCharterVM.HireSection : shownHire;
+            var applied = (TimeCharterSheet)sheet.Clone();
+            applied.HeadCp.Hire.DailyHire = 11000;
+            timeCharterVM.UpdateSheet(applied);
+            Assert.Equal(11000, shownHire[0].DailyGrossHire);
         }
     }
 }

@@ -42,6 +42,31 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> BunkerExpenses => Estimation.Items;
 
         /// <summary>
+        /// The result sections the result control shows, as the operation sheet's: the hire and
+        /// operation figures of the head and sub charter parties (rows 0 and 1, read from the sheet
+        /// each time the grids draw them) and the other incomes and expenses.
+        /// </summary>
+        public System.Collections.Generic.List<Operation.TimeCharterResultRow> HireSection => new System.Collections.Generic.List<Operation.TimeCharterResultRow>
+        {
+            new Operation.TimeCharterResultRow(Estimation, CharterPartyType.Head),
+            new Operation.TimeCharterResultRow(Estimation, CharterPartyType.Sub),
+        };
+
+        public System.Collections.Generic.List<Operation.TimeCharterResultRow> OperationSection => HireSection;
+
+        public System.Collections.Generic.List<Operation.TimeCharterOthersRow> OthersSection => new System.Collections.Generic.List<Operation.TimeCharterOthersRow> { new Operation.TimeCharterOthersRow(Estimation.OtherData) };
+
+        /// <summary>
+        /// The result grids take their rows again over the sheet or other data that replaced the ones they were read from.
+        /// </summary>
+        private void OnSectionsReplaced()
+        {
+            OnPropertyChanged(nameof(HireSection));
+            OnPropertyChanged(nameof(OperationSection));
+            OnPropertyChanged(nameof(OthersSection));
+        }
+
+        /// <summary>
         /// True when the sheet has no time charter to edit.
         /// </summary>
         public bool NoTimeCharter { get; set; }
@@ -192,12 +217,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (sheet == null)
                 return;
             Estimation = sheet;
+            OnSectionsReplaced();
             OnSheetChanged();
         }
 
         public void UpdateOtherData(OtherData otherData)
         {
             Estimation.OtherData = otherData;
+            OnSectionsReplaced();
             OnSheetChanged();
         }
 

@@ -41,13 +41,21 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public double OffHire => sheet.OffHireItems.Where(item => (item.CharterPartyType == CharterPartyType.Sub) == (side == CharterPartyType.Sub)).Sum(item => item.OffHireDays ?? 0);
 
         /// <summary>
+        /// The gross hire of the charter party's duration less the days off hire.
+        /// </summary>
+        public double? TotalGrossHire => DailyGrossHire * ((Cp.Duration ?? 0) - OffHire);
+
+        /// <summary>
         /// The net hire of the charter party's duration less the days off hire.
         /// </summary>
         public double? TotalNetHire => DailyNetHire * ((Cp.Duration ?? 0) - OffHire);
 
         public double? BallastBonus => Cp.BallastBonus.NetBB ?? (Cp.BallastBonus.UseLumpsum ? Cp.BallastBonus.Lumpsum : Cp.BallastBonus.Gross);
 
-        public double? Ilohc => Cp.ILOHC;
+        /// <summary>
+        /// The charter party's ILOHC, which the operation grid's ILOHC cell edits.
+        /// </summary>
+        public double? Ilohc { get => Cp.ILOHC; set => Cp.ILOHC = value; }
 
         public double? Cev => Cp.Cev.Amount;
 
