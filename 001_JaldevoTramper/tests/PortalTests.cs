@@ -241,7 +241,8 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new[] { "Supra Santos-Qingdao" }, Names(list.FolderTabData.SheetList));
             list.SearchFolderId = folder.Id;                          // CbeFolder_SelectedFolderIdChanged
             Assert.Empty(list.Sheets);
-            list.SearchFolderId = panamax;
+            // The folder box lists the folder tab's folders (its binding) and gives the picked one's id.
+            list.SearchFolderId = list.FolderTabData.Folders.Single(f => f.Name == "Panamax").Id;
             Assert.Equal(new[] { "PMX Newcastle-Qingdao" }, Names(list.Sheets));
 
             // Clear: every workbook again, the draft CreateNew stored outside a folder among them.
