@@ -9,7 +9,8 @@ namespace Jaldevo.App.Dialogs
 {
     /// <summary>
     /// The dialog that finds a port and returns it as <see cref="SelectedPort" />: the ports of
-    /// <see cref="Ports" /> whose name holds the typed text are listed, and OK takes the chosen one.
+    /// <see cref="Ports" /> whose UN/LOCODE or name holds the typed text are listed, and OK takes the
+    /// chosen one.
     /// </summary>
     public partial class FindPortDialog : Window
     {
@@ -20,10 +21,9 @@ namespace Jaldevo.App.Dialogs
         }
 
         /// <summary>
-        /// The ports to choose from. No port database is rebuilt here, so none are given unless a
-        /// caller sets them.
+        /// The ports to choose from: the server's port list unless a caller sets others.
         /// </summary>
-        public IEnumerable<IPort> Ports { get; set; } = Enumerable.Empty<IPort>();
+        public IEnumerable<IPort> Ports { get; set; } = PortCatalog.All;
 
         public IPort SelectedPort { get; set; }
 
@@ -33,7 +33,8 @@ namespace Jaldevo.App.Dialogs
         {
             string text = tbFilter.Text.Trim();
             lbPorts.ItemsSource = Ports.Where(port => text.Length == 0
-                || (port.DisplayName ?? String.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+                || (port.DisplayName ?? String.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
+                || ((port as Port)?.Code ?? String.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
         }
 
         private void BtnOk_Click(object sender, RoutedEventArgs e)

@@ -39,6 +39,11 @@ namespace Jaldevo.Types
 
         public string DisplayText => DisplayName;
 
+        /// <summary>
+        /// The port as an editor or a grid cell shows it: its name.
+        /// </summary>
+        public override string ToString() => DisplayName;
+
         public int? ShipId { get; set; }
 
         public string Group { get; set; }
