@@ -282,6 +282,18 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// The port grid's own port change: the row takes the port (none clears it), and the result
+        /// is worked out again, as after a cell edit.
+        /// </summary>
+        public void ChangePort(TimeCharterPortItem portItem, Port port)
+        {
+            if (portItem == null)
+                return;
+            portItem.Port = port;
+            OnSheetChanged();
+        }
+
+        /// <summary>
         /// The port grid's Insert: a new port row before the row at the index (the focused row),
         /// and the result worked out again, as after a cell edit.
         /// </summary>

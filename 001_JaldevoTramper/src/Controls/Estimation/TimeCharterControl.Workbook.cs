@@ -41,5 +41,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private void UcPortSection_InsertClick(object sender, System.EventArgs e) => SheetVM.InsertPort(SheetVM.SelectedPortIndex);
 
         private void UcPortSection_RemoveClick(object sender, System.EventArgs e) => SheetVM.RemovePort(SheetVM.SelectedPortIndex);
+
+        /// <summary>
+        /// The port grid's own port change (a port found with a row's location button, or cleared):
+        /// the focused row takes the new port.
+        /// </summary>
+        private void UcPortSection_PortChanged(object sender, System.EventArgs e) =>
+            SheetVM.ChangePort(SheetVM.FocusedPort as Types.TimeCharter.TimeCharterPortItem, (e as DevExpress.Xpf.Editors.EditValueChangingEventArgs)?.NewValue as Jaldevo.Types.Port);
     }
 }
