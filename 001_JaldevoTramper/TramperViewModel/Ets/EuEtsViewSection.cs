@@ -177,17 +177,22 @@ namespace Jaldevo.Tramper.ViewModel.Ets
         }
 
         /// <summary>
-        /// CO2 of the passage to the port: the sea days (distance / speed, or the days from the last
-        /// port's departure) x the main engines' laden or ballast and the auxiliaries' sea
-        /// consumption, x each fuel's Cf.
+        /// CO2 of the passage to the port: the sea days (distance / speed, the vessel's laden or
+        /// ballast speed where the port has none, or the days from the last port's departure) x the
+        /// main engines' laden or ballast and the auxiliaries' sea consumption, x each fuel's Cf; a
+        /// sheet's vessel section holds its consumption as rows.
         /// </summary>
         private static double GetSeaEmission(Leg port, Leg previous, VesselData vessel)
         {
+            var speeds = vessel?.VesselSpeeds.GetSpeedData(port.SpeedType ?? default);
+            var speed = port.Speed ?? (port.Laden ? speeds?.LadenSpeed : speeds?.BallastSpeed);
             var seaDays = port.SeaDays
-                ?? (port.Distance > 0 && port.Speed > 0 ? port.Distance / (port.Speed * 24) : null)
+                ?? (port.Distance > 0 && speed > 0 ? port.Distance / (speed * 24) : null)
                 ?? (port.Arrival - previous.Departure)?.TotalDays;
             if (vessel == null || !(seaDays > 0))
                 return 0;
+            if (vessel is VesselSection section)
+                return section.VesselConsumption.GetBunkerConsumptions(port.SpeedType ?? default).Sum(item => Co2(item.BunkerType, item.GetSeaConsumption(port.Laden) * seaDays));
 
             var consumption = vessel.GetConsumption(port.SpeedType ?? default);
             return new[] { consumption.VesselMainConsumption1, consumption.VesselMainConsumption2 }
@@ -206,6 +211,8 @@ namespace Jaldevo.Tramper.ViewModel.Ets
 
             var idle = port.IdleDays ?? 0;
             var work = port.WorkDays ?? 0;
+            if (vessel is VesselSection section)
+                return section.VesselConsumption.GetBunkerConsumptions(port.SpeedType ?? default).Sum(item => Co2(item.BunkerType, item.Idle * idle + item.Work * work));
             var consumption = vessel.GetConsumption(port.SpeedType ?? default);
             return new[] { consumption.VesselMainConsumption1, consumption.VesselMainConsumption2 }
                        .Sum(main => Co2(main.BunkerType, main.Idle * idle + main.Work * work))
