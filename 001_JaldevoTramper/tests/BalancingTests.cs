@@ -105,24 +105,36 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(balance, invoice.Balance.Value, 6);
         }
 
+        /// <summary>
+        /// Two DAs saved from the DA window, each with the port picked in its port editor and the
+        /// status chosen in its status editor; the DA list's filters.
+        /// </summary>
         [Fact]
-        public void PortDaIsListedWithItsIdAndFoundByItsPort()
+        public void PortDaListIsFilteredByPortAndByStatus()
         {
             var newcastle = PortDaVM.Load(null, false);
-            newcastle.ChangedPort(new Port { Id = 7, Name = "Newcastle NSW", PortName = "Newcastle NSW" });
+            newcastle.ChangedPort(PortCatalog.Find("AUNTL"));
+            newcastle.Status = PortDaStatus.Completion;
             newcastle.SaveData();
             var qingdao = PortDaVM.Load(null, false);
-            qingdao.ChangedPort(new Port { Id = 8, Name = "Qingdao", PortName = "Qingdao" });
+            qingdao.ChangedPort(PortCatalog.Find("CNTAO"));
+            qingdao.Status = PortDaStatus.Progress;
             qingdao.SaveData();
 
             var list = new PortDaListVM();
             list.RefreshList(resetPage: false, reinitFilter: false);   // the list's Refresh
             Assert.Equal(new int?[] { newcastle.Data.PortDaId, qingdao.Data.PortDaId }.OrderBy(id => id), list.PortDaList.Select(row => row.Id).OrderBy(id => id));
 
-            // The port picked in the list's port editor (PortDaListControl.xaml.cs:580).
-            list.UpdatePort(new Port { Id = 7, Name = "Newcastle NSW" });
+            // The port picked in the list's port editor (PortDaListControl.xaml.cs:580), found by its list id.
+            list.UpdatePort(PortCatalog.Find("Newcastle"));
             var row = Assert.Single(list.PortDaList);
-            Assert.Equal("Newcastle NSW", list.GetReport(row.GetPortDaId()).PortName);
+            Assert.Equal("Newcastle", list.GetReport(row.GetPortDaId()).PortName);
+            list.UpdatePort(null);
+            // The list's status choice.
+            list.UpdateStatus(PortDaStatus.Progress);
+            Assert.Equal(qingdao.Data.PortDaId, Assert.Single(list.PortDaList).Id);
+            list.UpdateStatus(PortDaStatus.Completion);
+            Assert.Equal(newcastle.Data.PortDaId, Assert.Single(list.PortDaList).Id);
             // No window gives a DA a workbook: a workbook name typed leaves every DA out.
             list.UpdateWorkbookName("HS-24");
             Assert.Empty(list.PortDaList);

@@ -1,9 +1,13 @@
+using System;
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.CargoRelet;
 using Jaldevo.Tramper.Types.TimeCharter;
+using Jaldevo.Tramper.Types.Ets;
 using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel;
+using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.ViewModel.Hire;
 using Jaldevo.Tramper.ViewModel.Vessel;
@@ -36,10 +40,13 @@ namespace Jaldevo.Tramper.Tests
             return workbookVM;
         }
 
-        [Fact]
-        public void VoyageEstimateWithPickedVesselAndHireGivesProfitAndTceAndIsStored()
+        /// <summary>
+        /// A voyage estimate of soybeans loaded at Santos for the discharging port given, built as
+        /// the sheet's grids and windows build it.
+        /// </summary>
+        private static WorkbookVM SantosVoyage(string dischargingPort)
         {
-            var workbookVM = NewWorkbook(SheetType.Voyage, "Supra Santos-Qingdao");
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Supra Santos-" + dischargingPort);
             var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
 
             // Cargo and ports as the grids' Append buttons add the rows and their cells take the
@@ -50,11 +57,11 @@ namespace Jaldevo.Tramper.Tests
             (cargo.Cargo, cargo.Quantity, cargo.Freight, cargo.AComm) = ("Soybeans", 55000, 35, 3.75);
             voyageVM.RecalcLoadDurationUnitTime();
             var ports = voyageVM.VoyageSheet.PortSection.Ports;
-            foreach (var (name, rotation, distance, work, charge) in new[] { ("Santos", PortRotationType.LoadingOnly, 3120.0, 3.0, 60000.0), ("Qingdao", PortRotationType.DischargingOnly, 10368.0, 4.0, 80000.0) })
+            foreach (var (code, rotation, distance, work, charge) in new[] { ("BRSSZ", PortRotationType.LoadingOnly, 3120.0, 3.0, 60000.0), (dischargingPort, PortRotationType.DischargingOnly, 10368.0, 4.0, 80000.0) })
             {
                 voyageVM.InsertPort(ports.Count);
                 var port = ports.Last();
-                (port.Port, port.RotationType, port.Distance, port.IdleDuration, port.WorkDuration, port.PortChargeLumpSum) = (new Port { Name = name }, rotation, distance, 1, work, charge);
+                (port.Port, port.RotationType, port.Distance, port.IdleDuration, port.WorkDuration, port.PortChargeLumpSum) = (PortCatalog.Find(code), rotation, distance, 1, work, charge);
                 voyageVM.RecalcLoadDurationUnitTime();
             }
 
@@ -68,6 +75,14 @@ namespace Jaldevo.Tramper.Tests
             }
             voyageVM.VoyageExpenseVM.UnitHire = 11000;
             voyageVM.UpdateHireFromSoa();
+            return workbookVM;
+        }
+
+        [Fact]
+        public void VoyageEstimateWithPickedVesselAndHireGivesProfitAndTceAndIsStored()
+        {
+            var workbookVM = SantosVoyage("CNTAO");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
 
             // By hand: sea days 3,120 / (13 x 24) = 10 in ballast to the loading port + 10,368 /
             // (12 x 24) = 36 laden to the discharging port = 46; port days (1 + 3) + (1 + 4) = 9;
@@ -81,9 +96,19 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(780550, voyageVM.VoyageExpenseVM.BunkerExpense);
             Assert.Equal(327262.5, voyageVM.VoyageExpenseVM.Profit);
             Assert.Equal(16950.23, voyageVM.VoyageExpenseVM.CharterBase.Value, 2);
-            // The voyage bunker simulator's first checks: a fuel and the speed tables on the ports.
-            Assert.Equal("VLSFO", voyageVM.VoyageData.FuelType);
-            Assert.Equal(2, voyageVM.VoyageData.Itinerary.PortList.Count(port => port.SpeedDataFOCList != null));
+
+            workbookVM.Save();
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            var loadedVoyage = (VoyageVM)loaded.ActiveSheet;
+            Assert.Equal(327262.5, loadedVoyage.VoyageExpenseVM.Profit);
+            Assert.Equal(16950.23, loadedVoyage.VoyageExpenseVM.CharterBase.Value, 2);
+        }
+
+        [Fact]
+        public void VoyageSheetWantsFreightForEachCargoAndRemovesOnlyAFocusedPortRow()
+        {
+            var voyageVM = (VoyageVM)SantosVoyage("CNTAO").ActiveSheet;
 
             // A cargo row inserted before the focused soybeans row, given a quantity and no
             // freight: the sheet is not valid (as the analyzer's button checks it) for want of
@@ -100,14 +125,60 @@ namespace Jaldevo.Tramper.Tests
             // Remove with no port row focused (the port grid clears its current row after each
             // of its buttons, so the handler passes -1): no row is taken out.
             voyageVM.RemovePort(-1);
-            Assert.Equal(new[] { "Santos", "Qingdao" }, ports.Select(port => port.Port.Name));
+            Assert.Equal(new[] { "Santos", "Qingdao" }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.Port.Name));
+        }
 
-            workbookVM.Save();
-            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
-            loaded.Load(WorkbookOpenType.Edit, null);
-            var loadedVoyage = (VoyageVM)loaded.ActiveSheet;
-            Assert.Equal(327262.5, loadedVoyage.VoyageExpenseVM.Profit);
-            Assert.Equal(16950.23, loadedVoyage.VoyageExpenseVM.CharterBase.Value, 2);
+        /// <summary>
+        /// The voyage sheet's bunker simulator button (WorkbookWindow.12.xaml.cs:165-186): its checks,
+        /// then the simulator window on a copy of the sheet with the sheet's vessel, which loads its
+        /// view model when it is shown (VoyageBunkerSimulatorWindow.xaml.cs:76).
+        /// </summary>
+        [Fact]
+        public void VoyageBunkerSimulatorPricesTheBunkersTheSheetBurns()
+        {
+            var voyageVM = (VoyageVM)SantosVoyage("CNTAO").ActiveSheet;
+            Assert.Equal("VLSFO", voyageVM.VoyageData.FuelType);
+            Assert.Equal(2, voyageVM.VoyageData.Itinerary.PortList.Count(port => port.SpeedDataFOCList != null));
+
+            var simulator = new VoyageBunkerSimulatorVM(SheetContractResolver.Copy(voyageVM.VoyageSheet), voyageVM.VoyageData.VesselData, true);
+            simulator.Load();
+
+            // As the sheet works them out (above): VLSFO 1,289 t x 550 = 708,950; MGO 89.5 t x 800 =
+            // 71,600; total 780,550, over 55 days: 1,289 / 55 = 23.44 t of VLSFO a day.
+            var prices = simulator.BunkerSimulator.PriceLines.Items;
+            Assert.Equal(new (BunkerType?, double?, double?)[] { (BunkerType.VLSFO, 1289, 708950), (BunkerType.MGO, 89.5, 71600) },
+                prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
+            Assert.Equal(780550, prices.Last().TotalPrice.Value, 6);
+            Assert.Equal(23.44, simulator.BunkerSimulator.ConsumptionLines.Items.First().CpDay.Value, 2);
+        }
+
+        private static double? Round(double? value) => value == null ? null : Math.Round(value.Value, 6);
+
+        /// <summary>
+        /// The bunker simulator's EU ETS section on a voyage from Santos into Rotterdam, which arrives
+        /// on 1 March 2025 (the port grid's arrival cell): Rotterdam marked an EU port in the port's
+        /// allowance option dialog (VoyageBunkerSimulatorWindow.xaml.cs:414), the window refreshed, and
+        /// 80 typed in the unit price row.
+        /// </summary>
+        [Fact]
+        public void EuEtsAllowancesCountHalfThePassageIntoTheEuAndTheWholeStay()
+        {
+            var voyageVM = (VoyageVM)SantosVoyage("NLRTM").ActiveSheet;
+            voyageVM.VoyageSheet.PortSection.Ports[1].Arrival = new DateTime(2025, 3, 1);
+            var simulator = new VoyageBunkerSimulatorVM(SheetContractResolver.Copy(voyageVM.VoyageSheet), voyageVM.VoyageData.VesselData, true);
+            simulator.Load();
+
+            simulator.ChangePortEuEtsOption(simulator.Sheet.PortItems[1], PortAllowanceOption.EU_PORT, PortAllowanceOption.EU_PORT, EuEtsPeriodType.Period);
+            var euEts = simulator.EuEtsSection.Calculate();
+            euEts.UnitPrice.UnitPrice = 80;
+
+            // By hand: laden passage 10,368 nm / (12 kn x 24) = 36 days: VLSFO 36 x 28 = 1,008 t x 3.151
+            // + MGO 36 x 1.5 = 54 t x 3.206 = 3,349.332 t CO2, half of it into the EU = 1,674.666;
+            // the stay, 1 idle + 4 working days: VLSFO 3 + 20 = 23 t x 3.151 + MGO 1.5 + 10 = 11.5 t
+            // x 3.206 = 109.342, all of it. Santos is outside the EU. 2025's phase-in 70%:
+            // (1,674.666 + 109.342) x 0.7 = 1,248.8056 allowances; x 80 = 99,904.448.
+            Assert.Equal(1248.8056, euEts.TotalItems[2].AppliedQuantity.Value, 4);
+            Assert.Equal(99904.448, euEts.TotalAmount.Value, 3);
         }
 
         [Fact]
@@ -146,7 +217,7 @@ namespace Jaldevo.Tramper.Tests
             var ports = voyageVM.VoyageSheet.PortSection.Ports;
             voyageVM.InsertPort(0);
             voyageVM.InsertPort(1);
-            (ports[0].Port, ports[0].WorkDuration, ports[1].Port) = (new Port { Name = "Ulsan" }, 10, new Port { Name = "Busan" });
+            (ports[0].Port, ports[0].WorkDuration, ports[1].Port) = (PortCatalog.Find("KRUSN"), 10, PortCatalog.Find("KRPUS"));
             voyageVM.RecalcLoadDurationUnitTime();
 
             // Each as its window hands it over on OK.
@@ -238,22 +309,25 @@ namespace Jaldevo.Tramper.Tests
             // Port rows: two appended; Insert with the second focused puts a row before it;
             // Remove with the first focused takes that one out.
             var ports = cargoReletVM.CargoReletPorts;
-            foreach (var name in new[] { "Santos", "Qingdao" })
+            foreach (var code in new[] { "BRSSZ", "CNTAO" })
             {
                 cargoReletVM.InsertPort(ports.Count);
-                ports.Last().Port = new Port { Name = name };
+                ports.Last().Port = PortCatalog.Find(code);
             }
             cargoReletVM.InsertPort(1);
-            ports[1].Port = new Port { Name = "Singapore" };
+            ports[1].Port = PortCatalog.Find("SGSIN");
             cargoReletVM.RemovePort(0);
             Assert.Equal(new[] { "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
         }
 
+        /// <summary>
+        /// The rows of a new time charter sheet's rotation and the bunker simulator's checks on them
+        /// and on the vessel (WorkbookWindow_-_TimeCharter.cs:221-228); without a duration no profit.
+        /// </summary>
         [Fact]
-        public void TimeCharterTakesPortsPickedVesselBunkerRowPriceAndOthers()
+        public void TimeCharterRotationRowsAndTheChecksOnThem()
         {
-            var workbookVM = NewWorkbook(SheetType.TimeCharter, "TC Supra");
-            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var timeCharterVM = (TimeCharterVM)NewWorkbook(SheetType.TimeCharter, "TC Supra").ActiveSheet;
             var sheet = timeCharterVM.Estimation;
             var ports = timeCharterVM.ChangeData.TimeCharter.Port;
             // The bunker simulator's port check on the new sheet, which has no port: no ordinary
@@ -261,13 +335,13 @@ namespace Jaldevo.Tramper.Tests
             Assert.False(ports.DeliveryPort().IsOrdinaryPort);
             // The head CP grid's delivery and redelivery port cells give the rotation its first
             // and last rows; the port grid's Insert, with the redelivery row focused, a row before it.
-            sheet.HeadCp.DeliveryPort = new Port { Name = "Singapore" };
+            sheet.HeadCp.DeliveryPort = PortCatalog.Find("SGSIN");
             timeCharterVM.ChangeDeliveryPort(CharterPartyType.Head);
-            sheet.HeadCp.RedeliveryPort = new Port { Name = "Tokyo" };
+            sheet.HeadCp.RedeliveryPort = PortCatalog.Find("JPTYO");
             timeCharterVM.ChangeRedeliveryPort(CharterPartyType.Head);
             timeCharterVM.SelectedPortIndex = 1;
             timeCharterVM.InsertPort(timeCharterVM.SelectedPortIndex);
-            ports[1].Port = new Port { Name = "Newcastle" };
+            ports[1].Port = PortCatalog.Find("AUNTL");
             Assert.Equal(new[] { "Singapore", "Newcastle", "Tokyo" }, ports.Select(port => port.Port.Name));
             // The simulator's port check: with no cargo port the delivery and redelivery stand for
             // the first and last cargo ports, so they alone pass it.
@@ -284,17 +358,39 @@ namespace Jaldevo.Tramper.Tests
             sheet.HeadCp.Hire.DailyHire = 10000;
             timeCharterVM.ModifyCpInfo();
             Assert.Null(sheet.Summary.Profit.Value);
-            // The head CP's duration editor (SeDuration_EditValueChanged), 30 days; the sub CP's hire
-            // cell: profit (12,000 - 10,000) x 30 = 60,000.
+        }
+
+        /// <summary>
+        /// A time charter of the stored vessel: the head CP's daily hire cell 10,000 (field
+        /// Hire.DailyHire, then CellValueChanged), its duration editor 30 days
+        /// (SeDuration_EditValueChanged), the sub CP's hire cell 12,000: profit (12,000 - 10,000) x 30
+        /// = 60,000; then the bunker rows a calculation handed over (WorkbookWindow.15.xaml.cs:394):
+        /// 50 t VLSFO at 500.
+        /// </summary>
+        private static WorkbookVM TimeCharterWithHireAndBunker()
+        {
+            var workbookVM = NewWorkbook(SheetType.TimeCharter, "TC Supra");
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var sheet = timeCharterVM.Estimation;
+            timeCharterVM.UpdateVessel(StoredVessel());
+            sheet.HeadCp.Hire.DailyHire = 10000;
+            timeCharterVM.ModifyCpInfo();
             timeCharterVM.MakeSumItem(CharterPartyType.HeadCp, 30);
             sheet.SubCp.Hire.DailyHire = 12000;
             timeCharterVM.ModifyCpInfo();
-            Assert.Equal(60000, sheet.Summary.Profit.Value);
-            // The bunker calculator's rows: 50 t VLSFO at 500; then 600 typed in the row.
             var section = new TimeCharterConsumptionSection();
             section.Items.Add(new BunkerExpense { BunkerType = BunkerType.VLSFO, Quantity = 50 });
             section.Supplies.Add(new BunkerPriceItem { BunkerType = BunkerType.VLSFO, UnitPrice = { Value = 500 } });
-            timeCharterVM.UpdateBunker(section, null, null);
+            timeCharterVM.UpdateBunker(section, new BunkerSimulatorData(), new TimeCharterOutBunkerSimulation());
+            return workbookVM;
+        }
+
+        [Fact]
+        public void TimeCharterHireBunkerRowPriceAndOthersGiveTheProfit()
+        {
+            var timeCharterVM = (TimeCharterVM)TimeCharterWithHireAndBunker().ActiveSheet;
+            var sheet = timeCharterVM.Estimation;
+            // The bunker row's unit price cell: 600.
             timeCharterVM.BunkerExpenses.Single().UnitPrice.Value = 600;
             timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
 
@@ -312,6 +408,33 @@ namespace Jaldevo.Tramper.Tests
             // 331,500; profit 32,500; charter base (364,000 - 30,000 - 1,500) / 30 = 11,083.33.
             Assert.Equal(new double?[] { 364000, 331500, 32500 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
             Assert.Equal(11083.33, sheet.Summary.CharterBase.Value.Value, 2);
+        }
+
+        /// <summary>
+        /// The time charter sheet's bunker calculator button, on the saved sheet
+        /// (WorkbookWindow_-_TimeCharter.cs:128-146): the calculator on the sheet (its window's
+        /// constructor: Init, ResetChanged), 60 t typed in the VLSFO row's quantity cell
+        /// (CellValueChanged: ChangePrice), OK hands its sections to the sheet.
+        /// </summary>
+        [Fact]
+        public void BunkerCalculatorQuantityReachesTheTimeCharterProfitOnOk()
+        {
+            var workbookVM = TimeCharterWithHireAndBunker();
+            workbookVM.Save();
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var calculator = new TimeCharterBunkerCalculatorVM();
+            calculator.Init(timeCharterVM.ChangeData, false);
+            calculator.ResetChanged();
+
+            calculator.TimeCharterConsumptionSection.Items.Single().Quantity = 60;
+            calculator.ChangePrice();
+            // 60 t x 500 = 30,000; the sheet keeps 60,000 - 50 x 500 = 35,000 until OK.
+            Assert.Equal(30000, calculator.ConsumptionTotalPrice);
+            Assert.Equal(35000, timeCharterVM.Estimation.Summary.Profit.Value);
+
+            timeCharterVM.UpdateBunker((TimeCharterConsumptionSection)calculator.TimeCharterConsumptionSection.Clone(), (BunkerSimulatorData)calculator.BunkerSimulation.Clone(), (TimeCharterOutBunkerSimulation)calculator.OutBunkerSimulation.Clone());
+            // 60,000 - 30,000 = 30,000.
+            Assert.Equal(30000, timeCharterVM.Estimation.Summary.Profit.Value);
         }
     }
 }

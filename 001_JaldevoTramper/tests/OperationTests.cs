@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Jaldevo.App.Data;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
@@ -29,8 +31,8 @@ namespace Jaldevo.Tramper.Tests
         {
             var sheet = new VoyageSheet();
             sheet.CargoSection.Cargos.Add(new VoyageCargoItem { CargoName = "Coal", Quantity = 50000, Freight = 20 });
-            foreach (var name in new[] { "Newcastle", "Qingdao" })
-                sheet.PortSection.Ports.Add(new VoyagePortItem { Port = new Port { Name = name }, DailyDemurrageAmount = 18000, DailyDespatchAmount = 9000 });
+            foreach (var code in new[] { "AUNTL", "CNTAO" })
+                sheet.PortSection.Ports.Add(new VoyagePortItem { Port = PortCatalog.Find(code), DailyDemurrageAmount = 18000, DailyDespatchAmount = 9000 });
             var estimation = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, null, "PMX Newcastle-Qingdao", new[] { sheet }) };
             estimation.Load(WorkbookOpenType.Edit, null);
             ((ViewModel.Estimation.VoyageVM)estimation.SheetVMs.First()).UpdateVessel(vessel);
@@ -313,6 +315,53 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(voyage.Sheet.VoyageResultSection.ResultPlus.Profit, summary.Result);
             Assert.Equal(10, summary.SeaDays, 6);
             Assert.Equal(94000, summary.DailyResult, 6);
+        }
+
+        /// <summary>
+        /// The AR/AP export window (ExportOperationArApWindow.xaml.cs:131-142, 244-252): no folder
+        /// chosen, the period March 2024, Export. Two operations: one whose Newcastle arrival, 1 March
+        /// 2024, is typed in the port grid with its 60,000 lump-sum port charge and 3.75 % address
+        /// commission; the other with no arrival, so its base date is the day it was saved.
+        /// </summary>
+        [Fact]
+        public void ArApExportWritesTheLinesOfTheOperationsInThePeriod()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var sheet = operation.SelectedOperation.Sheet;
+            (sheet.PortSection.Ports[0].Arrival, sheet.PortSection.Ports[0].PortChargeLumpSum, sheet.CargoSection.Cargos[0].AComm) = (new DateTime(2024, 3, 1), 60000, 3.75);
+            operation.Save();
+            StartOperation();
+            var export = ExportOperationArApVM.Create();
+            export.SetFolders(new int[0]);
+            export.SetBaseDateFrom(new DateTime(2024, 3, 1));
+            export.SetBaseDateTo(new DateTime(2024, 3, 31));
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                export.SetExportStarted();
+                export.Export(path).Wait();
+
+                // Freight 50,000 t x 20.00 = 1,000,000; commission 3.75 % = 37,500; Newcastle's port
+                // charges 60,000. Nothing of the other operation.
+                Assert.Equal(new[] { "AR Freight Coal 1000000", "AP Commission Coal 37500", "AP Port charges Newcastle 60000" },
+                    ReadRows(path).Skip(1).Select(row => string.Join(" ", row[2], row[3], row[5])));
+                Assert.True(export.IsExportComplete);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The cells of each row of the first sheet of an Excel file.
+        /// </summary>
+        private static List<List<string>> ReadRows(string path)
+        {
+            using (var file = System.IO.Compression.ZipFile.OpenRead(path))
+            using (var stream = file.GetEntry("xl/worksheets/sheet1.xml").Open())
+                return XDocument.Load(stream).Descendants().Where(element => element.Name.LocalName == "row")
+                    .Select(row => row.Elements().Select(cell => cell.Value).ToList()).ToList();
         }
 
         [Fact]

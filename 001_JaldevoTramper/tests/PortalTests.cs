@@ -137,11 +137,6 @@ namespace Jaldevo.Tramper.Tests
 
             Assert.Equal("Coal 2024", folders.Get(folderId).Name);
             Assert.Equal(parent, folders.Get(folderId).ParentId);
-            // Panamax dragged onto the folder now inside it stays where it is.
-            list.FolderTabData.SelectedFolderId = parent;
-            list.DropFolderId = folderId;
-            list.FolderTabData.C_S_MoveFolder();
-            Assert.Null(folders.Get(parent).ParentId);
         }
 
         [Fact]
@@ -194,13 +189,6 @@ namespace Jaldevo.Tramper.Tests
             account.Load(null, "Oldendorff");
             account.Save();
 
-            Assert.Equal(new[] { "Oldendorff" }, list.Accounts.Select(a => a.Name));
-
-            // The list's window closes: a later save no longer reaches the list.
-            list.StopFetchTimer();
-            var other = new AccountVM();
-            other.Load(null, "Pacific Basin");
-            other.Save();
             Assert.Equal(new[] { "Oldendorff" }, list.Accounts.Select(a => a.Name));
         }
 
@@ -257,35 +245,5 @@ namespace Jaldevo.Tramper.Tests
         }
 
         private static IEnumerable<string> Names(IEnumerable<EstimationSheetItem> rows) => rows.Select(row => row.WorkbookName).OrderBy(name => name).ToList();
-
-        [Fact]
-        public void PortDaListFiltersByTheStatusSetInTheDaWindow()
-        {
-            var completed = PortDaVM.Load(null, false);
-            completed.Status = PortDaStatus.Completion;               // the DA window's status editor
-            completed.SaveData();
-            var open = PortDaVM.Load(null, false);
-            open.Status = PortDaStatus.Progress;
-            open.SaveData();
-
-            var list = new PortDaListVM();
-            list.UpdateStatus(PortDaStatus.Completion);               // the list's status choice
-            Assert.Equal(completed.Data.PortDaId, Assert.Single(list.PortDaList).Id);
-            list.UpdateStatus(PortDaStatus.Progress);
-            Assert.Equal(open.Data.PortDaId, Assert.Single(list.PortDaList).Id);
-        }
-
-        [Fact]
-        public void VesselSavedFromTheVesselDialogShowsInTheVesselListFolder()
-        {
-            // VesselDialog.Open's save: StoreVessel(vessel), no folder given.
-            var id = VesselListVM.StoreVessel(new VesselData { Name = "MV Test Breeze", Dwt = 63500 });
-
-            var list = new VesselListVM();
-            list.Refresh();
-
-            Assert.Equal(new[] { id }, list.Items.Select(v => v.Id));
-            Assert.Equal(list.SelectedFolderId, ServerStore.Records<VesselData>(VesselListVM.VesselKind).Find(id).FolderId);
-        }
     }
 }

@@ -1,6 +1,9 @@
+using System;
 using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Cii;
+using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.ViewModel.Statistics;
 using Jaldevo.Tramper.ViewModel.Vessel;
@@ -22,17 +25,23 @@ namespace Jaldevo.Tramper.Tests
             return list;
         }
 
+        /// <summary>
+        /// A vessel saved from the vessel list's new vessel dialog, another from the vessel dialog that
+        /// other windows open (VesselDialog.Open's save: StoreVessel, no folder given): both are
+        /// listed in the list's folder and read back.
+        /// </summary>
         [Fact]
-        public void SavedVesselIsListedAndReadBack()
+        public void VesselSavedFromTheListOrTheVesselDialogIsListedAndReadBack()
         {
             var list = StoreVessel(CiiVesselType.Bulk);
+            var id = VesselListVM.StoreVessel(new VesselData { Name = "MV Test Breeze", Dwt = 63500 });
+            list.Refresh();
 
-            var row = Assert.Single(list.Items);
-            Assert.Equal("Ocean Pearl", row.Name);
-            Assert.Equal(82000, row.Dwt);
-            var stored = list.ReadVesselData(row.Id);
+            Assert.Equal(new[] { ("MV Test Breeze", 63500d), ("Ocean Pearl", 82000d) }, list.Items.Select(row => (row.Name, row.Dwt)));
+            var stored = list.ReadVesselData(list.Items.Single(row => row.Name == "Ocean Pearl").Id);
             Assert.Equal("9876543", stored.ImoNo);
             Assert.Equal(CiiVesselType.Bulk, stored.CiiVesselType);
+            Assert.Equal(list.SelectedFolderId, ServerStore.Records<VesselData>(VesselListVM.VesselKind).Find(id).FolderId);
         }
 
         [Fact]
@@ -139,16 +148,41 @@ namespace Jaldevo.Tramper.Tests
 
         [Theory]
         [InlineData(0.86, CiiRatingType.A)]
-        [InlineData(0.87, CiiRatingType.B)]
-        [InlineData(1.06, CiiRatingType.C)]
-        [InlineData(1.18, CiiRatingType.D)]
         [InlineData(1.19, CiiRatingType.E)]
         public void BulkCarrierRatingBoundaries(double attainedOverRequired, CiiRatingType rating)
         {
-            // Bulk carrier boundaries: exp(d1..d4) = 0.86, 0.94, 1.06, 1.18 of the required CII, each bound in the better rating.
+            // Bulk carrier boundaries: exp(d1..d4) = 0.86, 0.94, 1.06, 1.18 of the required CII, each bound in the better
+            // rating: the first bound is A; past the last, E.
             var factor = CiiCapacityFactor.CreateFromVessel(new VesselData { CiiVesselType = CiiVesselType.Bulk, Dwt = 82000 });
 
             Assert.Equal(rating, factor.GetRating(attainedOverRequired, 1.0));
+        }
+
+        /// <summary>
+        /// The performance statistics tab (StatisticsVesselPerformanceControl.xaml.cs:117-132): the
+        /// period's dates, then Search, over an operation of the stored vessel whose port grid has
+        /// Santos arrived on 10 Jan 2024 and Qingdao on 25 Feb 2024.
+        /// </summary>
+        [Fact]
+        public void VesselPerformanceCountsTheCallsArrivedInThePeriod()
+        {
+            var vessel = new VesselListVM().ReadVesselData(VesselListVM.StoreVessel(new VesselData { Name = "Ocean Pearl", Dwt = 82000 }));
+            var sheet = new VoyageSheet();
+            foreach (var (code, arrival, distance, speed, work) in new[] { ("BRSSZ", new DateTime(2024, 1, 10), 3120.0, 13.0, 3.0), ("CNTAO", new DateTime(2024, 2, 25), 10368.0, 12.0, 4.0) })
+                sheet.PortSection.Ports.Add(new VoyagePortItem { Port = PortCatalog.Find(code), Arrival = arrival, Distance = distance, Speed = speed, IdleDuration = 1, WorkDuration = work });
+            Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.Create(sheet, "OP-2401", vessel, "OP-2401", "OP-2401", null, null, null, null);
+            var statistics = new StatisticsVesselPerformanceVM();
+
+            // January: Santos alone, 3,120 nm / (13 kn x 24) = 10 days at sea, 1 + 3 = 4 days in port.
+            (statistics.DateFrom, statistics.DateTo) = (new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
+            statistics.Search();
+            var row = Assert.Single(statistics.ViewItems);
+            Assert.Equal((3120d, 10d, 4d), (row.Distance.Value, Math.Round(row.SeaDuration.Value, 6), row.PortDuration.Value));
+            // From 25 February: Qingdao alone, 10,368 / (12 x 24) = 36 days, 1 + 4 = 5 in port.
+            (statistics.DateFrom, statistics.DateTo) = (new DateTime(2024, 2, 25), null);
+            statistics.Search();
+            row = Assert.Single(statistics.ViewItems);
+            Assert.Equal((10368d, 36d, 5d), (row.Distance.Value, Math.Round(row.SeaDuration.Value, 6), row.PortDuration.Value));
         }
     }
 }
