@@ -134,7 +134,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         public OtherData OtherData { get; set; } = new OtherData();
 
-        public TimeCharterConsumptionSection ConsumptionSection { get; set; }
+        public TimeCharterConsumptionSection ConsumptionSection { get; set; } = new TimeCharterConsumptionSection();
 
         public Bunker.SheetBunkerExpenseState Expense => BunkerExpense;
         public ObservableCollection<TimeCharterPortItem> PortItems => Port;
