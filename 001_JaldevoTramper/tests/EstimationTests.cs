@@ -363,8 +363,8 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// A time charter of the stored vessel: the head CP's daily hire cell 10,000 (field
-        /// Hire.DailyHire, then CellValueChanged), its duration editor 30 days
+        /// A time charter of the stored vessel: the head CP's daily hire cell 10,000 and address
+        /// commission cell 2.5% (fields Hire.DailyHire, Hire.HireAddCommRate, then CellValueChanged), its duration editor 30 days
         /// (SeDuration_EditValueChanged), the sub CP's hire cell 12,000: profit (12,000 - 10,000) x 30
         /// = 60,000; then the bunker rows a calculation handed over (WorkbookWindow.15.xaml.cs:394):
         /// 50 t VLSFO at 500.
@@ -376,6 +376,7 @@ namespace Jaldevo.Tramper.Tests
             var sheet = timeCharterVM.Estimation;
             timeCharterVM.UpdateVessel(StoredVessel());
             sheet.HeadCp.Hire.DailyHire = 10000;
+            sheet.HeadCp.Hire.HireAddCommRate = 2.5;
             timeCharterVM.ModifyCpInfo();
             timeCharterVM.MakeSumItem(CharterPartyType.HeadCp, 30);
             sheet.SubCp.Hire.DailyHire = 12000;

@@ -304,7 +304,7 @@ namespace Jaldevo.Tramper.Tests
             var sheet = new TimeCharterSheet();
             sheet.UsedBunkerTypes.Add(BunkerType.Vlsfo);
             foreach (var name in new[] { "Singapore", "Qingdao" })
-                sheet.Port.Add(new TimeCharterPortItem { Port = new Port { Name = name } });
+                sheet.Port.Add(new TimeCharterPortItem { Port = PortCatalog.Find(name) });
             var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "TC", new VesselData { Name = "Harness Star" }, "HS-TC", null, null, null, null, null), WorkbookOpenType.Edit);
             var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
             var arrival = new TimeCharterArrivalRecordVM();
