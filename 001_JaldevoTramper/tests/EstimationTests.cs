@@ -325,6 +325,29 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((12000, null), (timeCharterVM.HireSection[1].DailyGrossHire, timeCharterVM.OperationSection[1].Bunker));
             var others = Assert.Single(timeCharterVM.OthersSection);
             Assert.Equal((4000.0, 1500.0), (others.Income, others.Expense));
+            // The sub CP's brokerage window on the saved sheet: a row added under its total row,
+            // 1.25% typed, OK; on close the sheet takes the CP (BrokerageState): 12,000 x 1.25% =
+            // 150 a day, and the workbook has changes to save. The head CP's ballast bonus dialog
+            // hands its bonus over on close (BallastBonusHandler): its detail 20,000 less 500, then
+            // 15,000 on the lump sum tab, which the operation row shows and totals with the bunkers.
+            workbookVM.Save();
+            var brokerage = new Jaldevo.Tramper.ViewModel.Brokerage.TimeCharterBrokerageVM();
+            brokerage.Initialize(sheet.SubCp);
+            brokerage.AddItem(brokerage.Items.Single());
+            brokerage.ChangeManualRate(brokerage.Items[1], 1.25);
+            brokerage.DoAfterClickOk();
+            timeCharterVM.UpdateCp((TimeCharterCp)brokerage.Type.Clone());
+            Assert.True(workbookVM.IsModified);
+            (sheet.HeadCp.BallastBonus.Gross, sheet.HeadCp.BallastBonus.NetBB) = (20000, 19500);
+            timeCharterVM.UpdateBallastBonus((BallastBonus)sheet.HeadCp.BallastBonus.Clone(), CharterPartyType.TimeCharterIn);
+            Assert.Equal((19500, null), (timeCharterVM.OperationSection[0].BallastBonus, timeCharterVM.OperationSection[1].BallastBonus));
+            (sheet.HeadCp.BallastBonus.UseLumpsum, sheet.HeadCp.BallastBonus.Lumpsum) = (true, 15000);
+            timeCharterVM.UpdateBallastBonus((BallastBonus)sheet.HeadCp.BallastBonus.Clone(), CharterPartyType.TimeCharterIn);
+            workbookVM.Save();
+            var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            reopened.Load(WorkbookOpenType.Edit, null);
+            var reopenedSheet = (TimeCharterVM)reopened.ActiveSheet;
+            Assert.Equal((150, 45000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
             // The analyzer's Apply puts a copy in the sheet's place: the grids take their rows over it.
             var shownHire = timeCharterVM.HireSection;
             timeCharterVM.PropertyChanged += (sender, e) => shownHire = e.PropertyName == nameof(timeCharterVM.HireSection) ? timeCharterVM.HireSection : shownHire;

@@ -50,7 +50,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public double? TotalNetHire => DailyNetHire * ((Cp.Duration ?? 0) - OffHire);
 
-        public double? BallastBonus => Cp.BallastBonus.NetBB ?? (Cp.BallastBonus.UseLumpsum ? Cp.BallastBonus.Lumpsum : Cp.BallastBonus.Gross);
+        /// <summary>
+        /// The ballast bonus as its dialog last gave it: the lump sum, or the net of the detail.
+        /// </summary>
+        public double? BallastBonus => Cp.BallastBonus.UseLumpsum ? Cp.BallastBonus.Lumpsum : Cp.BallastBonus.NetBB ?? Cp.BallastBonus.Gross;
 
         /// <summary>
         /// The charter party's ILOHC, which the operation grid's ILOHC cell edits.

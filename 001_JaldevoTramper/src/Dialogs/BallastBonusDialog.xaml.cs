@@ -56,7 +56,9 @@ namespace Jaldevo.Tramper.Dialogs
         #region Event
         private void WBallastBonus_Loaded(object sender, RoutedEventArgs e)
         {
-            // Starts focus on the editor that matches the stored entry mode.
+            // Starts on the tab and the editor that match the stored entry mode, which OK keeps
+            // unless another tab is picked.
+            tcTabControl.SelectedItem = Data.UseLumpsum ? tiLumpsum : tiDetail;
             if (Data.UseLumpsum)
                 seLumpsum.Focus();
             else

@@ -305,6 +305,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 			var window = new Jaldevo.Tramper.Windows.Brokerage.TimeCharterBrokerageWindow(windowPosition, outData);
 
 			bool? result = window.DialogIsOk();
+			// The window edits the sub CP itself: however it closes, the sheet takes the CP and is worked out again.
+			new BrokerageState { TimeCharterVM = TimeCharterVM, window = window }.ApplyBrokerage();
 
 			return result == true;
 		}
@@ -328,6 +330,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 					windowPosition);
 
 			bool? result = window.DialogIsOk();
+			// The dialog edits the head CP's bonus itself: however it closes, the sheet takes it and is worked out again.
+			new BallastBonusHandler { timeCharterVM = timeCharterVM, window = window }.ApplyBallastBonus();
 
 			// A null dialog result counts as false.
 			return result ?? false;
