@@ -7,9 +7,14 @@ namespace Jaldevo.Tramper.ViewModel
     /// <summary>
     /// View model of the CEV window: the CEV of a voyage or time-charter sheet.
     /// </summary>
-    public class CevVM
+    public class CevVM : Jaldevo.Types.ObservableData
     {
-        public Cev Data { get; private set; } = new Cev();
+        private Cev data = new Cev();
+
+        /// <summary>
+        /// The CEV the window's editors are bound to; they take the copy once it replaces the first one.
+        /// </summary>
+        public Cev Data { get => data; private set => SetField(ref data, value); }
 
         public CharterPartyType? CharterPartyType { get; private set; }
 

@@ -58,8 +58,9 @@ namespace Jaldevo.Tramper.Windows
                 new KeyValuePair<CevRateType, string>(CevRateType.Monthly, "월당"),
             };
 
-            // The initial focus follows the stored entry mode: lump sum goes to the amount box, a
-            // rate goes to the unit amount box.
+            // The initial tab and focus follow the stored entry mode: lump sum goes to the amount
+            // box, a rate goes to the unit amount box.
+            tcTabControl.SelectedItem = Data.IsLumpSum ? tiLumpsum : tiCalculation;
             if (Data.IsLumpSum)
                 gseLumpsum.Focus();
             else
@@ -82,6 +83,8 @@ namespace Jaldevo.Tramper.Windows
         // [확인] 버튼 클릭시
         private void SbOk_Click(object sender, RoutedEventArgs e)
         {
+            // The CEV is a lump sum when the lump sum tab is the one shown on OK, else a unit amount.
+            Data.IsLumpSum = tcTabControl.SelectedItem == tiLumpsum;
             DialogResult = true;
             Close();
         }
