@@ -422,11 +422,27 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((12000, null), (timeCharterVM.HireSection[1].DailyGrossHire, timeCharterVM.OperationSection[1].Bunker));
             var others = Assert.Single(timeCharterVM.OthersSection);
             Assert.Equal((4000.0, 1500.0), (others.Income, others.Expense));
+            // The analyzer's Apply puts a copy in the sheet's place: the grids take their rows over it.
+            var shownHire = timeCharterVM.HireSection;
+            timeCharterVM.PropertyChanged += (sender, e) => shownHire = e.PropertyName == nameof(timeCharterVM.HireSection) ? timeCharterVM.HireSection : shownHire;
+            var applied = (TimeCharterSheet)sheet.Clone();
+            applied.HeadCp.Hire.DailyHire = 11000;
+            timeCharterVM.UpdateSheet(applied);
+            Assert.Equal(11000, shownHire[0].DailyGrossHire);
+        }
+
+        [Fact]
+        public void TimeCharterBrokerageAndBallastBonusWindowsReachTheResultRows()
+        {
+            var workbookVM = TimeCharterWithHireAndBunker();
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var sheet = timeCharterVM.Estimation;
             // The sub CP's brokerage window on the saved sheet: a row added under its total row,
             // 1.25% typed, OK; on close the sheet takes the CP (BrokerageState): 12,000 x 1.25% =
             // 150 a day, and the workbook has changes to save. The head CP's ballast bonus dialog
             // hands its bonus over on close (BallastBonusHandler): its detail 20,000 less 500, then
-            // 15,000 on the lump sum tab, which the operation row shows and totals with the bunkers.
+            // 15,000 on the lump sum tab, which the operation row shows and totals with the bunkers
+            // (50 t at 500 = 25,000): 40,000.
             workbookVM.Save();
             var brokerage = new Jaldevo.Tramper.ViewModel.Brokerage.TimeCharterBrokerageVM();
             brokerage.Initialize(sheet.SubCp);
@@ -444,14 +460,7 @@ namespace Jaldevo.Tramper.Tests
             var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             reopened.Load(WorkbookOpenType.Edit, null);
             var reopenedSheet = (TimeCharterVM)reopened.ActiveSheet;
-            Assert.Equal((150, 45000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
-            // The analyzer's Apply puts a copy in the sheet's place: the grids take their rows over it.
-            var shownHire = timeCharterVM.HireSection;
-            timeCharterVM.PropertyChanged += (sender, e) => shownHire = e.PropertyName == nameof(timeCharterVM.HireSection) ? timeCharterVM.HireSection : shownHire;
-            var applied = (TimeCharterSheet)sheet.Clone();
-            applied.HeadCp.Hire.DailyHire = 11000;
-            timeCharterVM.UpdateSheet(applied);
-            Assert.Equal(11000, shownHire[0].DailyGrossHire);
+            Assert.Equal((150, 40000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
         }
 
         /// <summary>
