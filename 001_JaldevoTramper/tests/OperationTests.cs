@@ -121,6 +121,7 @@ namespace Jaldevo.Tramper.Tests
             var reopened = new VoyageContractVM();
             reopened.Setup(voyage.Contract.ContractId);
             Assert.Equal("VC Coal Newcastle/Qingdao", reopened.Contract.Title);
+            Assert.Equal("Qingdao", Assert.Single(reopened.Contract.DischargingPort).Port.Name);
 
             // The voyage window's Import lists voyage charters only, and the row's type passes its check.
             var list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = ContractType.VoyageCharter } };
@@ -128,6 +129,7 @@ namespace Jaldevo.Tramper.Tests
             var row = Assert.Single(list.Contracts);
             Assert.Equal(voyage.Contract.ContractId, row.ContractId);
             Assert.Equal(reopened.Contract.ContractType, row.ContractType);
+            Assert.Equal("Newcastle", row.LoadingOrDeliveryPort);
 
             var target = new VoyageContractVM();
             target.Setup(null);
@@ -136,7 +138,10 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// A voyage charter and a time charter saved new into a folder, as their windows save them.
+        /// A voyage charter and a time charter saved new into a folder, as their windows save them;
+        /// the voyage charter's loading and discharging port typed in its port grids' first editing
+        /// rows (PortEdit_PortChanged, then RaisePortChanged on the grid's current row,
+        /// VoyageContractWindow.xaml.cs:704-716).
         /// </summary>
         private static VoyageContractVM StoreContracts()
         {
@@ -144,6 +149,8 @@ namespace Jaldevo.Tramper.Tests
             var voyage = new VoyageContractVM();
             voyage.Setup(null);
             voyage.Contract.Title = "VC Coal Newcastle/Qingdao";
+            voyage.ChangePort(voyage.Contract.LoadingPort[0], PortCatalog.Find("AUNTL"));
+            voyage.ChangePort(voyage.Contract.DischargingPort[0], PortCatalog.Find("CNTAO"));
             voyage.SaveNew("Contracts", folderId);
             var timeCharter = new TimeCharterContractVM();
             timeCharter.PrepareSaveNew("TC Harness Star", folderId);

@@ -66,6 +66,13 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         private void SetContract(VoyageContract contract)
         {
+            KeepEditingRow(contract.TotalShipments);
+            KeepEditingRow(contract.Shipments);
+            KeepEditingRow(contract.LoadingPort);
+            KeepEditingRow(contract.DischargingPort);
+            KeepEditingRow(contract.Freights);
+            KeepEditingRow(contract.Brokerages);
+
             if (Contract != null)
             {
                 Contract.PropertyChanged -= Contract_PropertyChanged;
@@ -191,11 +198,26 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             list.Insert(index < 0 || index >= list.Count ? list.Count : index + 1, item);
         }
 
-        private static void RemoveAt<T>(IList<T> list, int index)
+        private static void RemoveAt<T>(IList<T> list, int index) where T : new()
         {
             if (index >= 0 && index < list.Count)
             {
                 list.RemoveAt(index);
+            }
+
+            KeepEditingRow(list);
+        }
+
+        /// <summary>
+        /// A list without rows takes an empty one, the first editing row its grid is typed into: the
+        /// grids' add buttons sit in their rows, and a port chosen in row handle 0 moves on to the
+        /// next grid (VoyageContractWindow.RaisePortChanged).
+        /// </summary>
+        private static void KeepEditingRow<T>(IList<T> list) where T : new()
+        {
+            if (list.Count == 0)
+            {
+                list.Add(new T());
             }
         }
 
