@@ -183,8 +183,11 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// A time charter's hire period picked in its window's estimated start and end editors (bound
         /// to the contract's delivery and redelivery, TimeCharterContractWindow.xaml:129-130; each
-        /// popup's close calls its Change method, .xaml.cs:1247/1251), saved new, then picked in a new
-        /// hire statement's contract list (HireSoaInvoiceDetailControl.5.xaml.cs:272-279).
+        /// popup's close calls its Change method, .xaml.cs:1247/1251) and its delivery port typed
+        /// (PortEdit_PortChanged, ChangePort, .xaml.cs:845-897), a broker's rate typed in its brokerage
+        /// grid's first editing row and an empty row added after it (BtnRowAdd_Click, .xaml.cs:1276-1288),
+        /// saved new, then picked in a new hire statement's contract list
+        /// (HireSoaInvoiceDetailControl.5.xaml.cs:272-279).
         /// </summary>
         [Fact]
         public void TimeCharterHirePeriodIsTakenByTheHireStatement()
@@ -198,6 +201,9 @@ namespace Jaldevo.Tramper.Tests
             Assert.False(timeCharter.ChangeHireEndDateForEstimated().IsSuccessful);
             timeCharter.Contract.RedeliveryCommenceDate = new DateTime(2024, 5, 31);
             Assert.True(timeCharter.ChangeHireEndDateForEstimated().IsSuccessful);
+            timeCharter.ChangeDeliveryPort(PortCatalog.Find("SGSIN"));
+            timeCharter.Contract.Brokeries[0].Rate = 1.25;
+            timeCharter.InsertNewBrokerage(0);
             timeCharter.PrepareSaveNew("TC Harness Star", ServerStore.Folders(ContractRecords.Kind).Create("Contracts").Id);
             timeCharter.ProceedToSaveAfterPrepared();
 
@@ -207,9 +213,12 @@ namespace Jaldevo.Tramper.Tests
             var invoice = statement.SelectedInvoiceVM;
             invoice.ApplyContract(invoice.ReadContract(timeCharter.Contract.ContractId));
 
-            // The statement's period is the contract's: 1 Mar to 31 May 2024.
+            // The statement's period, delivery port and brokerage are the contract's: 1 Mar to 31 May 2024,
+            // Singapore, 1.25 %; the empty brokerage row is none.
             Assert.Equal(new DateTime(2024, 3, 1), invoice.PeriodFrom);
             Assert.Equal(new DateTime(2024, 5, 31), invoice.PeriodTo);
+            Assert.Equal("Singapore", invoice.Invoice.DeliveryPort.Name);
+            Assert.Equal(1.25, Assert.Single(invoice.BrokerageItems.OfType<Types.Balancing.Soa.SoaBrokerage>()).Rate);
 
             // Its delivery and redelivery editors show the contract's, also once it is saved and reopened;
             // a delivery cleared in its editor is empty.

@@ -34,8 +34,6 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         private TimeCharterTimeUnitType? minDurationUnitType;
         private TimeCharterTimeUnitType? maxDurationUnitType;
         private TimeCharterTimeUnitType? aboutDurationUnitType;
-        private IPort deliveryPort;
-        private IPort reDeliveryPort;
         private int? ownerId;
         private string ownerName;
         private int? chartererId;
@@ -67,9 +65,9 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public TimeCharterTimeUnitType? AboutDurationUnitType { get => aboutDurationUnitType; private set => SetField(ref aboutDurationUnitType, value, nameof(AboutDurationUnitType)); }
 
-        public IPort DeliveryPort { get => deliveryPort; private set => SetField(ref deliveryPort, value, nameof(DeliveryPort)); }
+        public IPort DeliveryPort => Contract.DeliveryPort;
 
-        public IPort ReDeliveryPort { get => reDeliveryPort; private set => SetField(ref reDeliveryPort, value, nameof(ReDeliveryPort)); }
+        public IPort ReDeliveryPort => Contract.RedeliveryPort;
 
         public int? OwnerId { get => ownerId; private set => SetField(ref ownerId, value, nameof(OwnerId)); }
 
@@ -118,6 +116,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
                 var stored = contractId is int id ? ContractRecords.Store.Find(id) : null;
                 Contract = stored?.Value as TimeCharterContract ?? new TimeCharterContract();
                 Contract.ContractId = stored == null ? null : contractId;
+                KeepEditingRow();
                 saveNewFolderId = stored?.FolderId ?? saveNewFolderId;
                 Bunkers.Clear();
                 OnPropertyChanged(nameof(Contract));
@@ -141,6 +140,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             source.ContractId = Contract.ContractId;
             source.Title = Contract.Title;
             Contract = source;
+            KeepEditingRow();
             OnPropertyChanged(nameof(Contract));
             MarkChanged();
         }
@@ -203,9 +203,22 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public Result ChangeMaxDurationMin() => Result.Valid;
 
-        public void ChangeDeliveryPort(IPort port) => DeliveryPort = port;
+        /// <summary>
+        /// The delivery port typed or found in its editor, or cleared, is the contract's.
+        /// </summary>
+        public void ChangeDeliveryPort(IPort port)
+        {
+            Contract.DeliveryPort = port;
+            OnPropertyChanged(nameof(DeliveryPort));
+            MarkChanged();
+        }
 
-        public void ChangeReDeliveryPort(IPort port) => ReDeliveryPort = port;
+        public void ChangeReDeliveryPort(IPort port)
+        {
+            Contract.RedeliveryPort = port;
+            OnPropertyChanged(nameof(ReDeliveryPort));
+            MarkChanged();
+        }
 
         public void CallInitializingValidation()
         {
@@ -263,7 +276,21 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         public void DeleteBrokerage(int listIndex)
         {
             RemoveAt(Contract.Brokeries, listIndex);
+            KeepEditingRow();
             MarkChanged();
+        }
+
+        /// <summary>
+        /// A brokerage list without rows takes an empty one, the first editing row its grid is typed
+        /// into: the grid's add button sits in its rows, and Tab from the address commission goes
+        /// to its row 0 (TimeCharterContractWindow.PseAddcomm_KeyDown).
+        /// </summary>
+        private void KeepEditingRow()
+        {
+            if (Contract.Brokeries.Count == 0)
+            {
+                Contract.Brokeries.Add(new ContractBrokerage());
+            }
         }
 
         public void DeleteBunker(int listIndex)

@@ -1030,7 +1030,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 }
                 if (BrokerageItems.Count == 0)
                 {
-                    foreach (var brokerage in timeCharter.Brokeries)
+                    // A row without a rate (the contract's empty editing row) is no brokerage, as the
+                    // contract window's hire takes none (TimeCharterContractWindow.GetTcHire).
+                    foreach (var brokerage in timeCharter.Brokeries.Where(brokerage => (brokerage.Rate ?? brokerage.Price) != null))
                         BrokerageItems.Add(new SoaBrokerage
                         {
                             IsApply = true,
