@@ -121,6 +121,7 @@ namespace Jaldevo.Tramper.Tests
             var reopened = new VoyageContractVM();
             reopened.Setup(voyage.Contract.ContractId);
             Assert.Equal("VC Coal Newcastle/Qingdao", reopened.Contract.Title);
+            Assert.Equal("Qingdao", Assert.Single(reopened.Contract.DischargingPort).Port.Name);
 
             // The voyage window's Import lists voyage charters only, and the row's type passes its check.
             var list = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = ContractType.VoyageCharter } };
@@ -128,6 +129,7 @@ namespace Jaldevo.Tramper.Tests
             var row = Assert.Single(list.Contracts);
             Assert.Equal(voyage.Contract.ContractId, row.ContractId);
             Assert.Equal(reopened.Contract.ContractType, row.ContractType);
+            Assert.Equal("Newcastle", row.LoadingOrDeliveryPort);
 
             var target = new VoyageContractVM();
             target.Setup(null);
@@ -136,7 +138,10 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// A voyage charter and a time charter saved new into a folder, as their windows save them.
+        /// A voyage charter and a time charter saved new into a folder, as their windows save them;
+        /// the voyage charter's loading and discharging port typed in its port grids' first editing
+        /// rows (PortEdit_PortChanged, then RaisePortChanged on the grid's current row,
+        /// VoyageContractWindow.xaml.cs:704-716).
         /// </summary>
         private static VoyageContractVM StoreContracts()
         {
@@ -144,6 +149,8 @@ namespace Jaldevo.Tramper.Tests
             var voyage = new VoyageContractVM();
             voyage.Setup(null);
             voyage.Contract.Title = "VC Coal Newcastle/Qingdao";
+            voyage.ChangePort(voyage.Contract.LoadingPort[0], PortCatalog.Find("AUNTL"));
+            voyage.ChangePort(voyage.Contract.DischargingPort[0], PortCatalog.Find("CNTAO"));
             voyage.SaveNew("Contracts", folderId);
             var timeCharter = new TimeCharterContractVM();
             timeCharter.PrepareSaveNew("TC Harness Star", folderId);
@@ -176,8 +183,11 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// A time charter's hire period picked in its window's estimated start and end editors (bound
         /// to the contract's delivery and redelivery, TimeCharterContractWindow.xaml:129-130; each
-        /// popup's close calls its Change method, .xaml.cs:1247/1251), saved new, then picked in a new
-        /// hire statement's contract list (HireSoaInvoiceDetailControl.5.xaml.cs:272-279).
+        /// popup's close calls its Change method, .xaml.cs:1247/1251) and its delivery port typed
+        /// (PortEdit_PortChanged, ChangePort, .xaml.cs:845-897), a broker's rate typed in its brokerage
+        /// grid's first editing row and an empty row added after it (BtnRowAdd_Click, .xaml.cs:1276-1288),
+        /// saved new, then picked in a new hire statement's contract list
+        /// (HireSoaInvoiceDetailControl.5.xaml.cs:272-279).
         /// </summary>
         [Fact]
         public void TimeCharterHirePeriodIsTakenByTheHireStatement()
@@ -191,6 +201,9 @@ namespace Jaldevo.Tramper.Tests
             Assert.False(timeCharter.ChangeHireEndDateForEstimated().IsSuccessful);
             timeCharter.Contract.RedeliveryCommenceDate = new DateTime(2024, 5, 31);
             Assert.True(timeCharter.ChangeHireEndDateForEstimated().IsSuccessful);
+            timeCharter.ChangeDeliveryPort(PortCatalog.Find("SGSIN"));
+            timeCharter.Contract.Brokeries[0].Rate = 1.25;
+            timeCharter.InsertNewBrokerage(0);
             timeCharter.PrepareSaveNew("TC Harness Star", ServerStore.Folders(ContractRecords.Kind).Create("Contracts").Id);
             timeCharter.ProceedToSaveAfterPrepared();
 
@@ -200,9 +213,12 @@ namespace Jaldevo.Tramper.Tests
             var invoice = statement.SelectedInvoiceVM;
             invoice.ApplyContract(invoice.ReadContract(timeCharter.Contract.ContractId));
 
-            // The statement's period is the contract's: 1 Mar to 31 May 2024.
+            // The statement's period, delivery port and brokerage are the contract's: 1 Mar to 31 May 2024,
+            // Singapore, 1.25 %; the empty brokerage row is none.
             Assert.Equal(new DateTime(2024, 3, 1), invoice.PeriodFrom);
             Assert.Equal(new DateTime(2024, 5, 31), invoice.PeriodTo);
+            Assert.Equal("Singapore", invoice.Invoice.DeliveryPort.Name);
+            Assert.Equal(1.25, Assert.Single(invoice.BrokerageItems.OfType<Types.Balancing.Soa.SoaBrokerage>()).Rate);
 
             // Its delivery and redelivery editors show the contract's, also once it is saved and reopened;
             // a delivery cleared in its editor is empty.
