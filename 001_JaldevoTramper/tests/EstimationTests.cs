@@ -366,8 +366,9 @@ namespace Jaldevo.Tramper.Tests
         /// A time charter of the stored vessel: the head CP's daily hire cell 10,000 and address
         /// commission cell 2.5% (fields Hire.DailyHire, Hire.HireAddCommRate, then CellValueChanged), its duration editor 30 days
         /// (SeDuration_EditValueChanged), the sub CP's hire cell 12,000: profit (12,000 - 10,000) x 30
-        /// = 60,000; then the bunker rows a calculation handed over (WorkbookWindow.15.xaml.cs:394):
-        /// 50 t VLSFO at 500.
+        /// = 60,000; then the bunker rows that picking the vessel gave (VLSFO and MGO): 500 typed in the
+        /// VLSFO row's unit price cell (BunkerExpenseUnitPriceChanged), and on the saved sheet 50 t
+        /// VLSFO through the bunker calculator, OK.
         /// </summary>
         private static WorkbookVM TimeCharterWithHireAndBunker()
         {
@@ -381,12 +382,34 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.MakeSumItem(CharterPartyType.HeadCp, 30);
             sheet.SubCp.Hire.DailyHire = 12000;
             timeCharterVM.ModifyCpInfo();
-            var section = new TimeCharterConsumptionSection();
-            section.Items.Add(new BunkerExpense { BunkerType = BunkerType.VLSFO, Quantity = 50 });
-            section.Supplies.Add(new BunkerPriceItem { BunkerType = BunkerType.VLSFO, UnitPrice = { Value = 500 } });
-            timeCharterVM.UpdateBunker(section, new BunkerSimulatorData(), new TimeCharterOutBunkerSimulation());
+            timeCharterVM.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).UnitPrice.Value = 500;
+            timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
+            workbookVM.Save();
+            BunkerCalculatorOk(timeCharterVM, BunkerCalculator(timeCharterVM, 50));
             return workbookVM;
         }
+
+        /// <summary>
+        /// The time charter sheet's bunker calculator button on the saved sheet
+        /// (WorkbookWindow_-_TimeCharter.cs:128-146): the calculator on the sheet (its window's
+        /// constructor: Init, ResetChanged), the tons typed in its VLSFO row's quantity cell
+        /// (CellValueChanged: ChangePrice).
+        /// </summary>
+        private static TimeCharterBunkerCalculatorVM BunkerCalculator(TimeCharterVM timeCharterVM, double vlsfo)
+        {
+            var calculator = new TimeCharterBunkerCalculatorVM();
+            calculator.Init(timeCharterVM.ChangeData, false);
+            calculator.ResetChanged();
+            calculator.TimeCharterConsumptionSection.Items.Single(row => row.BunkerType == BunkerType.VLSFO).Quantity = vlsfo;
+            calculator.ChangePrice();
+            return calculator;
+        }
+
+        /// <summary>
+        /// The calculator's OK: the sheet takes copies of its sections (WorkbookWindow.15.xaml.cs:394).
+        /// </summary>
+        private static void BunkerCalculatorOk(TimeCharterVM timeCharterVM, TimeCharterBunkerCalculatorVM calculator) =>
+            timeCharterVM.UpdateBunker((TimeCharterConsumptionSection)calculator.TimeCharterConsumptionSection.Clone(), (BunkerSimulatorData)calculator.BunkerSimulation.Clone(), (TimeCharterOutBunkerSimulation)calculator.OutBunkerSimulation.Clone());
 
         [Fact]
         public void TimeCharterHireBunkerRowPriceAndOthersGiveTheProfit()
@@ -394,7 +417,7 @@ namespace Jaldevo.Tramper.Tests
             var timeCharterVM = (TimeCharterVM)TimeCharterWithHireAndBunker().ActiveSheet;
             var sheet = timeCharterVM.Estimation;
             // The bunker row's unit price cell: 600.
-            timeCharterVM.BunkerExpenses.Single().UnitPrice.Value = 600;
+            timeCharterVM.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).UnitPrice.Value = 600;
             timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
 
             // Profit 60,000 - 50 x 600 = 30,000.
@@ -464,10 +487,9 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The time charter sheet's bunker calculator button, on the saved sheet
-        /// (WorkbookWindow_-_TimeCharter.cs:128-146): the calculator on the sheet (its window's
-        /// constructor: Init, ResetChanged), 60 t typed in the VLSFO row's quantity cell
-        /// (CellValueChanged: ChangePrice), OK hands its sections to the sheet.
+        /// The bunker calculator on the saved sheet of the stored vessel opens with the bunker rows
+        /// of the vessel's fuels, VLSFO at the 500 typed in the sheet; 60 t typed in its VLSFO row
+        /// reach the profit only on OK.
         /// </summary>
         [Fact]
         public void BunkerCalculatorQuantityReachesTheTimeCharterProfitOnOk()
@@ -475,19 +497,45 @@ namespace Jaldevo.Tramper.Tests
             var workbookVM = TimeCharterWithHireAndBunker();
             workbookVM.Save();
             var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
-            var calculator = new TimeCharterBunkerCalculatorVM();
-            calculator.Init(timeCharterVM.ChangeData, false);
-            calculator.ResetChanged();
-
-            calculator.TimeCharterConsumptionSection.Items.Single().Quantity = 60;
-            calculator.ChangePrice();
+            var calculator = BunkerCalculator(timeCharterVM, 60);
+            var rows = calculator.TimeCharterConsumptionSection.Items;
+            Assert.Equal(new[] { (BunkerType.VLSFO, (double?)500), (BunkerType.MGO, null) }, rows.Select(row => (row.BunkerType, row.UnitPrice.Value)));
             // 60 t x 500 = 30,000; the sheet keeps 60,000 - 50 x 500 = 35,000 until OK.
             Assert.Equal(30000, calculator.ConsumptionTotalPrice);
             Assert.Equal(35000, timeCharterVM.Estimation.Summary.Profit.Value);
 
-            timeCharterVM.UpdateBunker((TimeCharterConsumptionSection)calculator.TimeCharterConsumptionSection.Clone(), (BunkerSimulatorData)calculator.BunkerSimulation.Clone(), (TimeCharterOutBunkerSimulation)calculator.OutBunkerSimulation.Clone());
+            BunkerCalculatorOk(timeCharterVM, calculator);
             // 60,000 - 30,000 = 30,000.
             Assert.Equal(30000, timeCharterVM.Estimation.Summary.Profit.Value);
+        }
+
+        /// <summary>
+        /// The stored vessel picked on a new time charter sheet: its fuels are the sheet's bunker
+        /// types, each with its row in the result's bunker grid, 500 typed in the VLSFO row's unit
+        /// price cell. The workbook control dialog lists their unit prices
+        /// (WorkbookControlDialog.Result.cs:27); the bunker simulator's OK on the saved sheet, which no
+        /// bunker calculation has touched (WorkbookWindow_-_TimeCharter.cs:261-282), hands the
+        /// sections of its copy back and the rows stay.
+        /// </summary>
+        [Fact]
+        public void PickedVesselsFuelsAreTheTimeCharterSheetsBunkerRowsThroughTheSimulatorOk()
+        {
+            var workbookVM = NewWorkbook(SheetType.TimeCharter, "TC Supra");
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            timeCharterVM.UpdateVessel(StoredVessel());
+            timeCharterVM.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).UnitPrice.Value = 500;
+            timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
+            var prices = new[] { (BunkerType.VLSFO, (double?)500), (BunkerType.MGO, null) };
+            Assert.Equal(prices, SheetResult.GetBunkerUnitPrices(timeCharterVM.Estimation).Items.Select(item => (item.BunkerType, item.Item)));
+
+            workbookVM.Save();
+            var copy = (TimeCharterSheet)timeCharterVM.TimeCharter.Clone();
+            timeCharterVM.TurnSeaMarginOff(copy);
+            var simulator = new TimeCharterBunkerSimulatorVM(copy, timeCharterVM.Vessel, true, true);
+            simulator.Update();
+            var sheet = simulator.Data;
+            timeCharterVM.UpdateBunkerSimulation(sheet.VesselSection, sheet.PortSection, sheet.OutPortSection, sheet.BunkerSimulatorData, sheet.OutBunkerSimulation, sheet.ConsumptionSection);
+            Assert.Equal(prices, timeCharterVM.BunkerExpenses.Select(row => (row.BunkerType, row.UnitPrice.Value)));
         }
     }
 }

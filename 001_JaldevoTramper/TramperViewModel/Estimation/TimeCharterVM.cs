@@ -620,7 +620,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         /// <summary>
         /// Takes the chosen vessel, with its speeds, consumptions and fuel, into the sheet's vessel
-        /// section; none changes nothing.
+        /// section; none changes nothing. Each fuel the vessel burns at the sheet's speed type
+        /// becomes a bunker type of the sheet with its bunker row (as a voyage sheet's rows come
+        /// from its vessel), which is also the consumption section's row that the bunker
+        /// calculator and simulator start from and hand back.
         /// </summary>
         public void UpdateVessel(VesselData vessel)
         {
@@ -628,6 +631,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 return;
             VesselData = vessel;
             Estimation.VesselSection.SetVessel(vessel);
+            var fuels = Estimation.VesselSection.VesselConsumption.GetBunkerConsumptions(Estimation.VesselSection.SpeedType).Where(item => item.BunkerType != null).Select(item => item.BunkerType.Value).Distinct().ToList();
+            foreach (var bunkerType in fuels.Where(type => Estimation.Items.All(row => row.BunkerType != type)))
+            {
+                var row = new Jaldevo.Tramper.Types.Bunker.BunkerExpense { BunkerType = bunkerType };
+                Estimation.Items.Add(row);
+                Estimation.ConsumptionSection?.Items.Add(row);
+            }
+            Estimation.UsedBunkerTypes.AddRange(fuels.Except(Estimation.UsedBunkerTypes).ToList());
             OnSheetChanged();
         }
 
