@@ -529,13 +529,51 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(prices, SheetResult.GetBunkerUnitPrices(timeCharterVM.Estimation).Items.Select(item => (item.BunkerType, item.Item)));
 
             workbookVM.Save();
+            var sheet = TimeCharterBunkerSimulator(timeCharterVM).Data;
+            timeCharterVM.UpdateBunkerSimulation(sheet.VesselSection, sheet.PortSection, sheet.OutPortSection, sheet.BunkerSimulatorData, sheet.OutBunkerSimulation, sheet.ConsumptionSection);
+            Assert.Equal(prices, timeCharterVM.BunkerExpenses.Select(row => (row.BunkerType, row.UnitPrice.Value)));
+        }
+
+        /// <summary>
+        /// The time charter sheet's bunker simulator button on the saved sheet, past its checks
+        /// (WorkbookWindow_-_TimeCharter.cs:261-268): the simulator window on a copy of the sheet
+        /// without sea margin, with the sheet's vessel, which works out its view model when it is
+        /// shown (TimeCharterBunkerSimulatorWindow.xaml.cs:98).
+        /// </summary>
+        private static TimeCharterBunkerSimulatorVM TimeCharterBunkerSimulator(TimeCharterVM timeCharterVM)
+        {
             var copy = (TimeCharterSheet)timeCharterVM.TimeCharter.Clone();
             timeCharterVM.TurnSeaMarginOff(copy);
             var simulator = new TimeCharterBunkerSimulatorVM(copy, timeCharterVM.Vessel, true, true);
             simulator.Update();
-            var sheet = simulator.Data;
-            timeCharterVM.UpdateBunkerSimulation(sheet.VesselSection, sheet.PortSection, sheet.OutPortSection, sheet.BunkerSimulatorData, sheet.OutBunkerSimulation, sheet.ConsumptionSection);
-            Assert.Equal(prices, timeCharterVM.BunkerExpenses.Select(row => (row.BunkerType, row.UnitPrice.Value)));
+            return simulator;
+        }
+
+        /// <summary>
+        /// The time charter of the stored vessel delivered at Singapore and redelivered at Tokyo (the
+        /// head CP grid's port cells), 2,880 nm to Tokyo (the port grid shows the distance, read-only,
+        /// as the distance program gives it), no speed typed, the sheet saved: its bunker simulator
+        /// burns and prices the passage.
+        /// </summary>
+        [Fact]
+        public void TimeCharterBunkerSimulatorPricesThePassageAtTheVesselsSpeedAndRates()
+        {
+            var workbookVM = TimeCharterWithHireAndBunker();
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var sheet = timeCharterVM.Estimation;
+            sheet.HeadCp.DeliveryPort = PortCatalog.Find("SGSIN");
+            timeCharterVM.ChangeDeliveryPort(CharterPartyType.Head);
+            sheet.HeadCp.RedeliveryPort = PortCatalog.Find("JPTYO");
+            timeCharterVM.ChangeRedeliveryPort(CharterPartyType.Head);
+            timeCharterVM.ChangeData.TimeCharter.Port[1].TotalDistance = 2880;
+            workbookVM.Save();
+
+            // By hand: 2,880 nm laden at the vessel's 12 kn = 240 h = 10 sea days; VLSFO 10 x 28 t
+            // = 280 t x 500 = 140,000; MGO 10 x 1.5 = 15 t, no price; total 140,000.
+            var prices = TimeCharterBunkerSimulator(timeCharterVM).Simulation.PriceLines.Items;
+            Assert.Equal(new (BunkerType?, double?, double?)[] { (BunkerType.VLSFO, 280, 140000), (BunkerType.MGO, 15, null) },
+                prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
+            Assert.Equal(140000, prices.Last().TotalPrice.Value, 6);
         }
     }
 }

@@ -220,7 +220,8 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         /// <summary>
         /// Rebuilds the simulation's bunker rows from the bunker types the sheet uses and the vessel
         /// burns, and works the simulation out: for each port and shown type the days and the
-        /// consumption at sea (distance over speed, times the laden or ballast consumption a day)
+        /// consumption at sea (distance over the port's speed, else the vessel's laden or ballast
+        /// speed of the speed type, times the laden or ballast consumption a day)
         /// and in port (idle and working days times their consumption a day; the port's own
         /// consumption a day where entered), the bunker on board on arrival and departure with the
         /// supplies entered; for each type the price, consumption, ROB and emission lines.
@@ -240,11 +241,12 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             BunkerSimulatorLines.RebuildPortLines(portLines.Items, ports, types, GetUnitPrice,
                 (port, index, type) => new TimeCharterBunkerSimulatorPortViewItem { Port = port, IsFirstPort = index == 0 });
 
+            var speeds = Data.VesselSection.VesselSpeeds.GetSpeedData(SpeedType);
             var days = BunkerSimulatorLines.CarryRob(portLines.Items, types, line =>
             {
                 var port = line.Port;
                 var rates = consumptionTable.Where(item => item.BunkerType == line.BunkerType.Value).ToList();
-                line.SeaDays = port.SeaDistance.SeaTime().TotalDays;
+                line.SeaDays = new PortSeaDistance(port.TotalDistance, port.Speed ?? (port.IsLaden ? speeds.LadenSpeed : speeds.BallastSpeed)).SeaTime().TotalDays;
                 line.PortDays = port.PortDays.GetValueOrDefault() + port.IdleDays.GetValueOrDefault();
                 line.SeaConsumption = line.SeaDays * rates.Sum(item => item.GetSeaConsumption(port.IsLaden));
                 line.PortConsumption = port.IdleDays.GetValueOrDefault() * (port.IdleConsumption ?? rates.Sum(item => item.Idle.GetValueOrDefault()))
