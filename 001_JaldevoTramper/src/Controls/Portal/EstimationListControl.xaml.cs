@@ -473,6 +473,8 @@ namespace Jaldevo.Tramper.Controls.Portal
 
         private void BtnClear_Click(object sender, RoutedEventArgs e)
         {
+            // The folder box back on its first entry, all folders, as a pick of it would set it.
+            cbeFolder.SelectedItem = ((System.Collections.IList)cbeFolder.ItemsSource)[0];
             viewModel.RefreshWorkbook(SearchTabData.CreateDefault());
         }
 

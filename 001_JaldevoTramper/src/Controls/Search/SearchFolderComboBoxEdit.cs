@@ -60,7 +60,12 @@ namespace Jaldevo.Tramper.Controls.Search
             RefreshItems();
         }
 
-        private void Folders_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => RefreshItems();
+        /// <summary>
+        /// Lists the folders again once the change is done, never inside it: a pick loads the list,
+        /// whose folders are then cleared and filled again while the box is still in its own
+        /// selection change.
+        /// </summary>
+        private void Folders_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => Dispatcher.BeginInvoke(new Action(RefreshItems));
 
         /// <summary>
         /// Lists the all-folders entry ("모두", as the sheet type box names its own) and the
