@@ -181,14 +181,24 @@ namespace Jaldevo.App.Controls
 
         /// <summary>
         /// Sets the port chosen by the user as the editor's port and value (the value before the
-        /// handlers run, so that a grid posting the editor posts the port), then tells it.
+        /// handlers run, so that a grid posting the editor posts the port), then tells it as a
+        /// pick from the editor's popup (the find dialog, the typed port): the handlers that take
+        /// a port only from the open popup take it.
         /// </summary>
         private void ChangePort(IPort newValue)
         {
             var oldValue = shownValue as IPort;
             SetOwnValue(PortProperty, newValue);
             SetOwnValue(EditValueProperty, newValue);
-            PortChanged?.Invoke(this, new EditValueChangedEventArgs(oldValue, newValue));
+            SetCurrentValue(IsPopupOpenProperty, true);
+            try
+            {
+                PortChanged?.Invoke(this, new EditValueChangedEventArgs(oldValue, newValue));
+            }
+            finally
+            {
+                SetCurrentValue(IsPopupOpenProperty, false);
+            }
         }
 
         private void SetOwnValue(DependencyProperty property, object value)
