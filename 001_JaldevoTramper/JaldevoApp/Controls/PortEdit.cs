@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
+using System.Windows.Media;
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
@@ -127,10 +128,14 @@ namespace Jaldevo.App.Controls
             }
         }
 
-        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        /// <summary>
+        /// Text typed and left (Tab, a click elsewhere) is taken before the focus goes, so that the
+        /// port handlers still find the focus within the editor.
+        /// </summary>
+        protected override void OnPreviewLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
-            base.OnLostKeyboardFocus(e);
-            if (!IsKeyboardFocusWithin)
+            base.OnPreviewLostKeyboardFocus(e);
+            if (!(e.NewFocus is Visual next && IsAncestorOf(next)))
                 TakeTypedText();
         }
 
