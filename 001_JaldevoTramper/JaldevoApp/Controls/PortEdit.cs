@@ -175,6 +175,13 @@ namespace Jaldevo.App.Controls
         {
             if (IsReadOnly || IsEventHeld)
                 return;
+            // Text typed before the find button is dropped (the editor shows its port again), not
+            // taken as a port of its own when the dialog takes the focus.
+            if (typedText != null)
+            {
+                typedText = null;
+                SetOwnValue(EditValueProperty, shownValue);
+            }
             var dialog = new FindPortDialog();
             dialog.SetOwnerKeepingPosition(Window.GetWindow(this));
             if (dialog.ShowDialog() == true && dialog.SelectedPort != null)
