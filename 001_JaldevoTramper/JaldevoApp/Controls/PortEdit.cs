@@ -249,6 +249,9 @@ namespace Jaldevo.App.Controls
             PortDeleting?.Invoke(this, EventArgs.Empty);
             SetOwnValue(PortProperty, null);
             SetOwnValue(EditValueProperty, null);
+            // A null the handlers pushed in while the editor had the focus is no typed text.
+            typedText = null;
+            shownValue = null;
         }
 
         protected void OnCoordinateCanceled() => CoordinateCanceled?.Invoke(this, EventArgs.Empty);
