@@ -307,6 +307,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             {
                 // Deleting is handled as a change from the current port to null, so it goes
                 // through the same cancelable path as an edit.
+                ViewModel.FocusedPort = portData;
                 ProcessPortChanging(portData.PortFk, null);
             }
         }

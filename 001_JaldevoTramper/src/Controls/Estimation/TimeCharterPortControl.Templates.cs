@@ -21,7 +21,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
             var window = (Window)Activator.CreateInstance(e.LocationSelectorWindow);
             window.SetOwnerKeepingPosition(Window.GetWindow(this));
             if (window.ShowDialog() == true && window is FindPortDialog dialog && dialog.SelectedPort != null)
+            {
+                // The row of the button is the port that the port change goes to.
+                ViewModel.FocusedPort = item;
                 ProcessPortChanging(item.Port, dialog.SelectedPort);
+            }
         }
 
         /// <summary>
