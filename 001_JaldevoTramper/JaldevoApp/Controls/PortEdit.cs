@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
+using System.Windows.Media;
 using DevExpress.Xpf.Editors;
 using Jaldevo.App.Dialogs;
 using Jaldevo.App.Windows;
@@ -127,10 +128,14 @@ namespace Jaldevo.App.Controls
             }
         }
 
-        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        /// <summary>
+        /// Text typed and left (Tab, a click elsewhere) is taken before the focus goes, so that the
+        /// port handlers still find the focus within the editor.
+        /// </summary>
+        protected override void OnPreviewLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
-            base.OnLostKeyboardFocus(e);
-            if (!IsKeyboardFocusWithin)
+            base.OnPreviewLostKeyboardFocus(e);
+            if (!(e.NewFocus is Visual next && IsAncestorOf(next)))
                 TakeTypedText();
         }
 
@@ -170,6 +175,13 @@ namespace Jaldevo.App.Controls
         {
             if (IsReadOnly || IsEventHeld)
                 return;
+            // Text typed before the find button is dropped (the editor shows its port again), not
+            // taken as a port of its own when the dialog takes the focus.
+            if (typedText != null)
+            {
+                typedText = null;
+                SetOwnValue(EditValueProperty, shownValue);
+            }
             var dialog = new FindPortDialog();
             dialog.SetOwnerKeepingPosition(Window.GetWindow(this));
             if (dialog.ShowDialog() == true && dialog.SelectedPort != null)
@@ -181,14 +193,24 @@ namespace Jaldevo.App.Controls
 
         /// <summary>
         /// Sets the port chosen by the user as the editor's port and value (the value before the
-        /// handlers run, so that a grid posting the editor posts the port), then tells it.
+        /// handlers run, so that a grid posting the editor posts the port), then tells it as a
+        /// pick from the editor's popup (the find dialog, the typed port): the handlers that take
+        /// a port only from the open popup take it.
         /// </summary>
         private void ChangePort(IPort newValue)
         {
             var oldValue = shownValue as IPort;
             SetOwnValue(PortProperty, newValue);
             SetOwnValue(EditValueProperty, newValue);
-            PortChanged?.Invoke(this, new EditValueChangedEventArgs(oldValue, newValue));
+            SetCurrentValue(IsPopupOpenProperty, true);
+            try
+            {
+                PortChanged?.Invoke(this, new EditValueChangedEventArgs(oldValue, newValue));
+            }
+            finally
+            {
+                SetCurrentValue(IsPopupOpenProperty, false);
+            }
         }
 
         private void SetOwnValue(DependencyProperty property, object value)
@@ -227,6 +249,9 @@ namespace Jaldevo.App.Controls
             PortDeleting?.Invoke(this, EventArgs.Empty);
             SetOwnValue(PortProperty, null);
             SetOwnValue(EditValueProperty, null);
+            // A null the handlers pushed in while the editor had the focus is no typed text.
+            typedText = null;
+            shownValue = null;
         }
 
         protected void OnCoordinateCanceled() => CoordinateCanceled?.Invoke(this, EventArgs.Empty);
