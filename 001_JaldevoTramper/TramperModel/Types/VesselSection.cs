@@ -115,6 +115,12 @@ namespace Jaldevo.Tramper.Types
         }
 
         /// <summary>
+        /// The bunker types the vessel's consumption table burns at the speed type.
+        /// </summary>
+        public IEnumerable<BunkerType> GetConsumedBunkerTypes(SpeedType speedType) =>
+            VesselConsumption.GetBunkerConsumptions(speedType).Where(item => item.BunkerType != null).Select(item => item.BunkerType.Value).Distinct();
+
+        /// <summary>
         /// Adds the speed entries up to the one of the speed type (entry n stands for speed type n).
         /// </summary>
         private void AddSpeedEntry(SpeedType speedType)

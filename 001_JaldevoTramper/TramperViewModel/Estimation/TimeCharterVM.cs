@@ -631,7 +631,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 return;
             VesselData = vessel;
             Estimation.VesselSection.SetVessel(vessel);
-            var fuels = Estimation.VesselSection.VesselConsumption.GetBunkerConsumptions(Estimation.VesselSection.SpeedType).Where(item => item.BunkerType != null).Select(item => item.BunkerType.Value).Distinct().ToList();
+            var fuels = Estimation.VesselSection.GetConsumedBunkerTypes(Estimation.VesselSection.SpeedType).ToList();
             foreach (var bunkerType in fuels.Where(type => Estimation.Items.All(row => row.BunkerType != type)))
             {
                 var row = new Jaldevo.Tramper.Types.Bunker.BunkerExpense { BunkerType = bunkerType };

@@ -377,9 +377,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// <summary>
         /// The bunker types the vessel's consumption table burns at the speed type.
         /// </summary>
-        public IEnumerable<BunkerType> GetConsumedBunkerTypes(SpeedType speedType) =>
-            System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(
-                System.Linq.Enumerable.Where(VesselSection.VesselConsumption.GetBunkerConsumptions(speedType), item => item.BunkerType != null), item => item.BunkerType.Value));
+        public IEnumerable<BunkerType> GetConsumedBunkerTypes(SpeedType speedType) => VesselSection.GetConsumedBunkerTypes(speedType);
 
         /// <summary>
         /// The bunker of the type burnt on the way to the port: the days at sea times the laden or
