@@ -61,11 +61,26 @@ namespace Jaldevo.Tramper.Controls.Search
         }
 
         /// <summary>
+        /// Set while a listing of the folders is waiting to run.
+        /// </summary>
+        private bool isRefreshQueued;
+
+        /// <summary>
         /// Lists the folders again once the change is done, never inside it: a pick loads the list,
         /// whose folders are then cleared and filled again while the box is still in its own
-        /// selection change.
+        /// selection change. One listing serves all the changes of a load.
         /// </summary>
-        private void Folders_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => Dispatcher.BeginInvoke(new Action(RefreshItems));
+        private void Folders_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (isRefreshQueued)
+                return;
+            isRefreshQueued = true;
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                isRefreshQueued = false;
+                RefreshItems();
+            }));
+        }
 
         /// <summary>
         /// Lists the all-folders entry ("모두", as the sheet type box names its own) and the
