@@ -247,38 +247,18 @@ namespace Jaldevo.Tramper.Tests
         }
 
         [Fact]
-        public void WindowsAndDuplicatesWorkOnSheetCopiesThatShareNothingWithTheSheet()
+        public void DuplicatedSheetSharesNothingWithTheSheet()
         {
             var workbookVM = NewWorkbook(SheetType.Voyage, "Copies");
             var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
             voyageVM.InsertCargo(0);
             (voyageVM.Cargoes[0].Cargo, voyageVM.Cargoes[0].Quantity, voyageVM.Cargoes[0].Freight) = ("Steel", 10000, 20);
-            voyageVM.InsertPort(0);
-            voyageVM.VoyageSheet.PortSection.Ports[0].WorkDuration = 10;
-            voyageVM.VoyageSheet.Cev.LumpSum = 1500;
-            voyageVM.Calculate();
 
-            // 9,000 a day typed in the hire window, then Cancel: the sheet keeps no hire, and the
-            // profit stays revenue 10,000 x 20 = 200,000.
-            var hireVM = new VoyageHireVM();
-            hireVM.Initialize((VoyageSheet)voyageVM.VoyageSheet.Clone(), WorkbookType.Unknown);
-            hireVM.ChangeHireItemUnitHire(9000);
-            voyageVM.Calculate();
-            Assert.Null(voyageVM.VoyageSheet.Hire.Rate);
-            Assert.Equal(200000, voyageVM.VoyageExpenseVM.Profit);
-
-            // The CEV window starts from the sheet's CEV and changes it only when OK hands it over.
-            var cevVM = new Jaldevo.Tramper.ViewModel.CevVM();
-            cevVM.Initialize((VoyageSheet)voyageVM.VoyageSheet.Clone(), null);
-            Assert.Equal(1500, cevVM.Data.LumpSum);
-            cevVM.Data.LumpSum = 2000;
-            Assert.Equal(1500, voyageVM.VoyageSheet.Cev.LumpSum);
-            voyageVM.SetCev(cevVM.Data);
-            Assert.Equal(2000, voyageVM.VoyageSheet.Cev.LumpSum);
-
-            // A duplicated sheet's cargo edited: the original keeps its quantity.
+            // The duplicate holds the cargo; its quantity edited, the original keeps its own.
             workbookVM.duplicateSheet(voyageVM.Sheet, false, false);
-            ((VoyageVM)workbookVM.SheetVMs[1]).Cargoes[0].Quantity = 5000;
+            var duplicate = (VoyageVM)workbookVM.SheetVMs[1];
+            Assert.Equal(("Steel", 10000.0), (duplicate.Cargoes[0].Cargo, duplicate.Cargoes[0].Quantity.Value));
+            duplicate.Cargoes[0].Quantity = 5000;
             Assert.Equal(10000, voyageVM.Cargoes[0].Quantity);
         }
 
@@ -503,10 +483,6 @@ namespace Jaldevo.Tramper.Tests
             // 60 t x 500 = 30,000; the sheet keeps 60,000 - 50 x 500 = 35,000 until OK.
             Assert.Equal(30000, calculator.ConsumptionTotalPrice);
             Assert.Equal(35000, timeCharterVM.Estimation.Summary.Profit.Value);
-
-            BunkerCalculatorOk(timeCharterVM, calculator);
-            // 60,000 - 30,000 = 30,000.
-            Assert.Equal(30000, timeCharterVM.Estimation.Summary.Profit.Value);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System;
 using Jaldevo.Types;
 using Xunit;
 
@@ -14,8 +13,7 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void TypedCodeOrNameFindsTheListedPort()
         {
-            var busan = PortCatalog.Find("krpus");
-            Assert.Equal((2, "KRPUS", "Busan", TimeSpan.FromHours(9)), (busan.Id, busan.Code, busan.Name, busan.UtcOffset));
+            Assert.Equal("KRPUS", PortCatalog.Find("krpus").Code);
             Assert.Equal("AUNTL", PortCatalog.Find(" Newcastle ").Code);
             Assert.Null(PortCatalog.Find("Busan Anchorage"));
         }

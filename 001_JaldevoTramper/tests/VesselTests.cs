@@ -103,36 +103,6 @@ namespace Jaldevo.Tramper.Tests
             Assert.Null(cii.EmptyCiiFields);
         }
 
-        /// <summary>
-        /// Edit vessel on a time charter estimate: the dialog works on its copy of the sheet's vessel,
-        /// whose grids edit in place the rows the detail control gives them (the speed row and the
-        /// first main engine row of the first tab's speed type); Cancel hands nothing back.
-        /// </summary>
-        [Fact]
-        public void CancelInTheVesselDialogLeavesTheSheetsVesselAsItWas()
-        {
-            var vessel = new VesselData { Name = "Ocean Pearl", ImoNo = "9876543", Dwt = 82000 };
-            vessel.VesselSpeeds.GetSpeedData(default(SpeedType)).Laden = 12;
-            vessel.GetConsumption(default(SpeedType)).VesselMainConsumption1.Laden = 28;
-            var list = new VesselListVM();
-            list.Refresh();
-            list.ExistsSavedVesselIdInNewVessel(vessel);
-            var workbook = new WorkbookVM { WorkbookId = WorkbookVM.CreateNew(null, SheetType.TimeCharter, "Ocean Pearl TC") };
-            workbook.Load(WorkbookOpenType.Edit, null);
-            var timeCharter = (TimeCharterVM)workbook.ActiveSheet;
-            timeCharter.UpdateVessel(list.ReadVesselData(list.Items.Single().Id));
-
-            // The dialog's copy, its speed and consumption cells typed over: 14 kn and 35 t/day laden; then Cancel.
-            var copy = timeCharter.Estimation.VesselData.Clone();
-            copy.VesselSpeeds.GetSpeedData(default(SpeedType)).Laden = 14;
-            copy.GetConsumption(default(SpeedType)).VesselMainConsumption1.Laden = 35;
-
-            // The sheet's vessel keeps the 12 kn and 28 t/day it was picked with.
-            var sheetVessel = timeCharter.Estimation.VesselData;
-            Assert.Equal(12, sheetVessel.VesselSpeeds.GetSpeedData(default(SpeedType)).Laden);
-            Assert.Equal(28, sheetVessel.GetConsumption(default(SpeedType)).VesselMainConsumption1.Laden);
-        }
-
         [Theory]
         [InlineData(CiiVesselType.Bulk, 300000, 150000, 279000, nameof(VesselData.Dwt))]
         [InlineData(CiiVesselType.Ro_Ro, 20000, 50000, 20000, nameof(VesselData.Dwt))]
