@@ -345,8 +345,8 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// A time charter of the stored vessel: the head CP's daily hire cell 10,000 and address
         /// commission cell 2.5% (fields Hire.DailyHire, Hire.HireAddCommRate, then CellValueChanged), its duration editor 30 days
-        /// (SeDuration_EditValueChanged), the sub CP's hire cell 12,000: profit (12,000 - 10,000) x 30
-        /// = 60,000; then the bunker rows that picking the vessel gave (VLSFO and MGO): 500 typed in the
+        /// (SeDuration_EditValueChanged), the sub CP's hire cell 12,000: profit 12,000 less the head's
+        /// net hire 10,000 - 2.5% = 9,750, (12,000 - 9,750) x 30 = 67,500; then the bunker rows that picking the vessel gave (VLSFO and MGO): 500 typed in the
         /// VLSFO row's unit price cell (BunkerExpenseUnitPriceChanged), and on the saved sheet 50 t
         /// VLSFO through the bunker calculator, OK.
         /// </summary>
@@ -400,8 +400,8 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).UnitPrice.Value = 600;
             timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
 
-            // Profit 60,000 - 50 x 600 = 30,000.
-            Assert.Equal(30000, sheet.Summary.Profit.Value);
+            // Profit 67,500 - 50 x 600 = 37,500.
+            Assert.Equal(37500, sheet.Summary.Profit.Value);
 
             // The others income and expense windows edit the sheet's other data and hand it over
             // on close: 4,000 income, 1,500 expense.
@@ -410,14 +410,18 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.UpdateOtherData(otherData);
             otherData.Expense.FlexibleItems.Add(new OtherItem { Amount = 1500 });
             timeCharterVM.UpdateOtherData(otherData);
-            // Revenue 12,000 x 30 + 4,000 = 364,000; expense 10,000 x 30 + 30,000 + 1,500 =
-            // 331,500; profit 32,500; charter base (364,000 - 30,000 - 1,500) / 30 = 11,083.33.
-            Assert.Equal(new double?[] { 364000, 331500, 32500 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
+            // Revenue 12,000 x 30 + 4,000 = 364,000; expense the head's net hire 9,750 x 30 =
+            // 292,500, + 30,000 + 1,500 = 324,000; profit 40,000; charter base (364,000 - 30,000
+            // - 1,500) / 30 = 11,083.33. The analyzer (its window sets the sheet) counts the same
+            // net hires in its middle row: 360,000 revenue, 292,500 expense.
+            Assert.Equal(new double?[] { 364000, 324000, 40000 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
             Assert.Equal(11083.33, sheet.Summary.CharterBase.Value.Value, 2);
+            var analyzed = (TimeCharterAnalysisViewItem)new TimeCharterAnalysisVM { Sheet = sheet }.Items[5];
+            Assert.Equal((360000.0, 292500.0), (analyzed.NetHireRevenue, analyzed.NetHireExpense));
 
             // The result control's hire and operation grids: the head CP (row 0) at 10,000 a day,
-            // 2.5% address commission 250, net 9,750; over 30 days 300,000 gross (the hire in the
-            // expense) and 292,500 net; the bunker rows' 30,000 in its bunker cell and total. The
+            // 2.5% address commission 250, net 9,750; over 30 days 300,000 gross and 292,500 net
+            // (the hire in the expense); the bunker rows' 30,000 in its bunker cell and total. The
             // sub CP (row 1) at 12,000, without bunkers. The others grid: 4,000 and 1,500.
             var head = timeCharterVM.HireSection[0];
             Assert.Equal(new double?[] { 10000, 250, 9750, 300000, 292500 }, new[] { head.DailyGrossHire, head.AddressCommision, head.DailyNetHire, head.TotalGrossHire, head.TotalNetHire });
@@ -480,9 +484,9 @@ namespace Jaldevo.Tramper.Tests
             var calculator = BunkerCalculator(timeCharterVM, 60);
             var rows = calculator.TimeCharterConsumptionSection.Items;
             Assert.Equal(new[] { (BunkerType.VLSFO, (double?)500), (BunkerType.MGO, null) }, rows.Select(row => (row.BunkerType, row.UnitPrice.Value)));
-            // 60 t x 500 = 30,000; the sheet keeps 60,000 - 50 x 500 = 35,000 until OK.
+            // 60 t x 500 = 30,000; the sheet keeps 67,500 - 50 x 500 = 42,500 until OK.
             Assert.Equal(30000, calculator.ConsumptionTotalPrice);
-            Assert.Equal(35000, timeCharterVM.Estimation.Summary.Profit.Value);
+            Assert.Equal(42500, timeCharterVM.Estimation.Summary.Profit.Value);
         }
 
         /// <summary>

@@ -119,7 +119,8 @@ namespace Jaldevo.Tramper.Types
 
         /// <summary>
         /// The profit the sheet's figures give: for a voyage its worked-out result; for a time
-        /// charter the sub hire less the head hire over the head charter party's duration, less the
+        /// charter the sub's net hire less the head's net hire (each less its address commission and
+        /// brokerage, as the result rows show them) over the head charter party's duration, less the
         /// cost of the priced bunkers, plus other income, less other expense; for a cargo relet
         /// the profit the sheet shows: the head charterer's net freights less the sub owner's,
         /// plus other income, less other expense.
@@ -135,7 +136,7 @@ namespace Jaldevo.Tramper.Types
                     var duration = timeCharter.HeadCp.Duration;
                     if (duration == null)
                         return null;
-                    double hire = (timeCharter.SubCp.Hire.Rate.GetValueOrDefault() - timeCharter.HeadCp.Hire.Rate.GetValueOrDefault()) * duration.Value;
+                    double hire = (NetDailyHire(timeCharter.SubCp) - NetDailyHire(timeCharter.HeadCp)) * duration.Value;
                     double bunker = timeCharter.BunkerExpense.BunkerPrices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
                     return (decimal)(hire - bunker + OtherTotal(timeCharter.OtherData?.Income) - OtherTotal(timeCharter.OtherData?.Expense));
                 case CargoReletSheet cargoRelet:
@@ -150,7 +151,8 @@ namespace Jaldevo.Tramper.Types
         /// Works out the sheet's results from what is entered in it: a voyage's result figures and
         /// bunker rows; a cargo relet's net freights (quantity times freight less the commission
         /// and brokerage rates), commissions and profit; a time charter's bunker quantities and
-        /// prices, revenue, expense (each with its others) and profit.
+        /// prices, revenue (the sub's net hire), expense (the head's net hire and the bunkers), each
+        /// with its others, and profit.
         /// </summary>
         public static void Calculate(ISheet sheet)
         {
@@ -212,11 +214,16 @@ namespace Jaldevo.Tramper.Types
             var duration = sheet.HeadCp.Duration.GetValueOrDefault();
             var bunker = prices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
             var otherExpense = OtherTotal(sheet.OtherData?.Expense);
-            sheet.Summary.Revenue.Value = sheet.SubCp.Hire.Rate.GetValueOrDefault() * duration + OtherTotal(sheet.OtherData?.Income);
-            sheet.Summary.Expense.Value = sheet.HeadCp.Hire.Rate.GetValueOrDefault() * duration + bunker + otherExpense;
+            sheet.Summary.Revenue.Value = NetDailyHire(sheet.SubCp) * duration + OtherTotal(sheet.OtherData?.Income);
+            sheet.Summary.Expense.Value = NetDailyHire(sheet.HeadCp) * duration + bunker + otherExpense;
             sheet.Summary.Profit.Value = (double?)GetProfit(sheet);
             sheet.Summary.CharterBase.Value = duration > 0 ? (sheet.Summary.Revenue.Value - bunker - otherExpense) / duration : null;
         }
+
+        /// <summary>
+        /// The charter party's daily hire less its address commission and brokerage; 0 without a hire.
+        /// </summary>
+        private static double NetDailyHire(TimeCharterCp cp) => cp.DailyNetHire(cp.Hire.Rate).GetValueOrDefault();
 
         /// <summary>
         /// The total of the other incomes or other expenses; 0 without any.

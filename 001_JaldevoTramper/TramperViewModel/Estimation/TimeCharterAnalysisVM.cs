@@ -58,9 +58,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         /// <summary>
         /// Works the rows out from the sheet: each row steps the sub hire, the head hire and the
-        /// duration by their intervals; the hires over the duration, the bunker cost over the
-        /// duration at the sheet's cost a day, and the profit. The bunker rows step the bunker
-        /// cost of the duration by the bunker interval a day.
+        /// duration by their intervals; the hires less their charter parties' address commission
+        /// and brokerage over the duration, the bunker cost over the duration at the sheet's cost a
+        /// day, and the profit. The bunker rows step the bunker cost of the duration by the bunker
+        /// interval a day.
         /// </summary>
         public void Refresh()
         {
@@ -82,8 +83,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                     HeadHire = Sheet.HeadCp.Hire.Rate.GetValueOrDefault() + step * HeadHire.Interval,
                     Duration = System.Math.Max(0, baseDuration + step * Duration.Interval),
                 };
-                row.NetHireRevenue = row.SubHire * row.Duration;
-                row.NetHireExpense = row.HeadHire * row.Duration;
+                row.NetHireRevenue = Sheet.SubCp.DailyNetHire(row.SubHire).GetValueOrDefault() * row.Duration;
+                row.NetHireExpense = Sheet.HeadCp.DailyNetHire(row.HeadHire).GetValueOrDefault() * row.Duration;
                 row.OperationRevenue = otherIncome;
                 row.OperationExpense = bunkerPerDay * row.Duration + otherExpense;
                 row.ProfitLoss = row.NetHireRevenue + row.OperationRevenue - row.NetHireExpense - row.OperationExpense;

@@ -23,17 +23,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public double? DailyGrossHire => Cp.Hire.Rate;
 
-        /// <summary>
-        /// The address commission a day: the daily hire at the charter party's address commission rate.
-        /// </summary>
-        public double? AddressCommision => Cp.Hire.Rate * (Cp.Hire.AdditionalRate ?? 0) / 100;
+        public double? AddressCommision => Cp.DailyAddressCommission(DailyGrossHire);
 
-        /// <summary>
-        /// The brokerage a day: the daily hire at the brokers' rates (lumpsum brokerages are not daily).
-        /// </summary>
-        public double? Brokerage => Cp.Hire.Rate * Cp.Brokerages.Where(broker => !broker.IsLumpSum).Sum(broker => broker.Rate ?? 0) / 100;
+        public double? Brokerage => Cp.DailyBrokerage(DailyGrossHire);
 
-        public double? DailyNetHire => DailyGrossHire - AddressCommision - Brokerage;
+        public double? DailyNetHire => Cp.DailyNetHire(DailyGrossHire);
 
         /// <summary>
         /// The days off hire claimed on the charter party side.

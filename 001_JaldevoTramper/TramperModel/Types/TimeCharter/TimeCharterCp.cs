@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Jaldevo.Tramper.Types.Account;
 
 namespace Jaldevo.Tramper.Types.TimeCharter;
@@ -67,6 +68,22 @@ public class TimeCharterCp
 	public TimeCharterBrokerage Brokerage { get; } = new TimeCharterBrokerage();
 
 	public Hire Hire { get; set; } = new Hire();
+
+	/// <summary>
+	/// The address commission a day on the daily hire: the hire at the charter party's address commission rate.
+	/// </summary>
+	public double? DailyAddressCommission(double? dailyHire) => dailyHire * (Hire.AdditionalRate ?? 0) / 100;
+
+	/// <summary>
+	/// The brokerage a day on the daily hire: the hire at the brokers' rates (lumpsum brokerages are not daily).
+	/// </summary>
+	public double? DailyBrokerage(double? dailyHire) => dailyHire * Brokerages.Where(broker => !broker.IsLumpSum).Sum(broker => broker.Rate ?? 0) / 100;
+
+	/// <summary>
+	/// The daily hire less its address commission and brokerage: the net hire the result rows show
+	/// and the sheet's summary and analyzer count.
+	/// </summary>
+	public double? DailyNetHire(double? dailyHire) => dailyHire - DailyAddressCommission(dailyHire) - DailyBrokerage(dailyHire);
 
 	/// <summary>
 	/// The hire's intermediate and lumpsum hold cleaning.
