@@ -445,19 +445,26 @@ namespace Jaldevo.Tramper.Tests
             var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
             var sheet = timeCharterVM.Estimation;
             // The sub CP's brokerage window on the saved sheet: a row added under its total row,
-            // 1.25% typed, OK; on close the sheet takes the CP (BrokerageState): 12,000 x 1.25% =
-            // 150 a day, and the workbook has changes to save. The head CP's ballast bonus dialog
-            // hands its bonus over on close (BallastBonusHandler): its detail 20,000 less 500, then
-            // 15,000 on the lump sum tab, which the operation row shows and totals with the bunkers
-            // (50 t at 500 = 25,000): 40,000.
+            // 1.25% typed, OK; on close the sheet takes the CP (BrokerageState) and the workbook has
+            // changes to save. Then the sub CP section (its data context set when the sheet was
+            // shown) takes hire 13,000 and Singapore as delivery port: brokerage 13,000 x 1.25% =
+            // 162.5 a day; profit (13,000 - 162.5 - 9,750) x 30 - 50 t x 500 = 67,625; both kept
+            // through save and reopen. The head CP's ballast bonus dialog hands its bonus over on
+            // close (BallastBonusHandler): its detail 20,000 less 500, then 15,000 on the lump sum
+            // tab, which the operation row shows and totals with the bunkers (50 t at 500 =
+            // 25,000): 40,000.
             workbookVM.Save();
             var brokerage = new Jaldevo.Tramper.ViewModel.Brokerage.TimeCharterBrokerageVM();
             brokerage.Initialize(sheet.SubCp);
             brokerage.AddItem(brokerage.Items.Single());
             brokerage.ChangeManualRate(brokerage.Items[1], 1.25);
             brokerage.DoAfterClickOk();
+            var subCpSection = sheet.SubCp;
             timeCharterVM.UpdateCp((TimeCharterCp)brokerage.Type.Clone());
             Assert.True(workbookVM.IsModified);
+            (subCpSection.Hire.DailyHire, subCpSection.DeliveryPort) = (13000, PortCatalog.Find("SGSIN"));
+            timeCharterVM.ModifyCpInfo();
+            timeCharterVM.ChangeDeliveryPort(CharterPartyType.Sub);
             (sheet.HeadCp.BallastBonus.Gross, sheet.HeadCp.BallastBonus.NetBB) = (20000, 19500);
             timeCharterVM.UpdateBallastBonus((BallastBonus)sheet.HeadCp.BallastBonus.Clone(), CharterPartyType.TimeCharterIn);
             Assert.Equal((19500, null), (timeCharterVM.OperationSection[0].BallastBonus, timeCharterVM.OperationSection[1].BallastBonus));
@@ -467,7 +474,8 @@ namespace Jaldevo.Tramper.Tests
             var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             reopened.Load(WorkbookOpenType.Edit, null);
             var reopenedSheet = (TimeCharterVM)reopened.ActiveSheet;
-            Assert.Equal((150, 40000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
+            Assert.Equal((162.5, 40000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
+            Assert.Equal((67625, "Singapore"), (reopenedSheet.Estimation.Summary.Profit.Value, reopenedSheet.Estimation.SubCp.DeliveryPort?.Name));
         }
 
         /// <summary>

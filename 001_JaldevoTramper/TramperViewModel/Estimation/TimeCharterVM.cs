@@ -610,11 +610,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData BunkerPriceSet => Estimation.BunkerSimulatorData;
 
         /// <summary>
-        /// Takes the sub charter party, whose brokerage the brokerage window edits.
+        /// Takes the brokerages of the sub charter party that the brokerage window edited into the
+        /// sheet's own sub charter party, the one the sub charter party section shows and edits.
         /// </summary>
         public void UpdateCp(TimeCharterCp cp)
         {
-            Estimation.SubCp = cp;
+            var brokerages = cp.Brokerages.ToList();
+            Estimation.SubCp.Brokerages.Clear();
+            Estimation.SubCp.Brokerages.AddRange(brokerages);
             OnSheetChanged();
         }
 
