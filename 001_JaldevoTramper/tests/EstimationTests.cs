@@ -345,8 +345,8 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// A time charter of the stored vessel: the head CP's daily hire cell 10,000 and address
         /// commission cell 2.5% (fields Hire.DailyHire, Hire.HireAddCommRate, then CellValueChanged), its duration editor 30 days
-        /// (SeDuration_EditValueChanged), the sub CP's hire cell 12,000: profit (12,000 - 10,000) x 30
-        /// = 60,000; then the bunker rows that picking the vessel gave (VLSFO and MGO): 500 typed in the
+        /// (SeDuration_EditValueChanged), the sub CP's hire cell 12,000: profit 12,000 less the head's
+        /// net hire 10,000 - 2.5% = 9,750, (12,000 - 9,750) x 30 = 67,500; then the bunker rows that picking the vessel gave (VLSFO and MGO): 500 typed in the
         /// VLSFO row's unit price cell (BunkerExpenseUnitPriceChanged), and on the saved sheet 50 t
         /// VLSFO through the bunker calculator, OK.
         /// </summary>
@@ -400,8 +400,8 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).UnitPrice.Value = 600;
             timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
 
-            // Profit 60,000 - 50 x 600 = 30,000.
-            Assert.Equal(30000, sheet.Summary.Profit.Value);
+            // Profit 67,500 - 50 x 600 = 37,500.
+            Assert.Equal(37500, sheet.Summary.Profit.Value);
 
             // The others income and expense windows edit the sheet's other data and hand it over
             // on close: 4,000 income, 1,500 expense.
@@ -410,14 +410,18 @@ namespace Jaldevo.Tramper.Tests
             timeCharterVM.UpdateOtherData(otherData);
             otherData.Expense.FlexibleItems.Add(new OtherItem { Amount = 1500 });
             timeCharterVM.UpdateOtherData(otherData);
-            // Revenue 12,000 x 30 + 4,000 = 364,000; expense 10,000 x 30 + 30,000 + 1,500 =
-            // 331,500; profit 32,500; charter base (364,000 - 30,000 - 1,500) / 30 = 11,083.33.
-            Assert.Equal(new double?[] { 364000, 331500, 32500 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
+            // Revenue 12,000 x 30 + 4,000 = 364,000; expense the head's net hire 9,750 x 30 =
+            // 292,500, + 30,000 + 1,500 = 324,000; profit 40,000; charter base (364,000 - 30,000
+            // - 1,500) / 30 = 11,083.33. The analyzer (its window sets the sheet) counts the same
+            // net hires in its middle row: 360,000 revenue, 292,500 expense.
+            Assert.Equal(new double?[] { 364000, 324000, 40000 }, new[] { sheet.Summary.Revenue.Value, sheet.Summary.Expense.Value, sheet.Summary.Profit.Value });
             Assert.Equal(11083.33, sheet.Summary.CharterBase.Value.Value, 2);
+            var analyzed = (TimeCharterAnalysisViewItem)new TimeCharterAnalysisVM { Sheet = sheet }.Items[5];
+            Assert.Equal((360000.0, 292500.0), (analyzed.NetHireRevenue, analyzed.NetHireExpense));
 
             // The result control's hire and operation grids: the head CP (row 0) at 10,000 a day,
-            // 2.5% address commission 250, net 9,750; over 30 days 300,000 gross (the hire in the
-            // expense) and 292,500 net; the bunker rows' 30,000 in its bunker cell and total. The
+            // 2.5% address commission 250, net 9,750; over 30 days 300,000 gross and 292,500 net
+            // (the hire in the expense); the bunker rows' 30,000 in its bunker cell and total. The
             // sub CP (row 1) at 12,000, without bunkers. The others grid: 4,000 and 1,500.
             var head = timeCharterVM.HireSection[0];
             Assert.Equal(new double?[] { 10000, 250, 9750, 300000, 292500 }, new[] { head.DailyGrossHire, head.AddressCommision, head.DailyNetHire, head.TotalGrossHire, head.TotalNetHire });
@@ -441,19 +445,26 @@ namespace Jaldevo.Tramper.Tests
             var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
             var sheet = timeCharterVM.Estimation;
             // The sub CP's brokerage window on the saved sheet: a row added under its total row,
-            // 1.25% typed, OK; on close the sheet takes the CP (BrokerageState): 12,000 x 1.25% =
-            // 150 a day, and the workbook has changes to save. The head CP's ballast bonus dialog
-            // hands its bonus over on close (BallastBonusHandler): its detail 20,000 less 500, then
-            // 15,000 on the lump sum tab, which the operation row shows and totals with the bunkers
-            // (50 t at 500 = 25,000): 40,000.
+            // 1.25% typed, OK; on close the sheet takes the CP (BrokerageState) and the workbook has
+            // changes to save. Then the sub CP section (its data context set when the sheet was
+            // shown) takes hire 13,000 and Singapore as delivery port: brokerage 13,000 x 1.25% =
+            // 162.5 a day; profit (13,000 - 162.5 - 9,750) x 30 - 50 t x 500 = 67,625; both kept
+            // through save and reopen. The head CP's ballast bonus dialog hands its bonus over on
+            // close (BallastBonusHandler): its detail 20,000 less 500, then 15,000 on the lump sum
+            // tab, which the operation row shows and totals with the bunkers (50 t at 500 =
+            // 25,000): 40,000.
             workbookVM.Save();
             var brokerage = new Jaldevo.Tramper.ViewModel.Brokerage.TimeCharterBrokerageVM();
             brokerage.Initialize(sheet.SubCp);
             brokerage.AddItem(brokerage.Items.Single());
             brokerage.ChangeManualRate(brokerage.Items[1], 1.25);
             brokerage.DoAfterClickOk();
+            var subCpSection = sheet.SubCp;
             timeCharterVM.UpdateCp((TimeCharterCp)brokerage.Type.Clone());
             Assert.True(workbookVM.IsModified);
+            (subCpSection.Hire.DailyHire, subCpSection.DeliveryPort) = (13000, PortCatalog.Find("SGSIN"));
+            timeCharterVM.ModifyCpInfo();
+            timeCharterVM.ChangeDeliveryPort(CharterPartyType.Sub);
             (sheet.HeadCp.BallastBonus.Gross, sheet.HeadCp.BallastBonus.NetBB) = (20000, 19500);
             timeCharterVM.UpdateBallastBonus((BallastBonus)sheet.HeadCp.BallastBonus.Clone(), CharterPartyType.TimeCharterIn);
             Assert.Equal((19500, null), (timeCharterVM.OperationSection[0].BallastBonus, timeCharterVM.OperationSection[1].BallastBonus));
@@ -463,7 +474,8 @@ namespace Jaldevo.Tramper.Tests
             var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             reopened.Load(WorkbookOpenType.Edit, null);
             var reopenedSheet = (TimeCharterVM)reopened.ActiveSheet;
-            Assert.Equal((150, 40000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
+            Assert.Equal((162.5, 40000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
+            Assert.Equal((67625, "Singapore"), (reopenedSheet.Estimation.Summary.Profit.Value, reopenedSheet.Estimation.SubCp.DeliveryPort?.Name));
         }
 
         /// <summary>
@@ -480,9 +492,9 @@ namespace Jaldevo.Tramper.Tests
             var calculator = BunkerCalculator(timeCharterVM, 60);
             var rows = calculator.TimeCharterConsumptionSection.Items;
             Assert.Equal(new[] { (BunkerType.VLSFO, (double?)500), (BunkerType.MGO, null) }, rows.Select(row => (row.BunkerType, row.UnitPrice.Value)));
-            // 60 t x 500 = 30,000; the sheet keeps 60,000 - 50 x 500 = 35,000 until OK.
+            // 60 t x 500 = 30,000; the sheet keeps 67,500 - 50 x 500 = 42,500 until OK.
             Assert.Equal(30000, calculator.ConsumptionTotalPrice);
-            Assert.Equal(35000, timeCharterVM.Estimation.Summary.Profit.Value);
+            Assert.Equal(42500, timeCharterVM.Estimation.Summary.Profit.Value);
         }
 
         /// <summary>
