@@ -103,6 +103,10 @@ namespace Jaldevo.Tramper.Tests
             var loadedVoyage = (VoyageVM)loaded.ActiveSheet;
             Assert.Equal(327262.5, loadedVoyage.VoyageExpenseVM.Profit);
             Assert.Equal(16950.23, loadedVoyage.VoyageExpenseVM.CharterBase.Value, 2);
+            // The reopened sheet's vessel, as To Operation's vessel check (WorkbookWindow.10.xaml.cs
+            // ToOperation) and Edit Vessel's choice of the vessel list entry read it.
+            Assert.Equal("Supra Ocean", loadedVoyage.Vessel?.Name);
+            Assert.Equal("Supra Ocean", VesselListVM.ReadStoredVessel(loadedVoyage.VesselMasterId.Value).Name);
         }
 
         [Fact]

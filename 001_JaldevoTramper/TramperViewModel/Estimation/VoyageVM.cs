@@ -257,9 +257,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The vessel the voyage is estimated for; null until one is chosen.
+        /// The vessel the voyage is estimated for: the sheet's vessel section once a vessel is taken
+        /// into it (picked, or loaded with the sheet); null until then.
         /// </summary>
-        public VesselData VesselData { get; set; }
+        public VesselData VesselData => VoyageSheet.VesselSection.Id == 0 && string.IsNullOrEmpty(VoyageSheet.VesselSection.Name) ? null : VoyageSheet.VesselSection;
         public int? SheetId { get; set; }
 
         public VesselData Vessel => VesselData;
@@ -467,7 +468,6 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         {
             if (vessel == null)
                 return;
-            VesselData = vessel;
             VoyageSheet.VesselSection.SetVessel(vessel);
             OnPropertyChanged(nameof(VoyageSheet));
         }
