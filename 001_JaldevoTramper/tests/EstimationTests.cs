@@ -269,7 +269,8 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void CargoReletTakesCargoAndPortRowsAndItsProfitCountsOthers()
         {
-            var cargoReletVM = (CargoReletVM)NewWorkbook(SheetType.CargoRelet, "Relet").ActiveSheet;
+            var workbookVM = NewWorkbook(SheetType.CargoRelet, "Relet");
+            var cargoReletVM = (CargoReletVM)workbookVM.ActiveSheet;
             // A cargo row appended and its cells typed (each cell edit works the result out again).
             cargoReletVM.InsertCargo(cargoReletVM.CargoItems.Count);
             var cargo = cargoReletVM.CargoItems.Single();
@@ -302,6 +303,19 @@ namespace Jaldevo.Tramper.Tests
             ports[1].Port = PortCatalog.Find("SGSIN");
             cargoReletVM.RemovePort(0);
             Assert.Equal(new[] { "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
+
+            // The vessel picked in the vessel list and Qingdao's arrival typed in its cell: To
+            // Operation's vessel and year checks (WorkbookWindow.3.xaml.cs ToOperation) read them,
+            // after the workbook is saved and reopened too.
+            var vessel = StoredVessel();
+            cargoReletVM.UpdateVessel(vessel);
+            cargoReletVM.SelectedPortIndex = 1;
+            cargoReletVM.SetArrival(new DateTime(2026, 6, 1));
+            workbookVM.Save();
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            var loadedRelet = (CargoReletVM)loaded.ActiveSheet;
+            Assert.Equal((vessel.Id, 2026), (loadedRelet.VesselCode, loadedRelet.WorkYear));
         }
 
         /// <summary>

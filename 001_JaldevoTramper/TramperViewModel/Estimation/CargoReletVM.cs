@@ -213,9 +213,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public SheetValidator Validator => new SheetValidator { Sheet = Sheet };
 
         /// <summary>
-        /// The code of the relet's vessel; null until a vessel is chosen.
+        /// The code of the relet's vessel: the id of the sheet's vessel; null until a vessel is chosen.
         /// </summary>
-        public int? VesselCode { get; set; }
+        public int? VesselCode => Sheet.Vessel?.Id;
 
         /// <summary>
         /// The cargo relet the sheet holds, read through this view model.
@@ -398,9 +398,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// The year the sheet is worked out for; null until one is set.
+        /// The year the sheet is worked out for: the year of its first port time (arrival, else
+        /// departure); null while no port has one.
         /// </summary>
-        public int? Year { get; set; }
+        public int? Year => Sheet.PortSection.Ports.Select(port => port.Arrival ?? port.Departure).FirstOrDefault(date => date.HasValue)?.Year;
 
         public int? WorkYear => Year;
 
