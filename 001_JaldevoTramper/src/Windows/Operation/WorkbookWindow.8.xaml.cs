@@ -191,7 +191,7 @@ namespace Jaldevo.Tramper.Windows.Operation
                 return false;
             }
 
-            if (SpeedAndDistanceHelper.DraughtsWFIsEmpty(timeCharterVM) == true ||
+            if (SpeedAndDistanceHelper.DraughtsWFIsEmpty(timeCharterVM) == true &&
                 timeCharterVM.PortValidCountIsLessThan(2) == false)
             {
                 DialogExtension.ShowLocalizedMessage(this, TimeCharterCommandResources.DraughtsISWForCalculateSpeedNotExsit);
@@ -233,7 +233,7 @@ namespace Jaldevo.Tramper.Windows.Operation
                 return false;
             }
 
-            if (SpeedAndDistanceHelper.DraughtsWFIsEmpty(timeCharterVM) == true ||
+            if (SpeedAndDistanceHelper.DraughtsWFIsEmpty(timeCharterVM) == true &&
                 timeCharterVM.PortValidCountIsLessThan(2) == false)
             {
                 DialogExtension.ShowLocalizedMessage(this, TimeCharterCommandResources.DraughtsISWForCalculateSpeedNotExsit);
