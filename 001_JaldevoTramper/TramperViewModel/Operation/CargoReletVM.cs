@@ -26,11 +26,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public bool IsReadOnlyTimeState { get; set; }
 
-        public bool ArrivalEditable { get; set; }
+        /// <summary>
+        /// Whether arrivals and departures may be recorded and the vessel edited: not while the
+        /// sheet is read-only.
+        /// </summary>
+        public bool ArrivalEditable => !IsReadOnly;
 
-        public bool DepartureEditable { get; set; }
+        public bool DepartureEditable => !IsReadOnly;
 
-        public bool IsVesselEditable { get; set; }
+        public bool IsVesselEditable => !IsReadOnly;
 
         public int SelectedPortIndex { get; set; }
 
