@@ -103,6 +103,10 @@ namespace Jaldevo.Tramper.Tests
             var loadedVoyage = (VoyageVM)loaded.ActiveSheet;
             Assert.Equal(327262.5, loadedVoyage.VoyageExpenseVM.Profit);
             Assert.Equal(16950.23, loadedVoyage.VoyageExpenseVM.CharterBase.Value, 2);
+            // The reopened sheet's vessel, as To Operation's vessel check (WorkbookWindow.10.xaml.cs
+            // ToOperation) and Edit Vessel's choice of the vessel list entry read it.
+            Assert.Equal("Supra Ocean", loadedVoyage.Vessel?.Name);
+            Assert.Equal("Supra Ocean", VesselListVM.ReadStoredVessel(loadedVoyage.VesselMasterId.Value).Name);
         }
 
         [Fact]
@@ -265,7 +269,8 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void CargoReletTakesCargoAndPortRowsAndItsProfitCountsOthers()
         {
-            var cargoReletVM = (CargoReletVM)NewWorkbook(SheetType.CargoRelet, "Relet").ActiveSheet;
+            var workbookVM = NewWorkbook(SheetType.CargoRelet, "Relet");
+            var cargoReletVM = (CargoReletVM)workbookVM.ActiveSheet;
             // A cargo row appended and its cells typed (each cell edit works the result out again).
             cargoReletVM.InsertCargo(cargoReletVM.CargoItems.Count);
             var cargo = cargoReletVM.CargoItems.Single();
@@ -298,6 +303,19 @@ namespace Jaldevo.Tramper.Tests
             ports[1].Port = PortCatalog.Find("SGSIN");
             cargoReletVM.RemovePort(0);
             Assert.Equal(new[] { "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
+
+            // The vessel picked in the vessel list and Qingdao's arrival typed in its cell: To
+            // Operation's vessel and year checks (WorkbookWindow.3.xaml.cs ToOperation) read them,
+            // after the workbook is saved and reopened too.
+            var vessel = StoredVessel();
+            cargoReletVM.UpdateVessel(vessel);
+            cargoReletVM.SelectedPortIndex = 1;
+            cargoReletVM.SetArrival(new DateTime(2026, 6, 1));
+            workbookVM.Save();
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            var loadedRelet = (CargoReletVM)loaded.ActiveSheet;
+            Assert.Equal((vessel.Id, 2026), (loadedRelet.VesselCode, loadedRelet.WorkYear));
         }
 
         /// <summary>
