@@ -32,9 +32,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void SetCellBackground(CustomCellAppearanceEventArgs e, VoyagePortItem item, int index)
         {
-            // Shore-crane cells get their own colouring and always end with Handled set. None of
-            // the per-column rules further down apply to them, even when the column matches one of
-            // those rules.
+            // Data cells (all but the button columns) get their own colouring and always end with
+            // Handled set. None of the per-column rules further down apply to them, even when the
+            // column matches one of those rules.
             if (IsShoreCraneColumn(e.Column, e.RowHandle))
             {
                 var portItem = gcGridControl.GetCellValue(e.RowHandle, gcPort) as IPort;

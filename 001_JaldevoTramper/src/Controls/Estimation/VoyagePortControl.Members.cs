@@ -28,7 +28,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private bool IsValidFocusRowIndex(int rowHandle) => Items != null && rowHandle >= 0 && rowHandle < Items.Count;
 
-        private bool IsShoreCraneColumn(ColumnBase column, int rowHandle) => column == gcShoreCrane;
+        /// <summary>
+        /// True for the data columns, which take input and their own colouring; false for the
+        /// button columns that <see cref="IsDisabledCell" /> names for the row.
+        /// </summary>
+        private bool IsShoreCraneColumn(ColumnBase column, int rowHandle) => !(column is GridColumn gridColumn && IsDisabledCell(gridColumn, rowHandle));
 
         /// <summary>
         /// True when the column takes no input: focus then goes back to the port column.
