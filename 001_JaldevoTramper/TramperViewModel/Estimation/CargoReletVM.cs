@@ -26,7 +26,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public CargoReletResult[] ResultItems => new[] { Sheet.Result };
 
-        public bool IsReadOnly { get; set; }
+        private bool isReadOnly;
+
+        /// <summary>
+        /// Whether the sheet is read-only; its port rows follow it, so a port row takes input only
+        /// in an editable sheet (<see cref="CargoReletPortItem.IsPointType" />).
+        /// </summary>
+        public bool IsReadOnly
+        {
+            get => isReadOnly;
+            set
+            {
+                isReadOnly = value;
+                foreach (var port in Sheet.PortSection.Ports)
+                    port.IsReadOnly = value;
+            }
+        }
 
         /// <summary>
         /// The sync id of the port focused in the cargo table.
@@ -149,7 +164,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void InsertPort(int index)
         {
-            InsertRow(Sheet.PortSection.Ports, index, new CargoReletPortItem());
+            InsertRow(Sheet.PortSection.Ports, index, new CargoReletPortItem { IsReadOnly = IsReadOnly });
             ModifyCargoInfo();
         }
 

@@ -77,7 +77,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public int? PortOperationId { get; set; }
 
-        public bool IsPointType { get; set; }
+        /// <summary>
+        /// Whether the row is an editable port row: every row that is not read-only.
+        /// </summary>
+        public bool IsPointType => !IsReadOnly;
 
         public bool IsPort { get; set; }
 

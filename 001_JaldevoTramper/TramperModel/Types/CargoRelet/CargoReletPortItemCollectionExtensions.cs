@@ -23,11 +23,11 @@ public static class CargoReletPortItemCollectionExtensions
 	}
 
 	/// <summary>
-	/// The port the row at <paramref name="index" /> is linked with, or null when it is not linked.
+	/// The port the leg to the row at <paramref name="index" /> comes from: the row above it, or
+	/// null for the first row.
 	/// </summary>
 	public static CargoReletPortItem SyncPortItem(this ObservableCollection<CargoReletPortItem> ports, int index)
 	{
-		var port = ports.HasPortAt(index) ? ports[index] : null;
-		return port?.HasLinked == true ? ports.FirstOrDefault(p => p.SyncId == port.LinkedSyncId) : null;
+		return index > 0 && ports.HasPortAt(index) ? ports[index - 1] : null;
 	}
 }
