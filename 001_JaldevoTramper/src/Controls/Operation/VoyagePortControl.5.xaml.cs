@@ -196,8 +196,8 @@ public partial class VoyagePortControl
         {
             if (IsSame(gcPort, e.RowHandle))
             {
-                // A port cell that matches the row it is compared against shows as fixed, or as
-                // blocked when it holds no port.
+                // A port cell fixed by actual data shows as fixed, or as blocked when it holds no
+                // port.
                 e.Background = gcGridControl.GetCellValue(e.RowHandle, gcPort) == null ? blockedBrush : fixedBrush;
                 e.Handled = true;
                 return;
@@ -368,8 +368,8 @@ public partial class VoyagePortControl
         foreach (var column in tvTableView.Columns)
         {
             column.AllowFocus = IsDisabledCell(column, tvTableView.FocusedRowHandle) == false;
-            // Editing is allowed only when PortalDisp is true and the column does not match the
-            // compared row.
+            // Editing is allowed only when PortalDisp is true and the cell is not fixed by actual
+            // data.
             column.AllowEditing = ViewModel!.PortalDisp == true && IsSame(column, tvTableView.FocusedRowHandle) == false
                 ? DefaultBoolean.True
                 : DefaultBoolean.False;

@@ -29,16 +29,13 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void SetCustomCellForegroundColor(CustomCellAppearanceEventArgs e, VoyagePortItem item, int index) => SetCellForeground(e, item, index);
 
         /// <summary>
-        /// Whether the row's cell holds the same value as the row before it.
+        /// Whether the row's cell is fixed by actual data: the row is inactive, its departure is
+        /// recorded as sailed, or it is the first row while the voyage's start port is fixed.
         /// </summary>
-        private bool IsSame(ColumnBase column, int rowHandle)
-        {
-            if (rowHandle <= 0 || !gcGridControl.IsValidRowHandle(rowHandle))
-                return false;
-
-            var value = gcGridControl.GetCellValue(rowHandle, column);
-            return value != null && Equals(value, gcGridControl.GetCellValue(rowHandle - 1, column));
-        }
+        private bool IsSame(ColumnBase column, int rowHandle) =>
+            gcGridControl.GetRow(rowHandle) is VoyagePortItem item
+            && (item.IsInactive || item.IsActualDeparture
+                || ReferenceEquals(item, ViewModel!.Voyage.GroupPortTable.FirstItem) && ViewModel.Voyage.GroupPortTable.StartPort.IsFixed);
 
         private static string? GetPortSyncIdString(VoyagePortControl control, GridColumn column) =>
             control.gcGridControl.GetFocusedRowCellValue(column) as string;
