@@ -262,6 +262,38 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(10000, voyageVM.Cargoes[0].Quantity);
         }
 
+        /// <summary>
+        /// The open type reaches the sheets (the grids open cells only on a sheet in edit, To
+        /// Distance and the currency rates only on an editable one) and the cargo relet port rows
+        /// (their distance, speed and laytime cells open only on a point type row); the read-only
+        /// toggle's edit mode (SetReadWrite) opens them again.
+        /// </summary>
+        [Fact]
+        public void SheetsAndCargoReletPortRowsTakeInputOnlyInAWorkbookOpenedForEdit()
+        {
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Modes");
+            workbookVM.InsertSheet(1, SheetType.CargoRelet);
+            ((CargoReletVM)workbookVM.ActiveSheet).InsertPort(0);
+            workbookVM.InsertSheet(2, SheetType.TimeCharter);
+            workbookVM.Save();
+            static bool[] EditState(WorkbookVM workbook) => workbook.SheetVMs.SelectMany(sheet => sheet switch
+            {
+                VoyageVM voyage => new[] { voyage.IsEdit, voyage.IsEditable }.AsEnumerable(),
+                CargoReletVM cargoRelet => new[] { cargoRelet.IsEdit, cargoRelet.IsEditable }.Concat(cargoRelet.CargoReletPorts.Select(port => port.IsPointType)),
+                TimeCharterVM timeCharter => new[] { timeCharter.IsEdit, timeCharter.IsEditable },
+                _ => Enumerable.Empty<bool>(),
+            }).ToArray();
+            Assert.Equal(Enumerable.Repeat(true, 7), EditState(workbookVM));
+
+            var readOnly = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            readOnly.Load(WorkbookOpenType.ReadOnly, null);
+            // The port grid's Append works on a read-only sheet too: its row is read-only as well.
+            readOnly.SheetVMs.OfType<CargoReletVM>().Single().InsertPort(1);
+            Assert.Equal(Enumerable.Repeat(false, 8), EditState(readOnly));
+            readOnly.SetReadWrite(WorkbookOpenType.Edit);
+            Assert.Equal(Enumerable.Repeat(true, 8), EditState(readOnly));
+        }
+
         [Fact]
         public void CargoReletTakesCargoAndPortRowsAndItsProfitCountsOthers()
         {

@@ -78,7 +78,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public SheetBunkerVM Bunker { get; } = new SheetBunkerVM();
 
-        public bool IsEditable { get; set; }
+        public bool IsEditable => !IsReadOnly;
 
         /// <summary>
         /// The sync id of the port focused in the charter party tables.

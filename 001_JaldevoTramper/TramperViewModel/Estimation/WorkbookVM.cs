@@ -49,7 +49,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public bool IsBusy { get => isBusy; set => Set(ref isBusy, value); }
 
-        public bool IsReadOnly { get => isReadOnly; set => Set(ref isReadOnly, value); }
+        /// <summary>
+        /// Whether the workbook is read-only; each sheet follows it (<see cref="SetSheetEditState" />).
+        /// </summary>
+        public bool IsReadOnly
+        {
+            get => isReadOnly;
+            set
+            {
+                Set(ref isReadOnly, value);
+                foreach (var sheetVM in SheetVMs)
+                    SetSheetEditState(sheetVM);
+            }
+        }
 
         public bool IsModified { get => isModified; set => Set(ref isModified, value); }
 
@@ -243,7 +255,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                     sheetVM.PropertyChanged -= SheetVM_PropertyChanged;
                 foreach (var sheetVM in e.NewItems?.OfType<INotifyPropertyChanged>() ?? Enumerable.Empty<INotifyPropertyChanged>())
                     sheetVM.PropertyChanged += SheetVM_PropertyChanged;
+                foreach (var sheetVM in e.NewItems?.OfType<ISheetVM>() ?? Enumerable.Empty<ISheetVM>())
+                    SetSheetEditState(sheetVM);
             };
+        }
+
+        /// <summary>
+        /// Hands the workbook's editable state to the sheet: the sheet is edited (its grids take
+        /// input) unless the workbook is read-only.
+        /// </summary>
+        private void SetSheetEditState(ISheetVM sheetVM)
+        {
+            sheetVM.SetSheetReadOnly(IsReadOnly);
+            sheetVM.SetSheetEdit(!IsReadOnly);
         }
 
         /// <summary>
