@@ -310,6 +310,19 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// A time charter operation from Singapore to Qingdao burning VLSFO, started as
+        /// ToOperationVM.StartOperation makes it (WorkbookVM.Create on the sheet), and opened.
+        /// </summary>
+        private static OperationWorkbookVM TimeCharterOperation()
+        {
+            var sheet = new TimeCharterSheet();
+            sheet.UsedBunkerTypes.Add(BunkerType.Vlsfo);
+            foreach (var name in new[] { "Singapore", "Qingdao" })
+                sheet.Port.Add(new TimeCharterPortItem { Port = PortCatalog.Find(name) });
+            return OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "TC", new VesselData { Name = "Harness Star" }, "HS-TC", null, null, null, null, null), WorkbookOpenType.Edit);
+        }
+
+        /// <summary>
         /// The delivery record of a time charter operation's first port (WorkbookWindow's port arrival,
         /// TimeCharterArrivalRecordWindow): its ROB grid's one row is the port; 950.5 t typed in the
         /// VLSFO column, the arrival set, OK, Save.
@@ -317,11 +330,7 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void TimeCharterArrivalRecordRobReachesThePortAndIsSaved()
         {
-            var sheet = new TimeCharterSheet();
-            sheet.UsedBunkerTypes.Add(BunkerType.Vlsfo);
-            foreach (var name in new[] { "Singapore", "Qingdao" })
-                sheet.Port.Add(new TimeCharterPortItem { Port = PortCatalog.Find(name) });
-            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "TC", new VesselData { Name = "Harness Star" }, "HS-TC", null, null, null, null, null), WorkbookOpenType.Edit);
+            var operation = TimeCharterOperation();
             var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
             var arrival = new TimeCharterArrivalRecordVM();
             arrival.Initialize(timeCharter, 0, operation.Workbook);
@@ -336,6 +345,84 @@ namespace Jaldevo.Tramper.Tests
 
             var reopened = (ViewModel.Operation.TimeCharterVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet;
             Assert.Equal(950.5, reopened.Sheet.Port[0].Bunker[BunkerType.Vlsfo].Rob);
+        }
+
+        /// <summary>
+        /// The departure record of the time charter operation's first port (WorkbookWindow's port
+        /// departure, TimeCharterDepartureRecordWindow on the sheet's port, WorkbookWindow.8.xaml.cs:255),
+        /// whose deliveries hold the 300 t of VLSFO the estimation's bunker simulator planned there:
+        /// 820.5 t typed in the ROB grid's VLSFO column, 640 in the supply row's unit price cell, the
+        /// departure set, OK, Save.
+        /// </summary>
+        [Fact]
+        public void TimeCharterDepartureRecordRobAndSupplyPriceReachThePortAndAreSaved()
+        {
+            var operation = TimeCharterOperation();
+            var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
+            var port = timeCharter.Sheet.Port[0];
+            port.ArrivalDate = new DateTime(2024, 3, 1);
+            port.Bunker[BunkerType.Vlsfo].Delivery.Items.Add(new Types.Bunker.PortSupplyItem { BunkerType = BunkerType.Vlsfo, Quantity = 300, UnitPrice = 600 });
+            var departure = new TimeCharterDepartureRecordVM();
+            departure.Init(timeCharter, 0, operation.Workbook);
+
+            // GRob_CustomUnboundColumnData's set: the column's type, double, for its header's VLSFO.
+            object typed = 820.5;
+            departure.SetBunkerPrice(departure.BunkerTypeKeyPair[0], typed as double?);
+            // TvSupply_CellValueChanged on the unit price cell of the supply grid's one row.
+            var supply = departure.Supply.Single();
+            departure.SetUnitPrice(supply.BunkerType, departure.IndexOf(supply), 640);
+            port.DepartureDate = new DateTime(2024, 3, 3);
+            Assert.True(departure.Default(null).IsValid);
+            operation.Save();
+
+            // 300 t x 640 = 192,000.
+            var reopened = ((ViewModel.Operation.TimeCharterVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet).Sheet.Port[0].Bunker[BunkerType.Vlsfo];
+            Assert.Equal(820.5, reopened.Rob);
+            Assert.Equal(192000, reopened.Delivery.Items.Single().Price);
+        }
+
+        /// <summary>
+        /// A cargo relet operation from Santos to Qingdao, started as ToOperationVM.StartOperation makes
+        /// it, Qingdao picked in its port grid (the record buttons' CalcLoadingDischargingRecordIndex):
+        /// its arrival record (CargoReletArrivalRecordWindow, WorkbookWindow.cs:175) with the arrival,
+        /// 10,368 nm sailed and 1,200 of them in SECA, OK; its departure record
+        /// (CargoReletDepartureRecordWindow, :234) with 1 idle and 4 working days in the port stay grid and
+        /// the departure, Update; Save. Both windows edit the sheet's port itself.
+        /// </summary>
+        [Fact]
+        public void CargoReletArrivalAndDepartureRecordsReachThePortAndAreSaved()
+        {
+            var sheet = new Types.CargoRelet.CargoReletSheet();
+            foreach (var code in new[] { "BRSSZ", "CNTAO" })
+                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
+            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+            var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
+            relet.SelectedPortIndex = 1;
+            int index = relet.CalcLoadingDischargingRecordIndex();
+
+            var arrival = new CargoReletArrivalRecordVM();
+            arrival.Init(relet, index, operation.Workbook);
+            arrival.PortItem.ArrivalTime = new DateTime(2024, 3, 11);   // DeArrivalTime_DateTimeChange
+            arrival.PortKmd = 10368;                                    // GsDistance_EditValueChanging
+            arrival.PortSm = 1200;                                      // GsSeca_EditValueChanging
+            Assert.True(arrival.FixRecord().IsOk);
+
+            var departure = new CargoReletDepartureRecordVM();
+            departure.InitializeData(relet, index, operation.Workbook);
+            (departure.Idle, departure.Work) = (1, 4);                  // TvIdleWork_CellValueChanged
+            departure.EditPort.DepartureTime = new DateTime(2024, 3, 10);
+            Assert.False(departure.ValidateData().Success);             // before the arrival
+            departure.EditPort.DepartureTime = new DateTime(2024, 3, 16);
+            Assert.True(departure.ValidateData().Success);
+            departure.FixRecord(true);
+            // The stay the laytime calculator is given: 11 to 16 March, 5 days.
+            Assert.Equal(5, departure.BloacAccommodationTime.Value, 6);
+            operation.Save();
+
+            var port = ((ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet).Sheet.PortSection.Ports[1];
+            Assert.Equal(new double?[] { 10368, 1200, 1, 4 }, new[] { port.Distance, port.EcaDistance, port.IdleDays, port.WorkDays });
+            Assert.Equal((true, true, (bool?)true), (port.IsArrived, port.IsDeparted, port.IsUpdated));
+            Assert.Equal(new DateTime(2024, 3, 16), port.DepartureTime);
         }
 
         /// <summary>
