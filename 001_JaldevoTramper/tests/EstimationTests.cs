@@ -526,6 +526,64 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The time charter out button of the sheet's bunker simulator on the saved sheet
+        /// (TimeCharterBunkerSimulatorWindow.xaml.cs:388-397): the TC out simulator on a copy of the
+        /// simulator's sheet, whose TC out rotation (as the TC out port window keeps it) leaves
+        /// Singapore on 1 March and lies at Tokyo from 11 to 13 March; shown, it works itself out
+        /// (its Loaded); 500 t VLSFO typed as supplied on departure from Singapore; OK hands its
+        /// ports back to the simulator, whose OK hands them to the sheet.
+        /// </summary>
+        [Fact]
+        public void TimeCharterOutBunkerSimulatorCarriesTheSupplyAlongTheRotationBackToTheSheet()
+        {
+            var workbookVM = TimeCharterWithHireAndBunker();
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var outPorts = timeCharterVM.ChangeData.TimeCharter.OutPortSection.Items;
+            outPorts.Add(new TimeCharterOutPortItem { Port = PortCatalog.Find("SGSIN"), DepartureTime = new DateTime(2024, 3, 1) });
+            outPorts.Add(new TimeCharterOutPortItem { Port = PortCatalog.Find("JPTYO"), ArrivalTime = new DateTime(2024, 3, 11), DepartureTime = new DateTime(2024, 3, 13) });
+            workbookVM.Save();
+            var simulator = TimeCharterBunkerSimulator(timeCharterVM);
+            var tcOut = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutBunkerSimulatorVM((TimeCharterSheet)simulator.Data.Clone(), simulator.VesselData, simulator.IsEditable);
+            tcOut.Initialize();
+            var singapore = tcOut.PortLines.Items.First(line => line.BunkerType == BunkerType.VLSFO);
+            tcOut.ChangePortTabValueAndRefresh(singapore.Port, singapore.DepartureSupplyQuantities, 500);
+
+            // By hand: 10 days at sea to Tokyo x 28 t laden = 280 t, 2 days there x 5 t working =
+            // 10 t; 500 - 290 = 210 t on board leaving Tokyo; 290 t x 500 = 145,000.
+            var vlsfo = tcOut.CurrentScenario.BunkerSection.Items.Single(line => line.Type == BunkerType.VLSFO);
+            Assert.Equal((290.0, 145000.0), (vlsfo.Quantity.Value, vlsfo.Price.Value));
+            simulator.UpdateTcOutBunkerSimulation((TimeCharterOutPortSection)tcOut.Data.OutPortSection.Clone(), (TimeCharterOutBunkerSimulation)tcOut.Data.BunkerSimulation.Clone());
+            var data = simulator.Data;
+            timeCharterVM.UpdateBunkerSimulation(data.VesselSection, data.PortSection, data.OutPortSection, data.BunkerSimulatorData, data.OutBunkerSimulation, data.ConsumptionSection);
+            var ports = timeCharterVM.ChangeData.TimeCharter.OutPortSection.Items;
+            Assert.Equal(500, ports[0].PortBunker[BunkerType.VLSFO].Delivery.Items.Single().Quantity);
+            Assert.Equal(210, ports[1].PortBunker[BunkerType.VLSFO].Rob.Value, 6);
+        }
+
+        /// <summary>
+        /// The same button on a sheet whose TC out is hired lump sum (TimeCharterBunkerSimulatorWindow.xaml.cs:361):
+        /// the lump-sum simulator on a copy of the sheet, whose lump-sum stay records 100 t used at sea
+        /// by the main engine and 20 t by the auxiliaries in one record, 150 t in all in another.
+        /// </summary>
+        [Fact]
+        public void TimeCharterOutLumpsumBunkerSimulatorGivesTheEmissionOfTheFuelUsedAtSea()
+        {
+            var timeCharterVM = (TimeCharterVM)TimeCharterWithHireAndBunker().ActiveSheet;
+            var sheet = timeCharterVM.ChangeData.TimeCharter;
+            sheet.OutPortSection.Hire.IsLumpsum = true;
+            sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { MainConsumptionMtsUsedAtSea = 100, AuxConsumptionMtsUsedAtSea = 20 } });
+            sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { TotalMtsUsedAtSes = 150 } });
+            var simulator = TimeCharterBunkerSimulator(timeCharterVM);
+
+            var lumpsum = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutLumpsumBunkerSimulatorVM((TimeCharterSheet)simulator.Data.Clone(), simulator.VesselData, simulator.IsEditable);
+
+            // By hand: 100 + 20 + 150 = 270 t of the vessel's VLSFO x 3.151 = 850.77 t CO2.
+            var plan = Assert.Single(lumpsum.EmissionLines.Items);
+            Assert.Equal((BunkerType.VLSFO, 270.0), (plan.BunkerType.Value, plan.Consumption.Value));
+            Assert.Equal(850.77, plan.Emission.Value, 6);
+        }
+
+        /// <summary>
         /// The time charter of the stored vessel delivered at Singapore and redelivered at Tokyo (the
         /// head CP grid's port cells), 2,880 nm to Tokyo (the port grid shows the distance, read-only,
         /// as the distance program gives it), no speed typed, the sheet saved: its bunker simulator
