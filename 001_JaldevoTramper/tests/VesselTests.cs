@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Cii;
@@ -42,6 +45,40 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal("9876543", stored.ImoNo);
             Assert.Equal(CiiVesselType.Bulk, stored.CiiVesselType);
             Assert.Equal(list.SelectedFolderId, ServerStore.Records<VesselData>(VesselListVM.VesselKind).Find(id).FolderId);
+        }
+
+        /// <summary>
+        /// The vessel list's Export of the selected vessel (ExportVesselWindow on its id,
+        /// VesselListControl.xaml.cs:905-912: a vessel file in the export folder), the vessel deleted
+        /// from the list, a new folder made in the tree, and Import of the file picked in the open
+        /// dialog (ImportVesselWindow in file mode on the folder selected, :860-884): the vessel is
+        /// listed in that folder again with its particulars.
+        /// </summary>
+        [Fact]
+        public async Task ExportedVesselFileIsImportedIntoTheSelectedFolder()
+        {
+            var list = StoreVessel(CiiVesselType.Container);
+            int id = list.Items.Single().Id;
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            try
+            {
+                var export = new ExportVesselVM { exportDirectoryPath = folder, exportDirectoryName = Path.GetFileName(folder), isEmptyExportDirectory = true };
+                await export.ExportFromAllVesselId(new[] { id }, ".temp");
+                list.RemoveVessels(new List<int> { id });
+                list.AddVesselFolder(null);
+
+                var import = new ImportVesselVM { Folder = list.SelectedFolder };
+                await import.ClickStartAppVersionCommandAsync(Directory.GetFiles(folder));
+
+                Assert.Equal((1, 1), (export.GetExportedVesselCount(), import.ImportedCount));
+                list.Refresh();
+                var vessel = list.ReadVesselData(Assert.Single(list.Items).Id);
+                Assert.Equal(("Ocean Pearl", "9876543", 82000d, CiiVesselType.Container), (vessel.Name, vessel.ImoNo, vessel.Dwt, vessel.CiiVesselType));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
