@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
@@ -190,6 +192,42 @@ namespace Jaldevo.Tramper.Tests
             account.Save();
 
             Assert.Equal(new[] { "Oldendorff" }, list.Accounts.Select(a => a.Name));
+        }
+
+        /// <summary>
+        /// The account list's Google import (AccountListControl.xaml.cs:538-549: ImportAccountWindow on
+        /// the folder selected in the tree) of a contacts file the open dialog picks, whose third
+        /// contact has no name; then its Google export (:554-557: ExportAccountWindow) to the file the
+        /// save dialog names.
+        /// </summary>
+        [Fact]
+        public async Task ContactsImportedIntoTheFolderAreListedAndWrittenByTheExport()
+        {
+            var list = new AccountListVM();
+            list.AddFolder_();
+            list.SelectedFolder.FolderId = list.Folders.Single().Id;       // FcTree_SelectEvent
+            list.RefreshAccounts();
+            string contacts = Path.GetTempFileName(), exported = Path.GetTempFileName();
+            File.WriteAllText(contacts, "<contacts><contact Name=\"Oldendorff\" Country=\"DE\"/><contact><Name>Cargill</Name><BusinessType>Charterer</BusinessType></contact><contact/></contacts>");
+            try
+            {
+                var import = new ImportAccountVM();
+                import.SetImportFolder(list.AccountFolders[list.SelectedFolder.FolderId.Value]);
+                await import.Import(contacts, AccountTranslationType.Google);
+                Assert.Equal((2, 1), (import.SuccessCount, import.SkipCount));
+                list.RefreshAccounts();
+                Assert.Equal(new[] { "Cargill", "Oldendorff" }, list.Accounts.Select(a => a.Name));
+
+                var export = new ExportAccountVM();
+                await export.GenerateAccountExcel(exported, AccountTranslationType.Google);
+                Assert.True(export.IsExported);
+                Assert.Equal(new[] { "\"Oldendorff\",\"\",\"DE\",\"\",\"\"", "\"Cargill\",\"\",\"\",\"Charterer\",\"\"" }, File.ReadAllLines(exported).Skip(1));
+            }
+            finally
+            {
+                File.Delete(contacts);
+                File.Delete(exported);
+            }
         }
 
         [Fact]

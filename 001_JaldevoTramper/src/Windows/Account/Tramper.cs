@@ -11,7 +11,11 @@ namespace Jaldevo.Tramper.Windows.Account
 
         internal static class Fields
         {
-            internal static string WorkbookFilter => Localize.Get(nameof(Fields) + "." + nameof(WorkbookFilter));
+            /// <summary>
+            /// The save dialog's filter, of the file the export writes (comma-separated values,
+            /// ExportAccountVM): a description and a pattern joined by '|', as the dialog requires.
+            /// </summary>
+            internal static string WorkbookFilter => "CSV (*.csv)|*.csv";
 
             internal static string AccountExportFileName => Localize.Get(nameof(Fields) + "." + nameof(AccountExportFileName));
         }
