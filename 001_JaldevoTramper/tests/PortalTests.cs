@@ -59,6 +59,51 @@ namespace Jaldevo.Tramper.Tests
             Assert.Empty(list.FolderTabData.SheetList);   // the list still shows the folder left
         }
 
+        /// <summary>
+        /// The estimation list's Send writes the selected workbook's file (CopyWorkbookToTempFolder,
+        /// EstimationListControl.xaml.cs:1447); the list's Import in file mode (ImportFileDialog on the
+        /// folder selected, :1456-1478: the files picked, TimeoutAndReporting) takes it and a
+        /// spreadsheet that holds no workbook into another folder.
+        /// </summary>
+        [Fact]
+        public async Task SentWorkbookFileIsImportedIntoTheSelectedFolder()
+        {
+            var folders = ServerStore.Folders(EstimationListVM.Kind);
+            int from = folders.Create("Open").Id, to = folders.Create("Received").Id;
+            var workbook = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(from, SheetType.Voyage, "PMX Newcastle-Qingdao") };
+            workbook.Load(WorkbookOpenType.Edit, null);
+            var voyage = (VoyageVM)workbook.ActiveSheet;
+            voyage.InsertCargo(0);                                                  // the cargo grid's Append
+            (voyage.Cargoes[0].Cargo, voyage.Cargoes[0].Quantity, voyage.Cargoes[0].Freight) = ("Coal", 50000, 20);
+            workbook.Save();
+            var list = new EstimationListVM();
+            list.FolderTabData.SelectedFolderId = from;                             // FcTree_SelectEvent
+            list.RefreshWorkbook();
+            string sent = list.CopyWorkbookToTempFolder(workbook.WorkbookId), spreadsheet = Path.GetTempFileName();
+            File.WriteAllText(spreadsheet, "PK not a workbook");
+            try
+            {
+                list.FolderTabData.SelectedFolderId = to;
+                var import = new ImportEstimationVM { WorkbookFolder = list.Folders.Single(folder => folder.Id == to) };
+                await import.TimeoutAndReporting(new[] { sent, spreadsheet });
+
+                Assert.Equal((2, 1, 1), (import.AllFileCount, import.SuccessFileCount, import.FailedFileCount));
+                list.RefreshWorkbook();
+                var row = Assert.Single(list.FolderTabData.SheetList);
+                Assert.Equal("PMX Newcastle-Qingdao", row.WorkbookName);
+                var imported = new EstimationWorkbookVM { WorkbookId = row.GetEstimationId() };
+                imported.Load(WorkbookOpenType.Edit, null);
+                // Freight 50,000 t x 20.00 = 1,000,000, with no cost: the profit worked out on opening.
+                var importedVoyage = (VoyageVM)imported.ActiveSheet;
+                Assert.Equal(("Coal", 1000000d), (importedVoyage.Cargoes.Single().Cargo, importedVoyage.VoyageExpenseVM.Profit));
+            }
+            finally
+            {
+                File.Delete(sent);
+                File.Delete(spreadsheet);
+            }
+        }
+
         [Fact]
         public void EachListMovesTheDroppedRowsIntoTheDropFolder()
         {
