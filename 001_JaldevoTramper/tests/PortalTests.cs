@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
@@ -55,6 +57,51 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(to, store.Find(copyId).FolderId);
             Assert.Equal("PMX Newcastle-Qingdao", store.Get(copyId).Title);
             Assert.Empty(list.FolderTabData.SheetList);   // the list still shows the folder left
+        }
+
+        /// <summary>
+        /// The estimation list's Send writes the selected workbook's file (CopyWorkbookToTempFolder,
+        /// EstimationListControl.xaml.cs:1447); the list's Import in file mode (ImportFileDialog on the
+        /// folder selected, :1456-1478: the files picked, TimeoutAndReporting) takes it and a
+        /// spreadsheet that holds no workbook into another folder.
+        /// </summary>
+        [Fact]
+        public async Task SentWorkbookFileIsImportedIntoTheSelectedFolder()
+        {
+            var folders = ServerStore.Folders(EstimationListVM.Kind);
+            int from = folders.Create("Open").Id, to = folders.Create("Received").Id;
+            var workbook = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(from, SheetType.Voyage, "PMX Newcastle-Qingdao") };
+            workbook.Load(WorkbookOpenType.Edit, null);
+            var voyage = (VoyageVM)workbook.ActiveSheet;
+            voyage.InsertCargo(0);                                                  // the cargo grid's Append
+            (voyage.Cargoes[0].Cargo, voyage.Cargoes[0].Quantity, voyage.Cargoes[0].Freight) = ("Coal", 50000, 20);
+            workbook.Save();
+            var list = new EstimationListVM();
+            list.FolderTabData.SelectedFolderId = from;                             // FcTree_SelectEvent
+            list.RefreshWorkbook();
+            string sent = list.CopyWorkbookToTempFolder(workbook.WorkbookId), spreadsheet = Path.GetTempFileName();
+            File.WriteAllText(spreadsheet, "PK not a workbook");
+            try
+            {
+                list.FolderTabData.SelectedFolderId = to;
+                var import = new ImportEstimationVM { WorkbookFolder = list.Folders.Single(folder => folder.Id == to) };
+                await import.TimeoutAndReporting(new[] { sent, spreadsheet });
+
+                Assert.Equal((2, 1, 1), (import.AllFileCount, import.SuccessFileCount, import.FailedFileCount));
+                list.RefreshWorkbook();
+                var row = Assert.Single(list.FolderTabData.SheetList);
+                Assert.Equal("PMX Newcastle-Qingdao", row.WorkbookName);
+                var imported = new EstimationWorkbookVM { WorkbookId = row.GetEstimationId() };
+                imported.Load(WorkbookOpenType.Edit, null);
+                // Freight 50,000 t x 20.00 = 1,000,000, with no cost: the profit worked out on opening.
+                var importedVoyage = (VoyageVM)imported.ActiveSheet;
+                Assert.Equal(("Coal", 1000000d), (importedVoyage.Cargoes.Single().Cargo, importedVoyage.VoyageExpenseVM.Profit));
+            }
+            finally
+            {
+                File.Delete(sent);
+                File.Delete(spreadsheet);
+            }
         }
 
         [Fact]
@@ -190,6 +237,42 @@ namespace Jaldevo.Tramper.Tests
             account.Save();
 
             Assert.Equal(new[] { "Oldendorff" }, list.Accounts.Select(a => a.Name));
+        }
+
+        /// <summary>
+        /// The account list's Google import (AccountListControl.xaml.cs:538-549: ImportAccountWindow on
+        /// the folder selected in the tree) of a contacts file the open dialog picks, whose third
+        /// contact has no name; then its Google export (:554-557: ExportAccountWindow) to the file the
+        /// save dialog names.
+        /// </summary>
+        [Fact]
+        public async Task ContactsImportedIntoTheFolderAreListedAndWrittenByTheExport()
+        {
+            var list = new AccountListVM();
+            list.AddFolder_();
+            list.SelectedFolder.FolderId = list.Folders.Single().Id;       // FcTree_SelectEvent
+            list.RefreshAccounts();
+            string contacts = Path.GetTempFileName(), exported = Path.GetTempFileName();
+            File.WriteAllText(contacts, "<contacts><contact Name=\"Oldendorff\" Country=\"DE\"/><contact><Name>Cargill</Name><BusinessType>Charterer</BusinessType></contact><contact/></contacts>");
+            try
+            {
+                var import = new ImportAccountVM();
+                import.SetImportFolder(list.AccountFolders[list.SelectedFolder.FolderId.Value]);
+                await import.Import(contacts, AccountTranslationType.Google);
+                Assert.Equal((2, 1), (import.SuccessCount, import.SkipCount));
+                list.RefreshAccounts();
+                Assert.Equal(new[] { "Cargill", "Oldendorff" }, list.Accounts.Select(a => a.Name));
+
+                var export = new ExportAccountVM();
+                await export.GenerateAccountExcel(exported, AccountTranslationType.Google);
+                Assert.True(export.IsExported);
+                Assert.Equal(new[] { "\"Oldendorff\",\"\",\"DE\",\"\",\"\"", "\"Cargill\",\"\",\"\",\"Charterer\",\"\"" }, File.ReadAllLines(exported).Skip(1));
+            }
+            finally
+            {
+                File.Delete(contacts);
+                File.Delete(exported);
+            }
         }
 
         [Fact]
