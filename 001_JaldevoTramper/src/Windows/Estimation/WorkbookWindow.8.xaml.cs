@@ -185,7 +185,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
 			// Chart data is loaded only after the analyzer window has loaded.
 			analyzer.Loaded += (sender, e) => timeCharterVM.LoadChartData();
-			analyzer.ShowDialog();
+			// The sheet takes the analyzer's sheet when it is closed with Apply.
+			UtilityMethod.ActionInvoke(analyzer, () => new TimeCharterAnalysisHandler { timeCharterVM = timeCharterVM, analyzer = analyzer }.ApplyTimeCharterAnalysis());
 		}
 
 		private void UcTimeCharter_VesselListClick(object sender, EventArgs e)
