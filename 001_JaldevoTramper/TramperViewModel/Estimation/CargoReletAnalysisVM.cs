@@ -29,6 +29,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public double? SelectedQuantity { get; private set; }
 
+        /// <summary>
+        /// The tab shown (0 head freight, 1 sub freight, 2 quantity), whose figure the rows step.
+        /// </summary>
+        public int SelectedTabIndex { get => selectedTabIndex; set { selectedTabIndex = value; Refresh(); } }
+        private int selectedTabIndex;
+
         public ObservableCollection<CargoReletAnalysisViewItem> Items { get; } = new ObservableCollection<CargoReletAnalysisViewItem>();
 
         public Task ChangeHeadFreightInterval(double interval)
@@ -65,10 +71,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         private const int Steps = 5;
 
         /// <summary>
-        /// Works the rows out from the sheet: each row steps the quantity (the one selected, else
-        /// the cargoes' total) and the head and sub freights (the cargoes' average a unit) by their
-        /// intervals; each side's commissions and brokerage follow its freight at the sheet's rates,
-        /// and the other income and expenses of the sheet go with the head side.
+        /// Works the rows out from the sheet: each row steps the figure of the tab shown by its
+        /// interval, the quantity (the one selected, else the cargoes' total) or the head or sub
+        /// freight (the cargoes' average a unit), and keeps the others; each side's commissions and
+        /// brokerage follow its freight at the sheet's rates, and the other income and expenses of
+        /// the sheet go with the head side.
         /// </summary>
         public void Refresh()
         {
@@ -94,9 +101,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             {
                 var row = new CargoReletAnalysisViewItem
                 {
-                    Quantity = baseQuantity + step * QuantityInterval.SelectedInterval,
-                    HeadFreightTce = headFreight + step * Headfreight.SelectedInterval,
-                    SubFreightTce = subFreight + step * Subfreight.SelectedInterval,
+                    Quantity = baseQuantity + (SelectedTabIndex == 2 ? step * QuantityInterval.SelectedInterval : 0),
+                    HeadFreightTce = headFreight + (SelectedTabIndex == 0 ? step * Headfreight.SelectedInterval : 0),
+                    SubFreightTce = subFreight + (SelectedTabIndex == 1 ? step * Subfreight.SelectedInterval : 0),
                 };
                 row.HeadTotalExpense = row.HeadTotalRevenue * headRate + others;
                 row.SubTotalExpense = row.SubTotalRevenue * subRate;

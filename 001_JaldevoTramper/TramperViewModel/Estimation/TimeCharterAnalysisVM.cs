@@ -43,6 +43,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public double? SelectedDuration { get; private set; }
 
+        /// <summary>
+        /// The tab shown (0 sub hire, 1 head hire, 2 duration), whose figure the rows step.
+        /// </summary>
+        public int SelectedTabIndex { get => selectedTabIndex; set { selectedTabIndex = value; Refresh(); } }
+        private int selectedTabIndex;
+
         public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
 
         public ObservableCollection<TimeCharterAnalysisViewItem> BunkerItems { get; } = new ObservableCollection<TimeCharterAnalysisViewItem>();
@@ -57,10 +63,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Works the rows out from the sheet: each row steps the sub hire, the head hire and the
-        /// duration by their intervals; the hires over the duration, the bunker cost over the
-        /// duration at the sheet's cost a day, and the profit. The bunker rows step the bunker
-        /// cost of the duration by the bunker interval a day.
+        /// Works the rows out from the sheet: each row steps the figure of the tab shown by its
+        /// interval, the sub hire, the head hire or the duration, and keeps the others; the hires
+        /// over the duration, the bunker cost over the duration at the sheet's cost a day, and the
+        /// profit. The bunker rows step the bunker cost of the duration by the bunker interval a day.
         /// </summary>
         public void Refresh()
         {
@@ -78,9 +84,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             {
                 var row = new TimeCharterAnalysisViewItem
                 {
-                    SubHire = Sheet.SubCp.Hire.Rate.GetValueOrDefault() + step * SubHire.Interval,
-                    HeadHire = Sheet.HeadCp.Hire.Rate.GetValueOrDefault() + step * HeadHire.Interval,
-                    Duration = System.Math.Max(0, baseDuration + step * Duration.Interval),
+                    SubHire = Sheet.SubCp.Hire.Rate.GetValueOrDefault() + (SelectedTabIndex == 0 ? step * SubHire.Interval : 0),
+                    HeadHire = Sheet.HeadCp.Hire.Rate.GetValueOrDefault() + (SelectedTabIndex == 1 ? step * HeadHire.Interval : 0),
+                    Duration = System.Math.Max(0, baseDuration + (SelectedTabIndex == 2 ? step * Duration.Interval : 0)),
                 };
                 row.NetHireRevenue = row.SubHire * row.Duration;
                 row.NetHireExpense = row.HeadHire * row.Duration;
