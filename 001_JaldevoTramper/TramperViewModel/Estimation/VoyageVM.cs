@@ -301,11 +301,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public System.Collections.Generic.List<Jaldevo.Tramper.Types.Bunker.BunkerExpense> BunkerExpenses => VoyageSheet.Items;
 
         /// <summary>
-        /// Takes the ports of the edited port section into the sheet.
+        /// Takes the ports of the edited port section into the sheet; a window that edited the
+        /// sheet's own section (the laytime window) hands that back, and the sheet is told all the same.
         /// </summary>
         public void SetSelectedValuesVoyagePortSection(VoyagePortSection portSection)
         {
-            if (portSection == null || ReferenceEquals(portSection, VoyageSheet.PortSection))
+            if (portSection == null)
                 return;
             var ports = portSection.Ports.ToList();
             VoyageSheet.PortSection.Ports.Clear();

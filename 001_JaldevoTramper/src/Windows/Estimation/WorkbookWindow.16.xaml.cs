@@ -162,7 +162,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             internal void ApplyLaytimePortSection()
             {
-                voyageVM.SetSelectedValuesVoyagePortSection(laytime.VoyagePortSection);
+                voyageVM.SetSelectedValuesVoyagePortSection(laytime.PortSection);
             }
         }
 
