@@ -10,6 +10,7 @@ using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.ViewModel.Estimation;
 using Jaldevo.Tramper.ViewModel.Hire;
+using Jaldevo.Tramper.ViewModel.Laytime;
 using Jaldevo.Tramper.ViewModel.Vessel;
 using Jaldevo.Types;
 using Xunit;
@@ -126,6 +127,65 @@ namespace Jaldevo.Tramper.Tests
             // of its buttons, so the handler passes -1): no row is taken out.
             voyageVM.RemovePort(-1);
             Assert.Equal(new[] { "Santos", "Qingdao" }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.Port.Name));
+        }
+
+        /// <summary>
+        /// The voyage sheet's freight simulator button, past its checks (WorkbookWindow.13.xaml.cs:90-124):
+        /// the simulator window on a copy of the sheet and its vessel (its constructor: SetDatas), the
+        /// total expected profit typed, Apply; on close the sheet takes the simulator's cargo section.
+        /// </summary>
+        [Fact]
+        public void FreightSimulatorFindsTheFreightOfTheExpectedProfitAndTheSheetTakesIt()
+        {
+            var voyageVM = (VoyageVM)SantosVoyage("CNTAO").ActiveSheet;
+            Assert.True(voyageVM.Voyage.IsValid() && !voyageVM.IsDirtyVoyage());
+            var simulator = new FreightSimulatorVM();
+            simulator.SetDatas((VoyageSheet)voyageVM.VoyageSheet.Clone(), (VesselData)voyageVM.SelectedVessel?.Clone());
+            Assert.Equal(327262.5, simulator.CurrentProfit.Value, 6);
+
+            // By hand (the sheet above): a dollar more of freight on 55,000 t brings 55,000 less the
+            // 3.75% commission = 52,937.5; 380,200 wanted is 52,937.5 above 327,262.5: freight 36.
+            simulator.ExpectedProfit = 380200;
+            Assert.Equal(36, simulator.Items.Single().Freight.Value, 6);
+            Assert.True(simulator.IsValid().IsValid);
+            voyageVM.SetSelectedValuesVoyageCargoCommission(simulator.GetSelectedVoyageCargoSection());
+            Assert.Equal(380200, voyageVM.VoyageExpenseVM.Profit.Value, 6);
+        }
+
+        /// <summary>
+        /// The voyage sheet's laytime on its loading port (the port grid's LD rate button,
+        /// WorkbookWindow.10.xaml.cs:220-249): the laytime window on the sheet (InitializeControl,
+        /// LaytimeWindow.xaml.cs:141-166), its estimation tab picked (TcMain_SelectionChanged); the
+        /// page's cells typed, the CP amount last (its SourceUpdated: UpdateCPAmount, Recalculate); OK
+        /// hands the port section back with the laytimes kept (LaytimeWindow.Members.cs:79).
+        /// </summary>
+        [Fact]
+        public void EstimationLaytimePageGivesTheDespatchThatThePortKeepsOnOk()
+        {
+            var workbookVM = SantosVoyage("CNTAO");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
+            workbookVM.Save();
+            var laytimes = new LaytimeListVM();
+            laytimes.SetVoyageSheet(voyageVM.Sheet);
+            laytimes.SelectPort(voyageVM.Sheet.PortSection.Ports[0].Port);
+            laytimes.SelectMode(LaytimeMode.Estimation);
+            var page = (LaytimeEstimationVM)laytimes.CurrentLaytime;
+            var estimation = page.Estimation;
+            (estimation.Quantity, estimation.ActualLDDay, estimation.DespatchRate, estimation.CPAmount1) = (55000, 3, 10000, 11000);
+            page.UpdateCPAmount();
+            page.Recalculate();
+
+            // By hand: 55,000 t at 11,000 t a day = 5 days allowed; 3 used; 2 days saved x 10,000 =
+            // 20,000 despatch.
+            Assert.Equal((5.0, 3.0, 20000.0), (estimation.LaytimeAllowed.Value, estimation.LaytimeUsed.Value, estimation.DespatchAmount.Value));
+            laytimes.SaveToVoyageSheet();
+            voyageVM.SetSelectedValuesVoyagePortSection(laytimes.VoyageSheet.PortSection);
+            Assert.True(workbookVM.IsModified);
+            workbookVM.Save();
+            var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            reopened.Load(WorkbookOpenType.Edit, null);
+            var port = ((VoyageVM)reopened.ActiveSheet).VoyageSheet.PortSection.Ports[0];
+            Assert.Equal((LaytimeMode.Estimation, 20000.0), (port.Laytime.Mode, port.Despatch.Value));
         }
 
         /// <summary>
@@ -262,8 +322,10 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(10000, voyageVM.Cargoes[0].Quantity);
         }
 
-        [Fact]
-        public void CargoReletTakesCargoAndPortRowsAndItsProfitCountsOthers()
+        /// <summary>
+        /// A cargo relet sheet of 10,000 t at 12 from the charterer and 11.5 to the owner, with others.
+        /// </summary>
+        private static CargoReletVM ReletWithOthers()
         {
             var cargoReletVM = (CargoReletVM)NewWorkbook(SheetType.CargoRelet, "Relet").ActiveSheet;
             // A cargo row appended and its cells typed (each cell edit works the result out again).
@@ -279,7 +341,13 @@ namespace Jaldevo.Tramper.Tests
             otherData.Income.FlexibleItems.Add(new OtherItem { Amount = 3000 });
             otherData.Expense.FlexibleItems.Add(new OtherItem { Amount = 1000 });
             cargoReletVM.SetSelectedValuesCargoReletOthers(otherData);
+            return cargoReletVM;
+        }
 
+        [Fact]
+        public void CargoReletTakesCargoAndPortRowsAndItsProfitCountsOthers()
+        {
+            var cargoReletVM = ReletWithOthers();
             // Head 10,000 t x 12 less 2.5% and 1.25% = 115,500; sub 10,000 t x 11.5 less the same
             // = 110,687.5; others: income 3,000, expense 1,000.
             // Profit 115,500 - 110,687.5 + 3,000 - 1,000 = 6,812.5.
@@ -298,6 +366,28 @@ namespace Jaldevo.Tramper.Tests
             ports[1].Port = PortCatalog.Find("SGSIN");
             cargoReletVM.RemovePort(0);
             Assert.Equal(new[] { "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
+        }
+
+        /// <summary>
+        /// The cargo relet sheet's analyzer button, past its commission check (WorkbookWindow.2.xaml.cs:218-234):
+        /// the analyzer window on the sheet (its constructor sets the view model's sheet); on the head
+        /// freight tab, the first, Apply with a row focused; the sheet takes the row's sheet on OK.
+        /// </summary>
+        [Fact]
+        public void CargoReletAnalyzerStepsTheHeadFreightAndTheSheetTakesTheAppliedRow()
+        {
+            var cargoReletVM = ReletWithOthers();
+            Assert.True(cargoReletVM.Parent.HasCommission);
+            var analysis = new CargoReletAnalysisVM { SheetData = cargoReletVM.Sheet };
+
+            // By hand: the row two steps of 1 above the sheet's head freight of 12: 10,000 t x 14 =
+            // 140,000 less 3.75% = 134,750; the sub side as on the sheet 110,687.5; others + 2,000:
+            // 134,750 - 110,687.5 + 2,000 = 26,062.5.
+            var row = analysis.Items[7];
+            Assert.Equal(14, row.HeadFreightTce, 6);
+            Assert.Equal(26062.5, row.ProfitLoss, 6);
+            cargoReletVM.ApplyCargoReletSheetValue(analysis.HeadFreightApply(7));
+            Assert.Equal(26062.5, cargoReletVM.Profit.Value, 6);
         }
 
         /// <summary>
@@ -432,6 +522,29 @@ namespace Jaldevo.Tramper.Tests
             applied.HeadCp.Hire.DailyHire = 11000;
             timeCharterVM.UpdateSheet(applied);
             Assert.Equal(11000, shownHire[0].DailyGrossHire);
+        }
+
+        /// <summary>
+        /// The time charter sheet's analyzer button (WorkbookWindow.8.xaml.cs:169-190): the analyzer
+        /// window on the sheet (its constructor sets the view model's sheet); on the sub hire tab, the
+        /// first, Apply with a row focused; on OK the sheet takes a copy of the row's sheet
+        /// (TimeCharterAnalysisHandler, WorkbookWindow.15.xaml.cs:548).
+        /// </summary>
+        [Fact]
+        public void TimeCharterAnalyzerStepsTheSubHireAndTheSheetTakesTheAppliedRow()
+        {
+            var timeCharterVM = (TimeCharterVM)TimeCharterWithHireAndBunker().ActiveSheet;
+            // No commission, so that the hires count as they are.
+            timeCharterVM.Estimation.HeadCp.Hire.HireAddCommRate = null;
+            timeCharterVM.ModifyCpInfo();
+            var analysis = new TimeCharterAnalysisVM { Sheet = (TimeCharterSheet)timeCharterVM.GetSheet() };
+
+            // By hand: the row two steps of 100 above the sub hire of 12,000: (12,200 - 10,000) x 30
+            // days - 50 t x 500 of bunkers = 66,000 - 25,000 = 41,000.
+            var row = (TimeCharterAnalysisViewItem)analysis.Items[7];
+            Assert.Equal((12200, 41000), (row.SubHire, row.ProfitLoss));
+            timeCharterVM.UpdateSheet((TimeCharterSheet)analysis.GetSubHireSheet(7).Clone());
+            Assert.Equal(41000, timeCharterVM.Estimation.Summary.Profit.Value);
         }
 
         [Fact]
