@@ -336,6 +336,22 @@ namespace Jaldevo.Tramper.Tests
             cargoReletVM.RemovePort(0);
             Assert.Equal(new[] { "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
 
+            // The cargo's ports typed in the cargo grid (a cell edit, then the match its port change
+            // asks for): loaded at Singapore, discharged at Qingdao, those rows take its head and sub
+            // items, which open their L/D rate, dem/des and work cells (IsFocusableCell,
+            // CargoReletPortControl.5.xaml.cs); an appended Santos row takes none. Its discharging
+            // port changed to Busan: the Qingdao row, its own but now unsync, takes it.
+            cargoReletVM.InsertPort(ports.Count);
+            ports.Last().Port = PortCatalog.Find("BRSSZ");
+            (cargo.LoadingPort, cargo.DischargingPort) = (PortCatalog.Find("SGSIN"), PortCatalog.Find("CNTAO"));
+            cargoReletVM.ModifyCargoInfo();
+            cargoReletVM.MatchLoadingPort(row => true);
+            Assert.Equal(new[] { true, true, false }, ports.Select(port => port.IsLoadPort && !port.HeadCpItem.IsNullOrEmpty() && !port.SubCpItem.IsNullOrEmpty()));
+            cargo.DischargingPort = PortCatalog.Find("KRPUS");
+            cargoReletVM.ModifyCargoInfo();
+            cargoReletVM.MatchDischargingPort(row => true);
+            Assert.Equal(new[] { "Singapore", "Busan", "Santos" }, ports.Select(port => port.Port.Name));
+
             // The vessel picked in the vessel list and Qingdao's arrival typed in its cell: To
             // Operation's vessel and year checks (WorkbookWindow.3.xaml.cs ToOperation) read them,
             // after the workbook is saved and reopened too.

@@ -135,10 +135,37 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             return Sheet.CargoSection.Cargos.Any(c => c.AccountInfo != null && c.AccountInfo.Name == newAccountName);
         }
 
+        /// <summary>
+        /// The sheet changed (a cell, row or cargo port edited): each port row is given to the cargo
+        /// loaded or discharged there, and the workbook told.
+        /// </summary>
         public void ModifyCargoInfo()
         {
+            SetCargoPorts();
             OnPropertyChanged(nameof(Sheet));
         }
+
+        /// <summary>
+        /// A port row whose port is a cargo's loading or discharging port takes that cargo's items
+        /// under the head and sub charter parties (its laytime cells); a row given to a cargo keeps it
+        /// while the cargo is on the sheet, as the cargo's unsync port row, and any other row has none.
+        /// </summary>
+        private void SetCargoPorts()
+        {
+            var cargos = Sheet.CargoSection.Cargos;
+            foreach (var port in Sheet.PortSection.Ports)
+            {
+                var cargo = cargos.FirstOrDefault(item => IsCargoPort(item, port))
+                    ?? (cargos.Contains(port.HeadCpItem.Cargo) ? port.HeadCpItem.Cargo : null);
+                port.HeadCpItem.Cargo = port.SubCpItem.Cargo = cargo;
+            }
+        }
+
+        private static bool IsCargoPort(CargoReletCargoItem cargo, CargoReletPortItem port) =>
+            IsSamePort(cargo.LoadingPort, port.Port) || IsSamePort(cargo.DischargingPort, port.Port);
+
+        private static bool IsSamePort(Jaldevo.Types.IPort port, Jaldevo.Types.IPort other) =>
+            port != null && other != null && port.PortId == other.PortId;
 
         /// <summary>
         /// The cargo grid's Append (an index past the rows) and Insert (the focused row's index):
@@ -378,18 +405,20 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public bool SubBrokerageState => Sheet.CargoSection.Cargos.Any(c => !c.SubCp.Brokerage.IsEmpty);
 
         /// <summary>
-        /// A load port row whose port is not the cargo's loading port takes it, when <paramref name="askMatch" /> lets it.
+        /// After a cargo's loading port changed: the cargo's first port row that holds neither of its
+        /// ports (its unsync row) takes the loading port, when <paramref name="askMatch" /> lets it.
         /// </summary>
         public void MatchLoadingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
-            MatchPort(cargo => cargo.LoadingPort, port => port.IsLoadPort, askMatch);
+            MatchPort(cargo => cargo.LoadingPort, rows => rows.FirstOrDefault(), askMatch);
 
         /// <summary>
-        /// A discharge port row whose port is not the cargo's discharging port takes it, when <paramref name="askMatch" /> lets it.
+        /// After a cargo's discharging port changed: the cargo's last unsync port row takes it, when
+        /// <paramref name="askMatch" /> lets it.
         /// </summary>
         public void MatchDischargingPort(System.Func<CargoReletPortItem, bool> askMatch) =>
-            MatchPort(cargo => cargo.DischargingPort, port => port.IsPort && !port.IsLoadPort, askMatch);
+            MatchPort(cargo => cargo.DischargingPort, rows => rows.LastOrDefault(), askMatch);
 
-        private void MatchPort(System.Func<CargoReletCargoItem, Jaldevo.Types.IPort> cargoPort, System.Func<CargoReletPortItem, bool> isPortOfType, System.Func<CargoReletPortItem, bool> askMatch)
+        private void MatchPort(System.Func<CargoReletCargoItem, Jaldevo.Types.IPort> cargoPort, System.Func<System.Collections.Generic.IEnumerable<CargoReletPortItem>, CargoReletPortItem> pick, System.Func<CargoReletPortItem, bool> askMatch)
         {
             var ports = Sheet.PortSection.Ports;
             foreach (var cargo in Sheet.CargoSection.Cargos)
@@ -397,11 +426,11 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 var port = cargoPort(cargo);
                 if (port == null)
                     continue;
-                var match = ports.FirstOrDefault(item => isPortOfType(item) && item.Port?.PortId != port.PortId);
+                var match = pick(ports.Where(item => item.HeadCpItem.Cargo == cargo && !IsCargoPort(cargo, item)));
                 if (match != null && askMatch(match))
                     match.Port = port;
             }
-            OnPropertyChanged(nameof(Sheet));
+            ModifyCargoInfo();
         }
 
         public void UpdatePortConsumption(int portIndex, object portConsumption)
@@ -507,7 +536,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public bool IsSingleVoyageSynchronized(CargoReletPortItem port) => port != null && port.IsFromSyncPort;
 
         /// <summary>
-        /// The vessel's speed on the leg into the port of row <paramref name="index" />: in ballast into a load port, laden otherwise.
+        /// The vessel's speed on the leg into the port of row <paramref name="index" />: in ballast into its cargo's loading port, laden otherwise.
         /// </summary>
         public double? GetPortsSpeedSyncValue(int index)
         {
@@ -516,7 +545,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (port == null || vessel == null)
                 return null;
             var speed = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
-            return port.IsLoadPort ? speed.BallastSpeed : speed.LadenSpeed;
+            return IsSamePort(port.HeadCpItem.Cargo?.LoadingPort, port.Port) ? speed.BallastSpeed : speed.LadenSpeed;
         }
         public bool IsEditable => !IsReadOnly;
 

@@ -20,9 +20,16 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public CargoReletCpLaytime LayTime { get; } = new CargoReletCpLaytime();
 
         /// <summary>
-        /// True while the item holds neither a rate nor any laytime.
+        /// The cargo loaded or discharged at the port under the charter party; null at a port where
+        /// none is.
         /// </summary>
-        public bool IsNullOrEmpty() => string.IsNullOrEmpty(LdRate) && !LayTime.HasPortIdle && !LayTime.HasPortWork;
+        public CargoReletCargoItem Cargo { get; set; }
+
+        /// <summary>
+        /// True when the port has no item under the charter party (no cargo is loaded or discharged
+        /// there under it), so its rate, demurrage and despatch are neither taken nor shown.
+        /// </summary>
+        public bool IsNullOrEmpty() => Cargo == null;
     
 
         public PortLaytime Laytime { get; set; } = new PortLaytime();

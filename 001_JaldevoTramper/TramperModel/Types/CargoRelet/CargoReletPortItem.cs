@@ -84,7 +84,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public bool IsPort { get; set; }
 
-        public bool IsLoadPort { get; set; }
+        /// <summary>
+        /// Whether a cargo is loaded or discharged at the port: its items under the charter parties
+        /// belong to a cargo.
+        /// </summary>
+        public bool IsLoadPort => HeadCpItem.Cargo != null;
 
         public bool IsReletPort { get; set; }
 
