@@ -411,6 +411,7 @@ namespace Jaldevo.Tramper.Tests
             // port changed to Busan: the Qingdao row, its own but now unsync, takes it.
             cargoReletVM.InsertPort(ports.Count);
             ports.Last().Port = PortCatalog.Find("BRSSZ");
+            var cargo = cargoReletVM.CargoItems.Single();
             (cargo.LoadingPort, cargo.DischargingPort) = (PortCatalog.Find("SGSIN"), PortCatalog.Find("CNTAO"));
             cargoReletVM.ModifyCargoInfo();
             cargoReletVM.MatchLoadingPort(row => true);
@@ -420,7 +421,7 @@ namespace Jaldevo.Tramper.Tests
             cargoReletVM.MatchDischargingPort(row => true);
             Assert.Equal(new[] { "Singapore", "Busan", "Santos" }, ports.Select(port => port.Port.Name));
 
-            // The vessel picked in the vessel list and Qingdao's arrival typed in its cell: To
+            // The vessel picked in the vessel list and Busan's arrival typed in its cell: To
             // Operation's vessel and year checks (WorkbookWindow.3.xaml.cs ToOperation) read them,
             // after the workbook is saved and reopened too.
             var vessel = StoredVessel();
