@@ -433,6 +433,14 @@ namespace Jaldevo.Tramper.Tests
             loaded.Load(WorkbookOpenType.Edit, null);
             var loadedRelet = (CargoReletVM)loaded.ActiveSheet;
             Assert.Equal((vessel.Id, 2026), (loadedRelet.VesselCode, loadedRelet.WorkYear));
+
+            // The operation started from it (ToOperationVM.StartOperation, as StartOperationWindow's
+            // OK): its port grid reads the load port mark as a step of its own records, so no row
+            // of the copy carries the estimation's cargo link.
+            var toOperation = new ToOperationVM { WorkbookId = loaded.WorkbookId.Value, Workbook = loadedRelet, Vessel = vessel, VoyageNumber = "CR-2606" };
+            var operation = (Jaldevo.Tramper.ViewModel.Operation.CargoReletVM)Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.Open(toOperation.StartOperation(null), WorkbookOpenType.Edit).SelectedSheet;
+            Assert.Equal(new[] { false, false, false }, operation.Sheet.PortSection.Ports.Select(port => port.IsLoadPort));
+            Assert.True(loadedRelet.CargoReletPorts[0].IsLoadPort);
         }
 
         /// <summary>

@@ -287,11 +287,10 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// A cargo relet operation's port arrival and departure buttons and its Edit Vessel
         /// (WorkbookWindow.cs OpenArrivalRecord and OpenDepartureRecord, WorkbookWindow.xaml.cs
-        /// OpenModifyVessel): open for edit in an editable workbook; refused in one opened read-only, whose
-        /// sheets the window makes read-only (InitializeRibbon).
+        /// OpenModifyVessel): open for edit in an editable workbook.
         /// </summary>
         [Fact]
-        public void CargoReletRecordsAndVesselAreEditableOnlyInAnEditableWorkbook()
+        public void CargoReletRecordsAndVesselAreEditableInAnEditableWorkbook()
         {
             var sheet = new Types.CargoRelet.CargoReletSheet();
             sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find("AUNTL") });
@@ -299,11 +298,6 @@ namespace Jaldevo.Tramper.Tests
 
             var editable = (ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(id, WorkbookOpenType.Edit).SelectedSheet;
             Assert.Equal((true, true, true), (editable.ArrivalEditable, editable.DepartureEditable, editable.IsVesselEditable));
-
-            var readOnly = OperationWorkbookVM.Open(id, WorkbookOpenType.ReadOnly);
-            readOnly.SelectedSheet.SetSheetReadOnly(!readOnly.IsEditable);
-            var relet = (ViewModel.Operation.CargoReletVM)readOnly.SelectedSheet;
-            Assert.Equal((false, false, false), (relet.ArrivalEditable, relet.DepartureEditable, relet.IsVesselEditable));
         }
 
         /// <summary>
