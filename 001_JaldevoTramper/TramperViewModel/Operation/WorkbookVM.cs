@@ -397,12 +397,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 EstimationWorkbookId = estimationWorkbookId,
                 Remark = remark,
             };
-            if (sheet != null)
-                workbook.Sheets.Add(new OperationWorkbookSheet { Name = sheetName ?? voyageNumber, Sheet = (ISheet)sheet.Clone() });
+            var copy = (ISheet)sheet?.Clone();
+            if (copy != null)
+                workbook.Sheets.Add(new OperationWorkbookSheet { Name = sheetName ?? voyageNumber, Sheet = copy });
             // A cargo relet estimation's port rows are linked to the cargoes they work (their
             // laytime cells in the estimation); the operation's port grid reads its rows' load port
             // mark as a step of its own records, so the copy keeps no link.
-            if (workbook.Sheets.LastOrDefault()?.Sheet is Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet cargoRelet)
+            if (copy is Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet cargoRelet)
                 foreach (var port in cargoRelet.PortSection.Ports)
                     port.HeadCpItem.Cargo = port.SubCpItem.Cargo = null;
             foreach (var contract in contractIds ?? new Dictionary<ContractType, int?>())
