@@ -6,7 +6,7 @@ namespace Jaldevo.Tramper.ViewModel
     /// What the estimation and operation sheet view models share: the sheet's contract, ECA and
     /// anti-piracy options, copying from another sheet, the navigation formula and distance requests.
     /// </summary>
-    public abstract class SheetVMCommon
+    public abstract partial class SheetVMCommon
     {
         private Jaldevo.Types.AntiPiracyTypes? antiPiracyType;
 

@@ -444,6 +444,37 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The cargo relet sheet's Clear buttons (CargoReletControl.Rows.cs), each after its
+        /// question: the cargo grid's takes the cargo out, so its loading port row holds it no more;
+        /// the port grid's empties the rotation; the sheet is saved so.
+        /// </summary>
+        [Fact]
+        public void CargoReletClearEmptiesTheCargoAndPortGrids()
+        {
+            var cargoReletVM = ReletWithOthers(out var workbookVM);
+            var ports = cargoReletVM.CargoReletPorts;
+            foreach (var code in new[] { "SGSIN", "CNTAO" })
+            {
+                cargoReletVM.InsertPort(ports.Count);
+                ports.Last().Port = PortCatalog.Find(code);
+            }
+            var cargo = cargoReletVM.CargoItems.Single();
+            (cargo.LoadingPort, cargo.DischargingPort) = (PortCatalog.Find("SGSIN"), PortCatalog.Find("CNTAO"));
+            cargoReletVM.ModifyCargoInfo();
+            Assert.True(ports[0].IsLoadPort);
+
+            cargoReletVM.ClearCargoes();
+            Assert.Equal((0, false), (cargoReletVM.CargoItems.Count, ports[0].IsLoadPort));
+            cargoReletVM.ClearPorts();
+            workbookVM.Save();
+
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            var loadedRelet = (CargoReletVM)loaded.ActiveSheet;
+            Assert.Equal((0, 0), (loadedRelet.CargoItems.Count, loadedRelet.CargoReletPorts.Count));
+        }
+
+        /// <summary>
         /// The cargo relet sheet's analyzer button, past its commission check (WorkbookWindow.2.xaml.cs:218-234):
         /// the analyzer window on the sheet (its constructor sets the view model's sheet); on the head
         /// freight tab, the first, Apply with a row focused; the sheet takes the row's sheet on OK.

@@ -442,6 +442,48 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// An operation cargo relet's port and cargo grids (CargoReletControl.Rows.cs) on Santos and
+        /// Qingdao: Append adds Singapore at the end, Insert with Qingdao focused puts Busan before it,
+        /// a drag of Singapore onto Busan puts it there, Remove with Busan focused takes it out; two
+        /// cargoes appended, the second moved up, the one below it removed. Each change works the
+        /// sheet out again and is saved.
+        /// </summary>
+        [Fact]
+        public void CargoReletOperationRowsAreAddedMovedAndRemovedAndSaved()
+        {
+            var sheet = new Types.CargoRelet.CargoReletSheet();
+            foreach (var code in new[] { "BRSSZ", "CNTAO" })
+                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
+            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+            var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
+            var ports = relet.PortItems;
+            relet.InsertPort(ports.Count);
+            ports[2].Port = PortCatalog.Find("SGSIN");
+            relet.InsertPort(1);
+            ports[1].Port = PortCatalog.Find("KRPUS");
+            relet.MovePort(3, 1);
+            relet.RemovePort(2);
+            Assert.Equal(new[] { "Santos", "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
+
+            var cargoes = relet.Sheet.CargoSection.Cargos;
+            foreach (var (name, freight) in new[] { ("Soybeans", 12.0), ("Corn", 10.0) })
+            {
+                relet.InsertCargo(cargoes.Count);
+                (cargoes.Last().CargoName, cargoes.Last().Quantity, cargoes.Last().HeadCp.Freight) = (name, 10000, freight);
+            }
+            relet.MoveCargo(1, 0);
+            relet.RemoveCargo(1);
+            // Corn left: 10,000 t x 10 = 100,000 of head freight, nothing paid to the owner.
+            Assert.Equal(100000, relet.Sheet.Result.Profit.Value);
+            Assert.True(operation.IsModified);
+            operation.Save();
+
+            var reopened = (ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet;
+            Assert.Equal(new[] { "Santos", "Singapore", "Qingdao" }, reopened.PortItems.Select(port => port.Port.Name));
+            Assert.Equal("Corn", reopened.Sheet.CargoSection.Cargos.Single().CargoName);
+        }
+
+        /// <summary>
         /// The voyage summary (WorkbookWindow's Voyage Summary, VoyageSummaryWindow) of a sheet whose
         /// Newcastle port charges are a lump sum typed in the port charge window, and whose leg to
         /// Qingdao is sailed at the vessel's speed (none typed in the port grid).

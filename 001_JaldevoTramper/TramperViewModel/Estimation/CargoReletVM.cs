@@ -204,6 +204,45 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 ModifyCargoInfo();
         }
 
+        /// <summary>
+        /// The cargo grid's Clear (after its question): every cargo row taken out, so no port row
+        /// holds a cargo, and the result worked out again.
+        /// </summary>
+        public void ClearCargoes()
+        {
+            Sheet.CargoSection.Cargos.Clear();
+            ModifyCargoInfo();
+        }
+
+        /// <summary>
+        /// The port grid's Clear (after its question): every port row taken out.
+        /// </summary>
+        public void ClearPorts()
+        {
+            Sheet.PortSection.Ports.Clear();
+            ModifyCargoInfo();
+        }
+
+        /// <summary>
+        /// The cargo grid's Up, Down and drag: the cargo row at <paramref name="from" /> moved to
+        /// <paramref name="to" /> (list indexes).
+        /// </summary>
+        public void MoveCargo(int from, int to)
+        {
+            if (MoveRow(Sheet.CargoSection.Cargos, from, to))
+                ModifyCargoInfo();
+        }
+
+        /// <summary>
+        /// The port grid's Up, Down and drag: the port row at <paramref name="from" /> moved to
+        /// <paramref name="to" /> (list indexes).
+        /// </summary>
+        public void MovePort(int from, int to)
+        {
+            if (MoveRow(Sheet.PortSection.Ports, from, to))
+                ModifyCargoInfo();
+        }
+
         public void SyncDuplicatedCargoes(int? oldCargoId, int? newCargoId, string name)
         {
             string oldId = oldCargoId?.ToString();

@@ -340,6 +340,25 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// The port grid's Clear (after its question): every port row taken out.
+        /// </summary>
+        public void ClearPorts()
+        {
+            Estimation.PortSection.Ports.Clear();
+            OnSheetChanged();
+        }
+
+        /// <summary>
+        /// The port grid's Up, Down and drag: the port row at <paramref name="from" /> moved to
+        /// <paramref name="to" /> (list indexes).
+        /// </summary>
+        public void MovePort(int from, int to)
+        {
+            if (MoveRow(Estimation.PortSection.Ports, from, to))
+                OnSheetChanged();
+        }
+
+        /// <summary>
         /// Takes the sections edited in the bunker simulator into the sheet.
         /// </summary>
         public void UpdateBunkerSimulation(Jaldevo.Tramper.Types.VesselSection vesselSection, TimeCharterPortSection portSection, TimeCharterOutPortSection outPortSection, Jaldevo.Tramper.Types.Bunker.BunkerSimulatorData bunkerSimulatorData, TimeCharterOutBunkerSimulation outBunkerSimulation, TimeCharterConsumptionSection consumptionSection)

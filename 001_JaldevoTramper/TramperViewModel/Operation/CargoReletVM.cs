@@ -279,6 +279,81 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> PortItems => Sheet.PortSection.Ports;
 
         /// <summary>
+        /// The port grid's Append (an index past the rows) and Insert (the focused row's index): a
+        /// new port row, and the sheet worked out again, as after a cell edit.
+        /// </summary>
+        public void InsertPort(int index)
+        {
+            InsertRow(Sheet.PortSection.Ports, index, new CargoReletPortItem());
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Remove: the port row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemovePort(int index)
+        {
+            if (RemoveRow(Sheet.PortSection.Ports, index))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Append (an index past the rows) and Insert (the focused row's index).
+        /// </summary>
+        public void InsertCargo(int index)
+        {
+            InsertRow(Sheet.CargoSection.Cargos, index, new CargoReletCargoItem());
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Remove: the cargo row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemoveCargo(int index)
+        {
+            if (RemoveRow(Sheet.CargoSection.Cargos, index))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Clear (after its question): every port row taken out.
+        /// </summary>
+        public void ClearPorts()
+        {
+            Sheet.PortSection.Ports.Clear();
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Clear (after its question): every cargo row taken out.
+        /// </summary>
+        public void ClearCargoes()
+        {
+            Sheet.CargoSection.Cargos.Clear();
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Up, Down and drag: the port row at <paramref name="from" /> moved to
+        /// <paramref name="to" /> (list indexes).
+        /// </summary>
+        public void MovePort(int from, int to)
+        {
+            if (MoveRow(Sheet.PortSection.Ports, from, to))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Up, Down and drag: the cargo row at <paramref name="from" /> moved to
+        /// <paramref name="to" /> (list indexes).
+        /// </summary>
+        public void MoveCargo(int from, int to)
+        {
+            if (MoveRow(Sheet.CargoSection.Cargos, from, to))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
         /// The sheet the view model edits.
         /// </summary>
         public CargoReletSheet Model => Sheet;

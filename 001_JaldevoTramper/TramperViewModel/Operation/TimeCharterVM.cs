@@ -273,6 +273,44 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public bool CanDrag(TimeCharterPortItem item) => item != null && !IsFirstPort(item) && !item.IsAddPortItem();
 
         /// <summary>
+        /// The port grid's Insert: a new port row before the row at the index (the focused row),
+        /// and the sheet worked out again, as after a cell edit.
+        /// </summary>
+        public void InsertPort(int index)
+        {
+            InsertRow(Sheet.Port, index, new TimeCharterPortItem());
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Remove: the port row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemovePort(int index)
+        {
+            if (RemoveRow(Sheet.Port, index))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Clear (after its question): every port row taken out.
+        /// </summary>
+        public void ClearPorts()
+        {
+            Sheet.Port.Clear();
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Up, Down and drag: the port row at <paramref name="from" /> moved to
+        /// <paramref name="to" /> (list indexes).
+        /// </summary>
+        public void MovePort(int from, int to)
+        {
+            if (MoveRow(Sheet.Port, from, to))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
         /// Sets the arrival of the focused port.
         /// </summary>
         public Jaldevo.App.Data.Result CalcDateForList(System.DateTime? time)
