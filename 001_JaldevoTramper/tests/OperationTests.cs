@@ -399,6 +399,18 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A cargo relet operation from Santos to Qingdao, started as ToOperationVM.StartOperation makes
+        /// it (WorkbookVM.Create on the sheet), and opened.
+        /// </summary>
+        private static OperationWorkbookVM CargoReletOperation()
+        {
+            var sheet = new Types.CargoRelet.CargoReletSheet();
+            foreach (var code in new[] { "BRSSZ", "CNTAO" })
+                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
+            return OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+        }
+
+        /// <summary>
+        /// A cargo relet operation from Santos to Qingdao, started as ToOperationVM.StartOperation makes
         /// it, Qingdao picked in its port grid (the record buttons' CalcLoadingDischargingRecordIndex):
         /// its arrival record (CargoReletArrivalRecordWindow, WorkbookWindow.cs:175) with the arrival,
         /// 10,368 nm sailed and 1,200 of them in SECA, OK; its departure record
@@ -408,10 +420,7 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void CargoReletArrivalAndDepartureRecordsReachThePortAndAreSaved()
         {
-            var sheet = new Types.CargoRelet.CargoReletSheet();
-            foreach (var code in new[] { "BRSSZ", "CNTAO" })
-                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
-            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+            var operation = CargoReletOperation();
             var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
             relet.SelectedPortIndex = 1;
             int index = relet.CalcLoadingDischargingRecordIndex();
@@ -451,10 +460,7 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void CargoReletOperationRowsAreAddedMovedAndRemovedAndSaved()
         {
-            var sheet = new Types.CargoRelet.CargoReletSheet();
-            foreach (var code in new[] { "BRSSZ", "CNTAO" })
-                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
-            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+            var operation = CargoReletOperation();
             var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
             var ports = relet.PortItems;
             relet.InsertPort(ports.Count);
