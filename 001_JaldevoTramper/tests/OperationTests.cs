@@ -399,6 +399,18 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A cargo relet operation from Santos to Qingdao, started as ToOperationVM.StartOperation makes
+        /// it (WorkbookVM.Create on the sheet), and opened.
+        /// </summary>
+        private static OperationWorkbookVM CargoReletOperation()
+        {
+            var sheet = new Types.CargoRelet.CargoReletSheet();
+            foreach (var code in new[] { "BRSSZ", "CNTAO" })
+                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
+            return OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+        }
+
+        /// <summary>
+        /// A cargo relet operation from Santos to Qingdao, started as ToOperationVM.StartOperation makes
         /// it, Qingdao picked in its port grid (the record buttons' CalcLoadingDischargingRecordIndex):
         /// its arrival record (CargoReletArrivalRecordWindow, WorkbookWindow.cs:175) with the arrival,
         /// 10,368 nm sailed and 1,200 of them in SECA, OK; its departure record
@@ -408,10 +420,7 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void CargoReletArrivalAndDepartureRecordsReachThePortAndAreSaved()
         {
-            var sheet = new Types.CargoRelet.CargoReletSheet();
-            foreach (var code in new[] { "BRSSZ", "CNTAO" })
-                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
-            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+            var operation = CargoReletOperation();
             var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
             relet.SelectedPortIndex = 1;
             int index = relet.CalcLoadingDischargingRecordIndex();
@@ -439,6 +448,45 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new double?[] { 10368, 1200, 1, 4 }, new[] { port.Distance, port.EcaDistance, port.IdleDays, port.WorkDays });
             Assert.Equal((true, true, (bool?)true), (port.IsArrived, port.IsDeparted, port.IsUpdated));
             Assert.Equal(new DateTime(2024, 3, 16), port.DepartureTime);
+        }
+
+        /// <summary>
+        /// An operation cargo relet's port and cargo grids (CargoReletControl.Rows.cs) on Santos and
+        /// Qingdao: Append adds Singapore at the end, Insert with Qingdao focused puts Busan before it,
+        /// a drag of Singapore onto Busan puts it there, Remove with Busan focused takes it out; two
+        /// cargoes appended, the second moved up, the one below it removed. Each change works the
+        /// sheet out again and is saved.
+        /// </summary>
+        [Fact]
+        public void CargoReletOperationRowsAreAddedMovedAndRemovedAndSaved()
+        {
+            var operation = CargoReletOperation();
+            var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
+            var ports = relet.PortItems;
+            relet.InsertPort(ports.Count);
+            ports[2].Port = PortCatalog.Find("SGSIN");
+            relet.InsertPort(1);
+            ports[1].Port = PortCatalog.Find("KRPUS");
+            relet.MovePort(3, 1);
+            relet.RemovePort(2);
+            Assert.Equal(new[] { "Santos", "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
+
+            var cargoes = relet.Sheet.CargoSection.Cargos;
+            foreach (var (name, freight) in new[] { ("Soybeans", 12.0), ("Corn", 10.0) })
+            {
+                relet.InsertCargo(cargoes.Count);
+                (cargoes.Last().CargoName, cargoes.Last().Quantity, cargoes.Last().HeadCp.Freight) = (name, 10000, freight);
+            }
+            relet.MoveCargo(1, 0);
+            relet.RemoveCargo(1);
+            // Corn left: 10,000 t x 10 = 100,000 of head freight, nothing paid to the owner.
+            Assert.Equal(100000, relet.Sheet.Result.Profit.Value);
+            Assert.True(operation.IsModified);
+            operation.Save();
+
+            var reopened = (ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet;
+            Assert.Equal(new[] { "Santos", "Singapore", "Qingdao" }, reopened.PortItems.Select(port => port.Port.Name));
+            Assert.Equal("Corn", reopened.Sheet.CargoSection.Cargos.Single().CargoName);
         }
 
         /// <summary>
