@@ -134,6 +134,36 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The voyage port grid's Up on Qingdao, then the cargo and port grids' Clear, as the voyage
+        /// control's handlers call them (VoyageControl.Members.cs): the sheet is worked out again
+        /// after each, and kept so after saving and reopening.
+        /// </summary>
+        [Fact]
+        public void VoyagePortRowMovedAndSheetClearedAreKeptAfterReopening()
+        {
+            var workbookVM = SantosVoyage("CNTAO");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
+            voyageVM.MovePort(1, 0);
+            // Qingdao first: the leg to it and the leg on to Santos, where the cargo is loaded, are both in ballast.
+            Assert.Equal(new[] { false, false }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.Laden));
+            workbookVM.Save();
+
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            voyageVM = (VoyageVM)loaded.ActiveSheet;
+            Assert.Equal(new[] { "Qingdao", "Santos" }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.Port.Name));
+            voyageVM.ClearCargoes();
+            voyageVM.ClearPorts();
+            Assert.Equal(0, voyageVM.VoyageExpenseVM.TotalDays);
+            loaded.Save();
+
+            var cleared = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            cleared.Load(WorkbookOpenType.Edit, null);
+            Assert.Empty(((VoyageVM)cleared.ActiveSheet).Cargoes);
+            Assert.Empty(((VoyageVM)cleared.ActiveSheet).VoyageSheet.PortSection.Ports);
+        }
+
+        /// <summary>
         /// The voyage sheet's freight simulator button, past its checks (WorkbookWindow.13.xaml.cs:90-124):
         /// the simulator window on a copy of the sheet and its vessel (its constructor: SetDatas), the
         /// total expected profit typed, Apply; on close the sheet takes the simulator's cargo section.

@@ -609,6 +609,30 @@ namespace Jaldevo.Tramper.Tests
             Assert.True(operation.IsModified);
         }
 
+        /// <summary>
+        /// The operation voyage port grid's Append, then Remove on its focused first row, as the
+        /// voyage control's handlers call them (VoyageControl.Members.cs): after each the sheet is
+        /// worked out again (the workbook has changes), and it is saved with the rotation Qingdao, Busan.
+        /// </summary>
+        [Fact]
+        public void PortAppendedAndRemovedInAnOperationVoyageIsKeptAfterReopening()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+            var ports = voyage.Sheet.PortSection.Ports;
+
+            voyage.InsertPort(ports.Count);
+            ports.Last().Port = PortCatalog.Find("KRPUS");
+            Assert.True(operation.IsModified);
+            operation.Save();
+            voyage.RemovePort(0);
+            Assert.True(operation.IsModified);
+            operation.Save();
+
+            var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit);
+            Assert.Equal(new[] { "Qingdao", "Busan" }, reopened.SelectedOperation.Sheet.PortSection.Ports.Select(port => port.Port.Name));
+        }
+
         [Fact]
         public void ImportIntoSubFolderFindsTheFolder()
         {

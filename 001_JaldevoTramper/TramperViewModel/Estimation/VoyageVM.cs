@@ -232,6 +232,42 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 RecalcLoadDurationUnitTime();
         }
 
+        /// <summary>
+        /// The cargo grid's Clear: every cargo row taken out.
+        /// </summary>
+        public void ClearCargoes()
+        {
+            Cargoes.Clear();
+            RecalcLoadDurationUnitTime();
+        }
+
+        /// <summary>
+        /// The port grid's Clear: every port row taken out.
+        /// </summary>
+        public void ClearPorts()
+        {
+            VoyageSheet.PortSection.Ports.Clear();
+            RecalcLoadDurationUnitTime();
+        }
+
+        /// <summary>
+        /// The cargo grid's Up, Down and drag: the row at <paramref name="from" /> moved to <paramref name="to" />.
+        /// </summary>
+        public void MoveCargo(int from, int to)
+        {
+            if (SheetRows.Move(Cargoes, from, to))
+                RecalcLoadDurationUnitTime();
+        }
+
+        /// <summary>
+        /// The port grid's Up, Down and drag: the row at <paramref name="from" /> moved to <paramref name="to" />.
+        /// </summary>
+        public void MovePort(int from, int to)
+        {
+            if (SheetRows.Move(VoyageSheet.PortSection.Ports, from, to))
+                RecalcLoadDurationUnitTime();
+        }
+
         public string Name { get; set; }
 
         public SheetType Type => SheetType.Voyage;

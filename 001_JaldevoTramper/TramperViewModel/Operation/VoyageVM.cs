@@ -285,6 +285,87 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
+        /// The port grid's Append (an index past the rows) and Insert (the focused row's index): a
+        /// new port row, and the sheet worked out again, as after a cell edit. The old speeds, kept
+        /// by row, take the same change as the rows (here and in the row methods below).
+        /// </summary>
+        public void InsertPort(int index)
+        {
+            var port = new VoyagePortItem();
+            InsertRow(OldSpeedTable, index, port.Speed);
+            InsertRow(Sheet.PortSection.Ports, index, port);
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Remove: the port row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemovePort(int index)
+        {
+            if (!RemoveRow(Sheet.PortSection.Ports, index))
+                return;
+            RemoveRow(OldSpeedTable, index);
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Clear: every port row taken out.
+        /// </summary>
+        public void ClearPorts()
+        {
+            Sheet.PortSection.Ports.Clear();
+            OldSpeedTable.Clear();
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The port grid's Up, Down and drag: the row at <paramref name="from" /> moved to <paramref name="to" />.
+        /// </summary>
+        public void MovePort(int from, int to)
+        {
+            if (!SheetRows.Move(Sheet.PortSection.Ports, from, to))
+                return;
+            SheetRows.Move(OldSpeedTable, from, to);
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Append (an index past the rows) and Insert (the focused row's index).
+        /// </summary>
+        public void InsertCargo(int index)
+        {
+            InsertRow(Sheet.CargoSection.Cargos, index, new VoyageCargoItem());
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Remove: the cargo row at the index (the focused row) taken out.
+        /// </summary>
+        public void RemoveCargo(int index)
+        {
+            if (RemoveRow(Sheet.CargoSection.Cargos, index))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Clear: every cargo row taken out.
+        /// </summary>
+        public void ClearCargoes()
+        {
+            Sheet.CargoSection.Cargos.Clear();
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// The cargo grid's Up, Down and drag: the row at <paramref name="from" /> moved to <paramref name="to" />.
+        /// </summary>
+        public void MoveCargo(int from, int to)
+        {
+            if (SheetRows.Move(Sheet.CargoSection.Cargos, from, to))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
         /// Whether a port call without a port stands before one that has a port.
         /// </summary>
         public bool HasPortCallGap()

@@ -31,6 +31,14 @@ namespace Jaldevo.Tramper.Controls.Estimation
             return null;
         }
 
-        private void MoveToRow(int rowHandle) => tvTableView.FocusedRowHandle = rowHandle;
+        /// <summary>
+        /// Up, Down and a drop: the focused cargo row moved to the row given (the move handler moves
+        /// it in the sheet), and the focus goes with it.
+        /// </summary>
+        private void MoveToRow(int rowHandle)
+        {
+            RaiseFocusedRowMove(rowHandle);
+            tvTableView.FocusedRowHandle = rowHandle;
+        }
     }
 }

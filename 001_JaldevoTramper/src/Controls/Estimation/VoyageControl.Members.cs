@@ -31,5 +31,17 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private void UcPortSection_InsertClick(object sender, System.EventArgs e) => SheetVM.InsertPort(FocusedPortIndex);
 
         private void UcPortSection_RemoveClick(object sender, System.EventArgs e) => SheetVM.RemovePort(FocusedPortIndex);
+
+        /// <summary>
+        /// The cargo and port grids' Clear (every row taken out) and Up, Down and drag (the focused
+        /// row moved to the index the grid gives).
+        /// </summary>
+        private void UcCargoSection_ClearClick(object sender, System.EventArgs e) => SheetVM.ClearCargoes();
+
+        private void UcCargoSection_FocusedRowMove(object sender, EventArgs<int> e) => SheetVM.MoveCargo(e.From, e.To);
+
+        private void UcPortSection_ClearClick(object sender, System.EventArgs e) => SheetVM.ClearPorts();
+
+        private void UcPortSection_FocusedRowMove(object sender, EventArgs<int> e) => SheetVM.MovePort(e.From, e.To);
     }
 }

@@ -47,7 +47,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private string GetLinkedPortString(VoyagePortItem portItem) => portItem.PortName_DisplayText;
 
         /// <summary>
-        /// Moves the focused port to the row given and keeps it focused; a row outside the ports leaves it in place.
+        /// Moves the focused port to the row given, as a drop does (the move handler moves it in the
+        /// sheet, and it keeps the focus); a row outside the ports leaves it in place.
         /// </summary>
         private void MoveFocusedPortTo(int rowHandle)
         {
@@ -58,8 +59,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             var newIndex = gcGridControl.GetListIndexByRowHandle(rowHandle);
             if (oldIndex < 0 || newIndex < 0 || newIndex >= items.Count || newIndex == oldIndex)
                 return;
-            items.Move(oldIndex, newIndex);
-            tvTableView.FocusedRowHandle = gcGridControl.GetRowHandleByListIndex(newIndex);
+            RaiseFocusedRowMove(rowHandle);
         }
 
         /// <summary>
