@@ -7,11 +7,13 @@ namespace Jaldevo.Tramper.ViewModel
         /// row at <paramref name="from" /> is put at <paramref name="to" />, the rows between shift
         /// by one; false, with nothing moved, for an index outside the rows or no move.
         /// </summary>
-        protected static bool MoveRow<T>(System.Collections.ObjectModel.ObservableCollection<T> rows, int from, int to)
+        protected static bool MoveRow<T>(System.Collections.Generic.IList<T> rows, int from, int to)
         {
             if (from == to || from < 0 || to < 0 || from >= rows.Count || to >= rows.Count)
                 return false;
-            rows.Move(from, to);
+            var row = rows[from];
+            rows.RemoveAt(from);
+            rows.Insert(to, row);
             return true;
         }
     }

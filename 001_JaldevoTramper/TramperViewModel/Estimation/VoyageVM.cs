@@ -255,7 +255,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void MoveCargo(int from, int to)
         {
-            if (SheetRows.Move(Cargoes, from, to))
+            if (MoveRow(Cargoes, from, to))
                 RecalcLoadDurationUnitTime();
         }
 
@@ -264,7 +264,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void MovePort(int from, int to)
         {
-            if (SheetRows.Move(VoyageSheet.PortSection.Ports, from, to))
+            if (MoveRow(VoyageSheet.PortSection.Ports, from, to))
                 RecalcLoadDurationUnitTime();
         }
 

@@ -323,9 +323,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public void MovePort(int from, int to)
         {
-            if (!SheetRows.Move(Sheet.PortSection.Ports, from, to))
+            if (!MoveRow(Sheet.PortSection.Ports, from, to))
                 return;
-            SheetRows.Move(OldSpeedTable, from, to);
+            MoveRow(OldSpeedTable, from, to);
             RaiseSheetUpdated();
         }
 
@@ -361,7 +361,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public void MoveCargo(int from, int to)
         {
-            if (SheetRows.Move(Sheet.CargoSection.Cargos, from, to))
+            if (MoveRow(Sheet.CargoSection.Cargos, from, to))
                 RaiseSheetUpdated();
         }
 
