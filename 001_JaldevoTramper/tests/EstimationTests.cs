@@ -134,6 +134,44 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The voyage port grid's link and unlink (the host's handlers, VoyageControl.Links.cs): the
+        /// focused port and the port under it linked, kept after saving and reopening; unlinked
+        /// from the focused port, which is the upper one (the grid hides the linked one).
+        /// </summary>
+        [Fact]
+        public void VoyagePortsLinkedAndUnlinkedAreKeptAfterReopening()
+        {
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Linked Santos");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
+            var ports = voyageVM.VoyageSheet.PortSection.Ports;
+            foreach (var rotation in new[] { PortRotationType.LoadingOnly, PortRotationType.LoadingOnly, PortRotationType.DischargingOnly })
+            {
+                voyageVM.InsertPort(ports.Count);
+                (ports.Last().Port, ports.Last().RotationType) = (PortCatalog.Find(rotation == PortRotationType.LoadingOnly ? "BRSSZ" : "CNTAO"), rotation);
+            }
+            voyageVM.LinkPorts(ports[0], ports[1]);
+            workbookVM.Save();
+
+            WorkbookVM Reopen()
+            {
+                var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+                loaded.Load(WorkbookOpenType.Edit, null);
+                return loaded;
+            }
+            // The lower port carries the link, to the upper port's sync id: the grid's filter hides
+            // it (GuideLinking), its border goes to the upper port (IsLinkedWith), HasTopLink holds.
+            var reopened = Reopen();
+            var linked = ((VoyageVM)reopened.ActiveSheet).VoyageSheet.PortSection.Ports;
+            Assert.Equal(new[] { false, true, false }, linked.Select(port => port.GuideLinking()));
+            Assert.True(linked[0].IsLinkedWith(linked[1]));
+            Assert.Equal(new[] { false, true, false }, linked.Select(port => linked.HasTopLink(port)));
+
+            ((VoyageVM)reopened.ActiveSheet).UnlinkPort(linked[0]);
+            reopened.Save();
+            Assert.All(((VoyageVM)Reopen().ActiveSheet).VoyageSheet.PortSection.Ports, port => Assert.False(port.IsLinked || port.LinkedSyncId != null));
+        }
+
+        /// <summary>
         /// The voyage sheet's freight simulator button, past its checks (WorkbookWindow.13.xaml.cs:90-124):
         /// the simulator window on a copy of the sheet and its vessel (its constructor: SetDatas), the
         /// total expected profit typed, Apply; on close the sheet takes the simulator's cargo section.

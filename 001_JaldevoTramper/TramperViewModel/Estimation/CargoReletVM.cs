@@ -269,6 +269,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> CargoReletPorts => Sheet.PortSection.Ports;
 
         /// <summary>
+        /// The port grid's link: the port under the focused port linked under it; and its unlink: the
+        /// focused port's links taken off. The sheet is worked out again, as after a cell edit.
+        /// </summary>
+        public void LinkPorts(CargoReletPortItem top, CargoReletPortItem sub)
+        {
+            if (Sheet.PortSection.Ports.LinkPorts(top, sub))
+                ModifyCargoInfo();
+        }
+
+        public void UnlinkPort(CargoReletPortItem port)
+        {
+            if (Sheet.PortSection.Ports.UnlinkPort(port))
+                ModifyCargoInfo();
+        }
+
+        /// <summary>
         /// The cargo rows the cargo section shows.
         /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<CargoReletCargoItem> CargoItems => Sheet.CargoSection.Cargos;
@@ -465,9 +481,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void SetSectionVessel(VesselData vessel) => UpdateVessel(vessel);
 
         /// <summary>
-        /// The id of the operation data the sheet's ports are linked under; empty when there is none.
+        /// The id the sheet's port data is kept under in its workbook, the sheet's id, which the port
+        /// grid's link asks for; empty until the sheet is first saved.
         /// </summary>
-        public string ParentId { get; set; }
+        public string ParentId => SheetId?.ToString();
 
         /// <summary>
         /// Laytime is computed for the port under the charter party when its load rate is a number.

@@ -108,6 +108,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             }
         }
 
+        /// <summary>
+        /// The port grid's link: the port under the focused port linked under it; and its unlink: the
+        /// focused port's links taken off. The sheet is worked out again, as after a cell edit.
+        /// </summary>
+        public void LinkPorts(TimeCharterPortItem top, TimeCharterPortItem sub)
+        {
+            if (Estimation.PortSection.Ports.LinkPorts(top, sub))
+                OnSheetChanged();
+        }
+
+        public void UnlinkPort(TimeCharterPortItem port)
+        {
+            if (Estimation.PortSection.Ports.UnlinkPort(port))
+                OnSheetChanged();
+        }
+
         public string Name { get; set; }
 
         public SheetType Type => SheetType.TimeCharter;

@@ -143,6 +143,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// The port grid's link: the port under the focused port linked under it; and its unlink: the
+        /// focused port's links taken off. The sheet is worked out again, as after a cell edit.
+        /// </summary>
+        public void LinkPorts(VoyagePortItem top, VoyagePortItem sub)
+        {
+            if (VoyageSheet.PortSection.Ports.LinkPorts(top, sub))
+                RecalcLoadDurationUnitTime();
+        }
+
+        public void UnlinkPort(VoyagePortItem port)
+        {
+            if (VoyageSheet.PortSection.Ports.UnlinkPort(port))
+                RecalcLoadDurationUnitTime();
+        }
+
+        /// <summary>
         /// Gives the cargo at the index the account name chosen in its account cell.
         /// </summary>
         public void HandleChangedAccount(int cargoIndex, string oldValue, string newValue)

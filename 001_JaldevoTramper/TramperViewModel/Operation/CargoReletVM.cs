@@ -63,6 +63,22 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public int CalcLoadingDischargingRecordIndex() => SelectedPortIndex;
 
         /// <summary>
+        /// The port grid's link: the port under the focused port linked under it; and its unlink: the
+        /// focused port's links taken off. The sheet is worked out again, as after a cell edit.
+        /// </summary>
+        public void LinkPorts(CargoReletPortItem top, CargoReletPortItem sub)
+        {
+            if (Sheet.PortSection.Ports.LinkPorts(top, sub))
+                RaiseSheetUpdated();
+        }
+
+        public void UnlinkPort(CargoReletPortItem port)
+        {
+            if (Sheet.PortSection.Ports.UnlinkPort(port))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
         /// The unit the sheet shows its times in.
         /// </summary>
         public Jaldevo.Types.TimeUnitType TimeType { get; set; }

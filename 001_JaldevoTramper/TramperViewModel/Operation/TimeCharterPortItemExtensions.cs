@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 
 namespace Jaldevo.Tramper.ViewModel.Operation
@@ -19,23 +20,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             ports.FirstOrDefault(port => port.SyncId == syncId);
 
         /// <summary>
-        /// Whether the port is in a cluster: linked to the ports beside it.
+        /// Whether the port is in a cluster: linked to the port above it, or a port is linked under it.
         /// </summary>
-        public static bool ExistsCluster(this IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem port) => port != null && port.IsLinked;
+        public static bool ExistsCluster(this IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem port) => ports.IsInLink(port);
 
         /// <summary>
-        /// The first port of the run of linked ports that <paramref name="port" /> is in.
+        /// The port that heads the cluster <paramref name="port" /> is in: the port it is linked
+        /// under, or the port itself; null when it is not one of the ports.
         /// </summary>
-        public static TimeCharterPortItem FindCluster(this IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem port)
-        {
-            var list = ports.ToList();
-            int index = list.IndexOf(port);
-            if (index < 0)
-                return null;
-            while (index > 0 && list[index - 1].IsLinked)
-                index--;
-            return list[index];
-        }
+        public static TimeCharterPortItem FindCluster(this IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem port) =>
+            ports.Contains(port) ? ports.LinkTop(port) : null;
 
         /// <summary>
         /// The nearest fixed port at or before <paramref name="port" />.

@@ -64,6 +64,22 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public string FocusedPortSyncId { get; set; }
 
         /// <summary>
+        /// The port grid's link: the port under the focused port linked under it; and its unlink: the
+        /// focused port's links taken off. The sheet is worked out again, as after a cell edit.
+        /// </summary>
+        public void LinkPorts(TimeCharterPortItem top, TimeCharterPortItem sub)
+        {
+            if (Sheet.Port.LinkPorts(top, sub))
+                RaiseSheetUpdated();
+        }
+
+        public void UnlinkPort(TimeCharterPortItem port)
+        {
+            if (Sheet.Port.UnlinkPort(port))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
         /// Whether the sheet is edited in contract mode.
         /// </summary>
         public bool ContractMode { get; set; }

@@ -102,6 +102,22 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void RefreshResultTimeType(Jaldevo.Types.TimeUnitType timeType) => ResultTimeType = timeType;
 
         /// <summary>
+        /// The port grid's link: the port under the focused port linked under it; and its unlink: the
+        /// focused port's links taken off. The sheet is worked out again, as after a cell edit.
+        /// </summary>
+        public void LinkPorts(VoyagePortItem top, VoyagePortItem sub)
+        {
+            if (Sheet.PortSection.Ports.LinkPorts(top, sub))
+                RaiseSheetUpdated();
+        }
+
+        public void UnlinkPort(VoyagePortItem port)
+        {
+            if (Sheet.PortSection.Ports.UnlinkPort(port))
+                RaiseSheetUpdated();
+        }
+
+        /// <summary>
         /// Each bunker line's amount is its quantity at its unit price; the sheet's bunker
         /// expense counts as its own (edited) from then on.
         /// </summary>

@@ -7,7 +7,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     /// <summary>
     /// A port of a cargo relet's route.
     /// </summary>
-    public class CargoReletPortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged, IPortItem
+    public class CargoReletPortItem : RoutePortItem, System.ComponentModel.INotifyPropertyChanged, IPortItem, ILinkablePortItem
     {
         public IPort Port { get; set; }
 
@@ -204,7 +204,10 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public bool HasLinked => LinkedSyncId != null;
 
-        public bool HasLinkedFlag { get; set; }
+        /// <summary>
+        /// Whether the row is linked under another row, which the operation port grid hides.
+        /// </summary>
+        public bool HasLinkedFlag => HasLinked;
 
         public object LinkedOperation { get; set; }
 

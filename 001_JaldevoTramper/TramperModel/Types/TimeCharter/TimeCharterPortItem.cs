@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
     /// <summary>
     /// A port of a time charter's route.
     /// </summary>
-    public class TimeCharterPortItem : HirePortItem
+    public class TimeCharterPortItem : HirePortItem, ILinkablePortItem
     {
         public string SynchronizationId => SyncId;
 
@@ -54,6 +54,11 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public bool IsDelivery { get; set; }
 
         public bool IsLinked { get; set; }
+
+        /// <summary>
+        /// The sync id of the port this port is linked under; null when it is not linked.
+        /// </summary>
+        public string LinkedSyncId { get; set; }
 
         public bool? IsTcInStart { get; set; }
 

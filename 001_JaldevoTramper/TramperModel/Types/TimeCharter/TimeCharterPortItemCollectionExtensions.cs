@@ -108,9 +108,12 @@ public static class TimeCharterPortItemCollectionExtensions
 	{
 		return ports.Skip(ports.IndexOf(port) + 1).FirstOrDefault(p => !p.IsPortNeeded) ?? port;
 	}
+	/// <summary>
+	/// Whether the port is in a link: linked itself, or a port is linked under it.
+	/// </summary>
 	public static bool IsLinkedPort(this ObservableCollection<TimeCharterPortItem> ports, TimeCharterPortItem port)
 	{
-		return port != null && ports.Contains(port) && port.IsLinked;
+		return ports.IsInLink(port);
 	}
 	/// <summary>
 	/// The delivery port, or the first port when none is marked; an empty row (no port) without ports.

@@ -3,7 +3,7 @@ using ModelModule.TramperModel.Port;
 
 namespace Jaldevo.Tramper.Types.Voyage
 {
-    public class VoyagePortItem : HirePortItem
+    public class VoyagePortItem : HirePortItem, ILinkablePortItem
     {
         public bool IsArrivalSupplyHidden { get; set; }
 

@@ -328,6 +328,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                     // The enabled state is recomputed each time the menu button is clicked, so it
                     // follows the current focus rather than a cached value.
                     tooltip.IsAddLinkEnabled = IsAddLinkEnabled();
+                    tooltip.ShowContextMenu(btn);
                 }
             }
         }

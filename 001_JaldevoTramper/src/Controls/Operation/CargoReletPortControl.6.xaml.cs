@@ -302,6 +302,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                     // The context menu gets the selected port each time it opens, so its commands
                     // act on the current row.
                     linkContextButton.SetLinkContextMenuCommand(this.GetSelectedPort());
+                    linkContextButton.ShowContextMenu(linkedButton);
                 }
             }
         }

@@ -203,6 +203,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 // Refreshed each time the menu button is clicked, so the flag follows the
                 // currently focused row.
                 child.IsAddLinkEnabled = IsAddLinkEnabled();
+                child.ShowContextMenu(button);
             }
         }
 

@@ -11,8 +11,6 @@ namespace Jaldevo.Tramper.Controls.Operation
     /// </summary>
     public partial class VoyagePortControl
     {
-        private EventHandler atrc;
-        private EventHandler atrd;
         private EventHandler atrg;
         private EventHandler atrh;
         private EventHandler atri;
@@ -31,6 +29,8 @@ namespace Jaldevo.Tramper.Controls.Operation
         private EventHandler atrv => SeaMarginClick;
         private EventHandler atrw => IdleMarginClick;
         private EventHandler atrx => WorkMarginClick;
+        private EventHandler atrc => StartPortLink;
+        private EventHandler atrd => PortLinkClick;
         private EventHandler atrb => PortLinkedChanged;
         private EventHandler atre => PortUnlinkClick;
         private EventHandler atrf => GetDistanceClick;

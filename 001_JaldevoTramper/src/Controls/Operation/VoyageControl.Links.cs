@@ -1,0 +1,23 @@
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.Operation;
+
+namespace Jaldevo.Tramper.Controls.Operation
+{
+    public partial class VoyageControl
+    {
+        /// <summary>
+        /// The port grid's link (past its question): the focused port and the port under it, as
+        /// the grid read them, linked; and its unlink: the focused port's links taken off.
+        /// </summary>
+        private void UcPortSection_PortLinkClick(object sender, System.EventArgs e)
+        {
+            int rowHandle = PortGrid.View.FocusedRowHandle;
+            (Sheet as VoyageVM)?.LinkPorts(PortGrid.GetRow(rowHandle) as VoyagePortItem, PortGrid.GetRow(rowHandle + 1) as VoyagePortItem);
+        }
+
+        private void UcPortSection_PortUnlinkClick(object sender, System.EventArgs e)
+        {
+            (Sheet as VoyageVM)?.UnlinkPort(PortGrid.CurrentItem as VoyagePortItem);
+        }
+    }
+}
