@@ -1,3 +1,4 @@
+using System.Linq;
 using Jaldevo.Tramper.Types;
 
 namespace Jaldevo.Tramper.ViewModel
@@ -83,11 +84,14 @@ namespace Jaldevo.Tramper.ViewModel
 
         /// <summary>
         /// Takes the row at the index (the focused row) out; false, with no row taken, for an index outside the rows.
+        /// A port taken out takes its links with it, so a port linked under it is shown again.
         /// </summary>
         protected static bool RemoveRow<T>(System.Collections.Generic.IList<T> rows, int index)
         {
             if (index < 0 || index >= rows.Count)
                 return false;
+            if (rows[index] is ILinkablePortItem port)
+                rows.OfType<ILinkablePortItem>().ToList().UnlinkPort(port);
             rows.RemoveAt(index);
             return true;
         }
