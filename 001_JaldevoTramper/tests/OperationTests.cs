@@ -442,6 +442,62 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// A cargo relet estimation opened read-only (its rows read-only), coal loaded at Newcastle and
+        /// discharged at Qingdao over Newcastle, Singapore and Qingdao, started as an operation and
+        /// opened: the rows of the cargo's ports are the cargo's (their L/D rate, dem/des and work
+        /// cells open, IsFocusableCell), and no row keeps the estimation's read-only state (the record
+        /// gates then ask the workbook's). Singapore is then picked for Qingdao in the port grid
+        /// (the grid's SetCellValue, then CargoReletControl's PortChanged).
+        /// </summary>
+        [Fact]
+        public void CargoReletOperationRowsAtACargosPortsAreTheCargos()
+        {
+            var sheet = new Types.CargoRelet.CargoReletSheet();
+            sheet.CargoSection.Cargos.Add(new Types.CargoRelet.CargoReletCargoItem { CargoName = "Coal", LoadingPort = PortCatalog.Find("AUNTL"), DischargingPort = PortCatalog.Find("CNTAO") });
+            foreach (var code in new[] { "AUNTL", "SGSIN", "CNTAO" })
+                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code), IsReadOnly = true });
+            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+            var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
+            var (ports, coal) = (relet.Sheet.PortSection.Ports, relet.Sheet.CargoSection.Cargos[0]);
+            Assert.Equal(new[] { true, false, true }, ports.Select(port => port.IsCargoRelet));
+            Assert.Equal(new[] { coal, null, coal, coal, null, coal }, ports.Select(port => port.CgoBOM).Concat(ports.Select(port => port.CgoOther)));
+            Assert.DoesNotContain(ports, port => port.IsReadOnly);
+
+            ports[2].Port = PortCatalog.Find("SGSIN");
+            relet.ChangeCargoPorts();
+            Assert.Equal(new[] { true, false, false }, ports.Select(port => port.IsCargoRelet));
+        }
+
+        /// <summary>
+        /// The departure record of Qingdao, where 50,000 t of coal are discharged at 10,000 t a day
+        /// under the sub charter party (despatch 9,000 a day): 1 idle and 3 working days typed in the
+        /// port stay grid's one row (TvIdleWork_CellValueChanged), then the sub charter party's
+        /// laytime calculator (CargoReletLaytimeCalculatorWindow): 5 days allowed, 4 used, so one
+        /// day's despatch, 9,000.
+        /// </summary>
+        [Fact]
+        public void CargoReletDepartureIdleAndWorkDaysAreCountedByTheLaytime()
+        {
+            var sheet = new Types.CargoRelet.CargoReletSheet();
+            foreach (var code in new[] { "AUNTL", "CNTAO" })
+                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
+            var cp = sheet.PortSection.Ports[1].SubCpItem;
+            (cp.LdRate, cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = ("10000", 18000, 9000);
+            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
+            var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
+
+            var departure = new CargoReletDepartureRecordVM();
+            departure.InitializeData(relet, 1, operation.Workbook);
+            var row = departure.PortDurations.Single();
+            (row.Idle, row.Work) = (1, 3);
+
+            var port = relet.Sheet.PortSection.Ports[1];
+            var laytime = new CargoReletLaytimeRow(port, port.SubCpItem, 50000);
+            laytime.Calculate(false);
+            Assert.Equal((4.0, 5.0, 9000.0, 0.0), (laytime.LaytimeUsed, laytime.LaytimeAllowed.Value, laytime.Despatch.Value, laytime.Demurrage.Value));
+        }
+
+        /// <summary>
         /// The voyage summary (WorkbookWindow's Voyage Summary, VoyageSummaryWindow) of a sheet whose
         /// Newcastle port charges are a lump sum typed in the port charge window, and whose leg to
         /// Qingdao is sailed at the vessel's speed (none typed in the port grid).

@@ -161,7 +161,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             }
         }
 
-        private static bool IsCargoPort(CargoReletCargoItem cargo, CargoReletPortItem port) =>
+        internal static bool IsCargoPort(CargoReletCargoItem cargo, CargoReletPortItem port) =>
             IsSamePort(cargo.LoadingPort, port.Port) || IsSamePort(cargo.DischargingPort, port.Port);
 
         private static bool IsSamePort(Jaldevo.Types.IPort port, Jaldevo.Types.IPort other) =>

@@ -61,6 +61,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
+        /// The rows of the window's port stay grid: one, the record itself, whose
+        /// <see cref="Idle" /> and <see cref="Work" /> are the edited port's idle and work days.
+        /// </summary>
+        public CargoReletDepartureRecordVM[] PortDurations => new[] { this };
+
+        /// <summary>
         /// When the vessel left the port before this one; null at the first port.
         /// </summary>
         public DateTime? PrevDepartureTime => PortIndex > 0 ? CargoReletInfo.PortSection.Ports.ElementAt(PortIndex - 1).DepartureTime : null;

@@ -38,7 +38,36 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public int SelectedPortIndex { get; set; }
 
-        public override void LoadSheet(ISheet sheet) => Sheet = (CargoReletSheet)sheet;
+        public override void LoadSheet(ISheet sheet)
+        {
+            Sheet = (CargoReletSheet)sheet;
+            SetCargoPorts();
+        }
+
+        /// <summary>
+        /// A port picked in the port grid, or a cargo's loading or discharging port changed: the
+        /// port rows take their cargoes again, and the workbook is told.
+        /// </summary>
+        public void ChangeCargoPorts()
+        {
+            SetCargoPorts();
+            RaiseSheetUpdated();
+        }
+
+        /// <summary>
+        /// A port row whose port is a cargo's loading or discharging port is that cargo's, by the
+        /// rule of the estimation's port rows: the cargo relet mark and the cargo under the head
+        /// and sub charter parties, which open its laytime cells; any other row has none.
+        /// </summary>
+        private void SetCargoPorts()
+        {
+            foreach (var port in Sheet.PortSection.Ports)
+            {
+                var cargo = Sheet.CargoSection.Cargos.FirstOrDefault(item => Estimation.CargoReletVM.IsCargoPort(item, port));
+                port.IsCargoRelet = cargo != null;
+                port.CgoBOM = port.CgoOther = cargo;
+            }
+        }
 
         public SheetVesselVM Vessel { get; } = new SheetVesselVM();
 

@@ -402,10 +402,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                 workbook.Sheets.Add(new OperationWorkbookSheet { Name = sheetName ?? voyageNumber, Sheet = copy });
             // A cargo relet estimation's port rows are linked to the cargoes they work (their
             // laytime cells in the estimation); the operation's port grid reads its rows' load port
-            // mark as a step of its own records, so the copy keeps no link.
+            // mark as a step of its own records, so the copy keeps no link (the operation marks its
+            // cargo ports itself, CargoReletVM.LoadSheet), nor the estimation's read-only state.
             if (copy is Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet cargoRelet)
                 foreach (var port in cargoRelet.PortSection.Ports)
+                {
                     port.HeadCpItem.Cargo = port.SubCpItem.Cargo = null;
+                    port.IsReadOnly = false;
+                }
             foreach (var contract in contractIds ?? new Dictionary<ContractType, int?>())
                 workbook.ContractIds[contract.Key] = contract.Value;
             return Store(workbook, null, folderId);
@@ -451,14 +455,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public bool IsPrinting { get; set; }
 
         /// <summary>
-        /// A cargo's loading port changed: the sheet is updated.
+        /// A cargo's loading port changed: the cargo relet sheet on display gives its port rows
+        /// their cargoes again, and the sheet is updated.
         /// </summary>
-        public void OnLoadingPortChanged() => SheetUpdated?.Invoke(this, EventArgs.Empty);
+        public void OnLoadingPortChanged() => (SelectedSheet as CargoReletVM)?.ChangeCargoPorts();
 
         /// <summary>
-        /// A cargo's discharging port changed: the sheet is updated.
+        /// A cargo's discharging port changed, as <see cref="OnLoadingPortChanged" />.
         /// </summary>
-        public void OnDischargingPortChanged() => SheetUpdated?.Invoke(this, EventArgs.Empty);
+        public void OnDischargingPortChanged() => (SelectedSheet as CargoReletVM)?.ChangeCargoPorts();
 
         /// <summary>
         /// The workbook as the sheet controls read its flags.

@@ -32,4 +32,10 @@ public partial class CargoReletControl
     /// The left edge of the sheet, by which the workbook window places the port dialogs.
     /// </summary>
     public FrameworkElement wpLeft => ucCargoRelet;
+
+    /// <summary>
+    /// A port picked (or cleared) in the port grid, which the grid has put into its row: the
+    /// sheet's port rows take their cargoes again, and the sheet is updated.
+    /// </summary>
+    private void UcPortSection_PortChanged(object sender, System.EventArgs e) => SheetVM?.ChangeCargoPorts();
 }

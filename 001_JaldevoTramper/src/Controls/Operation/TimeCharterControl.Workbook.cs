@@ -48,5 +48,11 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// The port grid, whose routing point column opens the routing point list.
         /// </summary>
         public System.Windows.Media.Visual PortRoutingPointButton => PortGrid;
+
+        /// <summary>
+        /// A port picked (or cleared) in the port grid, which the grid has put into its row: the
+        /// sheet is updated.
+        /// </summary>
+        private void UcPortSection_PortChanged(object sender, System.EventArgs e) => SheetVM.RaiseSheetUpdated();
     }
 }

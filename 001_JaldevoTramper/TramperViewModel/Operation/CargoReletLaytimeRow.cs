@@ -3,7 +3,7 @@ using System.Globalization;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 
-namespace Jaldevo.Tramper.Windows.Operation
+namespace Jaldevo.Tramper.ViewModel.Operation
 {
     /// <summary>
     /// A port of a cargo relet as the laytime calculator shows it: its times and the laytime worked
