@@ -97,6 +97,8 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(780550, voyageVM.VoyageExpenseVM.BunkerExpense);
             Assert.Equal(327262.5, voyageVM.VoyageExpenseVM.Profit);
             Assert.Equal(16950.23, voyageVM.VoyageExpenseVM.CharterBase.Value, 2);
+            // Each port's sea days, as the port grid's sea column shows them.
+            Assert.Equal(new[] { 10, 36.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaDays));
 
             workbookVM.Save();
             var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
@@ -441,6 +443,109 @@ namespace Jaldevo.Tramper.Tests
             var operation = (Jaldevo.Tramper.ViewModel.Operation.CargoReletVM)Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.Open(toOperation.StartOperation(null), WorkbookOpenType.Edit).SelectedSheet;
             Assert.Equal(new[] { false, false, false }, operation.Sheet.PortSection.Ports.Select(port => port.IsLoadPort));
             Assert.True(loadedRelet.CargoReletPorts[0].IsLoadPort);
+        }
+
+        /// <summary>
+        /// A cargo relet route typed in the port grid, each cell edit handed to ModifyCargoInfo as the
+        /// grid's CellValueChanged does: Santos with its departure, Singapore (the cargo's loading
+        /// port) 9,360 nm at no speed of its own, Qingdao 2,880 nm at 10 kn, with their idle and work
+        /// days; the vessel picked makes 13 kn in ballast and 12 laden; a cargo of 10,000 t.
+        /// </summary>
+        private static CargoReletVM ReletRoute(out WorkbookVM workbookVM)
+        {
+            workbookVM = NewWorkbook(SheetType.CargoRelet, "Relet route");
+            var cargoReletVM = (CargoReletVM)workbookVM.ActiveSheet;
+            cargoReletVM.UpdateVessel(StoredVessel());
+            cargoReletVM.InsertCargo(0);
+            var cargo = cargoReletVM.CargoItems.Single();
+            (cargo.Quantity, cargo.LoadingPort, cargo.DischargingPort) = (10000, PortCatalog.Find("SGSIN"), PortCatalog.Find("CNTAO"));
+            cargoReletVM.ModifyCargoInfo();
+            var ports = cargoReletVM.CargoReletPorts;
+            foreach (var (code, distance, speed, idle, work) in new (string, double?, double?, double, double)[] { ("BRSSZ", null, null, 0, 0), ("SGSIN", 9360, null, 1, 2), ("CNTAO", 2880, 10, 0.5, 3.5) })
+            {
+                cargoReletVM.InsertPort(ports.Count);
+                var port = ports.Last();
+                (port.Port, port.Distance, port.Speed) = (PortCatalog.Find(code), distance, speed);
+                (port.PortLayTimeBalancingData.CurrentPortIdleTime, port.PortLayTimeBalancingData.CurrentPortWorkTime) = (idle, work);
+                cargoReletVM.ModifyCargoInfo();
+            }
+            ports[0].Departure = new DateTime(2026, 6, 1);
+            cargoReletVM.ModifyCargoInfo();
+            return cargoReletVM;
+        }
+
+        [Fact]
+        public void CargoReletRouteGivesEachPortItsSeaDaysArrivalAndDepartureKeptWithTheSheet()
+        {
+            ReletRoute(out var workbookVM);
+            workbookVM.Save();
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            var ports = ((CargoReletVM)loaded.ActiveSheet).CargoReletPorts;
+            // By hand: Singapore, the loading port, at the vessel's ballast 13 kn: 9,360 / (13 x 24)
+            // = 30 days, arrival 1 June + 30 = 1 July, departure + 1 idle + 2 work = 4 July; Qingdao
+            // at its own 10 kn: 2,880 / 240 = 12 days, arrival 16 July, departure + 0.5 + 3.5 = 20 July.
+            Assert.Equal(new[] { 0, 30, 12.0 }, ports.Select(port => port.SeaDays));
+            Assert.Equal(new DateTime?[] { null, new DateTime(2026, 7, 1), new DateTime(2026, 7, 16) }, ports.Select(port => port.Arrival));
+            Assert.Equal(new DateTime?[] { new DateTime(2026, 6, 1), new DateTime(2026, 7, 4), new DateTime(2026, 7, 20) }, ports.Select(port => port.Departure));
+        }
+
+        /// <summary>
+        /// Qingdao, the cargo's discharging port on the route: its head and sub L/D rates typed as
+        /// numbers (its dem/des cells close, IsFocusableCell) and the daily demurrage and despatch
+        /// the Dem/Des dialog's OK writes to the port's items (DemDesDialog.ApplyItems).
+        /// </summary>
+        [Fact]
+        public void CargoReletPortWithANumericLdRateGetsItsDemurrageAndDespatch()
+        {
+            var cargoReletVM = ReletRoute(out _);
+            var qingdao = cargoReletVM.CargoReletPorts[2];
+            (qingdao.HeadCpItem.LdRate, qingdao.SubCpItem.LdRate) = ("4000", "2000");
+            foreach (var cp in new[] { qingdao.HeadCpItem, qingdao.SubCpItem })
+                (cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = (8000, 4000);
+            cargoReletVM.ModifyCargoInfo();
+            // By hand: used 0.5 idle + 3.5 work = 4 days. Head: 10,000 t / 4,000 = 2.5 days allowed,
+            // 1.5 over: demurrage 12,000. Sub: 10,000 / 2,000 = 5 days allowed, 1 saved: despatch 4,000.
+            Assert.Equal(new double?[] { 12000, 0, 0, 4000 }, new[] { qingdao.HeadCpItem.Demurrage, qingdao.HeadCpItem.Despatch, qingdao.SubCpItem.Demurrage, qingdao.SubCpItem.Despatch });
+        }
+
+        /// <summary>
+        /// Two cargoes on one route, each loaded and discharged at rows of its own: rows and cargoes
+        /// are numbered in order and each row carries the number of the cargo worked there, which the
+        /// Dem/Des dialog shows and writes back by (DemDesDialog.cs:53, 81), also after a cargo row
+        /// is inserted above them and a port row removed; the operation started from the sheet finds
+        /// each row's own cargo quantity, as its laytime window does (CargoReletLaytimeCalculatorWindow.xaml.cs:55).
+        /// </summary>
+        [Fact]
+        public void TwoCargoReletCargoesKeepTheirOwnNumbersOnTheirPortRows()
+        {
+            var workbookVM = NewWorkbook(SheetType.CargoRelet, "Two cargoes");
+            var cargoReletVM = (CargoReletVM)workbookVM.ActiveSheet;
+            var ports = cargoReletVM.CargoReletPorts;
+            foreach (var code in new[] { "BRSSZ", "SGSIN", "CNTAO", "KRPUS" })
+            {
+                cargoReletVM.InsertPort(ports.Count);
+                ports.Last().Port = PortCatalog.Find(code);
+            }
+            foreach (var (quantity, loading, discharging) in new[] { (10000.0, "BRSSZ", "CNTAO"), (25000.0, "SGSIN", "KRPUS") })
+            {
+                cargoReletVM.InsertCargo(cargoReletVM.CargoItems.Count);
+                var cargo = cargoReletVM.CargoItems.Last();
+                (cargo.Quantity, cargo.LoadingPort, cargo.DischargingPort) = (quantity, PortCatalog.Find(loading), PortCatalog.Find(discharging));
+                cargoReletVM.ModifyCargoInfo();
+            }
+            double?[] Quantities(CargoReletSheet sheet) => sheet.PortSection.Ports.Select(port => sheet.CargoSection.FindCargoItem(port.CargoSerial)?.Quantity).ToArray();
+            Assert.Equal(new[] { 1, 2, 3, 4 }, ports.Select(port => port.SequenceNumber));
+            Assert.Equal(new[] { 1, 2, 1, 2 }, ports.Select(port => port.CargoSerial));
+            Assert.Equal(new double?[] { 10000, 25000, 10000, 25000 }, Quantities(cargoReletVM.Sheet));
+
+            cargoReletVM.InsertCargo(0);
+            cargoReletVM.RemovePort(0);
+            Assert.Equal(new[] { 1, 2, 3 }, ports.Select(port => port.SequenceNumber));
+            Assert.Equal(new[] { 3, 2, 3 }, ports.Select(port => port.CargoSerial));
+            var operationId = new ToOperationVM { Workbook = cargoReletVM, VoyageNumber = "CR-2607" }.StartOperation(null);
+            var operation = (Jaldevo.Tramper.ViewModel.Operation.CargoReletVM)Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.Open(operationId, WorkbookOpenType.Edit).SelectedSheet;
+            Assert.Equal(new double?[] { 25000, 10000, 25000 }, Quantities(operation.Sheet));
         }
 
         /// <summary>

@@ -149,8 +149,8 @@ namespace Jaldevo.Tramper.Types
 
         /// <summary>
         /// Works out the sheet's results from what is entered in it: a voyage's result figures and
-        /// bunker rows; a cargo relet's net freights (quantity times freight less the commission
-        /// and brokerage rates), commissions and profit; a time charter's bunker quantities and
+        /// bunker rows; a cargo relet's ports' sea days, net freights (quantity times freight less
+        /// the commission and brokerage rates), commissions and profit; a time charter's bunker quantities and
         /// prices, revenue (the sub's net hire), expense (the head's net hire and the bunkers), each
         /// with its others, and profit.
         /// </summary>
@@ -172,6 +172,8 @@ namespace Jaldevo.Tramper.Types
 
         private static void CalculateCargoRelet(CargoReletSheet sheet)
         {
+            foreach (var port in sheet.PortSection.Ports)
+                port.SeaDays = sheet.GetSeaDays(port);
             double headFreight = 0, subFreight = 0, headComm = 0, subComm = 0, headBrokerage = 0, subBrokerage = 0;
             foreach (var cargo in sheet.CargoSection.Cargos.Where(cargo => cargo != null))
             {

@@ -137,18 +137,22 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         /// <summary>
         /// The sheet changed (a cell, row or cargo port edited): each port row is given to the cargo
-        /// loaded or discharged there, and the workbook told.
+        /// loaded or discharged there, the route's sea days and times and the cargo ports' demurrage
+        /// and despatch are worked out again, and the workbook told.
         /// </summary>
         public void ModifyCargoInfo()
         {
             SetCargoPorts();
+            Sheet.CalculatePortTimes();
+            Sheet.CalculateLaytimes();
             OnPropertyChanged(nameof(Sheet));
         }
 
         /// <summary>
         /// A port row whose port is a cargo's loading or discharging port takes that cargo's items
-        /// under the head and sub charter parties (its laytime cells); a row given to a cargo keeps it
-        /// while the cargo is on the sheet, as the cargo's unsync port row, and any other row has none.
+        /// under the head and sub charter parties (its laytime cells) and its number; a row given to a
+        /// cargo keeps it while the cargo is on the sheet, as the cargo's unsync port row, and any
+        /// other row has none.
         /// </summary>
         private void SetCargoPorts()
         {
@@ -158,6 +162,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 var cargo = cargos.FirstOrDefault(item => IsCargoPort(item, port))
                     ?? (cargos.Contains(port.HeadCpItem.Cargo) ? port.HeadCpItem.Cargo : null);
                 port.HeadCpItem.Cargo = port.SubCpItem.Cargo = cargo;
+                port.CargoSerial = cargo?.SequenceNumber ?? 0;
             }
         }
 
@@ -351,7 +356,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public event System.EventHandler SheetUpdated;
         /// <summary>
-        /// Takes the chosen vessel into the sheet's vessel section; none changes nothing.
+        /// Takes the chosen vessel into the sheet's vessel section, and the route's times with its
+        /// speeds; none changes nothing.
         /// </summary>
         public void UpdateVessel(VesselData vessel)
         {
@@ -359,6 +365,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 return;
             Sheet.Vessel = Sheet.Vessel ?? new VesselSection();
             Sheet.Vessel.SetVessel(vessel);
+            Sheet.CalculatePortTimes();
             OnPropertyChanged(nameof(Sheet));
         }
 
@@ -541,11 +548,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public double? GetPortsSpeedSyncValue(int index)
         {
             var port = Sheet.PortSection.Ports.ElementAtOrDefault(index);
-            var vessel = Sheet.Vessel;
-            if (port == null || vessel == null)
-                return null;
-            var speed = vessel.VesselSpeeds.GetSpeedData(vessel.SpeedType);
-            return IsSamePort(port.HeadCpItem.Cargo?.LoadingPort, port.Port) ? speed.BallastSpeed : speed.LadenSpeed;
+            return port == null ? null : Sheet.GetVesselSpeed(port);
         }
         public bool IsEditable => !IsReadOnly;
 

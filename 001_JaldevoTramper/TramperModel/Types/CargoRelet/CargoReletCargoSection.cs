@@ -12,6 +12,19 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public ObservableCollection<CargoReletCargoItem> Items => Cargos;
 
+        /// <summary>
+        /// Each cargo is numbered (from 1, in order) whenever the list changes.
+        /// </summary>
+        public CargoReletCargoSection()
+        {
+            Cargos.CollectionChanged += (sender, e) =>
+            {
+                for (int index = 0; index < Cargos.Count; index++)
+                    if (Cargos[index] != null)
+                        Cargos[index].SequenceNumber = index + 1;
+            };
+        }
+
         public object Clone() => MemberwiseClone();
 
         /// <summary>

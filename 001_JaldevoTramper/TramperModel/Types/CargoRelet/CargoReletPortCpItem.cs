@@ -58,6 +58,24 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public double? DailyDespatchAmount { get; set; }
 
+        /// <summary>
+        /// Works the port's demurrage and despatch out from the laytime used (days): the laytime
+        /// allowed is the quantity over the L/D rate a day; demurrage is the daily demurrage times
+        /// the time used beyond it, despatch the daily despatch times the time left. Returns the
+        /// laytime allowed; without a numeric rate or a quantity, null and no figures.
+        /// </summary>
+        public double? CalculateDemDes(double? quantity, double laytimeUsed)
+        {
+            double? allowed = HasLdRate && quantity > 0 && double.Parse(LdRate, System.Globalization.CultureInfo.InvariantCulture) is double rate && rate > 0
+                ? quantity / rate
+                : null;
+            if (allowed == null)
+                return null;
+            Demurrage = DailyDemurrageAmount * Math.Max(0, laytimeUsed - allowed.Value);
+            Despatch = DailyDespatchAmount * Math.Max(0, allowed.Value - laytimeUsed);
+            return allowed;
+        }
+
         public bool IsBlocked { get; set; }
 
         public bool HasPiracyData { get; set; }

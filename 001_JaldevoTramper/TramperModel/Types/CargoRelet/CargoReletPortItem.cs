@@ -75,6 +75,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public double? Speed { get; set; }
 
+        /// <summary>
+        /// The days at sea to the port, as the sheet works them out (<see cref="CargoReletSheet.GetSeaDays" />).
+        /// </summary>
+        public double SeaDays { get; set; }
+
         public int? PortOperationId { get; set; }
 
         /// <summary>
@@ -123,10 +128,14 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// </summary>
         public int SequenceNumber { get; set; }
 
+        private int cargoSerial;
+
         /// <summary>
-        /// The sequence number of the cargo worked at the port.
+        /// The sequence number of the cargo worked at the port: that of the cargo its head item
+        /// belongs to (in an operation, its cargo mark), so it follows the cargoes' order; the
+        /// number it was given or saved with while it has neither.
         /// </summary>
-        public int CargoSerial { get; set; }
+        public int CargoSerial { get => (HeadCpItem.Cargo ?? CgoBOM)?.SequenceNumber ?? cargoSerial; set => cargoSerial = value; }
 
         /// <summary>
         /// The sequence number of the cargo the port is called for.

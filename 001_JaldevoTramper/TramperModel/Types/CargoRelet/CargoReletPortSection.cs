@@ -38,14 +38,17 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public IEnumerable<CargoReletPortItem> LinkedPorts =>
             Ports.Where(p => p.HasLinked || Ports.Any(other => other.LinkedSyncId != null && other.LinkedSyncId == p.SyncId)).ToList();
         /// <summary>
-        /// Each port is told the port above it whenever the list changes.
+        /// Each port is told the port above it and its number (from 1, in order) whenever the list changes.
         /// </summary>
         public CargoReletPortSection()
         {
             Ports.CollectionChanged += (sender, e) =>
             {
                 for (int index = 0; index < Ports.Count; index++)
+                {
                     Ports[index].PreviousPortItem = index > 0 ? Ports[index - 1] : null;
+                    Ports[index].SequenceNumber = index + 1;
+                }
             };
         }
 

@@ -124,6 +124,65 @@ namespace Jaldevo.Tramper.Types.CargoRelet
                 sheet.PortSection.SubFront.Add(group);
             return sheet;
         }
+
+        /// <summary>
+        /// The vessel's speed on the leg into the port: in ballast into the loading port of the
+        /// cargo worked there, laden otherwise; null without a vessel.
+        /// </summary>
+        public double? GetVesselSpeed(CargoReletPortItem port)
+        {
+            if (Vessel == null)
+                return null;
+            var speed = Vessel.VesselSpeeds.GetSpeedData(Vessel.SpeedType);
+            var loadingPort = (port.HeadCpItem.Cargo ?? port.CgoBOM)?.LoadingPort;
+            return loadingPort != null && port.Port != null && loadingPort.PortId == port.Port.PortId ? speed.BallastSpeed : speed.LadenSpeed;
+        }
+
+        /// <summary>
+        /// The days at sea to the port: its distance over its speed (or the vessel's speed into it),
+        /// a day being 24 hours; 0 without a speed.
+        /// </summary>
+        public double GetSeaDays(CargoReletPortItem port)
+        {
+            var speed = port.Speed ?? GetVesselSpeed(port);
+            return speed > 0 ? port.Distance.GetValueOrDefault() / (speed.Value * 24) : 0;
+        }
+
+        /// <summary>
+        /// Works the route's times out from the first port's departure: each port's sea days; the
+        /// arrival at each later port is the departure from the port above plus the sea days, its
+        /// departure the arrival plus its idle and work days.
+        /// </summary>
+        public void CalculatePortTimes()
+        {
+            CargoReletPortItem previous = null;
+            foreach (var port in PortSection.Ports)
+            {
+                port.SeaDays = GetSeaDays(port);
+                if (previous != null)
+                {
+                    var days = port.PortLayTimeBalancingData;
+                    port.Arrival = previous.Departure?.AddDays(port.SeaDays);
+                    port.Departure = port.Arrival?.AddDays(days.CurrentPortIdleTime.GetValueOrDefault() + days.CurrentPortWorkTime.GetValueOrDefault());
+                }
+                previous = port;
+            }
+        }
+
+        /// <summary>
+        /// The demurrage and despatch of each port a cargo is worked at, under each charter party
+        /// whose L/D rate is a number: from the cargo's quantity and the port's idle and work days.
+        /// </summary>
+        public void CalculateLaytimes()
+        {
+            foreach (var port in PortSection.Ports)
+            {
+                var days = port.PortLayTimeBalancingData;
+                foreach (var cp in new[] { port.HeadCpItem, port.SubCpItem })
+                    cp.CalculateDemDes(cp.Cargo?.Quantity, days.CurrentPortIdleTime.GetValueOrDefault() + days.CurrentPortWorkTime.GetValueOrDefault());
+            }
+        }
+
         public LoadableQuantity LoadableQuantity { get; set; }
 
         public int? ItemId { get; set; }

@@ -82,6 +82,16 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double? Speed { get; set; }
 
+        /// <summary>
+        /// The days at sea to the port, as the sheet's result works them out (<see cref="VoyageSheet.GetSeaDays" />).
+        /// </summary>
+        public double SeaDays { get; set; }
+
+        /// <summary>
+        /// The port's L/D rate: the quantity a day of its laytime's charter party term.
+        /// </summary>
+        public double? LdRate => Laytime?.Estimation?.CPAmount1;
+
         public double? GetSpeed() => Speed;
 
         public double? Distance { get; set; }

@@ -62,7 +62,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         /// <summary>
         /// Works the figures out from the sheet: the cargoes' freight and commissions, the days at
-        /// sea (distance over speed, each leg laden or in ballast as the rotation gives) and in port
+        /// sea (distance over speed, each leg laden or in ballast as the rotation gives; each port
+        /// keeps its own) and in port
         /// (idle and work), the bunker rows (consumption a day times days, times unit price), port
         /// charges, ILOHC, ballast bonus, emission cost, other costs and incomes and hire.
         /// </summary>
@@ -84,7 +85,7 @@ namespace Jaldevo.Tramper.Types.Voyage
             PortDays = 0;
             foreach (var port in sheet.GetActivePorts())
             {
-                SeaDays += sheet.GetSeaDays(port, speedType);
+                SeaDays += port.SeaDays = sheet.GetSeaDays(port, speedType);
                 PortDays += sheet.GetPortDays(port);
                 foreach (var bunkerType in quantities.Keys.ToList())
                     quantities[bunkerType] += sheet.GetSeaConsumption(port, bunkerType, speedType) + sheet.GetPortConsumption(port, bunkerType, speedType);

@@ -24,9 +24,14 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         /// <summary>
         /// A port cell edited (or a port picked): as a cargo cell does, the sheet's result is worked
-        /// out again and the workbook has changes to save.
+        /// out again and the workbook has changes to save; the rows show the times, sea days and
+        /// dem/des worked out again.
         /// </summary>
-        private void TvTableView_CellValueChanged(object sender, DevExpress.Xpf.Grid.CellValueChangedEventArgs e) => ViewModel?.ModifyCargoInfo();
+        private void TvTableView_CellValueChanged(object sender, DevExpress.Xpf.Grid.CellValueChangedEventArgs e)
+        {
+            ViewModel?.ModifyCargoInfo();
+            gcGridControl.RefreshData();
+        }
 
         /// <summary>
         /// The focused port row is the port that the port windows and options act on (the view

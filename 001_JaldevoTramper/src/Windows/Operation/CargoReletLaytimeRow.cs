@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.CargoRelet;
 
@@ -68,14 +67,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             balancing.CpItem = CpItem;
 
             LaytimeUsed = work + idle;
-            LaytimeAllowed = CpItem.HasLdRate && Quantity > 0 && double.Parse(CpItem.LdRate, CultureInfo.InvariantCulture) is double rate && rate > 0
-                ? Quantity / rate
-                : (double?)null;
-            if (LaytimeAllowed == null)
-                return;
-
-            CpItem.Demurrage = CpItem.DailyDemurrageAmount * Math.Max(0, LaytimeUsed - LaytimeAllowed.Value);
-            CpItem.Despatch = CpItem.DailyDespatchAmount * Math.Max(0, LaytimeAllowed.Value - LaytimeUsed);
+            LaytimeAllowed = CpItem.CalculateDemDes(Quantity, LaytimeUsed);
         }
     }
 }
