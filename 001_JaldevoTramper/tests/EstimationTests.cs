@@ -446,12 +446,14 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The cargo relet sheet's analyzer button, past its commission check (WorkbookWindow.2.xaml.cs:218-234):
         /// the analyzer window on the sheet (its constructor sets the view model's sheet); on the head
-        /// freight tab, the first, Apply with a row focused; the sheet takes the row's sheet on OK.
+        /// freight tab, the first, Apply with a row focused; on OK the sheet takes the row's sheet and
+        /// the saved workbook has changes to save.
         /// </summary>
         [Fact]
         public void CargoReletAnalyzerStepsTheHeadFreightAndTheSheetTakesTheAppliedRow()
         {
-            var cargoReletVM = ReletWithOthers(out _);
+            var cargoReletVM = ReletWithOthers(out var workbookVM);
+            workbookVM.Save();
             Assert.True(cargoReletVM.Parent.HasCommission);
             var analysis = new CargoReletAnalysisVM { SheetData = cargoReletVM.Sheet };
 
@@ -463,6 +465,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(26062.5, row.ProfitLoss, 6);
             cargoReletVM.ApplyCargoReletSheetValue(analysis.HeadFreightApply(7));
             Assert.Equal(26062.5, cargoReletVM.Profit.Value, 6);
+            Assert.True(workbookVM.IsModified);
         }
 
         /// <summary>
@@ -559,14 +562,21 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void TimeCharterHireBunkerRowPriceAndOthersGiveTheProfit()
         {
-            var timeCharterVM = (TimeCharterVM)TimeCharterWithHireAndBunker().ActiveSheet;
+            var workbookVM = TimeCharterWithHireAndBunker();
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
             var sheet = timeCharterVM.Estimation;
             // The bunker row's unit price cell: 600.
             timeCharterVM.BunkerExpenses.Single(row => row.BunkerType == BunkerType.VLSFO).UnitPrice.Value = 600;
             timeCharterVM.ChangeBunkerUnitPrice(BunkerType.VLSFO);
 
-            // Profit 67,500 - 50 x 600 = 37,500.
+            // Profit 67,500 - 50 x 600 = 37,500. Saved, the estimation list's row of the sheet gives
+            // the statistics' C/BASE: revenue 360,000 less the expense 322,500 without the head's net
+            // hire 292,500 inside it, over 30 days: 11,000 a day.
             Assert.Equal(37500, sheet.Summary.Profit.Value);
+            workbookVM.Save();
+            var list = new EstimationListVM();
+            list.RefreshWorkbook();
+            Assert.Equal(11000, list.FolderTabData.SheetList.Single().Cbase.Value, 6);
 
             // The others income and expense windows edit the sheet's other data and hand it over
             // on close: 4,000 income, 1,500 expense.
@@ -594,9 +604,9 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((12000, null), (timeCharterVM.HireSection[1].DailyGrossHire, timeCharterVM.OperationSection[1].Bunker));
             var others = Assert.Single(timeCharterVM.OthersSection);
             Assert.Equal((4000.0, 1500.0), (others.Income, others.Expense));
-            // The analyzer's Apply puts a copy in the sheet's place: the grids take their rows over it.
+            // The analyzer's Apply hands back a copy of its sheet: the sheet takes its head hire,
+            // which the rows the grids show read.
             var shownHire = timeCharterVM.HireSection;
-            timeCharterVM.PropertyChanged += (sender, e) => shownHire = e.PropertyName == nameof(timeCharterVM.HireSection) ? timeCharterVM.HireSection : shownHire;
             var applied = (TimeCharterSheet)sheet.Clone();
             applied.HeadCp.Hire.DailyHire = 11000;
             timeCharterVM.UpdateSheet(applied);
@@ -604,15 +614,50 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The head CP section's hire periods (TimeCharterCpControl): its check box on starts them
+        /// with one period at the CP's hire, 10,000 at 2.5%; the row's Insert adds a second after
+        /// it; cells typed: the first runs 10 days, the second, the last, 11,000 at 3.75% for the
+        /// rest of the 30 days.
+        /// </summary>
+        [Fact]
+        public void TimeCharterHirePeriodsKeepTheirDailyHiresWhichTheProfitCounts()
+        {
+            var workbookVM = TimeCharterWithHireAndBunker();
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            timeCharterVM.ChangeMultiCpDurationOption(CharterPartyType.HeadCp, true);
+            timeCharterVM.InsertMultiItem(CharterPartyType.HeadCp, 0);
+            var periods = timeCharterVM.Estimation.HeadCp.MultiItems;
+            periods[0].Duration = 10;
+            timeCharterVM.ModifyCpInfo();
+            (periods[1].DailyHire, periods[1].BrokerageCommission.AddressCommission) = (11000, 3.75);
+            timeCharterVM.ModifyCpInfo();
+            workbookVM.Save();
+
+            // Gross hire 10,000 x 10 + 11,000 x 20 = 320,000, which the base row shows; address
+            // commission 2,500 + 8,250; the head's net hire 309,250; profit 360,000 - 309,250 - 50 t
+            // x 500 = 25,750; kept through save and reopen.
+            var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            reopened.Load(WorkbookOpenType.Edit, null);
+            var reopenedSheet = ((TimeCharterVM)reopened.ActiveSheet).Estimation;
+            Assert.Equal(new double?[] { 10000, 11000 }, reopenedSheet.HeadCp.MultiItems.Select(period => period.DailyHire));
+            Assert.Equal(new double?[] { 100000, 220000 }, reopenedSheet.HeadCp.MultiItems.Select(period => period.GrossHire));
+            Assert.Equal(320000, reopenedSheet.HeadCp.GrossHire.Value, 6);
+            Assert.Equal(25750, reopenedSheet.Summary.Profit.Value.Value, 6);
+        }
+
+        /// <summary>
         /// The time charter sheet's analyzer button (WorkbookWindow.8.xaml.cs:169-190): the analyzer
         /// window on the sheet (its constructor sets the view model's sheet); on the sub hire tab, the
         /// first, Apply with a row focused; on OK the sheet takes a copy of the row's sheet
-        /// (TimeCharterAnalysisHandler, WorkbookWindow.15.xaml.cs:548).
+        /// (TimeCharterAnalysisHandler, WorkbookWindow.15.xaml.cs:548). The head CP section, whose
+        /// data context was set when the sheet was shown, then takes a hire.
         /// </summary>
         [Fact]
         public void TimeCharterAnalyzerStepsTheSubHireAndTheSheetTakesTheAppliedRow()
         {
-            var timeCharterVM = (TimeCharterVM)TimeCharterWithHireAndBunker().ActiveSheet;
+            var workbookVM = TimeCharterWithHireAndBunker();
+            var timeCharterVM = (TimeCharterVM)workbookVM.ActiveSheet;
+            var headCpSection = timeCharterVM.Estimation.HeadCp;
             // No commission, so that the hires count as they are.
             timeCharterVM.Estimation.HeadCp.Hire.HireAddCommRate = null;
             timeCharterVM.ModifyCpInfo();
@@ -624,6 +669,21 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((12200, 41000), (row.SubHire, row.ProfitLoss));
             timeCharterVM.UpdateSheet((TimeCharterSheet)analysis.GetSubHireSheet(7).Clone());
             Assert.Equal(41000, timeCharterVM.Estimation.Summary.Profit.Value);
+            // The analyzer opened again, on the bunker tab the row a step of 1 a day below the 25,000
+            // of bunkers over 30 days: 24,970, which the sheet's bunker rows take: 41,030.
+            analysis.Sheet = (TimeCharterSheet)timeCharterVM.GetSheet();
+            timeCharterVM.UpdateSheet((TimeCharterSheet)analysis.GetBunkerSheet(4).Clone());
+            Assert.Equal(41030, Round(timeCharterVM.Estimation.Summary.Profit.Value));
+
+            // Head hire 9,000 typed in the section: 41,030 + 1,000 x 30 = 71,030, kept through save
+            // and reopen with the applied sub hire.
+            headCpSection.Hire.DailyHire = 9000;
+            timeCharterVM.ModifyCpInfo();
+            workbookVM.Save();
+            var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            reopened.Load(WorkbookOpenType.Edit, null);
+            var reopenedSheet = ((TimeCharterVM)reopened.ActiveSheet).Estimation;
+            Assert.Equal((71030, 12200), (Round(reopenedSheet.Summary.Profit.Value), reopenedSheet.SubCp.Hire.Rate));
         }
 
         [Fact]
@@ -640,18 +700,26 @@ namespace Jaldevo.Tramper.Tests
             // through save and reopen. The head CP's ballast bonus dialog hands its bonus over on
             // close (BallastBonusHandler): its detail 20,000 less 500, then 15,000 on the lump sum
             // tab, which the operation row shows and totals with the bunkers (50 t at 500 =
-            // 25,000): 40,000.
+            // 25,000): 40,000. A second row given as a total of 5,000 (its rate type ManualTotal) is
+            // taken once off the sub's net hire: (13,000 - 162.5) x 30 - 5,000 = 380,125, profit
+            // 62,625, which the analyzer's middle row gives too (the sub's 30 days typed in its
+            // section's duration cell for its row).
             workbookVM.Save();
             var brokerage = new Jaldevo.Tramper.ViewModel.Brokerage.TimeCharterBrokerageVM();
             brokerage.Initialize(sheet.SubCp);
             brokerage.AddItem(brokerage.Items.Single());
             brokerage.ChangeManualRate(brokerage.Items[1], 1.25);
+            brokerage.AddItem(brokerage.Items[1]);
+            brokerage.Items[2].ManualRateType = Jaldevo.Tramper.ViewModel.Brokerage.TimeCharterBrokerageRateType.ManualTotal;
+            brokerage.ChangeManualRateType(brokerage.Items[2]);
+            brokerage.ChangeManualAmount(brokerage.Items[2], 5000);
             brokerage.DoAfterClickOk();
             var subCpSection = sheet.SubCp;
             timeCharterVM.UpdateCp((TimeCharterCp)brokerage.Type.Clone());
             Assert.True(workbookVM.IsModified);
             (subCpSection.Hire.DailyHire, subCpSection.DeliveryPort) = (13000, PortCatalog.Find("SGSIN"));
             timeCharterVM.ModifyCpInfo();
+            timeCharterVM.MakeSumItem(CharterPartyType.SubCp, 30);
             timeCharterVM.ChangeDeliveryPort(CharterPartyType.Sub);
             (sheet.HeadCp.BallastBonus.Gross, sheet.HeadCp.BallastBonus.NetBB) = (20000, 19500);
             timeCharterVM.UpdateBallastBonus((BallastBonus)sheet.HeadCp.BallastBonus.Clone(), CharterPartyType.TimeCharterIn);
@@ -662,17 +730,18 @@ namespace Jaldevo.Tramper.Tests
             var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             reopened.Load(WorkbookOpenType.Edit, null);
             var reopenedSheet = (TimeCharterVM)reopened.ActiveSheet;
-            Assert.Equal((162.5, 40000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.OperationSection[0].Total));
-            Assert.Equal((67625, "Singapore"), (reopenedSheet.Estimation.Summary.Profit.Value, reopenedSheet.Estimation.SubCp.DeliveryPort?.Name));
+            Assert.Equal((162.5, 380125.0, 40000.0), (reopenedSheet.HireSection[1].Brokerage, reopenedSheet.HireSection[1].TotalNetHire.Value, reopenedSheet.OperationSection[0].Total));
+            Assert.Equal((62625, "Singapore"), (reopenedSheet.Estimation.Summary.Profit.Value, reopenedSheet.Estimation.SubCp.DeliveryPort?.Name));
+            Assert.Equal(62625, ((TimeCharterAnalysisViewItem)new TimeCharterAnalysisVM { Sheet = reopenedSheet.Estimation }.Items[5]).ProfitLoss, 6);
         }
 
         /// <summary>
         /// The bunker calculator on the saved sheet of the stored vessel opens with the bunker rows
         /// of the vessel's fuels, VLSFO at the 500 typed in the sheet; 60 t typed in its VLSFO row
-        /// reach the profit only on OK.
+        /// are priced in its own rows, and the sheet's VLSFO row keeps its 50 t until OK.
         /// </summary>
         [Fact]
-        public void BunkerCalculatorQuantityReachesTheTimeCharterProfitOnOk()
+        public void BunkerCalculatorPricesItsOwnRowsAndLeavesTheSheetsRowsUntilOk()
         {
             var workbookVM = TimeCharterWithHireAndBunker();
             workbookVM.Save();
@@ -680,9 +749,9 @@ namespace Jaldevo.Tramper.Tests
             var calculator = BunkerCalculator(timeCharterVM, 60);
             var rows = calculator.TimeCharterConsumptionSection.Items;
             Assert.Equal(new[] { (BunkerType.VLSFO, (double?)500), (BunkerType.MGO, null) }, rows.Select(row => (row.BunkerType, row.UnitPrice.Value)));
-            // 60 t x 500 = 30,000; the sheet keeps 67,500 - 50 x 500 = 42,500 until OK.
+            // 60 t x 500 = 30,000.
             Assert.Equal(30000, calculator.ConsumptionTotalPrice);
-            Assert.Equal(42500, timeCharterVM.Estimation.Summary.Profit.Value);
+            Assert.Equal(50, timeCharterVM.Estimation.Items.Single(row => row.BunkerType == BunkerType.VLSFO).Quantity);
         }
 
         /// <summary>

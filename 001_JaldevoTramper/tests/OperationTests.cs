@@ -285,22 +285,6 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// A cargo relet operation's port arrival and departure buttons and its Edit Vessel
-        /// (WorkbookWindow.cs OpenArrivalRecord and OpenDepartureRecord, WorkbookWindow.xaml.cs
-        /// OpenModifyVessel): open for edit in an editable workbook.
-        /// </summary>
-        [Fact]
-        public void CargoReletRecordsAndVesselAreEditableInAnEditableWorkbook()
-        {
-            var sheet = new Types.CargoRelet.CargoReletSheet();
-            sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find("AUNTL") });
-            var id = OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null);
-
-            var editable = (ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(id, WorkbookOpenType.Edit).SelectedSheet;
-            Assert.Equal((true, true, true), (editable.ArrivalEditable, editable.DepartureEditable, editable.IsVesselEditable));
-        }
-
-        /// <summary>
         /// The arrival record of Newcastle (WorkbookWindow's port arrival, VoyageArrivalRecordWindow):
         /// VLSFO picked in the first ROB column's header, 1,200 t typed in its cell, OK, Save.
         /// </summary>

@@ -121,7 +121,8 @@ namespace Jaldevo.Tramper.Types
         /// The profit the sheet's figures give: for a voyage its worked-out result; for a time
         /// charter the sub's net hire less the head's net hire (each less its address commission and
         /// brokerage, as the result rows show them) over the head charter party's duration, less the
-        /// cost of the priced bunkers, plus other income, less other expense; for a cargo relet
+        /// cost of the priced bunkers, plus other income, less other expense (each charter party's
+        /// lump-sum brokerages taken once off its net hire); for a cargo relet
         /// the profit the sheet shows: the head charterer's net freights less the sub owner's,
         /// plus other income, less other expense.
         /// A time charter without a duration has no known profit (null).
@@ -136,7 +137,7 @@ namespace Jaldevo.Tramper.Types
                     var duration = timeCharter.HeadCp.Duration;
                     if (duration == null)
                         return null;
-                    double hire = (NetDailyHire(timeCharter.SubCp) - NetDailyHire(timeCharter.HeadCp)) * duration.Value;
+                    double hire = NetHire(timeCharter.SubCp, duration.Value) - NetHire(timeCharter.HeadCp, duration.Value);
                     double bunker = timeCharter.BunkerExpense.BunkerPrices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
                     return (decimal)(hire - bunker + OtherTotal(timeCharter.OtherData?.Income) - OtherTotal(timeCharter.OtherData?.Expense));
                 case CargoReletSheet cargoRelet:
@@ -199,6 +200,8 @@ namespace Jaldevo.Tramper.Types
 
         private static void CalculateTimeCharter(TimeCharterSheet sheet)
         {
+            sheet.HeadCp.CalculatePeriods();
+            sheet.SubCp.CalculatePeriods();
             var prices = sheet.BunkerExpense.BunkerPrices;
             foreach (var row in sheet.Items)
             {
@@ -214,16 +217,16 @@ namespace Jaldevo.Tramper.Types
             var duration = sheet.HeadCp.Duration.GetValueOrDefault();
             var bunker = prices.Items.Sum(item => item.Quantity.GetValueOrDefault() * item.UnitPrice.Value.GetValueOrDefault());
             var otherExpense = OtherTotal(sheet.OtherData?.Expense);
-            sheet.Summary.Revenue.Value = NetDailyHire(sheet.SubCp) * duration + OtherTotal(sheet.OtherData?.Income);
-            sheet.Summary.Expense.Value = NetDailyHire(sheet.HeadCp) * duration + bunker + otherExpense;
+            sheet.Summary.Revenue.Value = NetHire(sheet.SubCp, duration) + OtherTotal(sheet.OtherData?.Income);
+            sheet.Summary.Expense.Value = NetHire(sheet.HeadCp, duration) + bunker + otherExpense;
             sheet.Summary.Profit.Value = (double?)GetProfit(sheet);
             sheet.Summary.CharterBase.Value = duration > 0 ? (sheet.Summary.Revenue.Value - bunker - otherExpense) / duration : null;
         }
 
         /// <summary>
-        /// The charter party's daily hire less its address commission and brokerage; 0 without a hire.
+        /// The charter party's net hire over the days (<see cref="TimeCharterCp.TotalNetHire" />); 0 without a hire.
         /// </summary>
-        private static double NetDailyHire(TimeCharterCp cp) => cp.DailyNetHire(cp.Hire.Rate).GetValueOrDefault();
+        private static double NetHire(TimeCharterCp cp, double days) => cp.TotalNetHire(cp.Hire.Rate, days).GetValueOrDefault();
 
         /// <summary>
         /// The total of the other incomes or other expenses; 0 without any.

@@ -89,8 +89,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                     HeadHire = Sheet.HeadCp.Hire.Rate.GetValueOrDefault() + (SelectedTabIndex == 1 ? step * HeadHire.Interval : 0),
                     Duration = System.Math.Max(0, baseDuration + (SelectedTabIndex == 2 ? step * Duration.Interval : 0)),
                 };
-                row.NetHireRevenue = Sheet.SubCp.DailyNetHire(row.SubHire).GetValueOrDefault() * row.Duration;
-                row.NetHireExpense = Sheet.HeadCp.DailyNetHire(row.HeadHire).GetValueOrDefault() * row.Duration;
+                row.NetHireRevenue = Sheet.SubCp.TotalNetHire(row.SubHire, row.Duration).GetValueOrDefault();
+                row.NetHireExpense = Sheet.HeadCp.TotalNetHire(row.HeadHire, row.Duration).GetValueOrDefault();
                 row.OperationRevenue = otherIncome;
                 row.OperationExpense = bunkerPerDay * row.Duration + otherExpense;
                 row.ProfitLoss = row.NetHireRevenue + row.OperationRevenue - row.NetHireExpense - row.OperationExpense;
@@ -171,6 +171,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var factor = cost > 0 ? BunkerItems[rowHandle].BunkerTotalCost / cost : 0;
             foreach (var item in prices)
                 item.Quantity = item.Quantity * factor;
+            foreach (var row in Sheet.Items)
+                row.Quantity = row.Quantity * factor;
             return Sheet;
         }
 

@@ -210,14 +210,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Replaces the sheet with the one edited in the analyzer.
+        /// Takes the figures the analyzer steps into the sheet from the copy of its sheet that its
+        /// Apply hands back: the sub and head hires, the head charter party's duration and the bunker
+        /// rows' quantities. The sheet stays the one its sections show and edit.
         /// </summary>
         public void UpdateSheet(TimeCharterSheet sheet)
         {
             if (sheet == null)
                 return;
-            Estimation = sheet;
-            OnSectionsReplaced();
+            Estimation.SubCp.Hire.Rate = sheet.SubCp.Hire.Rate;
+            Estimation.HeadCp.Hire.Rate = sheet.HeadCp.Hire.Rate;
+            Estimation.HeadCp.Duration = sheet.HeadCp.Duration;
+            foreach (var (row, applied) in Estimation.Items.Zip(sheet.Items, (row, applied) => (row, applied)))
+                row.Quantity = applied.Quantity;
             OnSheetChanged();
         }
 
@@ -229,11 +234,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Splits the charter party's duration into periods, or joins them again.
+        /// Splits the charter party's duration into periods, or joins them again. Split, it has at
+        /// least one period, which starts at the charter party's hire (the period grid focuses its
+        /// first row); the hire of the periods is then the charter party's.
         /// </summary>
         public void ChangeMultiCpDurationOption(CharterPartyType cpType, bool useMultiCpDuration)
         {
-            Estimation.GetCp(cpType).UseMultiCpDurationYn = useMultiCpDuration;
+            var cp = Estimation.GetCp(cpType);
+            cp.UseMultiCpDurationYn = useMultiCpDuration;
+            if (useMultiCpDuration && cp.MultiItems.Count == 0)
+                cp.MultiItems.Add(new TimeCharterCpMultiItem { DailyHire = cp.Hire.Rate, BrokerageCommission = { AddressCommission = cp.Hire.AdditionalRate } });
             OnSheetChanged();
         }
 

@@ -40,9 +40,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public double? TotalGrossHire => DailyGrossHire * ((Cp.Duration ?? 0) - OffHire);
 
         /// <summary>
-        /// The net hire of the charter party's duration less the days off hire.
+        /// The net hire of the charter party's duration less the days off hire (its lump-sum
+        /// brokerages taken off once).
         /// </summary>
-        public double? TotalNetHire => DailyNetHire * ((Cp.Duration ?? 0) - OffHire);
+        public double? TotalNetHire => Cp.TotalNetHire(DailyGrossHire, (Cp.Duration ?? 0) - OffHire);
 
         /// <summary>
         /// The ballast bonus as its dialog last gave it: the lump sum, or the net of the detail.

@@ -96,7 +96,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
             item.TcOutHireRevenue = Add(item.TcOutHireRevenue, revenue);
             item.TcOutHireProfit = Add(item.TcOutHireProfit, profit);
             item.TcInUnitHire = sheet.HeadCp.Hire.Rate ?? item.TcInUnitHire;
-            item.TcInTotalHire = Add(item.TcInTotalHire, sheet.HeadCp.Hire.Rate.GetValueOrDefault() * duration);
+            item.TcInTotalHire = Add(item.TcInTotalHire, sheet.HeadCp.TotalNetHire(sheet.HeadCp.Hire.Rate, duration).GetValueOrDefault());
             item.BunkerExpense = Add(item.BunkerExpense, bunker);
             item.OperationExpense = Add(item.OperationExpense, sheet.Summary.Expense.Value.GetValueOrDefault());
             item.TotalDuration = Add(item.TotalDuration, duration);

@@ -21,9 +21,10 @@ public class TimeCharterCp
 	}
 
 	/// <summary>
-	/// Whether the charter party's duration is split into several periods.
+	/// Whether the charter party's duration is split into several periods (the estimation's name
+	/// of <see cref="UseMultiDuration" />).
 	/// </summary>
-	public bool UseMultiCpDurationYn { get; set; }
+	public bool UseMultiCpDurationYn { get => UseMultiDuration; set => UseMultiDuration = value; }
 
 	/// <summary>
 	/// Whether the duration was entered by hand rather than worked out from the dates.
@@ -84,6 +85,64 @@ public class TimeCharterCp
 	/// and the sheet's summary and analyzer count.
 	/// </summary>
 	public double? DailyNetHire(double? dailyHire) => dailyHire - DailyAddressCommission(dailyHire) - DailyBrokerage(dailyHire);
+
+	/// <summary>
+	/// The brokerages given as a lump sum (a total typed in the brokerage window), taken once off
+	/// the charter party's total net hire.
+	/// </summary>
+	public double LumpSumBrokerage => Brokerages.Where(broker => broker.IsLumpSum).Sum(broker => broker.Amount ?? 0);
+
+	/// <summary>
+	/// The net hire of the days at the daily hire: the daily net hire over them, less the lump-sum
+	/// brokerages once; the result rows, the sheet's summary and profit, the analyzer and the
+	/// statistics count it.
+	/// </summary>
+	public double? TotalNetHire(double? dailyHire, double days) => DailyNetHire(dailyHire) * days - LumpSumBrokerage;
+
+	/// <summary>
+	/// The gross hire of the charter party, its daily hire over its duration, as the base grid of
+	/// its section shows it.
+	/// </summary>
+	public double? GrossHire => Hire.Rate * Duration;
+
+	/// <summary>
+	/// The brokerage a day on the charter party's daily hire, as the result rows count it and the
+	/// base grid of its section shows it.
+	/// </summary>
+	public double? HireBrokerage => DailyBrokerage(Hire.Rate);
+
+	/// <summary>
+	/// Works out the periods of a charter party whose duration is split into several: each
+	/// period's actual duration (where the periods are fixed by date, from the end date of the
+	/// period before, the start date for the first, to its own; else its duration; the last period
+	/// the rest of the charter party's duration) and brokerage a day. The charter party's daily
+	/// hire and address commission rate are then its periods' hire over its duration, once a
+	/// period has a daily hire.
+	/// </summary>
+	public void CalculatePeriods()
+	{
+		if (!UseMultiDuration || MultiItems.Count == 0)
+			return;
+		var start = MultiDuration.StartDate;
+		double days = 0;
+		foreach (var item in MultiItems)
+		{
+			if (item == MultiItems.Last() && Duration != null)
+				item.ActualDuration = System.Math.Max(0, Duration.Value - days);
+			else if (MultiDuration.FixType == TimeCharterCpFixType.Date && start != null && item.EndDate != null)
+				item.ActualDuration = (item.EndDate.Value - start.Value).TotalDays;
+			else
+				item.ActualDuration = item.Duration;
+			start = item.EndDate;
+			days += item.ActualDuration ?? 0;
+			item.DailyBrokerage = DailyBrokerage(item.DailyHire);
+		}
+		if (MultiItems.All(item => item.DailyHire == null))
+			return;
+		var grossHire = MultiItems.Sum(item => item.GrossHire ?? 0);
+		Hire.Rate = days > 0 ? grossHire / days : (double?)null;
+		Hire.AdditionalRate = grossHire > 0 ? MultiItems.Sum(item => (item.GrossHire ?? 0) * (item.BrokerageCommission.AddressCommission ?? 0)) / grossHire : (double?)null;
+	}
 
 	/// <summary>
 	/// The hire's intermediate and lumpsum hold cleaning.
