@@ -106,6 +106,33 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// A line added in the other expenses grid (its new row: AddingNewRow takes the list's
+        /// NewRow), its input mode cell set to a rate a day, then its rate cell typed, which reaches
+        /// the line through the grid's unbound rate column (GcOthers_CustomUnboundColumnData,
+        /// HireSoaInvoiceDetailControl.7.xaml.cs:262; SetOtherRate, then UpdateTotal).
+        /// </summary>
+        [Fact]
+        public void OtherExpenseGivenByRateCountsItsRateOverTheHireDays()
+        {
+            var statement = NewStatement();
+            var invoice = statement.SelectedInvoiceVM;
+            invoice.OtherExpenseItems.Add(invoice.OtherExpenseItems.NewRow());
+            var other = (SoaOther)invoice.OtherExpenseItems.Single();
+            (other.Item, other.RateInputMode) = ("Communications", SoaOtherRateInputMode.Rate);
+            invoice.SetOthersValidationMaxValue(0);
+            other.Rate = 500;
+            invoice.UpdateTotal();
+
+            // 342,000 (the statement above) + 500 a day x 30 days = 15,000: 357,000; kept after reopening.
+            Assert.Equal(357000, invoice.Balance.Value, 6);
+            statement.Save(BalancingRecords.FolderList().First().Id);
+            var reopened = new HireSoaVM();
+            reopened.SetId(statement.Soa.SoaId.Value, null, WorkbookOpenType.Edit);
+            Assert.Equal(500, reopened.SelectedInvoiceVM.OtherExpenseItems.OfType<SoaOther>().Single().Rate);
+            Assert.Equal(357000, reopened.SelectedInvoiceVM.Balance.Value, 6);
+        }
+
+        /// <summary>
         /// Two DAs saved from the DA window, each with the port picked in its port editor and the
         /// status chosen in its status editor; the DA list's filters.
         /// </summary>
@@ -202,6 +229,35 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// A new hire invoice's contract list (HireInvoiceControl.xaml: cleContractInfo lists the
+        /// view model's ContractInfos): the contract button of its new row opens the contract list,
+        /// whose pick takes the focused row, none here (CleContractInfo_ContractListClick:
+        /// UpdateContractInfo at the list edit's focused index); the invoice is saved and opened again.
+        /// </summary>
+        [Fact]
+        public void ContractTakenFromTheListIsKeptOnTheHireInvoiceAfterReopening()
+        {
+            var stored = new TimeCharterContract { Title = "TC MV Harness Star" };
+            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+            var invoice = InvoiceVM.Create(new TimeCharterBalancingVM().GetInvoice(InvoiceType.Hire, null));
+            // The contract list window's choice (ContractListWindow.SelectedContractInfo).
+            var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
+            invoice.UpdateContractInfo(-1, picked, ContractType.HirePurchase);
+            Assert.Same(picked, invoice.ContractInfos.Single());
+            // A row added after it (the row's add button), then the contract button of that row.
+            invoice.AddContractInfo(0);
+            invoice.UpdateContractInfo(1, new ContractInfo { ContractId = contractId + 1 }, ContractType.HirePurchase);
+            invoice.DeleteContractInfo(1);
+            invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
+            invoice.Save(null);
+
+            var reopened = new InvoiceVM();
+            reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
+            var contract = Assert.Single(reopened.ContractInfos);
+            Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractName));
+        }
+
+        /// <summary>
         /// A new operation expense (OperationExpenseWindow.Load(null)): a line added on the payable
         /// page and on the receivable page (OperationExpenseAmountListControl.xaml.cs:148) with their
         /// amount and VAT cells (:89-91), saved into a folder (SaveNewWorkbookId, :819) and opened again.
@@ -265,6 +321,29 @@ namespace Jaldevo.Tramper.Tests
             // 12,500 + 3,750.50 = 16,250.50.
             Assert.Equal(2, da.Data.PortCharges.Count);
             Assert.Equal(16250.5, da.Data.TotalPortCharge, 6);
+        }
+
+        /// <summary>
+        /// A date typed in the new row of the SOF's holiday grid (PortSofHolidayControl: the unbound
+        /// date column's set, after the grid has added its new row to the holidays), then moved to
+        /// another day in its cell: the day table marks the work done on it.
+        /// </summary>
+        [Fact]
+        public void HolidayTypedOnTheSofChangesItsDayTable()
+        {
+            var sof = new PortSofVM();
+            sof.Read(new PortSofData());
+            sof.AddEvent(new PortSofEvent { name = "Commenced", StartTime = new DateTime(2024, 3, 2, 8, 0, 0) });
+            Assert.False(sof.Items.Single().PortActivity.HasHolidayWork);
+
+            sof.Holidays.Add(default(DateTime));
+            sof.SetHoliday(0, new DateTime(2024, 3, 2));
+            Assert.Equal(new[] { new DateTime(2024, 3, 2) }, sof.Holidays);
+            Assert.True(sof.Items.Single().PortActivity.HasHolidayWork);
+
+            sof.SetHoliday(0, new DateTime(2024, 3, 4));
+            Assert.False(sof.Items.Single().PortActivity.HasHolidayWork);
+            Assert.Equal(new[] { new DateTime(2024, 3, 4) }, sof.Write().Holidays);
         }
 
         [Fact]

@@ -157,6 +157,37 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The voyage sheet's loadable quantity calculator (WorkbookWindow.13.xaml.cs:72-82), opened
+        /// on a copy of a new sheet's quantity with the sheet's vessel; its loading density type
+        /// changed (the combo's SourceUpdated clears that density), the densities typed (theirs
+        /// apply the vessel again); on closing the sheet takes the copy, which the workbook keeps.
+        /// </summary>
+        [Fact]
+        public void LoadableQuantityCalculatorHandsItsVesselAndDensitiesToTheSheet()
+        {
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Loadable");
+            var voyageVM = (VoyageVM)workbookVM.ActiveSheet;
+            voyageVM.UpdateVessel(StoredVessel());
+            var calculator = new LoadableQuantityVM();
+            calculator.Init((LoadableQuantity)voyageVM.VoyageSheet.LoadableQuantity.Clone(), voyageVM.SelectedVessel ?? voyageVM.VoyageSheet.VesselSection);
+            var quantity = calculator.LoadableQuantity;
+            quantity.LoadingDensity = 0.9;
+            quantity.LoadingDensityType = DensityType.ApiGravity;
+            calculator.SetVesselDensityToZero();
+            Assert.Equal(0, quantity.LoadingDensity);
+            (quantity.LoadingDensity, quantity.DischargingDensity) = (32, 0.86);
+            calculator.ReInitVesselData();
+            voyageVM.ApplyLoadableQuantity(calculator.LoadableQuantity);
+            workbookVM.Save();
+
+            var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            reopened.Load(WorkbookOpenType.Edit, null);
+            var kept = ((VoyageVM)reopened.ActiveSheet).VoyageSheet.LoadableQuantity;
+            Assert.Equal(("Supra Ocean", DensityType.ApiGravity, 32.0, DensityType.Density, 0.86),
+                (kept.Vessel?.Name, kept.LoadingDensityType, kept.LoadingDensity, kept.DischargingDensityType, kept.DischargingDensity));
+        }
+
+        /// <summary>
         /// The voyage sheet's laytime on its loading port (the port grid's LD rate button,
         /// WorkbookWindow.10.xaml.cs:220-249): the laytime window on the sheet (InitializeControl,
         /// LaytimeWindow.xaml.cs:141-166), its estimation tab picked (TcMain_SelectionChanged); the

@@ -11,11 +11,20 @@ namespace Jaldevo.Tramper.Types
         private VesselData vessel;
         private double loadingDensity;
         private double dischargingDensity;
+        private DensityType loadingDensityType;
+        private DensityType dischargingDensityType;
 
         public VesselData Vessel { get => vessel; set => SetField(ref vessel, value); }
 
         public double LoadingDensity { get => loadingDensity; set => SetField(ref loadingDensity, value); }
 
         public double DischargingDensity { get => dischargingDensity; set => SetField(ref dischargingDensity, value); }
+
+        /// <summary>
+        /// How the loading and the discharging density are given.
+        /// </summary>
+        public DensityType LoadingDensityType { get => loadingDensityType; set => SetField(ref loadingDensityType, value); }
+
+        public DensityType DischargingDensityType { get => dischargingDensityType; set => SetField(ref dischargingDensityType, value); }
     }
 }

@@ -194,6 +194,18 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
 
         public void RemoveHoliday(DateTime date) => Holidays.Remove(date);
 
+        /// <summary>
+        /// A date typed in the holiday grid: it replaces the holiday at <paramref name="index" />,
+        /// or is added when the grid's new row is past the list.
+        /// </summary>
+        public void SetHoliday(int index, DateTime date)
+        {
+            if (index >= 0 && index < Holidays.Count)
+                Holidays[index] = date.Date;
+            else
+                Holidays.Add(date.Date);
+        }
+
         public PortSofDate SofDate { get; set; } = new PortSofDate();
 
         /// <summary>

@@ -188,7 +188,7 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public Emission Emission { get; set; } = new Emission();
 
-        public LoadableQuantity LoadableQuantity { get; set; }
+        public LoadableQuantity LoadableQuantity { get; set; } = new LoadableQuantity();
 
         /// <summary>
         /// The fuel the vessel burns on the voyage; null or empty when it is not set.

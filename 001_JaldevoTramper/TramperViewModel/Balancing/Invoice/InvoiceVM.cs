@@ -35,7 +35,21 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public void InvoiceNumberChanged(string invoiceNumber) => Model.Invoice.InvoiceNumber = invoiceNumber;
 
-        public void OnInvoiceDateChanged(DateTime? invoiceDate) => Model.Invoice.InvoiceDate = invoiceDate;
+        public void OnInvoiceDateChanged(DateTime? invoiceDate) => Date = invoiceDate;
+
+        /// <summary>
+        /// The invoice's date, as the type sections' date editors show and take it.
+        /// </summary>
+        public DateTime? Date
+        {
+            get => Model.Invoice.InvoiceDate;
+            set
+            {
+                Model.Invoice.InvoiceDate = value;
+                IsModified = true;
+                OnPropertyChanged();
+            }
+        }
 
         public void OnDueDateChanged(DateTime? dueDate) => Model.Invoice.DueDate = dueDate;
 
@@ -448,7 +462,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
             get => Model.Invoice.Workbook;
             set
             {
-                SetWorkbook(value);
+                Model.Invoice.Workbook = value;
                 IsModified = true;
                 OnPropertyChanged();
             }
@@ -716,13 +730,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public InvoiceData m_Invoice => Model.Invoice;
 
         /// <summary>
-        /// The vessel of the id; no id clears the vessel.
+        /// The stored vessel of the id, with its name; no id clears the vessel.
         /// </summary>
-        public void SetVessel(int? vesselId) => Model.Invoice.Vessel = vesselId == null ? null : new VesselData { VesselId = vesselId };
+        public void SetVessel(int? vesselId) => VesselId = vesselId;
 
-        public void SetWorkbook(OperationWorkbookInfo workbook) => Model.Invoice.Workbook = workbook;
+        public void SetWorkbook(OperationWorkbookInfo workbook) => OperationWorkbook = workbook;
 
-        public void SetPort(IPort port) => Model.Invoice.Port = port;
+        public void SetPort(IPort port)
+        {
+            Model.Invoice.Port = port;
+            IsModified = true;
+            OnPropertyChanged(nameof(Port));
+        }
 
         /// <summary>
         /// Gives the invoice the base currency and rates chosen in the rate dialog.

@@ -662,19 +662,22 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void DeliveredDraftCargoQtyChanged(object[] items) => Recalculate();
 
+        /// <summary>
+        /// The row add button of the workbook list: an empty row after the row of
+        /// <paramref name="workbookInfo" /> (first when the list does not hold it), for a workbook
+        /// to be chosen in.
+        /// </summary>
         public void AddWorkbookInfo(OperationWorkbookInfo workbookInfo) => Change(() =>
-        {
-            if (workbookInfo != null && !Invoice.Workbooks.Any(info => info.OperationWorkbookId == workbookInfo.OperationWorkbookId))
-                Invoice.Workbooks.Add(workbookInfo);
-        });
+            Invoice.Workbooks.Insert(Invoice.Workbooks.IndexOf(workbookInfo) + 1, OperationWorkbookInfo.Empty));
 
         public void DeleteWorkbookInfo(OperationWorkbookInfo workbookInfo) => Change(() => Invoice.Workbooks.Remove(workbookInfo));
 
+        /// <summary>
+        /// The row add button of the contract list: an empty row after the row of
+        /// <paramref name="contractInfo" /> (first when the list does not hold it).
+        /// </summary>
         public void AddContractInfo(ContractInfo contractInfo) => Change(() =>
-        {
-            if (contractInfo != null && !Invoice.Contracts.Any(info => info.ContractId == contractInfo.ContractId))
-                Invoice.Contracts.Add(contractInfo);
-        });
+            Invoice.Contracts.Insert(Invoice.Contracts.IndexOf(contractInfo) + 1, ContractInfo.Empty));
 
         public void DeleteContractInfo(ContractInfo contractInfo) => Change(() => Invoice.Contracts.Remove(contractInfo));
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Controls.Balancing.Soa;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Search;
@@ -89,7 +90,7 @@ namespace Jaldevo.Tramper.Windows.Contract
 
         /// <summary>
         /// The list searched for contracts of <paramref name="charterType" />; the contract chosen
-        /// is added to <paramref name="listEdit" />.
+        /// takes the focused row of <paramref name="listEdit" />.
         /// </summary>
         public ContractListWindow(Controls.Contract.ContractListEdit listEdit, ContractCharterType charterType)
             : this(new ContractListVM { SearchCondition = new ContractSearchOption { CharterType = charterType } }, null, true, true)
@@ -98,7 +99,7 @@ namespace Jaldevo.Tramper.Windows.Contract
             Closed += (sender, e) =>
             {
                 if (SelectedContractInfo != null)
-                    this.listEdit?.ContractList?.Add(SelectedContractInfo);
+                    this.listEdit?.Take(SelectedContractInfo);
             };
         }
 

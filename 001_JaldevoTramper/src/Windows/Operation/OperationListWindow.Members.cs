@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Jaldevo.App.Windows;
+using Jaldevo.Tramper.Controls.Balancing.Soa;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.ViewModel.Operation;
 
@@ -184,7 +185,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
 
         /// <summary>
-        /// The list edit the chosen workbook is added to.
+        /// The list edit whose focused row the chosen workbook takes.
         /// </summary>
         public Controls.Operation.WorkbookListEdit ListEdit
         {
@@ -192,7 +193,7 @@ namespace Jaldevo.Tramper.Windows.Operation
             set
             {
                 if (listEdit == null && value != null)
-                    WorkbookSelected += (sender, e) => listEdit?.WorkbookList?.Add(SelectedWorkbookInfo);
+                    WorkbookSelected += (sender, e) => listEdit?.Take(SelectedWorkbookInfo);
                 listEdit = value;
             }
         }

@@ -21,5 +21,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public double? Rate { get; set; }
 
         public double? Duration => EndTime.HasValue && StartTime.HasValue ? (EndTime.Value - StartTime.Value).TotalDays : (double?)null;
+
+        /// <summary>
+        /// The trips the line is entered by, on the rows before the statement's row divider, as the
+        /// invoice's trip count is for the whole period.
+        /// </summary>
+        public double? TripCount { get; set; }
     }
 }

@@ -202,6 +202,11 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 
         private void BeWorkbook_WorkbookInfoChanged(object sender, EditValueChangedEventArgs e)
         {
+            // The editor also tells of the workbook shown from the invoice (as its name alone); as
+            // on the other invoice sections, only an edit made in it is taken.
+            if (!beWorkbook.IsKeyboardFocusWithin)
+                return;
+
             // An empty workbook editor leaves SelectedWorkbookInfo untouched instead of setting it
             // to null.
             if (beWorkbook.IsNullOrEmpty() == false)

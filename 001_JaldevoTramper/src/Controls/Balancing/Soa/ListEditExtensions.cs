@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.Tramper.Controls.Contract;
@@ -15,6 +16,24 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static ObservableCollection<OperationWorkbookInfo> GetListSource(this WorkbookListEdit listEdit) => listEdit.WorkbookList;
 
         public static ObservableCollection<ContractInfo> GetListSource(this ContractListEdit listEdit) => listEdit.ContractList;
+
+        /// <summary>
+        /// The contract chosen in the contract list window takes the row whose list button opened
+        /// it; the new row (no row) is added to the list.
+        /// </summary>
+        public static void Take(this ContractListEdit listEdit, ContractInfo contractInfo) => Put(listEdit.ContractList, listEdit.FocusedIndex, contractInfo);
+
+        public static void Take(this WorkbookListEdit listEdit, OperationWorkbookInfo workbookInfo) => Put(listEdit.WorkbookList, listEdit.FocusedIndex, workbookInfo);
+
+        private static void Put<T>(IList<T> list, int index, T item) where T : class
+        {
+            if (list == null || item == null)
+                return;
+            if (index >= 0 && index < list.Count)
+                list[index] = item;
+            else
+                list.Add(item);
+        }
 
         public static void FocusEditor(this WorkbookListEdit listEdit) => listEdit.Focus();
 
