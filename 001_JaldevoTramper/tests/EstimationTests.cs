@@ -327,6 +327,28 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// A sheet renamed in its tab (SheetTabControl's SelectedSheetNameChanging, taken by the
+        /// workbook window): the tab's header is told, and the name is kept after the workbook is
+        /// saved and opened again, and shown in the estimation list.
+        /// </summary>
+        [Fact]
+        public void RenamedSheetKeepsItsNameAfterReopeningAndInTheList()
+        {
+            var workbookVM = NewWorkbook(SheetType.Voyage, "Renamed");
+            var sheet = workbookVM.ActiveSheet;
+            Assert.PropertyChanged((System.ComponentModel.INotifyPropertyChanged)sheet, nameof(sheet.Name), () => workbookVM.RenameSheet(sheet, "Santos-Qingdao"));
+            Assert.True(workbookVM.IsModified);
+            workbookVM.Save();
+
+            var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            reopened.Load(WorkbookOpenType.Edit, null);
+            Assert.Equal("Santos-Qingdao", reopened.ActiveSheet.Name);
+            var list = new EstimationListVM();
+            list.RefreshWorkbook();
+            Assert.Equal(new[] { "Santos-Qingdao" }, list.FolderTabData.SheetList.Select(row => row.SheetName));
+        }
+
+        /// <summary>
         /// The open type reaches the sheets (the grids open cells only on a sheet in edit, To
         /// Distance and the currency rates only on an editable one) and the cargo relet port rows
         /// (their distance, speed and laytime cells open only on a point type row); the read-only

@@ -57,6 +57,23 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(4600, reopened.SelectedOperation.Sheet.PortSection.Ports[0].Distance);
         }
 
+        /// <summary>
+        /// A sheet renamed in its tab (MilestoneSheetTab's SelectedSheetNameChanging, taken by the
+        /// workbook window): the tab's header is told, and the name is kept after the workbook is
+        /// saved and opened again.
+        /// </summary>
+        [Fact]
+        public void RenamedSheetKeepsItsNameAfterReopening()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var sheet = operation.SelectedSheet;
+            Assert.PropertyChanged((System.ComponentModel.INotifyPropertyChanged)sheet, nameof(sheet.Name), () => operation.RenameSheet(sheet, "HS-2406 Coal"));
+            Assert.True(operation.IsModified);
+            operation.Save();
+
+            Assert.Equal("HS-2406 Coal", OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet.Name);
+        }
+
         [Fact]
         public void LaytimeOfTwoPortsIsKeptToTheSheet()
         {

@@ -219,7 +219,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             return Sheet.CargoSection.Cargos.Any(c => c.CargoName == newCargoName);
         }
 
-        public string Name { get; set; }
+        private string name;
+
+        public string Name { get => name; set { name = value; OnPropertyChanged(nameof(Name)); } }
 
         public SheetType Type => SheetType.CargoRelet;
 

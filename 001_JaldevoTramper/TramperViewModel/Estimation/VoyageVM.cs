@@ -232,7 +232,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 RecalcLoadDurationUnitTime();
         }
 
-        public string Name { get; set; }
+        private string name;
+
+        public string Name { get => name; set { name = value; OnPropertyChanged(nameof(Name)); } }
 
         public SheetType Type => SheetType.Voyage;
 

@@ -745,6 +745,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// Gives the sheet the name: its tab shows it, and the workbook is saved and listed with it.
+        /// </summary>
+        public void RenameSheet(ISheetVM sheetVM, string name)
+        {
+            SetSheetIdentity(sheetVM, sheetVM.SheetId, name);
+            IsModified = true;
+        }
+
+        /// <summary>
         /// The item of the workbook that is active: the selected sheet.
         /// </summary>
         public ISheetVM ActiveItem => ActiveSheet;

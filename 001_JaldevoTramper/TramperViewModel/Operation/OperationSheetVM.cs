@@ -6,9 +6,24 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// What the voyage, cargo relet and time charter sheet view models of an operation workbook share:
     /// the sheet's name and type, and whether it is read-only or being edited.
     /// </summary>
-    public abstract class OperationSheetVM : SheetVMCommon
+    public abstract class OperationSheetVM : SheetVMCommon, System.ComponentModel.INotifyPropertyChanged
     {
-        public string Name { get; set; }
+        private string name;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// The sheet's name, as its tab shows it.
+        /// </summary>
+        public string Name
+        {
+            get => name;
+            set
+            {
+                name = value;
+                PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(Name)));
+            }
+        }
 
         public abstract SheetType Type { get; }
 

@@ -184,6 +184,16 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
+        /// Gives the sheet the name: its tab shows it, and the workbook is saved with it.
+        /// </summary>
+        public void RenameSheet(ISheetVM sheet, string name)
+        {
+            ((OperationSheetVM)sheet).Name = name;
+            IsModified = true;
+            isDirty = true;
+        }
+
+        /// <summary>
         /// Reads the workbook again from the store, opened the given way.
         /// </summary>
         public void ReopenWorkbook(WorkbookOpenType openType)
