@@ -240,6 +240,30 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The account window's address list: a new tab (AddressListControl's TabAddingEvent) adds
+        /// an address to the account, saved with it; a hidden tab (TabHidingEvent) removes its address.
+        /// </summary>
+        [Fact]
+        public void AddressTabsAddAndRemoveTheAccountsAddressesAsSaved()
+        {
+            var account = new AccountVM();
+            account.Load(null, "Oldendorff");
+            account.AddAddress();
+            (account.Account.Addresses[0].Country, account.Account.Addresses[0].City) = ("DE", "Hamburg");   // typed into the tab
+            account.AddAddress();
+            account.Account.Addresses[1].City = "Bremen";
+            account.Save();
+
+            var reopened = new AccountVM();
+            reopened.Load(account.Account.accountId, null);
+            Assert.Equal(new[] { ("DE", "Hamburg"), (null, "Bremen") }, reopened.Account.Addresses.Select(a => (a.Country, a.City)));
+            reopened.RemoveAddress(reopened.Account.Addresses[0]);
+            reopened.Save();
+            reopened.Load(account.Account.accountId, null);
+            Assert.Equal(new[] { "Bremen" }, reopened.Account.Addresses.Select(a => a.City));
+        }
+
+        /// <summary>
         /// The account list's Google import (AccountListControl.xaml.cs:538-549: ImportAccountWindow on
         /// the folder selected in the tree) of a contacts file the open dialog picks, whose third
         /// contact has no name; then its Google export (:554-557: ExportAccountWindow) to the file the

@@ -79,6 +79,16 @@ namespace Jaldevo.Tramper.ViewModel.Account
         public void DeleteRelation(RelationInfo relationInfo) => Relations.Remove(relationInfo);
 
         /// <summary>
+        /// Adds a new address to the account, as the address list's new tab.
+        /// </summary>
+        public void AddAddress() => Account.Addresses.Add(new AddressInfo());
+
+        /// <summary>
+        /// Removes the address of a hidden tab from the account.
+        /// </summary>
+        public void RemoveAddress(AddressInfo address) => Account.Addresses.Remove(address);
+
+        /// <summary>
         /// Moves the account's persons in charge to the account given, in the store.
         /// </summary>
         public void MovePic(int accountId)

@@ -35,5 +35,10 @@ namespace Jaldevo.Tramper.Types.Account
         /// The persons in charge at the account.
         /// </summary>
         public List<AccountPic> Pics { get; set; } = new List<AccountPic>();
+
+        /// <summary>
+        /// The account's addresses, one a tab of its address list.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<AddressInfo> Addresses { get; set; } = new System.Collections.ObjectModel.ObservableCollection<AddressInfo>();
     }
 }
