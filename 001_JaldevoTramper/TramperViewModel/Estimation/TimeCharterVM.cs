@@ -124,7 +124,9 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 OnSheetChanged();
         }
 
-        public string Name { get; set; }
+        private string name;
+
+        public string Name { get => name; set { name = value; OnPropertyChanged(nameof(Name)); } }
 
         public SheetType Type => SheetType.TimeCharter;
 
