@@ -34,7 +34,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         /// <summary>
         /// The cargo and port grids' Clear (every row taken out) and Up, Down and drag (the focused
-        /// row moved to the index the grid gives).
+        /// row moved to the index the grid gives; the port grid gives visible indexes and hides a
+        /// port linked under another, so they are taken to list indexes).
         /// </summary>
         private void UcCargoSection_ClearClick(object sender, System.EventArgs e) => SheetVM.ClearCargoes();
 
@@ -42,6 +43,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void UcPortSection_ClearClick(object sender, System.EventArgs e) => SheetVM.ClearPorts();
 
-        private void UcPortSection_FocusedRowMove(object sender, EventArgs<int> e) => SheetVM.MovePort(e.From, e.To);
+        private int PortListIndex(int visibleIndex) => PortGrid.GetListIndexByRowHandle(PortGrid.GetRowHandleByVisibleIndex(visibleIndex));
+
+        private void UcPortSection_FocusedRowMove(object sender, EventArgs<int> e) => SheetVM.MovePort(PortListIndex(e.From), PortListIndex(e.To));
     }
 }
