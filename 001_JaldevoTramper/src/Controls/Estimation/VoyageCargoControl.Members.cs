@@ -33,10 +33,13 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         /// <summary>
         /// Up, Down and a drop: the focused cargo row moved to the row given (the move handler moves
-        /// it in the sheet), and the focus goes with it.
+        /// it in the sheet), and the focus goes with it; a row outside the cargoes (Up on the first
+        /// row, Down on the last) leaves it in place.
         /// </summary>
         private void MoveToRow(int rowHandle)
         {
+            if (!gcGridControl.IsValidRowHandle(rowHandle))
+                return;
             RaiseFocusedRowMove(rowHandle);
             tvTableView.FocusedRowHandle = rowHandle;
         }
