@@ -253,8 +253,9 @@ namespace Jaldevo.Tramper.Tests
 
             var reopened = new InvoiceVM();
             reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
+            // Its row shows the contract's number (the list edit's contract column): its title.
             var contract = Assert.Single(reopened.ContractInfos);
-            Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractName));
+            Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractNo));
         }
 
         /// <summary>

@@ -45,12 +45,14 @@ namespace Jaldevo.Tramper.Types.Contract
         }
 
         /// <summary>
-        /// The information of the contract: its id and title.
+        /// The information of the contract: its id and title, which is also the number the contract
+        /// lists show it by (a new contract is saved under it).
         /// </summary>
         public ContractInfo(IContract contract)
         {
             ContractId = contract.ContractId;
             ContractName = contract.Title;
+            ContractNo = contract.Title;
         }
 
         /// <summary>

@@ -1010,7 +1010,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Change(() =>
             {
                 if (contract.ContractId.HasValue && !Invoice.Contracts.Any(info => info.ContractId == contract.ContractId))
-                    Invoice.Contracts.Add(new ContractInfo { ContractId = contract.ContractId, ContractName = contract.Title });
+                    Invoice.Contracts.Add(new ContractInfo(contract));
                 if (contract.VesselInfo != null && Invoice.VesselId == null)
                 {
                     Invoice.Vessel = contract.VesselInfo;
