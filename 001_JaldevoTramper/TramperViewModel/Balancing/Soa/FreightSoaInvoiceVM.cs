@@ -173,7 +173,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 workbookInfos.Add(workbookInfo);
         }
 
-        public void AddRowInContractInfoList(IList<ContractInfo> contractInfos) => (contractInfos ?? Soa.ContractInfos).Add(new ContractInfo());
+        public void AddRowInContractInfoList(IList<ContractInfo> contractInfos) => contractInfos.Add(new ContractInfo());
 
         public void DeleteRowInContractInfoList(IList<ContractInfo> contractInfos)
         {
