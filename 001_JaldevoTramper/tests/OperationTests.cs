@@ -496,7 +496,8 @@ namespace Jaldevo.Tramper.Tests
         /// opened: the rows of the cargo's ports are the cargo's (their L/D rate, dem/des and work
         /// cells open, IsFocusableCell), and no row keeps the estimation's read-only state (the record
         /// gates then ask the workbook's). Singapore is then picked for Qingdao in the port grid
-        /// (the grid's SetCellValue, then CargoReletControl's PortChanged).
+        /// (the grid's SetCellValue, then CargoReletControl's PortChanged); then the coal's row is
+        /// taken out of the cargo grid (CargoReletControl.Rows.cs), and no row is its any more.
         /// </summary>
         [Fact]
         public void CargoReletOperationRowsAtACargosPortsAreTheCargos()
@@ -515,6 +516,8 @@ namespace Jaldevo.Tramper.Tests
             ports[2].Port = PortCatalog.Find("SGSIN");
             relet.ChangeCargoPorts();
             Assert.Equal(new[] { true, false, false }, ports.Select(port => port.IsCargoRelet));
+            relet.RemoveCargo(0);
+            Assert.DoesNotContain(ports, port => port.IsCargoRelet || port.CgoBOM != null);
         }
 
         /// <summary>

@@ -45,8 +45,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// A port picked in the port grid, or a cargo's loading or discharging port changed: the
-        /// port rows take their cargoes again, and the workbook is told.
+        /// A port picked in the port grid, a cargo's loading or discharging port changed, or cargo
+        /// rows taken out or moved: the port rows take their cargoes again, and the workbook is told.
         /// </summary>
         public void ChangeCargoPorts()
         {
@@ -357,7 +357,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void RemoveCargo(int index)
         {
             if (RemoveRow(Sheet.CargoSection.Cargos, index))
-                RaiseSheetUpdated();
+                ChangeCargoPorts();
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void ClearCargoes()
         {
             Sheet.CargoSection.Cargos.Clear();
-            RaiseSheetUpdated();
+            ChangeCargoPorts();
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void MoveCargo(int from, int to)
         {
             if (MoveRow(Sheet.CargoSection.Cargos, from, to))
-                RaiseSheetUpdated();
+                ChangeCargoPorts();
         }
 
         /// <summary>
