@@ -17,6 +17,17 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public bool HasLdRate => LdRate.IsNumeric();
 
+        /// <summary>
+        /// The L/D rate a day when it is a number; null for a term or none.
+        /// </summary>
+        public double? Rate => HasLdRate ? double.Parse(LdRate, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture) : (double?)null;
+
+        /// <summary>
+        /// The port's rate terms under the charter party, as the operation port grid and its port
+        /// link read them: the numeric rate, demurrage and despatch.
+        /// </summary>
+        public CargoReletLdRate LdRateTerms => new CargoReletLdRate { Rate = Rate, Demurrage = Demurrage, Despatch = Despatch };
+
         public CargoReletCpLaytime LayTime { get; } = new CargoReletCpLaytime();
 
         /// <summary>
@@ -66,9 +77,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// </summary>
         public double? CalculateDemDes(double? quantity, double laytimeUsed)
         {
-            double? allowed = HasLdRate && quantity > 0 && double.Parse(LdRate, System.Globalization.CultureInfo.InvariantCulture) is double rate && rate > 0
-                ? quantity / rate
-                : null;
+            double? allowed = quantity > 0 && Rate > 0 ? quantity / Rate : null;
             if (allowed == null)
                 return null;
             Demurrage = DailyDemurrageAmount * Math.Max(0, laytimeUsed - allowed.Value);

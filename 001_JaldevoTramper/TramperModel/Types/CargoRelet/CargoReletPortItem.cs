@@ -248,9 +248,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public bool IsDepartureInvalid { get; set; }
 
-        public CargoReletLdRate HeadCpLdRate { get; set; } = new CargoReletLdRate();
+        /// <summary>
+        /// The port's rate terms under the head and the sub charter party: those of its items there.
+        /// </summary>
+        public CargoReletLdRate HeadCpLdRate => HeadCpItem.LdRateTerms;
 
-        public CargoReletLdRate SubCpLdRate { get; set; } = new CargoReletLdRate();
+        public CargoReletLdRate SubCpLdRate => SubCpItem.LdRateTerms;
 
         public CargoReletPortCpItem HdPortCpData { get; set; } = new CargoReletPortCpItem();
 
