@@ -14,6 +14,12 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void UpdateStepStatus() => DrawStepStatusLine();
 
         /// <summary>
+        /// An edited port value (distance, speed, idle or work days, dem/des) tells the workbook
+        /// that the sheet changed, which works its sea days out again, as the cargo grid's edits do.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel?.RaiseSheetUpdated();
+
+        /// <summary>
         /// The general column rule: a column whose editing is not turned off may be edited.
         /// </summary>
         private bool IsEditableColumn(ColumnBase column, int rowHandle) => column != null && column.AllowEditing != DefaultBoolean.False;
