@@ -650,8 +650,9 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// Qingdao, the cargo's discharging port on the route: its head and sub L/D rates typed as
-        /// numbers (its dem/des cells close, IsFocusableCell) and the daily demurrage and despatch
-        /// the Dem/Des dialog's OK writes to the port's items (DemDesDialog.ApplyItems).
+        /// numbers (its dem/des cells close, IsFocusableCell), then the daily demurrage and despatch
+        /// the Dem/Des dialog's OK writes to the port's items (DemDesDialog.ApplyItems) and the window
+        /// hands on (SetSelectedValuesPortCargo).
         /// </summary>
         [Fact]
         public void CargoReletPortWithANumericLdRateGetsItsDemurrageAndDespatch()
@@ -659,9 +660,10 @@ namespace Jaldevo.Tramper.Tests
             var cargoReletVM = ReletRoute(out _);
             var qingdao = cargoReletVM.CargoReletPorts[2];
             (qingdao.HeadCpItem.LdRate, qingdao.SubCpItem.LdRate) = ("4000", "2000");
+            cargoReletVM.ModifyCargoInfo();
             foreach (var cp in new[] { qingdao.HeadCpItem, qingdao.SubCpItem })
                 (cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = (8000, 4000);
-            cargoReletVM.ModifyCargoInfo();
+            cargoReletVM.SetSelectedValuesPortCargo(cargoReletVM.Sheet.PortSection);
             // By hand: used 0.5 idle + 3.5 work = 4 days. Head: 10,000 t / 4,000 = 2.5 days allowed,
             // 1.5 over: demurrage 12,000. Sub: 10,000 / 2,000 = 5 days allowed, 1 saved: despatch 4,000.
             Assert.Equal(new double?[] { 12000, 0, 0, 4000 }, new[] { qingdao.HeadCpItem.Demurrage, qingdao.HeadCpItem.Despatch, qingdao.SubCpItem.Demurrage, qingdao.SubCpItem.Despatch });

@@ -385,7 +385,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(nameof(Sheet));
         }
 
-        public void SetSelectedValuesPortCargo(CargoReletPortSection portSection) => UpdatePortSection(portSection);
+        /// <summary>
+        /// The Dem/Des dialog's OK: its port rows (their daily demurrage and despatch) are the
+        /// sheet's, and the cargo ports' demurrage and despatch are worked out again with them.
+        /// </summary>
+        public void SetSelectedValuesPortCargo(CargoReletPortSection portSection)
+        {
+            UpdatePortSection(portSection);
+            ModifyCargoInfo();
+        }
 
         public void SetSelectedValuesCommission(CargoReletCargoSection cargoSection) => UpdateCargoAndPort(cargoSection, null);
 
