@@ -230,7 +230,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public double? Mbm { get; set; }
 
-        public double? LpSpeed { get; set; }
+        /// <summary>
+        /// The speed on the leg into the port, as the operation port grid checks its speed cell: the
+        /// row's <see cref="Speed" />.
+        /// </summary>
+        public double? LpSpeed => Speed;
 
         public bool IsDeparted { get; set; }
 
