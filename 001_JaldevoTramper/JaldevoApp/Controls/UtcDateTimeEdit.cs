@@ -19,7 +19,34 @@ namespace Jaldevo.App.Controls
             // Framework metadata: an override must be of the base metadata's type or derive from it,
             // and an editor's EditValue may be registered with framework metadata (two-way by default).
             EditValueProperty.OverrideMetadata(typeof(UtcDateTimeEdit), new FrameworkPropertyMetadata(null,
-                (d, e) => ((UtcDateTimeEdit)d).DateTimeChange?.Invoke(d, new DateTimeChangeEventArgs(e.OldValue as DateTime?, e.NewValue as DateTime?))));
+                (d, e) => ((UtcDateTimeEdit)d).RaiseDateTimeChange(e.OldValue as DateTime?, e.NewValue as DateTime?)));
+        }
+
+        private bool isUpdatingEditor;
+
+        /// <summary>
+        /// Tells <see cref="DateTimeChange" /> of each new value, but not while the editor only shows
+        /// a grid cell (in place and inactive), whose value the grid puts in for each row it draws; a
+        /// time the handler puts back (<see cref="DateTimeChangeEventArgs.UpdateEditorValue" />) goes
+        /// into the editor in place of the one entered.
+        /// </summary>
+        private void RaiseDateTimeChange(DateTime? oldValue, DateTime? newValue)
+        {
+            if (isUpdatingEditor || EditMode == DevExpress.Xpf.Editors.EditMode.InplaceInactive)
+                return;
+            var args = new DateTimeChangeEventArgs(oldValue, newValue);
+            DateTimeChange?.Invoke(this, args);
+            if (args.NewValue == newValue)
+                return;
+            isUpdatingEditor = true;
+            try
+            {
+                EditValue = args.NewValue;
+            }
+            finally
+            {
+                isUpdatingEditor = false;
+            }
         }
 
         /// <summary>

@@ -55,6 +55,8 @@ namespace DevExpress.Xpf.Editors
 
         public bool IsEditorActive { get; set; }
 
+        public EditMode EditMode { get; set; }
+
         /// <summary>
         /// Raises <see cref="EditValueChanged" /> for each new value, as the editors do.
         /// </summary>
