@@ -120,6 +120,12 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void UpdatePortValue(object value) => SetCurrentCellValue(value);
 
+        /// <summary>
+        /// An edited port value (distance, speed, port idle, a time) tells the workbook that the
+        /// sheet changed, so it has changes to save.
+        /// </summary>
+        private void TvTableView_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel?.RaiseSheetUpdated();
+
         private void OnBeforePortChanging(EditValueChangingEventArgs e) => portChangingHandler?.Invoke(this, e);
 
         private bool HasColumnValue(GridColumn column, int rowHandle) => gcGridControl.GetCellValue(rowHandle, column) != null;
