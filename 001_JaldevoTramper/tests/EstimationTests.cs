@@ -605,8 +605,8 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A cargo relet route typed in the port grid, each cell edit handed to ModifyCargoInfo as the
-        /// grid's CellValueChanged does: Santos with its departure, Singapore (the cargo's loading
-        /// port) 9,360 nm at no speed of its own, Qingdao 2,880 nm at 10 kn, with their idle and work
+        /// grid's CellValueChanged does, and Santos's departure last in its date editor (SetDeparture):
+        /// Santos, Singapore (the cargo's loading port) 9,360 nm at no speed of its own, Qingdao 2,880 nm at 10 kn, with their idle and work
         /// days; the vessel picked makes 13 kn in ballast and 12 laden; a cargo of 10,000 t.
         /// </summary>
         private static CargoReletVM ReletRoute(out WorkbookVM workbookVM)
@@ -627,8 +627,8 @@ namespace Jaldevo.Tramper.Tests
                 (port.PortLayTimeBalancingData.CurrentPortIdleTime, port.PortLayTimeBalancingData.CurrentPortWorkTime) = (idle, work);
                 cargoReletVM.ModifyCargoInfo();
             }
-            ports[0].Departure = new DateTime(2026, 6, 1);
-            cargoReletVM.ModifyCargoInfo();
+            cargoReletVM.SelectedPortIndex = 0;
+            cargoReletVM.SetDeparture(new DateTime(2026, 6, 1));
             return cargoReletVM;
         }
 

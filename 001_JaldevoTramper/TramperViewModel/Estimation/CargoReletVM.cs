@@ -561,7 +561,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Sets the departure of the selected port.
+        /// Sets the departure of the selected port (the grid's date editor), and the route's times
+        /// are worked out again from it.
         /// </summary>
         public void SetDeparture(System.DateTime? value)
         {
@@ -569,7 +570,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (port == null || port.Departure == value)
                 return;
             port.Departure = value;
-            OnPropertyChanged(nameof(Sheet));
+            ModifyCargoInfo();
         }
 
         /// <summary>
