@@ -605,8 +605,8 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A cargo relet route typed in the port grid, each cell edit handed to ModifyCargoInfo as the
-        /// grid's CellValueChanged does: Santos with its departure, Singapore (the cargo's loading
-        /// port) 9,360 nm at no speed of its own, Qingdao 2,880 nm at 10 kn, with their idle and work
+        /// grid's CellValueChanged does, and Santos's departure last in its date editor (SetDeparture):
+        /// Santos, Singapore (the cargo's loading port) 9,360 nm at no speed of its own, Qingdao 2,880 nm at 10 kn, with their idle and work
         /// days; the vessel picked makes 13 kn in ballast and 12 laden; a cargo of 10,000 t.
         /// </summary>
         private static CargoReletVM ReletRoute(out WorkbookVM workbookVM)
@@ -627,8 +627,8 @@ namespace Jaldevo.Tramper.Tests
                 (port.PortLayTimeBalancingData.CurrentPortIdleTime, port.PortLayTimeBalancingData.CurrentPortWorkTime) = (idle, work);
                 cargoReletVM.ModifyCargoInfo();
             }
-            ports[0].Departure = new DateTime(2026, 6, 1);
-            cargoReletVM.ModifyCargoInfo();
+            cargoReletVM.SelectedPortIndex = 0;
+            cargoReletVM.SetDeparture(new DateTime(2026, 6, 1));
             return cargoReletVM;
         }
 
@@ -650,8 +650,9 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// Qingdao, the cargo's discharging port on the route: its head and sub L/D rates typed as
-        /// numbers (its dem/des cells close, IsFocusableCell) and the daily demurrage and despatch
-        /// the Dem/Des dialog's OK writes to the port's items (DemDesDialog.ApplyItems).
+        /// numbers (its dem/des cells close, IsFocusableCell), then the daily demurrage and despatch
+        /// the Dem/Des dialog's OK writes to the port's items (DemDesDialog.ApplyItems) and the window
+        /// hands on (SetSelectedValuesPortCargo).
         /// </summary>
         [Fact]
         public void CargoReletPortWithANumericLdRateGetsItsDemurrageAndDespatch()
@@ -659,9 +660,10 @@ namespace Jaldevo.Tramper.Tests
             var cargoReletVM = ReletRoute(out _);
             var qingdao = cargoReletVM.CargoReletPorts[2];
             (qingdao.HeadCpItem.LdRate, qingdao.SubCpItem.LdRate) = ("4000", "2000");
+            cargoReletVM.ModifyCargoInfo();
             foreach (var cp in new[] { qingdao.HeadCpItem, qingdao.SubCpItem })
                 (cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = (8000, 4000);
-            cargoReletVM.ModifyCargoInfo();
+            cargoReletVM.SetSelectedValuesPortCargo(cargoReletVM.Sheet.PortSection);
             // By hand: used 0.5 idle + 3.5 work = 4 days. Head: 10,000 t / 4,000 = 2.5 days allowed,
             // 1.5 over: demurrage 12,000. Sub: 10,000 / 2,000 = 5 days allowed, 1 saved: despatch 4,000.
             Assert.Equal(new double?[] { 12000, 0, 0, 4000 }, new[] { qingdao.HeadCpItem.Demurrage, qingdao.HeadCpItem.Despatch, qingdao.SubCpItem.Demurrage, qingdao.SubCpItem.Despatch });

@@ -385,7 +385,15 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             OnPropertyChanged(nameof(Sheet));
         }
 
-        public void SetSelectedValuesPortCargo(CargoReletPortSection portSection) => UpdatePortSection(portSection);
+        /// <summary>
+        /// The Dem/Des dialog's OK: its port rows (their daily demurrage and despatch) are the
+        /// sheet's, and the cargo ports' demurrage and despatch are worked out again with them.
+        /// </summary>
+        public void SetSelectedValuesPortCargo(CargoReletPortSection portSection)
+        {
+            UpdatePortSection(portSection);
+            ModifyCargoInfo();
+        }
 
         public void SetSelectedValuesCommission(CargoReletCargoSection cargoSection) => UpdateCargoAndPort(cargoSection, null);
 
@@ -553,7 +561,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Sets the departure of the selected port.
+        /// Sets the departure of the selected port (the grid's date editor), and the route's times
+        /// are worked out again from it.
         /// </summary>
         public void SetDeparture(System.DateTime? value)
         {
@@ -561,7 +570,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (port == null || port.Departure == value)
                 return;
             port.Departure = value;
-            OnPropertyChanged(nameof(Sheet));
+            ModifyCargoInfo();
         }
 
         /// <summary>

@@ -230,7 +230,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public double? Mbm { get; set; }
 
-        public double? LpSpeed { get; set; }
+        /// <summary>
+        /// The speed on the leg into the port, as the operation port grid checks its speed cell: the
+        /// row's <see cref="Speed" />.
+        /// </summary>
+        public double? LpSpeed => Speed;
 
         public bool IsDeparted { get; set; }
 
@@ -248,9 +252,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         public bool IsDepartureInvalid { get; set; }
 
-        public CargoReletLdRate HeadCpLdRate { get; set; } = new CargoReletLdRate();
+        /// <summary>
+        /// The port's rate terms under the head and the sub charter party: those of its items there.
+        /// </summary>
+        public CargoReletLdRate HeadCpLdRate => HeadCpItem.LdRateTerms;
 
-        public CargoReletLdRate SubCpLdRate { get; set; } = new CargoReletLdRate();
+        public CargoReletLdRate SubCpLdRate => SubCpItem.LdRateTerms;
 
         public CargoReletPortCpItem HdPortCpData { get; set; } = new CargoReletPortCpItem();
 
