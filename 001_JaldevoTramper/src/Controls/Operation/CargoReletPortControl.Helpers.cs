@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Input;
-using DevExpress.Utils;
 using DevExpress.Xpf.Grid;
 using Jaldevo.Tramper.ViewModel.Operation;
 
@@ -20,9 +19,10 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void TvTableView_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel?.RaiseSheetUpdated();
 
         /// <summary>
-        /// The general column rule: a column whose editing is not turned off may be edited.
+        /// The general column rule: a cell may be edited (or, for arrival and departure, clicked
+        /// open) where the focus rule of its row lets it be focused.
         /// </summary>
-        private bool IsEditableColumn(ColumnBase column, int rowHandle) => column != null && column.AllowEditing != DefaultBoolean.False;
+        private bool IsEditableColumn(ColumnBase column, int rowHandle) => column is GridColumn gridColumn && IsFocusableCell(gridColumn, rowHandle);
 
         /// <summary>
         /// Moves the focus to the next (or, when <paramref name="forward" /> is false, the previous) visible column of the focused row.
