@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.HireSoa;
+using Jaldevo.Tramper.Types.Balancing.Invoice;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Currency;
@@ -256,6 +257,30 @@ namespace Jaldevo.Tramper.Tests
             // Its row shows the contract's number (the list edit's contract column): its title.
             var contract = Assert.Single(reopened.ContractInfos);
             Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractNo));
+            // The row's detail button reads it from the hire invoice record (HireInvoiceControl.xaml.cs:403-408).
+            Assert.Same(contract, (reopened.CurrentRecordInvoice as HireInvoice)?.ContractInfos.GetValueOrDefault(0));
+        }
+
+        /// <summary>
+        /// A freight invoice made new from the portal's invoice list (InvoiceListControl.xaml.cs:972-989:
+        /// a FreightInvoice, then InvoiceVM.Create), a contract taken from the list into its row
+        /// (FreightInvoiceControl.xaml.cs:310, EditContractInfo), saved and opened again: the row's
+        /// detail button finds the contract in the FreightInvoice record (:260-266).
+        /// </summary>
+        [Fact]
+        public void FreightInvoiceFromThePortalKeepsItsContractInItsRecord()
+        {
+            var invoice = InvoiceVM.Create(new FreightInvoice());
+            invoice.EditContractInfo(-1, new ContractInfo { ContractId = 7, ContractNo = "VC-7" }, ContractType.VoyageCharter);
+            invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
+            invoice.Save(null);
+
+            var reopened = new InvoiceVM();
+            reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
+            Assert.Equal(InvoiceType.Freight, reopened.Invoice.InvoiceType);
+            var contract = (reopened.CurrentInvoice as FreightInvoice)?.ContractInfoList.GetContractInfo(0);
+            Assert.Equal((7, "VC-7"), (contract?.GetContractId(), contract?.ContractNo));
+            Assert.Same(contract, reopened.ContractInfos.Single());
         }
 
         /// <summary>

@@ -15,7 +15,11 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
     {
         public static RecordStore<InvoiceModel> Store => ServerStore.Records<InvoiceModel>("Invoice");
 
-        public InvoiceData Invoice { get; } = new InvoiceData();
+        /// <summary>
+        /// The invoice's heading: a <see cref="HireInvoice" /> or <see cref="FreightInvoice" /> for
+        /// those types, which holds the contracts it is linked to.
+        /// </summary>
+        public InvoiceData Invoice { get; set; } = new InvoiceData();
 
         public List<AmountDetailViewItem> DetailItems { get; set; } = new List<AmountDetailViewItem>();
 

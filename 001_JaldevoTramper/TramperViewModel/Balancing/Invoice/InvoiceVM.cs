@@ -292,6 +292,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         {
             if (DetailItems.Count == 0)
                 DetailItems.Add(new AmountDetailViewItem { ItemType = AmountDetailItemType.General, MainItem = new AmountViewItem() });
+            if (invoice.InvoiceType == InvoiceType.Hire || invoice.InvoiceType == InvoiceType.Freight)
+                Model.Invoice = invoice.InvoiceType == InvoiceType.Hire ? new HireInvoice() : new FreightInvoice();
             Invoice.InvoiceType = invoice.InvoiceType;
             Invoice.InvoiceNumber = invoice.InvoiceNumber;
             Invoice.Step = invoice.Step;
@@ -575,7 +577,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         public bool IsExistDuplicatedAccountNamesOf(string accountName) => IsExistDuplicatedAccountNames(accountName);
 
-        public ContractInfoList ContractInfos { get; } = new ContractInfoList();
+        /// <summary>
+        /// The contracts the invoice is linked to: those of its record for a hire or freight invoice,
+        /// which the contract detail reads there.
+        /// </summary>
+        public ContractInfoList ContractInfos => (Invoice as HireInvoice)?.ContractInfos ?? (Invoice as FreightInvoice)?.ContractInfoList ?? contractInfos;
+
+        private readonly ContractInfoList contractInfos = new ContractInfoList();
 
         public void AddContractInfo(int position) => ContractInfos.Insert(Math.Min(Math.Max(position + 1, 0), ContractInfos.Count), new ContractInfo());
 

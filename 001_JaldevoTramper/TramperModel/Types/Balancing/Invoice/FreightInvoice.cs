@@ -5,6 +5,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
     /// </summary>
     public class FreightInvoice : InvoiceData
     {
+        public FreightInvoice()
+        {
+            InvoiceType = InvoiceType.Freight;
+        }
+
         public ContractInfoList ContractInfoList { get; } = new ContractInfoList();
     }
 }

@@ -5,6 +5,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Invoice
     /// </summary>
     public class HireInvoice : InvoiceData
     {
+        public HireInvoice()
+        {
+            InvoiceType = InvoiceType.Hire;
+        }
+
         public ContractInfoList ContractInfos { get; } = new ContractInfoList();
     }
 }
