@@ -61,6 +61,35 @@ namespace Jaldevo.Tramper.Tests
             Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
         }
 
+        /// <summary>
+        /// The hire statement's contract list: a row added (its add button), then its list button
+        /// (HireSoaInvoiceDetailControl.5.xaml.cs:241-268): the list window closes on a contract,
+        /// which the list edit hands to the invoice for its focused row (ContractListWindow.Members.cs,
+        /// ListEditExtensions.Take); the control then asks to load ViewModel.SelectedContractInfo.
+        /// </summary>
+        [Fact]
+        public void ContractPickedForAHireStatementRowMarksItChangedAndIsTheOneToLoad()
+        {
+            var statement = NewStatement();
+            var invoice = statement.SelectedInvoiceVM;
+            invoice.AddContractInfo(null);
+            statement.Save(BalancingRecords.FolderList().First().Id);
+            var stored = new TimeCharterContract { Title = "TC MV Harness Star" };
+            stored.Hire.DailyHire = 13000;
+            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+
+            invoice.TakeContractInfo(0, new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId)));
+            Assert.True(statement.IsModified);
+            Assert.Same(invoice.SelectedContractInfo, invoice.Invoice.Contracts.Single());
+            // Yes to the question (LoadContract): the contract's hire is the invoice's.
+            invoice.ApplyContract(invoice.ReadContract(invoice.SelectedContractInfo.ContractId));
+            Assert.Equal((contractId, 13000d), (invoice.Invoice.Contracts.Single().ContractId, invoice.HireRate));
+
+            // The list closed again without a contract: nothing to load.
+            invoice.TakeContractInfo(0, null);
+            Assert.Null(invoice.SelectedContractInfo);
+        }
+
         [Fact]
         public void LinesAddedInTheBunkerGridsChangeTheBalanceAndTheSettlementBalance()
         {

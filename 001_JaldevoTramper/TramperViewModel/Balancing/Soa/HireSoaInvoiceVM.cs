@@ -682,6 +682,25 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void DeleteContractInfo(ContractInfo contractInfo) => Change(() => Invoice.Contracts.Remove(contractInfo));
 
         /// <summary>
+        /// The contract list window closed on <paramref name="contractInfo" /> (null when none was
+        /// chosen) for the row <paramref name="index" /> of the contract list: the row takes it (a
+        /// new row when there is none), and it is the contract the statement may load.
+        /// </summary>
+        public void TakeContractInfo(int index, ContractInfo contractInfo)
+        {
+            SelectedContractInfo = contractInfo;
+            if (contractInfo == null)
+                return;
+            Change(() =>
+            {
+                if (index >= 0 && index < Invoice.Contracts.Count)
+                    Invoice.Contracts[index] = contractInfo;
+                else
+                    Invoice.Contracts.Add(contractInfo);
+            });
+        }
+
+        /// <summary>
         /// Inserts a hire line at <paramref name="index" />: it starts where the line before it ends
         /// (the period's start for the first) and runs to the start of the next (the period's end).
         /// </summary>

@@ -96,11 +96,7 @@ namespace Jaldevo.Tramper.Windows.Contract
             : this(new ContractListVM { SearchCondition = new ContractSearchOption { CharterType = charterType } }, null, true, true)
         {
             this.listEdit = listEdit;
-            Closed += (sender, e) =>
-            {
-                if (SelectedContractInfo != null)
-                    this.listEdit?.Take(SelectedContractInfo);
-            };
+            Closed += (sender, e) => this.listEdit?.Take(SelectedContractInfo);
         }
 
         /// <summary>

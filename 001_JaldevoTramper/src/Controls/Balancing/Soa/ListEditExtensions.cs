@@ -18,10 +18,12 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static ObservableCollection<ContractInfo> GetListSource(this ContractListEdit listEdit) => listEdit.ContractList;
 
         /// <summary>
-        /// The contract chosen in the contract list window takes the row whose list button opened
-        /// it; the new row (no row) is added to the list.
+        /// The contract list window of the hire statement's contract list closed on
+        /// <paramref name="contractInfo" /> (null when none was chosen): the statement's invoice
+        /// takes it into the row whose list button opened it.
         /// </summary>
-        public static void Take(this ContractListEdit listEdit, ContractInfo contractInfo) => Put(listEdit.ContractList, listEdit.FocusedIndex, contractInfo);
+        public static void Take(this ContractListEdit listEdit, ContractInfo contractInfo) =>
+            (listEdit.DataContext as Jaldevo.Tramper.ViewModel.Balancing.Soa.HireSoaInvoiceVM)?.TakeContractInfo(listEdit.FocusedIndex, contractInfo);
 
         public static void Take(this WorkbookListEdit listEdit, OperationWorkbookInfo workbookInfo) => Put(listEdit.WorkbookList, listEdit.FocusedIndex, workbookInfo);
 
