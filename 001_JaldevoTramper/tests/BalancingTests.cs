@@ -224,6 +224,26 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The freight statement's contract list (FreightSoaInvoiceDetailControl.xaml: cleContractInfo
+        /// lists Soa.ContractInfos): three rows, then the delete button of the second, which hands
+        /// the view model the list and the row it belongs to (CleContractInfo_DeleteRowButtonClick).
+        /// </summary>
+        [Fact]
+        public void FreightStatementContractRowDeletedByItsOwnButton()
+        {
+            var statement = FreightSoaVM.Create();
+            statement.CreateFreightSoaRequested(new FreightSoa(), new System.Collections.Generic.List<FreightSoaInvoice>());
+            var invoice = statement.SelectedInvoice;
+            foreach (var id in new[] { 1, 2, 3 })
+                invoice.ApplyContractInfo(invoice.Soa.ContractInfos, new ContractInfo { ContractId = id }, ContractType.VoyageCharter);
+            statement.RequestSaveData(BalancingRecords.FolderList().First().Id);
+
+            invoice.DeleteRowInContractInfoList(invoice.Soa.ContractInfos, 1);
+            Assert.Equal(new int?[] { 1, 3 }, invoice.Soa.ContractInfos.Select(info => info.ContractId));
+            Assert.True(statement.SoaDataChanged);
+        }
+
+        /// <summary>
         /// A new invoice of the time charter balancing window (TimeCharterBalancingWindow.xaml.cs:250:
         /// GetInvoice, then InvoiceWindow.Load, which creates it), its line typed in the detail grid
         /// (InvoiceInfoControl.xaml.cs:346-391), then Save (InvoiceWindow.xaml.cs:655), which refuses

@@ -158,11 +158,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void AddRowInWorkbookInfoList(IList<OperationWorkbookInfo> workbookInfos) => workbookInfos.Add(OperationWorkbookInfo.Empty);
 
-        public void DeleteRowInWorkbookInfoList(IList<OperationWorkbookInfo> workbookInfos)
-        {
-            if (workbookInfos.Count > 0)
-                workbookInfos.RemoveAt(workbookInfos.Count - 1);
-        }
+        /// <summary>
+        /// The delete button of the workbook list's row <paramref name="index" />: that row goes.
+        /// </summary>
+        public void DeleteRowInWorkbookInfoList(IList<OperationWorkbookInfo> workbookInfos, int index) => RemoveListRow(workbookInfos, index);
 
         /// <summary>
         /// Puts the chosen workbook into the statement's workbook list, when the list does not hold it yet.
@@ -175,10 +174,15 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public void AddRowInContractInfoList(IList<ContractInfo> contractInfos) => contractInfos.Add(new ContractInfo());
 
-        public void DeleteRowInContractInfoList(IList<ContractInfo> contractInfos)
+        /// <summary>
+        /// The delete button of the contract list's row <paramref name="index" />: that row goes.
+        /// </summary>
+        public void DeleteRowInContractInfoList(IList<ContractInfo> contractInfos, int index) => RemoveListRow(contractInfos, index);
+
+        private void RemoveListRow<T>(IList<T> list, int index)
         {
-            if (contractInfos.Count > 0)
-                contractInfos.RemoveAt(contractInfos.Count - 1);
+            if (index >= 0 && index < list.Count)
+                Change(() => list.RemoveAt(index));
         }
 
         public void ApplyContractData(ContractInfo contractInfo)

@@ -956,7 +956,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// </summary>
         private void WleWorkbookInfo_DeleteRowButtonClick(object sender, EventArgs e)
         {
-            ViewModel.DeleteRowInWorkbookInfoList(wleWorkbookInfo.GetListSource());
+            ViewModel.DeleteRowInWorkbookInfoList(wleWorkbookInfo.GetListSource(), wleWorkbookInfo.FocusedIndex);
         }
 
         /// <summary>
@@ -1070,7 +1070,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// </summary>
         private void CleContractInfo_DeleteRowButtonClick(object sender, EventArgs e)
         {
-            ViewModel.DeleteRowInContractInfoList(cleContractInfo.GetListSource());
+            ViewModel.DeleteRowInContractInfoList(cleContractInfo.GetListSource(), cleContractInfo.FocusedIndex);
         }
 
         /// <summary>
@@ -1081,7 +1081,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             if (!(sender is ContractListEdit listEdit))
                 return;
             
-            var contractInfo = ViewModel.Soa.ContractInfos.GetSelectedContractInfo(listEdit.GetListSource());
+            var contractInfo = ViewModel.Soa.ContractInfos.GetSelectedContractInfo(listEdit.GetListSource(), listEdit.FocusedIndex);
 
             var windowPosition = window.GetWindowPosition(WindowStartupLocation.CenterOwner);
             int? contractId = contractInfo.ContractId;

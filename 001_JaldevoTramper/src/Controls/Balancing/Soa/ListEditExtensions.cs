@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
 using Jaldevo.Tramper.Controls.Contract;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Types;
@@ -42,9 +41,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static void SetCommodityFocus(this WorkbookListEdit listEdit) => listEdit.Focus();
 
         /// <summary>
-        /// The first contract of the editor's list that the statement holds too, or null.
+        /// The contract of the editor's row <paramref name="index" /> (its focused row), when the
+        /// statement holds it; null otherwise.
         /// </summary>
-        public static ContractInfo GetSelectedContractInfo(this ObservableCollection<ContractInfo> contractInfos, ObservableCollection<ContractInfo> listSource) =>
-            listSource?.FirstOrDefault(contractInfos.Contains);
+        public static ContractInfo GetSelectedContractInfo(this ObservableCollection<ContractInfo> contractInfos, ObservableCollection<ContractInfo> listSource, int index) =>
+            listSource != null && index >= 0 && index < listSource.Count && contractInfos.Contains(listSource[index]) ? listSource[index] : null;
     }
 }
