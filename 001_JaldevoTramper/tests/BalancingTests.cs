@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.HireSoa;
+using Jaldevo.Tramper.Types.Balancing.Invoice;
 using Jaldevo.Tramper.Types.Balancing.Soa;
 using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Currency;
@@ -58,6 +59,35 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(342000, reopened.SelectedInvoiceVM.Balance.Value, 6);
             Assert.Equal("HS-2406", reopened.SelectedInvoiceVM.Invoice.Workbooks.Single().WorkbookName);
             Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
+        }
+
+        /// <summary>
+        /// The hire statement's contract list: a row added (its add button), then its list button
+        /// (HireSoaInvoiceDetailControl.5.xaml.cs:241-268): the list window closes on a contract,
+        /// which the list edit hands to the invoice for its focused row (ContractListWindow.Members.cs,
+        /// ListEditExtensions.Take); the control then asks to load ViewModel.SelectedContractInfo.
+        /// </summary>
+        [Fact]
+        public void ContractPickedForAHireStatementRowMarksItChangedAndIsTheOneToLoad()
+        {
+            var statement = NewStatement();
+            var invoice = statement.SelectedInvoiceVM;
+            invoice.AddContractInfo(null);
+            statement.Save(BalancingRecords.FolderList().First().Id);
+            var stored = new TimeCharterContract { Title = "TC MV Harness Star" };
+            stored.Hire.DailyHire = 13000;
+            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+
+            invoice.TakeContractInfo(0, new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId)));
+            Assert.True(statement.IsModified);
+            Assert.Same(invoice.SelectedContractInfo, invoice.Invoice.Contracts.Single());
+            // Yes to the question (LoadContract): the contract's hire is the invoice's.
+            invoice.ApplyContract(invoice.ReadContract(invoice.SelectedContractInfo.ContractId));
+            Assert.Equal((contractId, 13000d), (invoice.Invoice.Contracts.Single().ContractId, invoice.HireRate));
+
+            // The list closed again without a contract: nothing to load.
+            invoice.TakeContractInfo(0, null);
+            Assert.Null(invoice.SelectedContractInfo);
         }
 
         [Fact]
@@ -194,6 +224,26 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The freight statement's contract list (FreightSoaInvoiceDetailControl.xaml: cleContractInfo
+        /// lists Soa.ContractInfos): three rows, then the delete button of the second, which hands
+        /// the view model the list and the row it belongs to (CleContractInfo_DeleteRowButtonClick).
+        /// </summary>
+        [Fact]
+        public void FreightStatementContractRowDeletedByItsOwnButton()
+        {
+            var statement = FreightSoaVM.Create();
+            statement.CreateFreightSoaRequested(new FreightSoa(), new System.Collections.Generic.List<FreightSoaInvoice>());
+            var invoice = statement.SelectedInvoice;
+            foreach (var id in new[] { 1, 2, 3 })
+                invoice.ApplyContractInfo(invoice.Soa.ContractInfos, new ContractInfo { ContractId = id }, ContractType.VoyageCharter);
+            statement.RequestSaveData(BalancingRecords.FolderList().First().Id);
+
+            invoice.DeleteRowInContractInfoList(invoice.Soa.ContractInfos, 1);
+            Assert.Equal(new int?[] { 1, 3 }, invoice.Soa.ContractInfos.Select(info => info.ContractId));
+            Assert.True(statement.SoaDataChanged);
+        }
+
+        /// <summary>
         /// A new invoice of the time charter balancing window (TimeCharterBalancingWindow.xaml.cs:250:
         /// GetInvoice, then InvoiceWindow.Load, which creates it), its line typed in the detail grid
         /// (InvoiceInfoControl.xaml.cs:346-391), then Save (InvoiceWindow.xaml.cs:655), which refuses
@@ -256,6 +306,30 @@ namespace Jaldevo.Tramper.Tests
             // Its row shows the contract's number (the list edit's contract column): its title.
             var contract = Assert.Single(reopened.ContractInfos);
             Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractNo));
+            // The row's detail button reads it from the hire invoice record (HireInvoiceControl.xaml.cs:403-408).
+            Assert.Same(contract, (reopened.CurrentRecordInvoice as HireInvoice)?.ContractInfos.GetValueOrDefault(0));
+        }
+
+        /// <summary>
+        /// A freight invoice made new from the portal's invoice list (InvoiceListControl.xaml.cs:972-989:
+        /// a FreightInvoice, then InvoiceVM.Create), a contract taken from the list into its row
+        /// (FreightInvoiceControl.xaml.cs:310, EditContractInfo), saved and opened again: the row's
+        /// detail button finds the contract in the FreightInvoice record (:260-266).
+        /// </summary>
+        [Fact]
+        public void FreightInvoiceFromThePortalKeepsItsContractInItsRecord()
+        {
+            var invoice = InvoiceVM.Create(new FreightInvoice());
+            invoice.EditContractInfo(-1, new ContractInfo { ContractId = 7, ContractNo = "VC-7" }, ContractType.VoyageCharter);
+            invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
+            invoice.Save(null);
+
+            var reopened = new InvoiceVM();
+            reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
+            Assert.Equal(InvoiceType.Freight, reopened.Invoice.InvoiceType);
+            var contract = (reopened.CurrentInvoice as FreightInvoice)?.ContractInfoList.GetContractInfo(0);
+            Assert.Equal((7, "VC-7"), (contract?.GetContractId(), contract?.ContractNo));
+            Assert.Same(contract, reopened.ContractInfos.Single());
         }
 
         /// <summary>

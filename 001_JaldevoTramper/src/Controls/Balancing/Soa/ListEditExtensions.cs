@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
 using Jaldevo.Tramper.Controls.Contract;
 using Jaldevo.Tramper.Controls.Operation;
 using Jaldevo.Tramper.Types;
@@ -18,10 +17,12 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static ObservableCollection<ContractInfo> GetListSource(this ContractListEdit listEdit) => listEdit.ContractList;
 
         /// <summary>
-        /// The contract chosen in the contract list window takes the row whose list button opened
-        /// it; the new row (no row) is added to the list.
+        /// The contract list window of the hire statement's contract list closed on
+        /// <paramref name="contractInfo" /> (null when none was chosen): the statement's invoice
+        /// takes it into the row whose list button opened it.
         /// </summary>
-        public static void Take(this ContractListEdit listEdit, ContractInfo contractInfo) => Put(listEdit.ContractList, listEdit.FocusedIndex, contractInfo);
+        public static void Take(this ContractListEdit listEdit, ContractInfo contractInfo) =>
+            (listEdit.DataContext as Jaldevo.Tramper.ViewModel.Balancing.Soa.HireSoaInvoiceVM)?.TakeContractInfo(listEdit.FocusedIndex, contractInfo);
 
         public static void Take(this WorkbookListEdit listEdit, OperationWorkbookInfo workbookInfo) => Put(listEdit.WorkbookList, listEdit.FocusedIndex, workbookInfo);
 
@@ -40,9 +41,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         public static void SetCommodityFocus(this WorkbookListEdit listEdit) => listEdit.Focus();
 
         /// <summary>
-        /// The first contract of the editor's list that the statement holds too, or null.
+        /// The contract of the editor's row <paramref name="index" /> (its focused row), when the
+        /// statement holds it; null otherwise.
         /// </summary>
-        public static ContractInfo GetSelectedContractInfo(this ObservableCollection<ContractInfo> contractInfos, ObservableCollection<ContractInfo> listSource) =>
-            listSource?.FirstOrDefault(contractInfos.Contains);
+        public static ContractInfo GetSelectedContractInfo(this ObservableCollection<ContractInfo> contractInfos, ObservableCollection<ContractInfo> listSource, int index) =>
+            listSource != null && index >= 0 && index < listSource.Count && contractInfos.Contains(listSource[index]) ? listSource[index] : null;
     }
 }
