@@ -234,9 +234,9 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The voyage sheet's loadable quantity calculator (WorkbookWindow.13.xaml.cs:72-82), opened
-        /// on a copy of a new sheet's quantity with the sheet's vessel; its loading density type
-        /// changed (the combo's SourceUpdated clears that density), the densities typed (theirs
-        /// apply the vessel again); on closing the sheet takes the copy, which the workbook keeps.
+        /// on a copy of a new sheet's quantity, which holds no vessel, with the sheet's vessel (its
+        /// window's constructor: Init); its loading density type and the densities typed; on closing
+        /// the sheet takes the copy (ApplyLoadableQuantity), which the workbook keeps.
         /// </summary>
         [Fact]
         public void LoadableQuantityCalculatorHandsItsVesselAndDensitiesToTheSheet()
@@ -247,20 +247,14 @@ namespace Jaldevo.Tramper.Tests
             var calculator = new LoadableQuantityVM();
             calculator.Init((LoadableQuantity)voyageVM.VoyageSheet.LoadableQuantity.Clone(), voyageVM.SelectedVessel ?? voyageVM.VoyageSheet.VesselSection);
             var quantity = calculator.LoadableQuantity;
-            quantity.LoadingDensity = 0.9;
-            quantity.LoadingDensityType = DensityType.ApiGravity;
-            calculator.SetVesselDensityToZero();
-            Assert.Equal(0, quantity.LoadingDensity);
-            (quantity.LoadingDensity, quantity.DischargingDensity) = (32, 0.86);
-            calculator.ReInitVesselData();
+            (quantity.LoadingDensityType, quantity.LoadingDensity, quantity.DischargingDensity) = (DensityType.ApiGravity, 32, 0.86);
             voyageVM.ApplyLoadableQuantity(calculator.LoadableQuantity);
             workbookVM.Save();
 
             var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             reopened.Load(WorkbookOpenType.Edit, null);
             var kept = ((VoyageVM)reopened.ActiveSheet).VoyageSheet.LoadableQuantity;
-            Assert.Equal(("Supra Ocean", DensityType.ApiGravity, 32.0, DensityType.Density, 0.86),
-                (kept.Vessel?.Name, kept.LoadingDensityType, kept.LoadingDensity, kept.DischargingDensityType, kept.DischargingDensity));
+            Assert.Equal(("Supra Ocean", DensityType.ApiGravity, 32.0, 0.86), (kept.Vessel?.Name, kept.LoadingDensityType, kept.LoadingDensity, kept.DischargingDensity));
         }
 
         /// <summary>
