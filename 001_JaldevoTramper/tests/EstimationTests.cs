@@ -863,13 +863,6 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((12000, null), (timeCharterVM.HireSection[1].DailyGrossHire, timeCharterVM.OperationSection[1].Bunker));
             var others = Assert.Single(timeCharterVM.OthersSection);
             Assert.Equal((4000.0, 1500.0), (others.Income, others.Expense));
-            // The analyzer's Apply hands back a copy of its sheet: the sheet takes its head hire,
-            // which the rows the grids show read.
-            var shownHire = timeCharterVM.HireSection;
-            var applied = (TimeCharterSheet)sheet.Clone();
-            applied.HeadCp.Hire.DailyHire = 11000;
-            timeCharterVM.UpdateSheet(applied);
-            Assert.Equal(11000, shownHire[0].DailyGrossHire);
         }
 
         /// <summary>
@@ -907,8 +900,9 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The time charter sheet's analyzer button (WorkbookWindow.8.xaml.cs:169-190): the analyzer
         /// window on the sheet (its constructor sets the view model's sheet); on the sub hire tab, the
-        /// first, Apply with a row focused; on OK the sheet takes a copy of the row's sheet
-        /// (TimeCharterAnalysisHandler, WorkbookWindow.15.xaml.cs:548). The head CP section, whose
+        /// first, Apply with a row focused, which steps the row's figure into the sheet; on OK the
+        /// sheet is handed a copy of it and worked out again (TimeCharterAnalysisHandler,
+        /// WorkbookWindow.15.xaml.cs:548). The head CP section, whose
         /// data context was set when the sheet was shown, then takes a hire.
         /// </summary>
         [Fact]

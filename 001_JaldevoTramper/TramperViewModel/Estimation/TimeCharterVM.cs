@@ -228,19 +228,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Takes the figures the analyzer steps into the sheet from the copy of its sheet that its
-        /// Apply hands back: the sub and head hires, the head charter party's duration and the bunker
-        /// rows' quantities. The sheet stays the one its sections show and edit.
+        /// The analyzer's Apply. Its window is built on this sheet (GetSheet) and its Apply steps the
+        /// chosen row's figure into it, so the copy handed back holds nothing the sheet lacks; the
+        /// sheet, still the one its sections show and edit, is worked out again.
         /// </summary>
         public void UpdateSheet(TimeCharterSheet sheet)
         {
             if (sheet == null)
                 return;
-            Estimation.SubCp.Hire.Rate = sheet.SubCp.Hire.Rate;
-            Estimation.HeadCp.Hire.Rate = sheet.HeadCp.Hire.Rate;
-            Estimation.HeadCp.Duration = sheet.HeadCp.Duration;
-            foreach (var (row, applied) in Estimation.Items.Zip(sheet.Items, (row, applied) => (row, applied)))
-                row.Quantity = applied.Quantity;
             OnSheetChanged();
         }
 
