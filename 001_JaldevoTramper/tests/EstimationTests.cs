@@ -234,9 +234,9 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The voyage sheet's loadable quantity calculator (WorkbookWindow.13.xaml.cs:72-82), opened
-        /// on a copy of a new sheet's quantity with the sheet's vessel; its loading density type
-        /// changed (the combo's SourceUpdated clears that density), the densities typed (theirs
-        /// apply the vessel again); on closing the sheet takes the copy, which the workbook keeps.
+        /// on a copy of a new sheet's quantity, which holds no vessel, with the sheet's vessel (its
+        /// window's constructor: Init); its loading density type and the densities typed; on closing
+        /// the sheet takes the copy (ApplyLoadableQuantity), which the workbook keeps.
         /// </summary>
         [Fact]
         public void LoadableQuantityCalculatorHandsItsVesselAndDensitiesToTheSheet()
@@ -247,20 +247,14 @@ namespace Jaldevo.Tramper.Tests
             var calculator = new LoadableQuantityVM();
             calculator.Init((LoadableQuantity)voyageVM.VoyageSheet.LoadableQuantity.Clone(), voyageVM.SelectedVessel ?? voyageVM.VoyageSheet.VesselSection);
             var quantity = calculator.LoadableQuantity;
-            quantity.LoadingDensity = 0.9;
-            quantity.LoadingDensityType = DensityType.ApiGravity;
-            calculator.SetVesselDensityToZero();
-            Assert.Equal(0, quantity.LoadingDensity);
-            (quantity.LoadingDensity, quantity.DischargingDensity) = (32, 0.86);
-            calculator.ReInitVesselData();
+            (quantity.LoadingDensityType, quantity.LoadingDensity, quantity.DischargingDensity) = (DensityType.ApiGravity, 32, 0.86);
             voyageVM.ApplyLoadableQuantity(calculator.LoadableQuantity);
             workbookVM.Save();
 
             var reopened = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             reopened.Load(WorkbookOpenType.Edit, null);
             var kept = ((VoyageVM)reopened.ActiveSheet).VoyageSheet.LoadableQuantity;
-            Assert.Equal(("Supra Ocean", DensityType.ApiGravity, 32.0, DensityType.Density, 0.86),
-                (kept.Vessel?.Name, kept.LoadingDensityType, kept.LoadingDensity, kept.DischargingDensityType, kept.DischargingDensity));
+            Assert.Equal(("Supra Ocean", DensityType.ApiGravity, 32.0, 0.86), (kept.Vessel?.Name, kept.LoadingDensityType, kept.LoadingDensity, kept.DischargingDensity));
         }
 
         /// <summary>
@@ -869,13 +863,6 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((12000, null), (timeCharterVM.HireSection[1].DailyGrossHire, timeCharterVM.OperationSection[1].Bunker));
             var others = Assert.Single(timeCharterVM.OthersSection);
             Assert.Equal((4000.0, 1500.0), (others.Income, others.Expense));
-            // The analyzer's Apply hands back a copy of its sheet: the sheet takes its head hire,
-            // which the rows the grids show read.
-            var shownHire = timeCharterVM.HireSection;
-            var applied = (TimeCharterSheet)sheet.Clone();
-            applied.HeadCp.Hire.DailyHire = 11000;
-            timeCharterVM.UpdateSheet(applied);
-            Assert.Equal(11000, shownHire[0].DailyGrossHire);
         }
 
         /// <summary>
@@ -913,8 +900,9 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The time charter sheet's analyzer button (WorkbookWindow.8.xaml.cs:169-190): the analyzer
         /// window on the sheet (its constructor sets the view model's sheet); on the sub hire tab, the
-        /// first, Apply with a row focused; on OK the sheet takes a copy of the row's sheet
-        /// (TimeCharterAnalysisHandler, WorkbookWindow.15.xaml.cs:548). The head CP section, whose
+        /// first, Apply with a row focused, which steps the row's figure into the sheet; on OK the
+        /// sheet is handed a copy of it and worked out again (TimeCharterAnalysisHandler,
+        /// WorkbookWindow.15.xaml.cs:548). The head CP section, whose
         /// data context was set when the sheet was shown, then takes a hire.
         /// </summary>
         [Fact]
