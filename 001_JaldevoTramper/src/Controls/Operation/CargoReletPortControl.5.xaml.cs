@@ -250,11 +250,13 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void GcGridControl_CurrentColumnChanged(object sender, DevExpress.Xpf.Grid.CurrentColumnChangedEventArgs e)
         {
             DrawStepStatusLine();
+            ChangeColumnStatus();
         }
 
         private void GcGridControl_CurrentItemChanged(object sender, DevExpress.Xpf.Grid.CurrentItemChangedEventArgs e)
         {
             DrawStepStatusLine();
+            ChangeColumnStatus();
         }
 
         private void ChangeColumnStatus()
