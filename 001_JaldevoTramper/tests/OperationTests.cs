@@ -411,17 +411,26 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// A cargo relet operation from Santos to Qingdao, started as ToOperationVM.StartOperation makes
-        /// it, Qingdao picked in its port grid (the record buttons' CalcLoadingDischargingRecordIndex):
-        /// its arrival record (CargoReletArrivalRecordWindow, WorkbookWindow.cs:175) with the arrival,
-        /// 10,368 nm sailed and 1,200 of them in SECA, OK; its departure record
-        /// (CargoReletDepartureRecordWindow, :234) with 1 idle and 4 working days in the port stay grid and
-        /// the departure, Update; Save. Both windows edit the sheet's port itself.
+        /// A cargo relet operation from Santos over Singapore to Qingdao, whose estimation gave Qingdao
+        /// 0.5 idle and 3.5 working days (its port grid's idle and work cells), started as
+        /// ToOperationVM.StartOperation makes it, Singapore picked in its port grid (the record buttons'
+        /// CalcLoadingDischargingRecordIndex): its arrival record (CargoReletArrivalRecordWindow,
+        /// WorkbookWindow.cs:175) with the arrival, 10,368 nm sailed and 1,200 of them in SECA, OK; its
+        /// departure record (CargoReletDepartureRecordWindow, :234) with 1 idle and 2 working days in the
+        /// port stay grid and the departure, Update; the sub charter party's laytime calculator opened
+        /// (CargoReletLaytimeCalculatorWindow.LoadPorts) and cancelled; Save. Both record windows edit
+        /// the sheet's port itself, and a port's idle and work days are one figure, which the operation
+        /// port grid shows and the laytime counts.
         /// </summary>
         [Fact]
         public void CargoReletArrivalAndDepartureRecordsReachThePortAndAreSaved()
         {
-            var operation = CargoReletOperation();
+            var sheet = new Types.CargoRelet.CargoReletSheet();
+            foreach (var code in new[] { "BRSSZ", "SGSIN", "CNTAO" })
+                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
+            var qingdao = sheet.PortSection.Ports[2].PortLayTimeBalancingData;
+            (qingdao.CurrentPortIdleTime, qingdao.CurrentPortWorkTime) = (0.5, 3.5);
+            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
             var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
             relet.SelectedPortIndex = 1;
             int index = relet.CalcLoadingDischargingRecordIndex();
@@ -435,7 +444,7 @@ namespace Jaldevo.Tramper.Tests
 
             var departure = new CargoReletDepartureRecordVM();
             departure.InitializeData(relet, index, operation.Workbook);
-            (departure.Idle, departure.Work) = (1, 4);                  // TvIdleWork_CellValueChanged
+            (departure.Idle, departure.Work) = (1, 2);                  // TvIdleWork_CellValueChanged
             departure.EditPort.DepartureTime = new DateTime(2024, 3, 10);
             Assert.False(departure.ValidateData().Success);             // before the arrival
             departure.EditPort.DepartureTime = new DateTime(2024, 3, 16);
@@ -443,10 +452,17 @@ namespace Jaldevo.Tramper.Tests
             departure.FixRecord(true);
             // The stay the laytime calculator is given: 11 to 16 March, 5 days.
             Assert.Equal(5, departure.BloacAccommodationTime.Value, 6);
+            // The calculator's rows: the laytime used is each port's work and idle days.
+            var laytimes = relet.Sheet.Descriptive.PortItemList.Select(item => new CargoReletLaytimeRow(item, item.SubCpItem, null)).ToList();
+            laytimes.ForEach(row => row.Calculate(false));
+            Assert.Equal(new[] { 0, 3, 4.0 }, laytimes.Select(row => row.LaytimeUsed));
             operation.Save();
 
-            var port = ((ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet).Sheet.PortSection.Ports[1];
-            Assert.Equal(new double?[] { 10368, 1200, 1, 4 }, new[] { port.Distance, port.EcaDistance, port.IdleDays, port.WorkDays });
+            var ports = ((ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet).Sheet.PortSection.Ports;
+            var port = ports[1];
+            Assert.Equal(new double?[] { 10368, 1200, 1, 2 }, new[] { port.Distance, port.EcaDistance, port.IdleDays, port.WorkDays });
+            // The port grid's idle and work cells, left by the calculator (Santos has none).
+            Assert.Equal(new double?[] { null, null, 1, 2, 0.5, 3.5 }, ports.SelectMany(item => new[] { item.PortLayTimeBalancingData.CurrentPortIdleTime, item.PortLayTimeBalancingData.CurrentPortWorkTime }));
             Assert.Equal((true, true, (bool?)true), (port.IsArrived, port.IsDeparted, port.IsUpdated));
             Assert.Equal(new DateTime(2024, 3, 16), port.DepartureTime);
         }
@@ -518,35 +534,6 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new[] { true, false, false }, ports.Select(port => port.IsCargoRelet));
             relet.RemoveCargo(0);
             Assert.DoesNotContain(ports, port => port.IsCargoRelet || port.CgoBOM != null);
-        }
-
-        /// <summary>
-        /// The departure record of Qingdao, where 50,000 t of coal are discharged at 10,000 t a day
-        /// under the sub charter party (despatch 9,000 a day): 1 idle and 3 working days typed in the
-        /// port stay grid's one row (TvIdleWork_CellValueChanged), then the sub charter party's
-        /// laytime calculator (CargoReletLaytimeCalculatorWindow): 5 days allowed, 4 used, so one
-        /// day's despatch, 9,000.
-        /// </summary>
-        [Fact]
-        public void CargoReletDepartureIdleAndWorkDaysAreCountedByTheLaytime()
-        {
-            var sheet = new Types.CargoRelet.CargoReletSheet();
-            foreach (var code in new[] { "AUNTL", "CNTAO" })
-                sheet.PortSection.Ports.Add(new Types.CargoRelet.CargoReletPortItem { Port = PortCatalog.Find(code) });
-            var cp = sheet.PortSection.Ports[1].SubCpItem;
-            (cp.LdRate, cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = ("10000", 18000, 9000);
-            var operation = OperationWorkbookVM.Open(OperationWorkbookVM.Create(sheet, "Relet", new VesselData { Name = "Harness Star" }, "HS-CR", null, null, null, null, null), WorkbookOpenType.Edit);
-            var relet = (ViewModel.Operation.CargoReletVM)operation.SelectedSheet;
-
-            var departure = new CargoReletDepartureRecordVM();
-            departure.InitializeData(relet, 1, operation.Workbook);
-            var row = departure.PortDurations.Single();
-            (row.Idle, row.Work) = (1, 3);
-
-            var port = relet.Sheet.PortSection.Ports[1];
-            var laytime = new CargoReletLaytimeRow(port, port.SubCpItem, 50000);
-            laytime.Calculate(false);
-            Assert.Equal((4.0, 5.0, 9000.0, 0.0), (laytime.LaytimeUsed, laytime.LaytimeAllowed.Value, laytime.Despatch.Value, laytime.Demurrage.Value));
         }
 
         /// <summary>

@@ -53,17 +53,18 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         /// <summary>
         /// Works the port's laytime out: the work and idle time counted at the charter party's work
-        /// and idle rates (in percent, all of it when none is set) are kept in the balancing data;
-        /// demurrage is the daily demurrage times the time beyond the laytime allowed, despatch the
-        /// daily despatch times the time left.
+        /// and idle rates (in percent, all of it when none is set) are kept in the head charter
+        /// party's balancing data (the port's own balancing data holds the port's work and idle
+        /// days, which are counted, not overwritten); demurrage is the daily demurrage times the
+        /// time beyond the laytime allowed, despatch the daily despatch times the time left.
         /// </summary>
         public void Calculate(bool isHead)
         {
             double work = (PortItem.WorkDays ?? 0) * (CpItem.PortWorkRate ?? 100) / 100;
             double idle = (PortItem.IdleDays ?? 0) * (CpItem.PortIdleRate ?? 100) / 100;
             var balancing = isHead ? PortItem.HeadLayTimeBalancingData : PortItem.PortLayTimeBalancingData;
-            balancing.CurrentPortWorkTime = work;
-            balancing.CurrentPortIdleTime = idle;
+            if (isHead)
+                (balancing.CurrentPortWorkTime, balancing.CurrentPortIdleTime) = (work, idle);
             balancing.CpItem = CpItem;
 
             LaytimeUsed = work + idle;

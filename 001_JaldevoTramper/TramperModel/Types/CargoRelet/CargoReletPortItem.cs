@@ -385,14 +385,15 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public DateTime? DepartureTime { get => Departure; set => Departure = value; }
 
         /// <summary>
-        /// The days the vessel lay idle at the port.
+        /// The days the vessel lay idle at the port: the port's idle time, which the port grids show
+        /// and the estimation's route counts.
         /// </summary>
-        public double? IdleDays { get; set; }
+        public double? IdleDays { get => PortLayTimeBalancingData.CurrentPortIdleTime; set => PortLayTimeBalancingData.CurrentPortIdleTime = value; }
 
         /// <summary>
-        /// The days the vessel worked cargo at the port.
+        /// The days the vessel worked cargo at the port: the port's work time, as the idle days.
         /// </summary>
-        public double? WorkDays { get; set; }
+        public double? WorkDays { get => PortLayTimeBalancingData.CurrentPortWorkTime; set => PortLayTimeBalancingData.CurrentPortWorkTime = value; }
 
         public IPort PortOfCall => Port;
 
