@@ -168,7 +168,8 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The voyage port grid's link and unlink (the host's handlers, VoyageControl.Links.cs): the
         /// focused port and the port under it linked, kept after saving and reopening; unlinked
-        /// from the focused port, which is the upper one (the grid hides the linked one).
+        /// from the focused port, which is the upper one (the grid hides the linked one); moved, the
+        /// upper port takes the linked one with it.
         /// </summary>
         [Fact]
         public void VoyagePortsLinkedAndUnlinkedAreKeptAfterReopening()
@@ -198,7 +199,16 @@ namespace Jaldevo.Tramper.Tests
             Assert.True(linked[0].IsLinkedWith(linked[1]));
             Assert.Equal(new[] { false, true, false }, linked.Select(port => linked.HasTopLink(port)));
 
-            ((VoyageVM)reopened.ActiveSheet).UnlinkPort(linked[0]);
+            // A port put before the upper one (the grid's Insert, it focused), then Down on the upper
+            // port (the grid's visible rows 1 to 2, list rows 1 to 3: VoyageControl.Members.cs
+            // PortListIndex): it takes the port linked under it past Qingdao.
+            ((VoyageVM)reopened.ActiveSheet).InsertPort(0);
+            linked[0].Port = PortCatalog.Find("SGSIN");
+            ((VoyageVM)reopened.ActiveSheet).MovePort(1, 3);
+            Assert.Equal(new[] { "Singapore", "Qingdao", "Santos", "Santos" }, linked.Select(port => port.Port.Name));
+            Assert.True(linked[2].IsLinkedWith(linked[3]));
+
+            ((VoyageVM)reopened.ActiveSheet).UnlinkPort(linked[2]);
             reopened.Save();
             Assert.All(((VoyageVM)Reopen().ActiveSheet).VoyageSheet.PortSection.Ports, port => Assert.False(port.IsLinked || port.LinkedSyncId != null));
 

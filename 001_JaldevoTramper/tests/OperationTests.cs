@@ -454,7 +454,8 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// An operation cargo relet's port and cargo grids (CargoReletControl.Rows.cs) on Santos and
         /// Qingdao: Append adds Singapore at the end, Insert with Qingdao focused puts Busan before it,
-        /// a drag of Singapore onto Busan puts it there, Remove with Busan focused takes it out; two
+        /// a drag of Singapore onto Busan puts it there; Qingdao linked under Busan (the grid hides it),
+        /// Down on Singapore takes it past both, and Remove with Singapore focused takes it out; two
         /// cargoes appended, the second moved up, the one below it removed. Each change works the
         /// sheet out again and is saved.
         /// </summary>
@@ -469,8 +470,11 @@ namespace Jaldevo.Tramper.Tests
             relet.InsertPort(1);
             ports[1].Port = PortCatalog.Find("KRPUS");
             relet.MovePort(3, 1);
-            relet.RemovePort(2);
-            Assert.Equal(new[] { "Santos", "Singapore", "Qingdao" }, ports.Select(port => port.Port.Name));
+            relet.LinkPorts(ports[2], ports[3]);
+            // The grid's visible rows 1 to 2 (Busan), list rows 1 to 2 (CargoReletControl.Rows.cs PortListIndex).
+            relet.MovePort(1, 2);
+            relet.RemovePort(3);
+            Assert.Equal(new[] { "Santos", "Busan", "Qingdao" }, ports.Select(port => port.Port.Name));
 
             var cargoes = relet.Sheet.CargoSection.Cargos;
             foreach (var (name, freight) in new[] { ("Soybeans", 12.0), ("Corn", 10.0) })
@@ -486,7 +490,8 @@ namespace Jaldevo.Tramper.Tests
             operation.Save();
 
             var reopened = (ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet;
-            Assert.Equal(new[] { "Santos", "Singapore", "Qingdao" }, reopened.PortItems.Select(port => port.Port.Name));
+            Assert.Equal(new[] { "Santos", "Busan", "Qingdao" }, reopened.PortItems.Select(port => port.Port.Name));
+            Assert.Equal(reopened.PortItems[1].SyncId, reopened.PortItems[2].LinkedSyncId);
             Assert.Equal("Corn", reopened.Sheet.CargoSection.Cargos.Single().CargoName);
         }
 

@@ -339,10 +339,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public void MovePort(int from, int to)
         {
-            if (!MoveRow(Sheet.PortSection.Ports, from, to))
-                return;
-            MoveRow(OldSpeedTable, from, to);
-            RaiseSheetUpdated();
+            if (MoveRow(Sheet.PortSection.Ports, from, to, OldSpeedTable))
+                RaiseSheetUpdated();
         }
 
         /// <summary>
