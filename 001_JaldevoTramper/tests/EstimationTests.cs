@@ -469,14 +469,22 @@ namespace Jaldevo.Tramper.Tests
         /// The open type reaches the sheets (the grids open cells only on a sheet in edit, To
         /// Distance and the currency rates only on an editable one) and the cargo relet port rows
         /// (their distance, speed and laytime cells open only on a point type row); the read-only
-        /// toggle's edit mode (SetReadWrite) opens them again.
+        /// toggle's edit mode (SetReadWrite) opens them again. The cargo relet sheet's two ports are
+        /// linked before the first save.
         /// </summary>
         [Fact]
         public void SheetsAndCargoReletPortRowsTakeInputOnlyInAWorkbookOpenedForEdit()
         {
             var workbookVM = NewWorkbook(SheetType.Voyage, "Modes");
             workbookVM.InsertSheet(1, SheetType.CargoRelet);
-            ((CargoReletVM)workbookVM.ActiveSheet).InsertPort(0);
+            var relet = (CargoReletVM)workbookVM.ActiveSheet;
+            relet.InsertPort(0);
+            relet.InsertPort(1);
+            // The port grid's link asks first for the sheet's ParentId (CargoReletPortControl.6.xaml.cs
+            // BtnLink_Click): the sheet inserted has it before the workbook is saved, and keeps it.
+            var parentId = relet.ParentId;
+            Assert.False(string.IsNullOrEmpty(parentId));
+            relet.LinkPorts(relet.CargoReletPorts[0], relet.CargoReletPorts[1]);
             workbookVM.InsertSheet(2, SheetType.TimeCharter);
             workbookVM.Save();
             static bool[] EditState(WorkbookVM workbook) => workbook.SheetVMs.SelectMany(sheet => sheet switch
@@ -486,15 +494,17 @@ namespace Jaldevo.Tramper.Tests
                 TimeCharterVM timeCharter => new[] { timeCharter.IsEdit, timeCharter.IsEditable },
                 _ => Enumerable.Empty<bool>(),
             }).ToArray();
-            Assert.Equal(Enumerable.Repeat(true, 7), EditState(workbookVM));
+            Assert.Equal(Enumerable.Repeat(true, 8), EditState(workbookVM));
 
             var readOnly = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             readOnly.Load(WorkbookOpenType.ReadOnly, null);
+            var readOnlyRelet = readOnly.SheetVMs.OfType<CargoReletVM>().Single();
+            Assert.Equal((parentId, readOnlyRelet.CargoReletPorts[0].SyncId), (readOnlyRelet.ParentId, readOnlyRelet.CargoReletPorts[1].LinkedSyncId));
             // The port grid's Append works on a read-only sheet too: its row is read-only as well.
-            readOnly.SheetVMs.OfType<CargoReletVM>().Single().InsertPort(1);
-            Assert.Equal(Enumerable.Repeat(false, 8), EditState(readOnly));
+            readOnlyRelet.InsertPort(2);
+            Assert.Equal(Enumerable.Repeat(false, 9), EditState(readOnly));
             readOnly.SetReadWrite(WorkbookOpenType.Edit);
-            Assert.Equal(Enumerable.Repeat(true, 8), EditState(readOnly));
+            Assert.Equal(Enumerable.Repeat(true, 9), EditState(readOnly));
         }
 
         /// <summary>

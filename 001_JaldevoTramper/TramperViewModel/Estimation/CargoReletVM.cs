@@ -538,7 +538,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         /// <summary>
         /// The id the sheet's port data is kept under in its workbook, the sheet's id, which the port
-        /// grid's link asks for; empty until the sheet is first saved.
+        /// grid's link asks for; given when the sheet is inserted or copied into its workbook, and
+        /// kept by Save.
         /// </summary>
         public string ParentId => SheetId?.ToString();
 

@@ -297,7 +297,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public void Save()
         {
-            var nextSheetId = SheetVMs.Select(sheetVM => sheetVM.SheetId ?? 0).DefaultIfEmpty(0).Max() + 1;
+            var nextSheetId = NextSheetId;
             foreach (var sheetVM in SheetVMs.Where(sheetVM => sheetVM.SheetId == null))
                 SetSheetIdentity(sheetVM, nextSheetId++, sheetVM.Name);
             Workbook.Sheets = SheetVMs.Where(sheetVM => sheetVM.Sheet != null)
@@ -698,6 +698,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
+        /// The id the next sheet of the workbook gets: a sheet inserted or copied gets it at once
+        /// (the cargo relet port grid's link asks for it), one still without gets it on Save.
+        /// </summary>
+        private int NextSheetId => SheetVMs.Select(sheetVM => sheetVM.SheetId ?? 0).DefaultIfEmpty(0).Max() + 1;
+
+        /// <summary>
         /// Inserts a new sheet of the type at the tab index (clamped to the sheets) and selects it.
         /// </summary>
         public void InsertSheet(int index, SheetType sheetType)
@@ -711,6 +717,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             };
             if (sheetVM == null)
                 return;
+            SetSheetIdentity(sheetVM, NextSheetId, null);
             SheetVMs.Insert(Math.Max(0, Math.Min(index, SheetVMs.Count)), sheetVM);
             ActiveSheet = sheetVM;
             IsModified = true;
@@ -727,6 +734,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var sheetVM = CreateSheetVM((ISheet)SheetVMs[sheets.From].Sheet.Clone());
             if (sheetVM == null)
                 return;
+            SetSheetIdentity(sheetVM, NextSheetId, null);
             SheetVMs.Insert(Math.Max(0, Math.Min(sheets.To, SheetVMs.Count)), sheetVM);
             IsModified = true;
             SheetUpdated?.Invoke(this, EventArgs.Empty);
