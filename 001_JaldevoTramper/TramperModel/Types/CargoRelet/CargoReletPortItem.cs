@@ -287,7 +287,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         /// </summary>
         public CargoReletPortCpItem HireOut => SubCpItem;
 
-        public CargoReletPortCpItem Cp(CharterPartyType charterPartyType) => charterPartyType == CharterPartyType.HireOut ? HireOut : HireIn;
+        /// <summary>
+        /// The port's data under the charter party: the sub's for Sub, SubCp and HireOut, the
+        /// head's for the others (Head, Own, HeadCp, HireIn).
+        /// </summary>
+        public CargoReletPortCpItem Cp(CharterPartyType charterPartyType) =>
+            charterPartyType is CharterPartyType.Sub or CharterPartyType.SubCp or CharterPartyType.HireOut ? HireOut : HireIn;
 
         /// <summary>
         /// The cargo worked at the port under the head charter party.
