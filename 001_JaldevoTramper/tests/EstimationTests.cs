@@ -651,22 +651,52 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// Qingdao, the cargo's discharging port on the route: its head and sub L/D rates typed as
         /// numbers (its dem/des cells close, IsFocusableCell), then the daily demurrage and despatch
-        /// the Dem/Des dialog's OK writes to the port's items (DemDesDialog.ApplyItems) and the window
-        /// hands on (SetSelectedValuesPortCargo).
+        /// that the head's and the sub's Dem/Des dialogs (the result grid's Dem/Des cells, rows 0 and
+        /// 1) write on OK to the port's item under their charter party (DemDesDialog.ApplyItems, by
+        /// Cp(cpType)) and the window hands on (SetSelectedValuesPortCargo). The result grid's head
+        /// and sub rows and the profit count them, on the sheet, reopened and in the operation
+        /// started from it.
         /// </summary>
         [Fact]
         public void CargoReletPortWithANumericLdRateGetsItsDemurrageAndDespatch()
         {
-            var cargoReletVM = ReletRoute(out _);
+            var cargoReletVM = ReletRoute(out var workbookVM);
             var qingdao = cargoReletVM.CargoReletPorts[2];
             (qingdao.HeadCpItem.LdRate, qingdao.SubCpItem.LdRate) = ("4000", "2000");
             cargoReletVM.ModifyCargoInfo();
-            foreach (var cp in new[] { qingdao.HeadCpItem, qingdao.SubCpItem })
-                (cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = (8000, 4000);
-            cargoReletVM.SetSelectedValuesPortCargo(cargoReletVM.Sheet.PortSection);
+            Assert.Equal(0, cargoReletVM.Sheet.Result.Profit.Value);
+            foreach (var (cpType, dem, des) in new[] { (CharterPartyType.Head, 8000.0, 3000.0), (CharterPartyType.Sub, 8000.0, 4000.0) })
+            {
+                var cp = cargoReletVM.Sheet.PortSection.Items.First(port => port.SequenceNumber == 3).Cp(cpType);
+                (cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = (dem, des);
+                cargoReletVM.SetSelectedValuesPortCargo(cargoReletVM.Sheet.PortSection);
+            }
+            Assert.Equal(new double?[] { 8000, 3000, 8000, 4000 }, new[] { qingdao.HeadCpItem.DailyDemurrageAmount, qingdao.HeadCpItem.DailyDespatchAmount, qingdao.SubCpItem.DailyDemurrageAmount, qingdao.SubCpItem.DailyDespatchAmount });
             // By hand: used 0.5 idle + 3.5 work = 4 days. Head: 10,000 t / 4,000 = 2.5 days allowed,
             // 1.5 over: demurrage 12,000. Sub: 10,000 / 2,000 = 5 days allowed, 1 saved: despatch 4,000.
             Assert.Equal(new double?[] { 12000, 0, 0, 4000 }, new[] { qingdao.HeadCpItem.Demurrage, qingdao.HeadCpItem.Despatch, qingdao.SubCpItem.Demurrage, qingdao.SubCpItem.Despatch });
+
+            // No freight: the head row's total is its demurrage, 12,000, the sub row's less its
+            // despatch, -4,000; revenue 12,000 + 4,000, no expense, profit 16,000.
+            void AssertResult(CargoReletResultRow[] rows, CargoReletResult result)
+            {
+                Assert.Equal(new[] { (CharterPartyType.Head, 12000.0, 0.0, 12000.0), (CharterPartyType.Sub, 0.0, 4000.0, -4000.0) }, rows.Select(row => (row.CpType, row.Demurrage, row.Despatch, row.Total)));
+                Assert.Equal(new double?[] { 16000, 0, 16000 }, new[] { result.TotalRevenue.Value, result.TotalExpense.Value, result.Profit.Value });
+            }
+            AssertResult(cargoReletVM.ResultRows, cargoReletVM.Sheet.Result);
+            // The analyzer's row of the sheet's own figures (the middle one) gives the sheet's profit.
+            Assert.Equal(16000, new CargoReletAnalysisVM { SheetData = cargoReletVM.Sheet }.Items[5].ProfitLoss, 6);
+
+            workbookVM.Save();
+            var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
+            loaded.Load(WorkbookOpenType.Edit, null);
+            var loadedRelet = (CargoReletVM)loaded.ActiveSheet;
+            AssertResult(loadedRelet.ResultRows, loadedRelet.Sheet.Result);
+            Assert.Equal(16000, loadedRelet.Profit);
+
+            var operationId = new ToOperationVM { Workbook = loadedRelet, VoyageNumber = "CR-2608" }.StartOperation(null);
+            var operation = (Jaldevo.Tramper.ViewModel.Operation.CargoReletVM)Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.Open(operationId, WorkbookOpenType.Edit).SelectedSheet;
+            AssertResult(operation.ResultRows, operation.Sheet.Result);
         }
 
         /// <summary>

@@ -123,8 +123,8 @@ namespace Jaldevo.Tramper.Types
         /// brokerage, as the result rows show them) over the head charter party's duration, less the
         /// cost of the priced bunkers, plus other income, less other expense (each charter party's
         /// lump-sum brokerages taken once off its net hire); for a cargo relet
-        /// the profit the sheet shows: the head charterer's net freights less the sub owner's,
-        /// plus other income, less other expense.
+        /// the profit the sheet shows: the head charterer's net freights less the sub owner's, each
+        /// with its ports' demurrage less despatch, plus other income, less other expense.
         /// A time charter without a duration has no known profit (null).
         /// </summary>
         public static decimal? GetProfit(ISheet sheet)
@@ -151,7 +151,8 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// Works out the sheet's results from what is entered in it: a voyage's result figures and
         /// bunker rows; a cargo relet's ports' sea days, net freights (quantity times freight less
-        /// the commission and brokerage rates), commissions and profit; a time charter's bunker quantities and
+        /// the commission and brokerage rates), commissions, revenue and expense (with the ports'
+        /// demurrage and despatch) and profit; a time charter's bunker quantities and
         /// prices, revenue (the sub's net hire), expense (the head's net hire and the bunkers), each
         /// with its others, and profit.
         /// </summary>
@@ -175,28 +176,27 @@ namespace Jaldevo.Tramper.Types
         {
             foreach (var port in sheet.PortSection.Ports)
                 port.SeaDays = sheet.GetSeaDays(port);
-            double headFreight = 0, subFreight = 0, headComm = 0, subComm = 0, headBrokerage = 0, subBrokerage = 0;
             foreach (var cargo in sheet.CargoSection.Cargos.Where(cargo => cargo != null))
             {
                 foreach (var cp in new[] { cargo.HeadCp, cargo.SubCp })
                 {
                     var freight = cargo.Quantity.GetValueOrDefault() * cp.Freight.GetValueOrDefault();
-                    var comm = freight * cp.AddComm.Rate.GetValueOrDefault() / 100;
-                    var brokerage = freight * cp.Brokerage.Rate.GetValueOrDefault() / 100;
-                    cp.NetFreight = freight - comm - brokerage;
-                    if (cp == cargo.HeadCp) { headFreight += freight; headComm += comm; headBrokerage += brokerage; }
-                    else { subFreight += freight; subComm += comm; subBrokerage += brokerage; }
+                    cp.NetFreight = freight - freight * cp.AddComm.Rate.GetValueOrDefault() / 100 - freight * cp.Brokerage.Rate.GetValueOrDefault() / 100;
                 }
             }
+            var rows = CargoReletResultRow.Of(() => sheet);
+            var (head, sub) = (rows[0], rows[1]);
             var result = sheet.Result;
-            result.HeadResult.Commission.Value = headComm;
-            result.HeadResult.Brokerage.Value = headBrokerage;
-            result.SubResult.Commission.Value = subComm;
-            result.SubResult.Brokerage.Value = subBrokerage;
+            result.HeadResult.Commission.Value = head.AddComm;
+            result.HeadResult.Brokerage.Value = head.Brokerage;
+            result.SubResult.Commission.Value = sub.AddComm;
+            result.SubResult.Brokerage.Value = sub.Brokerage;
             var otherIncome = OtherTotal(sheet.OtherData?.Income);
             var otherExpense = OtherTotal(sheet.OtherData?.Expense);
-            result.TotalRevenue.Value = headFreight - headComm - headBrokerage + otherIncome;
-            result.TotalExpense.Value = subFreight - subComm - subBrokerage + otherExpense;
+            // The head's demurrage and the sub's despatch are earned, the head's despatch and the
+            // sub's demurrage paid; the profit is the head row's total less the sub row's, with the others.
+            result.TotalRevenue.Value = head.Freight - head.AddComm - head.Brokerage + head.Demurrage + sub.Despatch + otherIncome;
+            result.TotalExpense.Value = sub.Freight - sub.AddComm - sub.Brokerage + sub.Demurrage + head.Despatch + otherExpense;
             result.Profit.Value = result.TotalRevenue.Value - result.TotalExpense.Value;
         }
 

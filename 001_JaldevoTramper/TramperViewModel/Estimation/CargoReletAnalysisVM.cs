@@ -75,7 +75,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// interval, the quantity (the one selected, else the cargoes' total) or the head or sub
         /// freight (the cargoes' average a unit), and keeps the others; each side's commissions and
         /// brokerage follow its freight at the sheet's rates, and the other income and expenses of
-        /// the sheet go with the head side.
+        /// the sheet and the ports' demurrage and despatch of both sides go with the head side.
         /// </summary>
         public void Refresh()
         {
@@ -95,8 +95,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var subFreight = totalQuantity > 0 ? cargos.Sum(cargo => Freight(cargo.SubCp, cargo)) / totalQuantity : 0;
             var headRate = Rate(cargo => cargo.HeadCp);
             var subRate = Rate(cargo => cargo.SubCp);
+            var (head, sub) = (new CargoReletResultRow(() => SheetData, Types.CharterPartyType.Head), new CargoReletResultRow(() => SheetData, Types.CharterPartyType.Sub));
             var others = (SheetData.OtherData?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0)
-                - (SheetData.OtherData?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0);
+                - (SheetData.OtherData?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0)
+                - (head.Demurrage - head.Despatch) + (sub.Demurrage - sub.Despatch);
             for (int step = -Steps; step <= Steps; step++)
             {
                 var row = new CargoReletAnalysisViewItem

@@ -26,6 +26,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// </summary>
         public CargoReletResult[] ResultItems => new[] { Sheet.Result };
 
+        /// <summary>
+        /// The rows of the result section's head/sub grid: the head charter party's (row 0) and the
+        /// sub's (row 1) freight, commissions, demurrage, despatch and total, read from the sheet.
+        /// </summary>
+        public CargoReletResultRow[] ResultRows => CargoReletResultRow.Of(() => Sheet);
+
         private bool isReadOnly;
 
         /// <summary>

@@ -18,6 +18,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public CargoReletResult[] ResultItems => new[] { Sheet.Result };
 
+        /// <summary>
+        /// The rows of the result section's head/sub grid: the head charter party's (row 0) and the
+        /// sub's (row 1) freight, commissions, demurrage, despatch and total, read from the sheet.
+        /// </summary>
+        public CargoReletResultRow[] ResultRows => CargoReletResultRow.Of(() => Sheet);
+
         public CargoReletSheet CargoReletSheet => Sheet;
 
         public override SheetType Type => SheetType.CargoRelet;
