@@ -275,12 +275,12 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The idle margin window edits the sheet's own port section; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyIdleMargin(CargoReletVM cargoReletVM, IdleMarginWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+        private void ApplyIdleMargin(CargoReletVM cargoReletVM, IdleMarginWindow window) => ReloadSheet(cargoReletVM);
 
         /// <summary>
         /// The work margin window edits the sheet's own port section; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+        private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) => ReloadSheet(cargoReletVM);
     
         private CommissionWindow CreateCommissionWindow(WindowPosition windowPosition, CommissionType commissionType,
             CargoReletCargoSection cargoSection, CargoReletPortSection portSection, CharterPartyType charterPartyType, int? cargoIndex)
@@ -293,17 +293,17 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The commission window edits the sheet's own cargo and port sections; the sheet is loaded again with them.
         /// </summary>
-        private void ApplyCommission(CargoReletVM cargoReletVM, CommissionWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+        private void ApplyCommission(CargoReletVM cargoReletVM, CommissionWindow window) => ReloadSheet(cargoReletVM);
 
         /// <summary>
         /// The liner terms are edited in the sheet's own cargo section; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyCargoSection(CargoReletVM cargoReletVM, CommissionWindow window) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+        private void ApplyCargoSection(CargoReletVM cargoReletVM, CommissionWindow window) => ReloadSheet(cargoReletVM);
 
         /// <summary>
         /// The dialog writes the demurrage and despatch back to the sheet's port section on OK; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyDemDes(CargoReletVM cargoReletVM, DemDesDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+        private void ApplyDemDes(CargoReletVM cargoReletVM, DemDesDialog dialog) => ReloadSheet(cargoReletVM);
     
         private VoyageCargoReletBrokerageWindow CreateBrokerageWindow(CargoReletVM cargoReletVM, WindowPosition windowPosition)
             => new VoyageCargoReletBrokerageWindow(windowPosition, cargoReletVM.CargoReletSheet.Cargo, cargoReletVM.CargoReletSheet.Port);
@@ -315,12 +315,23 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             cargoReletVM.CargoReletSheet.CargoSection = window.CargoReletCargoSection;
             cargoReletVM.CargoReletSheet.PortSection = window.CargoReletPortSection;
+            ReloadSheet(cargoReletVM);
+        }
+
+        /// <summary>
+        /// An edit window closed with OK has changed the cargo relet sheet: it is loaded again (its port
+        /// rows take their cargoes), and the workbook works it out and has changes to save.
+        /// </summary>
+        private static void ReloadSheet(CargoReletVM cargoReletVM)
+        {
+            cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+            cargoReletVM.RaiseSheetUpdated();
         }
     
         /// <summary>
         /// The others dialog edits the sheet's own other incomes and expenses; the sheet is loaded again with them.
         /// </summary>
-        private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+        private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => ReloadSheet(cargoReletVM);
     
         /// <summary>
         /// The commission window edits copies: its cargo and port sections become the voyage sheet's.
@@ -392,7 +403,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The dialog edits the routing points of the sheet's own port item; the sheet is loaded again.
         /// </summary>
-        private void ApplyRoutingPoint(CargoReletVM cargoReletVM, CargoReletPortItem portItem, RoutingPointListDialog dialog) => cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
+        private void ApplyRoutingPoint(CargoReletVM cargoReletVM, CargoReletPortItem portItem, RoutingPointListDialog dialog) => ReloadSheet(cargoReletVM);
 
         /// <summary>
         /// Opens the weather forecast page; the weather button stays off while it is open.
