@@ -80,7 +80,9 @@ namespace Jaldevo.Tramper.Tests
 
             invoice.TakeContractInfo(0, new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId)));
             Assert.True(statement.IsModified);
-            Assert.Same(invoice.SelectedContractInfo, invoice.Invoice.Contracts.Single());
+            // The row holds it, and the row's detail button finds it there to open its window
+            // (HireSoaInvoiceDetailControl.5.xaml.cs:206, Owner.FindContractInfo).
+            Assert.Same(invoice.SelectedContractInfo, invoice.Owner.FindContractInfo(invoice.Invoice.Contracts.Single()));
             // Yes to the question (LoadContract): the contract's hire is the invoice's.
             invoice.ApplyContract(invoice.ReadContract(invoice.SelectedContractInfo.ContractId));
             Assert.Equal((contractId, 13000d), (invoice.Invoice.Contracts.Single().ContractId, invoice.HireRate));

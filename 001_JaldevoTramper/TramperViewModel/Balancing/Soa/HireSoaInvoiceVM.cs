@@ -1068,7 +1068,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public HireSoaMaster Master { get; } = new HireSoaMaster();
 
-        public HireSoaOwner Owner { get; } = new HireSoaOwner();
+        public HireSoaOwner Owner => new HireSoaOwner(Invoice.Contracts);
 
         /// <summary>
         /// The vessel of the invoice, for the bunker wizard.

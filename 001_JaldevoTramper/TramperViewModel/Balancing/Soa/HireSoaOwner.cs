@@ -5,11 +5,13 @@ using Jaldevo.Tramper.Types.Contract;
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 {
     /// <summary>
-    /// The owner side of a hire statement: the contracts it knows.
+    /// The owner side of a hire statement: the contracts it knows, its invoice's contract list.
     /// </summary>
     public class HireSoaOwner
     {
-        public ObservableCollection<ContractInfo> ContractInfos { get; } = new ObservableCollection<ContractInfo>();
+        public HireSoaOwner(ObservableCollection<ContractInfo> contractInfos) => ContractInfos = contractInfos;
+
+        public ObservableCollection<ContractInfo> ContractInfos { get; }
 
         public HireSoaMaster Master { get; } = new HireSoaMaster();
 
