@@ -202,20 +202,35 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void FreightStatementIsWorkedOutSavedAndReopened()
         {
-            // The portal's new statement (FreightSoaWindow.Portal.cs:39), a shipment card, then Save into a folder (.xaml.cs:335).
+            // The portal's new statement (FreightSoaWindow.Portal.cs:39), a shipment card, a contract
+            // row (its add button), then Save into a folder (.xaml.cs:335).
             var statement = FreightSoaVM.Create();
             statement.CreateFreightSoaRequested(new FreightSoa(), new System.Collections.Generic.List<FreightSoaInvoice>());
-            var shipment = statement.SelectedInvoice.GetNewShipment();
+            var invoice = statement.SelectedInvoice;
+            var shipment = invoice.GetNewShipment();
+            invoice.AddRowInContractInfoList(invoice.Soa.ContractInfos);
             statement.RequestSaveData(BalancingRecords.FolderList().First().Id);
 
-            // The shipment card's quantity and freight rate, then its ValueChanged (FreightSoaInvoiceDetailControl.xaml.cs:1557).
-            shipment.Freight.Quantity = 50000;
-            shipment.Freight.UnitFreight = 20;
-            statement.SelectedInvoice.Recalculate();
-
-            // 50,000 mt x 20.00 = 1,000,000 to pay, nothing settled; the window asks before closing.
-            Assert.Equal(1000000, statement.BalanceAmount, 6);
+            // A stored voyage contract picked in the contract list for the new row (the list edit's
+            // focused row, CleContractInfo_ContractListClick): the window asks before closing. Then
+            // Yes to copying it into the statement (ApplyContractData).
+            var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "Supra Ocean" });
+            var stored = new VoyageContract { Title = "VC Supra Ocean", OwnerName = "Ocean Owners", ChartererName = "Grain Traders" };
+            stored.Vessel.VesselId = vesselId;
+            stored.Freights.Add(new ContractFreight { Freight = 20 });
+            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+            var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
+            invoice.ApplyContractInfo(invoice.Soa.ContractInfos, picked, ContractType.VoyageCharter, 0);
             Assert.True(statement.SoaDataChanged);
+            invoice.ApplyContractData(picked);
+
+            // The shipment card's quantity, then its ValueChanged (FreightSoaInvoiceDetailControl.xaml.cs:1557);
+            // its freight rate is the contract's.
+            shipment.Freight.Quantity = 50000;
+            invoice.Recalculate();
+
+            // 50,000 mt x 20.00 = 1,000,000 to pay, nothing settled.
+            Assert.Equal(1000000, statement.BalanceAmount, 6);
 
             // Save in place (FreightSoaWindow.xaml.cs:330); the portal opens it again (FreightSoaWindow.Portal.cs:37).
             statement.RequestSaveData(null);
@@ -223,6 +238,8 @@ namespace Jaldevo.Tramper.Tests
             reopened.LoadFreightSoaRequested(statement.FreightSoa.no.Value, null, WorkbookOpenType.Edit);
             Assert.Equal(1000000, reopened.BalanceAmount, 6);
             Assert.Equal(50000, reopened.SelectedInvoice.Shipments.Single().Freight.Quantity);
+            var soa = reopened.SelectedInvoice.Soa;
+            Assert.Equal((contractId, "Supra Ocean", "Ocean Owners", "Grain Traders"), (soa.ContractInfos.Single().ContractId, soa.Vessel.Name, soa.Owner.AccountName, soa.Charterer.AccountName));
         }
 
         /// <summary>

@@ -185,10 +185,35 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 Change(() => list.RemoveAt(index));
         }
 
+        /// <summary>
+        /// Yes to copying the picked contract into the statement: the statement takes the stored
+        /// voyage contract's vessel, owner and charterer, its CP date (its period start, as the
+        /// contract list shows it) and its terms, the first freight rate and the address commission,
+        /// on each shipment; what the contract leaves empty stays.
+        /// </summary>
         public void ApplyContractData(ContractInfo contractInfo)
         {
-            if (contractInfo != null && !Soa.ContractInfos.Contains(contractInfo))
-                Soa.ContractInfos.Add(contractInfo);
+            if (ReadContract(contractInfo?.ContractId) is not VoyageContract contract)
+                return;
+            if (contract.Vessel.VesselId != null)
+                ApplyVesselId(contract.Vessel.VesselId);
+            else if (contract.Vessel.Name != null)
+                ApplyVesselName(contract.Vessel.Name);
+            Change(() =>
+            {
+                if (contract.OwnerName != null)
+                    Soa.Owner = ToAccount(contract.OwnerId, contract.OwnerName);
+                if (contract.ChartererName != null)
+                    Soa.Charterer = ToAccount(contract.ChartererId, contract.ChartererName);
+                Soa.CpDate = contract.PeriodFrom ?? Soa.CpDate;
+                var freightRate = contract.Freights.FirstOrDefault(freight => freight.Freight != null)?.Freight;
+                foreach (var shipment in Shipments)
+                {
+                    shipment.Freight.UnitFreight = freightRate ?? shipment.Freight.UnitFreight;
+                    if (contract.AddComm != null)
+                        ApplyShipmentAddCommRate(shipment, contract.AddComm);
+                }
+            });
         }
 
         /// <summary>
@@ -567,13 +592,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             ImportOperationData(workbook == null ? null : new OperationWorkbookInfo(workbook.Id, workbook.Name), importData);
 
         /// <summary>
-        /// Puts the chosen contract into the statement's contract list, when the list does not hold it yet.
+        /// Puts the chosen contract into the statement's contract list, when the list does not hold it
+        /// yet: into the row <paramref name="index" /> (the list edit's focused row; a new row when
+        /// there is none), as a change of the statement.
         /// </summary>
-        public void ApplyContractInfo(IList<ContractInfo> contractInfos, ContractInfo contractInfo, ContractType contractType)
+        public void ApplyContractInfo(IList<ContractInfo> contractInfos, ContractInfo contractInfo, ContractType contractType, int index = -1)
         {
-            if (contractInfo == null || contractInfos.Any(info => info.ContractId == contractInfo.ContractId))
-                return;
-            contractInfos.Add(contractInfo);
+            if (contractInfo != null && !contractInfos.Any(info => info.ContractId == contractInfo.ContractId))
+                TakeRow(contractInfos, index, contractInfo);
         }
     }
 }

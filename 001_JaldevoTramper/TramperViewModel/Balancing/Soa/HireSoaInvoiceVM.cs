@@ -689,15 +689,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void TakeContractInfo(int index, ContractInfo contractInfo)
         {
             SelectedContractInfo = contractInfo;
-            if (contractInfo == null)
-                return;
-            Change(() =>
-            {
-                if (index >= 0 && index < Invoice.Contracts.Count)
-                    Invoice.Contracts[index] = contractInfo;
-                else
-                    Invoice.Contracts.Add(contractInfo);
-            });
+            if (contractInfo != null)
+                TakeRow(Invoice.Contracts, index, contractInfo);
         }
 
         /// <summary>
@@ -1011,12 +1004,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             else if (newWorkbookInfo != null)
                 Invoice.Workbooks.Add(newWorkbookInfo);
         });
-
-        /// <summary>
-        /// The contract of the id, as the store keeps it.
-        /// </summary>
-        public IContract ReadContract(int? contractId) =>
-            contractId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<IContract>("Contract").Get(contractId.Value) : null;
 
         /// <summary>
         /// Takes the contract's terms into the invoice: daily hire and address commission, delivery and

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Balancing.Soa;
+using Jaldevo.Tramper.Types.Contract;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 {
@@ -83,6 +85,24 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             Calculate();
             Modified?.Invoke();
         }
+
+        /// <summary>
+        /// The row <paramref name="index" /> of the list (a new row when there is none) takes
+        /// <paramref name="item" />, as a change of the invoice.
+        /// </summary>
+        protected void TakeRow<T>(IList<T> list, int index, T item) => Change(() =>
+        {
+            if (index >= 0 && index < list.Count)
+                list[index] = item;
+            else
+                list.Add(item);
+        });
+
+        /// <summary>
+        /// The contract of the id, as the store keeps it.
+        /// </summary>
+        public IContract ReadContract(int? contractId) =>
+            contractId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<IContract>("Contract").Get(contractId.Value) : null;
 
         protected void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
 

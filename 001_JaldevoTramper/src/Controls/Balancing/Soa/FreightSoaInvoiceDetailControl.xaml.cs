@@ -1141,7 +1141,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                 if (selectedContractInfo == null)
                     return;
 
-                ViewModel.ApplyContractInfo(listEdit.GetListSource(), selectedContractInfo, contractType);
+                ViewModel.ApplyContractInfo(listEdit.GetListSource(), selectedContractInfo, contractType, listEdit.FocusedIndex);
                 isChanged = true;
             });
 
