@@ -306,15 +306,23 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void ContractTakenFromTheListIsKeptOnTheHireInvoiceAfterReopening()
         {
-            var stored = new TimeCharterContract { Title = "TC MV Harness Star" };
+            var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "MV Harness Star" });
+            var stored = new TimeCharterContract { Title = "TC MV Harness Star", VesselInfo = new VesselData { Id = vesselId, Name = "MV Harness Star" } };
+            (stored.Hire.DailyHire, stored.Hire.HireAddCommRate) = (12000, 3.75);
+            (stored.DeliveryCommenceDate, stored.RedeliveryCommenceDate) = (new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
             var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
             var invoice = InvoiceVM.Create(new TimeCharterBalancingVM().GetInvoice(InvoiceType.Hire, null));
             // The contract list window's choice (ContractListWindow.SelectedContractInfo).
             var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
             invoice.UpdateContractInfo(-1, picked, ContractType.HirePurchase);
             Assert.Same(picked, invoice.ContractInfos.Single());
+            // No to "update it?" (HireInvoiceControl.xaml.cs:469-470) stops here: the invoice takes
+            // none of the contract's data. Yes applies the contract.
+            Assert.Null(invoice.Vessel);
+            invoice.ApplyContractInfo(picked);
             // A row added after it (the row's add button), then the contract button of that row.
             invoice.AddContractInfo(0);
+            Assert.Equal(new int?[] { contractId, null }, invoice.ContractInfos.Select(info => info.ContractId));
             invoice.UpdateContractInfo(1, new ContractInfo { ContractId = contractId + 1 }, ContractType.HirePurchase);
             invoice.DeleteContractInfo(1);
             invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
@@ -327,6 +335,8 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractNo));
             // The row's detail button reads it from the hire invoice record (HireInvoiceControl.xaml.cs:403-408).
             Assert.Same(contract, (reopened.CurrentRecordInvoice as HireInvoice)?.ContractInfos.GetValueOrDefault(0));
+            // Its vessel, and its hire: 30 days x 12,000 = 360,000 less 3.75 % address commission 13,500.
+            Assert.Equal((vesselId, "MV Harness Star", 346500d), (reopened.VesselId, reopened.Vessel?.Name, reopened.InvoicedNetAmount));
         }
 
         /// <summary>
@@ -338,8 +348,13 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void FreightInvoiceFromThePortalKeepsItsContractInItsRecord()
         {
+            var stored = new VoyageContract { Title = "VC-7", OwnerName = "Ocean Owners", ChartererName = "Grain Traders" };
+            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+            var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
             var invoice = InvoiceVM.Create(new FreightInvoice());
-            invoice.EditContractInfo(-1, new ContractInfo { ContractId = 7, ContractNo = "VC-7" }, ContractType.VoyageCharter);
+            invoice.EditContractInfo(-1, picked, ContractType.VoyageCharter);
+            // Yes to applying it to the invoice (FreightInvoiceControl.xaml.cs:321-323).
+            invoice.ApplyContractInfo(picked);
             invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
             invoice.Save(null);
 
@@ -347,8 +362,9 @@ namespace Jaldevo.Tramper.Tests
             reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
             Assert.Equal(InvoiceType.Freight, reopened.Invoice.InvoiceType);
             var contract = (reopened.CurrentInvoice as FreightInvoice)?.ContractInfoList.GetContractInfo(0);
-            Assert.Equal((7, "VC-7"), (contract?.GetContractId(), contract?.ContractNo));
+            Assert.Equal((contractId, "VC-7"), (contract?.GetContractId(), contract?.ContractNo));
             Assert.Same(contract, reopened.ContractInfos.Single());
+            Assert.Equal(("Ocean Owners", "Grain Traders"), (reopened.OwnerName, reopened.CharterName));
         }
 
         /// <summary>

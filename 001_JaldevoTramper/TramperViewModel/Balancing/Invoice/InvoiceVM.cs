@@ -605,13 +605,51 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         public void UpdateContractInfo(int position, ContractInfo contractInfo, ContractType contractType) => EditContractInfo(position, contractInfo, contractType);
 
         /// <summary>
-        /// The invoice takes the contract's name as its remark when it has none.
+        /// Yes to applying the picked contract: the invoice takes the stored contract's data that it
+        /// holds. A voyage charter gives its vessel, owner and charterer; a time charter its vessel,
+        /// delivery and redelivery ports and, on an invoice with no amount yet, its hire over its
+        /// period (delivery to redelivery) and the address commission on it as the invoice's lines.
         /// </summary>
         public void ApplyContractInfo(ContractInfo contractInfo)
         {
-            if (string.IsNullOrEmpty(Invoice.Remark))
-                Invoice.Remark = contractInfo?.ContractName;
+            var contract = contractInfo?.ContractId is int contractId ? ViewModel.Contract.ContractRecords.Store.Get(contractId) : null;
+            if (contract is VoyageContract voyage)
+            {
+                if (voyage.Vessel.VesselId != null)
+                    VesselId = voyage.Vessel.VesselId;
+                else if (voyage.Vessel.Name != null)
+                    VesselName = voyage.Vessel.Name;
+                if (voyage.OwnerName != null)
+                    EditOwnerInfo(voyage.OwnerId, voyage.OwnerName);
+                if (voyage.ChartererName != null)
+                    EditCharterInfo(voyage.ChartererId, voyage.ChartererName);
+            }
+            else if (contract is TimeCharterContract timeCharter)
+            {
+                if (timeCharter.VesselInfo is VesselData vessel)
+                    Vessel = new VesselData { Id = vessel.Id, VesselId = vessel.VesselId ?? vessel.Id, Name = vessel.Name };
+                Model.Invoice.Port = timeCharter.DeliveryPort ?? Port;
+                RedeliveryPort = timeCharter.RedeliveryPort ?? RedeliveryPort;
+                var days = (timeCharter.RedeliveryCommenceDate - timeCharter.DeliveryCommenceDate)?.TotalDays;
+                if (timeCharter.Hire.DailyHire is double dailyHire && days is double hireDays && DetailItems.All(item => item.Movement.Debit == null && item.Movement.Credit == null))
+                {
+                    var hire = dailyHire * hireDays;
+                    DetailItems.Clear();
+                    AddLine($"Hire {hireDays:0.#####} days x {dailyHire:#,##0.00}", hire, null);
+                    if (timeCharter.Hire.HireAddCommRate is double addComm)
+                        AddLine($"Address commission {addComm:0.###}%", null, hire * addComm / 100);
+                    Recalculate();
+                }
+            }
             IsModified = true;
+            OnPropertyChanged(string.Empty);
+
+            void AddLine(string description, double? debit, double? credit) => DetailItems.Add(new AmountDetailViewItem
+            {
+                ItemType = AmountDetailItemType.General,
+                MainItem = new AmountViewItem(),
+                Movement = new InvoiceMovement { Description = description, Debit = debit, Credit = credit },
+            });
         }
 
         #endregion
