@@ -139,9 +139,11 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A line added in the other expenses grid (its new row: AddingNewRow takes the list's
-        /// NewRow), its input mode cell set to a rate a day, then its rate cell typed, which reaches
-        /// the line through the grid's unbound rate column (GcOthers_CustomUnboundColumnData,
-        /// HireSoaInvoiceDetailControl.7.xaml.cs:262; SetOtherRate, then UpdateTotal).
+        /// NewRow), its input mode cell set to a rate a day (TvOthers_CellValueChanged), then its rate
+        /// cell typed: the grid's unbound rate column (GcOthers_CustomUnboundColumnData,
+        /// HireSoaInvoiceDetailControl.7.xaml.cs:262) hands the text to the control's SetOtherRate
+        /// (WPF, not run here), which writes the line's Rate and calls the view model's UpdateTotal,
+        /// the two steps below.
         /// </summary>
         [Fact]
         public void OtherExpenseGivenByRateCountsItsRateOverTheHireDays()
@@ -301,7 +303,8 @@ namespace Jaldevo.Tramper.Tests
         /// A new hire invoice's contract list (HireInvoiceControl.xaml: cleContractInfo lists the
         /// view model's ContractInfos): the contract button of its new row opens the contract list,
         /// whose pick takes the focused row, none here (CleContractInfo_ContractListClick:
-        /// UpdateContractInfo at the list edit's focused index); the invoice is saved and opened again.
+        /// UpdateContractInfo at the list edit's focused index), then asks to update the invoice from
+        /// the contract (ApplyContractInfo on Yes); the invoice is saved and opened again.
         /// </summary>
         [Fact]
         public void ContractTakenFromTheListIsKeptOnTheHireInvoiceAfterReopening()
