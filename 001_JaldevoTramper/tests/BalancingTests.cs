@@ -80,7 +80,9 @@ namespace Jaldevo.Tramper.Tests
 
             invoice.TakeContractInfo(0, new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId)));
             Assert.True(statement.IsModified);
-            Assert.Same(invoice.SelectedContractInfo, invoice.Invoice.Contracts.Single());
+            // The row holds it, and the row's detail button finds it there to open its window
+            // (HireSoaInvoiceDetailControl.5.xaml.cs:206, Owner.FindContractInfo).
+            Assert.Same(invoice.SelectedContractInfo, invoice.Owner.FindContractInfo(invoice.Invoice.Contracts.Single()));
             // Yes to the question (LoadContract): the contract's hire is the invoice's.
             invoice.ApplyContract(invoice.ReadContract(invoice.SelectedContractInfo.ContractId));
             Assert.Equal((contractId, 13000d), (invoice.Invoice.Contracts.Single().ContractId, invoice.HireRate));
@@ -137,9 +139,11 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A line added in the other expenses grid (its new row: AddingNewRow takes the list's
-        /// NewRow), its input mode cell set to a rate a day, then its rate cell typed, which reaches
-        /// the line through the grid's unbound rate column (GcOthers_CustomUnboundColumnData,
-        /// HireSoaInvoiceDetailControl.7.xaml.cs:262; SetOtherRate, then UpdateTotal).
+        /// NewRow), its input mode cell set to a rate a day (TvOthers_CellValueChanged), then its rate
+        /// cell typed: the grid's unbound rate column (GcOthers_CustomUnboundColumnData,
+        /// HireSoaInvoiceDetailControl.7.xaml.cs:262) hands the text to the control's SetOtherRate
+        /// (WPF, not run here), which writes the line's Rate and calls the view model's UpdateTotal,
+        /// the two steps below.
         /// </summary>
         [Fact]
         public void OtherExpenseGivenByRateCountsItsRateOverTheHireDays()
@@ -200,20 +204,35 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void FreightStatementIsWorkedOutSavedAndReopened()
         {
-            // The portal's new statement (FreightSoaWindow.Portal.cs:39), a shipment card, then Save into a folder (.xaml.cs:335).
+            // The portal's new statement (FreightSoaWindow.Portal.cs:39), a shipment card, a contract
+            // row (its add button), then Save into a folder (.xaml.cs:335).
             var statement = FreightSoaVM.Create();
             statement.CreateFreightSoaRequested(new FreightSoa(), new System.Collections.Generic.List<FreightSoaInvoice>());
-            var shipment = statement.SelectedInvoice.GetNewShipment();
+            var invoice = statement.SelectedInvoice;
+            var shipment = invoice.GetNewShipment();
+            invoice.AddRowInContractInfoList(invoice.Soa.ContractInfos);
             statement.RequestSaveData(BalancingRecords.FolderList().First().Id);
 
-            // The shipment card's quantity and freight rate, then its ValueChanged (FreightSoaInvoiceDetailControl.xaml.cs:1557).
-            shipment.Freight.Quantity = 50000;
-            shipment.Freight.UnitFreight = 20;
-            statement.SelectedInvoice.Recalculate();
-
-            // 50,000 mt x 20.00 = 1,000,000 to pay, nothing settled; the window asks before closing.
-            Assert.Equal(1000000, statement.BalanceAmount, 6);
+            // A stored voyage contract picked in the contract list for the new row (the list edit's
+            // focused row, CleContractInfo_ContractListClick): the window asks before closing. Then
+            // Yes to copying it into the statement (ApplyContractData).
+            var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "Supra Ocean" });
+            var stored = new VoyageContract { Title = "VC Supra Ocean", OwnerName = "Ocean Owners", ChartererName = "Grain Traders" };
+            stored.Vessel.VesselId = vesselId;
+            stored.Freights.Add(new ContractFreight { Freight = 20 });
+            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+            var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
+            invoice.ApplyContractInfo(invoice.Soa.ContractInfos, picked, ContractType.VoyageCharter, 0);
             Assert.True(statement.SoaDataChanged);
+            invoice.ApplyContractData(picked);
+
+            // The shipment card's quantity, then its ValueChanged (FreightSoaInvoiceDetailControl.xaml.cs:1557);
+            // its freight rate is the contract's.
+            shipment.Freight.Quantity = 50000;
+            invoice.Recalculate();
+
+            // 50,000 mt x 20.00 = 1,000,000 to pay, nothing settled.
+            Assert.Equal(1000000, statement.BalanceAmount, 6);
 
             // Save in place (FreightSoaWindow.xaml.cs:330); the portal opens it again (FreightSoaWindow.Portal.cs:37).
             statement.RequestSaveData(null);
@@ -221,6 +240,8 @@ namespace Jaldevo.Tramper.Tests
             reopened.LoadFreightSoaRequested(statement.FreightSoa.no.Value, null, WorkbookOpenType.Edit);
             Assert.Equal(1000000, reopened.BalanceAmount, 6);
             Assert.Equal(50000, reopened.SelectedInvoice.Shipments.Single().Freight.Quantity);
+            var soa = reopened.SelectedInvoice.Soa;
+            Assert.Equal((contractId, "Supra Ocean", "Ocean Owners", "Grain Traders"), (soa.ContractInfos.Single().ContractId, soa.Vessel.Name, soa.Owner.AccountName, soa.Charterer.AccountName));
         }
 
         /// <summary>
@@ -282,20 +303,29 @@ namespace Jaldevo.Tramper.Tests
         /// A new hire invoice's contract list (HireInvoiceControl.xaml: cleContractInfo lists the
         /// view model's ContractInfos): the contract button of its new row opens the contract list,
         /// whose pick takes the focused row, none here (CleContractInfo_ContractListClick:
-        /// UpdateContractInfo at the list edit's focused index); the invoice is saved and opened again.
+        /// UpdateContractInfo at the list edit's focused index), then asks to update the invoice from
+        /// the contract (ApplyContractInfo on Yes); the invoice is saved and opened again.
         /// </summary>
         [Fact]
         public void ContractTakenFromTheListIsKeptOnTheHireInvoiceAfterReopening()
         {
-            var stored = new TimeCharterContract { Title = "TC MV Harness Star" };
+            var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "MV Harness Star" });
+            var stored = new TimeCharterContract { Title = "TC MV Harness Star", VesselInfo = new VesselData { Id = vesselId, Name = "MV Harness Star" } };
+            (stored.Hire.DailyHire, stored.Hire.HireAddCommRate) = (12000, 3.75);
+            (stored.DeliveryCommenceDate, stored.RedeliveryCommenceDate) = (new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
             var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
             var invoice = InvoiceVM.Create(new TimeCharterBalancingVM().GetInvoice(InvoiceType.Hire, null));
             // The contract list window's choice (ContractListWindow.SelectedContractInfo).
             var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
             invoice.UpdateContractInfo(-1, picked, ContractType.HirePurchase);
             Assert.Same(picked, invoice.ContractInfos.Single());
+            // No to "update it?" (HireInvoiceControl.xaml.cs:469-470) stops here: the invoice takes
+            // none of the contract's data. Yes applies the contract.
+            Assert.Null(invoice.Vessel);
+            invoice.ApplyContractInfo(picked);
             // A row added after it (the row's add button), then the contract button of that row.
             invoice.AddContractInfo(0);
+            Assert.Equal(new int?[] { contractId, null }, invoice.ContractInfos.Select(info => info.ContractId));
             invoice.UpdateContractInfo(1, new ContractInfo { ContractId = contractId + 1 }, ContractType.HirePurchase);
             invoice.DeleteContractInfo(1);
             invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
@@ -308,6 +338,8 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractNo));
             // The row's detail button reads it from the hire invoice record (HireInvoiceControl.xaml.cs:403-408).
             Assert.Same(contract, (reopened.CurrentRecordInvoice as HireInvoice)?.ContractInfos.GetValueOrDefault(0));
+            // Its vessel, and its hire: 30 days x 12,000 = 360,000 less 3.75 % address commission 13,500.
+            Assert.Equal((vesselId, "MV Harness Star", 346500d), (reopened.VesselId, reopened.Vessel?.Name, reopened.InvoicedNetAmount));
         }
 
         /// <summary>
@@ -319,8 +351,13 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void FreightInvoiceFromThePortalKeepsItsContractInItsRecord()
         {
+            var stored = new VoyageContract { Title = "VC-7", OwnerName = "Ocean Owners", ChartererName = "Grain Traders" };
+            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+            var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
             var invoice = InvoiceVM.Create(new FreightInvoice());
-            invoice.EditContractInfo(-1, new ContractInfo { ContractId = 7, ContractNo = "VC-7" }, ContractType.VoyageCharter);
+            invoice.EditContractInfo(-1, picked, ContractType.VoyageCharter);
+            // Yes to applying it to the invoice (FreightInvoiceControl.xaml.cs:321-323).
+            invoice.ApplyContractInfo(picked);
             invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
             invoice.Save(null);
 
@@ -328,8 +365,9 @@ namespace Jaldevo.Tramper.Tests
             reopened.LoadInvoice(invoice.Invoice.InvoiceId.Value, WorkbookOpenType.Edit);
             Assert.Equal(InvoiceType.Freight, reopened.Invoice.InvoiceType);
             var contract = (reopened.CurrentInvoice as FreightInvoice)?.ContractInfoList.GetContractInfo(0);
-            Assert.Equal((7, "VC-7"), (contract?.GetContractId(), contract?.ContractNo));
+            Assert.Equal((contractId, "VC-7"), (contract?.GetContractId(), contract?.ContractNo));
             Assert.Same(contract, reopened.ContractInfos.Single());
+            Assert.Equal(("Ocean Owners", "Grain Traders"), (reopened.OwnerName, reopened.CharterName));
         }
 
         /// <summary>

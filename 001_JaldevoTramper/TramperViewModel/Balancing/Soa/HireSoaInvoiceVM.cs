@@ -689,15 +689,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         public void TakeContractInfo(int index, ContractInfo contractInfo)
         {
             SelectedContractInfo = contractInfo;
-            if (contractInfo == null)
-                return;
-            Change(() =>
-            {
-                if (index >= 0 && index < Invoice.Contracts.Count)
-                    Invoice.Contracts[index] = contractInfo;
-                else
-                    Invoice.Contracts.Add(contractInfo);
-            });
+            if (contractInfo != null)
+                TakeRow(Invoice.Contracts, index, contractInfo);
         }
 
         /// <summary>
@@ -1013,12 +1006,6 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         });
 
         /// <summary>
-        /// The contract of the id, as the store keeps it.
-        /// </summary>
-        public IContract ReadContract(int? contractId) =>
-            contractId.HasValue ? Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<IContract>("Contract").Get(contractId.Value) : null;
-
-        /// <summary>
         /// Takes the contract's terms into the invoice: daily hire and address commission, delivery and
         /// redelivery, ballast bonus, brokers and vessel.
         /// </summary>
@@ -1068,7 +1055,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         public HireSoaMaster Master { get; } = new HireSoaMaster();
 
-        public HireSoaOwner Owner { get; } = new HireSoaOwner();
+        public HireSoaOwner Owner => new HireSoaOwner(Invoice.Contracts);
 
         /// <summary>
         /// The vessel of the invoice, for the bunker wizard.
