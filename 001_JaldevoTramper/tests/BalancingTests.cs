@@ -217,10 +217,17 @@ namespace Jaldevo.Tramper.Tests
             // focused row, CleContractInfo_ContractListClick): the window asks before closing. Then
             // Yes to copying it into the statement (ApplyContractData).
             var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "Supra Ocean" });
-            var stored = new VoyageContract { Title = "VC Supra Ocean", OwnerName = "Ocean Owners", ChartererName = "Grain Traders" };
-            stored.Vessel.VesselId = vesselId;
-            stored.Freights.Add(new ContractFreight { Freight = 20 });
-            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+            // The voyage contract window: the vessel picked from the vessel list (VoyageContractWindow.xaml.cs:510),
+            // owner and charterer, the freight rate typed in the freight grid's editing row, then Save.
+            var window = new Jaldevo.Tramper.ViewModel.Contract.VoyageContractVM();
+            window.Setup(null);
+            window.Contract.Title = "VC Supra Ocean";
+            window.SetVesselId(vesselId);
+            window.SetAccountOwner(null, "Ocean Owners");
+            window.SetAccountCharterer(null, "Grain Traders");
+            window.Contract.Freights[0].Freight = 20;
+            window.Save();
+            var contractId = window.Contract.ContractId.Value;
             var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
             invoice.ApplyContractInfo(invoice.Soa.ContractInfos, picked, ContractType.VoyageCharter, 0);
             Assert.True(statement.SoaDataChanged);
@@ -241,7 +248,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(1000000, reopened.BalanceAmount, 6);
             Assert.Equal(50000, reopened.SelectedInvoice.Shipments.Single().Freight.Quantity);
             var soa = reopened.SelectedInvoice.Soa;
-            Assert.Equal((contractId, "Supra Ocean", "Ocean Owners", "Grain Traders"), (soa.ContractInfos.Single().ContractId, soa.Vessel.Name, soa.Owner.AccountName, soa.Charterer.AccountName));
+            Assert.Equal((contractId, (int?)vesselId, "Supra Ocean", "Ocean Owners", "Grain Traders"), (soa.ContractInfos.Single().ContractId, soa.VesselId, soa.Vessel.Name, soa.Owner.AccountName, soa.Charterer.AccountName));
         }
 
         /// <summary>
@@ -310,10 +317,18 @@ namespace Jaldevo.Tramper.Tests
         public void ContractTakenFromTheListIsKeptOnTheHireInvoiceAfterReopening()
         {
             var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "MV Harness Star" });
-            var stored = new TimeCharterContract { Title = "TC MV Harness Star", VesselInfo = new VesselData { Id = vesselId, Name = "MV Harness Star" } };
-            (stored.Hire.DailyHire, stored.Hire.HireAddCommRate) = (12000, 3.75);
-            (stored.DeliveryCommenceDate, stored.RedeliveryCommenceDate) = (new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
-            var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
+            // The time charter window: the vessel picked from the vessel list, the owner and charterer
+            // picked (TimeCharterContractWindow.xaml.cs:682, 1603-1611), its hire and period, then saved new.
+            var window = new Jaldevo.Tramper.ViewModel.Contract.TimeCharterContractVM();
+            window.ResultWork(Jaldevo.Tramper.ViewModel.Contract.TimeCharterContractVM.Work.Load, null);
+            window.ChangeVessel(vesselId);
+            window.ChangeOwner(7, "Harness Owners");
+            window.ChangeCharterer(8, "Tramp Charterers");
+            (window.Contract.Hire.DailyHire, window.Contract.Hire.HireAddCommRate) = (12000, 3.75);
+            (window.Contract.DeliveryCommenceDate, window.Contract.RedeliveryCommenceDate) = (new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
+            window.PrepareSaveNew("TC MV Harness Star", null);
+            window.ProceedToSaveAfterPrepared();
+            var contractId = window.Contract.ContractId.Value;
             var invoice = InvoiceVM.Create(new TimeCharterBalancingVM().GetInvoice(InvoiceType.Hire, null));
             // The contract list window's choice (ContractListWindow.SelectedContractInfo).
             var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
@@ -338,8 +353,9 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractNo));
             // The row's detail button reads it from the hire invoice record (HireInvoiceControl.xaml.cs:403-408).
             Assert.Same(contract, (reopened.CurrentRecordInvoice as HireInvoice)?.ContractInfos.GetValueOrDefault(0));
-            // Its vessel, and its hire: 30 days x 12,000 = 360,000 less 3.75 % address commission 13,500.
+            // Its vessel, owner and charterer, and its hire: 30 days x 12,000 = 360,000 less 3.75 % address commission 13,500.
             Assert.Equal((vesselId, "MV Harness Star", 346500d), (reopened.VesselId, reopened.Vessel?.Name, reopened.InvoicedNetAmount));
+            Assert.Equal(("Harness Owners", "Tramp Charterers"), (reopened.OwnerName, reopened.CharterName));
         }
 
         /// <summary>

@@ -146,7 +146,12 @@ namespace Jaldevo.Tramper.Tests
             var row = Assert.Single(list.Contracts);
             Assert.Equal(voyage.Contract.ContractId, row.ContractId);
             Assert.Equal(reopened.Contract.ContractType, row.ContractType);
-            Assert.Equal("Newcastle", row.LoadingOrDeliveryPort);
+            Assert.Equal(("Newcastle", "Harness Star"), (row.LoadingOrDeliveryPort, row.Vessel));
+            // The time charter keeps the vessel and accounts its window picked: its row shows them.
+            var timeCharters = new ContractListVM { SearchCondition = new Types.Search.ContractSearchOption { ContractType = ContractType.TimeCharter } };
+            timeCharters.Refresh();
+            var timeCharter = Assert.Single(timeCharters.Contracts);
+            Assert.Equal(("Harness Star", "Star Owners", "Coal Traders"), (timeCharter.Vessel, timeCharter.Owner, timeCharter.Charterer));
 
             var target = new VoyageContractVM();
             target.Setup(null);
@@ -158,18 +163,25 @@ namespace Jaldevo.Tramper.Tests
         /// A voyage charter and a time charter saved new into a folder, as their windows save them;
         /// the voyage charter's loading and discharging port typed in its port grids' first editing
         /// rows (PortEdit_PortChanged, then RaisePortChanged on the grid's current row,
-        /// VoyageContractWindow.xaml.cs:704-716).
+        /// VoyageContractWindow.xaml.cs:704-716); both take a vessel picked from the vessel list
+        /// (VoyageContractWindow.xaml.cs:510, TimeCharterContractWindow.xaml.cs:682), the time
+        /// charter its owner and charterer (AccountEdit_AccountChanged, .xaml.cs:1603-1611).
         /// </summary>
         private static VoyageContractVM StoreContracts()
         {
             int folderId = ServerStore.Folders(ContractRecords.Kind).Create("Contracts").Id;
+            var vesselId = ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "Harness Star" });
             var voyage = new VoyageContractVM();
             voyage.Setup(null);
             voyage.Contract.Title = "VC Coal Newcastle/Qingdao";
             voyage.ChangePort(voyage.Contract.LoadingPort[0], PortCatalog.Find("AUNTL"));
             voyage.ChangePort(voyage.Contract.DischargingPort[0], PortCatalog.Find("CNTAO"));
+            voyage.SetVesselId(vesselId);
             voyage.SaveNew("Contracts", folderId);
             var timeCharter = new TimeCharterContractVM();
+            timeCharter.ChangeVessel(vesselId);
+            timeCharter.ChangeOwner(3, "Star Owners");
+            timeCharter.ChangeCharterer(4, "Coal Traders");
             timeCharter.PrepareSaveNew("TC Harness Star", folderId);
             timeCharter.ProceedToSaveAfterPrepared();
             return voyage;

@@ -28,16 +28,10 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         private bool isReadOnly;
         private bool isChanged;
         private bool isShowLayCanDateOnly;
-        private string vesselTmpName;
-        private int? vesselId;
         private object layCanTimeZone;
         private TimeCharterTimeUnitType? minDurationUnitType;
         private TimeCharterTimeUnitType? maxDurationUnitType;
         private TimeCharterTimeUnitType? aboutDurationUnitType;
-        private int? ownerId;
-        private string ownerName;
-        private int? chartererId;
-        private string chartererName;
         private string saveNewFileName;
         private int? saveNewFolderId;
 
@@ -53,9 +47,12 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public bool IsShowLayCanDateOnly { get => isShowLayCanDateOnly; private set => SetField(ref isShowLayCanDateOnly, value, nameof(IsShowLayCanDateOnly)); }
 
-        public int? VesselId { get => vesselId; private set => SetField(ref vesselId, value, nameof(VesselId)); }
+        /// <summary>
+        /// The vessel the contract keeps: picked from the list (its id) or typed (its name alone).
+        /// </summary>
+        public int? VesselId => Contract.VesselInfo?.VesselId;
 
-        public string VesselTmpName { get => vesselTmpName; private set => SetField(ref vesselTmpName, value, nameof(VesselTmpName)); }
+        public string VesselTmpName => VesselId == null ? Contract.VesselInfo?.Name : null;
 
         public object LayCanTimeZone { get => layCanTimeZone; private set => SetField(ref layCanTimeZone, value, nameof(LayCanTimeZone)); }
 
@@ -69,13 +66,13 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public IPort ReDeliveryPort => Contract.RedeliveryPort;
 
-        public int? OwnerId { get => ownerId; private set => SetField(ref ownerId, value, nameof(OwnerId)); }
+        public int? OwnerId => Contract.OwnerId;
 
-        public string OwnerName { get => ownerName; private set => SetField(ref ownerName, value, nameof(OwnerName)); }
+        public string OwnerName => Contract.OwnerName;
 
-        public int? ChartererId { get => chartererId; private set => SetField(ref chartererId, value, nameof(ChartererId)); }
+        public int? ChartererId => Contract.ChartererId;
 
-        public string ChartererName { get => chartererName; private set => SetField(ref chartererName, value, nameof(ChartererName)); }
+        public string ChartererName => Contract.ChartererName;
 
         public void Dispose()
         {
@@ -175,16 +172,19 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public void SetIsShowLayCanDateOnly(bool value) => IsShowLayCanDateOnly = value;
 
+        /// <summary>
+        /// The contract's vessel becomes the stored vessel of the id; none without an id.
+        /// </summary>
         public void ChangeVessel(int? vesselId)
         {
-            VesselId = vesselId;
-            VesselTmpName = null;
+            Contract.VesselInfo = vesselId is int id ? ViewModel.Vessel.VesselListVM.ReadStoredVessel(id) ?? new VesselData { Id = id, VesselId = id } : null;
+            MarkChanged();
         }
 
         public void SetVesselTmpName(string name)
         {
-            VesselId = null;
-            VesselTmpName = name;
+            Contract.VesselInfo = string.IsNullOrEmpty(name) ? null : VesselData.Create(name);
+            MarkChanged();
         }
 
         public void ResetPropertyByCharterType(ContractCharterType charterType)
@@ -331,14 +331,14 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public void ChangeOwner(int? id, string name)
         {
-            OwnerId = id;
-            OwnerName = name;
+            (Contract.OwnerId, Contract.OwnerName) = (id, name);
+            MarkChanged();
         }
 
         public void ChangeCharterer(int? id, string name)
         {
-            ChartererId = id;
-            ChartererName = name;
+            (Contract.ChartererId, Contract.ChartererName) = (id, name);
+            MarkChanged();
         }
 
         public void ChangeBrokerage(int listIndex, int? id, string name)
@@ -412,7 +412,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         public void EditVessel(VesselData vessel)
         {
             Contract.VesselInfo = vessel;
-            ChangeVessel(vessel?.VesselId);
+            MarkChanged();
         }
     }
 }

@@ -167,23 +167,26 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             MarkChanged();
         }
 
+        /// <summary>
+        /// The vessel picked: the contract's vessel (VesselInfo, its vessel data) becomes the stored
+        /// vessel of the id, its name the vessel's; none without an id.
+        /// </summary>
         public void SetVesselId(int? vesselId)
         {
             Contract.Vessel.VesselId = vesselId;
-
-            if (vesselId == null)
-            {
-                Contract.Vessel.Name = null;
-                Contract.Vessel.Vessel = null;
-            }
-
+            Contract.Vessel.Vessel = vesselId is int id ? ViewModel.Vessel.VesselListVM.ReadStoredVessel(id) ?? new VesselData { Id = id, VesselId = id } : null;
+            Contract.Vessel.Name = Contract.Vessel.Vessel?.Name;
             MarkChanged();
         }
 
+        /// <summary>
+        /// A vessel typed by name alone, also as the contract's vessel data.
+        /// </summary>
         public void SetVesselName(string name)
         {
             Contract.Vessel.VesselId = null;
             Contract.Vessel.Name = name;
+            Contract.Vessel.Vessel = string.IsNullOrEmpty(name) ? null : VesselData.Create(name);
             MarkChanged();
         }
 

@@ -80,5 +80,16 @@ namespace Jaldevo.Tramper.Types.Contract
         /// The account the time charter is made with.
         /// </summary>
         public Jaldevo.Tramper.Types.Account.AccountInfo Account { get; set; }
+
+        /// <summary>
+        /// The owner and the charterer, by account id and name, as a voyage contract keeps them.
+        /// </summary>
+        public int? OwnerId { get; set; }
+
+        public string OwnerName { get; set; }
+
+        public int? ChartererId { get; set; }
+
+        public string ChartererName { get; set; }
     }
 }

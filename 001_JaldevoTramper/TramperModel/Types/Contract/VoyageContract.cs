@@ -81,6 +81,9 @@ namespace Jaldevo.Tramper.Types.Contract
             ContractCharterType = ContractCharterType.VoyageCharter;
         }
 
+        /// <summary>
+        /// The contract's vessel, as its window picks (the stored vessel), types or edits it.
+        /// </summary>
         public override VesselData VesselInfo { get => Vessel.Vessel; set => Vessel.Vessel = value; }
 
         /// <summary>

@@ -606,28 +606,21 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
 
         /// <summary>
         /// Yes to applying the picked contract: the invoice takes the stored contract's data that it
-        /// holds. A voyage charter gives its vessel, owner and charterer; a time charter its vessel,
-        /// delivery and redelivery ports and, on an invoice with no amount yet, its hire over its
-        /// period (delivery to redelivery) and the address commission on it as the invoice's lines.
+        /// holds: its vessel (VesselInfo, the one picked in its window), owner and charterer; a time
+        /// charter also its delivery and redelivery ports and, on an invoice with no amount yet, its
+        /// hire over its period (delivery to redelivery) and the address commission on it as the
+        /// invoice's lines.
         /// </summary>
         public void ApplyContractInfo(ContractInfo contractInfo)
         {
             var contract = contractInfo?.ContractId is int contractId ? ViewModel.Contract.ContractRecords.Store.Get(contractId) : null;
+            if (contract?.VesselInfo is VesselData vessel)
+                Vessel = new VesselData { Id = vessel.Id, VesselId = vessel.VesselId, Name = vessel.Name };
             if (contract is VoyageContract voyage)
-            {
-                if (voyage.Vessel.VesselId != null)
-                    VesselId = voyage.Vessel.VesselId;
-                else if (voyage.Vessel.Name != null)
-                    VesselName = voyage.Vessel.Name;
-                if (voyage.OwnerName != null)
-                    EditOwnerInfo(voyage.OwnerId, voyage.OwnerName);
-                if (voyage.ChartererName != null)
-                    EditCharterInfo(voyage.ChartererId, voyage.ChartererName);
-            }
+                TakeAccounts(voyage.OwnerId, voyage.OwnerName, voyage.ChartererId, voyage.ChartererName);
             else if (contract is TimeCharterContract timeCharter)
             {
-                if (timeCharter.VesselInfo is VesselData vessel)
-                    Vessel = new VesselData { Id = vessel.Id, VesselId = vessel.VesselId ?? vessel.Id, Name = vessel.Name };
+                TakeAccounts(timeCharter.OwnerId, timeCharter.OwnerName, timeCharter.ChartererId, timeCharter.ChartererName);
                 Model.Invoice.Port = timeCharter.DeliveryPort ?? Port;
                 RedeliveryPort = timeCharter.RedeliveryPort ?? RedeliveryPort;
                 var days = (timeCharter.RedeliveryCommenceDate - timeCharter.DeliveryCommenceDate)?.TotalDays;
@@ -650,6 +643,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
                 MainItem = new AmountViewItem(),
                 Movement = new InvoiceMovement { Description = description, Debit = debit, Credit = credit },
             });
+
+            void TakeAccounts(int? ownerId, string ownerName, int? chartererId, string chartererName)
+            {
+                if (ownerName != null)
+                    EditOwnerInfo(ownerId, ownerName);
+                if (chartererName != null)
+                    EditCharterInfo(chartererId, chartererName);
+            }
         }
 
         #endregion

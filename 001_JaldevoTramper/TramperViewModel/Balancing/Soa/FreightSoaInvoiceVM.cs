@@ -195,10 +195,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         {
             if (ReadContract(contractInfo?.ContractId) is not VoyageContract contract)
                 return;
-            if (contract.Vessel.VesselId != null)
-                ApplyVesselId(contract.Vessel.VesselId);
-            else if (contract.Vessel.Name != null)
-                ApplyVesselName(contract.Vessel.Name);
+            if (contract.VesselInfo?.VesselId is int vesselId)
+                ApplyVesselId(vesselId);
+            else if (contract.VesselInfo?.Name is string vesselName)
+                ApplyVesselName(vesselName);
             Change(() =>
             {
                 if (contract.OwnerName != null)

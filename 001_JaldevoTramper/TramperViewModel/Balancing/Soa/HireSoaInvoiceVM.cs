@@ -1020,7 +1020,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 if (contract.VesselInfo != null && Invoice.VesselId == null)
                 {
                     Invoice.Vessel = contract.VesselInfo;
-                    Invoice.VesselId = contract.VesselInfo.Id;
+                    Invoice.VesselId = contract.VesselInfo.VesselId;
                 }
                 if (contract is not TimeCharterContract timeCharter)
                     return;
