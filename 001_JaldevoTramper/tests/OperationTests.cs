@@ -418,9 +418,9 @@ namespace Jaldevo.Tramper.Tests
         /// WorkbookWindow.cs:175) with the arrival, 10,368 nm sailed and 1,200 of them in SECA, OK; its
         /// departure record (CargoReletDepartureRecordWindow, :234) with 1 idle and 2 working days in the
         /// port stay grid and the departure, Update; the sub charter party's laytime calculator opened
-        /// (CargoReletLaytimeCalculatorWindow.LoadPorts) and cancelled; Save. Both record windows edit
-        /// the sheet's port itself, and a port's idle and work days are one figure, which the operation
-        /// port grid shows and the laytime counts.
+        /// (CargoReletLaytimeCalculatorWindow.LoadPorts) and cancelled; the record's Reset; Save. Both
+        /// record windows edit the sheet's port itself, and a port's idle and work days are one figure,
+        /// which the operation port grid shows and the laytime counts.
         /// </summary>
         [Fact]
         public void CargoReletArrivalAndDepartureRecordsReachThePortAndAreSaved()
@@ -456,6 +456,7 @@ namespace Jaldevo.Tramper.Tests
             var laytimes = relet.Sheet.Descriptive.PortItemList.Select(item => new CargoReletLaytimeRow(item, item.SubCpItem, null)).ToList();
             laytimes.ForEach(row => row.Calculate(false));
             Assert.Equal(new[] { 0, 3, 4.0 }, laytimes.Select(row => row.LaytimeUsed));
+            departure.ClearLaytimeCalculation();                        // BtnResetStay_Click
             operation.Save();
 
             var ports = ((ViewModel.Operation.CargoReletVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet).Sheet.PortSection.Ports;
@@ -465,6 +466,10 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new double?[] { null, null, 1, 2, 0.5, 3.5 }, ports.SelectMany(item => new[] { item.PortLayTimeBalancingData.CurrentPortIdleTime, item.PortLayTimeBalancingData.CurrentPortWorkTime }));
             Assert.Equal((true, true, (bool?)true), (port.IsArrived, port.IsDeparted, port.IsUpdated));
             Assert.Equal(new DateTime(2024, 3, 16), port.DepartureTime);
+            // A record kept before the days were one figure has a null under one of the two names,
+            // ahead of or after the other: the days stay.
+            foreach (var json in new[] { "{'PortLayTimeBalancingData':{'CurrentPortIdleTime':0.5},'IdleDays':null}", "{'IdleDays':0.5,'PortLayTimeBalancingData':{'CurrentPortIdleTime':null}}" })
+                Assert.Equal(0.5, Newtonsoft.Json.JsonConvert.DeserializeObject<Types.CargoRelet.CargoReletPortItem>(json, SheetContractResolver.Settings).IdleDays);
         }
 
         /// <summary>

@@ -111,12 +111,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The port's laytime balancing is started over.
+        /// The port's laytime balancing is started over (the window's Reset): the head charter
+        /// party's counted time and the charter party item the port's balancing was worked against;
+        /// the port's idle and work days, which its own balancing data holds, stay.
         /// </summary>
         public void ClearLaytimeCalculation()
         {
             EditPort.HeadLayTimeBalancingData = new CargoReletLaytimeBalancingData();
-            EditPort.PortLayTimeBalancingData = new CargoReletLaytimeBalancingData();
+            EditPort.PortLayTimeBalancingData.CpItem = new CargoReletPortCpItem();
         }
 
         /// <summary>

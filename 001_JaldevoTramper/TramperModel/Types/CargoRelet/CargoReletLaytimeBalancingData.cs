@@ -7,8 +7,15 @@ namespace Jaldevo.Tramper.Types.CargoRelet
     {
         public CargoReletPortCpItem CpItem { get; set; } = new CargoReletPortCpItem();
 
+        /// <summary>
+        /// The idle and work time; under the port's own balancing data, the port's idle and work days
+        /// (<see cref="CargoReletPortItem.IdleDays" />, stored under both names): a null is not read,
+        /// so whichever name a record holds first, a null under the other leaves the days.
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? CurrentPortIdleTime { get; set; }
 
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? CurrentPortWorkTime { get; set; }
     }
 }

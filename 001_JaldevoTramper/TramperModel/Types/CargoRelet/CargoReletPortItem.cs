@@ -391,13 +391,16 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         /// <summary>
         /// The days the vessel lay idle at the port: the port's idle time, which the port grids show
-        /// and the estimation's route counts.
+        /// and the estimation's route counts. Stored under both names; a null under this one (a
+        /// record kept before the two were one) is not read, so it leaves the idle time stored.
         /// </summary>
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? IdleDays { get => PortLayTimeBalancingData.CurrentPortIdleTime; set => PortLayTimeBalancingData.CurrentPortIdleTime = value; }
 
         /// <summary>
         /// The days the vessel worked cargo at the port: the port's work time, as the idle days.
         /// </summary>
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? WorkDays { get => PortLayTimeBalancingData.CurrentPortWorkTime; set => PortLayTimeBalancingData.CurrentPortWorkTime = value; }
 
         public IPort PortOfCall => Port;

@@ -232,6 +232,9 @@ namespace Jaldevo.Tramper.Windows.Operation
             }
 
             CargoReletDepartureRecordWindow departure = ldDecorator.ShowWaiting(() => new CargoReletDepartureRecordWindow(cargoReletVM, portIndex, windowPosition, viewModel.Workbook));
+            // The record edits the sheet's port itself: closed with OK (Stay, Update, Reset), the
+            // sheet is worked out again, the port grid shows its days and the workbook has changes.
+            departure.OnApply(cargoReletVM.RaiseSheetUpdated);
 
             departure.SafeActivated(() =>
             {
@@ -309,6 +312,8 @@ namespace Jaldevo.Tramper.Windows.Operation
             // The balancing and sharing controls are switched on only when the sheet is not in
             // edit mode. This must be set before ShowDialog, which blocks.
             cargoReletLaytimeCalculatorWindow.ShowControlBalancingSharing(cargoReletVM.IsEdit == false);
+            // Its OK works the ports' demurrage and despatch out, which the sheet's result counts.
+            cargoReletLaytimeCalculatorWindow.OnApply(cargoReletVM.RaiseSheetUpdated);
             return cargoReletLaytimeCalculatorWindow.ShowDialog() == true;
         }
 
@@ -341,6 +346,9 @@ namespace Jaldevo.Tramper.Windows.Operation
                 // The last argument makes the consumption window read-only when the sheet is not
                 // being edited.
                 var dialog = new OverallConsumptionWindow(portOption.Port, portOption.Port.Group, new OverallConsumptionData(portOption), windowPosition, cargoReletVM.IsEdit == false);
+                // The days it writes are the port grid's and the laytime's.
+                if (dialog.IsEditable)
+                    dialog.OnApply(cargoReletVM.RaiseSheetUpdated);
 
                 dialog.CustomShowDialog(() => dialog.LoadWindow());
             }
