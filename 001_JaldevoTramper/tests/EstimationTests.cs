@@ -464,7 +464,7 @@ namespace Jaldevo.Tramper.Tests
         /// Distance and the currency rates only on an editable one) and the cargo relet port rows
         /// (their distance, speed and laytime cells open only on a point type row); the read-only
         /// toggle's edit mode (SetReadWrite) opens them again. The cargo relet sheet's two ports are
-        /// linked before the first save.
+        /// linked before the first save; each sheet keeps the id it was given when inserted, its own.
         /// </summary>
         [Fact]
         public void SheetsAndCargoReletPortRowsTakeInputOnlyInAWorkbookOpenedForEdit()
@@ -493,6 +493,7 @@ namespace Jaldevo.Tramper.Tests
             var readOnly = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             readOnly.Load(WorkbookOpenType.ReadOnly, null);
             var readOnlyRelet = readOnly.SheetVMs.OfType<CargoReletVM>().Single();
+            Assert.Equal(new int?[] { 1, 2, 3 }, readOnly.SheetVMs.Select(sheet => sheet.SheetId));
             Assert.Equal((parentId, readOnlyRelet.CargoReletPorts[0].SyncId), (readOnlyRelet.ParentId, readOnlyRelet.CargoReletPorts[1].LinkedSyncId));
             // The port grid's Append works on a read-only sheet too: its row is read-only as well.
             readOnlyRelet.InsertPort(2);
