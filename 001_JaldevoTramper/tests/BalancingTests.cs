@@ -74,7 +74,7 @@ namespace Jaldevo.Tramper.Tests
             var invoice = statement.SelectedInvoiceVM;
             invoice.AddContractInfo(null);
             statement.Save(BalancingRecords.FolderList().First().Id);
-            var stored = new TimeCharterContract { Title = "TC MV Harness Star" };
+            var stored = new TimeCharterContract { Title = "TC MV Harness Star", OwnerId = 7, OwnerName = "Harness Owners" };
             stored.Hire.DailyHire = 13000;
             var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
 
@@ -83,9 +83,9 @@ namespace Jaldevo.Tramper.Tests
             // The row holds it, and the row's detail button finds it there to open its window
             // (HireSoaInvoiceDetailControl.5.xaml.cs:206, Owner.FindContractInfo).
             Assert.Same(invoice.SelectedContractInfo, invoice.Owner.FindContractInfo(invoice.Invoice.Contracts.Single()));
-            // Yes to the question (LoadContract): the contract's hire is the invoice's.
+            // Yes to the question (LoadContract): the contract's hire and owner are the invoice's.
             invoice.ApplyContract(invoice.ReadContract(invoice.SelectedContractInfo.ContractId));
-            Assert.Equal((contractId, 13000d), (invoice.Invoice.Contracts.Single().ContractId, invoice.HireRate));
+            Assert.Equal((contractId, 13000d, "Harness Owners"), (invoice.Invoice.Contracts.Single().ContractId, invoice.HireRate, (invoice.Invoice.OwnerAccount as SoaAccount)?.AccountName));
 
             // The list closed again without a contract: nothing to load.
             invoice.TakeContractInfo(0, null);

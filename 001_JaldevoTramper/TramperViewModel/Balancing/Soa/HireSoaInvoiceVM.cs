@@ -1007,7 +1007,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         /// <summary>
         /// Takes the contract's terms into the invoice: daily hire and address commission, delivery and
-        /// redelivery, ballast bonus, brokers and vessel.
+        /// redelivery, ballast bonus, brokers, vessel, and owner and charterer.
         /// </summary>
         public void ApplyContract(IContract contract)
         {
@@ -1024,6 +1024,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 }
                 if (contract is not TimeCharterContract timeCharter)
                     return;
+                Invoice.OwnerAccount = timeCharter.OwnerName == null ? Invoice.OwnerAccount : ToSoaAccount(timeCharter.OwnerId, timeCharter.OwnerName);
+                Invoice.ChartererAccount = timeCharter.ChartererName == null ? Invoice.ChartererAccount : ToSoaAccount(timeCharter.ChartererId, timeCharter.ChartererName);
                 Invoice.HireRate = timeCharter.Hire.DailyHire ?? Invoice.HireRate;
                 Invoice.AddressCommissionRate = timeCharter.Hire.HireAddCommRate ?? Invoice.AddressCommissionRate;
                 Invoice.DeliveryPort = timeCharter.DeliveryPort ?? Invoice.DeliveryPort;
