@@ -607,8 +607,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// <summary>
         /// Yes to applying the picked contract: the invoice takes the stored contract's data that it
         /// holds: its vessel (VesselInfo, the one picked in its window), owner and charterer; a time
-        /// charter also its delivery and redelivery ports and, on an invoice with no amount yet, its
-        /// hire over its period (delivery to redelivery) and the address commission on it as the
+        /// charter also its delivery and redelivery ports and, on a hire invoice with no amount yet,
+        /// its hire over its period (delivery to redelivery) and the address commission on it as the
         /// invoice's lines.
         /// </summary>
         public void ApplyContractInfo(ContractInfo contractInfo)
@@ -624,7 +624,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
                 Model.Invoice.Port = timeCharter.DeliveryPort ?? Port;
                 RedeliveryPort = timeCharter.RedeliveryPort ?? RedeliveryPort;
                 var days = (timeCharter.RedeliveryCommenceDate - timeCharter.DeliveryCommenceDate)?.TotalDays;
-                if (timeCharter.Hire.DailyHire is double dailyHire && days is double hireDays && DetailItems.All(item => item.Movement.Debit == null && item.Movement.Credit == null))
+                if (Invoice.InvoiceType == InvoiceType.Hire && timeCharter.Hire.DailyHire is double dailyHire && days is double hireDays && DetailItems.All(item => item.Movement.Debit == null && item.Movement.Credit == null))
                 {
                     var hire = dailyHire * hireDays;
                     DetailItems.Clear();
