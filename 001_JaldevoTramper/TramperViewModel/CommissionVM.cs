@@ -69,7 +69,10 @@ namespace Jaldevo.Tramper.ViewModel
         {
             CargoCommissionItems.Clear();
             PortCommissionItems.Clear();
-            if (VoyageCargoSection == null)
+            // A voyage cargo's liner terms (VoyageCargoItem.LinerTerm, a LinerTermType, and
+            // LinerTermDiscount) have no rate these columns show: the liner term window lists and
+            // writes nothing, so it leaves the brokerage alone.
+            if (VoyageCargoSection == null || CommissionType == CommissionType.LinerTerm)
                 return;
 
             foreach (var cargo in Chosen(VoyageCargoSection.Cargos))
@@ -122,7 +125,8 @@ namespace Jaldevo.Tramper.ViewModel
         }
 
         /// <summary>
-        /// A row a cargo of the relet: the charter party side's address commission or brokerage rate.
+        /// A row a cargo of the relet: the charter party side's address commission or brokerage rate;
+        /// for the liner term, a row a cargo at its loading and at its discharging port.
         /// </summary>
         private void LoadCargoReletRows()
         {
@@ -134,6 +138,12 @@ namespace Jaldevo.Tramper.ViewModel
             foreach (var cargo in Chosen(CargoReletCargoSection.Cargos))
             {
                 var cp = cargo.GetCp(CharterPartyType ?? Types.CharterPartyType.Head);
+                if (CommissionType == CommissionType.LinerTerm)
+                {
+                    AddLinerTermRow(cargo, cargo.LoadingPort, PortRotationType.Load, cp.LoadingLinerTerm);
+                    AddLinerTermRow(cargo, cargo.DischargingPort, PortRotationType.Discharge, cp.DischargingLinerTerm);
+                    continue;
+                }
                 var commission = IsAddress ? cp.AddComm : cp.Brokerage;
                 var row = NewRow(cargo.CargoName, cargo.Quantity, cp.NetFreight, commission.Rate);
                 row.WriteBack = () =>
@@ -143,6 +153,24 @@ namespace Jaldevo.Tramper.ViewModel
                 };
                 (IsAddress ? CargoCommissionItems : PortCommissionItems).Add(row);
             }
+        }
+
+        /// <summary>
+        /// The charter party's liner term of a cargo at a port, as in force (the default unless one
+        /// is entered over it), with no revenue, so no amount is worked out from it. A changed rate
+        /// is entered over the default; an emptied one goes back to it.
+        /// </summary>
+        private void AddLinerTermRow(CargoReletCargoItem cargo, Jaldevo.Types.IPort port, PortRotationType rotationType, CargoReletCpValue term)
+        {
+            var row = NewRow(cargo.CargoName, cargo.Quantity, null, term.ToNullable());
+            row.Port = port?.Name;
+            row.RotationType = rotationType.ToString();
+            row.WriteBack = () =>
+            {
+                if (row.Rate != term.ToNullable())
+                    term.Value = row.Rate;
+            };
+            PortCommissionItems.Add(row);
         }
 
         private static CommissionViewItem NewRow(string cargoName, double? quantity, double? revenue, double? rate)

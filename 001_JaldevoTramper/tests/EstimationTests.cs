@@ -565,6 +565,17 @@ namespace Jaldevo.Tramper.Tests
             cargoReletVM.MatchDischargingPort(row => true);
             Assert.Equal(new[] { "Singapore", "Busan", "Santos" }, ports.Select(port => port.Port.Name));
 
+            // The sub liner term window (WorkbookWindow.2.xaml.cs OpenLinerTerm): a row a port of the
+            // cargo; 1.5 typed at Singapore and OK take it as the sub's loading term, brokerage kept.
+            var linerTerm = new CommissionVM();
+            linerTerm.Initialize(CommissionType.LinerTerm, cargoReletVM.Sheet.CargoSection, cargoReletVM.Sheet.PortSection, CharterPartyType.Sub, null);
+            Assert.Equal(new[] { "Singapore", "Busan" }, linerTerm.PortCommissionItems.Select(row => row.Port));
+            linerTerm.PortCommissionItems[0].Rate = 1.5;
+            linerTerm.UpdateRowData();
+            linerTerm.Apply();
+            cargoReletVM.SetSelectedValuesCommission(linerTerm.CargoReletCargoSection);
+            Assert.Equal((1.5, null, 1.25), (cargo.SubCp.LoadingLinerTerm.Value, cargo.SubCp.DischargingLinerTerm.Value, cargo.SubCp.Brokerage.Rate));
+
             // The vessel picked in the vessel list and Busan's arrival typed in its cell: To
             // Operation's vessel and year checks (WorkbookWindow.3.xaml.cs ToOperation) read them,
             // after the workbook is saved and reopened too.
