@@ -10,9 +10,15 @@ public class CargoReletCargoCp
 
 	public CargoReletCommission Brokerage { get; set; } = new CargoReletCommission();
 
-	public CargoReletTerm LoadingTerm { get; set; } = new CargoReletTerm();
+	/// <summary>
+	/// The loading and discharging liner terms as the operation's cargo grid reads them: the terms
+	/// entered over the charter party's default (<see cref="LoadingLinerTerm" />).
+	/// </summary>
+	[Newtonsoft.Json.JsonIgnore]
+	public CargoReletTerm LoadingTerm => new CargoReletTerm { Rate = LoadingLinerTerm.Value };
 
-	public CargoReletTerm DischargingTerm { get; set; } = new CargoReletTerm();
+	[Newtonsoft.Json.JsonIgnore]
+	public CargoReletTerm DischargingTerm => new CargoReletTerm { Rate = DischargingLinerTerm.Value };
 
 	/// <summary>
 	/// The freight rate a unit of cargo; the net freight is worked out from it.
