@@ -275,12 +275,12 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The idle margin window edits the sheet's own port section; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyIdleMargin(CargoReletVM cargoReletVM, IdleMarginWindow window) => ReloadSheet(cargoReletVM);
+        private void ApplyIdleMargin(CargoReletVM cargoReletVM, IdleMarginWindow window) => ApplySheetEdit(cargoReletVM);
 
         /// <summary>
         /// The work margin window edits the sheet's own port section; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) => ReloadSheet(cargoReletVM);
+        private void ApplyWorkMargin(CargoReletVM cargoReletVM, WorkMarginWindow window) => ApplySheetEdit(cargoReletVM);
     
         private CommissionWindow CreateCommissionWindow(WindowPosition windowPosition, CommissionType commissionType,
             CargoReletCargoSection cargoSection, CargoReletPortSection portSection, CharterPartyType charterPartyType, int? cargoIndex)
@@ -293,17 +293,17 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The commission window edits the sheet's own cargo and port sections; the sheet is loaded again with them.
         /// </summary>
-        private void ApplyCommission(CargoReletVM cargoReletVM, CommissionWindow window) => ReloadSheet(cargoReletVM);
+        private void ApplyCommission(CargoReletVM cargoReletVM, CommissionWindow window) => ApplySheetEdit(cargoReletVM);
 
         /// <summary>
         /// The liner terms are edited in the sheet's own cargo section; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyCargoSection(CargoReletVM cargoReletVM, CommissionWindow window) => ReloadSheet(cargoReletVM);
+        private void ApplyCargoSection(CargoReletVM cargoReletVM, CommissionWindow window) => ApplySheetEdit(cargoReletVM);
 
         /// <summary>
         /// The dialog writes the demurrage and despatch back to the sheet's port section on OK; the sheet is loaded again with it.
         /// </summary>
-        private void ApplyDemDes(CargoReletVM cargoReletVM, DemDesDialog dialog) => ReloadSheet(cargoReletVM);
+        private void ApplyDemDes(CargoReletVM cargoReletVM, DemDesDialog dialog) => ApplySheetEdit(cargoReletVM);
     
         private VoyageCargoReletBrokerageWindow CreateBrokerageWindow(CargoReletVM cargoReletVM, WindowPosition windowPosition)
             => new VoyageCargoReletBrokerageWindow(windowPosition, cargoReletVM.CargoReletSheet.Cargo, cargoReletVM.CargoReletSheet.Port);
@@ -315,14 +315,14 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             cargoReletVM.CargoReletSheet.CargoSection = window.CargoReletCargoSection;
             cargoReletVM.CargoReletSheet.PortSection = window.CargoReletPortSection;
-            ReloadSheet(cargoReletVM);
+            ApplySheetEdit(cargoReletVM);
         }
 
         /// <summary>
         /// An edit window closed with OK has changed the cargo relet sheet: it is loaded again (its port
         /// rows take their cargoes), and the workbook works it out and has changes to save.
         /// </summary>
-        private static void ReloadSheet(CargoReletVM cargoReletVM)
+        private static void ApplySheetEdit(CargoReletVM cargoReletVM)
         {
             cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
             cargoReletVM.RaiseSheetUpdated();
@@ -331,7 +331,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The others dialog edits the sheet's own other incomes and expenses; the sheet is loaded again with them.
         /// </summary>
-        private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => ReloadSheet(cargoReletVM);
+        private void ApplyOthers(CargoReletVM cargoReletVM, OthersDialog dialog) => ApplySheetEdit(cargoReletVM);
     
         /// <summary>
         /// The commission window edits copies: its cargo and port sections become the voyage sheet's.
@@ -403,7 +403,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         /// <summary>
         /// The dialog edits the routing points of the sheet's own port item; the sheet is loaded again.
         /// </summary>
-        private void ApplyRoutingPoint(CargoReletVM cargoReletVM, CargoReletPortItem portItem, RoutingPointListDialog dialog) => ReloadSheet(cargoReletVM);
+        private void ApplyRoutingPoint(CargoReletVM cargoReletVM, CargoReletPortItem portItem, RoutingPointListDialog dialog) => ApplySheetEdit(cargoReletVM);
 
         /// <summary>
         /// Opens the weather forecast page; the weather button stays off while it is open.
