@@ -218,7 +218,7 @@ namespace Jaldevo.Tramper.Tests
             // Yes to copying it into the statement (ApplyContractData).
             var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "Supra Ocean" });
             // The voyage contract window: the vessel picked from the vessel list (VoyageContractWindow.xaml.cs:510),
-            // owner and charterer, the freight rate typed in the freight grid's editing row, then Save.
+            // owner and charterer, the freight rate and a broker typed in the freight and brokerage grids' editing rows, then Save.
             var window = new Jaldevo.Tramper.ViewModel.Contract.VoyageContractVM();
             window.Setup(null);
             window.Contract.Title = "VC Supra Ocean";
@@ -226,6 +226,8 @@ namespace Jaldevo.Tramper.Tests
             window.SetAccountOwner(null, "Ocean Owners");
             window.SetAccountCharterer(null, "Grain Traders");
             window.Contract.Freights[0].Freight = 20;
+            window.Contract.Brokerages[0].Rate = 1.25;
+            window.SetBrokerageAccount(0, null, "Sea Brokers");
             window.Save();
             var contractId = window.Contract.ContractId.Value;
             var picked = new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId));
@@ -238,14 +240,15 @@ namespace Jaldevo.Tramper.Tests
             shipment.Freight.Quantity = 50000;
             invoice.Recalculate();
 
-            // 50,000 mt x 20.00 = 1,000,000 to pay, nothing settled.
-            Assert.Equal(1000000, statement.BalanceAmount, 6);
+            // 50,000 mt x 20.00 = 1,000,000, less the contract's broker's 1.25 % (12,500): 987,500
+            // to pay, nothing settled.
+            Assert.Equal(987500, statement.BalanceAmount, 6);
 
             // Save in place (FreightSoaWindow.xaml.cs:330); the portal opens it again (FreightSoaWindow.Portal.cs:37).
             statement.RequestSaveData(null);
             var reopened = FreightSoaVM.Create();
             reopened.LoadFreightSoaRequested(statement.FreightSoa.no.Value, null, WorkbookOpenType.Edit);
-            Assert.Equal(1000000, reopened.BalanceAmount, 6);
+            Assert.Equal(987500, reopened.BalanceAmount, 6);
             Assert.Equal(50000, reopened.SelectedInvoice.Shipments.Single().Freight.Quantity);
             var soa = reopened.SelectedInvoice.Soa;
             Assert.Equal((contractId, (int?)vesselId, "Supra Ocean", "Ocean Owners", "Grain Traders"), (soa.ContractInfos.Single().ContractId, soa.VesselId, soa.Vessel.Name, soa.Owner.AccountName, soa.Charterer.AccountName));

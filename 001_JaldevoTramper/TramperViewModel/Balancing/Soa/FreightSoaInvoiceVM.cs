@@ -189,7 +189,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// Yes to copying the picked contract into the statement: the statement takes the stored
         /// voyage contract's vessel, owner and charterer, its CP date (its period start, as the
         /// contract list shows it) and its terms, the first freight rate and the address commission,
-        /// on each shipment; what the contract leaves empty stays.
+        /// on each shipment, and its brokers on a shipment that has none (a row without a rate, the
+        /// contract's editing row, is no broker); what the contract leaves empty stays.
         /// </summary>
         public void ApplyContractData(ContractInfo contractInfo)
         {
@@ -212,6 +213,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                     shipment.Freight.UnitFreight = freightRate ?? shipment.Freight.UnitFreight;
                     if (contract.AddComm != null)
                         ApplyShipmentAddCommRate(shipment, contract.AddComm);
+                    if (shipment.ShipmentBrokeragesSource.Count == 0)
+                        foreach (var brokerage in contract.Brokerages.Where(brokerage => brokerage.Rate != null))
+                            shipment.ShipmentBrokeragesSource.Add(new SoaBrokerage { IsApply = true, Rate = brokerage.Rate, RateType = brokerage.RateType, Account = ToAccount(brokerage.AccountId, brokerage.AccountName) });
                 }
             });
         }
