@@ -63,20 +63,28 @@ namespace Jaldevo.Tramper.ViewModel
         /// <summary>
         /// A row a cargo of the voyage: its address commission, or its brokerage, in percent of the
         /// freight; and for brokerage a row a cargo at each of its loading and discharging ports,
-        /// with the brokerage paid to the account there.
+        /// with the brokerage paid to the account there. For freight tax, only the rows a cargo at
+        /// its loading and discharging port.
         /// </summary>
         private void LoadVoyageRows()
         {
             CargoCommissionItems.Clear();
             PortCommissionItems.Clear();
             // A voyage cargo's liner terms (VoyageCargoItem.LinerTerm, a LinerTermType, and
-            // LinerTermDiscount) have no rate these columns show: the liner term window lists and
-            // writes nothing, so it leaves the brokerage alone.
-            if (VoyageCargoSection == null || CommissionType == CommissionType.LinerTerm)
+            // LinerTermDiscount) have no rate these columns show: the liner term windows (the
+            // estimation's LinerTerm, the operation's Hire) list and write nothing, so they leave
+            // the brokerage alone.
+            if (VoyageCargoSection == null || CommissionType == CommissionType.LinerTerm || CommissionType == CommissionType.Hire)
                 return;
 
             foreach (var cargo in Chosen(VoyageCargoSection.Cargos))
             {
+                if (CommissionType == CommissionType.Freight)
+                {
+                    AddFreightTaxRow(cargo, cargo.LoadingPort, PortRotationType.Load, cargo.FrtTax, rate => cargo.FrtTax = rate);
+                    AddFreightTaxRow(cargo, cargo.DischargingPort, PortRotationType.Discharge, cargo.FrtTax2, rate => cargo.FrtTax2 = rate);
+                    continue;
+                }
                 var row = NewRow(cargo.CargoName, cargo.Quantity, cargo.Revenue, IsAddress ? cargo.AComm : cargo.Brokerage);
                 row.WriteBack = () =>
                 {
@@ -121,6 +129,19 @@ namespace Jaldevo.Tramper.ViewModel
                     Amount = row.Amount,
                 });
             };
+            PortCommissionItems.Add(row);
+        }
+
+        /// <summary>
+        /// A cargo's freight tax at its loading port (FrtTax) or discharging port (FrtTax2), as the
+        /// estimation cargo grid pairs them, in percent of the freight.
+        /// </summary>
+        private void AddFreightTaxRow(VoyageCargoItem cargo, Jaldevo.Types.IPort port, PortRotationType rotationType, double? tax, System.Action<double?> write)
+        {
+            var row = NewRow(cargo.CargoName, cargo.Quantity, cargo.Revenue, tax);
+            row.Port = port?.Name;
+            row.RotationType = rotationType.ToString();
+            row.WriteBack = () => write(row.Rate);
             PortCommissionItems.Add(row);
         }
 
