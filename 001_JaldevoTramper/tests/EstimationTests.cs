@@ -113,20 +113,20 @@ namespace Jaldevo.Tramper.Tests
 
             // The cargo's ports typed in the cargo grid; the result's freight tax button
             // (WorkbookWindow.11.xaml.cs OpenFreightTax): a row the cargo at Santos and at Qingdao;
-            // 2% typed at Santos, OK: the cargo's loading freight tax, brokerage kept; the result's
-            // freight tax 1,925,000 x 2% = 38,500.
+            // 2% typed at Santos and 1% at Qingdao, OK: the cargo's loading and discharging freight
+            // tax, brokerage kept; the result's freight tax 1,925,000 x 3% = 57,750.
             var cargo = voyageVM.VoyageSheet.CargoSection.Cargos.Single();
             (cargo.LoadingPort, cargo.DischargingPort) = (PortCatalog.Find("BRSSZ"), PortCatalog.Find("CNTAO"));
             var freightTax = new CommissionVM();
             freightTax.Initialize(CommissionType.Freight, (VoyageCargoSection)voyageVM.VoyageSheet.Cargo.Clone(), (VoyagePortSection)voyageVM.VoyageSheet.Ports.Clone(), null);
             Assert.Equal(new[] { "Santos", "Qingdao" }, freightTax.PortCommissionItems.Select(row => row.Port));
-            freightTax.PortCommissionItems[0].Rate = 2;
+            (freightTax.PortCommissionItems[0].Rate, freightTax.PortCommissionItems[1].Rate) = (2, 1);
             freightTax.UpdateRowData();
             freightTax.Apply();
             voyageVM.SetSelectedValuesVoyageCargoCommission(freightTax.VoyageCargoSection);
             cargo = voyageVM.VoyageSheet.CargoSection.Cargos.Single();
-            Assert.Equal((2.0, null, null), (cargo.FrtTax, cargo.FrtTax2, cargo.Brokerage));
-            Assert.Equal(38500, voyageVM.VoyageExpenseVM.FreightTax);
+            Assert.Equal((2.0, 1.0, null), (cargo.FrtTax, cargo.FrtTax2, cargo.Brokerage));
+            Assert.Equal(57750, voyageVM.VoyageExpenseVM.FreightTax);
         }
 
         [Fact]

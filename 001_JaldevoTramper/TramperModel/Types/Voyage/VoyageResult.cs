@@ -77,7 +77,7 @@ namespace Jaldevo.Tramper.Types.Voyage
                 + Revenue * section.AddCommRate.GetValueOrDefault() / 100;
             Brokerage = cargos.Sum(cargo => cargo.Revenue * cargo.Brokerage.GetValueOrDefault() / 100)
                 + Revenue * section.BrokerageRate.GetValueOrDefault() / 100;
-            FreightTax = cargos.Sum(cargo => cargo.Revenue * cargo.FrtTax.GetValueOrDefault() / 100);
+            FreightTax = cargos.Sum(cargo => cargo.Revenue * (cargo.FrtTax.GetValueOrDefault() + cargo.FrtTax2.GetValueOrDefault()) / 100);
 
             var speedType = sheet.VesselSection.SpeedType;
             var quantities = sheet.GetConsumedBunkerTypes(speedType).ToDictionary(type => type, type => 0.0);
