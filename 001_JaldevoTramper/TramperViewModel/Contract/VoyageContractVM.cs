@@ -174,7 +174,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         public void SetVesselId(int? vesselId)
         {
             Contract.Vessel.VesselId = vesselId;
-            Contract.Vessel.Vessel = vesselId is int id ? ViewModel.Vessel.VesselListVM.ReadStoredVessel(id) ?? new VesselData { Id = id, VesselId = id } : null;
+            Contract.VesselInfo = vesselId is int id ? ViewModel.Vessel.VesselListVM.ReadStoredVessel(id) ?? new VesselData { Id = id, VesselId = id } : null;
             Contract.Vessel.Name = Contract.Vessel.Vessel?.Name;
             MarkChanged();
         }
@@ -186,13 +186,13 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         {
             Contract.Vessel.VesselId = null;
             Contract.Vessel.Name = name;
-            Contract.Vessel.Vessel = string.IsNullOrEmpty(name) ? null : VesselData.Create(name);
+            Contract.VesselInfo = string.IsNullOrEmpty(name) ? null : VesselData.Create(name);
             MarkChanged();
         }
 
         public void SetVesselData(VesselData vessel)
         {
-            Contract.Vessel.Vessel = vessel;
+            Contract.VesselInfo = vessel;
             MarkChanged();
         }
 

@@ -84,7 +84,15 @@ namespace Jaldevo.Tramper.Types.Contract
         /// <summary>
         /// The contract's vessel, as its window picks (the stored vessel), types or edits it.
         /// </summary>
-        public override VesselData VesselInfo { get => Vessel.Vessel; set => Vessel.Vessel = value; }
+        public override VesselData VesselInfo
+        {
+            get => Vessel.Vessel;
+            set
+            {
+                Vessel.Vessel = value;
+                OnPropertyChanged();
+            }
+        }
 
         /// <summary>
         /// The owner's account, as the contract's owner id and name.
