@@ -320,12 +320,14 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         /// <summary>
         /// An edit window closed with OK has changed the cargo relet sheet: it is loaded again (its port
-        /// rows take their cargoes), and the workbook works it out and has changes to save.
+        /// rows take their cargoes), and the workbook works it out and has changes to save, unless the
+        /// sheet is read-only (the margin and routing point windows then only show it).
         /// </summary>
         private static void ApplySheetEdit(CargoReletVM cargoReletVM)
         {
             cargoReletVM.LoadSheet(cargoReletVM.CargoReletSheet);
-            cargoReletVM.RaiseSheetUpdated();
+            if (!cargoReletVM.IsReadOnly)
+                cargoReletVM.RaiseSheetUpdated();
         }
     
         /// <summary>

@@ -312,8 +312,10 @@ namespace Jaldevo.Tramper.Windows.Operation
             // The balancing and sharing controls are switched on only when the sheet is not in
             // edit mode. This must be set before ShowDialog, which blocks.
             cargoReletLaytimeCalculatorWindow.ShowControlBalancingSharing(cargoReletVM.IsEdit == false);
-            // Its OK works the ports' demurrage and despatch out, which the sheet's result counts.
-            cargoReletLaytimeCalculatorWindow.OnApply(cargoReletVM.RaiseSheetUpdated);
+            // Its OK works the ports' demurrage and despatch out, which the sheet's result counts;
+            // a read-only sheet is not marked changed.
+            if (!cargoReletVM.IsReadOnly)
+                cargoReletLaytimeCalculatorWindow.OnApply(cargoReletVM.RaiseSheetUpdated);
             return cargoReletLaytimeCalculatorWindow.ShowDialog() == true;
         }
 
