@@ -226,11 +226,15 @@ namespace Jaldevo.Tramper.ViewModel
             }
         }
 
+        /// <summary>
+        /// A port row's rate type chosen; a freight tax or liner term row stays a rate, the one
+        /// figure its cargo keeps (an amount a unit would be written back as the rate).
+        /// </summary>
         public void UpdateCargoPortRateType(int listIndex, CommissionRateType? rateType)
         {
             if (GetItem(PortCommissionItems, listIndex) is CommissionViewItem item)
             {
-                item.CommissionRateType = rateType;
+                item.CommissionRateType = CommissionType == CommissionType.Freight || CommissionType == CommissionType.LinerTerm ? CommissionRateType.ByPercentage : rateType;
                 item.Calculate();
             }
         }

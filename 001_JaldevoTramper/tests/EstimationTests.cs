@@ -114,7 +114,8 @@ namespace Jaldevo.Tramper.Tests
             // The cargo's ports typed in the cargo grid; the result's freight tax button
             // (WorkbookWindow.11.xaml.cs OpenFreightTax): a row the cargo at Santos and at Qingdao;
             // 2% typed at Santos and 1% at Qingdao, OK: the cargo's loading and discharging freight
-            // tax, brokerage kept; the result's freight tax 1,925,000 x 3% = 57,750.
+            // tax, brokerage kept (a by-unit rate type picked at Santos leaves the row its 2%); the
+            // result's freight tax 1,925,000 x 3% = 57,750.
             var cargo = voyageVM.VoyageSheet.CargoSection.Cargos.Single();
             (cargo.LoadingPort, cargo.DischargingPort) = (PortCatalog.Find("BRSSZ"), PortCatalog.Find("CNTAO"));
             var freightTax = new CommissionVM();
@@ -122,6 +123,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new[] { "Santos", "Qingdao" }, freightTax.PortCommissionItems.Select(row => row.Port));
             (freightTax.PortCommissionItems[0].Rate, freightTax.PortCommissionItems[1].Rate) = (2, 1);
             freightTax.UpdateRowData();
+            freightTax.UpdateCargoPortRateType(0, CommissionRateType.ByUnit);
             freightTax.Apply();
             voyageVM.SetSelectedValuesVoyageCargoCommission(freightTax.VoyageCargoSection);
             cargo = voyageVM.VoyageSheet.CargoSection.Cargos.Single();
