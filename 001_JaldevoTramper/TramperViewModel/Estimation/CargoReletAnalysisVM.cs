@@ -95,7 +95,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var subFreight = totalQuantity > 0 ? cargos.Sum(cargo => Freight(cargo.SubCp, cargo)) / totalQuantity : 0;
             var headRate = Rate(cargo => cargo.HeadCp);
             var subRate = Rate(cargo => cargo.SubCp);
-            var (head, sub) = (new CargoReletResultRow(() => SheetData, Types.CharterPartyType.Head), new CargoReletResultRow(() => SheetData, Types.CharterPartyType.Sub));
+            var rows = CargoReletResultRow.Of(() => SheetData);
+            var (head, sub) = (rows[0], rows[1]);
             var others = (SheetData.OtherData?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0)
                 - (SheetData.OtherData?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0)
                 - (head.Demurrage - head.Despatch) + (sub.Demurrage - sub.Despatch);
