@@ -53,17 +53,17 @@ namespace Jaldevo.Tramper.Controls.Account
         /// <summary>
         /// Raised when another account is chosen.
         /// </summary>
-        public event System.EventHandler<AccountChangedEventArgs> AccountChanged;
+        public event System.EventHandler<ItemEventArgs> AccountChanged;
 
         /// <summary>
         /// Raised when the account chosen is taken by the editor.
         /// </summary>
-        public event System.EventHandler<AccountChangedEventArgs> AccountValidated;
+        public event System.EventHandler<ItemEventArgs> AccountValidated;
 
         /// <summary>
         /// Raised when a name that several accounts bear is given the id of one of them.
         /// </summary>
-        public event System.EventHandler<ApplyDuplicatedAccountsIdEventArgs> ApplyDuplicatedAccountsId;
+        public event System.EventHandler<ItemRenamedEventArgs> ApplyDuplicatedAccountsId;
 
         /// <summary>
         /// Asks whether other rows bear the account name.
@@ -73,7 +73,7 @@ namespace Jaldevo.Tramper.Controls.Account
         private static void OnAccountIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (AccountEdit)d;
-            var args = new AccountChangedEventArgs((int?)e.NewValue, null);
+            var args = new ItemEventArgs((int?)e.NewValue, null);
             edit.AccountChanged?.Invoke(edit, args);
             edit.AccountValidated?.Invoke(edit, args);
         }

@@ -40,14 +40,14 @@ namespace Jaldevo.Tramper.Controls.Cargo
         /// </summary>
         public string FilterCargoTypes { get; set; }
 
-        public event Action<object, CargoChangedEventArgs> CargoChanged;
+        public event Action<object, FolderItemEventArgs> CargoChanged;
 
         /// <summary>
         /// The cargo chosen was taken by the editor.
         /// </summary>
-        public event Action<object, CargoChangedEventArgs> CargoValidated;
+        public event Action<object, FolderItemEventArgs> CargoValidated;
 
-        public event ApplyDuplicatedIdsEventHandler ApplyDuplicatedCargoesId;
+        public event EventHandler<ItemRenamedEventArgs> ApplyDuplicatedCargoesId;
 
         public event Func<string, bool> IsExistDuplicatedCargoNames;
 
