@@ -24,7 +24,7 @@ namespace Jaldevo.Tramper.Tests
     public class BalancingTests : TestStore
     {
         /// <summary>
-        /// A new hire statement of an operation workbook on a TC of 12,000 a day, 3.75 % address
+        /// A new hire statement of an operation workbook on a TC of 360,000 a month (12,000 a day), 3.75 % address
         /// commission and one broker at 1.25 %, opened as the workbook window opens it
         /// (NewFromWorkbook, then the window's SetId); its period, 1 Jan 2024 to 31 Jan 2024, typed
         /// in the new invoice's period editors (HireSoaInvoiceDetailControl.11.xaml.cs:161-182).
@@ -34,7 +34,7 @@ namespace Jaldevo.Tramper.Tests
             var workbookId = OperationWorkbookVM.Create(null, null, new VesselData { Name = "MV Harness Star" }, "HS-2406", "HS-2406", null, null, null, null);
             var workbook = OperationWorkbookVM.Open(workbookId, WorkbookOpenType.Edit);
             var contract = new TimeCharterContract { Title = "TC MV Harness Star" };
-            contract.Hire.DailyHire = 12000;
+            (contract.Revenue, contract.Hire.PaymentType) = (360000, TimeCharterTimeUnitType.Month);
             contract.Hire.HireAddCommRate = 3.75;
             contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25 });
             var soa = HireSoaVM.NewFromWorkbook(workbook.WorkbookId, workbook.Workbook, contract, null);
@@ -75,7 +75,7 @@ namespace Jaldevo.Tramper.Tests
             invoice.AddContractInfo(null);
             statement.Save(BalancingRecords.FolderList().First().Id);
             var stored = new TimeCharterContract { Title = "TC MV Harness Star", OwnerId = 7, OwnerName = "Harness Owners" };
-            stored.Hire.DailyHire = 13000;
+            (stored.Revenue, stored.Hire.PaymentType) = (13000, TimeCharterTimeUnitType.Day);
             var contractId = Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Save(stored, false, null, id => stored.ContractId = id);
 
             invoice.TakeContractInfo(0, new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId)));
@@ -321,13 +321,14 @@ namespace Jaldevo.Tramper.Tests
         {
             var vesselId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<VesselData>(Jaldevo.Tramper.ViewModel.Vessel.VesselListVM.VesselKind).Save(new VesselData { Name = "MV Harness Star" });
             // The time charter window: the vessel picked from the vessel list, the owner and charterer
-            // picked (TimeCharterContractWindow.xaml.cs:682, 1603-1611), its hire and period, then saved new.
+            // picked (TimeCharterContractWindow.xaml.cs:682, 1603-1611), its hire, unit and address commission
+            // (the editors gteCustomHireOption, cbHireUnitType, pseAddcomm) and period, then saved new.
             var window = new Jaldevo.Tramper.ViewModel.Contract.TimeCharterContractVM();
             window.ResultWork(Jaldevo.Tramper.ViewModel.Contract.TimeCharterContractVM.Work.Load, null);
             window.ChangeVessel(vesselId);
             window.ChangeOwner(7, "Harness Owners");
             window.ChangeCharterer(8, "Tramp Charterers");
-            (window.Contract.Hire.DailyHire, window.Contract.Hire.HireAddCommRate) = (12000, 3.75);
+            (window.Contract.Revenue, window.Contract.Hire.PaymentType, window.Contract.Hire.HireAddCommRate) = (84000, TimeCharterTimeUnitType.Week, 3.75);
             (window.Contract.DeliveryCommenceDate, window.Contract.RedeliveryCommenceDate) = (new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
             window.PrepareSaveNew("TC MV Harness Star", null);
             window.ProceedToSaveAfterPrepared();
@@ -345,6 +346,7 @@ namespace Jaldevo.Tramper.Tests
             invoice.AddContractInfo(0);
             Assert.Equal(new int?[] { contractId, null }, invoice.ContractInfos.Select(info => info.ContractId));
             invoice.UpdateContractInfo(1, new ContractInfo { ContractId = contractId + 1 }, ContractType.HirePurchase);
+            Assert.Equal(new int?[] { contractId, contractId + 1 }, invoice.ContractInfos.Select(info => info.ContractId));
             invoice.DeleteContractInfo(1);
             invoice.SetCurrencyRates(new CurrencyRateData { Currency = "USD" });
             invoice.Save(null);
@@ -356,7 +358,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((contractId, "TC MV Harness Star"), (contract.ContractId, contract.ContractNo));
             // The row's detail button reads it from the hire invoice record (HireInvoiceControl.xaml.cs:403-408).
             Assert.Same(contract, (reopened.CurrentRecordInvoice as HireInvoice)?.ContractInfos.GetValueOrDefault(0));
-            // Its vessel, owner and charterer, and its hire: 30 days x 12,000 = 360,000 less 3.75 % address commission 13,500.
+            // Its vessel, owner and charterer, and its hire: 30 days x 12,000 (84,000 a week) = 360,000 less 3.75 % address commission 13,500.
             Assert.Equal((vesselId, "MV Harness Star", 346500d), (reopened.VesselId, reopened.Vessel?.Name, reopened.InvoicedNetAmount));
             Assert.Equal(("Harness Owners", "Tramp Charterers"), (reopened.OwnerName, reopened.CharterName));
         }

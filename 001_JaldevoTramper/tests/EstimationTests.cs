@@ -483,7 +483,8 @@ namespace Jaldevo.Tramper.Tests
         /// Distance and the currency rates only on an editable one) and the cargo relet port rows
         /// (their distance, speed and laytime cells open only on a point type row); the read-only
         /// toggle's edit mode (SetReadWrite) opens them again. The cargo relet sheet's two ports are
-        /// linked before the first save; each sheet keeps the id it was given when inserted, its own.
+        /// linked before the first save; each sheet keeps the id it was given when inserted, its own, and
+        /// the sheet tab's Duplicate of the cargo relet sheet has its own at once, for its link.
         /// </summary>
         [Fact]
         public void SheetsAndCargoReletPortRowsTakeInputOnlyInAWorkbookOpenedForEdit()
@@ -499,6 +500,8 @@ namespace Jaldevo.Tramper.Tests
             Assert.False(string.IsNullOrEmpty(parentId));
             relet.LinkPorts(relet.CargoReletPorts[0], relet.CargoReletPorts[1]);
             workbookVM.InsertSheet(2, SheetType.TimeCharter);
+            workbookVM.duplicateSheet(relet.Sheet, false, false);
+            Assert.Equal(new[] { parentId, "4" }, workbookVM.SheetVMs.OfType<CargoReletVM>().Select(sheet => sheet.ParentId));
             workbookVM.Save();
             static bool[] EditState(WorkbookVM workbook) => workbook.SheetVMs.SelectMany(sheet => sheet switch
             {
@@ -507,18 +510,18 @@ namespace Jaldevo.Tramper.Tests
                 TimeCharterVM timeCharter => new[] { timeCharter.IsEdit, timeCharter.IsEditable },
                 _ => Enumerable.Empty<bool>(),
             }).ToArray();
-            Assert.Equal(Enumerable.Repeat(true, 8), EditState(workbookVM));
+            Assert.Equal(Enumerable.Repeat(true, 12), EditState(workbookVM));
 
             var readOnly = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             readOnly.Load(WorkbookOpenType.ReadOnly, null);
-            var readOnlyRelet = readOnly.SheetVMs.OfType<CargoReletVM>().Single();
-            Assert.Equal(new int?[] { 1, 2, 3 }, readOnly.SheetVMs.Select(sheet => sheet.SheetId));
+            var readOnlyRelet = readOnly.SheetVMs.OfType<CargoReletVM>().First();
+            Assert.Equal(new int?[] { 1, 2, 3, 4 }, readOnly.SheetVMs.Select(sheet => sheet.SheetId));
             Assert.Equal((parentId, readOnlyRelet.CargoReletPorts[0].SyncId), (readOnlyRelet.ParentId, readOnlyRelet.CargoReletPorts[1].LinkedSyncId));
             // The port grid's Append works on a read-only sheet too: its row is read-only as well.
             readOnlyRelet.InsertPort(2);
-            Assert.Equal(Enumerable.Repeat(false, 9), EditState(readOnly));
+            Assert.Equal(Enumerable.Repeat(false, 13), EditState(readOnly));
             readOnly.SetReadWrite(WorkbookOpenType.Edit);
-            Assert.Equal(Enumerable.Repeat(true, 9), EditState(readOnly));
+            Assert.Equal(Enumerable.Repeat(true, 13), EditState(readOnly));
         }
 
         /// <summary>

@@ -549,13 +549,16 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void UpdateShowPortWaitingAnchorage(Jaldevo.Types.TimeUnitType type) => TimeUnitFromType(type);
 
         /// <summary>
-        /// Adds a copy of the sheet to the workbook.
+        /// Adds a copy of the sheet to the workbook, with its id at once as Insert and Copy give it.
         /// </summary>
         public void duplicateSheet(ISheet sheet, bool isNewWorkbook, bool convertMode)
         {
             var sheetVM = CreateSheetVM((ISheet)sheet.Clone());
             if (sheetVM != null)
+            {
+                SetSheetIdentity(sheetVM, NextSheetId, null);
                 SheetVMs.Add(sheetVM);
+            }
             IsModified = true;
             SheetUpdated?.Invoke(this, EventArgs.Empty);
         }

@@ -48,6 +48,22 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public Hire Hire { get; } = new Hire();
 
+        /// <summary>
+        /// The hire (<see cref="Revenue" />, paid per <see cref="Types.Hire.PaymentType" />) for a day: an hour is
+        /// 1/24 of a day, a half day 1/2, a week 7 days, a month 30 and a year 365, as the contract window counts
+        /// its durations; none without a hire or its unit.
+        /// </summary>
+        public double? GetHirePerDay() => Revenue / (Hire.PaymentType switch
+        {
+            TimeCharterTimeUnitType.Hour => 1 / 24d,
+            TimeCharterTimeUnitType.HalfDay => 0.5,
+            TimeCharterTimeUnitType.Day => 1,
+            TimeCharterTimeUnitType.Week => 7,
+            TimeCharterTimeUnitType.Month => 30,
+            TimeCharterTimeUnitType.Year => 365,
+            _ => (double?)null,
+        });
+
         public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
 
         public int? ContractIndex => ContractId;

@@ -624,7 +624,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
                 Model.Invoice.Port = timeCharter.DeliveryPort ?? Port;
                 RedeliveryPort = timeCharter.RedeliveryPort ?? RedeliveryPort;
                 var days = (timeCharter.RedeliveryCommenceDate - timeCharter.DeliveryCommenceDate)?.TotalDays;
-                if (Invoice.InvoiceType == InvoiceType.Hire && timeCharter.Hire.DailyHire is double dailyHire && days is double hireDays && DetailItems.All(item => item.Movement.Debit == null && item.Movement.Credit == null))
+                if (Invoice.InvoiceType == InvoiceType.Hire && timeCharter.GetHirePerDay() is double dailyHire && days is double hireDays && DetailItems.All(item => item.Movement.Debit == null && item.Movement.Credit == null))
                 {
                     var hire = dailyHire * hireDays;
                     DetailItems.Clear();

@@ -1006,7 +1006,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         });
 
         /// <summary>
-        /// Takes the contract's terms into the invoice: daily hire and address commission, delivery and
+        /// Takes the contract's terms into the invoice: its hire a day and address commission, delivery and
         /// redelivery, ballast bonus, brokers, vessel, and owner and charterer.
         /// </summary>
         public void ApplyContract(IContract contract)
@@ -1026,7 +1026,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                     return;
                 Invoice.OwnerAccount = timeCharter.OwnerName == null ? Invoice.OwnerAccount : ToSoaAccount(timeCharter.OwnerId, timeCharter.OwnerName);
                 Invoice.ChartererAccount = timeCharter.ChartererName == null ? Invoice.ChartererAccount : ToSoaAccount(timeCharter.ChartererId, timeCharter.ChartererName);
-                Invoice.HireRate = timeCharter.Hire.DailyHire ?? Invoice.HireRate;
+                Invoice.HireRate = timeCharter.GetHirePerDay() ?? Invoice.HireRate;
                 Invoice.AddressCommissionRate = timeCharter.Hire.HireAddCommRate ?? Invoice.AddressCommissionRate;
                 Invoice.DeliveryPort = timeCharter.DeliveryPort ?? Invoice.DeliveryPort;
                 Invoice.RedeliveryPort = timeCharter.RedeliveryPort ?? Invoice.RedeliveryPort;
