@@ -55,6 +55,11 @@ namespace Jaldevo.Tramper.ViewModel
         private bool IsAddress => CommissionType == CommissionType.Address || CommissionType == CommissionType.Addcomm || CommissionType == CommissionType.AddComm;
 
         /// <summary>
+        /// The liner term window: the estimation's LinerTerm, the operation voyage's Hire.
+        /// </summary>
+        private bool IsLinerTerm => CommissionType == CommissionType.LinerTerm || CommissionType == CommissionType.Hire;
+
+        /// <summary>
         /// The cargoes the window is for: the one of <see cref="CargoIndex" />, else all.
         /// </summary>
         private System.Collections.Generic.IEnumerable<T> Chosen<T>(System.Collections.Generic.IList<T> cargoes) =>
@@ -63,18 +68,14 @@ namespace Jaldevo.Tramper.ViewModel
         /// <summary>
         /// A row a cargo of the voyage: its address commission, or its brokerage, in percent of the
         /// freight; and for brokerage a row a cargo at each of its loading and discharging ports,
-        /// with the brokerage paid to the account there. For freight tax, only the rows a cargo at
-        /// its loading and discharging port.
+        /// with the brokerage paid to the account there. For freight tax and liner term, only the
+        /// rows a cargo at its loading and discharging port.
         /// </summary>
         private void LoadVoyageRows()
         {
             CargoCommissionItems.Clear();
             PortCommissionItems.Clear();
-            // A voyage cargo's liner terms (VoyageCargoItem.LinerTerm, a LinerTermType, and
-            // LinerTermDiscount) have no rate these columns show: the liner term windows (the
-            // estimation's LinerTerm, the operation's Hire) list and write nothing, so they leave
-            // the brokerage alone.
-            if (VoyageCargoSection == null || CommissionType == CommissionType.LinerTerm || CommissionType == CommissionType.Hire)
+            if (VoyageCargoSection == null)
                 return;
 
             foreach (var cargo in Chosen(VoyageCargoSection.Cargos))
@@ -83,6 +84,12 @@ namespace Jaldevo.Tramper.ViewModel
                 {
                     AddFreightTaxRow(cargo, cargo.LoadingPort, PortRotationType.Load, cargo.FrtTax, rate => cargo.FrtTax = rate);
                     AddFreightTaxRow(cargo, cargo.DischargingPort, PortRotationType.Discharge, cargo.FrtTax2, rate => cargo.FrtTax2 = rate);
+                    continue;
+                }
+                if (IsLinerTerm)
+                {
+                    AddFreightTaxRow(cargo, cargo.LoadingPort, PortRotationType.Load, cargo.LinerTerm, rate => cargo.LinerTerm = rate);
+                    AddFreightTaxRow(cargo, cargo.DischargingPort, PortRotationType.Discharge, cargo.LinerTermDiscount, rate => cargo.LinerTermDiscount = rate);
                     continue;
                 }
                 var row = NewRow(cargo.CargoName, cargo.Quantity, cargo.Revenue, IsAddress ? cargo.AComm : cargo.Brokerage);
@@ -133,8 +140,9 @@ namespace Jaldevo.Tramper.ViewModel
         }
 
         /// <summary>
-        /// A cargo's freight tax at its loading port (FrtTax) or discharging port (FrtTax2), as the
-        /// estimation cargo grid pairs them, in percent of the freight.
+        /// A cargo's freight tax at its loading port (FrtTax) or discharging port (FrtTax2), or its
+        /// liner term there (LinerTerm, LinerTermDiscount), as the estimation cargo grid pairs them,
+        /// in percent of the freight.
         /// </summary>
         private void AddFreightTaxRow(VoyageCargoItem cargo, Jaldevo.Types.IPort port, PortRotationType rotationType, double? tax, System.Action<double?> write)
         {
@@ -234,7 +242,7 @@ namespace Jaldevo.Tramper.ViewModel
         {
             if (GetItem(PortCommissionItems, listIndex) is CommissionViewItem item)
             {
-                item.CommissionRateType = CommissionType == CommissionType.Freight || CommissionType == CommissionType.LinerTerm ? CommissionRateType.ByPercentage : rateType;
+                item.CommissionRateType = CommissionType == CommissionType.Freight || IsLinerTerm ? CommissionRateType.ByPercentage : rateType;
                 item.Calculate();
             }
         }

@@ -129,6 +129,22 @@ namespace Jaldevo.Tramper.Tests
             cargo = voyageVM.VoyageSheet.CargoSection.Cargos.Single();
             Assert.Equal((2.0, 1.0, null), (cargo.FrtTax, cargo.FrtTax2, cargo.Brokerage));
             Assert.Equal(57750, voyageVM.VoyageExpenseVM.FreightTax);
+
+            // The result's liner term button (WorkbookWindow.11.xaml.cs OpenLinerTerm): the same
+            // two rows; 1.5% typed at Santos and 0.5% at Qingdao, OK: the cargo's loading and
+            // discharging liner term; the result's liner term 1,925,000 x 2% = 38,500, an expense:
+            // profit 327,262.5 - 57,750 - 38,500 = 231,012.5.
+            var linerTerm = new CommissionVM();
+            linerTerm.Initialize(CommissionType.LinerTerm, (VoyageCargoSection)voyageVM.VoyageSheet.Cargo.Clone(), (VoyagePortSection)voyageVM.VoyageSheet.Ports.Clone(), null);
+            Assert.Equal(new[] { "Santos", "Qingdao" }, linerTerm.PortCommissionItems.Select(row => row.Port));
+            (linerTerm.PortCommissionItems[0].Rate, linerTerm.PortCommissionItems[1].Rate) = (1.5, 0.5);
+            linerTerm.UpdateRowData();
+            linerTerm.Apply();
+            voyageVM.SetSelectedValuesVoyageCargoCommission(linerTerm.VoyageCargoSection);
+            cargo = voyageVM.VoyageSheet.CargoSection.Cargos.Single();
+            Assert.Equal((1.5, 0.5, 2.0), (cargo.LinerTerm, cargo.LinerTermDiscount, cargo.FrtTax));
+            Assert.Equal(38500, voyageVM.VoyageExpenseVM.LinerTerm);
+            Assert.Equal(231012.5, voyageVM.VoyageExpenseVM.Profit);
         }
 
         [Fact]

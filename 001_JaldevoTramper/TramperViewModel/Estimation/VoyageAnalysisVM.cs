@@ -104,8 +104,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             result.Calculate(SheetData);
             var baseQuantity = Quantity ?? SheetData.CargoSection.Cargos.Sum(cargo => cargo?.Quantity ?? 0);
             var baseFreight = baseQuantity > 0 ? result.Revenue / baseQuantity : 0;
-            var commissionRate = result.Revenue > 0 ? (result.Commission + result.Brokerage + result.FreightTax) / result.Revenue : 0;
-            var fixedCosts = result.VoyageExpense - (result.Commission + result.Brokerage + result.FreightTax);
+            var commissionRate = result.Revenue > 0 ? (result.Commission + result.Brokerage + result.FreightTax + result.LinerTerm) / result.Revenue : 0;
+            var fixedCosts = result.VoyageExpense - (result.Commission + result.Brokerage + result.FreightTax + result.LinerTerm);
             var days = result.TotalDays;
             var baseHire = SheetData.Hire.Rate.GetValueOrDefault();
             for (int step = -Steps; step <= Steps; step++)

@@ -64,6 +64,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             expense.C_Comm = result.Commission;
             expense.Brokerage = result.Brokerage;
             expense.FreightTax = result.FreightTax;
+            expense.LinerTerm = result.LinerTerm;
             expense.BunkerExpense = result.BunkerCost;
             expense.PortCharge = result.PortCharge;
             expense.B_Hsd_s = result.Ilohc;

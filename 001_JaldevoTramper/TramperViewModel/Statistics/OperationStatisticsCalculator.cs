@@ -64,7 +64,7 @@ namespace Jaldevo.Tramper.ViewModel.Statistics
             item.FreightTotalFreight = Add(item.FreightTotalFreight, result.Revenue);
             item.FreightRevenue = Add(item.FreightRevenue, result.Revenue + result.OtherIncome);
             item.FreightProfit = Add(item.FreightProfit, result.Profit);
-            item.CargoExpense = Add(item.CargoExpense, result.Commission + result.Brokerage + result.FreightTax);
+            item.CargoExpense = Add(item.CargoExpense, result.Commission + result.Brokerage + result.FreightTax + result.LinerTerm);
             item.BunkerExpense = Add(item.BunkerExpense, result.BunkerCost);
             item.PortCharge = Add(item.PortCharge, result.PortCharge);
             item.OperationOtherExpense = Add(item.OperationOtherExpense, result.OtherExpense);

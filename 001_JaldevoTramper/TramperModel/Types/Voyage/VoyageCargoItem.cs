@@ -32,9 +32,16 @@ public class VoyageCargoItem : RouteCargoItem
 
 	public double? FrtTax2 { get; set; }
 
-	public LinerTermType? LinerTerm { get; set; }
+	/// <summary>
+	/// The liner term rates at the loading port (LinerTerm) and at the discharging port
+	/// (LinerTermDiscount), in percent of the freight, as FrtTax and FrtTax2 are; LinerTermType is
+	/// the kind.
+	/// </summary>
+	public double? LinerTerm { get; set; }
 
 	public double? LinerTermDiscount { get; set; }
+
+	public LinerTermType? LinerTermType { get; set; }
 
 	/// <summary>
 	/// Whether the cargo is worked in the operation; an inactive cargo is shown as unusable.

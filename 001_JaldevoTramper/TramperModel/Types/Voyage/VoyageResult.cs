@@ -19,6 +19,8 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double FreightTax { get; set; }
 
+        public double LinerTerm { get; set; }
+
         public double BunkerCost { get; set; }
 
         public double PortCharge { get; set; }
@@ -40,7 +42,7 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double EmissionCost { get; set; }
 
         /// <summary>
-        /// The expenses of the voyage before hire: commissions, brokerage, freight tax, bunkers,
+        /// The expenses of the voyage before hire: commissions, brokerage, freight tax, liner term, bunkers,
         /// port charges, other expenses, ILOHC, ballast bonus and emission cost.
         /// </summary>
         public double VoyageExpense { get; set; }
@@ -78,6 +80,7 @@ namespace Jaldevo.Tramper.Types.Voyage
             Brokerage = cargos.Sum(cargo => cargo.Revenue * cargo.Brokerage.GetValueOrDefault() / 100)
                 + Revenue * section.BrokerageRate.GetValueOrDefault() / 100;
             FreightTax = cargos.Sum(cargo => cargo.Revenue * (cargo.FrtTax.GetValueOrDefault() + cargo.FrtTax2.GetValueOrDefault()) / 100);
+            LinerTerm = cargos.Sum(cargo => cargo.Revenue * (cargo.LinerTerm.GetValueOrDefault() + cargo.LinerTermDiscount.GetValueOrDefault()) / 100);
 
             var speedType = sheet.VesselSection.SpeedType;
             var quantities = sheet.GetConsumedBunkerTypes(speedType).ToDictionary(type => type, type => 0.0);
@@ -116,7 +119,7 @@ namespace Jaldevo.Tramper.Types.Voyage
             BallastBonus = (sheet.BallastBonus?.UseLumpsum == true ? sheet.BallastBonus.Lumpsum : sheet.BallastBonus?.NetBB).GetValueOrDefault();
             EmissionCost = sheet.GetOtherIncomeCarbonEmissionCost();
 
-            VoyageExpense = Commission + Brokerage + FreightTax + BunkerCost + PortCharge + OtherExpense + Ilohc + BallastBonus + EmissionCost;
+            VoyageExpense = Commission + Brokerage + FreightTax + LinerTerm + BunkerCost + PortCharge + OtherExpense + Ilohc + BallastBonus + EmissionCost;
             TotalExpense = VoyageExpense + HireExpense;
             Profit = Revenue + OtherIncome - TotalExpense;
             Tce = TotalDays > 0 ? (Revenue + OtherIncome - VoyageExpense) / TotalDays : (double?)null;
