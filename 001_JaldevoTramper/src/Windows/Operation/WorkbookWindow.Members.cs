@@ -345,9 +345,15 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
 
         /// <summary>
-        /// The commission window edits copies: its cargo section becomes the voyage sheet's.
+        /// The freight tax and liner term windows edit copies: the cargo section becomes the voyage
+        /// sheet's, and the workbook works it out and has changes to save, unless the sheet is read-only.
         /// </summary>
-        private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window) => voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+        private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window)
+        {
+            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
+            if (!voyageVM.IsReadOnly)
+                voyageVM.RaiseSheetUpdated();
+        }
     
         /// <summary>
         /// The CEV edited in the window becomes the voyage sheet's.
