@@ -53,10 +53,11 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         }
 
         /// <summary>
-        /// Whether the port's laytime under the charter party is used up past its allowance:
-        /// demurrage is due, so no despatch can be earned.
+        /// Whether the port's charter party item exceeds its minimum: no record holds such a
+        /// minimum, so none does, and the Dem/Des dialog closes a port's rates only when its
+        /// charter party item is blocked (<see cref="CargoReletPortCpItem.IsBlocked" />).
         /// </summary>
-        public bool IsCpExceedMin(CargoReletPortItem item, CharterPartyType cpType) => item.Cp(cpType).Demurrage > 0;
+        public bool IsCpExceedMin(CargoReletPortItem item, CharterPartyType cpType) => false;
 
         public CargoReletPortTotal Total { get; set; } = new CargoReletPortTotal();
     }

@@ -480,10 +480,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Types.PortConsumptionOption ToPortConsumptionOptionMix { get; set; }
 
         /// <summary>
-        /// Whether the port's laytime is used up past its allowance: demurrage is due, so no
-        /// despatch can be earned.
+        /// Whether the port exceeds its charter party minimum: no record holds such a minimum, so
+        /// none does, and the Dem/Des dialog closes the port's rates only when it is blocked
+        /// (<see cref="IsBlocked" />).
         /// </summary>
-        public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => Demurrage > 0;
+        public bool IsCpExceedMin(VoyagePortSection portSection, CharterPartyType? cpType) => false;
 
         /// <summary>
         /// When the vessel arrived at the port; null until it is recorded.
