@@ -710,50 +710,59 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// Qingdao, the cargo's discharging port on the route: its head and sub L/D rates typed as
-        /// numbers (its dem/des cells close, IsFocusableCell), then the daily demurrage and despatch
-        /// that the head's and the sub's Dem/Des dialogs (the result grid's Dem/Des cells, rows 0 and
-        /// 1) write on OK to the port's item under their charter party (DemDesDialog.ApplyItems, by
-        /// Cp(cpType)) and the window hands on (SetSelectedValuesPortCargo). The result grid's head
-        /// and sub rows and the profit count them, on the sheet, reopened and in the operation
-        /// started from it.
+        /// Singapore and Qingdao, the cargo's loading and discharging ports on the route: their head
+        /// and sub L/D rates typed as numbers (their dem/des cells close, IsFocusableCell), then the
+        /// daily demurrage and despatch that the head's and the sub's Dem/Des dialogs (the result
+        /// grid's Dem/Des cells, rows 0 and 1) write on OK to each port's item under their charter
+        /// party (DemDesDialog.ApplyItems, by Cp(cpType)) and the window hands on
+        /// (SetSelectedValuesPortCargo). The result grid's head and sub rows and the profit count
+        /// them, on the sheet, reopened and in the operation started from it.
         /// </summary>
         [Fact]
         public void CargoReletPortWithANumericLdRateGetsItsDemurrageAndDespatch()
         {
             var cargoReletVM = ReletRoute(out var workbookVM);
-            var qingdao = cargoReletVM.CargoReletPorts[2];
+            var (singapore, qingdao) = (cargoReletVM.CargoReletPorts[1], cargoReletVM.CargoReletPorts[2]);
+            (singapore.HeadCpItem.LdRate, singapore.SubCpItem.LdRate) = ("2500", "4000");
             (qingdao.HeadCpItem.LdRate, qingdao.SubCpItem.LdRate) = ("4000", "2000");
             cargoReletVM.ModifyCargoInfo();
             Assert.Equal(0, cargoReletVM.Sheet.Result.Profit.Value);
-            foreach (var (cpType, dem, des) in new[] { (CharterPartyType.Head, 8000.0, 3000.0), (CharterPartyType.Sub, 8000.0, 4000.0) })
+            foreach (var (cpType, rates) in new[] { (CharterPartyType.Head, new[] { (2, 10000.0, 5000.0), (3, 8000.0, 3000.0) }), (CharterPartyType.Sub, new[] { (2, 12500.0, 6000.0), (3, 8000.0, 4000.0) }) })
             {
-                var cp = cargoReletVM.Sheet.PortSection.Items.First(port => port.SequenceNumber == 3).Cp(cpType);
-                (cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = (dem, des);
+                foreach (var (sequence, dem, des) in rates)
+                {
+                    var cp = cargoReletVM.Sheet.PortSection.Items.First(port => port.SequenceNumber == sequence).Cp(cpType);
+                    (cp.DailyDemurrageAmount, cp.DailyDespatchAmount) = (dem, des);
+                }
                 cargoReletVM.SetSelectedValuesPortCargo(cargoReletVM.Sheet.PortSection);
             }
             Assert.Equal(new double?[] { 8000, 3000, 8000, 4000 }, new[] { qingdao.HeadCpItem.DailyDemurrageAmount, qingdao.HeadCpItem.DailyDespatchAmount, qingdao.SubCpItem.DailyDemurrageAmount, qingdao.SubCpItem.DailyDespatchAmount });
-            // By hand: used 0.5 idle + 3.5 work = 4 days. Head: 10,000 t / 4,000 = 2.5 days allowed,
-            // 1.5 over: demurrage 12,000. Sub: 10,000 / 2,000 = 5 days allowed, 1 saved: despatch 4,000.
+            // By hand: Singapore used 1 idle + 2 work = 3 days. Head: 10,000 t / 2,500 = 4 days
+            // allowed, 1 saved: despatch 5,000. Sub: 10,000 / 4,000 = 2.5 days allowed, 0.5 over:
+            // demurrage 6,250. Qingdao used 0.5 idle + 3.5 work = 4 days. Head: 10,000 / 4,000 = 2.5
+            // days allowed, 1.5 over: demurrage 12,000. Sub: 10,000 / 2,000 = 5 days allowed, 1
+            // saved: despatch 4,000.
+            Assert.Equal(new double?[] { 0, 5000, 6250, 0 }, new[] { singapore.HeadCpItem.Demurrage, singapore.HeadCpItem.Despatch, singapore.SubCpItem.Demurrage, singapore.SubCpItem.Despatch });
             Assert.Equal(new double?[] { 12000, 0, 0, 4000 }, new[] { qingdao.HeadCpItem.Demurrage, qingdao.HeadCpItem.Despatch, qingdao.SubCpItem.Demurrage, qingdao.SubCpItem.Despatch });
 
-            // No freight: the head row's total is its demurrage, 12,000, the sub row's less its
-            // despatch, -4,000; revenue 12,000 + 4,000, no expense, profit 16,000.
+            // No freight: the head row's total is its demurrage less its despatch, 12,000 - 5,000 =
+            // 7,000, the sub row's 6,250 - 4,000 = 2,250; revenue the head's demurrage and the sub's
+            // despatch, 16,000; expense the sub's demurrage and the head's despatch, 11,250; profit 4,750.
             void AssertResult(CargoReletResultRow[] rows, CargoReletResult result)
             {
-                Assert.Equal(new[] { (CharterPartyType.Head, 12000.0, 0.0, 12000.0), (CharterPartyType.Sub, 0.0, 4000.0, -4000.0) }, rows.Select(row => (row.CpType, row.Demurrage, row.Despatch, row.Total)));
-                Assert.Equal(new double?[] { 16000, 0, 16000 }, new[] { result.TotalRevenue.Value, result.TotalExpense.Value, result.Profit.Value });
+                Assert.Equal(new[] { (CharterPartyType.Head, 12000.0, 5000.0, 7000.0), (CharterPartyType.Sub, 6250.0, 4000.0, 2250.0) }, rows.Select(row => (row.CpType, row.Demurrage, row.Despatch, row.Total)));
+                Assert.Equal(new double?[] { 16000, 11250, 4750 }, new[] { result.TotalRevenue.Value, result.TotalExpense.Value, result.Profit.Value });
             }
             AssertResult(cargoReletVM.ResultRows, cargoReletVM.Sheet.Result);
             // The analyzer's row of the sheet's own figures (the middle one) gives the sheet's profit.
-            Assert.Equal(16000, new CargoReletAnalysisVM { SheetData = cargoReletVM.Sheet }.Items[5].ProfitLoss, 6);
+            Assert.Equal(4750, new CargoReletAnalysisVM { SheetData = cargoReletVM.Sheet }.Items[5].ProfitLoss, 6);
 
             workbookVM.Save();
             var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
             loaded.Load(WorkbookOpenType.Edit, null);
             var loadedRelet = (CargoReletVM)loaded.ActiveSheet;
             AssertResult(loadedRelet.ResultRows, loadedRelet.Sheet.Result);
-            Assert.Equal(16000, loadedRelet.Profit);
+            Assert.Equal(4750, loadedRelet.Profit);
 
             var operationId = new ToOperationVM { Workbook = loadedRelet, VoyageNumber = "CR-2608" }.StartOperation(null);
             var operation = (Jaldevo.Tramper.ViewModel.Operation.CargoReletVM)Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.Open(operationId, WorkbookOpenType.Edit).SelectedSheet;
