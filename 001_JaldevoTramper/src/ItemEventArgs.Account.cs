@@ -79,5 +79,29 @@ public partial class ItemEventArgs
     /// Whether the user typed the item rather than picked it.
     /// </summary>
     public bool IsByUserInput { get; set; }
+
+    public string AccountName => this.Name;
+
+    /// <summary>
+    /// The name the account had before the change (<see cref="OldValue" />).
+    /// </summary>
+    public string OldName { get => this.OldValue; set => this.OldValue = value; }
+
+    public string NewName => this.Name;
+
+    /// <summary>
+    /// The item the editor chose, as the editor shows it: its name.
+    /// </summary>
+    public object SelectedItem => this.Name;
+
+    /// <summary>
+    /// True when the account was made from a name typed in the editor.
+    /// </summary>
+    public bool IsCreatedNewName { get; set; }
+
+    /// <summary>
+    /// The bank account chosen with the account, if any.
+    /// </summary>
+    public object AccountBankAccount { get; set; }
 }
 

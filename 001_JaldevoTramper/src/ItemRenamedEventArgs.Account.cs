@@ -180,4 +180,48 @@ public partial class ItemRenamedEventArgs
     public string BaseAccountName => this.OldName;
 
     public int? BaseAccountId => this.BaseId;
+
+    public int[] DuplicatedAccountId => this.DuplicatedAccounts;
+
+    public int[] DuplicatedAccountIds => this.DuplicatedAccounts;
+
+    public int[] AccountIds => this.DuplicatedAccounts;
+
+    public System.Collections.Generic.IList<int> AccountsId => this.DuplicatedAccounts;
+
+    public System.Collections.Generic.IList<int> DuplicatedAccountsId => this.DuplicatedAccounts;
+
+    public string OldAccountName => this.OldName;
+
+    public string AccountNames => this.OldName;
+
+    public string DuplicatedAccountsName => this.OldName;
+
+    public string NewAccountName => this.NewName;
+
+    public string NewUniqueAccountName => this.NewName;
+
+    public string AccountTypes => this.AccountType;
+
+    public string Type => this.AccountType;
+
+    /// <summary>
+    /// The account the name is given: its id.
+    /// </summary>
+    public object Account => this.NewId;
+
+    /// <summary>
+    /// The bank account chosen with the account, if any.
+    /// </summary>
+    public object AccountBankAccount { get; set; }
+
+    /// <summary>
+    /// Whether the account is applied to every line, not only those of the duplicated accounts.
+    /// </summary>
+    public bool IsApplyAll { get; set; }
+
+    /// <summary>
+    /// Whether only the accounts that bore the name at first are meant.
+    /// </summary>
+    public bool IsOriginalDuplicatedAccounts { get; set; }
 }

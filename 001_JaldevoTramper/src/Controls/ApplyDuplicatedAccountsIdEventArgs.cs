@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Controls
     /// <summary>
     /// Asks to give one id to the accounts found under the same name.
     /// </summary>
-    public class ApplyDuplicatedAccountsIdEventArgs : AccountEventArgs
+    public class ApplyDuplicatedAccountsIdEventArgs : ItemRenamedEventArgs
     {
         public ApplyDuplicatedAccountsIdEventArgs(string accountName, int? unifiedAccountId, string newName)
             : base(accountName, unifiedAccountId, newName)
@@ -16,13 +16,6 @@ namespace Jaldevo.Tramper.Controls
 
         public int? UnifiedAccountId => NewId;
 
-        public IList<int> ReplacedAccountIds { get => ReplacedIds; set => ReplacedIds = value; }
-
-        public IList<int> AccountsId => ReplacedAccountIds;
-
-        /// <summary>
-        /// Whether the unified account is applied to every line, not only those of the replaced ids.
-        /// </summary>
-        public bool IsApplyAll { get; set; }
+        public IList<int> ReplacedAccountIds => DuplicatedAccounts;
     }
 }

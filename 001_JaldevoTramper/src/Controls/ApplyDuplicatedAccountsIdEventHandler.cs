@@ -1,4 +1,4 @@
 namespace Jaldevo.Tramper.Controls
 {
-    public delegate void ApplyDuplicatedAccountsIdEventHandler(object sender, ApplyDuplicatedAccountsIdEventArgs e);
+    public delegate void ApplyDuplicatedAccountsIdEventHandler(object sender, ItemRenamedEventArgs e);
 }

@@ -1,4 +1,4 @@
 namespace Jaldevo.Tramper.Controls
 {
-    public delegate void ApplyDuplicatedIdsEventHandler(object sender, DuplicatedIdsEventArgs e);
+    public delegate void ApplyDuplicatedIdsEventHandler(object sender, ItemRenamedEventArgs e);
 }

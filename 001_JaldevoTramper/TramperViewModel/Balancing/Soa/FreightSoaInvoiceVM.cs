@@ -132,6 +132,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         });
 
         /// <summary>
+        /// The statement's accounts, and the brokers of its lines, that bear the name several accounts
+        /// bear take the id chosen for it.
+        /// </summary>
+        public void ApplyDuplicatedAccountsId(int? id, string type, string name) => Change(() =>
+        {
+            foreach (var account in Accounts().Where(account => account != null && string.Equals(account.AccountName, name, StringComparison.OrdinalIgnoreCase)))
+            {
+                account.AccountId = id;
+                account.Id = id;
+            }
+        });
+
+        /// <summary>
         /// The shipment lines of a freight statement hold no cargo name or id (only quantity and
         /// unit), so a cargo picked among duplicates changes none of them.
         /// </summary>

@@ -130,9 +130,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             item.Amount = amount;
         }
 
-        public void UpdateOtherAccount(SoaOtherItem item, int? accountId, int? accountCode)
+        /// <summary>
+        /// The line takes the account chosen: its id, and its code as the account editor gives it (the account's name).
+        /// </summary>
+        public void UpdateOtherAccount(SoaOtherItem item, int? accountId, string accountCode)
         {
-            item.Account = new AccountInfo(accountId, accountCode);
+            item.Account = new AccountInfo { AccountId = accountId, Name = accountCode };
         }
 
         /// <summary>

@@ -111,12 +111,12 @@ namespace Jaldevo.Tramper.Controls.Balancing
         /// <summary>
         /// Account changed event
         /// </summary>
-        public event Action<object, AccountChangedEventArgs> AccountChanged;
+        public event Action<object, ItemEventArgs> AccountChanged;
 
         /// <summary>
         /// Apply Duplicated Accounts Id
         /// </summary>
-        public event Action<object, ApplyDuplicatedAccountsIdEventArgs> ApplyDuplicatedAccountsId;
+        public event Action<object, ItemRenamedEventArgs> ApplyDuplicatedAccountsId;
 
         /// <summary>
         /// Event, which detect duplicated account by AccountName
@@ -132,14 +132,14 @@ namespace Jaldevo.Tramper.Controls.Balancing
 
         #region Event handling
 
-        private void AeAccount_AccountChanged(object sender, AccountChangedEventArgs e)
+        private void AeAccount_AccountChanged(object sender, ItemEventArgs e)
         {
             // Raised with this control as sender rather than the inner editor, so the host sees
             // only the payee control.
             AccountChanged?.Invoke(this, e);
         }
 
-        private void AeAccount_ApplyDuplicatedAccountsId(object sender, ApplyDuplicatedAccountsIdEventArgs e)
+        private void AeAccount_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             // Forwarded with this control as sender; with no subscriber the request is dropped.
             ApplyDuplicatedAccountsId?.Invoke(this, e);

@@ -109,14 +109,14 @@ namespace Jaldevo.Tramper.Controls.Balancing
         /// <summary>
         ///     AccountChanged 이벤트 핸들러.
         /// </summary>
-        public event EventHandler<AccountInfoEventArgs>? AccountChanged;
+        public event EventHandler<ItemEventArgs>? AccountChanged;
 
 
         /// <summary>
         /// Forwards the inner account editor's change to this control's own subscribers, with this
         /// control as sender so owners never see the inner editor.
         /// </summary>
-        private void AeAccount_AccountChanged(object? sender, AccountInfoEventArgs e)
+        private void AeAccount_AccountChanged(object? sender, ItemEventArgs e)
         {
             // Raises nothing when no owner has subscribed; the argument object is passed through
             // unchanged.
@@ -125,13 +125,13 @@ namespace Jaldevo.Tramper.Controls.Balancing
         #endregion
 
         #region ApplyDuplicatedAccountsId 이벤트 처리
-        public event EventHandler<AccountInfoDuplicatedEventArgs>? ApplyDuplicatedAccountsId;
+        public event EventHandler<ItemRenamedEventArgs>? ApplyDuplicatedAccountsId;
 
         /// <summary>
         /// Re-raises the inner editor's duplicate-id event from this control, keeping the event
         /// arguments as received.
         /// </summary>
-        private void AeAccount_ApplyDuplicatedAccountsId(object? sender, AccountInfoDuplicatedEventArgs e)
+        private void AeAccount_ApplyDuplicatedAccountsId(object? sender, ItemRenamedEventArgs e)
         {
             ApplyDuplicatedAccountsId?.Invoke(this, e);
         }

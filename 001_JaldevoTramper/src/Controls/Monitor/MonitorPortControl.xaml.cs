@@ -41,8 +41,8 @@ namespace Jaldevo.Tramper.Controls.Monitor
         public event EventHandler ArrivalCalendarClick;
         public event EventHandler DepartureCalendarClick;
         public event EventHandler TcOutDetailClick;
-        public event EventHandler<TimeZoneChangedEventArgs> ChangeTimeZone;
-        public event EventHandler<TimeTypeChangedEventArgs> ChangeTimeType;
+        public event EventHandler<PortTypeChangeArgs> ChangeTimeZone;
+        public event EventHandler<MonitorTimeTypeChangeArgs> ChangeTimeType;
 
         public static readonly DependencyProperty IsTimeCharterOutProperty =
             DependencyProperty.Register(nameof(IsTimeCharterOut), typeof(bool), typeof(MonitorPortControl));

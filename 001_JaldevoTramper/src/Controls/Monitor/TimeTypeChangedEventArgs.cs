@@ -3,7 +3,7 @@ using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Controls.Monitor
 {
-    public class TimeTypeChangedEventArgs : EventArgs
+    public class TimeTypeChangedEventArgs : MonitorTimeTypeChangeArgs
     {
         public TimeTypeChangedEventArgs(TimeUnitType timeType)
         {

@@ -2,7 +2,7 @@ using System;
 
 namespace Jaldevo.Tramper.Controls.Monitor
 {
-    public class TimeZoneChangedEventArgs : EventArgs
+    public class TimeZoneChangedEventArgs : PortTypeChangeArgs
     {
         public TimeZoneChangedEventArgs(TimeSpan timeZone)
         {

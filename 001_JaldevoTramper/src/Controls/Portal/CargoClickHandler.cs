@@ -1,4 +1,4 @@
 namespace Jaldevo.Tramper.Controls.Portal
 {
-    public delegate void CargoClickHandler(object sender, CargoEventArgs e);
+    public delegate void CargoClickHandler(object sender, WrappedEventArgs e);
 }

@@ -202,7 +202,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
             }
         }
 
-        private void AccountEdit_AccountChanged(object sender, AccountSelectedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, ItemEventArgs e)
         {
             if (sender == aeOwner)
             {
@@ -214,7 +214,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
             }
         }
 
-        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, AccountMergedEventArgs e)
+        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             this.ViewModel.ApplyDuplicatedAccountsId(e.DuplicatedAccountId, e.OldAccountName, e.NewAccountName);
         }

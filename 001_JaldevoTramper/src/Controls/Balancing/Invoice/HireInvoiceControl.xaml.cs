@@ -252,7 +252,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 
         #region Account
 
-        private void AccountEdit_AccountChanged(object sender, AccountChangedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, ItemEventArgs e)
         {
             // Renaming the owner or the charterer propagates the new name to other name fields
             // through different view model methods.
@@ -266,7 +266,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
             }
         }
 
-        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, AccountEventArgs e)
+        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             ViewModel.ApplyDuplicatedAccountsId(e.DuplicatedAccountId, e.NewUniqueAccountName, e.NewAccountId);
         }

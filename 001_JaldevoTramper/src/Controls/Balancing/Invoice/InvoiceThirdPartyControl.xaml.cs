@@ -310,7 +310,7 @@ public partial class InvoiceThirdPartyControl
             return;
     }
 
-    private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ApplyDuplicatedAccountsIdEventArgs e)
+    private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
     {
         ApplyDuplicatedAccountsId?.Invoke(sender, e);
     }

@@ -390,7 +390,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// <summary>
         /// They event that account is changed.
         /// </summary>
-        private void AccountEdit_AccountChanged(object sender, AccountEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, ItemEventArgs e)
         {
             if (sender == aePayableAccount)
                 ViewModel.ApplyPayerAccountData(e.AccountId, e.SelectedItem);
@@ -405,7 +405,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// <summary>
         /// The event that applied the account which Id is duplicated.
         /// </summary>
-        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, DuplicatedItemEventArgs e)
+        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             ViewModel.ApplyDuplicatedAccountsId(e.Id, e.Type, e.Name);
         }

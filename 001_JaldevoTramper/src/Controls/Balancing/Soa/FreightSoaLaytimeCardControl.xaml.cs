@@ -222,7 +222,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             this.cbeLaytimeType.MoveFocusTo(this.seLaytimeAmount, null);
         }
 
-        private void AccountEdit_AccountChanged(object sender, AccountChangedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, ItemEventArgs e)
         {
             if (sender is AccountEdit accountEdit)
             {
@@ -235,7 +235,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             }
         }
 
-        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ApplyDuplicatedAccountsIdEventArgs e)
+        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             this.ApplyDuplicatedAccountsId?.Invoke(sender, e);
         }

@@ -319,7 +319,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 				TableViewEventCommon.DefaultKeyDown(tvShipmentBrokerage, e, seFreightAddCommRate, ceCargo);
 		}
 
-		private void AccountEdit_AccountChanged(Object sender, AccountChangedEventArgs e)
+		private void AccountEdit_AccountChanged(Object sender, ItemEventArgs e)
 		{
 			if (sender is AccountEdit)
 			{
@@ -334,11 +334,11 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 		/// Duplicate checks are delegated to the host because they span all cards; with no handler,
 		/// no duplicate is assumed.
 		/// </summary>
-		private void AccountEdit_ApplyDuplicatedAccountsId(Object sender, DuplicatedIdsEventArgs e) => ApplyDuplicatedAccountsId?.Invoke(sender, e);
+		private void AccountEdit_ApplyDuplicatedAccountsId(Object sender, ItemRenamedEventArgs e) => ApplyDuplicatedAccountsId?.Invoke(sender, e);
 		private Boolean AccountEdit_IsExistDuplicatedAccountNames(String accountName) => IsExistDuplicatedAccountNames?.Invoke(accountName) ?? false;
 
-		private void CargoEdit_CargoChanged(Object sender, CargoChangedEventArgs e) => ValueChanged?.Invoke(sender, e);
-		private void CargoEdit_ApplyDuplicatedCargoesId(Object sender, DuplicatedIdsEventArgs e) => ApplyDuplicatedCargoesId?.Invoke(sender, e);
+		private void CargoEdit_CargoChanged(Object sender, FolderItemEventArgs e) => ValueChanged?.Invoke(sender, e);
+		private void CargoEdit_ApplyDuplicatedCargoesId(Object sender, ItemRenamedEventArgs e) => ApplyDuplicatedCargoesId?.Invoke(sender, e);
 		private Boolean CargoEdit_IsExistDuplicatedCargoNames(String cargoName) => IsExistDuplicatedCargoNames?.Invoke(cargoName) ?? false;
 
 		private Boolean IsDeleteCondition(KeyEventArgs e)

@@ -162,7 +162,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             }
         }
 
-        private void AccountEdit_AccountChanged(object sender, AccountChangedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, ItemEventArgs e)
         {
             // The four header account editors are matched by reference first. Only other editors
             // reach the grid lookup.
@@ -197,7 +197,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             }
         }
 
-        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ApplyDuplicatedAccountsEventArgs e)
+        private void AccountEdit_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             this.ViewModel.ApplyDuplicatedAccountId(e.DuplicatedAccountIds, e.Account, e.AccountBankAccount);
         }

@@ -548,7 +548,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
             ViewModel.DeleteSettlement(ucSettlement.SelectedItem);
         }
 
-        private void UcThirdParty_ApplyDuplicatedAccountsId(object sender, ApplyDuplicatedAccountsIdEventArgs e)
+        private void UcThirdParty_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             ViewModel.ApplyDuplicatedAccountsId(e.AccountName, e.AccountsId, e.IsApplyAll);
         }

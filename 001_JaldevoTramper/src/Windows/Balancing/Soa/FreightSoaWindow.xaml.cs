@@ -822,7 +822,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
         #region 세 번째 Section - Third Party
 
-        private void UcThirdParty_ApplyDuplicatedAccountsId(object sender, DuplicatedAccountsEventArgs e)
+        private void UcThirdParty_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
             ViewModel.SelectedInvoice.ApplyDuplicatedAccountsId(e.AccountIds, e.AccountNames, e.AccountTypes);
         }

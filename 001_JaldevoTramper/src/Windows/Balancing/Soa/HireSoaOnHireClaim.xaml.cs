@@ -586,7 +586,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             }
         }
 
-        private void AccountEdit_AccountChanged(object sender, AccountChangedEventArgs e)
+        private void AccountEdit_AccountChanged(object sender, ItemEventArgs e)
         {
             if (sender is AccountEdit edit
                 && edit.DataContext is EditGridCellData cell

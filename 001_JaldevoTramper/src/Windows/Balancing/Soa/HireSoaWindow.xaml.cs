@@ -876,7 +876,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             ucSoaInvoiceDetail.ScrollingToRequestedDetail();
         }
 
-        private void UcThirdParty_ApplyDuplicatedAccountsId(object? sender, DuplicatedAccountsIdEventArgs e)
+        private void UcThirdParty_ApplyDuplicatedAccountsId(object? sender, ItemRenamedEventArgs e)
         {
             ViewModel.SelectedInvoiceVM.ApplyDuplicatedAccountsIdToAll(e.DuplicatedAccountsId, e.DuplicatedAccountsName, e.IsOriginalDuplicatedAccounts);
         }

@@ -1,4 +1,0 @@
-namespace Jaldevo.Tramper.Controls.Balancing.Invoice
-{
-    public delegate void ApplyDuplicatedAccountsIdEventHandler(object sender, ApplyDuplicatedAccountsIdEventArgs e);
-}
