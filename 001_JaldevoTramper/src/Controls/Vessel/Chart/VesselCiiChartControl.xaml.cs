@@ -54,7 +54,9 @@ namespace Jaldevo.Tramper.Controls.Vessel.Chart {
       Measure(size);
       Arrange(new Rect(size));
       var bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap((int)size.Width, (int)size.Height, 96, 96, System.Windows.Media.PixelFormats.Pbgra32);
-      bitmap.Render(this);
+      // The content is drawn, not the control: the CII tab keeps its export chart Hidden, and a
+      // hidden element renders with no opacity.
+      bitmap.Render(Content as System.Windows.Media.Visual ?? this);
       var encoder = new System.Windows.Media.Imaging.PngBitmapEncoder();
       encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(bitmap));
       var stream = new System.IO.MemoryStream();
