@@ -129,7 +129,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         public void SyncDuplicatedAccountsId(int? oldId, string newName, int? newId)
         {
-            foreach (var cargo in Sheet.CargoSection.Cargos.Where(c => c.AccountInfo != null && c.AccountInfo.AccountId == oldId))
+            // With no old id, the rows that bear the name with no id take it.
+            foreach (var cargo in Sheet.CargoSection.Cargos.Where(c => c.AccountInfo != null && c.AccountInfo.AccountId == oldId && (oldId != null || c.AccountInfo.Name == newName)))
             {
                 cargo.AccountInfo.ChangeId(newId);
                 cargo.AccountInfo.ChangeName(newName);
@@ -257,7 +258,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         public void SyncDuplicatedCargoes(int? oldCargoId, int? newCargoId, string name)
         {
             string oldId = oldCargoId?.ToString();
-            foreach (var cargo in Sheet.CargoSection.Cargos.Where(c => c.CargoId == oldId))
+            // With no old id, the rows that bear the name with no id take it.
+            foreach (var cargo in Sheet.CargoSection.Cargos.Where(c => c.CargoId == oldId && (oldId != null || c.CargoName == name)))
             {
                 cargo.CargoId = newCargoId?.ToString();
                 cargo.CargoName = name;

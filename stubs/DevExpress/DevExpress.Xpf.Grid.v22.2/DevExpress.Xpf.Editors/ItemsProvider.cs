@@ -1,4 +1,6 @@
-// Stand-in for DevExpress ItemsProvider: holds values and raises events only.
+// Stand-in for DevExpress ItemsProvider: holds the display filter that the edit strategy sets and
+// tells its look-up editor, which shows the rows that meet it.
+using System;
 using DevExpress.Data.Filtering;
 
 namespace DevExpress.Xpf.Editors
@@ -7,6 +9,12 @@ namespace DevExpress.Xpf.Editors
     {
         public CriteriaOperator DisplayFilterCriteria { get; private set; }
 
-        public void SetDisplayFilterCriteria(CriteriaOperator criteria, object handle) => DisplayFilterCriteria = criteria;
+        internal event EventHandler DisplayFilterCriteriaChanged;
+
+        public void SetDisplayFilterCriteria(CriteriaOperator criteria, object handle)
+        {
+            DisplayFilterCriteria = criteria;
+            DisplayFilterCriteriaChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress LookUpEditStrategy: holds values and raises events only.
+// Stand-in for DevExpress LookUpEditStrategy: takes the text typed into its editor as the filter
+// and hands the display filter that UpdateDisplayFilter sets to the editor's popup grid.
 using DevExpress.Xpf.Editors;
 
 namespace DevExpress.Xpf.Grid.LookUp
@@ -8,6 +9,7 @@ namespace DevExpress.Xpf.Grid.LookUp
         public LookUpEditStrategy(LookUpEdit editor)
             : base(editor)
         {
+            ItemsProvider.DisplayFilterCriteriaChanged += (sender, e) => editor.ShowRows(ItemsProvider.DisplayFilterCriteria);
         }
 
         protected ItemsProvider ItemsProvider { get; } = new ItemsProvider();
@@ -20,8 +22,20 @@ namespace DevExpress.Xpf.Grid.LookUp
 
         protected string SearchText { get; set; }
 
-        protected DataViewBase View { get; set; }
+        /// <summary>
+        /// The view of the editor's popup grid.
+        /// </summary>
+        protected DataViewBase View => ((LookUpEdit)Editor).GetGridControl().View;
 
         protected string FilterString { get; set; }
+
+        /// <summary>
+        /// The text typed into the editor becomes the filter.
+        /// </summary>
+        internal void Filter(string text)
+        {
+            FilterString = SearchText = text;
+            UpdateDisplayFilter();
+        }
     }
 }
