@@ -20,6 +20,11 @@ public partial class CountryEdit
             typeof(CountryEdit),
             new PropertyMetadata(DefaultMinKeywordLength));
 
+    public CountryEdit()
+    {
+        InitializeComponent();
+    }
+
     public int MinKeywordLength
     {
         get { return (int)GetValue(MinKeywordLengthProperty); }

@@ -119,16 +119,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         private static SoaAccount ToAccount(int? accountId, object selectedItem) => new SoaAccount { AccountId = accountId, Id = accountId, AccountName = selectedItem?.ToString(), Name = selectedItem?.ToString() };
 
         /// <summary>
-        /// The statement's accounts, and the brokers of its lines, whose account is among the
-        /// duplicates take the name chosen for them.
+        /// The third-party lines whose account is among the duplicates take the name chosen for
+        /// them, as the hire statement's third party gives it.
         /// </summary>
-        public void ApplyDuplicatedAccountsId(int[] ids, string type, string name) => Change(() =>
+        public void ApplyDuplicatedAccountsId(int[] ids, string name, string type) => Change(() =>
         {
-            foreach (var account in Accounts().Where(account => account?.AccountId is int id && ids.Contains(id)))
-            {
-                account.AccountName = name;
-                account.Name = name;
-            }
+            foreach (var item in ThirdParty.ThirdPartyDetails.Where(item => item.Account?.Id is int id && ids != null && ids.Contains(id)))
+                item.Account = new Types.Account.AccountData { Id = item.Account.Id, Name = name };
         });
 
         /// <summary>

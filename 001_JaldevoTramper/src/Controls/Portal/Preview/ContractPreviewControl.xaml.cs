@@ -18,6 +18,16 @@ namespace Jaldevo.Tramper.Controls.Portal.Preview
 
         public event EventHandler CloseButtonClick;
 
+        public ContractPreviewControl()
+        {
+            viewModel = new ContractPreviewVM();
+            defaultMessage = StringResources.NotSelectedMessage;
+
+            InitializeComponent();
+
+            SetMessage(defaultMessage);
+        }
+
         public static readonly DependencyProperty ItemProperty =
             DependencyProperty.Register(nameof(Item), typeof(ContractItem), typeof(ContractPreviewControl), new PropertyMetadata(new PropertyChangedCallback(ItemChanged)));
         public ContractItem Item
