@@ -239,6 +239,10 @@ namespace Jaldevo.Tramper.Tests
             // its freight rate is the contract's.
             shipment.Freight.Quantity = 50000;
             invoice.Recalculate();
+            // Its cargo typed (ceCargo's bindings), then the stored one of that name picked among
+            // several (CargoEdit_ApplyDuplicatedCargoesId, FreightSoaInvoiceDetailControl.xaml.cs:496).
+            shipment.Cargo.Name = "Coal";
+            invoice.ApplyDuplicatedCargoesId(7, null, "COAL");
 
             // 50,000 mt x 20.00 = 1,000,000, less the contract's broker's 1.25 % (12,500): 987,500
             // to pay, nothing settled.
@@ -250,6 +254,7 @@ namespace Jaldevo.Tramper.Tests
             reopened.LoadFreightSoaRequested(statement.FreightSoa.no.Value, null, WorkbookOpenType.Edit);
             Assert.Equal(987500, reopened.BalanceAmount, 6);
             Assert.Equal(50000, reopened.SelectedInvoice.Shipments.Single().Freight.Quantity);
+            Assert.Equal(((int?)7, "Coal"), (reopened.SelectedInvoice.Shipments.Single().Cargo.Id, reopened.SelectedInvoice.Shipments.Single().Cargo.Name));
             var soa = reopened.SelectedInvoice.Soa;
             Assert.Equal((contractId, (int?)vesselId, "Supra Ocean", "Ocean Owners", "Grain Traders"), (soa.ContractInfos.Single().ContractId, soa.VesselId, soa.Vessel.Name, soa.Owner.AccountName, soa.Charterer.AccountName));
         }

@@ -178,11 +178,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The grid edits go straight into the cargo rows, so there is nothing left to apply.
+        /// An account or cargo taken in a cargo cell (its editor writes the row itself, so the grid
+        /// tells no cell change) is an edit of the sheet, as a cell edit is.
         /// </summary>
-        public void ApplyGridEditing()
-        {
-        }
+        public void ApplyGridEditing() => RaiseSheetUpdated();
 
         /// <summary>
         /// The temporary cargo is checked by no rule here.

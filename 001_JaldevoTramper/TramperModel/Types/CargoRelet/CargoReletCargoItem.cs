@@ -2,7 +2,7 @@ namespace Jaldevo.Tramper.Types.CargoRelet;
 
 public class CargoReletCargoItem : RouteCargoItem
 {
-	public string Name => CargoName;
+	public string Name { get => CargoName; set => CargoName = value; }
 
 	public Jaldevo.Types.IPort LoadingPort { get; set; }
 

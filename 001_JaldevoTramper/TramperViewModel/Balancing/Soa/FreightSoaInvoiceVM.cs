@@ -142,12 +142,13 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         });
 
         /// <summary>
-        /// The shipment lines of a freight statement hold no cargo name or id (only quantity and
-        /// unit), so a cargo picked among duplicates changes none of them.
+        /// The shipments whose cargo bears the name several cargoes bear take the id chosen for it.
         /// </summary>
-        public void ApplyDuplicatedCargoesId(int[] ids, string type, string name)
+        public void ApplyDuplicatedCargoesId(int? id, string type, string name) => Change(() =>
         {
-        }
+            foreach (var shipment in Shipments.Where(shipment => string.Equals(shipment.Cargo.Name, name, StringComparison.OrdinalIgnoreCase)))
+                shipment.Cargo.Id = id;
+        });
 
         /// <summary>
         /// Whether more than one account of the statement goes by that name.

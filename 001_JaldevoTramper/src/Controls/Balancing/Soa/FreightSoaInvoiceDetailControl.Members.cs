@@ -54,6 +54,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     ccShipment.ShipmentFreightVatRateChanged += CcShipment_ShipmentFreightVatRateChanged;
                     ccShipment.ShipmentAddCommRateChanged -= CcShipment_ShipmentAddCommRateChanged;
                     ccShipment.ShipmentAddCommRateChanged += CcShipment_ShipmentAddCommRateChanged;
+                    ccShipment.ApplyDuplicatedCargoesId -= CargoEdit_ApplyDuplicatedCargoesId;
+                    ccShipment.ApplyDuplicatedCargoesId += CargoEdit_ApplyDuplicatedCargoesId;
+                    ccShipment.IsExistDuplicatedCargoNames -= CargoEdit_IsExistDuplicatedCargoNames;
+                    ccShipment.IsExistDuplicatedCargoNames += CargoEdit_IsExistDuplicatedCargoNames;
                     break;
                 case FreightSoaLaytimeCardControl ccLaytime:
                     ccLaytime.ValueChanged -= CcLaytime_ValueChanged;

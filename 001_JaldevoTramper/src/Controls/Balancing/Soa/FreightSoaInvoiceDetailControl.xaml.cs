@@ -491,7 +491,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         /// <summary>
         /// The event that cargo is applied.
         /// </summary>
-        private void CargoEdit_ApplyDuplicatedCargoesId(object sender, DuplicatedItemEventArgs e)
+        private void CargoEdit_ApplyDuplicatedCargoesId(object sender, ItemRenamedEventArgs e)
         {
             ViewModel.ApplyDuplicatedCargoesId(e.Id, e.Type, e.Name);
         }
