@@ -7,9 +7,10 @@ public partial class ItemEventArgs
     public string NewAccountName => this.Name;
 
     /// <summary>
-    /// The id of the account chosen.
+    /// The account chosen: its id and name (a typed name comes without an id); where it is kept
+    /// by its id, it gives the id.
     /// </summary>
-    public int? Account => this.Id;
+    public Jaldevo.Tramper.Types.Account.AccountInfo Account => this.Id == null && this.Name == null ? null : new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = this.Id, Name = this.Name };
 
     /// <summary>
     /// The name of the counterparty, as the account is named.

@@ -221,7 +221,8 @@ public partial class ItemRenamedEventArgs
     public bool IsApplyAll { get; set; }
 
     /// <summary>
-    /// Whether only the accounts that bore the name at first are meant.
+    /// Whether only the accounts that bore the name at first (<see cref="DuplicatedAccounts" />)
+    /// are meant, as they are when the editor names them.
     /// </summary>
-    public bool IsOriginalDuplicatedAccounts { get; set; }
+    public bool IsOriginalDuplicatedAccounts { get; set; } = true;
 }

@@ -361,6 +361,11 @@ namespace Jaldevo.Tramper.Tests
             // Its vessel, owner and charterer, and its hire: 30 days x 12,000 (84,000 a week) = 360,000 less 3.75 % address commission 13,500.
             Assert.Equal((vesselId, "MV Harness Star", 346500d), (reopened.VesselId, reopened.Vessel?.Name, reopened.InvoicedNetAmount));
             Assert.Equal(("Harness Owners", "Tramp Charterers"), (reopened.OwnerName, reopened.CharterName));
+            // A stored account picked in its owner editor, which hands on the old and new names
+            // (HireInvoiceControl.xaml.cs:259-262): the invoice takes that account and is changed.
+            var ownerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Pacific Owners" });
+            reopened.ApplyAccountNameToOtherNames("Harness Owners", "Pacific Owners");
+            Assert.Equal((ownerId, "Pacific Owners", true), (reopened.OwnerId, reopened.OwnerName, reopened.IsModified));
         }
 
         /// <summary>

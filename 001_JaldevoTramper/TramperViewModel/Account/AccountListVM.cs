@@ -25,6 +25,16 @@ namespace Jaldevo.Tramper.ViewModel.Account
         public static string ReadAccountName(int? accountId) =>
             accountId is int id ? ServerStore.Records<AccountData>(Kind).Get(id)?.Name : null;
 
+        /// <summary>
+        /// The id of the stored account that alone bears the name, as the account editor takes a
+        /// typed name; null when none or several do.
+        /// </summary>
+        public static int? ReadAccountId(string name)
+        {
+            var records = string.IsNullOrEmpty(name) ? null : ServerStore.Records<AccountData>(Kind).List(where: account => string.Equals(account.name ?? account.Name, name, StringComparison.OrdinalIgnoreCase));
+            return records?.Count == 1 ? records[0].Id : (int?)null;
+        }
+
         private readonly List<AccountItem> allAccounts = new List<AccountItem>();
         private int fetchCount = 100;
         private int pageNumber = 1;

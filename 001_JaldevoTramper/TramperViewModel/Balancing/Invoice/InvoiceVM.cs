@@ -535,16 +535,19 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
             IsModified = true;
         }
 
+        /// <summary>
+        /// The owner of the old name takes the new one, and the stored account that bears it.
+        /// </summary>
         public void ApplyAccountNameToOtherNames(string oldName, string newName)
         {
-            if (OwnerName == oldName)
-                OwnerName = newName;
+            if (OwnerName == oldName && oldName != newName)
+                EditOwnerInfo(Jaldevo.Tramper.ViewModel.Account.AccountListVM.ReadAccountId(newName), newName);
         }
 
         public void ApplyCharterNameToOtherNames(string oldName, string newName)
         {
-            if (CharterName == oldName)
-                CharterName = newName;
+            if (CharterName == oldName && oldName != newName)
+                EditCharterInfo(Jaldevo.Tramper.ViewModel.Account.AccountListVM.ReadAccountId(newName), newName);
         }
 
         /// <summary>

@@ -41,7 +41,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         }
 
         /// <summary>
-        /// Subscribes the card's events once, though a card is loaded again each time it is shown.
+        /// Subscribes the card's events once, though a card is loaded again each time it is shown; a
+        /// broker's name the cards' account editors take is checked against the statement's accounts
+        /// as the header editors' is.
         /// </summary>
         private void Card_Loaded(object sender, RoutedEventArgs e)
         {
@@ -54,12 +56,20 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     ccShipment.ShipmentFreightVatRateChanged += CcShipment_ShipmentFreightVatRateChanged;
                     ccShipment.ShipmentAddCommRateChanged -= CcShipment_ShipmentAddCommRateChanged;
                     ccShipment.ShipmentAddCommRateChanged += CcShipment_ShipmentAddCommRateChanged;
+                    ccShipment.ApplyDuplicatedAccountsId -= AccountEdit_ApplyDuplicatedAccountsId;
+                    ccShipment.ApplyDuplicatedAccountsId += AccountEdit_ApplyDuplicatedAccountsId;
+                    ccShipment.IsExistDuplicatedAccountNames -= AccountEdit_IsExistDuplicatedAccountNames;
+                    ccShipment.IsExistDuplicatedAccountNames += AccountEdit_IsExistDuplicatedAccountNames;
                     break;
                 case FreightSoaLaytimeCardControl ccLaytime:
                     ccLaytime.ValueChanged -= CcLaytime_ValueChanged;
                     ccLaytime.ValueChanged += CcLaytime_ValueChanged;
                     ccLaytime.LaytimeButtonClick -= CcLaytime_LaytimeButtonClick;
                     ccLaytime.LaytimeButtonClick += CcLaytime_LaytimeButtonClick;
+                    ccLaytime.ApplyDuplicatedAccountsId -= AccountEdit_ApplyDuplicatedAccountsId;
+                    ccLaytime.ApplyDuplicatedAccountsId += AccountEdit_ApplyDuplicatedAccountsId;
+                    ccLaytime.IsExistDuplicatedAccountNames -= AccountEdit_IsExistDuplicatedAccountNames;
+                    ccLaytime.IsExistDuplicatedAccountNames += AccountEdit_IsExistDuplicatedAccountNames;
                     break;
                 case FreightSoaDetentionCardControl ccDetention:
                     ccDetention.ValueChanged -= CcDetention_ValueChanged;
