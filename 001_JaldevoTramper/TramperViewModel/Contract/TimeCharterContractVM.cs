@@ -351,16 +351,20 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         }
 
         /// <summary>
-        /// The contract keeps its accounts by name, so no id changes.
-        /// </summary>
-        /// <summary>
-        /// A brokerage account named as another one takes the counterparty id given: the brokerages
-        /// whose account has no id yet and shares its name with another brokerage.
+        /// A name that several accounts of the contract bear is given the counterparty id picked for
+        /// it: the owner, the charterer and the brokerages of the counterparty's name take its id
+        /// (the contract keeps no branch or contact).
         /// </summary>
         public void SetDuplicatedAccountIds(int? counterpartyId, int? branchId, int? contactId)
         {
-            var accounts = Contract.Brokeries.Select(item => item.Account).Where(account => account != null).ToList();
-            foreach (var account in accounts.Where(account => account.AccountId == null && accounts.Count(other => other.Name == account.Name) > 1))
+            var name = ViewModel.Account.AccountListVM.ReadAccountName(counterpartyId);
+            if (name == null)
+                return;
+            if (Contract.OwnerName == name)
+                Contract.OwnerId = counterpartyId;
+            if (Contract.ChartererName == name)
+                Contract.ChartererId = counterpartyId;
+            foreach (var account in Contract.Brokeries.Select(item => item.Account).Where(account => account?.Name == name))
                 account.ChangeId(counterpartyId);
             MarkChanged();
         }
