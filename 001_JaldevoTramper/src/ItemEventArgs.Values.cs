@@ -3,7 +3,10 @@
 /// </summary>
 public partial class ItemEventArgs
 {
-    public object Item => this.Id;
+    /// <summary>
+    /// The item chosen: the account, by its id and name.
+    /// </summary>
+    public object Item => new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = this.Id, Name = this.Name };
     public string Key => this.Name;
 
     /// <summary>

@@ -46,9 +46,9 @@ public partial class ItemRenamedEventArgs
     public string OwnerCode { get; set; }
 
     /// <summary>
-    /// The accounts that take the new id, when the editor tells them.
+    /// The accounts that take the new id: the account the name is given, by its id and name.
     /// </summary>
-    public System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo> AccountInfos { get; set; } = new System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo>();
+    public System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo> AccountInfos => new System.Collections.Generic.List<Jaldevo.Tramper.Types.Account.AccountInfo> { new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = this.NewId, Name = this.NewName } };
 
     /// <summary>
     /// Whether the accounts start again from the new id rather than keep their own.
@@ -158,9 +158,9 @@ public partial class ItemRenamedEventArgs
     public int[] SalaryCategory => this.DuplicatedAccounts;
 
     /// <summary>
-    /// The item renamed, when the editor tells it.
+    /// The item the name is given: its id.
     /// </summary>
-    public object Item { get; set; }
+    public object Item => this.NewId;
 
     public string NewValue => this.NewName;
 

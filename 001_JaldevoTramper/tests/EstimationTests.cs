@@ -603,6 +603,15 @@ namespace Jaldevo.Tramper.Tests
             cargoReletVM.MatchDischargingPort(row => true);
             Assert.Equal(new[] { "Singapore", "Busan", "Santos" }, ports.Select(port => port.Port.Name));
 
+            // The head charterer typed in its account cell (no id), then the sub owner of that name
+            // picked (id 9): the name is the sheet's twice, so the typed one takes the id
+            // (CargoReletCargoControl.xaml.cs AccountEdit_AccountChanged, then ..._ApplyDuplicatedAccountsId).
+            cargoReletVM.SyncAccounts(0, CharterPartyType.Head, new Types.Account.AccountInfo { Name = "Blue Trading" }, null);
+            cargoReletVM.SyncAccounts(0, CharterPartyType.Sub, new Types.Account.AccountInfo { AccountId = 9, Name = "Blue Trading" }, null);
+            Assert.True(cargoReletVM.IsExistDuplicatedAccountName("Blue Trading"));
+            cargoReletVM.SyncDuplicatedAccountsId(null, "Blue Trading", 9);
+            Assert.Equal(((int?)9, "Blue Trading"), (cargo.HeadCp.AccountId, cargo.HeadCp.Account));
+
             // The sub liner term window (WorkbookWindow.2.xaml.cs OpenLinerTerm): a row a port of the
             // cargo; 1.5 typed at Singapore and OK take it as the sub's loading term, brokerage kept.
             var linerTerm = new CommissionVM();

@@ -110,36 +110,33 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Applies the account chosen for a cargo's charter party; the cargo rows hold no charter
-        /// party accounts yet, so only the change is told.
-        /// </summary>
-        /// <summary>
-        /// The account chosen (its id; none clears it) becomes the charterer of the cargo's head
-        /// charter party or the owner of its sub charter party, with its name from the store.
+        /// The account chosen (its id and name; a typed name has no id, none clears it) becomes the
+        /// charterer of the cargo's head charter party or the owner of its sub charter party.
         /// </summary>
         public void SyncAccounts(int listIndex, CharterPartyType cpType, object account, int? oldId)
         {
             if (listIndex < 0 || listIndex >= Sheet.CargoSection.Cargos.Count)
                 return;
             var cp = Sheet.CargoSection.Cargos[listIndex].GetCp(cpType);
-            cp.AccountId = account as int?;
-            cp.Account = ViewModel.Account.AccountListVM.ReadAccountName(cp.AccountId);
+            var picked = account as Jaldevo.Tramper.Types.Account.AccountInfo;
+            cp.AccountId = picked?.AccountId;
+            cp.Account = picked?.Name;
             OnPropertyChanged(nameof(Sheet));
         }
 
+        /// <summary>
+        /// The charter parties' accounts that bear the name with the id held before (with no old id,
+        /// the ones of the name with no id) take the id given.
+        /// </summary>
         public void SyncDuplicatedAccountsId(int? oldId, string newName, int? newId)
         {
-            // With no old id, the rows that bear the name with no id take it.
-            foreach (var cargo in Sheet.CargoSection.Cargos.Where(c => c.AccountInfo != null && c.AccountInfo.AccountId == oldId && (oldId != null || c.AccountInfo.Name == newName)))
-            {
-                cargo.AccountInfo.ChangeId(newId);
-                cargo.AccountInfo.ChangeName(newName);
-            }
+            foreach (var cp in Sheet.CargoSection.Cargos.SelectMany(c => new[] { c.HeadCp, c.SubCp }).Where(cp => cp.Account == newName && cp.AccountId == oldId))
+                cp.AccountId = newId;
         }
 
         public bool IsExistDuplicatedAccountName(string newAccountName)
         {
-            return Sheet.CargoSection.Cargos.Any(c => c.AccountInfo != null && c.AccountInfo.Name == newAccountName);
+            return Sheet.CargoSection.Cargos.Any(c => c.HeadCp.Account == newAccountName || c.SubCp.Account == newAccountName);
         }
 
         /// <summary>

@@ -493,7 +493,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
 
         /// <summary>
         /// Gives the charter party the account chosen, with its name from the store (which the
-        /// section's account cell shows); the one it held before is kept by the editor.
+        /// section's account cell shows); a typed name with no id keeps the name the cell took. The
+        /// one it held before is kept by the editor.
         /// </summary>
         public void SetAccount(CharterPartyType cpType, int? accountId, int? backupAccountId)
         {
@@ -501,7 +502,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (cp == null)
                 return;
             cp.AccountInfo.ChangeId(accountId);
-            cp.AccountInfo.ChangeName(ViewModel.Account.AccountListVM.ReadAccountName(accountId));
+            cp.AccountInfo.ChangeName(accountId == null ? cp.Account : ViewModel.Account.AccountListVM.ReadAccountName(accountId));
             cp.Account = cp.AccountInfo.Name;
             OnSheetChanged();
         }

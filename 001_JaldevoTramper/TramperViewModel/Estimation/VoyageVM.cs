@@ -160,7 +160,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Gives the cargo at the index the account name chosen in its account cell.
+        /// Gives the cargo at the index the account name chosen in its account cell; the account
+        /// of the name has no id until one is given to the name (<see cref="UpdateDuplicatedAccountsId" />).
         /// </summary>
         public void HandleChangedAccount(int cargoIndex, string oldValue, string newValue)
         {
@@ -168,6 +169,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             if (cargoIndex < 0 || cargoIndex >= cargos.Count)
                 return;
             cargos[cargoIndex].Account = newValue;
+            cargos[cargoIndex].AccountInfo = new Jaldevo.Tramper.Types.Account.AccountInfo { Name = newValue };
             OnPropertyChanged(nameof(VoyageSheet));
         }
 

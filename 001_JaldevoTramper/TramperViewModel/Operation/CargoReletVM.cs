@@ -161,11 +161,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The cargo accounts are held by the cargo rows themselves; nothing else is kept to update.
+        /// An account or cargo taken by its editor in the cargo grid is an edit of the sheet (the
+        /// charter parties' account cells post nothing themselves): it is worked out again and the
+        /// workbook told.
         /// </summary>
-        public void SetCargoTaskAccount()
-        {
-        }
+        public void SetCargoTaskAccount() => RaiseSheetUpdated();
 
         /// <summary>
         /// The account named <paramref name="sameMasterName" /> (or holding <paramref name="existId" />)

@@ -178,11 +178,10 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The grid edits go straight into the cargo rows, so there is nothing left to apply.
+        /// An account or cargo taken by its editor in the cargo grid (not a posted cell, which tells
+        /// the sheet itself) is an edit of the sheet: it is worked out again and the workbook told.
         /// </summary>
-        public void ApplyGridEditing()
-        {
-        }
+        public void ApplyGridEditing() => RaiseSheetUpdated();
 
         /// <summary>
         /// The temporary cargo is checked by no rule here.

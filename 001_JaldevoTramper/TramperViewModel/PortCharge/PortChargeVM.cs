@@ -166,14 +166,14 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         }
 
         /// <summary>
-        /// Gives the row at <paramref name="index" /> the account chosen; <paramref name="item" /> names it when it is text.
+        /// Gives the row at <paramref name="index" /> the account chosen; <paramref name="item" /> names it (the account, or its name as text).
         /// </summary>
         public void RaiseBalanceAccountSelected(int index, object item, int? accountId)
         {
             if (index < 0 || index >= Items.Count)
                 return;
 
-            Items[index].Account = item as string;
+            Items[index].Account = (item as AccountInfo)?.Name ?? item as string;
             Items[index].AccountId = accountId;
         }
 
@@ -208,14 +208,14 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         }
 
         /// <summary>
-        /// Gives the row at <paramref name="index" /> the account chosen; <paramref name="item" /> names it when it is text.
+        /// Gives the row at <paramref name="index" /> the account chosen; <paramref name="item" /> names it (the account, or its name as text).
         /// </summary>
         public void RaiseBalanceAccountOwnerSelected(int index, object item, int? accountId)
         {
             if (index < 0 || index >= Owners.Count)
                 return;
 
-            Owners[index].Account = item as string;
+            Owners[index].Account = (item as AccountInfo)?.Name ?? item as string;
             Owners[index].AccountId = accountId;
         }
 
