@@ -308,6 +308,11 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             }
         }
 
+        /// <summary>
+        /// The window's hire editors, bound to the contract's hire, unit and address commission, wrote one.
+        /// </summary>
+        public void ChangeHire() => MarkChanged();
+
         public void ChangeBallastBonus(Types.BallastBonus ballastBonus)
         {
             Contract.BallastBonus = ballastBonus;

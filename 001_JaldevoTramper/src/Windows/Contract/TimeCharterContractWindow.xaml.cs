@@ -1324,6 +1324,11 @@ namespace Jaldevo.Tramper.Windows.Contract
         #region Commissions ValueChanged
 
         /// <summary>
+        /// The hire, its unit or the address commission typed in its bound editor: the contract has changes to save.
+        /// </summary>
+        private void Hire_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e) => ViewModel.ChangeHire();
+
+        /// <summary>
         /// BallastBonus SpinEdit의 EditValueChanged 이벤트
         /// </summary>
         /// <param name="sender"></param>
