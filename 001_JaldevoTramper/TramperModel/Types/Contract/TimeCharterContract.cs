@@ -50,8 +50,8 @@ namespace Jaldevo.Tramper.Types.Contract
 
         /// <summary>
         /// The hire (<see cref="Revenue" />, paid per <see cref="Types.Hire.PaymentType" />) for a day: an hour is
-        /// 1/24 of a day, a half day 1/2, a week 7 days, a month 30 and a year 365, as the contract window counts
-        /// its durations; none without a hire or its unit.
+        /// 1/24 of a day, a week 7 days, a month 30 and a year 365, as the contract window counts its durations
+        /// (ConvertUnitValue), and a half day, which that count leaves out, 1/2; none without a hire or its unit.
         /// </summary>
         public double? GetHirePerDay() => Revenue / (Hire.PaymentType switch
         {
