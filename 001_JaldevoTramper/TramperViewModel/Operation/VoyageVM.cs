@@ -88,9 +88,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public VoyageSheet Model => Sheet;
 
         /// <summary>
-        /// The fixture type of the voyage.
+        /// The fixture type of the voyage: its <see cref="VoyageItem" />'s, which the cargo section's quantity total binds.
         /// </summary>
-        public string FixtureType { get; set; }
+        public string FixtureType { get => Voyage.FixtureType; set => Voyage.FixtureType = value; }
 
         /// <summary>
         /// The errors the last cargo check found.

@@ -32,6 +32,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         public Jaldevo.Tramper.Types.Currency.CurrencyRateData CurrencyRateData => Voyage.CurrencyRateData;
 
         /// <summary>
+        /// The fixture type of the voyage, as the voyage cargo section's quantity total reads it (Voyage.FixtureType).
+        /// </summary>
+        public string FixtureType { get; set; }
+
+        /// <summary>
         /// The voyage's expenses by kind.
         /// </summary>
         public VoyageExpense Expense { get; set; } = new VoyageExpense();
