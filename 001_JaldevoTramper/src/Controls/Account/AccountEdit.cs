@@ -203,7 +203,8 @@ namespace Jaldevo.Tramper.Controls.Account
 
         /// <summary>
         /// The account becomes the editor's (its id, its name and the account, which the host's
-        /// bindings write, and in a grid cell the row's name) and is told. Where the host finds other
+        /// bindings write, no denominator of the one held before, and in a grid cell the row's
+        /// account) and is told. Where the host finds other
         /// records that bear its name, they are given its id (the ids of the stored accounts of the
         /// name, the one taken first).
         /// </summary>
@@ -222,8 +223,9 @@ namespace Jaldevo.Tramper.Controls.Account
             SetCurrentValue(EditValueProperty, holdsId ? (object)id : name);
             SetCurrentValue(AccountIdProperty, id);
             SetCurrentValue(AccountProperty, id == null && name == null ? null : new AccountInfo { AccountId = id, Name = name });
+            SetCurrentValue(AccountDenominatorIdProperty, null);
             taking = false;
-            this.PostToCell(name);
+            this.PostToCell(id, name);
 
             AccountChanged?.Invoke(this, args);
             if (id != null && !string.IsNullOrEmpty(name) && IsExistDuplicatedAccountNames?.Invoke(name) == true)

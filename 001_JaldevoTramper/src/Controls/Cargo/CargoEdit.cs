@@ -197,7 +197,7 @@ namespace Jaldevo.Tramper.Controls.Cargo
             SetCurrentValue(CargoProperty, name);
             SetCurrentValue(CargoIdProperty, id);
             taking = false;
-            this.PostToCell(name);
+            this.PostToCell(id, name);
 
             CargoChanged?.Invoke(this, args);
             if (id != null && !string.IsNullOrEmpty(name) && IsExistDuplicatedCargoNames?.Invoke(name) == true)
