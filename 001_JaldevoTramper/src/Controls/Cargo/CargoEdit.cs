@@ -181,7 +181,7 @@ namespace Jaldevo.Tramper.Controls.Cargo
 
         /// <summary>
         /// The cargo becomes the editor's (its id and name, which the host's bindings write, and in
-        /// a grid cell the row's name) and is told, with the folder it is kept in. Where the host
+        /// a grid cell the row's cargo) and is told, with the folder it is kept in. Where the host
         /// finds other records that bear its name, they are given its id (the ids of the stored
         /// cargoes of the name, the one taken first).
         /// </summary>
