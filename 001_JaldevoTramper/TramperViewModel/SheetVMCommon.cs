@@ -76,11 +76,16 @@ namespace Jaldevo.Tramper.ViewModel
         private readonly System.Collections.Generic.List<OffHireItem> offHireItems = new System.Collections.Generic.List<OffHireItem>();
 
         /// <summary>
-        /// Puts a new row of a cargo or port grid before the row at the index (the focused row); an
-        /// index outside the rows puts it at the end.
+        /// Puts a new row of a cargo or port grid before the row at the index (the focused row), and
+        /// before the port that row is linked under, so no row comes between a port and its linked
+        /// ports; an index outside the rows puts it at the end. Gives the index the row took.
         /// </summary>
-        protected static void InsertRow<T>(System.Collections.Generic.IList<T> rows, int index, T row) =>
-            rows.Insert(index < 0 || index > rows.Count ? rows.Count : index, row);
+        protected static int InsertRow<T>(System.Collections.Generic.IList<T> rows, int index, T row)
+        {
+            index = index < 0 || index > rows.Count ? rows.Count : LinkFirst(rows, index);
+            rows.Insert(index, row);
+            return index;
+        }
 
         /// <summary>
         /// Takes the row at the index (the focused row) out; false, with no row taken, for an index outside the rows.

@@ -729,7 +729,8 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The operation voyage port grid's Append, then Remove on its focused first row, as the
         /// voyage control's handlers call them (VoyageControl.Members.cs): after each the sheet is
-        /// worked out again (the workbook has changes), and it is saved with the rotation Qingdao, Busan.
+        /// worked out again (the workbook has changes); an Insert on a linked row puts the new port
+        /// before the port it is linked under; it is saved with the rotation Qingdao, Busan.
         /// </summary>
         [Fact]
         public void PortAppendedAndRemovedInAnOperationVoyageIsKeptAfterReopening()
@@ -744,6 +745,11 @@ namespace Jaldevo.Tramper.Tests
             operation.Save();
             voyage.RemovePort(0);
             Assert.True(operation.IsModified);
+            // Insert on Busan, shown linked under Qingdao: the new port goes before Qingdao, not between the two.
+            voyage.LinkPorts(ports[0], ports[1]);
+            voyage.InsertPort(1);
+            Assert.Equal(new[] { null, "Qingdao", "Busan" }, ports.Select(port => port.Port?.Name));
+            voyage.RemovePort(0);
             operation.Save();
 
             var reopened = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit);

@@ -307,8 +307,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public void InsertPort(int index)
         {
             var port = new VoyagePortItem();
-            InsertRow(OldSpeedTable, index, port.Speed);
-            InsertRow(Sheet.PortSection.Ports, index, port);
+            InsertRow(OldSpeedTable, InsertRow(Sheet.PortSection.Ports, index, port), port.Speed);
             RaiseSheetUpdated();
         }
 
