@@ -1,12 +1,7 @@
-using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Input;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Grid.LookUp;
-using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.ViewModel.Account;
@@ -21,7 +16,7 @@ namespace Jaldevo.Tramper.Controls.Account
     /// <see cref="AccountChanged" /> and <see cref="AccountValidated" />: a typed name that no
     /// single stored account bears comes with no id.
     /// </summary>
-    public class AccountEdit : LookUpEdit
+    public class AccountEdit : StoredItemEdit
     {
         public static readonly DependencyProperty AccountIdProperty = DependencyProperty.Register(
             nameof(AccountId), typeof(int?), typeof(AccountEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnAccountIdChanged));
@@ -91,44 +86,15 @@ namespace Jaldevo.Tramper.Controls.Account
         private static void OnAccountIdChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (AccountEdit)d;
-            if (!edit.taking)
+            if (!edit.Taking)
                 edit.Show(AccountListVM.ReadAccountName((int?)e.NewValue));
         }
-
-        /// <summary>
-        /// The name of the account the editor holds, as the host gave it or as it was taken.
-        /// </summary>
-        private string heldName;
-
-        /// <summary>
-        /// A name typed in the editor and not yet taken; null when there is none.
-        /// </summary>
-        private string typedName;
-
-        /// <summary>
-        /// Whether the editor is taking an account, so that the values it sets are not taken as the host's.
-        /// </summary>
-        private bool taking;
 
         /// <summary>
         /// Whether the host gives the account as its id (the editor's value), so that the editor's
         /// value is the id of the account taken rather than its name.
         /// </summary>
         private bool holdsId;
-
-        public AccountEdit()
-        {
-            var list = new FrameworkElementFactory(typeof(ListBox));
-            list.SetValue(ItemsControl.ItemsSourceProperty, GetGridControl().ItemsSource);
-            list.SetValue(ItemsControl.DisplayMemberPathProperty, nameof(AccountItem.Name));
-            list.AddHandler(Selector.SelectionChangedEvent, new SelectionChangedEventHandler((sender, e) =>
-            {
-                if (((ListBox)sender).SelectedItem is AccountItem item)
-                    TakeAccount(item.Id, item.Name, false);
-            }));
-            list.AddHandler(MouseLeftButtonUpEvent, new MouseButtonEventHandler((sender, e) => ClosePopup()));
-            PopupContentTemplate = new ControlTemplate { VisualTree = list };
-        }
 
         protected override EditStrategyBase CreateEditStrategy() => new AccountEditStrategy(this);
 
@@ -137,107 +103,63 @@ namespace Jaldevo.Tramper.Controls.Account
             base.OnPropertyChanged(e);
             if (e.Property == IsPopupOpenProperty && IsPopupOpen)
                 ItemsSource = ServerStore.Records<AccountData>(AccountListVM.Kind).List().Select(AccountListVM.ToItem).ToList();
-            else if (e.Property == AccountProperty && !taking)
+            else if (e.Property == AccountProperty && !Taking)
                 Show((e.NewValue as AccountInfo)?.Name);
         }
 
-        /// <summary>
-        /// A value set while the editor has the focus is typed text: the popup lists the accounts
-        /// whose name or an alias starts with it; a value bound while it has none is the name (or
-        /// the id) of the host's account.
-        /// </summary>
-        protected override void OnEditValueChanged(object oldValue, object newValue)
-        {
-            base.OnEditValueChanged(oldValue, newValue);
-            if (!IsKeyboardFocusWithin)
-            {
-                holdsId = newValue is int;
-                heldName = newValue is int id ? AccountListVM.ReadAccountName(id) : newValue as string;
-                return;
-            }
+        protected override IEnumerable<(int Id, string Name)> StoredNames() =>
+            ServerStore.Records<AccountData>(AccountListVM.Kind).List().Select(record => (record.Id, AccountListVM.ToItem(record).Name));
 
-            if (newValue != null && !(newValue is string))
-                return;
-            var text = (string)newValue ?? string.Empty;
-            typedName = text != (heldName ?? string.Empty) ? text : null;
-            if (typedName == null)
-                return;
+        /// <summary>
+        /// The popup lists the accounts whose name or an alias starts with the typed text.
+        /// </summary>
+        protected override void Filter(string text)
+        {
             ShowPopup();
-            UpdateDisplayFilter(typedName);
+            UpdateDisplayFilter(text);
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        protected override void TakeRow(object row)
         {
-            base.OnKeyDown(e);
-            if (e.Key == Key.Enter)
-                TakeTypedName();
-        }
-
-        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
-        {
-            base.OnLostKeyboardFocus(e);
-            if (!IsKeyboardFocusWithin)
-                TakeTypedName();
-        }
-
-        private void Show(string name)
-        {
-            heldName = name;
-            SetCurrentValue(EditValueProperty, name);
+            if (row is AccountItem item)
+                Take(item.Id, item.Name, false);
         }
 
         /// <summary>
-        /// Takes the typed name: the stored account when exactly one bears it, else the name alone.
+        /// A value bound while the editor has no focus is the name, or the id, of the host's account.
         /// </summary>
-        private void TakeTypedName()
+        protected override void Hold(object value)
         {
-            if (typedName == null)
-                return;
-            var name = typedName.Length == 0 ? null : typedName;
-            var matches = name == null ? null : ServerStore.Records<AccountData>(AccountListVM.Kind).List(where: account => string.Equals(account.name ?? account.Name, name, StringComparison.OrdinalIgnoreCase));
-            if (matches?.Count == 1)
-                TakeAccount(matches[0].Id, AccountListVM.ToItem(matches[0]).Name, true);
-            else
-                TakeAccount(null, name, true);
+            holdsId = value is int;
+            base.Hold(value is int id ? AccountListVM.ReadAccountName(id) : value);
         }
 
         /// <summary>
         /// The account becomes the editor's (its id, its name and the account, which the host's
         /// bindings write, no denominator of the one held before, and in a grid cell the row's
-        /// account) and is told. Where the host finds other
-        /// records that bear its name, they are given its id (the ids of the stored accounts of the
-        /// name, the one taken first).
+        /// account) and is told. Where the host finds other records that bear its name, they are
+        /// given its id (<see cref="StoredItemEdit.DuplicatedIds" />).
         /// </summary>
-        private void TakeAccount(int? id, string name, bool isByUserInput)
+        protected override void Take(int? id, string name, bool isByUserInput)
         {
             var args = new ItemEventArgs(id, name)
             {
                 OldAccountId = AccountId,
-                OldValue = heldName,
+                OldValue = HeldName,
                 IsByUserInput = isByUserInput,
                 AccountType = id is int accountId ? ServerStore.Records<AccountData>(AccountListVM.Kind).Get(accountId)?.BusinessType : null
             };
-            typedName = null;
-            taking = true;
-            heldName = name;
-            SetCurrentValue(EditValueProperty, holdsId ? (object)id : name);
-            SetCurrentValue(AccountIdProperty, id);
-            SetCurrentValue(AccountProperty, id == null && name == null ? null : new AccountInfo { AccountId = id, Name = name });
-            SetCurrentValue(AccountDenominatorIdProperty, null);
-            taking = false;
-            this.PostToCell(id, name);
+            Hold(id, name, () =>
+            {
+                SetCurrentValue(EditValueProperty, holdsId ? (object)id : name);
+                SetCurrentValue(AccountIdProperty, id);
+                SetCurrentValue(AccountProperty, id == null && name == null ? null : new AccountInfo { AccountId = id, Name = name });
+                SetCurrentValue(AccountDenominatorIdProperty, null);
+            });
 
             AccountChanged?.Invoke(this, args);
-            if (id != null && !string.IsNullOrEmpty(name) && IsExistDuplicatedAccountNames?.Invoke(name) == true)
-            {
-                var ids = ServerStore.Records<AccountData>(AccountListVM.Kind).List(where: account => (account.name ?? account.Name) == name).Select(record => record.Id);
-                ApplyDuplicatedAccountsId?.Invoke(this, new ItemRenamedEventArgs(name, id, name)
-                {
-                    DuplicatedAccounts = new[] { id.Value }.Concat(ids).Distinct().ToArray(),
-                    OldId = args.OldAccountId,
-                    RowHandle = EditGridCellData?.RowData?.RowHandle?.Value ?? 0
-                });
-            }
+            if (DuplicatedIds(id, name, args.OldAccountId, IsExistDuplicatedAccountNames) is ItemRenamedEventArgs duplicated)
+                ApplyDuplicatedAccountsId?.Invoke(this, duplicated);
             AccountValidated?.Invoke(this, args);
         }
 

@@ -1,11 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Input;
-using DevExpress.Xpf.Grid.LookUp;
-using Jaldevo.Tramper.Controls.Estimation;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types.Cargo;
 using Jaldevo.Tramper.ViewModel.Cargo;
@@ -19,7 +15,7 @@ namespace Jaldevo.Tramper.Controls.Cargo
     /// entered), is the editor's cargo and is told by <see cref="CargoChanged" /> and
     /// <see cref="CargoValidated" />: a typed name that no single stored cargo bears comes with no id.
     /// </summary>
-    public class CargoEdit : LookUpEdit
+    public class CargoEdit : StoredItemEdit
     {
         public static readonly DependencyProperty CargoIdProperty = DependencyProperty.Register(
             nameof(CargoId), typeof(int?), typeof(CargoEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
@@ -70,34 +66,9 @@ namespace Jaldevo.Tramper.Controls.Cargo
 
         private readonly CargoEditStrategy strategy;
 
-        /// <summary>
-        /// The name of the cargo the editor holds, as the host gave it or as it was taken.
-        /// </summary>
-        private string heldName;
-
-        /// <summary>
-        /// A name typed in the editor and not yet taken; null when there is none.
-        /// </summary>
-        private string typedName;
-
-        /// <summary>
-        /// Whether the editor is taking a cargo, so that the name it sets is not taken as the host's.
-        /// </summary>
-        private bool taking;
-
         public CargoEdit()
         {
             strategy = new CargoEditStrategy(this, false);
-            var list = new FrameworkElementFactory(typeof(ListBox));
-            list.SetValue(ItemsControl.ItemsSourceProperty, GetGridControl().ItemsSource);
-            list.SetValue(ItemsControl.DisplayMemberPathProperty, nameof(CargoItem.Name));
-            list.AddHandler(Selector.SelectionChangedEvent, new SelectionChangedEventHandler((sender, e) =>
-            {
-                if (((ListBox)sender).SelectedItem is CargoItem item)
-                    TakeCargo(item.Id, item.Name, false);
-            }));
-            list.AddHandler(MouseLeftButtonUpEvent, new MouseButtonEventHandler((sender, e) => ClosePopup()));
-            PopupContentTemplate = new ControlTemplate { VisualTree = list };
         }
 
         /// <summary>
@@ -106,40 +77,27 @@ namespace Jaldevo.Tramper.Controls.Cargo
         private static void OnCargoChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (CargoEdit)d;
-            if (edit.taking)
-                return;
-            edit.heldName = (string)e.NewValue;
-            edit.SetCurrentValue(EditValueProperty, e.NewValue);
+            if (!edit.Taking)
+                edit.Show((string)e.NewValue);
         }
 
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);
             if (e.Property == IsPopupOpenProperty && IsPopupOpen)
-                Reload(typedName);
+                Reload(TypedName);
         }
 
-        /// <summary>
-        /// A value set while the editor has the focus is typed text: the popup lists the cargoes
-        /// that hold it; a value bound while it has none is the name of the host's cargo.
-        /// </summary>
-        protected override void OnEditValueChanged(object oldValue, object newValue)
-        {
-            base.OnEditValueChanged(oldValue, newValue);
-            if (!IsKeyboardFocusWithin)
-            {
-                heldName = newValue as string;
-                return;
-            }
+        protected override IEnumerable<(int Id, string Name)> StoredNames() =>
+            ServerStore.Records<CargoData>(CargoListVM.Kind).List().Select(record => (record.Id, record.Value.Name));
 
-            if (newValue != null && !(newValue is string))
-                return;
-            var text = (string)newValue ?? string.Empty;
-            typedName = text != (heldName ?? string.Empty) ? text : null;
-            if (typedName == null)
-                return;
+        /// <summary>
+        /// The popup lists the cargoes that hold the typed text.
+        /// </summary>
+        protected override void Filter(string text)
+        {
             if (IsPopupOpen)
-                Reload(typedName);
+                Reload(text);
             else
                 ShowPopup();
         }
@@ -150,66 +108,31 @@ namespace Jaldevo.Tramper.Controls.Cargo
             strategy.UpdateDisplayFilter();
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        protected override void TakeRow(object row)
         {
-            base.OnKeyDown(e);
-            if (e.Key == Key.Enter)
-                TakeTypedName();
-        }
-
-        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
-        {
-            base.OnLostKeyboardFocus(e);
-            if (!IsKeyboardFocusWithin)
-                TakeTypedName();
-        }
-
-        /// <summary>
-        /// Takes the typed name: the stored cargo when exactly one bears it, else the name alone.
-        /// </summary>
-        private void TakeTypedName()
-        {
-            if (typedName == null)
-                return;
-            var name = typedName.Length == 0 ? null : typedName;
-            var matches = name == null ? null : ServerStore.Records<CargoData>(CargoListVM.Kind).List(where: cargo => string.Equals(cargo.Name, name, StringComparison.OrdinalIgnoreCase));
-            if (matches?.Count == 1)
-                TakeCargo(matches[0].Id, matches[0].Value.Name, true);
-            else
-                TakeCargo(null, name, true);
+            if (row is CargoItem item)
+                Take(item.Id, item.Name, false);
         }
 
         /// <summary>
         /// The cargo becomes the editor's (its id and name, which the host's bindings write, and in
         /// a grid cell the row's cargo) and is told, with the folder it is kept in. Where the host
-        /// finds other records that bear its name, they are given its id (the ids of the stored
-        /// cargoes of the name, the one taken first).
+        /// finds other records that bear its name, they are given its id (<see cref="StoredItemEdit.DuplicatedIds" />).
         /// </summary>
-        private void TakeCargo(int? id, string name, bool isByUserInput)
+        protected override void Take(int? id, string name, bool isByUserInput)
         {
-            var records = ServerStore.Records<CargoData>(CargoListVM.Kind);
-            var args = new CargoChangedEventArgs(id, name) { FolderId = id is int cargoId ? records.Find(cargoId)?.FolderId : null };
+            var args = new CargoChangedEventArgs(id, name) { FolderId = id is int cargoId ? ServerStore.Records<CargoData>(CargoListVM.Kind).Find(cargoId)?.FolderId : null };
             var oldId = CargoId;
-            typedName = null;
-            taking = true;
-            heldName = name;
-            SetCurrentValue(EditValueProperty, name);
-            SetCurrentValue(CargoProperty, name);
-            SetCurrentValue(CargoIdProperty, id);
-            taking = false;
-            this.PostToCell(id, name);
+            Hold(id, name, () =>
+            {
+                SetCurrentValue(EditValueProperty, name);
+                SetCurrentValue(CargoProperty, name);
+                SetCurrentValue(CargoIdProperty, id);
+            });
 
             CargoChanged?.Invoke(this, args);
-            if (id != null && !string.IsNullOrEmpty(name) && IsExistDuplicatedCargoNames?.Invoke(name) == true)
-            {
-                var ids = records.List(where: cargo => cargo.Name == name).Select(record => record.Id);
-                ApplyDuplicatedCargoesId?.Invoke(this, new ItemRenamedEventArgs(name, id, name)
-                {
-                    DuplicatedAccounts = new[] { id.Value }.Concat(ids).Distinct().ToArray(),
-                    OldId = oldId,
-                    RowHandle = (DataContext as DevExpress.Xpf.Grid.EditGridCellData)?.RowData?.RowHandle?.Value ?? 0
-                });
-            }
+            if (DuplicatedIds(id, name, oldId, IsExistDuplicatedCargoNames) is ItemRenamedEventArgs duplicated)
+                ApplyDuplicatedCargoesId?.Invoke(this, duplicated);
             CargoValidated?.Invoke(this, args);
         }
     }
