@@ -121,7 +121,7 @@ namespace Jaldevo.Tramper.Controls.Cargo
         /// </summary>
         protected override void Take(int? id, string name, bool isByUserInput)
         {
-            var args = new CargoChangedEventArgs(id, name) { FolderId = id is int cargoId ? ServerStore.Records<CargoData>(CargoListVM.Kind).Find(cargoId)?.FolderId : null };
+            var args = new FolderItemEventArgs(id, name, false) { FolderId = id is int cargoId ? ServerStore.Records<CargoData>(CargoListVM.Kind).Find(cargoId)?.FolderId : null };
             var oldId = CargoId;
             Hold(id, name, () =>
             {
