@@ -4,9 +4,9 @@
 public partial class ItemEventArgs
 {
     /// <summary>
-    /// The item chosen: the account, by its id and name.
+    /// The item chosen: the account, by its id and name (<see cref="Account" />).
     /// </summary>
-    public object Item => new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = this.Id, Name = this.Name };
+    public object Item => this.Account;
     public string Key => this.Name;
 
     /// <summary>

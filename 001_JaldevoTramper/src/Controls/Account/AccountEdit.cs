@@ -153,7 +153,7 @@ namespace Jaldevo.Tramper.Controls.Account
             {
                 SetCurrentValue(EditValueProperty, holdsId ? (object)id : name);
                 SetCurrentValue(AccountIdProperty, id);
-                SetCurrentValue(AccountProperty, id == null && name == null ? null : new AccountInfo { AccountId = id, Name = name });
+                SetCurrentValue(AccountProperty, args.Account);
                 SetCurrentValue(AccountDenominatorIdProperty, null);
             });
 
