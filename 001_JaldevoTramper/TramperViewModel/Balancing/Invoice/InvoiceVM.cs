@@ -569,14 +569,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// Gives the third-party lines whose account is among <paramref name="accountIds" /> the
         /// name <paramref name="accountName" />; all of them when <paramref name="isApplyAll" />.
         /// </summary>
-        public void ApplyDuplicatedAccountsId(string accountName, IList<int> accountIds, bool isApplyAll)
-        {
-            foreach (var item in ThirdPartyItems)
-            {
-                if (isApplyAll || (item.Account?.Id is int id && accountIds != null && accountIds.Contains(id)))
-                    item.Account = new AccountData { Id = item.Account?.Id, Name = accountName };
-            }
-        }
+        public void ApplyDuplicatedAccountsId(string accountName, IList<int> accountIds, bool isApplyAll) =>
+            ThirdParty.ApplyAccountName(accountIds, accountName, isApplyAll);
 
         public bool IsExistDuplicatedAccountNamesOf(string accountName) => IsExistDuplicatedAccountNames(accountName);
 

@@ -122,11 +122,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// The third-party lines whose account is among the duplicates take the name chosen for
         /// them, as the hire statement's third party gives it.
         /// </summary>
-        public void ApplyDuplicatedAccountsId(int[] ids, string name, string type) => Change(() =>
-        {
-            foreach (var item in ThirdParty.ThirdPartyDetails.Where(item => item.Account?.Id is int id && ids != null && ids.Contains(id)))
-                item.Account = new Types.Account.AccountData { Id = item.Account.Id, Name = name };
-        });
+        public void ApplyDuplicatedAccountsId(int[] ids, string name, string type) => Change(() => ThirdParty.ApplyAccountName(ids, name, false));
 
         /// <summary>
         /// The statement's accounts, and the brokers of its lines, that bear the name several accounts

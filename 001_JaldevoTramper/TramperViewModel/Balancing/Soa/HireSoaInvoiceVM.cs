@@ -1098,14 +1098,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         /// Gives the third-party lines whose account is among <paramref name="accountIds" /> the
         /// name <paramref name="accountName" />; all of them unless only the original accounts are meant.
         /// </summary>
-        public void ApplyDuplicatedAccountsIdToAll(IList<int> accountIds, string accountName, bool isOriginalDuplicatedAccounts)
-        {
-            foreach (var item in ThirdParty.ThirdPartyDetails)
-            {
-                if (!isOriginalDuplicatedAccounts || (item.Account?.Id is int id && accountIds != null && accountIds.Contains(id)))
-                    item.Account = new Types.Account.AccountData { Id = item.Account?.Id, Name = accountName };
-            }
-        }
+        public void ApplyDuplicatedAccountsIdToAll(IList<int> accountIds, string accountName, bool isOriginalDuplicatedAccounts) =>
+            ThirdParty.ApplyAccountName(accountIds, accountName, !isOriginalDuplicatedAccounts);
 
         /// <summary>
         /// The printed invoice: its particulars, its output lines and its totals, as worked out now.
