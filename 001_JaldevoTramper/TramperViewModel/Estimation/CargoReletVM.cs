@@ -134,10 +134,7 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 cp.AccountId = newId;
         }
 
-        public bool IsExistDuplicatedAccountName(string newAccountName)
-        {
-            return Sheet.CargoSection.Cargos.Any(c => c.HeadCp.Account == newAccountName || c.SubCp.Account == newAccountName);
-        }
+        public bool IsExistDuplicatedAccountName(string newAccountName) => Sheet.CargoSection.HasAccountName(newAccountName);
 
         /// <summary>
         /// The sheet changed (a cell, row or cargo port edited): each port row is given to the cargo

@@ -196,8 +196,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// Whether a charter party of the cargo rows already names the account.
         /// </summary>
-        public bool IsExistDuplicatedAccountNames(string accountName) =>
-            accountName != null && Sheet.CargoSection.Cargos.Any(cargo => cargo.HeadCp.Account == accountName || cargo.SubCp.Account == accountName);
+        public bool IsExistDuplicatedAccountNames(string accountName) => Sheet.CargoSection.HasAccountName(accountName);
 
         /// <summary>
         /// Whether a cargo row already names the cargo.

@@ -33,6 +33,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
         public CargoReletCargoItem FindCargoItem(int sequenceNumber) => Cargos.FirstOrDefault(cargo => cargo.SequenceNumber == sequenceNumber);
 
         /// <summary>
+        /// Whether a charter party of the cargoes (a head charterer or a sub owner) bears the account name.
+        /// </summary>
+        public bool HasAccountName(string accountName) =>
+            accountName != null && Cargos.Any(cargo => cargo.HeadCp.Account == accountName || cargo.SubCp.Account == accountName);
+
+        /// <summary>
         /// The cargo lines, as the printed sheets name them.
         /// </summary>
         public ObservableCollection<CargoReletCargoItem> CargoLines => Cargos;
