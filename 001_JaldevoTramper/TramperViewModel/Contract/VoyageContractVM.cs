@@ -397,9 +397,6 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         }
 
         /// <summary>
-        /// The shipments hold their cargoes by name, so no id changes.
-        /// </summary>
-        /// <summary>
         /// The shipments naming the cargo <paramref name="sourceName" />, or holding one of the
         /// duplicated ids, take the cargo id <paramref name="sourceId" />.
         /// </summary>
