@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Controls
 
         /// <summary>
         /// A value set while the editor has the focus is typed text, which the popup's rows hold; a
-        /// value bound while it has none is the host's record (<see cref="Hold(object)" />).
+        /// value bound while it has none is the host's record (<see cref="Hold" />).
         /// </summary>
         protected override void OnEditValueChanged(object oldValue, object newValue)
         {
@@ -137,7 +137,7 @@ namespace Jaldevo.Tramper.Controls
         /// The editor holds the record taken: <paramref name="setValues" /> sets its own values (which
         /// the host's bindings write), then in a grid cell the row's field takes it.
         /// </summary>
-        protected void Hold(int? id, string name, Action setValues)
+        protected void HoldTaken(int? id, string name, Action setValues)
         {
             typedName = null;
             Taking = true;

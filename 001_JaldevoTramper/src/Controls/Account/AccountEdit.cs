@@ -149,7 +149,7 @@ namespace Jaldevo.Tramper.Controls.Account
                 IsByUserInput = isByUserInput,
                 AccountType = id is int accountId ? ServerStore.Records<AccountData>(AccountListVM.Kind).Get(accountId)?.BusinessType : null
             };
-            Hold(id, name, () =>
+            HoldTaken(id, name, () =>
             {
                 SetCurrentValue(EditValueProperty, holdsId ? (object)id : name);
                 SetCurrentValue(AccountIdProperty, id);

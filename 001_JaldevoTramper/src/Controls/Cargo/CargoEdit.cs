@@ -123,7 +123,7 @@ namespace Jaldevo.Tramper.Controls.Cargo
         {
             var args = new FolderItemEventArgs(id, name, false) { FolderId = id is int cargoId ? ServerStore.Records<CargoData>(CargoListVM.Kind).Find(cargoId)?.FolderId : null };
             var oldId = CargoId;
-            Hold(id, name, () =>
+            HoldTaken(id, name, () =>
             {
                 SetCurrentValue(EditValueProperty, name);
                 SetCurrentValue(CargoProperty, name);
