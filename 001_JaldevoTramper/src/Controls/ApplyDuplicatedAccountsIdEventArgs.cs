@@ -12,8 +12,6 @@ namespace Jaldevo.Tramper.Controls
         {
         }
 
-        public string AccountName => OldName;
-
         public int? UnifiedAccountId => NewId;
 
         public IList<int> ReplacedAccountIds => DuplicatedAccounts;
