@@ -113,13 +113,13 @@ namespace Jaldevo.Tramper.ViewModel.Contract
                 var stored = contractId is int id ? ContractRecords.Store.Find(id) : null;
                 Contract = stored?.Value as TimeCharterContract ?? new TimeCharterContract();
                 Contract.ContractId = stored == null ? null : contractId;
-                KeepEditingRow();
+                ShowBunkers();
                 saveNewFolderId = stored?.FolderId ?? saveNewFolderId;
-                Bunkers.Clear();
                 OnPropertyChanged(nameof(Contract));
             }
             else
             {
+                KeepBunkers();
                 ContractRecords.Save(Contract, false, null, id => Contract.ContractId = id);
             }
 
@@ -137,7 +137,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             source.ContractId = Contract.ContractId;
             source.Title = Contract.Title;
             Contract = source;
-            KeepEditingRow();
+            ShowBunkers();
             OnPropertyChanged(nameof(Contract));
             MarkChanged();
         }
@@ -163,6 +163,7 @@ namespace Jaldevo.Tramper.ViewModel.Contract
                 Contract.Title = saveNewFileName;
             }
 
+            KeepBunkers();
             ContractRecords.Save(Contract, true, saveNewFolderId, id => Contract.ContractId = id);
             IsChanged = false;
             return true;
@@ -281,9 +282,10 @@ namespace Jaldevo.Tramper.ViewModel.Contract
         }
 
         /// <summary>
-        /// A brokerage list without rows takes an empty one, the first editing row its grid is typed
-        /// into: the grid's add button sits in its rows, and Tab from the address commission goes
-        /// to its row 0 (TimeCharterContractWindow.PseAddcomm_KeyDown).
+        /// A brokerage or bunker list without rows takes an empty one, the first editing row its grid
+        /// is typed into: the grid's add button sits in its rows, Tab from the address commission goes
+        /// to the brokerage's row 0 (TimeCharterContractWindow.PseAddcomm_KeyDown) and the BOR type's
+        /// popup to the bunker's (CbeBorType_PopupClosed).
         /// </summary>
         private void KeepEditingRow()
         {
@@ -291,11 +293,43 @@ namespace Jaldevo.Tramper.ViewModel.Contract
             {
                 Contract.Brokeries.Add(new ContractBrokerage());
             }
+
+            if (Bunkers.Count == 0)
+            {
+                Bunkers.Add(new ContractBunkerViewItem());
+            }
+        }
+
+        /// <summary>
+        /// The bunker rows are the contract's bunkers.
+        /// </summary>
+        private void ShowBunkers()
+        {
+            Bunkers.Clear();
+            foreach (var bunker in Contract.Bunkers)
+            {
+                Bunkers.Add(ContractBunkerViewItem.From(bunker));
+            }
+
+            KeepEditingRow();
+        }
+
+        /// <summary>
+        /// The contract keeps the bunker rows, to be saved with it.
+        /// </summary>
+        private void KeepBunkers()
+        {
+            Contract.Bunkers.Clear();
+            foreach (var item in Bunkers)
+            {
+                Contract.Bunkers.Add(item.ToBunker());
+            }
         }
 
         public void DeleteBunker(int listIndex)
         {
             RemoveAt(Bunkers, listIndex);
+            KeepEditingRow();
             MarkChanged();
         }
 

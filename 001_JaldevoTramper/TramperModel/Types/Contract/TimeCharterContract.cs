@@ -66,6 +66,8 @@ namespace Jaldevo.Tramper.Types.Contract
 
         public ObservableCollection<ContractBrokerage> Brokeries { get; } = new ObservableCollection<ContractBrokerage>();
 
+        public ObservableCollection<ContractBunker> Bunkers { get; } = new ObservableCollection<ContractBunker>();
+
         public int? ContractIndex => ContractId;
 
         private DateTime? deliveryCommenceDate;

@@ -1622,6 +1622,12 @@ namespace Jaldevo.Tramper.Windows.Contract
         }
 
         /// <summary>
+        /// The account cell of the brokerage grid tells its account as the grid's, which
+        /// AccountEdit_AccountChanged gives to the focused brokerage.
+        /// </summary>
+        private void BrokerageAccountEdit_AccountChanged(object sender, ItemEventArgs e) => AccountEdit_AccountChanged(gcBrokerageControl, e);
+
+        /// <summary>
         /// Brokerage Account 에 ApplyDuplicatedAccountsId 이벤트가 발생되면
         /// </summary>
         /// <param name="sender"></param>
