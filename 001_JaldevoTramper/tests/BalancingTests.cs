@@ -45,18 +45,28 @@ namespace Jaldevo.Tramper.Tests
             return statement;
         }
 
+        /// <summary>
+        /// A statement with a ballast bonus typed (SeBallastBonus_EditValueChanged) and its broker's
+        /// rate on it typed in the brokerage grid (TvBrokerage_CellValueChanged,
+        /// HireSoaInvoiceDetailControl.6.xaml.cs:207), saved and reopened.
+        /// </summary>
         [Fact]
         public void HireStatementIsWorkedOutSavedAndReopenedById()
         {
             var statement = NewStatement();
+            var invoice = statement.SelectedInvoiceVM;
+            invoice.BallastBonusPrice = 100000;
+            ((SoaBrokerage)invoice.BrokerageItems[0]).BallastBonusRate = 2;
+            invoice.OnSoaDataChanged();
             statement.Save(BalancingRecords.FolderList().First().Id);
 
             var reopened = new HireSoaVM();
             reopened.SetId(statement.Soa.SoaId.Value, null, WorkbookOpenType.Edit);
 
             // Hire 30 d x 12,000 = 360,000; address commission 3.75 % = 13,500; brokerage 1.25 % = 4,500;
-            // balance in owners' favour 360,000 - 13,500 - 4,500 = 342,000.
-            Assert.Equal(342000, reopened.SelectedInvoiceVM.Balance.Value, 6);
+            // ballast bonus 100,000, its brokerage 2 % = 2,000;
+            // balance in owners' favour 360,000 - 13,500 - 4,500 + 100,000 - 2,000 = 440,000.
+            Assert.Equal(440000, reopened.SelectedInvoiceVM.Balance.Value, 6);
             Assert.Equal("HS-2406", reopened.SelectedInvoiceVM.Invoice.Workbooks.Single().WorkbookName);
             Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
         }

@@ -177,7 +177,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
 
         /// <summary>
         /// Works out the invoice's lines and totals from what is entered: hire (daily hire x days),
-        /// address commission and brokerage (% of hire less off-hire), off-hire (days x rate) and its
+        /// address commission and brokerage (% of hire less off-hire, each broker's ballast bonus rate
+        /// % of the ballast bonus), off-hire (days x rate) and its
         /// claims, bunkers on delivery and redelivery (quantity x price), C/E/V, ILOHC, IMHC, other
         /// and owner expenses, VAT, and the payments received; the balance is what is left to pay.
         /// </summary>
@@ -230,9 +231,12 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
                 var amount = brokerage.RateType == CommissionRateType.Lumpsum || brokerage.RateType == CommissionRateType.Amount
                     ? brokerage.Rate ?? 0
                     : commissionBase * Percent(brokerage.Rate);
-                brokerage.CommissionAmount = amount;
-                vat -= amount * Percent(brokerage.VatRate);
+                var ballastBonusAmount = (invoice.BallastBonusPrice ?? 0) * Percent(brokerage.BallastBonusRate);
+                brokerage.CommissionAmount = amount + ballastBonusAmount;
+                vat -= (amount + ballastBonusAmount) * Percent(brokerage.VatRate);
                 lines.Add((HireSoaInvoiceViewType.Hire, $"Brokerage {brokerage.AccountName} {brokerage.Rate:0.###}{(amount == brokerage.Rate ? string.Empty : "%")}", 0, amount, brokerage));
+                if (ballastBonusAmount != 0)
+                    lines.Add((HireSoaInvoiceViewType.Hire, $"Ballast bonus brokerage {brokerage.AccountName} {brokerage.BallastBonusRate:0.###}%", 0, ballastBonusAmount, brokerage));
             }
 
             if (invoice.BallastBonusPrice is double ballastBonus)

@@ -17,6 +17,7 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         }
 
         private double? rate;
+        private double? ballastBonusRate;
         private CommissionRateType rateType;
         private CommissionRateType commissionRateType;
         private double? commissionRate;
@@ -36,6 +37,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
         public double? Rate { get => rate; set => SetField(ref rate, value); }
 
         public CommissionRateType RateType { get => rateType; set => SetField(ref rateType, value); }
+
+        /// <summary>
+        /// The broker's rate (%) on the ballast bonus, beside its rate on the hire.
+        /// </summary>
+        public double? BallastBonusRate { get => ballastBonusRate; set => SetField(ref ballastBonusRate, value); }
 
         public CommissionRateType CommissionRateType { get => commissionRateType; set => SetField(ref commissionRateType, value); }
 
