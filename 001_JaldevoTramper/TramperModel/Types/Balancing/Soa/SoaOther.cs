@@ -9,6 +9,11 @@ namespace Jaldevo.Tramper.Types.Balancing.Soa
     {
         public ObservableCollection<SoaOtherItem> Items { get; } = new ObservableCollection<SoaOtherItem>();
 
+        /// <summary>
+        /// The kind of the line (SoaOtherTypeComboBoxEdit).
+        /// </summary>
+        public SoaOtherType Type { get; set; }
+
         public SoaOtherRateInputMode InputMode { get; set; }
 
         public SoaOtherRateInputMode RateInputMode { get => InputMode; set => InputMode = value; }
