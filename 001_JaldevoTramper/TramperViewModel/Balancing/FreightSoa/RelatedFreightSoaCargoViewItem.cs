@@ -9,6 +9,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
     {
         public bool IsChecked { get; set; }
 
+        public string Cargo { get; set; }
+
+        /// <summary>
+        /// The id of the stored cargo; null for a cargo typed on the contract.
+        /// </summary>
+        public int? CargoId { get; set; }
+
+        public Jaldevo.Types.IPortDescriptor LoadingPort { get; set; }
+
+        public Jaldevo.Types.IPortDescriptor DischargingPort { get; set; }
+
         /// <summary>
         /// The time charter of the cargo's current laycan.
         /// </summary>

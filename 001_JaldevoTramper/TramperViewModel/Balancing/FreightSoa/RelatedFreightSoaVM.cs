@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Contract;
+using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
 {
@@ -36,6 +37,18 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
         public RelatedFreightSoaBalancingViewItem BalancingItem { get; set; }
 
         public ObservableCollection<RelatedFreightSoaCargoViewItem> CargoItems { get; } = new ObservableCollection<RelatedFreightSoaCargoViewItem>();
+
+        /// <summary>
+        /// The cargo rows whose cargo is none of the stored cargoes, so of no known kind, which the
+        /// window warns of: their cargoes, loading ports and discharging ports.
+        /// </summary>
+        private IEnumerable<RelatedFreightSoaCargoViewItem> UntypedCargoItems => CargoItems.Where(item => item.CargoId == null);
+
+        public List<string> UntypedCargoes => UntypedCargoItems.Select(item => item.Cargo).Where(cargo => !string.IsNullOrEmpty(cargo)).ToList();
+
+        public List<IPortDescriptor> UntypedLoadingPorts => UntypedCargoItems.Select(item => item.LoadingPort).Where(port => port != null).ToList();
+
+        public List<IPortDescriptor> UntypedDischargingPorts => UntypedCargoItems.Select(item => item.DischargingPort).Where(port => port != null).ToList();
 
         public ContractCharterType ContractCharterType => Contract?.ContractCharterType ?? ContractCharterType.Voyage;
 
@@ -82,9 +95,26 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
             foreach (var statement in statements)
             {
                 var item = new RelatedFreightSoaBalancingViewItem { Id = statement.Id, Name = statement.Value.name ?? statement.Value.Invoice?.InvoiceName };
-                item.Tips.AddRange(statement.Value.Invoices.Select(invoice => $"{invoice.InvoiceNumber} {invoice.InvoiceName} {invoice.Status}"));
+                item.Tips.AddRange(Mismatches(statement.Value));
                 BalancingItems.Add(item);
             }
+        }
+
+        /// <summary>
+        /// What of a stored statement no longer matches the contract: the contracts it is tied to
+        /// other than this one, and its owner where that is no stored account any more or not the
+        /// contract's owner.
+        /// </summary>
+        private List<string> Mismatches(Types.Balancing.Soa.FreightSoa soa)
+        {
+            var tips = Contract == null ? new List<string>()
+                : soa.ContractInfos.Where(info => info.ContractId != Contract.ContractId).Select(info => info.Name ?? info.ContractNo).ToList();
+            var owner = soa.Owner;
+            if (!string.IsNullOrEmpty(owner?.AccountName)
+                && ((owner.AccountId is int id && Jaldevo.Tramper.ViewModel.Account.AccountListVM.ReadAccountName(id) == null)
+                    || (Contract?.OwnerAccount != null && owner.AccountName != Contract.OwnerAccount.Name)))
+                tips.Add(owner.AccountName);
+            return tips;
         }
 
         public void SetCommissionParam(double? commissionRate, double? addressCommissionRate)
@@ -139,6 +169,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
             foreach (var cargo in CargoItems.Where(cargo => cargo.IsChecked))
             {
                 var shipment = new Types.Balancing.FreightSoa.FreightSoaShipment();
+                (shipment.Cargo.Id, shipment.Cargo.Name) = (cargo.CargoId, cargo.Cargo);
+                shipment.SetLoadingPort((cargo.LoadingPort as PortDescriptor)?.Port);
+                shipment.SetDischargingPort((cargo.DischargingPort as PortDescriptor)?.Port);
                 shipment.Freight.AddCommission.Rate = AddressCommissionRate;
                 shipment.Freight.AddCommission.RateType = CommissionRateType.Percent;
                 if (CommissionRate.HasValue)
@@ -155,12 +188,32 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
         {
             Contract = contract;
             ContractInfo = contract != null ? new ContractInfo(contract) : new ContractInfo();
-            // The statement's cargo is the contract's: one row, checked, for the shipment a new statement starts with.
+            // The statement's cargoes are the contract's: a row, checked, for each cargo of its shipments
+            // (one without a cargo where it has none), with its first loading and discharging port; a
+            // new statement starts with a shipment for each row checked.
             CargoItems.Clear();
             if (contract != null)
-                CargoItems.Add(new RelatedFreightSoaCargoViewItem { IsChecked = true, CurrentLaycanRelatedContract = contract });
+            {
+                var voyage = contract as VoyageContract;
+                var shipments = voyage?.Shipments.Where(shipment => !string.IsNullOrEmpty(shipment.Cargo)).ToList();
+                foreach (var shipment in shipments?.Count > 0 ? shipments : new List<ContractShipment> { new ContractShipment() })
+                    CargoItems.Add(new RelatedFreightSoaCargoViewItem
+                    {
+                        IsChecked = true,
+                        CurrentLaycanRelatedContract = contract,
+                        Cargo = shipment.Cargo,
+                        CargoId = shipment.CargoId,
+                        LoadingPort = Descriptor(voyage?.LoadingPort.FirstOrDefault()?.Port),
+                        DischargingPort = Descriptor(voyage?.DischargingPort.FirstOrDefault()?.Port),
+                    });
+            }
             OnPropertyChanged(nameof(Contract));
+            OnPropertyChanged(nameof(UntypedCargoes));
+            OnPropertyChanged(nameof(UntypedLoadingPorts));
+            OnPropertyChanged(nameof(UntypedDischargingPorts));
         }
+
+        private static IPortDescriptor Descriptor(IPort port) => port is Port known ? new PortDescriptor(known) : null;
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
