@@ -152,6 +152,13 @@ namespace Jaldevo.Tramper.Tests
             timeCharters.Refresh();
             var timeCharter = Assert.Single(timeCharters.Contracts);
             Assert.Equal(("Harness Star", "Star Owners", "Coal Traders"), (timeCharter.Vessel, timeCharter.Owner, timeCharter.Charterer));
+            // Reopened, it keeps the broker and the bunker row its window took.
+            var reopenedTimeCharter = new TimeCharterContractVM();
+            reopenedTimeCharter.Load(timeCharter.ContractId);
+            var broker = Assert.Single(reopenedTimeCharter.Contract.Brokeries).Account;
+            Assert.Equal((5, "Sea Brokers"), (broker.AccountId, broker.Name));
+            var bunker = Assert.Single(reopenedTimeCharter.Bunkers);
+            Assert.Equal((BunkerType.VLSFO, 650d, 600d, 615d, UnitType.MetricTons), (bunker.BunkerType, bunker.Bod, bunker.Bor, bunker.Price, bunker.PriceUnitType));
 
             var target = new VoyageContractVM();
             target.Setup(null);
@@ -165,7 +172,10 @@ namespace Jaldevo.Tramper.Tests
         /// rows (PortEdit_PortChanged, then RaisePortChanged on the grid's current row,
         /// VoyageContractWindow.xaml.cs:704-716); both take a vessel picked from the vessel list
         /// (VoyageContractWindow.xaml.cs:510, TimeCharterContractWindow.xaml.cs:682), the time
-        /// charter its owner and charterer (AccountEdit_AccountChanged, .xaml.cs:1603-1611).
+        /// charter its owner and charterer (AccountEdit_AccountChanged, .xaml.cs:1608-1616), a broker
+        /// picked in its brokerage grid's account cell (BrokerageAccountEdit_AccountChanged, :1628) and
+        /// its bunker grid's first editing row: the type picked (CbeBunkerType_EditValueChanging,
+        /// :1078), then BOD, BOR, unit and price typed in its cells.
         /// </summary>
         private static VoyageContractVM StoreContracts()
         {
@@ -179,9 +189,14 @@ namespace Jaldevo.Tramper.Tests
             voyage.SetVesselId(vesselId);
             voyage.SaveNew("Contracts", folderId);
             var timeCharter = new TimeCharterContractVM();
+            timeCharter.ResultWork(TimeCharterContractVM.Work.Load, null);
             timeCharter.ChangeVessel(vesselId);
             timeCharter.ChangeOwner(3, "Star Owners");
             timeCharter.ChangeCharterer(4, "Coal Traders");
+            timeCharter.ChangeBrokerage(0, 5, "Sea Brokers");
+            var bunker = timeCharter.Bunkers[0];
+            timeCharter.SetBunkerType(bunker, BunkerType.VLSFO);
+            (bunker.Bod, bunker.Bor, bunker.QuantityUnitType, bunker.Price) = (650, 600, UnitType.MetricTons, 615);
             timeCharter.PrepareSaveNew("TC Harness Star", folderId);
             timeCharter.ProceedToSaveAfterPrepared();
             return voyage;
