@@ -170,6 +170,10 @@ namespace Jaldevo.Tramper.Controls.Portal
                 // display text becomes null.
                 e.DisplayText = Utility.GetTramperTaskString(item.Task)?.FirstOrDefault();
             }
+            else if (ListText(e.Value) is string text)
+            {
+                e.DisplayText = text;
+            }
         }
 
         private void TvEstimation_RowDoubleClick(object sender, RowDoubleClickEventArgs e)
