@@ -85,7 +85,10 @@ namespace Jaldevo.App.Controls
         public void FocusLastCell()
         {
             Focus();
-            SelectLastItem();
+            if (HasRows())
+            {
+                FocusedRowHandle = GetRowCount() - 1;
+            }
         }
 
         public void FocusCurrentCell() => Focus();
@@ -112,9 +115,13 @@ namespace Jaldevo.App.Controls
 
         public void FirstColumnPrevFocus(KeyEventArgs e, Action previous, Action next) => MoveFocus(e, previous, next);
 
+        /// <summary>
+        /// From the new-item row, the focus goes to the last item (the row just added there); a
+        /// row of the list keeps it, so its row buttons act on that row.
+        /// </summary>
         public void SelectLastItem()
         {
-            if (HasRows())
+            if (AddNewRowIsSelected() && HasRows())
             {
                 FocusedRowHandle = GetRowCount() - 1;
             }

@@ -29,7 +29,15 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
 
         public ObservableCollection<PortChargeVM> Items { get; } = new ObservableCollection<PortChargeVM>();
 
-        public PortChargeVM CurrentItem { get => currentItem; set => SetField(ref currentItem, value); }
+        public PortChargeVM CurrentItem
+        {
+            get => currentItem;
+            set
+            {
+                if (SetField(ref currentItem, value))
+                    OnPropertyChanged(nameof(Agents));
+            }
+        }
 
         public bool IsNaClearanceActivated { get; set; }
 
@@ -76,15 +84,17 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         public void SetChargeCalc(PortChargeVM item) => CurrentItem = item;
 
         /// <summary>
-        /// The agents of the port.
+        /// The agents of the port whose charges are shown; none while no port is.
         /// </summary>
-        public ObservableCollection<Types.Account.AccountInfo> Agents { get; } = new ObservableCollection<Types.Account.AccountInfo>();
+        public ObservableCollection<Types.Account.AccountInfo> Agents => CurrentItem?.Agents;
 
         /// <summary>
         /// Adds an empty agent after the one given (at the end when none is given).
         /// </summary>
         public void AddAgent(Types.Account.AccountInfo after)
         {
+            if (Agents == null)
+                return;
             int index = after == null ? Agents.Count : Agents.IndexOf(after) + 1;
             Agents.Insert(index, new Types.Account.AccountInfo());
         }
@@ -92,7 +102,7 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         public void DeleteAgent(Types.Account.AccountInfo agent)
         {
             if (agent != null)
-                Agents.Remove(agent);
+                Agents?.Remove(agent);
         }
 
         /// <summary>
@@ -121,7 +131,7 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         /// </summary>
         public void ApplyAccounts(object accountId, string newName, string oldName)
         {
-            foreach (Types.Account.AccountInfo agent in Agents)
+            foreach (Types.Account.AccountInfo agent in Agents ?? Enumerable.Empty<Types.Account.AccountInfo>())
             {
                 if (agent.Name == oldName)
                 {
@@ -134,7 +144,7 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         /// <summary>
         /// Whether more than one agent bears the account name.
         /// </summary>
-        public bool IsExistDuplicatedAccountNames(string accountName) => Agents.Count(agent => agent.Name == accountName) > 1;
+        public bool IsExistDuplicatedAccountNames(string accountName) => Agents?.Count(agent => agent.Name == accountName) > 1;
 
         /// <summary>
         /// The port DA picked for the first clearance of the port.

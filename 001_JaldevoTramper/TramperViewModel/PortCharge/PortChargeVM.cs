@@ -23,6 +23,11 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
 
         public ObservableCollection<PortChargeOwner> Owners { get; } = new ObservableCollection<PortChargeOwner>();
 
+        /// <summary>
+        /// The port's agents, one a row of the agents' list.
+        /// </summary>
+        public ObservableCollection<AccountInfo> Agents { get; } = new ObservableCollection<AccountInfo>();
+
         public string LocalCurrencyName { get; set; }
 
         /// <summary>
@@ -63,7 +68,7 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         public override string ToString() => PortItem?.Port?.ToString() ?? base.ToString();
 
         /// <summary>
-        /// Shows the charges kept in the port call: its lines, owners' shares, local currency and lump sum.
+        /// Shows the charges kept in the port call: its lines, owners' shares, agents, local currency and lump sum.
         /// </summary>
         public void Read(VoyagePortItem portItem)
         {
@@ -79,7 +84,23 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
             Owners.Clear();
             foreach (var owner in charge.Owners)
                 Owners.Add(new PortChargeOwner { AccountId = owner.AccountId, Account = owner.Account, Amount = owner.Amount, LocalAmount = owner.LocalAmount });
+            ReadAgents(charge.Agents);
         }
+
+        /// <summary>
+        /// Shows the agents given, each a row of its own.
+        /// </summary>
+        public void ReadAgents(IEnumerable<AccountInfo> agents)
+        {
+            Agents.Clear();
+            foreach (var agent in agents)
+                Agents.Add(new AccountInfo(agent.AccountId, agent.DenominatorId) { Name = agent.Name });
+        }
+
+        /// <summary>
+        /// The agents picked or typed; the rows left empty are not kept.
+        /// </summary>
+        public List<AccountInfo> WriteAgents() => Agents.Where(agent => agent.AccountId != null || !string.IsNullOrEmpty(agent.Name)).ToList();
 
         /// <summary>
         /// Writes the charges back into the port call, with its total (and lump sum, where the charges are one).
@@ -95,6 +116,8 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
             charge.PortChargeItems.AddRange(Items.Select(item => new VoyagePortChargeItem { Name = item.Name, Amount = item.Amount, LocalAmount = item.LocalAmount, Currency = LocalCurrencyName, Account = new AccountInfo(item.AccountId, null) { Name = item.Account } }));
             charge.Owners.Clear();
             charge.Owners.AddRange(Owners);
+            charge.Agents.Clear();
+            charge.Agents.AddRange(WriteAgents());
             PortItem.TotalPortChargeAmount = TotalAmount ?? 0;
             PortItem.PortChargeLumpSum = IsLumpsum ? Lumpsum ?? TotalAmount : null;
         }

@@ -27,6 +27,7 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
                 PortCharge?.Items.Add(item);
             foreach (var owner in Data.PortChargeOwners)
                 PortCharge?.Owners.Add(owner);
+            PortCharge?.ReadAgents(Data.PortChargeAgents);
             // The DA holds the charges and owners as they are entered, so its report (send, print,
             // export) shows them before it is saved too.
             if (PortCharge != null)
@@ -77,7 +78,7 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
         public bool IsView { get; }
 
         /// <summary>
-        /// Takes the charges and the statement of facts into the DA and stores it; a new DA takes the id the store gives.
+        /// Takes the charges, their agents and the statement of facts into the DA and stores it; a new DA takes the id the store gives.
         /// </summary>
         public void SaveData()
         {
@@ -85,6 +86,7 @@ namespace Jaldevo.Tramper.ViewModel.PortDa
             {
                 Data.PortCharges = PortCharge.Items.ToList();
                 Data.PortChargeOwners = PortCharge.Owners.ToList();
+                Data.PortChargeAgents = PortCharge.WriteAgents();
             }
             if (PortSof != null && (Data.PortSof != null || PortSof.events.Count > 0))
                 Data.PortSof = PortSof.Write();

@@ -48,6 +48,11 @@ namespace Jaldevo.Tramper.Types.PortDa
         public System.Collections.Generic.List<PortCharge.PortChargeOwner> PortChargeOwners { get; set; } = new System.Collections.Generic.List<PortCharge.PortChargeOwner>();
 
         /// <summary>
+        /// The agents of the port charges, whose shares the owners' grid takes.
+        /// </summary>
+        public System.Collections.Generic.List<Account.AccountInfo> PortChargeAgents { get; set; } = new System.Collections.Generic.List<Account.AccountInfo>();
+
+        /// <summary>
         /// The statement of facts of the port call, when the DA has one.
         /// </summary>
         public PortSof.PortSofData PortSof { get; set; }

@@ -21,6 +21,11 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// </summary>
         public System.Collections.Generic.List<PortCharge.PortChargeOwner> Owners { get; } = new System.Collections.Generic.List<PortCharge.PortChargeOwner>();
 
+        /// <summary>
+        /// The port's agents.
+        /// </summary>
+        public System.Collections.Generic.List<Account.AccountInfo> Agents { get; } = new System.Collections.Generic.List<Account.AccountInfo>();
+
         public string LocalCurrencyName { get; set; }
 
         public double? LocalCurrencyExchangeRate { get; set; }

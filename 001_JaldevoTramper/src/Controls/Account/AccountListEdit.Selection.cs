@@ -15,5 +15,14 @@ namespace Jaldevo.Tramper.Controls.Account
         /// The account of the focused row, or null.
         /// </summary>
         public AccountInfo EditValue => AccountList?.ElementAtOrDefault(FocusedIndex);
+
+        /// <summary>
+        /// The index column shows the row's number, from 1.
+        /// </summary>
+        private void GcAccount_CustomColumnDisplayText(object sender, DevExpress.Xpf.Grid.CustomColumnDisplayTextEventArgs e)
+        {
+            if (e.Column == gcIndex)
+                e.DisplayText = (e.ListSourceIndex + 1).ToString();
+        }
     }
 }

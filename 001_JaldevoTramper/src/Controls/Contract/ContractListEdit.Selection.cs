@@ -14,5 +14,14 @@ namespace Jaldevo.Tramper.Controls.Contract
         /// </summary>
         public Jaldevo.Tramper.Types.Contract.ContractInfo ContractInfo =>
             FocusedIndex >= 0 && ContractList != null && FocusedIndex < ContractList.Count ? ContractList[FocusedIndex] : null;
+
+        /// <summary>
+        /// The index column shows the row's number, from 1.
+        /// </summary>
+        private void GcContract_CustomColumnDisplayText(object sender, DevExpress.Xpf.Grid.CustomColumnDisplayTextEventArgs e)
+        {
+            if (e.Column == gcIndex)
+                e.DisplayText = (e.ListSourceIndex + 1).ToString();
+        }
     }
 }
