@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
+using Jaldevo.Tramper.Types.Bunker;
 using Jaldevo.Tramper.Types.PortSof;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.Model.VoyageData;
@@ -73,12 +74,20 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
         }
 
         /// <summary>
-        /// Works out the summary rows, one an event in time order, and the days of the time line.
+        /// Works out the summary rows, one an event in time order, with the bunkers on board of
+        /// each grade the events record, the remarks and the days of the time line.
         /// </summary>
         public void Calculate()
         {
             if (IsInitialization)
                 return;
+
+            // The grades the events record join the statement's grades, in the order first recorded.
+            foreach (var bunkerType in events.SelectMany(e => e.BunkerItems).Select(b => b.BunkerTypeId).Distinct().ToList())
+            {
+                if (!Data.Bunker.Items.Any(grade => grade.BunkerType == bunkerType))
+                    Data.Bunker.Items.Add(new PortSofBunkerItem { BunkerType = bunkerType });
+            }
 
             Items.Clear();
             foreach (var portSofEvent in events.Where(e => e.StartTime.HasValue).OrderBy(e => e.StartTime))
@@ -96,8 +105,19 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
                         CargoMovement = portSofEvent.name,
                         Remark = portSofEvent.Remark,
                     },
+                    TankRob = Data.Bunker.Items.Select(grade => new BunkerQuantityItem
+                    {
+                        BunkerName = grade.BunkerType.ToString(),
+                        FuelType = grade.BunkerType.ToString(),
+                        Quantity = TankRob(portSofEvent, grade.BunkerType),
+                    }).ToList(),
                 });
             }
+
+            Output.Remark = string.Join(Environment.NewLine, events
+                .Where(e => e.mainType == PortSofEventMainType.Remark && !string.IsNullOrEmpty(e.Remark))
+                .OrderBy(e => e.sort ?? double.MaxValue)
+                .Select(e => e.Remark));
 
             Output.Timeline.Columns.Clear();
             var times = Items.SelectMany(i => new[] { i.StartTime, i.EndTime }).Concat(new[] { SofDate?.arrivalTime, SofDate?.departureTime })
@@ -106,6 +126,17 @@ namespace Jaldevo.Tramper.ViewModel.PortSof
                 return;
             for (var day = times.Min().Date; day <= times.Max().Date; day = day.AddDays(1))
                 Output.Timeline.Columns.Add(day);
+        }
+
+        /// <summary>
+        /// The quantity of the grade on board at the end of the row: the remaining quantity after a
+        /// durational event, the received one at an event of a moment; null where the event records
+        /// none.
+        /// </summary>
+        private static double? TankRob(PortSofEvent portSofEvent, Jaldevo.Types.BunkerType bunkerType)
+        {
+            var bunker = portSofEvent.BunkerItems.FirstOrDefault(b => b.BunkerTypeId == bunkerType);
+            return portSofEvent.isPeriod ? bunker?.RemainingBunkerRob : bunker?.ReceivedBunkerRob;
         }
 
         private static void Reset<T>(ObservableCollection<T> list, IEnumerable<T> items)
