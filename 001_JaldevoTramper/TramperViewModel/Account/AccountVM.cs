@@ -53,6 +53,9 @@ namespace Jaldevo.Tramper.ViewModel.Account
             Account.name = Account.name ?? Account.Name;
             TramperAccountList.Clear();
             TramperAccountList.Add(Account);
+            Relations.Clear();
+            foreach (var relation in Account.Relations ?? new List<RelationInfo>())
+                Relations.Add(relation);
             OnPropertyChanged(nameof(Account));
         }
 
@@ -69,6 +72,8 @@ namespace Jaldevo.Tramper.ViewModel.Account
             var store = ServerStore.Records<AccountData>(AccountListVM.Kind);
             var isNew = !IsExistAccountId;
             Account.Name = Account.name;
+            // A related account is kept once an account is picked in its row.
+            Account.Relations = Relations.Where(relation => relation.AccountId != null).ToList();
             Account.accountId = Account.Id = isNew ? store.NextId : Account.accountId;
             store.Save(Account, Account.accountId, isNew ? SaveNewFolderId : null);
             OnPropertyChanged(nameof(Account));
@@ -77,6 +82,27 @@ namespace Jaldevo.Tramper.ViewModel.Account
         }
 
         public void DeleteRelation(RelationInfo relationInfo) => Relations.Remove(relationInfo);
+
+        /// <summary>
+        /// Adds an empty related account after the last.
+        /// </summary>
+        public void AppendRelation() => Relations.Add(new RelationInfo());
+
+        /// <summary>
+        /// Adds an empty related account before the one at <paramref name="index" />, or after the
+        /// last where no row is at it.
+        /// </summary>
+        public void InsertRelation(int index) => Relations.Insert(index >= 0 && index < Relations.Count ? index : Relations.Count, new RelationInfo());
+
+        /// <summary>
+        /// Moves the related account at <paramref name="index" /> one row up (<paramref name="offset" />
+        /// -1) or down (+1), where there is a row to change places with.
+        /// </summary>
+        public void MoveRelation(int index, int offset)
+        {
+            if (index >= 0 && index < Relations.Count && index + offset >= 0 && index + offset < Relations.Count)
+                Relations.Move(index, index + offset);
+        }
 
         /// <summary>
         /// Adds a new address to the account, as the address list's new tab.
@@ -116,13 +142,20 @@ namespace Jaldevo.Tramper.ViewModel.Account
             OnPropertyChanged(nameof(Account));
         }
 
+        /// <summary>
+        /// The row at <paramref name="index" /> takes the account picked (its id): its country, business
+        /// type and persons in charge, as the store holds them.
+        /// </summary>
         public void AccountSelected(int index, object value, string countryCode)
         {
             if (index < 0 || index >= Relations.Count)
                 return;
 
+            var related = value is int id ? ServerStore.Records<AccountData>(AccountListVM.Kind).Get(id) : null;
             Relations[index].AccountId = value as int?;
-            Relations[index].CountryCode = countryCode;
+            Relations[index].CountryCode = countryCode ?? related?.countryCode;
+            Relations[index].BusinessType = related?.BusinessType;
+            Relations[index].Pic = related == null ? null : string.Join(", ", related.Pics.Select(pic => pic?.Person).Where(person => !string.IsNullOrEmpty(person)));
         }
 
         private void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

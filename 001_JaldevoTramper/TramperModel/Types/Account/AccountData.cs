@@ -40,5 +40,10 @@ namespace Jaldevo.Tramper.Types.Account
         /// The account's addresses, one a tab of its address list.
         /// </summary>
         public System.Collections.ObjectModel.ObservableCollection<AddressInfo> Addresses { get; set; } = new System.Collections.ObjectModel.ObservableCollection<AddressInfo>();
+
+        /// <summary>
+        /// The account's related accounts.
+        /// </summary>
+        public List<RelationInfo> Relations { get; set; } = new List<RelationInfo>();
     }
 }

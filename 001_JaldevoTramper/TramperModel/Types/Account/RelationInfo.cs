@@ -9,6 +9,16 @@ namespace Jaldevo.Tramper.Types.Account
 
         public string CountryCode { get; set; }
 
+        /// <summary>
+        /// The business type of the related account.
+        /// </summary>
+        public string BusinessType { get; set; }
+
+        /// <summary>
+        /// The persons in charge at the related account.
+        /// </summary>
+        public string Pic { get; set; }
+
         public string Remark { get; set; }
 
         public bool IsDeleted { get; set; }

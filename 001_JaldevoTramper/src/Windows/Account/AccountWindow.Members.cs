@@ -18,5 +18,23 @@ namespace Jaldevo.Tramper.Windows.Account {
 		/// A hidden address tab: its address goes from the account.
 		/// </summary>
 		void AlcAccountAddress_TabHidingEvent(object sender, EventArgs e) => ViewModel.RemoveAddress((AddressInfo) ((TabControlTabHidingEventArgs) e).Item);
+
+		/// <summary>
+		/// The row of the related accounts that has the focus; -1 when none has.
+		/// </summary>
+		int FocusedRelationIndex => ViewModel.Relations.IndexOf(gcControl.CurrentItem as RelationInfo);
+
+		void BtnAppend_Click(object sender, System.Windows.RoutedEventArgs e) => ViewModel.AppendRelation();
+
+		void BtnInsert_Click(object sender, System.Windows.RoutedEventArgs e) => ViewModel.InsertRelation(FocusedRelationIndex);
+
+		void BtnMoveUp_Click(object sender, System.Windows.RoutedEventArgs e) => ViewModel.MoveRelation(FocusedRelationIndex, -1);
+
+		void BtnMoveDown_Click(object sender, System.Windows.RoutedEventArgs e) => ViewModel.MoveRelation(FocusedRelationIndex, 1);
+
+		/// <summary>
+		/// The row menu's Delete removes the row as the Remove button does.
+		/// </summary>
+		void DeleteRowItem_ItemClick(object sender, DevExpress.Xpf.Bars.ItemClickEventArgs e) => BtnRemove_Click(sender, null);
 	}
 }
