@@ -1,5 +1,15 @@
+using System;
+using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
+using Jaldevo.Tramper.Types;
+using Jaldevo.Tramper.Types.Account;
+using Jaldevo.Tramper.Types.PortSof;
+using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel.PortCharge;
+using Jaldevo.Tramper.ViewModel.PortSof;
 using Jaldevo.Types;
 using Xunit;
+using OperationWorkbookVM = Jaldevo.Tramper.ViewModel.Operation.WorkbookVM;
 
 namespace Jaldevo.Tramper.Tests
 {
@@ -16,6 +26,69 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal("KRPUS", PortCatalog.Find("krpus").Code);
             Assert.Equal("AUNTL", PortCatalog.Find(" Newcastle ").Code);
             Assert.Null(PortCatalog.Find("Busan Anchorage"));
+        }
+
+        /// <summary>
+        /// The port charge window (PortChargeWindow) on Newcastle of an operation voyage: an agent
+        /// picked in the agents' new row (AccountListEdit's account cell writes the row's id and name,
+        /// then AleAgents_AccountChanged), a row added by its '+' and left empty, OK, and the
+        /// workbook saved and opened again.
+        /// </summary>
+        [Fact]
+        public void PortAgentPickedInThePortChargeWindowIsKeptWithThePort()
+        {
+            var sheet = new VoyageSheet();
+            foreach (var code in new[] { "AUNTL", "CNTAO" })
+                sheet.PortSection.Ports.Add(new VoyagePortItem { Port = PortCatalog.Find(code) });
+            var id = OperationWorkbookVM.Create(sheet, "V001", new VesselData { Name = "MV Harness Star" }, "V001", "V001", null, null, null, null);
+            var agentId = ServerStore.Records<AccountData>(ViewModel.Account.AccountListVM.Kind).Save(new AccountData { name = "Wilhelmsen" }, null);
+            var operation = OperationWorkbookVM.Open(id, WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+
+            var charges = new PortChargeListVM();
+            charges.Load(voyage.Sheet.PortSection, 0, false, operation.VesselData, voyage.IsEditable);
+            charges.Agents.Add(new AccountInfo());                  // the new-item row
+            var agent = charges.Agents[0];
+            (agent.AccountId, agent.Name) = (agentId, "Wilhelmsen");
+            charges.AgentEdited(agent, "Wilhelmsen", null);
+            charges.AddAgent(agent);
+            Assert.Equal(2, charges.Agents.Count);
+            charges.SetChargeCalc(charges.Items[1]);                // Qingdao's tab: its own agents
+            Assert.Empty(charges.Agents);
+            charges.Apply();
+            voyage.Sheet.PortSection = charges.PortSection;         // WorkbookWindow's ApplyPortCharge
+            operation.Save();
+
+            var reopened = OperationWorkbookVM.Open(id, WorkbookOpenType.Edit).SelectedOperation.Sheet.PortSection;
+            var again = new PortChargeListVM();
+            again.Load(reopened, 0, false, null, true);
+            Assert.Equal(new[] { ((int?)agentId, "Wilhelmsen") }, again.Agents.Select(a => (a.AccountId, a.Name)));
+            Assert.Empty(reopened.Ports[1].PortCharge?.Agents ?? new System.Collections.Generic.List<AccountInfo>());
+        }
+
+        /// <summary>
+        /// The SOF summary (PortSofSummaryControl) of three events typed in the event editor: the
+        /// arrival at 08:00 with VLSFO 520 t and MGO 85 t on board, loading from 10:00 to 18:00 with
+        /// VLSFO 520 t at the start and 505.5 t at the end (no MGO recorded), and a remark.
+        /// </summary>
+        [Fact]
+        public void SofSummaryShowsTheBunkersOnBoardOfEachGradeAtEachEvent()
+        {
+            var sof = new PortSofVM();
+            sof.Read(new PortSofData());
+            var arrival = new PortSofEvent { name = "Arrival", StartTime = new DateTime(2024, 3, 1, 8, 0, 0) };
+            arrival.BunkerItems.Add(new PortSofEventBunkerListItem { BunkerTypeId = BunkerType.VLSFO, ReceivedBunkerRob = 520 });
+            arrival.BunkerItems.Add(new PortSofEventBunkerListItem { BunkerTypeId = BunkerType.MGO, ReceivedBunkerRob = 85 });
+            sof.AddEvent(arrival);
+            var loading = new PortSofEvent { name = "Loading", isPeriod = true, StartTime = new DateTime(2024, 3, 1, 10, 0, 0), EndTime = new DateTime(2024, 3, 1, 18, 0, 0) };
+            loading.BunkerItems.Add(new PortSofEventBunkerListItem { BunkerTypeId = BunkerType.VLSFO, ReceivedBunkerRob = 520, RemainingBunkerRob = 505.5 });
+            sof.AddEvent(loading);
+            sof.AddEvent(new PortSofEvent { mainType = PortSofEventMainType.Remark, name = "Remark", sort = 1, Remark = "Shore cranes only" });
+
+            Assert.Equal(new[] { BunkerType.VLSFO, BunkerType.MGO }, sof.Data.Bunker.Items.Select(grade => grade.BunkerType));
+            Assert.Equal(new[] { ("VLSFO", (double?)520), ("MGO", 85) }, sof.Items[0].TankRob.Select(rob => (rob.FuelType, rob.Quantity)));
+            Assert.Equal(new[] { ("VLSFO", (double?)505.5), ("MGO", null) }, sof.Items[1].TankRob.Select(rob => (rob.FuelType, rob.Quantity)));
+            Assert.Equal("Shore cranes only", sof.Output.Remark);
         }
     }
 }

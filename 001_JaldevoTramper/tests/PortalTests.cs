@@ -264,6 +264,41 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The account window's Related Account grid: Append twice, the account picked in each row's
+        /// account cell (AccountEdit_AccountChanged), a remark typed, the second moved Up, an empty
+        /// row inserted, OK; the account opened again.
+        /// </summary>
+        [Fact]
+        public void RelatedAccountsAreKeptWithTheAccountInTheirOrder()
+        {
+            var owner = new AccountVM();
+            owner.Load(null, "Klaveness");
+            owner.UpdateCountry(null, "NO");
+            (owner.Account.BusinessType, owner.Account.Pics) = ("Owner", new List<AccountPic> { new AccountPic { Person = "Lars" }, new AccountPic { Person = "Ingrid" } });
+            owner.Save();
+            var broker = new AccountVM();
+            broker.Load(null, "Clarksons");
+            broker.Save();
+
+            var account = new AccountVM();
+            account.Load(null, "Oldendorff");
+            account.AppendRelation();
+            account.AppendRelation();
+            account.AccountSelected(0, owner.Account.accountId, null);
+            account.Relations[0].Remark = "Pool partner";
+            account.AccountSelected(1, broker.Account.accountId, null);
+            account.MoveRelation(1, -1);
+            account.InsertRelation(0);
+            account.Save();
+
+            var reopened = new AccountVM();
+            reopened.Load(account.Account.accountId, null);
+            Assert.Equal(new[] { broker.Account.accountId, owner.Account.accountId }, reopened.Relations.Select(r => r.AccountId));
+            var related = reopened.Relations[1];
+            Assert.Equal(("NO", "Owner", "Lars, Ingrid", "Pool partner"), (related.CountryCode, related.BusinessType, related.Pic, related.Remark));
+        }
+
+        /// <summary>
         /// The account list's Google import (AccountListControl.xaml.cs:538-549: ImportAccountWindow on
         /// the folder selected in the tree) of a contacts file the open dialog picks, whose third
         /// contact has no name; then its Google export (:554-557: ExportAccountWindow) to the file the
