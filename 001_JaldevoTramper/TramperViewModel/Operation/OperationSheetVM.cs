@@ -13,6 +13,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
+        /// Tells the views bound to the sheet's view model that the member named (every one for an
+        /// empty name) is to be read again.
+        /// </summary>
+        protected void OnPropertyChanged(string propertyName) =>
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+
+        /// <summary>
         /// The sheet's name, as its tab shows it.
         /// </summary>
         public string Name

@@ -26,6 +26,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// </summary>
         public VoyageResult[] ResultItems => new[] { Sheet.VoyageResultSection.ResultPlus };
 
+        /// <summary>
+        /// The row of the result section's expense grids and first result grid: the voyage's
+        /// figures, its rates and its hire.
+        /// </summary>
+        public VoyageResultRow[] VoyageExpenseItems => new[] { new VoyageResultRow(this) };
+
         public override SheetType Type => SheetType.Voyage;
 
         ISheet ISheetVM.Sheet => Sheet;
@@ -40,17 +46,34 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         public DateTime? BunkerPriceDate { get; set; }
 
-        public double? LoadingTotalMargin { get; private set; }
+        /// <summary>
+        /// The rates the result section's expense grid takes (its service charge, brokerage and swap
+        /// commission cells), kept in the sheet's result section and counted in its expense: each
+        /// edit works the sheet out again.
+        /// </summary>
+        public double? LoadingTotalMargin => Sheet.VoyageResultSection.ServiceChargeRate;
 
-        public double? DischargingTotalMargin { get; private set; }
+        public double? DischargingTotalMargin => Sheet.VoyageResultSection.BrokerageRate;
 
-        public double? SwapTotalMargin { get; private set; }
+        public double? SwapTotalMargin => Sheet.VoyageResultSection.SwapCommissionRate;
 
-        public void SetLoadingTotalMargin(double? value) => LoadingTotalMargin = value;
+        public void SetLoadingTotalMargin(double? value)
+        {
+            Sheet.VoyageResultSection.ServiceChargeRate = value;
+            RaiseSheetUpdated();
+        }
 
-        public void SetDischargingTotalMargin(double? value) => DischargingTotalMargin = value;
+        public void SetDischargingTotalMargin(double? value)
+        {
+            Sheet.VoyageResultSection.BrokerageRate = value;
+            RaiseSheetUpdated();
+        }
 
-        public void SetSwapTotalMargin(double? value) => SwapTotalMargin = value;
+        public void SetSwapTotalMargin(double? value)
+        {
+            Sheet.VoyageResultSection.SwapCommissionRate = value;
+            RaiseSheetUpdated();
+        }
 
         public override void LoadSheet(ISheet sheet)
         {
@@ -63,9 +86,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public SheetStatus Status { get; } = new SheetStatus();
 
         /// <summary>
-        /// The emissions applied to the voyage.
+        /// The emissions applied to the voyage: the sheet's, which its result counts.
         /// </summary>
-        public Emission Emission { get; set; }
+        public Emission Emission { get => Sheet.Emission; set => Sheet.Emission = value; }
 
         /// <summary>
         /// The kind of voyage the vessel is on, as its emissions are worked out by.
@@ -156,10 +179,27 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The commission days are not worked out here, so there is nothing to refresh.
+        /// A cell of the result grid (the hire, the rates) was edited: the sheet is worked out again,
+        /// its hire paid over the voyage's days (less those off hire); it keeps no other commission days.
         /// </summary>
-        public void RefreshDaysApplicableForCommission()
+        public void RefreshDaysApplicableForCommission() => RaiseSheetUpdated();
+
+        /// <summary>
+        /// An edit window closed with OK (laytime, dem/des, commissions, brokerage, port charge, CEV,
+        /// ballast bonus, ILOHC, margins, others, hire, emission, off-hire): the cargo and port sections
+        /// it hands back, if any, become the sheet's; unless the sheet is read-only, the workbook works
+        /// the sheet out and has changes to save; the grids show the sections taken (a margin window's
+        /// are those of a copy of the sheet, so the port grid would else keep the old port rows).
+        /// </summary>
+        public void ApplyEdit(VoyageCargoSection cargoSection = null, VoyagePortSection portSection = null)
         {
+            if (cargoSection != null)
+                Sheet.CargoSection = cargoSection;
+            if (portSection != null)
+                Sheet.PortSection = portSection;
+            if (!IsReadOnly)
+                RaiseSheetUpdated();
+            OnPropertyChanged(string.Empty);
         }
 
         /// <summary>

@@ -21,6 +21,13 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         public double LinerTerm { get; set; }
 
+        /// <summary>
+        /// The service charge and swap commission: their rates (the result section's) of the freight.
+        /// </summary>
+        public double ServiceCharge { get; set; }
+
+        public double SwapCommission { get; set; }
+
         public double BunkerCost { get; set; }
 
         public double PortCharge { get; set; }
@@ -42,8 +49,26 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double EmissionCost { get; set; }
 
         /// <summary>
-        /// The expenses of the voyage before hire: commissions, brokerage, freight tax, liner term, bunkers,
-        /// port charges, other expenses, ILOHC, ballast bonus and emission cost.
+        /// The CEV over the voyage's days: its lump sum, or its unit amount a day, or a month of 30
+        /// days (the two rate types its window offers).
+        /// </summary>
+        public double Cev { get; set; }
+
+        /// <summary>
+        /// The demurrage earned less the despatch paid at the ports, as their laytimes give them:
+        /// counted in the profit beside the freight.
+        /// </summary>
+        public double DemDes { get; set; }
+
+        /// <summary>
+        /// The days the vessel was off hire (the sheet's off-hire items): no hire is paid for them.
+        /// </summary>
+        public double OffHireDays { get; set; }
+
+        /// <summary>
+        /// The expenses of the voyage before hire: commissions, brokerage, freight tax, liner term, service
+        /// charge, swap commission, bunkers, port charges, other expenses, ILOHC, ballast bonus, emission
+        /// cost and CEV.
         /// </summary>
         public double VoyageExpense { get; set; }
 
@@ -67,7 +92,8 @@ namespace Jaldevo.Tramper.Types.Voyage
         /// sea (distance over speed, each leg laden or in ballast as the rotation gives; each port
         /// keeps its own) and in port
         /// (idle and work), the bunker rows (consumption a day times days, times unit price), port
-        /// charges, ILOHC, ballast bonus, emission cost, other costs and incomes and hire.
+        /// charges, ILOHC, ballast bonus, emission cost, CEV, the ports' demurrage and despatch, other
+        /// costs and incomes and hire (none for the days off hire).
         /// </summary>
         public void Calculate(VoyageSheet sheet)
         {
@@ -81,6 +107,8 @@ namespace Jaldevo.Tramper.Types.Voyage
                 + Revenue * section.BrokerageRate.GetValueOrDefault() / 100;
             FreightTax = cargos.Sum(cargo => cargo.Revenue * (cargo.FrtTax.GetValueOrDefault() + cargo.FrtTax2.GetValueOrDefault()) / 100);
             LinerTerm = cargos.Sum(cargo => cargo.Revenue * (cargo.LinerTerm.GetValueOrDefault() + cargo.LinerTermDiscount.GetValueOrDefault()) / 100);
+            ServiceCharge = Revenue * section.ServiceChargeRate.GetValueOrDefault() / 100;
+            SwapCommission = Revenue * section.SwapCommissionRate.GetValueOrDefault() / 100;
 
             var speedType = sheet.VesselSection.SpeedType;
             var quantities = sheet.GetConsumedBunkerTypes(speedType).ToDictionary(type => type, type => 0.0);
@@ -114,15 +142,21 @@ namespace Jaldevo.Tramper.Types.Voyage
                 port.PortChargeLumpSum ?? (port.PortCharge?.PortChargeItems.Count > 0 ? port.PortCharge.PortChargeItems.Sum(item => item.Amount.GetValueOrDefault()) : port.TotalPortChargeAmount));
             OtherExpense = (sheet.Others?.Expense.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0) + section.ExtraCosts.GetValueOrDefault();
             OtherIncome = sheet.Others?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
-            HireExpense = sheet.Hire.Rate.GetValueOrDefault() * TotalDays;
-            Ilohc = sheet.Ilohc.GetValueOrDefault();
-            BallastBonus = (sheet.BallastBonus?.UseLumpsum == true ? sheet.BallastBonus.Lumpsum : sheet.BallastBonus?.NetBB).GetValueOrDefault();
+            OffHireDays = sheet.OffHireItems.Sum(item => item.OffHireDays.GetValueOrDefault());
+            HireExpense = sheet.Hire.Rate.GetValueOrDefault() * (TotalDays - OffHireDays);
+            // The operation's ILOHC and ballast bonus windows keep them by cargo: each counts beside the sheet's.
+            Ilohc = sheet.Ilohc.GetValueOrDefault() + cargos.Sum(cargo => cargo.VoyageIlohc.GetValueOrDefault());
+            BallastBonus = new[] { sheet.BallastBonus }.Concat(cargos.Select(cargo => cargo.BallastBonus))
+                .Sum(bonus => (bonus?.UseLumpsum == true ? bonus.Lumpsum : bonus?.NetBB).GetValueOrDefault());
             EmissionCost = sheet.GetOtherIncomeCarbonEmissionCost();
+            var cev = sheet.Cev;
+            Cev = (cev?.IsLumpSum == true ? cev.LumpSum : cev?.Rate * (cev?.RateType == CevRateType.Monthly ? TotalDays / 30 : TotalDays)).GetValueOrDefault();
+            DemDes = sheet.GetActivePorts().Sum(port => port.Demurrage.GetValueOrDefault() - port.Despatch.GetValueOrDefault());
 
-            VoyageExpense = Commission + Brokerage + FreightTax + LinerTerm + BunkerCost + PortCharge + OtherExpense + Ilohc + BallastBonus + EmissionCost;
+            VoyageExpense = Commission + Brokerage + FreightTax + LinerTerm + ServiceCharge + SwapCommission + BunkerCost + PortCharge + OtherExpense + Ilohc + BallastBonus + EmissionCost + Cev;
             TotalExpense = VoyageExpense + HireExpense;
-            Profit = Revenue + OtherIncome - TotalExpense;
-            Tce = TotalDays > 0 ? (Revenue + OtherIncome - VoyageExpense) / TotalDays : (double?)null;
+            Profit = Revenue + DemDes + OtherIncome - TotalExpense;
+            Tce = TotalDays > 0 ? (Revenue + DemDes + OtherIncome - VoyageExpense) / TotalDays : (double?)null;
         }
     }
 }

@@ -13,13 +13,17 @@ namespace Jaldevo.Tramper.Types.Voyage
         public double? VesselSpeed { get; set; }
 
         /// <summary>
-        /// The extra costs, the additional commission rate and the brokerage rate entered in the
-        /// result section (rates in percent of the freight).
+        /// The extra costs, the additional commission rate and the brokerage, service charge and swap
+        /// commission rates entered in the result section (rates in percent of the freight).
         /// </summary>
         public double? ExtraCosts { get; set; }
 
         public double? AddCommRate { get; set; }
 
         public double? BrokerageRate { get; set; }
+
+        public double? ServiceChargeRate { get; set; }
+
+        public double? SwapCommissionRate { get; set; }
     }
 }

@@ -13,6 +13,12 @@ namespace Jaldevo.Tramper.Controls.Operation
         }
 
         /// <summary>
+        /// The expense grid's last column, its last editable cell (its editable cells sit every second
+        /// column from 5), where Tab hands on to the bunker grid and Shift+Tab from there comes back.
+        /// </summary>
+        private int LastExpenseColumnIndex => gVoyageExpense2.Columns.Count - 1;
+
+        /// <summary>
         /// Shows the section's values again after the sheet's time type changed.
         /// </summary>
         public void RefreshTimeTypeValue()

@@ -341,7 +341,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             void FocusExpenseGrid()
             {
-                this.FocusGridCell((GeneralTableView)this.gVoyageExpense2.View, 26, 0);
+                this.FocusGridCell((GeneralTableView)this.gVoyageExpense2.View, this.LastExpenseColumnIndex, 0);
             }
 
             void FocusResultGrid()
@@ -462,8 +462,8 @@ namespace Jaldevo.Tramper.Controls.Operation
                     break;
             }
 
-            // The shared handler gets callbacks for leaving backwards to the expense grid (column
-            // 26) and forwards to the result grid (column 1).
+            // The shared handler gets callbacks for leaving backwards to the expense grid (its last
+            // column) and forwards to the result grid (column 1).
             if (!e.Handled)
                 this.tvBunkerExpense.HandleKeyDown(e, FocusExpenseGrid, FocusResultGrid);
         }
@@ -715,7 +715,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         private void TvVoyageExpense2_PreviewKeyDown(object sender, KeyEventArgs e)
         {
             var tableView = (GeneralTableView)sender;
-            // The expense grid's editable cells also sit every second column, from 5 up to 26, so
+            // The expense grid's editable cells also sit every second column, from 5 up to its last, so
             // Tab and Enter move by two.
             int columnIndex = this.gVoyageExpense2.Columns.IndexOf((GridColumn)this.gVoyageExpense2.CurrentColumn);
 
@@ -735,10 +735,10 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             void enterEditor()
             {
-                // Going forward from the last editable column (26 or more) enters the unit price
+                // Going forward from the last editable column (the grid's last) enters the unit price
                 // column of the first bunker row, or only closes the editor when there are no
                 // bunker rows.
-                if (columnIndex >= 26)
+                if (columnIndex >= this.LastExpenseColumnIndex)
                 {
                     if (this.gcBunkerExpense.VisibleRowCount > 0)
                     {
@@ -787,7 +787,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 case Key.Down:
                     // Down on the last editable column only closes the editor so focus stays in
                     // this grid.
-                    if (columnIndex >= 26)
+                    if (columnIndex >= this.LastExpenseColumnIndex)
                     {
                         tableView.CloseEditor();
                         e.Handled = true;
