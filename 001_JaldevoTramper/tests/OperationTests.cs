@@ -727,6 +727,62 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The operation voyage's result section: the freight tax window's OK, as its freight tax
+        /// cell opens it (WorkbookWindow.10.xaml.cs OpenFreightTax, ApplyCargoSection): 2% typed at
+        /// the loading port of 1,000,000 of freight gives the section's row 20,000 of freight tax and
+        /// the result 20,000 less profit, and the workbook has changes; the expense grid's service
+        /// charge cell (SetLoadingTotalMargin): 1% more, 10,000; a work margin's OK (ApplyWorkMargin):
+        /// the port section of the sheet's copy becomes the sheet's, the views are told to read the
+        /// sheet again (the port grid would else keep the old rows), and its 2 days more in port
+        /// reach the row.
+        /// </summary>
+        [Fact]
+        public void ApplyOkWorksTheOperationVoyageResultOut()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+            voyage.RaiseSheetUpdated();
+            operation.Save();
+            double profit = voyage.ResultItems.Single().Profit;
+            var row = voyage.VoyageExpenseItems.Single();
+
+            var freightTax = new CommissionVM();
+            freightTax.Initialize(CommissionType.Freight, (VoyageCargoSection)voyage.Sheet.VoyageCargoSection.Clone(), (VoyagePortSection)voyage.Sheet.VoyagePortSection.Clone(), null);
+            freightTax.PortCommissionItems[0].Rate = 2;
+            freightTax.Apply();
+            voyage.ApplyEdit(freightTax.VoyageCargoSection);
+            Assert.Equal(20000, row.FreightTax);
+            Assert.Equal(profit - 20000, voyage.ResultItems.Single().Profit);
+            Assert.True(operation.IsModified);
+
+            row.ServiceChargeRate = 1;
+            voyage.SetLoadingTotalMargin(1);
+            Assert.Equal(10000, row.ServiceCharge);
+            Assert.Equal(profit - 30000, voyage.ResultItems.Single().Profit);
+
+            double days = row.TotalDays;
+            var copy = (VoyageSheet)voyage.Sheet.Clone();
+            copy.PortSection.Ports[1].WorkDuration = 2;
+            var told = new List<string>();
+            ((System.ComponentModel.INotifyPropertyChanged)voyage).PropertyChanged += (sender, e) => told.Add(e.PropertyName);
+            voyage.ApplyEdit(portSection: copy.PortSection);
+            Assert.Same(copy.PortSection.Ports, voyage.Sheet.PortSection.Ports);
+            Assert.Contains(string.Empty, told);
+            Assert.Equal(days + 2, row.TotalDays);
+
+            // The ILOHC window's OK (kept on the active cargo), the CEV window's (4,500 a month over
+            // the 2 days: 300) and the laytime window's (18,000 demurrage at Newcastle, earned): the
+            // row's figures, and the profit 5,000 + 300 less and 18,000 more.
+            profit = voyage.ResultItems.Single().Profit;
+            voyage.Sheet.ActiveCargo.VoyageIlohc = 5000;
+            voyage.Sheet.Cev = new Cev { Rate = 4500, RateType = CevRateType.Monthly };
+            voyage.Sheet.PortSection.Ports[0].Demurrage = 18000;
+            voyage.ApplyEdit();
+            Assert.Equal((5000, 300, 18000), (row.Ilohc, row.Cev, row.DemDes));
+            Assert.Equal(profit + 12700, voyage.ResultItems.Single().Profit, 6);
+        }
+
+        /// <summary>
         /// The operation voyage port grid's Append, then Remove on its focused first row, as the
         /// voyage control's handlers call them (VoyageControl.Members.cs): after each the sheet is
         /// worked out again (the workbook has changes); an Insert on a linked row puts the new port

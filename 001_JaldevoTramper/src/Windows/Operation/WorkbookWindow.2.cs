@@ -209,7 +209,11 @@ namespace Jaldevo.Tramper.Windows.Operation {
 
             offHireList.ShowWaiting();
 
-            return offHireList.ShowDialog() == true;
+            // The list edits the sheet's own off-hire items; OK works the sheet out with them.
+            if (offHireList.ShowDialog() != true)
+                return false;
+            voyageVM.ApplyEdit();
+            return true;
         } //method
         private void UcVoyage_AddCommClick(object sender, EventArgs e) {
             VoyageVM voyageVM;

@@ -132,7 +132,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         private bool OpenOthers(VoyageVM voyageVM, WindowPosition windowPosition)
         {
             var dialog = new OthersDialog((OtherData)voyageVM.Voyage.Sheet.Others.Clone(), windowPosition, true);
-            dialog.DelayAction(() => { dialog.ClosedNormal(); });
+            dialog.DelayAction(() => { dialog.ClosedNormal(() => ApplyOthers(voyageVM, dialog)); });
 
             // IsSaved is read right after DelayAction is queued, so the result reflects the dialog
             // state at that moment.
@@ -220,9 +220,9 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ShowHire(VoyageVM voyageVM, WindowPosition windowPosition)
         {
-            // Hire edits a cloned sheet and nothing is copied back here on close.
+            // Hire edits a cloned sheet; its hire is taken into the sheet when the window closes with OK.
             var hireWindow = new Hire.VoyageHireWindow(windowPosition, (VoyageSheet)voyageVM.Voyage.Sheet.Clone(), WorkbookType.Voyage);
-            hireWindow.DelayAction(() => { hireWindow.ClosedNormal(); });
+            hireWindow.DelayAction(() => { hireWindow.ClosedNormal(() => ApplyHire(voyageVM, hireWindow)); });
         }
 
         private void UcVoyage_EmissionClick(object sender, EventArgs e)

@@ -180,7 +180,11 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private sealed partial class VoyageEmissionsHandler
         {
-            public void ApplyEmissions() => voyageVM.Emission = dialog.Emission;
+            public void ApplyEmissions()
+            {
+                voyageVM.Emission = dialog.Emission;
+                voyageVM.ApplyEdit();
+            }
         }
 
         /// <summary>
@@ -337,48 +341,52 @@ namespace Jaldevo.Tramper.Windows.Operation
     
         /// <summary>
         /// The commission window edits copies: its cargo and port sections become the voyage sheet's.
+        /// The voyage's apply steps below each end in <see cref="VoyageVM.ApplyEdit" />: the workbook
+        /// works the sheet out and has changes to save, unless the sheet is read-only.
         /// </summary>
-        private void ApplyCommission(VoyageVM voyageVM, CommissionWindow window)
-        {
-            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
-            voyageVM.Sheet.PortSection = window.VoyagePortSection;
-        }
+        private void ApplyCommission(VoyageVM voyageVM, CommissionWindow window) => voyageVM.ApplyEdit(window.VoyageCargoSection, window.VoyagePortSection);
 
         /// <summary>
-        /// The freight tax and liner term windows edit copies: the cargo section becomes the voyage
-        /// sheet's, and the workbook works it out and has changes to save, unless the sheet is read-only.
+        /// The freight tax and liner term windows edit copies: the cargo section becomes the voyage sheet's.
         /// </summary>
-        private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window)
-        {
-            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
-            if (!voyageVM.IsReadOnly)
-                voyageVM.RaiseSheetUpdated();
-        }
+        private void ApplyCargoSection(VoyageVM voyageVM, CommissionWindow window) => voyageVM.ApplyEdit(window.VoyageCargoSection);
     
         /// <summary>
         /// The CEV edited in the window becomes the voyage sheet's.
         /// </summary>
-        private void ApplyCev(VoyageVM voyageVM, CevWindow window) => voyageVM.Sheet.Cev = window.Data;
+        private void ApplyCev(VoyageVM voyageVM, CevWindow window)
+        {
+            voyageVM.Sheet.Cev = window.Data;
+            voyageVM.ApplyEdit();
+        }
 
         /// <summary>
         /// The dialog edits the active cargo's own ballast bonus; it is set on the cargo again.
         /// </summary>
-        private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog) => voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
+        private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog)
+        {
+            voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
+            voyageVM.ApplyEdit();
+        }
     
         /// <summary>
         /// The dialog writes the demurrage and despatch back to the voyage sheet's port section on OK; it is set on the sheet again.
         /// </summary>
-        private void ApplyDemDes(VoyageVM voyageVM, DemDesDialog dialog) => voyageVM.Sheet.PortSection = dialog.VoyageData;
+        private void ApplyDemDes(VoyageVM voyageVM, DemDesDialog dialog) => voyageVM.ApplyEdit(portSection: dialog.VoyageData);
 
         /// <summary>
         /// The laytime calculator edits the voyage's port section; it becomes the sheet's.
         /// </summary>
-        private void ApplyLaytime(VoyageVM voyageVM, LaytimeWindow window) => voyageVM.Sheet.PortSection = window.KeepLaytimes();
+        private void ApplyLaytime(VoyageVM voyageVM, LaytimeWindow window) => voyageVM.ApplyEdit(portSection: window.KeepLaytimes());
 
         /// <summary>
         /// The ILOHC amount entered in the dialog becomes the active cargo's.
         /// </summary>
-        private void ApplyIlohc(VoyageVM voyageVM, IlohcDialog dialog) => voyageVM.Sheet.ActiveCargo.VoyageIlohc = dialog.Amount;
+        private void ApplyIlohc(VoyageVM voyageVM, IlohcDialog dialog)
+        {
+            voyageVM.Sheet.ActiveCargo.VoyageIlohc = dialog.Amount;
+            voyageVM.ApplyEdit();
+        }
 
         /// <summary>
         /// The program's option dialog, over this window.
@@ -386,27 +394,44 @@ namespace Jaldevo.Tramper.Windows.Operation
         private bool? ShowOptionDialog() => OptionDialog.ShowDialog(this);
 
         /// <summary>
-        /// The margin windows edit a copy of the voyage sheet: its port section becomes the sheet's.
+        /// The margin windows edit a copy of the voyage sheet: its port section becomes the sheet's,
+        /// and the port grid shows it.
         /// </summary>
-        private void ApplySeaMargin(VoyageVM voyageVM, SeaMarginWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        private void ApplySeaMargin(VoyageVM voyageVM, SeaMarginWindow window) => voyageVM.ApplyEdit(portSection: window.VoyagePortSection);
 
-        private void ApplyIdleMargin(VoyageVM voyageVM, IdleMarginWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        private void ApplyIdleMargin(VoyageVM voyageVM, IdleMarginWindow window) => voyageVM.ApplyEdit(portSection: window.VoyagePortSection);
 
-        private void ApplyWorkMargin(VoyageVM voyageVM, WorkMarginWindow window) => voyageVM.Sheet.PortSection = window.VoyagePortSection;
+        private void ApplyWorkMargin(VoyageVM voyageVM, WorkMarginWindow window) => voyageVM.ApplyEdit(portSection: window.VoyagePortSection);
 
         /// <summary>
         /// Brokerage can change both sections: the window's cargo and port sections become the voyage sheet's.
         /// </summary>
-        private void ApplyCargoAndPortSections(VoyageVM voyageVM, VoyageCargoReletBrokerageWindow window)
-        {
-            voyageVM.Sheet.CargoSection = window.VoyageCargoSection;
-            voyageVM.Sheet.PortSection = window.VoyagePortSection;
-        }
+        private void ApplyCargoAndPortSections(VoyageVM voyageVM, VoyageCargoReletBrokerageWindow window) => voyageVM.ApplyEdit(window.VoyageCargoSection, window.VoyagePortSection);
 
         /// <summary>
         /// The port charges edited in the window become the voyage sheet's port section.
         /// </summary>
-        private void ApplyPortCharge(VoyageVM voyageVM, PortChargeWindow window) => voyageVM.Sheet.PortSection = window.PortSection;
+        private void ApplyPortCharge(VoyageVM voyageVM, PortChargeWindow window) => voyageVM.ApplyEdit(portSection: window.PortSection);
+
+        /// <summary>
+        /// The others dialog edits a copy of the voyage sheet's other incomes and expenses: it becomes the sheet's.
+        /// </summary>
+        private void ApplyOthers(VoyageVM voyageVM, OthersDialog dialog)
+        {
+            voyageVM.Sheet.Others = dialog.OtherData;
+            voyageVM.ApplyEdit();
+        }
+
+        /// <summary>
+        /// The hire window edits a copy of the voyage sheet: its hire items, daily hire and port
+        /// section become the sheet's, as the estimation voyage takes them.
+        /// </summary>
+        private void ApplyHire(VoyageVM voyageVM, Hire.VoyageHireWindow window)
+        {
+            voyageVM.Sheet.SetHireData(window.Data);
+            SheetResult.SetHire(voyageVM.Sheet, window.Hire);
+            voyageVM.ApplyEdit(portSection: window.PortSection);
+        }
 
         /// <summary>
         /// The dialog edits the routing points of the sheet's own port item; the sheet is loaded again.
