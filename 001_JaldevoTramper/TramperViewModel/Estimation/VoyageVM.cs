@@ -70,6 +70,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             expense.B_Hsd_s = result.Ilohc;
             expense.BallastBonus = result.BallastBonus;
             expense.Emission = result.EmissionCost;
+            expense.C_Ev = result.Cev;
+            expense.Dem_Des_Ldt = result.DemDes;
             expense.UnitHire = VoyageSheet.Hire.Rate;
             expense.CharterBase = result.Tce;
             expense.Revenue = result.Revenue;
