@@ -145,6 +145,21 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((1.5, 0.5, 2.0), (cargo.LinerTerm, cargo.LinerTermDiscount, cargo.FrtTax));
             Assert.Equal(38500, voyageVM.VoyageExpenseVM.LinerTerm);
             Assert.Equal(231012.5, voyageVM.VoyageExpenseVM.Profit);
+
+            // The port grid's Sea Margin button (WorkbookWindow.12.xaml.cs ShowSeaMargin): the window
+            // on a copy of the sheet; Qingdao's use-margin box ticked and 5 typed in the margin box
+            // (each gives the ports that use the margin the window's); OK takes the copy's ports into
+            // the sheet, which is worked out again: Qingdao's 36 days at sea are 5% longer, 37.8.
+            var seaMargin = new Jaldevo.Tramper.ViewModel.Margin.VoyageSeaMarginVM((VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), true);
+            seaMargin.PortItems[1].UseMargin = true;
+            seaMargin.ReCalculateGridValue();
+            seaMargin.Margin = 5;
+            seaMargin.ReSetCellValue();
+            Assert.Equal(new[] { 0, 0.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaMargin));
+            voyageVM.SetSelectedValuesVoyagePortSection(seaMargin.VoyagePortSection);
+            workbookVM.Calculate();
+            Assert.Equal(new[] { 0, 5.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaMargin));
+            Assert.Equal(new[] { 10, 37.8 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => Math.Round(port.SeaDays, 6)));
         }
 
         [Fact]

@@ -37,6 +37,12 @@ namespace Jaldevo.Tramper.Types
             return UseMargin;
         }
 
+        /// <summary>
+        /// The days at sea to the port with its sea margin: a port that uses the margin sails its
+        /// sea margin (a percentage) longer, as the sea margin window sets it.
+        /// </summary>
+        public double WithSeaMargin(double seaDays) => UseMargin ? seaDays * (1 + SeaMargin / 100) : seaDays;
+
         public static bool ValidUseMargin(RoutePortItem item)
         {
             return item?.UseMargin == true;

@@ -140,12 +140,12 @@ namespace Jaldevo.Tramper.Types.CargoRelet
 
         /// <summary>
         /// The days at sea to the port: its distance over its speed (or the vessel's speed into it),
-        /// a day being 24 hours; 0 without a speed.
+        /// a day being 24 hours, with the port's sea margin; 0 without a speed.
         /// </summary>
         public double GetSeaDays(CargoReletPortItem port)
         {
             var speed = port.Speed ?? GetVesselSpeed(port);
-            return speed > 0 ? port.Distance.GetValueOrDefault() / (speed.Value * 24) : 0;
+            return speed > 0 ? port.WithSeaMargin(port.Distance.GetValueOrDefault() / (speed.Value * 24)) : 0;
         }
 
         /// <summary>

@@ -96,9 +96,10 @@ namespace Jaldevo.Tramper.Types.Voyage
         public VoyageCargoSection Cargo => CargoSection;
 
         /// <summary>
-        /// A copy of the sheet's own values; its sections are shared with the sheet.
+        /// A copy of the sheet for the margin windows, which share nothing with the sheet: their OK
+        /// takes the copy's ports into it, Cancel leaves it as it was.
         /// </summary>
-        public object CloneProperties() => MemberwiseClone();
+        public object CloneProperties() => Clone();
 
         /// <summary>
         /// Whether the sheet lacks nothing for its result (see <see cref="Validate" />).
@@ -360,13 +361,13 @@ namespace Jaldevo.Tramper.Types.Voyage
 
         /// <summary>
         /// The days at sea to the port: its distance over its speed (or the vessel's laden or
-        /// ballast speed of the speed type), a day being 24 hours.
+        /// ballast speed of the speed type), a day being 24 hours, with the port's sea margin.
         /// </summary>
         public double GetSeaDays(VoyagePortItem port, SpeedType speedType)
         {
             var speeds = VesselSection.VesselSpeeds.GetSpeedData(speedType);
             var speed = port.Speed ?? (port.Laden ? speeds.LadenSpeed : speeds.BallastSpeed);
-            return speed > 0 ? (port.Distance ?? port.SailDistance ?? 0) / (speed * 24) : 0;
+            return speed > 0 ? port.WithSeaMargin((port.Distance ?? port.SailDistance ?? 0) / (speed * 24)) : 0;
         }
 
         /// <summary>

@@ -75,6 +75,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             window.Closed += delegate
             {
+                // OK takes the copy's ports into the sheet before it is worked out again.
+                if (window.DialogResult == true)
+                    new SeaMarginBinding { voyageVM = voyageVM, window = window }.ApplySeaMarginSection();
                 viewModel.Calculate();
             };
             window.ShowDialog();
@@ -97,6 +100,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             window.Closed += delegate
             {
+                // OK takes the copy's ports into the sheet before it is worked out again.
+                if (window.DialogResult == true)
+                    new IdleMarginBinding { voyageVM = voyageVM, window = window }.ApplyIdleMarginSection();
                 viewModel.Calculate();
             };
             window.ShowDialog();
@@ -119,6 +125,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             window.Closed += delegate
             {
+                // OK takes the copy's ports into the sheet before it is worked out again.
+                if (window.DialogResult == true)
+                    new WorkMarginBinding { voyageVM = voyageVM, window = window }.ApplyWorkMarginSection();
                 viewModel.Calculate();
             };
             window.ShowDialog();
