@@ -1228,14 +1228,32 @@ namespace Jaldevo.Tramper.Tests
             sheet.OutPortSection.Hire.IsLumpsum = true;
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { MainConsumptionMtsUsedAtSea = 100, AuxConsumptionMtsUsedAtSea = 20 } });
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { TotalMtsUsedAtSes = 150 } });
+
+            // The out summary's lump-sum window on the sheet (WorkbookWindow.9.xaml.cs:182): its
+            // bunker grid shows the two records (the main engine's at sea); 20 sea days and 5 port
+            // days typed in the duration row give 25 days; a row appended below the last (its row
+            // button), MGO picked, 30 t typed at sea and 10 in port: a third record of the sheet.
+            var window = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutPortLumpsumVM(sheet, false);
+            Assert.Equal(new double?[] { 100, null }, window.BunkerViewItems.Select(row => row.Sea));
+            var duration = Assert.Single(window.DurationItems);
+            (duration.SeaDays, duration.PortDays) = (20, 5);
+            window.UpdateDurationCalculating();
+            Assert.Equal(25, sheet.TimeCharterOutPortDuration.TotalDays);
+            window.AddBunkerRow(1);
+            var mgo = window.BunkerViewItems[2];
+            window.ChangeBunkerItemType(mgo, BunkerType.MGO);
+            (mgo.Sea, mgo.Port) = (30, 10);
+            window.UpdateBunkerCalculating();
+            var kept = sheet.TimeCharterOutPortLumpsumBunker.Items[2];
+            Assert.Equal((BunkerType.MGO, 30.0, 10.0), (kept.BunkerType.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MainConsumptionMtsUsedAtSea.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MtsUsedInPort.Value));
             var simulator = TimeCharterBunkerSimulator(timeCharterVM);
 
             var lumpsum = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutLumpsumBunkerSimulatorVM((TimeCharterSheet)simulator.Data.Clone(), simulator.VesselData, simulator.IsEditable);
 
-            // By hand: 100 + 20 + 150 = 270 t of the vessel's VLSFO x 3.151 = 850.77 t CO2.
-            var plan = Assert.Single(lumpsum.EmissionLines.Items);
-            Assert.Equal((BunkerType.VLSFO, 270.0), (plan.BunkerType.Value, plan.Consumption.Value));
-            Assert.Equal(850.77, plan.Emission.Value, 6);
+            // By hand: 100 + 20 + 150 = 270 t of the vessel's VLSFO x 3.151 = 850.77 t CO2; the
+            // MGO row's 30 t at sea x 3.206 = 96.18 t.
+            Assert.Equal(new (BunkerType?, double?)[] { (BunkerType.VLSFO, 270), (BunkerType.MGO, 30) }, lumpsum.EmissionLines.Items.Select(line => (line.BunkerType, line.Consumption)));
+            Assert.Equal(new[] { 850.77, 96.18 }, lumpsum.EmissionLines.Items.Select(line => Math.Round(line.Emission.Value, 6)));
         }
 
         /// <summary>

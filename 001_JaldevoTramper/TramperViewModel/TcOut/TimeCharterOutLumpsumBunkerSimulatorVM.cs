@@ -32,18 +32,19 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             EmissionLines.Items.Clear();
             var fuel = Data.VesselSection.VesselConsumption.BunkerConsumptions.Values.SelectMany(items => items).Select(item => item.BunkerType).FirstOrDefault(type => type != null)
                 ?? Data.UsedBunkerTypes.Cast<BunkerType?>().FirstOrDefault();
-            if (fuel == null)
-                return;
-            var consumption = Data.TimeCharterOutPortLumpsumBunker.Items.Select(item => item.TimeCharterOutPortLumpsumBunkerConsumption)
-                .Sum(used => used.TotalMtsUsedAtSes ?? used.MainConsumptionMtsUsedAtSea.GetValueOrDefault() + used.AuxConsumptionMtsUsedAtSea.GetValueOrDefault());
-            EmissionLines.Items.Add(new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem
+            foreach (var bunker in Data.TimeCharterOutPortLumpsumBunker.Items.GroupBy(item => item.BunkerType ?? fuel).Where(bunker => bunker.Key != null))
             {
-                BunkerType = fuel,
-                ViewType = Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewType.Plan,
-                Consumption = consumption,
-                Factor = fuel.Value.GetCf(),
-                Emission = consumption * fuel.Value.GetCf(),
-            });
+                var consumption = bunker.Select(item => item.TimeCharterOutPortLumpsumBunkerConsumption)
+                    .Sum(used => used.TotalMtsUsedAtSes ?? used.MainConsumptionMtsUsedAtSea.GetValueOrDefault() + used.AuxConsumptionMtsUsedAtSea.GetValueOrDefault());
+                EmissionLines.Items.Add(new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem
+                {
+                    BunkerType = bunker.Key,
+                    ViewType = Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewType.Plan,
+                    Consumption = consumption,
+                    Factor = bunker.Key.Value.GetCf(),
+                    Emission = consumption * bunker.Key.Value.GetCf(),
+                });
+            }
         }
 
         public TimeCharterSheet Data { get; }

@@ -28,16 +28,23 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             item.BunkerType = bunkerType;
         }
 
+        /// <summary>
+        /// A row is added below the row given (at the end without one), with its record at the same
+        /// place in the sheet's bunker records.
+        /// </summary>
         public void AddBunkerRow(int rowHandle)
         {
             int index = rowHandle < 0 ? BunkerViewItems.Count : System.Math.Min(rowHandle + 1, BunkerViewItems.Count);
-            BunkerViewItems.Insert(index, new TimeCharterOutPortLumpsumBunkerViewItem());
+            var row = new TimeCharterOutPortLumpsumBunkerViewItem();
+            BunkerViewItems.Insert(index, row);
+            Sheet?.TimeCharterOutPortLumpsumBunker.Items.Insert(index, row.Item);
         }
 
         public void DeleteBunkerRow(int rowHandle)
         {
             if (rowHandle >= 0 && rowHandle < BunkerViewItems.Count)
             {
+                Sheet?.TimeCharterOutPortLumpsumBunker.Items.Remove(BunkerViewItems[rowHandle].Item);
                 BunkerViewItems.RemoveAt(rowHandle);
             }
         }
@@ -50,15 +57,17 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             OnUpdated();
         }
 
+        /// <summary>
+        /// The total days are the days at sea and in port.
+        /// </summary>
         public void UpdateDurationCalculating()
         {
+            if (Sheet != null)
+                Sheet.TimeCharterOutPortDuration.TotalDays = Sheet.TimeCharterOutPortDuration.SeaDays.GetValueOrDefault() + Sheet.TimeCharterOutPortDuration.PortDays.GetValueOrDefault();
             OnUpdated();
         }
 
-        public void UpdatePortDaysCalculating()
-        {
-            OnUpdated();
-        }
+        public void UpdatePortDaysCalculating() => UpdateDurationCalculating();
 
         public TimeCharterOutPortLumpsumVM()
         {
@@ -68,7 +77,14 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
         {
             Sheet = sheet;
             IsReadonly = isReadOnly;
+            foreach (var item in sheet.TimeCharterOutPortLumpsumBunker.Items)
+                BunkerViewItems.Add(new TimeCharterOutPortLumpsumBunkerViewItem(item));
         }
+
+        /// <summary>
+        /// The duration grid's one row: the sheet's days at sea, in port and in total.
+        /// </summary>
+        public TimeCharterOutPortDuration[] DurationItems => Sheet == null ? new TimeCharterOutPortDuration[0] : new[] { Sheet.TimeCharterOutPortDuration };
 
         /// <summary>
         /// Raised after the durations or bunkers of the lump sum were worked out again.

@@ -1,11 +1,14 @@
 namespace Jaldevo.Tramper.Types.TimeCharter
 {
     /// <summary>
-    /// The days of a time charter out: in total, in port, off hire, and per port.
+    /// The days of a time charter out: in total, at sea, in port, off hire, and per port; and the
+    /// distance it sails, as the lump-sum window takes them.
     /// </summary>
     public class TimeCharterOutPortDuration
     {
         public double TotalDays { get; set; }
+
+        public double? SeaDays { get; set; }
 
         public double? PortDays { get; set; }
 
@@ -14,5 +17,7 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         public double? DaysPerPortIncClean { get; set; }
 
         public double? DaysPerPortOnHire { get; set; }
+
+        public double? Distance { get; set; }
     }
 }
