@@ -364,6 +364,15 @@ namespace Jaldevo.Tramper.Tests
             var voyageVM = (VoyageVM)SantosVoyage("CNTAO").ActiveSheet;
             Assert.Equal("VLSFO", voyageVM.VoyageData.FuelType);
             Assert.Equal(2, voyageVM.VoyageData.Itinerary.PortList.Count(port => port.SpeedDataFOCList != null));
+            // This year's CII record of the vessel, entered in the vessel dialog's CII tab and saved:
+            // 40,000 nm, 200 days at sea, 3,000 t VLSFO.
+            var year = DateTime.Now.Year;
+            var cii = new VesselCiiVM();
+            cii.Load(voyageVM.VoyageData.VesselData, null, null);
+            var record = (Jaldevo.Tramper.Types.Cii.VesselCiiRecordItem)cii.Items.Single(item => item.Year == year).Clone();
+            (record.Distance, record.SeaDuration, record.Vlsfo) = (40000, 200, 3000);
+            cii.EditItem(record);
+            cii.Save();
 
             var simulator = new VoyageBunkerSimulatorVM(SheetContractResolver.Copy(voyageVM.VoyageSheet), voyageVM.VoyageData.VesselData, true);
             simulator.Load();
@@ -375,6 +384,19 @@ namespace Jaldevo.Tramper.Tests
                 prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
             Assert.Equal(780550, prices.Last().TotalPrice.Value, 6);
             Assert.Equal(23.44, simulator.BunkerSimulator.ConsumptionLines.Items.First().CpDay.Value, 2);
+
+            // The emission tab's CII section, a row a year from 2023: the vessel (58,000 DWT, rated as
+            // a bulk carrier) has a reference CII of 4,745 x 58,000^-0.622 = 5.1687, required from 2026
+            // 11% less: 4.6002. This year's record, 3,000 t x 3.151 = 9,453 t CO2 over 40,000 nm:
+            // 9,453e6 / (58,000 x 40,000) = 4.0746, 0.886 of the required, B; the voyage alone burns
+            // 1,289 t VLSFO and 89.5 t MGO, 4,061.639 + 286.937 = 4,348.576 t CO2 over 13,488 nm:
+            // 5.5587, 1.208, E; with it the year has 13,801.576 t over 53,488 nm: 4.4488, 0.967, C.
+            var section = simulator.CiiSection;
+            Assert.Equal(Enumerable.Range(2023, year - 2022).Reverse(), section.Items.Select(row => row.Year));
+            var thisYear = section.Items.First();
+            Assert.Equal((53488d, 13801.576, "C"), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6), thisYear.CiiRating));
+            Assert.Equal((4.4488, 5.1687), (Math.Round(thisYear.AttainedCii.Value, 4), Math.Round(thisYear.ReferenceCii.Value, 4)));
+            Assert.Equal(("B", "E", "C"), (section.RatingUptoCommencingCurrentVoyage, section.RatingOfCurrentVoyage, section.RatingAfterCompletionOfCurrentVoyage));
         }
 
         private static double? Round(double? value) => value == null ? null : Math.Round(value.Value, 6);

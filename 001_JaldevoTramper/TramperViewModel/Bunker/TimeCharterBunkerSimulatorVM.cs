@@ -218,6 +218,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public TimeCharterBunkerSimulationViewItem Simulation { get; } = new TimeCharterBunkerSimulationViewItem();
 
         /// <summary>
+        /// The vessel's CII by year with the simulated voyage counted in (the emission tab's CII section).
+        /// </summary>
+        public BunkerCiiSection CiiSection { get; } = new BunkerCiiSection();
+
+        /// <summary>
         /// Rebuilds the simulation's bunker rows from the bunker types the sheet uses and the vessel
         /// burns, and works the simulation out: for each port and shown type the days and the
         /// consumption at sea (distance over the port's speed, else the vessel's laden or ballast
@@ -255,6 +260,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
             BunkerSimulatorLines.Fill(Simulation.PriceLines, Simulation.ConsumptionLines, Simulation.EmissionLines,
                 types, consumption, rob, days, PriceQuantities, GetUnitPrice);
+            CiiSection.Calculate(VesselData, ports.Sum(port => port.TotalDistance ?? 0), portLines.Items, Simulation.EmissionLines);
         }
 
         /// <summary>

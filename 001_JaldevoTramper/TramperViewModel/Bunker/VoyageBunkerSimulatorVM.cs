@@ -195,6 +195,7 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
             BunkerSimulatorLines.Fill(BunkerSimulator.PriceLines, BunkerSimulator.ConsumptionLines, BunkerSimulator.EmissionLines,
                 types, consumption, rob, days, PurchaseQuantities, Sheet.GetBunkerUnitPrice);
+            CiiSection.Calculate(VesselData, ports.Sum(port => port.Distance ?? port.SailDistance ?? 0), portLines.Items, BunkerSimulator.EmissionLines);
 
             OnPropertyChanged(nameof(BunkerSimulator));
         }
@@ -225,6 +226,11 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public VoyageSheet VoyageInformation => Sheet;
 
         public VoyageBunkerSimulation BunkerSimulator { get; } = new VoyageBunkerSimulation();
+
+        /// <summary>
+        /// The vessel's CII by year with the simulated voyage counted in (the emission tab's CII section).
+        /// </summary>
+        public BunkerCiiSection CiiSection { get; } = new BunkerCiiSection();
 
         /// <summary>
         /// The comparison section of the simulator window, which is not worked out here.

@@ -85,6 +85,11 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
 
         public BunkerSimulatorEmissionViewSection EmissionLines { get; } = new BunkerSimulatorEmissionViewSection();
 
+        /// <summary>
+        /// The vessel's CII by year with the simulated rotation counted in (the emission tab's CII section).
+        /// </summary>
+        public BunkerCiiSection CiiSection { get; } = new BunkerCiiSection();
+
         public Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection EuEtsLines { get; } = new Jaldevo.Tramper.ViewModel.Ets.EuEtsViewSection();
 
         private System.Collections.Generic.List<VesselBunkerConsumptionItem> ConsumptionTable =>
@@ -138,6 +143,7 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             }, out var consumption, out var rob);
 
             BunkerSimulatorLines.Fill(CurrentScenario.BunkerSection, ConsumptionLines, EmissionLines, types, consumption, rob, days, PriceQuantities, GetUnitPrice);
+            CiiSection.Calculate(VesselData, ports.Sum(port => port.TotalDistance ?? 0), PortLines.Items, EmissionLines);
             OnPropertyChanged(nameof(PortLines));
         }
 

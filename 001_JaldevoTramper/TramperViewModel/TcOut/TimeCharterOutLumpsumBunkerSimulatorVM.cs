@@ -19,11 +19,19 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             VesselData = vesselData;
             IsEditable = isEditable;
             RefreshEmission();
+            var duration = Data.TimeCharterOutPortDuration;
+            CiiSection.Calculate(VesselData, duration.Distance ?? 0, duration.SeaDays ?? 0, duration.PortDays ?? 0, EmissionLines);
         }
 
         /// <summary>
+        /// The vessel's CII by year with the lump sum's distance, days and emission counted in.
+        /// </summary>
+        public Jaldevo.Tramper.ViewModel.Bunker.BunkerCiiSection CiiSection { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerCiiSection();
+
+        /// <summary>
         /// The emission of the lump-sum stay: the bunker used at sea (main and auxiliary, or the
-        /// total entered) of its records, burnt as the vessel's fuel, times the fuel's carbon factor.
+        /// total entered) of its records, by the record's bunker type (the vessel's fuel where none
+        /// is picked), times the fuel's carbon factor.
         /// </summary>
         public Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection EmissionLines { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection();
 

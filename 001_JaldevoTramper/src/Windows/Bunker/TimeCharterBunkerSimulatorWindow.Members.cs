@@ -67,6 +67,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             ucConsumptionSection.DataContext = vm.Simulation.ConsumptionLines;
             ucEuEtsSection.DataContext = vm.EuEtsSection;
             ucEmissionSection.DataContext = vm.Simulation.EmissionLines;
+            ucCiiSection.DataContext = vm.CiiSection;
             vm.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == nameof(vm.Data) && IsLoaded)

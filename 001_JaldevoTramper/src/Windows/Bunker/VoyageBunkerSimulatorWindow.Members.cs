@@ -55,6 +55,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             ucConsumptionSection.DataContext = vm.BunkerSimulator.ConsumptionLines;
             ucEuEtsSection.DataContext = vm.EuEtsSection;
             ucEmissionSection.DataContext = vm.BunkerSimulator.EmissionLines;
+            ucCiiSection.DataContext = vm.CiiSection;
             vm.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == nameof(vm.BunkerSimulator) && IsLoaded)

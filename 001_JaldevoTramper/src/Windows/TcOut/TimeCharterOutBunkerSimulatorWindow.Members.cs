@@ -75,6 +75,7 @@ public partial class TimeCharterOutBunkerSimulatorWindow
         ucConsumptionSection.DataContext = vm.ConsumptionLines;
         ucEuEtsSection.DataContext = vm.EuEtsLines;
         ucEmissionSection.DataContext = vm.EmissionLines;
+        ucCiiSection.DataContext = vm.CiiSection;
         vm.PropertyChanged += (sender, e) =>
         {
             if (e.PropertyName == nameof(vm.PortLines) && IsLoaded)

@@ -32,6 +32,7 @@ public partial class TimeCharterOutLumpsumBunkerSimulatorWindow : BaseWindow
         DataContext = vm;
         InitializeComponent();
         ucEmissionSection.DataContext = vm.EmissionLines;
+        ucCiiSection.DataContext = vm.CiiSection;
         windowPosition.Apply(this);
 
         void LoadResourceDictionary()
