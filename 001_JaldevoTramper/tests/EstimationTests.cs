@@ -1080,6 +1080,12 @@ namespace Jaldevo.Tramper.Tests
             // The analyzer opened again, on the bunker tab the row a step of 1 a day below the 25,000
             // of bunkers over 30 days: 24,970, which the sheet's bunker rows take: 41,030.
             analysis.Sheet = (TimeCharterSheet)timeCharterVM.GetSheet();
+            // Its bunker rows carry the unit price of each of the sheet's bunkers, a bunker column
+            // each: VLSFO at 500, MGO with none; the other three columns have no bunker.
+            var bunkerRow = analysis.BunkerItems[4];
+            Assert.Equal(new double?[] { 500, null, null, null, null },
+                new[] { bunkerRow.Bunker1UnitPrice, bunkerRow.Bunker2UnitPrice, bunkerRow.Bunker3UnitPrice, bunkerRow.Bunker4UnitPrice, bunkerRow.Bunker5UnitPrice });
+            Assert.Equal(new[] { 50.0, 0 }, analysis.Bunker.Quantities);
             timeCharterVM.UpdateSheet((TimeCharterSheet)analysis.GetBunkerSheet(4).Clone());
             Assert.Equal(41030, Round(timeCharterVM.Estimation.Summary.Profit.Value));
 

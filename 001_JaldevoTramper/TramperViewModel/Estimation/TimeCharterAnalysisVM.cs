@@ -67,7 +67,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// interval, the sub hire, the head hire or the duration, and keeps the others; the hires
         /// less their charter parties' address commission and brokerage over the duration, the
         /// bunker cost over the duration at the sheet's cost a day, and the profit. The bunker rows
-        /// step the bunker cost of the duration by the bunker interval a day.
+        /// step the bunker cost of the duration by the bunker interval a day; each carries the unit
+        /// price of each of the sheet's bunkers, whose quantities are the bunker columns.
         /// </summary>
         public void Refresh()
         {
@@ -97,10 +98,17 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
                 Items.Add(row);
             }
             var profit = (double?)SheetResult.GetProfit(Sheet) ?? 0;
+            var prices = Sheet.BunkerExpense.BunkerPrices.Items;
+            Bunker.Quantities.Clear();
+            foreach (var price in prices)
+                Bunker.Quantities.Add(price.Quantity.GetValueOrDefault());
+            var unitPrices = prices.Select(price => price.UnitPrice?.Value).ToList();
             for (int step = -Steps; step <= Steps; step++)
             {
                 var cost = System.Math.Max(0, (bunkerPerDay + step * Bunker.Interval) * baseDuration);
-                BunkerItems.Add(new TimeCharterAnalysisViewItem { BunkerDuration = baseDuration, BunkerTotalCost = cost, BunkerProfitLoss = profit + bunkerCost - cost });
+                var row = new TimeCharterAnalysisViewItem { BunkerDuration = baseDuration, BunkerTotalCost = cost, BunkerProfitLoss = profit + bunkerCost - cost };
+                row.SetBunkerUnitPrices(unitPrices);
+                BunkerItems.Add(row);
             }
         }
 

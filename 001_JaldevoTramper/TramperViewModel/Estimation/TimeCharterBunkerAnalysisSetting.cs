@@ -3,8 +3,8 @@ using System.Collections.ObjectModel;
 namespace Jaldevo.Tramper.ViewModel.Estimation
 {
     /// <summary>
-    /// The bunker rows of a time charter analysis: the quantities a step apart, and the row where
-    /// the charter breaks even.
+    /// The bunker rows of a time charter analysis: the quantity of each of the sheet's bunkers, one
+    /// a bunker column, and the bunker column highlighted as where the charter breaks even.
     /// </summary>
     public class TimeCharterBunkerAnalysisSetting : TimeCharterAnalysisSetting
     {

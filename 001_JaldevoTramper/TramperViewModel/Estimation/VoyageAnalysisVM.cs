@@ -92,7 +92,8 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         /// Works the rows out from the sheet's result: each row steps the freight, the quantity and
         /// the daily hire by their intervals; the commissions follow the freight at the sheet's
         /// rates, the other costs of the voyage stay. The bunker rows step the daily consumption of
-        /// the selected bunker by its interval, at the sheet's unit price.
+        /// the selected bunker by its interval, at the sheet's unit price; each carries the unit
+        /// price of each of the sheet's bunkers.
         /// </summary>
         public void Refresh()
         {
@@ -134,11 +135,14 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             var quantity = rows.Sum(item => item.Quantity.GetValueOrDefault());
             var cost = rows.Sum(item => item.Price.GetValueOrDefault());
             var unitPrice = SheetData.GetBunkerUnitPrice(bunkerType).GetValueOrDefault();
+            var unitPrices = BunkerSetting.Bunkers.Select(SheetData.GetBunkerUnitPrice).ToList();
             for (int step = -Steps; step <= Steps; step++)
             {
                 var bunkerQuantity = Math.Max(0, quantity + step * BunkerSetting.ConsumptionInterval * days);
                 var bunkerCost = bunkerQuantity * unitPrice;
-                BunkerItems.Add(new VoyageAnalysisViewItem { BunkerQuantity = bunkerQuantity, BunkerTotalCost = bunkerCost, BunkerProfitLoss = result.Profit + cost - bunkerCost });
+                var row = new VoyageAnalysisViewItem { BunkerQuantity = bunkerQuantity, BunkerTotalCost = bunkerCost, BunkerProfitLoss = result.Profit + cost - bunkerCost };
+                row.SetBunkerUnitPrices(unitPrices);
+                BunkerItems.Add(row);
             }
         }
 

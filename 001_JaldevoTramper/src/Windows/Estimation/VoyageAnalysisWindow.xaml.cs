@@ -136,14 +136,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
             if (column == gcBunker3)            
                 return GetBunkerColumnBack(2);
             
-            // The fourth column maps to bunker index 5, not 3, and the fifth maps to index 3.
-            // Changing these indexes changes which fuel each column checks for blocking and
-            // highlighting.
             if (column == gcBunker4)            
-                return GetBunkerColumnBack(5);
+                return GetBunkerColumnBack(3);
             
             if (column == gcBunker5)
-                return GetBunkerColumnBack(3);
+                return GetBunkerColumnBack(4);
 
             if (column == gcBunkerProfitLoss
                 || column == gcBunkerTotalCost)
