@@ -66,8 +66,8 @@ namespace Jaldevo.Tramper.ViewModel
         }
 
         /// <summary>
-        /// The price of each consumed and supplied bunker (quantity times unit price) and their
-        /// totals.
+        /// The price of each consumed and supplied bunker (quantity times unit price), the total of
+        /// each bunker type and their totals.
         /// </summary>
         public double ConsumptionTotalPrice { get; private set; }
 
@@ -79,6 +79,10 @@ namespace Jaldevo.Tramper.ViewModel
                 row.Price = row.Quantity.GetValueOrDefault() * row.UnitPrice?.Value.GetValueOrDefault() ?? 0;
             foreach (var supply in TimeCharterConsumptionSection.Supplies)
                 supply.Price = supply.Quantity.GetValueOrDefault() * supply.UnitPrice?.Value.GetValueOrDefault() ?? 0;
+            foreach (var row in TimeCharterConsumptionSection.Items)
+                row.TotalPrice = TimeCharterConsumptionSection.Items.Where(other => other.BunkerType == row.BunkerType).Sum(other => other.Price.GetValueOrDefault());
+            foreach (var supply in TimeCharterConsumptionSection.Supplies)
+                supply.TotalPrice = TimeCharterConsumptionSection.Supplies.Where(other => other.BunkerType == supply.BunkerType).Sum(other => other.Price.GetValueOrDefault());
             ConsumptionTotalPrice = TimeCharterConsumptionSection.Items.Sum(row => row.Price.GetValueOrDefault());
             SupplyTotalPrice = TimeCharterConsumptionSection.Supplies.Sum(supply => supply.Price.GetValueOrDefault());
             OnPropertyChanged(nameof(ConsumptionTotalPrice));

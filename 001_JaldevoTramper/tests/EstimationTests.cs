@@ -1163,8 +1163,13 @@ namespace Jaldevo.Tramper.Tests
             var calculator = BunkerCalculator(timeCharterVM, 60);
             var rows = calculator.TimeCharterConsumptionSection.Items;
             Assert.Equal(new[] { (BunkerType.VLSFO, (double?)500), (BunkerType.MGO, null) }, rows.Select(row => (row.BunkerType, row.UnitPrice.Value)));
-            // 60 t x 500 = 30,000.
+            // 60 t x 500 = 30,000, the VLSFO rows' total cell; MGO's none; the supplies as the sheet's
+            // bunker prices hold them: 50 t of VLSFO x 500 = 25,000.
             Assert.Equal(30000, calculator.ConsumptionTotalPrice);
+            Assert.Equal(new double?[] { 30000, 0 }, rows.Select(row => row.TotalPrice));
+            var supplies = calculator.TimeCharterConsumptionSection.Supplies;
+            Assert.Equal(new[] { (BunkerType.VLSFO, (double?)25000), (BunkerType.MGO, 0) }, supplies.Select(row => (row.BunkerType, row.TotalPrice)));
+            Assert.Equal(25000, calculator.SupplyTotalPrice);
             Assert.Equal(50, timeCharterVM.Estimation.Items.Single(row => row.BunkerType == BunkerType.VLSFO).Quantity);
         }
 

@@ -30,6 +30,19 @@ namespace Jaldevo.Tramper.Windows
         private bool Msg(string messageKey, string detail) =>
             ShowQuestion(messageKey.GetResourceValue(Resources) + System.Environment.NewLine + detail);
 
+        /// <summary>
+        /// What the type and total cells of a price grid row merge on: a price line's type, or the
+        /// bunker type of a consumed or supplied bunker, the rows the view model gives the grids;
+        /// null for no row.
+        /// </summary>
+        private static object GetMergeType(object row) => row switch
+        {
+            Jaldevo.Tramper.ViewModel.TimeCharterBunkerCalculatorPriceViewItem item => item.Type,
+            Jaldevo.Tramper.Types.Bunker.BunkerExpense expense => expense.Type,
+            Jaldevo.Tramper.Types.Bunker.BunkerPriceItem price => price.Type,
+            _ => null,
+        };
+
         private void TvConsumptionPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();
 
         private void TvSupplyPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();

@@ -462,16 +462,16 @@ namespace Jaldevo.Tramper.Windows
             if (e.Column != gcConsumptionPriceType && e.Column != gcConsumptionTotalPrice)
                 return;
 
-            TimeCharterBunkerCalculatorPriceViewItem? currentItem = gConsumptionPrice.GetRow(e.RowHandle1) as TimeCharterBunkerCalculatorPriceViewItem;
-            if (currentItem == null)
+            var currentType = GetMergeType(gConsumptionPrice.GetRow(e.RowHandle1));
+            if (currentType == null)
                 return;
 
-            TimeCharterBunkerCalculatorPriceViewItem? nextItem = gConsumptionPrice.GetRow(e.RowHandle2) as TimeCharterBunkerCalculatorPriceViewItem;
-            if (nextItem == null)
+            var nextType = GetMergeType(gConsumptionPrice.GetRow(e.RowHandle2));
+            if (nextType == null)
                 return;
 
             // Handled is set so the grid uses this result rather than comparing the cell values.
-            e.Merge = currentItem.Type == nextItem.Type;
+            e.Merge = currentType.Equals(nextType);
             e.Handled = true;
         }
 
@@ -480,15 +480,15 @@ namespace Jaldevo.Tramper.Windows
             if (e.Column != gcSupplyPriceType && e.Column != gcSupplyTotalPrice)
                 return;
 
-            TimeCharterBunkerCalculatorPriceViewItem? currentItem = gSupplyPrice.GetRow(e.RowHandle1) as TimeCharterBunkerCalculatorPriceViewItem;
-            if (currentItem == null)
+            var currentType = GetMergeType(gSupplyPrice.GetRow(e.RowHandle1));
+            if (currentType == null)
                 return;
 
-            TimeCharterBunkerCalculatorPriceViewItem? nextItem = gSupplyPrice.GetRow(e.RowHandle2) as TimeCharterBunkerCalculatorPriceViewItem;
-            if (nextItem == null)
+            var nextType = GetMergeType(gSupplyPrice.GetRow(e.RowHandle2));
+            if (nextType == null)
                 return;
 
-            e.Merge = currentItem.Type == nextItem.Type;
+            e.Merge = currentType.Equals(nextType);
             e.Handled = true;
         }
 

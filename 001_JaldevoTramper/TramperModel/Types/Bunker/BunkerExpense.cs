@@ -64,6 +64,12 @@ namespace Jaldevo.Tramper.Types.Bunker
 
         public double? Price { get; set; }
 
+        /// <summary>
+        /// The price of all the rows of the row's bunker type in its list, as the time charter bunker
+        /// calculator's merged total cell of the type shows it.
+        /// </summary>
+        public double? TotalPrice { get; set; }
+
         public BunkerType Type => BunkerType;
 
         /// <summary>
