@@ -191,5 +191,32 @@ namespace Jaldevo.Tramper.Tests
             row = Assert.Single(statistics.ViewItems);
             Assert.Equal((10368d, 36d, 5d), (row.Distance.Value, Math.Round(row.SeaDuration.Value, 6), row.PortDuration.Value));
         }
+
+        /// <summary>
+        /// The vessel dialog's Voyage Summary tab (VesselDialog.xaml.cs:376-417): its rows are the
+        /// operations the vessel performed, its stored operation workbooks by name (read through
+        /// VesselInformationHelper.ReadVesselPerformance), not another vessel's; the row picked
+        /// (VoyageSummaryListControl.xaml.cs:35-49) gives the summary of its voyage sheet, and its id
+        /// is what the tab's Operation button opens.
+        /// </summary>
+        [Fact]
+        public void VoyageSummaryTabListsTheVesselsOperationsAndSumsUpThePickedOne()
+        {
+            var list = new VesselListVM();
+            var vessel = list.ReadVesselData(VesselListVM.StoreVessel(new VesselData { Name = "Ocean Pearl", Dwt = 82000 }));
+            var other = list.ReadVesselData(VesselListVM.StoreVessel(new VesselData { Name = "Sea Breeze", Dwt = 63500 }));
+            var sheet = new VoyageSheet();
+            foreach (var (code, distance, speed) in new[] { ("BRSSZ", 3120.0, 13.0), ("CNTAO", 10368.0, 12.0) })
+                sheet.PortSection.Ports.Add(new VoyagePortItem { Port = PortCatalog.Find(code), Distance = distance, Speed = speed, IdleDuration = 1, WorkDuration = 3 });
+            var ids = new[] { ("Pearl 2402", vessel), ("Pearl 2401", vessel), ("Breeze 2401", other) }
+                .Select(operation => Jaldevo.Tramper.ViewModel.Operation.WorkbookVM.Create(sheet, "Voyage", operation.Item2, operation.Item1, operation.Item1, null, null, null, null)).ToList();
+
+            var tab = new VesselPerformanceVM { Vessel = vessel.Clone() }.ReadPerformedOperations().PerformedOperations.CreateVoyageSummaryList(vessel);
+            Assert.Equal(new[] { ("Pearl 2401", ids[1]), ("Pearl 2402", ids[0]) }, tab.Operations.Select(operation => (operation.Name, operation.Id)));
+
+            // 3,120 nm / (13 kn x 24) = 10 days + 10,368 / (12 x 24) = 36 at sea; 1 + 3 days at each port.
+            tab.SetSelectedOperation(tab.Operations[0]);
+            Assert.Equal((13488d, 46d, 8d), (tab.VoyageSummary.Distance, Math.Round(tab.VoyageSummary.SeaDays, 6), tab.VoyageSummary.PortDays));
+        }
     }
 }

@@ -12,10 +12,15 @@ namespace Jaldevo.Tramper.ViewModel.Operation
     /// </summary>
     public class VoyageSummaryVM : ObservableData
     {
+        /// <summary>
+        /// The voyage summary of the operation picked: the figures of the stored workbook's voyage sheet.
+        /// </summary>
         public VoyageSummaryVM(VesselData vessel, VesselPerformedOperationInfo operation)
         {
             Vessel = vessel;
             Operation = operation;
+            var stored = operation == null ? null : Stubs.TramperServer.ServerStore.Records<OperationWorkbook>(WorkbookVM.StoreKind).Get(operation.Id);
+            Calculate(stored?.Sheets.Select(sheet => sheet.Sheet).OfType<Jaldevo.Tramper.Types.Voyage.VoyageSheet>().FirstOrDefault());
         }
 
         public VesselData Vessel { get; }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Vessel;
 
@@ -22,6 +24,18 @@ namespace Jaldevo.Tramper.ViewModel.Vessel
         {
             Performance = vesselPerformance ?? Performance;
             PerformedOperations = vesselPerformedOperations ?? PerformedOperations;
+        }
+
+        /// <summary>
+        /// The operations the vessel has performed: the stored operation workbooks of the vessel, by name.
+        /// </summary>
+        public VesselPerformanceVM ReadPerformedOperations()
+        {
+            PerformedOperations = ServerStore.Records<OperationWorkbook>(Operation.WorkbookVM.StoreKind)
+                .List(where: workbook => Vessel?.VesselId != null && workbook.Vessel?.VesselId == Vessel.VesselId, orderBy: record => record.Value.WorkbookName ?? string.Empty)
+                .Select(record => new VesselPerformedOperationInfo { Id = record.Id, Name = record.Value.WorkbookName })
+                .ToList();
+            return this;
         }
     }
 }

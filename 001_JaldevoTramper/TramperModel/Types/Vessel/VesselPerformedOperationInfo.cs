@@ -9,5 +9,10 @@ namespace Jaldevo.Tramper.Types.Vessel
         /// The id of the operation workbook.
         /// </summary>
         public int Id { get; set; }
+
+        /// <summary>
+        /// The name of the operation workbook.
+        /// </summary>
+        public string Name { get; set; }
     }
 }

@@ -5,7 +5,8 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
 {
     /// <summary>
     /// Reads a vessel's performance and CII. The vessel information service is not rebuilt:
-    /// nothing is merged from it, and the view models start empty.
+    /// nothing is merged from it, and the view models start empty but for the operations the
+    /// vessel has performed, its stored operation workbooks.
     /// </summary>
     public static class VesselInformationHelper
     {
@@ -13,7 +14,7 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
         {
         }
 
-        public static VesselPerformanceVM ReadVesselPerformance(VesselData vessel) => new VesselPerformanceVM { Vessel = vessel };
+        public static VesselPerformanceVM ReadVesselPerformance(VesselData vessel) => new VesselPerformanceVM { Vessel = vessel }.ReadPerformedOperations();
 
         public static VesselCiiVM ReadVesselCii() => new VesselCiiVM();
     }
