@@ -145,6 +145,21 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((1.5, 0.5, 2.0), (cargo.LinerTerm, cargo.LinerTermDiscount, cargo.FrtTax));
             Assert.Equal(38500, voyageVM.VoyageExpenseVM.LinerTerm);
             Assert.Equal(231012.5, voyageVM.VoyageExpenseVM.Profit);
+
+            // The port grid's Sea Margin button (WorkbookWindow.12.xaml.cs ShowSeaMargin): the window
+            // on a copy of the sheet; Qingdao's use-margin box ticked and 5 typed in the margin box
+            // (each gives the ports that use the margin the window's); OK takes the copy's ports into
+            // the sheet, which is worked out again: Qingdao's 36 days at sea are 5% longer, 37.8.
+            var seaMargin = new Jaldevo.Tramper.ViewModel.Margin.VoyageSeaMarginVM((VoyageSheet)voyageVM.VoyageSheet.CloneProperties(), true);
+            seaMargin.PortItems[1].UseMargin = true;
+            seaMargin.ReCalculateGridValue();
+            seaMargin.Margin = 5;
+            seaMargin.ReSetCellValue();
+            Assert.Equal(new[] { 0, 0.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaMargin));
+            voyageVM.SetSelectedValuesVoyagePortSection(seaMargin.VoyagePortSection);
+            workbookVM.Calculate();
+            Assert.Equal(new[] { 0, 5.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaMargin));
+            Assert.Equal(new[] { 10, 37.8 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => Math.Round(port.SeaDays, 6)));
         }
 
         [Fact]
@@ -349,6 +364,15 @@ namespace Jaldevo.Tramper.Tests
             var voyageVM = (VoyageVM)SantosVoyage("CNTAO").ActiveSheet;
             Assert.Equal("VLSFO", voyageVM.VoyageData.FuelType);
             Assert.Equal(2, voyageVM.VoyageData.Itinerary.PortList.Count(port => port.SpeedDataFOCList != null));
+            // This year's CII record of the vessel, entered in the vessel dialog's CII tab and saved:
+            // 40,000 nm, 200 days at sea, 3,000 t VLSFO.
+            var year = DateTime.Now.Year;
+            var cii = new VesselCiiVM();
+            cii.Load(voyageVM.VoyageData.VesselData, null, null);
+            var record = (Jaldevo.Tramper.Types.Cii.VesselCiiRecordItem)cii.Items.Single(item => item.Year == year).Clone();
+            (record.Distance, record.SeaDuration, record.Vlsfo) = (40000, 200, 3000);
+            cii.EditItem(record);
+            cii.Save();
 
             var simulator = new VoyageBunkerSimulatorVM(SheetContractResolver.Copy(voyageVM.VoyageSheet), voyageVM.VoyageData.VesselData, true);
             simulator.Load();
@@ -360,6 +384,19 @@ namespace Jaldevo.Tramper.Tests
                 prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
             Assert.Equal(780550, prices.Last().TotalPrice.Value, 6);
             Assert.Equal(23.44, simulator.BunkerSimulator.ConsumptionLines.Items.First().CpDay.Value, 2);
+
+            // The emission tab's CII section, a row a year from 2023: the vessel (58,000 DWT, rated as
+            // a bulk carrier) has a reference CII of 4,745 x 58,000^-0.622 = 5.1687, required from 2026
+            // 11% less: 4.6002. This year's record, 3,000 t x 3.151 = 9,453 t CO2 over 40,000 nm:
+            // 9,453e6 / (58,000 x 40,000) = 4.0746, 0.886 of the required, B; the voyage alone burns
+            // 1,289 t VLSFO and 89.5 t MGO, 4,061.639 + 286.937 = 4,348.576 t CO2 over 13,488 nm:
+            // 5.5587, 1.208, E; with it the year has 13,801.576 t over 53,488 nm: 4.4488, 0.967, C.
+            var section = simulator.CiiSection;
+            Assert.Equal(Enumerable.Range(2023, year - 2022).Reverse(), section.Items.Select(row => row.Year));
+            var thisYear = section.Items.First();
+            Assert.Equal((53488d, 13801.576, "C"), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6), thisYear.CiiRating));
+            Assert.Equal((4.4488, 5.1687), (Math.Round(thisYear.AttainedCii.Value, 4), Math.Round(thisYear.ReferenceCii.Value, 4)));
+            Assert.Equal(("B", "E", "C"), (section.RatingUptoCommencingCurrentVoyage, section.RatingOfCurrentVoyage, section.RatingAfterCompletionOfCurrentVoyage));
         }
 
         private static double? Round(double? value) => value == null ? null : Math.Round(value.Value, 6);
@@ -1043,6 +1080,12 @@ namespace Jaldevo.Tramper.Tests
             // The analyzer opened again, on the bunker tab the row a step of 1 a day below the 25,000
             // of bunkers over 30 days: 24,970, which the sheet's bunker rows take: 41,030.
             analysis.Sheet = (TimeCharterSheet)timeCharterVM.GetSheet();
+            // Its bunker rows carry the unit price of each of the sheet's bunkers, a bunker column
+            // each: VLSFO at 500, MGO with none; the other three columns have no bunker.
+            var bunkerRow = analysis.BunkerItems[4];
+            Assert.Equal(new double?[] { 500, null, null, null, null },
+                new[] { bunkerRow.Bunker1UnitPrice, bunkerRow.Bunker2UnitPrice, bunkerRow.Bunker3UnitPrice, bunkerRow.Bunker4UnitPrice, bunkerRow.Bunker5UnitPrice });
+            Assert.Equal(new[] { 50.0, 0 }, analysis.Bunker.Quantities);
             timeCharterVM.UpdateSheet((TimeCharterSheet)analysis.GetBunkerSheet(4).Clone());
             Assert.Equal(41030, Round(timeCharterVM.Estimation.Summary.Profit.Value));
 
@@ -1120,8 +1163,13 @@ namespace Jaldevo.Tramper.Tests
             var calculator = BunkerCalculator(timeCharterVM, 60);
             var rows = calculator.TimeCharterConsumptionSection.Items;
             Assert.Equal(new[] { (BunkerType.VLSFO, (double?)500), (BunkerType.MGO, null) }, rows.Select(row => (row.BunkerType, row.UnitPrice.Value)));
-            // 60 t x 500 = 30,000.
+            // 60 t x 500 = 30,000, the VLSFO rows' total cell; MGO's none; the supplies as the sheet's
+            // bunker prices hold them: 50 t of VLSFO x 500 = 25,000.
             Assert.Equal(30000, calculator.ConsumptionTotalPrice);
+            Assert.Equal(new double?[] { 30000, 0 }, rows.Select(row => row.TotalPrice));
+            var supplies = calculator.TimeCharterConsumptionSection.Supplies;
+            Assert.Equal(new[] { (BunkerType.VLSFO, (double?)25000), (BunkerType.MGO, 0) }, supplies.Select(row => (row.BunkerType, row.TotalPrice)));
+            Assert.Equal(25000, calculator.SupplyTotalPrice);
             Assert.Equal(50, timeCharterVM.Estimation.Items.Single(row => row.BunkerType == BunkerType.VLSFO).Quantity);
         }
 
@@ -1213,14 +1261,32 @@ namespace Jaldevo.Tramper.Tests
             sheet.OutPortSection.Hire.IsLumpsum = true;
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { MainConsumptionMtsUsedAtSea = 100, AuxConsumptionMtsUsedAtSea = 20 } });
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { TotalMtsUsedAtSes = 150 } });
+
+            // The out summary's lump-sum window on the sheet (WorkbookWindow.9.xaml.cs:182): its
+            // bunker grid shows the two records (the main engine's at sea); 20 sea days and 5 port
+            // days typed in the duration row give 25 days; a row appended below the last (its row
+            // button), MGO picked, 30 t typed at sea and 10 in port: a third record of the sheet.
+            var window = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutPortLumpsumVM(sheet, false);
+            Assert.Equal(new double?[] { 100, null }, window.BunkerViewItems.Select(row => row.Sea));
+            var duration = Assert.Single(window.DurationItems);
+            (duration.SeaDays, duration.PortDays) = (20, 5);
+            window.UpdateDurationCalculating();
+            Assert.Equal(25, sheet.TimeCharterOutPortDuration.TotalDays);
+            window.AddBunkerRow(1);
+            var mgo = window.BunkerViewItems[2];
+            window.ChangeBunkerItemType(mgo, BunkerType.MGO);
+            (mgo.Sea, mgo.Port) = (30, 10);
+            window.UpdateBunkerCalculating();
+            var kept = sheet.TimeCharterOutPortLumpsumBunker.Items[2];
+            Assert.Equal((BunkerType.MGO, 30.0, 10.0), (kept.BunkerType.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MainConsumptionMtsUsedAtSea.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MtsUsedInPort.Value));
             var simulator = TimeCharterBunkerSimulator(timeCharterVM);
 
             var lumpsum = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutLumpsumBunkerSimulatorVM((TimeCharterSheet)simulator.Data.Clone(), simulator.VesselData, simulator.IsEditable);
 
-            // By hand: 100 + 20 + 150 = 270 t of the vessel's VLSFO x 3.151 = 850.77 t CO2.
-            var plan = Assert.Single(lumpsum.EmissionLines.Items);
-            Assert.Equal((BunkerType.VLSFO, 270.0), (plan.BunkerType.Value, plan.Consumption.Value));
-            Assert.Equal(850.77, plan.Emission.Value, 6);
+            // By hand: 100 + 20 + 150 = 270 t of the vessel's VLSFO x 3.151 = 850.77 t CO2; the
+            // MGO row's 30 t at sea x 3.206 = 96.18 t.
+            Assert.Equal(new (BunkerType?, double?)[] { (BunkerType.VLSFO, 270), (BunkerType.MGO, 30) }, lumpsum.EmissionLines.Items.Select(line => (line.BunkerType, line.Consumption)));
+            Assert.Equal(new[] { 850.77, 96.18 }, lumpsum.EmissionLines.Items.Select(line => Math.Round(line.Emission.Value, 6)));
         }
 
         /// <summary>

@@ -19,11 +19,19 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             VesselData = vesselData;
             IsEditable = isEditable;
             RefreshEmission();
+            var duration = Data.TimeCharterOutPortDuration;
+            CiiSection.Calculate(VesselData, duration.Distance ?? 0, duration.SeaDays ?? 0, duration.PortDays ?? 0, EmissionLines);
         }
 
         /// <summary>
+        /// The vessel's CII by year with the lump sum's distance, days and emission counted in.
+        /// </summary>
+        public Jaldevo.Tramper.ViewModel.Bunker.BunkerCiiSection CiiSection { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerCiiSection();
+
+        /// <summary>
         /// The emission of the lump-sum stay: the bunker used at sea (main and auxiliary, or the
-        /// total entered) of its records, burnt as the vessel's fuel, times the fuel's carbon factor.
+        /// total entered) of its records, by the record's bunker type (the vessel's fuel where none
+        /// is picked), times the fuel's carbon factor.
         /// </summary>
         public Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection EmissionLines { get; } = new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewSection();
 
@@ -32,18 +40,19 @@ namespace Jaldevo.Tramper.ViewModel.TcOut
             EmissionLines.Items.Clear();
             var fuel = Data.VesselSection.VesselConsumption.BunkerConsumptions.Values.SelectMany(items => items).Select(item => item.BunkerType).FirstOrDefault(type => type != null)
                 ?? Data.UsedBunkerTypes.Cast<BunkerType?>().FirstOrDefault();
-            if (fuel == null)
-                return;
-            var consumption = Data.TimeCharterOutPortLumpsumBunker.Items.Select(item => item.TimeCharterOutPortLumpsumBunkerConsumption)
-                .Sum(used => used.TotalMtsUsedAtSes ?? used.MainConsumptionMtsUsedAtSea.GetValueOrDefault() + used.AuxConsumptionMtsUsedAtSea.GetValueOrDefault());
-            EmissionLines.Items.Add(new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem
+            foreach (var bunker in Data.TimeCharterOutPortLumpsumBunker.Items.GroupBy(item => item.BunkerType ?? fuel).Where(bunker => bunker.Key != null))
             {
-                BunkerType = fuel,
-                ViewType = Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewType.Plan,
-                Consumption = consumption,
-                Factor = fuel.Value.GetCf(),
-                Emission = consumption * fuel.Value.GetCf(),
-            });
+                var consumption = bunker.Select(item => item.TimeCharterOutPortLumpsumBunkerConsumption)
+                    .Sum(used => used.TotalMtsUsedAtSes ?? used.MainConsumptionMtsUsedAtSea.GetValueOrDefault() + used.AuxConsumptionMtsUsedAtSea.GetValueOrDefault());
+                EmissionLines.Items.Add(new Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem
+                {
+                    BunkerType = bunker.Key,
+                    ViewType = Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewType.Plan,
+                    Consumption = consumption,
+                    Factor = bunker.Key.Value.GetCf(),
+                    Emission = consumption * bunker.Key.Value.GetCf(),
+                });
+            }
         }
 
         public TimeCharterSheet Data { get; }
