@@ -227,12 +227,14 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// Gives the charter party the account chosen.
+        /// Gives the charter party the account name chosen; the account of the name has no id until
+        /// one is given to the name (<see cref="ApplyDuplicatedAccountsId" />).
         /// </summary>
         public void SetCurrentAccountDataCp(CharterPartyType cpType, object oldValue, object newValue)
         {
             var cp = Sheet.GetCp(cpType);
             cp.Account = newValue as string ?? (newValue as Jaldevo.Tramper.Types.Account.AccountInfo)?.Name;
+            cp.AccountInfo = new Jaldevo.Tramper.Types.Account.AccountInfo { Name = cp.Account };
         }
 
         /// <summary>
