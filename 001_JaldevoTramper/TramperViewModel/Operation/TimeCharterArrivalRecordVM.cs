@@ -245,8 +245,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
 
         /// <summary>
         /// The bunkers the vessel is delivered into the time charter with: the time charter's
-        /// bunker prices and quantities.
+        /// bunker prices and quantities, as its bunker calculator keeps them and its result counts
+        /// them (<see cref="TimeCharterBunkerExpenses.Prices" />).
         /// </summary>
-        public TimeCharterData DeliveryBunker => TimeCharterVM?.Sheet.Data;
+        public TimeCharterBunkerExpenses DeliveryBunker => TimeCharterVM?.Sheet.Bunker;
     }
 }

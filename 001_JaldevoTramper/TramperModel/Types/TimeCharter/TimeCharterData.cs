@@ -24,9 +24,4 @@ public class TimeCharterData
 	public Bunker.MultiBunkerPrice BunkerPrices { get; set; } = new Bunker.MultiBunkerPrice();
 
 	public System.Collections.Generic.List<Bunker.BunkerExpense> BunkerExpenses { get; } = new System.Collections.Generic.List<Bunker.BunkerExpense>();
-
-	/// <summary>
-	/// The bunker prices, with the quantities on board at delivery.
-	/// </summary>
-	public Bunker.MultiBunkerPrice Prices => BunkerPrices;
 }

@@ -563,10 +563,9 @@ namespace Jaldevo.Tramper.Windows.Operation
             if (ViewModel.IsTimeCharter)
             {
                 // On a time charter the consumption column shows the delivery bunker quantity for
-                // the type instead of the port consumption. consumption.Value throws if that
-                // quantity is null.
+                // the type instead of the port consumption; none delivered shows 0.
                 double? consumption = ViewModel.DeliveryBunker.Prices.GetPrice(robBunkerType).Quantity;
-                e.Value = consumption.Value;
+                e.Value = consumption.GetValueOrDefault();
                 return;
             }
 
