@@ -343,6 +343,19 @@ namespace Jaldevo.Tramper.Types.TimeCharter
         /// </summary>
         public PortSeaDistance SeaDistance => new PortSeaDistance(TotalDistance, Speed);
 
+        private double? seaDays;
+
+        /// <summary>
+        /// The days at sea to the port: the time its distance takes at its speed
+        /// (<see cref="SeaDistance" />), or those typed for a port the CII controller gives, the
+        /// only one whose sea days the port grid edits.
+        /// </summary>
+        public double? SeaDays
+        {
+            get => IsFromCIIController ? seaDays : SeaDistance.SeaTime().TotalDays;
+            set => seaDays = value;
+        }
+
         public bool IsDraft { get; set; }
 
         public bool IsDelete { get; set; }
