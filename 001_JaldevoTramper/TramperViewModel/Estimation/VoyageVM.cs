@@ -191,6 +191,19 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
             }
         }
 
+        /// <summary>
+        /// Gives the cargo at the index the cargo taken in its cargo cell: its name (as the cell and
+        /// as the lists read it) and its id, none for a typed name that no stored cargo bears.
+        /// </summary>
+        public void HandleChangedCargo(int cargoIndex, string cargoName, int? cargoId)
+        {
+            var cargo = VoyageSheet.CargoSection.Cargos.ElementAtOrDefault(cargoIndex);
+            if (cargo == null)
+                return;
+            cargo.Cargo = cargo.CargoName = cargoName;
+            cargo.CargoId = cargoId?.ToString();
+        }
+
         public bool FindDuplicatedCargoNames(string cargoName)
         {
             return VoyageSheet.CargoSection.Cargos.Any(c => c.Cargo == cargoName);

@@ -191,6 +191,20 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
+        /// Gives the cargo in row <paramref name="index" /> the cargo taken in its cargo cell: its
+        /// name (as the cell and as the lists read it) and its id, none for a typed name that no
+        /// stored cargo bears.
+        /// </summary>
+        public void ValidateCargoChanged(int index, string cargoName, int? cargoId)
+        {
+            var cargo = System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, index);
+            if (cargo == null)
+                return;
+            cargo.Cargo = cargo.CargoName = cargoName;
+            cargo.CargoId = cargoId?.ToString();
+        }
+
+        /// <summary>
         /// Gives the cargo in row <paramref name="index" /> the account named.
         /// </summary>
         public void ValidateAccountChanged(int index, string accountName, int? accountId)
@@ -198,44 +212,52 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             var cargo = System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, index);
             if (cargo == null)
                 return;
-            cargo.AccountName = accountName;
+            cargo.Account = cargo.AccountName = accountName;
             cargo.AccountInfo.ChangeName(accountName);
             cargo.AccountInfo.ChangeId(accountId);
         }
 
         /// <summary>
-        /// The account of the row <paramref name="index" /> is one already named: the row, and every
-        /// row holding the account id <paramref name="baseId" />, get the id <paramref name="id" />.
+        /// The account of the row <paramref name="index" /> is one already named: every row whose
+        /// account bears its name gets the id <paramref name="id" />. (<paramref name="baseId" />,
+        /// which the account cell hands on, is not set by the editor.)
         /// </summary>
         public void ApplyDuplicatedAccountsId(int? baseId, int? id, int index)
         {
-            var cargos = Sheet.CargoSection.Cargos;
-            for (int i = 0; i < cargos.Count; i++)
+            var name = AccountNameOf(System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, index));
+            foreach (var cargo in Sheet.CargoSection.Cargos)
             {
-                if (i == index || (baseId != null && cargos[i].AccountInfo.AccountId == baseId))
-                    cargos[i].AccountInfo.ChangeId(id);
+                if (name != null && AccountNameOf(cargo) == name)
+                    cargo.AccountInfo.ChangeId(id);
             }
         }
 
         /// <summary>
-        /// The cargo of the row <paramref name="index" /> is one already named: the row, and every
-        /// row holding the cargo id <paramref name="baseId" />, get the id <paramref name="id" />.
+        /// The cargo of the row <paramref name="index" /> is one already named: every row of its
+        /// cargo name gets the id <paramref name="id" />. (<paramref name="baseId" />, which the cargo
+        /// cell hands on, is not set by the editor.)
         /// </summary>
         public void ApplyDuplicatedCargoesId(int? baseId, int index, int? id)
         {
-            var cargos = Sheet.CargoSection.Cargos;
-            for (int i = 0; i < cargos.Count; i++)
+            var name = System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, index)?.Cargo;
+            foreach (var cargo in Sheet.CargoSection.Cargos)
             {
-                if (i == index || (baseId != null && cargos[i].CargoId == baseId.ToString()))
-                    cargos[i].CargoId = id?.ToString();
+                if (name != null && (cargo.CargoName == name || cargo.Cargo == name))
+                    cargo.CargoId = id?.ToString();
             }
         }
+
+        /// <summary>
+        /// The name of a cargo row's account: as the account cell gives it, or as the estimation it
+        /// came from kept it.
+        /// </summary>
+        private static string AccountNameOf(VoyageCargoItem cargo) => cargo?.AccountName ?? cargo?.Account;
 
         /// <summary>
         /// Whether a cargo row of the sheet already names the account.
         /// </summary>
         public bool IsExistDuplicatedAccountNames(string accountName) =>
-            accountName != null && System.Linq.Enumerable.Any(Sheet.CargoSection.Cargos, cargo => cargo.AccountName == accountName);
+            accountName != null && System.Linq.Enumerable.Any(Sheet.CargoSection.Cargos, cargo => AccountNameOf(cargo) == accountName);
 
         /// <summary>
         /// Whether a cargo row of the sheet already names the cargo.

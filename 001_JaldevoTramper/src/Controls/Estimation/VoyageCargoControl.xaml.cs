@@ -1287,6 +1287,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
         #region Cargo 변경 이벤트 정의
         private void CargoEdit_CargoChanged(object sender, FolderItemEventArgs e)
         {
+            if ((sender as Controls.Cargo.CargoEdit)?.GetCellData() is EditGridCellData data)
+                this.ViewModel.HandleChangedCargo(this.gcGridControl.GetRowVisibleIndexByHandle(data.RowData.RowHandle.Value), e.Name, e.Id);
             this.ViewModel.RecalcLoadDurationUnitTime();
         }
         private void CargoEdit_ApplyDuplicatedCargoesId(object sender, ItemRenamedEventArgs e)

@@ -895,6 +895,8 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void CargoEdit_CargoChanged(object sender, FolderItemEventArgs e)
         {
+            if ((sender as Cargo.CargoEdit)?.DataContext is EditGridCellData gridEditData)
+                ViewModel.ValidateCargoChanged(gcGridControl.GetListIndexByRowHandle(gridEditData.RowData.RowHandle.Value), e.Name, e.Id);
             ViewModel.ValidateTempCargoChanged();
         }
 
