@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 using Jaldevo.Types;
 
 namespace Jaldevo.Tramper.Types
@@ -42,7 +45,17 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public bool IsValueReferenced { get; set; }
 
-        public object Clone() => MemberwiseClone();
+        /// <summary>
+        /// A copy whose rows are copies too, so that a window edits the copy alone.
+        /// </summary>
+        public object Clone()
+        {
+            var copy = (OffHireItem)MemberwiseClone();
+            copy.Hires = new ObservableCollection<OffHireHireItem>(Hires.Select(row => row.Clone()));
+            copy.Bunkers = new ObservableCollection<OffHireBunkerItem>(Bunkers.Select(row => row.Clone()));
+            copy.Others = new ObservableCollection<OtherItem>(Others.Select(row => (OtherItem)row.Clone()));
+            return copy;
+        }
 
         /// <summary>
         /// The port the off-hire began at or off.
@@ -79,5 +92,51 @@ namespace Jaldevo.Tramper.Types
         public double? Duration { get; set; }
 
         public double? OffHireDays { get; set; }
+
+        /// <summary>
+        /// The hire the off-hire runs over (<see cref="ApplyPeriod" />), the bunkers consumed during
+        /// it and its other expenses, as the off-hire item windows list them.
+        /// </summary>
+        public ObservableCollection<OffHireHireItem> Hires { get; private set; } = new ObservableCollection<OffHireHireItem>();
+
+        public ObservableCollection<OffHireBunkerItem> Bunkers { get; private set; } = new ObservableCollection<OffHireBunkerItem>();
+
+        public ObservableCollection<OtherItem> Others { get; private set; } = new ObservableCollection<OtherItem>();
+
+        /// <summary>
+        /// An item that lists no bunker yet lists one of each type given, at its unit price, for the
+        /// quantity consumed to be typed.
+        /// </summary>
+        public void ListBunkers(IEnumerable<BunkerType> types, System.Func<BunkerType, double?> unitPrice)
+        {
+            if (Bunkers.Count == 0)
+            {
+                foreach (var type in types)
+                    Bunkers.Add(new OffHireBunkerItem { Type = type, UnitPrice = unitPrice(type) });
+            }
+        }
+
+        /// <summary>
+        /// Works the period out: its days, the days off hire at its rate (all of the period when no
+        /// rate is set), and the hire it runs over at the daily hire and address commission rate of
+        /// <paramref name="hire" />, whose net hire is that of the days off hire.
+        /// </summary>
+        public void ApplyPeriod(Hire hire)
+        {
+            Duration = StartTime.HasValue && EndTime.HasValue && EndTime >= StartTime
+                ? (EndTime.Value - StartTime.Value).TotalDays
+                : (double?)null;
+            OffHireDays = Duration * (Rate ?? 1);
+            Hires.Clear();
+            Hires.Add(new OffHireHireItem
+            {
+                StartTime = StartTime,
+                EndTime = EndTime,
+                Duration = Duration,
+                UnitHire = hire?.Rate,
+                AddressCommissionRate = hire?.AdditionalRate,
+                NetHire = OffHireDays * hire?.Rate * (1 - (hire?.AdditionalRate ?? 0) / 100),
+            });
+        }
     }
 }

@@ -26,6 +26,8 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             isNew = offHireItem == null;
             Item = offHireItem ?? new OffHireItem { CharterPartyType = charterPartyType };
             IsReadOnly = isReadOnly;
+            if (timeCharterVM != null)
+                Item.ListBunkers(timeCharterVM.Sheet.UsedBunkerTypes, type => Bunker.TimeCharterBunkerSimulatorVM.GetUnitPrice(timeCharterVM.Sheet, type));
             RecalculateTotalAmount();
             OnPropertyChanged(string.Empty);
         }
@@ -95,16 +97,30 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// The other expenses of the off-hire.
+        /// The hire the off-hire runs over, the bunkers consumed and the other expenses: the rows of
+        /// the off-hire item, which it keeps.
         /// </summary>
-        public ObservableCollection<OtherItem> Others { get; } = new ObservableCollection<OtherItem>();
+        public ObservableCollection<OffHireHireItem> Hires => Item?.Hires;
+
+        public ObservableCollection<OffHireBunkerItem> Bunkers => Item?.Bunkers;
+
+        public ObservableCollection<OtherItem> Others => Item?.Others;
 
         /// <summary>
         /// The other expenses in all.
         /// </summary>
         public double TotalAmount { get => totalAmount; private set => SetField(ref totalAmount, value); }
 
-        public void RecalculateTotalAmount() => TotalAmount = Others.Sum(item => item.Amount ?? 0);
+        /// <summary>
+        /// A value of the off-hire was edited: its period, days off hire and the hire it runs over at
+        /// the charter party's hire are worked out (<see cref="OffHireItem.ApplyPeriod" />), and the
+        /// other expenses' total.
+        /// </summary>
+        public void RecalculateTotalAmount()
+        {
+            Item.ApplyPeriod(TimeCharterVM?.Sheet.GetCp(CharterPartyType).Hire);
+            TotalAmount = Others.Sum(item => item.Amount ?? 0);
+        }
 
         public void UpdateTotalAmount() => RecalculateTotalAmount();
 

@@ -22,6 +22,9 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             EditTarget = offHireItem ?? new OffHireItem();
             IsReadOnly = isReadOnly;
             OwnerExpense = PortItems.FirstOrDefault(item => item.Port != null && item.Port == EditTarget.Port) ?? PortItems.FirstOrDefault() ?? new VoyagePortItem();
+            if (voyageVM != null)
+                EditTarget.ListBunkers(voyageVM.Sheet.UsedBunkerTypes, voyageVM.Sheet.GetBunkerUnitPrice);
+            ApplyOffHirePeriod();
             OnPropertyChanged(string.Empty);
         }
 
@@ -49,21 +52,22 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         public VoyagePortItem OwnerExpense { get; private set; }
 
         /// <summary>
-        /// The other expenses of the off-hire.
+        /// The hire the off-hire runs over, the bunkers consumed and the other expenses: the rows of
+        /// the off-hire item, which it keeps.
         /// </summary>
-        public ObservableCollection<OtherItem> Others { get; } = new ObservableCollection<OtherItem>();
+        public ObservableCollection<OffHireHireItem> Hires => EditTarget?.Hires;
+
+        public ObservableCollection<OffHireBunkerItem> Bunkers => EditTarget?.Bunkers;
+
+        public ObservableCollection<OtherItem> Others => EditTarget?.Others;
 
         /// <summary>
-        /// The off-hire's period was edited: its days, and the days off hire at its rate (all of
-        /// the period when no rate is set), are worked out.
+        /// The off-hire's period was edited: its days, the days off hire at its rate and the hire it
+        /// runs over at the voyage's hire are worked out (<see cref="OffHireItem.ApplyPeriod" />).
         /// </summary>
         public void ApplyOffHirePeriod()
         {
-            var item = EditTarget;
-            item.Duration = item.StartTime.HasValue && item.EndTime.HasValue && item.EndTime >= item.StartTime
-                ? (item.EndTime.Value - item.StartTime.Value).TotalDays
-                : (double?)null;
-            item.OffHireDays = item.Duration * (item.Rate ?? 1);
+            EditTarget.ApplyPeriod(voyageVM?.Sheet.Hire);
             OnPropertyChanged(nameof(EditTarget));
         }
 
