@@ -1249,5 +1249,24 @@ namespace Jaldevo.Tramper.Tests
                 prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
             Assert.Equal(140000, prices.Last().TotalPrice.Value, 6);
         }
+
+        /// <summary>
+        /// The voyage cargo grid's cargo cell on the soybeans row: the stored cargo Soybeans (id 4)
+        /// picked (CargoChanged, then the duplicated-name step, as the row names it), then a name no
+        /// stored cargo bears typed: the row's cargo, its name and its id change together.
+        /// </summary>
+        [Fact]
+        public void CargoTypedAfterAPickLeavesTheRowNoId()
+        {
+            var voyageVM = (VoyageVM)SantosVoyage("CNTAO").ActiveSheet;
+            var cargo = voyageVM.Cargoes.Single();
+            voyageVM.HandleChangedCargo(0, "Soybeans", 4);
+            Assert.True(voyageVM.FindDuplicatedCargoNames("Soybeans"));
+            voyageVM.UpdateDuplicatedCargoesId("Soybeans", 4, "Soybeans");
+            Assert.Equal(("Soybeans", "4"), (cargo.CargoName, cargo.CargoId));
+
+            voyageVM.HandleChangedCargo(0, "Soybean Meal", null);
+            Assert.Equal(("Soybean Meal", "Soybean Meal", (string)null), (cargo.Cargo, cargo.CargoName, cargo.CargoId));
+        }
     }
 }

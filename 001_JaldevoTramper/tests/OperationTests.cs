@@ -816,5 +816,112 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(0, laytime.LaytimeOperation.DemurrageAmount.Value, 6);
             Assert.Equal(10000, laytime.LaytimeOperation.DespatchAmount.Value, 6);
         }
+
+        /// <summary>
+        /// The sub charter party section of a time charter operation (TimeCharterControl's ucSubCp:
+        /// the sheet's SubCp as its rows, CpType TimeCharterOut): its account cell takes a stored
+        /// account (AccountChanged, then the duplicated-name step with the picked id), then a typed
+        /// name no stored account bears; multi duration checked, two period rows inserted with the
+        /// row buttons, the first 30 days at 12,000, the second at 15,000, and 90 days typed in the
+        /// base row's duration cell.
+        /// </summary>
+        [Fact]
+        public void TimeCharterCpPeriodsGiveTheSubCharterPartysDailyHire()
+        {
+            var operation = TimeCharterOperation();
+            var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
+            var sub = timeCharter.Sheet.SubCp;
+            timeCharter.SetCurrentAccountDataCp(CharterPartyType.TimeCharterOut, null, "Ocean Owners");
+            timeCharter.ApplyDuplicatedAccountsId(new[] { 7 }, false, "Ocean Owners");
+            Assert.Equal((int?)7, sub.AccountInfo.AccountId);
+            timeCharter.SetCurrentAccountDataCp(CharterPartyType.TimeCharterOut, "Ocean Owners", "Blue Sea Chartering");
+            Assert.Equal(("Blue Sea Chartering", (int?)null), (sub.Account, sub.AccountInfo.AccountId));
+
+            timeCharter.ChangeUseMultiDuration(CharterPartyType.TimeCharterOut, true);
+            timeCharter.InsertHireItem(CharterPartyType.TimeCharterOut, 0);
+            timeCharter.InsertHireItem(CharterPartyType.TimeCharterOut, 1);
+            (sub.MultiItems[0].Duration, sub.MultiItems[0].DailyHire, sub.MultiItems[1].DailyHire) = (30, 12000, 15000);
+            timeCharter.ChangeDuration(CharterPartyType.TimeCharterOut, 90);
+
+            // By hand: the last period runs the other 60 days; 30 x 12,000 + 60 x 15,000 = 1,260,000
+            // over 90 days, a daily hire of 14,000 in the base row; the head charter party has no periods.
+            Assert.Equal(new double?[] { 30, 60 }, sub.MultiItems.Select(period => period.ActualDuration));
+            Assert.Equal(14000, sub.BaseItems.Single().Hire.DailyHire.Value, 6);
+            Assert.Equal(1260000, sub.BaseItems.Single().GrossHire.Value, 6);
+            Assert.Empty(timeCharter.Sheet.HeadCp.MultiItems);
+        }
+
+        /// <summary>
+        /// A new off-hire of the head charter party of a time charter operation (the result section's
+        /// off-hire cell, OffHireListDialog's Add, TimeCharterOffHireItemWindow): the head charter
+        /// party's hire 12,000 a day less 3.75 % address commission, the sheet's VLSFO at 600; due to,
+        /// start 10 Mar 2024 00:00 and end 12 Mar 12:00 typed (each a bound field, whose update
+        /// works the item out), 20 t in the VLSFO row, a surveyor's 1,500 in a row added; OK (the
+        /// list adds a copy of the window's item), Save.
+        /// </summary>
+        [Fact]
+        public void OffHireItemsHireBunkerAndOtherRowsAreKeptOnOk()
+        {
+            var operation = TimeCharterOperation();
+            var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
+            (timeCharter.Sheet.HeadCp.Hire.DailyHire, timeCharter.Sheet.HeadCp.Hire.HireAddCommRate) = (12000, 3.75);
+            timeCharter.Sheet.BunkerExpense.BunkerPrices.Items.Add(new Types.Bunker.BunkerPriceItem { BunkerType = BunkerType.Vlsfo, UnitPrice = new Types.Currency.CurrencyData(600) });
+            var offHire = new TimeCharterOffHireVM();
+            offHire.Initialize(timeCharter, operation.Workbook, null, CharterPartyType.Head, null, false);
+            offHire.Item.DueTo = "Main engine repair";
+            offHire.Item.StartTime = new DateTime(2024, 3, 10);
+            offHire.RecalculateTotalAmount();
+            offHire.Item.EndTime = new DateTime(2024, 3, 12, 12, 0, 0);
+            offHire.RecalculateTotalAmount();
+            offHire.Bunkers.Single().Quantity = 20;
+            offHire.AddOtherItem(-1);
+            (offHire.Others[0].Name, offHire.Others[0].Amount) = ("Surveyor", 1500);
+            offHire.RecalculateTotalAmount();
+            timeCharter.AddOffHireItem(CharterPartyType.Head, (OffHireItem)offHire.Item.Clone());
+            operation.Save();
+
+            // By hand: 2.5 days off hire x 12,000 x (1 - 3.75 %) = 28,875; VLSFO 20 t x 600 = 12,000;
+            // the head's result row counts the 2.5 days off hire.
+            var reopened = ((ViewModel.Operation.TimeCharterVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet).Sheet;
+            var kept = reopened.OffHireItems.Single();
+            var hire = kept.Hires.Single();
+            Assert.Equal((2.5, 12000.0, 3.75), (hire.Duration.Value, hire.UnitHire.Value, hire.AddressCommissionRate.Value));
+            Assert.Equal(28875, hire.NetHire.Value, 6);
+            Assert.Equal((BunkerType.Vlsfo, 12000.0), (kept.Bunkers.Single().Type, kept.Bunkers.Single().Price.Value));
+            Assert.Equal(("Surveyor", (double?)1500), (kept.Others.Single().Name, kept.Others.Single().Amount));
+            Assert.Equal(2.5, new TimeCharterResultRow(reopened, CharterPartyType.Head).OffHire, 6);
+        }
+
+        /// <summary>
+        /// The operation voyage cargo grid (VoyageCargoControl's cargo and account cells) on the coal
+        /// row and a second row typed "Iron Ore": the stored cargo Iron Ore picked on the coal row
+        /// (CargoChanged, then the duplicated-name step, as the cargo already names a row), the
+        /// account Ocean Owners picked; Save: the statistics list the voyage under Iron Ore; then a
+        /// name typed on the first row that no stored cargo bears takes the cargo's id away.
+        /// </summary>
+        [Fact]
+        public void CargoPickedInTheOperationVoyageIsItsRowsNameAndId()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+            voyage.InsertCargo(1);
+            var cargos = voyage.Sheet.CargoSection.Cargos;
+            cargos[1].Cargo = "Iron Ore";
+
+            voyage.ValidateCargoChanged(0, "Iron Ore", 7);
+            Assert.True(voyage.IsExistDuplicatedCargoName("Iron Ore"));
+            voyage.ApplyDuplicatedCargoesId(null, 0, 7);
+            voyage.ValidateAccountChanged(0, "Ocean Owners", 3);
+            voyage.ApplyGridEditing();
+            operation.Save();
+
+            Assert.Equal(new[] { ("Iron Ore", "7"), ("Iron Ore", "7") }, cargos.Select(cargo => (cargo.CargoName ?? cargo.Cargo, cargo.CargoId)));
+            Assert.Equal(("Ocean Owners", (int?)3), (cargos[0].Account, cargos[0].AccountInfo.AccountId));
+            var stored = ServerStore.Records<OperationWorkbook>(OperationListVM.Kind).Get(operation.WorkbookId.Value);
+            Assert.Equal(new[] { "Iron Ore" }, ViewModel.Statistics.OperationStatisticsCalculator.Calculate(stored, StatisticsBaseDateType.InOperation, new List<int?>()).Cargo.Distinct());
+
+            voyage.ValidateCargoChanged(0, "Coking Coal", null);
+            Assert.Equal(("Coking Coal", "Coking Coal", (string)null), (cargos[0].Cargo, cargos[0].CargoName, cargos[0].CargoId));
+        }
     }
 }
