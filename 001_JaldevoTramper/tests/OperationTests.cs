@@ -130,6 +130,28 @@ namespace Jaldevo.Tramper.Tests
             Assert.Null(laytime.LaytimeOperation.LaytimeOpSof.CommencedDateTimeAtPort);
         }
 
+        /// <summary>
+        /// The Port SOF window opened on Qingdao from its departure record (its port call's id,
+        /// VoyageDepartureRecordWindow.xaml.cs:1104) on a copy of the sheet: it shows that port, and
+        /// on saving the statement lands on Qingdao in the sheet (WorkbookWindow.3.cs OpenPortSof).
+        /// </summary>
+        [Fact]
+        public void PortSofSavedInItsWindowLandsOnItsOwnPort()
+        {
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var sheet = operation.SelectedOperation.Sheet;
+            var sofs = new ViewModel.PortSof.PortSofListVM();
+            sofs.Initialize((VoyageSheet)sheet.Clone(), (Jaldevo.Tramper.Types.OperationWorkbook)operation.Workbook.Clone(), sheet.PortSection.Ports[1].Index, true);
+            Assert.Equal("Qingdao", sofs.CurrentItem.PortItem.Port.Name);
+
+            sofs.CurrentItem.AddEvent(new Jaldevo.Tramper.Types.PortSof.PortSofEvent { name = "Arrival", StartTime = new DateTime(2024, 3, 20, 6, 0, 0) });
+            sofs.Save(false);
+            ViewModel.PortSof.PortSofListVM.CopySof(sofs.PortSection, sheet.PortSection);
+
+            Assert.Empty(sheet.PortSection.Ports[0].PortSof?.Events ?? new List<Jaldevo.Tramper.Types.PortSof.PortSofEvent>());
+            Assert.Equal("Arrival", sheet.PortSection.Ports[1].PortSof.Events.Single().name);
+        }
+
         [Fact]
         public void ContractIsSavedReopenedAndListedForImport()
         {

@@ -11,6 +11,18 @@ namespace Jaldevo.Tramper.Types.Voyage
     {
         public ObservableCollection<VoyagePortItem> Ports { get; } = new ObservableCollection<VoyagePortItem>();
 
+        /// <summary>
+        /// Each port call is told its number (from 1, in order), its id within the sheet, whenever the list changes.
+        /// </summary>
+        public VoyagePortSection()
+        {
+            Ports.CollectionChanged += (sender, e) =>
+            {
+                for (int index = 0; index < Ports.Count; index++)
+                    Ports[index].Index = (index + 1).ToString();
+            };
+        }
+
         public PortSectionType PortSectionType { get; set; }
 
         public object Clone() => MemberwiseClone();
