@@ -6,6 +6,7 @@ using Jaldevo.Tramper.Types.Account;
 using Jaldevo.Tramper.Types.PortSof;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.PortCharge;
+using Jaldevo.Tramper.ViewModel.PortDa;
 using Jaldevo.Tramper.ViewModel.PortSof;
 using Jaldevo.Types;
 using Xunit;
@@ -32,10 +33,11 @@ namespace Jaldevo.Tramper.Tests
         /// The port charge window (PortChargeWindow) on Newcastle of an operation voyage: an agent
         /// picked in the agents' new row (AccountListEdit's account cell writes the row's id and name,
         /// then AleAgents_AccountChanged), a row added by its '+' and left empty, OK, and the
-        /// workbook saved and opened again.
+        /// workbook saved and opened again; then the port DA window (PortDaWindow), whose agents are
+        /// its port charge's: an agent picked in the list's new row, Save, the DA opened again.
         /// </summary>
         [Fact]
-        public void PortAgentPickedInThePortChargeWindowIsKeptWithThePort()
+        public void PortAgentPickedIsKeptWithThePortAndWithThePortDa()
         {
             var sheet = new VoyageSheet();
             foreach (var code in new[] { "AUNTL", "CNTAO" })
@@ -64,12 +66,18 @@ namespace Jaldevo.Tramper.Tests
             again.Load(reopened, 0, false, null, true);
             Assert.Equal(new[] { ((int?)agentId, "Wilhelmsen") }, again.Agents.Select(a => (a.AccountId, a.Name)));
             Assert.Empty(reopened.Ports[1].PortCharge?.Agents ?? new System.Collections.Generic.List<AccountInfo>());
+
+            var da = PortDaVM.Load(null, false);
+            da.PortCharge.Agents.Add(new AccountInfo(agentId, null) { Name = "Wilhelmsen" });
+            da.SaveData();
+            Assert.Equal(new[] { ((int?)agentId, "Wilhelmsen") }, PortDaVM.Load(da.Data.PortDaId, false).PortCharge.Agents.Select(a => (a.AccountId, a.Name)));
         }
 
         /// <summary>
-        /// The SOF summary (PortSofSummaryControl) of three events typed in the event editor: the
+        /// The SOF summary (PortSofSummaryControl) of the events typed in the event editor: the
         /// arrival at 08:00 with VLSFO 520 t and MGO 85 t on board, loading from 10:00 to 18:00 with
-        /// VLSFO 520 t at the start and 505.5 t at the end (no MGO recorded), and a remark.
+        /// VLSFO 520 t at the start and 505.5 t at the end (no MGO recorded) and its own remark, and two
+        /// remark events, the second numbered first.
         /// </summary>
         [Fact]
         public void SofSummaryShowsTheBunkersOnBoardOfEachGradeAtEachEvent()
@@ -80,15 +88,16 @@ namespace Jaldevo.Tramper.Tests
             arrival.BunkerItems.Add(new PortSofEventBunkerListItem { BunkerTypeId = BunkerType.VLSFO, ReceivedBunkerRob = 520 });
             arrival.BunkerItems.Add(new PortSofEventBunkerListItem { BunkerTypeId = BunkerType.MGO, ReceivedBunkerRob = 85 });
             sof.AddEvent(arrival);
-            var loading = new PortSofEvent { name = "Loading", isPeriod = true, StartTime = new DateTime(2024, 3, 1, 10, 0, 0), EndTime = new DateTime(2024, 3, 1, 18, 0, 0) };
+            var loading = new PortSofEvent { name = "Loading", isPeriod = true, StartTime = new DateTime(2024, 3, 1, 10, 0, 0), EndTime = new DateTime(2024, 3, 1, 18, 0, 0), Remark = "Rain 14:00-15:00" };
             loading.BunkerItems.Add(new PortSofEventBunkerListItem { BunkerTypeId = BunkerType.VLSFO, ReceivedBunkerRob = 520, RemainingBunkerRob = 505.5 });
             sof.AddEvent(loading);
-            sof.AddEvent(new PortSofEvent { mainType = PortSofEventMainType.Remark, name = "Remark", sort = 1, Remark = "Shore cranes only" });
+            sof.AddEvent(new PortSofEvent { mainType = PortSofEventMainType.Remark, name = "Remark", sort = 2, Remark = "Shore cranes only" });
+            sof.AddEvent(new PortSofEvent { mainType = PortSofEventMainType.Remark, name = "Remark", sort = 1, Remark = "Draft survey on arrival" });
 
             Assert.Equal(new[] { BunkerType.VLSFO, BunkerType.MGO }, sof.Data.Bunker.Items.Select(grade => grade.BunkerType));
             Assert.Equal(new[] { ("VLSFO", (double?)520), ("MGO", 85) }, sof.Items[0].TankRob.Select(rob => (rob.FuelType, rob.Quantity)));
             Assert.Equal(new[] { ("VLSFO", (double?)505.5), ("MGO", null) }, sof.Items[1].TankRob.Select(rob => (rob.FuelType, rob.Quantity)));
-            Assert.Equal("Shore cranes only", sof.Output.Remark);
+            Assert.Equal("Draft survey on arrival" + Environment.NewLine + "Shore cranes only", sof.Output.Remark);
         }
     }
 }

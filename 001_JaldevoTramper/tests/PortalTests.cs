@@ -289,6 +289,7 @@ namespace Jaldevo.Tramper.Tests
             account.AccountSelected(1, broker.Account.accountId, null);
             account.MoveRelation(1, -1);
             account.InsertRelation(0);
+            Assert.Equal(new[] { null, broker.Account.accountId, owner.Account.accountId }, account.Relations.Select(r => r.AccountId));
             account.Save();
 
             var reopened = new AccountVM();
