@@ -914,9 +914,9 @@ namespace Jaldevo.Tramper.Tests
         /// The sub charter party section of a time charter operation (TimeCharterControl's ucSubCp:
         /// the sheet's SubCp as its rows, CpType TimeCharterOut): its account cell takes a stored
         /// account (AccountChanged, then the duplicated-name step with the picked id), then a typed
-        /// name no stored account bears; multi duration checked, two period rows inserted with the
-        /// row buttons, the first 30 days at 12,000, the second at 15,000, and 90 days typed in the
-        /// base row's duration cell.
+        /// name no stored account bears; 90 days and 15,000 a day typed in the base row, multi duration
+        /// checked (its first period at the base hire), a period inserted before it with the row
+        /// button and typed 30 days at 12,000 (a cell edit); then that period deleted.
         /// </summary>
         [Fact]
         public void TimeCharterCpPeriodsGiveTheSubCharterPartysDailyHire()
@@ -930,11 +930,13 @@ namespace Jaldevo.Tramper.Tests
             timeCharter.SetCurrentAccountDataCp(CharterPartyType.TimeCharterOut, "Ocean Owners", "Blue Sea Chartering");
             Assert.Equal(("Blue Sea Chartering", (int?)null), (sub.Account, sub.AccountInfo.AccountId));
 
-            timeCharter.ChangeUseMultiDuration(CharterPartyType.TimeCharterOut, true);
-            timeCharter.InsertHireItem(CharterPartyType.TimeCharterOut, 0);
-            timeCharter.InsertHireItem(CharterPartyType.TimeCharterOut, 1);
-            (sub.MultiItems[0].Duration, sub.MultiItems[0].DailyHire, sub.MultiItems[1].DailyHire) = (30, 12000, 15000);
+            sub.Hire.DailyHire = 15000;
             timeCharter.ChangeDuration(CharterPartyType.TimeCharterOut, 90);
+            timeCharter.ChangeUseMultiDuration(CharterPartyType.TimeCharterOut, true);
+            Assert.Equal((double?)15000, sub.MultiItems.Single().DailyHire);
+            timeCharter.InsertHireItem(CharterPartyType.TimeCharterOut, 0);
+            (sub.MultiItems[0].Duration, sub.MultiItems[0].DailyHire) = (30, 12000);
+            timeCharter.RaiseSheetUpdated();
 
             // By hand: the last period runs the other 60 days; 30 x 12,000 + 60 x 15,000 = 1,260,000
             // over 90 days, a daily hire of 14,000 in the base row; the head charter party has no periods.
@@ -942,6 +944,8 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(14000, sub.BaseItems.Single().Hire.DailyHire.Value, 6);
             Assert.Equal(1260000, sub.BaseItems.Single().GrossHire.Value, 6);
             Assert.Empty(timeCharter.Sheet.HeadCp.MultiItems);
+            timeCharter.DeleteHireItem(CharterPartyType.TimeCharterOut, 0);
+            Assert.Equal(15000, sub.BaseItems.Single().Hire.DailyHire.Value, 6);
         }
 
         /// <summary>

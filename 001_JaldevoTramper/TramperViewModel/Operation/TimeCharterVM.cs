@@ -209,14 +209,31 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             RaiseSheetUpdated();
         }
 
-        public void ChangeUseMultiDuration(CharterPartyType cpType, bool useMultiDuration) => Sheet.GetCp(cpType).UseMultiDuration = useMultiDuration;
+        /// <summary>
+        /// Splits the charter party's duration into periods, or joins them again. Split, it has at
+        /// least one period, which starts at the charter party's hire (the period grid focuses its
+        /// first row and adds periods beside a row), as the estimation's; the sheet is worked out again.
+        /// </summary>
+        public void ChangeUseMultiDuration(CharterPartyType cpType, bool useMultiDuration)
+        {
+            var cp = Sheet.GetCp(cpType);
+            cp.UseMultiDuration = useMultiDuration;
+            if (useMultiDuration && cp.MultiItems.Count == 0)
+                cp.MultiItems.Add(new TimeCharterCpMultiItem { DailyHire = cp.Hire.Rate, BrokerageCommission = { AddressCommission = cp.Hire.AdditionalRate } });
+            RaiseSheetUpdated();
+        }
 
         public void ChangeFixType(CharterPartyType cpType, TimeCharterCpFixType fixType) => Sheet.GetCp(cpType).FixingInformation.FixType = fixType;
 
+        /// <summary>
+        /// The period grid's row buttons: a period inserted before the row at the index, or that row
+        /// taken out; the sheet is worked out again, as after a cell edit.
+        /// </summary>
         public void InsertHireItem(CharterPartyType cpType, int index)
         {
             var items = Sheet.GetCp(cpType).MultiItems;
             items.Insert(System.Math.Max(0, System.Math.Min(index, items.Count)), new TimeCharterCpMultiItem());
+            RaiseSheetUpdated();
         }
 
         public void DeleteHireItem(CharterPartyType cpType, int index)
@@ -224,6 +241,7 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             var items = Sheet.GetCp(cpType).MultiItems;
             if (index >= 0 && index < items.Count)
                 items.RemoveAt(index);
+            RaiseSheetUpdated();
         }
 
         /// <summary>
