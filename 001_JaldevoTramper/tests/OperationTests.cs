@@ -991,7 +991,8 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The operation voyage cargo grid (VoyageCargoControl's cargo and account cells) on the coal
-        /// row and a second row typed "Iron Ore": the stored cargo Iron Ore picked on the coal row
+        /// row and a second row typed "Iron Ore" (the rows numbered 1 and 2 in the grid's number
+        /// column): the stored cargo Iron Ore picked on the coal row
         /// (CargoChanged, then the duplicated-name step, as the cargo already names a row), the
         /// account Ocean Owners picked; Save: the statistics list the voyage under Iron Ore; then a
         /// name typed on the first row that no stored cargo bears takes the cargo's id away.
@@ -1004,6 +1005,7 @@ namespace Jaldevo.Tramper.Tests
             voyage.InsertCargo(1);
             var cargos = voyage.Sheet.CargoSection.Cargos;
             cargos[1].Cargo = "Iron Ore";
+            Assert.Equal(new[] { 1, 2 }, cargos.Select(cargo => cargo.RowNumber));
 
             voyage.ValidateCargoChanged(0, "Iron Ore", 7);
             Assert.True(voyage.IsExistDuplicatedCargoName("Iron Ore"));

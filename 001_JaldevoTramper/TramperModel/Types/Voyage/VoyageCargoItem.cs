@@ -2,6 +2,14 @@ namespace Jaldevo.Tramper.Types.Voyage;
 
 public class VoyageCargoItem : RouteCargoItem
 {
+	/// <summary>
+	/// The number of the cargo's row (from 1, in order), which the cargo grids show: the estimation's
+	/// as its index, the operation's as its row number.
+	/// </summary>
+	public int Index { get; set; }
+
+	public int RowNumber => Index;
+
 	public double? Quantity { get; set; }
 
 	public double? GetCargoQuantity()

@@ -10,6 +10,18 @@ namespace Jaldevo.Tramper.Types.Voyage
     {
         public ObservableCollection<VoyageCargoItem> Cargos { get; } = new ObservableCollection<VoyageCargoItem>();
 
+        /// <summary>
+        /// Each cargo is told its row number (from 1, in order) whenever the list changes.
+        /// </summary>
+        public VoyageCargoSection()
+        {
+            Cargos.CollectionChanged += (sender, e) =>
+            {
+                for (int index = 0; index < Cargos.Count; index++)
+                    Cargos[index].Index = index + 1;
+            };
+        }
+
         public object Clone() => MemberwiseClone();
 
         public ObservableCollection<VoyageCargoItem> Items => Cargos;
