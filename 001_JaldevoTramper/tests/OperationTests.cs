@@ -949,44 +949,50 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// A new off-hire of the head charter party of a time charter operation (the result section's
-        /// off-hire cell, OffHireListDialog's Add, TimeCharterOffHireItemWindow): the head charter
-        /// party's hire 12,000 a day less 3.75 % address commission, the sheet's VLSFO at 600; due to,
-        /// start 10 Mar 2024 00:00 and end 12 Mar 12:00 typed (each a bound field, whose update
-        /// works the item out), 20 t in the VLSFO row, a surveyor's 1,500 in a row added; OK (the
-        /// list adds a copy of the window's item), Save.
+        /// An operation voyage's hire and a new off-hire (the result section: the hire cell, then the
+        /// off-hire cell, OffHireListDialog's New, VoyageOffHireItemWindow): 10,000 a day typed in the
+        /// hire cell, the hire window's 2.5 % address commission, the bunker row's VLSFO at 600; due to,
+        /// start 10 Mar 2024 00:00 and end 12 Mar 12:00 typed (each a bound field, whose update works
+        /// the item out), 20 t in the VLSFO row, a surveyor's 1,500 in a row added; OK (the list adds a
+        /// copy of the window's item), the list's OK, Save.
         /// </summary>
         [Fact]
         public void OffHireItemsHireBunkerAndOtherRowsAreKeptOnOk()
         {
-            var operation = TimeCharterOperation();
-            var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
-            (timeCharter.Sheet.HeadCp.Hire.DailyHire, timeCharter.Sheet.HeadCp.Hire.HireAddCommRate) = (12000, 3.75);
-            timeCharter.Sheet.BunkerExpense.BunkerPrices.Items.Add(new Types.Bunker.BunkerPriceItem { BunkerType = BunkerType.Vlsfo, UnitPrice = new Types.Currency.CurrencyData(600) });
-            var offHire = new TimeCharterOffHireVM();
-            offHire.Initialize(timeCharter, operation.Workbook, null, CharterPartyType.Head, null, false);
-            offHire.Item.DueTo = "Main engine repair";
-            offHire.Item.StartTime = new DateTime(2024, 3, 10);
-            offHire.RecalculateTotalAmount();
-            offHire.Item.EndTime = new DateTime(2024, 3, 12, 12, 0, 0);
-            offHire.RecalculateTotalAmount();
-            offHire.Bunkers.Single().Quantity = 20;
-            offHire.AddOtherItem(-1);
-            (offHire.Others[0].Name, offHire.Others[0].Amount) = ("Surveyor", 1500);
-            offHire.RecalculateTotalAmount();
-            timeCharter.AddOffHireItem(CharterPartyType.Head, (OffHireItem)offHire.Item.Clone());
-            operation.Save();
+            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            var voyage = operation.SelectedOperation;
+            var ports = voyage.Sheet.PortSection.Ports;
+            (ports[0].Distance, ports[0].Speed, ports[0].WorkDuration, ports[1].Distance, ports[1].Speed, ports[1].WorkDuration) = (3120, 13, 4, 2880, 12, 4);
+            voyage.Sheet.Items.Add(new Types.Bunker.BunkerExpense { BunkerType = BunkerType.Vlsfo, UnitPrice = new Types.Currency.CurrencyData(600) });
+            voyage.Sheet.Hire.AdditionalRate = 2.5;
+            var row = voyage.VoyageExpenseItems.Single();
+            row.Hire = 10000;
+            voyage.RefreshDaysApplicableForCommission();
+            Assert.Equal(280000, row.HireExpense, 6);
 
-            // By hand: 2.5 days off hire x 12,000 x (1 - 3.75 %) = 28,875; VLSFO 20 t x 600 = 12,000;
-            // the head's result row counts the 2.5 days off hire.
-            var reopened = ((ViewModel.Operation.TimeCharterVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet).Sheet;
-            var kept = reopened.OffHireItems.Single();
+            var offHire = new VoyageOffHireVM();
+            offHire.Initialize(voyage, operation.Workbook, null, null, false);
+            offHire.EditTarget.DueTo = "Main engine repair";
+            offHire.EditTarget.StartTime = new DateTime(2024, 3, 10);
+            offHire.ApplyOffHirePeriod();
+            offHire.EditTarget.EndTime = new DateTime(2024, 3, 12, 12, 0, 0);
+            offHire.ApplyOffHirePeriod();
+            offHire.Bunkers.Single().Quantity = 20;
+            offHire.AddOther(-1);
+            (offHire.Others[0].Name, offHire.Others[0].Amount) = ("Surveyor", 1500);
+            voyage.AddOffHireItem((OffHireItem)offHire.EditTarget.Clone());
+            voyage.ApplyEdit();
+
+            // By hand: 28 days (20 at sea, 8 in port) at 10,000, less the 2.5 days off hire: 255,000;
+            // the off-hire's hire row 2.5 x 10,000 x (1 - 2.5 %) = 24,375; VLSFO 20 t x 600 = 12,000.
+            Assert.Equal((2.5, 255000.0), (row.OffHire, row.HireExpense));
+            operation.Save();
+            var kept = OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedOperation.Sheet.OffHireItems.Single();
             var hire = kept.Hires.Single();
-            Assert.Equal((2.5, 12000.0, 3.75), (hire.Duration.Value, hire.UnitHire.Value, hire.AddressCommissionRate.Value));
-            Assert.Equal(28875, hire.NetHire.Value, 6);
+            Assert.Equal((2.5, 10000.0, 2.5), (hire.Duration.Value, hire.UnitHire.Value, hire.AddressCommissionRate.Value));
+            Assert.Equal(24375, hire.NetHire.Value, 6);
             Assert.Equal((BunkerType.Vlsfo, 12000.0), (kept.Bunkers.Single().Type, kept.Bunkers.Single().Price.Value));
             Assert.Equal(("Surveyor", (double?)1500), (kept.Others.Single().Name, kept.Others.Single().Amount));
-            Assert.Equal(2.5, new TimeCharterResultRow(reopened, CharterPartyType.Head).OffHire, 6);
         }
 
         /// <summary>
