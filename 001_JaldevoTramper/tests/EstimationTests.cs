@@ -146,6 +146,14 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(38500, voyageVM.VoyageExpenseVM.LinerTerm);
             Assert.Equal(231012.5, voyageVM.VoyageExpenseVM.Profit);
 
+            // The result's CEV button (WorkbookWindow.16.xaml.cs ApplyCev), 3,000 a month over the
+            // 55 days, with 12,000 of demurrage at Qingdao kept by the laytime window: the CEV and
+            // dem/des cells show 5,500 and 12,000, as the profit counts them.
+            voyageVM.VoyageSheet.PortSection.Ports[1].Demurrage = 12000;
+            voyageVM.SetCev(new Cev { Rate = 3000, RateType = CevRateType.Monthly });
+            Assert.Equal(((double?)5500, (double?)12000), (voyageVM.VoyageExpenseVM.C_Ev, voyageVM.VoyageExpenseVM.Dem_Des_Ldt));
+            Assert.Equal(237512.5, voyageVM.VoyageExpenseVM.Profit);
+
             // The port grid's Sea Margin button (WorkbookWindow.12.xaml.cs ShowSeaMargin): the window
             // on a copy of the sheet; Qingdao's use-margin box ticked and 5 typed in the margin box
             // (each gives the ports that use the margin the window's); OK takes the copy's ports into
