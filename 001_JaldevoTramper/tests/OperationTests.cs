@@ -181,6 +181,18 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((5, "Sea Brokers"), (broker.AccountId, broker.Name));
             var bunker = Assert.Single(reopenedTimeCharter.Bunkers);
             Assert.Equal((BunkerType.VLSFO, 650d, 600d, 615d, UnitType.MetricTons), (bunker.BunkerType, bunker.Bod, bunker.Bor, bunker.Price, bunker.PriceUnitType));
+            // A price typed in that row alone marks it changed, so closing asks to save it
+            // (BwTimeCharterContract_Closing); Save keeps it.
+            bunker.Price = 620;
+            Assert.True(reopenedTimeCharter.IsChanged);
+            reopenedTimeCharter.SaveContract();
+            reopenedTimeCharter.Load(timeCharter.ContractId);
+            Assert.Equal(620, Assert.Single(reopenedTimeCharter.Bunkers).Price);
+            // A new time charter's Import Contract takes its bunker rows.
+            var importing = new TimeCharterContractVM();
+            importing.ResultWork(TimeCharterContractVM.Work.Load, null);
+            importing.ImportContract(timeCharter.ContractId);
+            Assert.Equal(BunkerType.VLSFO, Assert.Single(importing.Bunkers).BunkerType);
 
             var target = new VoyageContractVM();
             target.Setup(null);

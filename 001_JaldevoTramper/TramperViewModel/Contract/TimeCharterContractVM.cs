@@ -37,6 +37,13 @@ namespace Jaldevo.Tramper.ViewModel.Contract
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// A value typed in a bunker row's cell (the grid writes the row) marks the contract changed,
+        /// so that closing the window asks to save it, as the other editors' changes do.
+        /// </summary>
+        public TimeCharterContractVM() =>
+            Bunkers.CollectionChanged += (sender, e) => e.NewItems?.OfType<ContractBunkerViewItem>().ToList().ForEach(item => item.PropertyChanged += (row, args) => MarkChanged());
+
         public TimeCharterContract Contract { get; private set; } = new TimeCharterContract();
 
         public ObservableCollection<ContractBunkerViewItem> Bunkers { get; } = new ObservableCollection<ContractBunkerViewItem>();
