@@ -25,7 +25,7 @@ namespace Jaldevo.Tramper.Tests
     {
         /// <summary>
         /// A new hire statement of an operation workbook on a TC of 360,000 a month (12,000 a day), 3.75 % address
-        /// commission and one broker at 1.25 %, opened as the workbook window opens it
+        /// commission and one broker, a stored account, at 1.25 %, opened as the workbook window opens it
         /// (NewFromWorkbook, then the window's SetId); its period, 1 Jan 2024 to 31 Jan 2024, typed
         /// in the new invoice's period editors (HireSoaInvoiceDetailControl.11.xaml.cs:161-182).
         /// </summary>
@@ -36,7 +36,8 @@ namespace Jaldevo.Tramper.Tests
             var contract = new TimeCharterContract { Title = "TC MV Harness Star" };
             (contract.Revenue, contract.Hire.PaymentType) = (360000, TimeCharterTimeUnitType.Month);
             contract.Hire.HireAddCommRate = 3.75;
-            contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25 });
+            var brokerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Sea Brokers" });
+            contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25, Account = new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = brokerId, Name = "Sea Brokers" } });
             var soa = HireSoaVM.NewFromWorkbook(workbook.WorkbookId, workbook.Workbook, contract, null);
             var statement = new HireSoaVM();
             statement.SetId(soa, soa.Invoices.ToList());
@@ -58,6 +59,13 @@ namespace Jaldevo.Tramper.Tests
             invoice.BallastBonusPrice = 100000;
             ((SoaBrokerage)invoice.BrokerageItems[0]).BallastBonusRate = 2;
             invoice.OnSoaDataChanged();
+            // The payee picked, another stored account of the broker's name (AccountEdit_AccountChanged):
+            // its name check finds the broker's line, and the apply step gives that line the payee's id
+            // (HireSoaInvoiceDetailControl.3.xaml.cs:198-208).
+            var payeeId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Sea Brokers" });
+            invoice.ChangeAccountBeneficiaryBankAccountInformation(payeeId, null);
+            Assert.True(invoice.IsExistDuplicatedAccountNames("Sea Brokers"));
+            invoice.ApplyDuplicatedAccountId(new[] { payeeId, ((SoaBrokerage)invoice.BrokerageItems[0]).Account.AccountId.Value }, payeeId, null);
             statement.Save(BalancingRecords.FolderList().First().Id);
 
             var reopened = new HireSoaVM();
@@ -68,7 +76,7 @@ namespace Jaldevo.Tramper.Tests
             // balance in owners' favour 360,000 - 13,500 - 4,500 + 100,000 - 2,000 = 440,000.
             Assert.Equal(440000, reopened.SelectedInvoiceVM.Balance.Value, 6);
             Assert.Equal("HS-2406", reopened.SelectedInvoiceVM.Invoice.Workbooks.Single().WorkbookName);
-            Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
+            Assert.Equal(payeeId, Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages).Account.AccountId);
         }
 
         /// <summary>
@@ -381,6 +389,14 @@ namespace Jaldevo.Tramper.Tests
             var ownerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Pacific Owners" });
             reopened.ApplyAccountNameToOtherNames("Harness Owners", "Pacific Owners");
             Assert.Equal((ownerId, "Pacific Owners", true), (reopened.OwnerId, reopened.OwnerName, reopened.IsModified));
+            // Another stored account of that name taken as the payer (InvoiceDescriptionControl's payer
+            // editor); the owner editor's pick of its own then finds the name under two ids
+            // (HireInvoiceControl.xaml.cs:274) and gives the payer the picked id (:269).
+            var payerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Pacific Owners" });
+            reopened.OnPayerAccountChanged(payerId, false);
+            Assert.True(reopened.IsExistDuplicatedAccountNames("Pacific Owners"));
+            reopened.ApplyDuplicatedAccountsId(new[] { ownerId, payerId }, "Pacific Owners", ownerId);
+            Assert.Equal(ownerId, reopened.Model.Invoice.PayerAccountId);
         }
 
         /// <summary>

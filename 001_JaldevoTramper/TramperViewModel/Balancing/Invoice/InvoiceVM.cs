@@ -72,10 +72,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         }
 
         /// <summary>
-        /// Whether the third-party lines name more than one account under the name.
+        /// Whether the invoice's accounts name more than one account under the name: its owner,
+        /// charterer, payer and payee (which the apply step gives the id picked) and its third-party lines.
         /// </summary>
         public bool IsExistDuplicatedAccountNames(string accountName) =>
-            ThirdPartyItems.Where(item => item.Account?.Name == accountName).Select(item => item.Account.Id).Distinct().Count() > 1;
+            new[] { Model.Invoice.PayerAccountId, Model.Invoice.PayeeAccountId }.Select(id => (id, Jaldevo.Tramper.ViewModel.Account.AccountListVM.ReadAccountName(id)))
+                .Concat(new[] { (OwnerId, OwnerName), (CharterId, CharterName) })
+                .Concat(ThirdPartyItems.Select(item => (item.Account?.Id, item.Account?.Name)))
+                .Where(account => account.Item2 == accountName).Select(account => account.Item1).Distinct().Count() > 1;
 
         #endregion
 

@@ -625,10 +625,14 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
         });
 
         /// <summary>
-        /// Whether another brokerage line of the invoice has an account of that name.
+        /// Whether another account of the invoice has that name: a brokerage line's (which the apply
+        /// step gives the id picked), or the payer, payee, owner or charterer, which the header editors
+        /// that ask have taken already.
         /// </summary>
         public bool IsExistDuplicatedAccountNames(string accountName) =>
-            BrokerageItems.OfType<SoaBrokerage>().Count(brokerage => string.Equals(brokerage.AccountName, accountName, StringComparison.OrdinalIgnoreCase)) > 1;
+            new[] { Invoice.PayableAccount, Invoice.BeneficiaryAccount, Invoice.OwnerAccount, Invoice.ChartererAccount }.OfType<SoaAccount>()
+                .Concat(BrokerageItems.OfType<SoaBrokerage>().Select(brokerage => brokerage.Account))
+                .Count(account => string.Equals(account?.AccountName, accountName, StringComparison.OrdinalIgnoreCase)) > 1;
 
         public void ChangeArApType(ArApType arApType) => Change(() => Kind = arApType);
 
