@@ -298,6 +298,50 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The operation workbook's Freight SOA (WorkbookWindow.xaml.cs:194-216) on a voyage contract saved
+        /// with two shipments, their cargoes typed, one the name of a stored cargo: the related freight
+        /// statements dialog (RelatedFreightSoaWindow.Members.cs, Init on Loaded) lists a cargo row for
+        /// each with the contract's first ports and warns of the cargo no stored cargo bears; OK with no
+        /// statement to pick starts one whose shipments carry them (GetFreightSoa), saved. Opened again
+        /// after the contract's owner changed, it lists that statement with the owner as its tip.
+        /// </summary>
+        [Fact]
+        public void RelatedFreightStatementsDialogStartsAStatementOnTheContractsCargoes()
+        {
+            var cargoId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Cargo.CargoData>(Jaldevo.Tramper.ViewModel.Cargo.CargoListVM.Kind).Save(new Jaldevo.Tramper.Types.Cargo.CargoData { Name = "Coal" });
+            var window = new Jaldevo.Tramper.ViewModel.Contract.VoyageContractVM();
+            window.Setup(null);
+            window.Contract.Title = "VC Coal Newcastle/Qingdao";
+            window.SetAccountOwner(null, "Ocean Owners");
+            window.ChangePort(window.Contract.LoadingPort[0], PortCatalog.Find("AUNTL"));
+            window.ChangePort(window.Contract.DischargingPort[0], PortCatalog.Find("CNTAO"));
+            window.Contract.Shipments[0].Cargo = "coal";
+            window.AddShipment(0);
+            window.Contract.Shipments[1].Cargo = "Iron Ore";
+            window.Save();
+            VoyageCharterContract StoredContract() => (VoyageCharterContract)Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(window.Contract.ContractId.Value);
+
+            var dialog = new Jaldevo.Tramper.ViewModel.Balancing.FreightSoa.RelatedFreightSoaVM();
+            dialog.Init(null, null, null, StoredContract(), null);
+            Assert.Empty(dialog.BalancingItems);
+            Assert.Equal(new[] { ("coal", (int?)cargoId, "Newcastle", "Qingdao"), ("Iron Ore", null, "Newcastle", "Qingdao") },
+                dialog.CargoItems.Select(item => (item.Cargo, item.CargoId, item.LoadingPort.GetPortName(), item.DischargingPort.GetPortName())));
+            Assert.Equal(new[] { "Iron Ore" }, dialog.UntypedCargoes);
+            var statement = dialog.CreateFreightSoaVM();
+            Assert.Equal(new[] { ((int?)cargoId, "coal", "Newcastle", "Qingdao"), (null, "Iron Ore", "Newcastle", "Qingdao") },
+                statement.SelectedInvoice.Shipments.Select(shipment => (shipment.Cargo.Id, shipment.Cargo.Name, shipment.LoadingPort.Name, shipment.DischargingPort.Name)));
+            statement.RequestSaveData(BalancingRecords.FolderList().First().Id);
+
+            window.SetAccountOwner(null, "Pacific Owners");
+            window.Save();
+            dialog = new Jaldevo.Tramper.ViewModel.Balancing.FreightSoa.RelatedFreightSoaVM();
+            dialog.Init(null, null, null, StoredContract(), null);
+            var listed = Assert.Single(dialog.BalancingItems);
+            Assert.Equal(statement.FreightSoa.no, listed.Id);
+            Assert.Equal(new[] { "Ocean Owners" }, listed.Tips);
+        }
+
+        /// <summary>
         /// A new invoice of the time charter balancing window (TimeCharterBalancingWindow.xaml.cs:250:
         /// GetInvoice, then InvoiceWindow.Load, which creates it), its line typed in the detail grid
         /// (InvoiceInfoControl.xaml.cs:346-391), then Save (InvoiceWindow.xaml.cs:655), which refuses

@@ -39,8 +39,9 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
         public ObservableCollection<RelatedFreightSoaCargoViewItem> CargoItems { get; } = new ObservableCollection<RelatedFreightSoaCargoViewItem>();
 
         /// <summary>
-        /// The cargo rows whose cargo is none of the stored cargoes, so of no known kind, which the
-        /// window warns of: their cargoes, loading ports and discharging ports.
+        /// The cargo rows whose cargo is none of the stored cargoes (no id, and no stored cargo alone
+        /// bears its name), so of no known kind, which the window warns of: their cargoes, loading
+        /// ports and discharging ports.
         /// </summary>
         private IEnumerable<RelatedFreightSoaCargoViewItem> UntypedCargoItems => CargoItems.Where(item => item.CargoId == null);
 
@@ -202,7 +203,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
                         IsChecked = true,
                         CurrentLaycanRelatedContract = contract,
                         Cargo = shipment.Cargo,
-                        CargoId = shipment.CargoId,
+                        CargoId = shipment.CargoId ?? StoredCargoId(shipment.Cargo),
                         LoadingPort = Descriptor(voyage?.LoadingPort.FirstOrDefault()?.Port),
                         DischargingPort = Descriptor(voyage?.DischargingPort.FirstOrDefault()?.Port),
                     });
@@ -214,6 +215,17 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.FreightSoa
         }
 
         private static IPortDescriptor Descriptor(IPort port) => port is Port known ? new PortDescriptor(known) : null;
+
+        /// <summary>
+        /// The stored cargo that alone bears the name (the contract's cargo cells are typed), as the
+        /// cargo editor takes a typed name; null when none or several do.
+        /// </summary>
+        private static int? StoredCargoId(string name)
+        {
+            var records = string.IsNullOrEmpty(name) ? null : Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Types.Cargo.CargoData>(Cargo.CargoListVM.Kind)
+                .List(where: cargo => string.Equals(cargo.Name, name, System.StringComparison.OrdinalIgnoreCase));
+            return records?.Count == 1 ? records[0].Id : (int?)null;
+        }
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
