@@ -48,7 +48,7 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A statement with a ballast bonus typed (SeBallastBonus_EditValueChanged) and its broker's
-        /// rate on it typed in the brokerage grid (TvBrokerage_CellValueChanged,
+        /// rate on it and VAT rate typed in the brokerage grid (TvBrokerage_CellValueChanged,
         /// HireSoaInvoiceDetailControl.6.xaml.cs:207), saved and reopened.
         /// </summary>
         [Fact]
@@ -59,6 +59,7 @@ namespace Jaldevo.Tramper.Tests
             invoice.BallastBonusPrice = 100000;
             ((SoaBrokerage)invoice.BrokerageItems[0]).BallastBonusRate = 2;
             invoice.OnSoaDataChanged();
+            invoice.ItemVatRateChanged(0, 10);
             // The payee picked, another stored account of the broker's name (AccountEdit_AccountChanged):
             // its name check finds the broker's line, and the apply step gives that line the payee's id
             // (HireSoaInvoiceDetailControl.3.xaml.cs:198-208).
@@ -72,11 +73,13 @@ namespace Jaldevo.Tramper.Tests
             reopened.SetId(statement.Soa.SoaId.Value, null, WorkbookOpenType.Edit);
 
             // Hire 30 d x 12,000 = 360,000; address commission 3.75 % = 13,500; brokerage 1.25 % = 4,500;
-            // ballast bonus 100,000, its brokerage 2 % = 2,000;
-            // balance in owners' favour 360,000 - 13,500 - 4,500 + 100,000 - 2,000 = 440,000.
-            Assert.Equal(440000, reopened.SelectedInvoiceVM.Balance.Value, 6);
+            // ballast bonus 100,000, its brokerage 2 % = 2,000; the broker's VAT 10 % of 6,500 = 650;
+            // balance in owners' favour 360,000 - 13,500 - 4,500 + 100,000 - 2,000 - 650 = 439,350.
+            Assert.Equal(439350, reopened.SelectedInvoiceVM.Balance.Value, 6);
             Assert.Equal("HS-2406", reopened.SelectedInvoiceVM.Invoice.Workbooks.Single().WorkbookName);
-            Assert.Equal(payeeId, Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages).Account.AccountId);
+            // The broker's row shows both its amounts, 4,500 + 2,000 (gcBrokerageAmount).
+            var broker = Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
+            Assert.Equal(((int?)payeeId, (double?)6500), (broker.Account.AccountId, broker.CommissionAmount));
         }
 
         /// <summary>
