@@ -72,8 +72,8 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         }
 
         /// <summary>
-        /// Whether the invoice's accounts name more than one account under the name: its owner,
-        /// charterer, payer and payee (which the apply step gives the id picked) and its third-party lines.
+        /// Whether the invoice's accounts name more than one account under the name: its payer and
+        /// payee (which the apply step gives the id picked), its owner, its charterer and its third-party lines.
         /// </summary>
         public bool IsExistDuplicatedAccountNames(string accountName) =>
             new[] { Model.Invoice.PayerAccountId, Model.Invoice.PayeeAccountId }.Select(id => (id, Jaldevo.Tramper.ViewModel.Account.AccountListVM.ReadAccountName(id)))
