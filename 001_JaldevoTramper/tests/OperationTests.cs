@@ -193,6 +193,13 @@ namespace Jaldevo.Tramper.Tests
             importing.ResultWork(TimeCharterContractVM.Work.Load, null);
             importing.ImportContract(timeCharter.ContractId);
             Assert.Equal(BunkerType.VLSFO, Assert.Single(importing.Bunkers).BunkerType);
+            // Its rows' add button puts an empty row under the focused one; their delete buttons take
+            // both away, and an empty row stays for the add button to sit in (BtnRowAdd_Click, BtnRowDelete_Click).
+            importing.InsertNewBunker(0);
+            Assert.Equal(new BunkerType?[] { BunkerType.VLSFO, null }, importing.Bunkers.Select(row => row.BunkerType));
+            importing.DeleteBunker(0);
+            importing.DeleteBunker(0);
+            Assert.Null(Assert.Single(importing.Bunkers).BunkerType);
 
             var target = new VoyageContractVM();
             target.Setup(null);
