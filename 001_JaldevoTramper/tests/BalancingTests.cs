@@ -62,7 +62,7 @@ namespace Jaldevo.Tramper.Tests
             invoice.ItemVatRateChanged(0, 10);
             // The payee picked, another stored account of the broker's name (AccountEdit_AccountChanged):
             // its name check finds the broker's line, and the apply step gives that line the payee's id
-            // (HireSoaInvoiceDetailControl.3.xaml.cs:198-208).
+            // (HireSoaInvoiceDetailControl.3.xaml.cs:200-208).
             var payeeId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Sea Brokers" });
             invoice.ChangeAccountBeneficiaryBankAccountInformation(payeeId, null);
             Assert.True(invoice.IsExistDuplicatedAccountNames("Sea Brokers"));
