@@ -25,7 +25,7 @@ namespace Jaldevo.Tramper.Tests
     {
         /// <summary>
         /// A new hire statement of an operation workbook on a TC of 360,000 a month (12,000 a day), 3.75 % address
-        /// commission and one broker at 1.25 %, opened as the workbook window opens it
+        /// commission and one broker, a stored account, at 1.25 %, opened as the workbook window opens it
         /// (NewFromWorkbook, then the window's SetId); its period, 1 Jan 2024 to 31 Jan 2024, typed
         /// in the new invoice's period editors (HireSoaInvoiceDetailControl.11.xaml.cs:161-182).
         /// </summary>
@@ -36,7 +36,8 @@ namespace Jaldevo.Tramper.Tests
             var contract = new TimeCharterContract { Title = "TC MV Harness Star" };
             (contract.Revenue, contract.Hire.PaymentType) = (360000, TimeCharterTimeUnitType.Month);
             contract.Hire.HireAddCommRate = 3.75;
-            contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25 });
+            var brokerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Sea Brokers" });
+            contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25, Account = new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = brokerId, Name = "Sea Brokers" } });
             var soa = HireSoaVM.NewFromWorkbook(workbook.WorkbookId, workbook.Workbook, contract, null);
             var statement = new HireSoaVM();
             statement.SetId(soa, soa.Invoices.ToList());
@@ -47,7 +48,7 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// A statement with a ballast bonus typed (SeBallastBonus_EditValueChanged) and its broker's
-        /// rate on it typed in the brokerage grid (TvBrokerage_CellValueChanged,
+        /// rate on it and VAT rate typed in the brokerage grid (TvBrokerage_CellValueChanged,
         /// HireSoaInvoiceDetailControl.6.xaml.cs:207), saved and reopened.
         /// </summary>
         [Fact]
@@ -58,17 +59,27 @@ namespace Jaldevo.Tramper.Tests
             invoice.BallastBonusPrice = 100000;
             ((SoaBrokerage)invoice.BrokerageItems[0]).BallastBonusRate = 2;
             invoice.OnSoaDataChanged();
+            invoice.ItemVatRateChanged(0, 10);
+            // The payee picked, another stored account of the broker's name (AccountEdit_AccountChanged):
+            // its name check finds the broker's line, and the apply step gives that line the payee's id
+            // (HireSoaInvoiceDetailControl.3.xaml.cs:200-208).
+            var payeeId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Sea Brokers" });
+            invoice.ChangeAccountBeneficiaryBankAccountInformation(payeeId, null);
+            Assert.True(invoice.IsExistDuplicatedAccountNames("Sea Brokers"));
+            invoice.ApplyDuplicatedAccountId(new[] { payeeId, ((SoaBrokerage)invoice.BrokerageItems[0]).Account.AccountId.Value }, payeeId, null);
             statement.Save(BalancingRecords.FolderList().First().Id);
 
             var reopened = new HireSoaVM();
             reopened.SetId(statement.Soa.SoaId.Value, null, WorkbookOpenType.Edit);
 
             // Hire 30 d x 12,000 = 360,000; address commission 3.75 % = 13,500; brokerage 1.25 % = 4,500;
-            // ballast bonus 100,000, its brokerage 2 % = 2,000;
-            // balance in owners' favour 360,000 - 13,500 - 4,500 + 100,000 - 2,000 = 440,000.
-            Assert.Equal(440000, reopened.SelectedInvoiceVM.Balance.Value, 6);
+            // ballast bonus 100,000, its brokerage 2 % = 2,000; the broker's VAT 10 % of 6,500 = 650;
+            // balance in owners' favour 360,000 - 13,500 - 4,500 + 100,000 - 2,000 - 650 = 439,350.
+            Assert.Equal(439350, reopened.SelectedInvoiceVM.Balance.Value, 6);
             Assert.Equal("HS-2406", reopened.SelectedInvoiceVM.Invoice.Workbooks.Single().WorkbookName);
-            Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
+            // The broker's row shows both its amounts, 4,500 + 2,000 (gcBrokerageAmount).
+            var broker = Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
+            Assert.Equal(((int?)payeeId, (double?)6500), (broker.Account.AccountId, broker.CommissionAmount));
         }
 
         /// <summary>
@@ -290,6 +301,50 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The operation workbook's Freight SOA (WorkbookWindow.xaml.cs:194-216) on a voyage contract saved
+        /// with two shipments, their cargoes typed, one the name of a stored cargo: the related freight
+        /// statements dialog (RelatedFreightSoaWindow.Members.cs, Init on Loaded) lists a cargo row for
+        /// each with the contract's first ports and warns of the cargo no stored cargo bears; OK with no
+        /// statement to pick starts one whose shipments carry them (GetFreightSoa), saved. Opened again
+        /// after the contract's owner changed, it lists that statement with the owner as its tip.
+        /// </summary>
+        [Fact]
+        public void RelatedFreightStatementsDialogStartsAStatementOnTheContractsCargoes()
+        {
+            var cargoId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Cargo.CargoData>(Jaldevo.Tramper.ViewModel.Cargo.CargoListVM.Kind).Save(new Jaldevo.Tramper.Types.Cargo.CargoData { Name = "Coal" });
+            var window = new Jaldevo.Tramper.ViewModel.Contract.VoyageContractVM();
+            window.Setup(null);
+            window.Contract.Title = "VC Coal Newcastle/Qingdao";
+            window.SetAccountOwner(null, "Ocean Owners");
+            window.ChangePort(window.Contract.LoadingPort[0], PortCatalog.Find("AUNTL"));
+            window.ChangePort(window.Contract.DischargingPort[0], PortCatalog.Find("CNTAO"));
+            window.Contract.Shipments[0].Cargo = "coal";
+            window.AddShipment(0);
+            window.Contract.Shipments[1].Cargo = "Iron Ore";
+            window.Save();
+            VoyageCharterContract StoredContract() => (VoyageCharterContract)Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(window.Contract.ContractId.Value);
+
+            var dialog = new Jaldevo.Tramper.ViewModel.Balancing.FreightSoa.RelatedFreightSoaVM();
+            dialog.Init(null, null, null, StoredContract(), null);
+            Assert.Empty(dialog.BalancingItems);
+            Assert.Equal(new[] { ("coal", (int?)cargoId, "Newcastle", "Qingdao"), ("Iron Ore", null, "Newcastle", "Qingdao") },
+                dialog.CargoItems.Select(item => (item.Cargo, item.CargoId, item.LoadingPort.GetPortName(), item.DischargingPort.GetPortName())));
+            Assert.Equal(new[] { "Iron Ore" }, dialog.UntypedCargoes);
+            var statement = dialog.CreateFreightSoaVM();
+            Assert.Equal(new[] { ((int?)cargoId, "coal", "Newcastle", "Qingdao"), (null, "Iron Ore", "Newcastle", "Qingdao") },
+                statement.SelectedInvoice.Shipments.Select(shipment => (shipment.Cargo.Id, shipment.Cargo.Name, shipment.LoadingPort.Name, shipment.DischargingPort.Name)));
+            statement.RequestSaveData(BalancingRecords.FolderList().First().Id);
+
+            window.SetAccountOwner(null, "Pacific Owners");
+            window.Save();
+            dialog = new Jaldevo.Tramper.ViewModel.Balancing.FreightSoa.RelatedFreightSoaVM();
+            dialog.Init(null, null, null, StoredContract(), null);
+            var listed = Assert.Single(dialog.BalancingItems);
+            Assert.Equal(statement.FreightSoa.no, listed.Id);
+            Assert.Equal(new[] { "Ocean Owners" }, listed.Tips);
+        }
+
+        /// <summary>
         /// A new invoice of the time charter balancing window (TimeCharterBalancingWindow.xaml.cs:250:
         /// GetInvoice, then InvoiceWindow.Load, which creates it), its line typed in the detail grid
         /// (InvoiceInfoControl.xaml.cs:346-391), then Save (InvoiceWindow.xaml.cs:655), which refuses
@@ -381,6 +436,14 @@ namespace Jaldevo.Tramper.Tests
             var ownerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Pacific Owners" });
             reopened.ApplyAccountNameToOtherNames("Harness Owners", "Pacific Owners");
             Assert.Equal((ownerId, "Pacific Owners", true), (reopened.OwnerId, reopened.OwnerName, reopened.IsModified));
+            // Another stored account of that name taken as the payer (InvoiceDescriptionControl's payer
+            // editor); the owner editor's pick of its own then finds the name under two ids
+            // (HireInvoiceControl.xaml.cs:274) and gives the payer the picked id (:269).
+            var payerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Pacific Owners" });
+            reopened.OnPayerAccountChanged(payerId, false);
+            Assert.True(reopened.IsExistDuplicatedAccountNames("Pacific Owners"));
+            reopened.ApplyDuplicatedAccountsId(new[] { ownerId, payerId }, "Pacific Owners", ownerId);
+            Assert.Equal(ownerId, reopened.Model.Invoice.PayerAccountId);
         }
 
         /// <summary>
