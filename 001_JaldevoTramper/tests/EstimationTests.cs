@@ -756,6 +756,20 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new[] { 0, 30, 12.0 }, ports.Select(port => port.SeaDays));
             Assert.Equal(new DateTime?[] { null, new DateTime(2026, 7, 1), new DateTime(2026, 7, 16) }, ports.Select(port => port.Arrival));
             Assert.Equal(new DateTime?[] { new DateTime(2026, 6, 1), new DateTime(2026, 7, 4), new DateTime(2026, 7, 20) }, ports.Select(port => port.Departure));
+
+            // The port grid's Sea Margin button (WorkbookWindow.2.xaml.cs ShowSeaMargin): the window
+            // on the sheet; Qingdao's use-margin box ticked, 10 typed in the margin box; OK
+            // (WorkbookWindow.MembersA.cs ApplySeaMargin): Qingdao's 12 days at sea are 10% longer,
+            // 13.2, arrival 4 July + 13.2 days = 17 July 04:48.
+            var reletVM = (CargoReletVM)loaded.ActiveSheet;
+            var seaMargin = new Jaldevo.Tramper.ViewModel.Margin.CargoReletSeaMarginVM(reletVM.Sheet, true);
+            seaMargin.PortItems[2].UseMargin = true;
+            seaMargin.ReCalculateGridValue();
+            seaMargin.Margin = 10;
+            seaMargin.ReSetCellValue();
+            reletVM.UpdatePortSection(seaMargin.CargoReletPortSection);
+            reletVM.ModifyCargoInfo();
+            Assert.Equal((13.2, new DateTime(2026, 7, 17, 4, 48, 0)), (Math.Round(ports[2].SeaDays, 6), ports[2].Arrival));
         }
 
         /// <summary>

@@ -15,8 +15,14 @@ namespace Jaldevo.Tramper.Windows.Estimation
 {
     public partial class WorkbookWindow
     {
-        private void ApplySeaMargin(CargoReletVM cargoReletVM, SeaMarginWindow window) =>
+        /// <summary>
+        /// The window edits the sheet's own ports: OK works the route out again with their margins.
+        /// </summary>
+        private void ApplySeaMargin(CargoReletVM cargoReletVM, SeaMarginWindow window)
+        {
             cargoReletVM.UpdatePortSection(window.CargoReletPortSection);
+            cargoReletVM.ModifyCargoInfo();
+        }
 
         private void ApplyIdleMargin(CargoReletVM cargoReletVM, IdleMarginWindow window) =>
             cargoReletVM.UpdatePortSection(window.CargoReletPortSection);

@@ -367,16 +367,21 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void ShowSeaMargin(CargoReletVM cargoReletVM, WindowPosition windowPosition)
         {
             var window = new SeaMarginWindow(windowPosition, cargoReletVM.Sheet, cargoReletVM.IsEdit == false);
+            var sheetVM = cargoReletVM;
 
             // The clone is made inside the load callback, so it copies the state as it is when the
             // dialog loads, not when this method was called.
-            window.CustomShowDialog(() =>
+            var result = window.CustomShowDialog(() =>
             {
                 // The window gets a clone, not the sheet's own view model, so changes made from
                 // outside while the window is open do not clash over ids.
                 cargoReletVM = cargoReletVM.Clone(); //克隆拷贝一份新的，避免打开window后外部直接修改时id同步有问题
                 window.CargoReletVM = cargoReletVM;
             });
+            // The window edits the sheet's own ports: on OK the workbook works the sheet out (the
+            // ports' sea days with their margins) and has changes to save, as after the idle margin.
+            if (result == true)
+                ApplySheetEdit(sheetVM);
         }
 
         private void UcCargoRelet_IdleMarginClick(object sender, EventArgs e)
