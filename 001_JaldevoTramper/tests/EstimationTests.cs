@@ -1324,10 +1324,30 @@ namespace Jaldevo.Tramper.Tests
 
             // By hand: 2,880 nm laden at the vessel's 12 kn = 240 h = 10 sea days; VLSFO 10 x 28 t
             // = 280 t x 500 = 140,000; MGO 10 x 1.5 = 15 t, no price; total 140,000.
-            var prices = TimeCharterBunkerSimulator(timeCharterVM).Simulation.PriceLines.Items;
+            var simulator = TimeCharterBunkerSimulator(timeCharterVM);
+            var prices = simulator.Simulation.PriceLines.Items;
             Assert.Equal(new (BunkerType?, double?, double?)[] { (BunkerType.VLSFO, 280, 140000), (BunkerType.MGO, 15, null) },
                 prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
             Assert.Equal(140000, prices.Last().TotalPrice.Value, 6);
+            // The emission tab's CII section: the vessel keeps no CII record, so this year's row is
+            // the passage: 2,880 nm, 280 t x 3.151 + 15 t x 3.206 = 930.37 t CO2.
+            var thisYear = simulator.CiiSection.Items.First();
+            Assert.Equal((2880d, 930.37), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
+
+            // 12 kn typed in Tokyo's speed cell: 10 days at sea. The Sea Margin button
+            // (WorkbookWindow.9.xaml.cs ShowSeaMargin): the window on a copy of the sheet, Tokyo's
+            // use-margin box ticked, 5 typed in the margin box; OK: Tokyo sails 5% longer, 10.5 days.
+            var ports = timeCharterVM.ChangeData.TimeCharter.Port;
+            ports[1].Speed = 12;
+            var copy = (TimeCharterSheet)timeCharterVM.TimeCharterSheet.Clone();
+            var seaMargin = new Jaldevo.Tramper.ViewModel.Margin.TimeCharterSeaMarginVM(copy, true);
+            seaMargin.PortItems[1].UseMargin = true;
+            seaMargin.ReCalculateGridValue();
+            seaMargin.Margin = 5;
+            seaMargin.ReSetCellValue();
+            Assert.Equal(10, ports[1].SeaDays.Value, 6);
+            timeCharterVM.ApplySeaMargin(copy);
+            Assert.Equal(10.5, ports[1].SeaDays.Value, 6);
         }
 
         /// <summary>

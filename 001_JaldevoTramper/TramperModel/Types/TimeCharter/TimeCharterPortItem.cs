@@ -347,12 +347,12 @@ namespace Jaldevo.Tramper.Types.TimeCharter
 
         /// <summary>
         /// The days at sea to the port: the time its distance takes at its speed
-        /// (<see cref="SeaDistance" />), or those typed for a port the CII controller gives, the
-        /// only one whose sea days the port grid edits.
+        /// (<see cref="SeaDistance" />) with the port's sea margin, or those typed for a port the CII
+        /// controller gives, the only one whose sea days the port grid edits.
         /// </summary>
         public double? SeaDays
         {
-            get => IsFromCIIController ? seaDays : SeaDistance.SeaTime().TotalDays;
+            get => IsFromCIIController ? seaDays : WithSeaMargin(SeaDistance.SeaTime().TotalDays);
             set => seaDays = value;
         }
 
