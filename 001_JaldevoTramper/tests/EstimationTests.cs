@@ -99,6 +99,11 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(16950.23, voyageVM.VoyageExpenseVM.CharterBase.Value, 2);
             // Each port's sea days, as the port grid's sea column shows them.
             Assert.Equal(new[] { 10, 36.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaDays));
+            // The analyzer on a copy of the sheet (WorkbookWindow.13.xaml.cs): its bunker rows carry
+            // the unit price of each of the sheet's bunkers, a bunker column each.
+            var bunkerRow = new VoyageAnalysisVM { SheetData = (VoyageSheet)voyageVM.VoyageSheet.Clone() }.BunkerItems[0];
+            Assert.Equal(new double?[] { 550, 800, null, null, null },
+                new[] { bunkerRow.Bunker1UnitPrice, bunkerRow.Bunker2UnitPrice, bunkerRow.Bunker3UnitPrice, bunkerRow.Bunker4UnitPrice, bunkerRow.Bunker5UnitPrice });
 
             workbookVM.Save();
             var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
@@ -1254,6 +1259,9 @@ namespace Jaldevo.Tramper.Tests
             // 10 t; 500 - 290 = 210 t on board leaving Tokyo; 290 t x 500 = 145,000.
             var vlsfo = tcOut.CurrentScenario.BunkerSection.Items.Single(line => line.Type == BunkerType.VLSFO);
             Assert.Equal((290.0, 145000.0), (vlsfo.Quantity.Value, vlsfo.Price.Value));
+            // The CII section: this year's row, as the vessel keeps no CII record, is the rotation's
+            // CO2: 290 t VLSFO x 3.151 + MGO (10 days x 1.5 t + 2 x 2.5 t = 20 t) x 3.206 = 977.91 t.
+            Assert.Equal(977.91, Math.Round(tcOut.CiiSection.Items.First().Emission.Value, 6));
             simulator.UpdateTcOutBunkerSimulation((TimeCharterOutPortSection)tcOut.Data.OutPortSection.Clone(), (TimeCharterOutBunkerSimulation)tcOut.Data.BunkerSimulation.Clone());
             var data = simulator.Data;
             timeCharterVM.UpdateBunkerSimulation(data.VesselSection, data.PortSection, data.OutPortSection, data.BunkerSimulatorData, data.OutBunkerSimulation, data.ConsumptionSection);
@@ -1293,6 +1301,12 @@ namespace Jaldevo.Tramper.Tests
             window.UpdateBunkerCalculating();
             var kept = sheet.TimeCharterOutPortLumpsumBunker.Items[2];
             Assert.Equal((BunkerType.MGO, 30.0, 10.0), (kept.BunkerType.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MainConsumptionMtsUsedAtSea.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MtsUsedInPort.Value));
+            // A row appended below it and deleted again (its row buttons): so is its record.
+            window.AddBunkerRow(2);
+            window.DeleteBunkerRow(3);
+            Assert.Equal(3, sheet.TimeCharterOutPortLumpsumBunker.Items.Count);
+            // 3,000 nm typed in the distance box.
+            sheet.TimeCharterOutPortDuration.Distance = 3000;
             var simulator = TimeCharterBunkerSimulator(timeCharterVM);
 
             var lumpsum = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutLumpsumBunkerSimulatorVM((TimeCharterSheet)simulator.Data.Clone(), simulator.VesselData, simulator.IsEditable);
@@ -1301,6 +1315,10 @@ namespace Jaldevo.Tramper.Tests
             // MGO row's 30 t at sea x 3.206 = 96.18 t.
             Assert.Equal(new (BunkerType?, double?)[] { (BunkerType.VLSFO, 270), (BunkerType.MGO, 30) }, lumpsum.EmissionLines.Items.Select(line => (line.BunkerType, line.Consumption)));
             Assert.Equal(new[] { 850.77, 96.18 }, lumpsum.EmissionLines.Items.Select(line => Math.Round(line.Emission.Value, 6)));
+            // The CII section (the window's other half): this year's row, as the vessel keeps no CII
+            // record, is the lump sum's 3,000 nm and 946.95 t CO2.
+            var thisYear = lumpsum.CiiSection.Items.First();
+            Assert.Equal((3000d, 946.95), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
         }
 
         /// <summary>
