@@ -213,8 +213,8 @@ namespace Jaldevo.Tramper.Controls.TcOut
 
         private void TvDuration_CellValueChanged(object? sender, CellValueChangedEventArgs e)
         {
-            // Sea days and port days go through different recalculations, so the changed column
-            // picks which one runs.
+            // A sea days or port days edit works the total days out again (the view model's sea
+            // days and port days steps).
             if (e.Column == this.gcSeaDays)
             {
                 this.ViewModel.UpdateDurationCalculating();
