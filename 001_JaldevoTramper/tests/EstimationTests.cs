@@ -99,6 +99,11 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(16950.23, voyageVM.VoyageExpenseVM.CharterBase.Value, 2);
             // Each port's sea days, as the port grid's sea column shows them.
             Assert.Equal(new[] { 10, 36.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaDays));
+            // The analyzer on a copy of the sheet (WorkbookWindow.13.xaml.cs): its bunker rows carry
+            // the unit price of each of the sheet's bunkers, a bunker column each.
+            var bunkerRow = new VoyageAnalysisVM { SheetData = (VoyageSheet)voyageVM.VoyageSheet.Clone() }.BunkerItems[0];
+            Assert.Equal(new double?[] { 550, 800, null, null, null },
+                new[] { bunkerRow.Bunker1UnitPrice, bunkerRow.Bunker2UnitPrice, bunkerRow.Bunker3UnitPrice, bunkerRow.Bunker4UnitPrice, bunkerRow.Bunker5UnitPrice });
 
             workbookVM.Save();
             var loaded = new WorkbookVM { WorkbookId = workbookVM.WorkbookId };
@@ -764,6 +769,20 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new[] { 0, 30, 12.0 }, ports.Select(port => port.SeaDays));
             Assert.Equal(new DateTime?[] { null, new DateTime(2026, 7, 1), new DateTime(2026, 7, 16) }, ports.Select(port => port.Arrival));
             Assert.Equal(new DateTime?[] { new DateTime(2026, 6, 1), new DateTime(2026, 7, 4), new DateTime(2026, 7, 20) }, ports.Select(port => port.Departure));
+
+            // The port grid's Sea Margin button (WorkbookWindow.2.xaml.cs ShowSeaMargin): the window
+            // on the sheet; Qingdao's use-margin box ticked, 10 typed in the margin box; OK
+            // (WorkbookWindow.MembersA.cs ApplySeaMargin): Qingdao's 12 days at sea are 10% longer,
+            // 13.2, arrival 4 July + 13.2 days = 17 July 04:48.
+            var reletVM = (CargoReletVM)loaded.ActiveSheet;
+            var seaMargin = new Jaldevo.Tramper.ViewModel.Margin.CargoReletSeaMarginVM(reletVM.Sheet, true);
+            seaMargin.PortItems[2].UseMargin = true;
+            seaMargin.ReCalculateGridValue();
+            seaMargin.Margin = 10;
+            seaMargin.ReSetCellValue();
+            reletVM.UpdatePortSection(seaMargin.CargoReletPortSection);
+            reletVM.ModifyCargoInfo();
+            Assert.Equal((13.2, new DateTime(2026, 7, 17, 4, 48, 0)), (Math.Round(ports[2].SeaDays, 6), ports[2].Arrival));
         }
 
         /// <summary>
@@ -1248,6 +1267,9 @@ namespace Jaldevo.Tramper.Tests
             // 10 t; 500 - 290 = 210 t on board leaving Tokyo; 290 t x 500 = 145,000.
             var vlsfo = tcOut.CurrentScenario.BunkerSection.Items.Single(line => line.Type == BunkerType.VLSFO);
             Assert.Equal((290.0, 145000.0), (vlsfo.Quantity.Value, vlsfo.Price.Value));
+            // The CII section: this year's row, as the vessel keeps no CII record, is the rotation's
+            // CO2: 290 t VLSFO x 3.151 + MGO (10 days x 1.5 t + 2 x 2.5 t = 20 t) x 3.206 = 977.91 t.
+            Assert.Equal(977.91, Math.Round(tcOut.CiiSection.Items.First().Emission.Value, 6));
             simulator.UpdateTcOutBunkerSimulation((TimeCharterOutPortSection)tcOut.Data.OutPortSection.Clone(), (TimeCharterOutBunkerSimulation)tcOut.Data.BunkerSimulation.Clone());
             var data = simulator.Data;
             timeCharterVM.UpdateBunkerSimulation(data.VesselSection, data.PortSection, data.OutPortSection, data.BunkerSimulatorData, data.OutBunkerSimulation, data.ConsumptionSection);
@@ -1287,6 +1309,12 @@ namespace Jaldevo.Tramper.Tests
             window.UpdateBunkerCalculating();
             var kept = sheet.TimeCharterOutPortLumpsumBunker.Items[2];
             Assert.Equal((BunkerType.MGO, 30.0, 10.0), (kept.BunkerType.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MainConsumptionMtsUsedAtSea.Value, kept.TimeCharterOutPortLumpsumBunkerConsumption.MtsUsedInPort.Value));
+            // A row appended below it and deleted again (its row buttons): so is its record.
+            window.AddBunkerRow(2);
+            window.DeleteBunkerRow(3);
+            Assert.Equal(3, sheet.TimeCharterOutPortLumpsumBunker.Items.Count);
+            // 3,000 nm typed in the distance box.
+            sheet.TimeCharterOutPortDuration.Distance = 3000;
             var simulator = TimeCharterBunkerSimulator(timeCharterVM);
 
             var lumpsum = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutLumpsumBunkerSimulatorVM((TimeCharterSheet)simulator.Data.Clone(), simulator.VesselData, simulator.IsEditable);
@@ -1295,6 +1323,10 @@ namespace Jaldevo.Tramper.Tests
             // MGO row's 30 t at sea x 3.206 = 96.18 t.
             Assert.Equal(new (BunkerType?, double?)[] { (BunkerType.VLSFO, 270), (BunkerType.MGO, 30) }, lumpsum.EmissionLines.Items.Select(line => (line.BunkerType, line.Consumption)));
             Assert.Equal(new[] { 850.77, 96.18 }, lumpsum.EmissionLines.Items.Select(line => Math.Round(line.Emission.Value, 6)));
+            // The CII section (the window's other half): this year's row, as the vessel keeps no CII
+            // record, is the lump sum's 3,000 nm and 946.95 t CO2.
+            var thisYear = lumpsum.CiiSection.Items.First();
+            Assert.Equal((3000d, 946.95), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
         }
 
         /// <summary>
@@ -1318,10 +1350,30 @@ namespace Jaldevo.Tramper.Tests
 
             // By hand: 2,880 nm laden at the vessel's 12 kn = 240 h = 10 sea days; VLSFO 10 x 28 t
             // = 280 t x 500 = 140,000; MGO 10 x 1.5 = 15 t, no price; total 140,000.
-            var prices = TimeCharterBunkerSimulator(timeCharterVM).Simulation.PriceLines.Items;
+            var simulator = TimeCharterBunkerSimulator(timeCharterVM);
+            var prices = simulator.Simulation.PriceLines.Items;
             Assert.Equal(new (BunkerType?, double?, double?)[] { (BunkerType.VLSFO, 280, 140000), (BunkerType.MGO, 15, null) },
                 prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
             Assert.Equal(140000, prices.Last().TotalPrice.Value, 6);
+            // The emission tab's CII section: the vessel keeps no CII record, so this year's row is
+            // the passage: 2,880 nm, 280 t x 3.151 + 15 t x 3.206 = 930.37 t CO2.
+            var thisYear = simulator.CiiSection.Items.First();
+            Assert.Equal((2880d, 930.37), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
+
+            // 12 kn typed in Tokyo's speed cell: 10 days at sea. The Sea Margin button
+            // (WorkbookWindow.9.xaml.cs ShowSeaMargin): the window on a copy of the sheet, Tokyo's
+            // use-margin box ticked, 5 typed in the margin box; OK: Tokyo sails 5% longer, 10.5 days.
+            var ports = timeCharterVM.ChangeData.TimeCharter.Port;
+            ports[1].Speed = 12;
+            var copy = (TimeCharterSheet)timeCharterVM.TimeCharterSheet.Clone();
+            var seaMargin = new Jaldevo.Tramper.ViewModel.Margin.TimeCharterSeaMarginVM(copy, true);
+            seaMargin.PortItems[1].UseMargin = true;
+            seaMargin.ReCalculateGridValue();
+            seaMargin.Margin = 5;
+            seaMargin.ReSetCellValue();
+            Assert.Equal(10, ports[1].SeaDays.Value, 6);
+            timeCharterVM.ApplySeaMargin(copy);
+            Assert.Equal(10.5, ports[1].SeaDays.Value, 6);
         }
 
         /// <summary>
