@@ -433,6 +433,30 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
+        /// The sea margin window on the time charter operation (WorkbookWindow.9.xaml.cs ShowSeaMargin,
+        /// on a copy of the sheet): its OK gives the sheet's own port list the copy's ports, marks the
+        /// workbook, and Save keeps the margin.
+        /// </summary>
+        [Fact]
+        public void TimeCharterSeaMarginOkReachesTheSheetsPortsAndIsSaved()
+        {
+            var operation = TimeCharterOperation();
+            var timeCharter = (ViewModel.Operation.TimeCharterVM)operation.SelectedSheet;
+            var ports = timeCharter.Sheet.Port;
+            var copy = (TimeCharterSheet)timeCharter.Sheet.Clone();
+            (copy.Port[0].UseMargin, copy.Port[0].SeaMargin) = (true, 5);
+
+            timeCharter.TakePorts(copy);
+
+            Assert.Same(ports, timeCharter.Sheet.Port);
+            Assert.Same(copy.Port[0], ports[0]);
+            Assert.True(operation.IsModified);
+            operation.Save();
+            var reopened = (ViewModel.Operation.TimeCharterVM)OperationWorkbookVM.Open(operation.WorkbookId.Value, WorkbookOpenType.Edit).SelectedSheet;
+            Assert.Equal(5, reopened.Sheet.Port[0].SeaMargin);
+        }
+
+        /// <summary>
         /// The departure record of the time charter operation's first port (WorkbookWindow's port
         /// departure, TimeCharterDepartureRecordWindow on the sheet's port, WorkbookWindow.8.xaml.cs:255),
         /// whose deliveries hold the 300 t of VLSFO the estimation's bunker simulator planned there:

@@ -422,6 +422,21 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
         public void RaiseSheetUpdated() => SheetUpdated?.Invoke(this, System.EventArgs.Empty);
 
+        /// <summary>
+        /// The ports of an edited copy of the sheet (the sea and idle margin and outstanding summary
+        /// windows') become the sheet's own port list, which the port grid shows (a copy loaded in the
+        /// sheet's place would leave the grid and the charter party sections on the old sheet); the
+        /// workbook works the sheet out and has changes to save, unless it is read-only.
+        /// </summary>
+        public void TakePorts(TimeCharterSheet edited)
+        {
+            var ports = System.Linq.Enumerable.ToList(edited.Port);
+            Sheet.Port.Clear();
+            ports.ForEach(Sheet.Port.Add);
+            if (IsEditable)
+                RaiseSheetUpdated();
+        }
+
         public TimeCharterData GetData() => Sheet.GetData();
 
         public VesselFormula VesselFormula { get; set; } = new VesselFormula();

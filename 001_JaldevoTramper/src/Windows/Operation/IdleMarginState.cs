@@ -13,8 +13,8 @@ namespace Jaldevo.Tramper.Windows.Operation
         public IdleMarginWindow window;
 
         /// <summary>
-        /// The edited copy of the sheet becomes the sheet's data.
+        /// The ports of the edited copy of the sheet, with their idle margins, become the sheet's.
         /// </summary>
-        public void ApplyIdleMargin() => timeCharterVM.LoadSheet(window.TimeCharterSheet);
+        public void ApplyIdleMargin() => timeCharterVM.TakePorts(window.TimeCharterSheet);
     }
 }
