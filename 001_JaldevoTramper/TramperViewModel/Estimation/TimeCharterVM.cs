@@ -247,16 +247,12 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Splits the charter party's duration into periods, or joins them again. Split, it has at
-        /// least one period, which starts at the charter party's hire (the period grid focuses its
-        /// first row); the hire of the periods is then the charter party's.
+        /// Splits the charter party's duration into periods, or joins them again
+        /// (<see cref="TimeCharterCp.SplitDuration" />); the hire of the periods is then the charter party's.
         /// </summary>
         public void ChangeMultiCpDurationOption(CharterPartyType cpType, bool useMultiCpDuration)
         {
-            var cp = Estimation.GetCp(cpType);
-            cp.UseMultiCpDurationYn = useMultiCpDuration;
-            if (useMultiCpDuration && cp.MultiItems.Count == 0)
-                cp.MultiItems.Add(new TimeCharterCpMultiItem { DailyHire = cp.Hire.Rate, BrokerageCommission = { AddressCommission = cp.Hire.AdditionalRate } });
+            Estimation.GetCp(cpType).SplitDuration(useMultiCpDuration);
             OnSheetChanged();
         }
 

@@ -210,16 +210,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// Splits the charter party's duration into periods, or joins them again. Split, it has at
-        /// least one period, which starts at the charter party's hire (the period grid focuses its
-        /// first row and adds periods beside a row), as the estimation's; the sheet is worked out again.
+        /// Splits the charter party's duration into periods, or joins them again
+        /// (<see cref="TimeCharterCp.SplitDuration" />); the sheet is worked out again.
         /// </summary>
         public void ChangeUseMultiDuration(CharterPartyType cpType, bool useMultiDuration)
         {
-            var cp = Sheet.GetCp(cpType);
-            cp.UseMultiDuration = useMultiDuration;
-            if (useMultiDuration && cp.MultiItems.Count == 0)
-                cp.MultiItems.Add(new TimeCharterCpMultiItem { DailyHire = cp.Hire.Rate, BrokerageCommission = { AddressCommission = cp.Hire.AdditionalRate } });
+            Sheet.GetCp(cpType).SplitDuration(useMultiDuration);
             RaiseSheetUpdated();
         }
 

@@ -39,6 +39,18 @@ public class TimeCharterCp
 	public TimeCharterCpFixing FixingInformation { get; set; } = new TimeCharterCpFixing();
 
 	/// <summary>
+	/// Splits the duration into periods, or joins them again. Split, it has at least one period,
+	/// which starts at the charter party's hire (the period grid focuses its first row and adds
+	/// periods beside a row).
+	/// </summary>
+	public void SplitDuration(bool useMultiDuration)
+	{
+		UseMultiDuration = useMultiDuration;
+		if (useMultiDuration && MultiItems.Count == 0)
+			MultiItems.Add(new TimeCharterCpMultiItem { DailyHire = Hire.Rate, BrokerageCommission = { AddressCommission = Hire.AdditionalRate } });
+	}
+
+	/// <summary>
 	/// The duration may be entered while it is not split into several periods.
 	/// </summary>
 	public bool IsDurationEditable => !UseMultiDuration;
