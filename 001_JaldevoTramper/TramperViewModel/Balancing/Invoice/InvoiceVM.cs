@@ -76,10 +76,10 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Invoice
         /// payee (which the apply step gives the id picked), its owner, its charterer and its third-party lines.
         /// </summary>
         public bool IsExistDuplicatedAccountNames(string accountName) =>
-            new[] { Model.Invoice.PayerAccountId, Model.Invoice.PayeeAccountId }.Select(id => (id, Jaldevo.Tramper.ViewModel.Account.AccountListVM.ReadAccountName(id)))
-                .Concat(new[] { (OwnerId, OwnerName), (CharterId, CharterName) })
-                .Concat(ThirdPartyItems.Select(item => (item.Account?.Id, item.Account?.Name)))
-                .Where(account => account.Item2 == accountName).Select(account => account.Item1).Distinct().Count() > 1;
+            new[] { Model.Invoice.PayerAccountId, Model.Invoice.PayeeAccountId }.Select(id => (Id: id, Name: Jaldevo.Tramper.ViewModel.Account.AccountListVM.ReadAccountName(id)))
+                .Concat(new[] { (Id: OwnerId, Name: OwnerName), (Id: CharterId, Name: CharterName) })
+                .Concat(ThirdPartyItems.Select(item => (Id: item.Account?.Id, Name: item.Account?.Name)))
+                .Where(account => account.Name == accountName).Select(account => account.Id).Distinct().Count() > 1;
 
         #endregion
 
