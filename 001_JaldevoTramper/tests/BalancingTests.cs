@@ -67,19 +67,30 @@ namespace Jaldevo.Tramper.Tests
             invoice.ChangeAccountBeneficiaryBankAccountInformation(payeeId, null);
             Assert.True(invoice.IsExistDuplicatedAccountNames("Sea Brokers"));
             invoice.ApplyDuplicatedAccountId(new[] { payeeId, ((SoaBrokerage)invoice.BrokerageItems[0]).Account.AccountId.Value }, payeeId, null);
+            // A broker row added by the row's add button, its rate typed, and a stored account picked in
+            // its account cell (the tvBrokerage branch of AccountEdit_AccountChanged, .3.xaml.cs:184-185).
+            var agencyId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Ocean Agency" });
+            invoice.AddBrokerageItem(0);
+            ((SoaBrokerage)invoice.BrokerageItems[1]).Rate = 1;
+            invoice.OnSoaDataChanged();
+            invoice.ChangeBrokerageAccountInformation(1, new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = agencyId, Name = "Ocean Agency" }, null);
             statement.Save(BalancingRecords.FolderList().First().Id);
 
             var reopened = new HireSoaVM();
             reopened.SetId(statement.Soa.SoaId.Value, null, WorkbookOpenType.Edit);
 
             // Hire 30 d x 12,000 = 360,000; address commission 3.75 % = 13,500; brokerage 1.25 % = 4,500;
-            // ballast bonus 100,000, its brokerage 2 % = 2,000; the broker's VAT 10 % of 6,500 = 650;
-            // balance in owners' favour 360,000 - 13,500 - 4,500 + 100,000 - 2,000 - 650 = 439,350.
-            Assert.Equal(439350, reopened.SelectedInvoiceVM.Balance.Value, 6);
+            // ballast bonus 100,000, its brokerage 2 % = 2,000; the broker's VAT 10 % of 6,500 = 650; the
+            // added broker 1 % = 3,600; balance in owners' favour
+            // 360,000 - 13,500 - 4,500 + 100,000 - 2,000 - 650 - 3,600 = 435,750.
+            Assert.Equal(435750, reopened.SelectedInvoiceVM.Balance.Value, 6);
             Assert.Equal("HS-2406", reopened.SelectedInvoiceVM.Invoice.Workbooks.Single().WorkbookName);
             // The broker's row shows both its amounts, 4,500 + 2,000 (gcBrokerageAmount).
-            var broker = Assert.Single(reopened.SelectedInvoiceVM.Invoice.Brokerages);
-            Assert.Equal(((int?)payeeId, (double?)6500), (broker.Account.AccountId, broker.CommissionAmount));
+            var brokers = reopened.SelectedInvoiceVM.Invoice.Brokerages;
+            Assert.Equal(((int?)payeeId, (double?)6500), (brokers[0].Account.AccountId, brokers[0].CommissionAmount));
+            // The added broker's row keeps the picked account, and its balance line names it.
+            Assert.Equal(((int?)agencyId, "Ocean Agency"), (brokers[1].Account.AccountId, brokers[1].AccountName));
+            Assert.Contains(reopened.SelectedInvoiceVM.Items, line => line.Description == "Brokerage Ocean Agency 1%" && line.Credit == 3600);
         }
 
         /// <summary>
