@@ -25,10 +25,10 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// An estimation workbook with a voyage from Newcastle to Qingdao (demurrage 18,000, despatch
         /// 9,000 a day at both) carrying 50,000 t of coal at 20.00, its vessel picked (if given),
-        /// started as an operation as
+        /// given the estimate's other figures (if given), started as an operation as
         /// StartOperationWindow's OK does.
         /// </summary>
-        private static int StartOperation(VesselData vessel = null)
+        private static int StartOperation(VesselData vessel = null, Action<ViewModel.Estimation.VoyageVM> estimate = null)
         {
             var sheet = new VoyageSheet();
             sheet.CargoSection.Cargos.Add(new VoyageCargoItem { CargoName = "Coal", Quantity = 50000, Freight = 20 });
@@ -37,6 +37,7 @@ namespace Jaldevo.Tramper.Tests
             var estimation = new EstimationWorkbookVM { WorkbookId = EstimationWorkbookVM.CreateNew(null, null, "PMX Newcastle-Qingdao", new[] { sheet }) };
             estimation.Load(WorkbookOpenType.Edit, null);
             ((ViewModel.Estimation.VoyageVM)estimation.SheetVMs.First()).UpdateVessel(vessel);
+            estimate?.Invoke((ViewModel.Estimation.VoyageVM)estimation.SheetVMs.First());
 
             var toOperation = new ToOperationVM { WorkbookId = estimation.WorkbookId.Value, Workbook = estimation.SheetVMs.First(), Vessel = new VesselData { Name = "Harness Star" }, VoyageNumber = "HS-2406" };
             return toOperation.StartOperation(null);
@@ -819,7 +820,12 @@ namespace Jaldevo.Tramper.Tests
         [Fact]
         public void ApplyOkWorksTheOperationVoyageResultOut()
         {
-            var operation = OperationWorkbookVM.Open(StartOperation(), WorkbookOpenType.Edit);
+            // The estimate's ILOHC and ballast bonus, as the estimation's windows hand them over on OK.
+            var operation = OperationWorkbookVM.Open(StartOperation(estimate: estimate =>
+            {
+                estimate.SetBonus(null, 5000);
+                estimate.SetBallastBonus(new BallastBonus { UseLumpsum = true, Lumpsum = 20000 });
+            }), WorkbookOpenType.Edit);
             var voyage = operation.SelectedOperation;
             voyage.RaiseSheetUpdated();
             operation.Save();
@@ -850,16 +856,22 @@ namespace Jaldevo.Tramper.Tests
             Assert.Contains(string.Empty, told);
             Assert.Equal(days + 2, row.TotalDays);
 
-            // The ILOHC window's OK (kept on the active cargo), the CEV window's (4,500 a month over
-            // the 2 days: 300) and the laytime window's (18,000 demurrage at Newcastle, earned): the
-            // row's figures, and the profit 5,000 + 300 less and 18,000 more.
+            // The estimate's ILOHC and ballast bonus are the active cargo's, which their windows open
+            // on (WorkbookWindow.2.cs OpenILOHC, OpenBallastBonus), and the row counts them once. Their
+            // OKs (ApplyIlohc, ApplyBallastBonus) with 6,000 and 15,000 typed, the CEV window's (4,500 a
+            // month over the 2 days: 300) and the laytime window's (18,000 demurrage at Newcastle,
+            // earned): the row's figures, and the profit 1,000 + 300 less and 5,000 + 18,000 more.
+            var cargo = voyage.Sheet.ActiveCargo;
+            Assert.Equal((5000, 20000), (row.Ilohc, row.BallastBonus));
+            Assert.Equal((5000, 20000), (cargo.VoyageIlohc, cargo.BallastBonus.Lumpsum));
             profit = voyage.ResultItems.Single().Profit;
-            voyage.Sheet.ActiveCargo.VoyageIlohc = 5000;
+            cargo.VoyageIlohc = 6000;
+            cargo.BallastBonus.Lumpsum = 15000;
             voyage.Sheet.Cev = new Cev { Rate = 4500, RateType = CevRateType.Monthly };
             voyage.Sheet.PortSection.Ports[0].Demurrage = 18000;
             voyage.ApplyEdit();
-            Assert.Equal((5000, 300, 18000), (row.Ilohc, row.Cev, row.DemDes));
-            Assert.Equal(profit + 12700, voyage.ResultItems.Single().Profit, 6);
+            Assert.Equal((6000, 15000, 300, 18000), (row.Ilohc, row.BallastBonus, row.Cev, row.DemDes));
+            Assert.Equal(profit + 21700, voyage.ResultItems.Single().Profit, 6);
         }
 
         /// <summary>

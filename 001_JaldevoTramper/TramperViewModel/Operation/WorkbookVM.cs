@@ -420,6 +420,13 @@ namespace Jaldevo.Tramper.ViewModel.Operation
                     port.HeadCpItem.Cargo = port.SubCpItem.Cargo = null;
                     port.IsReadOnly = false;
                 }
+            // The estimation keeps the ILOHC and the ballast bonus on the sheet, the operation by cargo
+            // (its windows edit the active cargo's): the copy's become that cargo's, counted once.
+            if (copy is Jaldevo.Tramper.Types.Voyage.VoyageSheet voyage && voyage.ActiveCargo is Jaldevo.Tramper.Types.Voyage.VoyageCargoItem cargo)
+            {
+                (cargo.VoyageIlohc, voyage.Ilohc) = (voyage.Ilohc, null);
+                (cargo.BallastBonus, voyage.BallastBonus) = (voyage.BallastBonus, new Types.BallastBonus());
+            }
             foreach (var contract in contractIds ?? new Dictionary<ContractType, int?>())
                 workbook.ContractIds[contract.Key] = contract.Value;
             return Store(workbook, null, folderId);

@@ -144,7 +144,8 @@ namespace Jaldevo.Tramper.Types.Voyage
             OtherIncome = sheet.Others?.Income.Items.Sum(item => item.Amount.GetValueOrDefault()) ?? 0;
             OffHireDays = sheet.OffHireItems.Sum(item => item.OffHireDays.GetValueOrDefault());
             HireExpense = sheet.Hire.Rate.GetValueOrDefault() * (TotalDays - OffHireDays);
-            // The operation's ILOHC and ballast bonus windows keep them by cargo: each counts beside the sheet's.
+            // The estimation keeps them on the sheet, the operation by cargo (an estimate's become its active
+            // cargo's when the operation is made; a voyage without cargo keeps the sheet's): each counts once.
             Ilohc = sheet.Ilohc.GetValueOrDefault() + cargos.Sum(cargo => cargo.VoyageIlohc.GetValueOrDefault());
             BallastBonus = new[] { sheet.BallastBonus }.Concat(cargos.Select(cargo => cargo.BallastBonus))
                 .Sum(bonus => (bonus?.UseLumpsum == true ? bonus.Lumpsum : bonus?.NetBB).GetValueOrDefault());

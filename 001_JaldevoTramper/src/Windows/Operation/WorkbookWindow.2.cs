@@ -117,7 +117,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             } //if
         } //method
         private bool OpenILOHC(VoyageVM voyageVM,WindowPosition windowPosition) {
-            IlohcDialog dialog = new IlohcDialog(voyageVM.VoyageSheet.ActiveCargo.VoyageIlohc,windowPosition);
+            IlohcDialog dialog = new IlohcDialog(voyageVM.VoyageSheet.ActiveCargo?.VoyageIlohc ?? voyageVM.VoyageSheet.Ilohc,windowPosition);
 
             dialog.OnApply(() => ApplyIlohc(voyageVM,dialog));
 
@@ -175,7 +175,7 @@ namespace Jaldevo.Tramper.Windows.Operation {
             } //if
         } //method
         private bool OpenBallastBonus(VoyageVM voyageVM,WindowPosition windowPosition) {
-            Types.BallastBonus ballastBonus = voyageVM.VoyageSheet.ActiveCargo.BallastBonus;
+            Types.BallastBonus ballastBonus = voyageVM.VoyageSheet.ActiveCargo?.BallastBonus ?? voyageVM.VoyageSheet.BallastBonus;
             double? sog = voyageVM.VoyageSheet.VoyageResultSection.VesselSpeed;
 
             BallastBonusDialog dialog = new BallastBonusDialog(ballastBonus,sog,true,windowPosition);

@@ -361,11 +361,15 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
 
         /// <summary>
-        /// The dialog edits the active cargo's own ballast bonus; it is set on the cargo again.
+        /// The dialog edits the active cargo's own ballast bonus (the sheet's when the voyage has no
+        /// cargo); it is set on it again.
         /// </summary>
         private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog)
         {
-            voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
+            if (voyageVM.Sheet.ActiveCargo != null)
+                voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
+            else
+                voyageVM.Sheet.BallastBonus = dialog.Data;
             voyageVM.ApplyEdit();
         }
     
@@ -380,11 +384,15 @@ namespace Jaldevo.Tramper.Windows.Operation
         private void ApplyLaytime(VoyageVM voyageVM, LaytimeWindow window) => voyageVM.ApplyEdit(portSection: window.KeepLaytimes());
 
         /// <summary>
-        /// The ILOHC amount entered in the dialog becomes the active cargo's.
+        /// The ILOHC amount entered in the dialog becomes the active cargo's (the sheet's when the
+        /// voyage has no cargo).
         /// </summary>
         private void ApplyIlohc(VoyageVM voyageVM, IlohcDialog dialog)
         {
-            voyageVM.Sheet.ActiveCargo.VoyageIlohc = dialog.Amount;
+            if (voyageVM.Sheet.ActiveCargo != null)
+                voyageVM.Sheet.ActiveCargo.VoyageIlohc = dialog.Amount;
+            else
+                voyageVM.Sheet.Ilohc = dialog.Amount;
             voyageVM.ApplyEdit();
         }
 
