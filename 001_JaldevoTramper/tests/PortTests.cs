@@ -3,6 +3,7 @@ using System.Linq;
 using Jaldevo.Tramper.Stubs.TramperServer;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Account;
+using Jaldevo.Tramper.Types.PortCharge;
 using Jaldevo.Tramper.Types.PortSof;
 using Jaldevo.Tramper.Types.Voyage;
 using Jaldevo.Tramper.ViewModel.PortCharge;
@@ -34,7 +35,9 @@ namespace Jaldevo.Tramper.Tests
         /// picked in the agents' new row (AccountListEdit's account cell writes the row's id and name,
         /// then AleAgents_AccountChanged), a row added by its '+' and left empty, OK, and the
         /// workbook saved and opened again; then the port DA window (PortDaWindow), whose agents are
-        /// its port charge's: an agent picked in the list's new row, Save, the DA opened again.
+        /// its port charge's: an agent picked in the list's new row beside a charge line paid to it and
+        /// one whose payee was typed, Save, the DA opened again, another agent picked in its row: the
+        /// agent's line moves to the new agent, the typed payee keeps its name and no id.
         /// </summary>
         [Fact]
         public void PortAgentPickedIsKeptWithThePortAndWithThePortDa()
@@ -68,9 +71,17 @@ namespace Jaldevo.Tramper.Tests
             Assert.Empty(reopened.Ports[1].PortCharge?.Agents ?? new System.Collections.Generic.List<AccountInfo>());
 
             var da = PortDaVM.Load(null, false);
+            da.PortCharge.Items.Add(new PortChargeItem { Name = "Agency fee", AccountId = agentId, Account = "Wilhelmsen" });
+            da.PortCharge.Items.Add(new PortChargeItem { Name = "Launch hire", Account = "Harbour Launch" });   // a payee typed
             da.PortCharge.Agents.Add(new AccountInfo(agentId, null) { Name = "Wilhelmsen" });
+            da.PortCharge.UpdatePortChargeAccount(da.PortCharge.Agents, null, agentId);          // AleAgents_AccountChanged
             da.SaveData();
-            Assert.Equal(new[] { ((int?)agentId, "Wilhelmsen") }, PortDaVM.Load(da.Data.PortDaId, false).PortCharge.Agents.Select(a => (a.AccountId, a.Name)));
+            var saved = PortDaVM.Load(da.Data.PortDaId, false).PortCharge;
+            Assert.Equal(new[] { ((int?)agentId, "Wilhelmsen") }, saved.Agents.Select(a => (a.AccountId, a.Name)));
+            var inchcapeId = ServerStore.Records<AccountData>(ViewModel.Account.AccountListVM.Kind).Save(new AccountData { name = "Inchcape" }, null);
+            (saved.Agents[0].AccountId, saved.Agents[0].Name) = (inchcapeId, "Inchcape");      // picked in Wilhelmsen's row
+            saved.UpdatePortChargeAccount(saved.Agents, agentId, inchcapeId);
+            Assert.Equal(new[] { ((int?)inchcapeId, "Inchcape"), (null, "Harbour Launch") }, saved.Items.Select(i => (i.AccountId, i.Account)));
         }
 
         /// <summary>

@@ -292,10 +292,13 @@ namespace Jaldevo.Tramper.ViewModel.PortCharge
         }
 
         /// <summary>
-        /// The charges and shares of the old account move to the new one.
+        /// The charges and shares of the old account move to the new one; an account picked where
+        /// none was (a new agent row) replaces none, so lines with no account id keep their payee.
         /// </summary>
         public void UpdatePortChargeAccount(IEnumerable<AccountInfo> accounts, int? oldAccountId, int? newAccountId)
         {
+            if (oldAccountId == null)
+                return;
             var name = accounts.FirstOrDefault(a => a.AccountId == newAccountId)?.Name;
             foreach (var item in Items.Where(i => i.AccountId == oldAccountId))
             {
