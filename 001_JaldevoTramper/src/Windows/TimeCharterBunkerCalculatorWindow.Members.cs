@@ -43,8 +43,20 @@ namespace Jaldevo.Tramper.Windows
             _ => null,
         };
 
-        private void TvConsumptionPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();
+        /// <summary>
+        /// A quantity or price edited: the view model works the prices and totals out again, and the
+        /// grid reads its rows again, which tell no change, to show them.
+        /// </summary>
+        private void TvConsumptionPrice_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            ViewModel.ChangePrice();
+            gConsumptionPrice.RefreshData();
+        }
 
-        private void TvSupplyPrice_CellValueChanged(object sender, CellValueChangedEventArgs e) => ViewModel.ChangePrice();
+        private void TvSupplyPrice_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            ViewModel.ChangePrice();
+            gSupplyPrice.RefreshData();
+        }
     }
 }
