@@ -1332,7 +1332,8 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The time charter of the stored vessel delivered at Singapore and redelivered at Tokyo (the
         /// head CP grid's port cells), 2,880 nm to Tokyo (the port grid shows the distance, read-only,
-        /// as the distance program gives it), no speed typed, the sheet saved: its bunker simulator
+        /// as the distance program gives it), no speed typed, a TC out rotation leaving Singapore on 1
+        /// March, 2,880 nm to Tokyo, there from 11 to 13 March, the sheet saved: its bunker simulator
         /// burns and prices the passage.
         /// </summary>
         [Fact]
@@ -1346,6 +1347,9 @@ namespace Jaldevo.Tramper.Tests
             sheet.HeadCp.RedeliveryPort = PortCatalog.Find("JPTYO");
             timeCharterVM.ChangeRedeliveryPort(CharterPartyType.Head);
             timeCharterVM.ChangeData.TimeCharter.Port[1].TotalDistance = 2880;
+            var outPorts = timeCharterVM.ChangeData.TimeCharter.OutPortSection.Items;
+            outPorts.Add(new TimeCharterOutPortItem { Port = PortCatalog.Find("SGSIN"), DepartureTime = new DateTime(2024, 3, 1) });
+            outPorts.Add(new TimeCharterOutPortItem { Port = PortCatalog.Find("JPTYO"), ArrivalTime = new DateTime(2024, 3, 11), DepartureTime = new DateTime(2024, 3, 13), TotalDistance = 2880 });
             workbookVM.Save();
 
             // By hand: 2,880 nm laden at the vessel's 12 kn = 240 h = 10 sea days; VLSFO 10 x 28 t
@@ -1356,8 +1360,15 @@ namespace Jaldevo.Tramper.Tests
                 prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
             Assert.Equal(140000, prices.Last().TotalPrice.Value, 6);
             // The emission tab's CII section: the vessel keeps no CII record, so this year's row is
-            // the passage: 2,880 nm, 280 t x 3.151 + 15 t x 3.206 = 930.37 t CO2.
+            // the passage: 2,880 nm, 280 t x 3.151 + 15 t x 3.206 = 930.37 t CO2; with its "Excluding
+            // TC Out Data" box unticked, plus the TC out rotation's 2,880 nm and (10 days x 28 t + 2 x
+            // 5 t) x 3.151 + (10 x 1.5 t + 2 x 2.5 t) x 3.206 = 977.91 t CO2. The box ticked (its
+            // click): the passage alone.
             var thisYear = simulator.CiiSection.Items.First();
+            Assert.Equal((5760d, 1908.28), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
+            simulator.IsCiiExcludingTcOutData = !simulator.Data.BunkerSimulation.IsCiiExcludingTcOutData;
+            simulator.CalculateCii();
+            thisYear = simulator.CiiSection.Items.First();
             Assert.Equal((2880d, 930.37), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
 
             // 12 kn typed in Tokyo's speed cell: 10 days at sea. The Sea Margin button

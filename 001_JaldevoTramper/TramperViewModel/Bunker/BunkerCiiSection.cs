@@ -25,26 +25,33 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
         public string RatingAfterCompletionOfCurrentVoyage { get; private set; }
 
         /// <summary>
-        /// Works the section out for the vessel and the simulated voyage: its distance, its days at
-        /// sea and in port (those of the port lines of one bunker type) and the bunker it burns.
+        /// The record of the simulated voyage as last worked out: its distance, days and bunkers.
         /// </summary>
-        public void Calculate(VesselData vessel, double distance, IEnumerable<IBunkerSimulatorPortLine> portLines, BunkerSimulatorEmissionViewSection emission)
+        public VesselCiiRecordItem Voyage { get; private set; }
+
+        /// <summary>
+        /// Works the section out for the vessel and the simulated voyage: its distance, its days at
+        /// sea and in port (those of the port lines of one bunker type) and the bunker it burns; a
+        /// further rotation's record (a time charter's TC out rotation) counts in with the voyage.
+        /// </summary>
+        public void Calculate(VesselData vessel, double distance, IEnumerable<IBunkerSimulatorPortLine> portLines, BunkerSimulatorEmissionViewSection emission, VesselCiiRecordItem rotation = null)
         {
             var lines = portLines.GroupBy(line => line.BunkerType).FirstOrDefault()?.ToList() ?? new List<IBunkerSimulatorPortLine>();
-            Calculate(vessel, distance, lines.Sum(line => line.SeaDays ?? 0), lines.Sum(line => line.PortDays ?? 0), emission);
+            Calculate(vessel, distance + (rotation?.Distance ?? 0), lines.Sum(line => line.SeaDays ?? 0) + (rotation?.SeaDuration ?? 0),
+                lines.Sum(line => line.PortDays ?? 0) + (rotation?.PortDuration ?? 0), emission, rotation?.Bunker);
         }
 
         /// <summary>
         /// Works the section out: the voyage is a record of its distance, days and bunkers (the
-        /// emission lines' consumption), rated by <see cref="CiiCalculator" />; this year's record of
-        /// the vessel with the voyage's added is the year after the voyage.
+        /// emission lines' consumption, with the bunkers given), rated by <see cref="CiiCalculator" />;
+        /// this year's record of the vessel with the voyage's added is the year after the voyage.
         /// </summary>
-        public void Calculate(VesselData vessel, double distance, double seaDays, double portDays, BunkerSimulatorEmissionViewSection emission)
+        public void Calculate(VesselData vessel, double distance, double seaDays, double portDays, BunkerSimulatorEmissionViewSection emission, CiiBunkerItems bunkers = null)
         {
             var records = new VesselCiiVM();
             records.Load(vessel, null, null);
             var year = DateTime.Now.Year;
-            var voyage = new VesselCiiRecordItem { Year = year, Distance = distance, SeaDuration = seaDays, PortDuration = portDays };
+            var voyage = new VesselCiiRecordItem { Year = year, Distance = distance, SeaDuration = seaDays, PortDuration = portDays, Bunker = bunkers?.Clone() ?? new CiiBunkerItems() };
             var before = records.Items.FirstOrDefault(item => item.Year == year) ?? new VesselCiiRecordItem { Year = year };
             var after = (VesselCiiRecordItem)before.Clone();
             after.Distance = before.Distance.GetValueOrDefault() + distance;
@@ -53,10 +60,12 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
             foreach (var line in emission.Items.Where(line => line.BunkerType != null && line.Consumption != null))
             {
                 var name = line.BunkerType.ToString();
-                voyage.Bunker[name] = new CiiBunkerItem { BunkerName = name, Consumption = line.Consumption };
-                after.Bunker[name] = new CiiBunkerItem { BunkerName = name, Consumption = (after.Bunker[name]?.Consumption ?? 0) + line.Consumption };
+                voyage.Bunker[name] = new CiiBunkerItem { BunkerName = name, Consumption = (voyage.Bunker[name]?.Consumption ?? 0) + line.Consumption };
             }
+            foreach (var bunker in voyage.Bunker.GetValidItems())
+                after.Bunker[bunker.BunkerName] = new CiiBunkerItem { BunkerName = bunker.BunkerName, Consumption = (after.Bunker[bunker.BunkerName]?.Consumption ?? 0) + bunker.Consumption };
             CiiCalculator.Calculate(voyage, vessel);
+            Voyage = voyage;
             CiiCalculator.Calculate(after, vessel);
 
             var referenceCii = vessel == null ? null : CiiCapacityFactor.CreateFromVessel(vessel).ReferenceCii;

@@ -260,7 +260,19 @@ namespace Jaldevo.Tramper.ViewModel.Bunker
 
             BunkerSimulatorLines.Fill(Simulation.PriceLines, Simulation.ConsumptionLines, Simulation.EmissionLines,
                 types, consumption, rob, days, PriceQuantities, GetUnitPrice);
-            CiiSection.Calculate(VesselData, ports.Sum(port => port.TotalDistance ?? 0), portLines.Items, Simulation.EmissionLines);
+            CalculateCii();
+        }
+
+        /// <summary>
+        /// Works the CII section out over the charter's ports and, unless the sheet's simulation
+        /// excludes TC out data from it, the TC out rotation as the TC out simulator works it out
+        /// on a copy of the sheet.
+        /// </summary>
+        public void CalculateCii()
+        {
+            var tcOut = IsCiiExcludingTcOutData ? null : new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutBunkerSimulatorVM((TimeCharterSheet)Data.Clone(), VesselData, false);
+            tcOut?.Initialize();
+            CiiSection.Calculate(VesselData, Data.Ports.Sum(port => port?.TotalDistance ?? 0), Simulation.PortLines.Items, Simulation.EmissionLines, tcOut?.CiiSection.Voyage);
         }
 
         /// <summary>

@@ -854,8 +854,8 @@ namespace Jaldevo.Tramper.Windows.Bunker
         private void CbIsEmissionExcludingTcOutData_Click(object sender, RoutedEventArgs e)
         {
             // Each exclude flag is toggled from the stored value, not from the check box. The
-            // OneWay binding then shows the new state. Except for CII, the matching section is
-            // refreshed afterwards.
+            // OneWay binding then shows the new state, and the matching section is refreshed
+            // afterwards (the CII section is worked out again).
             viewModel.IsEmissionExcludingTcOutData = !viewModel.Data.BunkerSimulation.IsEmissionExcludingTcOutData;
             ucEmissionSection.Refresh();
         }
@@ -863,6 +863,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
         private void CbIsCiiExcludingTcOutData_Click(object sender, RoutedEventArgs e)
         {
             viewModel.IsCiiExcludingTcOutData = !viewModel.Data.BunkerSimulation.IsCiiExcludingTcOutData;
+            viewModel.CalculateCii();
         }
 
         private void CbIsEuEtsExcludingTcOutData_Click(object sender, RoutedEventArgs e)
