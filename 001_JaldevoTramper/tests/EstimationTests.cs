@@ -1292,10 +1292,11 @@ namespace Jaldevo.Tramper.Tests
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { MainConsumptionMtsUsedAtSea = 100, AuxConsumptionMtsUsedAtSea = 20 } });
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { TotalMtsUsedAtSes = 150 } });
 
-            // The out summary's lump-sum window on the sheet (WorkbookWindow.9.xaml.cs:182): its
-            // bunker grid shows the two records (the main engine's at sea); 20 sea days and 5 port
-            // days typed in the duration row give 25 days; a row appended below the last (its row
-            // button), MGO picked, 30 t typed at sea and 10 in port: a third record of the sheet.
+            // The lump-sum window on the sheet as its opener makes it (WorkbookWindow.9.xaml.cs:182,
+            // which no click reaches; README): its bunker grid shows the two records (the main
+            // engine's at sea); 20 sea days and 5 port days typed in the duration row give 25 days; a
+            // row appended below the last (its row button), MGO picked, 30 t typed at sea and 10 in
+            // port: a third record of the sheet.
             var window = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutPortLumpsumVM(sheet, false);
             Assert.Equal(new double?[] { 100, null }, window.BunkerViewItems.Select(row => row.Sea));
             var duration = Assert.Single(window.DurationItems);
@@ -1371,8 +1372,9 @@ namespace Jaldevo.Tramper.Tests
             thisYear = simulator.CiiSection.Items.First();
             Assert.Equal((2880d, 930.37), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
 
-            // 12 kn typed in Tokyo's speed cell: 10 days at sea. The Sea Margin button
-            // (WorkbookWindow.9.xaml.cs ShowSeaMargin): the window on a copy of the sheet, Tokyo's
+            // 12 kn typed in Tokyo's speed cell: 10 days at sea. The estimation sea margin opener's
+            // steps (WorkbookWindow.9.xaml.cs ShowSeaMargin, which no button of the estimation time
+            // charter port page raises; README): the window on a copy of the sheet, Tokyo's
             // use-margin box ticked, 5 typed in the margin box; OK: Tokyo sails 5% longer, 10.5 days.
             var ports = timeCharterVM.ChangeData.TimeCharter.Port;
             ports[1].Speed = 12;
