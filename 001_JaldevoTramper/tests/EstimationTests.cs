@@ -1292,10 +1292,11 @@ namespace Jaldevo.Tramper.Tests
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { MainConsumptionMtsUsedAtSea = 100, AuxConsumptionMtsUsedAtSea = 20 } });
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { TotalMtsUsedAtSes = 150 } });
 
-            // The out summary's lump-sum window on the sheet (WorkbookWindow.9.xaml.cs:182): its
-            // bunker grid shows the two records (the main engine's at sea); 20 sea days and 5 port
-            // days typed in the duration row give 25 days; a row appended below the last (its row
-            // button), MGO picked, 30 t typed at sea and 10 in port: a third record of the sheet.
+            // The lump-sum window on the sheet as its opener makes it (WorkbookWindow.9.xaml.cs:182,
+            // which no click reaches; README): its bunker grid shows the two records (the main
+            // engine's at sea); 20 sea days and 5 port days typed in the duration row give 25 days; a
+            // row appended below the last (its row button), MGO picked, 30 t typed at sea and 10 in
+            // port: a third record of the sheet.
             var window = new Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutPortLumpsumVM(sheet, false);
             Assert.Equal(new double?[] { 100, null }, window.BunkerViewItems.Select(row => row.Sea));
             var duration = Assert.Single(window.DurationItems);
@@ -1332,7 +1333,8 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The time charter of the stored vessel delivered at Singapore and redelivered at Tokyo (the
         /// head CP grid's port cells), 2,880 nm to Tokyo (the port grid shows the distance, read-only,
-        /// as the distance program gives it), no speed typed, the sheet saved: its bunker simulator
+        /// as the distance program gives it), no speed typed, a TC out rotation leaving Singapore on 1
+        /// March, 2,880 nm to Tokyo, there from 11 to 13 March, the sheet saved: its bunker simulator
         /// burns and prices the passage.
         /// </summary>
         [Fact]
@@ -1346,6 +1348,9 @@ namespace Jaldevo.Tramper.Tests
             sheet.HeadCp.RedeliveryPort = PortCatalog.Find("JPTYO");
             timeCharterVM.ChangeRedeliveryPort(CharterPartyType.Head);
             timeCharterVM.ChangeData.TimeCharter.Port[1].TotalDistance = 2880;
+            var outPorts = timeCharterVM.ChangeData.TimeCharter.OutPortSection.Items;
+            outPorts.Add(new TimeCharterOutPortItem { Port = PortCatalog.Find("SGSIN"), DepartureTime = new DateTime(2024, 3, 1) });
+            outPorts.Add(new TimeCharterOutPortItem { Port = PortCatalog.Find("JPTYO"), ArrivalTime = new DateTime(2024, 3, 11), DepartureTime = new DateTime(2024, 3, 13), TotalDistance = 2880 });
             workbookVM.Save();
 
             // By hand: 2,880 nm laden at the vessel's 12 kn = 240 h = 10 sea days; VLSFO 10 x 28 t
@@ -1356,12 +1361,20 @@ namespace Jaldevo.Tramper.Tests
                 prices.Where(line => line.Type != null).Select(line => (line.Type, Round(line.Quantity), Round(line.Price))));
             Assert.Equal(140000, prices.Last().TotalPrice.Value, 6);
             // The emission tab's CII section: the vessel keeps no CII record, so this year's row is
-            // the passage: 2,880 nm, 280 t x 3.151 + 15 t x 3.206 = 930.37 t CO2.
+            // the passage: 2,880 nm, 280 t x 3.151 + 15 t x 3.206 = 930.37 t CO2; with its "Excluding
+            // TC Out Data" box unticked, plus the TC out rotation's 2,880 nm and (10 days x 28 t + 2 x
+            // 5 t) x 3.151 + (10 x 1.5 t + 2 x 2.5 t) x 3.206 = 977.91 t CO2. The box ticked (its
+            // click): the passage alone.
             var thisYear = simulator.CiiSection.Items.First();
+            Assert.Equal((5760d, 1908.28), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
+            simulator.IsCiiExcludingTcOutData = !simulator.Data.BunkerSimulation.IsCiiExcludingTcOutData;
+            simulator.CalculateCii();
+            thisYear = simulator.CiiSection.Items.First();
             Assert.Equal((2880d, 930.37), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
 
-            // 12 kn typed in Tokyo's speed cell: 10 days at sea. The Sea Margin button
-            // (WorkbookWindow.9.xaml.cs ShowSeaMargin): the window on a copy of the sheet, Tokyo's
+            // 12 kn typed in Tokyo's speed cell: 10 days at sea. The estimation sea margin opener's
+            // steps (WorkbookWindow.9.xaml.cs ShowSeaMargin, which no button of the estimation time
+            // charter port page raises; README): the window on a copy of the sheet, Tokyo's
             // use-margin box ticked, 5 typed in the margin box; OK: Tokyo sails 5% longer, 10.5 days.
             var ports = timeCharterVM.ChangeData.TimeCharter.Port;
             ports[1].Speed = 12;
