@@ -362,12 +362,12 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         /// <summary>
         /// The dialog edits the active cargo's own ballast bonus (the sheet's when the voyage has no
-        /// cargo); it is set on it again.
+        /// cargo); it is set on it again, in place of any the sheet still keeps, so it counts once.
         /// </summary>
         private void ApplyBallastBonus(VoyageVM voyageVM, BallastBonusDialog dialog)
         {
             if (voyageVM.Sheet.ActiveCargo != null)
-                voyageVM.Sheet.ActiveCargo.BallastBonus = dialog.Data;
+                (voyageVM.Sheet.ActiveCargo.BallastBonus, voyageVM.Sheet.BallastBonus) = (dialog.Data, new Types.BallastBonus());
             else
                 voyageVM.Sheet.BallastBonus = dialog.Data;
             voyageVM.ApplyEdit();
@@ -385,12 +385,12 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         /// <summary>
         /// The ILOHC amount entered in the dialog becomes the active cargo's (the sheet's when the
-        /// voyage has no cargo).
+        /// voyage has no cargo), in place of any the sheet still keeps, so it counts once.
         /// </summary>
         private void ApplyIlohc(VoyageVM voyageVM, IlohcDialog dialog)
         {
             if (voyageVM.Sheet.ActiveCargo != null)
-                voyageVM.Sheet.ActiveCargo.VoyageIlohc = dialog.Amount;
+                (voyageVM.Sheet.ActiveCargo.VoyageIlohc, voyageVM.Sheet.Ilohc) = (dialog.Amount, null);
             else
                 voyageVM.Sheet.Ilohc = dialog.Amount;
             voyageVM.ApplyEdit();
