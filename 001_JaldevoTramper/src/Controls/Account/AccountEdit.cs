@@ -92,8 +92,9 @@ namespace Jaldevo.Tramper.Controls.Account
 
         /// <summary>
         /// Whether the host gives the account as its id (the editor's value), so that the editor's
-        /// value is the id of the account taken rather than its name; so is it in a grid cell whose
-        /// field is an account id, also while the cell holds none (a new row).
+        /// value is the id of the account taken rather than its name; so is it as a grid cell's editor
+        /// (PART_Editor, whose value the grid posts) whose field is an account id, also while the cell
+        /// holds none (a new row).
         /// </summary>
         private bool holdsId;
 
@@ -152,7 +153,7 @@ namespace Jaldevo.Tramper.Controls.Account
             };
             HoldTaken(id, name, () =>
             {
-                SetCurrentValue(EditValueProperty, holdsId || EditGridCellData?.Column?.FieldType == typeof(int?) ? (object)id : name);
+                SetCurrentValue(EditValueProperty, holdsId || Name == "PART_Editor" && EditGridCellData?.Column?.FieldType == typeof(int?) ? (object)id : name);
                 SetCurrentValue(AccountIdProperty, id);
                 SetCurrentValue(AccountProperty, args.Account);
                 SetCurrentValue(AccountDenominatorIdProperty, null);
