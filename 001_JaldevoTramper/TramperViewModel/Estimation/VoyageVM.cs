@@ -194,17 +194,10 @@ namespace Jaldevo.Tramper.ViewModel.Estimation
         }
 
         /// <summary>
-        /// Gives the cargo at the index the cargo taken in its cargo cell: its name (as the cell and
-        /// as the lists read it) and its id, none for a typed name that no stored cargo bears.
+        /// Gives the cargo at the index the cargo taken in its cargo cell (<see cref="VoyageCargoItem.TakeCargo" />).
         /// </summary>
-        public void HandleChangedCargo(int cargoIndex, string cargoName, int? cargoId)
-        {
-            var cargo = VoyageSheet.CargoSection.Cargos.ElementAtOrDefault(cargoIndex);
-            if (cargo == null)
-                return;
-            cargo.Cargo = cargo.CargoName = cargoName;
-            cargo.CargoId = cargoId?.ToString();
-        }
+        public void HandleChangedCargo(int cargoIndex, string cargoName, int? cargoId) =>
+            VoyageSheet.CargoSection.Cargos.ElementAtOrDefault(cargoIndex)?.TakeCargo(cargoName, cargoId);
 
         public bool FindDuplicatedCargoNames(string cargoName)
         {

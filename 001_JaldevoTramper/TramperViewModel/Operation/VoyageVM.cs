@@ -231,18 +231,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         }
 
         /// <summary>
-        /// Gives the cargo in row <paramref name="index" /> the cargo taken in its cargo cell: its
-        /// name (as the cell and as the lists read it) and its id, none for a typed name that no
-        /// stored cargo bears.
+        /// Gives the cargo in row <paramref name="index" /> the cargo taken in its cargo cell
+        /// (<see cref="VoyageCargoItem.TakeCargo" />).
         /// </summary>
-        public void ValidateCargoChanged(int index, string cargoName, int? cargoId)
-        {
-            var cargo = System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, index);
-            if (cargo == null)
-                return;
-            cargo.Cargo = cargo.CargoName = cargoName;
-            cargo.CargoId = cargoId?.ToString();
-        }
+        public void ValidateCargoChanged(int index, string cargoName, int? cargoId) =>
+            System.Linq.Enumerable.ElementAtOrDefault(Sheet.CargoSection.Cargos, index)?.TakeCargo(cargoName, cargoId);
 
         /// <summary>
         /// Gives the cargo in row <paramref name="index" /> the account named.

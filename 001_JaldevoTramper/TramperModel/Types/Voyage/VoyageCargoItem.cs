@@ -10,6 +10,16 @@ public class VoyageCargoItem : RouteCargoItem
 
 	public int RowNumber => Index;
 
+	/// <summary>
+	/// The cargo taken in the row's cargo cell: its name (as the cell and as the lists read it) and
+	/// its id, none for a typed name that no stored cargo bears.
+	/// </summary>
+	public void TakeCargo(string cargoName, int? cargoId)
+	{
+		Cargo = CargoName = cargoName;
+		CargoId = cargoId?.ToString();
+	}
+
 	public double? Quantity { get; set; }
 
 	public double? GetCargoQuantity()
