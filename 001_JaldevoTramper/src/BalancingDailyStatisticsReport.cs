@@ -271,7 +271,8 @@ public partial class BalancingDailyStatisticsReport : DevExpress.XtraReports.UI.
         get { return statisticsBindingSource.DataSource as BalancingDailyStatisticsVM; }
     }
     /// <summary>
-    /// The constructor copies this into companyLabel. A value assigned after construction does not
+    /// The constructor copies this into companyLabel, or the option's company name while this is
+    /// unset. A value assigned after construction does not
     /// reach the label unless ApplySearchOptions runs again. During construction it still holds its
     /// default, because no setter can run before the constructor finishes.
     /// </summary>
@@ -326,7 +327,7 @@ public partial class BalancingDailyStatisticsReport : DevExpress.XtraReports.UI.
     /// </summary>
     private void ApplySearchOptions(BalancingCalendarSearchData searchData, PersonalOptions option)
     {
-        this.companyLabel.Text = this.Company;
+        this.companyLabel.Text = this.Company ?? option.Company.Name;
         this.userNameParameter.Value = option.UserName;
         this.positionParameter.Value = option.Position;
         this.telephoneParameter.Value = option.Telephone;
