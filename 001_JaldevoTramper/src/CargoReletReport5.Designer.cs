@@ -28,7 +28,7 @@ public partial class CargoReletReport5 : DevExpress.XtraReports.UI.XtraReport, J
         includeNotes = OptionManager.Cargo.HideDischargeCountry;
         string k = Jaldevo.Server.Utility.CompanyUtility.GetCompanyName(report.Branch.CompanyNo);
         Company = string.IsNullOrEmpty(k) ? Jaldevo.Server.Utility.CompanyUtility.GetCompanyName(OptionManager.User.CompanyNo) : k;
-        this.secondFooterLabel.Text = string.Format(@"Rate for {0} (By {1}) by {2} / {3}", Company, report.ShipType, SheetPage);
+        this.secondFooterLabel.Text = string.Format(@"Rate for {0} (By {1}) by {2}", Company, report.ShipType, SheetPage);
     }
 
     #region Event handlers
