@@ -78,7 +78,7 @@ public partial class CargoReletReport5 : DevExpress.XtraReports.UI.XtraReport, J
             // least six rows.
             if (i == 5) break;
         }
-        if (abc.Count > 4)
+        if (abc.Count > 5)
         {
             // With 8 matching lines, rows 0-4 keep lines 0-4, and row 5 becomes "…3 more" with the
             // sum of lines 5-7. A null amount counts as 0.
