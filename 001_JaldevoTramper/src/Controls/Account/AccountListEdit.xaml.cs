@@ -45,7 +45,7 @@ namespace Jaldevo.Tramper.Controls.Account
 
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(AccountListEdit), new PropertyMetadata(new PropertyChangedCallback(IsReadOnlyPropertyChanged)));
 
-        public int FocusedIndex { get => gcAccount.GetRowHandleByVisibleIndex(tvAccount.FocusedRowHandle); }
+        public int FocusedIndex { get => gcAccount.GetRowVisibleIndexByHandle(tvAccount.FocusedRowHandle); }
 
         #endregion
 
