@@ -93,7 +93,7 @@ namespace Jaldevo.Tramper.Controls
         {
             // EditValueChanged can fire while the header template is still being built; ignoring
             // it until loaded keeps initial binding from ticking every row.
-            if (cbCheckAll.IsLoaded == false)
+            if (cbCheckAll == null || cbCheckAll.IsLoaded == false)
             {
                 return;
             }
