@@ -38,9 +38,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.FreightSoa
             GridControl parentGridControl = tableView.Grid;
             GridColumn currentColumn = (GridColumn)parentGridControl.CurrentColumn;
             string fieldName = currentColumn.FieldName;
-            // Enter (LineFeed) inside an open bank account editor moves the cursor to the
+            // Enter inside an open bank account editor moves the cursor to the
             // BrokerName column instead of going to the next cell.
-            if (tableView.ActiveEditor != null && e.Key == System.Windows.Input.Key.LineFeed) {
+            if (tableView.ActiveEditor != null && e.Key == System.Windows.Input.Key.Enter) {
                 if (fieldName == "PaymentBankAccountUserValue") {
                     GridControl tabGrid = parentGridControl;
                     GridColumn gridColumn = parentGridControl.Columns.Single(c => c.FieldName == "BrokerName");
