@@ -130,8 +130,8 @@ namespace Jaldevo.Tramper.Controls.Balancing.FreightSoa
                 if (contractWindow?.ShowDialog() == true)
                 {
                     // The reload happens only after the dialog succeeds and the view model is
-                    // modified, so unsaved edits are not discarded for an unchanged statement.
-                    if (ViewModel.IsModified)
+                    // unmodified, so unsaved edits are not discarded.
+                    if (!ViewModel.IsModified)
                     {
                         window.ShowWaiting(() =>
                         {
