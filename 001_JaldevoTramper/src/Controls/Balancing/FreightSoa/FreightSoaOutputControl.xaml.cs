@@ -79,7 +79,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.FreightSoa
             // The filter sets Handled for every row, so rows that are not FreightSoaShipment keep
             // the grid's default visibility; shipments show only when the period quantity is not
             // near zero.
-            var row = gcCargoQuantity.GetRow(e.ListSourceRowIndex) as FreightSoaShipment;
+            var row = gcCargoQuantity.GetRowByListIndex(e.ListSourceRowIndex) as FreightSoaShipment;
             if (row != null)
                 e.Visible = row.CalculatePeriodQuantity().AlmostEqual(0) == false;
 
