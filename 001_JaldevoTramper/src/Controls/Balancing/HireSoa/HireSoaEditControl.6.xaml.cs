@@ -226,8 +226,8 @@ namespace Jaldevo.Tramper.Controls.Balancing.HireSoa
         {
             var view = DevExpressGridHelper.GetView(editor);
 
-            // This freeze has no matching UnfreezeNotify within this method, so any new branch
-            // added here has to keep the freeze state balanced.
+            // This freeze is paired with the UnfreezeNotify at the end of this method, so any new
+            // branch added here has to keep the freeze state balanced.
             if (view != null)
                 ViewModel?.FreezeNotify();
 
@@ -305,6 +305,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.HireSoa
                     ChangeTime(e, focusParentNode, focusNodeIndex, hireSoaOwnerExpenseView.DetailType);
                 }
             }
+
+            if (view != null)
+                ViewModel?.UnfreezeNotify();
         }
 
         /// <summary>
