@@ -179,7 +179,7 @@ public partial class HireSoaEditControl : UserControl
         dialog = new VesselDialog(window, vessel, isReadOnly);
         // The callback runs when the dialog closes; the vessel is saved only on OK, and a newly
         // created vessel is then selected in the editor.
-        dialog.Close(() =>
+        dialog.Show(() =>
         {
             if (dialog.DialogResult == MessageBoxResult.OK)
             {
