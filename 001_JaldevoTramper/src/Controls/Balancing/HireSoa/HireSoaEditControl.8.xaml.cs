@@ -139,7 +139,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.HireSoa
 
 		private void BtnRefreshOperation_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			auvi?.Invoke(this, EventArgs.Empty);
+			refreshOperationHandler?.Invoke(this, EventArgs.Empty);
 		}
 
 		private void GcOperation_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
