@@ -76,9 +76,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
                     return;
                 }
 
-                // The event is not marked handled, so other handlers further up still see the Tab
-                // press after focus has moved on.
+                // The event is marked handled, so WPF's own Tab navigation does not move focus a
+                // second time.
                 editor.MoveFocus(nextDirection);
+                e.Handled = true;
             }
         }
 
