@@ -68,8 +68,8 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
 
         /// <summary>
         /// Enter on a popup editor is always marked handled so it does not bubble to
-        /// StackPanel_KeyDown; focus moves here only while the popup is open, otherwise the
-        /// closed-popup handler has already moved it.
+        /// StackPanel_KeyDown; focus moves here only while the popup is closed, otherwise the
+        /// closed-popup handler moves it when the popup closes.
         /// </summary>
         private void PopupEdit_KeyDown(object sender, KeyEventArgs e)
         {
@@ -78,7 +78,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
             {
                 if (sender is PopupBaseEdit edit)
                 {
-                    if (edit.IsPopupOpen)
+                    if (!edit.IsPopupOpen)
                         edit.MoveFocus(nextDirection);
 
                     e.Handled = true;
