@@ -682,7 +682,7 @@ public partial class InvoiceDetailListControl
     {
         // A view item without a description type never contributes a port. A Port item contributes
         // one only when it has neither child nor parent items.
-        var viewDescriptionType = state.ViewItem.DescriptionType;
+        var viewDescriptionType = state.ViewItem?.DescriptionType;
         if (!viewDescriptionType.HasValue)
         {
             return null;
@@ -717,7 +717,7 @@ public partial class InvoiceDetailListControl
     {
         // Account and AccountGroup items that have sub items give no account text, because the
         // title would otherwise name only one of several accounts.
-        var viewDescriptionType = state.ViewItem.DescriptionType;
+        var viewDescriptionType = state.ViewItem?.DescriptionType;
         if (!viewDescriptionType.HasValue)
         {
             return null;
