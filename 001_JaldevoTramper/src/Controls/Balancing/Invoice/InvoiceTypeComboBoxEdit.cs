@@ -13,7 +13,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
     {
         public InvoiceTypeComboBoxEdit()
         {
-            DisplayMember = "Type";
+            DisplayMember = "Key";
             ValueMember = "Value";
             // Each key repeats its enum member's name as a literal string, so renaming an
             // InvoiceType member does not update it.
