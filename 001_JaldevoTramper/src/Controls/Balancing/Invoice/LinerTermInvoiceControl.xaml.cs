@@ -289,6 +289,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
                 // Tab from any BaseEdit inside the panel moves to the next control; popup editors
                 // with focus never reach here because their own KeyDown marks Tab handled first.
                 c.MoveFocus(nextDirection);
+                e.Handled = true;
             }
         }
         /// <summary>
