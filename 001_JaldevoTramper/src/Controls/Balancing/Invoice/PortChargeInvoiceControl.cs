@@ -65,6 +65,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice {
             // handling.
             if ((e.Key == Key.Tab) && (((e.OriginalSource as BaseEdit)) != null)) {
                 (e.OriginalSource as BaseEdit).MoveFocus(nextDirection);
+                e.Handled = true;
             }
         }
         /// <summary>
