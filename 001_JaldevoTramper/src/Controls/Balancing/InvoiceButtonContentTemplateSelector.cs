@@ -2,6 +2,7 @@ using DevExpress.Xpf.Bars;
 using Jaldevo.Tramper.Types;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 namespace Jaldevo.Tramper.Controls.Balancing
 {
@@ -17,9 +18,27 @@ namespace Jaldevo.Tramper.Controls.Balancing
         {
         }
 
+        public override DataTemplate SelectTemplate(object item, DependencyObject container)
+        {
+            // The buttons' content is their caption, so the status is the content only where it
+            // is one, and otherwise that of the InvoiceBarButtonItem that owns the link.
+            var control = FindLinkControl(container);
+            var status = item is ExcludedInvoiceStatisticsStatus itemStatus ? itemStatus : (control?.Link?.Item as InvoiceBarButtonItem)?.Status ?? default;
+            return Selector(control, status);
+        }
+
+        private static LightweightBarItemLinkControl FindLinkControl(DependencyObject element)
+        {
+            while (element != null && !(element is LightweightBarItemLinkControl))
+            {
+                element = element is Visual ? VisualTreeHelper.GetParent(element) : LogicalTreeHelper.GetParent(element);
+            }
+            return element as LightweightBarItemLinkControl;
+        }
+
         private DataTemplate Selector(LightweightBarItemLinkControl control, ExcludedInvoiceStatisticsStatus status)
         {
-            var itemLink = control.Link;
+            var itemLink = control?.Link;
             var barItem = itemLink?.Item;
             var itemLinkStatus = barItem?.Tag;
 
