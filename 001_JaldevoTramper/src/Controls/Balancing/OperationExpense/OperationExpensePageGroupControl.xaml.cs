@@ -179,9 +179,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.OperationExpense
 
         private void TcTabControl_TabAdding(object sender, TabControlTabAddingEventArgs e)
         {
-            // The view model call is queued on the dispatcher, so it runs only after this handler
-            // has returned to the tab control.
-            Dispatcher.BeginInvoke(new Action(() =>
+            // The view model call runs on the dispatcher before this handler returns to the tab
+            // control.
+            Dispatcher.Invoke(new Action(() =>
             {
                 try
                 {
@@ -197,9 +197,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.OperationExpense
 
         private void TcTabControl_TabHiding(object sender, TabControlTabHidingEventArgs e)
         {
-            // Queued like adding: the confirmation and the removal run after this handler returns.
+            // Run like adding: the confirmation and the removal run before this handler returns.
             // When the user declines, the view model is left untouched.
-            Dispatcher.BeginInvoke(new Action(() =>
+            Dispatcher.Invoke(new Action(() =>
             {
                 try
                 {
@@ -220,7 +220,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.OperationExpense
 
         private void TcTabControl_TabMoving(object sender, TabControlTabMovingEventArgs e)
         {
-            // Queued like adding. The old and new indexes are captured from the event arguments
+            // Queued on the dispatcher. The old and new indexes are captured from the event arguments
             // and passed through unchanged.
             Dispatcher.BeginInvoke(new Action(() =>
             {
