@@ -149,7 +149,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Settlement
                 // Only rows that got an amount and have no date are stamped with today's date; an
                 // existing date is kept.
                 if (item != null && item.Amount != null && item.ActionDate == null)
-                    Data.Settlement.Items[e.RowHandle].ActionDate = DateTime.Now.Date;
+                    item.ActionDate = DateTime.Now.Date;
             }
 
             EventHandler handler = ValueChanged;
