@@ -137,7 +137,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                 default:
                     if (gridColumn != columnType) return;
 
-                    var item = e.Value as FreightSoaOutputItem;
+                    var item = this.ViewModel.Items.ElementAtOrDefault(e.ListSourceRowIndex);
                     if (item == null) return;
 
                     // Blanks the Type cell when the previous list row has the same OutputType, so
