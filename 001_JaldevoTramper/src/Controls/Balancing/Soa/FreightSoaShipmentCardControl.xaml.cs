@@ -75,10 +75,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 			if (!(sender is GridRowButtonControl)) return;
 
 			Int32 index = gcShipmentBrokerage.GetListIndexByRowHandle(tvShipmentBrokerage.FocusedRowHandle);
-			// Brokerage rows are capped at three; a fourth add throws instead of inserting, so the
-			// host must keep the source at three or fewer.
+			// Brokerage rows are capped at three; a fourth add is ignored instead of inserting.
 			if (Data.ShipmentBrokeragesSource.Count >= 3)
-				throw new InvalidOperationException("Not implemented RowAdd in Rate or RateType column");
+				return;
 
 			// Inserts directly below the focused row; with no focused row the list index is
 			// expected to be -1, so the new row lands at position 0.
