@@ -112,19 +112,19 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void TvBunker_PreviewKeyDown(object sender, KeyEventArgs e)
         {
-            if (!(sender is TableView))
+            if (!(sender is Jaldevo.App.Controls.GeneralTableView view))
                 return;
 
-            // This also calls the helper with tvBunkerConsumable, not with the sender. Whichever
-            // bunker view raised the event, the keyboard commands act on the consumable grid.
-            if (TableKeyDownHelper.KeyDownCommand(this, e, tvBunkerConsumable, ViewModel))
+            // The helper is called with the sender, so the keyboard commands act on the
+            // bunker grid that raised the event.
+            if (TableKeyDownHelper.KeyDownCommand(this, e, view, ViewModel))
             {
                 switch (e.Key)
                 {
                     case Key.I:
                         if (e.KeyboardDevice.IsCtrlDown())
                         {
-                            gcBunkerConsumable.AddNewRow();
+                            view.Grid.AddNewRow();
                             e.Handled = true;
                             return;
                         }
@@ -132,7 +132,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     case Key.R:
                         if (e.KeyboardDevice.IsCtrlDown())
                         {
-                            gcBunkerConsumable.DeleteRow(tvBunkerConsumable.FocusedRowHandle);
+                            view.Grid.DeleteRow(view.FocusedRowHandle);
                             e.Handled = true;
                             return;
                         }
@@ -140,7 +140,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     case Key.F:
                         if (e.KeyboardDevice.IsCtrlDown())
                         {
-                            gcBunkerConsumable.ShowSearchControl();
+                            view.Grid.ShowSearchControl();
                             e.Handled = true;
                             return;
                         }
@@ -151,10 +151,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             if (!e.Handled)
             {
                 GridControlNavigationHelper.NavControl_PreviewKeyDown(
-                    tvBunkerConsumable,
+                    view,
                     e,
-                    () => tvBunkerConsumable.FocusLastCell(),
-                    () => tvBunkerConsumable.FocusFirstCell());
+                    () => view.FocusLastCell(),
+                    () => view.FocusFirstCell());
             }
         }
 
