@@ -343,7 +343,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                 {
                     this.ViewModel.HireItems.ChangeTime(e);
                 }
-                else if (Equals(view.Name, nameof(this.tvBunkerConsumable)))
+                else if (view == this.tvBunkerConsumable)
                 {
                     // The on-hand bunker items are updated as statement items, not as balancing,
                     // so isBalancing is false.
@@ -353,7 +353,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                 {
                     this.ViewModel.ImhcItems.ChangeTime(e);
                 }
-                else if (Equals(view.Name, nameof(this.tvOthers)))
+                else if (view == this.tvOthers)
                 {
                     this.ViewModel.OtherExpenseItems.ChangeTime(e);
                 }
