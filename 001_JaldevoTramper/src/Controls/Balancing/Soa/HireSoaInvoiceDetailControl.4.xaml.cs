@@ -263,8 +263,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         private void OpenVesselDialog(VesselData vessel, bool isNew, bool isReadOnly)
         {
-            // The same dialog serves add, edit and detail; isReadOnly separates detail from edit.
-            var dialog = VesselDialog.Show(this.window, vessel, isReadOnly);
+            // The same dialog serves add, edit and detail; isReadOnly separates detail from edit,
+            // and add gets a new vessel that keeps only the editor's name.
+            var dialog = VesselDialog.Show(this.window, isNew ? vessel?.NewVessel() : vessel, isReadOnly);
             dialog.ShowWaiting(() =>
             {
                 // Removing the handler before adding it keeps a repeated subscription from running
