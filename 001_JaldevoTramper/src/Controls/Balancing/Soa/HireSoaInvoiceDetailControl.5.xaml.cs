@@ -255,7 +255,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                     WindowPosition = window.GetPosition(WindowStartupLocation.CenterOwner),
                     ContractCharterType = (ViewModel?.Kind == ArApType.Recievable)
                         ? ContractCharterType.TimeCharter
-                        : ContractCharterType.Pooling
+                        : ContractCharterType.VoyageCharter
                 };
                 listWindow.ShowWaiting<ContractListWindow>();
                 // The question is asked only when a contract is selected after the list window has
@@ -287,12 +287,13 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
             bool dialogResult = false;
             CurrencyRateDialog dialog = freightRateData.ShowChangeCurrencyWindow(currencies, window);
-            // The dialog result is read only inside the Closing handler, so dialogResult keeps its
-            // initial false until the dialog closes.
+            // The dialog comes back unshown and is shown modally below; the Closing handler reads
+            // its result, so dialogResult holds the user's choice once ShowDialog returns.
             dialog.Closing += (s, args) =>
             {
-                dialogResult = dialog.DialogResult.Value;
+                dialogResult = dialog.DialogResult == true;
             };
+            dialog.ShowDialog();
 
             return dialogResult;
         }
