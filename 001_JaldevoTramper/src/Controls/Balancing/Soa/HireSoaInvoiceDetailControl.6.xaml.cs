@@ -248,11 +248,8 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                 if (0 > newIndex || newIndex >= ViewModel.HireSoa.OffHireList.Count)
                     return;
                 ViewModel.MoveItem(FocusedOffhire, newIndex);
-                // The grid is moved to its last or first row depending on the move direction.
-                if (newIndex > FocusedOffhire)
-                    tvOffHire.MoveLastRow();
-                else
-                    tvOffHire.MoveFirstRow();
+                // The grid focus follows the moved row to its new position.
+                tvOffHire.FocusedRowHandle = gcOffHire.GetRowHandleByListIndex(newIndex);
             }
             finally
             {
