@@ -312,10 +312,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa {
 
             else ucHireSoaDetail.ViewModel.RecalculationOnBodCalcTrigger();
 
-            // The row handle is looked up in gcBodBunker but refreshed in gcBorBunker, so the
-            // return-bunker grid redraws the row at the same handle after an execution bunker cell
-            // changes.
-            gcBorBunker.RefreshRow(rowHandle);
+            // The row handle is looked up in gcBodBunker and refreshed there, so the execution
+            // grid redraws the edited row after an execution bunker cell changes.
+            gcBodBunker.RefreshRow(rowHandle);
         }
 
         #endregion
