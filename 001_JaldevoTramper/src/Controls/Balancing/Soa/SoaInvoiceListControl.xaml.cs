@@ -69,7 +69,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             // Builds a fresh reversed copy, so the grid shows the last item of SoaInvoices first;
             // e.g. [A, B, C] shows as C, B, A. Edits to the grid's list never reach SoaInvoices,
             // and every change rebuilds the whole copy.
-            ViewData.SoaInvoiceVMs = new ObservableCollection<ISoaInvoiceVM>(SoaInvoices.Reverse());
+            ViewData.SoaInvoiceVMs = new ObservableCollection<ISoaInvoiceVM>(SoaInvoices?.Reverse() ?? Enumerable.Empty<ISoaInvoiceVM>());
         }
 
         private void BtnRowDelete_Click(object sender, EventArgs e)
