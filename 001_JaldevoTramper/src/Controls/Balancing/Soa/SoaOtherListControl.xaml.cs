@@ -235,9 +235,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
                 try
                 {
                     int rowHandle = gridRowButton.RowHandle;
-                    // Uses the row handle as the list index, so sorting or filtering would remove
-                    // a different item than the one shown.
-                    Other.Items.RemoveAt(rowHandle);
+                    // Removes the item shown on the clicked row, whatever the grid's sorting or
+                    // filtering.
+                    Other.Items.Remove((SoaOtherItem)gcOther.GetRow(rowHandle));
                     UpdateUi();
                     DataChanged?.Invoke();
                 }
