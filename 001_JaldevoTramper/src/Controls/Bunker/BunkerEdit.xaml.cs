@@ -180,7 +180,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
                 }
                 else
                 {
-                    OnEditValueChanged(null, null);
+                    OnEditValueChanged(EditValue, EditValue);
                 }
             }
 
