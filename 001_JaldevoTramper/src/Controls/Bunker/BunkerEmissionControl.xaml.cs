@@ -347,7 +347,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
             }
             else if (e.Key == Key.Down)
             {
-                if (tvItems.FocusedRowHandle == GridControl.InvalidRowHandle || gItems.CurrentItem == gItems.GetRowByListIndex(gItems.VisibleRowCount - 1))
+                if (tvItems.FocusedRowHandle == GridControl.InvalidRowHandle || tvItems.FocusedRowHandle == gItems.GetRowHandleByVisibleIndex(gItems.VisibleRowCount - 1))
                 {
                     tvItems.FocusGridCell(gcFactor, tvItems.FocusedRowHandle);
                     e.Handled = true;
