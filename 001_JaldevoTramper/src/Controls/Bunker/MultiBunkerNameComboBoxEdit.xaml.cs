@@ -97,7 +97,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
       IEnumerable<string> selectedBunkerNames = this.GetSelectedBunkerNames();
       EditValueChangedEventHandler selectedBunkersChanged = this.SelectedBunkersChanged;
       if (selectedBunkersChanged != null)
-        selectedBunkersChanged((object) this, new EditValueChangedEventArgs((object) this.SelectedBunkerNames.ToList<string>(), (object) selectedBunkerNames.ToList<string>()));
+        selectedBunkersChanged((object) this, new EditValueChangedEventArgs((object) this.SelectedBunkerNames?.ToList<string>(), (object) selectedBunkerNames.ToList<string>()));
       // Resyncs the items with the new selection.
       this.SetItemsSource(this.BunkerNames, selectedBunkerNames);
     }
