@@ -535,7 +535,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
                 if (!isLastEditableItem)
                     return;
 
-                tvTableView.HideEditor();
+                tvTableView.CloseEditor();
                 e.Handled = true;
             }
 
@@ -597,7 +597,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
             {
                 // The editor is closed first so the pending value is committed before focus
                 // leaves.
-                tvTableView.HideEditor();
+                tvTableView.CloseEditor();
 
                 // The original key event is passed on so the host can continue navigation in a
                 // neighbouring control.
