@@ -29,6 +29,7 @@ namespace Jaldevo.Tramper.Controls {
 			// Set before InitializeComponent so the popup starts out valid.
 			isValidPopup = true;
 			InitializeComponent();
+			SetCurrentValue(BindingContractProperty, new ContractInfo());
 			if (DesignerProperties.GetIsInDesignMode(this)) return;
 			if (Properties.Settings.Default["UseAccCharter"] is bool v && v) {
 				btnDetail.Visibility = Visibility.Collapsed;
@@ -324,7 +325,7 @@ namespace Jaldevo.Tramper.Controls {
 				if (string.IsNullOrEmpty(displayText)) {
 					SetBindingContract(null, null);
 				} else {
-					SetBindingContract(this.BindingContract.ContractName, this.BindingContract.ContractCode);
+					SetBindingContract(this.BindingContract?.ContractName, this.BindingContract?.ContractCode);
 				}
 				ContractChanged?.Invoke(this, e);
 				return;
