@@ -448,7 +448,7 @@ namespace Jaldevo.Tramper.Controls
 			var rowHandle = FlexibleItems.IndexOf(rows);
 			tvFlexibleTableView.Focus();
 			gcFlexibleGridControl.CurrentColumn = gcFlexibleItem;
-			tvFlexibleTableView.FocusedRowHandle = gcFixedGridControl.GetRowHandleByListIndex(rowHandle);
+			tvFlexibleTableView.FocusedRowHandle = gcFlexibleGridControl.GetRowHandleByListIndex(rowHandle);
 		}
 	}
 }
