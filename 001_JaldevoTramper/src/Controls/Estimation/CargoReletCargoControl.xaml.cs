@@ -805,11 +805,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
         void RaiseFocusedRowMove(int newRowHandle)
         {
             #region Code
-            // Both positions are converted to list indexes; moves to the same index, such as Up on
-            // the first row, raise nothing.
+            // Both positions are converted to list indexes; moves to the same index or to no valid
+            // row, such as Up on the first row, raise nothing.
             int from = gcGridControl.GetListIndexByRowHandle(tvTableView.FocusedRowHandle);
             int to = gcGridControl.GetListIndexByRowHandle(newRowHandle);
-            if (from == to)
+            if (from == to || to < 0)
             {
                 return;
             }
