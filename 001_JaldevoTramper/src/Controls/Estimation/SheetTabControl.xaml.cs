@@ -37,7 +37,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
             new PropertyMetadata(SelectedSheetPropertiesChanged));
         public static readonly DependencyProperty CanDeleteSelectedSheetProperty = DependencyProperty.Register(nameof(CanDeleteSelectedSheet), typeof(bool), typeof(SheetTabControl),
             new PropertyMetadata(SelectedSheetPropertiesChanged));
-        public static readonly DependencyProperty IsWorkbookEditableProperty = DependencyProperty.Register(nameof(IsWorkbookEditable), typeof(bool), typeof(SheetTabControl));
+        public static readonly DependencyProperty IsWorkbookEditableProperty = DependencyProperty.Register(nameof(IsWorkbookEditable), typeof(bool), typeof(SheetTabControl),
+            new PropertyMetadata(SelectedSheetPropertiesChanged));
 
         // delete click
         readonly ButtonInfo btnDelete;
