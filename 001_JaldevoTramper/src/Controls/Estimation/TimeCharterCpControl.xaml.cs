@@ -538,7 +538,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
             CheckPortChangable(changingEvent);
             //Cancel editing if port change was canceled
             if (changingEvent.IsCancel)
+            {
+                tvBaseView.HideEditor();
                 return;
+            }
 
             RaisePortChanged(e.NewValue, e);
         }
