@@ -317,7 +317,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 return;
             SetTableViewPosition();
             int rowHandle = tvTableView.FocusedRowHandle;
-            ((IEnumerable<GridColumn>)tvTableView.VisibleColumns).ForEach(a => a.Visible = IsFocusableCell(a, rowHandle));
+            // Every column but the sync id, which stays hidden, is shown or hidden for the row, so
+            // a column hidden on one row shows again on the next.
+            ((IEnumerable<GridColumn>)gcGridControl.Columns).Where(a => a != gcPortSyncId).ToList().ForEach(a => a.Visible = IsFocusableCell(a, rowHandle));
         }
 
         bool IsFocusableCell(DevExpress.Xpf.Grid.GridColumn column, int rowHandle)
