@@ -296,11 +296,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// <summary>
         /// Called by the view model when a cargo port change meets a port item it can match. A true
         /// result lets the match go ahead. The user is asked only when EnableSyncAskMessage is
-        /// false; otherwise the match is accepted without a prompt.
+        /// true; otherwise the match is accepted without a prompt.
         /// </summary>
         private bool AskMatchUnsyncPort(VoyagePortItem matchPortItem)
         {
-            if (SheetVM.EnableSyncAskMessage == false)
+            if (SheetVM.EnableSyncAskMessage == true)
             {
                 // The matched port's display name fills the message, so the user sees which port
                 // row would be affected.
