@@ -178,9 +178,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // so they reflect any change that handler made.
             var portItem = (VoyagePortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle);
             // This row handle may be past the last row. IsAddLinkEnabled guards that case for the
-            // context menu, but this path reads the row without a check.
+            // context menu; here a missing row means no confirmation text is built.
             VoyagePortItem subLinkedPortItem = (VoyagePortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle + 1);
-            string askMsg = GetLinkAskMsg(portItem, subLinkedPortItem);
+            string askMsg = subLinkedPortItem == null ? null : GetLinkAskMsg(portItem, subLinkedPortItem);
 
             if (askMsg.NotEmpty())
             {
