@@ -32,10 +32,10 @@ namespace Jaldevo.Tramper.Controls.Laytime
                 {
                     dt = dt.AddDays(9);
                 }
-                else if (TimeSpan.TryParseExact(input: str, format: "yyMMdd HH:mm", formatProvider: regionCulture, result: out TimeSpan timeResult))
+                else if (DateTime.TryParseExact(s: str, format: "yyMMdd HH:mm", provider: regionCulture, style: DateTimeStyles.None, result: out DateTime dateResult))
                 {
-                    // The parsed span is added to the fixed base date.
-                    dt = dt.Add(timeResult);
+                    // The parsed date replaces the fixed base date.
+                    dt = dateResult;
                 }
                 else
                 {
