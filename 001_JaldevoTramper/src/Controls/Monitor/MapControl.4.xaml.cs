@@ -313,8 +313,7 @@ namespace Jaldevo.Tramper.Controls.Monitor
         }
 
         /// <summary>
-        /// The point is converted to screen coordinates and then to device pixels through the
-        /// composition target's transform.
+        /// The point is converted to screen coordinates, which are already in device pixels.
         /// </summary>
         private Point? GetVisualPoint(double relativeX, double relativeY)
         {
@@ -325,7 +324,7 @@ namespace Jaldevo.Tramper.Controls.Monitor
 
             var matrix = presentationSource.CompositionTarget.TransformToDevice;
 
-            return matrix.Transform(this.PointToScreen(new Point(relativeX - 40, relativeY - 40)));
+            return this.PointToScreen(new Point(relativeX - 40, relativeY - 40));
         }
 
         private void InitializeMap()
