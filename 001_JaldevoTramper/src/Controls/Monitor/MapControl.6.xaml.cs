@@ -29,12 +29,12 @@ public partial class MapControl : UserControl
     static MapControl()
     {
         defaultFontFamily = "Consolas";
-        // The metadata default is null for a double property, so it is not a valid default for
+        // The metadata default is 0.0 for a double property, which is a valid default for
         // this type.
         MousePositionLonProperty =
-            DependencyProperty.Register(nameof(MousePositionLon), typeof(double), typeof(MapControl), new PropertyMetadata(null));
+            DependencyProperty.Register(nameof(MousePositionLon), typeof(double), typeof(MapControl), new PropertyMetadata(0d));
         MousePositionLatProperty =
-            DependencyProperty.Register(nameof(MousePositionLat), typeof(double), typeof(MapControl), new PropertyMetadata(null));
+            DependencyProperty.Register(nameof(MousePositionLat), typeof(double), typeof(MapControl), new PropertyMetadata(0d));
         IsLoadingProperty =
             DependencyProperty.Register(nameof(IsLoading), typeof(bool), typeof(MapControl), new PropertyMetadata(false));
     }
