@@ -203,7 +203,7 @@ namespace Jaldevo.Tramper.Controls.Monitor
                     if (!isHistory && isNorth && !isCurrentPoint) return IconType.TyphoonForecastNorth;
                     if (!isHistory && !isNorth && !isCurrentPoint) return IconType.TyphoonForecastSouth;
                     if (!isHistory && isNorth && isCurrentPoint) return IconType.TyphoonCurrentNorth;
-                    if (!isHistory && !isNorth && isCurrentPoint) return IconType.TyphoonHistory;
+                    if (!isHistory && !isNorth && isCurrentPoint) return IconType.TyphoonCurrentSouth;
                     return IconType.TyphoonDefault;
                 }
             }
