@@ -195,6 +195,14 @@ namespace Jaldevo.Tramper.Controls.Monitor
         {
             void CollectionChanged(object s, NotifyCollectionChangedEventArgs q)
             {
+                if (q.OldItems != null)
+                    foreach (MonitorPortItem removed in q.OldItems)
+                        removed.PropertyChanged -= PortItemChanged;
+
+                if (q.NewItems != null)
+                    foreach (MonitorPortItem added in q.NewItems)
+                        added.PropertyChanged += PortItemChanged;
+
                 UpdateTotalValues();
                 DrawTcOutSection();
 
