@@ -75,7 +75,7 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
             dialog.Owner = this.GetParentWindow();
             dialog.WindowStartupLocation = WindowStartupLocation.CenterOwner;
             // The report is changed only when the dialog is confirmed with true.
-            if (dialog.ShowDialog().Value)
+            if (dialog.ShowDialog().Value && Report != null)
             {
                 Report.SetProjectPosition(dialog.GeoCoordinate());
                 // The date-time comes from the same coordinate the dialog returned, so position
