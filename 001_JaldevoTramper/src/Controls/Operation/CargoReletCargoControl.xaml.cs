@@ -559,7 +559,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 // Quantity is rechecked only when the removed row had a port, since only rows with
                 // ports count toward the active quantity.
-                if (i.GetEffectiveLoadingPort() != null || i.GetEffectiveDischargingPort() != null)
+                if (i != null && (i.GetEffectiveLoadingPort() != null || i.GetEffectiveDischargingPort() != null))
                 {
                     ShowCheckQuantityMsg();
                 }
@@ -616,14 +616,14 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         /// <summary>
         /// Row handles are turned into list indexes so the move works on the source list order; a
-        /// move past either end maps to the same index and is ignored.
+        /// move past either end maps to no list index and is ignored.
         /// </summary>
         private void RaiseFocusedRowMove(int newRowHandle)
         {
             var oldIndex = gcGridControl.GetListIndexByRowHandle(tvTableView.FocusedRowHandle);
             var newIndex = gcGridControl.GetListIndexByRowHandle(newRowHandle);
 
-            if (oldIndex == newIndex)
+            if (oldIndex == newIndex || newIndex < 0)
             {
                 return;
             }
