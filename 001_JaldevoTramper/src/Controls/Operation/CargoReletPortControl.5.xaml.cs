@@ -55,6 +55,24 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             void CollectionChanged(object s, System.Collections.Specialized.NotifyCollectionChangedEventArgs r)
             {
+                // A moved row is removed and inserted again, so it is unhooked first and keeps a
+                // single handler.
+                if (r.OldItems != null)
+                {
+                    foreach (CargoReletPortItem item in r.OldItems)
+                    {
+                        item.PropertyChanged -= PortItemChanged;
+                    }
+                }
+
+                if (r.NewItems != null)
+                {
+                    foreach (CargoReletPortItem item in r.NewItems)
+                    {
+                        item.PropertyChanged += PortItemChanged;
+                    }
+                }
+
                 DrawFocusedSyncPortBorder(FocusedSyncId);
                 UpdateStepStatus();
 
@@ -80,10 +98,9 @@ namespace Jaldevo.Tramper.Controls.Operation
             DrawFocusedSyncPortBorder(FocusedSyncId);
             UpdateStepStatus();
 
-            // Handlers are local functions, so each call creates new delegates, and unsubscribing
-            // from the old source removes nothing. Items added to the new collection later are
-            // never hooked to PortItemChanged either, because only the items present at this point
-            // get the handler.
+            // Handlers are local functions that capture only this, so the delegates of each call
+            // compare equal and unsubscribing from the old source removes them. Items added to the
+            // new collection later are hooked to PortItemChanged by CollectionChanged.
             if (e.OldItemsSource is System.Collections.ObjectModel.ObservableCollection<CargoReletPortItem> oldSource)
             {
                 oldSource.CollectionChanged -= CollectionChanged;
@@ -122,7 +139,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                     portItem = Context.ReletItemsSource.FirstOrDefault(p => p.IsFocusedLoadPort && !p.IsNew);
                 }
 
-                int rowHandle = gcGridControl.GetRowHandleByListIndex(Context.ReletItemsSource.IndexOf(portItem));
+                int rowHandle = gcGridControl.GetRowHandleByListIndex(Context.ReletItemsSource?.IndexOf(portItem) ?? -1);
 
                 if (IsRowVisible(rowHandle))
                 {
