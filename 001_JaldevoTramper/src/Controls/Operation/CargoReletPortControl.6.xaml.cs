@@ -271,7 +271,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         private string GetPortDeleteMsg(CargoReletPortItem portItem)
         {
             string nPortName = portItem.LinkedPort.PortName;
-            return string.Format(portItem.IsAliasPort ? CargoReletMessage.PortName : CargoReletMessage.AlisPort, nPortName);
+            return string.Format(portItem.IsAliasPort ? CargoReletMessage.AlisPort : CargoReletMessage.PortName, nPortName);
         }
 
         private void PortEdit_CoordinateCanceled(object sender, EventArgs e)
