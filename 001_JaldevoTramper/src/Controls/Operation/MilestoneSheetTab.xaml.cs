@@ -340,7 +340,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// <param name="e">이벤트 인수</param>
         private void DXTabItem_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e)
         {
-            var item = (DXTabItem)(sender as FrameworkElement);
+            var item = tcTabControl.ItemContainerGenerator.ItemFromContainer((DXTabItem)(sender as FrameworkElement));
             if (tcTabControl.SelectedItem != item)
             {
                 tcTabControl.SelectedItem = item;
