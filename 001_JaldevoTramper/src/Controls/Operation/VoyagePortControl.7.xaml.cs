@@ -62,9 +62,10 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             void PortItemChanged(object s, PropertyChangedEventArgs args)
             {
-                // Only a change to the vessel or cargo name redraws the step line; other property
-                // changes are ignored here.
-                if (args.PropertyName == nameof(VoyagePortItem.VesselName) || args.PropertyName == nameof(VoyagePortItem.CargoName))
+                // Only a change to the vessel or cargo name or to the arrival or departure updated
+                // flags redraws the step line; other property changes are ignored here.
+                if (args.PropertyName == nameof(VoyagePortItem.VesselName) || args.PropertyName == nameof(VoyagePortItem.CargoName)
+                    || args.PropertyName == nameof(VoyagePortItem.IsArrivalUpdated) || args.PropertyName == nameof(VoyagePortItem.IsDepartureUpdated))
                 {
                     DrawStepStatusLine();
                 }
