@@ -35,12 +35,13 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void RaiseFocusedRowMove(int newRowHandle)
         {
-            // Both the current focus and the requested handle are passed through
-            // GetRowHandleByListIndex, so the comparison and the event arguments use row handles,
-            // while ScrollIntoView below receives the raw newRowHandle.
-            var prevRowHandle = gcGridControl.GetRowHandleByListIndex(tvTableView.FocusedRowHandle);
-            var nextRowHandle = gcGridControl.GetRowHandleByListIndex(newRowHandle);
-            if (prevRowHandle != nextRowHandle)
+            // The current focus and the requested handle are both row handles; they are turned
+            // into list indexes, so the comparison and the event arguments are positions in the
+            // port list that the host moves, while ScrollIntoView below receives the raw
+            // newRowHandle.
+            var prevListIndex = gcGridControl.GetListIndexByRowHandle(tvTableView.FocusedRowHandle);
+            var nextListIndex = gcGridControl.GetListIndexByRowHandle(newRowHandle);
+            if (prevListIndex != nextListIndex)
             {
                 // moved stays false if a handler throws; the grid is still refreshed and
                 // refocused, but the view only scrolls to the new row when every handler returned
@@ -48,7 +49,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 var moved = false;
                 try
                 {
-                    atrl?.Invoke(this, new FocusedRowMoveEventArgs(prevRowHandle, nextRowHandle));
+                    atrl?.Invoke(this, new FocusedRowMoveEventArgs(prevListIndex, nextListIndex));
                     moved = true;
                 }
                 finally
