@@ -89,7 +89,7 @@ namespace Jaldevo.Tramper.Controls.Operation {
 
         private void SetIndexColumnVisible() {
             // The index column is shown only while the list has at least one row.
-            this.gcIndex.Visible = (this.WorkbookList.Count > 0);
+            this.gcIndex.Visible = (this.WorkbookList != null && this.WorkbookList.Count > 0);
         }
 
         private void GcWorkbook_PreviewKeyDown(object sender, KeyEventArgs e) {
