@@ -58,7 +58,7 @@ public class OperationBalancingViewDescriptionConverter: MarkupExtension, IValue
                 break;
         }
 
-        itemPanel.Margin = new Thickness(5, 0, 2001, 0);
+        itemPanel.Margin = new Thickness(5, 0, 0, 0);
         // Sets the Grid column attached property on the panel, so it only has an effect when the
         // panel's parent is a Grid.
         Grid.SetColumn(itemPanel, 1);
