@@ -188,8 +188,8 @@ namespace Jaldevo.Tramper.Controls.PortSof
                 return;
 
             var source = new ObservableCollection<KeyValuePair<string, bool>>();
-            source.Add(new KeyValuePair<string, bool>("Durational", false));
-            source.Add(new KeyValuePair<string, bool>("Instantaneous", true));
+            source.Add(new KeyValuePair<string, bool>("Durational", true));
+            source.Add(new KeyValuePair<string, bool>("Instantaneous", false));
             cbe.ItemsSource = source;
         }
         #endregion
