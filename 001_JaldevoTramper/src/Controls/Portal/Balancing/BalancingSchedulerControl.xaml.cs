@@ -59,6 +59,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
 
         public BalancingSchedulerControl()
         {
+            SetValue(ExpandedWeekIndexesProperty, new ObservableCollection<int>());
             InitializeComponent();
         }
 
