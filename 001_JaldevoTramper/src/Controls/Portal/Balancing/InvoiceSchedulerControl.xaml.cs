@@ -16,6 +16,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         public InvoiceSchedulerControl()
         {
             InitializeComponent();
+            SetCurrentValue(ExpandedWeekIndexesProperty, new ObservableCollection<int>());
         }
 
         #region Dependency Properties
