@@ -540,7 +540,7 @@ namespace Jaldevo.Tramper.Controls.Portal
 
                 if (openedWindow != null)
                 {
-                    openedWindow.BringIntoView();
+                    openedWindow.Activate();
 
                     return;
                 }
@@ -612,10 +612,11 @@ namespace Jaldevo.Tramper.Controls.Portal
             if (cargosIds.Count <= 0)
                 return;
 
-            // The filter is lazy, so each enumeration of it runs the delete query again; the list
-            // copy below is what the warnings read from.
+            // The filter is copied to a list at once, so the delete query runs a single time; the
+            // list copy below is what the warnings read from.
             IEnumerable<(int cargoId, Result<int> infraResult)> failedResults = viewModel.Delete(cargosIds)
-                                                                                            .Where(r => !r.Item2.Success);
+                                                                                            .Where(r => !r.Item2.Success)
+                                                                                            .ToList();
 
             if (failedResults.Any())
             {
@@ -649,12 +650,12 @@ namespace Jaldevo.Tramper.Controls.Portal
             List<int> cargosIds = SelectedCargoIds.ToList();
             List<CargoItem> selectedCargos = SelectedCargos.ToList();
 
-            // The filter is lazy, so each enumeration of it runs the move query again; the list
-            // copy below is what the warnings read from.
+            // The filter is copied to a list at once, so the move query runs a single time; the
+            // list copy below is what the warnings read from.
             IEnumerable<(int cargoId, Result<int> result)> failes = viewModel.Move(cargosIds).Where(r =>
             {
                 return !r.Item2.Success;
-            });
+            }).ToList();
 
             if (failes.Any())
             {
