@@ -106,9 +106,10 @@ public partial class OperationCalendarControl : UserControl
         {
             // SearchFolders runs on a worker thread, so it returns before the folders are applied
             // and its exceptions are not observed here.
+            var viewModel = this.ViewModel;
             Task.Run(() =>
             {
-                this.ViewModel.SearchFolders(folderIds);
+                viewModel.SearchFolders(folderIds);
             });
         }
     }
