@@ -597,7 +597,12 @@ namespace Jaldevo.Tramper.Controls.Portal.Operation
                 return;
             }
 
-            // Requires a selected workbook with an Id; with none, Value throws.
+            // Requires a selected workbook with an Id; with none, a message is shown.
+            if (!CheckItemSelected())
+            {
+                return;
+            }
+
             string workbookPath = ViewModel.GetWorkbookFilePath(SelectedWorkbookId.Value);
 
             // "/select," followed by the quoted path makes Explorer open the containing folder
@@ -669,7 +674,12 @@ namespace Jaldevo.Tramper.Controls.Portal.Operation
         private void HandleRenameWorkboookEvent()
         {
             // Callers reach here only after the rename button or row menu; an empty selection
-            // throws on Value.
+            // shows a message.
+            if (!CheckItemSelected())
+            {
+                return;
+            }
+
             int workbookId = SelectedWorkbookId.Value;
             string workbookName = SelectedWorkbookName;
 
