@@ -46,7 +46,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Operation
 
 		private void TcTab_SelectionChanged(object sender, TabControlSelectionChangedEventArgs e)
 		{
-			if (!base.IsLoaded && e.NewItem != null && base.IsEnabled)
+			if (base.IsLoaded && e.NewItem != null && base.IsEnabled)
 			{
 				this.viewModel.RefreshSearch();
 			}
