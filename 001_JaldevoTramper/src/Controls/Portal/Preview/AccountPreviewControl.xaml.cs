@@ -103,7 +103,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Preview
         private void Unload()
         {
             viewModel.Unload();
-            waitIndicator.StartWaiting();
+            waitIndicator.Hide();
             ResetScroll();
         }
 
