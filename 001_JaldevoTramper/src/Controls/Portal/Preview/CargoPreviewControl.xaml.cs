@@ -22,6 +22,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Preview
         public CargoPreviewControl()
         {
             InitializeComponent();
+            this.viewModel = new CargoPreviewVM();
+            this.DataContext = this.viewModel;
         }
 
         public CargoItem Item
