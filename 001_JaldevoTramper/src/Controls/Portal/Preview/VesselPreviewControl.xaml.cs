@@ -48,6 +48,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Preview
             // While the panel is hidden, nothing loads and the current message stays as it is.
             if (ucVesselPreview.IsVisible) {
                 if (Item == null) {
+                    Unload();
                     SetMessage(defaultMessage);
                     ResetScroll();
                     return;
@@ -88,8 +89,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Preview
         }
 
         public void ResetScroll() {
-            svDetail.HorizontalScrollBarVisibility = ScrollBarVisibility.Hidden;
-            svDetail.VerticalScrollBarVisibility = ScrollBarVisibility.Hidden;
+            svDetail.ScrollToHorizontalOffset(0);
+            svDetail.ScrollToVerticalOffset(0);
         }
 
         private void BtnClose_Click(object sender, RoutedEventArgs e) => CloseButtonClick?.Invoke(this, e);
