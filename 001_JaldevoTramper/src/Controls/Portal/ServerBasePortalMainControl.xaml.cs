@@ -30,6 +30,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// the control re-enters the visual tree.
         /// </summary>
         bool portalMapLoaded = false;
+        Window hostWindow = null;
         NoticeManager NoticeManager { get { return App.Service<NoticeManager>(); } }
         public bool IsNoticeVisible
         {
@@ -55,6 +56,7 @@ namespace Jaldevo.Tramper.Controls.Portal
             // Runs in the constructor so saved column layouts are applied before any data binds;
             // SaveGridControlLayout must use the same keys for them to round-trip.
             LoadGridControlLayout();
+            Unloaded += UcMain_Unloaded;
         }
 
 
@@ -73,14 +75,12 @@ namespace Jaldevo.Tramper.Controls.Portal
         private void UcMain_Loaded(object sender, RoutedEventArgs e)
         {
             var window = Window.GetWindow(this);
+            if (hostWindow != null) hostWindow.IsVisibleChanged -= Window_IsVisibleChanged;
+            hostWindow = window;
             if (window != null)
             {
-                // Subscribed on every Loaded with no unsubscribe, so repeated loads add more
-                // handlers and OnVisibleChanged runs once per handler.
-                window.IsVisibleChanged += (s, a) => //Visible, Hide 시점에 데이터 Reload함.
-                {
-                    viewModel.OnVisibleChanged();
-                };
+                // Subscribed on Loaded and removed on Unloaded, so only one handler is active.
+                window.IsVisibleChanged += Window_IsVisibleChanged; //Visible, Hide 시점에 데이터 Reload함.
             }
 
 
@@ -100,6 +100,17 @@ namespace Jaldevo.Tramper.Controls.Portal
                 // a new control is created.
                 portalMapLoaded = true;
             }
+        }
+
+        private void Window_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            viewModel.OnVisibleChanged();
+        }
+
+        private void UcMain_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (hostWindow != null) hostWindow.IsVisibleChanged -= Window_IsVisibleChanged;
+            hostWindow = null;
         }
 
         private void BtnNotice_Click(object sender, RoutedEventArgs e)
