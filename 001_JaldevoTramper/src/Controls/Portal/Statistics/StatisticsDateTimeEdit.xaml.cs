@@ -98,8 +98,15 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
             dteCustom.EditValue = dateTime;
         }
 
+        private bool _changedWhilePopupOpen;
+
         private void PopupEdit_PopupClosed(object sender, ClosePopupEventArgs e)
         {
+            if (_changedWhilePopupOpen)
+            {
+                _changedWhilePopupOpen = false;
+                MyDispatcher.Invoke(() => { RaiseDateTimeChanged(); });
+            }
             // After a popup closes, focus moves on to the next element; nothing happens if the
             // focused element is not a UIElement.
             if (!(Keyboard.FocusedElement is UIElement element)) return;
@@ -125,9 +132,10 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
         private void PopupEdit_EditValueChanged(object sender, EditValueChangedEventArgs e)
         {
             if (!(sender is PopupBaseEdit popupEdit)) return;
-            // While a popup is open, changes are not reported; the change is reported once the
-            // edit value changes with the popup closed.
+            // While a popup is open, changes are not reported at once; they are reported when the
+            // popup closes.
             if (!popupEdit.IsPopupOpen) MyDispatcher.Invoke(() => { RaiseDateTimeChanged(); });
+            else _changedWhilePopupOpen = true;
         }
 
         /// <summary>
