@@ -55,7 +55,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics {
             urlParams.Add("isLocalCultureFirst", StatisticsVesselOption.Instance.IsLocalCultureFirst ? "true" : "false");
             urlParams.Add("vesselId", vesselId.HasValue ? $"{vesselId:d}" : string.Empty);
             urlParams.Add("chartGeneration", $"{chartGeneration:d}");
-            urlParams.Add("displayFrom", $"{CommonOption.Instance.InternalLanguageCode:d}");
+            urlParams.Add("displayFrom", $"{StatisticsVesselOption.Instance.DisplayFromYear:d}");
 
             return urlParams;
         }
@@ -86,7 +86,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics {
             if (e.PropertyName == nameof(StatisticsVesselOption.Instance.DisplayFromYear)) {
                 _ = UrlExecuteScriptAsync(
                     "window.top.onDisplayFromYearChanged",
-                    StatisticsVesselOption.Instance.IsLocalCultureFirst);
+                    StatisticsVesselOption.Instance.DisplayFromYear);
             }
         }
 
