@@ -57,9 +57,10 @@ namespace Jaldevo.Tramper.Controls.Search
             this.ImmediatePopup = true;
             this.IsTextEditable = false;
             this.DisplayMember = "Item1";
-            // Starts on "Все"; setting the same null as the default may not fire the change
-            // callback, so the initial selection can depend on a later bind.
+            // Starts on "Все"; setting the same null as the default does not fire the change
+            // callback, so the initial selection is also set directly.
             this.BindingArApType = null;
+            this.ChangeSelectedItem(null);
         }
 
         /// <summary>
