@@ -51,8 +51,9 @@ namespace Jaldevo.Tramper.Controls.Search
             this.IsTextEditable = false;
             this.DisplayMember = nameof(Tuple<string, BunkerBlendType>.Item1);
             // Setting null leaves the default unchanged, so the callback does not run and "ALL"
-            // may stay unselected until a value is bound.
+            // is selected directly instead.
             this.BindingBunkerBlendType = null;
+            ChangeSelectedItem(null);
         }
 
         private void ChangeSelectedItem(BunkerBlendType? newValue)
