@@ -54,6 +54,7 @@ namespace Jaldevo.Tramper.Controls.Search
             BindingPortDaStatus = null;
             ItemsSource = itemsSource;
             DisplayMember = "Item1";
+            ChangeSelectedItem(BindingPortDaStatus);
         }
 
         private void ChangeSelectedItem(PortDaStatus? newValue)
