@@ -67,6 +67,7 @@ namespace Jaldevo.Tramper.Controls.Search
                 };
 
             ItemsSource = this.itemsSource;
+            ChangeSelectedItem(BindingSheetType);
         }
 
 
