@@ -209,9 +209,9 @@ namespace Jaldevo.Tramper.Controls.TcOut
             if (item == null)
                 return;
 
-            // Only the name cell of a fuel type listed in InitBunkers becomes editable; rows with
-            // any other name get a read-only name column.
-            gcBunkerName.ReadOnly = !InitBunkers.Contains(item.BunkerName);
+            // The name cell of a fuel type listed in InitBunkers is read-only; rows with any other
+            // name, including new empty rows, keep an editable name column.
+            gcBunkerName.ReadOnly = InitBunkers.Contains(item.BunkerName);
         }
 
         private void TvBunker_CustomCellAppearance(object sender, CustomCellAppearanceEventArgs e)
@@ -521,7 +521,7 @@ namespace Jaldevo.Tramper.Controls.TcOut
 
             // Unit price is editable only for types without an account, the same rows the display
             // text and background leave visible.
-            gcUnitPrice.ReadOnly = !item.SupplyType.HasAccount();
+            gcUnitPrice.ReadOnly = item.SupplyType.HasAccount();
         }
 
         private void TvSupply_CellValueChanged(object sender, CellValueChangedEventArgs e)
