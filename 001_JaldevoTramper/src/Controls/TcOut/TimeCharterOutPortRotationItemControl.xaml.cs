@@ -440,9 +440,9 @@ namespace Jaldevo.Tramper.Controls.TcOut
                     return;
                 }
 
-                // Both values are read with .Value, so a null new value or a null ECA distance
-                // throws here.
-                if (newValue.Value < timeCharterOutPortItem.EcaDistance.Value)
+                // When the new value or the ECA distance is null, the comparison is false and the
+                // change is accepted.
+                if (newValue < timeCharterOutPortItem.EcaDistance)
                 {
                     MsgNotification.DisplayWarning(this, "📣 總航距離不得小於 ECA 航距。");
                     this.CancelChanging(e);
@@ -471,10 +471,10 @@ namespace Jaldevo.Tramper.Controls.TcOut
                     return;
                 }
 
-                // Both values are read with .Value, so a null total distance or a null new value
-                // throws here. Equal values are accepted.
+                // When the total distance or the new value is null, the comparison is false and
+                // the change is accepted. Equal values are accepted.
                 double? totalDistance = timeCharterOutPortItem.TotalDistance;
-                if (totalDistance.Value < newValue.Value)
+                if (totalDistance < newValue)
                 {
                     MsgNotification.DisplayWarning(this, "📣 ECA 航距離不得大於總航距。");
                     this.CancelChanging(e);
