@@ -234,8 +234,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
                 return;
             }
 
-            // The weight and quantity text have "0.0" appended before being stored.
-            GearDescList.Add(new VesselGearDesc(cbGearType.Text, teGearWeight.Text + "0.0", teGearQuantity.Text + "0.0", cbGearPosition.Text));
+            // The weight and quantity text are stored as entered.
+            GearDescList.Add(new VesselGearDesc(cbGearType.Text, teGearWeight.Text, teGearQuantity.Text, cbGearPosition.Text));
 
             SetGearDesc();
         }
