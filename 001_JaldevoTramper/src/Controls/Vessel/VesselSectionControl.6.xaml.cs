@@ -92,10 +92,10 @@ namespace Jaldevo.Tramper.Controls.Vessel
         private void RaiseVesselButtonEvent(EventHandler handler, EventArgs e)
         {
             // The selection is reset before the handler runs, and the editor is closed after it.
-            // Both steps are skipped when the handler throws. A null handler throws here, because
-            // it is called directly and not through ?.Invoke.
+            // Both steps are skipped when the handler throws. A null handler is skipped, because
+            // it is called through ?.Invoke.
             ResetVesselSelection();
-            handler(this, e);
+            handler?.Invoke(this, e);
             tvVesselInfo.CloseEditor();
         }
 
