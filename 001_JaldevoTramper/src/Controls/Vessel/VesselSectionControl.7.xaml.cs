@@ -29,7 +29,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
                 nameof(IsChangingData), typeof(bool), typeof(VesselSectionControl),
                 new PropertyMetadata(false));
             EcaDurationProperty = DependencyProperty.Register(
-                nameof(EcaDurationProperty), typeof(PortDuration), typeof(VesselSectionControl),
+                nameof(EcaDuration), typeof(PortDuration), typeof(VesselSectionControl),
                 new PropertyMetadata(null, new PropertyChangedCallback(DurationPropertyChanged)));
             AllowVesselEditingProperty = DependencyProperty.Register(
                 nameof(AllowVesselEditing), typeof(bool), typeof(VesselSectionControl));
@@ -49,7 +49,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
             AllowVesselListButtonProperty = DependencyProperty.Register(
                 nameof(AllowVesselListButton), typeof(bool), typeof(VesselSectionControl));
             NormalDurationProperty = DependencyProperty.Register(
-                nameof(NormalDurationProperty), typeof(PortDuration), typeof(VesselSectionControl),
+                nameof(NormalDuration), typeof(PortDuration), typeof(VesselSectionControl),
                 new PropertyMetadata(null, new PropertyChangedCallback(DurationPropertyChanged)));
         }
 
