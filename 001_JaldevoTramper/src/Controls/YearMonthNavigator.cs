@@ -24,6 +24,7 @@ namespace Jaldevo.Tramper.Controls
     {
       // Keeps mouse clicks from moving the focused date.
       this.AllowMouseFocusedDateChange = false;
+      this.ChangeCalendarType();
     }
 
     private void ChangeCalendarType()
