@@ -79,7 +79,7 @@ namespace Jaldevo.Tramper.Converters
                     if (root.Type == BalancingSummaryViewDescriptionItemType.Cargo || root.Type == BalancingSummaryViewDescriptionItemType.Load)
                     {
                         if (description.ToList()[1].Type == BalancingSummaryViewDescriptionItemType.Port && description.ToList()[3].Type == BalancingSummaryViewDescriptionItemType.Port)
-                            toolTip = string.Format("{0}: {1} - Cargo: {2}, Account: {3}", root.Type, root.Text, description.ToList()[1].Text, description.ToList()[3].Text);
+                            toolTip = string.Format("{0}: {1} - From: {2}, To: {3}", root.Type, root.Text, description.ToList()[1].Text, description.ToList()[3].Text);
                     }
                     else if (root.Type == BalancingSummaryViewDescriptionItemType.Vessel || root.Type == BalancingSummaryViewDescriptionItemType.Port)
                     {
@@ -97,7 +97,7 @@ namespace Jaldevo.Tramper.Converters
                 }
             }
 
-            panel.Margin = new Thickness(5, 0, 2007, 0);
+            panel.Margin = new Thickness(5, 0, 5, 0);
 
             panel.ToolTip = toolTip;
 
@@ -144,7 +144,7 @@ namespace Jaldevo.Tramper.Converters
 
             var image = BuildImage(DirectionImageString);
             DockPanel.SetDock(image, Dock.Left);
-            image.Margin = new Thickness(2008, 0, 3, 0);
+            image.Margin = new Thickness(3, 0, 3, 0);
             panel.Children.Add(image);
         }
 
