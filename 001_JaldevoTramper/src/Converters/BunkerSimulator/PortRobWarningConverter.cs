@@ -165,11 +165,10 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
                         return double.MaxValue;
 
                     var portBunker = voyageItem.Port.PortBunker;
-                    // The nullable quantity is read with .Value, so a port bunker entry whose
-                    // quantity is null throws here rather than returning the sentinel.
+                    // A port bunker entry whose quantity is null yields the sentinel.
                     double? result = portBunker[voyageItem.BunkerType.Value].OffHireQuantity;
 
-                    return result.Value;
+                    return result ?? double.MaxValue;
                 }
                 if (column.FieldName == "CanBeSupplied")
                 {
@@ -181,7 +180,7 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
                     var portBunker = voyageItem.Port.PortBunker;
                     double? result = portBunker[voyageItem.BunkerType.Value].CanBeSuppliedQuantity;
 
-                    return result.Value;
+                    return result ?? double.MaxValue;
                 }
             }
             else
@@ -200,7 +199,7 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
                         var portBunker = timeCharterItem.Port.PortBunker;
                         double? result = portBunker[timeCharterItem.BunkerType.Value].OffHireQuantity;
 
-                        return result.Value;
+                        return result ?? double.MaxValue;
                     }
                     if (column.FieldName == "CanBeSupplied")
                     {
@@ -212,7 +211,7 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
                         var portBunker = timeCharterItem.Port.PortBunker;
                         double? result = portBunker[timeCharterItem.BunkerType.Value].CanBeSuppliedQuantity;
 
-                        return result.Value;
+                        return result ?? double.MaxValue;
                     }
                 }
                 else
@@ -230,7 +229,7 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
                             var portBunker = tcOutItem.Port.PortBunker;
                             double? result = portBunker[tcOutItem.BunkerType.Value].OffHireQuantity;
 
-                            return result.Value;
+                            return result ?? double.MaxValue;
                         }
                         if (column.FieldName == "CanBeSupplied")
                         {
@@ -242,7 +241,7 @@ namespace Jaldevo.Tramper.Converters.BunkerSimulator
                             var portBunker = tcOutItem.Port.PortBunker;
                             double? result = portBunker[tcOutItem.BunkerType.Value].CanBeSuppliedQuantity;
 
-                            return result.Value;
+                            return result ?? double.MaxValue;
                         }
                     }
                 }
