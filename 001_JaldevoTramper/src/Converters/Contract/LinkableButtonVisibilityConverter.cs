@@ -62,7 +62,7 @@ namespace Jaldevo.Tramper.Converters.Contract
                 return p1.JobName != p2.JobName;
             }
 
-            return true;
+            return false;
         }
 
         public Object[] ConvertBack(Object value, Type[] targetTypes, Object parameter, CultureInfo culture)
