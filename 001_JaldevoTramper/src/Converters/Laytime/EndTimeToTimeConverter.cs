@@ -43,7 +43,7 @@ namespace Jaldevo.Tramper.Converters.Laytime
             {
                 TimeSpan ts;
 
-                if (TimeSpan.TryParseExact(viewValue, "HH:mm", en, out ts))
+                if (TimeSpan.TryParseExact(viewValue, @"hh\:mm", en, out ts))
                 {
                     resultDate = resultDate.Add(ts);
                 }
