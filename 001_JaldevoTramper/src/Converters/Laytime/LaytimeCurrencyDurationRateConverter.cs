@@ -39,13 +39,12 @@ namespace Jaldevo.Tramper.Converters.Laytime
           {
                CurrencyData currencyData = value as CurrencyData;
 
-               if (currencyData != null && timeUnitType == TimeUnitType.Day)
+               if (timeUnitType == TimeUnitType.Day)
                {
-                    return new object[] { currencyData.GetString(99), TimeUnitType.Day };
+                    return new object[] { currencyData != null ? currencyData.GetString(99) : value, TimeUnitType.Day };
                }
 
-               // Anything that is not currency data in day terms goes back as hour terms, whatever
-               // unit was shown.
+               // Anything that was not shown in day terms goes back as hour terms.
                return new object[] { value, TimeUnitType.Hour };
           }
 
