@@ -57,8 +57,13 @@ namespace Jaldevo.Tramper.Converters.Laytime
 
           private bool GetIsEnabled(LaytimeEstimationVM viewModel, string paramString)
           {
+               if (viewModel.SelectedRotation.IsNull())
+               {
+                    return !viewModel.IsReadOnly;
+               }
+
                // Computed but not used below. Note that SelectedRotation is dereferenced here and
-               // on the next line without a null check.
+               // on the next line.
                var laytimeGroup = viewModel.CharterParty?.GetLaytimeGroup(viewModel.SelectedRotation.GetLaytimeTermsInfomation().UnitCode);
 
                var isFieldMode = viewModel.SelectedRotation.GetLaytimeTermsInfomation().GetLaytimeTerm(viewModel.SelectedLaytimeTerm, viewModel.SelectedOperation)?.IsFieldMode;
@@ -83,6 +88,11 @@ namespace Jaldevo.Tramper.Converters.Laytime
 
           private string GetToolTip(LaytimeEstimationVM viewModel, string paramString)
           {
+               if (viewModel.SelectedRotation.IsNull())
+               {
+                    return null;
+               }
+
                if (paramString == "IsUnitPeriod")
                {
                     return GetToolTip1(viewModel);
