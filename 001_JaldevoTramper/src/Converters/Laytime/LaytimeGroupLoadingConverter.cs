@@ -28,9 +28,9 @@ namespace Jaldevo.Tramper.Converters.Laytime
                     }
                }
 
-               // A string target gets the message; any other target, such as a bool for
+               // A string or object target gets the message; any other target, such as a bool for
                // visibility, gets whether the message is valid.
-               if (targetType == typeof(object))
+               if (targetType == typeof(string) || targetType == typeof(object))
                {
                     return result;
                }
