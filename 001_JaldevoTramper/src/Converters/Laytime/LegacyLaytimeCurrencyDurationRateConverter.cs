@@ -24,10 +24,10 @@ namespace Jaldevo.Tramper.Converters.Laytime
                     // Works on a clone so the bound source object keeps its hourly rates
                     // unchanged.
                     var result = currencyData.Clone();
-                    // Hourly rate divided by 24 gives the daily rate, for example 1200 per hour
-                    // becomes 50 per day.
-                    result.StandardDemurrageRateUS = currencyData.StandardDemurrageHourRateUS / 24.0;
-                    result.StandardDespatchRateUS = currencyData.StandardDespatchHourRateUS / 24.0;
+                    // Hourly rate multiplied by 24 gives the daily rate, for example 50 per hour
+                    // becomes 1200 per day.
+                    result.StandardDemurrageRateUS = currencyData.StandardDemurrageHourRateUS * 24.0;
+                    result.StandardDespatchRateUS = currencyData.StandardDespatchHourRateUS * 24.0;
 
                     return result;
                 }
