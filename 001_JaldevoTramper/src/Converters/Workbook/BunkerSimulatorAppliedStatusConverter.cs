@@ -29,8 +29,8 @@ namespace Jaldevo.Tramper.Converters.Workbook
 		public static BunkerSimulatorAppliedStatus GetBunkerSImulatorAppliedStatus(bool isLumpsumUnitPrice, bool isLumpsumConsumption, BunkerSimulatorStatus priceStatus, BunkerSimulatorStatus portStatus, bool isApply)
 		{
 			// Unless the unit price is lump sum, this returns Estimating whenever either status is
-			// not fetching.
-			if (!isLumpsumUnitPrice && (!priceStatus.IsFetchInProgress || !portStatus.IsFetchInProgress))
+			// fetching.
+			if (!isLumpsumUnitPrice && (priceStatus.IsFetchInProgress || portStatus.IsFetchInProgress))
 			{
 				return BunkerSimulatorAppliedStatus.Estimating;
 			}
