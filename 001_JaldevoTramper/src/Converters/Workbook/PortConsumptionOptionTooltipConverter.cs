@@ -99,7 +99,7 @@ namespace Jaldevo.Tramper.Converters.Workbook
                 PortConsumptionOption.WORKING => isEcaPort ? SelectMessageKey("porting_working_sea_working", "porting_working_sea_eca_working_sea", "porting_eca_working_sea_eca_working_sea") : SelectMessageKey("porting_working_sea_working", "porting_working_sea_eca_working_sea", "porting_eca_working_sea_eca_working_sea"),
                 PortConsumptionOption.WORKING_SEA => SelectMessageKey("porting_working_sea_working_sea", "porting_working_sea_eca_working_sea_working_sea", "porting_eca_working_sea_eca_working_sea_working_sea"),
                 PortConsumptionOption.WORKING_IDLE => SelectMessageKey("porting_working_sea_working_idle", "porting_working_sea_eca_working_idle", "porting_eca_working_sea_eca_working_idle"),
-                PortConsumptionOption.WORKING_IDLE_WORKING_SEA => SelectMessageKey("porting_working_sea_working_idle", "porting_working_sea_working_idle_working_sea", "porting_working_sea_working_idle_working_sea"),
+                PortConsumptionOption.WORKING_IDLE_WORKING_SEA => SelectMessageKey("porting_working_sea_working_idle_working_sea", "porting_working_sea_working_idle_working_sea", "porting_working_sea_working_idle_working_sea"),
                 _ => null,
             };
 
