@@ -103,27 +103,27 @@ public partial class CustomSettingsReport : DevExpress.XtraReports.UI.XtraReport
 
     private void ApplyMarginChange(object sender, MarginsChangeEventArgs e)
     {
+        // Only the edited value is converted from display units to system margins.
+        var systemMargin = PageMarginHelper.DisplayMarginToSystemMargin(new Margins((int)e.Value, (int)e.Value, (int)e.Value, (int)e.Value));
         switch (e.Side)
         {
             case MarginSide.Left:
                 // Margins is rebuilt whole with only the edited side taken from the preview. The
                 // other three sides keep their current values.
-                this.Margins = new Margins((int)e.Value, this.Margins.Right, this.Margins.Top, this.Margins.Bottom);
+                this.Margins = new Margins(systemMargin.Left, this.Margins.Right, this.Margins.Top, this.Margins.Bottom);
                 break;
             case MarginSide.Top:
-                this.Margins = new Margins(this.Margins.Left, this.Margins.Right, (int)e.Value, this.Margins.Bottom);
+                this.Margins = new Margins(this.Margins.Left, this.Margins.Right, systemMargin.Top, this.Margins.Bottom);
                 break;
             case MarginSide.Right:
-                this.Margins = new Margins(this.Margins.Left, (int)e.Value, this.Margins.Top, this.Margins.Bottom);
+                this.Margins = new Margins(this.Margins.Left, systemMargin.Right, this.Margins.Top, this.Margins.Bottom);
                 break;
             case MarginSide.Bottom:
-                this.Margins = new Margins(this.Margins.Left, this.Margins.Right, this.Margins.Top, (int)e.Value);
+                this.Margins = new Margins(this.Margins.Left, this.Margins.Right, this.Margins.Top, systemMargin.Bottom);
                 break;
         }
 
-        // Converts the edited values from display units to system margins. This runs once, after
-        // whichever side changed.
-        this.Margins = PageMarginHelper.DisplayMarginToSystemMargin((Margins)this.Margins.Clone());
+        // The stored sides are already system margins and are not converted again.
     }
 
     public void BuildSettings()
@@ -144,8 +144,8 @@ public partial class CustomSettingsReport : DevExpress.XtraReports.UI.XtraReport
     public DevExpress.XtraReports.UI.XtraReport Clone()
     {
         var clone = new CustomSettingsReport(accy);
-        // Converts a copy, so this report's own Margins object is left untouched.
-        clone.Margins = PageMarginHelper.DisplayMarginToSystemMargin((Margins)this.Margins.Clone());
+        // Copies the margins, so this report's own Margins object is left untouched.
+        clone.Margins = (Margins)this.Margins.Clone();
 
         //save report setting
         clone.Setting = (CustomReportSettings)Setting.Clone();
