@@ -270,16 +270,16 @@ namespace Jaldevo.Tramper.Dialogs.Brokerage
 		{
 			if (!(gBrokerage.GetRow(rowHandle) is TimeCharterBrokerageViewItem viewItem)) return;
 
-			// Multi is read-only only on a body row whose RowColor is true. Header and Total rows
+			// Multi is read-only only on a body row whose RowColor is false. Header and Total rows
 			// keep it editable here and are only coloured as blocked.
-			gcUseMulti.ReadOnly = (viewItem.ViewItemType == TimeCharterBrokerageViewItemType.Body && viewItem.RowColor == true) ? true : false;
+			gcUseMulti.ReadOnly = (viewItem.ViewItemType == TimeCharterBrokerageViewItemType.Body && viewItem.RowColor == false) ? true : false;
 			gcAccount.ReadOnly = (viewItem.UseMulti == true ? false : true);
 			gcRateType.ReadOnly = (viewItem.UseMulti == true ? false : true);
-			// Rate can be edited when the row uses multiple accounts or has a per-unit rate.
+			// Rate can be edited when the row uses multiple accounts or does not have a per-unit rate.
 			// Amount, on the next line, covers the other case, so a single-account row has exactly
 			// one of the two editable.
-			gcRate.ReadOnly = ((viewItem.UseMulti == true || viewItem.RateType == CommissionRateType.PerUnit) ? false : true);
-			gcAmount.ReadOnly = ((viewItem.UseMulti == true || viewItem.RateType != CommissionRateType.PerUnit) ? false : true);
+			gcRate.ReadOnly = ((viewItem.UseMulti == true || viewItem.RateType != CommissionRateType.PerUnit) ? false : true);
+			gcAmount.ReadOnly = ((viewItem.UseMulti == true || viewItem.RateType == CommissionRateType.PerUnit) ? false : true);
 		}
 		private void TlvBrokerage_CellValueChanged(object sender, DevExpress.Xpf.Grid.TreeList.TreeListCellValueChangedEventArgs e)
 		{
