@@ -64,7 +64,7 @@ namespace Jaldevo.Tramper.Dialogs
 			item.Consumption = (BunkerConsumption)consumption?.Clone() ?? new BunkerConsumption();
 			// TC Out is what remains of the total after sea and port, e.g. 100 total, 60 sea, 25
 			// port gives 15.
-			item.TcOut = consumption.Total - consumption.Sea - consumption.Port;
+			item.TcOut = item.Consumption.Total - item.Consumption.Sea - item.Consumption.Port;
 			return item;
 		}
 
