@@ -128,10 +128,10 @@ namespace Jaldevo.Tramper.Dialogs {
                     this.tvCargoCommission.Focus();
                     this.tvCargoCommission.FocusedRowHandle = 0;
 
-                    // If the first row's rate is an input, the amount column starts current;
-                    // otherwise the rate column does. An empty grid gives null, which is not true,
-                    // so the rate column is chosen.
-                    this.gCargoCommission.CurrentColumn = this.ViewModel.ViewData.CargoCommissions.Items.FirstOrDefault()?.Rate.IsInput is true ? this.gcCargoCommissionAmount : this.gcCargoCommissionRate;
+                    // If the first row's rate type is Amount, the amount column starts current;
+                    // otherwise the rate column does. An empty grid gives null, which does not
+                    // match, so the rate column is chosen.
+                    this.gCargoCommission.CurrentColumn = this.ViewModel.ViewData.CargoCommissions.Items.FirstOrDefault()?.RateType is CommissionRateType.Amount ? this.gcCargoCommissionAmount : this.gcCargoCommissionRate;
 
                     break;
 
@@ -141,7 +141,7 @@ namespace Jaldevo.Tramper.Dialogs {
 
                     // Same choice as for the cargo grid: an empty port grid falls back to the rate
                     // column.
-                    this.gPortCommission.CurrentColumn = this.ViewModel.ViewData.PortCommissions.Items.FirstOrDefault()?.Rate.IsInput is true ? this.gcPortCommissionAmount : this.gcPortCommissionRate;
+                    this.gPortCommission.CurrentColumn = this.ViewModel.ViewData.PortCommissions.Items.FirstOrDefault()?.RateType is CommissionRateType.Amount ? this.gcPortCommissionAmount : this.gcPortCommissionRate;
                     break;
             }
         }
