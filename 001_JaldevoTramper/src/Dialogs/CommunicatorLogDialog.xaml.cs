@@ -160,9 +160,9 @@ namespace Jaldevo.Tramper.Dialogs
     private void BtnShow_Click(object sender, RoutedEventArgs e)
     {
       CommunicatorLogInfo r = gvLog.FocusedRow as CommunicatorLogInfo;
-      // The path is created as an empty temp file before the row is checked. The payload bytes are
+      // A temp path with a .txt extension is chosen before the row is checked. The payload bytes are
       // then written to it and handed to the shell to open.
-      string path = Path.GetTempFileName();
+      string path = Path.Combine(Path.GetTempPath(), Path.ChangeExtension(Path.GetRandomFileName(), ".txt"));
 
       if (sender == BtnShowRequest)
       {
