@@ -93,7 +93,7 @@ namespace Jaldevo.Tramper.Dialogs.Contract
             ICurrencyRateGetter currencyRateGetter)
         {
             // A freight tax has no per-unit option, so no unit type is passed.
-            return new CommissionDialog(windowPosition, CommissionType.FreightTax, data, null, currencyRateGetter);
+            return new CommissionDialog(windowPosition, CommissionType.Tax, data, null, currencyRateGetter);
         }
 
 
@@ -121,7 +121,7 @@ namespace Jaldevo.Tramper.Dialogs.Contract
         {
             switch (commissionType)
             {
-                case CommissionType.FreightTax:
+                case CommissionType.Tax:
                     Title = Properties.Resources.FreightTax;
                     // A freight tax offers only Amount and Rate.
                     cbeCommissionType.ItemsSource = new List<KeyValuePair<string, CommissionRateType>>
