@@ -392,7 +392,7 @@ namespace Jaldevo.Tramper.Dialogs.Contract
 
         private void TlvBrokerage_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            ChangeBrokerageColumnStatus(e.RowData.RowHandle.Value);
+            ChangeBrokerageColumnStatus(e.RowData?.RowHandle.Value ?? tlvBrokerage.FocusedRowHandle);
         }
 
         private void TlvBrokerage_GotFocus(object sender, RoutedEventArgs e)
