@@ -47,6 +47,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
             // When nothing is new, Rate keeps its previous value.
             if (updatedItem != null)
             {
+                SelectedCurrencyCode = updatedItem.QuoteCurrencyCode;
                 Rate = updatedItem.ExchangeDirectionValue;
             }
         }
