@@ -532,7 +532,7 @@ namespace Jaldevo.Tramper.Dialogs.Currency
                 if (deleteButton.View is DevExpress.Xpf.Grid.TableView detailTableView)
                 {
                     detailTableView.CommitEditing();
-                    rowHandle = detailTableView.FocusedRowHandle;
+                    rowHandle = deleteButton.RowHandle;
                     rowIndex = this.gCurrencyRate.GetListIndexByRowHandle(rowHandle);
 
                     if (this.SubCurrencyViewItems.TryGetValue(rowIndex, out viewItem) == false)
