@@ -250,7 +250,7 @@ namespace Jaldevo.Tramper.Dialogs
             var defaultFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             try
             {
-                var myComputerFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
+                var myComputerFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
                 try
                 {
