@@ -69,9 +69,8 @@ namespace Jaldevo.Tramper.Dialogs
             // the new holiday goes first.
             Data.Holidays.Insert(index + 1, new LaytimeExcludingHoliday());
             gHolidays.RefreshData();
-            // Selects the row at the old index, which is the row above the new one unless nothing
-            // was selected.
-            gHolidays.CurrentItem = gHolidays.GetRow(index);
+            // Selects the newly inserted row.
+            gHolidays.CurrentItem = gHolidays.GetRow(index + 1);
             gHolidays.CurrentColumn = gcStartDate;
         }
 
