@@ -42,7 +42,7 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
 
         private void BtnSendMail_Click(object sender, RoutedEventArgs e)
         {
-            System.Diagnostics.Process.Start("MAILTO:captain.report@vendor.example?Subject=Auto+Captain+Report+Request&Body=", this.tbLink.Text);
+            System.Diagnostics.Process.Start(this.MakeCaptainReporterLink());
 
             this.Close();
         }
