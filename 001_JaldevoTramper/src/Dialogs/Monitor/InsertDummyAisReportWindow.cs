@@ -61,6 +61,7 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
     {
       this.InitializeComponent();
   this.AisVessel = aisVessel;
+      this.AisVesselInfo = new AisVesselInfo();
       this.AisVesselInfo.Mmsi = aisVessel.Mmsi;
   this.DataContext = this;
   // This point is never changed by UpdateCoordinate, so "Mouse Position" returns to the point the
