@@ -318,6 +318,12 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
             // Clears the static reference on every close path, so GetIsVisible and ShowInfoDialog
             // see no stale window.
             dialog = null;
+
+            if (Owner is BaseWindow ownerWindow)
+            {
+                ownerWindow.LockedChanged -= ParentWindow_LockedChanged;
+                ownerWindow.Closing -= ParentWindow_Closing;
+            }
         }
         
         private void ImgClose_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -349,7 +355,7 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
             loadRecentClick?.Invoke();
 
             //최초로 로딩되는 보고는 recent라고 가정하면, 이후로 recent 클릭시 vm에서의 recent와 비교하여 로딩여부 판단함.
-            if (report is not null && report.VesselVoyageId == viewModel.GetVesselHandler().GetRecentPositionReport()?.VoyageId)
+            if (report is not null && ReferenceEquals(report, viewModel.GetVesselHandler().GetRecentPositionReport()))
             {
                 return;
             }
