@@ -77,13 +77,14 @@ namespace Jaldevo.Tramper.Dialogs.Operation
             var cargoReletPortItems = CargoReletVM.CargoRelet.Route.CargoReletPortItems;
             var itemsWithEta = cargoReletPortItems.Where(item => item.HasEta is true);
             // The dialog cannot work without a port that has an ETA, so the update button is
-            // disabled and an exception is thrown. This runs on Loaded and after every editor
+            // disabled and no port is selected. This runs on Loaded and after every editor
             // closes, so it can also fire after the last port has been handled.
             if (itemsWithEta.Count() is 0)  
             {
                 btnUpdate.IsEnabled = false;
 
-                throw new InvalidOperationException("选择租入ETA调整时，合同已经全部开航！");
+                toBeUpdatedPortItem = null;
+                return;
             }
 
             // This takes the first port in route order that has an ETA and is not yet updated. A
@@ -207,7 +208,7 @@ namespace Jaldevo.Tramper.Dialogs.Operation
             else if (gcHeadCp.CurrentColumn == gcHeadBrokerage)
             {
                 var position = XAMLHelper.GetRelativePosition(this, XAMLHelper.GetRelativePoint(this, gcHeadCp, 65, 24), WindowPositionType.LeftBottom);
-                BrokerageClick?.Invoke(CargoReletVM, CharterPartyType.租出, position);
+                BrokerageClick?.Invoke(CargoReletVM, CharterPartyType.租入, position);
 
             }
 
