@@ -98,7 +98,7 @@ public partial class OwnerExpenseDialog : BaseWindow
     {
         // Row handles follow the grid's sorted or filtered view, so the focused handle is mapped
         // back to a source row index before indexing selectedPortCharge.
-        var lastRowFocused = gcPortCharge.GetRowIndexByRowHandle(tvPortCharge.FocusedRowHandle);
+        var lastRowFocused = gcPortCharge.GetListIndexByRowHandle(tvPortCharge.FocusedRowHandle);
         return lastRowFocused;
     }
 
