@@ -20,12 +20,12 @@ namespace Jaldevo.Tramper.Dialogs
 
         public override object Clone()
         {
-            // Base clone copies the EU ETS items; this port item is cloned too and must not be
-            // null.
+            // Base clone copies the EU ETS items; this port item is cloned too when it is
+            // assigned.
             var clone = (TimeCharterEuEtsPortViewItem)base.Clone();
 
             // PortItem 복제
-            clone.PortItem = (TimeCharterPortItem)portItem.Clone();
+            clone.PortItem = (TimeCharterPortItem)portItem?.Clone();
 
             return clone;
         }
