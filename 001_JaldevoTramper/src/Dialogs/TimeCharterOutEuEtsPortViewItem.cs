@@ -45,11 +45,11 @@ namespace Jaldevo.Tramper.Dialogs
         public override object Clone()
         {
             // Flags are value copies from the base shallow clone; only the port item needs a deep
-            // clone, and it must be non-null.
+            // clone, when it is present.
             var clone = (TimeCharterOutEuEtsPortViewItem)base.Clone();
 
             // PortItem 복제
-            clone.PortItem = (TimeCharterOutPortItem)portItem.Clone();
+            clone.PortItem = (TimeCharterOutPortItem)portItem?.Clone();
 
             return clone;
         }
