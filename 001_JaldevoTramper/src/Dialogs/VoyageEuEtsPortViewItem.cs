@@ -20,12 +20,12 @@ namespace Jaldevo.Tramper.Dialogs
 
         public override object Clone()
         {
-            // Base clone already copied the EU ETS items; the port item is cloned here and must be
-            // non-null.
+            // Base clone already copied the EU ETS items; the port item is cloned here when it is
+            // set.
             var clone = (VoyageEuEtsPortViewItem)base.Clone();
 
             // PortItem 복제
-            clone.PortItem = (VoyagePortItem)portItem.Clone();
+            clone.PortItem = (VoyagePortItem)portItem?.Clone();
 
             return clone;
         }
