@@ -171,10 +171,8 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		// FirstOrDefault/LastOrDefault.
 		var workbooks = SheetCollector.bhpe(_workbookVM).Where(item => !DeleteConfirmer.bhuo(item)).Select(item => SingletonHolder172.bebw(item)).Where(item => (int)SelfHolder137.axgy(item) == 2).Cast<TimeCharterSheet>();
 		TimeCharterSheet firstSheet = workbooks.FirstOrDefault(item => !StringEmptyChecker.azmh(SheetNameFormatter.bhny(SheetNameExtractor.bhnw(SheetIdExtractor.bauy(item)))));
-		// If no sheet has a non-empty first name, the last label falls back to the last sheet
-		// whose own name is non-empty; when a first sheet exists, both labels are built from that
-		// same sheet.
-		TimeCharterSheet lastSheet = firstSheet ?? workbooks.LastOrDefault(item => !StringEmptyChecker.azmh(InstanceHolder2032.bnpk(item)));
+		// The last label is built from the last sheet whose own name is non-empty.
+		TimeCharterSheet lastSheet = workbooks.LastOrDefault(item => !StringEmptyChecker.azmh(InstanceHolder2032.bnpk(item)));
 
 		// The suffix is added only when the workbook count exceeds one and shows count minus one,
 		// e.g. a count of 4 gives a suffix built with 3; a count of 0 or 1 gives an empty suffix,
