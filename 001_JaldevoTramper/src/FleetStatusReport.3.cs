@@ -99,9 +99,9 @@ public partial class FleetStatusReport : DevExpress.XtraReports.UI.XtraReport, J
 
     private void HighlightFleetStatusCell(DevExpress.XtraReports.UI.XRTableCell ShipNameCell)
     {
-        // RowCount serves as the index of the row now printing in _fleetData. The next element is
+        // CurrentRowIndex is the index of the row now printing in _fleetData. The next element is
         // read to decide whether the group continues.
-        int rowIndex = this.FleetDetailBand.RowCount;
+        int rowIndex = this.FleetDetailBand.CurrentRowIndex;
 
         // 현재 행의 데이터 가져오기
         Jaldevo.Tramper.Types.Monitor.FleetStatusItem item = _fleetData.ElementAtOrDefault(rowIndex); 
