@@ -254,10 +254,10 @@ public partial class FleetStatusReport : DevExpress.XtraReports.UI.XtraReport,IR
         {
             // When a value is missing, GetValue returns the default 0, which is cast to the enum
             // member whose value is 0. A stored value is cast straight to the enum.
-            ConsumptionModeParameter.Value = (ConsumptionMode)regKey.GetValue("ConsumptionMode", 0);
-            SelectionParameter.Value = (ConsumptionMode)regKey.GetValue("Selection", 0);
-            TimeUnitParameter.Value = (TimeUnitType)regKey.GetValue("TimeUnit", 0);
-            DisplayModeParameter.Value = (DisplayMode)regKey.GetValue("DisplayMode", 0);
+            ConsumptionModeParameter.Value = (ConsumptionMode)(regKey?.GetValue("ConsumptionMode", 0) ?? 0);
+            SelectionParameter.Value = (ConsumptionMode)(regKey?.GetValue("Selection", 0) ?? 0);
+            TimeUnitParameter.Value = (TimeUnitType)(regKey?.GetValue("TimeUnit", 0) ?? 0);
+            DisplayModeParameter.Value = (DisplayMode)(regKey?.GetValue("DisplayMode", 0) ?? 0);
         }
     }
 
