@@ -32,6 +32,9 @@ public class FreightSoaReport : XtraReport, ICustomSettingReport, IReport
     public FreightSoaReport(FreightSoaOutputVM model)
     {
         this.model = model;
+        InitializeComponent();
+        moneyCells = new List<XRTableCell> { mainCell0, mainCell1, mainCell2, mainCell3, mainCell4, mainCell5, mainCell6, mainCell7, mainCell8, mainCell9 };
+        volumeCells = new List<XRTableCell> { subCell0, subCell1, subCell2, subCell3, subCell4, subCell5, subCell6, subCell7, subCell8, subCell9 };
     }
 
     private void ApplyOptions(PersonalOptions option)
