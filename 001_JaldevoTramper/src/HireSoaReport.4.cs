@@ -230,9 +230,9 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport
                     text = String.Concat(text, string.Format("({0})", item.BunkerDescription));
                 }
             }
-            // This cell spans columns 0 to 3 and the bunker type below starts at column 3, so when
-            // both are written the two cells overlap on column 3.
-            AddRowCells(0, 4, text, null, TextAlignment.MiddleLeft, false);
+            // This cell spans columns 0 to 2 and the bunker type below starts at column 3, so the
+            // two cells sit side by side.
+            AddRowCells(0, 3, text, null, TextAlignment.MiddleLeft, false);
 
             string bunkerType = NullableTextConverter.ToText(item.BunkerType);
             if (bunkerType != null)
