@@ -104,10 +104,10 @@ public static class ImageLibrary
     public static byte[] BinaryDataOne => GetImageBytes("Images.FormWizard.Port.png");
     public static byte[] BinaryDataTwo => GetImageBytes("Images.FormWizard.Sea.png");
     public static byte[] EcaDistanceImageData => GetImageBytes("Images.ECASeaImage.jpg");
-    public static byte[] BinaryDataThree => ReadImageBytes("Images/map/map_Asia.png");
+    public static byte[] BinaryDataThree => ReadImageBytes("Images.map.map_Asia.png");
 
-    public static byte[] BinaryDataFour => ReadImageBytes("Images/map/map_Europe.png");
-    public static byte[] BinaryDataFive => ReadImageBytes("Images/map/map_NorthAmerica.png");
+    public static byte[] BinaryDataFour => ReadImageBytes("Images.map.map_Europe.png");
+    public static byte[] BinaryDataFive => ReadImageBytes("Images.map.map_NorthAmerica.png");
 
     /// <summary>
     /// Not cached: each call builds a new BitmapImage. StreamSource must be set between BeginInit
