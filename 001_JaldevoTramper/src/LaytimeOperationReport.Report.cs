@@ -273,7 +273,7 @@ public partial class CustomSettingsReport : XtraReport, ICustomSettingReport, IR
             return;
         }
 
-        // Main-line rows, and the case where Items is empty, keep their bound text. The index is
+        // Main-line rows, and the case where Items is missing or empty, keep their bound text. The index is
         // assumed to be within Items once the list is not empty.
         if (!HasItems() || (!string.IsNullOrEmpty(Items[index].LineType) && Items[index].LineType.EqualsIc(LaytimeReportHeaderItemType.MAIN_LINE.ToString()))) {
             return;
@@ -289,14 +289,14 @@ public partial class CustomSettingsReport : XtraReport, ICustomSettingReport, IR
     private void PrintOperationCode(object sender, CancelEventArgs e) {
         // portCell.Tag carries the row index. The port text is formatted according to the personal
         // and secondary cargo options read in SetOption.
-        if (portCell.Tag is not int index) {
+        if (portCell.Tag is not int index || !HasItems()) {
             return;
         }
         portCell.SetStyledText(PortFormatter.Format(laytimeOperation.Items[index].Port, isPersonalOption, isSecondaryOption));
     }
 
     private bool HasItems() {
-        return Items.Count > 0;
+        return Items != null && Items.Count > 0;
     }
 
     private void PrintDuration(object sender, CancelEventArgs e) {
