@@ -191,7 +191,7 @@ namespace Jaldevo.Tramper.Legacy
                 }
             }
             formatProvider = GetCultureInfo(format.subCurrencyCode, format.subCurrencySymbol);
-            return amount.ToString(string.Concat(@"{0:n", decimalPlaceString), formatProvider);
+            return amount.ToString(string.Concat(@"c", decimalPlaceString), formatProvider);
         }
 
         internal static string GetSubCurrencyAmountString(double amount, string decimalPlaceString)
