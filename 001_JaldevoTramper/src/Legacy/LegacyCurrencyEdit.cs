@@ -290,7 +290,9 @@ namespace Jaldevo.Tramper.Legacy
             {
                 // The invariant culture with the second currency's symbol or code substituted
                 // keeps separators the same whatever the user's locale.
-                return val.ToString($"N{decimalFormat}", GetSubCurrencyCultureInfo(subCurrencyCode, subCurrencySymbol));
+                var subCulture = GetSubCurrencyCultureInfo(subCurrencyCode, subCurrencySymbol);
+                return (val < 0 ? "-" : string.Empty) + subCulture.NumberFormat.CurrencySymbol
+                       + Math.Abs(val).ToString($"N{decimalFormat}", subCulture);
             }
 
             var culture = GetSubCurrencyCultureInfo(subCurrencyCode, subCurrencySymbol);
