@@ -183,12 +183,11 @@ namespace Jaldevo.Tramper.Legacy
         {
             StackPanel outer = new StackPanel();
 
-            // "#,#0" plus decimal places gives e.g. "#,#02" for 2, which is a custom pattern, not
-            // "N2"; 1234.5 then formats with grouping and a trailing literal rather than two
-            // decimals.
+            // "N" plus decimal places gives e.g. "N2" for 2; 1234.5 then formats with grouping
+            // and two decimals.
             TextBlock currencyValue = new TextBlock()
                                       {
-                                          Text = currencyData.Value.GetValueOrDefault(0).ToString("#,#0" + decimalPlaceString),
+                                          Text = currencyData.Value.GetValueOrDefault(0).ToString("N" + decimalPlaceString),
                                           TextAlignment = TextAlignment.Right
                                       };
 
