@@ -114,7 +114,7 @@ namespace Jaldevo.Tramper.Legacy
 			// The detention, freight-tax and liner-term cell templates are shared by both port
 			// grids, so the grid with focus decides which port list is read. If neither grid
 			// reports focus, no pop-up opens.
-			if (gLoadingPort.IsFocused)
+			if (gLoadingPort.IsKeyboardFocusWithin)
 			{
 				var legacyEditingPort = GetFocusedLegacyLoadingPort();
 				if (legacyEditingPort != null)
@@ -130,7 +130,7 @@ namespace Jaldevo.Tramper.Legacy
 					return;
 				}
 			}
-			if (gDischargingPort.IsFocused)
+			if (gDischargingPort.IsKeyboardFocusWithin)
 			{
 				var legacyEditingPort = GetFocusedLegacyDischargingPort();
 				if (legacyEditingPort != null)
@@ -145,7 +145,7 @@ namespace Jaldevo.Tramper.Legacy
 		}
 		private void BtnLegacyFreightTax_Click(object sender, RoutedEventArgs e)
 		{
-			if (gLoadingPort.IsFocused)
+			if (gLoadingPort.IsKeyboardFocusWithin)
 			{
 				var legacyEditingPort = GetFocusedLegacyLoadingPort();
 				if (legacyEditingPort != null)
@@ -157,7 +157,7 @@ namespace Jaldevo.Tramper.Legacy
 					return;
 				}
 			}
-			if (gDischargingPort.IsFocused)
+			if (gDischargingPort.IsKeyboardFocusWithin)
 			{
 				var legacyEditingPort = GetFocusedLegacyDischargingPort();
 				if (legacyEditingPort != null)
@@ -172,7 +172,7 @@ namespace Jaldevo.Tramper.Legacy
 		}
 		private void BtnLegacyLinerTerm_Click(object sender, RoutedEventArgs e)
 		{
-			if (gLoadingPort.IsFocused)
+			if (gLoadingPort.IsKeyboardFocusWithin)
 			{
 				var legacyEditingPort = GetFocusedLegacyLoadingPort();
 				if (legacyEditingPort != null)
@@ -184,7 +184,7 @@ namespace Jaldevo.Tramper.Legacy
 					return;
 				}
 			}
-			if (gDischargingPort.IsFocused)
+			if (gDischargingPort.IsKeyboardFocusWithin)
 			{
 				var legacyEditingPort = GetFocusedLegacyDischargingPort();
 				if (legacyEditingPort != null)
