@@ -288,7 +288,7 @@ public partial class OffHireReport : XtraReport, IReport
 
 			if (rates.Count() > 1)
 			{
-				text = "";
+				text += "+";
 			}
 
 			return text;
