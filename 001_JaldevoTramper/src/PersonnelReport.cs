@@ -37,10 +37,8 @@ public partial class PersonnelReport : DevExpress.XtraReports.UI.XtraReport, IRe
             .Where(item => item.SheetType == SheetType.Voyage)
             .Cast<VoyageSheet>();
         VoyageSheet firstRItem = workbooks.FirstOrDefault(item => !string.IsNullOrEmpty(item.VesselRecord.Vessel.Name));
-        // When a sheet with a vessel name exists, it is reused here, so the notes search runs only
-        // when no sheet has a vessel name; lblValue2 may then show that sheet's notes, even if
-        // empty.
-        VoyageSheet lastRItem = firstRItem ?? workbooks.LastOrDefault(item => !string.IsNullOrEmpty(item.Notes));
+        // The notes label uses the last sheet whose notes are not empty.
+        VoyageSheet lastRItem = workbooks.LastOrDefault(item => !string.IsNullOrEmpty(item.Notes));
 
         // The suffix counts the other selected sheets: with 3 selected, the argument is 2. With no
         // matching sheet the label is empty.
