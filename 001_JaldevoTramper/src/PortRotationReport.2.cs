@@ -41,12 +41,11 @@ public partial class PortRotationReport : XtraReport, IReport
 
         double? totalBunkerAmt = totalBunker?.Total.QtyFromD;
         double? lumpSumAmt = totalBunkers.GetLumpSumTotal((BunkerType) seapassBunkerTypeId)?.QtyD;
-        double totalAmt = totalBunkerAmt.SumWithNulls();
+        double totalAmt = totalBunkerAmt.SumWithNulls() + lumpSumAmt.SumWithNulls();
        
-        // A port total within 0.001 of zero blanks the cell, and the lump sum is then not shown
-        // even when it is nonzero.
+        // A port total, lump sum included, within 0.001 of zero blanks the cell.
         if (Math.Abs(totalAmt) > 0.001)
-            UpdateCurrency(control, totalAmt + lumpSumAmt.SumWithNulls());
+            UpdateCurrency(control, totalAmt);
         else
              UpdateCurrency(control, null);
     }
@@ -75,8 +74,7 @@ public partial class PortRotationReport : XtraReport, IReport
     }
 
     /// <summary>
-    /// Tag becomes the day count, still a double, so a repeated pass would convert the days again
-    /// as if they were minutes.
+    /// Tag becomes the display text, so a repeated pass finds no double and skips the conversion.
     /// </summary>
     private void Period_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
     {
@@ -92,7 +90,7 @@ public partial class PortRotationReport : XtraReport, IReport
 
         // TextFormatString shapes the day value, so the format lives on the control, not here.
         control.Text = string.Format(control.TextFormatString, days);
-        control.Tag = days;
+        control.Tag = control.Text;
     }
 
     private void TimeUnit_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
