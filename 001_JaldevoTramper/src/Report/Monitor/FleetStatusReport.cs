@@ -600,7 +600,7 @@ namespace Jaldevo.Tramper.Report.Monitor
         {
             if (ConsumptionType == RobType.Rob)
             {
-                if (!isArrival)
+                if (isArrival)
                 {
                     return (bunker == null) ? (double?)null : (double?)bunker.ArrivalRob;
                 }
