@@ -58,10 +58,10 @@ namespace Jaldevo.Tramper.Report.Monitor
         // A stored RobY at or above Show is clamped to Show, and a lower value is used as stored.
         // For example, 5 prints as Show. Each registry value must be a DWORD, because the (int)
         // unboxing throws on any other stored type.
-        pRobType.Value = (ShowStatusLineOption)((int)registryKey.GetValue("RobY", 0) >= (int)ShowStatusLineOption.Show ? (int)ShowStatusLineOption.Show : (int)registryKey.GetValue("RobY", (int)ShowStatusLineOption.Show));
-        pTimeType.Value = (TimeUnitType)registryKey.GetValue("TimeUnit", (int)TimeUnitType.Hour);
-        pShowStatusLine.Value = (ShowStatusLineOption)(int)registryKey.GetValue("ShowStatus", (int)ShowStatusLineOption.Show);
-        pShowOutPortRotation.Value = (ShowStatusLineOption)(int)registryKey.GetValue("ShowOutPortRotaion", (int)ShowStatusLineOption.Show);
+        pRobType.Value = (ShowStatusLineOption)((int)(registryKey?.GetValue("RobY", 0) ?? 0) >= (int)ShowStatusLineOption.Show ? (int)ShowStatusLineOption.Show : (int)(registryKey?.GetValue("RobY", (int)ShowStatusLineOption.Show) ?? (int)ShowStatusLineOption.Show));
+        pTimeType.Value = (TimeUnitType)(registryKey?.GetValue("TimeUnit", (int)TimeUnitType.Hour) ?? (int)TimeUnitType.Hour);
+        pShowStatusLine.Value = (ShowStatusLineOption)(int)(registryKey?.GetValue("ShowStatus", (int)ShowStatusLineOption.Show) ?? (int)ShowStatusLineOption.Show);
+        pShowOutPortRotation.Value = (ShowStatusLineOption)(int)(registryKey?.GetValue("ShowOutPortRotaion", (int)ShowStatusLineOption.Show) ?? (int)ShowStatusLineOption.Show);
       }
       finally
       {
@@ -197,7 +197,7 @@ namespace Jaldevo.Tramper.Report.Monitor
       }
       else
       {
-        this.SetCellText(cell, st * 10);
+        this.SetCellText(cell, st / 24);
       }
     }
 
@@ -229,7 +229,7 @@ namespace Jaldevo.Tramper.Report.Monitor
       }
       else
       {
-        this.SetCellText(cell, st * 10);
+        this.SetCellText(cell, st / 24);
       }
     }
 
