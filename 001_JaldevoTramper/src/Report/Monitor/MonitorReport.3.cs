@@ -103,7 +103,7 @@ namespace Jaldevo.Tramper.Report.Monitor
         private void VoyageReport_ParametersRequestSubmit(object sender,
             DevExpress.XtraReports.Parameters.ParametersRequestEventArgs e)
         {
-            LoadPrintOption();
+            SavePrintOption();
         }
 
         /// <summary>
