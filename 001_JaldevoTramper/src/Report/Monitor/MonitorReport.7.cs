@@ -199,7 +199,7 @@ namespace Jaldevo.Tramper.Report.Monitor
             // 
             this.xrTableCell50.CanGrow = false;
             this.xrTableCell50.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
-            new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "Iif(IsNullOrEmpty([Remarks]), \'Y\', \'N\')"),
+            new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "Iif(IsNullOrEmpty([Remarks]), \'N\', \'Y\')"),
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "BackColor", "Iif([IsNoReport] = 1, [Parameters.pOrangeSample], [Parameters.pPale])")});
             this.xrTableCell50.Font = new DevExpress.Drawing.DXFont("Tahoma", 6F, DevExpress.Drawing.DXFontStyle.Regular, DevExpress.Drawing.DXGraphicsUnit.Point, new DevExpress.Drawing.DXFontAdditionalProperty[] {
             new DevExpress.Drawing.DXFontAdditionalProperty("GdiCharSet", ((byte)(0)))});
@@ -725,8 +725,8 @@ namespace Jaldevo.Tramper.Report.Monitor
             this.Font = new DevExpress.Drawing.DXFont("Tahoma", 9F);
             this.Landscape = true;
             this.Margins = new DevExpress.Drawing.DXMargins(30F, 30F, 0F, 0F);
-            this.PageHeight = 1169;
-            this.PageWidth = 827;
+            this.PageHeight = 827;
+            this.PageWidth = 1169;
             this.PaperKind = System.Drawing.Printing.PaperKind.A4;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
             this.pApproval0,
