@@ -3381,7 +3381,7 @@ namespace Jaldevo.Tramper.Report.Operation
             this.bsOPCargoReletVM});
             this.DataSource = this.bsOPCargoReletVM;
             this.Font = new DevExpress.Drawing.DXFont("Arial", 8F);
-            this.Margins = new DevExpress.Drawing.DXMargins(25F, 30F, 15F, 15F);
+            this.Margins = new DevExpress.Drawing.DXMargins(25F, 25F, 15F, 15F);
             this.PageHeight = 1169;
             this.PageWidth = 827;
             this.PaperKind = System.Drawing.Printing.PaperKind.A4;
