@@ -17,27 +17,20 @@ namespace Jaldevo.Tramper.Report.Operation
         void SetCargoReletOther(IList<OtherItem> other, DevExpress.XtraReports.UI.XRTable table)
         {
             List<OtherItem> otherItems = other.Where(x => x != null).ToList();
-            // Rows start at 1, so the first non-null item is never written here. Nulls are dropped
-            // first, so a row index matches the item's position among non-null items only.
-            for (int row = 1; row < otherItems.Count; row++)
+            // Rows start at 0; with more than six items only the first six get a row here. Nulls are
+            // dropped first, so a row index matches the item's position among non-null items only.
+            for (int row = 0; row < otherItems.Count && (otherItems.Count <= 6 || row <= 5); row++)
             {
                 table.Rows[row].Cells[1].Text = otherItems[row].Name;
-                // At row 8 only the name is written before the loop stops. Rows past 8 are never
-                // reached, so the table needs at least nine rows once there are nine or more
-                // items.
-                if (row == 8)
-                {
-                    break;
-                }
                 SetCellCurrencyData(table.Rows[row].Cells[4], otherItems[row].Amount);
             }
 
-            // Row 8 is filled again here whenever there are more than six items, which replaces
-            // anything the loop put there.
+            // With more than six items, row 8 shows how many items follow the sixth and their
+            // summed amount.
             if (otherItems.Count > 6)
             {
                 var otherTotal = otherItems.Where((item, itemIndex) => itemIndex > 5).Sum(item => item.Amount);
-                table.Rows[8].Cells[1].Text = $"{otherItems.Count - 8:#0}";
+                table.Rows[8].Cells[1].Text = $"{otherItems.Count - 6:#0}";
                 SetCellCurrencyData(table.Rows[8].Cells[4], otherTotal);
             }
         }
