@@ -73,7 +73,8 @@ namespace Jaldevo.Tramper.Report.Operation
             if (nonZeroItems.Count > 5)
             {
                 CurrencyData remaining = nonZeroItems.Where((item, itemIndex) => itemIndex > 4).Select(item => item.AmountUsd).Sum();
-                table.Rows[normalItemCount + 3].Cells[1].SetCurrencyDataText(remaining);
+                table.Rows[normalItemCount + 5].Cells[0].Text = "Others";
+                table.Rows[normalItemCount + 5].Cells[1].SetCurrencyDataText(remaining);
             }
         }
 
