@@ -24,8 +24,8 @@ namespace Jaldevo.Tramper.Report.Operation
 			{
 				cell.Value = currentRow.DurationRate;
 				// Value keeps the nullable rate, but the text uses GetValueOrDefault, so a null
-				// rate prints as 0 after the pDecimalPercent value.
-				cell.Text = this.pDecimalPercent.Value.ToString() + currentRow.DurationRate.GetValueOrDefault();
+				// rate prints as 0, formatted with pDecimalPercent places.
+				cell.Text = currentRow.DurationRate.GetValueOrDefault().ToString("N" + this.pDecimalPercent.Value);
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			{
 				// Only double values are rewritten; any other value keeps its existing text.
 				if (cell.Value is double number)
-					cell.Text = "r" + this.pDecimalPlace.Value + number;
+					cell.Text = number.ToString("N" + this.pDecimalPlace.Value);
 			}
 		}
 
