@@ -1194,7 +1194,7 @@ namespace Jaldevo.Tramper.Report.Operation
             // 
             this.lbTotalUsedMinute.CanGrow = false;
             this.lbTotalUsedMinute.ExpressionBindings.AddRange(new Gui.ExpressionBinding[] {
-            new Gui.ExpressionBinding("BeforePrint", "Text", "FormatString(\'{0:#000}\', [UsedHourModTotal])")});
+            new Gui.ExpressionBinding("BeforePrint", "Text", "FormatString(\'{0:#000}\', [UsedMinuteModTotal])")});
             this.lbTotalUsedMinute.Font = new Tex.DXFont("MS UI Gothic", 11.25F, Tex.DXFontStyle.Regular);
             this.lbTotalUsedMinute.LocationFloat = new DevExpress.Utils.PointFloat(614F, 0F);
             this.lbTotalUsedMinute.Name = "lbTotalUsedMinute";
@@ -1248,7 +1248,7 @@ namespace Jaldevo.Tramper.Report.Operation
             // 
             this.lbTotalSavedMinute.CanGrow = false;
             this.lbTotalSavedMinute.ExpressionBindings.AddRange(new Gui.ExpressionBinding[] {
-            new Gui.ExpressionBinding("BeforePrint", "Text", "FormatString(\'{0:#000}\', [SavedHourModTotal])")});
+            new Gui.ExpressionBinding("BeforePrint", "Text", "FormatString(\'{0:#000}\', [SavedMinuteTotal])")});
             this.lbTotalSavedMinute.Font = new Tex.DXFont("MS UI Gothic", 11.25F, Tex.DXFontStyle.Regular);
             this.lbTotalSavedMinute.LocationFloat = new DevExpress.Utils.PointFloat(482.1001F, 0F);
             this.lbTotalSavedMinute.Name = "lbTotalSavedMinute";
