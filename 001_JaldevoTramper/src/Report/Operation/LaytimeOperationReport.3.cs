@@ -498,7 +498,7 @@ namespace Jaldevo.Tramper.Report.Operation {
             // tcRateValue
             // 
             this.tcRateValue.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
-            new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", null, "LaytimeOperation.Document1.[Laytime.LaytimeCalcs][0].[RateLow]"),
+            new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "LaytimeOperation.Document1.[Laytime.LaytimeCalcs][0].[RateLow]"),
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "LaytimeOperation.Document1.[Laytime.LaytimeCalcs][0].[LaytimeCalcOrders][0].[Quantity]")});
             this.tcRateValue.Name = "tcRateValue";
             this.tcRateValue.StylePriority.UseTextAlignment = false;
