@@ -46,7 +46,7 @@ namespace Jaldevo.Tramper.Report.Operation
 				// Commission is converted into the target currency before it is subtracted, so
 				// both sides of the subtraction are in that currency.
 				CurrencyData commission = ConvertCurrency(new CurrencyData(sheet.Commission.Revenue.Amount.Value, sheet.CurrencySetting.RevenueCurrency.Code), totalRevenueCurrencyCode);
-				CurrencyData net = ConvertCurrency(sheet.Summary.Revenue - commission, totalRevenueCurrencyCode);
+				CurrencyData net = ConvertCurrency(total - commission, totalRevenueCurrencyCode);
 				SetCurrencyText(control, total, commission, net);
 				return;
 			}
@@ -54,7 +54,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			{
 				CurrencyData total = ConvertCurrency(sheet.Summary.Expense, totalExpenseCurrencyCode);
 				CurrencyData commission = ConvertCurrency(new CurrencyData(sheet.Commission.Expense.Amount.Value, sheet.CurrencySetting.ExpenseCurrency.Code), totalExpenseCurrencyCode);
-				CurrencyData net = ConvertCurrency(sheet.Summary.Expense - commission, totalExpenseCurrencyCode);
+				CurrencyData net = ConvertCurrency(total - commission, totalExpenseCurrencyCode);
 				SetCurrencyText(control, total, commission, net);
 				return;
 			}
