@@ -230,7 +230,7 @@ namespace Jaldevo.Tramper.Report.Operation
             var bunkerExpense = timeCharterVM.GetTimeCharterSheet().GetBunkerNames(false).Select(name => timeCharterVM.GetTimeCharterSheet().GetBunkerExpenses().GetBunkerExpense(name));
             srBunkerExpense.Visible = bunkerExpense.BindBunkerExpense(timeCharterVM.GetTimeCharterSheet().GetBunkerExpenses().GetCurrency(), currencyRateData, srBunkerExpense.ReportSource);
 
-            var totalConsumption = timeCharterVM.GetTimeCharterSheet().GetOutPortSection().GetOutPort().GetBunkers().GetItems().Select(bunker => new Tuple<string, double?>(bunker.GetBunkerName(), bunker.GetConsumption().GetTotal()));
+            var totalConsumption = timeCharterVM.GetTimeCharterSheet().GetOutPortSection().GetOutPort()?.GetBunkers().GetItems().Select(bunker => new Tuple<string, double?>(bunker.GetBunkerName(), bunker.GetConsumption().GetTotal())) ?? Enumerable.Empty<Tuple<string, double?>>();
             srTotalConsumption.Visible = totalConsumption.BindTotalConsumption(srTotalConsumption.ReportSource, TotalConsumptionFormat, false);
         }
 
