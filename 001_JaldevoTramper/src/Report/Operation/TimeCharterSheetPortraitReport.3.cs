@@ -56,7 +56,7 @@ namespace Jaldevo.Tramper.Report.Operation
                     // example, 1.05 gives 5, 0.9 gives -10 and 1 gives 0. Midpoints round away
                     // from zero to the default decimal digits.
                     double? weatherFactor = Math.Round((value * 100) - 100, Numbers.DefaultDecimalDigit, MidpointRounding.AwayFromZero);
-                    label.Text = weatherFactor.GetValueAsString("#.## %");
+                    label.Text = weatherFactor.GetValueAsString("#.## \\%");
                 }
             }
         }
