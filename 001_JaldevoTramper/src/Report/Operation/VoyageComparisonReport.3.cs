@@ -34,10 +34,9 @@ namespace Jaldevo.Tramper.Report.Operation
             // shown as 25%.
             double rate = (valueB - valueA) / valueA;
 
-            // The pDecimalPlace parameter value is used as the whole format string, so it must
-            // hold a composite format such as "{0:N2}"; the percent sign is appended after
-            // formatting.
-            cell.Text = string.Format(Convert.ToString(pDecimalPlace.Value), rate * 100) + "%";
+            // The pDecimalPlace parameter value holds one '0' per decimal place, so its length
+            // builds a format such as "{0:N2}"; the percent sign is appended after formatting.
+            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", rate * 100) + "%";
         }
 
         /// <summary>
