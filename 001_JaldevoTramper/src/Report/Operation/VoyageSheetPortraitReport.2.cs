@@ -88,7 +88,7 @@ public partial class VoyageSheetPortraitReport : XtraReport, IReport
             var lastValue = dataIndex == bindingData.Count;
             var lastPage = pageIdx + 1 == this.PageCount;
             var tableCount = sheet.SeaCount + sheet.CargoCount;
-            var othersRowCount = (bindingData[dataIndex] as VoyageSheetOthersExpenseIncome)?.Data?.Count(kvp => !kvp.Key.Contains(FuelEuEmissionItemHub.AllowanceValueKey)) ?? 0;
+            var othersRowCount = (dataIndex < bindingData.Count ? bindingData[dataIndex] as VoyageSheetOthersExpenseIncome : null)?.Data?.Count(kvp => !kvp.Key.Contains(FuelEuEmissionItemHub.AllowanceValueKey)) ?? 0;
             // On the last page this is tableCount - pageIdx * maxRowCount + othersRowCount,
             // otherwise maxRowCount. For example, SeaCount 3 + CargoCount 2 on page 0 with 4 other
             // rows gives 9, and the bottom border goes on data row 9 - 4 = 5.
