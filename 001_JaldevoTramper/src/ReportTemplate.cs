@@ -175,9 +175,9 @@ public class ReportTemplate : XtraReport, Jaldevo.App.Report.IReport
         // The first sheet whose ship name is non-empty; null when there is none, which leaves Br4
         // blank.
         var firstSheet = allCargoRelets.FirstOrDefault(item => !string.IsNullOrEmpty(item.카고릴렛요목.선박명.ToShipName()));
-        // Falls back to the last sheet with a non-empty 임대주명() only when no sheet has a ship name;
-        // otherwise the owner comes from the same sheet as the vessel.
-        var lastSheet = firstSheet ?? allCargoRelets.LastOrDefault(item => !string.IsNullOrEmpty(item.임대주명()));
+        // The last sheet whose 임대주명() is non-empty; null when there is none, which leaves Br5
+        // blank.
+        var lastSheet = allCargoRelets.LastOrDefault(item => !string.IsNullOrEmpty(item.임대주명()));
 
         // The "other sheets" count uses workbook.Sheets, which includes deleted and non-CargoRelet
         // sheets, so it can differ from the filtered list. With 4 sheets in total the suffix is
