@@ -52,15 +52,15 @@ namespace Jaldevo.Tramper.Report.Operation
 
         /// <summary>
         /// Rows 0 and 1 are never touched here, so other items start at row 2. Items with a zero
-        /// USD amount are dropped and the rest keep their order. The table must have a row for
-        /// every remaining item plus the row after them.
+        /// USD amount are dropped and the rest keep their order. With more than five items, the
+        /// first five get a row and the row after them sums the rest.
         /// </summary>
         private void SetCargoReletOther(IList<OtherItem> other, XRTable table)
         {
             int normalItemCount = 2;
             IList<OtherItem> nonZeroItems = other.Where(o => o.AmountUsd != 0).ToList();
 
-            for (int itemIndex = 0; itemIndex < nonZeroItems.Count; itemIndex++) {
+            for (int itemIndex = 0; itemIndex < nonZeroItems.Count && (nonZeroItems.Count <= 5 || itemIndex < 5); itemIndex++) {
                 table.Rows[normalItemCount + itemIndex].Cells[0].Text = nonZeroItems[itemIndex].Name;
                 table.Rows[normalItemCount + itemIndex].Cells[1].SetCurrencyDataText(nonZeroItems[itemIndex].AmountUsd);
             }
