@@ -23,7 +23,7 @@ namespace Jaldevo.Tramper.Controls
         /// </summary>
         private void GcGrid_CustomRowFilter(object sender, RowFilterEventArgs e)
         {
-            if (!(gcGrid.GetRow(e.ListSourceRowIndex) is Attachment attachment))
+            if (!(gcGrid.GetRowByListIndex(e.ListSourceRowIndex) is Attachment attachment))
                 return;
             bool nameMatches = string.IsNullOrEmpty(searchName) || (attachment.Name ?? string.Empty).Contains(searchName);
             bool remarkMatches = string.IsNullOrEmpty(searchRemark) || (attachment.Remark ?? string.Empty).Contains(searchRemark);

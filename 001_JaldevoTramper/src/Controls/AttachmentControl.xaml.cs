@@ -137,7 +137,7 @@ namespace Jaldevo.Tramper.Controls
                 return;
             }
 
-            if (!(gcGrid.GetRow(e.ListSourceRowIndex) is Attachment current))
+            if (!(gcGrid.GetRowByListIndex(e.ListSourceRowIndex) is Attachment current))
             {
                 return;
             }
