@@ -80,7 +80,10 @@ namespace Jaldevo.Tramper.Controls.Balancing.Invoice
                 return;
 
             if (e.OriginalSource is BaseEdit editor)
+            {
                 editor.MoveFocus(nextDirection);
+                e.Handled = true;
+            }
         }
 
         private void PopupEdit_PopupClosed(object sender, ClosePopupEventArgs e)
