@@ -106,10 +106,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
             // an insert at index 2.
             var brokerageIndex = this.gcLaytimeBrokerage.GetListIndexByRowHandle(this.tvLaytimeBrokerage.FocusedRowHandle);
 
-            // A laytime entry holds at most three brokerages. Callers must keep the add button out
-            // of reach once the list is full, because this throws instead of ignoring the click.
+            // A laytime entry holds at most three brokerages; a fourth add is ignored.
             if (this.Data.Laytime.ListBrokerages.Count >= 3)
-                throw new InvalidOperationException("Cannot add more brokerages.");
+                return;
 
             this.Data.Laytime.ListBrokerages.Insert(brokerageIndex + 1, new SoaBrokerage());
             this.ValueChanged?.Invoke(sender, false);
