@@ -485,7 +485,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
                 if (column == gcArrivalSupplyQuantity || (column == gcDepartureSupplyQuantity && !isEditableArrivalSupply))
                 {
                     if (isFirstEditableItem)
-                        tvTableView.HideEditor();
+                        tvTableView.CloseEditor();
                     else
                         FocusCell(rowHandle - 1, gcDepartureSupplyUnitPrice);
 
