@@ -738,8 +738,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
         void BtnRemove_Click(object sender, RoutedEventArgs e)
         {
             #region Code
-            // Removing an empty row asks for no confirmation.
-            string askMsg = ((CargoReletCargoItem)gcGridControl.CurrentItem).IsEmptyItem() ? null : LanguageHelper.GetUIMessage("Message.Portal.Balancing.RemoveCargoReletChangeAsk");
+            // Removing an empty row, or with no row focused, asks for no confirmation.
+            string askMsg = gcGridControl.CurrentItem is not CargoReletCargoItem item || item.IsEmptyItem() ? null : LanguageHelper.GetUIMessage("Message.Portal.Balancing.RemoveCargoReletChangeAsk");
             RaiseGridButtonEventAndKeepFocus(handler: RemoveClick, e: e, askMsg: askMsg);
             #endregion
         }
