@@ -76,11 +76,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
             auam?.Invoke(this, e);
             // The linked pair is the focused row and the one below it, so the risk check runs on
-            // the row at handle + 1.
+            // the row at handle + 1; on the last row there is none and no question is asked.
             var portItem = (CargoReletPortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle + 1);
             // A null message means nothing risky was found, and the link goes ahead without
             // asking.
-            if (GetLinkAskMsg(portItem) is string askMsg)
+            if (portItem != null && GetLinkAskMsg(portItem) is string askMsg)
             {
                 if (!MessageBoxUtil.IsMessageBoxOkBtnClick(this, askMsg))
                     return;
