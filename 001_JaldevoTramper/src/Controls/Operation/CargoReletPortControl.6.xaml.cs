@@ -317,10 +317,10 @@ namespace Jaldevo.Tramper.Controls.Operation
                 linkHandler(this, e);
             }
             CargoReletPortItem nPort = (CargoReletPortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle);
-            // The port being linked is the row right after the focused one, so the focused row
-            // must not be the last.
+            // The port being linked is the row right after the focused one; on the last row there
+            // is none and no question is built.
             CargoReletPortItem nLinkedPort = (CargoReletPortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle + 1);
-            string nAskMsg = this.GetLinkAskMsg(nPort, nLinkedPort);
+            string nAskMsg = nLinkedPort == null ? null : this.GetLinkAskMsg(nPort, nLinkedPort);
             // A null message skips the question. Otherwise, declining stops before the link
             // handler runs and leaves the rows unchanged.
             if (nAskMsg != null && !this.ShowQuestionMessage(nAskMsg))
