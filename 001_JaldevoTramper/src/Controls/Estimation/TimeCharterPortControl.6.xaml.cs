@@ -83,10 +83,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
             TimeCharterPortItem curPortItem, prePortItem;
             curPortItem = (TimeCharterPortItem)this.gcGridControl.GetRow(this.tvTableView.FocusedRowHandle);
             // The row below the focused one is the port being linked to; on the last visible row
-            // this fetch has no row to return.
+            // this fetch has no row to return, and no question is built.
             prePortItem = (TimeCharterPortItem)this.gcGridControl.GetRow(this.tvTableView.FocusedRowHandle + 1);
 
-            string hintMsg = GetLinkAskMsg(curPortItem, prePortItem);
+            string hintMsg = prePortItem == null ? null : GetLinkAskMsg(curPortItem, prePortItem);
 
             // A null message means no entered value would be ignored, so linking goes ahead
             // without asking.
