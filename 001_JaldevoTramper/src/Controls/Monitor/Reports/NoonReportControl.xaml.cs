@@ -57,10 +57,9 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
             var result = positionDialog.ShowDialog();
 
             // ShowDialog returns null or false on cancel; only an explicit true changes the
-            // report.
-            if (result.HasValue && result.Value)
+            // report, and only when there is one.
+            if (result.HasValue && result.Value && Report != null)
             {
-                // Report is dereferenced without a null check here, unlike the reads above.
                 Report.Position = positionDialog.Coordinate;
                 Report.DateTime = positionDialog.Coordinate.Time;
             }
