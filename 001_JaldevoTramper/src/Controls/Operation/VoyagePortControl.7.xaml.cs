@@ -48,6 +48,24 @@ namespace Jaldevo.Tramper.Controls.Operation
             // removes handlers that are equal to the ones being removed.
             void CollectionChanged(object s, System.Collections.Specialized.NotifyCollectionChangedEventArgs r)
             {
+                // Rows that leave the list are unhooked and rows that join it are hooked, so a row
+                // added later redraws the step line too.
+                if (r.OldItems != null)
+                {
+                    foreach (VoyagePortItem item in r.OldItems)
+                    {
+                        item.PropertyChanged -= PortItemChanged;
+                    }
+                }
+
+                if (r.NewItems != null)
+                {
+                    foreach (VoyagePortItem item in r.NewItems)
+                    {
+                        item.PropertyChanged += PortItemChanged;
+                    }
+                }
+
                 DrawFocusedSyncPortBorder(SyncPortId);
                 DrawStepStatusLine();
 
