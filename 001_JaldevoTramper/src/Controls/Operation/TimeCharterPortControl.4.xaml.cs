@@ -110,6 +110,10 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             void CollectionChanged(object s, NotifyCollectionChangedEventArgs w)
             {
+                // Rows that leave the list are unhooked and rows that join it are hooked, so a row
+                // added later updates the linked groups too.
+                if (w.OldItems != null) foreach (TimeCharterPortItem item in w.OldItems) item.PropertyChanged -= new PropertyChangedEventHandler(PortItemChanged);
+                if (w.NewItems != null) foreach (TimeCharterPortItem item in w.NewItems) item.PropertyChanged += new PropertyChangedEventHandler(PortItemChanged);
                 DrawFocusedSyncPortBorder(FocusedPortSyncId);
                 UpdateSyncPortGroups();
                 UpdateGridHeight();
