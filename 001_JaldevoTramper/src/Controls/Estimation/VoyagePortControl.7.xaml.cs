@@ -328,6 +328,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // summary work.
             void CollectionChanged(object s, NotifyCollectionChangedEventArgs o)
             {
+                // Rows added later are followed too, so their changes keep the total current.
+                this.SubscribeVoyagePortItems();
                 this.SetDurationTotalText(this.GetDurationTotalText());
                 if (this.IsRefreshSuspended() == false)
                 {
