@@ -62,6 +62,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Operation
 
         public OperationSchedulerControl()
         {
+            SetValue(ExpandedWeekIndexesProperty, new ObservableCollection<int>());
             InitializeComponent();
         }
 
