@@ -46,9 +46,10 @@ namespace Jaldevo.Tramper.Controls.Search {
             base.AllowDefaultButton = true;
             base.IsTextEditable = false;
             base.Mask = "\\S+";
-            // Starts on the blank entry; setting the property runs the change callback, which
-            // selects the item whose value is null.
+            // Starts on the blank entry; setting the same null as the default runs no change
+            // callback, so the item whose value is null is also selected directly.
             BindingContractDetailType = null;
+            ChangeSelectedItem(null);
         }
 
         private void ChangeSelectedItem(ContractDetailType? newValue) {
