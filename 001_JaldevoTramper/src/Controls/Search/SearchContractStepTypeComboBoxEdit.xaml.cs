@@ -42,9 +42,10 @@ namespace Jaldevo.Tramper.Controls.Search {
             this.itemsSource = itemsSource;
             this.ItemsSource = this.itemsSource;
             base.Mask = "\\S+";
-            // Selects the blank entry at start-up through the change callback, which looks up the
-            // null value.
+            // Selects the blank entry at start-up; setting the same null as the default runs no
+            // change callback, so the entry is also selected directly.
             BindingStepType = null;
+            ChangeSelectedItem(null);
         }
 
         private void ChangeSelectedItem(ContractStepType? newValue) {
