@@ -54,6 +54,7 @@ namespace Jaldevo.Tramper.Controls.Search
             BindingContractType = null;
             ItemsSource = itemsSource;
             DisplayMember = nameof(Tuple<string, ContractType?>.Item1);
+            ChangeSelectedItem(BindingContractType);
         }
 
         private void ChangeSelectedItem(ContractType? newValue)
