@@ -75,6 +75,7 @@ namespace Jaldevo.Tramper.Controls.Search
             IsTextEditable = false;
             ImmediatePopup = true;
             ItemsSource = itemsSource;
+            ChangeSelectedItem(BindingInvoiceStatus);
         }
 
         private void ChangeSelectedItem(InvoiceStatus? newValue)
