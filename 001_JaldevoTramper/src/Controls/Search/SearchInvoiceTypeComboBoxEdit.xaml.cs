@@ -67,8 +67,8 @@ namespace Jaldevo.Tramper.Controls.Search
                 new(Strings.TextBalanceAdjustment, InvoiceType.BalanceAdjust)
             };
 
-            // The default is already null, so this raises no change callback and leaves the
-            // selection empty.
+            // The default is already null, so this raises no change callback; the "all" entry is
+            // selected directly below.
             BindingInvoiceType = null;
             // "Item1" is the tuple's label member.
             DisplayMember = "Item1";
@@ -76,6 +76,7 @@ namespace Jaldevo.Tramper.Controls.Search
             AllowNullInput = true;
             ItemsSource = itemsSource;
             IsTextEditable = false;
+            ChangeSelectedItem(BindingInvoiceType);
         }
 
         private void ChangeSelectedItem(InvoiceType? newValue)
