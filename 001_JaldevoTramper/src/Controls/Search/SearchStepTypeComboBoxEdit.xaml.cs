@@ -66,6 +66,7 @@ namespace Jaldevo.Tramper.Controls.Search
 
             this.NullText = nameof(this.NullText);
             ItemsSource = this.itemsSource;
+            ChangeSelectedItem(BindingStepType);
         }
 
 
