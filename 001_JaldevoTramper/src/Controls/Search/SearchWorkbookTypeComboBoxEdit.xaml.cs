@@ -38,6 +38,7 @@ public partial class SearchWorkbookTypeComboBoxEdit
         };
         DataContext = itemsSource;
         BindingWorkbookType = null;
+        ChangeSelectedItem(BindingWorkbookType);
     }
 
     /// <summary>
