@@ -33,9 +33,9 @@ namespace Jaldevo.Tramper.Converters
                 }
             }
 
-            // An object target receives the message text; any other target receives whether there
-            // is a message.
-            if (targetType == typeof(object))
+            // A string or object target receives the message text; any other target receives
+            // whether there is a message.
+            if (targetType == typeof(string) || targetType == typeof(object))
                 return valueString;
 
             return string.IsNullOrWhiteSpace(valueString) ? false : true;
