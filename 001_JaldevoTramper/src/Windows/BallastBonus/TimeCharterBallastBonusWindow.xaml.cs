@@ -281,8 +281,9 @@ namespace Jaldevo.Tramper.Windows.BallastBonus
 
         private void TlvBrokerage_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            // The handle is taken from the event's row data, not from FocusedRowHandle.
-            this.ChangeBrokerageColumnStatus(e.RowData.RowHandle.Value);
+            // The handle is taken from the event's row data, or from FocusedRowHandle when the
+            // focused row has no row data.
+            this.ChangeBrokerageColumnStatus(e.RowData?.RowHandle.Value ?? this.tlvBrokerage.FocusedRowHandle);
         }
 
         /// <summary>
