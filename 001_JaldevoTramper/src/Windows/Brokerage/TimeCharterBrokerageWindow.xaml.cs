@@ -284,7 +284,7 @@ namespace Jaldevo.Tramper.Windows.Brokerage
 
         private void TlvBrokerage_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            ChangeColumnStatus(e.RowData.RowHandle.Value);
+            ChangeColumnStatus(e.RowData?.RowHandle.Value ?? tlvBrokerage.FocusedRowHandle);
         }
 
         /// <summary>
