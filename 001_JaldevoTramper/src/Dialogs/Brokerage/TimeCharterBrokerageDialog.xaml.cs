@@ -260,7 +260,7 @@ namespace Jaldevo.Tramper.Dialogs.Brokerage
 		/// </summary>
 		private void TlvBrokerage_FocusedRowHandleChanged(object sender, DevExpress.Xpf.Grid.FocusedRowHandleChangedEventArgs e)
 		{
-			ChangeColumnStatus(e.RowData.RowHandle.Value);
+			ChangeColumnStatus(e.RowData?.RowHandle.Value ?? tlvBrokerage.FocusedRowHandle);
 		}
 		/// <summary>
 		/// Sets the editable columns to match the focused row. ReadOnly is set on the columns
