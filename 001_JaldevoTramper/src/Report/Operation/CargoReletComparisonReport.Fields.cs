@@ -326,7 +326,5 @@ namespace Jaldevo.Tramper.Report.Operation
         private DevExpress.XtraReports.UI.XRSubreport srEcaSub;
         private DevExpress.XtraReports.UI.XRSubreport srEcaMain;
         private DevExpress.XtraReports.UI.XRSubreport srNormalSub;
-        private DevExpress.Drawing.DXFont Font;
-        private DevExpress.Drawing.DXMargins Margins;
     }
 }
