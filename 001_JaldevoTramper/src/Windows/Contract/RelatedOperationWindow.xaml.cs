@@ -262,7 +262,7 @@ namespace Jaldevo.Tramper.Windows.Contract
             {
                 // The row is looked up by its list source index, not by its visible position, so
                 // sorting and filtering do not shift the status.
-                var workbook = gcOperation.GetRow(e.ListSourceRowIndex) as
+                var workbook = gcOperation.GetRowByListIndex(e.ListSourceRowIndex) as
                     OperationWorkbookItem;
 
                 if (workbook != null)
