@@ -52,7 +52,7 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// </summary>
         private void GPortSection_CustomRowFilter(object sender, RowFilterEventArgs e)
         {
-            ContractPortItem item = (ContractPortItem)gPortSection.GetRow(e.ListSourceRowIndex);
+            ContractPortItem item = (ContractPortItem)gPortSection.GetRowByListIndex(e.ListSourceRowIndex);
             e.Visible = item.NoInstructions == false;
             e.Handled = true;
         }
