@@ -58,7 +58,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void GcGridControl_CustomRowFilter(object sender, RowFilterEventArgs e)
         {
-            TimeCharterPortItem item = (TimeCharterPortItem)this.gcGridControl.GetRow(e.ListSourceRowIndex);
+            TimeCharterPortItem item = (TimeCharterPortItem)this.gcGridControl.GetRowByListIndex(e.ListSourceRowIndex);
             // Rows whose item still needs a port are hidden; setting Handled makes this result
             // override the grid's own filter.
             e.Visible = item.IsPortNeeded == false;
