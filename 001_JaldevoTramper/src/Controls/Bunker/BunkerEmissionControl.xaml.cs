@@ -147,7 +147,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
         /// </summary>
         private void GItems_CustomRowFilter(object sender, RowFilterEventArgs e)
         {
-            if (!(gItems.GetRow(e.ListSourceRowIndex) is BunkerSimulatorEmissionViewItem row)) return;
+            if (!(gItems.GetRowByListIndex(e.ListSourceRowIndex) is BunkerSimulatorEmissionViewItem row)) return;
 
             // ShowAllEmission clears this flag for one refresh so every row passes the filter.
             if (!allowRowFilter)
@@ -339,7 +339,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
             // factor cell and swallow the key, so focus does not leave the grid.
             if (e.Key == Key.Up)
             {
-                if (gItems.CurrentItem == gItems.GetRowByListIndex(0))
+                if (tvItems.FocusedRowHandle == gItems.GetRowHandleByVisibleIndex(0))
                 {
                     tvItems.FocusGridCell(gcFactor, tvItems.FocusedRowHandle);
                     e.Handled = true;
