@@ -141,8 +141,9 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         private void DockPanel_KeyDown(object sender, KeyEventArgs e)
         {
-            // Tab inside a DevExpress editor moves focus explicitly to the next element. Other
-            // keys and other sources are ignored.
+            // Tab inside a DevExpress editor moves focus explicitly to the next element and is
+            // marked handled, so WPF's own Tab navigation does not move it again. Other keys and
+            // other sources are ignored.
             if (e.Key is not Key.Tab)
             {
                 return;
@@ -152,6 +153,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             if (baseEdit is not null)
             {
                 baseEdit.MoveFocus(nextDirection);
+                e.Handled = true;
             }
         }
 
