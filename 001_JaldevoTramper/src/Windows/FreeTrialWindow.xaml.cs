@@ -48,7 +48,7 @@ namespace Jaldevo.Tramper.Windows
             if (e.Key == Key.Enter)
             { Close(); }
             else if (e.Key == Key.Tab && e.OriginalSource is GeneralTextEdit ge)
-            { ge.MoveFocus(nextDirection); }
+            { ge.MoveFocus(nextDirection); e.Handled = true; }
         }
 
         private async void BtnSend_Click(object sender, RoutedEventArgs e)
