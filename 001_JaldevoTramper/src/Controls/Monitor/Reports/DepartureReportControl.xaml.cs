@@ -70,8 +70,8 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
         }
 
         /// <summary>
-        /// Tab moves focus one element forward here, and the event is not marked handled, so
-        /// default Tab handling still runs afterwards.
+        /// Tab moves focus one element forward here, and the event is marked handled, so WPF's own
+        /// Tab navigation does not move focus a second time.
         /// </summary>
         private void UcDepartureReport_KeyDown(object sender, KeyEventArgs e)
         {
@@ -82,6 +82,7 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
                 if (Keyboard.FocusedElement is UIElement focusedElement)
                 {
                     focusedElement.MoveFocus(nextDirection);
+                    e.Handled = true;
                 }
             }
         }
