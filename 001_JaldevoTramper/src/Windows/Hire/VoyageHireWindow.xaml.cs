@@ -429,8 +429,9 @@ namespace Jaldevo.Tramper.Windows.Hire
 
         private void TlvHire_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            // RowHandle.Value throws if the new row data has no handle.
-            ChangeHireColumnStatus(e.RowData.RowHandle.Value);
+            // The handle is taken from the event's row data, or from FocusedRowHandle when the
+            // focused row has no row data.
+            ChangeHireColumnStatus(e.RowData?.RowHandle.Value ?? tlvHire.FocusedRowHandle);
         }
 
         private void TlvHire_PreviewKeyDown(object sender, KeyEventArgs e)
