@@ -444,7 +444,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
         {
             // Called with the new row's handle so the end-time lock always matches the focused
             // row.
-            this.ChangeHireColumnStatus(e.RowData.RowHandle.Value);
+            this.ChangeHireColumnStatus(e.RowData?.RowHandle.Value ?? this.tvHire.FocusedRowHandle);
         }
 
         /// <summary>賃貸料Gridのカラムを更新する。</summary>
