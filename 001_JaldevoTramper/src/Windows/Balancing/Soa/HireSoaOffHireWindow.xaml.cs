@@ -465,7 +465,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
 		private void TvHire_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
 		{
-			ChangeHireColumnStatus(e.RowData.RowHandle.Value);
+			ChangeHireColumnStatus(e.RowData?.RowHandle.Value ?? tvHire.FocusedRowHandle);
 		}
 
 		private void ChangeHireColumnStatus(int rowHandle)
