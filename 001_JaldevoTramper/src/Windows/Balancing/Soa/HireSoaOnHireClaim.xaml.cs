@@ -253,8 +253,9 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
         private void TvHire_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            // The handle comes from the row data of the event rather than FocusedRowHandle.
-            ChangeHireColumnStatus(e.RowData.RowHandle.Value);
+            // The handle comes from the row data of the event, or from FocusedRowHandle when the
+            // focused row has no row data.
+            ChangeHireColumnStatus(e.RowData?.RowHandle.Value ?? tvHire.FocusedRowHandle);
         }
 
         private void ChangeHireColumnStatus(int rowHandle)
