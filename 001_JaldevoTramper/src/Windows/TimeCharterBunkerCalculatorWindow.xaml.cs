@@ -915,9 +915,9 @@ namespace Jaldevo.Tramper.Windows
         private void TvPrice_FocusedRowHandleChanged(object sender, DevExpress.Xpf.Grid.FocusedRowHandleChangedEventArgs e)
         {
             if (sender == tvConsumptionPrice)
-                ChangeConsumptionColumnStatus(e.RowData.RowHandle.Value);
+                ChangeConsumptionColumnStatus(e.RowData?.RowHandle.Value ?? tvConsumptionPrice.FocusedRowHandle);
             else
-                ChangeSupplyColumnStatus(e.RowData.RowHandle.Value);
+                ChangeSupplyColumnStatus(e.RowData?.RowHandle.Value ?? tvSupplyPrice.FocusedRowHandle);
         }
     }
 }
