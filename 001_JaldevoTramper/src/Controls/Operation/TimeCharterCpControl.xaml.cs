@@ -1418,8 +1418,9 @@ namespace Jaldevo.Tramper.Controls.Operation
         #region Duration Change Change Event
         private void TvMultiView_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            // Uses the new row's handle, because the view's focused handle may not be updated yet.
-            ChangeMultiGridColumnStatus(e.RowData.RowHandle.Value);
+            // Uses the new row's handle from the event, or the view's focused handle when the
+            // focused row has no row data.
+            ChangeMultiGridColumnStatus(e.RowData?.RowHandle.Value ?? tvMultiView.FocusedRowHandle);
         }
 
         private void GcMultiGrid_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
