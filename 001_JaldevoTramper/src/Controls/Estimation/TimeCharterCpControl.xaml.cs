@@ -1024,7 +1024,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             // Focus rights depend on the row, so they are recomputed whenever the focused row
             // changes.
-            ChangeMultiGridColumnStatus(e.RowData.RowHandle.Value);
+            ChangeMultiGridColumnStatus(e.RowData?.RowHandle.Value ?? tvMultiView.FocusedRowHandle);
         }
 
         private void GcMultiGrid_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
