@@ -82,7 +82,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.FreightSoa
 
         private void TvItems_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            if (e.RowData.Row is FreightSoaOutputVM row)
+            if (e.RowData?.Row is FreightSoaOutputVM row)
             {
                 this.ViewModel.UpdateSelectedItem(row);
             }
