@@ -183,7 +183,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.HireSoa
         /// </summary>
         void TlvHireSoa_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
         {
-            var obj = e.RowData.Row as HireSoaViewItem;
+            var obj = e.RowData?.Row as HireSoaViewItem;
             if (obj != null)
                 ViewModel.ChangeCurrent(obj);
         }
