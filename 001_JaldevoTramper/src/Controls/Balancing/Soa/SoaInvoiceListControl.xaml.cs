@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
         {
             // Focus can move to a row that is not an invoice, such as none at all; nothing is
             // raised then.
-            if (e.RowData.Row is not ISoaInvoiceVM currentInvoice) return;
+            if (e.RowData?.Row is not ISoaInvoiceVM currentInvoice) return;
 
 
             if (InvoiceSelected == null) return;
