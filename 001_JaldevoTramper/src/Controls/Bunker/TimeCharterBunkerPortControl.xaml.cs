@@ -297,7 +297,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
 		void TvPort_FocusedRowHandleChanged(object sender, FocusedRowHandleChangedEventArgs e)
 		{
 			this.ChangeColumnStatus();
-			if (e.RowData.Row is TimeCharterBunkerSimulatorPortViewItem viewItem)
+			if (e.RowData?.Row is TimeCharterBunkerSimulatorPortViewItem viewItem)
 				if (!this.IsEditableVisibleItem(viewItem))
 					this.SetFirstValidEditableCell();
 		}
