@@ -332,7 +332,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
         {
             this.ChangeColumnStatus();
 
-            var item = e.RowData.Row as BunkerSimulatorPriceViewItem;
+            var item = e.RowData?.Row as BunkerSimulatorPriceViewItem;
 
             while (item != null)
             {
