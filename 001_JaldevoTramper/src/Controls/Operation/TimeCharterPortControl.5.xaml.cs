@@ -315,7 +315,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             switch (e.Key)
             {
-                case Key.LineFeed:
+                case Key.Enter:
                     HandleLineFeedKey(sender, e);
                     break;
                 case Key.Delete:
