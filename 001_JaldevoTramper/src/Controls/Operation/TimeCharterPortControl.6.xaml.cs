@@ -37,8 +37,8 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             // Row handles are turned into list indexes so the handler gets positions in the data
             // source, not in the grid's display order.
-            var focusedRowIndex = gcGridControl.GetRowIndexByRowHandle(tvTableView.FocusedRowHandle);
-            var newRowIndex = gcGridControl.GetRowIndexByRowHandle(newRowHandle);
+            var focusedRowIndex = gcGridControl.GetListIndexByRowHandle(tvTableView.FocusedRowHandle);
+            var newRowIndex = gcGridControl.GetListIndexByRowHandle(newRowHandle);
             bool mustNotifyHandlers = false;
 
             // Dropping a row onto itself raises nothing and flushes nothing.
