@@ -131,7 +131,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             // Cells whose row is not a VoyagePortItem keep the grid's default appearance.
             if (gcGridControl.GetRow(e.RowHandle) is not Types.Voyage.VoyagePortItem rowData) return;
-            var rowIndex = gcGridControl.GetRowIndexByRowHandle(e.RowHandle);
+            var rowIndex = gcGridControl.GetListIndexByRowHandle(e.RowHandle);
 
             if (e.Property == TextBlock.BackgroundProperty)
             {
