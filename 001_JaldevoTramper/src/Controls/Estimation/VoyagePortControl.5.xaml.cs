@@ -134,7 +134,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             if (gcGridControl.GetRow(e.RowHandle) is VoyagePortItem item)
             {
-                var rowIndex = gcGridControl.GetRowVisibleIndexByHandle(e.RowHandle);
+                var rowIndex = gcGridControl.GetListIndexByRowHandle(e.RowHandle);
                 if (e.Property == TextBlock.BackgroundProperty)
                 {
                     // The focused row is left uncoloured only while the grid holds keyboard focus
