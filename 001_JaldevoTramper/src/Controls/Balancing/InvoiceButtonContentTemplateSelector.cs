@@ -1,8 +1,8 @@
 using DevExpress.Xpf.Bars;
+using Jaldevo.Tramper.Controls.Balancing.Invoice;
 using Jaldevo.Tramper.Types;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 
 namespace Jaldevo.Tramper.Controls.Balancing
 {
@@ -22,18 +22,9 @@ namespace Jaldevo.Tramper.Controls.Balancing
         {
             // The buttons' content is their caption, so the status is the content only where it
             // is one, and otherwise that of the InvoiceBarButtonItem that owns the link.
-            var control = FindLinkControl(container);
+            var control = container as LightweightBarItemLinkControl ?? container.FindAncestor<LightweightBarItemLinkControl>();
             var status = item is ExcludedInvoiceStatisticsStatus itemStatus ? itemStatus : (control?.Link?.Item as InvoiceBarButtonItem)?.Status ?? default;
             return Selector(control, status);
-        }
-
-        private static LightweightBarItemLinkControl FindLinkControl(DependencyObject element)
-        {
-            while (element != null && !(element is LightweightBarItemLinkControl))
-            {
-                element = element is Visual ? VisualTreeHelper.GetParent(element) : LogicalTreeHelper.GetParent(element);
-            }
-            return element as LightweightBarItemLinkControl;
         }
 
         private DataTemplate Selector(LightweightBarItemLinkControl control, ExcludedInvoiceStatisticsStatus status)
