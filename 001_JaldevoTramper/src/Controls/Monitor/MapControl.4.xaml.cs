@@ -322,8 +322,6 @@ namespace Jaldevo.Tramper.Controls.Monitor
             if (presentationSource == null)
                 return null;
 
-            var matrix = presentationSource.CompositionTarget.TransformToDevice;
-
             return this.PointToScreen(new Point(relativeX - 40, relativeY - 40));
         }
 
