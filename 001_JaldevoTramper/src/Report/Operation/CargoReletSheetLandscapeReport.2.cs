@@ -19,7 +19,7 @@ namespace Jaldevo.Tramper.Report.Operation
             List<OtherItem> otherItems = other.Where(x => x != null).ToList();
             // Rows start at 0; with more than six items only the first six get a row here. Nulls are
             // dropped first, so a row index matches the item's position among non-null items only.
-            for (int row = 0; row < otherItems.Count && (otherItems.Count <= 6 || row <= 5); row++)
+            for (int row = 0; row < Math.Min(otherItems.Count, 6); row++)
             {
                 table.Rows[row].Cells[1].Text = otherItems[row].Name;
                 SetCellCurrencyData(table.Rows[row].Cells[4], otherItems[row].Amount);

@@ -60,7 +60,7 @@ namespace Jaldevo.Tramper.Report.Operation
             int normalItemCount = 2;
             IList<OtherItem> nonZeroItems = other.Where(o => o.AmountUsd != 0).ToList();
 
-            for (int itemIndex = 0; itemIndex < nonZeroItems.Count && (nonZeroItems.Count <= 5 || itemIndex < 5); itemIndex++) {
+            for (int itemIndex = 0; itemIndex < Math.Min(nonZeroItems.Count, 5); itemIndex++) {
                 table.Rows[normalItemCount + itemIndex].Cells[0].Text = nonZeroItems[itemIndex].Name;
                 table.Rows[normalItemCount + itemIndex].Cells[1].SetCurrencyDataText(nonZeroItems[itemIndex].AmountUsd);
             }
