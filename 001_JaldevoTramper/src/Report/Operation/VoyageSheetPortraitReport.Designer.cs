@@ -105,7 +105,7 @@ namespace Jaldevo.Tramper.Report.Operation {
             this.PortRotation2Header.KeepTogether = true;
             this.PortRotation2Header.Name = "PortRotation2Header";
             this.PortRotation2Header.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 96F);
-            this.PortRotation2Header.PageBreak = DevExpress.XtraReports.UI.PageBreak.AfterBand;
+            this.PortRotation2Header.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBand;
             this.PortRotation2Header.StylePriority.UsePadding = false;
             this.PortRotation2Header.BeforePrint += this.PortSummary_BeforePrint;
             // 
