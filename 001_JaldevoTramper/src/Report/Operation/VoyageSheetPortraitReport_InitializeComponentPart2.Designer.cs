@@ -519,7 +519,7 @@ namespace Jaldevo.Tramper.Report.Operation {
             // 
             this.tcHireAddressCommission.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Datas.bsOPVoyage.HireCommissionPriceCurrency]"),
-            new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "BackColor", "[Datas.bsOPVoyage.IsNegativeHireCommission] ? System.Drawing.Color.LightGray : System.Drawing.Color.Empty")});
+            new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "BackColor", "Iif([Datas.bsOPVoyage.IsNegativeHireCommission], \'LightGray\', ?)")});
             this.tcHireAddressCommission.Font = new DevExpress.Drawing.DXFont("맑은 고딕", 9.75F, DevExpress.Drawing.DXFontStyle.Regular, DevExpress.Drawing.DXGraphicsUnit.Point, new DevExpress.Drawing.DXFontAdditionalProperty[] {
             new DevExpress.Drawing.DXFontAdditionalProperty("GdiCharSet", ((byte)(0)))});
             this.tcHireAddressCommission.Name = "tcHireAddressCommission";
