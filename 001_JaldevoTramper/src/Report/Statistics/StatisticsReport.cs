@@ -554,7 +554,7 @@ namespace Jaldevo.Tramper.Report.Statistics {
                     var timeSpan = statistics?.Item?.AnchorageTime;
                     if (timeSpan != null) {
                         var finishTime = baseTime.Value.Add(timeSpan.Value);
-                        cell.Text = string.Format("{0} - {1}", finishTime, finishTime);
+                        cell.Text = string.Format("{0} - {1}", baseTime.Value, finishTime);
                         cell.Tag = cell.Text;
                     }
                 }
@@ -572,7 +572,7 @@ namespace Jaldevo.Tramper.Report.Statistics {
                     var timeSpan = statistics?.Item?.UnloadingTime;
                     if (timeSpan != null) {
                         var finishTime = baseTime.Value.Add(timeSpan.Value);
-                        cell.Text = string.Format("{0} - {1}", finishTime, finishTime);
+                        cell.Text = string.Format("{0} - {1}", baseTime.Value, finishTime);
                         cell.Tag = cell.Text;
                     }
                 }
