@@ -2297,7 +2297,7 @@ namespace Jaldevo.Tramper.Report.Vessel {
             this.xrTableCell210.StylePriority.UseTextAlignment = false;
             this.xrTableCell210.Text = "Hold : type";
             this.xrTableCell210.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            this.xrTableCell210.Weight = 1.1475E+16D;
+            this.xrTableCell210.Weight = 0.5D;
             // 
             // vpHo
             // 
@@ -2310,7 +2310,7 @@ namespace Jaldevo.Tramper.Report.Vessel {
             this.vpHo.StylePriority.UseTextAlignment = false;
             this.vpHo.Text = "[VesselData.TcHo] ";
             this.vpHo.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.vpHo.Weight = 7.1475E+16D;
+            this.vpHo.Weight = 0.25D;
             // 
             // xrTableCell2
             // 
