@@ -34,7 +34,7 @@ public partial class SignInWindow : BaseWindow
 	/// last element.
 	/// </summary>
 	private static readonly TraversalRequest s_keyboardFocusTraversalRequest =
- new(FocusNavigationDirection.First) { Wrapped = true };
+ new(FocusNavigationDirection.Next) { Wrapped = true };
 
 	bool m_isAutoSignIn;
 
