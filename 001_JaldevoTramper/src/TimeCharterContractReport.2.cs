@@ -33,10 +33,10 @@ public partial class TimeCharterContractReport : XtraReport, ICustomSettingRepor
             redeliveryText = Jaldevo.Utility.DateTimeUtility.GetTimeInfo(redeliveryDate, redeliveryOffset.IsNull() ? TimeSpan.Zero : redeliveryOffset.Value, option.DstAdjustmentForTimeOffsets != true, false, false);
         }
 
-        TimeSpan? durationDelta = data.DeliveryTimeDifference;
+        TimeSpan? durationDelta = null;
 
-        if (durationDelta.IsNotNull()) {
-            durationDelta = data.DeliveryTimeDifference;
+        if (!data.DeliveryCommenceDate.IsNull() && !data.RedeliveryCommenceDate.IsNull()) {
+            durationDelta = data.RedeliveryCommenceDate.Value - data.DeliveryCommenceDate.Value;
             // TotalDays can be fractional. For example, 36 hours gives " (1.5 days)", formatted in
             // the current culture.
             durationText = string.Format(" ({0} days)", durationDelta.Value.TotalDays);
