@@ -25,7 +25,7 @@ public partial class TimeCharterReport : XtraReport, IReport
         // The currency parameter's value is used as the format string, so it must hold a
         // placeholder like "{0:N2}" for the difference to appear.
         txt.Text = string.Format(currencyParameter.Value.ToString(), difference) ?? "";
-        txt.ForeColor = txt.BackColor;
+        txt.ForeColor = System.Drawing.Color.Black;
     }
 
     private void HandleRateCellPrinting(object sender, CancelEventArgs e)
@@ -46,7 +46,7 @@ public partial class TimeCharterReport : XtraReport, IReport
         // -150, the result is 50 / 200 = +25%.
         var rate = (hireOut - hireIn) / Math.Abs(hireIn);
         txt.Text = string.Format(currencyParameter.Value.ToString(), rate * 100) + "%";
-        txt.ForeColor = txt.BackColor;
+        txt.ForeColor = System.Drawing.Color.Black;
     }
 
     /// <summary>
