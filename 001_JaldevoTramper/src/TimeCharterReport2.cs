@@ -265,7 +265,7 @@ public partial class TimeCharterReport2 : DevExpress.XtraReports.UI.XtraReport, 
         // format string is applied.
         double? f = d.ToMultipleMillion(OptionManager.ReportOptions.MoneyShareByMillion);
         c.Text = string.Format(c.TextFormatString, f);
-        c.Tag = f;
+        c.Tag = c.Text;
     }
     #endregion
 }
