@@ -71,7 +71,7 @@ public partial class VoyageEstimateReport : XtraReport, IReport
         // beyond the shown count stay blank.
         FormatTableBorders(anpd, nowLen + 1);
 
-        var shownEm = newEm.Take(nowLen).ToList();
+        var shownEm = newEm.Take(Math.Min(nowLen, vp.DefaultItemCount)).ToList();
         for (int index = 0; index < shownEm.Count; index++)
         {
             SetRowValues(anpd, index, shownEm[index].Typename, shownEm[index].Amount, ref vp);
@@ -106,7 +106,7 @@ public partial class VoyageEstimateReport : XtraReport, IReport
 
         FormatTableBorders(_XRTable, nowLen + 1);
 
-        var shownEm = lstEm.Take(nowLen).ToList();
+        var shownEm = lstEm.Take(Math.Min(nowLen, vp.DefaultItemCount)).ToList();
         for (int index = 0; index < shownEm.Count; index++)
         {
             SetRowValues(_XRTable, index, shownEm[index].Typename, shownEm[index].Amount, ref vp);
