@@ -172,7 +172,7 @@ public partial class VoyageEstimationReport : DevExpress.XtraReports.UI.XtraRepo
         var control = sender as XRControl;
         if (control != null)
         {
-            control.Text = string.Format("{0} / {1}", SheetVersion, amir.Title, this.PageIndex);
+            control.Text = string.Format("{0} {1} - ({2})", SheetVersion, amir.Title, this.PageIndex);
         }
 
         // PageIndex grows by one per printed page and is the value the next call compares against.
