@@ -97,7 +97,7 @@ namespace Jaldevo.Tramper.Windows.Account {
 
 			// Sending needs an account that already exists, so the button stays disabled for a new
 			// account.
-			this.btnSend.IsEnabled = !(ViewModel.IsExistAccountId);
+			this.btnSend.IsEnabled = ViewModel.IsExistAccountId;
 		}
 
 		private void WAccount_Shown(object sender, EventArgs e) {
