@@ -55,9 +55,10 @@ namespace Jaldevo.Tramper.Windows
 
         private void OpenBackupWorkbook(AutoBackupViewItem item)
         {
-            OpenWindow(item);
-            // The backup is deleted right after the open call, whether or not a window actually
-            // opened, for example when OpenWorkbookFile returned null after its alert.
+            if (OpenWindow(item) == null)
+                return;
+            // The backup is deleted only after a window actually opened, so it is kept when, for
+            // example, OpenWorkbookFile returned null after its alert.
             ViewModel.DeleteBackupFile(item);
         }
 
