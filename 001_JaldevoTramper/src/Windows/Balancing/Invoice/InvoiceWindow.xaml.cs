@@ -175,7 +175,11 @@ namespace Jaldevo.Tramper.Windows.Balancing.Invoice
 
                 if (result == "")
                 {
-                    Save();
+                    if (!Save())
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                 }
                 else if (result == "")
                 {
