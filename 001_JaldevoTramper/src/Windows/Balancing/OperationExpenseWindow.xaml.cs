@@ -680,9 +680,12 @@ namespace Jaldevo.Tramper.Windows.Balancing
                 {
                     return;
                 }
+                if (!this.viewModel.GetReceivablePageGroupList().Any())
+                {
+                    return;
+                }
                 this.TvReceivable.Focus();
-                // First() throws when the receivable list is empty, so this step expects at least
-                // one receivable group.
+                // The receivable list holds at least one group at this point.
                 this.GcReceivable.CurrentItem = this.viewModel.GetReceivablePageGroupList().First<OperationExpensePageGroupVM>();
                 e.Handled = true;
                 return;
@@ -704,9 +707,12 @@ namespace Jaldevo.Tramper.Windows.Balancing
                 {
                     return;
                 }
+                if (!this.viewModel.GetPayablePageGroupList().Any())
+                {
+                    return;
+                }
                 this.TvPayable.Focus();
-                // Last() throws when the payable list is empty, so this step expects at least one
-                // payable group.
+                // The payable list holds at least one group at this point.
                 this.GcPayable.CurrentItem = this.viewModel.GetPayablePageGroupList().Last<OperationExpensePageGroupVM>();
                 e.Handled = true;
                 return;
