@@ -236,9 +236,13 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                 switch (dialogResult)
                 {
                     case UIText.ShowInvoiceMessageBoxYesText:
-                        // Falls through to SoaClosing after saving; a save that asks for a folder
-                        // can still be declined, and closing goes on.
-                        Save();
+                        // Falls through to SoaClosing after saving; if the folder for a new record
+                        // is not chosen, closing is cancelled.
+                        if (!Save())
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                         break;
                     case UIText.ShowInvoiceMessageBoxNoText:
                         // "No" leaves without raising SoaClosing, so listeners are not asked
@@ -320,7 +324,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             Save();
         }
 
-        private void Save()
+        private bool Save()
         {
             bool isSaved = false;
             // A record that already has an id saves in place; a new one first needs a target
@@ -339,6 +343,8 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             {
                 SoaChanged?.Invoke(this, EventArgs.Empty);
             }
+
+            return isSaved;
         }
         
         #endregion
