@@ -283,8 +283,8 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             HireSoaImportOffHireViewItem viewItem)
         {
             // For a time charter, the charter party type comes from the invoice side. Ar maps to
-            // TimeCharterIn and anything else maps to TimeCharterOut.
-            var type = ViewModel.Invoice.ArApType == Tramper.Types.ArApType.Ar ? CharterPartyType.TimeCharterIn : CharterPartyType.TimeCharterOut;
+            // TimeCharterOut and anything else maps to TimeCharterIn.
+            var type = ViewModel.Invoice.ArApType == Tramper.Types.ArApType.Ar ? CharterPartyType.TimeCharterOut : CharterPartyType.TimeCharterIn;
             var importFuelOilWindow = new HireSoaOffHireWindow(this.CreateWindowPosition(WindowStartupLocation.CenterOwner), null, ViewModel.Invoice, viewItem.Model, true);
             importFuelOilWindow.ShowDialog();
         }
