@@ -66,11 +66,10 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
         private void WHireSoaOnHireClaim_KeyDown(object sender, KeyEventArgs e)
         {
-            // F9 closes the dialog with DialogResult true directly, so the port and duration
-            // checks in BtnOk_Click do not run on this path.
+            // F9 goes through BtnOk_Click, so the port and duration checks run on this path too.
             if (e.Key == Key.F9)
             {
-                DialogResult = true;
+                BtnOk_Click(sender, e);
             }
         }
 
