@@ -198,7 +198,10 @@ namespace Jaldevo.Tramper.Windows.Bunker
             }
 
             if (!this.IsDefaultFileSave)
+            {
+                this.DialogResult = true;
                 return;
+            }
 
             string message = this.SetSaveFilePath();
 
@@ -615,8 +618,8 @@ namespace Jaldevo.Tramper.Windows.Bunker
 
         private void UcCiiSection_OpenVesselManagerDetailClick(object sender, EventArgs e)
         {
-            PortalWindow window = new PortalWindow();
-            window.Show();
+            PortalWindow window = PortalWindow.Current;
+            window.Activate();
 
             VesselDialog dialog = new VesselDialog(window, this.viewModel.Vessel.VesselNo);
             dialog.IsStartManage = true;
