@@ -550,9 +550,10 @@ namespace Jaldevo.Tramper.Windows
 
         private void AePortCommissionAccount_ApplyDuplicatedAccountsId(object sender, ItemRenamedEventArgs e)
         {
-            // Here the event's RowHandle is passed straight through as the list index, without the
-            // handle-to-index conversion used in AePortCommissionAccount_AccountChanged.
-            this.ViewModel.UpdateCargoPortAccount(e.RowHandle, e.AccountType, e.AccountId);
+            // The event's RowHandle is converted to a list index, as in
+            // AePortCommissionAccount_AccountChanged.
+            int listIndex = this.gPortCommission.GetListIndexByRowHandle(e.RowHandle);
+            this.ViewModel.UpdateCargoPortAccount(listIndex, e.AccountType, e.AccountId);
         }
 
         private bool AePortCommissionAccount_IsExistDuplicatedAccountNames(string accountName)
