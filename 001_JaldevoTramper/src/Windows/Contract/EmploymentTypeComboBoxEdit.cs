@@ -26,11 +26,10 @@ namespace Jaldevo.Tramper.Windows.Contract
                         EmploymentTypeComboBoxEdit employmentTypeComboBoxEdit = this;
                         // A time charter employee may choose either time charter or brokerage,
                         // each shown under its own name.
-                        KeyValuePair<string, Types.SheetType>[] obj = new KeyValuePair<string, Types.SheetType>[3]
+                        KeyValuePair<string, Types.SheetType>[] obj = new KeyValuePair<string, Types.SheetType>[2]
                         {
                             new KeyValuePair<string, Types.SheetType>((SheetType.TimeCharter.Name()), SheetType.TimeCharter),
-                            new KeyValuePair<string, Types.SheetType>((SheetType.Brokerage.Name()), SheetType.Brokerage),
-                            default(KeyValuePair<string, Types.SheetType>)
+                            new KeyValuePair<string, Types.SheetType>((SheetType.Brokerage.Name()), SheetType.Brokerage)
                         };
                         SetItemSourceToComboBoxEdit<Types.SheetType>(employmentTypeComboBoxEdit, obj);
                         break;
