@@ -74,7 +74,8 @@ namespace Jaldevo.Tramper.Windows.Contract
                     Double top = (double)(loadingPortIndex + 1) * cargoTableRowHeight;
                     var height = cargoTableRowHeight + 2;
 
-                    this.UpdateAttachedPositionAndSize(per_left, top, per_width, height);
+                    bd.UpdateAttachedPositionAndSize(per_left, top, per_width, height);
+                    bd.Visibility = Visibility.Visible;
                 }
                 else if (0 <= dischargePortIndex && dischargePortIndex < gCargoSection.Children.Count)
                 {
@@ -84,7 +85,8 @@ namespace Jaldevo.Tramper.Windows.Contract
                     Double top = (double)(dischargePortIndex + 1) * cargoTableRowHeight;
                     var height = cargoTableRowHeight + 2;
 
-                    this.UpdateAttachedPositionAndSize(per_left, top, per_width, height);
+                    bd.UpdateAttachedPositionAndSize(per_left, top, per_width, height);
+                    bd.Visibility = Visibility.Visible;
                 }
             }
         }
