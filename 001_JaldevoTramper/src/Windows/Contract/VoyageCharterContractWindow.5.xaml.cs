@@ -41,7 +41,7 @@ namespace Jaldevo.Tramper.Windows.Contract
             double? temp = subLinked.BerthTermDays;
             string msg = null;
 
-            if (temp != null) { msgs.Add("항비 조건(TERMS)"); }
+            if (temp == null) { msgs.Add("항비 조건(TERMS)"); }
             if (subLinked.ConditionOfPaymentType == null || subLinked.BerthTermType == null) { msgs.Add("항비 지급 조건(COND OF PAYMENT)"); }
             if (subLinked.ConditionOfPaymentPlace == null) { msgs.Add("항비 지급 장소(P OF PAYMENT)"); }
             if (subLinked.BerthTermLocation == null) { msgs.Add("항비 기준 장소(PER)"); }
@@ -308,8 +308,9 @@ namespace Jaldevo.Tramper.Windows.Contract
                         break;
                 }
             }
-            // A null result means no lifting entry has a unit type.
-            return unitType == null ? (UnitType?)null : (UnitType)unitType;
+            // A null result means no lifting entry has a unit type, or the unit has no UnitType
+            // (only MT and KL map).
+            return defaultUnitType;
         }
 
         /// <summary>
