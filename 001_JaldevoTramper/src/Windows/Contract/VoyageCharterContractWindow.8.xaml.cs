@@ -1032,7 +1032,7 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// </summary>
         private void GsMinShipment_EditValueChanged(object sender, DevExpress.Xpf.Editors.EditValueChangedEventArgs e)
         {
-            var draft = (currentDraftItem.CharterPartySection as ContractVoyageCharterPartyDraftViewModel);
+            var draft = (currentDraftItem.PartyBSection as ContractVoyageCharterPartyDraftViewModel);
             // Changing the minimum recalculates the stored maximum from both value types and both
             // values, so the pair stays consistent.
             draft.ShipmentVolumeMaxValue = gsMaxShipment.Value.CalculatedRevertedValue(new Tuple<EntityLibrary.DefaultValueType, double?>(draft.ShipmentVolumeMinValueType, gsMinShipment.Value), new Tuple<EntityLibrary.DefaultValueType, double?>(draft.ShipmentVolumeMaxValueType, gsMaxShipment.Value));
