@@ -318,9 +318,10 @@ namespace Jaldevo.Tramper.Windows.Contract
 
 				if (result == MessageBoxResult.Yes)
 				{
-					// After a save triggered by Yes the window keeps closing. If a new-contract
-					// save dialog is dismissed, the close still proceeds.
-					SaveContract(ContractId == null);
+					// After a successful save triggered by Yes the window keeps closing. If the
+					// save does not complete, the window stays open.
+					if (SaveContract(ContractId == null) == false)
+						e.Cancel = true;
 					return;
 				}
 				else if (result == MessageBoxResult.Cancel)
