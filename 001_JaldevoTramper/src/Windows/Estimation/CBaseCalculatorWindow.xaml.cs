@@ -39,7 +39,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             object val = e.Value;
 
             // A cleared editor leaves the stored base value untouched.
-            if (seCBase.EditValue == null)
+            if (val == null)
             {
                 return;
             }
