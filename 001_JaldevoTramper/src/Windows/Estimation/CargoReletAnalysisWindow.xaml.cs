@@ -45,9 +45,8 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void WCargoReletAnalysis_KeyDown(object sender, KeyEventArgs e)
         {
-            // WPF reports Alt-modified keys and F10 as Key.System, so any of them closes the
-            // window.
-            if (e.Key == Key.System)
+            // Escape closes the window.
+            if (e.Key == Key.Escape)
             {
                 Close();
             }
