@@ -97,7 +97,7 @@ public partial class ImportEstimationWindow : BaseWindow
 
     private async Task ImportFromFiles()
     {
-        var paths = GetImportFilePaths();
+        var paths = filePaths.Count > 0 ? filePaths : GetImportFilePaths();
         if (paths is null)
         {
             DialogResult = false;
