@@ -53,7 +53,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 messages.Add(LocalProvider.Text("벙커"));
 
             if (IsMissing(SheetStatus.OWNERSEXTRACOST))
-                messages.Add(LocalProvider.Text("벙커"));
+                messages.Add(LocalProvider.Text("선주추가비용"));
 
             if (IsMissing(SheetStatus.CARGOPLANNER))
                 messages.Add(LocalProvider.Text("적하계획"));
