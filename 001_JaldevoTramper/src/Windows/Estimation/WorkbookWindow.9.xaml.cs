@@ -103,9 +103,12 @@ public partial class WorkbookWindow {
     /// <param name="windowPosition"><see cref="BaseWindow.WindowPosition" /></param>
     /// <returns><see cref="bool" /></returns>
     private bool OpenRoutingPointList(TimeCharterVM timeCharterVM, WindowPosition windowPosition) {
-        // GetCurrentPortItem can return null (the speed consumption handler checks for it), and
-        // portItem.Guid and portItem.Idx are read here without that check.
+        // GetCurrentPortItem can return null (the speed consumption handler checks for it), so
+        // portItem is checked before portItem.Guid and portItem.Idx are read.
         var portItem = timeCharterVM.TimeCharterSheet.GetCurrentPortItem(timeCharterVM.SelectedRoutePointIndex);
+        if(portItem == null) {
+            return false;
+        }
 
         var dialog = new RoutingPointListDialog(timeCharterVM.TimeCharterSheet, portItem.SyncId, windowPosition, timeCharterVM.NoTimeCharter);
         // The close action restores the selection to the port item's Idx, captured before the
