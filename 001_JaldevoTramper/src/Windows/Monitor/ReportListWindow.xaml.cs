@@ -108,7 +108,7 @@ namespace Jaldevo.Tramper.Windows.Monitor
         {
             // The parent subscription is made here rather than in the constructor so it exists
             // only while the window is shown; it is removed again in BaseWindow_Closing.
-            if (this.Parent is BaseWindow parentWindow)
+            if (this.Owner is BaseWindow parentWindow)
             {
                 parentWindow.LockedChanged += ParentWindow_LockedChanged;
             }
@@ -137,6 +137,9 @@ namespace Jaldevo.Tramper.Windows.Monitor
         {
             // Unsubscribes so the parent no longer holds this window through its LockedChanged
             // handler after closing.
+            if (this.Owner is BaseWindow ownerWindow)
+                ownerWindow.LockedChanged -= ParentWindow_LockedChanged;
+
             if (this.Parent is BaseWindow parentWindow)
             {
                 parentWindow.LockedChanged -= ParentWindow_LockedChanged;
