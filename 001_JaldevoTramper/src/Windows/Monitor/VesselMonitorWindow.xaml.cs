@@ -741,7 +741,7 @@ namespace Jaldevo.Tramper.Windows.Monitor
                 // overwriting each other.
                 string imagePath = Path.Combine(BaseApp.GetTempPath(true), string.Format("FleetStatus_{0}.png", Guid.NewGuid()));
 
-                this.mmcMap.RefreshMonitorVisibility(true);
+                this.mmcMap.RefreshMonitorVisibility(false);
                 // The report dialog is closed so it does not appear in the captured image.
                 ReportService.CloseReportDialog();
                 await this.mmcMap.ZoomOutToFullExtend();
