@@ -54,7 +54,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
         private void WCargoReletArrivalRecord_Loaded(object sender, RoutedEventArgs e)
         {
-            Title = string.Format("Arrival and Departure Record ({0})", PortItem.Port.Name);
+            Title = string.Format("Arrival and Departure Record ({0})", PortItem?.Port.Name);
 
             // The base title is always set from the port; the state suffix is added only when the
             // item has a non-blank port name.
