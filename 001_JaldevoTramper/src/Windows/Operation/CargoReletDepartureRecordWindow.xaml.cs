@@ -121,7 +121,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         #region 윈도우
         private void WCargoReletDepartureRecord_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.PageDown)
+            if (e.Key == Key.Escape)
                 Close();
         }
         #endregion
