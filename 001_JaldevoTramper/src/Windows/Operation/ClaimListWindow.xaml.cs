@@ -100,6 +100,7 @@ public partial class ClaimListWindow
     {
         ViewModel.Refresh();
         gClaim.ItemsSource = null;
+        gClaim.ItemsSource = ViewModel.Items;
     }
 
     private void WClaimList_KeyDown(object sender, KeyEventArgs e)
