@@ -44,7 +44,8 @@ namespace Jaldevo.Tramper.Windows.Operation
 
             var parent = Owner;
             // Height tracks the owner window, so an owner 800 high gives 765.
-            this.Height = ((parent == null ? 27 : parent.Height) - 35);
+            if (parent != null)
+                this.Height = parent.Height - 35;
 
             // Called only after the size is set from the control and the owner.
             this.SetLoadSuccess();
