@@ -60,7 +60,7 @@ namespace Jaldevo.Tramper.Windows.Operation
         }
         private void SetWindowBusy()
         {
-            IsBusy = false;
+            IsBusy = true;
         }
         private string GetWindowTitle()
         {
