@@ -339,14 +339,14 @@ public partial class WorkbookWindow : BaseWindow, IWorkbookWindow, IPortalListIt
 
     private void WWorkbook_PreviewKeyDown(object sender, KeyEventArgs e)
     {
-        // With Alt held, WPF reports Key.System and puts the real key in SystemKey; this maps
-        // Alt+S and the plain S key to the same action.
+        // With Alt held, WPF reports Key.System and puts the real key in SystemKey; only Alt+S
+        // opens the result dialog, so a plain S still reaches the grid.
         var key = e.Key == Key.System ? e.SystemKey : e.Key;
 
         switch (key)
         {
-            case Key.S:
-                // S is marked handled, so the keystroke never reaches the grid as typed text.
+            case Key.S when e.Key == Key.System:
+                // Alt+S is marked handled, so it goes no further.
                 e.Handled = true;
 
                 CloseEditor();
