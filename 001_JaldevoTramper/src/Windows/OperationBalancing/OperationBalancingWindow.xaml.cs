@@ -154,6 +154,11 @@ namespace Jaldevo.Tramper.Windows.OperationBalancing
 
         private void BtnNewInvoiceType_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (!CheckCanCreateInvoice())
+            {
+                return;
+            }
+
             if (sender is not BarButtonItem item)
             {
                 return;
@@ -342,7 +347,7 @@ namespace Jaldevo.Tramper.Windows.OperationBalancing
             var orderDirection = e.Column.GetHeaderImage() == ImageHelper.AscendImage ? OrderDirection.Descending : OrderDirection.Ascending;
             var image = orderDirection == OrderDirection.Ascending ? ImageHelper.AscendImage : ImageHelper.DescendImage;
 
-            ChangeColumnImages(column => (InvoiceOrderField)column.Tag == orderField ? image : null);
+            ChangeColumnImages(column => column.Tag is InvoiceOrderField field && field == orderField ? image : null);
 
             viewModel.Search(orderField, orderDirection);
         }
