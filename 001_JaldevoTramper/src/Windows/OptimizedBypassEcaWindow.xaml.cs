@@ -101,7 +101,12 @@ namespace Jaldevo.Tramper.Windows
 		private void BtnToDistance_Click(object sender, RoutedEventArgs e)
 		{
 			// SelectedSheet is null when no row is selected.
-			JaldevoLinkHelper.ProcessLinkClick(SelectedSheet.Sheet, this);
+			OptimizedBypassEcaViewSheet selectedSheet = SelectedSheet;
+			if (selectedSheet == null)
+			{
+				return;
+			}
+			JaldevoLinkHelper.ProcessLinkClick(selectedSheet.Sheet, this);
 		}
 
 		private void BtnApply_Click(object sender, RoutedEventArgs e)
