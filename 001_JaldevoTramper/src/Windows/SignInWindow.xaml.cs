@@ -104,7 +104,8 @@ namespace Jaldevo.Tramper.Windows
                 {
                     // An empty domain in single sign-on mode is an error rather than a fallback to
                     // ID and password sign-in.
-                    throw new NullReferenceException( TramperResource.Msg_NullSSODomain );
+                    ShowErrorMessage( TramperResource.Msg_NullSSODomain );
+                    return;
                 }
 
                 AuthenticationHelper.ExecuteSsoSignIn( Constants.AuthenticationTypes.GetMode( ssoDomain ), "", true );
