@@ -588,7 +588,7 @@ namespace Jaldevo.Tramper.Windows.TcOut
                 var viewItem = e.Row as TimeCharterOutPortSupplyViewItem;
                 if (viewItem != null && viewItem.Port.IsMarine)
                 {
-                    e.DisplayText = "LABEL_SUPPLY_PRICE_VIEW";
+                    e.DisplayText = LocalizedResources.Get("LABEL_SUPPLY_PRICE_VIEW");
                 }
             }
             else if (ReferenceEquals(e.Column, this.gcBunkerTypeName) == true)
