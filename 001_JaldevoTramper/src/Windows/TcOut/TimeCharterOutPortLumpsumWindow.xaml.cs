@@ -60,11 +60,11 @@ public partial class TimeCharterOutPortLumpsumWindow : BaseWindow
         var simulatorWindow = TimeCharterOutLumpsumBunkerSimulatorWindow.Create((TimeCharterSheet)Sheet.Clone(), vessel, null, !ViewModel.IsReadOnly, GetWindowPosition(WindowStartupLocation.CenterOwner));
 
         //Utility.WindowUtility.ShowModalDialog doesn't work because current window is [ModalWindow] 
-        simulatorWindow.ShowDialog();
+        var dialogResult = simulatorWindow.ShowDialog();
 
         // Only editable sheets take the simulation back, again cloned so later simulator changes
         // do not leak in.
-        if (!ViewModel.IsReadOnly)
+        if (!ViewModel.IsReadOnly && dialogResult == true)
             ViewModel.TimeCharterOutPortLumpsumBunkerBackup = (TimeCharterOutBunkerSimulation)simulatorWindow.Data
                                                              .TimeCharterOutBunkerSimulation.Clone();
     }
