@@ -82,11 +82,11 @@ namespace Jaldevo.Tramper.Windows.Vessel
                 // and the window just closes.
                 if (folder != null)
                 {
-                    await ExportFromFolder().ConfigureAwait(false);
+                    await ExportFromFolder();
                 }
                 else if (vesselIds.Any())
                 {
-                    await ExportFromVesselIds().ConfigureAwait(false);
+                    await ExportFromVesselIds();
                 }
             }
             finally
