@@ -14,7 +14,7 @@ using Jaldevo.Tramper.Web.Apps.Vessel;
 
 namespace Jaldevo.Tramper.Windows.Vessel
 {
-    public class VesselWindow : VesselVM, IPortalListItemWindow
+    public partial class VesselWindow : IPortalListItemWindow
     {
         VesselPerformanceData? performance;
         List<VesselPerformedOperationInfo>? performedOperations;
