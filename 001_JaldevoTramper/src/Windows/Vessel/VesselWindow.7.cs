@@ -9,8 +9,8 @@ using Jaldevo.Tramper.Web.Apps.Vessel;
 
 namespace Jaldevo.Tramper.Windows.Vessel
 {
-    public class VesselWindow : 
-        global::VesselWindowBase, 
+    public partial class VesselWindow : 
+        BasicWindow, 
         Jaldevo.Tramper.Windows.IPortalListItemWindow
     {
 
