@@ -283,7 +283,13 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
                 switch (resultMessage)
                 {
                     case "Save & Close":
-                        Save();
+                        // A new SOA whose folder is not chosen is not saved, so the window stays
+                        // open.
+                        if (!Save())
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                         break;
 
                     // Choosing Close returns before SoaClosing is raised, so listeners are not
@@ -352,7 +358,7 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             Save();
         }
 
-        private void Save()
+        private bool Save()
         {
             bool saved = false;
 
@@ -376,6 +382,8 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
             {
                 SoaChanged?.Invoke(this, EventArgs.Empty);
             }
+
+            return saved;
         }
 
         private void BbiReload_ItemClick(object sender, ItemClickEventArgs e)
