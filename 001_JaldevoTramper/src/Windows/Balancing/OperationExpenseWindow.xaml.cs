@@ -158,11 +158,14 @@ namespace Jaldevo.Tramper.Windows.Balancing
             // A null answer from the dialog is treated as Cancel so the close is aborted rather
             // than discarding edits.
             string answer = text ?? "Cancel";
-            // Yes saves and lets the close continue; any answer other than Yes or Cancel closes
-            // without saving.
+            // Yes saves and lets the close continue, unless no folder was chosen for a new
+            // balancing; any answer other than Yes or Cancel closes without saving.
             if (answer == "Yes")
             {
-                this.Save();
+                if (!this.Save())
+                {
+                    e.Cancel = true;
+                }
                 return;
             }
             if (answer == "Cancel")
@@ -370,7 +373,7 @@ namespace Jaldevo.Tramper.Windows.Balancing
         /// The splash screen is hidden in finally so a failing save never leaves the window
         /// blocked.
         /// </summary>
-        private void Save()
+        private bool Save()
         {
             OperationExpenseWindow.SaveNewClosure closure = new OperationExpenseWindow.SaveNewClosure();
             closure.Owner = this;
@@ -386,10 +389,10 @@ namespace Jaldevo.Tramper.Windows.Balancing
                 if (balancingId.HasValue)
                 {
                     this.viewModel.Save(null);
-                    return;
+                    return true;
                 }
                 closure.saveNewWindow = new SaveNewWindow(this.WindowType, this.GetWindowPosition(WindowStartupLocation.CenterOwner));
-                closure.saveNewWindow.ShowDialog(new Action(closure.SaveNewWorkbookId));
+                return closure.saveNewWindow.ShowDialog(new Action(closure.SaveNewWorkbookId)) == true;
             }
             finally
             {
