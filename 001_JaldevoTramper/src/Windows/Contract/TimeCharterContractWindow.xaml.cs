@@ -437,9 +437,8 @@ namespace Jaldevo.Tramper.Windows.Contract
         /// <param name="e"></param>
         private void BwTimeCharterContract_Closing(object sender, CancelEventArgs e)
         {
-            // "Yes" saves and then closes. The window closes even if the save is cancelled or
-            // fails, because the result is not checked. Any answer other than "Yes" or "No"
-            // cancels the close.
+            // "Yes" saves and then closes; a save that is cancelled or fails keeps the window
+            // open. Any answer other than "Yes" or "No" cancels the close.
             if (ViewModel.IsChanged)
             {
                 var msg = ConfirmYesNoMaybeWindow.ShowDialog(this, "Do you want to save the contract?", "Save");
@@ -447,7 +446,10 @@ namespace Jaldevo.Tramper.Windows.Contract
                 switch (msg)
                 {
                     case "Yes":
-                        SaveContract(ViewModel.Contract.ContractId.HasValue == false);
+                        if (!SaveContract(ViewModel.Contract.ContractId.HasValue == false))
+                        {
+                            e.Cancel = true;
+                        }
                         break;
                     case "No":
                         break;
