@@ -713,14 +713,15 @@ namespace Jaldevo.Tramper.Windows.Balancing.Soa
 
         private void UcSettlement_AddRowButtonClick(object sender, EventArgs e)
         {
-            ViewModel.AddSettlementDetailNewRow(ucSettlement.CurrentViewFocusedRowHandle);
+            // The focused row handle is converted to a list index, as the grid may be sorted.
+            ViewModel.AddSettlementDetailNewRow(ucSettlement.gSettlement.GetListIndexByRowHandle(ucSettlement.CurrentViewFocusedRowHandle));
         }
 
         private void UcSettlement_DeleteRowButtonClick(object sender, EventArgs e)
         {
             // The payable balance is recalculated after every delete or value change, so the
             // settlement totals always match the rows.
-            ViewModel.DeleteSettlement(ucSettlement.CurrentViewFocusedRowHandle);
+            ViewModel.DeleteSettlement(ucSettlement.gSettlement.GetListIndexByRowHandle(ucSettlement.CurrentViewFocusedRowHandle));
             ViewModel.DoCalculatePayableBalance();
         }
 
