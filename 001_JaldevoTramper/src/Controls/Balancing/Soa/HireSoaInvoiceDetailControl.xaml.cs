@@ -293,10 +293,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa {
 
         private void TvBodBunker_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            // The event's row handle is converted through FindRowByNumber before it reaches the
-            // view model, so the view model and the refresh below both get the converted value,
-            // not e.RowHandle.
-            var rowHandle = gcBodBunker.FindRowByNumber(e.RowHandle);
+            // Converts the grid's row handle into an index in the bound list, so the view model
+            // receives the row's position even when the grid is sorted or filtered.
+            var rowHandle = gcBodBunker.GetListIndexByRowHandle(e.RowHandle);
 
             // Only the bunker type, unit price and unit type columns have dedicated handlers, each
             // called with true for the execution side. Any other column falls through to a general
@@ -312,9 +311,8 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa {
 
             else ucHireSoaDetail.ViewModel.RecalculationOnBodCalcTrigger();
 
-            // The row handle is looked up in gcBodBunker and refreshed there, so the execution
-            // grid redraws the edited row after an execution bunker cell changes.
-            gcBodBunker.RefreshRow(rowHandle);
+            // The execution grid redraws the edited row after an execution bunker cell changes.
+            gcBodBunker.RefreshRow(e.RowHandle);
         }
 
         #endregion
