@@ -168,7 +168,7 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
 
             // Escape closes the window only when it is not hosted inside a PortalWindow, and never
             // while the CII tab is selected.
-            if (key == Key.Escape && !(Parent is PortalWindow))
+            if (key == Key.Escape && !(Owner is PortalWindow))
             {
                 if (tcTab.SelectedItem == tiVesselCii)
                 {
