@@ -56,8 +56,8 @@ namespace Jaldevo.Tramper.Windows.Balancing
 
         private void BtnSave_Click(object sender, RoutedEventArgs e)
         {
-            // The finally block always clears IsSaving, even when a check throws and the exception
-            // leaves the handler.
+            // The finally block always clears IsSaving, also when a check throws and its message
+            // is shown.
             this.ViewModel.IsSaving = true;
             try
             {
@@ -72,6 +72,10 @@ namespace Jaldevo.Tramper.Windows.Balancing
                 // The window closes with a true result only after both checks pass. A thrown check
                 // leaves it open.
                 this.DialogResult = true;
+            }
+            catch (Exception ex)
+            {
+                this.ShowErrorMessage(ex);
             }
             finally
             {

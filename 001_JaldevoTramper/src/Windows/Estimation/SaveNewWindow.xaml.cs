@@ -118,7 +118,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 FolderId = ViewModel.FolderId;
 
                 // A failed check throws and leaves DialogResult unset, so the window stays open.
-                // The message is left to whatever handler the exception reaches.
+                // The catch shows its message.
                 if (string.IsNullOrWhiteSpace(WorkbookName))
                     throw new Exception("Задайте корректное имя для " +
                         "сохраняемой книги.");
@@ -135,6 +135,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
                         "доступ на сохранение или обновление не предоставлен.");
 
                 DialogResult = true;
+            }
+            catch (Exception ex)
+            {
+                ShowErrorMessage(ex);
             }
             finally
             {
