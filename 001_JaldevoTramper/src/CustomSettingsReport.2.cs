@@ -2325,7 +2325,7 @@ public partial class CustomSettingsReport : DevExpress.XtraReports.UI.XtraReport
         // seventhDetailLabel2
         // 
         this.seventhDetailLabel2.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
-        new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "BackColor", "[Remarks]=\'The end\'? \'#F8F8F8\' : \'White\'")});
+        new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "BackColor", "Iif([Remarks] = \'The end\', \'#F8F8F8\', \'White\')")});
         this.seventhDetailLabel2.LocationFloat = new DevExpress.Utils.PointFloat(259F, 260F);
         this.seventhDetailLabel2.Multiline = true;
         this.seventhDetailLabel2.Name = "acje";
