@@ -53,7 +53,7 @@ public partial class CargoReletReport5 : DevExpress.XtraReports.UI.XtraReport, J
         XRControl control = sender as XRControl;
         if (control != null)
         {
-            control.Text = string.Format("{0} / {1}", DisplayName, cargoRelet.BillingInfo, _latestPageCounts);
+            control.Text = string.Format("{0} / {1} - ({2})", DisplayName, cargoRelet.BillingInfo, _latestPageCounts);
         }
         _latestPageCounts = _latestPageCounts + 1;
     }
