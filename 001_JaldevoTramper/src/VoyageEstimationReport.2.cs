@@ -92,9 +92,9 @@ public partial class VoyageEstimationReport : DevExpress.XtraReports.UI.XtraRepo
                 double value = (double)tag;
                 double? amount = value.ToCurrency(amir.Summary.EstimatedCommonType);
                 control.Text = string.Format(control.TextFormatString, amount);
-                // After this runs, the tag holds the converted currency amount instead of the raw
-                // double.
-                control.Tag = amount;
+                // The tag then holds the text, so a second print finds no double and does not
+                // convert the amount again.
+                control.Tag = control.Text;
             }
         }
     }
