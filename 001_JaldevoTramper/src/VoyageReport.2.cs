@@ -105,8 +105,9 @@ public partial class VoyageReport : XtraReport, IReport
         }
         var price = v.ToPriceWithUnitType(this.GetUnitType());
         control.Text = string.Format(control.TextFormatString, price);
-        // The Tag now holds the converted price rather than the raw double.
-        control.Tag = price;
+        // The Tag then holds the text, so a second print finds no double and does not convert
+        // the price again.
+        control.Tag = control.Text;
     }
 
     private void FormatTimeUnitCell(object sender, CancelEventArgs e)
