@@ -43,8 +43,9 @@ public partial class CargoReletReport3 : XtraReport, IReport {
         double ltDays = (double)tag;
         numberOfLtDays = CountLtDays(ltDays, GetIsSummerZone(ApplyStateReader.Read(VesselPortsDataSource)));
         control.Text = string.Format(control.TextFormatString, numberOfLtDays);
-        // The Tag now holds the converted lay days.
-        control.Tag = numberOfLtDays;
+        // The Tag then holds the text, so a second print finds no double and does not convert
+        // the lay days again.
+        control.Tag = control.Text;
     }
 
     private void AssignOtherValuesToRow(IList<OtherItem> other, XRTable table) {
