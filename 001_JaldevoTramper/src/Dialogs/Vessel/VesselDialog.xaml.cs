@@ -181,9 +181,9 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
-            // Setting DialogResult closes a modally shown dialog; Cancel leaves Item unsaved but
-            // does not undo edits on the clone.
-            DialogResult = false;
+            // Closes the dialog, shown modally or not (many openers use Show); Cancel leaves Item
+            // unsaved but does not undo edits on the clone.
+            SetDialogResult(false);
         }
 
         private void BtnOk_Click(object sender, RoutedEventArgs e)
@@ -192,7 +192,7 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
             // open.
             if (Save())
             {
-                DialogResult = true;
+                SetDialogResult(true);
             }
         }
 
