@@ -103,7 +103,7 @@ namespace Jaldevo.Tramper.Windows.Vessel
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
-            this.DialogResult = false;
+            this.SetDialogResult(false);
         }
 
         private void VlcVesselList_OpenVesselClick(object sender, WrappedEventArgs e)
