@@ -324,12 +324,12 @@ namespace Jaldevo.Tramper.Windows.Bunker
                 UIMessage.Show(this, validatedResult);
             }
 
-            DialogResult = true;
+            SetDialogResult(true);
         }
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
-            DialogResult = false;
+            SetDialogResult(false);
         }
 
         private void BtnPrint_Click(object sender, RoutedEventArgs e)
