@@ -347,12 +347,12 @@ namespace Jaldevo.Tramper.Windows.Bunker
             // Save runs before DialogResult is set, because setting DialogResult closes a modally
             // shown window.
             viewModel.Save();
-            DialogResult = true;
+            SetDialogResult(true);
         }
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
-            DialogResult = false;
+            SetDialogResult(false);
         }
 
         /// <summary>
