@@ -584,7 +584,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
             // Save runs before DialogResult is set. If Save throws, the window stays open with the
             // user's edits intact.
             this.viewModel.Save();
-            this.DialogResult = true;
+            this.SetDialogResult(true);
         }
 
         /// <summary>
@@ -605,7 +605,7 @@ namespace Jaldevo.Tramper.Windows.Bunker
         /// <param name="e"></param>
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
-            this.DialogResult = false;
+            this.SetDialogResult(false);
         }
         #endregion
 
