@@ -148,8 +148,6 @@ namespace Jaldevo.Tramper.Controls.Balancing.Soa
 
         public static void SetCurrentCellValue(this GridControl grid, GridColumn column, object value) => grid.SetFocusedRowCellValue(column, value);
 
-        public static int FindRowByNumber(this GridControl grid, int number) => grid.GetRowHandleByListIndex(number);
-
         public static void NavagateKeyDownTo(this BaseEdit edit, KeyEventArgs e, UIElement previous, UIElement next) =>
             NavigateByKey(e, () => previous?.Focus(), () => next?.Focus());
 
