@@ -56,9 +56,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void WSheetInfo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.PageDown)
+            if (e.Key == Key.Escape)
             {
-                // PageDown closes the window without setting an OK or Cancel result.
+                // Escape closes the window without setting an OK or Cancel result.
                 this.Close();
             }
         }
