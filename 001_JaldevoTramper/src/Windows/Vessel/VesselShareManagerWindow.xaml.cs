@@ -92,8 +92,8 @@ namespace Jaldevo.Tramper.Windows.Vessel
 
         private void WVesselShareManager_KeyDown(object sender, KeyEventArgs e)
         {
-            // PageDown closes the window, the same as the Close buttons.
-            if (e.Key == Key.PageDown)
+            // Escape closes the window, the same as the Close buttons.
+            if (e.Key == Key.Escape)
             {
                 this.Close();
             }
