@@ -36,7 +36,7 @@ namespace Jaldevo.Tramper.Tests
             var contract = new TimeCharterContract { Title = "TC MV Harness Star" };
             (contract.Revenue, contract.Hire.PaymentType) = (360000, TimeCharterTimeUnitType.Month);
             contract.Hire.HireAddCommRate = 3.75;
-            var brokerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Sea Brokers" });
+            var brokerId = StoredAccount("Sea Brokers");
             contract.Brokeries.Add(new ContractBrokerage { Rate = 1.25, Account = new Jaldevo.Tramper.Types.Account.AccountInfo { AccountId = brokerId, Name = "Sea Brokers" } });
             var soa = HireSoaVM.NewFromWorkbook(workbook.WorkbookId, workbook.Workbook, contract, null);
             var statement = new HireSoaVM();
@@ -45,6 +45,12 @@ namespace Jaldevo.Tramper.Tests
             statement.SelectedInvoiceVM.Bld_PeriodToChange(new DateTime(2024, 1, 31), null, HireSoaPeriodToEditMode.Date);
             return statement;
         }
+
+        /// <summary>
+        /// An account of the name kept in the store, as the account window saves one; its id.
+        /// </summary>
+        private static int StoredAccount(string name) =>
+            Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = name });
 
         /// <summary>
         /// A statement with a ballast bonus typed (SeBallastBonus_EditValueChanged) and its broker's
@@ -63,13 +69,13 @@ namespace Jaldevo.Tramper.Tests
             // The payee picked, another stored account of the broker's name (AccountEdit_AccountChanged):
             // its name check finds the broker's line, and the apply step gives that line the payee's id
             // (HireSoaInvoiceDetailControl.3.xaml.cs:200-208).
-            var payeeId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Sea Brokers" });
+            var payeeId = StoredAccount("Sea Brokers");
             invoice.ChangeAccountBeneficiaryBankAccountInformation(payeeId, null);
             Assert.True(invoice.IsExistDuplicatedAccountNames("Sea Brokers"));
             invoice.ApplyDuplicatedAccountId(new[] { payeeId, ((SoaBrokerage)invoice.BrokerageItems[0]).Account.AccountId.Value }, payeeId, null);
             // A broker row added by the row's add button, its rate typed, and a stored account picked in
             // its account cell (the tvBrokerage branch of AccountEdit_AccountChanged, .3.xaml.cs:184-185).
-            var agencyId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Ocean Agency" });
+            var agencyId = StoredAccount("Ocean Agency");
             invoice.AddBrokerageItem(0);
             ((SoaBrokerage)invoice.BrokerageItems[1]).Rate = 1;
             invoice.OnSoaDataChanged();
@@ -444,13 +450,13 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(("Harness Owners", "Tramp Charterers"), (reopened.OwnerName, reopened.CharterName));
             // A stored account picked in its owner editor, which hands on the old and new names
             // (HireInvoiceControl.xaml.cs:259-262): the invoice takes that account and is changed.
-            var ownerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Pacific Owners" });
+            var ownerId = StoredAccount("Pacific Owners");
             reopened.ApplyAccountNameToOtherNames("Harness Owners", "Pacific Owners");
             Assert.Equal((ownerId, "Pacific Owners", true), (reopened.OwnerId, reopened.OwnerName, reopened.IsModified));
             // Another stored account of that name taken as the payer (InvoiceDescriptionControl's payer
             // editor); the owner editor's pick of its own then finds the name under two ids
             // (HireInvoiceControl.xaml.cs:274) and gives the payer the picked id (:269).
-            var payerId = Jaldevo.Tramper.Stubs.TramperServer.ServerStore.Records<Jaldevo.Tramper.Types.Account.AccountData>(Jaldevo.Tramper.ViewModel.Account.AccountListVM.Kind).Save(new Jaldevo.Tramper.Types.Account.AccountData { Name = "Pacific Owners" });
+            var payerId = StoredAccount("Pacific Owners");
             reopened.OnPayerAccountChanged(payerId, false);
             Assert.True(reopened.IsExistDuplicatedAccountNames("Pacific Owners"));
             reopened.ApplyDuplicatedAccountsId(new[] { ownerId, payerId }, "Pacific Owners", ownerId);
