@@ -49,14 +49,12 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// The delivery port, or the first port when none is marked, as the port section takes it
         /// (<see cref="TimeCharterPortItemCollectionExtensions.DeliveryPort" />); an empty row without ports.
         /// </summary>
-        public static TimeCharterPortItem GetDeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) =>
-            ports.FirstOrDefault(port => port.IsDeliveryPort) ?? ports.FirstOrDefault() ?? new TimeCharterPortItem();
+        public static TimeCharterPortItem GetDeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) => ports.DeliveryPort();
 
         /// <summary>
         /// The redelivery port, or the last port when none is marked; an empty row without ports.
         /// </summary>
-        public static TimeCharterPortItem GetRedeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) =>
-            ports.LastOrDefault(port => port.IsRedeliveryPort) ?? ports.LastOrDefault() ?? new TimeCharterPortItem();
+        public static TimeCharterPortItem GetRedeliveryPortItem(this IEnumerable<TimeCharterPortItem> ports) => ports.RedeliveryPort();
 
         /// <summary>
         /// The index of the port that dates the head charter party, its delivery port; -1 when

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 
@@ -118,13 +119,13 @@ public static class TimeCharterPortItemCollectionExtensions
 	/// <summary>
 	/// The delivery port, or the first port when none is marked; an empty row (no port) without ports.
 	/// </summary>
-	public static TimeCharterPortItem DeliveryPort(this ObservableCollection<TimeCharterPortItem> ports) =>
+	public static TimeCharterPortItem DeliveryPort(this IEnumerable<TimeCharterPortItem> ports) =>
 		ports.FirstOrDefault(port => port.IsDeliveryPort) ?? ports.FirstOrDefault() ?? new TimeCharterPortItem();
 
 	/// <summary>
 	/// The redelivery port, or the last port when none is marked; an empty row without ports.
 	/// </summary>
-	public static TimeCharterPortItem RedeliveryPort(this ObservableCollection<TimeCharterPortItem> ports) =>
+	public static TimeCharterPortItem RedeliveryPort(this IEnumerable<TimeCharterPortItem> ports) =>
 		ports.LastOrDefault(port => port.IsRedeliveryPort) ?? ports.LastOrDefault() ?? new TimeCharterPortItem();
 
 	/// <summary>
