@@ -1,4 +1,4 @@
-// The fields of the report's designer part, which no piece declares; InitializeComponent (PortRotationReport.3.cs) creates them.
+// The fields of the report's designer part, which no piece declares; InitializeComponent (PortRotationReport.InitializeComponent.cs) creates them.
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 
