@@ -27,7 +27,7 @@ namespace Jaldevo.Tramper.Tests
         /// A new hire statement of an operation workbook on a TC of 360,000 a month (12,000 a day), 3.75 % address
         /// commission and one broker, a stored account, at 1.25 %, opened as the workbook window opens it
         /// (NewFromWorkbook, then the window's SetId); its period, 1 Jan 2024 to 31 Jan 2024, typed
-        /// in the new invoice's period editors (HireSoaInvoiceDetailControl.11.xaml.cs:161-182).
+        /// in the new invoice's period editors (HireSoaInvoiceDetailControl.Helpers.cs:161-182).
         /// </summary>
         private static HireSoaVM NewStatement()
         {
@@ -55,7 +55,7 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// A statement with a ballast bonus typed (SeBallastBonus_EditValueChanged) and its broker's
         /// rate on it and VAT rate typed in the brokerage grid (TvBrokerage_CellValueChanged,
-        /// HireSoaInvoiceDetailControl.6.xaml.cs:207), saved and reopened.
+        /// HireSoaInvoiceDetailControl.HireAndOffHire.cs:207), saved and reopened.
         /// </summary>
         [Fact]
         public void HireStatementIsWorkedOutSavedAndReopenedById()
@@ -68,7 +68,7 @@ namespace Jaldevo.Tramper.Tests
             invoice.ItemVatRateChanged(0, 10);
             // The payee picked, another stored account of the broker's name (AccountEdit_AccountChanged):
             // its name check finds the broker's line, and the apply step gives that line the payee's id
-            // (HireSoaInvoiceDetailControl.3.xaml.cs:200-208).
+            // (HireSoaInvoiceDetailControl.RowsAndEditors.cs:200-208).
             var payeeId = StoredAccount("Sea Brokers");
             invoice.ChangeAccountBeneficiaryBankAccountInformation(payeeId, null);
             Assert.True(invoice.IsExistDuplicatedAccountNames("Sea Brokers"));
@@ -101,7 +101,7 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The hire statement's contract list: a row added (its add button), then its list button
-        /// (HireSoaInvoiceDetailControl.5.xaml.cs:241-268): the list window closes on a contract,
+        /// (HireSoaInvoiceDetailControl.WorkbookAndContract.cs:241-268): the list window closes on a contract,
         /// which the list edit hands to the invoice for its focused row (ContractListWindow.Members.cs,
         /// ListEditExtensions.Take); the control then asks to load ViewModel.SelectedContractInfo.
         /// </summary>
@@ -119,7 +119,7 @@ namespace Jaldevo.Tramper.Tests
             invoice.TakeContractInfo(0, new ContractInfo(Jaldevo.Tramper.ViewModel.Contract.ContractRecords.Store.Get(contractId)));
             Assert.True(statement.IsModified);
             // The row holds it, and the row's detail button finds it there to open its window
-            // (HireSoaInvoiceDetailControl.5.xaml.cs:206, Owner.FindContractInfo).
+            // (HireSoaInvoiceDetailControl.WorkbookAndContract.cs:206, Owner.FindContractInfo).
             Assert.Same(invoice.SelectedContractInfo, invoice.Owner.FindContractInfo(invoice.Invoice.Contracts.Single()));
             // Yes to the question (LoadContract): the contract's hire and owner are the invoice's.
             invoice.ApplyContract(invoice.ReadContract(invoice.SelectedContractInfo.ContractId));
@@ -137,14 +137,14 @@ namespace Jaldevo.Tramper.Tests
             statement.Save(BalancingRecords.FolderList().First().Id);
             var invoice = statement.SelectedInvoiceVM;
 
-            // BOD: the row's add button (HireSoaInvoiceDetailControl.3.xaml.cs:88, the empty grid's list index -1),
+            // BOD: the row's add button (HireSoaInvoiceDetailControl.RowsAndEditors.cs:88, the empty grid's list index -1),
             // then its quantity cell (RecalculationOnBodCalcTrigger) and its price cell.
             invoice.AddBodBunkerItem(-1);
             ((HireSoaBunkerPriceItem)invoice.BunkerBodDetail[0]).Quantity = 500;
             invoice.RecalculationOnBodCalcTrigger();
             invoice.BodUnitPriceChanged(0, 600, true);
             // BOR: the Insert key's new row (AddNewRow takes the row that AddingNewRow gets from the list),
-            // its price cell, then its quantity cell (Recalculate, HireSoaInvoiceDetailControl.2.xaml.cs:62).
+            // its price cell, then its quantity cell (Recalculate, HireSoaInvoiceDetailControl.BunkerAndTabs.cs:62).
             invoice.BunkerBorDetail.Add(invoice.BunkerBorDetail.NewRow());
             invoice.OnBorBunkerUnitPriceChanged(0, 620, false);
             ((HireSoaBunkerPriceItem)invoice.BunkerBorDetail[0]).Quantity = 450;
@@ -179,7 +179,7 @@ namespace Jaldevo.Tramper.Tests
         /// A line added in the other expenses grid (its new row: AddingNewRow takes the list's
         /// NewRow), its input mode cell set to a rate a day (TvOthers_CellValueChanged), then its rate
         /// cell typed: the grid's unbound rate column (GcOthers_CustomUnboundColumnData,
-        /// HireSoaInvoiceDetailControl.7.xaml.cs:262) hands the text to the control's SetOtherRate
+        /// HireSoaInvoiceDetailControl.OffHireAndOperationCosts.cs:262) hands the text to the control's SetOtherRate
         /// (WPF, not run here), which writes the line's Rate and calls the view model's UpdateTotal,
         /// the two steps below.
         /// </summary>

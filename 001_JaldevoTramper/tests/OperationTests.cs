@@ -273,7 +273,7 @@ namespace Jaldevo.Tramper.Tests
         /// (PortEdit_PortChanged, ChangePort, .xaml.cs:845-897), a broker's rate typed in its brokerage
         /// grid's first editing row and an empty row added after it (BtnRowAdd_Click, .xaml.cs:1276-1288),
         /// saved new, then picked in a new hire statement's contract list
-        /// (HireSoaInvoiceDetailControl.5.xaml.cs:272-279).
+        /// (HireSoaInvoiceDetailControl.WorkbookAndContract.cs:272-279).
         /// </summary>
         [Fact]
         public void TimeCharterHirePeriodIsTakenByTheHireStatement()
