@@ -560,7 +560,7 @@ namespace Jaldevo.Tramper.Tests
             var relet = (CargoReletVM)workbookVM.ActiveSheet;
             relet.InsertPort(0);
             relet.InsertPort(1);
-            // The port grid's link asks first for the sheet's ParentId (CargoReletPortControl.6.xaml.cs
+            // The port grid's link asks first for the sheet's ParentId (CargoReletPortControl.LinksAndRows.cs
             // BtnLink_Click): the sheet inserted has it before the workbook is saved, and keeps it.
             var parentId = relet.ParentId;
             Assert.False(string.IsNullOrEmpty(parentId));
@@ -639,7 +639,7 @@ namespace Jaldevo.Tramper.Tests
             // The cargo's ports typed in the cargo grid (a cell edit, then the match its port change
             // asks for): loaded at Singapore, discharged at Qingdao, those rows take its head and sub
             // items, which open their L/D rate, dem/des and work cells (IsFocusableCell,
-            // CargoReletPortControl.5.xaml.cs); an appended Santos row takes none. Its discharging
+            // CargoReletPortControl.GridHandlers.cs); an appended Santos row takes none. Its discharging
             // port changed to Busan: the Qingdao row, its own but now unsync, takes it.
             cargoReletVM.InsertPort(ports.Count);
             ports.Last().Port = PortCatalog.Find("BRSSZ");
