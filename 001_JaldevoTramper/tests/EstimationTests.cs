@@ -99,7 +99,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(16950.23, voyageVM.VoyageExpenseVM.CharterBase.Value, 2);
             // Each port's sea days, as the port grid's sea column shows them.
             Assert.Equal(new[] { 10, 36.0 }, voyageVM.VoyageSheet.PortSection.Ports.Select(port => port.SeaDays));
-            // The analyzer on a copy of the sheet (WorkbookWindow.13.xaml.cs): its bunker rows carry
+            // The analyzer on a copy of the sheet (WorkbookWindow.VoyageTools.cs): its bunker rows carry
             // the unit price of each of the sheet's bunkers, a bunker column each.
             var bunkerRow = new VoyageAnalysisVM { SheetData = (VoyageSheet)voyageVM.VoyageSheet.Clone() }.BunkerItems[0];
             Assert.Equal(new double?[] { 550, 800, null, null, null },
@@ -111,13 +111,13 @@ namespace Jaldevo.Tramper.Tests
             var loadedVoyage = (VoyageVM)loaded.ActiveSheet;
             Assert.Equal(327262.5, loadedVoyage.VoyageExpenseVM.Profit);
             Assert.Equal(16950.23, loadedVoyage.VoyageExpenseVM.CharterBase.Value, 2);
-            // The reopened sheet's vessel, as To Operation's vessel check (WorkbookWindow.10.xaml.cs
+            // The reopened sheet's vessel, as To Operation's vessel check (WorkbookWindow.ValidationAndVoyage.cs
             // ToOperation) and Edit Vessel's choice of the vessel list entry read it.
             Assert.Equal("Supra Ocean", loadedVoyage.Vessel?.Name);
             Assert.Equal("Supra Ocean", VesselListVM.ReadStoredVessel(loadedVoyage.VesselMasterId.Value).Name);
 
             // The cargo's ports typed in the cargo grid; the result's freight tax button
-            // (WorkbookWindow.11.xaml.cs OpenFreightTax): a row the cargo at Santos and at Qingdao;
+            // (WorkbookWindow.VoyageDialogs.cs OpenFreightTax): a row the cargo at Santos and at Qingdao;
             // 2% typed at Santos and 1% at Qingdao, OK: the cargo's loading and discharging freight
             // tax, brokerage kept (a by-unit rate type picked at Santos leaves the row its 2%); the
             // result's freight tax 1,925,000 x 3% = 57,750.
@@ -135,7 +135,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((2.0, 1.0, null), (cargo.FrtTax, cargo.FrtTax2, cargo.Brokerage));
             Assert.Equal(57750, voyageVM.VoyageExpenseVM.FreightTax);
 
-            // The result's liner term button (WorkbookWindow.11.xaml.cs OpenLinerTerm): the same
+            // The result's liner term button (WorkbookWindow.VoyageDialogs.cs OpenLinerTerm): the same
             // two rows; 1.5% typed at Santos and 0.5% at Qingdao, OK: the cargo's loading and
             // discharging liner term; the result's liner term 1,925,000 x 2% = 38,500, an expense:
             // profit 327,262.5 - 57,750 - 38,500 = 231,012.5.
@@ -151,7 +151,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(38500, voyageVM.VoyageExpenseVM.LinerTerm);
             Assert.Equal(231012.5, voyageVM.VoyageExpenseVM.Profit);
 
-            // The result's CEV button (WorkbookWindow.16.xaml.cs ApplyCev), 3,000 a month over the
+            // The result's CEV button (WorkbookWindow.DialogBindings.cs ApplyCev), 3,000 a month over the
             // 55 days, with 12,000 of demurrage at Qingdao kept by the laytime window: the CEV and
             // dem/des cells show 5,500 and 12,000, as the profit counts them.
             voyageVM.VoyageSheet.PortSection.Ports[1].Demurrage = 12000;
@@ -159,7 +159,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(((double?)5500, (double?)12000), (voyageVM.VoyageExpenseVM.C_Ev, voyageVM.VoyageExpenseVM.Dem_Des_Ldt));
             Assert.Equal(237512.5, voyageVM.VoyageExpenseVM.Profit);
 
-            // The port grid's Sea Margin button (WorkbookWindow.12.xaml.cs ShowSeaMargin): the window
+            // The port grid's Sea Margin button (WorkbookWindow.VoyageMargins.cs ShowSeaMargin): the window
             // on a copy of the sheet; Qingdao's use-margin box ticked and 5 typed in the margin box
             // (each gives the ports that use the margin the window's); OK takes the copy's ports into
             // the sheet, which is worked out again: Qingdao's 36 days at sea are 5% longer, 37.8.
@@ -283,7 +283,7 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The voyage sheet's freight simulator button, past its checks (WorkbookWindow.13.xaml.cs:90-124):
+        /// The voyage sheet's freight simulator button, past its checks (WorkbookWindow.VoyageTools.cs:90-124):
         /// the simulator window on a copy of the sheet and its vessel (its constructor: SetDatas), the
         /// total expected profit typed, Apply; on close the sheet takes the simulator's cargo section.
         /// </summary>
@@ -306,7 +306,7 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The voyage sheet's loadable quantity calculator (WorkbookWindow.13.xaml.cs:72-82), opened
+        /// The voyage sheet's loadable quantity calculator (WorkbookWindow.VoyageTools.cs:72-82), opened
         /// on a copy of a new sheet's quantity, which holds no vessel, with the sheet's vessel (its
         /// window's constructor: Init); its loading density type and the densities typed; on closing
         /// the sheet takes the copy (ApplyLoadableQuantity), which the workbook keeps.
@@ -332,7 +332,7 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The voyage sheet's laytime on its loading port (the port grid's LD rate button,
-        /// WorkbookWindow.10.xaml.cs:220-249): the laytime window on the sheet (InitializeControl,
+        /// WorkbookWindow.ValidationAndVoyage.cs:220-249): the laytime window on the sheet (InitializeControl,
         /// LaytimeWindow.xaml.cs:141-166), its estimation tab picked (TcMain_SelectionChanged); the
         /// page's cells typed, the CP amount last (its SourceUpdated: UpdateCPAmount, Recalculate); OK
         /// hands the port section back with the laytimes kept (LaytimeWindow.Members.cs:79).
@@ -367,7 +367,7 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The voyage sheet's bunker simulator button (WorkbookWindow.12.xaml.cs:165-186): its checks,
+        /// The voyage sheet's bunker simulator button (WorkbookWindow.VoyageMargins.cs:165-186): its checks,
         /// then the simulator window on a copy of the sheet with the sheet's vessel, which loads its
         /// view model when it is shown (VoyageBunkerSimulatorWindow.xaml.cs:76).
         /// </summary>
@@ -662,7 +662,7 @@ namespace Jaldevo.Tramper.Tests
             cargoReletVM.SyncDuplicatedAccountsId(null, "Blue Trading", 9);
             Assert.Equal(((int?)9, "Blue Trading"), (cargo.HeadCp.AccountId, cargo.HeadCp.Account));
 
-            // The sub liner term window (WorkbookWindow.2.xaml.cs OpenLinerTerm): a row a port of the
+            // The sub liner term window (WorkbookWindow.CargoReletDialogs.cs OpenLinerTerm): a row a port of the
             // cargo; 1.5 typed at Singapore and OK take it as the sub's loading term, brokerage kept.
             var linerTerm = new CommissionVM();
             linerTerm.Initialize(CommissionType.LinerTerm, cargoReletVM.Sheet.CargoSection, cargoReletVM.Sheet.PortSection, CharterPartyType.Sub, null);
@@ -674,7 +674,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((1.5, null, 1.25), (cargo.SubCp.LoadingLinerTerm.Value, cargo.SubCp.DischargingLinerTerm.Value, cargo.SubCp.Brokerage.Rate));
 
             // The vessel picked in the vessel list and Busan's arrival typed in its cell: To
-            // Operation's vessel and year checks (WorkbookWindow.3.xaml.cs ToOperation) read them,
+            // Operation's vessel and year checks (WorkbookWindow.LoadContract.cs ToOperation) read them,
             // after the workbook is saved and reopened too.
             var vessel = StoredVessel();
             cargoReletVM.UpdateVessel(vessel);
@@ -770,7 +770,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(new DateTime?[] { null, new DateTime(2026, 7, 1), new DateTime(2026, 7, 16) }, ports.Select(port => port.Arrival));
             Assert.Equal(new DateTime?[] { new DateTime(2026, 6, 1), new DateTime(2026, 7, 4), new DateTime(2026, 7, 20) }, ports.Select(port => port.Departure));
 
-            // The port grid's Sea Margin button (WorkbookWindow.2.xaml.cs ShowSeaMargin): the window
+            // The port grid's Sea Margin button (WorkbookWindow.CargoReletDialogs.cs ShowSeaMargin): the window
             // on the sheet; Qingdao's use-margin box ticked, 10 typed in the margin box; OK
             // (WorkbookWindow.MembersA.cs ApplySeaMargin): Qingdao's 12 days at sea are 10% longer,
             // 13.2, arrival 4 July + 13.2 days = 17 July 04:48.
@@ -885,7 +885,7 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The cargo relet sheet's analyzer button, past its commission check (WorkbookWindow.2.xaml.cs:218-234):
+        /// The cargo relet sheet's analyzer button, past its commission check (WorkbookWindow.CargoReletDialogs.cs:218-234):
         /// the analyzer window on the sheet (its constructor sets the view model's sheet); on the head
         /// freight tab, the first, Apply with a row focused; on OK the sheet takes the row's sheet and
         /// the saved workbook has changes to save.
@@ -995,7 +995,7 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The calculator's OK: the sheet takes copies of its sections (WorkbookWindow.15.xaml.cs:394).
+        /// The calculator's OK: the sheet takes copies of its sections (WorkbookWindow.DialogContexts.cs:394).
         /// </summary>
         private static void BunkerCalculatorOk(TimeCharterVM timeCharterVM, TimeCharterBunkerCalculatorVM calculator) =>
             timeCharterVM.UpdateBunker((TimeCharterConsumptionSection)calculator.TimeCharterConsumptionSection.Clone(), (BunkerSimulatorData)calculator.BunkerSimulation.Clone(), (TimeCharterOutBunkerSimulation)calculator.OutBunkerSimulation.Clone());
@@ -1080,11 +1080,11 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The time charter sheet's analyzer button (WorkbookWindow.8.xaml.cs:169-190): the analyzer
+        /// The time charter sheet's analyzer button (WorkbookWindow.TimeCharterDialogs.cs:169-190): the analyzer
         /// window on the sheet (its constructor sets the view model's sheet); on the sub hire tab, the
         /// first, Apply with a row focused, which steps the row's figure into the sheet; on OK the
         /// sheet is handed a copy of it and worked out again (TimeCharterAnalysisHandler,
-        /// WorkbookWindow.15.xaml.cs:548). The head CP section, whose
+        /// WorkbookWindow.DialogContexts.cs:548). The head CP section, whose
         /// data context was set when the sheet was shown, then takes a hire.
         /// </summary>
         [Fact]
@@ -1292,7 +1292,7 @@ namespace Jaldevo.Tramper.Tests
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { MainConsumptionMtsUsedAtSea = 100, AuxConsumptionMtsUsedAtSea = 20 } });
             sheet.TimeCharterOutPortLumpsumBunker.Items.Add(new TimeCharterOutPortLumpsumBunkerItem { TimeCharterOutPortLumpsumBunkerConsumption = { TotalMtsUsedAtSes = 150 } });
 
-            // The lump-sum window on the sheet as its opener makes it (WorkbookWindow.9.xaml.cs:182,
+            // The lump-sum window on the sheet as its opener makes it (WorkbookWindow.TimeCharterMargins.cs:182,
             // which no click reaches; README): its bunker grid shows the two records (the main
             // engine's at sea); 20 sea days and 5 port days typed in the duration row give 25 days; a
             // row appended below the last (its row button), MGO picked, 30 t typed at sea and 10 in
@@ -1373,7 +1373,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal((2880d, 930.37), (thisYear.Distance.Value, Math.Round(thisYear.Emission.Value, 6)));
 
             // 12 kn typed in Tokyo's speed cell: 10 days at sea. The estimation sea margin opener's
-            // steps (WorkbookWindow.9.xaml.cs ShowSeaMargin, which no button of the estimation time
+            // steps (WorkbookWindow.TimeCharterMargins.cs ShowSeaMargin, which no button of the estimation time
             // charter port page raises; README): the window on a copy of the sheet, Tokyo's
             // use-margin box ticked, 5 typed in the margin box; OK: Tokyo sails 5% longer, 10.5 days.
             var ports = timeCharterVM.ChangeData.TimeCharter.Port;
