@@ -134,7 +134,7 @@ namespace Jaldevo.Tramper.Tests
         /// <summary>
         /// The Port SOF window opened on Qingdao from its departure record (its port call's id,
         /// VoyageDepartureRecordWindow.xaml.cs:1104) on a copy of the sheet: it shows that port, and
-        /// on saving the statement lands on Qingdao in the sheet (WorkbookWindow.3.cs OpenPortSof).
+        /// on saving the statement lands on Qingdao in the sheet (WorkbookWindow.VoyageTools.cs OpenPortSof).
         /// </summary>
         [Fact]
         public void PortSofSavedInItsWindowLandsOnItsOwnPort()
@@ -318,8 +318,8 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The voyage sheet's address commission button (WorkbookWindow.2.cs:218, OpenAddcomm in
-        /// WorkbookWindow.10.xaml.cs:27): the commission window on copies of the sheet's sections,
+        /// The voyage sheet's address commission button (WorkbookWindow.VoyageDialogs.cs:218, OpenAddcomm in
+        /// WorkbookWindow.VoyageChargesAndMargins.cs:27): the commission window on copies of the sheet's sections,
         /// the rate typed, OK (CommissionWindow.Apply.cs: Apply, then the workbook window's
         /// ApplyCommission takes the sections, WorkbookWindow.Members.cs:328), then Save.
         /// </summary>
@@ -434,7 +434,7 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The sea margin window on the time charter operation (WorkbookWindow.9.xaml.cs ShowSeaMargin,
+        /// The sea margin window on the time charter operation (WorkbookWindow.TimeCharterMargins.cs ShowSeaMargin,
         /// on a copy of the sheet): its OK gives the sheet's own port list the copy's ports, marks the
         /// workbook, and Save keeps the margin.
         /// </summary>
@@ -459,7 +459,7 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The departure record of the time charter operation's first port (WorkbookWindow's port
-        /// departure, TimeCharterDepartureRecordWindow on the sheet's port, WorkbookWindow.8.xaml.cs:255),
+        /// departure, TimeCharterDepartureRecordWindow on the sheet's port, WorkbookWindow.TimeCharterTools.cs:255),
         /// whose deliveries hold the 300 t of VLSFO the estimation's bunker simulator planned there:
         /// 820.5 t typed in the ROB grid's VLSFO column, 640 in the supply row's unit price cell, the
         /// departure set, OK, Save.
@@ -809,7 +809,7 @@ namespace Jaldevo.Tramper.Tests
 
         /// <summary>
         /// The operation voyage's result section: the freight tax window's OK, as its freight tax
-        /// cell opens it (WorkbookWindow.10.xaml.cs OpenFreightTax, ApplyCargoSection): 2% typed at
+        /// cell opens it (WorkbookWindow.VoyageChargesAndMargins.cs OpenFreightTax, ApplyCargoSection): 2% typed at
         /// the loading port of 1,000,000 of freight gives the section's row 20,000 of freight tax and
         /// the result 20,000 less profit, and the workbook has changes; the expense grid's service
         /// charge cell (SetLoadingTotalMargin): 1% more, 10,000; a work margin's OK (ApplyWorkMargin):
@@ -857,7 +857,7 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(days + 2, row.TotalDays);
 
             // The estimate's ILOHC and ballast bonus are the active cargo's, which their windows open
-            // on (WorkbookWindow.2.cs OpenILOHC, OpenBallastBonus), and the row counts them once. Their
+            // on (WorkbookWindow.VoyageDialogs.cs OpenILOHC, OpenBallastBonus), and the row counts them once. Their
             // OKs (ApplyIlohc, ApplyBallastBonus) with 6,000 and 15,000 typed, the CEV window's (4,500 a
             // month over the 2 days: 300) and the laytime window's (18,000 demurrage at Newcastle,
             // earned): the row's figures, and the profit 1,000 + 300 less and 5,000 + 18,000 more.
