@@ -14,11 +14,6 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// True when the key last pressed moves focus to the last column of the row.
         /// </summary>
         private bool isFocusLastColumn;
-        private EventHandler aulc => LdRateCalculateClick;
-        private EventHandler auld => PortChargeClick;
-        private EventHandler aule => LdCargoClick;
-        private EventHandler aulf => PortRoutingPointClick;
-        private EventHandler aulg => PortConsumptionOptionClick;
 
         /// <summary>
         /// A port cell edited (or a port picked): as a cargo cell does, the sheet's result is worked

@@ -81,27 +81,27 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnLdRateCalculate_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(this.aulc, e);
+            RaiseEditButtonEventAndKeepFocus(this.LdRateCalculateClick, e);
         }
 
         private void BtnPortCharge_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(this.auld, e);
+            RaiseEditButtonEventAndKeepFocus(this.PortChargeClick, e);
         }
 
         private void BtnLdCargo_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(this.aule, e);
+            RaiseEditButtonEventAndKeepFocus(this.LdCargoClick, e);
         }
 
         private void BtnRoutingPoint_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(this.aulf, e);
+            RaiseEditButtonEventAndKeepFocus(this.PortRoutingPointClick, e);
         }
 
         private void BtnPortConsumptionOption_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(this.aulg, e);
+            RaiseEditButtonEventAndKeepFocus(this.PortConsumptionOptionClick, e);
         }
 
         private void BtnSpeedConsumptionOption_Click(object sender, RoutedEventArgs e)
