@@ -3,7 +3,7 @@ using DevExpress.XtraReports.UI;
 
 public partial class EtsPeriodReport
 {
-    private IContainer aojg;
+    private IContainer components;
 
-    private DetailReportBand aotz;
+    private DetailReportBand detailReport;
 }

@@ -8,10 +8,10 @@ public partial class EtsPeriodReport : XtraReport, IReport
 {
     protected override void Dispose(bool disposing)
     {
-        // aojg may be null, so it is disposed only when present and only on an explicit dispose.
-        if (disposing && (this.aojg != null))
+        // components may be null, so it is disposed only when present and only on an explicit dispose.
+        if (disposing && (this.components != null))
         {
-            this.aojg.Dispose();
+            this.components.Dispose();
         }
         base.Dispose(disposing);
     }
@@ -25,7 +25,7 @@ public partial class EtsPeriodReport : XtraReport, IReport
         XRTableCell cell = sender as XRTableCell;
         if (cell == null) return;
         // Rows that are not EuEtsViewItem, and a missing current row, leave the cell untouched.
-        var data = aotz.GetCurrentRow() as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
+        var data = detailReport.GetCurrentRow() as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
         if (data == null) return;
         var type = InstanceHolder2402.bnsi(InstanceHolder2392.bnsg(data));
         if (type == EuEtsPeriodType.Period || type == EuEtsPeriodType.Summary)
@@ -41,7 +41,7 @@ public partial class EtsPeriodReport : XtraReport, IReport
     {
         XRTableCell cell = sender as XRTableCell;
         if (cell == null) return;
-        var data = aotz.GetCurrentRow() as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
+        var data = detailReport.GetCurrentRow() as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
         if (data == null) return;
 
         // The capacity-name check runs before the period-type check, so rows that need no capacity
@@ -68,7 +68,7 @@ public partial class EtsPeriodReport : XtraReport, IReport
     {
         XRTableCell cell = sender as XRTableCell;
         if (cell == null) return;
-        var data = aotz.GetCurrentRow() as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
+        var data = detailReport.GetCurrentRow() as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
         if (data == null) return;
 
         if (!data.CapNameNeeded())
