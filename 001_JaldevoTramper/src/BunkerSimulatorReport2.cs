@@ -67,14 +67,14 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         // Appends one character ApplyState.Level times, so a level of 3 gives three repeats of
         // that character.
         levelText.Append( (char)ConstantProvider.IntConstantProvider( 28 ), ReportContext.ApplyState.Level );
-        apdg.Value = string.Format( StringTable2.StringResolver( 113049 ), levelText );
+        applyLevelParameter.Value = string.Format( StringTable2.StringResolver( 113049 ), levelText );
         dateRangeParameter.Value = ReportContext.ApplyState.DateRange;
         PortIndexParameter.Value = emissionFilter.ThresholdIndex;
-        apix.Value = allowEdit;
-        apiy.Value = forShare;
-        apiy.Visible = vm.CanShare;
+        allowEditParameter.Value = allowEdit;
+        forShareParameter.Value = forShare;
+        forShareParameter.Visible = vm.CanShare;
         parameter14.Value = vm.Title;
-        apiz.Value = showPrice;
+        showPriceParameter.Value = showPrice;
         isFilteredParameter.Value = hideBottomBorder;
         isFilteredParameter.Visible = vm.IsSnapshot;
         notesParameter.Value = isConsumerReport;
@@ -89,12 +89,12 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
         fuelLabel.Text = text;
         optionParameter.Value = option.DateFormat;
-        apdd.Value = option.TimeFormat;
-        apde.Value = option.NumberFormat;
+        timeFormatParameter.Value = option.TimeFormat;
+        numberFormatParameter.Value = option.NumberFormat;
         parameter4.Value = option.CurrencyFormat;
         // Each company field falls back to the user's options when the voyage or snapshot value is
         // null or empty.
-        apff.Value = string.IsNullOrEmpty( personalInfo.CompanyName ) ? option.PersonalInfo.CompanyName : personalInfo.CompanyName;
+        companyNameParameter.Value = string.IsNullOrEmpty( personalInfo.CompanyName ) ? option.PersonalInfo.CompanyName : personalInfo.CompanyName;
         parameter8.Value = string.IsNullOrEmpty( personalInfo.CompanyAddress ) ? option.PersonalInfo.CompanyAddress : personalInfo.CompanyAddress;
         DisplayName = BuildLabelText( ref labelText );
         SetFooterText( string.IsNullOrEmpty( personalInfo.FooterText ) ? option.PersonalInfo.FooterText : personalInfo.FooterText );
