@@ -68,7 +68,6 @@ public partial class CustomSettingsReport
         set => Settings = value;
     }
     // The report's own names of the members its pieces share.
-    private Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationGroupVM accy => laytimeOperation;
     private DevExpress.XtraReports.UI.XRLabel acff => secondDetailLabel7;
     private DevExpress.XtraReports.UI.XRLabel acfl => secondDetailLabel9;
     private DevExpress.XtraReports.UI.ReportHeaderBand acit => reportHeaderBand;

@@ -143,7 +143,7 @@ public partial class CustomSettingsReport : DevExpress.XtraReports.UI.XtraReport
 
     public DevExpress.XtraReports.UI.XtraReport Clone()
     {
-        var clone = new CustomSettingsReport(accy);
+        var clone = new CustomSettingsReport(laytimeOperation);
         // Copies the margins, so this report's own Margins object is left untouched.
         clone.Margins = (Margins)this.Margins.Clone();
 
