@@ -7,7 +7,7 @@ namespace DevExpress.Xpf.Bars
     public class BarEditItem : BarItem
     {
         public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BarEditItem), new PropertyMetadata(default(object)));
-        public object EditValue { get => (object)GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
+        public object EditValue { get => GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public static readonly DependencyProperty EditSettingsProperty = DependencyProperty.Register(nameof(EditSettings), typeof(BaseEditSettings), typeof(BarEditItem), new PropertyMetadata(default(BaseEditSettings)));
         public BaseEditSettings EditSettings { get => (BaseEditSettings)GetValue(EditSettingsProperty); set => SetValue(EditSettingsProperty, value); }
         public static readonly DependencyProperty EditWidthProperty = DependencyProperty.Register(nameof(EditWidth), typeof(double), typeof(BarEditItem), new PropertyMetadata(double.NaN));

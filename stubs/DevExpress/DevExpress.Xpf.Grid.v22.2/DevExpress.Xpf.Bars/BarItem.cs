@@ -11,7 +11,7 @@ namespace DevExpress.Xpf.Bars
     public class BarItem : FrameworkContentElement
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Register(nameof(Content), typeof(object), typeof(BarItem), new PropertyMetadata(default(object)));
-        public object Content { get => (object)GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
+        public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
         public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register(nameof(ContentTemplate), typeof(DataTemplate), typeof(BarItem), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate ContentTemplate { get => (DataTemplate)GetValue(ContentTemplateProperty); set => SetValue(ContentTemplateProperty, value); }
         public static readonly DependencyProperty ContentTemplateSelectorProperty = DependencyProperty.Register(nameof(ContentTemplateSelector), typeof(DataTemplateSelector), typeof(BarItem), new PropertyMetadata(default(DataTemplateSelector)));
@@ -31,11 +31,11 @@ namespace DevExpress.Xpf.Bars
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register(nameof(Command), typeof(ICommand), typeof(BarItem), new PropertyMetadata(default(ICommand)));
         public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
         public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register(nameof(CommandParameter), typeof(object), typeof(BarItem), new PropertyMetadata(default(object)));
-        public object CommandParameter { get => (object)GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
+        public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
         public static readonly DependencyProperty CommandTargetProperty = DependencyProperty.Register(nameof(CommandTarget), typeof(IInputElement), typeof(BarItem), new PropertyMetadata(default(IInputElement)));
         public IInputElement CommandTarget { get => (IInputElement)GetValue(CommandTargetProperty); set => SetValue(CommandTargetProperty, value); }
         public static readonly DependencyProperty DescriptionProperty = DependencyProperty.Register(nameof(Description), typeof(object), typeof(BarItem), new PropertyMetadata(default(object)));
-        public object Description { get => (object)GetValue(DescriptionProperty); set => SetValue(DescriptionProperty, value); }
+        public object Description { get => GetValue(DescriptionProperty); set => SetValue(DescriptionProperty, value); }
         public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register(nameof(IsVisible), typeof(bool), typeof(BarItem), new PropertyMetadata(true));
         public bool IsVisible { get => (bool)GetValue(IsVisibleProperty); set => SetValue(IsVisibleProperty, value); }
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register(nameof(Visibility), typeof(Visibility), typeof(BarItem), new PropertyMetadata(default(Visibility)));

@@ -10,7 +10,7 @@ namespace DevExpress.Xpf.Charts
     {
         public ObservableCollection<Series> Series { get; } = new ObservableCollection<Series>();
         public static readonly DependencyProperty SeriesItemsSourceProperty = DependencyProperty.Register(nameof(SeriesItemsSource), typeof(object), typeof(Diagram), new PropertyMetadata(default(object)));
-        public object SeriesItemsSource { get => (object)GetValue(SeriesItemsSourceProperty); set => SetValue(SeriesItemsSourceProperty, value); }
+        public object SeriesItemsSource { get => GetValue(SeriesItemsSourceProperty); set => SetValue(SeriesItemsSourceProperty, value); }
         public static readonly DependencyProperty SeriesItemTemplateProperty = DependencyProperty.Register(nameof(SeriesItemTemplate), typeof(DataTemplate), typeof(Diagram), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate SeriesItemTemplate { get => (DataTemplate)GetValue(SeriesItemTemplateProperty); set => SetValue(SeriesItemTemplateProperty, value); }
     }

@@ -11,7 +11,7 @@ namespace DevExpress.Xpf.Charts
         public static readonly DependencyProperty DisplayNameProperty = DependencyProperty.Register(nameof(DisplayName), typeof(string), typeof(Series), new PropertyMetadata(default(string)));
         public string DisplayName { get => (string)GetValue(DisplayNameProperty); set => SetValue(DisplayNameProperty, value); }
         public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(nameof(DataSource), typeof(object), typeof(Series), new PropertyMetadata(default(object)));
-        public object DataSource { get => (object)GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
+        public object DataSource { get => GetValue(DataSourceProperty); set => SetValue(DataSourceProperty, value); }
         public ObservableCollection<SeriesPoint> Points { get; } = new ObservableCollection<SeriesPoint>();
         public void Animate() { }
     }

@@ -9,7 +9,7 @@ namespace DevExpress.Xpf.Core
         public static readonly DependencyProperty SelectedIndexProperty = DependencyProperty.Register(nameof(SelectedIndex), typeof(int), typeof(DXTabControl), new PropertyMetadata(default(int)));
         public int SelectedIndex { get => (int)GetValue(SelectedIndexProperty); set => SetValue(SelectedIndexProperty, value); }
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(DXTabControl), new PropertyMetadata(default(object)));
-        public object SelectedItem { get => (object)GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
+        public object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
         public static readonly DependencyProperty SelectedContainerProperty = DependencyProperty.Register(nameof(SelectedContainer), typeof(DXTabItem), typeof(DXTabControl), new PropertyMetadata(default(DXTabItem)));
         public DXTabItem SelectedContainer { get => (DXTabItem)GetValue(SelectedContainerProperty); set => SetValue(SelectedContainerProperty, value); }
         public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(TabControlViewBase), typeof(DXTabControl), new PropertyMetadata(default(TabControlViewBase)));

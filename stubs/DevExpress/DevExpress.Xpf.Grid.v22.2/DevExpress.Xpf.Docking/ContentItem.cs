@@ -8,6 +8,6 @@ namespace DevExpress.Xpf.Docking
     public class ContentItem : BaseLayoutItem
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Register(nameof(Content), typeof(object), typeof(ContentItem), new PropertyMetadata(default(object)));
-        public object Content { get => (object)GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
+        public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
     }
 }

@@ -10,7 +10,7 @@ namespace DevExpress.Xpf.Editors
     {
         public static readonly System.Windows.Input.RoutedCommand FindCompletedCommand = new System.Windows.Input.RoutedCommand(nameof(FindCompletedCommand), typeof(BaseEdit));
         public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BaseEdit), new PropertyMetadata(default(object), (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue)));
-        public object EditValue { get => (object)GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
+        public object EditValue { get => GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(BaseEdit), new PropertyMetadata(default(bool)));
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
         public static readonly DependencyProperty ShowBorderProperty = DependencyProperty.Register(nameof(ShowBorder), typeof(bool), typeof(BaseEdit), new PropertyMetadata(true));

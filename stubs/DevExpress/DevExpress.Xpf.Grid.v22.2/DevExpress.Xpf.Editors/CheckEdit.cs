@@ -8,7 +8,7 @@ namespace DevExpress.Xpf.Editors
     public class CheckEdit : BaseEdit
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Register(nameof(Content), typeof(object), typeof(CheckEdit), new PropertyMetadata(default(object)));
-        public object Content { get => (object)GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
+        public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
         public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register(nameof(IsChecked), typeof(bool?), typeof(CheckEdit), new PropertyMetadata(false));
         public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
         public static readonly RoutedEvent CheckedEvent = EventManager.RegisterRoutedEvent(nameof(Checked), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(CheckEdit));

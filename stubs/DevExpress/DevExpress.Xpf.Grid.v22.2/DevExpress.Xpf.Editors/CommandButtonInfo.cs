@@ -9,7 +9,7 @@ namespace DevExpress.Xpf.Editors
     public class CommandButtonInfo : ButtonInfoBase
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Register(nameof(Content), typeof(object), typeof(CommandButtonInfo), new PropertyMetadata(default(object)));
-        public object Content { get => (object)GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
+        public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
         public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register(nameof(ContentTemplate), typeof(DataTemplate), typeof(CommandButtonInfo), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate ContentTemplate { get => (DataTemplate)GetValue(ContentTemplateProperty); set => SetValue(ContentTemplateProperty, value); }
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register(nameof(Command), typeof(ICommand), typeof(CommandButtonInfo), new PropertyMetadata(default(ICommand)));
@@ -23,7 +23,7 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty IsEnabledProperty = DependencyProperty.Register(nameof(IsEnabled), typeof(bool), typeof(CommandButtonInfo), new PropertyMetadata(true));
         public bool IsEnabled { get => (bool)GetValue(IsEnabledProperty); set => SetValue(IsEnabledProperty, value); }
         public static readonly DependencyProperty ToolTipProperty = DependencyProperty.Register(nameof(ToolTip), typeof(object), typeof(CommandButtonInfo), new PropertyMetadata(default(object)));
-        public object ToolTip { get => (object)GetValue(ToolTipProperty); set => SetValue(ToolTipProperty, value); }
+        public object ToolTip { get => GetValue(ToolTipProperty); set => SetValue(ToolTipProperty, value); }
         public event RoutedEventHandler Click;
     }
 }

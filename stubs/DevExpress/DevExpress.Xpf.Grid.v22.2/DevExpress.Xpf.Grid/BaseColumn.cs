@@ -10,11 +10,11 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty ActualHeaderWidthProperty = DependencyProperty.Register(nameof(ActualHeaderWidth), typeof(double), typeof(BaseColumn), new PropertyMetadata(default(double)));
         public double ActualHeaderWidth { get => (double)GetValue(ActualHeaderWidthProperty); set => SetValue(ActualHeaderWidthProperty, value); }
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(BaseColumn), new PropertyMetadata(default(object)));
-        public object Header { get => (object)GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
+        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
         public static readonly DependencyProperty HeaderTemplateProperty = DependencyProperty.Register(nameof(HeaderTemplate), typeof(DataTemplate), typeof(BaseColumn), new PropertyMetadata(default(DataTemplate)));
         public DataTemplate HeaderTemplate { get => (DataTemplate)GetValue(HeaderTemplateProperty); set => SetValue(HeaderTemplateProperty, value); }
         public static readonly DependencyProperty HeaderToolTipProperty = DependencyProperty.Register(nameof(HeaderToolTip), typeof(object), typeof(BaseColumn), new PropertyMetadata(default(object)));
-        public object HeaderToolTip { get => (object)GetValue(HeaderToolTipProperty); set => SetValue(HeaderToolTipProperty, value); }
+        public object HeaderToolTip { get => GetValue(HeaderToolTipProperty); set => SetValue(HeaderToolTipProperty, value); }
         public static readonly DependencyProperty ImageProperty = DependencyProperty.Register(nameof(Image), typeof(ImageSource), typeof(BaseColumn), new PropertyMetadata(default(ImageSource)));
         public ImageSource Image { get => (ImageSource)GetValue(ImageProperty); set => SetValue(ImageProperty, value); }
         public static readonly DependencyProperty VisibleProperty = DependencyProperty.Register(nameof(Visible), typeof(bool), typeof(BaseColumn), new PropertyMetadata(true));

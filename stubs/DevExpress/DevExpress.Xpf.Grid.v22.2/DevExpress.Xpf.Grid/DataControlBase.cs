@@ -128,11 +128,11 @@ namespace DevExpress.Xpf.Grid
         public const int NewItemRowHandle = -2147483647;
         public const int AutoFilterRowHandle = -2147483646;
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object), (d, e) => ((DataControlBase)d).OnItemsSourceChanged(e.OldValue, e.NewValue)));
-        public object ItemsSource { get => (object)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
+        public object ItemsSource { get => GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object), (d, e) => ((DataControlBase)d).OnSelectedItemChanged(e.NewValue)));
-        public object SelectedItem { get => (object)GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
+        public object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
         public static readonly DependencyProperty CurrentItemProperty = DependencyProperty.Register(nameof(CurrentItem), typeof(object), typeof(DataControlBase), new PropertyMetadata(default(object), (d, e) => ((DataControlBase)d).OnCurrentItemChanged(e.NewValue)));
-        public object CurrentItem { get => (object)GetValue(CurrentItemProperty); set => SetValue(CurrentItemProperty, value); }
+        public object CurrentItem { get => GetValue(CurrentItemProperty); set => SetValue(CurrentItemProperty, value); }
         public static readonly DependencyProperty CurrentColumnProperty = DependencyProperty.Register(nameof(CurrentColumn), typeof(ColumnBase), typeof(DataControlBase), new PropertyMetadata(default(ColumnBase), (d, e) => ((DataControlBase)d).RaiseEvent(new CurrentColumnChangedEventArgs { RoutedEvent = CurrentColumnChangedEvent })));
         public ColumnBase CurrentColumn { get => (ColumnBase)GetValue(CurrentColumnProperty); set => SetValue(CurrentColumnProperty, value); }
         public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register(nameof(SelectionMode), typeof(MultiSelectMode), typeof(DataControlBase), new PropertyMetadata(default(MultiSelectMode)));

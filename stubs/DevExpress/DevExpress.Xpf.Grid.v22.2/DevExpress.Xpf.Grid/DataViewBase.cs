@@ -39,7 +39,7 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty FocusedRowHandleProperty = DependencyProperty.Register(nameof(FocusedRowHandle), typeof(int), typeof(DataViewBase), new PropertyMetadata(DataControlBase.InvalidRowHandle, (d, e) => ((DataViewBase)d).DataControl?.OnViewFocusedRowHandleChanged((int)e.NewValue)));
         public int FocusedRowHandle { get => (int)GetValue(FocusedRowHandleProperty); set => SetValue(FocusedRowHandleProperty, value); }
         public static readonly DependencyProperty FocusedRowProperty = DependencyProperty.Register(nameof(FocusedRow), typeof(object), typeof(DataViewBase), new PropertyMetadata(default(object), (d, e) => ((DataViewBase)d).DataControl?.OnViewFocusedRowChanged(e.NewValue)));
-        public object FocusedRow { get => (object)GetValue(FocusedRowProperty); set => SetValue(FocusedRowProperty, value); }
+        public object FocusedRow { get => GetValue(FocusedRowProperty); set => SetValue(FocusedRowProperty, value); }
         public static readonly DependencyProperty FocusedColumnProperty = DependencyProperty.Register(nameof(FocusedColumn), typeof(ColumnBase), typeof(DataViewBase), new PropertyMetadata(default(ColumnBase)));
         public ColumnBase FocusedColumn { get => (ColumnBase)GetValue(FocusedColumnProperty); set => SetValue(FocusedColumnProperty, value); }
         public static readonly DependencyProperty IsFocusedRowProperty = DependencyProperty.Register(nameof(IsFocusedRow), typeof(bool), typeof(DataViewBase), new PropertyMetadata(default(bool)));

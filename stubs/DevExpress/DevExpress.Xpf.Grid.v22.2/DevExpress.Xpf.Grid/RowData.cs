@@ -6,7 +6,7 @@ namespace DevExpress.Xpf.Grid
     public class RowData : DependencyObject
     {
         public static readonly DependencyProperty RowProperty = DependencyProperty.Register(nameof(Row), typeof(object), typeof(RowData), new PropertyMetadata(default(object)));
-        public object Row { get => (object)GetValue(RowProperty); set => SetValue(RowProperty, value); }
+        public object Row { get => GetValue(RowProperty); set => SetValue(RowProperty, value); }
         public static readonly DependencyProperty RowHandleProperty = DependencyProperty.Register(nameof(RowHandle), typeof(RowHandle), typeof(RowData), new PropertyMetadata(default(RowHandle)));
         public RowHandle RowHandle { get => (RowHandle)GetValue(RowHandleProperty); set => SetValue(RowHandleProperty, value); }
         public static readonly DependencyProperty IsFocusedProperty = DependencyProperty.Register(nameof(IsFocused), typeof(bool), typeof(RowData), new PropertyMetadata(default(bool)));

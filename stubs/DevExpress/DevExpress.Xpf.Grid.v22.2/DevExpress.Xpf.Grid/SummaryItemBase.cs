@@ -13,6 +13,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty DisplayFormatProperty = DependencyProperty.Register(nameof(DisplayFormat), typeof(string), typeof(SummaryItemBase), new PropertyMetadata(default(string)));
         public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
         public static readonly DependencyProperty TagProperty = DependencyProperty.Register(nameof(Tag), typeof(object), typeof(SummaryItemBase), new PropertyMetadata(default(object)));
-        public object Tag { get => (object)GetValue(TagProperty); set => SetValue(TagProperty, value); }
+        public object Tag { get => GetValue(TagProperty); set => SetValue(TagProperty, value); }
     }
 }

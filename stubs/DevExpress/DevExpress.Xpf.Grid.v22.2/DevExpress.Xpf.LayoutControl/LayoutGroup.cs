@@ -17,6 +17,6 @@ namespace DevExpress.Xpf.LayoutControl
         public static readonly DependencyProperty ItemLabelsAlignmentProperty = DependencyProperty.Register(nameof(ItemLabelsAlignment), typeof(LayoutItemLabelsAlignment), typeof(LayoutGroup), new PropertyMetadata(default(LayoutItemLabelsAlignment)));
         public LayoutItemLabelsAlignment ItemLabelsAlignment { get => (LayoutItemLabelsAlignment)GetValue(ItemLabelsAlignmentProperty); set => SetValue(ItemLabelsAlignmentProperty, value); }
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(LayoutGroup), new PropertyMetadata(default(object)));
-        public object Header { get => (object)GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
+        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
     }
 }

@@ -7,7 +7,7 @@ namespace DevExpress.Xpf.LayoutControl
     public class LayoutItem : ContentControl
     {
         public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(object), typeof(LayoutItem), new PropertyMetadata(default(object)));
-        public object Label { get => (object)GetValue(LabelProperty); set => SetValue(LabelProperty, value); }
+        public object Label { get => GetValue(LabelProperty); set => SetValue(LabelProperty, value); }
         public static readonly DependencyProperty LabelPositionProperty = DependencyProperty.Register(nameof(LabelPosition), typeof(LayoutItemLabelPosition), typeof(LayoutItem), new PropertyMetadata(default(LayoutItemLabelPosition)));
         public LayoutItemLabelPosition LabelPosition { get => (LayoutItemLabelPosition)GetValue(LabelPositionProperty); set => SetValue(LabelPositionProperty, value); }
         public static readonly DependencyProperty IsRequiredProperty = DependencyProperty.Register(nameof(IsRequired), typeof(bool), typeof(LayoutItem), new PropertyMetadata(default(bool)));

@@ -6,7 +6,7 @@ namespace DevExpress.Xpf.Ribbon
     public class BackstageTabItem : BackstageItem
     {
         public static readonly DependencyProperty ControlPaneProperty = DependencyProperty.Register(nameof(ControlPane), typeof(object), typeof(BackstageTabItem), new PropertyMetadata(default(object)));
-        public object ControlPane { get => (object)GetValue(ControlPaneProperty); set => SetValue(ControlPaneProperty, value); }
+        public object ControlPane { get => GetValue(ControlPaneProperty); set => SetValue(ControlPaneProperty, value); }
         public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register(nameof(IsSelected), typeof(bool), typeof(BackstageTabItem), new PropertyMetadata(default(bool)));
         public bool IsSelected { get => (bool)GetValue(IsSelectedProperty); set => SetValue(IsSelectedProperty, value); }
     }

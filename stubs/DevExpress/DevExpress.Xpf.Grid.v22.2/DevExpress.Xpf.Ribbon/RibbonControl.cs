@@ -20,7 +20,7 @@ namespace DevExpress.Xpf.Ribbon
         public static readonly DependencyProperty ShowApplicationButtonProperty = DependencyProperty.Register(nameof(ShowApplicationButton), typeof(bool), typeof(RibbonControl), new PropertyMetadata(true));
         public bool ShowApplicationButton { get => (bool)GetValue(ShowApplicationButtonProperty); set => SetValue(ShowApplicationButtonProperty, value); }
         public static readonly DependencyProperty PageCategoryAlignmentProperty = DependencyProperty.Register(nameof(PageCategoryAlignment), typeof(object), typeof(RibbonControl), new PropertyMetadata(default(object)));
-        public object PageCategoryAlignment { get => (object)GetValue(PageCategoryAlignmentProperty); set => SetValue(PageCategoryAlignmentProperty, value); }
+        public object PageCategoryAlignment { get => GetValue(PageCategoryAlignmentProperty); set => SetValue(PageCategoryAlignmentProperty, value); }
         public static readonly DependencyProperty IsToolbarItemProperty = DependencyProperty.RegisterAttached("IsToolbarItem", typeof(bool), typeof(RibbonControl), new PropertyMetadata(default(bool)));
         public static bool GetIsToolbarItem(DependencyObject element) => (bool)element.GetValue(IsToolbarItemProperty);
         public static void SetIsToolbarItem(DependencyObject element, bool value) => element.SetValue(IsToolbarItemProperty, value);

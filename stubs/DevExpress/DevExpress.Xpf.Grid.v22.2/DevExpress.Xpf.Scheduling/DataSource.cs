@@ -6,6 +6,6 @@ namespace DevExpress.Xpf.Scheduling
     public class DataSource : DependencyObject
     {
         public static readonly DependencyProperty AppointmentsSourceProperty = DependencyProperty.Register(nameof(AppointmentsSource), typeof(object), typeof(DataSource), new PropertyMetadata(default(object)));
-        public object AppointmentsSource { get => (object)GetValue(AppointmentsSourceProperty); set => SetValue(AppointmentsSourceProperty, value); }
+        public object AppointmentsSource { get => GetValue(AppointmentsSourceProperty); set => SetValue(AppointmentsSourceProperty, value); }
     }
 }
