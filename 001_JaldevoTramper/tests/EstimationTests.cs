@@ -293,7 +293,7 @@ namespace Jaldevo.Tramper.Tests
             var voyageVM = (VoyageVM)SantosVoyage("CNTAO").ActiveSheet;
             Assert.True(voyageVM.Voyage.IsValid() && !voyageVM.IsDirtyVoyage());
             var simulator = new FreightSimulatorVM();
-            simulator.SetDatas((VoyageSheet)voyageVM.VoyageSheet.Clone(), (VesselData)voyageVM.SelectedVessel?.Clone());
+            simulator.SetDatas((VoyageSheet)voyageVM.VoyageSheet.Clone(), voyageVM.SelectedVessel?.Clone());
             Assert.Equal(327262.5, simulator.CurrentProfit.Value, 6);
 
             // By hand (the sheet above): a dollar more of freight on 55,000 t brings 55,000 less the

@@ -98,7 +98,7 @@ namespace Jaldevo.Tramper.Types
         /// </summary>
         public int Deleted { get; set; }
 
-        public VesselData Copy() => (VesselData)Clone();
+        public VesselData Copy() => Clone();
 
         public VesselDimension Dimension { get; set; } = new VesselDimension();
 
@@ -121,7 +121,7 @@ namespace Jaldevo.Tramper.Types
         /// <summary>
         /// A copy of the vessel.
         /// </summary>
-        public VesselData ToVessel() => (VesselData)Clone();
+        public VesselData ToVessel() => Clone();
 
         /// <summary>
         /// A new vessel that has only this vessel's name.

@@ -12,6 +12,6 @@ namespace Jaldevo.Tramper.ViewModel.Operation
         /// <summary>
         /// A copy of the vessel to search by; an empty vessel when the sheet has none.
         /// </summary>
-        public VesselData CopyToVesselSearchModel() => (VesselData)VesselData?.Clone() ?? new VesselData();
+        public VesselData CopyToVesselSearchModel() => VesselData?.Clone() ?? new VesselData();
     }
 }

@@ -1,6 +1,5 @@
 namespace Jaldevo.Tramper.Dialogs
 {
-    using System;
     using Microsoft.Win32;
     using Jaldevo.App;
 
@@ -25,6 +24,6 @@ namespace Jaldevo.Tramper.Dialogs
                 key.SetValue(name, value, RegistryValueKind.String);
         }
 
-        public static void DisposeEx(this RegistryKey key) => ((IDisposable)key).Dispose();
+        public static void DisposeEx(this RegistryKey key) => key.Dispose();
     }
 }

@@ -342,7 +342,7 @@ namespace Jaldevo.Tramper.Dialogs.Vessel
 
         internal void ShowVessel(Types.VesselData vessel)
         {
-            Item = (Types.VesselData)vessel?.Clone() ?? new Types.VesselData();
+            Item = vessel?.Clone() ?? new Types.VesselData();
             DataContext = Item;
         }
 
