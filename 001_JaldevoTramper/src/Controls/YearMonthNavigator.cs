@@ -11,7 +11,7 @@ namespace Jaldevo.Tramper.Controls
     public bool AllowMonth
     {
       get => (bool)this.GetValue(YearMonthNavigator.AllowMonthProperty);
-      set => this.SetValue(YearMonthNavigator.AllowMonthProperty, (object) value);
+      set => this.SetValue(YearMonthNavigator.AllowMonthProperty, value);
     }
 
     private static void AllowMonthChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -53,6 +53,6 @@ namespace Jaldevo.Tramper.Controls.Bunker
     /// Returning itself lets the converter be used inline as a markup extension without a separate
     /// resource.
     /// </summary>
-    public override object ProvideValue(IServiceProvider serviceProvider) => (object) this;
+    public override object ProvideValue(IServiceProvider serviceProvider) => this;
   }
 }

@@ -17,13 +17,13 @@ namespace Jaldevo.Tramper.Controls.Bunker
     public IEnumerable<string> BunkerNames
     {
       get => (IEnumerable<string>) this.GetValue(MultiBunkerNameComboBoxEdit.BunkerNamesProperty);
-      set => this.SetValue(MultiBunkerNameComboBoxEdit.BunkerNamesProperty, (object) value);
+      set => this.SetValue(MultiBunkerNameComboBoxEdit.BunkerNamesProperty, value);
     }
 
     public IEnumerable<string> SelectedBunkerNames
     {
       get => (IEnumerable<string>) this.GetValue(MultiBunkerNameComboBoxEdit.SelectedBunkerNamesProperty);
-      set => this.SetValue(MultiBunkerNameComboBoxEdit.SelectedBunkerNamesProperty, (object) value);
+      set => this.SetValue(MultiBunkerNameComboBoxEdit.SelectedBunkerNamesProperty, value);
     }
 
     private static void BunkerNamesChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -97,7 +97,7 @@ namespace Jaldevo.Tramper.Controls.Bunker
       IEnumerable<string> selectedBunkerNames = this.GetSelectedBunkerNames();
       EditValueChangedEventHandler selectedBunkersChanged = this.SelectedBunkersChanged;
       if (selectedBunkersChanged != null)
-        selectedBunkersChanged((object) this, new EditValueChangedEventArgs((object) this.SelectedBunkerNames?.ToList<string>(), (object) selectedBunkerNames.ToList<string>()));
+        selectedBunkersChanged(this, new EditValueChangedEventArgs((object) this.SelectedBunkerNames?.ToList<string>(), (object) selectedBunkerNames.ToList<string>()));
       // Resyncs the items with the new selection.
       this.SetItemsSource(this.BunkerNames, selectedBunkerNames);
     }

@@ -385,28 +385,28 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             if (this.VesselListClick == null)
                 return;
-            this.VesselListClick((object)this, e);
+            this.VesselListClick(this, e);
         }
 
         private void UcVesselSection_EditVesselClick(object sender, EventArgs e)
         {
             if (this.EditVesselClick == null)
                 return;
-            this.EditVesselClick((object)this, e);
+            this.EditVesselClick(this, e);
         }
 
         private void UcVesselSection_AddVesselClick(object sender, EventArgs e)
         {
             if (this.AddVesselClick == null)
                 return;
-            this.AddVesselClick((object)this, e);
+            this.AddVesselClick(this, e);
         }
 
         private void UcVesselSection_VesselDetailButtonClick(object sender, EventArgs e)
         {
             if (this.VesselDetailClick == null)
                 return;
-            this.VesselDetailClick((object)this, e);
+            this.VesselDetailClick(this, e);
         }
 
         #endregion
@@ -472,21 +472,21 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             if (this.SubCpBrokerageButtonClick == null)
                 return;
-            this.SubCpBrokerageButtonClick((object)this, e);
+            this.SubCpBrokerageButtonClick(this, e);
         }
 
         private void UcResultSection_HeadCpBallastBonusButtonClick(object sender, EventArgs e)
         {
             if (this.HeadCpBallastBonusButtonClick == null)
                 return;
-            this.HeadCpBallastBonusButtonClick((object)this, e);
+            this.HeadCpBallastBonusButtonClick(this, e);
         }
 
         private void UcResultSection_SubCpBallastBonusButtonClick(object sender, EventArgs e)
         {
             if (this.SubCpBallastBonusButtonClick == null)
                 return;
-            this.SubCpBallastBonusButtonClick((object)this, e);
+            this.SubCpBallastBonusButtonClick(this, e);
         }
 
         private void UcResultSection_HeadCpIlohcChanged(
@@ -499,7 +499,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             EventHandler<double?> headCpIlohcChanged = this.HeadCpIlohcChanged;
             if (headCpIlohcChanged == null)
                 return;
-            headCpIlohcChanged((object)this, e);
+            headCpIlohcChanged(this, e);
         }
 
         private void UcResultSection_SubCpIlohcChanged(
@@ -509,91 +509,91 @@ namespace Jaldevo.Tramper.Controls.Estimation
             EventHandler<double?> subCpIlohcChanged = this.SubCpIlohcChanged;
             if (subCpIlohcChanged == null)
                 return;
-            subCpIlohcChanged((object)this, e);
+            subCpIlohcChanged(this, e);
         }
 
         private void UcResultSection_HeadCpCEVButtonClick(object sender, EventArgs e)
         {
             if (this.HeadCpCEVButtonClick == null)
                 return;
-            this.HeadCpCEVButtonClick((object)this, e);
+            this.HeadCpCEVButtonClick(this, e);
         }
 
         private void UcResultSection_SubCpCEVButtonClick(object sender, EventArgs e)
         {
             if (this.SubCpCEVButtonClick == null)
                 return;
-            this.SubCpCEVButtonClick((object)this, e);
+            this.SubCpCEVButtonClick(this, e);
         }
 
         private void UcResultSection_HeadCpBunkerButtonClick(object sender, EventArgs e)
         {
             if (this.HeadCpBunkerButtonClick == null)
                 return;
-            this.HeadCpBunkerButtonClick((object)this, e);
+            this.HeadCpBunkerButtonClick(this, e);
         }
 
         private void UcResultSection_SubCpBunkerButtonClick(object sender, EventArgs e)
         {
             if (this.SubCpBunkerButtonClick == null)
                 return;
-            this.SubCpBunkerButtonClick((object)this, e);
+            this.SubCpBunkerButtonClick(this, e);
         }
 
         private void UcResultSection_OthersIncomeButtonClick(object sender, EventArgs e)
         {
             if (this.OthersIncomeButtonClick == null)
                 return;
-            this.OthersIncomeButtonClick((object)this, e);
+            this.OthersIncomeButtonClick(this, e);
         }
 
         private void UcResultSection_OthersExpenseButtonClick(object sender, EventArgs e)
         {
             if (this.OthersExpenseButtonClick == null)
                 return;
-            this.OthersExpenseButtonClick((object)this, e);
+            this.OthersExpenseButtonClick(this, e);
         }
 
         private void UcResultSection_BunkerCalculatorClick(object sender, EventArgs e)
         {
             if (this.BunkerCalculatorClick == null)
                 return;
-            this.BunkerCalculatorClick((object)this, e);
+            this.BunkerCalculatorClick(this, e);
         }
 
         private void UcResultSection_BunkerInfoButtonClick(object sender, EventArgs e)
         {
             if (this.BunkerInfoButtonClick == null)
                 return;
-            this.BunkerInfoButtonClick((object)this, e);
+            this.BunkerInfoButtonClick(this, e);
         }
 
         private void UcResultSection_BunkerSimulatorClick(object sender, EventArgs e)
         {
             if (this.BunkerSimulatorClick == null)
                 return;
-            this.BunkerSimulatorClick((object)this, e);
+            this.BunkerSimulatorClick(this, e);
         }
 
         private void UcResultSection_AnalyzerButtonClick(object sender, EventArgs e)
         {
             if (this.AnalyzerButtonClick == null)
                 return;
-            this.AnalyzerButtonClick((object)this, e);
+            this.AnalyzerButtonClick(this, e);
         }
 
         private void UcResultSection_RemarkButtonClick(object sender, EventArgs e)
         {
             if (this.RemarkButtonClick == null)
                 return;
-            this.RemarkButtonClick((object)this, e);
+            this.RemarkButtonClick(this, e);
         }
 
         private void UcResultSection_CharterBaseButtonClick(object sender, EventArgs e)
         {
             if (this.CharterBaseButtonClick == null)
                 return;
-            this.CharterBaseButtonClick((object)this, e);
+            this.CharterBaseButtonClick(this, e);
         }
 
         #endregion
@@ -604,7 +604,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             if (this.ToDistanceClick == null)
                 return;
-            this.ToDistanceClick((object)this, e);
+            this.ToDistanceClick(this, e);
         }
 
         private void UcPortSection_TimeTypeChanged(
@@ -621,42 +621,42 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             if (this.PortRoutingPointClick == null)
                 return;
-            this.PortRoutingPointClick((object)this, e);
+            this.PortRoutingPointClick(this, e);
         }
 
         private void UcPortSection_PortConsumptionOptionClick(object sender, EventArgs e)
         {
             if (this.PortConsumptionOptionClick == null)
                 return;
-            this.PortConsumptionOptionClick((object)this, e);
+            this.PortConsumptionOptionClick(this, e);
         }
 
         private void UcPortSection_SpeedConsumptionOptionClick(object sender, EventArgs e)
         {
             if (this.SpeedConsumptionOptionClick == null)
                 return;
-            this.SpeedConsumptionOptionClick((object)this, e);
+            this.SpeedConsumptionOptionClick(this, e);
         }
 
         private void UcPortSection_SeaMarginClick(object sender, EventArgs e)
         {
             if (this.SeaMarginClick == null)
                 return;
-            this.SeaMarginClick((object)this, e);
+            this.SeaMarginClick(this, e);
         }
 
         private void UcPortSection_IdleMarginClick(object sender, EventArgs e)
         {
             if (this.IdleMarginClick == null)
                 return;
-            this.IdleMarginClick((object)this, e);
+            this.IdleMarginClick(this, e);
         }
 
         private void UcPortSection_ToOperationClick(object sender, EventArgs e)
         {
             if (this.ToOperationClick == null)
                 return;
-            this.ToOperationClick((object)this, e);
+            this.ToOperationClick(this, e);
         }
 
         #endregion
@@ -692,7 +692,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             if (this.EditOutSummaryClick == null)
                 return;
-            this.EditOutSummaryClick((object)this, e);
+            this.EditOutSummaryClick(this, e);
         }
 
         #endregion

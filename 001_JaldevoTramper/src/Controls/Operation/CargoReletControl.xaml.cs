@@ -195,7 +195,7 @@ public partial class CargoReletControl : UserControl
         EventHandler vesselListClick = this.VesselListClick;
         if (vesselListClick == null)
           return;
-        vesselListClick((object) this, e);
+        vesselListClick(this, e);
     }
 
     private void UcVesselSection_VesselDetailButtonClick(object sender, EventArgs e)
@@ -203,7 +203,7 @@ public partial class CargoReletControl : UserControl
         EventHandler vesselDetailClick = this.VesselDetailClick;
         if (vesselDetailClick == null)
           return;
-        vesselDetailClick((object) this, e);
+        vesselDetailClick(this, e);
     }
 
     private void UcCargoSection_LoadingPortChanged(object sender, EventArgs e)
@@ -226,7 +226,7 @@ public partial class CargoReletControl : UserControl
         EventHandler linerTermClick = this.CargoHeadCpLinerTermClick;
         if (linerTermClick == null)
           return;
-        linerTermClick((object) this, e);
+        linerTermClick(this, e);
     }
 
     private void UcCargoSection_SubCpLinerTermClick(object sender, EventArgs e)
@@ -234,7 +234,7 @@ public partial class CargoReletControl : UserControl
         EventHandler linerTermClick = this.CargoSubCpLinerTermClick;
         if (linerTermClick == null)
           return;
-        linerTermClick((object) this, e);
+        linerTermClick(this, e);
     }
 
     private void UcCargoSection_DivideDischargingPortClick(object sender, EventArgs e)
@@ -242,7 +242,7 @@ public partial class CargoReletControl : UserControl
         EventHandler dischargingPortClick = this.DivideCargoDischargingPortClick;
         if (dischargingPortClick == null)
           return;
-        dischargingPortClick((object) this, e);
+        dischargingPortClick(this, e);
     }
 
     private void UcPortSection_ToDistanceClick(object sender, EventArgs e)
@@ -250,7 +250,7 @@ public partial class CargoReletControl : UserControl
         EventHandler toDistanceClick = this.ToDistanceClick;
         if (toDistanceClick == null)
           return;
-        toDistanceClick((object) this, e);
+        toDistanceClick(this, e);
     }
 
     private void UcPortSection_TimeTypeChanged(object sender, EditValueChangedEventArgs e)
@@ -266,7 +266,7 @@ public partial class CargoReletControl : UserControl
         // refreshed either way, so they pick up any dates the host changed.
         EventHandler arrivalClick = this.PortArrivalClick;
         if (arrivalClick != null)
-          arrivalClick((object) this, e);
+          arrivalClick(this, e);
         this.ucCargoSection.gcGridControl.RefreshData();
         this.ucPortSection.gcGridControl.RefreshData();
     }
@@ -277,7 +277,7 @@ public partial class CargoReletControl : UserControl
         // refreshed afterwards.
         EventHandler departureClick = this.PortDepartureClick;
         if (departureClick != null)
-          departureClick((object) this, e);
+          departureClick(this, e);
         this.ucCargoSection.gcGridControl.RefreshData();
         this.ucPortSection.gcGridControl.RefreshData();
     }
@@ -287,7 +287,7 @@ public partial class CargoReletControl : UserControl
         EventHandler cpLdRateClick = this.HeadCpLdRateClick;
         if (cpLdRateClick == null)
           return;
-        cpLdRateClick((object) this, e);
+        cpLdRateClick(this, e);
     }
 
     private void UcPortSection_SubCpLdRateClick(object sender, EventArgs e)
@@ -295,7 +295,7 @@ public partial class CargoReletControl : UserControl
         EventHandler cpLdRateClick = this.SubCpLdRateClick;
         if (cpLdRateClick == null)
           return;
-        cpLdRateClick((object) this, e);
+        cpLdRateClick(this, e);
     }
 
     private void UcPortSection_PortRoutingPointClick(object sender, EventArgs e)
@@ -303,7 +303,7 @@ public partial class CargoReletControl : UserControl
         EventHandler routingPointClick = this.PortRoutingPointClick;
         if (routingPointClick == null)
           return;
-        routingPointClick((object) this, e);
+        routingPointClick(this, e);
     }
 
     private void UcPortSection_PortConsumptionOptionClick(object sender, EventArgs e)
@@ -311,7 +311,7 @@ public partial class CargoReletControl : UserControl
         EventHandler consumptionOptionClick = this.PortConsumptionOptionClick;
         if (consumptionOptionClick == null)
           return;
-        consumptionOptionClick((object) this, e);
+        consumptionOptionClick(this, e);
     }
 
     private void UcPortSection_SeaMarginClick(object sender, EventArgs e)
@@ -319,7 +319,7 @@ public partial class CargoReletControl : UserControl
         EventHandler seaMarginClick = this.SeaMarginClick;
         if (seaMarginClick == null)
           return;
-        seaMarginClick((object) this, e);
+        seaMarginClick(this, e);
     }
 
     private void UcPortSection_IdleMarginClick(object sender, EventArgs e)
@@ -327,7 +327,7 @@ public partial class CargoReletControl : UserControl
         EventHandler idleMarginClick = this.IdleMarginClick;
         if (idleMarginClick == null)
           return;
-        idleMarginClick((object) this, e);
+        idleMarginClick(this, e);
     }
 
     private void UcPortSection_WorkMarginClick(object sender, EventArgs e)
@@ -335,7 +335,7 @@ public partial class CargoReletControl : UserControl
         EventHandler workMarginClick = this.WorkMarginClick;
         if (workMarginClick == null)
           return;
-        workMarginClick((object) this, e);
+        workMarginClick(this, e);
     }
 
     private void UcPortSection_PortLinkedChanged(object sender, EventArgs e)
@@ -349,7 +349,7 @@ public partial class CargoReletControl : UserControl
         EventHandler othersButtonClick = this.OthersButtonClick;
         if (othersButtonClick == null)
           return;
-        othersButtonClick((object) this, e);
+        othersButtonClick(this, e);
     }
 
     private void UcResultSection_RemarkButtonClick(object sender, EventArgs e)
@@ -357,7 +357,7 @@ public partial class CargoReletControl : UserControl
         EventHandler remarkButtonClick = this.RemarkButtonClick;
         if (remarkButtonClick == null)
           return;
-        remarkButtonClick((object) this, e);
+        remarkButtonClick(this, e);
     }
 
     private void UcResultSection_HeadCpAddCommClick(object sender, EventArgs e)
@@ -365,7 +365,7 @@ public partial class CargoReletControl : UserControl
         EventHandler addCommClick = this.HeadCpAddCommClick;
         if (addCommClick == null)
           return;
-        addCommClick((object) this, e);
+        addCommClick(this, e);
     }
 
     private void UcResultSection_SubCpAddCommClick(object sender, EventArgs e)
@@ -373,7 +373,7 @@ public partial class CargoReletControl : UserControl
         EventHandler addCommClick = this.SubCpAddCommClick;
         if (addCommClick == null)
           return;
-        addCommClick((object) this, e);
+        addCommClick(this, e);
     }
 
     private void UcResultSection_HeadCpBrokerageClick(object sender, EventArgs e)
@@ -381,7 +381,7 @@ public partial class CargoReletControl : UserControl
         EventHandler brokerageClick = this.HeadCpBrokerageClick;
         if (brokerageClick == null)
           return;
-        brokerageClick((object) this, e);
+        brokerageClick(this, e);
     }
 
     private void UcResultSection_HeadCpDemDesClick(object sender, EventArgs e)
@@ -389,7 +389,7 @@ public partial class CargoReletControl : UserControl
         EventHandler demDesClick = this.HeadCpDemDesClick;
         if (demDesClick == null)
           return;
-        demDesClick((object) this, e);
+        demDesClick(this, e);
     }
 
     private void UcResultSection_SubCpDemDesClick(object sender, EventArgs e)
@@ -397,7 +397,7 @@ public partial class CargoReletControl : UserControl
         EventHandler demDesClick = this.SubCpDemDesClick;
         if (demDesClick == null)
           return;
-        demDesClick((object) this, e);
+        demDesClick(this, e);
     }
 
     private void UcResultSection_HeadCpLinerTermClick(object sender, EventArgs e)
@@ -405,7 +405,7 @@ public partial class CargoReletControl : UserControl
         EventHandler linerTermClick = this.HeadCpLinerTermClick;
         if (linerTermClick == null)
           return;
-        linerTermClick((object) this, e);
+        linerTermClick(this, e);
     }
 
     private void UcResultSection_SubCpLinerTermClick(object sender, EventArgs e)
@@ -413,7 +413,7 @@ public partial class CargoReletControl : UserControl
         EventHandler linerTermClick = this.SubCpLinerTermClick;
         if (linerTermClick == null)
           return;
-        linerTermClick((object) this, e);
+        linerTermClick(this, e);
     }
 
     private void UcResultSection_ComparisonClick(object sender, EventArgs e)
@@ -421,7 +421,7 @@ public partial class CargoReletControl : UserControl
         EventHandler comparisonClick = this.ComparisonClick;
         if (comparisonClick == null)
           return;
-        comparisonClick((object) this, e);
+        comparisonClick(this, e);
     }
 
     private void UcVesselSection_EditVesselClick(object sender, EventArgs e)
@@ -429,7 +429,7 @@ public partial class CargoReletControl : UserControl
         EventHandler editVesselClick = this.EditVesselClick;
         if (editVesselClick == null)
           return;
-        editVesselClick((object) this, e);
+        editVesselClick(this, e);
     }
 
     private void UcVesselSection_AddVesselClick(object sender, EventArgs e)
@@ -437,7 +437,7 @@ public partial class CargoReletControl : UserControl
         EventHandler addVesselClick = this.AddVesselClick;
         if (addVesselClick == null)
           return;
-        addVesselClick((object) this, e);
+        addVesselClick(this, e);
     }
 }
 }

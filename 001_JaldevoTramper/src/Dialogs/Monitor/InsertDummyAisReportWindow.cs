@@ -27,14 +27,14 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
     public virtual AisVesselInfo AisVesselInfo
     {
       get => (AisVesselInfo) this.GetValue(InsertDummyAisReportWindow.AisVesselInfoProperty);
-      set => this.SetValue(InsertDummyAisReportWindow.AisVesselInfoProperty, (object) value);
+      set => this.SetValue(InsertDummyAisReportWindow.AisVesselInfoProperty, value);
     }
 
     public static readonly DependencyProperty IsLoadingProperty = DependencyProperty.Register(nameof (IsLoading), typeof (bool), typeof (InsertDummyAisReportWindow), new PropertyMetadata((object) false));
     public bool IsLoading
     {
       get => (bool) this.GetValue(InsertDummyAisReportWindow.IsLoadingProperty);
-      set => this.SetValue(InsertDummyAisReportWindow.IsLoadingProperty, (object) value);
+      set => this.SetValue(InsertDummyAisReportWindow.IsLoadingProperty, value);
     }
 
     public static void ShowWindow(int monitorId, AisVessel aisVessel, GeoPoint mousePoint, EventHandler aisDummyDataInserted)
@@ -118,7 +118,7 @@ namespace Jaldevo.Tramper.Dialogs.Monitor
         return;
       // The callback is raised only after the insert returned normally, with this window as the
       // sender.
-      this.aisDummyDataInserted((object) this, EventArgs.Empty);
+      this.aisDummyDataInserted(this, EventArgs.Empty);
     }
 
     private void LoadAisVesselInfo()
