@@ -1,6 +1,7 @@
 namespace Jaldevo.Tramper.Controls.Estimation
 {
 	using System;
+	using System.Linq;
 	using System.Runtime.InteropServices;
 	using System.Windows.Controls;
 	using DevExpress.Xpf.Grid;
@@ -17,51 +18,51 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			/// </summary>
 			internal void HandleCellKeyDown()
 			{
-				if( DataViewDeleteChecker.aztr( Owner.tvTableView ) ||
-					(int) ColumnEditabilityReader.bcgy( FocusedColumnReader.azrd( Owner.gcGridControl ) ) == ConstantProvider.avrh( 1 ) ) {
+				if( (Owner.tvTableView.ActiveEditor != null) ||
+					(int) ColumnEditabilityReader.bcgy( Owner.gcGridControl.CurrentColumn ) == ConstantProvider.avrh( 1 ) ) {
 					return;
 				}
 
-				ColumnBase column = FocusedColumnReader.azrd( Owner.gcGridControl );
+				ColumnBase column = Owner.gcGridControl.CurrentColumn;
 				GridColumn portColumn = Owner.gcPort;
 
 				// Only the port column gets its own key handler; every branch below it compares
 				// the focused column by reference.
 				if( ReferenceEquals( column, portColumn ) ) {
-					KeyDownHandlers.cgsh( Owner, sender, e );
+					Owner.PortEdit_PortDeleting(sender, e);
 				}
-				else if( ReferenceEquals( FocusedColumnReader.azrd( Owner.gcGridControl ), Owner.gcPortConsumptionOption ) ||
-					ReferenceEquals( FocusedColumnReader.azrd( Owner.gcGridControl ), Owner.gcRoutingPoint ) ||
-					ReferenceEquals( FocusedColumnReader.azrd( Owner.gcGridControl ), Owner.gcSpeedConsumptionOption ) ) {
+				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcPortConsumptionOption ) ||
+					ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcRoutingPoint ) ||
+					ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcSpeedConsumptionOption ) ) {
 					// These three option columns return before the event is marked handled, so the
 					// grid still processes the key.
 					return;
 				}
-				else if( ReferenceEquals( FocusedColumnReader.azrd( Owner.gcGridControl ), Owner.gcArrival ) ) {
+				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcArrival ) ) {
 					// Clears the arrival time of the focused port item by setting it to a null
 					// DateTime.
-					ArrivalDateSetter.cgrp( PortItemResolver.cgpj( Owner ), default( DateTime? ) );
+					ArrivalDateSetter.cgrp( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
 				}
-				else if( ReferenceEquals( FocusedColumnReader.azrd( Owner.gcGridControl ), Owner.gcDeparture ) ) {
-					DepartureDateSetter.cgrr( PortItemResolver.cgpj( Owner ), default( DateTime? ) );
+				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcDeparture ) ) {
+					DepartureDateSetter.cgrr( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
 				}
-				else if( ReferenceEquals( FocusedColumnReader.azrd( Owner.gcGridControl ), Owner.gcRotationType ) ) {
-					// When SingletonHolder5424.cdob returns non-null for the port column, the key
+				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcRotationType ) ) {
+					// When the focused row's port cell holds a value, the key
 					// is left unhandled and focus stays put.
-					if( SingletonHolder5424.cdob( Owner.gcGridControl, Owner.gcPort ) != null ) {
+					if( Owner.gcGridControl.GetCellValue(Owner.gcGridControl.View.FocusedRowHandle, Owner.gcPort) != null ) {
 						return;
 					}
 
-					ColumnFocusSetter.azsf( Owner.gcGridControl, Owner.gcRotationType, null );
+					Owner.gcGridControl.SetCellValue(Owner.gcGridControl.View.FocusedRowHandle, Owner.gcRotationType, null);
 				}
 				else {
-					OwnerStateUpdater.cgqx( Owner, null );
+					Owner.gcGridControl.SetCellValue(Owner.tvTableView.FocusedRowHandle, Owner.gcGridControl.CurrentColumn, null);
 				}
 
 				// Reached by the port, arrival, departure, rotation type and fallback branches,
 				// which then also refresh the grid.
-				KeyEventHandledSetter.awsi( e, ConstantProvider.avrh( 1 ) != 0 );
-				GridRefresher.azsh( Owner.gcGridControl, SelfHolder046.awzy( Owner.tvTableView ) );
+				e.Handled = ConstantProvider.avrh( 1 ) != 0;
+				Owner.gcGridControl.RefreshRow(Owner.tvTableView.FocusedRowHandle);
 			}
 
 			/// <summary>
@@ -70,26 +71,26 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			/// </summary>
 			internal void IncrementTablePosition()
 			{
-				if( EditorFocusQuery.azup( Owner.tvTableView ) ) {
+				if( Owner.tvTableView.ActiveEditor != null ) {
 					return;
 				}
 
-				TimeCharterPortItem item = FocusedItemAccessor.bgqs( Owner.gcGridControl ) as TimeCharterPortItem;
+				TimeCharterPortItem item = Owner.gcGridControl.CurrentItem as TimeCharterPortItem;
 				if( item == null ) {
 					return;
 				}
 
 				// A row that fails the equality check may move only if both context checks pass.
-				if( !PortItemEqualityCheck.bfjm( ControlContextProvider.cgpb( Owner ), item ) ) {
-					if( !SingletonHolder4492.bmrw( ControlContextProvider.cgpb( Owner ), item ) ||
-						!InsertAllowedChecker.bumn( ControlContextProvider.cgpb( Owner ), item ) ) {
+				if( !PortItemEqualityCheck.bfjm( Owner.PortItems, item ) ) {
+					if( !SingletonHolder4492.bmrw( Owner.PortItems, item ) ||
+						!InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
 						return;
 					}
 				}
 
 				GeneralTableView tableView = Owner.tvTableView;
-				SelfHolder038.awzi( tableView, SelfHolder046.awzy( tableView ) + ConstantProvider.avrh( 5 ) );
-				KeyEventHandledSetter.awsi( e, ConstantProvider.avrh( 1 ) != 0 );
+				tableView.FocusedRowHandle = tableView.FocusedRowHandle + ConstantProvider.avrh( 5 );
+				e.Handled = ConstantProvider.avrh( 1 ) != 0;
 			}
 
 			/// <summary>
@@ -97,22 +98,22 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			/// </summary>
 			internal void DecrementTablePosition()
 			{
-				if( EditorFocusQuery.azup( Owner.tvTableView ) ) {
+				if( Owner.tvTableView.ActiveEditor != null ) {
 					return;
 				}
 
-				TimeCharterPortItem item = FocusedItemAccessor.bgqs( Owner.gcGridControl ) as TimeCharterPortItem;
+				TimeCharterPortItem item = Owner.gcGridControl.CurrentItem as TimeCharterPortItem;
 				if( item == null ) {
 					return;
 				}
 
-				if( !SingletonHolder4462.bmrq( ControlContextProvider.cgpb( Owner ), item ) ) {
+				if( !SingletonHolder4462.bmrq( Owner.PortItems, item ) ) {
 					return;
 				}
 
 				GeneralTableView tableView = Owner.tvTableView;
-				SelfHolder038.awzi( tableView, SelfHolder046.awzy( tableView ) - ConstantProvider.avrh( 5 ) );
-				KeyEventHandledSetter.awsi( e, ConstantProvider.avrh( 1 ) != 0 );
+				tableView.FocusedRowHandle = tableView.FocusedRowHandle - ConstantProvider.avrh( 5 );
+				e.Handled = ConstantProvider.avrh( 1 ) != 0;
 			}
 
 			/// <summary>
@@ -121,7 +122,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			/// </summary>
 			internal void HandleNavigationForward()
 			{
-				TimeCharterPortItem item = FocusedItemAccessor.bgqs( Owner.gcGridControl ) as TimeCharterPortItem;
+				TimeCharterPortItem item = Owner.gcGridControl.CurrentItem as TimeCharterPortItem;
 				if( item == null ) {
 					return;
 				}
@@ -130,33 +131,33 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( PortItemEqualityCheck.bfjm( ControlContextProvider.cgpb( Owner ), item ) ) {
+				if( PortItemEqualityCheck.bfjm( Owner.PortItems, item ) ) {
 					GeneralTableView tableView = Owner.tvTableView;
-					SelfHolder038.awzi( tableView, SelfHolder046.awzy( tableView ) + ConstantProvider.avrh( 5 ) );
+					tableView.FocusedRowHandle = tableView.FocusedRowHandle + ConstantProvider.avrh( 5 );
 				}
 				else {
-					if( !SingletonHolder4492.bmrw( ControlContextProvider.cgpb( Owner ), item ) ) {
+					if( !SingletonHolder4492.bmrw( Owner.PortItems, item ) ) {
 						return;
 					}
 
-					if( !InsertAllowedChecker.bumn( ControlContextProvider.cgpb( Owner ), item ) ) {
+					if( !InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
 						return;
 					}
 
-					SelfHolder044.awzu( Owner.gcGridControl, SingletonHolder3013.bwgl( Owner.tvTableView ) );
+					Owner.gcGridControl.CurrentColumn = Owner.tvTableView.VisibleColumns.FirstOrDefault();
 				}
 
-				KeyEventHandledSetter.awsi( e, ConstantProvider.avrh( 1 ) != 0 );
+				e.Handled = ConstantProvider.avrh( 1 ) != 0;
 			}
 
 			internal void HandleNavigationBackward()
 			{
-				TimeCharterPortItem item = FocusedItemAccessor.bgqs( Owner.gcGridControl ) as TimeCharterPortItem;
+				TimeCharterPortItem item = Owner.gcGridControl.CurrentItem as TimeCharterPortItem;
 				if( item == null ) {
 					return;
 				}
 
-				if( !SingletonHolder4462.bmrq( ControlContextProvider.cgpb( Owner ), item ) ) {
+				if( !SingletonHolder4462.bmrq( Owner.PortItems, item ) ) {
 					return;
 				}
 
@@ -166,12 +167,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
 				// Binds the row before the position is decremented, so the step back works from
 				// the newly bound row.
-				SelfHolder044.awzu( Owner.gcGridControl, GridRowBinder.banl( Owner.tvTableView ) );
+				Owner.gcGridControl.CurrentColumn = Owner.tvTableView.VisibleColumns.LastOrDefault();
 
 				GeneralTableView tableView = Owner.tvTableView;
-				SelfHolder038.awzi( tableView, SelfHolder046.awzy( tableView ) - ConstantProvider.avrh( 5 ) );
+				tableView.FocusedRowHandle = tableView.FocusedRowHandle - ConstantProvider.avrh( 5 );
 
-				KeyEventHandledSetter.awsi( e, ConstantProvider.avrh( 1 ) != 0 );
+				e.Handled = ConstantProvider.avrh( 1 ) != 0;
 			}
 
 			/// <summary>
@@ -179,12 +180,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			/// </summary>
 			internal void HandleEditorRequest()
 			{
-				if( (int) KeyCodeConverter.azub( KeyEventSource.aztz( e ) ) == ConstantProvider.avrh( 3 ) ) {
-					EditorLauncher.cgsj( this );
+				if( (int) KeyCodeConverter.azub( e.Key ) == ConstantProvider.avrh( 3 ) ) {
+					this.Owner.tvTableView.ShowEditor();
 					return;
 				}
 
-				EditorCloser2.cgsf( this );
+				this.Owner.CloseEditor();
 			}
 		}
 

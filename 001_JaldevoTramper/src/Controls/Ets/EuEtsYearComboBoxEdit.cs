@@ -24,9 +24,9 @@ namespace Jaldevo.Tramper.Controls.Ets
             };
             // The list is built in the constructor, so every instance gets its own copy of the
             // four items.
-            SingletonHolder1394.DataContextBinder(combo, items);
-            SingletonHolder1434.ApplyText(this, StringTable2.StringResolver(281164));
-            SingletonHolder1424.ApplyText(this, StringTable2.StringResolver(281211));
+            combo.DataContext = items;
+            this.DisplayMember = StringTable2.StringResolver(281164);
+            this.ValueMember = StringTable2.StringResolver(281211);
         }
     }
 }

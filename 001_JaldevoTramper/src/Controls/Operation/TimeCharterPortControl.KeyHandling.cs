@@ -1,3 +1,4 @@
+using Jaldevo.Tramper.ViewModel.Operation;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -17,7 +18,7 @@ namespace Jaldevo.Tramper.Controls.Operation
     {
         private void ProcessKeyDown(ref TimeCharterPortControl.KeyDownArgs a)
         {
-            BaseEdit activeEditor = EditorLocator.azur(this.tvTableView);
+            BaseEdit activeEditor = this.tvTableView.ActiveEditor;
             // With no editor open, Enter on the arrival or departure cell either opens the editor
             // or raises the change event. Other columns fall through with the key unhandled.
             if (activeEditor == null)
@@ -27,17 +28,17 @@ namespace Jaldevo.Tramper.Controls.Operation
                     // The row handle is turned into a list index. ElementAtOrDefault returns null
                     // when the index is outside the port list, so the checks below must accept a
                     // null item.
-                    int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                    int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
                     TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
                     // When this holds, the cell is edited in place. Otherwise the arrival change
                     // handler is raised with the original key arguments.
-                    if (SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) && !ItemStateChecker.bfjk(PortCollectionReader.bfhq(SingletonHolder1706.cebj(this))))
+                    if (SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) && !ItemStateChecker.bfjk(SingletonHolder1706.cebj(this)?.LastOrDefault()))
                     {
-                        SingletonHolder2236.cefl(this.tvTableView);
+                        this.tvTableView.ShowEditor();
                     }
                     else
                     {
-                        SingletonHolder1806.cecd(this, this.ArrivalChangedHandler, a.KeyArgs);
+                        this.ArrivalChangedHandler?.Invoke(this, a.KeyArgs);
                     }
                     // The key is marked handled on both branches so the grid does not act on it a
                     // second time.
@@ -46,17 +47,17 @@ namespace Jaldevo.Tramper.Controls.Operation
                 }
                 if (this.gcGridControl.CurrentColumn == this.gcDeparture)
                 {
-                    int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                    int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
                     TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
                     // Departure uses its own item and predicate checks, which differ from the
                     // arrival rule above.
                     if (PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) && !ItemPredicate.bfiy(item))
                     {
-                        SingletonHolder2236.cefl(this.tvTableView);
+                        this.tvTableView.ShowEditor();
                     }
                     else
                     {
-                        SingletonHolder1806.cecd(this, this.DepartureChangedHandler, a.KeyArgs);
+                        this.DepartureChangedHandler?.Invoke(this, a.KeyArgs);
                     }
                     a.KeyArgs.Handled = true;
                 }
@@ -65,19 +66,19 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             // When the active editor does not hold focus, the key is first routed through the
             // shared handler, and then the advance logic below runs.
-            if (!EditorFocusQuery.azup(this.tvTableView))
+            if (this.tvTableView.ActiveEditor == null)
             {
-                SingletonHolder1946.cedf(this, ref a);
+                this.tvTableView.RaiseFocusChanged(a.KeyArgs, this, this.FocusChangedHandler);
             }
             // The port and rotation-type columns keep focus on Enter; only the other columns
             // advance to the next row.
-            if (KeyEventChecker.azsj(a.KeyArgs) || this.gcGridControl.CurrentColumn == this.gcPort || this.gcGridControl.CurrentColumn == this.gcRotationType)
+            if (a.KeyArgs.Handled || this.gcGridControl.CurrentColumn == this.gcPort || this.gcGridControl.CurrentColumn == this.gcRotationType)
             {
                 return;
             }
             // Nothing to advance into, so the key is left unhandled for the grid's default
             // behaviour.
-            if (!SingletonHolder5404.cdnx(this.tvTableView) || GridEmptyChecker.balx(this.tvTableView))
+            if (!(this.tvTableView.FocusedRowHandle < this.tvTableView.GetRowCount() - 1) || (this.tvTableView.HasRows() == false))
             {
                 return;
             }
@@ -94,7 +95,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             }
             else
             {
-                InstanceHolder213.bjcg(this.gcGridControl, this.gcSea);
+                this.gcGridControl.CurrentColumn = this.gcSea;
             }
             a.KeyArgs.Handled = true;
         }
@@ -104,7 +105,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // Clears the current cell. It does nothing while the view is in delete handling or
             // when the column is explicitly not editable. DefaultBoolean.Default still counts as
             // editable here.
-            if (DataViewDeleteChecker.aztr(this.tvTableView))
+            if (this.tvTableView.ActiveEditor != null)
             {
                 return;
             }
@@ -115,7 +116,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             if (this.gcGridControl.CurrentColumn == this.gcPort)
             {
-                SingletonHolder2246.cefn(this, a.sender, a.KeyArgs);
+                this.DeletePort(a.sender, a.KeyArgs);
             }
             else if (this.gcGridControl.CurrentColumn == this.gcPortConsumptionOption
                 || this.gcGridControl.CurrentColumn == this.gcSpeedConsumptionOption
@@ -127,50 +128,50 @@ namespace Jaldevo.Tramper.Controls.Operation
             }
             else if (this.gcGridControl.CurrentColumn == this.gcArrival)
             {
-                int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
                 TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
                 // Arrival is cleared only under the same condition that allows editing it in
                 // ProcessKeyDown. This condition is the inverse of that one.
-                if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) || ItemStateChecker.bfjk(PortCollectionReader.bfhq(SingletonHolder1706.cebj(this))))
+                if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) || ItemStateChecker.bfjk(SingletonHolder1706.cebj(this)?.LastOrDefault()))
                 {
                     return;
                 }
                 // Clearing sets the arrival to a null DateTime? rather than to a default date.
-                SingletonHolder2096.ceej(SingletonHolder1766.cebv(this), default(DateTime?));
+                (this.DataContext as TimeCharterVM)?.CalcDateForList(default(DateTime?));
             }
             else if (this.gcGridControl.CurrentColumn == this.gcDeparture)
             {
-                int index = SelfHolder063.axbg(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+                int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
                 TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
                 if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) || ItemPredicate.bfiy(item))
                 {
                     return;
                 }
-                SingletonHolder2116.ceen(SingletonHolder1766.cebv(this), default(DateTime?));
+                (this.DataContext as TimeCharterVM)?.PlusDateForList(default(DateTime?));
             }
             else if (this.gcGridControl.CurrentColumn == this.gcRotationType)
             {
                 // Rotation type is cleared only while the row has no port value.
-                if (SingletonHolder5424.cdob(this.gcGridControl, this.gcPort) != null)
+                if (this.gcGridControl.GetCellValue(this.gcGridControl.View.FocusedRowHandle, this.gcPort) != null)
                 {
                     return;
                 }
-                ColumnFocusSetter.azsf(this.gcGridControl, this.gcRotationType, null);
+                this.gcGridControl.SetCellValue(this.gcGridControl.View.FocusedRowHandle, this.gcRotationType, null);
             }
             else
             {
-                SingletonHolder2006.cedr(this, null);
+                this.gcGridControl.SetCellValue(this.tvTableView.FocusedRowHandle, this.gcGridControl.CurrentColumn, null);
             }
 
             // Reached only after a successful clear. The row is refreshed so the emptied cell is
             // redrawn at once.
             a.KeyArgs.Handled = true;
-            GridRefresher.azsh(this.gcGridControl, this.tvTableView.FocusedRowHandle);
+            this.gcGridControl.RefreshRow(this.tvTableView.FocusedRowHandle);
         }
 
         private void MoveNextPort(ref TimeCharterPortControl.KeyDownArgs a)
         {
-            if (EditorFocusQuery.azup(this.tvTableView))
+            if (this.tvTableView.ActiveEditor != null)
             {
                 return;
             }
@@ -201,7 +202,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void MovePreviousPort(ref TimeCharterPortControl.KeyDownArgs a)
         {
-            if (EditorFocusQuery.azup(this.tvTableView))
+            if (this.tvTableView.ActiveEditor != null)
             {
                 return;
             }
@@ -246,7 +247,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // row is changed before the column is set, so the column lookup sees the new focused
             // row.
             this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle + 5;
-            this.gcGridControl.CurrentColumn = SingletonHolder3013.bwgl(this.tvTableView);
+            this.gcGridControl.CurrentColumn = this.tvTableView.VisibleColumns.FirstOrDefault();
             a.KeyArgs.Handled = true;
         }
 
@@ -268,7 +269,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // Mirrors the forward move: back five rows to the previous port, then set the column
             // for that row.
             this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle - 5;
-            this.gcGridControl.CurrentColumn = GridRowBinder.banl(this.tvTableView);
+            this.gcGridControl.CurrentColumn = this.tvTableView.VisibleColumns.LastOrDefault();
             a.KeyArgs.Handled = true;
         }
 
@@ -276,12 +277,12 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             // Tab goes to its own handler and all other keys go to the shared handler. The two
             // paths are exclusive.
-            if (KeyCodeConverter.azub(KeyEventSource.aztz(a.KeyArgs)) == Key.Tab)
+            if (KeyCodeConverter.azub(a.KeyArgs.Key) == Key.Tab)
             {
-                SingletonHolder1956.cedh(this, ref a);
+                this.tvTableView.RaiseFocusChanged(a.KeyArgs, this, this.FocusChangedHandler);
                 return;
             }
-            SingletonHolder1946.cedf(this, ref a);
+            this.tvTableView.RaiseFocusChanged(a.KeyArgs, this, this.FocusChangedHandler);
         }
 
         private string GetSyncId(GridColumn syncIdColumn)
@@ -307,12 +308,12 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return null;
             }
-            // Takes the last item that matches the filter. If that item also satisfies njl.buoh,
+            // Takes the last item that matches the filter. If that item is the add-port item,
             // it is replaced by another item chosen from the list.
-            TimeCharterPortItem port = items.LastOrDefault(p => InstanceHolder2253.bpid(p));
-            if (port != null && njl.buoh(port))
+            TimeCharterPortItem port = items.LastOrDefault(p => p.IsValid);
+            if (port != null && port.IsAddPortItem())
             {
-                port = SingletonHolder1446.cdzj(items, port);
+                port = items.ElementAtOrDefault(items.IndexOf(port) - 1);
             }
             return port;
         }
@@ -339,7 +340,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             internal bool IsPortItemValid(TimeCharterPortItem i)
             {
-                return !njl.buoh(i);
+                return !i.IsAddPortItem();
             }
 
             /// <summary>
@@ -348,22 +349,22 @@ namespace Jaldevo.Tramper.Controls.Operation
             /// </summary>
             internal static bool IsPortSupplyAvailable(PortSupplyItem i)
             {
-                return !SingletonHolder2266.cefr(i);
+                return i != null;
             }
 
             internal static bool IsPortSupplyPending(PortSupplyItem i)
             {
-                return !SingletonHolder2266.cefr(i);
+                return i != null;
             }
 
             internal static bool IsPortSupplyLoaded(PortSupplyItem i)
             {
-                return !SingletonHolder2266.cefr(i);
+                return i != null;
             }
 
             internal static bool IsPortSupplyReady(PortSupplyItem i)
             {
-                return !SingletonHolder2266.cefr(i);
+                return i != null;
             }
         }
 
@@ -376,10 +377,10 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 // The appearance is applied before editability is set, so both use the same owner
                 // and row handle.
-                SelfHolder050.axag(c, SingletonHolder1796.cecb(this.Owner, c, this.rowHandle));
+                c.AllowFocus = this.Owner.gcGridControl.GetRow(this.rowHandle) != null;
                 // A cell is editable only when both the owner-level flag and the per-cell rule
                 // hold. AllowEditing is always set to True or False, never left at Default.
-                bool editable = SingletonHolder539.bfek(SingletonHolder1766.cebv(this.Owner)) && SingletonHolder2206.ceff(this.Owner, c, this.rowHandle);
+                bool editable = SingletonHolder539.bfek(this.Owner.DataContext as TimeCharterVM) && SingletonHolder2206.ceff(this.Owner, c, this.rowHandle);
                 c.AllowEditing = editable ? DefaultBoolean.True : DefaultBoolean.False;
             }
         }

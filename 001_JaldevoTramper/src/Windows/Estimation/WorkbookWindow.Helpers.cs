@@ -33,11 +33,11 @@ namespace Jaldevo.Tramper.Windows.Estimation
             int? sheetVesselId = NullableSheetIdResolver.Resolve(SheetIdExtractor.Extract(a.sheet));
             if (!sheetVesselId.HasValue)
             {
-                int? contractVesselId = InstanceHolder032.GetVesselId(ContractAccountKeyGetter.GetKey(a.contract));
+                int? contractVesselId = ContractAccountKeyGetter.GetKey(a.contract)?.VesselId;
                 if (!contractVesselId.HasValue)
                 {
                     string sheetVesselName = SheetNameFormatter.Format(SheetNameExtractor.Extract(SheetIdExtractor.Extract(a.sheet)));
-                    VesselData vesselData = InstanceHolder033.GetVesselData(ContractAccountKeyGetter.GetKey(a.contract));
+                    VesselData vesselData = ContractAccountKeyGetter.GetKey(a.contract)?.Vessel;
                     string contractVesselName = vesselData == null ? null : VesselDataFormatter.Format(vesselData);
                     // The comparison type is taken from a constant and passed to the string
                     // equality check as a StringComparison value.
@@ -46,7 +46,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
             }
 
             int? sheetId = NullableSheetIdResolver.Resolve(SheetIdExtractor.Extract(a.sheet));
-            int? contractId = InstanceHolder032.GetVesselId(ContractAccountKeyGetter.GetKey(a.contract));
+            int? contractId = ContractAccountKeyGetter.GetKey(a.contract)?.VesselId;
             // Both sides are nullable here, so an id on one side and none on the other counts as a
             // mismatch.
             return sheetId == contractId;
@@ -54,7 +54,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         internal static bool HasTooManyPorts(ref LoadContractState a)
         {
-            VoyageSheet voyageSheet = SingletonHolder172.GetSheet(a.sheetVM) as VoyageSheet;
+            VoyageSheet voyageSheet = (a.sheetVM?.Sheet) as VoyageSheet;
             if (voyageSheet == null)
             {
                 // A sheet that is not a VoyageSheet, or a contract that is not a time charter,
@@ -72,9 +72,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // contract's port count come to more than 50; for example 40 existing ports and 9
             // contract ports give 51, which is rejected, while 8 contract ports give exactly 50,
             // which is allowed.
-            return InstanceHolder034.GetPortItems(SelfHolder191.GetVoyage(voyageSheet)).Count()
+            return voyageSheet.PortSection.Ports.Count()
                 + ConstantProvider.IntConstantProvider(2)
-                + InstanceHolder035.CountPorts(timeCharterContract) > ConstantProvider.IntConstantProvider(50);
+                + WorkbookWindow.CountOptionalPorts(timeCharterContract) > ConstantProvider.IntConstantProvider(50);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             int count = ConstantProvider.IntConstantProvider(0);
 
-            IPort firstPort = InstanceHolder037.GetFirstPort(InstanceHolder036.GetOption(timeCharterContract));
+            IPort firstPort = InstanceHolder036.GetOption(timeCharterContract)?.DeliveryPort;
             if (firstPort == null)
             {
                 return count;
@@ -93,7 +93,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             count += ConstantProvider.IntConstantProvider(1);
 
-            if (InstanceHolder038.GetSecondPort(InstanceHolder036.GetOption(timeCharterContract)) != null)
+            if (InstanceHolder036.GetOption(timeCharterContract)?.RedeliveryPort != null)
             {
                 count += ConstantProvider.IntConstantProvider(1);
             }
@@ -124,7 +124,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private string GetDisplayName()
         {
-            string name = InstanceHolder039.GetName(this);
+            string name = this.Title;
 
             // The name is replaced only when it equals this one resource string; any other name is
             // returned unchanged.
@@ -184,27 +184,24 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             string name = SaveNewNameProvider.GetName(ExportContextBuilder.Build(viewModel));
             int? sheetIndex = SheetIndexProvider.GetIndex(viewModel);
-            return InstanceHolder040.Create(
-                name,
-                sheetIndex.HasValue ? sheetIndex : DefaultSheetIndexProvider.GetIndex(this),
-                StartupLocationProvider.GetLocation(this, (WindowStartupLocation)ConstantProvider.IntConstantProvider(2)));
+            return SaveNewWindow.Load(name, sheetIndex.HasValue ? sheetIndex : DefaultSheetIndexProvider.GetIndex(this), StartupLocationProvider.GetLocation(this, (WindowStartupLocation)ConstantProvider.IntConstantProvider(2)));
         }
 
         private void OnSheetSelectionChanged(object s, EventArgs eventArgs)
         {
-            SingletonHolder413.SetVisible(bbiBunkerIndex, ConstantProvider.IntConstantProvider(1) != 0);
+            bbiBunkerIndex.IsVisible = ConstantProvider.IntConstantProvider(1) != 0;
             ButtonEnabler.SetEnabled(VoyageControlProvider.GetButton(ucVoyage), ConstantProvider.IntConstantProvider(1) != 0);
             ButtonEnabler.SetEnabled(TimeCharterControlProvider.GetButton(ucTimeCharter), ConstantProvider.IntConstantProvider(1) != 0);
         }
 
         private void UpdateWeatherItemVisibility(object s, EventArgs eventArgs)
         {
-            SingletonHolder413.SetVisible(bbiWeather, ConstantProvider.IntConstantProvider(1) != 0);
+            bbiWeather.IsVisible = ConstantProvider.IntConstantProvider(1) != 0;
         }
 
         private WorkbookControlDialog CreateWorkbookControlDialog()
         {
-            return InstanceHolder041.Create(viewModel, StartupLocationProvider.GetLocation(this, (WindowStartupLocation)ConstantProvider.IntConstantProvider(2)));
+            return new WorkbookControlDialog(viewModel, StartupLocationProvider.GetLocation(this, (WindowStartupLocation)ConstantProvider.IntConstantProvider(2)));
         }
 
         private void ApplyVesselData(int? id, VesselData data)
