@@ -5,6 +5,7 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting;
 using DevExpress.Data.Filtering;
 using Jaldevo.App.Report;
+using System.Globalization;
 
 public partial class BalancingDailyStatisticsReport : DevExpress.XtraReports.UI.XtraReport, IReport
 {
@@ -12,17 +13,17 @@ public partial class BalancingDailyStatisticsReport : DevExpress.XtraReports.UI.
     {
         DateTime? НаДату = ReportDates.GetReportDate(ReportDataSource.GetDataSource(this));
         string датаТекст = NullableDateChecker.HasValue(ref НаДату)
-            ? StringFormatter3.Format(StringTable2.StringResolver(232251), (object)ReportDates.GetReportDate(ReportDataSource.GetDataSource(this)))
+            ? string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(232251), (object)ReportDates.GetReportDate(ReportDataSource.GetDataSource(this)))
             : string.Empty;
-        return StringFormatter2.Format(StringTable2.StringResolver(232373), датаТекст);
+        return string.Concat(StringTable2.StringResolver(232373), датаТекст);
     }
 
     private string BuildReportDateNote()
     {
         DateTime? НаДату = ReportDates.GetReportDate(ReportDataSource.GetDataSource(this));
         string датаТекст = NullableDateChecker.HasValue(ref НаДату)
-            ? StringFormatter3.Format(StringTable2.StringResolver(232399), (object)ReportDates.GetReportDate(ReportDataSource.GetDataSource(this)))
+            ? string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(232399), (object)ReportDates.GetReportDate(ReportDataSource.GetDataSource(this)))
             : string.Empty;
-        return StringFormatter2.Format(StringTable2.StringResolver(232445), датаТекст);
+        return string.Concat(StringTable2.StringResolver(232445), датаТекст);
     }
 }

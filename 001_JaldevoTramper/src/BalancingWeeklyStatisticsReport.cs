@@ -153,7 +153,7 @@ public class BalancingWeeklyStatisticsReport : DevExpress.XtraReports.UI.XtraRep
 		SetStatisticsInfo(showCalendar, statisticsText);
 		SetCalendar(calendar);
 		SetChart(chart);
-		SetParameters(this.ViewModel.Search, SelfHolder219.axnh(this.OptionManager));
+		SetParameters(this.ViewModel.Search, this.OptionManager.PersonalOptions);
 	}
 
 	/// <summary>
@@ -199,14 +199,14 @@ public class BalancingWeeklyStatisticsReport : DevExpress.XtraReports.UI.XtraRep
 		IEnumerable<DateTime> dates = GetCalendarDates();
 
 		this.titleLabel.Text = FormatDatesText();
-		this.optionParameter1.Value = InstanceHolder3452.boao(option);
-		this.optionParameter2.Value = InstanceHolder3462.boaq(option);
-		this.optionParameter3.Value = InstanceHolder3472.boas(option);
-		this.optionParameter4.Value = InstanceHolder3482.boau(option);
-		this.optionParameter5.Value = InstanceHolder3492.boaw(SelfHolder220.axnj(option));
-		this.optionParameter6.Value = InstanceHolder3502.boay(SelfHolder220.axnj(option));
+		this.optionParameter1.Value = option.AsStringXrRtComuCoyName;
+		this.optionParameter2.Value = option.AsStringXrRtComuVslName;
+		this.optionParameter3.Value = option.AsStringXrRtComuOfuName;
+		this.optionParameter4.Value = option.AsStringXrRtComuStwName;
+		this.optionParameter5.Value = option.DefaultHeader.LsTitle;
+		this.optionParameter6.Value = option.DefaultHeader.LsName;
 		this.DisplayName = FormatDatesList();
-		this.ApplyLocalization(InstanceHolder0222.bnbg(SelfHolder220.axnj(option)));
+		this.ApplyLocalization(option.DefaultHeader.LsOperator);
 
 		// Start is added before End, so with both set the title shows them in that order. With
 		// neither set the list is empty.

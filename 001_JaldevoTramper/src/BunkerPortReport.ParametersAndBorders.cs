@@ -4,6 +4,7 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 
 #endregion
@@ -72,16 +73,16 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
     {
         // Each report parameter takes its value from the personal options, so calling this again
         // overwrites any earlier values.
-        this.portCodeParameter.Value = InstanceHolder3452.boao(option);
-        this.measureUnitParameter.Value = InstanceHolder3462.boaq(option);
-        this.fuelUnitParameter.Value = InstanceHolder3472.boas(option);
-        this.currencyParameter.Value = InstanceHolder3482.boau(option);
-        this.primaryOptionParameter.Value = InstanceHolder3492.boaw(SelfHolder220.axnj(option));
-        this.secondaryOptionParameter.Value = InstanceHolder3502.boay(SelfHolder220.axnj(option));
+        this.portCodeParameter.Value = option.AsStringXrRtComuCoyName;
+        this.measureUnitParameter.Value = option.AsStringXrRtComuVslName;
+        this.fuelUnitParameter.Value = option.AsStringXrRtComuOfuName;
+        this.currencyParameter.Value = option.AsStringXrRtComuStwName;
+        this.primaryOptionParameter.Value = option.DefaultHeader.LsTitle;
+        this.secondaryOptionParameter.Value = option.DefaultHeader.LsName;
         // Runs after the parameter values are set, and uses the operation monitor, so that monitor
         // must already be assigned.
-        InstanceHolder0212.bnbe(this, StringFormatter2.awbg(StringTable2.StringResolver(136601), InstanceHolder4413.bpzf(InstanceHolder4403.bpzd(this.operationMonitor))));
-        InstanceHolder4423.bpzh(this, InstanceHolder0222.bnbg(SelfHolder220.axnj(option)));
+        this.DisplayName = string.Concat(StringTable2.StringResolver(136601), InstanceHolder4413.bpzf(InstanceHolder4403.bpzd(this.operationMonitor)));
+        InstanceHolder4423.bpzh(this, option.DefaultHeader.LsOperator);
     }
 
     /// <summary>
@@ -128,7 +129,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
         // The current row is null outside a data row; then the borders are left as they were and
         // only the tag text below is applied.
         var item = this.PrimaryDetailBand.GetCurrentRow() as Jaldevo.Tramper.Types.Monitor.MonitorPortItem;
-        var portText = StringFormatter3.babt(StringTable2.StringResolver(136644), this.PrimaryPortParameter.Value);
+        var portText = string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(136644), this.PrimaryPortParameter.Value);
         if (null != item)
         {
             // Borders are drawn only when the formatted port text is non-null, equals the row's
@@ -168,7 +169,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
 
         // Same rule as the detail cell, but matched against the primary port band row.
         var item = this.PrimaryPortBand.GetCurrentRow() as Jaldevo.Tramper.Types.Monitor.MonitorPortItem;
-        var portText = StringFormatter3.babt(StringTable2.StringResolver(136201), this.PrimaryPortParameter.Value);
+        var portText = string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(136201), this.PrimaryPortParameter.Value);
         if (null != item)
         {
             if (null != portText
@@ -203,7 +204,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
 
         // The secondary bands compare against the secondary port parameter, not the primary one.
         var item = this.SecondaryDetailBand.GetCurrentRow() as Jaldevo.Tramper.Types.Monitor.MonitorPortItem;
-        var portText = StringFormatter3.babt(StringTable2.StringResolver(137119), this.SecondaryPortParameter.Value);
+        var portText = string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(137119), this.SecondaryPortParameter.Value);
         if (null != item)
         {
             if (null != portText
@@ -237,7 +238,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
         }
 
         var item = this.SecondaryPortBand.GetCurrentRow() as Jaldevo.Tramper.Types.Monitor.MonitorPortItem;
-        var portText = StringFormatter3.babt(StringTable2.StringResolver(136756), this.SecondaryPortParameter.Value);
+        var portText = string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(136756), this.SecondaryPortParameter.Value);
         if (null != item)
         {
             if (null != portText

@@ -6,6 +6,7 @@ using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types.Monitor;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 
 public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, IReport
 {
@@ -448,21 +449,21 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, IR
         {
             // The offset is formatted first and then put into the resolved format string, so the
             // title text follows whatever layout that resource holds.
-            ReportTitle = StringFormatter2.awbg(StringTable2.StringResolver(138630), InstanceHolder4263.bpyb(utcOffset));
+            ReportTitle = string.Concat(StringTable2.StringResolver(138630), InstanceHolder4263.bpyb(utcOffset));
         }
 
         // Runs after ReportTitle is set, so anything it reads from the title sees its final value.
         InstanceHolder4273.bpyd(this);
-        InstanceHolder4283.bpyf(this, SelfHolder219.axnh(ReportContextAccessor.bpxv(this)));
+        InstanceHolder4283.bpyf(this, ReportContextAccessor.bpxv(this).PersonalOptions);
 
         {
             var builder = InstanceHolder2792.bnvi();
             // Fills the builder with the value read from the report's apply state, using character
             // code 28 as its first argument.
-            InstanceHolder2802.bnvk(builder, (char)ConstantProvider.IntConstantProvider(28), InstanceHolder390.bjpw(ApplyStateReader.bgrq(ReportContextAccessor.bpxv(this))));
+            InstanceHolder2802.bnvk(builder, (char)ConstantProvider.IntConstantProvider(28), ReportContextAccessor.bpxv(this).ApplyState.Level);
             // The builder's result is set into reportParameterFour through the resolved format
             // string.
-            SingletonHolder5482.bmzo(reportParameterFour, StringFormatter3.babt(StringTable2.StringResolver(138929), builder));
+            SingletonHolder5482.bmzo(reportParameterFour, string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(138929), builder));
         }
 
         // reportParameterSeven is derived from the record passed in, and reportParameterEight from

@@ -16,29 +16,29 @@ public partial class BunkerSimulatorReport : DevExpress.XtraReports.UI.XtraRepor
         {
             // Borders are reset first because the same cell control is reused for every row;
             // without it borders from a previous row would carry over.
-            InstanceHolder0762.bnfk(Cell, (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0));
-            // LastOrDefault with MatchesViewItem finds the last row sharing this row's bnvs key;
+            Cell.Borders = (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0);
+            // LastOrDefault with MatchesViewItem finds the last row sharing this row's ViewType;
             // only that row gets the closing border, so each group is marked once at its end.
             var lastItem = System.Linq.Enumerable.LastOrDefault<Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem>(Report.emissionViewItems, MatchesViewItem);
             // Reference comparison, not equality, so an equal but distinct item earlier in the
             // group does not also get the border.
             if (object.ReferenceEquals(lastItem, ViewItem))
             {
-                InstanceHolder0762.bnfk(Cell, (DevExpress.XtraPrinting.BorderSide)((int)InstanceHolder2582.bnts(Cell) | ConstantProvider.IntConstantProvider(17)));
+                Cell.Borders = (DevExpress.XtraPrinting.BorderSide)((int)Cell.Borders | ConstantProvider.IntConstantProvider(17));
             }
-            var bunkerType = InstanceHolder2812.bnvm(ViewItem);
+            var bunkerType = ViewItem.BunkerType;
             // voyageSubCell1 is excluded so it keeps only the group-end border even when a fuel
             // type is set.
             if (!NullableChecker.aznp(ref bunkerType) && Cell != Report.voyageSubCell1)
             {
-                InstanceHolder0762.bnfk(Cell, InstanceHolder2582.bnts(Cell) | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(2));
+                Cell.Borders = Cell.Borders | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(2);
             }
         }
         /// <summary>
-        /// Same key test as MatchesSelectedItem; both compare bnvs of the candidate and of this
+        /// Same key test as MatchesSelectedItem; both compare the ViewType of the candidate and of this
         /// row.
         /// </summary>
-        internal bool MatchesViewItem(Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem item) => InstanceHolder2842.bnvs(item) == InstanceHolder2842.bnvs(ViewItem);
+        internal bool MatchesViewItem(Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem item) => (int)item.ViewType == (int)ViewItem.ViewType;
         internal void ApplyEmissionBorders(Jaldevo.Tramper.Types.Bunker.BunkerEmissionItem a)
         {
             if (Cell == Report.voyageSubCell1)
@@ -48,37 +48,37 @@ public partial class BunkerSimulatorReport : DevExpress.XtraReports.UI.XtraRepor
                 var firstItem = System.Linq.Enumerable.FirstOrDefault<Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem>(Report.emissionViewItems, MatchesSelectedItem);
                 if (!object.ReferenceEquals(firstItem, ViewItem))
                 {
-                    InstanceHolder2112.bnqc(Report, Cell, null);
+                    Cell.Text = null;
                 }
             }
             else if (Cell == Report.voyageSubCell2)
             {
-                var bunkerType = InstanceHolder2812.bnvm(ViewItem);
+                var bunkerType = ViewItem.BunkerType;
                 // With no fuel type the cell's text is left as bound.
                 if (NullableChecker.aznp(ref bunkerType))
                 {
                     return;
                 }
-                // Rows whose bnvs kind is not 2 get one caption, kind 2 rows another.
-                if ((int)InstanceHolder2842.bnvs(ViewItem) != ConstantProvider.IntConstantProvider(2))
+                // Rows whose ViewType is not 2 get one caption, kind 2 rows another.
+                if ((int)ViewItem.ViewType != ConstantProvider.IntConstantProvider(2))
                 {
-                    InstanceHolder2112.bnqc(Report, Cell, StringTable2.StringResolver(27884));
+                    Cell.Text = StringTable2.StringResolver(27884);
                     return;
                 }
-                InstanceHolder2112.bnqc(Report, Cell, StringTable2.StringResolver(28434));
+                Cell.Text = StringTable2.StringResolver(28434);
             }
             else if (Cell == Report.voyageSubCell3 || Cell == Report.voyageSubCell4)
             {
-                var bunkerType = InstanceHolder2812.bnvm(ViewItem);
+                var bunkerType = ViewItem.BunkerType;
                 // voyageSubCell3 and voyageSubCell4 are cleared when a fuel type is set and kept
                 // otherwise.
                 if (!NullableChecker.aznp(ref bunkerType))
                 {
-                    InstanceHolder2112.bnqc(Report, Cell, null);
+                    Cell.Text = null;
                 }
             }
         }
-        internal bool MatchesSelectedItem(Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem item) => InstanceHolder2842.bnvs(item) == InstanceHolder2842.bnvs(ViewItem);
+        internal bool MatchesSelectedItem(Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorEmissionViewItem item) => (int)item.ViewType == (int)ViewItem.ViewType;
     }
     internal sealed class ConsumptionBinding
     {
@@ -90,10 +90,10 @@ public partial class BunkerSimulatorReport : DevExpress.XtraReports.UI.XtraRepor
         }
         /// <summary>
         /// The border is assigned outright rather than combined, so it is also cleared on rows that
-        /// are not the last of their bnvu group.
+        /// are not the last of their bunker type group.
         /// </summary>
-        internal void ApplyBorderIfLast() => InstanceHolder0762.bnfk(Cell, (DevExpress.XtraPrinting.BorderSide)(object.ReferenceEquals(System.Linq.Enumerable.LastOrDefault<Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorConsumptionViewItem>(Report.consumptionViewItems, MatchesItem), ViewItem) ? ConstantProvider.IntConstantProvider(17) : ConstantProvider.IntConstantProvider(0)));
-        internal bool MatchesItem(Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorConsumptionViewItem item) => InstanceHolder2852.bnvu(item) == InstanceHolder2852.bnvu(ViewItem);
+        internal void ApplyBorderIfLast() => Cell.Borders = (DevExpress.XtraPrinting.BorderSide)(object.ReferenceEquals(System.Linq.Enumerable.LastOrDefault<Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorConsumptionViewItem>(Report.consumptionViewItems, MatchesItem), ViewItem) ? ConstantProvider.IntConstantProvider(17) : ConstantProvider.IntConstantProvider(0));
+        internal bool MatchesItem(Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorConsumptionViewItem item) => item.BunkerType == ViewItem.BunkerType;
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
     internal struct CaptionHolder

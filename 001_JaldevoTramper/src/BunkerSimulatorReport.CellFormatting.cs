@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using Jaldevo.Lib;
@@ -29,18 +30,15 @@ public partial class BunkerSimulatorReport
     {
         DevExpress.XtraReports.UI.XRControl control = binding.Cell;
         // A departure row is always highlighted. A sea port is highlighted unless it is excluded.
-        InstanceHolder0932.SetBackColor(
-            control,
-            (
+        control.BackColor = (
                 TcOutDepartureResult.IsDeparture(childRowItem)
                 || (
                     TcOutPortStatusChecker.IsSeaPort(childRowItem)
-                    && !InstanceHolder2532.IsExcluded(childRowItem)
+                    && childRowItem.PortConsumptionOption != PortConsumptionOption.Exclude
                 )
             )
                 ? InstanceHolder1022.HighlightBackColor()
-                : InstanceHolder0952.DefaultBackColor()
-        );
+                : InstanceHolder0952.DefaultBackColor();
     }
 
     private void StyleRowBorders(
@@ -61,43 +59,28 @@ public partial class BunkerSimulatorReport
         bool emphasized = isFirst
             ? ConstantProvider.IntConstantProvider(1) != 0
             : FirstPort == null && isLast;
-        InstanceHolder0752.SetBorderColor(
-            binding.Cell,
-            emphasized
+        binding.Cell.BorderColor = emphasized
                 ? InstanceHolder2562.EmphasisBorderColor()
-                : InstanceHolder2552.NormalBorderColor()
-        );
-        InstanceHolder2572.SetBorderWidth(
-            binding.Cell,
-            emphasized
+                : InstanceHolder2552.NormalBorderColor();
+        binding.Cell.BorderWidth = emphasized
                 ? ConstantProvider.IntConstantProvider(2)
-                : ConstantProvider.IntConstantProvider(1)
-        );
+                : ConstantProvider.IntConstantProvider(1);
         // Reset to no sides before the conditional additions below. Each addition ORs onto this
         // reset, so the result never depends on what the cell showed for the previous row.
-        InstanceHolder0762.SetBorders(
-            binding.Cell,
-            (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0)
-        );
+        binding.Cell.Borders = (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0);
         if (isLastViewItem)
         {
             DevExpress.XtraReports.UI.XRControl control = binding.Cell;
-            InstanceHolder0762.SetBorders(
-                control,
-                InstanceHolder2582.GetBorders(control)
-                    | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(17)
-            );
+            control.Borders = control.Borders
+                    | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(17);
         }
         // The total cell of the first port gets extra sides only when that port is not also the
         // last. When one port is both first and last, the emphasized border covers it.
         if (isFirst && !isLast && binding.Cell == TotalCell)
         {
             DevExpress.XtraReports.UI.XRControl control = binding.Cell;
-            InstanceHolder0762.SetBorders(
-                control,
-                InstanceHolder2582.GetBorders(control)
-                    | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(3)
-            );
+            control.Borders = control.Borders
+                    | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(3);
         }
     }
 
@@ -111,48 +94,39 @@ public partial class BunkerSimulatorReport
         bool isFirst = OutPorts.FirstOrDefault() == childRowItem;
         // The port comes from PortCell's tag, not from childRowItem. With no IPort in the tag, the
         // cell text is left as it was.
-        Jaldevo.Types.IPort port = InstanceHolder0242.GetTag(PortCell) as Jaldevo.Types.IPort;
+        Jaldevo.Types.IPort port = PortCell.Tag as Jaldevo.Types.IPort;
         if (binding.Cell == PortCell)
         {
             if (port != null)
-                InstanceHolder2112.ApplyCellText(
-                    this,
-                    binding.Cell,
-                    PortFormatter.Format(
+                binding.Cell.Text = PortFormatter.Format(
                         port,
                         ConstantProvider.IntConstantProvider(0) != 0,
                         ConstantProvider.IntConstantProvider(0) != 0
-                    )
-                );
+                    );
             return;
         }
         if (binding.Cell == LogoPicture)
         {
-            InstanceHolder1362.SetImageSource(LogoPicture, GetPortIcon(childRowItem, ref binding));
+            LogoPicture.ImageSource = GetPortIcon(childRowItem, ref binding);
             return;
         }
         if (binding.Cell == ValueCell2)
         {
             // A tag that is not a boxed double is skipped, so the conversion runs only on raw
             // values.
-            object obj = InstanceHolder0242.GetTag(ValueCell2);
+            object obj = ValueCell2.Tag;
             if (!(obj is double))
                 return;
             double value = (double)obj;
             System.Nullable<double> nullable = InstanceHolder2612.ConvertCurrency(
                 value,
-                InstanceHolder2602.GetCurrency(
-                    ApplyStateReader.GetSettings(ReportContextAccessor.GetContext(this))
-                )
+                ReportContextAccessor.GetContext(this).ApplyState.ExchangeRate
             );
-            InstanceHolder0192.SetText(
-                ValueCell2,
-                StringFormatter3.Format(InstanceHolder2622.GetTextFormatString(ValueCell2), nullable)
-            );
+            ValueCell2.Text = string.Format(CultureInfo.CurrentCulture, ValueCell2.TextFormatString, nullable);
             // The tag is overwritten with the converted value, possibly null. A second pass would
             // see a non-double, or null, and stop at the type check above, so the amount is not
             // converted twice.
-            InstanceHolder0262.SetTag(ValueCell2, nullable);
+            ValueCell2.Tag = nullable;
             return;
         }
         if (
@@ -165,23 +139,19 @@ public partial class BunkerSimulatorReport
             // text only when priced and otherwise keep their existing text.
             if (isFirst)
             {
-                InstanceHolder2112.ApplyCellText(this, binding.Cell, null);
+                binding.Cell.Text = null;
                 return;
             }
             if (InstanceHolder2632.IsPriced(childRowItem))
-                InstanceHolder2112.ApplyCellText(
-                    this,
-                    binding.Cell,
-                    StringTable2.StringResolver(563237)
-                );
+                binding.Cell.Text = StringTable2.StringResolver(563237);
             return;
         }
         if (binding.Cell != TotalCell)
             return;
         // The total is blanked only for a first port that is also exempt. Every other row keeps
         // its bound text.
-        if (isFirst && SingletonHolder4962.IsExempt(childRowItem))
-            InstanceHolder2112.ApplyCellText(this, binding.Cell, null);
+        if (isFirst && (childRowItem.PortConsumptionOption == PortConsumptionOption.Exclude))
+            binding.Cell.Text = null;
     }
 
     private DevExpress.XtraPrinting.Drawing.ImageSource GetPortIcon(
@@ -238,12 +208,9 @@ public partial class BunkerSimulatorReport
     {
         // Unlike the detail rows, the footer highlights every sea port, with no departure or
         // exclusion check.
-        InstanceHolder0932.SetBackColor(
-            state.Cell,
-            TcOutPortStatusChecker.IsSeaPort(childRowItem)
+        state.Cell.BackColor = TcOutPortStatusChecker.IsSeaPort(childRowItem)
                 ? InstanceHolder1022.HighlightBackColor()
-                : InstanceHolder0952.DefaultBackColor()
-        );
+                : InstanceHolder0952.DefaultBackColor();
     }
 
     private void StyleFooterBorders(
@@ -259,30 +226,18 @@ public partial class BunkerSimulatorReport
         // In the footer only the last port is emphasized, unlike the detail rows where the first
         // port takes precedence.
         bool isLast = LastPort == dataObject.Port;
-        InstanceHolder0752.SetBorderColor(
-            state.Cell,
-            isLast
+        state.Cell.BorderColor = isLast
                 ? InstanceHolder2562.EmphasisBorderColor()
-                : InstanceHolder2552.NormalBorderColor()
-        );
-        InstanceHolder2572.SetBorderWidth(
-            state.Cell,
-            isLast
+                : InstanceHolder2552.NormalBorderColor();
+        state.Cell.BorderWidth = isLast
                 ? ConstantProvider.IntConstantProvider(2)
-                : ConstantProvider.IntConstantProvider(1)
-        );
-        InstanceHolder0762.SetBorders(
-            state.Cell,
-            (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0)
-        );
+                : ConstantProvider.IntConstantProvider(1);
+        state.Cell.Borders = (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0);
         if (isLastViewItem)
         {
             DevExpress.XtraReports.UI.XRControl control = state.Cell;
-            InstanceHolder0762.SetBorders(
-                control,
-                InstanceHolder2582.GetBorders(control)
-                    | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(17)
-            );
+            control.Borders = control.Borders
+                    | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(17);
         }
     }
 
@@ -300,51 +255,44 @@ public partial class BunkerSimulatorReport
         {
             // The first exempt port is blanked. Other ports get the resolved text only when they
             // have consumption and otherwise keep their text.
-            if (isFirst && SingletonHolder4962.IsExempt(childRowItem))
+            if (isFirst && (childRowItem.PortConsumptionOption == PortConsumptionOption.Exclude))
             {
-                InstanceHolder2112.ApplyCellText(this, state.Cell, null);
+                state.Cell.Text = null;
                 return;
             }
             if (InstanceHolder2692.HasConsumption(childRowItem))
-                InstanceHolder2112.ApplyCellText(
-                    this,
-                    state.Cell,
-                    StringTable2.StringResolver(563286)
-                );
+                state.Cell.Text = StringTable2.StringResolver(563286);
             return;
         }
         // The cost is blanked for the first port whatever its exemption.
         if (state.Cell == CostCell)
         {
             if (isFirst)
-                InstanceHolder2112.ApplyCellText(this, state.Cell, null);
+                state.Cell.Text = null;
             return;
         }
         if (state.Cell != NoteCell)
             return;
-        if (isFirst && SingletonHolder4962.IsExempt(childRowItem))
-            InstanceHolder2112.ApplyCellText(this, state.Cell, null);
+        if (isFirst && (childRowItem.PortConsumptionOption == PortConsumptionOption.Exclude))
+            state.Cell.Text = null;
     }
 
     /// <summary>
-    /// Rows are grouped by the key read through EtsItemKeyReader. A row gets an extra border side
+    /// Rows are grouped by the row's EtsItemKey. A row gets an extra border side
     /// only when the next row's key differs, so the line marks the break between groups.
     /// </summary>
     private void StyleSubtotalRow(ref BunkerSimulatorReport.RowContext context)
     {
         object nextRow = null;
-        object currentRow = InstanceHolder0282.GetCurrentRow(DetailBand);
+        object currentRow = DetailBand.GetCurrentRow();
         // Clear the borders first so a row reused from an earlier record does not keep a break it
         // no longer needs.
-        InstanceHolder0762.SetBorders(
-            context.TableRow,
-            (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0)
-        );
+        context.TableRow.Borders = (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0);
         // When no rows remain there is no next row to compare with, so the last row keeps the
         // cleared borders.
-        if (InstanceHolder2342.GetRemainingRows(DetailBand) == 0)
+        if (DetailBand.RowCount == 0)
             return;
-        nextRow = InstanceHolder2332.GetNextRow(DetailBand);
+        nextRow = DetailBand.GetNextRow();
         Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem currentItem =
             currentRow as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
         // Rows that are not EuEtsViewItem, on either side, never get a break.
@@ -355,21 +303,15 @@ public partial class BunkerSimulatorReport
         if (nextItem == null)
             return;
         // Same key as the next row means the group continues, so the borders stay cleared.
-        if (EtsItemKeyReader.GetKey(currentItem) == EtsItemKeyReader.GetKey(nextItem))
+        if (currentItem.Port == nextItem.Port)
         {
-            InstanceHolder0762.SetBorders(
-                context.TableRow,
-                (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0)
-            );
+            context.TableRow.Borders = (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0);
             return;
         }
         // OR onto the current borders so any sides already set stay in place.
         DevExpress.XtraReports.UI.XRTableRow row = context.TableRow;
-        InstanceHolder0762.SetBorders(
-            row,
-            InstanceHolder2582.GetBorders(row)
-                | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(2)
-        );
+        row.Borders = row.Borders
+                | (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(2);
     }
 
     [System.Serializable]
@@ -439,14 +381,14 @@ public partial class BunkerSimulatorReport
             Jaldevo.Tramper.ViewModel.TcOut.TimeCharterOutBunkerSimulatorPortViewItem item
         )
         {
-            return MatchesBunkerType(InstanceHolder2712.GetBunkerType(item));
+            return MatchesBunkerType(item.BunkerType);
         }
 
         internal bool MatchesPrice(
             Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorPriceViewItem item
         )
         {
-            return MatchesBunkerType(InstanceHolder2732.GetBunkerType(item));
+            return MatchesBunkerType(item.Type);
         }
 
         internal bool MatchesConsumption(
@@ -454,7 +396,7 @@ public partial class BunkerSimulatorReport
         )
         {
             return MatchesBunkerType(
-                new Jaldevo.Types.BunkerType?(InstanceHolder2752.GetBunkerType(item))
+                new Jaldevo.Types.BunkerType?(item.BunkerType.GetValueOrDefault())
             );
         }
 
@@ -465,10 +407,7 @@ public partial class BunkerSimulatorReport
         internal bool MatchesBunkerType(Jaldevo.Types.BunkerType? bunkerType)
         {
             return bunkerType.HasValue
-                ? InstanceHolder2742.Contains(
-                    InstanceHolder2062.GetSupportedBunkerTypes(OwnerReport.bunkerSettings),
-                    bunkerType.Value
-                )
+                ? EnumLib.GetValues<BunkerType>().Where(OwnerReport.bunkerSettings.IsVisibleBunkerType).Contains(bunkerType.Value)
                 : ConstantProvider.IntConstantProvider(0) != 0;
         }
 
@@ -480,9 +419,7 @@ public partial class BunkerSimulatorReport
         internal int CountBunkerTypes()
         {
             BunkerSimulatorReport.BunkerTypeFilter filter = new BunkerSimulatorReport.BunkerTypeFilter();
-            filter.AllowedTypes = InstanceHolder2772.ToTypeList(
-                SimulatorBunkerReader.GetBunkerTypes(ViewModel)
-            );
+            filter.AllowedTypes = SimulatorBunkerReader.GetBunkerTypes(ViewModel).ToList();
             filter.Owner = this;
             return System.Linq.Enumerable.Count(
                 (System.Collections.Generic.IEnumerable<Jaldevo.Types.BunkerType>)EnumLib.GetValues<Jaldevo.Types.BunkerType>(),
@@ -497,14 +434,8 @@ public partial class BunkerSimulatorReport
         internal string BuildTypeSummary()
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            InstanceHolder2802.AppendJoined(
-                sb,
-                (char)ConstantProvider.IntConstantProvider(28),
-                InstanceHolder390.GetBunkerTypeNames(
-                    ApplyStateReader.GetSettings(ReportContextAccessor.GetContext(OwnerReport))
-                )
-            );
-            return StringFormatter3.Format("{0}", sb);
+            sb.Append((char)ConstantProvider.IntConstantProvider(28), ReportContextAccessor.GetContext(OwnerReport).ApplyState.Level);
+            return string.Format(CultureInfo.CurrentCulture, "{0}", sb);
         }
     }
 
@@ -528,9 +459,9 @@ public partial class BunkerSimulatorReport
             int num = MaxIndex;
             if (num <= ConstantProvider.IntConstantProvider(0))
                 return ConstantProvider.IntConstantProvider(0) != 0;
-            Jaldevo.Types.BunkerType? bunkerType = InstanceHolder2812.GetBunkerType(item);
+            Jaldevo.Types.BunkerType? bunkerType = item.BunkerType;
             if (bunkerType.HasValue)
-                return Owner.MatchesBunkerType(InstanceHolder2812.GetBunkerType(item));
+                return Owner.MatchesBunkerType(item.BunkerType);
             return ConstantProvider.IntConstantProvider(1) != 0;
         }
     }
@@ -552,10 +483,7 @@ public partial class BunkerSimulatorReport
         internal bool IsAllowedType(Jaldevo.Types.BunkerType item)
         {
             if (
-                InstanceHolder2742.Contains(
-                    InstanceHolder2062.GetSupportedBunkerTypes(Owner.OwnerReport.bunkerSettings),
-                    item
-                )
+                EnumLib.GetValues<BunkerType>().Where(Owner.OwnerReport.bunkerSettings.IsVisibleBunkerType).Contains(item)
             )
                 return System.Linq.Enumerable.Contains(AllowedTypes, item);
             return ConstantProvider.IntConstantProvider(0) != 0;
@@ -624,22 +552,19 @@ public partial class BunkerSimulatorReport
         /// </summary>
         internal void ApplyBorder(BunkerPriceItem a)
         {
-            InstanceHolder0762.SetBorders(
-                Control,
-                System.Linq.Enumerable.LastOrDefault(
+            Control.Borders = System.Linq.Enumerable.LastOrDefault(
                     OwnerReport.priceViewItems,
                     new System.Func<Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorPriceViewItem, bool>(MatchesPriceView)
                 ) == Price
                     ? (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(17)
-                    : (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0)
-            );
+                    : (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(0);
         }
 
         internal bool MatchesPriceView(
             Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorPriceViewItem item
         )
         {
-            return InstanceHolder2832.GetPriceType(item) == InstanceHolder2832.GetPriceType(Price);
+            return item.ViewType == Price.ViewType;
         }
 
         /// <summary>
@@ -657,31 +582,27 @@ public partial class BunkerSimulatorReport
                 ) != Price
             )
             {
-                InstanceHolder2112.ApplyCellText(OwnerReport, Control, null);
+                Control.Text = null;
                 return;
             }
             // The default price type gets the fixed resolved label. Other types reapply the cell's
             // current text through ApplyCellText.
             if (
-                InstanceHolder2832.GetPriceType(Price)
+                Price.ViewType
                 == default(Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorPriceViewType)
             )
             {
-                InstanceHolder2112.ApplyCellText(
-                    OwnerReport,
-                    Control,
-                    StringTable2.StringResolver(27839)
-                );
+                Control.Text = StringTable2.StringResolver(27839);
                 return;
             }
-            InstanceHolder2112.ApplyCellText(OwnerReport, Control, InstanceHolder0252.GetText(Control));
+            Control.Text = Control.Text;
         }
 
         internal bool MatchesPriceItem(
             Jaldevo.Tramper.ViewModel.Bunker.BunkerSimulatorPriceViewItem item
         )
         {
-            return InstanceHolder2832.GetPriceType(item) == InstanceHolder2832.GetPriceType(Price);
+            return item.ViewType == Price.ViewType;
         }
     }
 }

@@ -7,31 +7,32 @@ using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 public partial class BunkerSimulatorReport2 : XtraReport, IReport
 {
 	private bool IsPortVisible(VoyageBunkerSimulatorPortViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, BunkerTypeAccessor.bqxt(item));
+		return ReportVisibilityHelper.bqxv(this, item.BunkerType);
 	}
 
 	private bool IsPriceVisible(BunkerSimulatorPriceViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, InstanceHolder2732.bnuw(item));
+		return ReportVisibilityHelper.bqxv(this, item.Type);
 	}
 
 	private bool IsConsumptionVisible(BunkerSimulatorConsumptionViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, new BunkerType?(InstanceHolder2742.bnuy(item)));
+		return ReportVisibilityHelper.bqxv(this, new BunkerType?(item.BunkerType.GetValueOrDefault()));
 	}
 
 	internal static string BuildLabelText(ref LabelText label)
 	{
 		// An empty or null text yields an empty prefix, so the outer format runs with no inner
 		// text rather than a blank placeholder.
-		string prefix = NullChecker.awro(label.Text) ? string.Empty : StringFormatter2.awbg(StringTable2.StringResolver(446730), label.Text);
-		return StringFormatter2.awbg(StringTable2.StringResolver(446798), prefix);
+		string prefix = string.IsNullOrEmpty(label.Text) ? string.Empty : string.Concat(StringTable2.StringResolver(446730), label.Text);
+		return string.Concat(StringTable2.StringResolver(446798), prefix);
 	}
 
 	private void ApplyPortLabel(VoyagePortItem port, ref PortLabelContext context)
@@ -40,10 +41,10 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		predicate.Port = port;
 		if (context.Control == consumptionLabel)
 		{
-			IPort consumptionPort = InstanceHolder0242.bnbk(consumptionLabel) as IPort;
+			IPort consumptionPort = consumptionLabel.Tag as IPort;
 			if (consumptionPort != null)
 			{
-				CellBinder.bqxj(this, context.Control, PortFormatter.bclw(consumptionPort, false, false));
+				context.Control.Text = PortFormatter.bclw(consumptionPort, false, false);
 				return;
 			}
 		}
@@ -56,10 +57,10 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			{
 				// Auto picks between the include and exclude images by the port's id check; Manual
 				// has its own image. Any other option leaves the array null and clears the icon.
-				switch (PortConsumptionOptionReader.bfsu(predicate.Port))
+				switch (predicate.Port.PortConsumptionOption)
 				{
 				case PortConsumptionOption.Auto:
-					array = PortItemIdAccessor.bfss(predicate.Port) ? InstanceHolder2652.bnug() : InstanceHolder2662.bnui();
+					array = PortBunkerChecker.IsFilled(predicate.Port) ? InstanceHolder2652.bnug() : InstanceHolder2662.bnui();
 					break;
 				case PortConsumptionOption.Exclude:
 					array = InstanceHolder2662.bnui();
@@ -72,12 +73,12 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 					break;
 				}
 			}
-			InstanceHolder1362.bnka(apck, (array == null) ? null : InstanceHolder2172.bnqo(InstanceHolder2162.bnqm(array)));
+			apck.ImageSource = (array == null) ? null : InstanceHolder2172.bnqo(InstanceHolder2162.bnqm(array));
 			return;
 		}
 		if (context.Control == apci)
 		{
-			object obj = InstanceHolder0242.bnbk(apci);
+			object obj = apci.Tag;
 			// Only a boxed double is formatted; any other value, including null, leaves the label
 			// untouched.
 			if (!(obj is double))
@@ -87,46 +88,46 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			double num3 = (double)obj;
 			// The converted value is both shown as text and stored on the control, so both stay in
 			// the same unit.
-			double? num4 = InstanceHolder2612.bnty(num3, InstanceHolder2602.bntw(ApplyStateReader.bgrq(ReportContextProvider2.bqwl(this))));
-			InstanceHolder0192.bnba(apci, StringFormatter3.babt(InstanceHolder2622.bnua(apci), num4));
-			InstanceHolder0262.bnbo(apci, num4);
+			double? num4 = InstanceHolder2612.bnty(num3, ReportContextProvider2.bqwl(this).ApplyState.ExchangeRate);
+			apci.Text = string.Format(CultureInfo.CurrentCulture, apci.TextFormatString, num4);
+			apci.Tag = num4;
 			return;
 		}
 		if (context.Control != apcd && context.Control != apcc && context.Control != detailLabel9)
 		{
 			return;
 		}
-		int? num5 = InstanceHolder0132.bnao(PortIndexParameter) as int?;
-		int num6 = InstanceHolder2342.bnrw(portBand);
+		int? num5 = PortIndexParameter.Value as int?;
+		int num6 = portBand.RowCount;
 		// The index parameter must be set and no greater than the band's current count; otherwise
 		// the cell is cleared rather than showing a stale value from an earlier row.
 		if (!(num5.GetValueOrDefault() <= num6 && num5.HasValue))
 		{
-			CellBinder.bqxj(this, context.Control, null);
+			context.Control.Text = null;
 			return;
 		}
 		// For ports matched by the emission-type check, a fixed resource text replaces the
 		// quantity, so no number is formatted for them.
-		if (EmissionTypeChecker.bqxz(predicate.Port))
+		if (InstanceHolder2632.IsPriced(predicate.Port))
 		{
-			CellBinder.bqxj(this, context.Control, StringTable2.StringResolver(447610));
+			context.Control.Text = StringTable2.StringResolver(447610);
 			return;
 		}
 		// The raw value is stored back on the control before formatting, so the control keeps the
 		// unformatted number even when the text stays empty.
-		double? num2 = InstanceHolder0242.bnbk(context.Control) as double?;
-		InstanceHolder0262.bnbo(context.Control, num2);
+		double? num2 = context.Control.Tag as double?;
+		context.Control.Tag = num2;
 		string text;
-		if (!NullableHasValueChecker2.awis(ref num2))
+		if (!num2.HasValue)
 		{
 			text = null;
 		}
 		else
 		{
-			double quantity = NullableValueReader.awiq(ref num2);
-			text = ArgumentBoxer.blck(ref quantity, StringFormatter3.babt(StringTable2.StringResolver(446856), InstanceHolder390.bjpw(ApplyStateReader.bgrq(ReportContextProvider2.bqwl(this)))));
+			double quantity = num2.Value;
+			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(446856), ReportContextProvider2.bqwl(this).ApplyState.Level));
 		}
-		InstanceHolder0192.bnba(context.Control, text);
+		context.Control.Text = text;
 	}
 
 	private void ApplyConsumptionLabel(VoyagePortItem port, ref ConsumptionLabelContext context)
@@ -135,47 +136,47 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		{
 			return;
 		}
-		int? portIndex = InstanceHolder0132.bnao(PortIndexParameter) as int?;
-		int portCount = InstanceHolder2342.bnrw(portBand);
+		int? portIndex = PortIndexParameter.Value as int?;
+		int portCount = portBand.RowCount;
 		bool withinRange = portIndex.GetValueOrDefault() <= portCount && portIndex.HasValue;
 		// Unlike the port label, an out-of-range index clears the cell only when the port also
 		// passes the label check; otherwise formatting goes ahead.
-		if (!withinRange && PortLabelChecker.bqyb(context.Port))
+		if (!withinRange && (context.Port.Port.PortConsumptionOption == PortConsumptionOption.Exclude))
 		{
-			CellBinder.bqxj(this, context.Control, null);
+			context.Control.Text = null;
 			return;
 		}
 		// This check takes the method's port argument, not the context's port used in the range
 		// check above.
-		if (PortPredicateChecker.bqyd(port))
+		if (InstanceHolder2692.HasConsumption(port))
 		{
-			CellBinder.bqxj(this, context.Control, StringTable2.StringResolver(448408));
+			context.Control.Text = StringTable2.StringResolver(448408);
 			return;
 		}
-		double? num = InstanceHolder0242.bnbk(context.Control) as double?;
-		InstanceHolder0262.bnbo(context.Control, num);
+		double? num = context.Control.Tag as double?;
+		context.Control.Tag = num;
 		string text;
-		if (!NullableHasValueChecker2.awis(ref num))
+		if (!num.HasValue)
 		{
 			text = null;
 		}
 		else
 		{
-			double quantity = NullableValueReader.awiq(ref num);
-			text = ArgumentBoxer.blck(ref quantity, StringFormatter3.babt(StringTable2.StringResolver(448314), InstanceHolder390.bjpw(ApplyStateReader.bgrq(ReportContextProvider2.bqwl(this)))));
+			double quantity = num.Value;
+			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(448314), ReportContextProvider2.bqwl(this).ApplyState.Level));
 		}
-		InstanceHolder0192.bnba(context.Control, text);
+		context.Control.Text = text;
 	}
 
 	private void ApplyTableRowBorder(ref EtsRowContext context)
 	{
-		object obj = InstanceHolder0282.bnbs(ConsumptionBand);
-		object value = InstanceHolder2332.bnru(ConsumptionBand);
+		object obj = ConsumptionBand.GetCurrentRow();
+		object value = ConsumptionBand.GetNextRow();
 		// Borders are reset first so a row reused by the band never keeps a bottom line from an
 		// earlier item.
-		InstanceHolder0762.bnfk(context.TableRow, BorderSide.None);
+		context.TableRow.Borders = BorderSide.None;
 		// With an empty band there is no current or next row to compare.
-		if (InstanceHolder2342.bnrw(ConsumptionBand) == 0)
+		if (ConsumptionBand.RowCount == 0)
 		{
 			return;
 		}
@@ -192,14 +193,14 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		}
 		// Rows sharing a key stay unseparated; a bottom line is drawn only where the key changes
 		// between this row and the next.
-		if (EtsItemKeyReader.baxg(current) == EtsItemKeyReader.baxg(next))
+		if (current.Port == next.Port)
 		{
-			InstanceHolder0762.bnfk(context.TableRow, BorderSide.None);
+			context.TableRow.Borders = BorderSide.None;
 			return;
 		}
 		XRTableRow tableRow = context.TableRow;
 		// Bottom is added to the row's existing sides, so any other border set elsewhere is kept.
-		InstanceHolder0762.bnfk(tableRow, InstanceHolder2582.bnts(tableRow) | BorderSide.Bottom);
+		tableRow.Borders = tableRow.Borders | BorderSide.Bottom;
 	}
 
 	internal sealed class PortDelegateCache
@@ -214,17 +215,17 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		internal VoyagePortItem ToPortItem(VoyageBunkerSimulatorPortViewItem item)
 		{
-			return SingletonHolder0922.bkiy(item);
+			return item.VoyagePort;
 		}
 
 		internal bool IsPortValid(VoyagePortItem item)
 		{
-			return ItemFlagChecker.bfna(item);
+			return item.IsRemoved;
 		}
 
 		internal bool IsPortActive(VoyagePortItem item)
 		{
-			return PortActivityChecker.bfnk(item);
+			return !item.IsRemoved;
 		}
 	}
 
@@ -241,14 +242,14 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			{
 				return false;
 			}
-			BunkerType? bunkerType = InstanceHolder2812.bnvm(item);
+			BunkerType? bunkerType = item.BunkerType;
 			// Emission rows without a bunker type are always shown; only typed rows go through the
 			// report's type filter.
 			if (!NullableChecker.aznp(ref bunkerType))
 			{
 				return true;
 			}
-			return ReportVisibilityHelper.bqxv(ReportOwner, InstanceHolder2812.bnvm(item));
+			return ReportVisibilityHelper.bqxv(ReportOwner, item.BunkerType);
 		}
 	}
 
@@ -262,7 +263,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		{
 			// A type must be present in the report's bunker data and also in AllowedTypes; absent
 			// data rejects it without consulting the list.
-			if (InstanceHolder2752.bnva(Report.bunkerData, type))
+			if (Report.bunkerData.IsVisibleBunkerType(type))
 			{
 				return AllowedTypes.Contains(type);
 			}
@@ -276,7 +277,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		internal bool MatchesPort(VoyageBunkerSimulatorPortViewItem item)
 		{
-			return SingletonHolder0922.bkiy(item) == Port;
+			return item.VoyagePort == Port;
 		}
 	}
 
@@ -286,7 +287,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		internal bool MatchesPort(VoyageBunkerSimulatorPortViewItem item)
 		{
-			return SingletonHolder0922.bkiy(item) == Port;
+			return item.VoyagePort == Port;
 		}
 	}
 
@@ -296,7 +297,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		internal bool MatchesPort(VoyageBunkerSimulatorPortViewItem item)
 		{
-			return SingletonHolder0922.bkiy(item) == Port;
+			return item.VoyagePort == Port;
 		}
 	}
 
@@ -306,12 +307,12 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		internal bool HasSamePrice(BunkerSimulatorPriceViewItem item)
 		{
-			return InstanceHolder2832.bnvq(item) == InstanceHolder2832.bnvq(Price);
+			return item.ViewType == Price.ViewType;
 		}
 
 		internal bool HasSamePriceCheck(BunkerSimulatorPriceViewItem item)
 		{
-			return InstanceHolder2832.bnvq(item) == InstanceHolder2832.bnvq(Price);
+			return item.ViewType == Price.ViewType;
 		}
 	}
 
@@ -321,7 +322,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		internal bool HasSameEmission(BunkerSimulatorEmissionViewItem item)
 		{
-			return InstanceHolder2842.bnvs(item) == InstanceHolder2842.bnvs(Emission);
+			return (int)item.ViewType == (int)Emission.ViewType;
 		}
 	}
 
@@ -331,12 +332,12 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		internal bool HasSameConsumption(BunkerSimulatorConsumptionViewItem item)
 		{
-			return InstanceHolder2852.bnvu(item) == InstanceHolder2852.bnvu(Consumption);
+			return item.BunkerType == Consumption.BunkerType;
 		}
 
 		internal bool HasSameConsumptionCheck(BunkerSimulatorConsumptionViewItem item)
 		{
-			return InstanceHolder2852.bnvu(item) == InstanceHolder2852.bnvu(Consumption);
+			return item.BunkerType == Consumption.BunkerType;
 		}
 	}
 

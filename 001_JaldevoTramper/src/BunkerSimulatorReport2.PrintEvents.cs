@@ -41,19 +41,19 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         {
             // The date text is kept only on the group's first row and cleared on the rows after
             // it, so each group shows one date.
-            CellBinder.bqxj(this, control, highlight ? control.Text : null);
+            control.Text = highlight ? control.Text : null;
         }
         else if (control == emissionTypeCell)
         {
             if (!withoutDriverType)
             {
-                CellBinder.bqxj(this, control, control.Text);
+                control.Text = control.Text;
             }
             else
             {
                 // Rows without a driver type get a label chosen by consumption type instead of
                 // their bound text.
-                CellBinder.bqxj(this, control, (int) viewItem.ConsumptionType != ConstantProvider.IntConstantProvider(2) ? StringTable2.StringResolver(113510) : StringTable2.StringResolver(113540));
+                control.Text = (int) viewItem.ConsumptionType != ConstantProvider.IntConstantProvider(2) ? StringTable2.StringResolver(113510) : StringTable2.StringResolver(113540);
             }
         }
         else if (control == apgr || control == apgs)
@@ -61,7 +61,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
             // Rows without a driver type leave these two cells empty.
             if (withoutDriverType)
             {
-                CellBinder.bqxj(this, control, null);
+                control.Text = null;
             }
         }
     }
@@ -90,7 +90,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
         if (control == aphk)
         {
-            CellBinder.bqxj(this, control, highlight ? control.Text : null);
+            control.Text = highlight ? control.Text : null;
         }
         else if (control == aphm || control == apho)
         {
@@ -98,7 +98,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
             // prints.
             if (driverType)
             {
-                CellBinder.bqxj(this, control, null);
+                control.Text = null;
             }
         }
     }
@@ -113,13 +113,13 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
         // The control's value must already be a CiiVesselType. Any other value, or null, leaves
         // the cell untouched.
-        if (!(InstanceHolder0242.bnbk(control) is CiiVesselType vesselType))
+        if (!(control.Tag is CiiVesselType vesselType))
         {
             return;
         }
 
-        control.Text = InstanceHolder1402.bnkk(vesselType);
-        InstanceHolder0262.bnbo(control, control.Text);
+        control.Text = CiiVesselTypeExtension.GetDescription(vesselType);
+        control.Tag = control.Text;
     }
 
     private void FormatEtsYearLabel(object sender, CancelEventArgs e)
@@ -130,7 +130,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
             return;
         }
 
-        if (!(InstanceHolder0242.bnbk(label) is EuEtsYearViewType yearViewType))
+        if (!(label.Tag is EuEtsYearViewType yearViewType))
         {
             return;
         }
@@ -165,7 +165,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
             return;
         }
 
-        if (!(InstanceHolder0242.bnbk(cell) is EuEtsPeriodType periodType))
+        if (!(cell.Tag is EuEtsPeriodType periodType))
         {
             return;
         }
@@ -184,7 +184,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
         // The final text is passed on even when it is empty, so a blanked cell is handled the same
         // as a filled one.
-        InstanceHolder0262.bnbo(cell, cell.Text);
+        cell.Tag = cell.Text;
     }
 
     private void FormatEtsChartImage(object sender, CancelEventArgs e)
@@ -204,7 +204,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         var previousRow = ConsumptionBand.GetPreviousRow();
         // The chart is always built first and cleared afterwards when the row repeats the previous
         // row's key, so only the first row of each key run shows a chart.
-        InstanceHolder1362.bnka(chartPicture, ChartImageBuilder.bqxp(this, InstanceHolder2352.bnry(EtsItemKeyReader.baxg(viewItem)), InstanceHolder2362.bnsa(EtsItemKeyReader.baxg(viewItem)), EtsSeriesReader.baxi(EtsItemKeyReader.baxg(viewItem))));
+        chartPicture.ImageSource = this.GetAllowanceImage(InstanceHolder2352.bnry(viewItem.Port), viewItem.Port.IsRestricted, viewItem.Port.IsProhibited);
 
         // The first row has no predecessor to compare against, so it keeps the chart just
         // assigned.
@@ -214,9 +214,9 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         }
 
         var previousItem = previousRow as EuEtsViewItem;
-        if (previousItem != null && EtsItemKeyReader.baxg(viewItem) == EtsItemKeyReader.baxg(previousItem))
+        if (previousItem != null && viewItem.Port == previousItem.Port)
         {
-            InstanceHolder1362.bnka(chartPicture, null);
+            chartPicture.ImageSource = null;
         }
     }
 
@@ -247,7 +247,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
             return;
         }
 
-        var port = InstanceHolder2322.bnrs(EtsItemKeyReader.baxg(viewItem));
+        var port = InstanceHolder2322.bnrs(viewItem.Port);
         var previousRow = ConsumptionBand.GetPreviousRow();
         // When there is no port the cell text is null rather than empty.
         cell.Text = port != null ? PortFormatter.bclw(port, ConstantProvider.IntConstantProvider(0) != 0, ConstantProvider.IntConstantProvider(0) != 0) : null;
@@ -258,13 +258,13 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         if (ConsumptionBand.CurrentRowIndex != 0)
         {
             var previousItem = previousRow as EuEtsViewItem;
-            if (previousItem != null && EtsItemKeyReader.baxg(viewItem) == EtsItemKeyReader.baxg(previousItem))
+            if (previousItem != null && viewItem.Port == previousItem.Port)
             {
                 cell.Text = string.Empty;
             }
         }
 
-        InstanceHolder0262.bnbo(cell, cell.Text);
+        cell.Tag = cell.Text;
     }
 
     private void FormatEtsPeriodTypeCell(object sender, CancelEventArgs e)
@@ -283,12 +283,12 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
         // This covers a wider range than the period label: six consecutive period types blank the
         // cell.
-        var periodType = InstanceHolder2402.bnsi(InstanceHolder2392.bnsg(viewItem));
+        var periodType = viewItem.CalPeriod.PeriodType;
         var offset = (int) periodType - ConstantProvider.IntConstantProvider(2);
         if (offset >= 0 && offset <= ConstantProvider.IntConstantProvider(5))
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, cell.Text);
+            cell.Tag = cell.Text;
         }
     }
 
@@ -307,19 +307,19 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         }
 
         // Items failing this check always print blank, whatever their period type.
-        if (!InstanceHolder2412.bnsk(viewItem))
+        if (!viewItem.HasPeriodDays)
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, cell.Text);
+            cell.Tag = cell.Text;
             return;
         }
 
-        var periodType = InstanceHolder2402.bnsi(InstanceHolder2392.bnsg(viewItem));
+        var periodType = viewItem.CalPeriod.PeriodType;
         var offset = (int) periodType - ConstantProvider.IntConstantProvider(2);
         if (offset >= 0 && offset <= ConstantProvider.IntConstantProvider(5))
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, cell.Text);
+            cell.Tag = cell.Text;
         }
     }
 
@@ -339,19 +339,19 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
         // Same rule as the sub-period cell: items failing the check print blank, and after that
         // the period range is blanked too.
-        if (!InstanceHolder2412.bnsk(viewItem))
+        if (!viewItem.HasPeriodDays)
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, cell.Text);
+            cell.Tag = cell.Text;
             return;
         }
 
-        var periodType = InstanceHolder2402.bnsi(InstanceHolder2392.bnsg(viewItem));
+        var periodType = viewItem.CalPeriod.PeriodType;
         var offset = (int) periodType - ConstantProvider.IntConstantProvider(2);
         if (offset >= 0 && offset <= ConstantProvider.IntConstantProvider(5))
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, cell.Text);
+            cell.Tag = cell.Text;
         }
     }
 

@@ -29,9 +29,9 @@ public partial class CargoReletReport5 : DevExpress.XtraReports.UI.XtraReport, J
         }
         internal double ReadNullableAmount(Jaldevo.Tramper.Types.OtherItem item) {
             System.Nullable<double> amount;
-            amount = InstanceHolder4952.bome(item);
+            amount = item.AmountOnSale;
             // The nullable amount is passed by reference and read as a plain double for totals.
-            return NullableValueReader.awiq(ref amount);
+            return amount.Value;
         }
     }
 }

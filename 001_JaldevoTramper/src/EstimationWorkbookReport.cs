@@ -4,6 +4,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.Types.TimeCharter;
@@ -146,18 +147,18 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 	/// </summary>
 	private void XRDataInit(EstimationWorkbook workbook, PersonalOptions option)
 	{
-		SingletonHolder5482.bmzo(parameter1, InstanceHolder3452.boao(option));
-		SingletonHolder5482.bmzo(parameter2, InstanceHolder3462.boaq(option));
-		SingletonHolder5482.bmzo(parameter3, InstanceHolder3472.boas(option));
-		SingletonHolder5482.bmzo(parameter4, InstanceHolder3482.boau(option));
+		SingletonHolder5482.bmzo(parameter1, option.AsStringXrRtComuCoyName);
+		SingletonHolder5482.bmzo(parameter2, option.AsStringXrRtComuVslName);
+		SingletonHolder5482.bmzo(parameter3, option.AsStringXrRtComuOfuName);
+		SingletonHolder5482.bmzo(parameter4, option.AsStringXrRtComuStwName);
 		// parameter6 and parameter7 take values from the same sub-object of the options rather
 		// than the options themselves.
-		SingletonHolder5482.bmzo(parameter6, InstanceHolder3492.boaw(SelfHolder220.axnj(option)));
-		SingletonHolder5482.bmzo(parameter7, InstanceHolder3502.boay(SelfHolder220.axnj(option)));
+		SingletonHolder5482.bmzo(parameter6, option.DefaultHeader.LsTitle);
+		SingletonHolder5482.bmzo(parameter7, option.DefaultHeader.LsName);
 
 		// The title combines a resolved format string with a name derived from the workbook.
-		InstanceHolder0212.bnbe(this, StringFormatter2.awbg(StringResolver(37489), SaveNewNameProvider.bhss(workbook)));
-		lhy.bqll(this, InstanceHolder0222.bnbg(SelfHolder220.axnj(option)));
+		this.DisplayName = string.Concat(StringResolver(37489), SaveNewNameProvider.bhss(workbook));
+		lhy.bqll(this, option.DefaultHeader.LsOperator);
 	}
 
 	/// <summary>
@@ -177,8 +178,8 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		// The suffix is added only when the workbook count exceeds one and shows count minus one,
 		// e.g. a count of 4 gives a suffix built with 3; a count of 0 or 1 gives an empty suffix,
 		// and a missing sheet gives an empty label.
-		InstanceHolder0192.bnba(xrlblFirstSubName, firstSheet != null ? MessageFormatter.avve(SheetNameFormatter.bhny(SheetNameExtractor.bhnw(SheetIdExtractor.bauy(firstSheet))), StringResolver(37524), lia.bqlp(lhz.bqln(_workbookVM)) > 1 ? StringFormatter3.babt(StringResolver(37529), lia.bqlp(lhz.bqln(_workbookVM)) - 1) : "") : "");
-		InstanceHolder0192.bnba(xrlblLastSubName, lastSheet != null ? MessageFormatter.avve(InstanceHolder2032.bnpk(lastSheet), StringResolver(37524), lia.bqlp(lhz.bqln(_workbookVM)) > 1 ? StringFormatter3.babt(StringResolver(37529), lia.bqlp(lhz.bqln(_workbookVM)) - 1) : "") : "");
+		xrlblFirstSubName.Text = firstSheet != null ? MessageFormatter.avve(SheetNameFormatter.bhny(SheetNameExtractor.bhnw(SheetIdExtractor.bauy(firstSheet))), StringResolver(37524), lia.bqlp(lhz.bqln(_workbookVM)) > 1 ? string.Format(CultureInfo.CurrentCulture, StringResolver(37529), lia.bqlp(lhz.bqln(_workbookVM)) - 1) : "") : "";
+		xrlblLastSubName.Text = lastSheet != null ? MessageFormatter.avve(InstanceHolder2032.bnpk(lastSheet), StringResolver(37524), lia.bqlp(lhz.bqln(_workbookVM)) > 1 ? string.Format(CultureInfo.CurrentCulture, StringResolver(37529), lia.bqlp(lhz.bqln(_workbookVM)) - 1) : "") : "";
 	}
 
 	/// <summary>
@@ -189,7 +190,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 	{
 		if (disposing && components != null)
 		{
-			ComponentDisposer.avzi(components);
+			components.Dispose();
 		}
 		base.Dispose(disposing);
 	}
@@ -355,7 +356,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0092.bnag(Detail, ckzr(161));
 		InstanceHolder0482.bndg(Detail, StringResolver(38539));
 		// headerTable
-		InstanceHolder0762.bnfk(headerTable, (BorderSide)IntConstantProvider(44));
+		headerTable.Borders = (BorderSide)IntConstantProvider(44);
 		bindings = new ExpressionBinding[IntConstantProvider(1)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(35127), StringResolver(35107));
 		InstanceHolder0862.bnge(InstanceHolder0152.bnas(headerTable), bindings);
@@ -366,7 +367,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		rows = new XRTableRow[IntConstantProvider(2)];
 		rows[IntConstantProvider(0)] = headerRow1;
 		rows[IntConstantProvider(1)] = headerRow2;
-		InstanceHolder0732.bnfe(InstanceHolder0722.bnfc(headerTable), rows);
+		InstanceHolder0732.bnfe(headerTable.Rows, rows);
 		InstanceHolder0562.bndw(headerTable, new SizeF(ckzr(203), ckzr(221)));
 		InstanceHolder0802.bnfs(InstanceHolder0572.bndy(headerTable), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(headerTable), IntConstantProvider(0) != 0);
@@ -377,13 +378,13 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells[IntConstantProvider(2)] = headerCell3;
 		cells[IntConstantProvider(5)] = headerCell4;
 		cells[IntConstantProvider(3)] = headerCell5;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(headerRow1), cells);
+		InstanceHolder0782.bnfo(headerRow1.Cells, cells);
 		InstanceHolder0522.bndo(headerRow1, InstanceHolder1102.bnia(StringResolver(34828), ckzr(9)));
 		InstanceHolder0482.bndg(headerRow1, StringResolver(34877));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(headerRow1), IntConstantProvider(0) != 0);
 		InstanceHolder0812.bnfu(headerRow1, ScaledValueProvider(474));
 		// headerCell1
-		InstanceHolder0762.bnfk(headerCell1, (BorderSide)IntConstantProvider(16));
+		headerCell1.Borders = (BorderSide)IntConstantProvider(16);
 		InstanceHolder0822.bnfw(headerCell1, IntConstantProvider(0) != 0);
 		bindings = new ExpressionBinding[IntConstantProvider(5)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34858), StringResolver(34897));
@@ -398,7 +399,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0832.bnfy(headerCell1, (StringTrimming)IntConstantProvider(5));
 		InstanceHolder0842.bnga(headerCell1, ScaledValueProvider(419));
 		// headerCell2
-		InstanceHolder0762.bnfk(headerCell2, (BorderSide)IntConstantProvider(16));
+		headerCell2.Borders = (BorderSide)IntConstantProvider(16);
 		InstanceHolder0822.bnfw(headerCell2, IntConstantProvider(0) != 0);
 		bindings = new ExpressionBinding[IntConstantProvider(2)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34858), StringResolver(35409));
@@ -412,7 +413,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0832.bnfy(headerCell2, (StringTrimming)IntConstantProvider(5));
 		InstanceHolder0842.bnga(headerCell2, ScaledValueProvider(419));
 		// headerCell3
-		InstanceHolder0762.bnfk(headerCell3, (BorderSide)IntConstantProvider(16));
+		headerCell3.Borders = (BorderSide)IntConstantProvider(16);
 		InstanceHolder0822.bnfw(headerCell3, IntConstantProvider(0) != 0);
 		bindings = new ExpressionBinding[IntConstantProvider(5)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34858), StringResolver(35460));
@@ -427,7 +428,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0832.bnfy(headerCell3, (StringTrimming)IntConstantProvider(5));
 		InstanceHolder0842.bnga(headerCell3, ScaledValueProvider(419));
 		// headerCell4
-		InstanceHolder0762.bnfk(headerCell4, (BorderSide)IntConstantProvider(16));
+		headerCell4.Borders = (BorderSide)IntConstantProvider(16);
 		InstanceHolder0822.bnfw(headerCell4, IntConstantProvider(0) != 0);
 		bindings = new ExpressionBinding[IntConstantProvider(5)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34858), StringResolver(62375));
@@ -442,7 +443,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0832.bnfy(headerCell4, (StringTrimming)IntConstantProvider(5));
 		InstanceHolder0842.bnga(headerCell4, ScaledValueProvider(419));
 		// headerCell5
-		InstanceHolder0762.bnfk(headerCell5, (BorderSide)IntConstantProvider(0));
+		headerCell5.Borders = (BorderSide)IntConstantProvider(0);
 		InstanceHolder0542.bnds(headerCell5, IntConstantProvider(1) != 0);
 		InstanceHolder0482.bndg(headerCell5, StringResolver(62091));
 		InstanceHolder0552.bndu(headerCell5, CreatePadding(2, 2));
@@ -457,11 +458,11 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells[IntConstantProvider(2)] = headerCell8;
 		cells[IntConstantProvider(5)] = headerCell9;
 		cells[IntConstantProvider(3)] = headerCell10;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(headerRow2), cells);
+		InstanceHolder0782.bnfo(headerRow2.Cells, cells);
 		InstanceHolder0482.bndg(headerRow2, StringResolver(62797));
 		InstanceHolder0812.bnfu(headerRow2, ScaledValueProvider(475));
 		// headerCell6
-		InstanceHolder0762.bnfk(headerCell6, (BorderSide)IntConstantProvider(16));
+		headerCell6.Borders = (BorderSide)IntConstantProvider(16);
 		bindings = new ExpressionBinding[IntConstantProvider(2)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34888), StringResolver(34917));
 		bindings[IntConstantProvider(1)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(35625), StringResolver(35765));
@@ -472,7 +473,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0802.bnfs(InstanceHolder0572.bndy(headerCell6), IntConstantProvider(0) != 0);
 		InstanceHolder0842.bnga(headerCell6, ScaledValueProvider(419));
 		// headerCell7
-		InstanceHolder0762.bnfk(headerCell7, (BorderSide)IntConstantProvider(16));
+		headerCell7.Borders = (BorderSide)IntConstantProvider(16);
 		bindings = new ExpressionBinding[IntConstantProvider(1)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34888), StringResolver(35397));
 		InstanceHolder0862.bnge(InstanceHolder0152.bnas(headerCell7), bindings);
@@ -482,7 +483,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0802.bnfs(InstanceHolder0572.bndy(headerCell7), IntConstantProvider(0) != 0);
 		InstanceHolder0842.bnga(headerCell7, ScaledValueProvider(419));
 		// headerCell8
-		InstanceHolder0762.bnfk(headerCell8, (BorderSide)IntConstantProvider(16));
+		headerCell8.Borders = (BorderSide)IntConstantProvider(16);
 		bindings = new ExpressionBinding[IntConstantProvider(2)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34888), StringResolver(35464));
 		bindings[IntConstantProvider(1)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(35625), StringResolver(62620));
@@ -493,7 +494,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0802.bnfs(InstanceHolder0572.bndy(headerCell8), IntConstantProvider(0) != 0);
 		InstanceHolder0842.bnga(headerCell8, ScaledValueProvider(419));
 		// headerCell9
-		InstanceHolder0762.bnfk(headerCell9, (BorderSide)IntConstantProvider(16));
+		headerCell9.Borders = (BorderSide)IntConstantProvider(16);
 		bindings = new ExpressionBinding[IntConstantProvider(2)];
 		bindings[IntConstantProvider(0)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(34888), StringResolver(62400));
 		bindings[IntConstantProvider(1)] = InstanceHolder0162.bnau(StringResolver(38619), StringResolver(35625), StringResolver(63285));
@@ -504,7 +505,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0802.bnfs(InstanceHolder0572.bndy(headerCell9), IntConstantProvider(0) != 0);
 		InstanceHolder0842.bnga(headerCell9, ScaledValueProvider(419));
 		// headerCell10
-		InstanceHolder0762.bnfk(headerCell10, (BorderSide)IntConstantProvider(0));
+		headerCell10.Borders = (BorderSide)IntConstantProvider(0);
 		InstanceHolder0542.bnds(headerCell10, IntConstantProvider(1) != 0);
 		InstanceHolder0482.bndg(headerCell10, StringResolver(63068));
 		InstanceHolder0552.bndu(headerCell10, CreatePadding(2, 2));
@@ -518,7 +519,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(lblCaption1, CreatePadding(2, 2));
 		InstanceHolder0562.bndw(lblCaption1, new SizeF(ckzr(223), ckzr(153)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(lblCaption1), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(lblCaption1, StringResolver(63143));
+		lblCaption1.Text = StringResolver(63143);
 		// lblCaption2
 		InstanceHolder0522.bndo(lblCaption2, InstanceHolder0512.bndm(StringResolver(34828), ckzr(28), (DXFontStyle)IntConstantProvider(1)));
 		InstanceHolder0532.bndq(lblCaption2, new PointFloat(ckzr(3), ckzr(1254)));
@@ -527,7 +528,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(lblCaption2, CreatePadding(2, 2));
 		InstanceHolder0562.bndw(lblCaption2, new SizeF(ckzr(223), ckzr(153)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(lblCaption2), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(lblCaption2, StringResolver(59739));
+		lblCaption2.Text = StringResolver(59739);
 		// lblCaption3
 		InstanceHolder0522.bndo(lblCaption3, InstanceHolder0512.bndm(StringResolver(34828), ckzr(28), (DXFontStyle)IntConstantProvider(1)));
 		InstanceHolder0532.bndq(lblCaption3, new PointFloat(ckzr(3), ckzr(1255)));
@@ -536,7 +537,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(lblCaption3, CreatePadding(2, 2));
 		InstanceHolder0562.bndw(lblCaption3, new SizeF(ckzr(223), ckzr(153)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(lblCaption3), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(lblCaption3, StringResolver(60798));
+		lblCaption3.Text = StringResolver(60798);
 		// lblCaption4
 		InstanceHolder0522.bndo(lblCaption4, InstanceHolder0512.bndm(StringResolver(34828), ckzr(28), (DXFontStyle)IntConstantProvider(1)));
 		InstanceHolder0532.bndq(lblCaption4, new PointFloat(ckzr(3), ckzr(1256)));
@@ -545,7 +546,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(lblCaption4, CreatePadding(2, 2));
 		InstanceHolder0562.bndw(lblCaption4, new SizeF(ckzr(223), ckzr(153)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(lblCaption4), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(lblCaption4, StringResolver(61164));
+		lblCaption4.Text = StringResolver(61164);
 		// lblValue1
 		InstanceHolder0822.bnfw(lblValue1, IntConstantProvider(0) != 0);
 		bindings = new ExpressionBinding[IntConstantProvider(1)];
@@ -598,29 +599,29 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0562.bndw(lblTitle, new SizeF(ckzr(121), ckzr(15)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(lblTitle), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(lblTitle), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(lblTitle, StringResolver(55612));
+		lblTitle.Text = StringResolver(55612);
 		InstanceHolder0602.bnee(lblTitle, (TextAlignment)IntConstantProvider(32));
 		// parameter1
 		InstanceHolder3802.bodg(parameter1, IntConstantProvider(1) != 0);
-		InstanceHolder0612.bneg(parameter1, StringResolver(56210));
-		InstanceHolder0632.bnek(parameter1, StringResolver(56241));
+		parameter1.Description = StringResolver(56210);
+		parameter1.Name = StringResolver(56241);
 		// parameter2
 		InstanceHolder3802.bodg(parameter2, IntConstantProvider(1) != 0);
-		InstanceHolder0612.bneg(parameter2, StringResolver(56250));
-		InstanceHolder0632.bnek(parameter2, StringResolver(56268));
+		parameter2.Description = StringResolver(56250);
+		parameter2.Name = StringResolver(56268);
 		// parameter3
 		InstanceHolder3802.bodg(parameter3, IntConstantProvider(1) != 0);
-		InstanceHolder0612.bneg(parameter3, StringResolver(56301));
-		InstanceHolder0632.bnek(parameter3, StringResolver(55826));
+		parameter3.Description = StringResolver(56301);
+		parameter3.Name = StringResolver(55826);
 		// parameter4
 		InstanceHolder3802.bodg(parameter4, IntConstantProvider(1) != 0);
-		InstanceHolder0612.bneg(parameter4, StringResolver(55843));
-		InstanceHolder0632.bnek(parameter4, StringResolver(55887));
+		parameter4.Description = StringResolver(55843);
+		parameter4.Name = StringResolver(55887);
 		// parameter5
-		InstanceHolder0632.bnek(parameter5, StringResolver(55914));
-		InstanceHolder0662.bneq(parameter5, IntConstantProvider(0) != 0);
+		parameter5.Name = StringResolver(55914);
+		parameter5.Visible = IntConstantProvider(0) != 0;
 		// controlStyle
-		InstanceHolder1032.bnhm(controlStyle, InstanceHolder1022.bnhk());
+		controlStyle.BackColor = InstanceHolder1022.bnhk();
 		InstanceHolder1042.bnho(controlStyle, StringResolver(55951));
 		InstanceHolder1052.bnhq(controlStyle, CreatePadding(2, 2));
 		// detailReport
@@ -672,7 +673,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0562.bndw(sectionLabel2, new SizeF(ckzr(1266), ckzr(55)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(sectionLabel2), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(sectionLabel2), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(sectionLabel2, StringResolver(56593));
+		sectionLabel2.Text = StringResolver(56593);
 		// table2
 		InstanceHolder0522.bndo(table2, InstanceHolder1102.bnia(StringResolver(34828), ckzr(9)));
 		InstanceHolder0532.bndq(table2, new PointFloat(ckzr(1262), ckzr(1267)));
@@ -684,14 +685,14 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		rows[IntConstantProvider(5)] = table2Row4;
 		rows[IntConstantProvider(3)] = table2Row5;
 		rows[IntConstantProvider(6)] = table2Row6;
-		InstanceHolder0732.bnfe(InstanceHolder0722.bnfc(table2), rows);
+		InstanceHolder0732.bnfe(table2.Rows, rows);
 		InstanceHolder0562.bndw(table2, new SizeF(ckzr(228), ckzr(1451)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2), IntConstantProvider(0) != 0);
 		// table2Row1
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table2Cell1;
 		cells[IntConstantProvider(1)] = table2Cell2;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table2Row1), cells);
+		InstanceHolder0782.bnfo(table2Row1.Cells, cells);
 		InstanceHolder0482.bndg(table2Row1, StringResolver(56651));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Row1), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table2Row1, (TextAlignment)IntConstantProvider(32));
@@ -704,7 +705,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table2Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell1), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell1, StringResolver(49554));
+		table2Cell1.Text = StringResolver(49554);
 		InstanceHolder0602.bnee(table2Cell1, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table2Cell1, ScaledValueProvider(720));
 		// table2Cell2
@@ -719,14 +720,14 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(table2Cell2, CreatePadding(2, 2));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell2), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell2), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell2, StringResolver(49401));
+		table2Cell2.Text = StringResolver(49401);
 		InstanceHolder0602.bnee(table2Cell2, (TextAlignment)IntConstantProvider(89));
 		InstanceHolder0842.bnga(table2Cell2, ScaledValueProvider(721));
 		// table2Row2
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table2Cell3;
 		cells[IntConstantProvider(1)] = table2Cell4;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table2Row2), cells);
+		InstanceHolder0782.bnfo(table2Row2.Cells, cells);
 		InstanceHolder0482.bndg(table2Row2, StringResolver(49390));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Row2), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table2Row2, (TextAlignment)IntConstantProvider(32));
@@ -739,7 +740,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell3), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table2Cell3), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell3), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell3, StringResolver(49775));
+		table2Cell3.Text = StringResolver(49775);
 		InstanceHolder0602.bnee(table2Cell3, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table2Cell3, ScaledValueProvider(720));
 		// table2Cell4
@@ -760,7 +761,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table2Cell5;
 		cells[IntConstantProvider(1)] = table2Cell6;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table2Row3), cells);
+		InstanceHolder0782.bnfo(table2Row3.Cells, cells);
 		InstanceHolder0482.bndg(table2Row3, StringResolver(50487));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Row3), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table2Row3, (TextAlignment)IntConstantProvider(32));
@@ -773,7 +774,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell5), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table2Cell5), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell5), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell5, StringResolver(50683));
+		table2Cell5.Text = StringResolver(50683);
 		InstanceHolder0602.bnee(table2Cell5, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table2Cell5, ScaledValueProvider(720));
 		// table2Cell6
@@ -794,7 +795,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table2Cell7;
 		cells[IntConstantProvider(1)] = table2Cell8;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table2Row4), cells);
+		InstanceHolder0782.bnfo(table2Row4.Cells, cells);
 		InstanceHolder0482.bndg(table2Row4, StringResolver(51059));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Row4), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table2Row4, (TextAlignment)IntConstantProvider(32));
@@ -807,7 +808,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell7), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table2Cell7), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell7), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell7, StringResolver(80683));
+		table2Cell7.Text = StringResolver(80683);
 		InstanceHolder0602.bnee(table2Cell7, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table2Cell7, ScaledValueProvider(720));
 		// table2Cell8
@@ -828,7 +829,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table2Cell9;
 		cells[IntConstantProvider(1)] = table2Cell10;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table2Row5), cells);
+		InstanceHolder0782.bnfo(table2Row5.Cells, cells);
 		InstanceHolder0482.bndg(table2Row5, StringResolver(80429));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Row5), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table2Row5, (TextAlignment)IntConstantProvider(32));
@@ -841,7 +842,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell9), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table2Cell9), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell9), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell9, StringResolver(80571));
+		table2Cell9.Text = StringResolver(80571);
 		InstanceHolder0602.bnee(table2Cell9, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table2Cell9, ScaledValueProvider(720));
 		// table2Cell10
@@ -856,14 +857,14 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(table2Cell10, CreatePadding(2, 2));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell10), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell10), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell10, StringResolver(81387));
+		table2Cell10.Text = StringResolver(81387);
 		InstanceHolder0602.bnee(table2Cell10, (TextAlignment)IntConstantProvider(89));
 		InstanceHolder0842.bnga(table2Cell10, ScaledValueProvider(721));
 		// table2Row6
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table2Cell11;
 		cells[IntConstantProvider(1)] = table2Cell12;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table2Row6), cells);
+		InstanceHolder0782.bnfo(table2Row6.Cells, cells);
 		InstanceHolder0482.bndg(table2Row6, StringResolver(81015));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Row6), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table2Row6, (TextAlignment)IntConstantProvider(32));
@@ -876,7 +877,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table2Cell11), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table2Cell11), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table2Cell11), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table2Cell11, StringResolver(81092));
+		table2Cell11.Text = StringResolver(81092);
 		InstanceHolder0602.bnee(table2Cell11, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table2Cell11, ScaledValueProvider(720));
 		// table2Cell12
@@ -905,7 +906,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0562.bndw(sectionLabel3, new SizeF(ckzr(1266), ckzr(55)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(sectionLabel3), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(sectionLabel3), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(sectionLabel3, StringResolver(78258));
+		sectionLabel3.Text = StringResolver(78258);
 		// table3
 		InstanceHolder0522.bndo(table3, InstanceHolder1102.bnia(StringResolver(34828), ckzr(9)));
 		InstanceHolder0532.bndq(table3, new PointFloat(ckzr(1269), ckzr(1264)));
@@ -917,14 +918,14 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		rows[IntConstantProvider(5)] = table3Row4;
 		rows[IntConstantProvider(3)] = table3Row5;
 		rows[IntConstantProvider(6)] = table3Row6;
-		InstanceHolder0732.bnfe(InstanceHolder0722.bnfc(table3), rows);
+		InstanceHolder0732.bnfe(table3.Rows, rows);
 		InstanceHolder0562.bndw(table3, new SizeF(ckzr(228), ckzr(1451)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3), IntConstantProvider(0) != 0);
 		// table3Row1
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table3Cell1;
 		cells[IntConstantProvider(1)] = table3Cell2;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table3Row1), cells);
+		InstanceHolder0782.bnfo(table3Row1.Cells, cells);
 		InstanceHolder0482.bndg(table3Row1, StringResolver(68445));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Row1), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table3Row1, (TextAlignment)IntConstantProvider(32));
@@ -937,7 +938,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table3Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Cell1), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table3Cell1, StringResolver(49554));
+		table3Cell1.Text = StringResolver(49554);
 		InstanceHolder0602.bnee(table3Cell1, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table3Cell1, ScaledValueProvider(720));
 		// table3Cell2
@@ -952,14 +953,14 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(table3Cell2, CreatePadding(2, 2));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3Cell2), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Cell2), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table3Cell2, StringResolver(49401));
+		table3Cell2.Text = StringResolver(49401);
 		InstanceHolder0602.bnee(table3Cell2, (TextAlignment)IntConstantProvider(89));
 		InstanceHolder0842.bnga(table3Cell2, ScaledValueProvider(721));
 		// table3Row2
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table3Cell3;
 		cells[IntConstantProvider(1)] = table3Cell4;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table3Row2), cells);
+		InstanceHolder0782.bnfo(table3Row2.Cells, cells);
 		InstanceHolder0482.bndg(table3Row2, StringResolver(68743));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Row2), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table3Row2, (TextAlignment)IntConstantProvider(32));
@@ -972,7 +973,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3Cell3), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table3Cell3), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Cell3), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table3Cell3, StringResolver(49775));
+		table3Cell3.Text = StringResolver(49775);
 		InstanceHolder0602.bnee(table3Cell3, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table3Cell3, ScaledValueProvider(720));
 		// table3Cell4
@@ -993,7 +994,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table3Cell5;
 		cells[IntConstantProvider(1)] = table3Cell6;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table3Row3), cells);
+		InstanceHolder0782.bnfo(table3Row3.Cells, cells);
 		InstanceHolder0482.bndg(table3Row3, StringResolver(97489));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Row3), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table3Row3, (TextAlignment)IntConstantProvider(32));
@@ -1006,7 +1007,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3Cell5), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table3Cell5), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Cell5), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table3Cell5, StringResolver(50683));
+		table3Cell5.Text = StringResolver(50683);
 		InstanceHolder0602.bnee(table3Cell5, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table3Cell5, ScaledValueProvider(720));
 		// table3Cell6
@@ -1027,7 +1028,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table3Cell7;
 		cells[IntConstantProvider(1)] = table3Cell8;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table3Row4), cells);
+		InstanceHolder0782.bnfo(table3Row4.Cells, cells);
 		InstanceHolder0482.bndg(table3Row4, StringResolver(94631));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Row4), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table3Row4, (TextAlignment)IntConstantProvider(32));
@@ -1056,7 +1057,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table3Cell9;
 		cells[IntConstantProvider(1)] = table3Cell10;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table3Row5), cells);
+		InstanceHolder0782.bnfo(table3Row5.Cells, cells);
 		InstanceHolder0482.bndg(table3Row5, StringResolver(94356));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Row5), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table3Row5, (TextAlignment)IntConstantProvider(32));
@@ -1069,7 +1070,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3Cell9), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table3Cell9), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Cell9), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table3Cell9, StringResolver(80571));
+		table3Cell9.Text = StringResolver(80571);
 		InstanceHolder0602.bnee(table3Cell9, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table3Cell9, ScaledValueProvider(720));
 		// table3Cell10
@@ -1084,14 +1085,14 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0552.bndu(table3Cell10, CreatePadding(2, 2));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3Cell10), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Cell10), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table3Cell10, StringResolver(81387));
+		table3Cell10.Text = StringResolver(81387);
 		InstanceHolder0602.bnee(table3Cell10, (TextAlignment)IntConstantProvider(89));
 		InstanceHolder0842.bnga(table3Cell10, ScaledValueProvider(721));
 		// table3Row6
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table3Cell11;
 		cells[IntConstantProvider(1)] = table3Cell12;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table3Row6), cells);
+		InstanceHolder0782.bnfo(table3Row6.Cells, cells);
 		InstanceHolder0482.bndg(table3Row6, StringResolver(93785));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Row6), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table3Row6, (TextAlignment)IntConstantProvider(32));
@@ -1104,7 +1105,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table3Cell11), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table3Cell11), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table3Cell11), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table3Cell11, StringResolver(81092));
+		table3Cell11.Text = StringResolver(81092);
 		InstanceHolder0602.bnee(table3Cell11, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table3Cell11, ScaledValueProvider(720));
 		// table3Cell12
@@ -1126,14 +1127,14 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0482.bndg(table4, StringResolver(90932));
 		rows = new XRTableRow[IntConstantProvider(1)];
 		rows[IntConstantProvider(0)] = table4Row1;
-		InstanceHolder0732.bnfe(InstanceHolder0722.bnfc(table4), rows);
+		InstanceHolder0732.bnfe(table4.Rows, rows);
 		InstanceHolder0562.bndw(table4, new SizeF(ckzr(228), ckzr(1274)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table4), IntConstantProvider(0) != 0);
 		// table4Row1
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table4Cell1;
 		cells[IntConstantProvider(1)] = table4Cell2;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table4Row1), cells);
+		InstanceHolder0782.bnfo(table4Row1.Cells, cells);
 		InstanceHolder0482.bndg(table4Row1, StringResolver(88962));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table4Row1), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table4Row1, (TextAlignment)IntConstantProvider(32));
@@ -1146,7 +1147,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table4Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table4Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table4Cell1), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table4Cell1, StringResolver(89577));
+		table4Cell1.Text = StringResolver(89577);
 		InstanceHolder0602.bnee(table4Cell1, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table4Cell1, ScaledValueProvider(720));
 		// table4Cell2
@@ -1173,7 +1174,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0562.bndw(sectionLabel4, new SizeF(ckzr(1276), ckzr(55)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(sectionLabel4), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(sectionLabel4), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(sectionLabel4, StringResolver(89577));
+		sectionLabel4.Text = StringResolver(89577);
 		// line6
 		InstanceHolder0532.bndq(line6, new PointFloat(ckzr(1271), ckzr(1454)));
 		InstanceHolder0482.bndg(line6, StringResolver(87898));
@@ -1199,21 +1200,21 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0562.bndw(sectionLabel1, new SizeF(ckzr(1266), ckzr(69)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(sectionLabel1), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(sectionLabel1), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(sectionLabel1, StringResolver(82391));
+		sectionLabel1.Text = StringResolver(82391);
 		// table1
 		InstanceHolder0522.bndo(table1, InstanceHolder1102.bnia(StringResolver(34828), ckzr(9)));
 		InstanceHolder0532.bndq(table1, new PointFloat(ckzr(1262), ckzr(1457)));
 		InstanceHolder0482.bndg(table1, StringResolver(82054));
 		rows = new XRTableRow[IntConstantProvider(1)];
 		rows[IntConstantProvider(0)] = table1Row1;
-		InstanceHolder0732.bnfe(InstanceHolder0722.bnfc(table1), rows);
+		InstanceHolder0732.bnfe(table1.Rows, rows);
 		InstanceHolder0562.bndw(table1, new SizeF(ckzr(228), ckzr(1283)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table1), IntConstantProvider(0) != 0);
 		// table1Row1
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table1Cell1;
 		cells[IntConstantProvider(1)] = table1Cell2;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table1Row1), cells);
+		InstanceHolder0782.bnfo(table1Row1.Cells, cells);
 		InstanceHolder0482.bndg(table1Row1, StringResolver(82175));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table1Row1), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table1Row1, (TextAlignment)IntConstantProvider(32));
@@ -1226,7 +1227,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table1Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table1Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table1Cell1), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table1Cell1, StringResolver(82391));
+		table1Cell1.Text = StringResolver(82391);
 		InstanceHolder0602.bnee(table1Cell1, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table1Cell1, ScaledValueProvider(720));
 		// table1Cell2
@@ -1264,21 +1265,21 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0562.bndw(sectionLabel5, new SizeF(ckzr(1276), ckzr(55)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(sectionLabel5), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(sectionLabel5), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(sectionLabel5, StringResolver(99393));
+		sectionLabel5.Text = StringResolver(99393);
 		// table5
 		InstanceHolder0522.bndo(table5, InstanceHolder1102.bnia(StringResolver(34828), ckzr(9)));
 		InstanceHolder0532.bndq(table5, new PointFloat(ckzr(1271), ckzr(1288)));
 		InstanceHolder0482.bndg(table5, StringResolver(99534));
 		rows = new XRTableRow[IntConstantProvider(1)];
 		rows[IntConstantProvider(0)] = table5Row1;
-		InstanceHolder0732.bnfe(InstanceHolder0722.bnfc(table5), rows);
+		InstanceHolder0732.bnfe(table5.Rows, rows);
 		InstanceHolder0562.bndw(table5, new SizeF(ckzr(228), ckzr(1274)));
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table5), IntConstantProvider(0) != 0);
 		// table5Row1
 		cells = new XRTableCell[IntConstantProvider(2)];
 		cells[IntConstantProvider(0)] = table5Cell1;
 		cells[IntConstantProvider(1)] = table5Cell2;
-		InstanceHolder0782.bnfo(InstanceHolder0772.bnfm(table5Row1), cells);
+		InstanceHolder0782.bnfo(table5Row1.Cells, cells);
 		InstanceHolder0482.bndg(table5Row1, StringResolver(100134));
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table5Row1), IntConstantProvider(0) != 0);
 		InstanceHolder0602.bnee(table5Row1, (TextAlignment)IntConstantProvider(32));
@@ -1291,7 +1292,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0582.bnea(InstanceHolder0572.bndy(table5Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0872.bngg(InstanceHolder0572.bndy(table5Cell1), IntConstantProvider(0) != 0);
 		InstanceHolder0592.bnec(InstanceHolder0572.bndy(table5Cell1), IntConstantProvider(0) != 0);
-		InstanceHolder0192.bnba(table5Cell1, StringResolver(99961));
+		table5Cell1.Text = StringResolver(99961);
 		InstanceHolder0602.bnee(table5Cell1, (TextAlignment)IntConstantProvider(33));
 		InstanceHolder0842.bnga(table5Cell1, ScaledValueProvider(720));
 		// table5Cell2
@@ -1313,18 +1314,18 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder0902.bngm(objectDataSource, StringResolver(128139));
 		// parameter6
 		InstanceHolder3802.bodg(parameter6, IntConstantProvider(1) != 0);
-		InstanceHolder0612.bneg(parameter6, StringResolver(60798));
-		InstanceHolder0632.bnek(parameter6, StringResolver(126815));
+		parameter6.Description = StringResolver(60798);
+		parameter6.Name = StringResolver(126815);
 		InstanceHolder0652.bneo(parameter6, StringResolver(126879));
 		// parameter7
 		InstanceHolder3802.bodg(parameter7, IntConstantProvider(1) != 0);
-		InstanceHolder0612.bneg(parameter7, StringResolver(61164));
-		InstanceHolder0632.bnek(parameter7, StringResolver(126639));
+		parameter7.Description = StringResolver(61164);
+		parameter7.Name = StringResolver(126639);
 		InstanceHolder0652.bneo(parameter7, StringResolver(126879));
 		// parameter8
 		InstanceHolder3802.bodg(parameter8, IntConstantProvider(1) != 0);
-		InstanceHolder0612.bneg(parameter8, StringResolver(122923));
-		InstanceHolder0632.bnek(parameter8, StringResolver(122965));
+		parameter8.Description = StringResolver(122923);
+		parameter8.Name = StringResolver(122965);
 		InstanceHolder3812.bodi(parameter8, StringResolver(123818));
 		InstanceHolder0652.bneo(parameter8, StringResolver(126879));
 		// report

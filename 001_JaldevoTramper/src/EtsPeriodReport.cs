@@ -27,13 +27,13 @@ public partial class EtsPeriodReport : XtraReport, IReport
         // Rows that are not EuEtsViewItem, and a missing current row, leave the cell untouched.
         var data = detailReport.GetCurrentRow() as Jaldevo.Tramper.ViewModel.Ets.EuEtsViewItem;
         if (data == null) return;
-        var type = InstanceHolder2402.bnsi(InstanceHolder2392.bnsg(data));
+        var type = data.CalPeriod.PeriodType;
         if (type == EuEtsPeriodType.Period || type == EuEtsPeriodType.Summary)
         {
             cell.Text = string.Empty;
             // Text is set to empty before this call, so the value passed back in is read from a
             // cell that has already been cleared.
-            InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+            cell.Tag = cell.Text;
         }
     }
 
@@ -49,15 +49,15 @@ public partial class EtsPeriodReport : XtraReport, IReport
         if (!data.CapNameNeeded())
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+            cell.Tag = cell.Text;
             return;
         }
 
-        var type = InstanceHolder2402.bnsi(InstanceHolder2392.bnsg(data));
+        var type = data.CalPeriod.PeriodType;
         if (type == EuEtsPeriodType.Period || type == EuEtsPeriodType.Summary)
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+            cell.Tag = cell.Text;
         }
     }
 
@@ -74,15 +74,15 @@ public partial class EtsPeriodReport : XtraReport, IReport
         if (!data.CapNameNeeded())
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+            cell.Tag = cell.Text;
             return;
         }
 
-        var type = InstanceHolder2402.bnsi(InstanceHolder2392.bnsg(data));
+        var type = data.CalPeriod.PeriodType;
         if (type == EuEtsPeriodType.Period || type == EuEtsPeriodType.Summary)
         {
             cell.Text = string.Empty;
-            InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+            cell.Tag = cell.Text;
         }
     }
 }

@@ -85,25 +85,25 @@ public class GradientBarControl : XRControl
 	/// </summary>
 	public void DrawRange(int colorScheme, double minimum, double maximum, double value, double? split = null)
 	{
-		InstanceHolder1143.bozn(this, colorScheme);
-		if (!NullableHasValueChecker2.awis(ref split))
+		this.ApplyColorScheme(colorScheme);
+		if (!split.HasValue)
 		{
-			InstanceHolder4742.bokm(this, InstanceHolder1153.bozp(this, minimum, maximum, value, ConstantProvider.ckzr(21)));
+			this.StartOffset = this.ScaleValue(minimum, maximum, value, ConstantProvider.ckzr(21));
 			return;
 		}
 		// The share is the split's magnitude over the sum of the split's and the remainder's
 		// magnitudes, so it lies between the two bounds the offsets accept. For example, split 30
 		// and value 40 give 30 / (30 + 10) = 0.75.
-		float share = InstanceHolder1173.bozt(InstanceHolder1163.bozr(this, NullableValueReader3.bcbg(ref split), value));
-		InstanceHolder4742.bokm(this, InstanceHolder1153.bozp(this, minimum, maximum, value, share));
+		float share = (float)this.ComputeShare(split.Value, value);
+		this.StartOffset = this.ScaleValue(minimum, maximum, value, share);
 		// The second segment takes the complement of the first segment's share, so both segments
 		// together cover the same scaled length as the first one alone would.
-		InstanceHolder1183.bozv(this, InstanceHolder1153.bozp(this, minimum, maximum, value, ConstantProvider.ckzr(21) - share));
+		this.EndOffset = this.ScaleValue(minimum, maximum, value, ConstantProvider.ckzr(21) - share);
 	}
 
 	protected override VisualBrick CreateBrick(VisualBrick[] childrenBricks)
 	{
-		return InstanceHolder1193.bozx(this);
+		return new PanelBrick(this);
 	}
 
 	protected override void PutStateToBrick(VisualBrick brick, PrintingSystemBase printingSystem)
@@ -111,29 +111,29 @@ public class GradientBarControl : XRControl
 		InstanceHolder1203.bozz(this, brick, printingSystem);
 		PanelBrick panel = (PanelBrick)brick;
 
-		VisualBrick first = InstanceHolder1213.bpab(this);
-		InstanceHolder1223.bpad(first, (BorderSide)ConstantProvider.IntConstantProvider(0));
-		InstanceHolder1243.bpah(first, InstanceHolder1233.bpaf(this));
-		RectangleF bounds = InstanceHolder1253.bpaj(panel);
+		VisualBrick first = new VisualBrick(this);
+		first.Sides = (BorderSide)ConstantProvider.IntConstantProvider(0);
+		first.BackColor = this.Color1;
+		RectangleF bounds = panel.Rect;
 		// The first segment's width is the panel's width times the first offset.
-		float firstWidth = InstanceHolder1263.bpal(ref bounds) * InstanceHolder1273.bpan(this);
-		bounds = InstanceHolder1253.bpaj(panel);
-		InstanceHolder1293.bpar(first, new RectangleF(ConstantProvider.ckzr(3), ConstantProvider.ckzr(3), firstWidth, InstanceHolder1283.bpap(ref bounds)));
-		InstanceHolder1333.bpaz(InstanceHolder1323.bpax(panel), first);
+		float firstWidth = bounds.Width * this.StartOffset;
+		bounds = panel.Rect;
+		first.Rect = new RectangleF(ConstantProvider.ckzr(3), ConstantProvider.ckzr(3), firstWidth, bounds.Height);
+		panel.Bricks.Add(first);
 
-		VisualBrick second = InstanceHolder1213.bpab(this);
-		InstanceHolder1223.bpad(second, (BorderSide)ConstantProvider.IntConstantProvider(0));
-		InstanceHolder1243.bpah(second, InstanceHolder1303.bpat(this));
+		VisualBrick second = new VisualBrick(this);
+		second.Sides = (BorderSide)ConstantProvider.IntConstantProvider(0);
+		second.BackColor = this.Color2;
 		// The second segment starts where the first one's width ends, so the two segments sit side
 		// by side.
-		bounds = InstanceHolder1253.bpaj(first);
-		float left = InstanceHolder1263.bpal(ref bounds);
+		bounds = first.Rect;
+		float left = bounds.Width;
 		float top = ConstantProvider.ckzr(3);
-		bounds = InstanceHolder1253.bpaj(panel);
-		float secondWidth = InstanceHolder1263.bpal(ref bounds) * InstanceHolder1313.bpav(this);
-		bounds = InstanceHolder1253.bpaj(panel);
-		InstanceHolder1293.bpar(second, new RectangleF(left, top, secondWidth, InstanceHolder1283.bpap(ref bounds)));
-		InstanceHolder1333.bpaz(InstanceHolder1323.bpax(panel), second);
+		bounds = panel.Rect;
+		float secondWidth = bounds.Width * this.EndOffset;
+		bounds = panel.Rect;
+		second.Rect = new RectangleF(left, top, secondWidth, bounds.Height);
+		panel.Bricks.Add(second);
 	}
 
 	internal void ApplyColorScheme(int index)
@@ -142,16 +142,16 @@ public class GradientBarControl : XRControl
 		switch (index)
 		{
 			case 0:
-				InstanceHolder1353.bpbd(this, InstanceHolder1343.bpbb(StringTable2.StringResolver(330906)));
-				InstanceHolder1363.bpbf(this, InstanceHolder1343.bpbb(StringTable2.StringResolver(330931)));
+				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330906));
+				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330931));
 				break;
 			case 1:
-				InstanceHolder1353.bpbd(this, InstanceHolder1343.bpbb(StringTable2.StringResolver(330939)));
-				InstanceHolder1363.bpbf(this, InstanceHolder1343.bpbb(StringTable2.StringResolver(327798)));
+				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330939));
+				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327798));
 				break;
 			case 2:
-				InstanceHolder1353.bpbd(this, InstanceHolder1343.bpbb(StringTable2.StringResolver(327806)));
-				InstanceHolder1363.bpbf(this, InstanceHolder1343.bpbb(StringTable2.StringResolver(327782)));
+				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327806));
+				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327782));
 				break;
 		}
 	}
@@ -163,10 +163,10 @@ public class GradientBarControl : XRControl
 	/// </summary>
 	internal float ScaleValue(double minimum, double maximum, double value, float factor = 1f)
 	{
-		double range = InstanceHolder4572.boje(maximum - minimum);
-		double magnitude = InstanceHolder4572.boje(minimum) > InstanceHolder4572.boje(maximum)
-			? InstanceHolder4572.boje(minimum)
-			: InstanceHolder4572.boje(maximum);
+		double range = System.Math.Abs(maximum - minimum);
+		double magnitude = System.Math.Abs(minimum) > System.Math.Abs(maximum)
+			? System.Math.Abs(minimum)
+			: System.Math.Abs(maximum);
 		if (magnitude == ConstantProvider.ScaledValueProvider(2))
 		{
 			return factor;
@@ -179,8 +179,8 @@ public class GradientBarControl : XRControl
 		// The range over the larger end's magnitude selects a band from the table below. The band
 		// is a floor that the scaled position is lifted onto before the factor is applied.
 		info.Value = (float)(range / magnitude);
-		float band = InstanceHolder1373.bpbh(ref info);
-		return InstanceHolder1173.bozt((value - minimum) / range * (ConstantProvider.ckzr(21) - band) + band) * factor;
+		float band = GradientBarControl.GetBandFactor(ref info);
+		return ((float)((value - minimum) / range * (ConstantProvider.ckzr(21) - band) + band)) * factor;
 	}
 
 	internal double ComputeShare(double split, double value)
@@ -192,7 +192,7 @@ public class GradientBarControl : XRControl
 			return ConstantProvider.ScaledValueProvider(9);
 		}
 		double rest = value - split;
-		return InstanceHolder4572.boje(split) / (InstanceHolder4572.boje(split) + InstanceHolder4572.boje(rest));
+		return System.Math.Abs(split) / (System.Math.Abs(split) + System.Math.Abs(rest));
 	}
 
 	/// <summary>

@@ -1,6 +1,9 @@
+using Jaldevo.Tramper.Converters.Workbook;
+using Jaldevo.Types;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
@@ -36,32 +39,32 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 		InstanceHolder3402.boac(agip, voyage);
 		agii = SingletonHolder4032.bmoi(CargoQuery.awhm(OptionManager));
 		agij = SingletonHolder4042.bmok(CargoQuery.awhm(OptionManager));
-		SingletonHolder5482.bmzo(agnt, StringFormatter3.babt(StringTable2.StringResolver(21854), InstanceHolder390.bjpw(ApplyStateReader.bgrq(OptionManager))));
-		SingletonHolder5482.bmzo(agnu, StringFormatter3.babt(StringTable2.StringResolver(21827), InstanceHolder390.bjpw(ApplyStateReader.bgrq(OptionManager))));
+		SingletonHolder5482.bmzo(agnt, string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(21854), OptionManager.ApplyState.Level));
+		SingletonHolder5482.bmzo(agnu, string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(21827), OptionManager.ApplyState.Level));
 		// Options are applied before the remaining cells are filled; the cells set after this read
 		// the option manager again.
-		ApplyOptions(SingletonHolder173.beby(workbook), SelfHolder219.axnh(OptionManager));
-		SingletonHolder5482.bmzo(agtj, InstanceHolder3062.bnxm(ApplyStateReader.bgrq(OptionManager)));
-		SingletonHolder5482.bmzo(agvn, InstanceHolder0012.bmzq(ApplyStateReader.bgrq(OptionManager)));
+		ApplyOptions(SingletonHolder173.beby(workbook), OptionManager.PersonalOptions);
+		SingletonHolder5482.bmzo(agtj, InstanceHolder3062.bnxm(OptionManager.ApplyState));
+		SingletonHolder5482.bmzo(agvn, InstanceHolder0012.bmzq(OptionManager.ApplyState));
 		SingletonHolder5482.bmzo(agvk, GetLastPortName(SelfHolder212.axmt(SelfHolder191.axld(SingletonHolder024.bdqm(voyage)))));
 		SetBunkerSection(SingletonHolder024.bdqm(voyage));
 		SetEmission(EmissionSourceAccessor.bfua(BallastBonusLookup.bfom(SingletonHolder024.bdqm(voyage))));
-		SetOther(InstanceHolder4872.bolo(fyg.bfsi(BallastBonusLookup.bfom(SingletonHolder024.bdqm(voyage)))), agru);
-		SetOther(InstanceHolder4802.boky(fyg.bfsi(BallastBonusLookup.bfom(SingletonHolder024.bdqm(voyage)))), agqp);
+		SetOther(fyg.bfsi(BallastBonusLookup.bfom(SingletonHolder024.bdqm(voyage))).Income, agru);
+		SetOther(fyg.bfsi(BallastBonusLookup.bfom(SingletonHolder024.bdqm(voyage))).Expense, agqp);
 	}
 
 	private void ApplyOptions(OperationWorkbook workbook, PersonalOptions option)
 	{
-		SingletonHolder5482.bmzo(agtf, InstanceHolder3452.boao(option));
-		SingletonHolder5482.bmzo(agtg, InstanceHolder3462.boaq(option));
-		SingletonHolder5482.bmzo(agth, InstanceHolder3472.boas(option));
-		SingletonHolder5482.bmzo(agti, InstanceHolder3482.boau(option));
+		SingletonHolder5482.bmzo(agtf, option.AsStringXrRtComuCoyName);
+		SingletonHolder5482.bmzo(agtg, option.AsStringXrRtComuVslName);
+		SingletonHolder5482.bmzo(agth, option.AsStringXrRtComuOfuName);
+		SingletonHolder5482.bmzo(agti, option.AsStringXrRtComuStwName);
 		// A value stored on the workbook takes priority. The personal option is used only when the
 		// workbook value fails the null check. Lines 60 and 62 follow the same rule.
-		SingletonHolder5482.bmzo(agxt, NullChecker.awro(InstanceHolder3492.boaw(PersonalInfoGetter.bchg(workbook))) ? InstanceHolder3492.boaw(SelfHolder220.axnj(option)) : InstanceHolder3492.boaw(PersonalInfoGetter.bchg(workbook)));
-		SingletonHolder5482.bmzo(agxu, NullChecker.awro(InstanceHolder3502.boay(PersonalInfoGetter.bchg(workbook))) ? InstanceHolder3502.boay(SelfHolder220.axnj(option)) : InstanceHolder3502.boay(PersonalInfoGetter.bchg(workbook)));
-		InstanceHolder0212.bnbe(this, LaytimeSheetGetter.bchi(workbook));
-		InstanceHolder2903.bpnh(this, NullChecker.awro(InstanceHolder0222.bnbg(PersonalInfoGetter.bchg(workbook))) ? InstanceHolder0222.bnbg(SelfHolder220.axnj(option)) : InstanceHolder0222.bnbg(PersonalInfoGetter.bchg(workbook)));
+		SingletonHolder5482.bmzo(agxt, string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsTitle) ? option.DefaultHeader.LsTitle : PersonalInfoGetter.bchg(workbook).LsTitle);
+		SingletonHolder5482.bmzo(agxu, string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsName) ? option.DefaultHeader.LsName : PersonalInfoGetter.bchg(workbook).LsName);
+		this.DisplayName = LaytimeSheetGetter.bchi(workbook);
+		InstanceHolder2903.bpnh(this, string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsOperator) ? option.DefaultHeader.LsOperator : PersonalInfoGetter.bchg(workbook).LsOperator);
 	}
 
 	private void SetEmission(Emission emission)
@@ -92,23 +95,23 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 			double sum = selected.Skip(lastRow).Sum(item => DelegateCache.ahat.ckxw(item));
 			// The count in the summary label is remaining plus one because the overwritten item is
 			// folded into it too: 20 - 16 = 4 hidden, plus 1, gives 5 lines.
-			SetRow(agzf, lastRow, StringFormatter3.babt(StringTable2.StringResolver(21662), remaining + ConstantProvider.IntConstantProvider(1)), sum);
+			SetRow(agzf, lastRow, string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(21662), remaining + ConstantProvider.IntConstantProvider(1)), sum);
 		}
 	}
 
 	private void SetOther(Other other, XRTable table)
 	{
 		int maxRows = ConstantProvider.IntConstantProvider(16);
-		ObservableCollection<OtherItem> items = InstanceHolder4882.bolq(other);
+		ObservableCollection<OtherItem> items = other.Items.ToList();
 		List<OtherItem> selected = items.Where(item => DelegateCache.ahat.ahaz(item)).ToList();
 		List<OtherItem> shown = selected.Take(maxRows).ToList();
-		for (int index = ConstantProvider.IntConstantProvider(0); index < InstanceHolder4972.bomi(shown); index += ConstantProvider.IntConstantProvider(1))
+		for (int index = ConstantProvider.IntConstantProvider(0); index < shown.Count; index += ConstantProvider.IntConstantProvider(1))
 		{
-			SetRow(table, index, InstanceHolder4942.bomc(InstanceHolder4932.boma(shown, index)), InstanceHolder4952.bome(InstanceHolder4932.boma(shown, index)));
+			SetRow(table, index, shown[index].Name, shown[index].AmountOnSale);
 		}
 		// Same folding rule as the emission table: anything past maxRows is merged into the final
 		// row.
-		int remaining = InstanceHolder4972.bomi(selected) - maxRows;
+		int remaining = selected.Count - maxRows;
 		if (remaining > ConstantProvider.IntConstantProvider(0))
 		{
 			int lastRow = maxRows - ConstantProvider.IntConstantProvider(1);
@@ -117,13 +120,13 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 			double sum = selected.Skip(lastRow).Sum(item => DelegateCache.ahat.ckxx(item));
 			// remaining + 1 matches the number of items summed, because the overwritten row is
 			// part of the total.
-			SetRow(table, lastRow, StringFormatter3.babt(StringTable2.StringResolver(21712), remaining + ConstantProvider.IntConstantProvider(1)), sum);
+			SetRow(table, lastRow, string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(21712), remaining + ConstantProvider.IntConstantProvider(1)), sum);
 		}
 	}
 
 	private void SetRow(XRTable table, int row, string name, double? amount)
 	{
-		XRTableCell nameCell = InstanceHolder4922.boly(InstanceHolder0772.bnfm(InstanceHolder4912.bolw(InstanceHolder0722.bnfc(table), row)), ConstantProvider.IntConstantProvider(0));
+		XRTableCell nameCell = table.Rows[row].Cells[ConstantProvider.IntConstantProvider(0)];
 		string text = name;
 		// A null name falls back to a fixed resource string, so a row is never left with a blank
 		// label.
@@ -131,8 +134,8 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 		{
 			text = StringTable2.StringResolver(21737);
 		}
-		InstanceHolder0192.bnba(nameCell, text);
-		InstanceHolder2973.bpnv(this, InstanceHolder4922.boly(InstanceHolder0772.bnfm(InstanceHolder4912.bolw(InstanceHolder0722.bnfc(table), row)), ConstantProvider.IntConstantProvider(1)), amount);
+		nameCell.Text = text;
+		InstanceHolder2973.bpnv(this, table.Rows[row].Cells[ConstantProvider.IntConstantProvider(1)], amount);
 	}
 
 	private void Port_BeforePrint(object sender, CancelEventArgs e)
@@ -140,11 +143,11 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 		XRTableCell cell = sender as XRTableCell;
 		if (cell != null)
 		{
-			Jaldevo.Types.IPort port = InstanceHolder0242.bnbk(cell) as Jaldevo.Types.IPort;
+			Jaldevo.Types.IPort port = cell.Tag as Jaldevo.Types.IPort;
 			if (port != null)
 			{
-				InstanceHolder0192.bnba(cell, PortFormatter.bclw(port, agii, agij));
-				InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+				cell.Text = PortFormatter.bclw(port, agii, agij);
+				cell.Tag = cell.Text;
 			}
 		}
 	}
@@ -154,7 +157,7 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 		XRControl control = sender as XRControl;
 		if (control != null)
 		{
-			object value = InstanceHolder0242.bnbk(control);
+			object value = control.Tag;
 			// Only values that are doubles are converted and rewritten; any other value is left as
 			// it was bound.
 			if (value is double)
@@ -162,9 +165,9 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 				double amount = (double)value;
 				// The conversion result is nullable, and the same converted value is used for both
 				// the text and the stored value.
-				double? converted = InstanceHolder2612.bnty(amount, InstanceHolder2602.bntw(ApplyStateReader.bgrq(OptionManager)));
-				InstanceHolder0192.bnba(control, StringFormatter3.babt(InstanceHolder2622.bnua(control), converted));
-				InstanceHolder0262.bnbo(control, converted);
+				double? converted = InstanceHolder2612.bnty(amount, OptionManager.ApplyState.ExchangeRate);
+				control.Text = string.Format(CultureInfo.CurrentCulture, control.TextFormatString, converted);
+				control.Tag = converted;
 			}
 		}
 	}
@@ -196,12 +199,12 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 			BunkerExpense expense = expenses.ElementAt(index);
 			// Bunker rows start at index + 1, so row 0 of the table stays free and the first
 			// expense goes on row 1.
-			XRTableCell nameCell = InstanceHolder4922.boly(InstanceHolder0772.bnfm(InstanceHolder4912.bolw(InstanceHolder0722.bnfc(agwb), index + ConstantProvider.IntConstantProvider(1))), ConstantProvider.IntConstantProvider(0));
+			XRTableCell nameCell = agwb.Rows[(index + ConstantProvider.IntConstantProvider(1))].Cells[ConstantProvider.IntConstantProvider(0)];
 			Jaldevo.Types.BunkerType bunkerType = BunkerTypeResolver3.bdgw(expense);
-			InstanceHolder0192.bnba(nameCell, SelfHolder037.awzg(bunkerType.ToString()));
-			InstanceHolder2973.bpnv(this, InstanceHolder4922.boly(InstanceHolder0772.bnfm(InstanceHolder4912.bolw(InstanceHolder0722.bnfc(agwb), index + ConstantProvider.IntConstantProvider(1))), ConstantProvider.IntConstantProvider(1)), InstanceHolder2033.bpgl(expense));
-			InstanceHolder2973.bpnv(this, InstanceHolder4922.boly(InstanceHolder0772.bnfm(InstanceHolder4912.bolw(InstanceHolder0722.bnfc(agwb), index + ConstantProvider.IntConstantProvider(1))), ConstantProvider.IntConstantProvider(2)), InstanceHolder3172.bnyi(InstanceHolder2053.bpgp(expense)));
-			InstanceHolder2973.bpnv(this, InstanceHolder4922.boly(InstanceHolder0772.bnfm(InstanceHolder4912.bolw(InstanceHolder0722.bnfc(agwb), index + ConstantProvider.IntConstantProvider(1))), ConstantProvider.IntConstantProvider(5)), InstanceHolder3172.bnyi(InstanceHolder2063.bpgr(expense)));
+			nameCell.Text = SelfHolder037.awzg(bunkerType.ToString());
+			InstanceHolder2973.bpnv(this, agwb.Rows[(index + ConstantProvider.IntConstantProvider(1))].Cells[ConstantProvider.IntConstantProvider(1)], InstanceHolder2033.bpgl(expense));
+			InstanceHolder2973.bpnv(this, agwb.Rows[(index + ConstantProvider.IntConstantProvider(1))].Cells[ConstantProvider.IntConstantProvider(2)], InstanceHolder3172.bnyi(InstanceHolder2053.bpgp(expense)));
+			InstanceHolder2973.bpnv(this, agwb.Rows[(index + ConstantProvider.IntConstantProvider(1))].Cells[ConstantProvider.IntConstantProvider(5)], InstanceHolder3172.bnyi(InstanceHolder2063.bpgr(expense)));
 			index += ConstantProvider.IntConstantProvider(1);
 		}
 	}
@@ -211,13 +214,13 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 		XRControl control = sender as XRControl;
 		if (control != null)
 		{
-			VoyageSheet sheet = InstanceHolder0242.bnbk(control) as VoyageSheet;
+			VoyageSheet sheet = control.Tag as VoyageSheet;
 			if (sheet != null)
 			{
 				// Duration is shown in the time unit held in agtj, which the constructor fills
 				// from the option state before printing.
-				InstanceHolder0192.bnba(control, InstanceHolder3192.bnym((Jaldevo.Types.TimeUnitType)InstanceHolder0132.bnao(agtj), InstanceHolder3013.bpod(sheet), hgh.biii(SelfHolder191.axld(sheet))));
-				InstanceHolder0262.bnbo(control, InstanceHolder0252.bnbm(control));
+				control.Text = PortSummaryConverter.Convert((Jaldevo.Types.TimeUnitType)agtj.Value, InstanceHolder3013.bpod(sheet), hgh.biii(SelfHolder191.axld(sheet)));
+				control.Tag = control.Text;
 			}
 		}
 	}
@@ -227,12 +230,12 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 		XRControl control = sender as XRControl;
 		if (control != null)
 		{
-			object value = InstanceHolder0242.bnbk(control);
+			object value = control.Tag;
 			if (value is Jaldevo.Types.CiiVesselType)
 			{
 				Jaldevo.Types.CiiVesselType vesselType = (Jaldevo.Types.CiiVesselType)value;
-				InstanceHolder0192.bnba(control, InstanceHolder1402.bnkk(vesselType));
-				InstanceHolder0262.bnbo(control, InstanceHolder0252.bnbm(control));
+				control.Text = CiiVesselTypeExtension.GetDescription(vesselType);
+				control.Tag = control.Text;
 			}
 		}
 	}
@@ -242,7 +245,7 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 		// agil is released only on an explicit dispose; the base dispose runs on every call.
 		if (disposing && agil != null)
 		{
-			ComponentDisposer.avzi(agil);
+			agil.Dispose();
 		}
 		InstanceHolder0312.bnby(this, disposing);
 	}

@@ -69,7 +69,7 @@ public partial class PortRotationReport : XtraReport, IReport
 
         if (!(control.Tag is IPort port)) return;
 
-        control.Text = PortFormatter.ToCode(port, IsFirstPortFound, IsLastPortFound); 
+        control.Text = port.GetDisplayPortName(IsFirstPortFound, IsLastPortFound); 
         control.Tag = control.Text;
     }
 

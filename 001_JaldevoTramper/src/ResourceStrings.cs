@@ -57,11 +57,11 @@ public class ResourceStrings {
     public static readonly string ResourceString23 = PathCombiner.GetString(SelfHolder549.Get(), StringTable2.StringResolver(570749));
     
     /// <summary>
-    /// Unlike its neighbours this entry goes through StringFormatter2.Format with a flag built from
+    /// Unlike its neighbours this entry goes through string.Concat with a flag built from
     /// a constant compared against zero, so it follows a different path than the PathCombiner
     /// entries.
     /// </summary>
-    public static readonly string ResourceString24 = StringFormatter2.Format(BoolFlagProvider.Get(ConstantProvider.IntConstantProvider(1) != 0), StringTable2.StringResolver(570723));
+    public static readonly string ResourceString24 = string.Concat(BoolFlagProvider.Get(ConstantProvider.IntConstantProvider(1) != 0), StringTable2.StringResolver(570723));
     
     public static readonly string ResourceString25 = PathCombiner.GetString(SelfHolder549.Get(), StringTable2.StringResolver(570768));
     
@@ -114,9 +114,9 @@ public class ResourceStrings {
     /// <summary>
     /// Uses the same flag-based formatter as ResourceString24, and so does the next field.
     /// </summary>
-    public static readonly string ResourceString45 = StringFormatter2.Format(BoolFlagProvider.Get(ConstantProvider.IntConstantProvider(1) != 0), StringTable2.StringResolver(570091));
+    public static readonly string ResourceString45 = string.Concat(BoolFlagProvider.Get(ConstantProvider.IntConstantProvider(1) != 0), StringTable2.StringResolver(570091));
     
-    public static readonly string ResourceString46 = StringFormatter2.Format(BoolFlagProvider.Get(ConstantProvider.IntConstantProvider(1) != 0), StringTable2.StringResolver(570686));
+    public static readonly string ResourceString46 = string.Concat(BoolFlagProvider.Get(ConstantProvider.IntConstantProvider(1) != 0), StringTable2.StringResolver(570686));
     
     public static readonly string ResourceString47 = PathCombiner.GetString(SelfHolder549.Get(), StringTable2.StringResolver(570649));
     

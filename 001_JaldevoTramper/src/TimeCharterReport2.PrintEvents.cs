@@ -1,8 +1,10 @@
 using Jaldevo;
 using Jaldevo.Tramper;
+using Jaldevo.Tramper.Converters.Workbook;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
 using Jaldevo.Types;
+using System.Globalization;
 using System.Linq;
 
 #nullable enable
@@ -11,53 +13,53 @@ public partial class TimeCharterReport2 : DevExpress.XtraReports.UI.XtraReport, 
     private void OnRowNumberBeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
     {
         var control = sender as DevExpress.XtraReports.UI.XRControl;
-        if (control != null && InstanceHolder0242.bnbk(control) != null)
+        if (control != null && control.Tag != null)
         {
             // Shows a one-based row number, the band's value plus one, so the first row prints 1
             // when that value starts at 0.
-            InstanceHolder0192.bnba(control, NullableDoubleFactory.bgoc(InstanceHolder2342.bnrw(detailBand) + ConstantProvider.IntConstantProvider(1), null));
-            InstanceHolder0262.bnbo(control, InstanceHolder0252.bnbm(control));
+            control.Text = NullableDoubleFactory.bgoc(detailBand.RowCount + ConstantProvider.IntConstantProvider(1), null);
+            control.Tag = control.Text;
         }
     }
 
     private void OnSheetDurationBeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
     {
         var control = sender as DevExpress.XtraReports.UI.XRControl;
-        if (control != null && InstanceHolder0242.bnbk(control) is TimeCharterSheet sheet)
+        if (control != null && control.Tag is TimeCharterSheet sheet)
         {
             // The duration is written in the time unit chosen through the charterer parameter,
             // which is cast to TimeUnitType.
-            InstanceHolder0192.bnba(control, InstanceHolder3192.bnym((TimeUnitType)InstanceHolder0132.bnao(chartererParameter), InstanceHolder2872.bnwa(sheet), CurrencyFormatter.bicy(DistanceReader.bczq(sheet))));
-            InstanceHolder0262.bnbo(control, InstanceHolder0252.bnbm(control));
+            control.Text = PortSummaryConverter.Convert((TimeUnitType)chartererParameter.Value, InstanceHolder2872.bnwa(sheet), CurrencyFormatter.bicy(DistanceReader.bczq(sheet)));
+            control.Tag = control.Text;
         }
     }
 
     private void OnOutPortTotalBeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
     {
         var control = sender as DevExpress.XtraReports.UI.XRControl;
-        if (control != null && InstanceHolder0242.bnbk(control) is TimeCharterOutPortTotal total)
+        if (control != null && control.Tag is TimeCharterOutPortTotal total)
         {
-            InstanceHolder0192.bnba(control, InstanceHolder3192.bnym((TimeUnitType)InstanceHolder0132.bnao(chartererParameter), timeZoneData, total));
-            InstanceHolder0262.bnbo(control, InstanceHolder0252.bnbm(control));
+            control.Text = PortSummaryConverter.Convert((TimeUnitType)chartererParameter.Value, timeZoneData, total);
+            control.Tag = control.Text;
         }
     }
 
     private void OnCiiVesselTypeBeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
     {
         var control = sender as DevExpress.XtraReports.UI.XRControl;
-        if (control != null && InstanceHolder0242.bnbk(control) is CiiVesselType vesselType)
+        if (control != null && control.Tag is CiiVesselType vesselType)
         {
-            InstanceHolder0192.bnba(control, InstanceHolder1402.bnkk(vesselType));
-            InstanceHolder0262.bnbo(control, InstanceHolder0252.bnbm(control));
+            control.Text = CiiVesselTypeExtension.GetDescription(vesselType);
+            control.Tag = control.Text;
         }
     }
 
     private void OnBunkerPriceBeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
     {
         var cell = sender as DevExpress.XtraReports.UI.XRTableCell;
-        if (cell != null && InstanceHolder0242.bnbk(cell) is TimeCharterOutPortSectionTotalBunker totalBunker)
+        if (cell != null && cell.Tag is TimeCharterOutPortSectionTotalBunker totalBunker)
         {
-            var selectedBunkerTypeId = BunkerTypeConverter.azcb(StringFormatter3.babt(StringTable2.StringResolver(24557), InstanceHolder3122.bnxy(cell)));
+            var selectedBunkerTypeId = BunkerTypeConverter.azcb(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(24557), InstanceHolder3122.bnxy(cell)));
             // The third argument evaluates to false, since the constant passed is 0.
             var bunker = InstanceHolder2103.bpgz(totalBunker, (Jaldevo.Types.BunkerType)selectedBunkerTypeId, ConstantProvider.IntConstantProvider(0) != 0);
             var price = bunker is null
@@ -66,7 +68,7 @@ public partial class TimeCharterReport2 : DevExpress.XtraReports.UI.XtraReport, 
             // A missing bunker and a bunker without a price both print as an empty cell.
             if (price is null)
             {
-                InstanceHolder1412.bnkm(cell, "");
+                cell.Text = "";
             }
             else
             {
@@ -80,7 +82,7 @@ public partial class TimeCharterReport2 : DevExpress.XtraReports.UI.XtraReport, 
         // Only double values are formatted; a null or non-double data item leaves the cell
         // untouched.
         if ((sender as DevExpress.XtraReports.UI.XRTableCell) is { } xrTableCell &&
-            InstanceHolder0242.bnbk(xrTableCell) is double amount)
+            xrTableCell.Tag is double amount)
         {
             InstanceHolder1862.bnoc(xrTableCell, amount, StringTable2.StringResolver(24127));
         }

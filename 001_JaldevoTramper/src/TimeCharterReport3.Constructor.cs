@@ -35,10 +35,10 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
         // This runs before the CP parameters and bunker tables are filled, so the out-port
         // visibility is settled first.
         SetOutPortSection(PortItemRootSource.bcyy(charterViewModel));
-        ApplyWorkbookOptions(SingletonHolder173.beby(data), SelfHolder219.axnh(OptionManager));
-        TimeUnitParameter.Value = InstanceHolder3062.bnxm(ApplyStateReader.bgrq(OptionManager));
+        ApplyWorkbookOptions(SingletonHolder173.beby(data), OptionManager.PersonalOptions);
+        TimeUnitParameter.Value = InstanceHolder3062.bnxm(OptionManager.ApplyState);
         groupParameter1.Value = SingletonHolder3362.bmje(charterSummary);
-        languageParameter.Value = InstanceHolder0012.bmzq(ApplyStateReader.bgrq(OptionManager));
+        languageParameter.Value = InstanceHolder0012.bmzq(OptionManager.ApplyState);
         // The flag is true when the count for the first CP, cast to int, is zero. The next line
         // applies the same test to the second CP.
         firstCpEmptyParameter.Value = (int)InstanceHolder1743.bpef(SingletonHolder556.bffs(InstanceHolder1733.bped(SingletonHolder535.bfec(PortItemRootSource.bcyy(charterViewModel))))) == 0;
@@ -73,12 +73,12 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
         secondDurationParameter.Value = FormatAmount(secondDuration);
 
         currencyParameter.Value = InstanceHolder2323.bpit(this, PortCollectionSelector.bczs(DistanceReader.bczq(PortItemRootSource.bcyy(charterViewModel))));
-        vesselParameter.Value = string.Format(StringTable2.StringResolver(24461), InstanceHolder390.bjpw(ApplyStateReader.bgrq(OptionManager)));
-        periodParameter.Value = string.Format(StringTable2.StringResolver(24417), InstanceHolder390.bjpw(ApplyStateReader.bgrq(OptionManager)));
+        vesselParameter.Value = string.Format(StringTable2.StringResolver(24461), OptionManager.ApplyState.Level);
+        periodParameter.Value = string.Format(StringTable2.StringResolver(24417), OptionManager.ApplyState.Level);
         SetMultiDurationData(PortItemRootSource.bcyy(charterViewModel));
         SetBunkerSection(PortItemRootSource.bcyy(charterViewModel));
-        FillOtherTable(InstanceHolder4872.bolo(fst.bfhi(fss.bfhg(PortItemRootSource.bcyy(charterViewModel)))), bunkerTable);
-        FillOtherTable(InstanceHolder4802.boky(fst.bfhi(fss.bfhg(PortItemRootSource.bcyy(charterViewModel)))), feesTable);
+        FillOtherTable(fst.bfhi(fss.bfhg(PortItemRootSource.bcyy(charterViewModel))).Income, bunkerTable);
+        FillOtherTable(fst.bfhi(fss.bfhg(PortItemRootSource.bcyy(charterViewModel))).Expense, feesTable);
     }
 
     void SetOutPortSection(TimeCharterSheet data)
@@ -202,22 +202,22 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 
     void ApplyWorkbookOptions(OperationWorkbook workbook, PersonalOptions option)
     {
-        startDateParameter.Value = InstanceHolder3452.boao(option);
-        settingParameter2.Value = InstanceHolder3462.boaq(option);
-        settingParameter1.Value = InstanceHolder3472.boas(option);
-        settingParameter3.Value = InstanceHolder3482.boau(option);
-        // The workbook's own value is used unless NullChecker rejects it, in which case the
+        startDateParameter.Value = option.AsStringXrRtComuCoyName;
+        settingParameter2.Value = option.AsStringXrRtComuVslName;
+        settingParameter1.Value = option.AsStringXrRtComuOfuName;
+        settingParameter3.Value = option.AsStringXrRtComuStwName;
+        // The workbook's own value is used unless it is null or empty, in which case the
         // personal option's value stands in. The same rule applies to the next two settings.
-        deductionParameter1.Value = NullChecker.awro(InstanceHolder3492.boaw(PersonalInfoGetter.bchg(workbook)))
-            ? InstanceHolder3492.boaw(SelfHolder220.axnj(option))
-            : InstanceHolder3492.boaw(PersonalInfoGetter.bchg(workbook));
-        deductionParameter2.Value = NullChecker.awro(InstanceHolder3502.boay(PersonalInfoGetter.bchg(workbook)))
-            ? InstanceHolder3502.boay(SelfHolder220.axnj(option))
-            : InstanceHolder3502.boay(PersonalInfoGetter.bchg(workbook));
-        InstanceHolder0212.bnbe(this, LaytimeSheetGetter.bchi(workbook));
-        InstanceHolder2403.bpjj(this, NullChecker.awro(InstanceHolder0222.bnbg(PersonalInfoGetter.bchg(workbook)))
-            ? InstanceHolder0222.bnbg(SelfHolder220.axnj(option))
-            : InstanceHolder0222.bnbg(PersonalInfoGetter.bchg(workbook)));
+        deductionParameter1.Value = string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsTitle)
+            ? option.DefaultHeader.LsTitle
+            : PersonalInfoGetter.bchg(workbook).LsTitle;
+        deductionParameter2.Value = string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsName)
+            ? option.DefaultHeader.LsName
+            : PersonalInfoGetter.bchg(workbook).LsName;
+        this.DisplayName = LaytimeSheetGetter.bchi(workbook);
+        InstanceHolder2403.bpjj(this, string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsOperator)
+            ? option.DefaultHeader.LsOperator
+            : PersonalInfoGetter.bchg(workbook).LsOperator);
     }
 
     string FindLastOutPortName(IEnumerable<TimeCharterOutPortItem> items)
@@ -262,13 +262,13 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
     {
         ItemLimitFilter limit = new ItemLimitFilter();
         limit.ItemLimit = ConstantProvider.IntConstantProvider(16);
-        List<OtherItem> items = InstanceHolder4882.bolq(other).Where(item => FilterCache.Instance.FilterOtherItem(item)).ToList();
+        List<OtherItem> items = other.Items.ToList().Where(item => FilterCache.Instance.FilterOtherItem(item)).ToList();
         // The index passed here is the position in the filtered list, not in the source
         // collection.
         List<OtherItem> shown = items.Where((item, index) => limit.IsBelowLimit(item, index)).ToList();
         for (int j = 0; j < shown.Count; j++)
         {
-            WriteTableRow(table, j, InstanceHolder4942.bomc(shown[j]), InstanceHolder4952.bome(shown[j]));
+            WriteTableRow(table, j, shown[j].Name, shown[j].AmountOnSale);
         }
         // Rest counts every filtered item beyond ItemLimit, so it stays zero or negative when the
         // list fits and no total row is written. The shown rows come from IsBelowLimit, so the two

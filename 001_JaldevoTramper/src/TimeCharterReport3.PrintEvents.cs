@@ -1,8 +1,11 @@
+using Jaldevo.Tramper.Converters.Workbook;
+using Jaldevo.Types;
 using System;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.TimeCharter;
+using System.Globalization;
 
 public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, Jaldevo.App.Report.IReport
 {
@@ -16,12 +19,12 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( control == null ) {
 			return;
 		}
-		Jaldevo.Types.IPort port = ( InstanceHolder0242.bnbk( control ) as Jaldevo.Types.IPort );
+		Jaldevo.Types.IPort port = ( control.Tag as Jaldevo.Types.IPort );
 		if ( port == null ) {
 			return;
 		}
-		InstanceHolder0192.bnba( control , PortFormatter.bclw( port , this.aerg , this.ShowSecondPortCode ) );
-		InstanceHolder0262.bnbo( control , InstanceHolder0252.bnbm( control ) );
+		control.Text = PortFormatter.bclw( port , this.aerg , this.ShowSecondPortCode );
+		control.Tag = control.Text;
 	}
 
 	private void BindNumericValue( System.Object sender , System.ComponentModel.CancelEventArgs e )
@@ -31,16 +34,16 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( control == null ) {
 			return;
 		}
-		System.Object value = InstanceHolder0242.bnbk( control );
+		System.Object value = control.Tag;
 		// Only Double values are handled. Any other type, including null, leaves the control
 		// unchanged.
 		if ( ( value is Double ) ) {
 			Double number = ( Double )value;
 			// The adjusted amount is used both for the formatted text and for the stored value, so
 			// the two always agree.
-			amount = InstanceHolder2612.bnty( number , InstanceHolder2602.bntw( ApplyStateReader.bgrq( ReportContextLocator.bpil( this ) ) ) );
-			InstanceHolder0192.bnba( control , StringFormatter3.babt( InstanceHolder2622.bnua( control ) , ( System.Object )amount ) );
-			InstanceHolder0262.bnbo( control , ( System.Object )amount );
+			amount = InstanceHolder2612.bnty( number , ReportContextLocator.bpil( this ).ApplyState.ExchangeRate );
+			control.Text = string.Format(CultureInfo.CurrentCulture, control.TextFormatString, ( System.Object )amount);
+			control.Tag = ( System.Object )amount;
 		}
 	}
 
@@ -51,13 +54,13 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 			return;
 		}
 		// A null bound value skips the row count entirely.
-		if ( InstanceHolder0242.bnbk( control ) == null ) {
+		if ( control.Tag == null ) {
 			return;
 		}
 		// The shown count is the value read from DetailBand plus one. For example, a reading of 4
 		// prints as 5.
-		InstanceHolder0192.bnba( control , NullableDoubleFactory.bgoc( InstanceHolder2342.bnrw( this.DetailBand ) + ConstantProvider.IntConstantProvider( 1 ) , null ) );
-		InstanceHolder0262.bnbo( control , InstanceHolder0252.bnbm( control ) );
+		control.Text = NullableDoubleFactory.bgoc( this.DetailBand.RowCount + ConstantProvider.IntConstantProvider( 1 ) , null );
+		control.Tag = control.Text;
 	}
 
 	private void BindTimeCharterSheet( System.Object sender , System.ComponentModel.CancelEventArgs e )
@@ -66,14 +69,14 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( control == null ) {
 			return;
 		}
-		Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet sheet = ( InstanceHolder0242.bnbk( control ) as Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet );
+		Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet sheet = ( control.Tag as Jaldevo.Tramper.Types.TimeCharter.TimeCharterSheet );
 		if ( sheet == null ) {
 			return;
 		}
 		// The time unit comes from TimeUnitParameter, so changing that parameter changes how every
 		// charter duration is printed.
-		InstanceHolder0192.bnba( control , InstanceHolder3192.bnym( ( Jaldevo.Types.TimeUnitType )InstanceHolder0132.bnao( this.TimeUnitParameter ) , InstanceHolder2872.bnwa( sheet ) , CurrencyFormatter.bicy( DistanceReader.bczq( sheet ) ) ) );
-		InstanceHolder0262.bnbo( control , InstanceHolder0252.bnbm( control ) );
+		control.Text = PortSummaryConverter.Convert(( Jaldevo.Types.TimeUnitType )this.TimeUnitParameter.Value, InstanceHolder2872.bnwa( sheet ), CurrencyFormatter.bicy( DistanceReader.bczq( sheet ) ));
+		control.Tag = control.Text;
 	}
 
 	private void BindOutPortTotal( System.Object sender , System.ComponentModel.CancelEventArgs e )
@@ -82,12 +85,12 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( control == null ) {
 			return;
 		}
-		Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortTotal total = ( InstanceHolder0242.bnbk( control ) as Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortTotal );
+		Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortTotal total = ( control.Tag as Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortTotal );
 		if ( total == null ) {
 			return;
 		}
-		InstanceHolder0192.bnba( control , InstanceHolder3192.bnym( ( Jaldevo.Types.TimeUnitType )InstanceHolder0132.bnao( this.TimeUnitParameter ) , this.aeri , total ) );
-		InstanceHolder0262.bnbo( control , InstanceHolder0252.bnbm( control ) );
+		control.Text = PortSummaryConverter.Convert(( Jaldevo.Types.TimeUnitType )this.TimeUnitParameter.Value, this.aeri, total);
+		control.Tag = control.Text;
 	}
 
 	private void BindVesselType( System.Object sender , System.ComponentModel.CancelEventArgs e )
@@ -97,12 +100,12 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( control == null ) {
 			return;
 		}
-		System.Object value = InstanceHolder0242.bnbk( control );
+		System.Object value = control.Tag;
 		// Values that are not a CiiVesselType leave the control unchanged.
 		if ( ( value is Jaldevo.Types.CiiVesselType ) ) {
 			vesselType = ( Jaldevo.Types.CiiVesselType )value;
-			InstanceHolder0192.bnba( control , InstanceHolder1402.bnkk( vesselType ) );
-			InstanceHolder0262.bnbo( control , InstanceHolder0252.bnbm( control ) );
+			control.Text = CiiVesselTypeExtension.GetDescription(vesselType);
+			control.Tag = control.Text;
 		}
 	}
 
@@ -112,13 +115,13 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( cell == null ) {
 			return;
 		}
-		Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortSectionTotalBunker sectionTotal = ( InstanceHolder0242.bnbk( cell ) as Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortSectionTotalBunker );
+		Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortSectionTotalBunker sectionTotal = ( cell.Tag as Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortSectionTotalBunker );
 		if ( sectionTotal == null ) {
 			return;
 		}
 		// The fuel type is derived from the cell, so each bunker column needs a cell value that
 		// converts to a BunkerType.
-		int bunkerType = BunkerTypeConverter.azcb( StringFormatter3.babt( StringTable2.StringResolver( 44991 ) , InstanceHolder3122.bnxy( cell ) ) );
+		int bunkerType = BunkerTypeConverter.azcb( string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver( 44991 ), InstanceHolder3122.bnxy( cell )) );
 		// The final argument is always false here.
 		Jaldevo.Tramper.Types.TimeCharter.TimeCharterOutPortSectionBunkerItem bunkerItem = InstanceHolder2103.bpgz( sectionTotal , ( Jaldevo.Types.BunkerType )bunkerType , ConstantProvider.IntConstantProvider( 0 ) != 0 );
 		Double? amount;
@@ -129,10 +132,10 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		} else {
 			amount = null;
 		}
-		if ( NullableHasValueChecker2.awis( ref amount ) ) {
+		if ( amount.HasValue ) {
 			InstanceHolder2423.bpjn( this , cell , amount );
 		} else {
-			InstanceHolder1412.bnkm( cell , "" );
+			cell.Text = "";
 		}
 	}
 
@@ -144,7 +147,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		}
 		Double number;
 		{
-			System.Object value = InstanceHolder0242.bnbk( cell );
+			System.Object value = cell.Tag;
 			// Non-Double values leave the cell untouched.
 			if ( ( value is Double ) ) {
 				number = ( Double )value;

@@ -184,34 +184,34 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
     /// to the options. parameter5 and parameter8 are not set here.
     /// </summary>
     private void InitBind(Jaldevo.Tramper.Types.Voyage.VoyageSheet sheet, Jaldevo.Tramper.Types.Option.PersonalOptions option) {
-        this.parameter1.Value = InstanceHolder3452.boao(option);
-        this.parameter2.Value = InstanceHolder3462.boaq(option);
-        this.parameter3.Value = InstanceHolder3472.boas(option);
-        this.parameter4.Value = InstanceHolder3482.boau(option);
+        this.parameter1.Value = option.AsStringXrRtComuCoyName;
+        this.parameter2.Value = option.AsStringXrRtComuVslName;
+        this.parameter3.Value = option.AsStringXrRtComuOfuName;
+        this.parameter4.Value = option.AsStringXrRtComuStwName;
 
-        var FCAmin_Sheet = InstanceHolder3492.boaw(SelfHolder216.axnb(sheet));
-        // When the sheet value fails the NullChecker.awro test, the value is read again, from the
+        var FCAmin_Sheet = sheet.RN05.LsTitle;
+        // When the sheet value is null or empty, the value is read again, from the
         // options, through the same accessor. Otherwise the sheet value is kept unchanged.
-        this.parameter6.Value = NullChecker.awro(FCAmin_Sheet) ? InstanceHolder3492.boaw(SelfHolder220.axnj(option)) : FCAmin_Sheet;
+        this.parameter6.Value = string.IsNullOrEmpty(FCAmin_Sheet) ? option.DefaultHeader.LsTitle : FCAmin_Sheet;
 
-        var FCAmax_Sheet = InstanceHolder3502.boay(SelfHolder216.axnb(sheet));
+        var FCAmax_Sheet = sheet.RN05.LsName;
         // Same fallback rule as parameter6, using the other accessor.
-        this.parameter7.Value = NullChecker.awro(FCAmax_Sheet) ? InstanceHolder3502.boay(SelfHolder220.axnj(option)) : FCAmax_Sheet;
+        this.parameter7.Value = string.IsNullOrEmpty(FCAmax_Sheet) ? option.DefaultHeader.LsName : FCAmax_Sheet;
 
         // BuildVoyageCaption is a local function, so it can be called here even though it is
         // declared further down. It reads only sheet.
-        InstanceHolder0212.bnbe(this, BuildVoyageCaption());
+        this.DisplayName = BuildVoyageCaption();
 
-        var companySheet = InstanceHolder0222.bnbg(SelfHolder216.axnb(sheet));
+        var companySheet = sheet.RN05.LsOperator;
         // Company follows the same sheet-then-options fallback as the parameters above.
-        this.Company = NullChecker.awro(companySheet) ? InstanceHolder0222.bnbg(SelfHolder220.axnj(option)) : companySheet;
+        this.Company = string.IsNullOrEmpty(companySheet) ? option.DefaultHeader.LsOperator : companySheet;
 
         string BuildVoyageCaption()
         {
             // When the voyage number fails the check, the caption is built around an empty string
             // rather than a formatted number. The outer format is applied in both cases.
-            string voyageNo = NullChecker.awro(InstanceHolder2573.bpkr(sheet)) ? string.Empty : StringFormatter2.awbg(StringTable2.StringResolver(226125), InstanceHolder2573.bpkr(sheet));
-            return StringFormatter2.awbg(StringTable2.StringResolver(226127), voyageNo);
+            string voyageNo = string.IsNullOrEmpty(sheet.Substitutor) ? string.Empty : string.Concat(StringTable2.StringResolver(226125), sheet.Substitutor);
+            return string.Concat(StringTable2.StringResolver(226127), voyageNo);
         }
     }
 
@@ -1992,7 +1992,7 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
         // 
         // xrControlStyle1
         // 
-        InstanceHolder1032.bnhm(this.xrControlStyle1, InstanceHolder1022.bnhk());
+        this.xrControlStyle1.BackColor = InstanceHolder1022.bnhk();
         this.xrControlStyle1.Name = StringTable2.StringResolver(197292);
         this.xrControlStyle1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, ConstantProvider.ckzr(4));
         // 

@@ -16,7 +16,7 @@ public partial class VoyageContractReport
         this.PageMargins = this.Margins;
         this.Settings = new CustomReportSettings();
         this.objectDataSource1.DataSource = viewModel.Contract;
-        InstanceHolder0212.bnbe(this, viewModel.Contract.Title);
+        this.DisplayName = viewModel.Contract.Title;
         this.PrintingSystem.AfterMarginsChange += this.HandleMarginsChanged;
     }
 

@@ -10,6 +10,8 @@ using Jaldevo.Tramper.Types.Contract;
 using Jaldevo.Tramper.Types.Option;
 using Jaldevo.Tramper.ViewModel.Contract;
 using Jaldevo.Types;
+using System.Globalization;
+using System.Linq;
 
 /// <summary>
 /// Representation of the contract terms report for voyage charter.
@@ -232,8 +234,8 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
     {
         // Both calls target this report. The first is driven by the contract and the second by the
         // personal options.
-        InstanceHolder0212.bnbe(this, lks.bqqz(contract));
-        lkt.bqrb(this, InstanceHolder0222.bnbg(SelfHolder220.axnj(option)));
+        this.DisplayName = contract.Title;
+        this.Company = option.DefaultHeader.LsOperator;
     }
 
     /// <summary>
@@ -241,14 +243,14 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
     /// </summary>
     private void PortNameLabel_BeforePrint(object sender, CancelEventArgs e)
     {
-        // Senders that are not labels, or labels whose bnbk value is not an IPort, are skipped
+        // Senders that are not labels, or labels whose Tag is not an IPort, are skipped
         // silently and keep their designed content.
-        if (sender is not XRLabel xrlabel || InstanceHolder0242.bnbk(xrlabel) is not IPort port)
+        if (sender is not XRLabel xrlabel || xrlabel.Tag is not IPort port)
         {
             return;
         }
-        InstanceHolder0192.bnba(xrlabel, PortFormatter.Format(port, portFormatOption1, portFormatOption2));
-        InstanceHolder0262.bnbo(xrlabel, InstanceHolder0252.bnbm(xrlabel));
+        xrlabel.Text = PortFormatter.Format(port, portFormatOption1, portFormatOption2);
+        xrlabel.Tag = xrlabel.Text;
     }
 
     /// <summary>
@@ -258,14 +260,14 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
     {
         // The `as` followed by `is not` amounts to a plain type test on the sender. A null sender
         // or a non-label sender returns early.
-        if (sender as XRLabel is not XRLabel label || InstanceHolder0242.bnbk(label) is not ContractLaytime contractLaytime)
+        if (sender as XRLabel is not XRLabel label || label.Tag is not ContractLaytime contractLaytime)
         {
             return;
         }
-        // When bjoo is true, a fixed resolved string replaces the amount and unit text entirely.
-        if (InstanceHolder373.bjoo(contractLaytime))
+        // When the laytime is a lump sum, a fixed resolved string replaces the amount and unit text entirely.
+        if (contractLaytime.IsLumpsum)
         {
-            InstanceHolder0192.bnba(label, StringTable2.StringResolver(75656));
+            label.Text = StringTable2.StringResolver(75656);
         }
         else
         {
@@ -273,18 +275,18 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
             string format = StringTable2.StringResolver(75685);
             // The number format comes from the report parameter on every print, so a change to the
             // parameter affects the next rendering.
-            string format2 = System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter));
+            string format2 = System.Convert.ToString(numberFormatParameter.Value);
             double? value;
-            if (InstanceHolder376.bjou(contractLaytime) != TimeUnitType.None)
+            if (contractLaytime.LaytimeUnit != TimeUnitType.None)
             {
-                double? num = InstanceHolder377.bjow(contractLaytime);
+                double? num = contractLaytime.LdRate;
                 // When a time unit is set, the stored amount is divided by this integer constant
                 // before formatting. With no unit (TimeUnitType.None) the raw amount is printed. A
                 // null amount stays null in both branches and is still passed to the formatter.
                 double value2 = ConstantProvider.IntConstantProvider(79);
-                if (NullableHasValueChecker2.awis(ref num))
+                if (num.HasValue)
                 {
-                    value = new double?(NullableValueReader.awiq(ref num) / value2);
+                    value = new double?(num.Value / value2);
                 }
                 else
                 {
@@ -293,13 +295,13 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
             }
             else
             {
-                value = InstanceHolder377.bjow(contractLaytime);
+                value = contractLaytime.LdRate;
             }
-            // The format arguments are, in order, the formatted amount, the bjoq value and the
+            // The format arguments are, in order, the formatted amount, the quantity unit type and the
             // time unit type.
-            InstanceHolder0192.bnba(xrlabel, MessageFormatter3.bcfs(format, StringFormatter3.babt(format2, value), InstanceHolder374.bjoq(contractLaytime), InstanceHolder376.bjou(contractLaytime)));
+            xrlabel.Text = string.Format(CultureInfo.CurrentCulture, format, string.Format(CultureInfo.CurrentCulture, format2, value), contractLaytime.QuantityUnitType, contractLaytime.LaytimeUnit);
         }
-        InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
+        label.Tag = label.Text;
     }
 
     /// <summary>
@@ -307,21 +309,21 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
     /// </summary>
     private void DetentionLabel_BeforePrint(object sender, CancelEventArgs e)
     {
-        if (sender as XRLabel is not XRLabel label || InstanceHolder0242.bnbk(label) is not ContractDetention contractDetention)
+        if (sender as XRLabel is not XRLabel label || label.Tag is not ContractDetention contractDetention)
         {
             return;
         }
-        // One branch formats bjpk with resource 75264, and the other formats bjpm into resource
-        // 75348 together with bjpo.
-        if (InstanceHolder383.bjpi(contractDetention))
+        // One branch formats the rate with resource 75264, and the other formats the amount into
+        // resource 75348 together with the unit.
+        if (contractDetention.IsPercent)
         {
-            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder384.bjpk(contractDetention)), StringTable2.StringResolver(75264)));
+            label.Text = string.Concat(string.Format(CultureInfo.CurrentCulture, System.Convert.ToString(numberFormatParameter.Value), contractDetention.Rate), StringTable2.StringResolver(75264));
         }
         else
         {
-            InstanceHolder0192.bnba(label, Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(75348), StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder385.bjpm(contractDetention)), InstanceHolder386.bjpo(contractDetention)));
+            label.Text = Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(75348), string.Format(CultureInfo.CurrentCulture, System.Convert.ToString(numberFormatParameter.Value), contractDetention.Amount), contractDetention.Unit);
         }
-        InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
+        label.Tag = label.Text;
     }
 
     /// <summary>
@@ -329,18 +331,18 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
     /// </summary>
     private void ContractPortLabel_BeforePrint(object sender, CancelEventArgs e)
     {
-        // The contract port is reached through lke.bqpx and InstanceHolder0282.bnbs rather than
-        // through bnbk on the label itself.
-        if (sender as XRLabel is not XRLabel label || InstanceHolder0282.bnbs(lke.bqpx(label)) is not ContractPort contractPort)
+        // The contract port is the current row of the label's report rather than
+        // the label's own Tag.
+        if (sender as XRLabel is not XRLabel label || label.Report.GetCurrentRow() is not ContractPort contractPort)
         {
             return;
         }
         // Unlike the other handlers, nothing is written when this check fails. The label keeps its
-        // existing content, and bnbo is not called for it.
-        if (SelfHolder043.awzs(InstanceHolder379.bjpa(contractPort)))
+        // existing content, and its Tag is not set.
+        if (contractPort.LinerTerm.IsLumpsum)
         {
-            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder380.bjpc(InstanceHolder379.bjpa(contractPort))), StringTable2.StringResolver(75380)));
-            InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
+            label.Text = string.Concat(string.Format(CultureInfo.CurrentCulture, System.Convert.ToString(numberFormatParameter.Value), contractPort.LinerTerm.Amount), StringTable2.StringResolver(75380));
+            label.Tag = label.Text;
         }
     }
 
@@ -349,77 +351,77 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
     /// </summary>
     private void LinerTermLabel_BeforePrint(object sender, CancelEventArgs e)
     {
-        if (sender as XRLabel is not XRLabel label || InstanceHolder0242.bnbk(label) is not ContractLinerTerm contractLinerTerm)
+        if (sender as XRLabel is not XRLabel label || label.Tag is not ContractLinerTerm contractLinerTerm)
         {
             return;
         }
-        // This branch returns early, so it repeats the trailing bnbo call that the other path
+        // This branch returns early, so it repeats the trailing Tag assignment that the other path
         // reaches at the end.
-        if (SelfHolder043.awzs(contractLinerTerm))
+        if (contractLinerTerm.IsLumpsum)
         {
-            InstanceHolder0192.bnba(label, StringFormatter2.awbg(StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder380.bjpc(contractLinerTerm)), StringTable2.StringResolver(75460)));
-            InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
+            label.Text = string.Concat(string.Format(CultureInfo.CurrentCulture, System.Convert.ToString(numberFormatParameter.Value), contractLinerTerm.Amount), StringTable2.StringResolver(75460));
+            label.Tag = label.Text;
             return;
         }
-        double? num = InstanceHolder381.bjpe(contractLinerTerm);
-        UnitType? changePercentUnit = InstanceHolder388.bjps(contractLinerTerm);
+        double? num = contractLinerTerm.Value;
+        UnitType? changePercentUnit = contractLinerTerm.Unit;
         // The change is printed when either the amount or the percent unit is present. If both are
         // absent, an empty string is written rather than leaving the label untouched.
-        if (NullableHasValueChecker2.awis(ref num) || InstanceHolder375.bjos(ref changePercentUnit))
+        if (num.HasValue || changePercentUnit.HasValue)
         {
-            InstanceHolder0192.bnba(label, Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(71945), StringFormatter3.babt(System.Convert.ToString(InstanceHolder0132.bnao(numberFormatParameter)), InstanceHolder381.bjpe(contractLinerTerm)), InstanceHolder388.bjps(contractLinerTerm)));
+            label.Text = Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(71945), string.Format(CultureInfo.CurrentCulture, System.Convert.ToString(numberFormatParameter.Value), contractLinerTerm.Value), contractLinerTerm.Unit);
         }
         else
         {
-            InstanceHolder0192.bnba(label, "");
+            label.Text = "";
         }
-        InstanceHolder0262.bnbo(label, InstanceHolder0252.bnbm(label));
+        label.Tag = label.Text;
     }
 
     private void QuantityUnitLabel_BeforePrint(object sender, CancelEventArgs e)
     {
-        if (sender as XRLabel is XRLabel label && InstanceHolder0242.bnbk(label) is VoyageCharterQuantityUnitType voyageCharterQuantityUnitType)
+        if (sender as XRLabel is XRLabel label && label.Tag is VoyageCharterQuantityUnitType voyageCharterQuantityUnitType)
         {
             // The box starts as its default value and only Unit is assigned before it is passed by
             // reference to lku.bqrd.
             QuantityUnitBox unitBox = default;
             unitBox.Unit = voyageCharterQuantityUnitType;
             string text = DescribeQuantityUnit(ref unitBox);
-            InstanceHolder0192.bnba(label, text);
+            label.Text = text;
             // Here the same text is passed to both calls, while the other handlers pass the result
-            // of bnbm as the second value.
-            InstanceHolder0262.bnbo(label, text);
+            // of the label's Text as the second value.
+            label.Tag = text;
         }
     }
 
     private void FreightCell_BeforePrint(object sender, CancelEventArgs e)
     {
-        // Only cells whose bnbk value is a boxed int are handled. That int selects the freight
-        // entry through lkx.bqrj, and any other value leaves the cell unchanged.
-        if (sender as XRTableCell is XRTableCell xrtableCell && InstanceHolder0242.bnbk(xrtableCell) is int num)
+        // Only cells whose Tag is a boxed int are handled. That int selects the freight
+        // entry by index, and any other value leaves the cell unchanged.
+        if (sender as XRTableCell is XRTableCell xrtableCell && xrtableCell.Tag is int num)
         {
             // The freight list is read from the view model each time a cell prints, so viewModel
             // must be set before rendering.
-            ContractFreight contractFreight = lkx.bqrj(lkw.bqrh(ContractReader.bqrf(InstanceHolder322.bjkq(viewModel))), num);
-            int? num2 = lky.bqrl(contractFreight);
-            // The value from lky.bqrl is preferred and lkz.bqrn is the fallback. The text is
+            ContractFreight contractFreight = viewModel.Contract.Freights.ToList()[num];
+            int? num2 = contractFreight.LoadingPortNo;
+            // The loading port number is preferred and the discharging port number is the fallback. The text is
             // written when either one has a value, and otherwise the cell is set to an empty
             // string.
-            if (!NullableHasValueChecker.awha(ref num2))
+            if (!num2.HasValue)
             {
-                num2 = lkz.bqrn(contractFreight);
+                num2 = contractFreight.DischargingPortNo;
             }
-            if (NullableHasValueChecker.awha(ref num2))
+            if (num2.HasValue)
             {
                 // Both original values are passed to the format here, not the fallback result, so
                 // one of them may be null.
-                InstanceHolder0192.bnba(xrtableCell, Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(72031), lky.bqrl(contractFreight), lkz.bqrn(contractFreight)));
+                xrtableCell.Text = Jaldevo.Tramper.ArgumentFormatter.Format(StringTable2.StringResolver(72031), contractFreight.LoadingPortNo, contractFreight.DischargingPortNo);
             }
             else
             {
-                InstanceHolder0192.bnba(xrtableCell, "");
+                xrtableCell.Text = "";
             }
-            InstanceHolder0262.bnbo(xrtableCell, InstanceHolder0252.bnbm(xrtableCell));
+            xrtableCell.Tag = xrtableCell.Text;
         }
     }
 }

@@ -10,6 +10,7 @@ using Jaldevo.Types;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 
 #region Hello
@@ -25,16 +26,16 @@ public partial class VoyageFinancialReport : XtraReport, IReport
 
     private void BindParameters(OperationWorkbook workbook, PersonalOptions option)
     {
-        SingletonHolder5482.bmzo(periodStartParameter, InstanceHolder3452.boao(option));
-        SingletonHolder5482.bmzo(expenseParameter, InstanceHolder3482.boau(option));
-        SingletonHolder5482.bmzo(profitParameter, InstanceHolder3472.boas(option));
-        SingletonHolder5482.bmzo(charterBaseParameter, InstanceHolder3462.boaq(option));
+        SingletonHolder5482.bmzo(periodStartParameter, option.AsStringXrRtComuCoyName);
+        SingletonHolder5482.bmzo(expenseParameter, option.AsStringXrRtComuStwName);
+        SingletonHolder5482.bmzo(profitParameter, option.AsStringXrRtComuOfuName);
+        SingletonHolder5482.bmzo(charterBaseParameter, option.AsStringXrRtComuVslName);
         // Each of these three settings takes the workbook's value, and falls back to the user's
         // defaults when the workbook's value fails the check.
-        SingletonHolder5482.bmzo(afup, NullChecker.awro(InstanceHolder3492.boaw(PersonalInfoGetter.bchg(workbook))) ? InstanceHolder3492.boaw(SelfHolder220.axnj(option)) : InstanceHolder3492.boaw(PersonalInfoGetter.bchg(workbook)));
-        SingletonHolder5482.bmzo(periodEndParameter, NullChecker.awro(InstanceHolder3502.boay(PersonalInfoGetter.bchg(workbook))) ? InstanceHolder3502.boay(SelfHolder220.axnj(option)) : InstanceHolder3502.boay(PersonalInfoGetter.bchg(workbook)));
-        InstanceHolder0212.bnbe(this, LaytimeSheetGetter.bchi(workbook));
-        InstanceHolder2533.bpkj(this, NullChecker.awro(InstanceHolder0222.bnbg(PersonalInfoGetter.bchg(workbook))) ? InstanceHolder0222.bnbg(SelfHolder220.axnj(option)) : InstanceHolder0222.bnbg(PersonalInfoGetter.bchg(workbook)));
+        SingletonHolder5482.bmzo(afup, string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsTitle) ? option.DefaultHeader.LsTitle : PersonalInfoGetter.bchg(workbook).LsTitle);
+        SingletonHolder5482.bmzo(periodEndParameter, string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsName) ? option.DefaultHeader.LsName : PersonalInfoGetter.bchg(workbook).LsName);
+        this.DisplayName = LaytimeSheetGetter.bchi(workbook);
+        InstanceHolder2533.bpkj(this, string.IsNullOrEmpty(PersonalInfoGetter.bchg(workbook).LsOperator) ? option.DefaultHeader.LsOperator : PersonalInfoGetter.bchg(workbook).LsOperator);
     }
     private void LoadVoyages(List<ISheetVM> sheets)
     {
@@ -97,7 +98,7 @@ public partial class VoyageFinancialReport : XtraReport, IReport
         {
             if (StringEquality.StringEqualityChecker(InstanceHolder4522.boiu(InstanceHolder4512.bois(parameterInfo)), StringTable2.StringResolver(21904)))
             {
-                object value = InstanceHolder0132.bnao(InstanceHolder4512.bois(parameterInfo));
+                object value = InstanceHolder4512.bois(parameterInfo).Value;
                 string f = value == null ? null : ValueConverterHelper.ayvx(value);
                 // A parameter whose value is null, or converts to null, is skipped without
                 // changing the report.
@@ -115,7 +116,7 @@ public partial class VoyageFinancialReport : XtraReport, IReport
 
                 // Remark's flag is set to true only when f fails the check, so it follows the
                 // value on every request.
-                InstanceHolder1262.bnjg(Remark, (NullChecker.awro(f) ? 1 : 0) == ConstantProvider.IntConstantProvider(0));
+                InstanceHolder1262.bnjg(Remark, (string.IsNullOrEmpty(f) ? 1 : 0) == ConstantProvider.IntConstantProvider(0));
             }
         }
     }
@@ -133,11 +134,11 @@ public partial class VoyageFinancialReport
         {
             return;
         }
-        object o = InstanceHolder0242.bnbk(xrControl);
+        object o = xrControl.Tag;
         if (o is Jaldevo.Types.CiiVesselType value)
         {
-            InstanceHolder0192.bnba(xrControl, InstanceHolder1402.bnkk(value));
-            InstanceHolder0262.bnbo(xrControl, InstanceHolder0252.bnbm(xrControl));
+            xrControl.Text = CiiVesselTypeExtension.GetDescription(value);
+            xrControl.Tag = xrControl.Text;
         }
     }
 
@@ -151,14 +152,14 @@ public partial class VoyageFinancialReport
         // The cell's tag is formatted into a string and parsed as the voyage index.
         // ElementAtOrDefault returns null for an index outside afnt, and the cell is then left
         // untouched.
-        int index = BunkerTypeConverter.azcb(StringFormatter3.babt(StringTable2.StringResolver(21992), InstanceHolder3122.bnxy(xRTableCell)));
+        int index = BunkerTypeConverter.azcb(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(21992), InstanceHolder3122.bnxy(xRTableCell)));
         VoyageVM voyage = this.afnt.ElementAtOrDefault(index);
         if (voyage == null)
         {
             return;
         }
-        InstanceHolder0192.bnba(xRTableCell, InstanceHolder2573.bpkr(SingletonHolder024.bdqm(voyage)));
-        InstanceHolder0262.bnbo(xRTableCell, InstanceHolder0252.bnbm(xRTableCell));
+        xRTableCell.Text = SingletonHolder024.bdqm(voyage).Substitutor;
+        xRTableCell.Tag = xRTableCell.Text;
     }
 
     void FormatFreightCell(object sender, System.ComponentModel.CancelEventArgs e)
@@ -170,7 +171,7 @@ public partial class VoyageFinancialReport
         }
         DevExpress.XtraReports.UI.XRTableRow row = InstanceHolder4552.boja(cell);
         // The same index lookup as the voyage cell, built from its own format string.
-        int index = BunkerTypeConverter.azcb(StringFormatter3.babt(StringTable2.StringResolver(21518), InstanceHolder3122.bnxy(cell)));
+        int index = BunkerTypeConverter.azcb(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(21518), InstanceHolder3122.bnxy(cell)));
         Jaldevo.Tramper.ViewModel.Operation.VoyageVM voyage = this.afnt.ElementAtOrDefault(index);
         if (voyage == null)
         {
@@ -178,15 +179,15 @@ public partial class VoyageFinancialReport
         }
         double amount = InstanceHolder2583.bpkt(this, voyage, row);
 
-        string text = StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(this.amountFormatParameter)), (object)amount);
+        string text = string.Format(CultureInfo.CurrentCulture, ValueConverterHelper.ayvx(this.amountFormatParameter.Value), (object)amount);
         // A null result is shown as an empty cell rather than passed on as null.
         if (text == null)
         {
             text = "";
         }
-        InstanceHolder0192.bnba(cell, text);
+        cell.Text = text;
 
-        InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+        cell.Tag = cell.Text;
     }
 
     void FormatDurationCell(object sender, System.ComponentModel.CancelEventArgs e)
@@ -197,7 +198,7 @@ public partial class VoyageFinancialReport
             return;
         }
         DevExpress.XtraReports.UI.XRTableRow row = InstanceHolder4552.boja(cell);
-        int index = BunkerTypeConverter.azcb(StringFormatter3.babt(StringTable2.StringResolver(21574), InstanceHolder3122.bnxy(cell)));
+        int index = BunkerTypeConverter.azcb(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(21574), InstanceHolder3122.bnxy(cell)));
         Jaldevo.Tramper.ViewModel.Operation.VoyageVM voyage = this.afnt.ElementAtOrDefault(index);
         if (voyage == null)
         {
@@ -207,14 +208,14 @@ public partial class VoyageFinancialReport
 
         // A Day unit shows the value as computed; any other unit multiplies it by the scaled
         // constant before formatting.
-        string text = StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(this.amountFormatParameter)), (object)((Jaldevo.Types.TimeUnitType)InstanceHolder0132.bnao(this.afra) == Jaldevo.Types.TimeUnitType.Day ? duration : duration * ConstantProvider.ScaledValueProvider(11)));
+        string text = string.Format(CultureInfo.CurrentCulture, ValueConverterHelper.ayvx(this.amountFormatParameter.Value), (object)((Jaldevo.Types.TimeUnitType)this.afra.Value == Jaldevo.Types.TimeUnitType.Day ? duration : duration * ConstantProvider.ScaledValueProvider(11)));
         if (text == null)
         {
             text = "";
         }
-        InstanceHolder0192.bnba(cell, text);
+        cell.Text = text;
 
-        InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+        cell.Tag = cell.Text;
     }
     void FormatProfitCell(object sender, System.ComponentModel.CancelEventArgs e)
     {
@@ -234,14 +235,14 @@ public partial class VoyageFinancialReport
         double difference = InstanceHolder2583.bpkt(this, lastVoyage, row) - firstValue;
 
         // Like the duration cell, this difference is scaled for any unit other than Day.
-        string text = StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(this.amountFormatParameter)), (object)((Jaldevo.Types.TimeUnitType)InstanceHolder0132.bnao(this.afra) == Jaldevo.Types.TimeUnitType.Day ? difference : difference * ConstantProvider.ScaledValueProvider(11)));
+        string text = string.Format(CultureInfo.CurrentCulture, ValueConverterHelper.ayvx(this.amountFormatParameter.Value), (object)((Jaldevo.Types.TimeUnitType)this.afra.Value == Jaldevo.Types.TimeUnitType.Day ? difference : difference * ConstantProvider.ScaledValueProvider(11)));
         if (text == null)
         {
             text = "";
         }
-        InstanceHolder0192.bnba(cell, text);
+        cell.Text = text;
 
-        InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+        cell.Tag = cell.Text;
     }
     void FormatVariationCell(object sender, System.ComponentModel.CancelEventArgs e)
     {
@@ -257,14 +258,14 @@ public partial class VoyageFinancialReport
         double difference = InstanceHolder2583.bpkt(this, lastVoyage, row) - firstValue;
 
         // Unlike the profit cell, this difference is formatted without any time-unit scaling.
-        string text = StringFormatter3.babt(ValueConverterHelper.ayvx(InstanceHolder0132.bnao(this.amountFormatParameter)), (object)difference);
+        string text = string.Format(CultureInfo.CurrentCulture, ValueConverterHelper.ayvx(this.amountFormatParameter.Value), (object)difference);
         if (text == null)
         {
             text = "";
         }
-        InstanceHolder0192.bnba(cell, text);
+        cell.Text = text;
 
-        InstanceHolder0262.bnbo(cell, InstanceHolder0252.bnbm(cell));
+        cell.Tag = cell.Text;
     }
 }
 #endregion

@@ -48,7 +48,7 @@ public partial class VoyageSummaryReport : DevExpress.XtraReports.UI.XtraReport,
             }
         }
 
-        IPort port = EtsItemKeyReader.ReadKey(item).Port;
+        IPort port = item.EtsItemKey.Port;
 
         // A key with no port gives null text, not an empty string.
         return port == null ? null : PortFormatter.Format(port, false, false);
@@ -70,17 +70,17 @@ public partial class VoyageSummaryReport : DevExpress.XtraReports.UI.XtraReport,
             return null;
         }
 
-        switch (EtsItemKeyReader.ReadKey(item).AllowanceOption)
+        switch (item.EtsItemKey.AllowanceOption)
         {
             case PortAllowanceOption.Auto:
                 // Under this option an EU port gets the full image, and any other port gets the
                 // discharging or loading image by its port role.
-                if (EtsSeriesReader.IsEuPort(EtsItemKeyReader.ReadKey(item)))
+                if (EtsSeriesReader.IsEuPort(item.EtsItemKey))
                 {
                     return new ImageSource(ImageHelper.ToBitmap(Resources.AllowanceFullImage));
                 }
 
-                if (EtsItemKeyReader.ReadKey(item).IsDischargingPort)
+                if (item.EtsItemKey.IsDischargingPort)
                 {
                     return new ImageSource(ImageHelper.ToBitmap(Resources.AllowanceDischargingImage));
                 }

@@ -1773,7 +1773,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         groupHeaderBand2.Name = StringResolver(156319);
         // This call sets a group header option through a helper. Its effect depends on that
         // helper.
-        InstanceHolder3633.bptb(groupHeaderBand2, true);
+        groupHeaderBand2.RepeatEveryPage = true;
         // 
         // table19
         // 
@@ -2155,10 +2155,10 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // parameter1
         // 
-        InstanceHolder0612.bneg(parameter1, StringResolver(167894));
-        InstanceHolder0622.bnei(parameter1, false);
-        InstanceHolder0632.bnek(parameter1, StringResolver(167464));
-        InstanceHolder0662.bneq(parameter1, false);
+        parameter1.Description = StringResolver(167894);
+        parameter1.MultiValue = false;
+        parameter1.Name = StringResolver(167464);
+        parameter1.Visible = false;
         // 
         // detailReport4
         // 
@@ -2176,7 +2176,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // KeepTogether, with the helper call below, keeps this fixed-height block from splitting
         // across pages.
         detailBand4.KeepTogether = true;
-        InstanceHolder4762.bokq(detailBand4, true);
+        detailBand4.KeepTogetherWithDetailReports = true;
         detailBand4.Name = StringResolver(164195);
         // 
         // table20
@@ -2893,10 +2893,10 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // parameter2
         // 
-        InstanceHolder0612.bneg(parameter2, StringResolver(217979));
-        InstanceHolder0622.bnei(parameter2, false);
-        InstanceHolder0632.bnek(parameter2, StringResolver(218421));
-        InstanceHolder0662.bneq(parameter2, false);
+        parameter2.Description = StringResolver(217979);
+        parameter2.MultiValue = false;
+        parameter2.Name = StringResolver(218421);
+        parameter2.Visible = false;
         // 
         // VoyageSummaryReport
         // 

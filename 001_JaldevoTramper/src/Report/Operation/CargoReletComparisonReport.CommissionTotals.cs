@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -52,8 +53,8 @@ namespace Jaldevo.Tramper.Report.Operation
         {
             // The text is converted at this report's currency rates, so totals follow the report's
             // exchange rates and not the source currency.
-            string num = ler.bqir(total, currencyRateData, esl.bdkt(cqu.azhn(ple.byve(this))), buv.axon(4) != 0, buv.axon(1) != 0);
-            opd.bxdd(cell, num);
+            string num = total.ToDisplayDataString(currencyRateData, Convert.ToInt32(this.ReportOption.DecimalPlace), buv.axon(4) != 0, buv.axon(1) != 0);
+            cell.Text = num;
         }
     }
 }
