@@ -1,9 +1,0 @@
-using Jaldevo.Tramper.Types.Contract;
-
-public static class InstanceHolder379
-{
-    public static ContractLinerTerm bjpa(ContractPort value)
-    {
-        return value.LinerTerm;
-    }
-}

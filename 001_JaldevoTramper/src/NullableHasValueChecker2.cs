@@ -1,7 +1,0 @@
-public static class NullableHasValueChecker2
-{
-    public static bool awis(ref double? value)
-    {
-        return value.HasValue;
-    }
-}

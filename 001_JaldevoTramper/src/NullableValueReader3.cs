@@ -1,4 +1,0 @@
-public static class NullableValueReader3
-{
-    public static double bcbg(ref double? value) => value.Value;
-}

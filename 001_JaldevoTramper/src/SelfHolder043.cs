@@ -1,9 +1,0 @@
-using Jaldevo.Tramper.Types.Contract;
-
-public static class SelfHolder043
-{
-    public static bool awzs(ContractLinerTerm value)
-    {
-        return value.IsLumpsum;
-    }
-}

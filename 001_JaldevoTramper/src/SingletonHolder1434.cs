@@ -1,9 +1,0 @@
-using DevExpress.Xpf.Editors;
-
-public static class SingletonHolder1434
-{
-    public static void ApplyText(LookUpEditBase edit, string text)
-    {
-        edit.DisplayMember = text;
-    }
-}
