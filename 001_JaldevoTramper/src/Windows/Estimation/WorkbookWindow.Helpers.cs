@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         {
             int count = ConstantProvider.IntConstantProvider(0);
 
-            IPort firstPort = InstanceHolder036.GetOption(timeCharterContract)?.DeliveryPort;
+            IPort firstPort = timeCharterContract?.DeliveryPort;
             if (firstPort == null)
             {
                 return count;
@@ -93,7 +93,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
             count += ConstantProvider.IntConstantProvider(1);
 
-            if (InstanceHolder036.GetOption(timeCharterContract)?.RedeliveryPort != null)
+            if (timeCharterContract?.RedeliveryPort != null)
             {
                 count += ConstantProvider.IntConstantProvider(1);
             }
