@@ -2,7 +2,7 @@ using Microsoft.Win32;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
-    internal static class SelfHolder319
+    internal static class RegistryIntReader
     {
         /// <summary>
         /// The number stored under the name; the default when none is stored.

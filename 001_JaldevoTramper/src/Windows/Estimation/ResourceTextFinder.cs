@@ -2,7 +2,7 @@ using System.Windows;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
-    internal static class SelfHolder004
+    internal static class ResourceTextFinder
     {
         /// <summary>
         /// The text the window's resources hold under the first key, else under the second; null

@@ -3,7 +3,7 @@ using Jaldevo.Tramper.ViewModel.Estimation;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
-    internal static class InstanceHolder042
+    internal static class VesselDataApplier
     {
         /// <summary>
         /// Gives the vessel saved in the vessel dialog to the active sheet of the window.

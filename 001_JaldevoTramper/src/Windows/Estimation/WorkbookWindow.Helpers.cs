@@ -108,7 +108,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
         /// </summary>
         internal static WindowState ReadWindowState(RegistryKey registry, string registryValue)
         {
-            WindowState state = (WindowState)SelfHolder319.ReadInt(registry, registryValue, ConstantProvider.IntConstantProvider(0));
+            WindowState state = (WindowState)RegistryIntReader.ReadInt(registry, registryValue, ConstantProvider.IntConstantProvider(0));
             if ((int)state != ConstantProvider.IntConstantProvider(1))
             {
                 return state;
@@ -169,10 +169,10 @@ namespace Jaldevo.Tramper.Windows.Estimation
             // there is a separate fallback if no text is found.
             if (allowCloseCancel)
             {
-                return SelfHolder004.FindText(this, StringTable2.StringResolver(60468), StringTable2.StringResolver(60562)) ?? StringTable2.StringResolver(60555);
+                return ResourceTextFinder.FindText(this, StringTable2.StringResolver(60468), StringTable2.StringResolver(60562)) ?? StringTable2.StringResolver(60555);
             }
 
-            return SelfHolder004.FindText(this, StringTable2.StringResolver(60468), StringTable2.StringResolver(57814)) ?? StringTable2.StringResolver(57794);
+            return ResourceTextFinder.FindText(this, StringTable2.StringResolver(60468), StringTable2.StringResolver(57814)) ?? StringTable2.StringResolver(57794);
         }
 
         private void ShowSaveStatus()
@@ -206,7 +206,7 @@ namespace Jaldevo.Tramper.Windows.Estimation
 
         private void ApplyVesselData(int? id, VesselData data)
         {
-            InstanceHolder042.Apply(this, id, data);
+            VesselDataApplier.Apply(this, id, data);
         }
     }
 
