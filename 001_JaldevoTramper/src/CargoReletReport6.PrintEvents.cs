@@ -14,7 +14,7 @@ public partial class CargoReletReport6 : DevExpress.XtraReports.UI.XtraReport, J
         Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet sheet = current.Tag as Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet;
         if ((object)sheet != null) {
             timeZone = sheet.TimeZone;
-            amount = AmountFormatter.bhmg(sheet.PortSection.Total);
+            amount = sheet.PortSection.Total;
         }
         // With no sheet bound, the time zone and amount are passed as null, and the text is still
         // set from the report parameter.

@@ -1,4 +1,0 @@
-public static class AmountFormatter
-{
-    public static object bhmg(object total) => total;
-}
