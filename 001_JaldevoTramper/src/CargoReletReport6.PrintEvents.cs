@@ -73,7 +73,7 @@ public partial class CargoReletReport6 : DevExpress.XtraReports.UI.XtraReport, J
         current.Text = CiiVesselTypeExtension.GetDescription(vesselType);
     }
     private void BindOtherDataTables(object sender, System.ComponentModel.CancelEventArgs e) {
-        Jaldevo.Tramper.Types.OtherData otherData = SingletonHolder284.bekm(cargoReletModel.Sheet).OtherData;
+        Jaldevo.Tramper.Types.OtherData otherData = cargoReletModel.Sheet.OtherData;
         // Both tables are filled through the same routine, so the same filtering and seven-row
         // limit apply to each.
         this.FillOtherItemsTable(otherData.Income.Items.ToList(), clausesTable);
