@@ -37,7 +37,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 	private void ApplyPortLabel(VoyagePortItem port, ref PortLabelContext context)
 	{
-		PortEqualsPredicate predicate = ContextFactory.bqxx();
+		PortEqualsPredicate predicate = new PortEqualsPredicate();
 		predicate.Port = port;
 		if (context.Control == consumptionLabel)
 		{
