@@ -211,7 +211,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		public static Func<VoyagePortItem, bool> ActivePortPredicate;
 
-		public static readonly PortDelegateCache Instance = StaticFieldInitializer.bqyf();
+		public static readonly PortDelegateCache Instance = new PortDelegateCache();
 
 		internal VoyagePortItem ToPortItem(VoyageBunkerSimulatorPortViewItem item)
 		{
