@@ -2,6 +2,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
@@ -88,7 +89,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			double num3 = (double)obj;
 			// The converted value is both shown as text and stored on the control, so both stay in
 			// the same unit.
-			double? num4 = InstanceHolder2612.bnty(num3, ReportContextProvider2.bqwl(this).ApplyState.ExchangeRate);
+			double? num4 = InstanceHolder2612.bnty(num3, OptionManagerProvider.GetOptionManager().ApplyState.ExchangeRate);
 			apci.Text = string.Format(CultureInfo.CurrentCulture, apci.TextFormatString, num4);
 			apci.Tag = num4;
 			return;
@@ -125,7 +126,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		else
 		{
 			double quantity = num2.Value;
-			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(446856), ReportContextProvider2.bqwl(this).ApplyState.Level));
+			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(446856), OptionManagerProvider.GetOptionManager().ApplyState.Level));
 		}
 		context.Control.Text = text;
 	}
@@ -163,7 +164,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		else
 		{
 			double quantity = num.Value;
-			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(448314), ReportContextProvider2.bqwl(this).ApplyState.Level));
+			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(448314), OptionManagerProvider.GetOptionManager().ApplyState.Level));
 		}
 		context.Control.Text = text;
 	}
