@@ -15,17 +15,17 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 {
 	private bool IsPortVisible(VoyageBunkerSimulatorPortViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, item.BunkerType);
+		return ReportVisibilityHelper.IsBunkerTypeShown(this, item.BunkerType);
 	}
 
 	private bool IsPriceVisible(BunkerSimulatorPriceViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, item.Type);
+		return ReportVisibilityHelper.IsBunkerTypeShown(this, item.Type);
 	}
 
 	private bool IsConsumptionVisible(BunkerSimulatorConsumptionViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, new BunkerType?(item.BunkerType.GetValueOrDefault()));
+		return ReportVisibilityHelper.IsBunkerTypeShown(this, new BunkerType?(item.BunkerType.GetValueOrDefault()));
 	}
 
 	internal static string BuildLabelText(ref LabelText label)
@@ -250,7 +250,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			{
 				return true;
 			}
-			return ReportVisibilityHelper.bqxv(ReportOwner, item.BunkerType);
+			return ReportVisibilityHelper.IsBunkerTypeShown(ReportOwner, item.BunkerType);
 		}
 	}
 
