@@ -6,8 +6,6 @@ using Jaldevo.Tramper.Types.Voyage;
 
 public static class EtsSeriesReader
 {
-    public static bool baxi(Port port) => port.IsProhibited;
-
     /// <summary>
     /// Whether the port item is set as an EU port.
     /// </summary>
