@@ -6,9 +6,4 @@ public static class ExceptionFactory2
     {
         return new NotSupportedException();
     }
-
-        public static Exception azhl()
-        {
-            return new NotSupportedException();
-        }
 }

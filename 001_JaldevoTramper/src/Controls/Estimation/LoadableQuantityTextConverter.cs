@@ -22,7 +22,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         {
             // ConvertBack always throws, so a binding using this converter must be one-way; a
             // TwoWay binding fails as soon as the screen pushes text back.
-            throw ExceptionFactory2.azhl();
+            throw ExceptionFactory2.Create();
         }
 
         #endregion
