@@ -152,7 +152,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
         var port = cell.Tag as Jaldevo.Types.IPort;
         if (null != port)
         {
-            cell.Text = PortFormatter.bclw(port, this.includeSummary, this.includeDetail);
+            cell.Text = PortFormatter.Format(port, this.includeSummary, this.includeDetail);
         }
     }
 
@@ -187,7 +187,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
         var port = cell.Tag as Jaldevo.Types.IPort;
         if (null != port)
         {
-            cell.Text = PortFormatter.bclw(port, this.includeSummary, this.includeDetail);
+            cell.Text = PortFormatter.Format(port, this.includeSummary, this.includeDetail);
         }
     }
 
@@ -222,7 +222,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
         var port = cell.Tag as Jaldevo.Types.IPort;
         if (null != port)
         {
-            cell.Text = PortFormatter.bclw(port, this.includeSummary, this.includeDetail);
+            cell.Text = PortFormatter.Format(port, this.includeSummary, this.includeDetail);
         }
     }
 
@@ -256,7 +256,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, Ja
         var port = cell.Tag as Jaldevo.Types.IPort;
         if (null != port)
         {
-            cell.Text = PortFormatter.bclw(port, this.includeSummary, this.includeDetail);
+            cell.Text = PortFormatter.Format(port, this.includeSummary, this.includeDetail);
         }
     }
 

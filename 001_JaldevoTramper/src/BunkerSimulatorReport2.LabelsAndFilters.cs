@@ -45,7 +45,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			IPort consumptionPort = consumptionLabel.Tag as IPort;
 			if (consumptionPort != null)
 			{
-				context.Control.Text = PortFormatter.bclw(consumptionPort, false, false);
+				context.Control.Text = PortFormatter.Format(consumptionPort, false, false);
 				return;
 			}
 		}

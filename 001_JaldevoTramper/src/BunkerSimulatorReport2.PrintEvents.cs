@@ -250,7 +250,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         var port = InstanceHolder2322.bnrs(viewItem.Port);
         var previousRow = ConsumptionBand.GetPreviousRow();
         // When there is no port the cell text is null rather than empty.
-        cell.Text = port != null ? PortFormatter.bclw(port, ConstantProvider.IntConstantProvider(0) != 0, ConstantProvider.IntConstantProvider(0) != 0) : null;
+        cell.Text = port != null ? PortFormatter.Format(port, ConstantProvider.IntConstantProvider(0) != 0, ConstantProvider.IntConstantProvider(0) != 0) : null;
 
         // Row 0 has no previous row, so it keeps its port text. Later rows blank the port when
         // their key equals the previous row's key, leaving values repeated from the row above

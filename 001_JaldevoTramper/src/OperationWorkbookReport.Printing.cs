@@ -146,7 +146,7 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 			Jaldevo.Types.IPort port = cell.Tag as Jaldevo.Types.IPort;
 			if (port != null)
 			{
-				cell.Text = PortFormatter.bclw(port, agii, agij);
+				cell.Text = PortFormatter.Format(port, agii, agij);
 				cell.Tag = cell.Text;
 			}
 		}

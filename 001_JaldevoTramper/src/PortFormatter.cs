@@ -33,6 +33,4 @@ public static class PortFormatter
     {
         return port.GetDisplayPortName(viewFullName, viewPortCode);
     }
-
-    public static string bclw(IPort port, bool withCountry, bool withCode) => Format(port, withCountry, withCode);
 }

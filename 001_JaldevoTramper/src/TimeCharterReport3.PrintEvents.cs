@@ -23,7 +23,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( port == null ) {
 			return;
 		}
-		control.Text = PortFormatter.bclw( port , this.aerg , this.ShowSecondPortCode );
+		control.Text = PortFormatter.Format( port , this.aerg , this.ShowSecondPortCode );
 		control.Tag = control.Text;
 	}
 

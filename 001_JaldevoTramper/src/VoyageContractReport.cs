@@ -19,7 +19,7 @@ using System.Linq;
 public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IReport
 {
     /// <summary>
-    /// Both flags are forwarded unchanged to PortFormatter.bclw for every port label printed.
+    /// Both flags are forwarded unchanged to PortFormatter.Format for every port label printed.
     /// </summary>
     private bool portFormatOption1;
     private bool portFormatOption2;
