@@ -61,13 +61,13 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 				switch (predicate.Port.PortConsumptionOption)
 				{
 				case PortConsumptionOption.Auto:
-					array = PortBunkerChecker.IsFilled(predicate.Port) ? InstanceHolder2652.bnug() : InstanceHolder2662.bnui();
+					array = PortBunkerChecker.IsFilled(predicate.Port) ? InstanceHolder2652.BunkerIcon() : InstanceHolder2662.bnui();
 					break;
 				case PortConsumptionOption.Exclude:
 					array = InstanceHolder2662.bnui();
 					break;
 				case PortConsumptionOption.Include:
-					array = InstanceHolder2652.bnug();
+					array = InstanceHolder2652.BunkerIcon();
 					break;
 				case PortConsumptionOption.Manual:
 					array = InstanceHolder2672.bnuk();

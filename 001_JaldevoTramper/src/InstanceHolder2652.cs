@@ -4,10 +4,8 @@
 /// </summary>
 public static class InstanceHolder2652
 {
-    public static byte[] bnug()
+    public static byte[] BunkerIcon()
     {
         return null;
     }
-
-    public static byte[] BunkerIcon() => bnug();
 }
