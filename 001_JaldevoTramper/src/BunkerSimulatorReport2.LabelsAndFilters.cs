@@ -61,10 +61,10 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 				switch (predicate.Port.PortConsumptionOption)
 				{
 				case PortConsumptionOption.Auto:
-					array = PortBunkerChecker.IsFilled(predicate.Port) ? InstanceHolder2652.BunkerIcon() : InstanceHolder2662.bnui();
+					array = PortBunkerChecker.IsFilled(predicate.Port) ? InstanceHolder2652.BunkerIcon() : InstanceHolder2662.NoBunkerIcon();
 					break;
 				case PortConsumptionOption.Exclude:
-					array = InstanceHolder2662.bnui();
+					array = InstanceHolder2662.NoBunkerIcon();
 					break;
 				case PortConsumptionOption.Include:
 					array = InstanceHolder2652.BunkerIcon();

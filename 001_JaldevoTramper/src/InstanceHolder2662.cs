@@ -4,10 +4,8 @@
 /// </summary>
 public static class InstanceHolder2662
 {
-    public static byte[] bnui()
+    public static byte[] NoBunkerIcon()
     {
         return null;
     }
-
-    public static byte[] NoBunkerIcon() => bnui();
 }
