@@ -70,7 +70,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 					array = InstanceHolder2652.BunkerIcon();
 					break;
 				case PortConsumptionOption.Manual:
-					array = InstanceHolder2672.bnuk();
+					array = InstanceHolder2672.TransitIcon();
 					break;
 				}
 			}

@@ -4,10 +4,8 @@
 /// </summary>
 public static class InstanceHolder2672
 {
-    public static byte[] bnuk()
+    public static byte[] TransitIcon()
     {
         return null;
     }
-
-    public static byte[] TransitIcon() => bnuk();
 }
