@@ -6,10 +6,8 @@ public static class InstanceHolder2172
     /// <summary>
     /// The image as a report image source; null for no image.
     /// </summary>
-    public static ImageSource bnqo(Image image)
+    public static ImageSource ToImageSource(Image image)
     {
         return image == null ? null : new ImageSource(image);
     }
-
-    public static ImageSource ToImageSource(Image image) => bnqo(image);
 }
