@@ -6,7 +6,7 @@ public static class InstanceHolder2162
     /// <summary>
     /// The image stored in the given bytes; null when there are none.
     /// </summary>
-    public static Image bnqm(byte[] data)
+    public static Image LoadSvg(byte[] data)
     {
         if (data == null || data.Length == 0)
             return null;
@@ -15,6 +15,4 @@ public static class InstanceHolder2162
             return new Bitmap(Image.FromStream(stream));
         }
     }
-
-    public static Image LoadSvg(byte[] data) => bnqm(data);
 }
