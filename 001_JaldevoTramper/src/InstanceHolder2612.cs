@@ -3,10 +3,8 @@ public static class InstanceHolder2612
     /// <summary>
     /// The amount converted at the rate; unchanged when there is no rate.
     /// </summary>
-    public static double? bnty(double amount, double? rate)
+    public static double? ConvertCurrency(double amount, double? rate)
     {
         return rate == null ? amount : amount * rate.Value;
     }
-
-    public static double? ConvertCurrency(double amount, double? rate) => bnty(amount, rate);
 }
