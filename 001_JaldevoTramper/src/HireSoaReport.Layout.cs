@@ -1104,7 +1104,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // bunkerRow1Cell1
         //
-        this.bunkerRow1Cell1.BackColor = InstanceHolder0742.bnfg();
+        this.bunkerRow1Cell1.BackColor = InstanceHolder0742.GetTableBackColor();
         this.bunkerRow1Cell1.BorderColor = InstanceHolder2133.bphf();
         // The first bunker cell omits the left border. Together with the Top|Bottom cells beside
         // it, this gives one continuous ruled header row.
@@ -1124,7 +1124,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // bunkerRow1Cell2
         //
-        this.bunkerRow1Cell2.BackColor = InstanceHolder0742.bnfg();
+        this.bunkerRow1Cell2.BackColor = InstanceHolder0742.GetTableBackColor();
         this.bunkerRow1Cell2.BorderColor = InstanceHolder2133.bphf();
         this.bunkerRow1Cell2.Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Bottom;
         this.bunkerRow1Cell2.Font = new DevExpress.Drawing.DXFont(StringTable2.StringResolver(134716), ConstantProvider.ckzr(9), DevExpress.Drawing.DXFontStyle.Bold);
@@ -1142,7 +1142,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // bunkerRow1Cell3
         //
-        this.bunkerRow1Cell3.BackColor = InstanceHolder0742.bnfg();
+        this.bunkerRow1Cell3.BackColor = InstanceHolder0742.GetTableBackColor();
         this.bunkerRow1Cell3.BorderColor = InstanceHolder2133.bphf();
         // The borders come from an integer cast to BorderSide flags. A different integer selects a
         // different set of sides.
@@ -1162,7 +1162,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // bunkerRow1Cell4
         //
-        this.bunkerRow1Cell4.BackColor = InstanceHolder0742.bnfg();
+        this.bunkerRow1Cell4.BackColor = InstanceHolder0742.GetTableBackColor();
         this.bunkerRow1Cell4.BorderColor = InstanceHolder2133.bphf();
         this.bunkerRow1Cell4.Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Bottom;
         this.bunkerRow1Cell4.Font = new DevExpress.Drawing.DXFont(StringTable2.StringResolver(134716), ConstantProvider.ckzr(9), DevExpress.Drawing.DXFontStyle.Bold);
@@ -1268,7 +1268,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow1Cell1
         //
-        this.ownerExpenseRow1Cell1.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow1Cell1.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow1Cell1.BorderColor = InstanceHolder2133.bphf();
         this.ownerExpenseRow1Cell1.Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Bottom;
         this.ownerExpenseRow1Cell1.Font = new DevExpress.Drawing.DXFont(StringTable2.StringResolver(134716), ConstantProvider.ckzr(9));
@@ -1286,7 +1286,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow1Cell2
         //
-        this.ownerExpenseRow1Cell2.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow1Cell2.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow1Cell2.BorderColor = InstanceHolder2133.bphf();
         // The middle column's borders come from the same integer cast used for bunkerRow1Cell3.
         this.ownerExpenseRow1Cell2.Borders = (DevExpress.XtraPrinting.BorderSide)ConstantProvider.IntConstantProvider(44);
@@ -1310,7 +1310,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow1Cell3
         //
-        this.ownerExpenseRow1Cell3.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow1Cell3.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow1Cell3.BorderColor = InstanceHolder2133.bphf();
         this.ownerExpenseRow1Cell3.Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Bottom;
         this.ownerExpenseRow1Cell3.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
@@ -1340,7 +1340,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow2Cell1
         //
-        this.ownerExpenseRow2Cell1.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow2Cell1.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow2Cell1.BorderColor = InstanceHolder2133.bphf();
         this.ownerExpenseRow2Cell1.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
         this.ownerExpenseRow2Cell1.Font = new DevExpress.Drawing.DXFont(StringTable2.StringResolver(134716), ConstantProvider.ckzr(9), DevExpress.Drawing.DXFontStyle.Bold);
@@ -1358,7 +1358,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow2Cell2
         //
-        this.ownerExpenseRow2Cell2.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow2Cell2.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow2Cell2.BorderColor = InstanceHolder2133.bphf();
         // Rows 2 and 3 frame the middle column with Left|Right|Bottom. The outer cells draw only a
         // bottom rule.
@@ -1381,7 +1381,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow2Cell3
         //
-        this.ownerExpenseRow2Cell3.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow2Cell3.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow2Cell3.BorderColor = InstanceHolder2133.bphf();
         this.ownerExpenseRow2Cell3.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
         this.ownerExpenseRow2Cell3.Font = new DevExpress.Drawing.DXFont(StringTable2.StringResolver(134716), ConstantProvider.ckzr(9));
@@ -1409,7 +1409,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow3Cell1
         //
-        this.ownerExpenseRow3Cell1.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow3Cell1.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow3Cell1.BorderColor = InstanceHolder2133.bphf();
         this.ownerExpenseRow3Cell1.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
         this.ownerExpenseRow3Cell1.Font = new DevExpress.Drawing.DXFont(StringTable2.StringResolver(134716), ConstantProvider.ckzr(9));
@@ -1427,7 +1427,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow3Cell2
         //
-        this.ownerExpenseRow3Cell2.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow3Cell2.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow3Cell2.BorderColor = InstanceHolder2133.bphf();
         this.ownerExpenseRow3Cell2.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
         this.ownerExpenseRow3Cell2.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
@@ -1448,7 +1448,7 @@ public partial class HireSoaReport : DevExpress.XtraReports.UI.XtraReport, Jalde
         //
         // ownerExpenseRow3Cell3
         //
-        this.ownerExpenseRow3Cell3.BackColor = InstanceHolder0742.bnfg();
+        this.ownerExpenseRow3Cell3.BackColor = InstanceHolder0742.GetTableBackColor();
         this.ownerExpenseRow3Cell3.BorderColor = InstanceHolder2133.bphf();
         this.ownerExpenseRow3Cell3.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
         this.ownerExpenseRow3Cell3.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {

@@ -10,6 +10,4 @@ public static class InstanceHolder0742
     {
         return Color.Empty;
     }
-
-    public static Color bnfg() => GetTableBackColor();
 }

@@ -699,7 +699,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table4
         // 
-        table4.BackColor = InstanceHolder0742.bnfg();
+        table4.BackColor = InstanceHolder0742.GetTableBackColor();
         // The same back colour is used on all header tables, so the header prints as one shaded
         // block.
         table4.Borders = (BorderSide)IntConstantProvider(5);
@@ -728,7 +728,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table3
         // 
-        table3.BackColor = InstanceHolder0742.bnfg();
+        table3.BackColor = InstanceHolder0742.GetTableBackColor();
         table3.Borders = (BorderSide)IntConstantProvider(5);
         table3.LocationFloat = new PointFloat(ckzr(1086), ckzr(2));
         table3.Name = StringResolver(79517);
@@ -868,7 +868,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table2
         // 
-        table2.BackColor = InstanceHolder0742.bnfg();
+        table2.BackColor = InstanceHolder0742.GetTableBackColor();
         table2.Borders = (BorderSide)IntConstantProvider(5);
         table2.LocationFloat = new PointFloat(ckzr(3), ckzr(3));
         table2.Name = StringResolver(75649);
@@ -1363,7 +1363,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table11
         // 
-        table11.BackColor = InstanceHolder0742.bnfg();
+        table11.BackColor = InstanceHolder0742.GetTableBackColor();
         table11.Borders = (BorderSide)IntConstantProvider(5);
         table11.LocationFloat = new PointFloat(ckzr(561), ckzr(12));
         table11.Name = StringResolver(83276);
@@ -1390,7 +1390,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table12
         // 
-        table12.BackColor = InstanceHolder0742.bnfg();
+        table12.BackColor = InstanceHolder0742.GetTableBackColor();
         table12.Borders = (BorderSide)IntConstantProvider(5);
         table12.LocationFloat = new PointFloat(ckzr(561), ckzr(15));
         table12.Name = StringResolver(83380);
@@ -1524,7 +1524,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table10
         // 
-        table10.BackColor = InstanceHolder0742.bnfg();
+        table10.BackColor = InstanceHolder0742.GetTableBackColor();
         table10.Borders = (BorderSide)IntConstantProvider(5);
         table10.LocationFloat = new PointFloat(ckzr(3), ckzr(12));
         table10.Name = StringResolver(111277);
@@ -1807,7 +1807,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell106
         // 
-        cell106.BackColor = InstanceHolder0742.bnfg();
+        cell106.BackColor = InstanceHolder0742.GetTableBackColor();
         cell106.Multiline = true;
         cell106.Name = StringResolver(156783);
         cell106.StylePriority.UseBackColor = false;
@@ -1817,7 +1817,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell107
         // 
-        cell107.BackColor = InstanceHolder0742.bnfg();
+        cell107.BackColor = InstanceHolder0742.GetTableBackColor();
         cell107.Multiline = true;
         cell107.Name = StringResolver(155074);
         cell107.StylePriority.UseBackColor = false;
@@ -2103,7 +2103,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell93
         // 
-        cell93.BackColor = InstanceHolder0742.bnfg();
+        cell93.BackColor = InstanceHolder0742.GetTableBackColor();
         cell93.Multiline = true;
         cell93.Name = StringResolver(169318);
         cell93.StylePriority.UseBackColor = false;
@@ -2112,7 +2112,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell94
         // 
-        cell94.BackColor = InstanceHolder0742.bnfg();
+        cell94.BackColor = InstanceHolder0742.GetTableBackColor();
         cell94.Multiline = true;
         cell94.Name = StringResolver(169344);
         cell94.StylePriority.UseBackColor = false;
@@ -2122,7 +2122,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell95
         // 
-        cell95.BackColor = InstanceHolder0742.bnfg();
+        cell95.BackColor = InstanceHolder0742.GetTableBackColor();
         cell95.Multiline = true;
         cell95.Name = StringResolver(169444);
         cell95.StylePriority.UseBackColor = false;
@@ -2133,7 +2133,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell96
         // 
-        cell96.BackColor = InstanceHolder0742.bnfg();
+        cell96.BackColor = InstanceHolder0742.GetTableBackColor();
         cell96.Multiline = true;
         cell96.Name = StringResolver(169048);
         cell96.StylePriority.UseBackColor = false;
@@ -2144,7 +2144,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell97
         // 
-        cell97.BackColor = InstanceHolder0742.bnfg();
+        cell97.BackColor = InstanceHolder0742.GetTableBackColor();
         cell97.Multiline = true;
         cell97.Name = StringResolver(166477);
         cell97.StylePriority.UseBackColor = false;
