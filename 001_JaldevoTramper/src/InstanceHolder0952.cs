@@ -15,6 +15,4 @@ public static class InstanceHolder0952
     {
         return Color.Empty;
     }
-
-    public static Color bngw() => GetTitleBackColor();
 }

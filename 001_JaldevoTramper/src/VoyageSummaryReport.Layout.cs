@@ -1838,7 +1838,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell108
         // 
-        cell108.BackColor = InstanceHolder0952.bngw();
+        cell108.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell108.Borders = (BorderSide)IntConstantProvider(2);
         cell108.Name = StringResolver(147688);
         cell108.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -1850,7 +1850,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell109
         // 
-        cell109.BackColor = InstanceHolder0952.bngw();
+        cell109.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell109.Borders = (BorderSide)IntConstantProvider(2);
         cell109.Name = StringResolver(148276);
         cell109.StylePriority.UseBackColor = false;
@@ -1871,7 +1871,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell110
         // 
-        cell110.BackColor = InstanceHolder0952.bngw();
+        cell110.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell110.Borders = (BorderSide)IntConstantProvider(0);
         cell110.Multiline = true;
         cell110.Name = StringResolver(148361);
@@ -1884,7 +1884,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell111
         // 
-        cell111.BackColor = InstanceHolder0952.bngw();
+        cell111.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell111.Borders = (BorderSide)IntConstantProvider(0);
         cell111.Multiline = true;
         cell111.Name = StringResolver(148432);
@@ -1906,7 +1906,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell112
         // 
-        cell112.BackColor = InstanceHolder0952.bngw();
+        cell112.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell112.Borders = (BorderSide)IntConstantProvider(0);
         cell112.Multiline = true;
         cell112.Name = StringResolver(177360);
@@ -1919,7 +1919,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell113
         // 
-        cell113.BackColor = InstanceHolder0952.bngw();
+        cell113.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell113.Borders = (BorderSide)IntConstantProvider(0);
         cell113.Multiline = true;
         cell113.Name = StringResolver(177940);
@@ -1941,7 +1941,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell114
         // 
-        cell114.BackColor = InstanceHolder0952.bngw();
+        cell114.BackColor = InstanceHolder0952.GetTitleBackColor();
         // The last rows use a different border value from the rows above, for the bottom edge of
         // the table.
         cell114.Borders = (BorderSide)IntConstantProvider(17);
@@ -1956,7 +1956,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell115
         // 
-        cell115.BackColor = InstanceHolder0952.bngw();
+        cell115.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell115.Borders = (BorderSide)IntConstantProvider(17);
         cell115.Multiline = true;
         cell115.Name = StringResolver(177719);
@@ -2594,7 +2594,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell138
         // 
-        cell138.BackColor = InstanceHolder0952.bngw();
+        cell138.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell138.Multiline = true;
         cell138.Name = StringResolver(212639);
         cell138.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2608,7 +2608,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell139
         // 
-        cell139.BackColor = InstanceHolder0952.bngw();
+        cell139.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell139.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(210251))});
@@ -2622,7 +2622,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell140
         // 
-        cell140.BackColor = InstanceHolder0952.bngw();
+        cell140.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell140.Name = StringResolver(210005);
         cell140.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell140.StylePriority.UseBackColor = false;
@@ -2633,7 +2633,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell141
         // 
-        cell141.BackColor = InstanceHolder0952.bngw();
+        cell141.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell141.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(207123))});
@@ -2647,7 +2647,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell142
         // 
-        cell142.BackColor = InstanceHolder0952.bngw();
+        cell142.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell142.Name = StringResolver(207309);
         cell142.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell142.StylePriority.UseBackColor = false;
@@ -2658,7 +2658,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell143
         // 
-        cell143.BackColor = InstanceHolder0952.bngw();
+        cell143.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell143.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(208213))});
@@ -2672,7 +2672,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell144
         // 
-        cell144.BackColor = InstanceHolder0952.bngw();
+        cell144.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell144.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(206737))});
@@ -2697,7 +2697,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell145
         // 
-        cell145.BackColor = InstanceHolder0952.bngw();
+        cell145.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell145.Multiline = true;
         cell145.Name = StringResolver(204501);
         cell145.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2711,7 +2711,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell146
         // 
-        cell146.BackColor = InstanceHolder0952.bngw();
+        cell146.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell146.Name = StringResolver(201647);
         cell146.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell146.StylePriority.UseBackColor = false;
@@ -2722,7 +2722,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell147
         // 
-        cell147.BackColor = InstanceHolder0952.bngw();
+        cell147.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell147.Name = StringResolver(201220);
         cell147.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell147.StylePriority.UseBackColor = false;
@@ -2733,7 +2733,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell148
         // 
-        cell148.BackColor = InstanceHolder0952.bngw();
+        cell148.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell148.Name = StringResolver(199564);
         cell148.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell148.StylePriority.UseBackColor = false;
@@ -2744,7 +2744,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell149
         // 
-        cell149.BackColor = InstanceHolder0952.bngw();
+        cell149.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell149.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(199336))});
         cell149.Name = StringResolver(197909);
@@ -2758,7 +2758,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell150
         // 
-        cell150.BackColor = InstanceHolder0952.bngw();
+        cell150.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell150.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(198409))});
@@ -2772,7 +2772,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell151
         // 
-        cell151.BackColor = InstanceHolder0952.bngw();
+        cell151.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell151.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(225838))});
