@@ -2643,7 +2643,7 @@ public partial class BalancingDailyStatisticsReport
         // 
         // oddRowStyle
         // 
-        this.oddRowStyle.BackColor = InstanceHolder1022.bnhk();
+        this.oddRowStyle.BackColor = InstanceHolder1022.HighlightBackColor();
         this.oddRowStyle.Font = new DXFont(StringResolver(103842), FloatConstantProvider(123), DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] {
             new DXFontAdditionalProperty(StringResolver(103887), ((byte)(0)))});
         this.oddRowStyle.Name = StringResolver(131263);

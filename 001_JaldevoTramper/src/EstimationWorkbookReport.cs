@@ -621,7 +621,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		parameter5.Name = StringResolver(55914);
 		parameter5.Visible = IntConstantProvider(0) != 0;
 		// controlStyle
-		controlStyle.BackColor = InstanceHolder1022.bnhk();
+		controlStyle.BackColor = InstanceHolder1022.HighlightBackColor();
 		InstanceHolder1042.bnho(controlStyle, StringResolver(55951));
 		InstanceHolder1052.bnhq(controlStyle, CreatePadding(2, 2));
 		// detailReport

@@ -415,7 +415,7 @@ public partial class FleetStatusReport : XtraReport, Jaldevo.App.Report.IReport
 		this.ownerExtraParameter.Name = StringTable2.StringResolver(95247);
 		this.ownerExtraParameter.ValueInfo = StringTable2.StringResolver(95280);
 
-		this.controlStyle.BackColor = InstanceHolder1022.bnhk();
+		this.controlStyle.BackColor = InstanceHolder1022.HighlightBackColor();
 		this.controlStyle.Name = StringTable2.StringResolver(95318);
 		this.controlStyle.Padding = new PaddingInfo(2, 2, 0, 0, ConstantProvider.FloatConstantProvider(4));
 

@@ -11,10 +11,8 @@ public static class InstanceHolder1022
         return Color.Empty;
     }
 
-    public static Color bnhk()
+    public static Color HighlightBackColor()
     {
         return Color.Empty;
     }
-
-    public static Color HighlightBackColor() => bnhk();
 }

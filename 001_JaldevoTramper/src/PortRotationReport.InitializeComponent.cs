@@ -1212,7 +1212,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		sectionTotalRow3.StylePriority.UseFont = false;
 		sectionTotalRow3.Weight = ScaledValueProvider(9);
 		// sectionTotalCell31
-		sectionTotalCell31.BackColor = InstanceHolder1022.bnhk();
+		sectionTotalCell31.BackColor = InstanceHolder1022.HighlightBackColor();
 		sectionTotalCell31.Borders = (BorderSide)IntConstantProvider(17);
 		sectionTotalCell31.Multiline = true;
 		sectionTotalCell31.Name = StringResolver(157817);
@@ -1224,7 +1224,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		sectionTotalCell31.TextAlignment = (TextAlignment)IntConstantProvider(33);
 		sectionTotalCell31.Weight = ScaledValueProvider(383);
 		// sectionTotalCell32
-		sectionTotalCell32.BackColor = InstanceHolder1022.bnhk();
+		sectionTotalCell32.BackColor = InstanceHolder1022.HighlightBackColor();
 		sectionTotalCell32.Borders = (BorderSide)IntConstantProvider(17);
 		sectionTotalCell32.CanGrow = false;
 		sectionTotalCell32.Name = StringResolver(157945);
@@ -1236,7 +1236,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		sectionTotalCell32.TextTrimming = StringTrimming.EllipsisCharacter;
 		sectionTotalCell32.Weight = ScaledValueProvider(384);
 		// arrivalCell
-		arrivalCell.BackColor = InstanceHolder1022.bnhk();
+		arrivalCell.BackColor = InstanceHolder1022.HighlightBackColor();
 		arrivalCell.Borders = (BorderSide)IntConstantProvider(17);
 		arrivalCell.CanGrow = false;
 		arrivalCell.Name = StringResolver(158545);
@@ -1919,7 +1919,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		distanceRow3.StylePriority.UseFont = false;
 		distanceRow3.Weight = ScaledValueProvider(415);
 		// distanceCell3
-		distanceCell3.BackColor = InstanceHolder1022.bnhk();
+		distanceCell3.BackColor = InstanceHolder1022.HighlightBackColor();
 		distanceCell3.Borders = (BorderSide)IntConstantProvider(16);
 		distanceCell3.CanGrow = false;
 		distanceCell3.ExpressionBindings.AddRange(new ExpressionBinding[] {
@@ -2030,7 +2030,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		subtotalCell32.Weight = ScaledValueProvider(417);
 		subtotalCell32.BeforePrint += Subtotal_BeforePrint;
 		// subtotalCell33
-		subtotalCell33.BackColor = InstanceHolder1022.bnhk();
+		subtotalCell33.BackColor = InstanceHolder1022.HighlightBackColor();
 		subtotalCell33.CanGrow = false;
 		subtotalCell33.ExpressionBindings.AddRange(new ExpressionBinding[] {
 			new ExpressionBinding(StringResolver(61629), StringResolver(61650), StringResolver(229503)) });
@@ -2147,7 +2147,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		bunkerCell31.Weight = ScaledValueProvider(374);
 		bunkerCell31.BeforePrint += BunkerTotal_BeforePrint;
 		// bunkerCell32
-		bunkerCell32.BackColor = InstanceHolder1022.bnhk();
+		bunkerCell32.BackColor = InstanceHolder1022.HighlightBackColor();
 		bunkerCell32.CanGrow = false;
 		bunkerCell32.ExpressionBindings.AddRange(new ExpressionBinding[] {
 			new ExpressionBinding(StringResolver(61629), StringResolver(61650), StringResolver(255239)) });
@@ -2173,7 +2173,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		bunkerCell33.Weight = ScaledValueProvider(374);
 		bunkerCell33.BeforePrint += BunkerTotal_BeforePrint;
 		// bunkerCell34
-		bunkerCell34.BackColor = InstanceHolder1022.bnhk();
+		bunkerCell34.BackColor = InstanceHolder1022.HighlightBackColor();
 		bunkerCell34.CanGrow = false;
 		bunkerCell34.ExpressionBindings.AddRange(new ExpressionBinding[] {
 			new ExpressionBinding(StringResolver(61629), StringResolver(61650), StringResolver(255239)) });

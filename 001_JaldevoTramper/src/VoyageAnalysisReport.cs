@@ -1992,7 +1992,7 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
         // 
         // xrControlStyle1
         // 
-        this.xrControlStyle1.BackColor = InstanceHolder1022.bnhk();
+        this.xrControlStyle1.BackColor = InstanceHolder1022.HighlightBackColor();
         this.xrControlStyle1.Name = StringTable2.StringResolver(197292);
         this.xrControlStyle1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, ConstantProvider.ckzr(4));
         // 

@@ -2797,7 +2797,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell152
         // 
-        cell152.BackColor = InstanceHolder1022.bnhk();
+        cell152.BackColor = InstanceHolder1022.HighlightBackColor();
         cell152.KeepTogether = true;
         cell152.Name = StringResolver(223319);
         cell152.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2811,7 +2811,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell153
         // 
-        cell153.BackColor = InstanceHolder1022.bnhk();
+        cell153.BackColor = InstanceHolder1022.HighlightBackColor();
         cell153.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(210251))});
@@ -2826,7 +2826,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell154
         // 
-        cell154.BackColor = InstanceHolder1022.bnhk();
+        cell154.BackColor = InstanceHolder1022.HighlightBackColor();
         cell154.KeepTogether = true;
         cell154.Name = StringResolver(223942);
         cell154.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2840,7 +2840,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell155
         // 
-        cell155.BackColor = InstanceHolder1022.bnhk();
+        cell155.BackColor = InstanceHolder1022.HighlightBackColor();
         cell155.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(207123))});
@@ -2854,7 +2854,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell156
         // 
-        cell156.BackColor = InstanceHolder1022.bnhk();
+        cell156.BackColor = InstanceHolder1022.HighlightBackColor();
         cell156.Name = StringResolver(225177);
         cell156.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell156.StylePriority.UseBackColor = false;
@@ -2865,7 +2865,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell157
         // 
-        cell157.BackColor = InstanceHolder1022.bnhk();
+        cell157.BackColor = InstanceHolder1022.HighlightBackColor();
         cell157.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(220879))});
@@ -2879,7 +2879,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell158
         // 
-        cell158.BackColor = InstanceHolder1022.bnhk();
+        cell158.BackColor = InstanceHolder1022.HighlightBackColor();
         cell158.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(217135))});
