@@ -449,7 +449,7 @@ public partial class FleetStatusReport : XtraReport, Jaldevo.App.Report.IReport
 		this.mainTable.SizeF = new SizeF(ConstantProvider.FloatConstantProvider(1105), ConstantProvider.FloatConstantProvider(169));
 		this.mainTable.StylePriority.UseFont = false;
 
-		this.mainRow.BackColor = InstanceHolder2562.bnto();
+		this.mainRow.BackColor = InstanceHolder2562.EmphasisBorderColor();
 		this.mainRow.BorderWidth = ConstantProvider.FloatConstantProvider(116);
 		this.mainRow.Cells.AddRange(new XRTableCell[] {
 			this.mainCell1,
@@ -843,7 +843,7 @@ public partial class FleetStatusReport : XtraReport, Jaldevo.App.Report.IReport
 		this.fleetTable.SizeF = new SizeF(ConstantProvider.FloatConstantProvider(1114), ConstantProvider.FloatConstantProvider(169));
 		this.fleetTable.StylePriority.UseFont = false;
 
-		this.fleetRow.BackColor = InstanceHolder2562.bnto();
+		this.fleetRow.BackColor = InstanceHolder2562.EmphasisBorderColor();
 		this.fleetRow.BorderWidth = ConstantProvider.FloatConstantProvider(116);
 		this.fleetRow.Cells.AddRange(new XRTableCell[] {
 			this.fleetCell1,
@@ -1463,7 +1463,7 @@ public partial class FleetStatusReport : XtraReport, Jaldevo.App.Report.IReport
 		this.vehicleTable.SizeF = new SizeF(ConstantProvider.FloatConstantProvider(1114), ConstantProvider.FloatConstantProvider(169));
 		this.vehicleTable.StylePriority.UseFont = false;
 
-		this.vehicleRow.BackColor = InstanceHolder2562.bnto();
+		this.vehicleRow.BackColor = InstanceHolder2562.EmphasisBorderColor();
 		this.vehicleRow.BorderWidth = ConstantProvider.FloatConstantProvider(116);
 		this.vehicleRow.Cells.AddRange(new XRTableCell[] {
 			this.vehicleCell1,

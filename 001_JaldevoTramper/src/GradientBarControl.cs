@@ -10,7 +10,7 @@ public class GradientBarControl : XRControl
 	private float startOffset;
 	private float endOffset;
 	private Color color1 = InstanceHolder1133.bozl();
-	private Color color2 = InstanceHolder2562.bnto();
+	private Color color2 = InstanceHolder2562.EmphasisBorderColor();
 
 	[DefaultValue(0)]
 	[Bindable(true)]

@@ -6,10 +6,8 @@ using System.Drawing;
 /// </summary>
 public static class InstanceHolder2562
 {
-    public static Color bnto()
+    public static Color EmphasisBorderColor()
     {
         return Color.Empty;
     }
-
-    public static Color EmphasisBorderColor() => bnto();
 }

@@ -1327,7 +1327,7 @@ public partial class PortRotationReport : DevExpress.XtraReports.UI.XtraReport, 
 		itemTable.SizeF = new SizeF(FloatConstantProvider(121), FloatConstantProvider(122));
 		itemTable.StylePriority.UseFont = false;
 		// itemRow
-		itemRow.BorderColor = InstanceHolder2562.bnto();
+		itemRow.BorderColor = InstanceHolder2562.EmphasisBorderColor();
 		itemRow.BorderWidth = FloatConstantProvider(116);
 		itemRow.Cells.AddRange(new XRTableCell[] { itemCell1, itemCell2, itemCell3, itemCell4, itemCell5, itemCell6, itemCell7, itemCell8, itemCell9, itemCell10, itemCell11, itemCell12 });
 		itemRow.Font = new DXFont(StringResolver(25722), FloatConstantProvider(123), DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty(StringResolver(25710), (byte)0) });
