@@ -108,7 +108,7 @@ public class GradientBarControl : XRControl
 
 	protected override void PutStateToBrick(VisualBrick brick, PrintingSystemBase printingSystem)
 	{
-		InstanceHolder1203.bozz(this, brick, printingSystem);
+		base.PutStateToBrick(brick, printingSystem);
 		PanelBrick panel = (PanelBrick)brick;
 
 		VisualBrick first = new VisualBrick(this);
