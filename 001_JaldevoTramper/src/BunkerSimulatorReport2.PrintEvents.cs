@@ -247,7 +247,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
             return;
         }
 
-        var port = InstanceHolder2322.bnrs(viewItem.Port);
+        var port = viewItem.Port;
         var previousRow = ConsumptionBand.GetPreviousRow();
         // When there is no port the cell text is null rather than empty.
         cell.Text = port != null ? PortFormatter.Format(port, ConstantProvider.IntConstantProvider(0) != 0, ConstantProvider.IntConstantProvider(0) != 0) : null;
