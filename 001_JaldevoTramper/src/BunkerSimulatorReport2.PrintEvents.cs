@@ -204,7 +204,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         var previousRow = ConsumptionBand.GetPreviousRow();
         // The chart is always built first and cleared afterwards when the row repeats the previous
         // row's key, so only the first row of each key run shows a chart.
-        chartPicture.ImageSource = this.GetAllowanceImage(InstanceHolder2352.bnry(viewItem.Port), viewItem.Port.IsRestricted, viewItem.Port.IsProhibited);
+        chartPicture.ImageSource = this.GetAllowanceImage(InstanceHolder2352.GetAllowanceOption(viewItem.Port), viewItem.Port.IsRestricted, viewItem.Port.IsProhibited);
 
         // The first row has no predecessor to compare against, so it keeps the chart just
         // assigned.

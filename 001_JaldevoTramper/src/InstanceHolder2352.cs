@@ -7,5 +7,5 @@ public static class InstanceHolder2352
     /// The allowance option the port's chart is drawn with. No port holds an option of its own, so
     /// every port takes the default, which decides from the port's restricted and prohibited marks.
     /// </summary>
-    public static PortAllowanceOption bnry(Port port) => PortAllowanceOption.Default;
+    public static PortAllowanceOption GetAllowanceOption(Port port) => PortAllowanceOption.Default;
 }
