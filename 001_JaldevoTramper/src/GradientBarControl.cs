@@ -9,7 +9,7 @@ public class GradientBarControl : XRControl
 {
 	private float startOffset;
 	private float endOffset;
-	private Color color1 = InstanceHolder1133.bozl();
+	private Color color1 = InstanceHolder1133.GetFirstBarColor();
 	private Color color2 = InstanceHolder2562.EmphasisBorderColor();
 
 	[DefaultValue(0)]

@@ -5,5 +5,5 @@ using System.Drawing;
 /// </summary>
 public static class InstanceHolder1133
 {
-    public static Color bozl() => Color.Empty;
+    public static Color GetFirstBarColor() => Color.Empty;
 }
