@@ -142,16 +142,16 @@ public class GradientBarControl : XRControl
 		switch (index)
 		{
 			case 0:
-				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330906));
-				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330931));
+				this.Color1 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(330906));
+				this.Color2 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(330931));
 				break;
 			case 1:
-				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330939));
-				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327798));
+				this.Color1 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(330939));
+				this.Color2 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(327798));
 				break;
 			case 2:
-				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327806));
-				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327782));
+				this.Color1 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(327806));
+				this.Color2 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(327782));
 				break;
 		}
 	}

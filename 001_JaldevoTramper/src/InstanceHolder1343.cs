@@ -6,7 +6,7 @@ using System.Drawing;
 /// </summary>
 public static class InstanceHolder1343
 {
-    public static Color bpbb(string colorName)
+    public static Color GetNamedColor(string colorName)
     {
         return Color.Empty;
     }

@@ -220,7 +220,7 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
     /// clears it, so once a cell is subscribed, every row it prints in is coloured.
     /// </summary>
     private void HighlightCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-        ((XRControl)sender).BackColor = InstanceHolder1343.bpbb(StringTable2.StringResolver(32886));
+        ((XRControl)sender).BackColor = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(32886));
     }
 
     /// <summary>
