@@ -3,7 +3,7 @@ using DevExpress.XtraReports.Parameters;
 
 public static class InstanceHolder3812
 {
-    public static void bodi(Parameter parameter, string typeName)
+    public static void SetTypeByName(Parameter parameter, string typeName)
     {
         var type = Type.GetType(typeName);
         if (type != null)
