@@ -67,14 +67,6 @@ public partial class CustomSettingsReport
         get => Settings;
         set => Settings = value;
     }
-    // The report's own names of the members its pieces share.
-    private DevExpress.XtraReports.UI.XRLabel acff => secondDetailLabel7;
-    private DevExpress.XtraReports.UI.XRLabel acfl => secondDetailLabel9;
-    private DevExpress.XtraReports.UI.ReportHeaderBand acit => reportHeaderBand;
-    private DevExpress.XtraReports.UI.PageFooterBand aciv => pageFooterBand;
-    private DevExpress.XtraReports.UI.XRPictureBox acix => logoPictureBox1;
-    private DevExpress.XtraReports.UI.XRPictureBox aciy => logoPictureBox2;
-    private DevExpress.XtraReports.UI.XRPictureBox aciz => logoPictureBox3;
 
     /// <summary>
     /// The text printed in place of the values of a line that is not a main line.

@@ -69,7 +69,7 @@ public partial class CustomSettingsReport : DevExpress.XtraReports.UI.XtraReport
 
         // Only these three labels are set. Any other label keeps its text even though its Tag is
         // still a double.
-        if (label == acff)
+        if (label == secondDetailLabel7)
             SetLabelValue(label, LaytimeValueHelper.ToDays(value, false));
         else if (label == dateLabel)
             SetLabelValue(label, LaytimeValueHelper.ToHours(value, false));
@@ -85,7 +85,7 @@ public partial class CustomSettingsReport : DevExpress.XtraReports.UI.XtraReport
 
         // Same as FormatSignatureLabel, but passes true to the helper for this second set of
         // labels.
-        if (label == acfl)
+        if (label == secondDetailLabel9)
             SetLabelValue(label, LaytimeValueHelper.ToDays(value, true));
         else if (label == noteLabel)
             SetLabelValue(label, LaytimeValueHelper.ToHours(value, true));
@@ -128,14 +128,14 @@ public partial class CustomSettingsReport : DevExpress.XtraReports.UI.XtraReport
 
     public void BuildSettings()
     {
-        Setting.Header.Apply(acix, captionLabel1, aciy, captionLabel2);
-        Setting.Footer.Apply(aciz, captionLabel4, logoPictureBox4, captionLabel3);
+        Setting.Header.Apply(logoPictureBox1, captionLabel1, logoPictureBox2, captionLabel2);
+        Setting.Footer.Apply(logoPictureBox3, captionLabel4, logoPictureBox4, captionLabel3);
 
-        acit.HeightF = ConstantProvider.ckzr(3);
+        reportHeaderBand.HeightF = ConstantProvider.ckzr(3);
         pageHeader.HeightF = ConstantProvider.ckzr(3);
         // A hidden footer band gets height 0 rather than being removed.
         mainReportFooterBand.HeightF = Setting.ShowReportFooter ? ConstantProvider.IntConstantProvider(43) : 0;
-        aciv.HeightF = Setting.ShowPageFooter ? ConstantProvider.IntConstantProvider(43) : 0;
+        pageFooterBand.HeightF = Setting.ShowPageFooter ? ConstantProvider.IntConstantProvider(43) : 0;
 
         // The document is built only after the bands are sized, so it reflects these heights.
         this.CreateDocument();
