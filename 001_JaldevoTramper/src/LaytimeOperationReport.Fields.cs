@@ -25,22 +25,6 @@ public partial class LaytimeOperationReport
     /// Whether the user has set the report's settings.
     /// </summary>
     public bool IsSettingsChanged => !(Settings is Jaldevo.App.Data.NoneCustomReportSettings);
-    // The report's own names of the members its pieces share.
-    private Jaldevo.Tramper.ViewModel.Laytime.LaytimeOperationVM acke => laytimeOperation;
-    private bool ackf => showRelatedMessages;
-    private bool ackg => showChildOperations;
-    private System.ComponentModel.IContainer ackl => components;
-    private XRLabel aclw => voyageLabel02;
-    private XRLabel acly => voyageLabel04;
-    private XRLabel acoi => itemLabel10;
-    private XRLabel acoj => itemLabel11;
-    private XRLabel acok => itemLabel12;
-    private XRLabel acom => itemLabel14;
-    private XRLabel acon => itemLabel15;
-    private XRLabel acoo => itemLabel16;
-    private ReportHeaderBand acpe => reportHeader;
-    private ReportFooterBand acph => reportFooter;
-    private XRPictureBox acpl => logoPicture04;
 
     /// <summary>
     /// The report's print settings, by the name its pieces use.

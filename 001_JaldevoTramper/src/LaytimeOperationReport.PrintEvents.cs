@@ -88,15 +88,15 @@ public partial class LaytimeOperationReport : XtraReport, ICustomSettingReport, 
             {
                 // Only these three labels are rewritten here. Any other label bound to this
                 // handler keeps its raw double.
-                if (obj == acoo)
+                if (obj == itemLabel16)
                 {
                     SetLabelNumber(obj, LaytimeHelper.GetDays(arg, false));
                 }
-                else if (obj == acon)
+                else if (obj == itemLabel15)
                 {
                     SetLabelNumber(obj, LaytimeHelper.GetHours(arg, false));
                 }
-                else if (obj == acom)
+                else if (obj == itemLabel14)
                 {
                     SetLabelNumber(obj, LaytimeHelper.GetMinutes(arg, false));
                 }
@@ -113,15 +113,15 @@ public partial class LaytimeOperationReport : XtraReport, ICustomSettingReport, 
             {
                 // The rate labels pass true and the amount labels pass false. That flag is the
                 // only difference between the two handlers.
-                if (obj == acoi)
+                if (obj == itemLabel10)
                 {
                     SetLabelNumber(obj, LaytimeHelper.GetDays(arg, true));
                 }
-                else if (obj == acoj)
+                else if (obj == itemLabel11)
                 {
                     SetLabelNumber(obj, LaytimeHelper.GetHours(arg, true));
                 }
-                else if (obj == acok)
+                else if (obj == itemLabel12)
                 {
                     SetLabelNumber(obj, LaytimeHelper.GetMinutes(arg, true));
                 }
@@ -142,7 +142,7 @@ public partial class LaytimeOperationReport : XtraReport, ICustomSettingReport, 
         XRLabel label = portNameLabel;
         // Only the port is checked for null. Every object above it in this chain must already
         // exist.
-        IPort port = acke.CurrentPortItem.PortDetail.PortCall.Terminal.Port;
+        IPort port = laytimeOperation.CurrentPortItem.PortDetail.PortCall.Terminal.Port;
         string text;
         if (port == null)
         {
@@ -150,38 +150,38 @@ public partial class LaytimeOperationReport : XtraReport, ICustomSettingReport, 
         }
         else
         {
-            text = PortFormatter.Format(port, ackf, ackg);
+            text = PortFormatter.Format(port, showRelatedMessages, showChildOperations);
         }
         label.Text = text;
     }
 
     private void SetFirstPortLabel(object sender, CancelEventArgs e)
     {
-        VoyagePortItem item = acke.CurrentPortItem;
+        VoyagePortItem item = laytimeOperation.CurrentPortItem;
         if (item == null)
             return;
-        var portItems = acke.Voyage.Itinerary.PortItems;
+        var portItems = laytimeOperation.Voyage.Itinerary.PortItems;
         if (portItems == null || !item.PortDetail.PortCall.HasLaycan)
             return;
         var samePorts = portItems.Where(p => Equals(p.PortDetail?.PortCall, item.PortDetail.PortCall));
         // For a port call with a laycan, only the last itinerary entry sharing that call is
         // labelled "Port of Loading". Earlier entries are labelled "Load/Laycan Port". Without a
         // laycan the label keeps its design-time text.
-        aclw.Text = item == samePorts.Last() ? "Port of Loading" : "Load/Laycan Port";
+        voyageLabel02.Text = item == samePorts.Last() ? "Port of Loading" : "Load/Laycan Port";
     }
 
     private void SetLastPortLabel(object sender, CancelEventArgs e)
     {
-        VoyagePortItem item = acke.CurrentPortItem;
+        VoyagePortItem item = laytimeOperation.CurrentPortItem;
         if (item == null)
             return;
-        var portItems = acke.Voyage.Itinerary.PortItems;
+        var portItems = laytimeOperation.Voyage.Itinerary.PortItems;
         if (portItems == null || !item.PortDetail.PortCall.HasLaycan)
             return;
         var samePorts = portItems.Where(p => Equals(p.PortDetail?.PortCall, item.PortDetail.PortCall));
         // Mirrors the loading label, but the first entry sharing the call is the "Port of
         // Discharging".
-        acly.Text = item == samePorts.First() ? "Port of Discharging" : "Dis./Laycan Port";
+        voyageLabel04.Text = item == samePorts.First() ? "Port of Discharging" : "Dis./Laycan Port";
     }
 
     private void ApplyMarginChange(object sender, MarginsChangeEventArgs e)
@@ -208,10 +208,10 @@ public partial class LaytimeOperationReport : XtraReport, ICustomSettingReport, 
     public void BuildSettings()
     {
         Setting.FirstBackground.BuildBackground(logoPicture01, attachmentLabel03, logoPicture02, attachmentLabel04);
-        Setting.SecondBackground.BuildBackground(acpl, attachmentLabel06, logoPicture03, attachmentLabel05);
+        Setting.SecondBackground.BuildBackground(logoPicture04, attachmentLabel06, logoPicture03, attachmentLabel05);
         pageHeader.HeightF = 0;
-        acpe.HeightF = 0;
-        acph.HeightF = Setting.ShowReportFooter ? 34 : 0;
+        reportHeader.HeightF = 0;
+        reportFooter.HeightF = Setting.ShowReportFooter ? 34 : 0;
         pageFooter.HeightF = Setting.ShowPageFooter ? 34 : 0;
         // The band heights must be set before the document is built, or the rendered pages ignore
         // them. A footer height of 0 hides that footer.
@@ -220,7 +220,7 @@ public partial class LaytimeOperationReport : XtraReport, ICustomSettingReport, 
 
     public XtraReport Clone()
     {
-        var report = new LaytimeOperationReport(acke);
+        var report = new LaytimeOperationReport(laytimeOperation);
         // The copy gets its own Margins and Setting instances, so editing it leaves this report
         // unchanged.
         report.SetMargin(MarginsHelper.Normalize((Margins)Margins.Clone()));
@@ -232,9 +232,9 @@ public partial class LaytimeOperationReport : XtraReport, ICustomSettingReport, 
     protected override void Dispose(bool disposing)
     {
         // Managed members are released only on an explicit Dispose, not from the finalizer.
-        if (disposing && ackl != null)
+        if (disposing && components != null)
         {
-            ackl.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }
