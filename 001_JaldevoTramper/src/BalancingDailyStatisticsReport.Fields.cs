@@ -28,12 +28,6 @@ public partial class BalancingDailyStatisticsReport
     private Parameter parameter6;
     private Parameter parameter7;
 
-    private DetailReportBand apoa => this.overviewDetailReport;
-
-    private DetailReportBand apoc => this.periodDetailReport;
-
-    private DetailReportBand apoe => this.closingDetailReport;
-
     /// <summary>
     /// The company logo the report was given.
     /// </summary>

@@ -19,7 +19,7 @@ public partial class BalancingDailyStatisticsReport : XtraReport, IReport
         }
         // When the current row is not a DailyStatisticsViewItem, the cell keeps whatever text it
         // already had.
-        if (apoa.GetCurrentRow() is DailyStatisticsViewItem statistics)
+        if (overviewDetailReport.GetCurrentRow() is DailyStatisticsViewItem statistics)
         {
             this.SetDueDate(cell, statistics);
         }
@@ -38,7 +38,7 @@ public partial class BalancingDailyStatisticsReport : XtraReport, IReport
         {
             return;
         }
-        if (apoc.GetCurrentRow() is DailyStatisticsViewItem statistics)
+        if (periodDetailReport.GetCurrentRow() is DailyStatisticsViewItem statistics)
         {
             this.SetAccount(cell, statistics);
         }
@@ -51,7 +51,7 @@ public partial class BalancingDailyStatisticsReport : XtraReport, IReport
         {
             return;
         }
-        if (apoc.GetCurrentRow() is DailyStatisticsViewItem statistics)
+        if (periodDetailReport.GetCurrentRow() is DailyStatisticsViewItem statistics)
         {
             this.SetType(cell, statistics);
         }
@@ -64,7 +64,7 @@ public partial class BalancingDailyStatisticsReport : XtraReport, IReport
         {
             return;
         }
-        if (apoc.GetCurrentRow() is DailyStatisticsViewItem statistics)
+        if (periodDetailReport.GetCurrentRow() is DailyStatisticsViewItem statistics)
         {
             this.SetWorkbook(cell, statistics);
         }
@@ -77,7 +77,7 @@ public partial class BalancingDailyStatisticsReport : XtraReport, IReport
         {
             return;
         }
-        if (apoe.GetCurrentRow() is DailyStatisticsViewItem statistics)
+        if (closingDetailReport.GetCurrentRow() is DailyStatisticsViewItem statistics)
         {
             this.SetAccount(cell, statistics);
         }
@@ -90,7 +90,7 @@ public partial class BalancingDailyStatisticsReport : XtraReport, IReport
         {
             return;
         }
-        if (apoe.GetCurrentRow() is DailyStatisticsViewItem statistics)
+        if (closingDetailReport.GetCurrentRow() is DailyStatisticsViewItem statistics)
         {
             this.SetType(cell, statistics);
         }
@@ -103,7 +103,7 @@ public partial class BalancingDailyStatisticsReport : XtraReport, IReport
         {
             return;
         }
-        if (apoe.GetCurrentRow() is DailyStatisticsViewItem statistics)
+        if (closingDetailReport.GetCurrentRow() is DailyStatisticsViewItem statistics)
         {
             this.SetWorkbook(cell, statistics);
         }
