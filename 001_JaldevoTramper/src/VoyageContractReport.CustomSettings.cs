@@ -23,20 +23,20 @@ public partial class VoyageContractReport : DevExpress.XtraReports.UI.XtraReport
         // 表示設定
         if (this.Settings.IsDispNumber)
         {
-            this.aocs.Visible = true;
+            this.numberLabel.Visible = true;
         }
         else
         {
-            this.aocs.Visible = false;
+            this.numberLabel.Visible = false;
         }
 
         if (this.Settings.IsDispPurveyor)
         {
-            this.aocr.Visible = true;
+            this.purveyorLabel.Visible = true;
         }
         else
         {
-            this.aocr.Visible = false;
+            this.purveyorLabel.Visible = false;
         }
 
         this.CreateDocument();

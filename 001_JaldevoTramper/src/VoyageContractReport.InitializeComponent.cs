@@ -8,8 +8,8 @@ using DevExpress.XtraReports.UI;
 
 public partial class VoyageContractReport
 {
-    private XRLabel aocs;
-    private XRLabel aocr;
+    private XRLabel numberLabel;
+    private XRLabel purveyorLabel;
     private XRLabel footerLabel9;
 
     private void InitializeComponent()
@@ -196,8 +196,8 @@ public partial class VoyageContractReport
         this.xrLabel70 = new DevExpress.XtraReports.UI.XRLabel();
         this.xrLabel71 = new DevExpress.XtraReports.UI.XRLabel();
         this.parameter3 = new DevExpress.XtraReports.Parameters.Parameter();
-        this.aocs = new DevExpress.XtraReports.UI.XRLabel();
-        this.aocr = new DevExpress.XtraReports.UI.XRLabel();
+        this.numberLabel = new DevExpress.XtraReports.UI.XRLabel();
+        this.purveyorLabel = new DevExpress.XtraReports.UI.XRLabel();
         this.footerLabel9 = new DevExpress.XtraReports.UI.XRLabel();
         this.DetailReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail1 });
         this.DetailReport1.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail2 });
@@ -231,7 +231,7 @@ public partial class VoyageContractReport
         this.ReportHeader5.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrLabel48, this.xrTable7 });
         this.ReportFooter6.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrLine6 });
         this.ReportHeader6.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrLabel49, this.xrTable8, this.xrLabel50, this.xrLabel51, this.xrLabel52, this.xrLabel53, this.xrLabel54, this.xrLabel55, this.xrLabel56, this.xrLabel57, this.xrLabel58, this.xrLabel59, this.xrLabel60, this.xrLabel61, this.xrLabel62, this.xrLabel63, this.xrLabel64, this.xrLabel65, this.xrLabel66, this.xrLabel67, this.xrLabel68, this.xrLabel69, this.xrLabel70, this.xrLabel71 });
-        this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.aocs, this.aocr, this.footerLabel9 });
+        this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.numberLabel, this.purveyorLabel, this.footerLabel9 });
         this.xrTable1.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow1 });
         this.xrTable2.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow2 });
         this.xrTable3.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow3 });
