@@ -9,8 +9,6 @@ namespace Jaldevo.Tramper.ViewModel
         /// </summary>
         public static Types.OptionSettings GetOptionManager() => Types.OptionSettings.Current;
 
-        public static Types.OptionSettings awhi() => GetOptionManager();
-
         public static Types.OptionSettings Current => GetOptionManager();
     }
 }

@@ -125,7 +125,7 @@ public class BalancingWeeklyStatisticsReport : DevExpress.XtraReports.UI.XtraRep
 
 	private OptionSettings OptionManager
 	{
-		get { return OptionManagerProvider.awhi(); }
+		get { return OptionManagerProvider.GetOptionManager(); }
 	}
 
 	/// <summary>

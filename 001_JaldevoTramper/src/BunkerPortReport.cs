@@ -388,7 +388,7 @@ public partial class BunkerPortReport : DevExpress.XtraReports.UI.XtraReport, IR
     /// </summary>
     OptionSettings OptionManager
     {
-        get { return OptionManagerProvider.awhi(); }
+        get { return OptionManagerProvider.GetOptionManager(); }
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ using Jaldevo.Tramper.ViewModel.Operation;
 
 public partial class OperationWorkbookReport : XtraReport, IReport
 {
-	private OptionSettings OptionManager => OptionManagerProvider.awhi();
+	private OptionSettings OptionManager => OptionManagerProvider.GetOptionManager();
 
 	public string Company
 	{

@@ -15,7 +15,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
     {
         get
         {
-            return OptionManagerProvider.awhi();
+            return OptionManagerProvider.GetOptionManager();
         }
     }
 

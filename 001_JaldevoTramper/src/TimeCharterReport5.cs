@@ -540,7 +540,7 @@ public partial class TimeCharterReport5 : DevExpress.XtraReports.UI.XtraReport, 
     {
         // The result is passed through unchanged, with no null check here, so any member access on
         // OptionManager fails if the provider returns null.
-        get { return OptionManagerProvider.awhi(); }
+        get { return OptionManagerProvider.GetOptionManager(); }
     }
 
     #region Properties

@@ -599,7 +599,7 @@ public partial class VoyageEstimationReport : DevExpress.XtraReports.UI.XtraRepo
 	/// Gets the option manager.
 	/// </summary>
 	/// <value>The option manager.</value>
-	OptionSettings OptionManager { get => OptionManagerProvider.awhi(); }
+	OptionSettings OptionManager { get => OptionManagerProvider.GetOptionManager(); }
     /// <summary>
     /// Gets or sets the sheet page.
     /// </summary>
