@@ -383,7 +383,7 @@ public partial class VoyageContractReport : XtraReport, ICustomSettingReport, IR
         if (sender as XRLabel is XRLabel label && label.Tag is VoyageCharterQuantityUnitType voyageCharterQuantityUnitType)
         {
             // The box starts as its default value and only Unit is assigned before it is passed by
-            // reference to lku.bqrd.
+            // reference to DescribeQuantityUnit.
             QuantityUnitBox unitBox = default;
             unitBox.Unit = voyageCharterQuantityUnitType;
             string text = DescribeQuantityUnit(ref unitBox);
