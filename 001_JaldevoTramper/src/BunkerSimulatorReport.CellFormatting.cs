@@ -142,7 +142,7 @@ public partial class BunkerSimulatorReport
                 binding.Cell.Text = null;
                 return;
             }
-            if (InstanceHolder2632.IsPriced(childRowItem))
+            if (PortBunkerPriceChecker.IsPriced(childRowItem))
                 binding.Cell.Text = StringTable2.StringResolver(563237);
             return;
         }

@@ -109,7 +109,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		}
 		// For ports matched by the emission-type check, a fixed resource text replaces the
 		// quantity, so no number is formatted for them.
-		if (InstanceHolder2632.IsPriced(predicate.Port))
+		if (PortBunkerPriceChecker.IsPriced(predicate.Port))
 		{
 			context.Control.Text = StringTable2.StringResolver(447610);
 			return;

@@ -1,7 +1,7 @@
 using System.Linq;
 using Jaldevo.Tramper.Types;
 
-public static class InstanceHolder2632
+public static class PortBunkerPriceChecker
 {
     /// <summary>
     /// Whether a unit price is set for any bunker supplied at the port.
