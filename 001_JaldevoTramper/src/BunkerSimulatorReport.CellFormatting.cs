@@ -260,7 +260,7 @@ public partial class BunkerSimulatorReport
                 state.Cell.Text = null;
                 return;
             }
-            if (InstanceHolder2692.HasConsumption(childRowItem))
+            if (PortBunkerConsumptionChecker.HasConsumption(childRowItem))
                 state.Cell.Text = StringTable2.StringResolver(563286);
             return;
         }

@@ -149,7 +149,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		}
 		// This check takes the method's port argument, not the context's port used in the range
 		// check above.
-		if (InstanceHolder2692.HasConsumption(port))
+		if (PortBunkerConsumptionChecker.HasConsumption(port))
 		{
 			context.Control.Text = StringTable2.StringResolver(448408);
 			return;

@@ -1,7 +1,7 @@
 using System.Linq;
 using Jaldevo.Tramper.Types;
 
-public static class InstanceHolder2692
+public static class PortBunkerConsumptionChecker
 {
     /// <summary>
     /// Whether any bunker is consumed at the port.
