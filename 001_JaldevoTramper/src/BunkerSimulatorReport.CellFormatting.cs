@@ -177,24 +177,24 @@ public partial class BunkerSimulatorReport
                 // changes between the two calls.
                 if (PortBunkerChecker.IsFilled(dataObject.Port))
                     return InstanceHolder2172.ToImageSource(
-                        InstanceHolder2162.LoadSvg(InstanceHolder2652.BunkerIcon())
+                        ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
                     );
                 if (!PortBunkerChecker.IsFilled(dataObject.Port))
                     return InstanceHolder2172.ToImageSource(
-                        InstanceHolder2162.LoadSvg(InstanceHolder2662.NoBunkerIcon())
+                        ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                     );
                 return null;
             case PortConsumptionOption.Exclude:
                 return InstanceHolder2172.ToImageSource(
-                    InstanceHolder2162.LoadSvg(InstanceHolder2662.NoBunkerIcon())
+                    ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                 );
             case PortConsumptionOption.Include:
                 return InstanceHolder2172.ToImageSource(
-                    InstanceHolder2162.LoadSvg(InstanceHolder2652.BunkerIcon())
+                    ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
                 );
             case PortConsumptionOption.Manual:
                 return InstanceHolder2172.ToImageSource(
-                    InstanceHolder2162.LoadSvg(InstanceHolder2672.TransitIcon())
+                    ReportImageLoader.LoadSvg(InstanceHolder2672.TransitIcon())
                 );
             default:
                 return null;

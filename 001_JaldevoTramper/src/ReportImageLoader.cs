@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.IO;
 
-public static class InstanceHolder2162
+public static class ReportImageLoader
 {
     /// <summary>
     /// The image stored in the given bytes; null when there are none.
