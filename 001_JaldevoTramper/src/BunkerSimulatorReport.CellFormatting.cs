@@ -176,24 +176,24 @@ public partial class BunkerSimulatorReport
                 // Both fill states return an icon, so the final null is reached only if IsFilled
                 // changes between the two calls.
                 if (PortBunkerChecker.IsFilled(dataObject.Port))
-                    return InstanceHolder2172.ToImageSource(
+                    return ReportImageSourceFactory.ToImageSource(
                         ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
                     );
                 if (!PortBunkerChecker.IsFilled(dataObject.Port))
-                    return InstanceHolder2172.ToImageSource(
+                    return ReportImageSourceFactory.ToImageSource(
                         ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                     );
                 return null;
             case PortConsumptionOption.Exclude:
-                return InstanceHolder2172.ToImageSource(
+                return ReportImageSourceFactory.ToImageSource(
                     ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                 );
             case PortConsumptionOption.Include:
-                return InstanceHolder2172.ToImageSource(
+                return ReportImageSourceFactory.ToImageSource(
                     ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
                 );
             case PortConsumptionOption.Manual:
-                return InstanceHolder2172.ToImageSource(
+                return ReportImageSourceFactory.ToImageSource(
                     ReportImageLoader.LoadSvg(InstanceHolder2672.TransitIcon())
                 );
             default:

@@ -1,7 +1,7 @@
 using System.Drawing;
 using DevExpress.XtraPrinting.Drawing;
 
-public static class InstanceHolder2172
+public static class ReportImageSourceFactory
 {
     /// <summary>
     /// The image as a report image source; null for no image.
