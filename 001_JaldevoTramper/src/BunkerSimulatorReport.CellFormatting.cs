@@ -118,7 +118,7 @@ public partial class BunkerSimulatorReport
             if (!(obj is double))
                 return;
             double value = (double)obj;
-            System.Nullable<double> nullable = InstanceHolder2612.ConvertCurrency(
+            System.Nullable<double> nullable = ExchangeRateConverter.ConvertCurrency(
                 value,
                 ReportContextAccessor.GetContext(this).ApplyState.ExchangeRate
             );

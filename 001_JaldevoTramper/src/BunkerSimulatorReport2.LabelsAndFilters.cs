@@ -89,7 +89,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			double num3 = (double)obj;
 			// The converted value is both shown as text and stored on the control, so both stay in
 			// the same unit.
-			double? num4 = InstanceHolder2612.ConvertCurrency(num3, OptionManagerProvider.GetOptionManager().ApplyState.ExchangeRate);
+			double? num4 = ExchangeRateConverter.ConvertCurrency(num3, OptionManagerProvider.GetOptionManager().ApplyState.ExchangeRate);
 			apci.Text = string.Format(CultureInfo.CurrentCulture, apci.TextFormatString, num4);
 			apci.Tag = num4;
 			return;

@@ -1,4 +1,4 @@
-public static class InstanceHolder2612
+public static class ExchangeRateConverter
 {
     /// <summary>
     /// The amount converted at the rate; unchanged when there is no rate.

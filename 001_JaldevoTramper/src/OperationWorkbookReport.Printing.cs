@@ -165,7 +165,7 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 				double amount = (double)value;
 				// The conversion result is nullable, and the same converted value is used for both
 				// the text and the stored value.
-				double? converted = InstanceHolder2612.ConvertCurrency(amount, OptionManager.ApplyState.ExchangeRate);
+				double? converted = ExchangeRateConverter.ConvertCurrency(amount, OptionManager.ApplyState.ExchangeRate);
 				control.Text = string.Format(CultureInfo.CurrentCulture, control.TextFormatString, converted);
 				control.Tag = converted;
 			}

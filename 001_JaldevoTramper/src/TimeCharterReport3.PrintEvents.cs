@@ -41,7 +41,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 			Double number = ( Double )value;
 			// The adjusted amount is used both for the formatted text and for the stored value, so
 			// the two always agree.
-			amount = InstanceHolder2612.ConvertCurrency( number , ReportContextLocator.bpil( this ).ApplyState.ExchangeRate );
+			amount = ExchangeRateConverter.ConvertCurrency( number , ReportContextLocator.bpil( this ).ApplyState.ExchangeRate );
 			control.Text = string.Format(CultureInfo.CurrentCulture, control.TextFormatString, ( System.Object )amount);
 			control.Tag = ( System.Object )amount;
 		}
