@@ -1326,7 +1326,7 @@ public class EstimationWorkbookReport : DevExpress.XtraReports.UI.XtraReport, Ja
 		InstanceHolder3802.bodg(parameter8, IntConstantProvider(1) != 0);
 		parameter8.Description = StringResolver(122923);
 		parameter8.Name = StringResolver(122965);
-		InstanceHolder3812.SetTypeByName(parameter8, StringResolver(123818));
+		ReportParameterTypeSetter.SetTypeByName(parameter8, StringResolver(123818));
 		InstanceHolder0652.bneo(parameter8, StringResolver(126879));
 		// report
 		var reportBands = new Band[IntConstantProvider(3)];

@@ -1,7 +1,7 @@
 using System;
 using DevExpress.XtraReports.Parameters;
 
-public static class InstanceHolder3812
+public static class ReportParameterTypeSetter
 {
     public static void SetTypeByName(Parameter parameter, string typeName)
     {

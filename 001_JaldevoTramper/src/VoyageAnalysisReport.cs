@@ -2015,7 +2015,7 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
         this.parameter8.AllowNull = true;
         this.parameter8.Description = StringTable2.StringResolver(198421);
         this.parameter8.Name = StringTable2.StringResolver(198495);
-        InstanceHolder3812.SetTypeByName(this.parameter8, StringTable2.StringResolver(198292));
+        ReportParameterTypeSetter.SetTypeByName(this.parameter8, StringTable2.StringResolver(198292));
         this.parameter8.ValueInfo = StringTable2.StringResolver(197748);
         // 
         // VoyageAnalysisReport
