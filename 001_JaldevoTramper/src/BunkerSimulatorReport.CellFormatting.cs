@@ -118,7 +118,7 @@ public partial class BunkerSimulatorReport
             if (!(obj is double))
                 return;
             double value = (double)obj;
-            System.Nullable<double> nullable = InstanceHolder2612.ConvertCurrency(
+            System.Nullable<double> nullable = ExchangeRateConverter.ConvertCurrency(
                 value,
                 ReportContextAccessor.GetContext(this).ApplyState.ExchangeRate
             );
@@ -142,7 +142,7 @@ public partial class BunkerSimulatorReport
                 binding.Cell.Text = null;
                 return;
             }
-            if (InstanceHolder2632.IsPriced(childRowItem))
+            if (PortBunkerPriceChecker.IsPriced(childRowItem))
                 binding.Cell.Text = StringTable2.StringResolver(563237);
             return;
         }
@@ -176,25 +176,25 @@ public partial class BunkerSimulatorReport
                 // Both fill states return an icon, so the final null is reached only if IsFilled
                 // changes between the two calls.
                 if (PortBunkerChecker.IsFilled(dataObject.Port))
-                    return InstanceHolder2172.ToImageSource(
-                        InstanceHolder2162.LoadSvg(InstanceHolder2652.BunkerIcon())
+                    return ReportImageSourceFactory.ToImageSource(
+                        ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
                     );
                 if (!PortBunkerChecker.IsFilled(dataObject.Port))
-                    return InstanceHolder2172.ToImageSource(
-                        InstanceHolder2162.LoadSvg(InstanceHolder2662.NoBunkerIcon())
+                    return ReportImageSourceFactory.ToImageSource(
+                        ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                     );
                 return null;
             case PortConsumptionOption.Exclude:
-                return InstanceHolder2172.ToImageSource(
-                    InstanceHolder2162.LoadSvg(InstanceHolder2662.NoBunkerIcon())
+                return ReportImageSourceFactory.ToImageSource(
+                    ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
                 );
             case PortConsumptionOption.Include:
-                return InstanceHolder2172.ToImageSource(
-                    InstanceHolder2162.LoadSvg(InstanceHolder2652.BunkerIcon())
+                return ReportImageSourceFactory.ToImageSource(
+                    ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
                 );
             case PortConsumptionOption.Manual:
-                return InstanceHolder2172.ToImageSource(
-                    InstanceHolder2162.LoadSvg(InstanceHolder2672.TransitIcon())
+                return ReportImageSourceFactory.ToImageSource(
+                    ReportImageLoader.LoadSvg(InstanceHolder2672.TransitIcon())
                 );
             default:
                 return null;
@@ -260,7 +260,7 @@ public partial class BunkerSimulatorReport
                 state.Cell.Text = null;
                 return;
             }
-            if (InstanceHolder2692.HasConsumption(childRowItem))
+            if (PortBunkerConsumptionChecker.HasConsumption(childRowItem))
                 state.Cell.Text = StringTable2.StringResolver(563286);
             return;
         }

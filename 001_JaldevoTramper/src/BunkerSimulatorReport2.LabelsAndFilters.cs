@@ -2,6 +2,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Jaldevo.App.Report;
 using Jaldevo.Tramper.Types.Voyage;
+using Jaldevo.Tramper.ViewModel;
 using Jaldevo.Tramper.ViewModel.Bunker;
 using Jaldevo.Tramper.ViewModel.Ets;
 using Jaldevo.Types;
@@ -14,17 +15,17 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 {
 	private bool IsPortVisible(VoyageBunkerSimulatorPortViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, item.BunkerType);
+		return ReportVisibilityHelper.IsBunkerTypeShown(this, item.BunkerType);
 	}
 
 	private bool IsPriceVisible(BunkerSimulatorPriceViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, item.Type);
+		return ReportVisibilityHelper.IsBunkerTypeShown(this, item.Type);
 	}
 
 	private bool IsConsumptionVisible(BunkerSimulatorConsumptionViewItem item)
 	{
-		return ReportVisibilityHelper.bqxv(this, new BunkerType?(item.BunkerType.GetValueOrDefault()));
+		return ReportVisibilityHelper.IsBunkerTypeShown(this, new BunkerType?(item.BunkerType.GetValueOrDefault()));
 	}
 
 	internal static string BuildLabelText(ref LabelText label)
@@ -37,14 +38,14 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 	private void ApplyPortLabel(VoyagePortItem port, ref PortLabelContext context)
 	{
-		PortEqualsPredicate predicate = ContextFactory.bqxx();
+		PortEqualsPredicate predicate = new PortEqualsPredicate();
 		predicate.Port = port;
 		if (context.Control == consumptionLabel)
 		{
 			IPort consumptionPort = consumptionLabel.Tag as IPort;
 			if (consumptionPort != null)
 			{
-				context.Control.Text = PortFormatter.bclw(consumptionPort, false, false);
+				context.Control.Text = PortFormatter.Format(consumptionPort, false, false);
 				return;
 			}
 		}
@@ -60,20 +61,20 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 				switch (predicate.Port.PortConsumptionOption)
 				{
 				case PortConsumptionOption.Auto:
-					array = PortBunkerChecker.IsFilled(predicate.Port) ? InstanceHolder2652.bnug() : InstanceHolder2662.bnui();
+					array = PortBunkerChecker.IsFilled(predicate.Port) ? InstanceHolder2652.BunkerIcon() : InstanceHolder2662.NoBunkerIcon();
 					break;
 				case PortConsumptionOption.Exclude:
-					array = InstanceHolder2662.bnui();
+					array = InstanceHolder2662.NoBunkerIcon();
 					break;
 				case PortConsumptionOption.Include:
-					array = InstanceHolder2652.bnug();
+					array = InstanceHolder2652.BunkerIcon();
 					break;
 				case PortConsumptionOption.Manual:
-					array = InstanceHolder2672.bnuk();
+					array = InstanceHolder2672.TransitIcon();
 					break;
 				}
 			}
-			apck.ImageSource = (array == null) ? null : InstanceHolder2172.bnqo(InstanceHolder2162.bnqm(array));
+			apck.ImageSource = (array == null) ? null : ReportImageSourceFactory.ToImageSource(ReportImageLoader.LoadSvg(array));
 			return;
 		}
 		if (context.Control == apci)
@@ -88,7 +89,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			double num3 = (double)obj;
 			// The converted value is both shown as text and stored on the control, so both stay in
 			// the same unit.
-			double? num4 = InstanceHolder2612.bnty(num3, ReportContextProvider2.bqwl(this).ApplyState.ExchangeRate);
+			double? num4 = ExchangeRateConverter.ConvertCurrency(num3, OptionManagerProvider.GetOptionManager().ApplyState.ExchangeRate);
 			apci.Text = string.Format(CultureInfo.CurrentCulture, apci.TextFormatString, num4);
 			apci.Tag = num4;
 			return;
@@ -108,7 +109,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		}
 		// For ports matched by the emission-type check, a fixed resource text replaces the
 		// quantity, so no number is formatted for them.
-		if (InstanceHolder2632.IsPriced(predicate.Port))
+		if (PortBunkerPriceChecker.IsPriced(predicate.Port))
 		{
 			context.Control.Text = StringTable2.StringResolver(447610);
 			return;
@@ -125,7 +126,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		else
 		{
 			double quantity = num2.Value;
-			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(446856), ReportContextProvider2.bqwl(this).ApplyState.Level));
+			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(446856), OptionManagerProvider.GetOptionManager().ApplyState.Level));
 		}
 		context.Control.Text = text;
 	}
@@ -148,7 +149,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		}
 		// This check takes the method's port argument, not the context's port used in the range
 		// check above.
-		if (InstanceHolder2692.HasConsumption(port))
+		if (PortBunkerConsumptionChecker.HasConsumption(port))
 		{
 			context.Control.Text = StringTable2.StringResolver(448408);
 			return;
@@ -163,7 +164,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 		else
 		{
 			double quantity = num.Value;
-			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(448314), ReportContextProvider2.bqwl(this).ApplyState.Level));
+			text = quantity.ToString(string.Format(CultureInfo.CurrentCulture, StringTable2.StringResolver(448314), OptionManagerProvider.GetOptionManager().ApplyState.Level));
 		}
 		context.Control.Text = text;
 	}
@@ -211,7 +212,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 
 		public static Func<VoyagePortItem, bool> ActivePortPredicate;
 
-		public static readonly PortDelegateCache Instance = StaticFieldInitializer.bqyf();
+		public static readonly PortDelegateCache Instance = new PortDelegateCache();
 
 		internal VoyagePortItem ToPortItem(VoyageBunkerSimulatorPortViewItem item)
 		{
@@ -249,7 +250,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 			{
 				return true;
 			}
-			return ReportVisibilityHelper.bqxv(ReportOwner, item.BunkerType);
+			return ReportVisibilityHelper.IsBunkerTypeShown(ReportOwner, item.BunkerType);
 		}
 	}
 

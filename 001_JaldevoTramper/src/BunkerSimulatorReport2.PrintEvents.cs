@@ -204,7 +204,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
         var previousRow = ConsumptionBand.GetPreviousRow();
         // The chart is always built first and cleared afterwards when the row repeats the previous
         // row's key, so only the first row of each key run shows a chart.
-        chartPicture.ImageSource = this.GetAllowanceImage(InstanceHolder2352.bnry(viewItem.Port), viewItem.Port.IsRestricted, viewItem.Port.IsProhibited);
+        chartPicture.ImageSource = this.GetAllowanceImage(InstanceHolder2352.GetAllowanceOption(viewItem.Port), viewItem.Port.IsRestricted, viewItem.Port.IsProhibited);
 
         // The first row has no predecessor to compare against, so it keeps the chart just
         // assigned.
@@ -247,10 +247,10 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
             return;
         }
 
-        var port = InstanceHolder2322.bnrs(viewItem.Port);
+        var port = viewItem.Port;
         var previousRow = ConsumptionBand.GetPreviousRow();
         // When there is no port the cell text is null rather than empty.
-        cell.Text = port != null ? PortFormatter.bclw(port, ConstantProvider.IntConstantProvider(0) != 0, ConstantProvider.IntConstantProvider(0) != 0) : null;
+        cell.Text = port != null ? PortFormatter.Format(port, ConstantProvider.IntConstantProvider(0) != 0, ConstantProvider.IntConstantProvider(0) != 0) : null;
 
         // Row 0 has no previous row, so it keeps its port text. Later rows blank the port when
         // their key equals the previous row's key, leaving values repeated from the row above

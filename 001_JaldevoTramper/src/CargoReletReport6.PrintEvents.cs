@@ -14,7 +14,7 @@ public partial class CargoReletReport6 : DevExpress.XtraReports.UI.XtraReport, J
         Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet sheet = current.Tag as Jaldevo.Tramper.Types.CargoRelet.CargoReletSheet;
         if ((object)sheet != null) {
             timeZone = sheet.TimeZone;
-            amount = AmountFormatter.bhmg(sheet.PortSection.Total);
+            amount = sheet.PortSection.Total;
         }
         // With no sheet bound, the time zone and amount are passed as null, and the text is still
         // set from the report parameter.
@@ -73,7 +73,7 @@ public partial class CargoReletReport6 : DevExpress.XtraReports.UI.XtraReport, J
         current.Text = CiiVesselTypeExtension.GetDescription(vesselType);
     }
     private void BindOtherDataTables(object sender, System.ComponentModel.CancelEventArgs e) {
-        Jaldevo.Tramper.Types.OtherData otherData = SingletonHolder284.bekm(cargoReletModel.Sheet).OtherData;
+        Jaldevo.Tramper.Types.OtherData otherData = cargoReletModel.Sheet.OtherData;
         // Both tables are filled through the same routine, so the same filtering and seven-row
         // limit apply to each.
         this.FillOtherItemsTable(otherData.Income.Items.ToList(), clausesTable);

@@ -9,8 +9,8 @@ public class GradientBarControl : XRControl
 {
 	private float startOffset;
 	private float endOffset;
-	private Color color1 = InstanceHolder1133.bozl();
-	private Color color2 = InstanceHolder2562.bnto();
+	private Color color1 = InstanceHolder1133.GetFirstBarColor();
+	private Color color2 = InstanceHolder2562.EmphasisBorderColor();
 
 	[DefaultValue(0)]
 	[Bindable(true)]
@@ -108,7 +108,7 @@ public class GradientBarControl : XRControl
 
 	protected override void PutStateToBrick(VisualBrick brick, PrintingSystemBase printingSystem)
 	{
-		InstanceHolder1203.bozz(this, brick, printingSystem);
+		base.PutStateToBrick(brick, printingSystem);
 		PanelBrick panel = (PanelBrick)brick;
 
 		VisualBrick first = new VisualBrick(this);
@@ -142,16 +142,16 @@ public class GradientBarControl : XRControl
 		switch (index)
 		{
 			case 0:
-				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330906));
-				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330931));
+				this.Color1 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(330906));
+				this.Color2 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(330931));
 				break;
 			case 1:
-				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(330939));
-				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327798));
+				this.Color1 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(330939));
+				this.Color2 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(327798));
 				break;
 			case 2:
-				this.Color1 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327806));
-				this.Color2 = InstanceHolder1343.bpbb(StringTable2.StringResolver(327782));
+				this.Color1 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(327806));
+				this.Color2 = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(327782));
 				break;
 		}
 	}

@@ -146,7 +146,7 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 			Jaldevo.Types.IPort port = cell.Tag as Jaldevo.Types.IPort;
 			if (port != null)
 			{
-				cell.Text = PortFormatter.bclw(port, agii, agij);
+				cell.Text = PortFormatter.Format(port, agii, agij);
 				cell.Tag = cell.Text;
 			}
 		}
@@ -165,7 +165,7 @@ public partial class OperationWorkbookReport : XtraReport, IReport
 				double amount = (double)value;
 				// The conversion result is nullable, and the same converted value is used for both
 				// the text and the stored value.
-				double? converted = InstanceHolder2612.bnty(amount, OptionManager.ApplyState.ExchangeRate);
+				double? converted = ExchangeRateConverter.ConvertCurrency(amount, OptionManager.ApplyState.ExchangeRate);
 				control.Text = string.Format(CultureInfo.CurrentCulture, control.TextFormatString, converted);
 				control.Tag = converted;
 			}

@@ -23,7 +23,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( port == null ) {
 			return;
 		}
-		control.Text = PortFormatter.bclw( port , this.aerg , this.ShowSecondPortCode );
+		control.Text = PortFormatter.Format( port , this.aerg , this.ShowSecondPortCode );
 		control.Tag = control.Text;
 	}
 
@@ -41,7 +41,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 			Double number = ( Double )value;
 			// The adjusted amount is used both for the formatted text and for the stored value, so
 			// the two always agree.
-			amount = InstanceHolder2612.bnty( number , ReportContextLocator.bpil( this ).ApplyState.ExchangeRate );
+			amount = ExchangeRateConverter.ConvertCurrency( number , ReportContextLocator.bpil( this ).ApplyState.ExchangeRate );
 			control.Text = string.Format(CultureInfo.CurrentCulture, control.TextFormatString, ( System.Object )amount);
 			control.Tag = ( System.Object )amount;
 		}

@@ -220,7 +220,7 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
     /// clears it, so once a cell is subscribed, every row it prints in is coloured.
     /// </summary>
     private void HighlightCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-        ((XRControl)sender).BackColor = InstanceHolder1343.bpbb(StringTable2.StringResolver(32886));
+        ((XRControl)sender).BackColor = InstanceHolder1343.GetNamedColor(StringTable2.StringResolver(32886));
     }
 
     /// <summary>
@@ -1992,7 +1992,7 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
         // 
         // xrControlStyle1
         // 
-        this.xrControlStyle1.BackColor = InstanceHolder1022.bnhk();
+        this.xrControlStyle1.BackColor = InstanceHolder1022.HighlightBackColor();
         this.xrControlStyle1.Name = StringTable2.StringResolver(197292);
         this.xrControlStyle1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, ConstantProvider.ckzr(4));
         // 
@@ -2015,7 +2015,7 @@ public class VoyageAnalysisReport : DevExpress.XtraReports.UI.XtraReport, Jaldev
         this.parameter8.AllowNull = true;
         this.parameter8.Description = StringTable2.StringResolver(198421);
         this.parameter8.Name = StringTable2.StringResolver(198495);
-        InstanceHolder3812.bodi(this.parameter8, StringTable2.StringResolver(198292));
+        ReportParameterTypeSetter.SetTypeByName(this.parameter8, StringTable2.StringResolver(198292));
         this.parameter8.ValueInfo = StringTable2.StringResolver(197748);
         // 
         // VoyageAnalysisReport

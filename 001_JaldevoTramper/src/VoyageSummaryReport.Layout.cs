@@ -699,7 +699,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table4
         // 
-        table4.BackColor = InstanceHolder0742.bnfg();
+        table4.BackColor = InstanceHolder0742.GetTableBackColor();
         // The same back colour is used on all header tables, so the header prints as one shaded
         // block.
         table4.Borders = (BorderSide)IntConstantProvider(5);
@@ -728,7 +728,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table3
         // 
-        table3.BackColor = InstanceHolder0742.bnfg();
+        table3.BackColor = InstanceHolder0742.GetTableBackColor();
         table3.Borders = (BorderSide)IntConstantProvider(5);
         table3.LocationFloat = new PointFloat(ckzr(1086), ckzr(2));
         table3.Name = StringResolver(79517);
@@ -868,7 +868,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table2
         // 
-        table2.BackColor = InstanceHolder0742.bnfg();
+        table2.BackColor = InstanceHolder0742.GetTableBackColor();
         table2.Borders = (BorderSide)IntConstantProvider(5);
         table2.LocationFloat = new PointFloat(ckzr(3), ckzr(3));
         table2.Name = StringResolver(75649);
@@ -1363,7 +1363,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table11
         // 
-        table11.BackColor = InstanceHolder0742.bnfg();
+        table11.BackColor = InstanceHolder0742.GetTableBackColor();
         table11.Borders = (BorderSide)IntConstantProvider(5);
         table11.LocationFloat = new PointFloat(ckzr(561), ckzr(12));
         table11.Name = StringResolver(83276);
@@ -1390,7 +1390,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table12
         // 
-        table12.BackColor = InstanceHolder0742.bnfg();
+        table12.BackColor = InstanceHolder0742.GetTableBackColor();
         table12.Borders = (BorderSide)IntConstantProvider(5);
         table12.LocationFloat = new PointFloat(ckzr(561), ckzr(15));
         table12.Name = StringResolver(83380);
@@ -1524,7 +1524,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // table10
         // 
-        table10.BackColor = InstanceHolder0742.bnfg();
+        table10.BackColor = InstanceHolder0742.GetTableBackColor();
         table10.Borders = (BorderSide)IntConstantProvider(5);
         table10.LocationFloat = new PointFloat(ckzr(3), ckzr(12));
         table10.Name = StringResolver(111277);
@@ -1807,7 +1807,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell106
         // 
-        cell106.BackColor = InstanceHolder0742.bnfg();
+        cell106.BackColor = InstanceHolder0742.GetTableBackColor();
         cell106.Multiline = true;
         cell106.Name = StringResolver(156783);
         cell106.StylePriority.UseBackColor = false;
@@ -1817,7 +1817,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell107
         // 
-        cell107.BackColor = InstanceHolder0742.bnfg();
+        cell107.BackColor = InstanceHolder0742.GetTableBackColor();
         cell107.Multiline = true;
         cell107.Name = StringResolver(155074);
         cell107.StylePriority.UseBackColor = false;
@@ -1838,7 +1838,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell108
         // 
-        cell108.BackColor = InstanceHolder0952.bngw();
+        cell108.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell108.Borders = (BorderSide)IntConstantProvider(2);
         cell108.Name = StringResolver(147688);
         cell108.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -1850,7 +1850,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell109
         // 
-        cell109.BackColor = InstanceHolder0952.bngw();
+        cell109.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell109.Borders = (BorderSide)IntConstantProvider(2);
         cell109.Name = StringResolver(148276);
         cell109.StylePriority.UseBackColor = false;
@@ -1871,7 +1871,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell110
         // 
-        cell110.BackColor = InstanceHolder0952.bngw();
+        cell110.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell110.Borders = (BorderSide)IntConstantProvider(0);
         cell110.Multiline = true;
         cell110.Name = StringResolver(148361);
@@ -1884,7 +1884,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell111
         // 
-        cell111.BackColor = InstanceHolder0952.bngw();
+        cell111.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell111.Borders = (BorderSide)IntConstantProvider(0);
         cell111.Multiline = true;
         cell111.Name = StringResolver(148432);
@@ -1906,7 +1906,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell112
         // 
-        cell112.BackColor = InstanceHolder0952.bngw();
+        cell112.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell112.Borders = (BorderSide)IntConstantProvider(0);
         cell112.Multiline = true;
         cell112.Name = StringResolver(177360);
@@ -1919,7 +1919,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell113
         // 
-        cell113.BackColor = InstanceHolder0952.bngw();
+        cell113.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell113.Borders = (BorderSide)IntConstantProvider(0);
         cell113.Multiline = true;
         cell113.Name = StringResolver(177940);
@@ -1941,7 +1941,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell114
         // 
-        cell114.BackColor = InstanceHolder0952.bngw();
+        cell114.BackColor = InstanceHolder0952.GetTitleBackColor();
         // The last rows use a different border value from the rows above, for the bottom edge of
         // the table.
         cell114.Borders = (BorderSide)IntConstantProvider(17);
@@ -1956,7 +1956,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell115
         // 
-        cell115.BackColor = InstanceHolder0952.bngw();
+        cell115.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell115.Borders = (BorderSide)IntConstantProvider(17);
         cell115.Multiline = true;
         cell115.Name = StringResolver(177719);
@@ -2103,7 +2103,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell93
         // 
-        cell93.BackColor = InstanceHolder0742.bnfg();
+        cell93.BackColor = InstanceHolder0742.GetTableBackColor();
         cell93.Multiline = true;
         cell93.Name = StringResolver(169318);
         cell93.StylePriority.UseBackColor = false;
@@ -2112,7 +2112,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell94
         // 
-        cell94.BackColor = InstanceHolder0742.bnfg();
+        cell94.BackColor = InstanceHolder0742.GetTableBackColor();
         cell94.Multiline = true;
         cell94.Name = StringResolver(169344);
         cell94.StylePriority.UseBackColor = false;
@@ -2122,7 +2122,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell95
         // 
-        cell95.BackColor = InstanceHolder0742.bnfg();
+        cell95.BackColor = InstanceHolder0742.GetTableBackColor();
         cell95.Multiline = true;
         cell95.Name = StringResolver(169444);
         cell95.StylePriority.UseBackColor = false;
@@ -2133,7 +2133,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell96
         // 
-        cell96.BackColor = InstanceHolder0742.bnfg();
+        cell96.BackColor = InstanceHolder0742.GetTableBackColor();
         cell96.Multiline = true;
         cell96.Name = StringResolver(169048);
         cell96.StylePriority.UseBackColor = false;
@@ -2144,7 +2144,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell97
         // 
-        cell97.BackColor = InstanceHolder0742.bnfg();
+        cell97.BackColor = InstanceHolder0742.GetTableBackColor();
         cell97.Multiline = true;
         cell97.Name = StringResolver(166477);
         cell97.StylePriority.UseBackColor = false;
@@ -2594,7 +2594,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell138
         // 
-        cell138.BackColor = InstanceHolder0952.bngw();
+        cell138.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell138.Multiline = true;
         cell138.Name = StringResolver(212639);
         cell138.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2608,7 +2608,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell139
         // 
-        cell139.BackColor = InstanceHolder0952.bngw();
+        cell139.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell139.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(210251))});
@@ -2622,7 +2622,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell140
         // 
-        cell140.BackColor = InstanceHolder0952.bngw();
+        cell140.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell140.Name = StringResolver(210005);
         cell140.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell140.StylePriority.UseBackColor = false;
@@ -2633,7 +2633,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell141
         // 
-        cell141.BackColor = InstanceHolder0952.bngw();
+        cell141.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell141.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(207123))});
@@ -2647,7 +2647,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell142
         // 
-        cell142.BackColor = InstanceHolder0952.bngw();
+        cell142.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell142.Name = StringResolver(207309);
         cell142.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell142.StylePriority.UseBackColor = false;
@@ -2658,7 +2658,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell143
         // 
-        cell143.BackColor = InstanceHolder0952.bngw();
+        cell143.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell143.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(208213))});
@@ -2672,7 +2672,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell144
         // 
-        cell144.BackColor = InstanceHolder0952.bngw();
+        cell144.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell144.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(206737))});
@@ -2697,7 +2697,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell145
         // 
-        cell145.BackColor = InstanceHolder0952.bngw();
+        cell145.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell145.Multiline = true;
         cell145.Name = StringResolver(204501);
         cell145.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2711,7 +2711,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell146
         // 
-        cell146.BackColor = InstanceHolder0952.bngw();
+        cell146.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell146.Name = StringResolver(201647);
         cell146.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell146.StylePriority.UseBackColor = false;
@@ -2722,7 +2722,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell147
         // 
-        cell147.BackColor = InstanceHolder0952.bngw();
+        cell147.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell147.Name = StringResolver(201220);
         cell147.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell147.StylePriority.UseBackColor = false;
@@ -2733,7 +2733,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell148
         // 
-        cell148.BackColor = InstanceHolder0952.bngw();
+        cell148.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell148.Name = StringResolver(199564);
         cell148.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell148.StylePriority.UseBackColor = false;
@@ -2744,7 +2744,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell149
         // 
-        cell149.BackColor = InstanceHolder0952.bngw();
+        cell149.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell149.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(199336))});
         cell149.Name = StringResolver(197909);
@@ -2758,7 +2758,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell150
         // 
-        cell150.BackColor = InstanceHolder0952.bngw();
+        cell150.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell150.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(198409))});
@@ -2772,7 +2772,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell151
         // 
-        cell151.BackColor = InstanceHolder0952.bngw();
+        cell151.BackColor = InstanceHolder0952.GetTitleBackColor();
         cell151.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(225838))});
@@ -2797,7 +2797,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell152
         // 
-        cell152.BackColor = InstanceHolder1022.bnhk();
+        cell152.BackColor = InstanceHolder1022.HighlightBackColor();
         cell152.KeepTogether = true;
         cell152.Name = StringResolver(223319);
         cell152.Padding = new PaddingInfo(IntConstantProvider(3), IntConstantProvider(2), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2811,7 +2811,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell153
         // 
-        cell153.BackColor = InstanceHolder1022.bnhk();
+        cell153.BackColor = InstanceHolder1022.HighlightBackColor();
         cell153.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(210251))});
@@ -2826,7 +2826,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell154
         // 
-        cell154.BackColor = InstanceHolder1022.bnhk();
+        cell154.BackColor = InstanceHolder1022.HighlightBackColor();
         cell154.KeepTogether = true;
         cell154.Name = StringResolver(223942);
         cell154.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
@@ -2840,7 +2840,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell155
         // 
-        cell155.BackColor = InstanceHolder1022.bnhk();
+        cell155.BackColor = InstanceHolder1022.HighlightBackColor();
         cell155.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(207123))});
@@ -2854,7 +2854,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell156
         // 
-        cell156.BackColor = InstanceHolder1022.bnhk();
+        cell156.BackColor = InstanceHolder1022.HighlightBackColor();
         cell156.Name = StringResolver(225177);
         cell156.Padding = new PaddingInfo(IntConstantProvider(2), IntConstantProvider(4), IntConstantProvider(0), IntConstantProvider(0), ckzr(4));
         cell156.StylePriority.UseBackColor = false;
@@ -2865,7 +2865,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell157
         // 
-        cell157.BackColor = InstanceHolder1022.bnhk();
+        cell157.BackColor = InstanceHolder1022.HighlightBackColor();
         cell157.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(220879))});
@@ -2879,7 +2879,7 @@ public partial class VoyageSummaryReport : XtraReport, Jaldevo.App.Report.IRepor
         // 
         // cell158
         // 
-        cell158.BackColor = InstanceHolder1022.bnhk();
+        cell158.BackColor = InstanceHolder1022.HighlightBackColor();
         cell158.ExpressionBindings.AddRange(new ExpressionBinding[] {
             new ExpressionBinding(StringResolver(32913), StringResolver(33437), StringResolver(33451)),
             new ExpressionBinding(StringResolver(32913), StringResolver(32905), StringResolver(217135))});

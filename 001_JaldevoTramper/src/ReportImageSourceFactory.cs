@@ -1,15 +1,13 @@
 using System.Drawing;
 using DevExpress.XtraPrinting.Drawing;
 
-public static class InstanceHolder2172
+public static class ReportImageSourceFactory
 {
     /// <summary>
     /// The image as a report image source; null for no image.
     /// </summary>
-    public static ImageSource bnqo(Image image)
+    public static ImageSource ToImageSource(Image image)
     {
         return image == null ? null : new ImageSource(image);
     }
-
-    public static ImageSource ToImageSource(Image image) => bnqo(image);
 }

@@ -1,12 +1,12 @@
 using System.Drawing;
 using System.IO;
 
-public static class InstanceHolder2162
+public static class ReportImageLoader
 {
     /// <summary>
     /// The image stored in the given bytes; null when there are none.
     /// </summary>
-    public static Image bnqm(byte[] data)
+    public static Image LoadSvg(byte[] data)
     {
         if (data == null || data.Length == 0)
             return null;
@@ -15,6 +15,4 @@ public static class InstanceHolder2162
             return new Bitmap(Image.FromStream(stream));
         }
     }
-
-    public static Image LoadSvg(byte[] data) => bnqm(data);
 }
