@@ -4,6 +4,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 	using System.Linq;
 	using System.Runtime.InteropServices;
 	using System.Windows.Controls;
+	using DevExpress.Utils;
 	using DevExpress.Xpf.Grid;
 	using Jaldevo.App.Controls;
 	using Jaldevo.Tramper.Types.TimeCharter;
@@ -19,7 +20,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			internal void HandleCellKeyDown()
 			{
 				if( (Owner.tvTableView.ActiveEditor != null) ||
-					(int) ColumnEditabilityReader.bcgy( Owner.gcGridControl.CurrentColumn ) == ConstantProvider.avrh( 1 ) ) {
+					(int) (Owner.gcGridControl.CurrentColumn?.AllowEditing ?? DefaultBoolean.Default) == ConstantProvider.avrh( 1 ) ) {
 					return;
 				}
 

@@ -109,7 +109,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (ColumnEditabilityReader.bcgy(this.gcGridControl.CurrentColumn) == DefaultBoolean.False)
+            if ((this.gcGridControl.CurrentColumn?.AllowEditing ?? DefaultBoolean.Default) == DefaultBoolean.False)
             {
                 return;
             }
