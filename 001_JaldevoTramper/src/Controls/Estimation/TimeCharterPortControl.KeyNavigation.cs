@@ -181,7 +181,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			/// </summary>
 			internal void HandleEditorRequest()
 			{
-				if( (int) KeyCodeConverter.azub( e.Key ) == ConstantProvider.avrh( 3 ) ) {
+				if( (int) e.Key == ConstantProvider.avrh( 3 ) ) {
 					this.Owner.tvTableView.ShowEditor();
 					return;
 				}

@@ -277,7 +277,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             // Tab goes to its own handler and all other keys go to the shared handler. The two
             // paths are exclusive.
-            if (KeyCodeConverter.azub(a.KeyArgs.Key) == Key.Tab)
+            if (a.KeyArgs.Key == Key.Tab)
             {
                 this.tvTableView.RaiseFocusChanged(a.KeyArgs, this, this.FocusChangedHandler);
                 return;
