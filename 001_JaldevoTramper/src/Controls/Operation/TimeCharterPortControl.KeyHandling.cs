@@ -51,7 +51,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                     TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
                     // Departure uses its own item and predicate checks, which differ from the
                     // arrival rule above.
-                    if (PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) && !ItemPredicate.bfiy(item))
+                    if (PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) && item?.IsDepartureFixed != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -143,7 +143,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
                 TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
-                if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) || ItemPredicate.bfiy(item))
+                if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) || item?.IsDepartureFixed == true)
                 {
                     return;
                 }
