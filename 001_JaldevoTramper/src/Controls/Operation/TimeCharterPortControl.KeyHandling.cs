@@ -32,7 +32,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                     TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
                     // When this holds, the cell is edited in place. Otherwise the arrival change
                     // handler is raised with the original key arguments.
-                    if (SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) && !ItemStateChecker.bfjk(SingletonHolder1706.cebj(this)?.LastOrDefault()))
+                    if (SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) && SingletonHolder1706.cebj(this)?.LastOrDefault()?.IsLocked != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -132,7 +132,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
                 // Arrival is cleared only under the same condition that allows editing it in
                 // ProcessKeyDown. This condition is the inverse of that one.
-                if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) || ItemStateChecker.bfjk(SingletonHolder1706.cebj(this)?.LastOrDefault()))
+                if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) || SingletonHolder1706.cebj(this)?.LastOrDefault()?.IsLocked == true)
                 {
                     return;
                 }
