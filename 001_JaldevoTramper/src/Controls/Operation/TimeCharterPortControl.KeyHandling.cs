@@ -380,7 +380,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 c.AllowFocus = this.Owner.gcGridControl.GetRow(this.rowHandle) != null;
                 // A cell is editable only when both the owner-level flag and the per-cell rule
                 // hold. AllowEditing is always set to True or False, never left at Default.
-                bool editable = (this.Owner.DataContext as TimeCharterVM)?.IsReadOnly == false && SingletonHolder2206.ceff(this.Owner, c, this.rowHandle);
+                bool editable = (this.Owner.DataContext as TimeCharterVM)?.IsReadOnly == false && this.Owner.gcGridControl.GetRow(this.rowHandle) is TimeCharterPortItem item && !item.IsLocked;
                 c.AllowEditing = editable ? DefaultBoolean.True : DefaultBoolean.False;
             }
         }
