@@ -29,10 +29,10 @@ namespace Jaldevo.Tramper.Controls.Operation
                     // when the index is outside the port list, so the checks below must accept a
                     // null item.
                     int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                     // When this holds, the cell is edited in place. Otherwise the arrival change
                     // handler is raised with the original key arguments.
-                    if (SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) && SingletonHolder1706.cebj(this)?.LastOrDefault()?.IsLocked != true)
+                    if (SingletonHolder4462.bmrq(PortItemsReader.Read(this), item) && PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -48,10 +48,10 @@ namespace Jaldevo.Tramper.Controls.Operation
                 if (this.gcGridControl.CurrentColumn == this.gcDeparture)
                 {
                     int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                     // Departure uses its own item and predicate checks, which differ from the
                     // arrival rule above.
-                    if (PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) && item?.IsDepartureFixed != true)
+                    if (PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item) && item?.IsDepartureFixed != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -129,10 +129,10 @@ namespace Jaldevo.Tramper.Controls.Operation
             else if (this.gcGridControl.CurrentColumn == this.gcArrival)
             {
                 int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                 // Arrival is cleared only under the same condition that allows editing it in
                 // ProcessKeyDown. This condition is the inverse of that one.
-                if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) || SingletonHolder1706.cebj(this)?.LastOrDefault()?.IsLocked == true)
+                if (!SingletonHolder4462.bmrq(PortItemsReader.Read(this), item) || PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked == true)
                 {
                     return;
                 }
@@ -142,8 +142,8 @@ namespace Jaldevo.Tramper.Controls.Operation
             else if (this.gcGridControl.CurrentColumn == this.gcDeparture)
             {
                 int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
-                if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) || item?.IsDepartureFixed == true)
+                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
+                if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item) || item?.IsDepartureFixed == true)
                 {
                     return;
                 }
@@ -182,13 +182,13 @@ namespace Jaldevo.Tramper.Controls.Operation
             }
             // For an item that fails the first check, both the second check and the insert check
             // must pass before focus may move to the next port.
-            if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item))
+            if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item))
             {
-                if (!SingletonHolder4492.bmrw(SingletonHolder1706.cebj(this), item))
+                if (!SingletonHolder4492.bmrw(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
-                if (!InsertAllowedChecker.bumn(SingletonHolder1706.cebj(this), item))
+                if (!InsertAllowedChecker.bumn(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
@@ -211,7 +211,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item))
+            if (!SingletonHolder4462.bmrq(PortItemsReader.Read(this), item))
             {
                 return;
             }
@@ -232,13 +232,13 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item))
+            if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item))
             {
-                if (!SingletonHolder4492.bmrw(SingletonHolder1706.cebj(this), item))
+                if (!SingletonHolder4492.bmrw(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
-                if (!InsertAllowedChecker.bumn(SingletonHolder1706.cebj(this), item))
+                if (!InsertAllowedChecker.bumn(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
@@ -258,7 +258,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item))
+            if (!SingletonHolder4462.bmrq(PortItemsReader.Read(this), item))
             {
                 return;
             }
