@@ -108,7 +108,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( !SingletonHolder4462.bmrq( Owner.PortItems, item ) ) {
+				if( !FirstPortCheck.IsAfterFirstPort( Owner.PortItems, item ) ) {
 					return;
 				}
 
@@ -158,7 +158,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( !SingletonHolder4462.bmrq( Owner.PortItems, item ) ) {
+				if( !FirstPortCheck.IsAfterFirstPort( Owner.PortItems, item ) ) {
 					return;
 				}
 

@@ -32,7 +32,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                     TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                     // When this holds, the cell is edited in place. Otherwise the arrival change
                     // handler is raised with the original key arguments.
-                    if (SingletonHolder4462.bmrq(PortItemsReader.Read(this), item) && PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked != true)
+                    if (FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item) && PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -132,7 +132,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                 // Arrival is cleared only under the same condition that allows editing it in
                 // ProcessKeyDown. This condition is the inverse of that one.
-                if (!SingletonHolder4462.bmrq(PortItemsReader.Read(this), item) || PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked == true)
+                if (!FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item) || PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked == true)
                 {
                     return;
                 }
@@ -211,7 +211,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder4462.bmrq(PortItemsReader.Read(this), item))
+            if (!FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item))
             {
                 return;
             }
@@ -258,7 +258,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder4462.bmrq(PortItemsReader.Read(this), item))
+            if (!FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item))
             {
                 return;
             }
