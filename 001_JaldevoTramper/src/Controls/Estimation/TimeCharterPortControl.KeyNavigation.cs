@@ -83,7 +83,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
 				// A row that fails the equality check may move only if both context checks pass.
 				if( !PortItemEqualityCheck.bfjm( Owner.PortItems, item ) ) {
-					if( !SingletonHolder4492.bmrw( Owner.PortItems, item ) ||
+					if( !ListedPortCheck.IsValidListedPort( Owner.PortItems, item ) ||
 						!InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
 						return;
 					}
@@ -137,7 +137,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					tableView.FocusedRowHandle = tableView.FocusedRowHandle + ConstantProvider.avrh( 5 );
 				}
 				else {
-					if( !SingletonHolder4492.bmrw( Owner.PortItems, item ) ) {
+					if( !ListedPortCheck.IsValidListedPort( Owner.PortItems, item ) ) {
 						return;
 					}
 

@@ -184,7 +184,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // must pass before focus may move to the next port.
             if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item))
             {
-                if (!SingletonHolder4492.bmrw(PortItemsReader.Read(this), item))
+                if (!ListedPortCheck.IsValidListedPort(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
@@ -234,7 +234,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             }
             if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item))
             {
-                if (!SingletonHolder4492.bmrw(PortItemsReader.Read(this), item))
+                if (!ListedPortCheck.IsValidListedPort(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
