@@ -9,6 +9,6 @@ namespace Jaldevo.Tramper.Controls
         /// <summary>
         /// True when the item is not the last of the ports, so a row follows it.
         /// </summary>
-        internal static bool bfjm(IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem item) => ports != null && !ReferenceEquals(ports.LastOrDefault(), item);
+        internal static bool IsBeforeLastPort(IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem item) => ports != null && !ReferenceEquals(ports.LastOrDefault(), item);
     }
 }

@@ -82,7 +82,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 				}
 
 				// A row that fails the equality check may move only if both context checks pass.
-				if( !PortItemEqualityCheck.bfjm( Owner.PortItems, item ) ) {
+				if( !PortItemEqualityCheck.IsBeforeLastPort( Owner.PortItems, item ) ) {
 					if( !ListedPortCheck.IsValidListedPort( Owner.PortItems, item ) ||
 						!InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
 						return;
@@ -132,7 +132,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( PortItemEqualityCheck.bfjm( Owner.PortItems, item ) ) {
+				if( PortItemEqualityCheck.IsBeforeLastPort( Owner.PortItems, item ) ) {
 					GeneralTableView tableView = Owner.tvTableView;
 					tableView.FocusedRowHandle = tableView.FocusedRowHandle + ConstantProvider.avrh( 5 );
 				}

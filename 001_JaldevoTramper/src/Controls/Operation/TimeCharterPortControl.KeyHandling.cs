@@ -51,7 +51,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                     TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                     // Departure uses its own item and predicate checks, which differ from the
                     // arrival rule above.
-                    if (PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item) && item?.IsDepartureFixed != true)
+                    if (PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item) && item?.IsDepartureFixed != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -143,7 +143,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
                 TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
-                if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item) || item?.IsDepartureFixed == true)
+                if (!PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item) || item?.IsDepartureFixed == true)
                 {
                     return;
                 }
@@ -182,7 +182,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             }
             // For an item that fails the first check, both the second check and the insert check
             // must pass before focus may move to the next port.
-            if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item))
+            if (!PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item))
             {
                 if (!ListedPortCheck.IsValidListedPort(PortItemsReader.Read(this), item))
                 {
@@ -232,7 +232,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!PortItemEqualityCheck.bfjm(PortItemsReader.Read(this), item))
+            if (!PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item))
             {
                 if (!ListedPortCheck.IsValidListedPort(PortItemsReader.Read(this), item))
                 {
