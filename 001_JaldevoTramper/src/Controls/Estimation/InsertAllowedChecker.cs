@@ -9,6 +9,6 @@ namespace Jaldevo.Tramper.Controls
         /// <summary>
         /// True when a row may be added after the item: every port before it is filled in.
         /// </summary>
-        internal static bool bumn(IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem item) => ports != null && ports.TakeWhile(p => !ReferenceEquals(p, item)).All(p => p.IsValid);
+        internal static bool AreEarlierPortsValid(IEnumerable<TimeCharterPortItem> ports, TimeCharterPortItem item) => ports != null && ports.TakeWhile(p => !ReferenceEquals(p, item)).All(p => p.IsValid);
     }
 }

@@ -84,7 +84,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 				// A row that fails the equality check may move only if both context checks pass.
 				if( !PortItemEqualityCheck.IsBeforeLastPort( Owner.PortItems, item ) ) {
 					if( !ListedPortCheck.IsValidListedPort( Owner.PortItems, item ) ||
-						!InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
+						!InsertAllowedChecker.AreEarlierPortsValid( Owner.PortItems, item ) ) {
 						return;
 					}
 				}
@@ -141,7 +141,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 						return;
 					}
 
-					if( !InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
+					if( !InsertAllowedChecker.AreEarlierPortsValid( Owner.PortItems, item ) ) {
 						return;
 					}
 

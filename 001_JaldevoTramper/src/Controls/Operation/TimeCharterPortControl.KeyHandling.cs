@@ -188,7 +188,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 {
                     return;
                 }
-                if (!InsertAllowedChecker.bumn(PortItemsReader.Read(this), item))
+                if (!InsertAllowedChecker.AreEarlierPortsValid(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
@@ -238,7 +238,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 {
                     return;
                 }
-                if (!InsertAllowedChecker.bumn(PortItemsReader.Read(this), item))
+                if (!InsertAllowedChecker.AreEarlierPortsValid(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
