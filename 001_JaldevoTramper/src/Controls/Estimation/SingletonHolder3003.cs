@@ -3,11 +3,11 @@ using Jaldevo.App.Controls;
 
 namespace Jaldevo.Tramper.Controls
 {
-    internal static class SingletonHolder3003
+    internal static class LastColumnCheck
     {
         /// <summary>
         /// True when the focused column is the view's last visible column.
         /// </summary>
-        internal static bool bwgj(GeneralTableView view) => view.VisibleColumns.Count > 0 && view.FocusedColumn == view.VisibleColumns.Last();
+        internal static bool IsLastColumnFocused(GeneralTableView view) => view.VisibleColumns.Count > 0 && view.FocusedColumn == view.VisibleColumns.Last();
     }
 }

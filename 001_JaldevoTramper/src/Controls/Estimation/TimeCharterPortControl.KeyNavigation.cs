@@ -128,7 +128,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( !SingletonHolder3003.bwgj( Owner.tvTableView ) ) {
+				if( !LastColumnCheck.IsLastColumnFocused( Owner.tvTableView ) ) {
 					return;
 				}
 

@@ -228,7 +228,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder3003.bwgj(this.tvTableView))
+            if (!LastColumnCheck.IsLastColumnFocused(this.tvTableView))
             {
                 return;
             }
