@@ -162,7 +162,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( !SingletonHolder3023.bwgn( Owner.tvTableView ) ) {
+				if( !FirstColumnCheck.IsFirstColumnFocused( Owner.tvTableView ) ) {
 					return;
 				}
 

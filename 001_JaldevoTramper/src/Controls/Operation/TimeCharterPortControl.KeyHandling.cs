@@ -262,7 +262,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder3023.bwgn(this.tvTableView))
+            if (!FirstColumnCheck.IsFirstColumnFocused(this.tvTableView))
             {
                 return;
             }
