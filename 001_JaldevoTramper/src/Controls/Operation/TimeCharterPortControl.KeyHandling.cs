@@ -85,11 +85,11 @@ namespace Jaldevo.Tramper.Controls.Operation
             // Moves down one row inside the current port block, then chooses the first column that
             // applies on the new row: port idle, then port, then sea.
             this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle + 1;
-            if (SingletonHolder3143.bwhl(this.gcPortIdle))
+            if (ColumnFocusCheck.CanFocus(this.gcPortIdle))
             {
                 this.gcGridControl.CurrentColumn = this.gcPortIdle;
             }
-            else if (SingletonHolder3143.bwhl(this.gcPort))
+            else if (ColumnFocusCheck.CanFocus(this.gcPort))
             {
                 this.gcGridControl.CurrentColumn = this.gcPort;
             }
