@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 {
     internal static class ArrivalDateSetter
     {
-        internal static void cgrp(TimeCharterPortItem item, DateTime? value)
+        internal static void Set(TimeCharterPortItem item, DateTime? value)
         {
             if (item != null)
                 item.ArrivalDate = value;

@@ -5,7 +5,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 {
     internal static class DepartureDateSetter
     {
-        internal static void cgrr(TimeCharterPortItem item, DateTime? value)
+        internal static void Set(TimeCharterPortItem item, DateTime? value)
         {
             if (item != null)
                 item.DepartureDate = value;

@@ -42,10 +42,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcArrival ) ) {
 					// Clears the arrival time of the focused port item by setting it to a null
 					// DateTime.
-					ArrivalDateSetter.cgrp( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
+					ArrivalDateSetter.Set( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
 				}
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcDeparture ) ) {
-					DepartureDateSetter.cgrr( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
+					DepartureDateSetter.Set( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
 				}
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcRotationType ) ) {
 					// When the focused row's port cell holds a value, the key
