@@ -110,7 +110,7 @@ public partial class PortSofWeatherControl : UserControl
         {   //date
             if (!weather.Date.HasValue)
             {
-                SingletonHolder1044.ShowMessage(this, nameof(PortSofStayRes.PSI00014));
+                ResourceMessageBox.ShowMessage(this, nameof(PortSofStayRes.PSI00014));
                 deDate.Focus();
                 return false;
             }
@@ -119,7 +119,7 @@ public partial class PortSofWeatherControl : UserControl
         {
             if (string.IsNullOrEmpty(weather.Weather))
             {
-                SingletonHolder1044.ShowMessage(this, nameof(PortSofWindCondRes.PSI00005));
+                ResourceMessageBox.ShowMessage(this, nameof(PortSofWindCondRes.PSI00005));
                 teStatus.Focus();
                 return false;
             }

@@ -2,7 +2,7 @@ using System.Windows;
 
 namespace Jaldevo.Tramper.Controls.Portal.Balancing
 {
-    public static class SingletonHolder1044
+    public static class ResourceMessageBox
     {
         /// <summary>
         /// Shows the message of a resource key to the user, over the window of <paramref name="owner" />.
