@@ -16,7 +16,7 @@ namespace Jaldevo.Tramper.Controls.Portal
         /// </summary>
         public override System.Windows.Media.ImageSource Select(TreeListRowData rowData)
         {
-            return SingletonHolder2732.LoadImage(ResourceLocator.GetImageUri(StringTable2.StringResolver(250348)), null, default(Size?), null, null, default(bool?), ConstantProvider.IntConstantProvider(1) != 0, ConstantProvider.IntConstantProvider(1) != 0);
+            return BitmapImageLoader.LoadImage(ResourceLocator.GetImageUri(StringTable2.StringResolver(250348)), null, default(Size?), null, null, default(bool?), ConstantProvider.IntConstantProvider(1) != 0, ConstantProvider.IntConstantProvider(1) != 0);
         }
     }
 }

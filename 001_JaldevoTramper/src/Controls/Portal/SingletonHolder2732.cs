@@ -5,7 +5,7 @@ using System.Windows.Media.Imaging;
 
 namespace Jaldevo.Tramper.Controls.Portal
 {
-    public static class SingletonHolder2732
+    public static class BitmapImageLoader
     {
         /// <summary>
         /// Loads the image at the uri, scaled to the size when one is given.
