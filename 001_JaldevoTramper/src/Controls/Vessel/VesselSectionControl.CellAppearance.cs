@@ -76,9 +76,9 @@ namespace Jaldevo.Tramper.Controls.Vessel
                         break;
 
                     e.Handled = true;
-                    // Down is always consumed here and passed on to arlp, if it is set, instead of
+                    // Down is always consumed here and passed on to focusChanged, if it is set, instead of
                     // moving within the grid.
-                    arlp?.Invoke(this, e);
+                    focusChanged?.Invoke(this, e);
                     break;
                 case Key.Tab:
                     // Shift+Tab keeps the grid's default backward navigation; only forward Tab

@@ -278,7 +278,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 					if ((tvVesselSub.FocusedRowHandle == 1 || isSyncSubConsumption) && !IsPopupOpened(tvVesselSub))
 					{
 						e.Handled = true;
-						arlp?.Invoke(this, e);
+						focusChanged?.Invoke(this, e);
 					}
 					break;
 			}
@@ -328,7 +328,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 					if ((tvVesselMain.FocusedRowHandle == 1 || isSyncMainConsumption) && !IsPopupOpened(tvVesselMain))
 					{
 						e.Handled = true;
-						arlp?.Invoke(this, e);
+						focusChanged?.Invoke(this, e);
 					}
 					break;
 			}
@@ -369,7 +369,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 					// Down always leaves the speed grid, with no popup check, unlike the
 					// consumption grids.
 					e.Handled = true;
-					arlp?.Invoke(this, e);
+					focusChanged?.Invoke(this, e);
 					break;
 			}
 		}

@@ -19,17 +19,17 @@ namespace Jaldevo.Tramper.Controls.Vessel
     /// </summary>
     public partial class VesselSectionControl
     {
-        private EventHandler arli;
-        private EditValueChangedEventHandler arln;
-        private EventHandler arlo;
-        private KeyEventHandler arlp;
-        private EventHandler arlr;
-        private EventHandler arls;
-        private EventHandler arlt;
-        private EditValueChangedEventHandler arlu;
-        private EventHandler arlw;
-        private EventHandler arly;
-        private EditValueChangedEventHandler arma;
+        private EventHandler valueChanged;
+        private EditValueChangedEventHandler speedConsumptionNameChanged;
+        private EventHandler isFixPortConsumptionChanged;
+        private KeyEventHandler focusChanged;
+        private EventHandler addVesselClick;
+        private EventHandler editVesselClick;
+        private EventHandler clearVesselClick;
+        private EditValueChangedEventHandler vesselNameChanged;
+        private EventHandler listVesselClick;
+        private EventHandler subSyncClick;
+        private EditValueChangedEventHandler tpcUnitTypeChanged;
 
         /// <summary>
         /// Raised when a key leaves the section's last table.
@@ -184,7 +184,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
                 BallastSpeedChanged?.Invoke(this, e);
             else if (e.Column == gcSpeedLaden)
                 LadenSpeedChanged?.Invoke(this, e);
-            arli?.Invoke(this, e);
+            valueChanged?.Invoke(this, e);
         }
 
         private void TvVesselMain_CustomCellAppearance(object sender, CustomCellAppearanceEventArgs e) =>

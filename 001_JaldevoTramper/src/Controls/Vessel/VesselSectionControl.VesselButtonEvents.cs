@@ -18,14 +18,14 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// </summary>
         public event EditValueChangedEventHandler SpeedConsumptionNameChanged
         {
-            add { arln += value; }
-            remove { arln -= value; }
+            add { speedConsumptionNameChanged += value; }
+            remove { speedConsumptionNameChanged -= value; }
         }
 
         public event EventHandler IsFixPortConsumptionChanged
         {
-            add { arlo += value; }
-            remove { arlo -= value; }
+            add { isFixPortConsumptionChanged += value; }
+            remove { isFixPortConsumptionChanged -= value; }
         }
 
         /// <summary>
@@ -33,8 +33,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// </summary>
         public event KeyEventHandler FocusChanged
         {
-            add { arlp += value; }
-            remove { arlp -= value; }
+            add { focusChanged += value; }
+            remove { focusChanged -= value; }
         }
 
         /// <summary>
@@ -49,20 +49,20 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         public event EventHandler AddVesselClick
         {
-            add { arlr += value; }
-            remove { arlr -= value; }
+            add { addVesselClick += value; }
+            remove { addVesselClick -= value; }
         }
 
         public event EventHandler EditVesselClick
         {
-            add { arls += value; }
-            remove { arls -= value; }
+            add { editVesselClick += value; }
+            remove { editVesselClick -= value; }
         }
 
         public event EventHandler ClearVesselClick
         {
-            add { arlt += value; }
-            remove { arlt -= value; }
+            add { clearVesselClick += value; }
+            remove { clearVesselClick -= value; }
         }
     }
 }

@@ -16,8 +16,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
         /// </summary>
         public event EditValueChangedEventHandler VesselNameChanged
         {
-            add { arlu += value; }
-            remove { arlu -= value; }
+            add { vesselNameChanged += value; }
+            remove { vesselNameChanged -= value; }
         }
 
         /// <summary>
@@ -32,8 +32,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         public event EventHandler ListVesselClick
         {
-            add { arlw += value; }
-            remove { arlw -= value; }
+            add { listVesselClick += value; }
+            remove { listVesselClick -= value; }
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         public event EventHandler SubSyncClick
         {
-            add { arly += value; }
-            remove { arly -= value; }
+            add { subSyncClick += value; }
+            remove { subSyncClick -= value; }
         }
 
         public event EditValueChangedEventHandler DraftUnitTypeChanged
@@ -60,8 +60,8 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         public event EditValueChangedEventHandler TpcUnitTypeChanged
         {
-            add { arma += value; }
-            remove { arma -= value; }
+            add { tpcUnitTypeChanged += value; }
+            remove { tpcUnitTypeChanged -= value; }
         }
     }
 }

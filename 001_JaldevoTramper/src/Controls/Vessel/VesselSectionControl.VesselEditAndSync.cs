@@ -29,10 +29,10 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         private void TableView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            // Changes in gcMv are not passed on through arli.
+            // Changes in gcMv are not passed on through valueChanged.
             if (e.Column != gcMv)
             {
-                arli?.Invoke(this, e);
+                valueChanged?.Invoke(this, e);
             }
         }
 
@@ -62,7 +62,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         private void VesselEdit_DetailButtonClick(object sender, EventArgs e)
         {
-            // Detail is checked first. arls is raised only when detail is not available but is
+            // Detail is checked first. editVesselClick is raised only when detail is not available but is
             // visible. When neither holds, the click does nothing.
             if (IsDetailAvailable())
             {
@@ -70,23 +70,23 @@ namespace Jaldevo.Tramper.Controls.Vessel
             }
             else if (IsDetailVisible())
             {
-                RaiseVesselButtonEvent(arls, e);
+                RaiseVesselButtonEvent(editVesselClick, e);
             }
         }
 
         private void VesselEdit_AddButtonClick(object sender, EventArgs e)
         {
-            RaiseVesselButtonEvent(arlr, e);
+            RaiseVesselButtonEvent(addVesselClick, e);
         }
 
         private void VesselEdit_EditButtonClick(object sender, EventArgs e)
         {
-            RaiseVesselButtonEvent(arls, e);
+            RaiseVesselButtonEvent(editVesselClick, e);
         }
 
         private void VesselEdit_ClearButtonClick(object sender, EventArgs e)
         {
-            RaiseVesselButtonEvent(arlt, e);
+            RaiseVesselButtonEvent(clearVesselClick, e);
         }
 
         private void RaiseVesselButtonEvent(EventHandler handler, EventArgs e)
@@ -139,15 +139,15 @@ namespace Jaldevo.Tramper.Controls.Vessel
                     return;
                 }
 
-                arlu?.Invoke(this, e);
+                vesselNameChanged?.Invoke(this, e);
 
                 // Adding a vessel from typed text needs all four: the Enter key was pressed, the
                 // text is not empty, adding is allowed, and the user confirms. Otherwise the text
-                // only goes out through arlu.
+                // only goes out through vesselNameChanged.
                 if (isVesselEditEnterKeyDown && !string.IsNullOrEmpty(text) && CanAddVessel() && ShowConfirmation(StringTable2.StringResolver(260467)))
                 {
                     tvVesselInfo.CloseEditor();
-                    arlr?.Invoke(this, e);
+                    addVesselClick?.Invoke(this, e);
                 }
             }
             catch
@@ -172,7 +172,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         private void BtnVesselList_Click(object sender, RoutedEventArgs e)
         {
-            EventHandler vesselListButtonClick = arlw;
+            EventHandler vesselListButtonClick = listVesselClick;
             if (vesselListButtonClick != null)
             {
                 vesselListButtonClick(this, e);
@@ -216,7 +216,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
                 }
             }
 
-            EventHandler subSyncButtonClick = arly;
+            EventHandler subSyncButtonClick = subSyncClick;
             if (subSyncButtonClick != null)
             {
                 subSyncButtonClick(this, e);
@@ -299,7 +299,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
             }
             else if (comboBoxEdit is TpcTpiUnitTypeComboBoxEdit)
             {
-                arma?.Invoke(this, e);
+                tpcUnitTypeChanged?.Invoke(this, e);
             }
         }
 
@@ -325,7 +325,7 @@ namespace Jaldevo.Tramper.Controls.Vessel
                 {
                     try
                     {
-                        arln?.Invoke(sender, new EditValueChangedEventArgs(GetVesselSection().SpeedItems.ElementAtOrDefault(GetVesselSection().SelectedIndex)?.GetDisplayText(), newValue));
+                        speedConsumptionNameChanged?.Invoke(sender, new EditValueChangedEventArgs(GetVesselSection().SpeedItems.ElementAtOrDefault(GetVesselSection().SelectedIndex)?.GetDisplayText(), newValue));
                         // Clearing the header is reported first. The box then shows the current
                         // speed text again, instead of staying blank.
                         if (string.IsNullOrEmpty(newValue))
@@ -346,10 +346,10 @@ namespace Jaldevo.Tramper.Controls.Vessel
 
         private void CbFixPortConsumption_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            arlo?.Invoke(this, e);
+            isFixPortConsumptionChanged?.Invoke(this, e);
             RestoreVesselState();
             // The click is marked handled so the check box does not toggle itself. The state comes
-            // from arlo and RestoreVesselState.
+            // from isFixPortConsumptionChanged and RestoreVesselState.
             e.Handled = true;
         }
     }

@@ -35,8 +35,8 @@ namespace Jaldevo.Tramper.Controls.Vessel {
         private VesselSection Data { get { return (VesselSection)DataContext; } }
 
         public event EventHandler ValueChanged {
-            add { arli += value; }
-            remove { arli -= value; }
+            add { valueChanged += value; }
+            remove { valueChanged -= value; }
         }
 
         /// <summary>
