@@ -22,8 +22,8 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         public event EventHandler RemoveClick
         {
-            add { AddHandler(ref atfo, value); }
-            remove { RemoveHandler(ref atfo, value); }
+            add { AddHandler(ref removeClickHandler, value); }
+            remove { RemoveHandler(ref removeClickHandler, value); }
         }
 
         public event FocusedRowMoveHandler FocusedRowMove
@@ -41,14 +41,14 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         public event EventHandler PortConsumptionOptionClick
         {
-            add { AddHandler(ref atfr, value); }
-            remove { RemoveHandler(ref atfr, value); }
+            add { AddHandler(ref portConsumptionOptionClickHandler, value); }
+            remove { RemoveHandler(ref portConsumptionOptionClickHandler, value); }
         }
 
         public event EventHandler HeadCpLdRateClick
         {
-            add { AddHandler(ref atfs, value); }
-            remove { RemoveHandler(ref atfs, value); }
+            add { AddHandler(ref headCpLdRateClickHandler, value); }
+            remove { RemoveHandler(ref headCpLdRateClickHandler, value); }
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 if (gcGridControl.CurrentColumn == gcArrival)
                 {
-                    atfu.Invoke(this, e);
+                    arrivalEditHandler.Invoke(this, e);
                     e.Handled = true;
                 }
                 else if (gcGridControl.CurrentColumn == gcDeparture)

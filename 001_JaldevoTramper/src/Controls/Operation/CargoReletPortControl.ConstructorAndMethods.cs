@@ -15,8 +15,8 @@ namespace Jaldevo.Tramper.Controls.Operation
     {
         public event EventHandler PortLinkClick
         {
-            add { atga += value; }
-            remove { atga -= value; }
+            add { portLinkClickHandler += value; }
+            remove { portLinkClickHandler -= value; }
         }
 
         public event EventHandler PortLinkedChanged
@@ -39,8 +39,8 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         public event EventHandler IdleMarginClick
         {
-            add { atge += value; }
-            remove { atge -= value; }
+            add { idleMarginClick += value; }
+            remove { idleMarginClick -= value; }
         }
 
         public event EventHandler WorkMarginClick

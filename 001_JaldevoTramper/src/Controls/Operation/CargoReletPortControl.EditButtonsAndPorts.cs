@@ -77,17 +77,17 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnPortConsumptionOption_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(atfr, e);
+            RaiseEditButtonEventAndKeepFocus(portConsumptionOptionClickHandler, e);
         }
 
         private void BtnHeadCpLdRate_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(atfs, e);
+            RaiseEditButtonEventAndKeepFocus(headCpLdRateClickHandler, e);
         }
 
         private void BtnSubCpLdRate_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(atft, e);
+            RaiseEditButtonEventAndKeepFocus(subCpLdRateClickHandler, e);
         }
 
         private void BtnSeaMargin_Click(object sender, RoutedEventArgs e)
@@ -97,7 +97,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnIdleMargin_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(atge, e);
+            RaiseEditButtonEventAndKeepFocus(idleMarginClick, e);
         }
 
         private void BtnWorkMargin_Click(object sender, RoutedEventArgs e)
@@ -121,7 +121,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             if (nHitInfo.Column == gcArrival)
             {
                 e.Handled = true;
-                RaiseEditButtonEventAndKeepFocus(atfu, e);
+                RaiseEditButtonEventAndKeepFocus(arrivalEditHandler, e);
                 return;
             }
             if (nHitInfo.Column == gcDeparture)
@@ -211,7 +211,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // check uses the row that was edited.
             CargoReletPortItem nItem = (CargoReletPortItem)gcGridControl.CurrentItem;
             this.SetCurrentCellValue(value);
-            EventHandler handler = atfx;
+            EventHandler handler = portChangedHandler;
             if (handler != null)
             {
                 handler(this, e);
@@ -258,7 +258,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            EventHandler handler = atfy;
+            EventHandler handler = portDeletingHandler;
             if (handler != null)
             {
                 handler(this, e);
@@ -327,7 +327,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            EventHandler portLinkHandler = atga;
+            EventHandler portLinkHandler = portLinkClickHandler;
             if (portLinkHandler != null)
             {
                 portLinkHandler(this, e);

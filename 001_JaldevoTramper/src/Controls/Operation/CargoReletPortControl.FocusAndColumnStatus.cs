@@ -234,7 +234,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnGetDistance_Click(object sender, RoutedEventArgs e)
         {
-            atfi?.Invoke(this, e);
+            getDistanceClickHandler?.Invoke(this, e);
         }
 
         private void BtnToDistance_Click(object sender, RoutedEventArgs e)

@@ -6,22 +6,19 @@ namespace Jaldevo.Tramper.Controls.Operation
 {
     /// <summary>
     /// The handler lists the other pieces of CargoReletPortControl raise: the backing fields of
-    /// its events, and the other names some pieces give to the get-distance and clear handlers.
+    /// its events.
     /// </summary>
     public partial class CargoReletPortControl
     {
-        private EventHandler atfo;
-        private EventHandler atfr;
-        private EventHandler atfs;
-        private EventHandler atft;
-        private EventHandler atfu;
-        private EventHandler atfx;
-        private EventHandler atfy;
-        private EventHandler atga;
-        private EventHandler atge;
-
-        private EventHandler atfi => getDistanceClickHandler;
-        private EventHandler atfl => clearClickHandler;
+        private EventHandler removeClickHandler;
+        private EventHandler portConsumptionOptionClickHandler;
+        private EventHandler headCpLdRateClickHandler;
+        private EventHandler subCpLdRateClickHandler;
+        private EventHandler arrivalEditHandler;
+        private EventHandler portChangedHandler;
+        private EventHandler portDeletingHandler;
+        private EventHandler portLinkClickHandler;
+        private EventHandler idleMarginClick;
 
         /// <summary>
         /// The scale of the workbook window the control is shown in.

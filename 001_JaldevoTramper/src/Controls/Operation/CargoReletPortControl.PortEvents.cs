@@ -16,16 +16,16 @@ namespace Jaldevo.Tramper.Controls.Operation
     {
         public event EventHandler SubCpLdRateClick
         {
-            add { AttachHandler(ref atft, value); }
-            remove { DetachHandler(ref atft, value); }
+            add { AttachHandler(ref subCpLdRateClickHandler, value); }
+            remove { DetachHandler(ref subCpLdRateClickHandler, value); }
         }
         /// <summary>
         /// 到港事件
         /// </summary>
         public event EventHandler ArrivalClick
         {
-            add { AttachHandler(ref atfu, value); }
-            remove { DetachHandler(ref atfu, value); }
+            add { AttachHandler(ref arrivalEditHandler, value); }
+            remove { DetachHandler(ref arrivalEditHandler, value); }
         }
         /// <summary>
         /// 离港事件
@@ -50,8 +50,8 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// </summary>
         public event EventHandler PortChanged
         {
-            add { AttachHandler(ref atfx, value); }
-            remove { DetachHandler(ref atfx, value); }
+            add { AttachHandler(ref portChangedHandler, value); }
+            remove { DetachHandler(ref portChangedHandler, value); }
         }
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// </summary>
         public event EventHandler PortDeleting
         {
-            add { AttachHandler(ref atfy, value); }
-            remove { DetachHandler(ref atfy, value); }
+            add { AttachHandler(ref portDeletingHandler, value); }
+            remove { DetachHandler(ref portDeletingHandler, value); }
         }
 
         /// <summary>

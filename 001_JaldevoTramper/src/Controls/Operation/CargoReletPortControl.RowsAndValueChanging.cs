@@ -99,7 +99,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// </summary>
         private void BtnClear_Click(object sender, RoutedEventArgs e)
         {
-            RaiseGridButtonEventAndKeepFocus(atfl, e, PortControleResources.ClearRowsIsOk);
+            RaiseGridButtonEventAndKeepFocus(clearClickHandler, e, PortControleResources.ClearRowsIsOk);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 // The question is asked only when removing a container row. Otherwise the removal
                 // runs without confirmation.
                 string? askMessage = selected != null && selected.IsReletContainer ? this.GetRemoveAskMsg(selected) : null;
-                RaiseGridButtonEventAndKeepFocus(atfo, e, askMessage, i =>
+                RaiseGridButtonEventAndKeepFocus(removeClickHandler, e, askMessage, i =>
                 {
                     // The callback receives the item that had focus before the handler ran. A null
                     // item means nothing was focused, so focus goes to the edit cell.
