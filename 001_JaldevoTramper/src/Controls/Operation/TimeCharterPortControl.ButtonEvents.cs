@@ -25,8 +25,8 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         public event EventHandler PortConsumptionOptionClick
         {
-            add { CombineHandler(ref atks, value); }
-            remove { RemoveHandler(ref atks, value); }
+            add { CombineHandler(ref portConsumptionOptionClickHandler, value); }
+            remove { RemoveHandler(ref portConsumptionOptionClickHandler, value); }
         }
 
         public event EventHandler SpeedConsumptionOptionClick

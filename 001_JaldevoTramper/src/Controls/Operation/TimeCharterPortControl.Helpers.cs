@@ -48,7 +48,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         /// <summary>
         /// The idle margin of the focused port is edited, as its button does.
         /// </summary>
-        private void OnPortIdleEdit(EventArgs e) => RaiseEditButtonEventAndKeepFocus(atle, e);
+        private void OnPortIdleEdit(EventArgs e) => RaiseEditButtonEventAndKeepFocus(idleMarginClickHandler, e);
 
         private void SetBackground(int index, TimeCharterPortItem item, CustomCellAppearanceEventArgs e)
         {

@@ -102,12 +102,12 @@ namespace Jaldevo.Tramper.Controls.Operation
             // Listeners of the first event run before the editor closes and the link state
             // refreshes; the second event is raised afterwards, so its listeners see the refreshed
             // state.
-            if (atla != null)
-                atla(this, e);
+            if (portUnlinkClickHandler != null)
+                portUnlinkClickHandler(this, e);
             tvTableView.CloseEditor();
             RefreshLinkState();
-            if (atlb != null)
-                atlb(this, e);
+            if (portLinkedChangedHandler != null)
+                portLinkedChangedHandler(this, e);
         }
         private void PeWeatherFactor_EditValueChanging(object sender, EditValueChangingEventArgs e)
         {

@@ -16,12 +16,12 @@ namespace Jaldevo.Tramper.Controls.Operation
     {
         private EventHandler ArrivalChangedHandler;
         private EventHandler DepartureChangedHandler;
-        private EventHandler atks;
+        private EventHandler portConsumptionOptionClickHandler;
         private EventHandler linkConfirmed;
-        private EventHandler atky;
-        private EventHandler atla;
-        private EventHandler atlb;
-        private EventHandler atlc;
+        private EventHandler startPortLinkHandler;
+        private EventHandler portUnlinkClickHandler;
+        private EventHandler portLinkedChangedHandler;
+        private EventHandler insertRowLinkedRangeClickHandler;
         private FocusedRowMoveHandler focusedRowMoveHandler;
         private EventHandler gridRowChangedHandler;
         private EventHandler moveUpClickHandler;
@@ -29,9 +29,9 @@ namespace Jaldevo.Tramper.Controls.Operation
         private EventHandler portChangingHandler;
         private EventHandler removeClickHandler;
 
-        private EventHandler atld => SeaMarginClick;
-        private EventHandler atle => IdleMarginClick;
-        private EventHandler atlf => EditOutSummaryClick;
+        private EventHandler seaMarginClickHandler => SeaMarginClick;
+        private EventHandler idleMarginClickHandler => IdleMarginClick;
+        private EventHandler editOutSummaryClickHandler => EditOutSummaryClick;
         private EventHandler clearClickHandler => ClearClick;
         private KeyEventHandler focusChangedHandler => FocusChanged;
         internal KeyEventHandler FocusChangedHandler => FocusChanged;

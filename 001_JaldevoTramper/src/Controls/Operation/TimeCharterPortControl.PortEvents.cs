@@ -27,8 +27,8 @@ public partial class TimeCharterPortControl : UserControl
 
     public event EventHandler StartPortLink
     {
-        add { atky += value; }
-        remove { atky -= value; }
+        add { startPortLinkHandler += value; }
+        remove { startPortLinkHandler -= value; }
     }
 
     public event EventHandler PortLinkClick
@@ -40,19 +40,19 @@ public partial class TimeCharterPortControl : UserControl
 
     public event EventHandler PortUnlinkClick
     {
-        add { atla += value; }
-        remove { atla -= value; }
+        add { portUnlinkClickHandler += value; }
+        remove { portUnlinkClickHandler -= value; }
     }
 
     public event EventHandler PortLinkedChanged
     {
-        add { atlb += value; }
-        remove { atlb -= value; }
+        add { portLinkedChangedHandler += value; }
+        remove { portLinkedChangedHandler -= value; }
     }
 
     public event EventHandler InsertRowLinkedRangeClick
     {
-        add { atlc += value; }
-        remove { atlc -= value; }
+        add { insertRowLinkedRangeClickHandler += value; }
+        remove { insertRowLinkedRangeClickHandler -= value; }
     }
 }

@@ -209,7 +209,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // a confirmation, not to the plain insert.
             if (ViewModel.IsAddPortItem(portItem) && portItem.IsIdleAdditionalPort() == false)
             {
-                RaiseGridButtonEvent(atlc, e, AppStrings.MS00146);
+                RaiseGridButtonEvent(insertRowLinkedRangeClickHandler, e, AppStrings.MS00146);
                 return;
             }
 
@@ -288,15 +288,15 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnRoutingPoint_Click(object sender, RoutedEventArgs e) => BtnClicked(moveUpClickHandler, e);
 
-        private void BtnPortConsumptionOption_Click(object sender, RoutedEventArgs e) => BtnClicked(atks, e);
+        private void BtnPortConsumptionOption_Click(object sender, RoutedEventArgs e) => BtnClicked(portConsumptionOptionClickHandler, e);
 
         private void BtnSpeedConsumptionOption_Click(object sender, RoutedEventArgs e) => BtnClicked(gridRowChangedHandler, e);
 
-        private void BtnSeaMargin_Click(object sender, RoutedEventArgs e) => BtnClicked(atld, e);
+        private void BtnSeaMargin_Click(object sender, RoutedEventArgs e) => BtnClicked(seaMarginClickHandler, e);
       
-        private void BtnIdleMargin_Click(object sender, RoutedEventArgs e) => BtnClicked(atle, e);
+        private void BtnIdleMargin_Click(object sender, RoutedEventArgs e) => BtnClicked(idleMarginClickHandler, e);
         
-        private void BtnEditTCOutSummary_Click(object sender, RoutedEventArgs e) => BtnClicked(atlf, e);
+        private void BtnEditTCOutSummary_Click(object sender, RoutedEventArgs e) => BtnClicked(editOutSummaryClickHandler, e);
         #endregion
 
         private void DateTimeEdit_DateTimeChange(object sender, DateTimeChangeEventArgs e)
@@ -353,7 +353,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             // This handler runs before the question, so it has already fired even when the user
             // declines.
-            atky?.Invoke(this, e);
+            startPortLinkHandler?.Invoke(this, e);
 
             var focusedPortItem = (TimeCharterPortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle);
             var nextPortItem = (TimeCharterPortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle + 1);
@@ -367,7 +367,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             linkConfirmed?.Invoke(this, e);
             tvTableView.RefreshData();
             ProcessFocusedRowMoveJob();
-            atlb?.Invoke(this, e);
+            portLinkedChangedHandler?.Invoke(this, e);
         }
     }
 }
