@@ -49,7 +49,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 var moved = false;
                 try
                 {
-                    atrl?.Invoke(this, new FocusedRowMoveEventArgs(prevListIndex, nextListIndex));
+                    focusedRowMoveHandler?.Invoke(this, new FocusedRowMoveEventArgs(prevListIndex, nextListIndex));
                     moved = true;
                 }
                 finally

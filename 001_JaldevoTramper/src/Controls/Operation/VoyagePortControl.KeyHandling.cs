@@ -155,12 +155,12 @@ namespace Jaldevo.Tramper.Controls.Operation
 				if (gcGridControl.CurrentColumn == gcArrival)
 				{
 					e.Handled = true;
-					RaiseHandler(atrm, e);
+					RaiseHandler(arrivalCalendarClickHandler, e);
 				}
 				else if (gcGridControl.CurrentColumn == gcDeparture)
 				{
 					e.Handled = true;
-					RaiseHandler(atrn, e);
+					RaiseHandler(departureCalendarClickHandler, e);
 				}
 				return;
 			}

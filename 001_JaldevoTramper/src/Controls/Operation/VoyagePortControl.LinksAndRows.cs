@@ -158,11 +158,11 @@ namespace Jaldevo.Tramper.Controls.Operation
             }
             // The editor is closed and the data refreshed after the handler runs, so the grid
             // shows the changed rows before the quantity check reads the port list.
-            atre?.Invoke(this, e);
+            portUnlinkClickHandler?.Invoke(this, e);
             tvTableView.CloseEditor();
             gcGridControl.RefreshData();
             ShowCheckQuantityMsg();
-            atrb?.Invoke(this, e);
+            portLinkedChangedHandler?.Invoke(this, e);
         }
 
         /// <summary>
@@ -272,12 +272,12 @@ namespace Jaldevo.Tramper.Controls.Operation
                 if (hitInfo.Column == gcArrival)
                 {
                     e.Handled = true;
-                    RaiseCellEvent(atrm, e);
+                    RaiseCellEvent(arrivalCalendarClickHandler, e);
                 }
                 else if (hitInfo.Column == gcDeparture)
                 {
                     e.Handled = true;
-                    RaiseCellEvent(atrn, e);
+                    RaiseCellEvent(departureCalendarClickHandler, e);
                 }
             }
         }
@@ -294,12 +294,12 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnClear_Click(object sender, RoutedEventArgs e)
         {
-            RaiseGridButtonEventAndKeepFocus(atrh, e);
+            RaiseGridButtonEventAndKeepFocus(clearClickHandler, e);
         }
 
         private void BtnAppend_Click(object sender, RoutedEventArgs e)
         {
-            RaiseGridButtonEventAndKeepFocus(atri, e);
+            RaiseGridButtonEventAndKeepFocus(appendClickHandler, e);
         }
 
         private void BtnInsert_Click(object sender, RoutedEventArgs e)
@@ -309,7 +309,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnRemove_Click(object sender, RoutedEventArgs e)
         {
-            RaiseGridButtonEventAndKeepFocus(atrk, e, item =>
+            RaiseGridButtonEventAndKeepFocus(removeClickHandler, e, item =>
             {
                 if (VoyagePortHelper.HasPort(item))
                 {
@@ -356,12 +356,12 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnGetDistance_Click(object sender, RoutedEventArgs e)
         {
-            atrf?.Invoke(this, e);
+            getDistanceClickHandler?.Invoke(this, e);
         }
 
         private void BtnToDistance_Click(object sender, RoutedEventArgs e)
         {
-            atrg?.Invoke(this, e);
+            toDistanceClickHandler?.Invoke(this, e);
         }
 
         private void GridDragDropManager_StartDrag(object sender,

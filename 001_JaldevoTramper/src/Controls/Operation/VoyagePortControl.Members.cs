@@ -11,30 +11,30 @@ namespace Jaldevo.Tramper.Controls.Operation
     /// </summary>
     public partial class VoyagePortControl
     {
-        private EventHandler atrg;
-        private EventHandler atrh;
-        private EventHandler atri;
-        private EventHandler atrk;
-        private FocusedRowMoveHandler atrl;
-        private EventHandler atrm;
+        private EventHandler toDistanceClickHandler;
+        private EventHandler clearClickHandler;
+        private EventHandler appendClickHandler;
+        private EventHandler removeClickHandler;
+        private FocusedRowMoveHandler focusedRowMoveHandler;
+        private EventHandler arrivalCalendarClickHandler;
         private EventHandler insertClickHandler;
 
-        private EventHandler atro => LdRateCalculateClick;
-        private EventHandler atrp => PortChargeClick;
-        private EventHandler atrq => LdCargoClick;
-        private EventHandler atrr => PortRoutingPointClick;
-        private EventHandler atrs => PortConsumptionOptionClick;
-        private EventHandler atrt => SpeedConsumptionOptionClick;
-        private EventHandler atru => CanalPortClick;
-        private EventHandler atrv => SeaMarginClick;
-        private EventHandler atrw => IdleMarginClick;
-        private EventHandler atrx => WorkMarginClick;
-        private EventHandler atrc => StartPortLink;
-        private EventHandler atrd => PortLinkClick;
-        private EventHandler atrb => PortLinkedChanged;
-        private EventHandler atre => PortUnlinkClick;
-        private EventHandler atrf => GetDistanceClick;
-        private EventHandler atrn => DepartureCalendarClick;
+        private EventHandler ldRateCalculateClickHandler => LdRateCalculateClick;
+        private EventHandler portChargeClickHandler => PortChargeClick;
+        private EventHandler ldCargoClickHandler => LdCargoClick;
+        private EventHandler portRoutingPointClickHandler => PortRoutingPointClick;
+        private EventHandler portConsumptionOptionClickHandler => PortConsumptionOptionClick;
+        private EventHandler speedConsumptionOptionClickHandler => SpeedConsumptionOptionClick;
+        private EventHandler canalPortClickHandler => CanalPortClick;
+        private EventHandler seaMarginClickHandler => SeaMarginClick;
+        private EventHandler idleMarginClickHandler => IdleMarginClick;
+        private EventHandler workMarginClickHandler => WorkMarginClick;
+        private EventHandler startPortLinkHandler => StartPortLink;
+        private EventHandler portLinkClickHandler => PortLinkClick;
+        private EventHandler portLinkedChangedHandler => PortLinkedChanged;
+        private EventHandler portUnlinkClickHandler => PortUnlinkClick;
+        private EventHandler getDistanceClickHandler => GetDistanceClick;
+        private EventHandler departureCalendarClickHandler => DepartureCalendarClick;
         private KeyEventHandler focusChangedHandler => FocusChanged;
         private EventHandler portChangedHandler => PortChanged;
         private EventHandler portDeletingHandler => PortDeleting;

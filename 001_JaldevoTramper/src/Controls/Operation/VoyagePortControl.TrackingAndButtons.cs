@@ -191,52 +191,52 @@ namespace Jaldevo.Tramper.Controls.Operation
 
         private void BtnLdRateCalculate_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atro, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.ldRateCalculateClickHandler, e);
         }
 
         private void BtnPortCharge_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrp, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.portChargeClickHandler, e);
         }
 
         private void BtnLdCargo_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrq, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.ldCargoClickHandler, e);
         }
 
         private void BtnRoutingPoint_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrr, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.portRoutingPointClickHandler, e);
         }
 
         private void BtnPortConsumptionOption_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrs, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.portConsumptionOptionClickHandler, e);
         }
 
         private void BtnSpeedConsumptionOption_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrt, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.speedConsumptionOptionClickHandler, e);
         }
 
         private void BtnCanalPort_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atru, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.canalPortClickHandler, e);
         }
 
         private void BtnSeaMargin_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrv, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.seaMarginClickHandler, e);
         }
 
         private void BtnIdleMargin_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrw, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.idleMarginClickHandler, e);
         }
 
         private void BtnWorkMargin_Click(object sender, RoutedEventArgs e)
         {
-            this.RaiseEditButtonEventAndKeepFocus(this.atrx, e);
+            this.RaiseEditButtonEventAndKeepFocus(this.workMarginClickHandler, e);
         }
 
         private void RaiseEditButtonEventAndKeepFocus(EventHandler handler, EventArgs e)
@@ -292,7 +292,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 
             string? slotId = default;
 
-            this.atrc?.Invoke(this, e);
+            this.startPortLinkHandler?.Invoke(this, e);
 
             VoyagePortItem? focusedVoyageRouteNode = (VoyagePortItem)this.gcGridControl.GetRow(this.tvTableView.FocusedRowHandle);
             // Handle+1 can be past the last row; GetLinkSlotId receives whatever GetRow gives back
@@ -304,7 +304,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             // slot id, no confirmation is asked.
             if (slotId != null && !this.ConfirmLink(slotId)) return;
 
-            this.atrd?.Invoke(this, e);
+            this.portLinkClickHandler?.Invoke(this, e);
 
             // The focus moves on to the next row before the refresh, so the step line is redrawn
             // for that row.
@@ -312,7 +312,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             this.gcGridControl.RefreshData();
             DrawStepStatusLine();
 
-            this.atrb?.Invoke(this, e);
+            this.portLinkedChangedHandler?.Invoke(this, e);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 				// The field is read once before the loop. After a failed swap, the value
 				// CompareExchange returns becomes the next snapshot, so the field is not read
 				// again.
-				EventHandler current = atrg;
+				EventHandler current = toDistanceClickHandler;
 				EventHandler original;
 				do
 				{
@@ -45,13 +45,13 @@ namespace Jaldevo.Tramper.Controls.Operation
 					// for this pass. If another thread subscribed in between, CompareExchange
 					// returns that newer list and the loop tries again on top of it, so neither
 					// subscription is lost.
-					current = System.Threading.Interlocked.CompareExchange(ref atrg, combined, original);
+					current = System.Threading.Interlocked.CompareExchange(ref toDistanceClickHandler, combined, original);
 				}
 				while (current != original);
 			}
 			remove
 			{
-				EventHandler current = atrg;
+				EventHandler current = toDistanceClickHandler;
 				EventHandler original;
 				do
 				{
@@ -60,7 +60,7 @@ namespace Jaldevo.Tramper.Controls.Operation
 					// added leaves the list as it is, and removing the only handler leaves null.
 					// Raisers of this event must therefore check for null.
 					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrg, reduced, original);
+					current = System.Threading.Interlocked.CompareExchange(ref toDistanceClickHandler, reduced, original);
 				}
 				while (current != original);
 			}
@@ -70,25 +70,25 @@ namespace Jaldevo.Tramper.Controls.Operation
 		{
 			add
 			{
-				EventHandler current = atrh;
+				EventHandler current = clearClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrh, combined, original);
+					current = System.Threading.Interlocked.CompareExchange(ref clearClickHandler, combined, original);
 				}
 				while (current != original);
 			}
 			remove
 			{
-				EventHandler current = atrh;
+				EventHandler current = clearClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrh, reduced, original);
+					current = System.Threading.Interlocked.CompareExchange(ref clearClickHandler, reduced, original);
 				}
 				while (current != original);
 			}
@@ -98,25 +98,25 @@ namespace Jaldevo.Tramper.Controls.Operation
 		{
 			add
 			{
-				EventHandler current = atri;
+				EventHandler current = appendClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atri, combined, original);
+					current = System.Threading.Interlocked.CompareExchange(ref appendClickHandler, combined, original);
 				}
 				while (current != original);
 			}
 			remove
 			{
-				EventHandler current = atri;
+				EventHandler current = appendClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atri, reduced, original);
+					current = System.Threading.Interlocked.CompareExchange(ref appendClickHandler, reduced, original);
 				}
 				while (current != original);
 			}
@@ -159,25 +159,25 @@ namespace Jaldevo.Tramper.Controls.Operation
 		{
 			add
 			{
-				EventHandler current = atrk;
+				EventHandler current = removeClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrk, combined, original);
+					current = System.Threading.Interlocked.CompareExchange(ref removeClickHandler, combined, original);
 				}
 				while (current != original);
 			}
 			remove
 			{
-				EventHandler current = atrk;
+				EventHandler current = removeClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrk, reduced, original);
+					current = System.Threading.Interlocked.CompareExchange(ref removeClickHandler, reduced, original);
 				}
 				while (current != original);
 			}
@@ -191,25 +191,25 @@ namespace Jaldevo.Tramper.Controls.Operation
 		{
 			add
 			{
-				FocusedRowMoveHandler current = atrl;
+				FocusedRowMoveHandler current = focusedRowMoveHandler;
 				FocusedRowMoveHandler original;
 				do
 				{
 					original = current;
 					FocusedRowMoveHandler combined = (FocusedRowMoveHandler)Delegate.Combine(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrl, combined, original);
+					current = System.Threading.Interlocked.CompareExchange(ref focusedRowMoveHandler, combined, original);
 				}
 				while (current != original);
 			}
 			remove
 			{
-				FocusedRowMoveHandler current = atrl;
+				FocusedRowMoveHandler current = focusedRowMoveHandler;
 				FocusedRowMoveHandler original;
 				do
 				{
 					original = current;
 					FocusedRowMoveHandler reduced = (FocusedRowMoveHandler)Delegate.Remove(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrl, reduced, original);
+					current = System.Threading.Interlocked.CompareExchange(ref focusedRowMoveHandler, reduced, original);
 				}
 				while (current != original);
 			}
@@ -223,25 +223,25 @@ namespace Jaldevo.Tramper.Controls.Operation
 		{
 			add
 			{
-				EventHandler current = atrm;
+				EventHandler current = arrivalCalendarClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler combined = (EventHandler)Delegate.Combine(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrm, combined, original);
+					current = System.Threading.Interlocked.CompareExchange(ref arrivalCalendarClickHandler, combined, original);
 				}
 				while (current != original);
 			}
 			remove
 			{
-				EventHandler current = atrm;
+				EventHandler current = arrivalCalendarClickHandler;
 				EventHandler original;
 				do
 				{
 					original = current;
 					EventHandler reduced = (EventHandler)Delegate.Remove(original, value);
-					current = System.Threading.Interlocked.CompareExchange(ref atrm, reduced, original);
+					current = System.Threading.Interlocked.CompareExchange(ref arrivalCalendarClickHandler, reduced, original);
 				}
 				while (current != original);
 			}
