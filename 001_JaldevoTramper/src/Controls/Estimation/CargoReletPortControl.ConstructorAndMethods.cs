@@ -23,8 +23,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         public event EventHandler PortUnlinkClick
         {
-            add => AddEventHandler(ref auap, value);
-            remove => RemoveEventHandler(ref auap, value);
+            add => AddEventHandler(ref portUnlinkClickHandler, value);
+            remove => RemoveEventHandler(ref portUnlinkClickHandler, value);
         }
 
         public event EventHandler SeaMarginClick
@@ -35,20 +35,20 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         public event EventHandler IdleMarginClick
         {
-            add => AddEventHandler(ref auar, value);
-            remove => RemoveEventHandler(ref auar, value);
+            add => AddEventHandler(ref idleMarginClickHandler, value);
+            remove => RemoveEventHandler(ref idleMarginClickHandler, value);
         }
 
         public event EventHandler WorkMarginClick
         {
-            add => AddEventHandler(ref auas, value);
-            remove => RemoveEventHandler(ref auas, value);
+            add => AddEventHandler(ref workMarginClickHandler, value);
+            remove => RemoveEventHandler(ref workMarginClickHandler, value);
         }
 
         public event EventHandler ToOperationClick
         {
-            add => AddEventHandler(ref auat, value);
-            remove => RemoveEventHandler(ref auat, value);
+            add => AddEventHandler(ref toOperationClickHandler, value);
+            remove => RemoveEventHandler(ref toOperationClickHandler, value);
         }
 
         /// <summary>

@@ -501,7 +501,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             // 1. 항구 변경 적용
             this.ApplyPortChanged(value);
 
-            var portChanged = auak;
+            var portChanged = portChangedHandler;
 
             // 2. 외부 UI 갱신
             if (portChanged != null)

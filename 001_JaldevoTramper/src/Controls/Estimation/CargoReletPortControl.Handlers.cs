@@ -5,15 +5,15 @@ namespace Jaldevo.Tramper.Controls.Estimation
     public partial class CargoReletPortControl
     {
         private EventHandler arrivalChangedHandler;
-        private EventHandler auai;
-        private EventHandler auak;
-        private EventHandler aual;
-        private EventHandler auam;
-        private EventHandler auan;
-        private EventHandler auap;
-        private EventHandler auar;
-        private EventHandler auas;
-        private EventHandler auat;
+        private EventHandler subCpLdRateClickHandler;
+        private EventHandler portChangedHandler;
+        private EventHandler portDeletingHandler;
+        private EventHandler startPortLinkHandler;
+        private EventHandler portLinkClickHandler;
+        private EventHandler portUnlinkClickHandler;
+        private EventHandler idleMarginClickHandler;
+        private EventHandler workMarginClickHandler;
+        private EventHandler toOperationClickHandler;
         private EventHandler portChangingHandler;
         private EventHandler OperationCompleted;
 

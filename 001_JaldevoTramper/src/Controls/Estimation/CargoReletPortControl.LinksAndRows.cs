@@ -31,7 +31,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
             if (!MessageBoxUtil.IsMessageBoxOkBtnClick(this, GetPortDeleteMsg(portItem)))
                 return;
 
-            aual?.Invoke(this, e);
+            portDeletingHandler?.Invoke(this, e);
             // Passing null as the new value clears the port from the row.
             RaisePortChanged(null, e);
         }
@@ -74,7 +74,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 return;
             }
 
-            auam?.Invoke(this, e);
+            startPortLinkHandler?.Invoke(this, e);
             // The linked pair is the focused row and the one below it, so the risk check runs on
             // the row at handle + 1; on the last row there is none and no question is asked.
             var portItem = (CargoReletPortItem)gcGridControl.GetRow(tvTableView.FocusedRowHandle + 1);
@@ -85,7 +85,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 if (!MessageBoxUtil.IsMessageBoxOkBtnClick(this, askMsg))
                     return;
             }
-            auan?.Invoke(this, e);
+            portLinkClickHandler?.Invoke(this, e);
 
             tvTableView.HideEditor();
             gcGridControl.RefreshData();
@@ -147,7 +147,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 if (!MessageBoxUtil.IsMessageBoxOkBtnClick(this, askMsg))
                     return;
             }
-            auap?.Invoke(this, e);
+            portUnlinkClickHandler?.Invoke(this, e);
 
             tvTableView.HideEditor();
             gcGridControl.RefreshData();
@@ -308,7 +308,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         }
 
         private void BtnToOperation_Click(object sender, RoutedEventArgs e)
-            => auat?.Invoke(this, e);
+            => toOperationClickHandler?.Invoke(this, e);
 
         public void ShowPortHighlight(bool isShow)
         {

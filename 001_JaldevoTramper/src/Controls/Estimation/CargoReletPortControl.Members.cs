@@ -25,9 +25,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private EventHandler ShowRoutingPointDialog => PortRoutingPointClick;
         private EventHandler ShowPortConsumptionOptionDialog => PortConsumptionOptionClick;
-        private EventHandler ShowIdleMarginDialog => auar;
-        private EventHandler ShowWorkMarginDialog => auas;
-        private EventHandler ShowSubFreightRateDialog => auai;
+        private EventHandler ShowIdleMarginDialog => idleMarginClickHandler;
+        private EventHandler ShowWorkMarginDialog => workMarginClickHandler;
+        private EventHandler ShowSubFreightRateDialog => subCpLdRateClickHandler;
         private EventHandler headCpLdRateClickHandler => HeadCpLdRateClick;
 
         private CargoReletPortItem FocusedPortItem => gcGridControl.CurrentItem as CargoReletPortItem;

@@ -12,8 +12,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// </summary>
         public event EventHandler SubCpLdRateClick
         {
-            add { AddHandler(ref auai, value); }
-            remove { RemoveHandler(ref auai, value); }
+            add { AddHandler(ref subCpLdRateClickHandler, value); }
+            remove { RemoveHandler(ref subCpLdRateClickHandler, value); }
         }
 
         public event EventHandler PortChanging
@@ -24,26 +24,26 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         public event EventHandler PortChanged
         {
-            add { AddHandler(ref auak, value); }
-            remove { RemoveHandler(ref auak, value); }
+            add { AddHandler(ref portChangedHandler, value); }
+            remove { RemoveHandler(ref portChangedHandler, value); }
         }
 
         public event EventHandler PortDeleting
         {
-            add { AddHandler(ref aual, value); }
-            remove { RemoveHandler(ref aual, value); }
+            add { AddHandler(ref portDeletingHandler, value); }
+            remove { RemoveHandler(ref portDeletingHandler, value); }
         }
 
         public event EventHandler StartPortLink
         {
-            add { AddHandler(ref auam, value); }
-            remove { RemoveHandler(ref auam, value); }
+            add { AddHandler(ref startPortLinkHandler, value); }
+            remove { RemoveHandler(ref startPortLinkHandler, value); }
         }
 
         public event EventHandler PortLinkClick
         {
-            add { AddHandler(ref auan, value); }
-            remove { RemoveHandler(ref auan, value); }
+            add { AddHandler(ref portLinkClickHandler, value); }
+            remove { RemoveHandler(ref portLinkClickHandler, value); }
         }
 
         public event EventHandler PortLinkedChanged
