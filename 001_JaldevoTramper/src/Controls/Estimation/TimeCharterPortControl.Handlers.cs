@@ -19,12 +19,6 @@ namespace Jaldevo.Tramper.Controls.Estimation
         private EventHandler portConsumptionOptionClickHandler;
         private EventHandler portRoutingPointClickHandler;
         private EventHandler portUnlinkHandler;
-
-        /// <summary>
-        /// The unlink handlers under the name RaiseUnlinkClick gives them.
-        /// </summary>
-        private EventHandler aufl => portUnlinkHandler;
-
         private EventHandler removeClickHandler;
         private EventHandler speedConsumptionOptionClickHandler;
 

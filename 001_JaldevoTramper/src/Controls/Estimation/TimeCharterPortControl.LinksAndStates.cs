@@ -178,9 +178,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void RaiseUnlinkClick(EventArgs e)
         {
-            if (this.aufl != null)
+            if (this.portUnlinkHandler != null)
             {
-                this.aufl(this, e);
+                this.portUnlinkHandler(this, e);
             }
 
             this.tvTableView.CloseEditor();
