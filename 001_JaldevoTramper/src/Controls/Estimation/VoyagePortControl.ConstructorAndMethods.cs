@@ -22,14 +22,14 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         public event EventHandler IdleMarginClick
         {
-            add => aulk += value;
-            remove => aulk -= value;
+            add => idleMarginClickHandler += value;
+            remove => idleMarginClickHandler -= value;
         }
 
         public event EventHandler WorkMarginClick
         {
-            add => aull += value;
-            remove => aull -= value;
+            add => workMarginClickHandler += value;
+            remove => workMarginClickHandler -= value;
         }
 
         public string FocusedPortSyncId

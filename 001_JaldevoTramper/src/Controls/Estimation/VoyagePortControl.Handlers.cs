@@ -4,11 +4,8 @@ namespace Jaldevo.Tramper.Controls.Estimation
 {
     public partial class VoyagePortControl
     {
-        private EventHandler auky;
-        private EventHandler aula;
-        private FocusedRowMoveHandler aulb;
-        private EventHandler aulk;
-        private EventHandler aull;
+        private EventHandler idleMarginClickHandler;
+        private EventHandler workMarginClickHandler;
 
         /// <summary>
         /// True when the key last pressed moves focus to the last column of the row.

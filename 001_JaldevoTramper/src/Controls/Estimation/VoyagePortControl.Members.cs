@@ -70,12 +70,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// <summary>
         /// Appends a port row, as the append button does.
         /// </summary>
-        private void AddCommand() => RaiseGridButtonEventAndKeepFocus(this.auky, EventArgs.Empty);
+        private void AddCommand() => RaiseGridButtonEventAndKeepFocus(this.appendClickHandler, EventArgs.Empty);
 
         /// <summary>
         /// Removes the focused port row, as the remove button does.
         /// </summary>
-        private void DeleteCommand() => RaiseGridButtonEventAndKeepFocus(this.aula, EventArgs.Empty);
+        private void DeleteCommand() => RaiseGridButtonEventAndKeepFocus(this.removeClickHandler, EventArgs.Empty);
 
         /// <summary>
         /// Follows the port focused elsewhere in the sheet by drawing the border around it.

@@ -33,13 +33,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
         }
 
         /// <summary>
-        /// The backing field is auky; raising AppendClick must invoke auky, not a field named after
-        /// the event.
+        /// The backing field is appendClickHandler; raising AppendClick must invoke it.
         /// </summary>
         public event EventHandler AppendClick
         {
-            add { auky = (EventHandler)Delegate.Combine(auky, value); }
-            remove { auky = (EventHandler)Delegate.Remove(auky, value); }
+            add { appendClickHandler = (EventHandler)Delegate.Combine(appendClickHandler, value); }
+            remove { appendClickHandler = (EventHandler)Delegate.Remove(appendClickHandler, value); }
         }
 
         public event EventHandler InsertClick
@@ -49,22 +48,22 @@ namespace Jaldevo.Tramper.Controls.Estimation
         }
 
         /// <summary>
-        /// RemoveClick is stored in aula, not a field named after the event.
+        /// RemoveClick is stored in removeClickHandler.
         /// </summary>
         public event EventHandler RemoveClick
         {
-            add { aula = (EventHandler)Delegate.Combine(aula, value); }
-            remove { aula = (EventHandler)Delegate.Remove(aula, value); }
+            add { removeClickHandler = (EventHandler)Delegate.Combine(removeClickHandler, value); }
+            remove { removeClickHandler = (EventHandler)Delegate.Remove(removeClickHandler, value); }
         }
 
         /// <summary>
-        /// FocusedRowMove uses its own delegate type, so its backing field aulb must stay typed as
-        /// FocusedRowMoveHandler for the casts to succeed.
+        /// FocusedRowMove uses its own delegate type, so its backing field focusedRowMoveHandler must
+        /// stay typed as FocusedRowMoveHandler for the casts to succeed.
         /// </summary>
         public event FocusedRowMoveHandler FocusedRowMove
         {
-            add { aulb = (FocusedRowMoveHandler)Delegate.Combine(aulb, value); }
-            remove { aulb = (FocusedRowMoveHandler)Delegate.Remove(aulb, value); }
+            add { focusedRowMoveHandler = (FocusedRowMoveHandler)Delegate.Combine(focusedRowMoveHandler, value); }
+            remove { focusedRowMoveHandler = (FocusedRowMoveHandler)Delegate.Remove(focusedRowMoveHandler, value); }
         }
         #endregion
     }

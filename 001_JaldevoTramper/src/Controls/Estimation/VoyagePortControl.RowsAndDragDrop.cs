@@ -140,7 +140,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
             try
             {
-                aulb?.Invoke(this, new EventArgs<int>(selectedItemRowHandle, newItemRowHandle));
+                focusedRowMoveHandler?.Invoke(this, new EventArgs<int>(selectedItemRowHandle, newItemRowHandle));
                 // Focus follows the moved row only if the move handler did not throw; the finally
                 // block still resets focus and the synced port id either way.
                 isHandled = true;

@@ -121,12 +121,12 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnIdleMargin_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(aulk, e);
+            RaiseEditButtonEventAndKeepFocus(idleMarginClickHandler, e);
         }
 
         private void BtnWorkMargin_Click(object sender, RoutedEventArgs e)
         {
-            RaiseEditButtonEventAndKeepFocus(aull, e);
+            RaiseEditButtonEventAndKeepFocus(workMarginClickHandler, e);
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnAppend_Click(object sender, RoutedEventArgs e)
         {
-            RaiseGridButtonEventAndKeepFocus(this.auky, e, null);
+            RaiseGridButtonEventAndKeepFocus(this.appendClickHandler, e, null);
         }
 
         private void BtnInsert_Click(object sender, RoutedEventArgs e)
@@ -418,7 +418,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 
         private void BtnRemove_Click(object sender, RoutedEventArgs e)
         {
-            RaiseGridButtonEventAndKeepFocus(this.aula, e, null);
+            RaiseGridButtonEventAndKeepFocus(this.removeClickHandler, e, null);
         }
 
         private void BtnMoveUp_Click(object sender, RoutedEventArgs e)
