@@ -4,6 +4,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 	using System.Linq;
 	using System.Runtime.InteropServices;
 	using System.Windows.Controls;
+	using DevExpress.Utils;
 	using DevExpress.Xpf.Grid;
 	using Jaldevo.App.Controls;
 	using Jaldevo.Tramper.Types.TimeCharter;
@@ -19,7 +20,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			internal void HandleCellKeyDown()
 			{
 				if( (Owner.tvTableView.ActiveEditor != null) ||
-					(int) ColumnEditabilityReader.bcgy( Owner.gcGridControl.CurrentColumn ) == ConstantProvider.avrh( 1 ) ) {
+					(int) (Owner.gcGridControl.CurrentColumn?.AllowEditing ?? DefaultBoolean.Default) == ConstantProvider.avrh( 1 ) ) {
 					return;
 				}
 
@@ -41,10 +42,10 @@ namespace Jaldevo.Tramper.Controls.Estimation
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcArrival ) ) {
 					// Clears the arrival time of the focused port item by setting it to a null
 					// DateTime.
-					ArrivalDateSetter.cgrp( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
+					ArrivalDateSetter.Set( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
 				}
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcDeparture ) ) {
-					DepartureDateSetter.cgrr( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
+					DepartureDateSetter.Set( Owner.gcGridControl.CurrentItem as TimeCharterPortItem, default( DateTime? ) );
 				}
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcRotationType ) ) {
 					// When the focused row's port cell holds a value, the key
@@ -81,9 +82,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
 				}
 
 				// A row that fails the equality check may move only if both context checks pass.
-				if( !PortItemEqualityCheck.bfjm( Owner.PortItems, item ) ) {
-					if( !SingletonHolder4492.bmrw( Owner.PortItems, item ) ||
-						!InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
+				if( !PortItemEqualityCheck.IsBeforeLastPort( Owner.PortItems, item ) ) {
+					if( !ListedPortCheck.IsValidListedPort( Owner.PortItems, item ) ||
+						!InsertAllowedChecker.AreEarlierPortsValid( Owner.PortItems, item ) ) {
 						return;
 					}
 				}
@@ -107,7 +108,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( !SingletonHolder4462.bmrq( Owner.PortItems, item ) ) {
+				if( !FirstPortCheck.IsAfterFirstPort( Owner.PortItems, item ) ) {
 					return;
 				}
 
@@ -127,20 +128,20 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( !SingletonHolder3003.bwgj( Owner.tvTableView ) ) {
+				if( !LastColumnCheck.IsLastColumnFocused( Owner.tvTableView ) ) {
 					return;
 				}
 
-				if( PortItemEqualityCheck.bfjm( Owner.PortItems, item ) ) {
+				if( PortItemEqualityCheck.IsBeforeLastPort( Owner.PortItems, item ) ) {
 					GeneralTableView tableView = Owner.tvTableView;
 					tableView.FocusedRowHandle = tableView.FocusedRowHandle + ConstantProvider.avrh( 5 );
 				}
 				else {
-					if( !SingletonHolder4492.bmrw( Owner.PortItems, item ) ) {
+					if( !ListedPortCheck.IsValidListedPort( Owner.PortItems, item ) ) {
 						return;
 					}
 
-					if( !InsertAllowedChecker.bumn( Owner.PortItems, item ) ) {
+					if( !InsertAllowedChecker.AreEarlierPortsValid( Owner.PortItems, item ) ) {
 						return;
 					}
 
@@ -157,11 +158,11 @@ namespace Jaldevo.Tramper.Controls.Estimation
 					return;
 				}
 
-				if( !SingletonHolder4462.bmrq( Owner.PortItems, item ) ) {
+				if( !FirstPortCheck.IsAfterFirstPort( Owner.PortItems, item ) ) {
 					return;
 				}
 
-				if( !SingletonHolder3023.bwgn( Owner.tvTableView ) ) {
+				if( !FirstColumnCheck.IsFirstColumnFocused( Owner.tvTableView ) ) {
 					return;
 				}
 
@@ -180,7 +181,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 			/// </summary>
 			internal void HandleEditorRequest()
 			{
-				if( (int) KeyCodeConverter.azub( e.Key ) == ConstantProvider.avrh( 3 ) ) {
+				if( (int) e.Key == ConstantProvider.avrh( 3 ) ) {
 					this.Owner.tvTableView.ShowEditor();
 					return;
 				}

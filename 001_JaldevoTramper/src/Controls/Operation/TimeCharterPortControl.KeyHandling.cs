@@ -29,10 +29,10 @@ namespace Jaldevo.Tramper.Controls.Operation
                     // when the index is outside the port list, so the checks below must accept a
                     // null item.
                     int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                     // When this holds, the cell is edited in place. Otherwise the arrival change
                     // handler is raised with the original key arguments.
-                    if (SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) && !ItemStateChecker.bfjk(SingletonHolder1706.cebj(this)?.LastOrDefault()))
+                    if (FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item) && PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -48,10 +48,10 @@ namespace Jaldevo.Tramper.Controls.Operation
                 if (this.gcGridControl.CurrentColumn == this.gcDeparture)
                 {
                     int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                    TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                     // Departure uses its own item and predicate checks, which differ from the
                     // arrival rule above.
-                    if (PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) && !ItemPredicate.bfiy(item))
+                    if (PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item) && item?.IsDepartureFixed != true)
                     {
                         this.tvTableView.ShowEditor();
                     }
@@ -85,11 +85,11 @@ namespace Jaldevo.Tramper.Controls.Operation
             // Moves down one row inside the current port block, then chooses the first column that
             // applies on the new row: port idle, then port, then sea.
             this.tvTableView.FocusedRowHandle = this.tvTableView.FocusedRowHandle + 1;
-            if (SingletonHolder3143.bwhl(this.gcPortIdle))
+            if (ColumnFocusCheck.CanFocus(this.gcPortIdle))
             {
                 this.gcGridControl.CurrentColumn = this.gcPortIdle;
             }
-            else if (SingletonHolder3143.bwhl(this.gcPort))
+            else if (ColumnFocusCheck.CanFocus(this.gcPort))
             {
                 this.gcGridControl.CurrentColumn = this.gcPort;
             }
@@ -109,7 +109,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (ColumnEditabilityReader.bcgy(this.gcGridControl.CurrentColumn) == DefaultBoolean.False)
+            if ((this.gcGridControl.CurrentColumn?.AllowEditing ?? DefaultBoolean.Default) == DefaultBoolean.False)
             {
                 return;
             }
@@ -129,10 +129,10 @@ namespace Jaldevo.Tramper.Controls.Operation
             else if (this.gcGridControl.CurrentColumn == this.gcArrival)
             {
                 int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
+                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
                 // Arrival is cleared only under the same condition that allows editing it in
                 // ProcessKeyDown. This condition is the inverse of that one.
-                if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item) || ItemStateChecker.bfjk(SingletonHolder1706.cebj(this)?.LastOrDefault()))
+                if (!FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item) || PortItemsReader.Read(this)?.LastOrDefault()?.IsLocked == true)
                 {
                     return;
                 }
@@ -142,8 +142,8 @@ namespace Jaldevo.Tramper.Controls.Operation
             else if (this.gcGridControl.CurrentColumn == this.gcDeparture)
             {
                 int index = this.gcGridControl.GetListIndexByRowHandle(this.tvTableView.FocusedRowHandle);
-                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(SingletonHolder1706.cebj(this), index);
-                if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item) || ItemPredicate.bfiy(item))
+                TimeCharterPortItem item = System.Linq.Enumerable.ElementAtOrDefault(PortItemsReader.Read(this), index);
+                if (!PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item) || item?.IsDepartureFixed == true)
                 {
                     return;
                 }
@@ -182,13 +182,13 @@ namespace Jaldevo.Tramper.Controls.Operation
             }
             // For an item that fails the first check, both the second check and the insert check
             // must pass before focus may move to the next port.
-            if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item))
+            if (!PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item))
             {
-                if (!SingletonHolder4492.bmrw(SingletonHolder1706.cebj(this), item))
+                if (!ListedPortCheck.IsValidListedPort(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
-                if (!InsertAllowedChecker.bumn(SingletonHolder1706.cebj(this), item))
+                if (!InsertAllowedChecker.AreEarlierPortsValid(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
@@ -211,7 +211,7 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item))
+            if (!FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item))
             {
                 return;
             }
@@ -228,17 +228,17 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder3003.bwgj(this.tvTableView))
+            if (!LastColumnCheck.IsLastColumnFocused(this.tvTableView))
             {
                 return;
             }
-            if (!PortItemEqualityCheck.bfjm(SingletonHolder1706.cebj(this), item))
+            if (!PortItemEqualityCheck.IsBeforeLastPort(PortItemsReader.Read(this), item))
             {
-                if (!SingletonHolder4492.bmrw(SingletonHolder1706.cebj(this), item))
+                if (!ListedPortCheck.IsValidListedPort(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
-                if (!InsertAllowedChecker.bumn(SingletonHolder1706.cebj(this), item))
+                if (!InsertAllowedChecker.AreEarlierPortsValid(PortItemsReader.Read(this), item))
                 {
                     return;
                 }
@@ -258,11 +258,11 @@ namespace Jaldevo.Tramper.Controls.Operation
             {
                 return;
             }
-            if (!SingletonHolder4462.bmrq(SingletonHolder1706.cebj(this), item))
+            if (!FirstPortCheck.IsAfterFirstPort(PortItemsReader.Read(this), item))
             {
                 return;
             }
-            if (!SingletonHolder3023.bwgn(this.tvTableView))
+            if (!FirstColumnCheck.IsFirstColumnFocused(this.tvTableView))
             {
                 return;
             }
@@ -277,7 +277,7 @@ namespace Jaldevo.Tramper.Controls.Operation
         {
             // Tab goes to its own handler and all other keys go to the shared handler. The two
             // paths are exclusive.
-            if (KeyCodeConverter.azub(a.KeyArgs.Key) == Key.Tab)
+            if (a.KeyArgs.Key == Key.Tab)
             {
                 this.tvTableView.RaiseFocusChanged(a.KeyArgs, this, this.FocusChangedHandler);
                 return;
@@ -380,7 +380,7 @@ namespace Jaldevo.Tramper.Controls.Operation
                 c.AllowFocus = this.Owner.gcGridControl.GetRow(this.rowHandle) != null;
                 // A cell is editable only when both the owner-level flag and the per-cell rule
                 // hold. AllowEditing is always set to True or False, never left at Default.
-                bool editable = SingletonHolder539.bfek(this.Owner.DataContext as TimeCharterVM) && SingletonHolder2206.ceff(this.Owner, c, this.rowHandle);
+                bool editable = (this.Owner.DataContext as TimeCharterVM)?.IsReadOnly == false && this.Owner.gcGridControl.GetRow(this.rowHandle) is TimeCharterPortItem item && !item.IsLocked;
                 c.AllowEditing = editable ? DefaultBoolean.True : DefaultBoolean.False;
             }
         }
