@@ -42,7 +42,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 			// The adjusted amount is used both for the formatted text and for the stored value, so
 			// the two always agree.
 			amount = ExchangeRateConverter.ConvertCurrency( number , ReportContextLocator.bpil( this ).ApplyState.ExchangeRate );
-			control.Text = string.Format(CultureInfo.CurrentCulture, control.TextFormatString, ( System.Object )amount);
+			control.Text = string.Format( CultureInfo.CurrentCulture , control.TextFormatString , ( System.Object )amount );
 			control.Tag = ( System.Object )amount;
 		}
 	}
@@ -75,7 +75,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		}
 		// The time unit comes from TimeUnitParameter, so changing that parameter changes how every
 		// charter duration is printed.
-		control.Text = PortSummaryConverter.Convert(( Jaldevo.Types.TimeUnitType )this.TimeUnitParameter.Value, InstanceHolder2872.bnwa( sheet ), CurrencyFormatter.bicy( DistanceReader.bczq( sheet ) ));
+		control.Text = PortSummaryConverter.Convert( ( Jaldevo.Types.TimeUnitType )this.TimeUnitParameter.Value , InstanceHolder2872.bnwa( sheet ) , CurrencyFormatter.bicy( DistanceReader.bczq( sheet ) ) );
 		control.Tag = control.Text;
 	}
 
@@ -89,7 +89,7 @@ public partial class TimeCharterReport3 : DevExpress.XtraReports.UI.XtraReport, 
 		if ( total == null ) {
 			return;
 		}
-		control.Text = PortSummaryConverter.Convert(( Jaldevo.Types.TimeUnitType )this.TimeUnitParameter.Value, this.aeri, total);
+		control.Text = PortSummaryConverter.Convert( ( Jaldevo.Types.TimeUnitType )this.TimeUnitParameter.Value , this.aeri , total );
 		control.Tag = control.Text;
 	}
 

@@ -14,13 +14,13 @@ namespace Jaldevo.Tramper.Controls.Estimation
 		internal sealed partial class KeyHandlerState
 		{
 			/// <summary>
-			/// Exits without handling the key when the view's delete check passes or the focused
+			/// Exits without handling the key when an editor is open in the view or the focused
 			/// column's editability reads as the value from ConstantProvider.avrh(1).
 			/// </summary>
 			internal void HandleCellKeyDown()
 			{
-				if( (Owner.tvTableView.ActiveEditor != null) ||
-					(int) (Owner.gcGridControl.CurrentColumn?.AllowEditing ?? DefaultBoolean.Default) == ConstantProvider.avrh( 1 ) ) {
+				if( Owner.tvTableView.ActiveEditor != null ||
+					(int) ( Owner.gcGridControl.CurrentColumn?.AllowEditing ?? DefaultBoolean.Default ) == ConstantProvider.avrh( 1 ) ) {
 					return;
 				}
 
@@ -30,7 +30,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
 				// Only the port column gets its own key handler; every branch below it compares
 				// the focused column by reference.
 				if( ReferenceEquals( column, portColumn ) ) {
-					Owner.PortEdit_PortDeleting(sender, e);
+					Owner.PortEdit_PortDeleting( sender, e );
 				}
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcPortConsumptionOption ) ||
 					ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcRoutingPoint ) ||
@@ -50,20 +50,20 @@ namespace Jaldevo.Tramper.Controls.Estimation
 				else if( ReferenceEquals( Owner.gcGridControl.CurrentColumn, Owner.gcRotationType ) ) {
 					// When the focused row's port cell holds a value, the key
 					// is left unhandled and focus stays put.
-					if( Owner.gcGridControl.GetCellValue(Owner.gcGridControl.View.FocusedRowHandle, Owner.gcPort) != null ) {
+					if( Owner.gcGridControl.GetCellValue( Owner.gcGridControl.View.FocusedRowHandle, Owner.gcPort ) != null ) {
 						return;
 					}
 
-					Owner.gcGridControl.SetCellValue(Owner.gcGridControl.View.FocusedRowHandle, Owner.gcRotationType, null);
+					Owner.gcGridControl.SetCellValue( Owner.gcGridControl.View.FocusedRowHandle, Owner.gcRotationType, null );
 				}
 				else {
-					Owner.gcGridControl.SetCellValue(Owner.tvTableView.FocusedRowHandle, Owner.gcGridControl.CurrentColumn, null);
+					Owner.gcGridControl.SetCellValue( Owner.tvTableView.FocusedRowHandle, Owner.gcGridControl.CurrentColumn, null );
 				}
 
 				// Reached by the port, arrival, departure, rotation type and fallback branches,
 				// which then also refresh the grid.
 				e.Handled = ConstantProvider.avrh( 1 ) != 0;
-				Owner.gcGridControl.RefreshRow(Owner.tvTableView.FocusedRowHandle);
+				Owner.gcGridControl.RefreshRow( Owner.tvTableView.FocusedRowHandle );
 			}
 
 			/// <summary>
