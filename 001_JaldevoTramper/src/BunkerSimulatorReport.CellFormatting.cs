@@ -177,24 +177,24 @@ public partial class BunkerSimulatorReport
                 // changes between the two calls.
                 if (PortBunkerChecker.IsFilled(dataObject.Port))
                     return ReportImageSourceFactory.ToImageSource(
-                        ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
+                        ImageConvert.ToImage(InstanceHolder2652.BunkerIcon())
                     );
                 if (!PortBunkerChecker.IsFilled(dataObject.Port))
                     return ReportImageSourceFactory.ToImageSource(
-                        ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
+                        ImageConvert.ToImage(InstanceHolder2662.NoBunkerIcon())
                     );
                 return null;
             case PortConsumptionOption.Exclude:
                 return ReportImageSourceFactory.ToImageSource(
-                    ReportImageLoader.LoadSvg(InstanceHolder2662.NoBunkerIcon())
+                    ImageConvert.ToImage(InstanceHolder2662.NoBunkerIcon())
                 );
             case PortConsumptionOption.Include:
                 return ReportImageSourceFactory.ToImageSource(
-                    ReportImageLoader.LoadSvg(InstanceHolder2652.BunkerIcon())
+                    ImageConvert.ToImage(InstanceHolder2652.BunkerIcon())
                 );
             case PortConsumptionOption.Manual:
                 return ReportImageSourceFactory.ToImageSource(
-                    ReportImageLoader.LoadSvg(InstanceHolder2672.TransitIcon())
+                    ImageConvert.ToImage(InstanceHolder2672.TransitIcon())
                 );
             default:
                 return null;

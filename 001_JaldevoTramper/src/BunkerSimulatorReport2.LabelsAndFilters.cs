@@ -74,7 +74,7 @@ public partial class BunkerSimulatorReport2 : XtraReport, IReport
 					break;
 				}
 			}
-			apck.ImageSource = (array == null) ? null : ReportImageSourceFactory.ToImageSource(ReportImageLoader.LoadSvg(array));
+			apck.ImageSource = (array == null) ? null : ReportImageSourceFactory.ToImageSource(ImageConvert.ToImage(array));
 			return;
 		}
 		if (context.Control == apci)

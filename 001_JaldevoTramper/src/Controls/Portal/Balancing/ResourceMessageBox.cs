@@ -1,4 +1,5 @@
 using System.Windows;
+using Jaldevo.App.Controls;
 
 namespace Jaldevo.Tramper.Controls.Portal.Balancing
 {
@@ -9,7 +10,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         /// </summary>
         public static void ShowMessage(DependencyObject owner, string key)
         {
-            var text = Application.Current?.TryFindResource(key) as string ?? key;
+            var text = LocalizationHelper.GetString(key);
             var window = Window.GetWindow(owner);
             if (window == null)
                 MessageBox.Show(text);
