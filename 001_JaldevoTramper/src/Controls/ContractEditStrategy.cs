@@ -8,7 +8,11 @@ namespace Jaldevo.Tramper.Controls;
 
 public class ContractEditStrategy : LookUpEditStrategy
 {
-    public ContractEditStrategy(LookUpEdit editor) : base(editor) { }
+    public ContractEditStrategy(LookUpEdit editor) : base(editor)
+    {
+        ContractSearchTypeOperator.Register();
+        ContractCharterSearchTypeOperator.Register();
+    }
 
     /// <summary>
     /// Filter criteria combine the typed name prefix with the editor's contract type and charter
@@ -57,7 +61,7 @@ public class ContractEditStrategy : LookUpEditStrategy
 
         FunctionOperator filter2 =
             new(
-                "CountryQueryType",
+                ContractSearchTypeOperator.FunctionName,
                 new List<CriteriaOperator>()
                 {
                     new OperandProperty(contractTypePropertyName),
@@ -66,7 +70,7 @@ public class ContractEditStrategy : LookUpEditStrategy
 
         FunctionOperator filter3 =
             new(
-                "CountryQueryType",
+                ContractCharterSearchTypeOperator.FunctionName,
                 new List<CriteriaOperator>()
                 {
                     new OperandProperty(charterTypePropertyName),
