@@ -64,9 +64,10 @@ namespace Jaldevo.Tramper.Controls.Laytime
         }
 
         /// <summary>
-        /// Turns a day count into a span. Spans under half a day, negatives included, get 0.999
-        /// minute added when the fractional minute is under 0.5. For example 144.3 min becomes
-        /// 145.299 and shows as 2h25m, while 144.6 min is not adjusted and shows 2h24m.
+        /// Turns a day count into a span. Spans under half a day, negatives included, are rounded
+        /// to the nearest minute: 0.999 minute is added away from zero when the fractional minute
+        /// is 0.5 or more. For example 144.3 min is not adjusted and shows as 2h24m, while 144.6
+        /// min becomes 145.599 and shows 2h25m.
         /// </summary>
         private static TimeSpan GetLaytimeTotalTime(double totalDays)
         {
@@ -74,12 +75,13 @@ namespace Jaldevo.Tramper.Controls.Laytime
 
             if (totalTime.TotalDays < 0.5f)
             {
-                // For negative spans the fraction is at or below zero, so they are always
-                // adjusted. For example -144.3 min becomes -143.301 and shows -23 minutes.
-                if (totalTime.TotalMinutes - (int)totalTime.TotalMinutes < 0.5f)
+                // For negative spans the fraction is at or below zero, so its size is compared and
+                // the minute is taken off. For example -144.6 min becomes -145.599 and shows -25
+                // minutes.
+                if (Math.Abs(totalTime.TotalMinutes - (int)totalTime.TotalMinutes) >= 0.5f)
                 {
                     //精确到分钟
-                    totalTime = totalTime.Add(TimeSpan.FromMinutes(0.999));
+                    totalTime = totalTime.Add(TimeSpan.FromMinutes(totalTime.Ticks < 0 ? -0.999 : 0.999));
                 }
             }
 
