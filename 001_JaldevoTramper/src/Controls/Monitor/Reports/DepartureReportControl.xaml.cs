@@ -162,9 +162,9 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
                     {
                         var totalDistance = departurePositionReport.TotalDistance.GetValueOrDefault();
 
-                        // EcaDistance is stored only when it is strictly greater than the existing
-                        // TotalDistance; an equal or smaller value leaves EcaDistance unchanged.
-                        if (totalDistance < newEcaDistance)
+                        // EcaDistance is stored only when it is not greater than the existing
+                        // TotalDistance; a greater value leaves EcaDistance unchanged.
+                        if (newEcaDistance <= totalDistance)
                         {
                             departurePositionReport.EcaDistance = newEcaDistance;
                         }
@@ -194,7 +194,7 @@ namespace Jaldevo.Tramper.Controls.Monitor.Reports
             {
                 var totalDistance = departureReport.TotalDistance.GetValueOrDefault();
 
-                if (totalDistance < newCurrentEcaDistance)
+                if (newCurrentEcaDistance <= totalDistance)
                 {
                     departureReport.EcaDistance = newCurrentEcaDistance;
                 }
