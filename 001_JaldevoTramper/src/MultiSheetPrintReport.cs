@@ -86,8 +86,8 @@ public class MultiSheetPrintReport : DevExpress.XtraReports.UI.XtraReport {
         if ((sheet != null)) {
             personalInfo = sheet.GetRepresentativeNameComputed().ToPersonalInfo();
         }
-        JaldevoHelper.SetParameterValue(this.parameter2, option.AddressParameter());
-        JaldevoHelper.SetParameterValue(this.parameter4, option.ShipNameTextBoxParameter());
+        JaldevoHelper.SetParameterValue(this.parameter4, option.AddressParameter());
+        JaldevoHelper.SetParameterValue(this.parameter2, option.ShipNameTextBoxParameter());
         JaldevoHelper.SetParameterValue(this.parameter1, option.NameParameter());
         JaldevoHelper.SetParameterValue(this.parameter3, option.ConpanyParameter());
         // Each of these three fields is chosen on its own. A sheet company that is present is used
