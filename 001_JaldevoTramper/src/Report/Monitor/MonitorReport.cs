@@ -317,11 +317,14 @@ namespace Jaldevo.Tramper.Report.Monitor
 
             monitor = operationMonitor;
             // The out-section bands are bound to this separate object so that its port list can be
-            // replaced at the end of the constructor while dsMonitor stays bound to
-            // operationMonitor.
+            // replaced with the out-section ports while dsMonitor stays bound to operationMonitor.
             monitorForOutSectionPrint = (OperationMonitor)operationMonitor.Clone();
             this.InitializeBands();
             bunkerViewItems = BuildPortBunkerDataSource(operationMonitor);
+            // Must run after monitorForOutSectionPrint is assigned and before the out-section
+            // bunker rows are built from it, so that they and the out-section bands read the
+            // replaced port list.
+            this.SetOutPortRotationDataSource();
             outBunkerViewItems = BuildPortBunkerDataSource(monitorForOutSectionPrint);
             isTcMonitor = monitor.SheetType == SheetType.TC;
 
@@ -361,10 +364,6 @@ namespace Jaldevo.Tramper.Report.Monitor
             // clone.
             pLastUpdatedPortItemId.Value = this.GetLastUpdatedPortItemId(this.monitor.MonitorPorts.Items);
             pLastUpdatedOutPortItemId.Value = this.GetLastUpdatedOutPortItemId(this.monitor.OutSection.MonitorPorts.Items);
-
-            // Must run after monitorForOutSectionPrint is assigned. dsOutPortRotation already
-            // holds that object, so the replaced port list is what the out-section bands read.
-            this.SetOutPortRotationDataSource();
         }
 
         /// <summary>
