@@ -37,8 +37,9 @@ namespace Jaldevo.Tramper.Report.Operation
                 return;
             }
             var toText = LaytimeOperationGroupVDs.ElementAt(row).ToText;
-            // A row whose end text already equals the Unknown marker leaves the label unchanged.
-            if (!string.IsNullOrEmpty(toText) && toText == LaytimeSummaryFormat.Unknown)
+            // A row with a known end text (neither empty nor the Unknown marker) keeps the label's
+            // bound text; any other row prints the Unknown marker.
+            if (!string.IsNullOrEmpty(toText) && toText != LaytimeSummaryFormat.Unknown)
             {
                 return;
             }
