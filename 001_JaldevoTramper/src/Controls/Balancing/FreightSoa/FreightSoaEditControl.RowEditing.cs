@@ -129,9 +129,9 @@ namespace Jaldevo.Tramper.Controls.Balancing.FreightSoa
       if (view == this.tvContractPayment)
       {
         this.ViewModel.RemovePayment(rowHandle);
-        // Removing a payment changes the actual quantity, so it is recalculated right after the
+        // The balance rate depends on every term's rate, so it is recomputed right after the
         // view model drops the row.
-        this.RefreshActualQuantity();
+        this.RefreshBalancePaymentRate();
         return;
       }
       FreightSoaShipment tag1 = this.GetShipment(view);
