@@ -46,7 +46,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.HireSoa
                         // contract is ignored.
                         if (contractEdit.Contract?.ContractId != ViewModel.ContractId)
                         {
-                            auva?.Invoke(this, new HireSoaContractChangedEventArgs(ViewModel.ContractId, contractEdit.Contract?.ContractId));
+                            ContractIdChangedHandler?.Invoke(this, new HireSoaContractChangedEventArgs(ViewModel.ContractId, contractEdit.Contract?.ContractId));
                         }
                     }
                 }
