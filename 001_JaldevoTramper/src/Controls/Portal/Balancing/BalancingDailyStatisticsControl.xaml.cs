@@ -160,7 +160,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
 
         private void GcItems_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
         {
-            if (e.Column.FieldName == "AccountShortName")
+            if (e.Column.FieldName == "InvoicedStatusText")
             {
                 if (!(e.Row is DailyStatisticsViewItem row))
                 {
@@ -172,7 +172,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 e.DisplayText = string.Join(", ", items.Distinct());
                 return;
             }
-            if (e.Column.FieldName == "InvoicedStatusText")
+            if (e.Column.FieldName == "AccountShortName")
             {
                 if (!(e.Row is DailyStatisticsViewItem item))
                 {
