@@ -30,7 +30,7 @@ namespace Jaldevo.Tramper.Converters.Balancing
         /// <returns>Account name</returns>
         public static string Convert(AccountInfo account, bool showPrefix = false) =>
             account is not null && !account.IsEmpty()
-                ? $"{(showPrefix ? "1234 - " : string.Empty)}{account.GetName()}"
+                ? $"{(showPrefix ? $"{account.AccountNo} - " : string.Empty)}{account.GetName()}"
                 : "0000 - ";
 
         /// <summary>
