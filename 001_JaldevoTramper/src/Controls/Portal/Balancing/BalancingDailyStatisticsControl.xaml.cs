@@ -178,8 +178,9 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 {
                     return;
                 }
-                // Shows the first account name, or the status text when that name is blank.
-                e.DisplayText = ((string.IsNullOrWhiteSpace(item.AccountNames[0])) ? item.InvoicedStatusText : item.AccountNames[0]);
+                // Shows the first account name, or the status text when that name is blank or the
+                // row has no account name.
+                e.DisplayText = ((string.IsNullOrWhiteSpace(item.AccountNames.FirstOrDefault())) ? item.InvoicedStatusText : item.AccountNames[0]);
             }
         }
 
