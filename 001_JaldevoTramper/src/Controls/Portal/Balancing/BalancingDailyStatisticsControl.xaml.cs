@@ -160,7 +160,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
 
         private void GcItems_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
         {
-            if (e.Column.FieldName == "AccountShortName")
+            if (e.Column.FieldName == "InvoicedStatusText")
             {
                 if (!(e.Row is DailyStatisticsViewItem row))
                 {
@@ -172,14 +172,15 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
                 e.DisplayText = string.Join(", ", items.Distinct());
                 return;
             }
-            if (e.Column.FieldName == "InvoicedStatusText")
+            if (e.Column.FieldName == "AccountShortName")
             {
                 if (!(e.Row is DailyStatisticsViewItem item))
                 {
                     return;
                 }
-                // Shows the first account name, or the status text when that name is blank.
-                e.DisplayText = ((string.IsNullOrWhiteSpace(item.AccountNames[0])) ? item.InvoicedStatusText : item.AccountNames[0]);
+                // Shows the first account name, or the status text when that name is blank or the
+                // row has no account name.
+                e.DisplayText = ((string.IsNullOrWhiteSpace(item.AccountNames.FirstOrDefault())) ? item.InvoicedStatusText : item.AccountNames[0]);
             }
         }
 
