@@ -64,8 +64,8 @@ namespace Jaldevo.Tramper.Controls.Bunker
 		/// </summary>
 		public void BeginUpdate()
 		{
-			// Counts and editability are computed before EndDataUpdate, so they reflect the data
-			// as it stood at the start of the batch.
+			// Counts and editability are computed here for the batch and again after EndDataUpdate,
+			// so after EndUpdate they reflect the data as the batch left it.
 			gPort.BeginDataUpdate();
 			this.UpdateVisibleRowCount();
 			IsGridEditable = this.CheckGridEditable();
@@ -77,6 +77,8 @@ namespace Jaldevo.Tramper.Controls.Bunker
 		public void EndUpdate()
 		{
 			gPort.EndDataUpdate();
+			this.UpdateVisibleRowCount();
+			IsGridEditable = this.CheckGridEditable();
 			if (gPort.CurrentItem is TimeCharterBunkerSimulatorPortViewItem item && !IsEditableVisibleItem(item))
 				this.SetFirstEditableCell();
 		}
