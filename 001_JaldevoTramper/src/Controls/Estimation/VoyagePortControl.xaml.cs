@@ -96,10 +96,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
         /// <summary>
         /// 포트 싱크 ID 선택시 연결 색상 표시 속성
         /// </summary>
-        public static readonly DependencyProperty FocusedPortSyncIdProperty
-            = DependencyProperty.Register("FocusedPortSyncId",
-                typeof(Guid?),
-                typeof(VoyagePortControl));
+        public static readonly DependencyProperty FocusedPortSyncIdProperty;
 
         /// <summary>
         /// A direct cast rather than "as". A DataContext of any other type throws
