@@ -73,8 +73,8 @@ namespace Jaldevo.Tramper.Controls.TcOut
         public void Refresh()
         {
             gcGridControl.RefreshData();
-            IsGridEditable = CheckGridEditable();
             UpdateVisibleRowCount();
+            IsGridEditable = CheckGridEditable();
         }
 
         /// <summary>
@@ -130,9 +130,8 @@ namespace Jaldevo.Tramper.Controls.TcOut
 
             foreach (var column in columns)
             {
-                // This uses the count stored by the previous UpdateVisibleRowCount. Refresh calls
-                // this method before updating that count, so it sees the count from before
-                // RefreshData.
+                // This uses the count stored by the previous UpdateVisibleRowCount, which Refresh
+                // updates just before calling this method.
                 for (var handle = 0; handle < VisibleRowCount; handle++)
                 {
                     if (IsEditableSupply(handle, column))
