@@ -19,7 +19,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
 			ItemsSource = GetPeriodTypes();
 		}
 		/// <summary>
-		/// List order is the order shown in the drop-down; YearToDate is offered here but not by
+		/// List order is the order shown in the drop-down; Yearly is offered here but not by
 		/// the search-type list below.
 		/// </summary>
 		static internal IEnumerable<StatisticsPeriodType> GetPeriodTypes()
@@ -46,9 +46,9 @@ namespace Jaldevo.Tramper.Controls.Portal.Statistics
 		static internal IEnumerable<KeyValuePair<string, StatisticsPeriodType>> GetPeriodSearchTypes()
 		{
 			var result = new List<KeyValuePair<string, StatisticsPeriodType>>();
-			result.Add(new KeyValuePair<string, StatisticsPeriodType>("เดือน", StatisticsPeriodType.Yearly));
-			result.Add(new KeyValuePair<string, StatisticsPeriodType>("รายวัน", StatisticsPeriodType.Monthly));
-			result.Add(new KeyValuePair<string, StatisticsPeriodType>("เดือนถึงปัจจุบัน", StatisticsPeriodType.Daily));
+			result.Add(new KeyValuePair<string, StatisticsPeriodType>("เดือน", StatisticsPeriodType.Monthly));
+			result.Add(new KeyValuePair<string, StatisticsPeriodType>("รายวัน", StatisticsPeriodType.Daily));
+			result.Add(new KeyValuePair<string, StatisticsPeriodType>("เดือนถึงปัจจุบัน", StatisticsPeriodType.YearToDate));
 			return result;
 		}
 	}
