@@ -85,9 +85,9 @@ namespace Jaldevo.Tramper.Converters.BunkerCalculator
                 .Where(x => x.StatusType.HasFlag(statusType))
                 .Select(x => x.BunkerType);
 
-            // The key text itself is used as the format string. The grade list is only inserted if
-            // the key contains a {0} placeholder.
-            return string.Format(keyMessage, string.Join(", ", bunkersType));
+            // The localized text of the key is the format string; its {0} placeholder receives
+            // the grade list.
+            return string.Format(StringResourceManager.Instance.GetString(keyMessage), string.Join(", ", bunkersType));
         }
 
         #region MarkupExtension
