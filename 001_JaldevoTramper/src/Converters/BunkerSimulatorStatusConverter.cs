@@ -222,10 +222,10 @@ namespace Jaldevo.Tramper.Converters
             var bunkerWithStatus = totalStatus.BunkerStatuses.Where(x => x.GetBunkerStatus().HasFlag(status))
                     .Select(x => x.BunkerType);
 
-            // The key is used as the format string, so a placeholder such as {0} in the key text
-            // receives the list. A key without a placeholder comes back unchanged, and stray
+            // The localized text of the key is used as the format string, so its {0} placeholder
+            // receives the list. A key with no text comes back as the key itself, and stray
             // braces throw a FormatException.
-            return string.Format(keyMessage, $"{string.Join(", ", bunkerWithStatus)}");
+            return string.Format(StringResourceManager.Instance.GetString(keyMessage), $"{string.Join(", ", bunkerWithStatus)}");
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
