@@ -295,6 +295,14 @@ namespace Jaldevo.Tramper.Tests
             Assert.Equal(((int?)7, "Coal"), (reopened.SelectedInvoice.Shipments.Single().Cargo.Id, reopened.SelectedInvoice.Shipments.Single().Cargo.Name));
             var soa = reopened.SelectedInvoice.Soa;
             Assert.Equal((contractId, (int?)vesselId, "Supra Ocean", "Ocean Owners", "Grain Traders"), (soa.ContractInfos.Single().ContractId, soa.VesselId, soa.Vessel.Name, soa.Owner.AccountName, soa.Charterer.AccountName));
+
+            // A reservation kept back: its button, the amount entry of the type box (CommissionRateTypeComboBoxEdit
+            // lists Value, Unit, Percent), 500 typed in the lump-sum editor (FreightSoaInvoiceDetailControl.xaml.cs:1441).
+            var reopenedInvoice = reopened.SelectedInvoice;
+            reopenedInvoice.ApplyUseReservation(true);
+            reopenedInvoice.ApplyReservationType(CommissionRateType.Value);
+            reopenedInvoice.ApplyPercentReservation(500);
+            Assert.Equal(987000, reopenedInvoice.Invoice.Balance.Value, 6);
         }
 
         /// <summary>

@@ -332,7 +332,7 @@ namespace Jaldevo.Tramper.ViewModel.Balancing.Soa
             double kept = 0;
             if (Payment.UseReservation && Payment.PercentReservation is double reservation)
             {
-                kept = Payment.ReservationType == CommissionRateType.Lumpsum || Payment.ReservationType == CommissionRateType.Amount ? reservation : (net + vat) * reservation / 100;
+                kept = Payment.ReservationType == CommissionRateType.Lumpsum || Payment.ReservationType == CommissionRateType.Amount || Payment.ReservationType == CommissionRateType.Value ? reservation : (net + vat) * reservation / 100;
                 lines.Add((FreightSoaInvoiceViewType.Payment, "Reservation", 0, kept, Payment));
             }
             if (Payment.Amount is double paid && paid != 0)
