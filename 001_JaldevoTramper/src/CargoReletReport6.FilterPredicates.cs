@@ -16,8 +16,9 @@ public partial class CargoReletReport6: XtraReport,Jaldevo.App.Report.IReport {
 		}
 		
 		internal bool IsBeyondThreshold(OtherItem item, int a) {
-			// True from the fourth element on (index 4 and up); the item itself is ignored.
-			return a > 3;
+			// True from index 6 on, the items that the summary row counts in place of row 6; the item
+			// itself is ignored.
+			return a > 5;
 		}
 		
 		internal double GetItemValue(OtherItem item) {

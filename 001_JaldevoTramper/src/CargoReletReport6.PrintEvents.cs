@@ -37,8 +37,8 @@ public partial class CargoReletReport6 : DevExpress.XtraReports.UI.XtraReport, J
         if (collection.Count <= ConstantProvider.IntConstantProvider(4)) {
             return;
         }
-        // Only items matching IsBeyondThreshold go into the summed value, so it can differ from
-        // the total of the items counted in the caption.
+        // Only items matching IsBeyondThreshold go into the summed value: the items past the first
+        // six that the caption counts.
         double valueToSet = System.Linq.Enumerable.Sum<Jaldevo.Tramper.Types.OtherItem>(System.Linq.Enumerable.Where<Jaldevo.Tramper.Types.OtherItem>(collection, FilterPredicates.Instance.IsBeyondThreshold), FilterPredicates.Instance.GetItemValue);
         // Row 6 was already filled by the loop and is overwritten here with a summary row whose
         // count is the number of items past the first six, e.g. 10 items give 4.
