@@ -480,8 +480,11 @@ namespace Jaldevo.Tramper.Report.Operation {
 		/// argument still throws ArgumentNullException after those fields have been set.
 		/// </summary>
 		public TimeCharterSheetLandscapeReport(TimeCharterVM _timeCharterVM) {
+			InitializeComponent();
 			// Company Setting에 timeZone 설정이 False 이면 timeZoneString 출력하지 않게 처리
 			this.showTimeZone = ConfigUtil.ShowTimeZone();
+			// The designer declares no pShowTimeZone, so it is added here before its value is set.
+			this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "pShowTimeZone", Type = typeof(bool), Visible = false });
 			this.Parameters["pShowTimeZone"].Value = this.showTimeZone;
 
 			// ConfigUtil.ShowFullCountryName()에 따라서 Long Name 또는 Short Name 보이게 처리
