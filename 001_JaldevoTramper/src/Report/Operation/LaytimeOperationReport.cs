@@ -385,8 +385,8 @@ namespace Jaldevo.Tramper.Report.Operation
                 return;
 
             var items = historyItems.Where(i => i.Arrival == c.item.LaytimeCommenced);
-            // First() needs at least one port stay whose Arrival equals LaytimeCommenced; with
-            // none, it throws instead of leaving the text unchanged.
+            // With no port stay whose Arrival equals LaytimeCommenced, the cell keeps its text.
+            if (!items.Any()) return;
             control.SetText(c.item == items.First() ? "FIRST TIME" : "SECOND TIME");
         }
 
