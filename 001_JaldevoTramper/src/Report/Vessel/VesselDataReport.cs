@@ -285,7 +285,7 @@ namespace Jaldevo.Tramper.Report.Vessel
 
 		private void TcLoa_BeforePrint(object sender, CancelEventArgs e)
 		{
-			SetUnitValue(sender, vessel.LengthBetweenPerpendicular, vessel.LengthUnitType);
+			SetUnitValue(sender, vessel.Loa, vessel.LengthUnitType);
 		}
 
 		private void TcBeam_BeforePrint(object sender, CancelEventArgs e)
