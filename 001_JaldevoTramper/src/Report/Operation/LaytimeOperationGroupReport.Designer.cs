@@ -1140,7 +1140,7 @@ namespace Jaldevo.Tramper.Report.Operation
             // 
             this.lbTotalAllowedMinute.CanGrow = false;
             this.lbTotalAllowedMinute.ExpressionBindings.AddRange(new Gui.ExpressionBinding[] {
-            new Gui.ExpressionBinding("BeforePrint", "Text", "FormatString(\'{0:#000}\', [AllowHourModTotal])")});
+            new Gui.ExpressionBinding("BeforePrint", "Text", "FormatString(\'{0:#000}\', [AllowMinuteModTotal])")});
             this.lbTotalAllowedMinute.Font = new Tex.DXFont("MS UI Gothic", 11.25F, Tex.DXFontStyle.Regular);
             this.lbTotalAllowedMinute.LocationFloat = new DevExpress.Utils.PointFloat(1015.1F, 0F);
             this.lbTotalAllowedMinute.Name = "lbTotalAllowedMinute";
