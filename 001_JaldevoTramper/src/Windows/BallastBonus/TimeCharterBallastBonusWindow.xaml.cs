@@ -259,7 +259,7 @@ namespace Jaldevo.Tramper.Windows.BallastBonus
             {
                 if (this.gBrokerage.GetRow(e.RowHandle) is TimeCharterBallastBonusBrokerageViewItem item)
                 {
-                    if (item.UseMulti || (!item.UseMulti && item.RateType != Types.Enums.BallastBonusBrokerageRateType.Amount))
+                    if (item.UseMulti || (!item.UseMulti && item.RateType == Types.Enums.BallastBonusBrokerageRateType.Amount))
                     {
                         e.Result = this.calculatedBrush;
                         e.Handled = true;
@@ -270,7 +270,7 @@ namespace Jaldevo.Tramper.Windows.BallastBonus
             {
                 if (this.gBrokerage.GetRow(e.RowHandle) is TimeCharterBallastBonusBrokerageViewItem item)
                 {
-                    if (item.UseMulti || (!item.UseMulti && item.RateType == Types.Enums.BallastBonusBrokerageRateType.Amount))
+                    if (item.UseMulti || (!item.UseMulti && item.RateType != Types.Enums.BallastBonusBrokerageRateType.Amount))
                     {
                         e.Result = this.calculatedBrush;
                         e.Handled = true;
