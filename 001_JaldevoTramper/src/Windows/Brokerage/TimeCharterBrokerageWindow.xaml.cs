@@ -367,14 +367,13 @@ namespace Jaldevo.Tramper.Windows.Brokerage
                 return;
             }
 
-            // The editor is closed only when the user toggled the box, not when a row is bound
-            // with the value already true. Unlike Unchecked, the VM update runs in either case.
+            // Checking is applied only for a user toggle, not when a row is bound with the value
+            // already true, since the focused row may then be another one.
             if (target.IsKeyboardFocusWithin)
             {
                 tlvBrokerage.CloseEditor();
+                ViewModel.ChangeUseMultiData(tlvBrokerage.FocusedRowHandle, true);
             }
-
-            ViewModel.ChangeUseMultiData(tlvBrokerage.FocusedRowHandle, true);
         }
 
         private void CeUseMulti_Unchecked(object sender, RoutedEventArgs e)
