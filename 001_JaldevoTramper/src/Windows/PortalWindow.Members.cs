@@ -193,7 +193,7 @@ namespace Jaldevo.Tramper.Windows
         /// Creates a new estimation workbook; the shown handler runs once it is open.
         /// </summary>
         private Estimation.WorkbookWindow NewBasicWorkbookClick(object sender, EventArgs e, WorkbookOpenType openType, SheetType? sheetType, EventHandler shown) =>
-            CreateEstimationWorkbook(null, null, openType, sheetType, shown);
+            CreateEstimationWorkbook(ViewModel.Estimation.WorkbookVM.CreateNew(null, sheetType ?? SheetType.Voyage), null, openType, sheetType, shown);
 
         private void StartOpenWorkbookTimer() => openWorkbookTimer.Start();
 
