@@ -53,6 +53,11 @@ namespace Jaldevo.Tramper.ViewModel.Operation
             IsOperationExpense = isOperationExpense;
         }
 
+        public void IsOperationIncomeBalancingChange(bool isOperationIncome)
+        {
+            IsOperationIncome = isOperationIncome;
+        }
+
         /// <summary>
         /// A new hire statement with one invoice for the owner of <paramref name="viewItem" />.
         /// </summary>

@@ -372,8 +372,14 @@ public partial class TimeCharterBalancingWindow : BaseWindow
     private void RadioButton_Click(object sender,
                                    RoutedEventArgs e)
     {
-        // Every radio button except rbExpenseOperation passes true, and that includes both income
-        // buttons.
+        // The income buttons set the income tab's mode and the expense buttons the expense tab's:
+        // Account passes true, Operation false.
+        if (sender == rbIncomeAccount || sender == rbIncomeOperation)
+        {
+            viewModel.IsOperationIncomeBalancingChange(sender == rbIncomeAccount);
+            return;
+        }
+
         var isOperationExpense = sender != rbExpenseOperation;
 
         viewModel.IsOperationExpenseBalancingChange(isOperationExpense);
