@@ -309,9 +309,9 @@ namespace Jaldevo.Tramper.Windows.Operation
         {
             if (checkWindowScale)
             {
-                // Above a scale percent of 9 the relative anchor is ignored and the dialog is
-                // centred on the owner.
-                if (viewModel.ScalePercent > 9)
+                // Zoomed above the default scale of 1 (100 %), the relative anchor is ignored and
+                // the dialog is centred on the owner.
+                if (viewModel.WindowScale > 1)
                     return this.GetDialogPosition(System.Windows.WindowStartupLocation.CenterOwner);
             }
             return this.GetDialogPosition(this.GetRelativePoint(visual, relativePointX, relativePointY), positionType);
