@@ -675,7 +675,7 @@ namespace Jaldevo.Tramper.Tests
         }
 
         /// <summary>
-        /// The AR/AP export window (ExportOperationArApWindow.xaml.cs:131-142, 244-252): no folder
+        /// The AR/AP export window (ExportOperationArApWindow.xaml.cs:139-141, 243-251): no folder
         /// chosen, the period March 2024, Export. Two operations: one whose Newcastle arrival, 1 March
         /// 2024, is typed in the port grid with its 60,000 lump-sum port charge and 3.75 % address
         /// commission; the other with no arrival, so its base date is the day it was saved.

@@ -126,10 +126,6 @@ namespace Jaldevo.Tramper.Windows.Operation
         #region Export()
         async private Task Export()
         {
-            // The view model is marked as started before the save dialog opens, so a cancelled
-            // dialog still leaves it in the started state.
-            ViewModel.SetExportStarted();
-
             string exportPath = GetExportPath();
             // A cancelled dialog or an empty file name ends the export here, with the progress bar
             // still hidden and the window left open.
@@ -138,6 +134,9 @@ namespace Jaldevo.Tramper.Windows.Operation
                 return;
             }
 
+            // The view model is marked as started only once a path is chosen, so a cancelled
+            // dialog leaves it free to close.
+            ViewModel.SetExportStarted();
             pbeProgress.Visibility = Visibility.Visible;
             await ViewModel.Export(exportPath);
 
