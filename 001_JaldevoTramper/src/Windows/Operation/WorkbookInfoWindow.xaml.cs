@@ -145,7 +145,9 @@ namespace Jaldevo.Tramper.Windows.Operation
 
         private void ClcContract_AddContractItemClick(object sender, ContractDetailItemEventArgs e)
         {
-            ViewModel.DeleteContractDetail(e.ContractId);
+            // The new entry has no contract yet (e.ContractId is null), so the contract picked in
+            // the list is added to the related contracts.
+            ClcContract_ContractListClick(sender, e);
         }
 
         private void ClcContract_DeleteContractItemClick(object sender, ContractDetailItemEventArgs e)
