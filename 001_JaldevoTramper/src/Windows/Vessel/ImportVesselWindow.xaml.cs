@@ -246,11 +246,11 @@ namespace Jaldevo.Tramper.Windows.Vessel
 		{
 			//リザルトメッセージ取得
 			var message = GetResultMessage();
-			//インポート対象の船舶数がある場合
-			if (ViewModel.TotalCount > 0)
+			//インポート対象の船舶数、または失敗したファイルがある場合
+			if (ViewModel.TotalCount > 0 || ViewModel.FailededFileCount > 0)
 			{
-				// The message is shown only when TotalCount is above zero, so the failure and
-				// completion texts built below for a zero total are never displayed.
+				// The message is shown when vessels were read or a file failed, so an import in which
+				// every file fails still shows its failed-file text; an empty import shows nothing.
 				AppIo.Get.Dialog.Message(message);
 				//失敗した船舶のファイルフォルダが存在するかどうか
 				if (AppIo.Get.Path.ExistsDirectory(failedFolderPath))
