@@ -262,8 +262,8 @@ namespace Jaldevo.Tramper.Controls.Monitor
 		private void RemoveVessels()
 		{
 			RemoveVessels(vesselMapObjects);
-			monitorVesselsLayerId = null;
 			RemoveLayer(webMap, monitorVesselsLayerId);
+			monitorVesselsLayerId = null;
 		}
 
 		private void ManageVessel(MonitorVM monitorVM)
