@@ -216,7 +216,7 @@ namespace Jaldevo.Tramper.Controls.Monitor
             private LineOption GetLineOption(TyphoonPoint startTyphoonPoint)
             {
                 return new LineOption(
-                    startTyphoonPoint.ForecastTime == startTyphoonPoint.ReportTime ? 2 : 2046,
+                    startTyphoonPoint.ForecastTime == startTyphoonPoint.ReportTime ? 2 : 1,
                     GetTyphoonColor(startTyphoonPoint.Level),
                     LineStyle.Solid,
                     0);
