@@ -270,18 +270,19 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
         void GcItems_GotFocus(object sender, RoutedEventArgs e)
         {
             // Both grids are on screen at once, so focusing one clears the other's current row;
-            // without this SelectedInvoice could point at a row in the grid that lost focus.
+            // without this SelectedInvoice could point at a row in the grid that lost focus. The
+            // other grid is cleared first, as that raises its CurrentItemChanged with no row.
             if (sender == gcReceivableItems)
             {
-                SelectedInvoice = gcReceivableItems.CurrentItem as InvoiceItem;
-
                 gcPayableItems.CurrentItem = null;
+
+                SelectedInvoice = gcReceivableItems.CurrentItem as InvoiceItem;
             }
             else if (sender == gcPayableItems)
             {
-                SelectedInvoice = gcPayableItems.CurrentItem as InvoiceItem;
-
                 gcReceivableItems.CurrentItem = null;
+
+                SelectedInvoice = gcPayableItems.CurrentItem as InvoiceItem;
             }
         }
 
