@@ -185,8 +185,8 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             }
 
             // NOTE: Afterwards set expansion.
-            var selectedWeekVM = expanderControl.GetValue(DataContextProperty) as WeekDaysViewModel;
-            // When the expander's context is not a WeekDaysViewModel, the method returns here. The
+            var selectedWeekVM = expanderControl.Tag as WeekDaysViewModel;
+            // When the expander's Tag holds no WeekDaysViewModel, the method returns here. The
             // flags set above stay set and no week is expanded.
             if (selectedWeekVM == null)
             {
@@ -226,7 +226,7 @@ namespace Jaldevo.Tramper.Controls.Portal.Balancing
             }
 
             // NOTE: Afterwards set expansion.
-            var selectedWeekVM = expanderControl.GetValue(DataContextProperty) as WeekDaysViewModel;
+            var selectedWeekVM = expanderControl.Tag as WeekDaysViewModel;
             if (selectedWeekVM == null)
             {
                 return;
