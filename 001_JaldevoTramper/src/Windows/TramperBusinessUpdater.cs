@@ -5,6 +5,11 @@ namespace Jaldevo.Tramper.Windows
 {
     public class TramperBusinessUpdater : ITramperBusinessUpdater
     {
+        public TramperBusinessUpdater(string protocolVersion)
+        {
+            ProtocolVersion = protocolVersion;
+        }
+
         /// <summary>
         /// Completes synchronously with whatever ProtocolVersion holds at call time; the method
         /// never awaits anything.
