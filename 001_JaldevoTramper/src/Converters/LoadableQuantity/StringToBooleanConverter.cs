@@ -23,9 +23,9 @@ namespace Jaldevo.Tramper.Converters.LoadableQuantity
 
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			// Writing back returns the parameter whenever the control changes, regardless of
-			// whether it was checked or unchecked, as with a radio-button group.
-			return parameter;
+			// Writing back returns the parameter when the control is checked; an unchecked
+			// control of a radio-button group leaves the source to the checked one.
+			return value is true ? parameter : Binding.DoNothing;
 		}
 
 		public override object ProvideValue(IServiceProvider serviceProvider)
