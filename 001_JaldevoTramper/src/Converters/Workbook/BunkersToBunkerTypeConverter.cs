@@ -29,9 +29,9 @@ namespace Jaldevo.Tramper.Converters.Workbook
 			}
 
 			int index;
-			// An index past the end, or one that does not parse, leaves the target unchanged. A
-			// negative index passes this check and makes the list indexer throw.
-			if (!Int32.TryParse(System.Convert.ToString(values[1]), out index) || index >= items.Count)
+			// An index below zero (no item selected), past the end, or one that does not parse,
+			// leaves the target unchanged.
+			if (!Int32.TryParse(System.Convert.ToString(values[1]), out index) || index < 0 || index >= items.Count)
 			{
 				return Binding.DoNothing;
 			}
