@@ -183,14 +183,14 @@ public partial class FleetStatusReport : DevExpress.XtraReports.UI.XtraReport, J
         DevExpress.XtraReports.UI.XRTableCell c = a as DevExpress.XtraReports.UI.XRTableCell;
         if (c != (null)) {
             System.Nullable<double> d = ((System.Nullable<double>)(c.Value));
-            // Values are taken as per hour; when the unit is not Hour they are printed unchanged.
-            // When the unit is Hour the value is multiplied by 60, so 1.5 prints as 90. A null
+            // Values are taken as per hour; when the unit is not Day they are printed unchanged.
+            // When the unit is Day the value is multiplied by 24, so 1.5 prints as 36. A null
             // value stays null through the multiplication.
-            if (!(((Jaldevo.Types.TimeUnitType)(this.TimeUnitParameter.Value)) == (Jaldevo.Types.TimeUnitType.Hour))) {
+            if (!(((Jaldevo.Types.TimeUnitType)(this.TimeUnitParameter.Value)) == (Jaldevo.Types.TimeUnitType.Day))) {
                 this.PrintFuelValues(c, d);
             }
             else {
-                this.PrintFuelValues(c, (d * System.Convert.ToDouble(60)));
+                this.PrintFuelValues(c, (d * System.Convert.ToDouble(24)));
             }
             Jaldevo.Tramper.Presentation.Reports.Common.ReportsHelpers.AlignCellExpressionRun(this, c);
         }
