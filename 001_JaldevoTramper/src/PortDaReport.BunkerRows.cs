@@ -95,12 +95,12 @@ public partial class PortDaReport : XtraReport, Jaldevo.App.Report.IReport
 
         if (_d.HasBunker && _d.ShowPort)
         {
-            return "QUOTED PORT " + PortCall;
+            return "SOF LIFTING " + PortCall;
         }
 
         if (_d.ShowPort)
         {
-            return "SOF LIFTING " + PortCall;
+            return "QUOTED PORT " + PortCall;
         }
 
         return "D/C PORT " + PortCall;
