@@ -79,7 +79,7 @@ namespace Jaldevo.Tramper.Report.Operation
 				// Example: first -200, last -100 gives (-100 - -200) / 200 * 100 = 50.
 				var diffRate = (lastCellValue - firstCellValue) / Math.Abs(firstCellValue) * 100;
 
-				var text = (diffRate).ToString("N" + pDecimalPlace.Value.ToString());
+				var text = (diffRate).ToString(pDecimalPlace.Value.ToString());
 
 				cell.Text = text;
 			}

@@ -123,8 +123,8 @@ namespace Jaldevo.Tramper.Report.Operation
 			if (timeCharter == null)
 				return;
 			double value = GetRowValue(timeCharter, row);
-			// pDecimalPlace holds a composite format string that is applied to the row value.
-			cell.Text = string.Format(pDecimalPlace.Value.ToString(), value) ?? string.Empty;
+			// pDecimalPlace holds a format mask such as "0.00" that is applied to the row value.
+			cell.Text = string.Format("{0:" + pDecimalPlace.Value + "}", value) ?? string.Empty;
 		}
 
 		private void DurationCell_BeforePrint(object sender, CancelEventArgs e)
@@ -139,7 +139,7 @@ namespace Jaldevo.Tramper.Report.Operation
 				return;
 			double value = GetRowValue(timeCharter, row);
 			// Row values are in days. The hour view multiplies by 24, so 1.5 days prints as 36.
-			string text = string.Format(pDecimalPlace.Value.ToString(), (TimeUnitType)pTimeType.Value == TimeUnitType.Day ? value : value * 24) ?? string.Empty;
+			string text = string.Format("{0:" + pDecimalPlace.Value + "}", (TimeUnitType)pTimeType.Value == TimeUnitType.Day ? value : value * 24) ?? string.Empty;
 			cell.Text = text;
 		}
 
@@ -155,7 +155,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			TimeCharterVM last = timeCharterList.Last();
 			double firstValue = GetRowValue(first, row);
 			double diff = GetRowValue(last, row) - firstValue;
-			string text = string.Format(pDecimalPlace.Value.ToString(), (TimeUnitType)pTimeType.Value == TimeUnitType.Day ? diff : diff * 24) ?? string.Empty;
+			string text = string.Format("{0:" + pDecimalPlace.Value + "}", (TimeUnitType)pTimeType.Value == TimeUnitType.Day ? diff : diff * 24) ?? string.Empty;
 			cell.Text = text;
 		}
 
@@ -169,7 +169,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			TimeCharterVM last = timeCharterList.Last();
 			double firstValue = GetRowValue(first, row);
 			double diff = GetRowValue(last, row) - firstValue;
-			cell.Text = string.Format(pDecimalPlace.Value.ToString(), diff) ?? string.Empty;
+			cell.Text = string.Format("{0:" + pDecimalPlace.Value + "}", diff) ?? string.Empty;
 		}
 
 		private void RateCell_BeforePrint(object sender, CancelEventArgs e)
@@ -190,7 +190,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			// even when the first value is negative. For example, first -50 and last -25 gives 25
 			// / 50 = 0.5, which prints as 50%.
 			double rate = (lastValue - firstValue) / Math.Abs(firstValue);
-			cell.Text = string.Format(pDecimalPlace.Value.ToString(), rate * 100) + "%";
+			cell.Text = string.Format("{0:" + pDecimalPlace.Value + "}", rate * 100) + "%";
 		}
 	}
 }
