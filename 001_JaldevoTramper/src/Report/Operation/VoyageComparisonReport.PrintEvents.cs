@@ -108,7 +108,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			// data row.
 			var value = GetData(voyage, row);
 
-			cell.Text = pDecimalPlace.Value + value.ToString();
+			cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", value);
         }
 
 		private void DurationCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -132,7 +132,7 @@ namespace Jaldevo.Tramper.Report.Operation
 
             // A Day unit prints the value as fetched; any other unit prints it multiplied by 1000,
             // e.g. 2.5 becomes 2500.
-            cell.Text = pDecimalPlace.Value.ToString() + (((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? value : value * 1000);
+            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", ((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? value : value * 1000);
         }
 		/// <summary>
 		/// 항차 기간 차이 셀 출력 전 이벤트 
@@ -161,7 +161,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			// e.g. 12 - 10 = 2.
 			var diffValue = lastValue - firstValue;
 
-            cell.Text = pDecimalPlace.Value.ToString() + (((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? diffValue : diffValue * 1000);
+            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", ((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? diffValue : diffValue * 1000);
         }
 
         private void DiffCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -182,7 +182,7 @@ namespace Jaldevo.Tramper.Report.Operation
 
 			var diffValue = lastValue - firstValue;
 
-            cell.Text = pDecimalPlace.Value.ToString() + diffValue;
+            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", diffValue);
         }
 
 		private void RateCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -236,7 +236,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			// Currency cells share the report's decimal places, compact-format and unit switches,
 			// so every currency column formats alike.
 			var currencyString = data.ToCurrencyString(currencyRateData: currencyRateData,
-                                                        dataDecimalPlace: (int)pDecimalPlace.Value,
+                                                        dataDecimalPlace: Convert.ToString(pDecimalPlace.Value).Length,
                                                         useCompactFormat: (bool)pUseCompactFormat.Value,
                                                         showCurrencyUnit: (bool)pShowCurrencyUnit.Value);
             cell.Text = currencyString;
@@ -263,7 +263,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			var diffData = lastData - firstData;
 
             var currencyString = diffData.ToCurrencyString(currencyRateData: currencyRateData,
-                                                            dataDecimalPlace: (int)pDecimalPlace.Value,
+                                                            dataDecimalPlace: Convert.ToString(pDecimalPlace.Value).Length,
                                                             useCompactFormat: (bool)pUseCompactFormat.Value,
                                                             showCurrencyUnit: (bool)pShowCurrencyUnit.Value);
             cell.Text = currencyString;
