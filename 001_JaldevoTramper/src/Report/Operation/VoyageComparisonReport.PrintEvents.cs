@@ -211,8 +211,8 @@ namespace Jaldevo.Tramper.Report.Operation
 			// last -5 gives (-5 - -10) / 10 = 0.5.
 			var diffRate = (lastValue - firstValue) / Math.Abs((double)firstValue);
 
-			// The ratio is printed unscaled before " %", so 0.5 shows as 0.5 %, not 50 %.
-			cell.Text = pDecimalPlace.Value + (diffRate * 1).ToString() + " %";
+			// The ratio is printed as a percentage before " %", so 0.5 shows as 50 %.
+			cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", diffRate * 100) + " %";
         }
 
         private void CurrencyDataCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
