@@ -24,8 +24,8 @@ namespace Jaldevo.Tramper.Report.Operation
 
             VoyageVM voyageA = voyageList.First();
             VoyageVM voyageB = voyageList.Last();
-            double valueA = GetData(voyageA, cell.Row);
-            double valueB = GetData(voyageB, cell.Row);
+            double valueA = (double)GetCurrencyData(voyageA, cell.Row);
+            double valueB = (double)GetCurrencyData(voyageB, cell.Row);
 
             if (valueA == 0)
                 return;
