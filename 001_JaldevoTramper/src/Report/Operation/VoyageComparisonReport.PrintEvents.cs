@@ -22,9 +22,9 @@ namespace Jaldevo.Tramper.Report.Operation
                         continue;
                     }
 
-                    // The label is shown only when the chosen value equals the label's current
-                    // text, so any other value leaves its visibility and text as they were.
-                    if (vesselType.Equals(VesselType.Text))
+                    // A chosen value that differs from the label's current text shows the label
+                    // with that value; the same value leaves its visibility and text as they were.
+                    if (!vesselType.Equals(VesselType.Text))
                     {
                         VesselType.Visible = true;
                         VesselType.Text = vesselType;
