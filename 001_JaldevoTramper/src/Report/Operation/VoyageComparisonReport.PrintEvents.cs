@@ -130,9 +130,9 @@ namespace Jaldevo.Tramper.Report.Operation
 
 			var value = GetData(voyage, row);
 
-            // A Day unit prints the value as fetched; any other unit prints it multiplied by 1000,
-            // e.g. 2.5 becomes 2500.
-            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", ((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? value : value * 1000);
+            // Values are in days: a Day unit prints the value as fetched; any other unit prints it
+            // in hours, multiplied by 24, e.g. 2.5 becomes 60.
+            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", ((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? value : value * 24);
         }
 		/// <summary>
 		/// 항차 기간 차이 셀 출력 전 이벤트 
@@ -161,7 +161,7 @@ namespace Jaldevo.Tramper.Report.Operation
 			// e.g. 12 - 10 = 2.
 			var diffValue = lastValue - firstValue;
 
-            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", ((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? diffValue : diffValue * 1000);
+            cell.Text = string.Format("{0:N" + Convert.ToString(pDecimalPlace.Value).Length + "}", ((Jaldevo.Types.TimeUnitType)pTimeType.Value == Jaldevo.Types.TimeUnitType.Day) ? diffValue : diffValue * 24);
         }
 
         private void DiffCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
