@@ -341,10 +341,10 @@ public partial class TimeCharterBalancingWindow : BaseWindow
                    ? (viewModel.BalancingSummaryListVM.OperationIncomes.FirstOrDefault(),
                       viewModel.IsOperationIncome)
                    : selectedControl == bslcHeadCpHire
-                       ? (viewModel.BalancingSummaryListVM.HireIncomes.FirstOrDefault(),
+                       ? (viewModel.BalancingSummaryListVM.HireExpenses.FirstOrDefault(),
                           default(bool?))
                        : selectedControl == bslcSubCpHire
-                           ? (viewModel.BalancingSummaryListVM.HireExpenses.FirstOrDefault(),
+                           ? (viewModel.BalancingSummaryListVM.HireIncomes.FirstOrDefault(),
                               default(bool?))
                            : (viewModel.BalancingSummaryListVM.OperationExpenses.FirstOrDefault(),
                               viewModel.IsOperationExpense);
