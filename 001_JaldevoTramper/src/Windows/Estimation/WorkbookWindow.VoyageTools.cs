@@ -95,9 +95,9 @@ namespace Jaldevo.Tramper.Windows.Estimation
                 return;
             }
 
-            // Only cargo lines with a quantity above 2 count, so a sheet whose cargoes are all 2
+            // Only cargo lines with a quantity above 0 count, so a sheet whose cargoes are all 0
             // or less (including an empty cargo list) is stopped here.
-            if(voyageVM.VoyageSheet.CargoSection.Cargos.Count(x => x.Quantity > 2) < 1)
+            if(voyageVM.VoyageSheet.CargoSection.Cargos.Count(x => x.Quantity > 0) < 1)
             {
                 Dialog.WarningBox(this, "There is not need for analysis. Quantity is less than 0.");
                 return;
