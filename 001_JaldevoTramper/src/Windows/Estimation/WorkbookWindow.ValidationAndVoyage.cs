@@ -15,6 +15,8 @@ using System.Linq;
 using System.Windows;
 using Jaldevo.Tramper.Types;
 using Jaldevo.Tramper.Types.Voyage;
+using Constants = Jaldevo.Tramper.Resources.Constants;
+using LanguageManager = Jaldevo.Tramper.Windows.Bunker.LanguageManager;
 
 namespace Jaldevo.Tramper.Windows.Estimation
 {
@@ -231,14 +233,17 @@ namespace Jaldevo.Tramper.Windows.Estimation
         private bool OpenLaytimeCalculator(WindowPosition windowPosition, VoyageVM voyageVM, int? portIndex = null)
         {
             // Without an explicit port, the first port where cargo is both loaded and discharged
-            // is used; if none exists an exception is thrown.
+            // is used; if none exists the user is told no port was found and nothing opens.
             if (!portIndex.HasValue)
             {
                 var foundPort = voyageVM.Sheet.PortSection.PortList.FirstOrDefault(i => i.RotationType == PortRotationType.LoadingDischarging);
                 if (foundPort != null)
                     portIndex = voyageVM.Sheet.PortSection.PortList.IndexOf(foundPort);
                 else
-                    throw new ArgumentNullException("portIndex");
+                {
+                    this.ShowMessage(LanguageManager.GetString(Constants.Controls.Estimation.LaytimeCalculatorControl.NoPortFound));
+                    return false;
+                }
             }
             var layTimeWindow = LaytimeWindow.Load(viewModel.WorkbookId, voyageVM.Sheet, portIndex.Value, null, windowPosition, voyageVM.Name, null, false, false);
             // The laytime reaches the sheet only when the window is closed with OK.
