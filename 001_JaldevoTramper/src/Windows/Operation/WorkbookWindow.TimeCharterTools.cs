@@ -240,10 +240,11 @@ namespace Jaldevo.Tramper.Windows.Operation
                 return false;
             }
 
-            // The first data-bearing port is exempt from the previous-port check that follows.
+            // The first data-bearing port is exempt from the previous-port check that follows: any
+            // other port's departure waits for the departure record of the data-bearing port before it.
             if (timeCharterVM.TimeCharterSheet.Port.IsFirstIncludingOnlyDataItems(item) == false)
             {
-                if (item.IsValid == false)
+                if (timeCharterVM.TimeCharterSheet.Port.Take(portIndex).LastOrDefault(p => p.IsValid)?.IsDepartureFixed == false)
                 {
                     DialogExtension.ShowLocalizedMessage(this, TimeCharterCommandResources.PreviousPortDateRecord);
                     return false;
