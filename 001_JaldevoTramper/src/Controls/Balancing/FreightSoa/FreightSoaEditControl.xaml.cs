@@ -43,6 +43,7 @@ namespace Jaldevo.Tramper.Controls.Balancing.FreightSoa
             var listWindow = window.ShowWaiting(() => new ContractListWindow(charterType));
             listWindow.Success(() =>
             {
+                ChangeContract(listWindow.SelectedId);
                 ceContract.Focus();
             });
             ceContract.Focus();
