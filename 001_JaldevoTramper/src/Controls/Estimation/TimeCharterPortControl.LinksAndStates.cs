@@ -198,7 +198,7 @@ namespace Jaldevo.Tramper.Controls.Estimation
                 return;
             }
 
-            TimeCharterPortItem timeCharterPortItem = this.gcGridControl.CurrentItem as TimeCharterPortItem;
+            TimeCharterPortItem timeCharterPortItem = this.gcGridControl.GetRow(hitInfo.RowHandle) as TimeCharterPortItem;
             if (timeCharterPortItem == null ||
                 !this.PortSchedule.IsLinkedPort(timeCharterPortItem) ||
                 !this.Confirm(""))
@@ -207,8 +207,9 @@ namespace Jaldevo.Tramper.Controls.Estimation
             }
 
             // The click is consumed before unlinking so the grid does not also open an editor on
-            // the cell.
+            // the cell; the clicked row is focused, as the unlink takes the focused port.
             e.Handled = true;
+            this.tvTableView.FocusedRowHandle = hitInfo.RowHandle;
             this.RaiseUnlinkClick(e);
             var tv = this.tvTableView;
             // Focus moves down one row onto idle days again, since unlinking changes which rows
